@@ -1,0 +1,60 @@
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.ServiceModel.Dispatcher;
+using System.Text;
+using System.Xml;
+
+namespace ServiceShared.WcfCustomization
+{
+    public class PersianTextRequiredMessageInspector : IDispatchMessageInspector
+    {
+        public PersianTextRequiredMessageInspector()
+        {
+         
+        }
+
+        /// <summary>
+        /// Invoked during request
+        /// </summary>
+        public object AfterReceiveRequest(ref Message request, IClientChannel channel, InstanceContext instanceContext)
+        {
+            // Throws if the string form contains no '{', because IndexOf then returns -1 and the
+            // substring start becomes -2. A '{' at index 0 also throws.
+            string xmlContent = request.ToString().Substring(request.ToString().IndexOf('{') - 1);
+            if (string.IsNullOrWhiteSpace(xmlContent)) return null;
+
+            // retrieve the method from the service
+            System.Reflection.MethodInfo method = instanceContext.Host.Description.Endpoints[0].Contract.
+                ContractType.GetMethod(xmlContent);
+
+            if (method == null) return null;
+
+            // check if our method has PersianTextRequired attribute...
+            var behaviorAttributes = method.GetCustomAttributes(false);
+            // The request is rebuilt once for every matching attribute found on the method.
+            foreach (var attr in behaviorAttributes)
+            {
+                if (!(attr is PersianTextRequiredAttribute))
+                    continue;
+
+                //getting body/content of the request
+                string body = request.ToString();
+                // The message text is read again as UTF-8 XML so that a new, readable message
+                // replaces the original, which has already been consumed by ToString.
+                byte[] bytes = Encoding.UTF8.GetBytes(body);
+                XmlDictionaryReader reader = XmlDictionaryReader.CreateTextReader(bytes, new XmlDictionaryReaderQuotas());
+                // int.MaxValue removes the header size limit on the rebuilt message.
+                request = Message.CreateMessage(reader, int.MaxValue, request.Version);
+            }
+
+            return null;
+        }
+
+        /// <summary>
+        /// Invoked after reply
+        /// </summary>
+        public void BeforeSendReply(ref Message reply, object correlationState)
+        {
+        }
+    }
+}

@@ -1,0 +1,240 @@
+using Dalnoro.Common;
+using Dalnoro.SharedConcepts;
+using Dalnoro.SharedConcepts.CustomAttribute;
+using Dalnoro.SharedConcepts.Localization;
+using SelleZo.ServiceShared;
+using ServiceShared.DeviceConcepts;
+using ServiceShared.ServiceLayerShared;
+using System;
+using System.Collections.Generic;
+using System.Security.Policy;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using EosClocks;
+namespace SelleZo.Devices.Driver
+{
+    public sealed class DriverDorviNex : BaseDriver
+    {
+        bool PollingEnable;
+        private Connection _connection;
+        private Clock _clock;
+        bool disposed;
+
+        public DriverDorviNex(DtoDeviceInfo deviceInfo) : base(deviceInfo)
+        {
+
+        }
+
+
+        public override bool Connect()
+        {
+
+
+            // Only the DorviNex device type is handled. Any other type returns the current flag
+            // without opening a connection.
+            if (DeviceInfo.DeviceType != DalnoroDefinitions.DevicesTypes.EOSClockDorviNex)
+                return IsDeviceConnected;
+
+
+            _connection = ConnectionFactory.CreateConnection(this.DeviceInfo.IPAddress, this.DeviceInfo.Port, 5000, 5000, 5000);
+            _clock = ClockFactory.CreateClock(_connection, ProtocolType.ETHERNET, 0, ProtocolType.NEW);
+
+            // The clock's Connect runs on a pool thread and this call waits at most
+            // ConnectionTimeout * 60 milliseconds. If the wait times out, IsDeviceConnected keeps
+            // its earlier value, and the pending call may still set it later.
+            new Action(() => this.IsDeviceConnected = this._clock.Connect()).BeginInvoke(null, null).AsyncWaitHandle.WaitOne(DeviceInfo.ConnectionTimeout * 60);
+            return IsDeviceConnected;
+        }
+
+
+
+
+        public override bool SetDateTime(DateTime now)
+        {
+            _clock.SetTime(now);
+            return SysProgConstants.TrueValue;
+        }
+
+
+        public override List<DtoDeviceAttendanceRecord> GetData()
+        {
+            if (_clock == null || !IsDeviceConnected)
+                throw new InputParameterValidationException(OperationResultStatus.AccessingDeviceFailed);
+
+            List<DtoDeviceAttendanceRecord> rv = new List<DtoDeviceAttendanceRecord>();
+            PollingEnable = SysProgConstants.TrueValue;
+            // The loop ends only when the clock reports empty or PollingEnable is cleared, so
+            // every record read is also deleted from the device.
+            while (PollingEnable)
+            {
+                if (_clock != null)
+                    if (_clock.ClockIsEmpty())
+                    {
+                        LiveLogger.Log("Clock Is Empty");
+                        break;
+                    }
+
+                try
+                {
+                    if (_clock != null)
+                    {
+                        var record = (ClockRecord)_clock.FetchOneRecord();
+
+                        DtoDeviceAttendanceRecord d = new DtoDeviceAttendanceRecord();
+                        d.id = 0;
+                        d.rDate = (uint)record.YYYYMMDD();
+                        d.rTime = record.YYYYMMDDHHMM().HHMM();
+                        d.rDateTime = record.YYYYMMDDHHMM().ToDateTime();
+                        // userID is filled from the device id, not from anything in the record.
+                        d.userID = DeviceInfo.DeviceId;
+                        d.verifyMode = record.inOut() ? DalnoroDefinitions.ClockVerifyModeEnumeration.CTVME_InEvent : DalnoroDefinitions.ClockVerifyModeEnumeration.CTVME_OutEvent;
+                        if (record.NoMatch())
+                            d.sourceDataType = DalnoroDefinitions.DataSourceType.BAD_RECORD;
+                        else if (record.ManuallyAdded())
+                            d.sourceDataType = DalnoroDefinitions.DataSourceType.EDITED_RECORD;
+                        else
+                            d.sourceDataType = DalnoroDefinitions.DataSourceType.DEVICE;
+
+                        d.deviceModel = DeviceInfo.DeviceType;
+                        d.deviceSerialNumber = DeviceInfo.SerialNumber;
+
+                        rv.Add(d);
+                    }
+
+                    // A record is removed only after it has been read and mapped without throwing.
+                    // If an exception is thrown first, the loop retries the same record.
+                    _clock?.DeleteOneRecord();
+                }
+                catch(Exception e)
+                {
+                    if (e is InvalidRecordException || e is InvalidDataRecordException)
+                    {
+                        var m = "Bad Record :";
+
+                        var s = e.Data["RecordRawData"] == null
+                            ? SysProgConstants.EmptyString
+                            : e.Data["RecordRawData"].ToStr();
+
+                        // Bad raw data is put on the clipboard for inspection. The clipboard
+                        // requires an STA thread, so GetData must run on one when bad records
+                        // occur.
+                        System.Windows.Forms.Clipboard.SetText(m + Environment.NewLine + s);
+                    }
+                    else
+                    {
+                        LiveLogger.Log(e);
+                    }
+                }
+                
+            }
+
+
+            return rv;
+        }
+
+        public override DtoDeviceInfoTestLink TestConnection()
+        {
+            var _isConnected = Connect();
+
+
+            if (!IsDeviceConnected)
+                return new DtoDeviceInfoTestLink();
+
+
+            DtoDeviceInfoTestLink rv = new DtoDeviceInfoTestLink();
+
+            rv.deviceConnectionStatus = (IsDeviceConnected);
+            rv.dateTime = _clock.ClockTime();
+            // The count is cast to short. A count above short.MaxValue would wrap to a negative
+            // value.
+            rv.userCounter = (short)GetRecordCount();
+            DtoDeviceInfoTestLink p = rv;
+            int c = DeviceInfo.DeviceId;
+            p.sysCode = c.ToString();
+            rv.ver = _clock.ClockVersion();
+
+            return rv;
+        }
+
+
+        public override void Disconnect()
+        {
+            if (_clock == null)
+                return;
+
+            IsDeviceConnected = SysProgConstants.FalseValue;
+
+            // The clock is re-enabled before the connection is closed, because that command still
+            // needs the open link.
+            _clock.EnableClock();
+            _connection.Disconnect();
+
+            _clock.ClockIsXE20();
+            _clock = null;
+        }
+
+        public override int GetRecordCount()
+        {
+            if (_clock == null || !IsDeviceConnected)
+                throw new InputParameterValidationException(OperationResultStatus.AccessingDeviceFailed);
+
+            int RetVal;
+            RetVal = SysProgConstants.MinValue;
+            // An empty clock returns before the pointers are read, so equal head and tail pointers
+            // reaching the branch below are counted as a full wrap, not as zero.
+            if (_clock.ClockIsEmpty())
+                return RetVal;
+
+            // Any match at position zero or later counts as one-page. A negative IndexOf result
+            // means the text was not found.
+            bool OnePage = _clock.ClockVersion().IndexOf("ST-SH", StringComparison.OrdinalIgnoreCase) < SysProgConstants.MinValue ? SysProgConstants.FalseValue : SysProgConstants.TrueValue;
+            var Tail = _clock.ClockReadTailPointer();
+            var Head = _clock.ClockReadHeadPointer();
+            if (Tail < Head)
+            {
+                RetVal = Head - Tail;
+            }
+            else
+            {
+                if (OnePage)
+                {
+                    // Ring buffer wraparound: when the head pointer is at or behind the tail, the
+                    // count runs from the tail to the end of the buffer and then from the start to
+                    // the head. A clock whose version contains "ST-SH" uses a 992-slot buffer
+                    // here; for example, tail 980 and head 10 give 992 - 980 + 10 = 22.
+                    RetVal = 992 - Tail + Head;
+                }
+                else
+                {
+                    // Other models use 1024 slots; for example, tail 1000 and head 24 give 1024 -
+                    // 1000 + 24 = 48.
+                    RetVal = 1024 - Tail + Head;
+                }
+            }
+
+
+            return RetVal;
+        }
+
+
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposed)
+                return;
+
+            // Disconnect runs only while the flag says connected. A clock created by a failed
+            // Connect is left unreleased.
+            if (IsDeviceConnected)
+                Disconnect();
+
+            disposed = SysProgConstants.TrueValue;
+            base.Dispose(disposing);
+        }
+
+
+
+    }
+
+
+
+}

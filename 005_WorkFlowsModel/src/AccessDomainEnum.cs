@@ -1,0 +1,11 @@
+namespace WorkFlows.Model
+{
+    /// <summary>
+    /// Stored as short; scope of access, by section or by employee.
+    /// </summary>
+    public enum AccessDomainEnum : short
+    {
+        PerSection = 0,
+        PerEmployee = 1
+    }
+}

@@ -1,0 +1,14 @@
+using Dalnoro.SharedConcepts;
+
+namespace Dalnoro.Business.Dalnoro.Dto
+{
+    /// <summary>
+    /// Base for every clock result; each subclass adds its own payload to these fields.
+    /// </summary>
+    public class ClockOperationResult
+    {
+        public int DeviceNumber { get; set; }
+        public DalnoroDefinitions.OperationResultStatus Result { get; set; }
+        public string AdditionInfo { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using Dalnoro.Common;
+using Dalnoro.Data;
+using Dalnoro.SharedConcepts.KarExceptions;
+using System.Linq.Expressions;
+using Dalnoro.Data.Customized;
+using Dalnoro.Data.Dalnoro_Views;
+using Dalnoro.SharedConcepts.Remote.FilteringServices;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
+
+namespace Dalnoro.Business.Dalnoro.Dto
+{
+    /// <summary>
+    /// Adds no members; wraps the stored Mor_Mam entity as a business-layer carrier.
+    /// </summary>
+    public class WorkDataMorMamInfo : Mor_Mam
+    {
+        public WorkDataMorMamInfo()
+        {
+
+        }
+    }
+}

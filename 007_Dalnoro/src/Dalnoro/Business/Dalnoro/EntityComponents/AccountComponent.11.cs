@@ -1,0 +1,96 @@
+using Dalnoro.Business.Shared;
+using Dalnoro.Business.Shared.Cache;
+using Dalnoro.Business.Shared.Common;
+using Dalnoro.Business.Shared.Components.BaseComponents;
+using Dalnoro.Common.Caching.Utilities.Cacheable;
+using Dalnoro.Common.Caching.Utilities.CacheManagement;
+using Dalnoro.Common.Services;
+using Dalnoro.Common.Services.Exception;
+using Dalnoro.Common.Services.HelperClasses.File;
+using Dalnoro.Common.Services.HelperClasses.Logging;
+using Dalnoro.Common.Services.LogModel;
+using Dalnoro.Common.Services.Transaction;
+using Dalnoro.Common.Services.WorkflowException;
+using Dalnoro.Common.Services.WorkflowException.Base;
+using Dalnoro.Common.Services.WorkflowException.Exceptions;
+using Dalnoro.Data;
+using Dalnoro.Data.CustomModel;
+using Dalnoro.Data.UI_Model;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.SharedConcepts.DalnoroDefinitions.BasicDefinitions;
+using Dalnoro.SharedConcepts.DalnoroEnums;
+using Dalnoro.SharedConcepts.Model;
+using Dalnoro.SharedConcepts.WorkflowInfo;
+using System;
+using System.Linq;
+using Dalnoro.SharedConcepts.DalnoroDefinitions.Utility.Model;
+
+using Dalnoro.SecondaryInformationComponent;
+using Dalnoro.BankCoreComponent;
+using System.Data.Entity.Core.Objects;
+using Dalnoro.Data.SP_Model;
+using Dalnoro.Common;
+using Dalnoro.Business.Shared.Clause;
+using Dalnoro.Data.CustomAttributes;
+using Dalnoro.SharedConcepts.CoreManagement.OperationInfo;
+using Dalnoro.SharedConcepts.CoreManagement.ProductInfo;
+using Dalnoro.Business.Shared.EntryInfo;
+using Dalnoro.Data.CustomModel.Customer;
+using Dalnoro.Data.CustomModel.Common;
+using Dalnoro.Data.CustomModel.LawSuitModel;
+using Dalnoro.Data.CustomModel.Account;
+
+namespace Dalnoro.Business.Dalnoro.EntityComponents
+{
+    public partial class AccountComponent : BaseComponent
+    {
+        /// <summary>
+        /// Throws on the first conflict found, so only one reason is reported even if several
+        /// checks would fail; returning normally means the model passed every check.
+        /// </summary>
+        private void ValidateUniqueUser(User model)
+        {
+            if (UserCache.GetByUsername(model.Username).IsNotNull())
+            {
+                throw new JsonResultException(OperationResultStatus.UserNameExists);
+            }
+
+            // Second username check ignores case under the current culture and treats a null
+            // username as a non-empty string, so a differently cased duplicate is caught here.
+            if (SelectUserCaches(row =>
+                String.Equals(row.Username, StringMethods.ToNotNullString(model.Username),
+                StringComparison.CurrentCultureIgnoreCase)).Any())
+            {
+                throw new JsonResultException(OperationResultStatus.UserNameExists, StringMethods.ToNotNullString(model.Username));
+            }
+
+            // An empty or null directory name is never compared, so any number of users may leave
+            // it blank.
+            if (!String.IsNullOrEmpty(model.ActiveDirectoryUsername))
+            {
+                if (SelectUserCaches(row =>
+                    String.Equals(row.ActiveDirectoryUsername, StringMethods.ToNotNullString(model.ActiveDirectoryUsername),
+                    StringComparison.CurrentCultureIgnoreCase)).Any())
+                {
+                    // Reports the login name, not the directory name, as the argument, though the
+                    // same status code is used.
+                    throw new JsonResultException(OperationResultStatus.UserNameExists, StringMethods.ToNotNullString(model.Username));
+                }
+            }
+
+            // Only the Bank access level is limited to one user per branch; every other level
+            // stops here.
+            if ((int)model.DalnoroAccessDomainEnum != (int)DalnoroDomain.Bank)
+                return;
+
+            // The model-side condition is always true at this point, so only the branch code
+            // decides the match.
+            if (CollectionHelper.IsCollectionNotNullOrEmpty(SelectUserCaches(row =>
+                (int)model.DalnoroAccessDomainEnum == (int)DalnoroDomain.Bank
+                && row.BranchCode == model.BranchCode)))
+            {
+                throw new JsonResultException(OperationResultStatus.UserMultipleDataExists);
+            }
+        }
+    }
+}

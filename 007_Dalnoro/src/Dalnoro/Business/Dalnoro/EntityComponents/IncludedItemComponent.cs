@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using Dalnoro.Common;
+using Dalnoro.Data;
+using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
+using Dalnoro.SharedConcepts.Dto;
+using Dalnoro.SharedConcepts.FilterDefinition;
+using Dalnoro.SharedConcepts.GeneralDefinitions;
+using ServiceShared;
+
+namespace Dalnoro.Business.Dalnoro.EntityComponents
+{
+    public partial class IncludedItemComponent : BaseComponent
+    {
+        private readonly IncludedItemBusinessObject _includedItemBusinessObject;
+
+        public IncludedItemComponent(DalnoroEntities database, SharedParameters sharedParameter)
+            : base(database, sharedParameter)
+        {
+            var conn = BusinessObject.GetOpenConnection();
+            _includedItemBusinessObject = new IncludedItemBusinessObject(conn);
+        }
+
+        /// <summary>
+        /// Searches items, then attaches attendance data and matching persons to each result.
+        /// </summary>
+        public List<DtoIncludedItem> Search(PagingData<IncludedItemFilter, IncludedItemSortEnumeration> pagingData)
+        {
+            var result=_includedItemBusinessObject.Search(pagingData);
+
+            // Null or empty results return at once, so the enrichment steps never see an empty
+            // list.
+            if (CollectionHelper.IsCollectionNullOrEmpty(result))
+                return result;
+
+            FillAttendanceDtos(result);
+
+            FillPersonDtos(result);
+
+            return result;
+        }
+
+        public int GetCount(IncludedItemFilter filter)
+        {
+            return _includedItemBusinessObject.GetCount(filter);
+        }
+
+        public bool Delete(int id)
+        {
+            return _includedItemBusinessObject.Delete(id);
+        }
+
+        /// <summary>
+        /// With shouldValidate false the item is saved unchecked, so callers must have validated it
+        /// first.
+        /// </summary>
+        public bool Update(DtoIncludedItem includedItem, bool shouldValidate = true)
+        {
+            if (shouldValidate)
+                BusinessObject.Default.ValidateObject(includedItem, Database);
+            return _includedItemBusinessObject.Update(includedItem);
+        }
+
+        public DtoIncludedItem Insert(DtoIncludedItem includedItem, bool shouldValidate = true)
+        {
+            if (shouldValidate)
+                BusinessObject.Default.ValidateObject(includedItem, Database);
+            return _includedItemBusinessObject.Insert(includedItem);
+        }
+
+        /// <summary>
+        /// Loads persons whose names match item names and attaches one to each item, using its own
+        /// connection that is always closed afterwards.
+        /// </summary>
+        private void FillPersonDtos(List<DtoIncludedItem> includedItems)
+        {
+            var conn = BusinessObject.GetOpenConnection();
+            try
+            {
+                // Null and empty names are dropped and duplicates removed, so items sharing one
+                // name cause a single lookup; for example "Ann", "ann", "" gives "Ann", "ann".
+                var itemNames = includedItems.Where(x => !string.IsNullOrEmpty(x.Name)).Select(x => x.Name)
+                    .Distinct().ToList();
+                // With no usable names the search is skipped; items keep whatever Person they
+                // already had.
+                if (CollectionHelper.IsCollectionNullOrEmpty(itemNames))
+                    return;
+
+                var personBusinessObject = BusinessObject.GetPersonBusinessObject(conn);
+                var personPagingData = new PagingData<PersonFilter, PersonSortEnumeration>();
+                var personFilter = new PersonFilter();
+                personFilter.Names.SetFilterValue(itemNames);
+                personPagingData.FilterData = personFilter;
+                var persons = personBusinessObject.Search(personPagingData);
+
+                includedItems.ForEach(includedItem =>
+                {
+                    // Matching ignores case and takes the first hit, so of several persons with
+                    // one name only the first found is used; items without a match get null.
+                    includedItem.Person = persons.FirstOrDefault(x =>
+                        string.Equals(x.Name, includedItem.Name, StringComparison.OrdinalIgnoreCase));
+                });
+            }
+            finally
+            {
+                if (conn != null)
+                    BusinessObject.CloseConnection(conn);
+            }
+        }
+    }
+}

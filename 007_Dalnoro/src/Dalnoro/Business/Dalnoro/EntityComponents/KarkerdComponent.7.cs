@@ -1,0 +1,44 @@
+using Dalnoro.Data.Dalnoro;
+using Dalnoro.Data.Sms;
+using Dalnoro.Framework.BusinessBase;
+using Dalnoro.Framework.CacheServices;
+using Dalnoro.Framework.CoreValidate;
+using Dalnoro.Framework.CustomRoutine;
+using Dalnoro.Framework.Logs;
+using Dalnoro.Framework.ServerResult;
+using Dalnoro.Framework.Settings;
+using Dalnoro.ServiceShared.Dalnoro;
+using Dalnoro.SharedConcepts.Dalnoro.BaseInfos;
+using Dalnoro.SharedConcepts.Dalnoro.Contracts;
+using Dalnoro.SharedConcepts.Dalnoro.Emps;
+using Dalnoro.SharedConcepts.Dalnoro.Flow;
+using Dalnoro.SharedConcepts.Dalnoro.FowRequest;
+using Dalnoro.SharedConcepts.Dalnoro.Karkerds;
+using Dalnoro.SharedConcepts.Dalnoro.LogsSalary;
+using Dalnoro.SharedConcepts.Dalnoro.PaySlip;
+using Dalnoro.SharedConcepts.Dalnoro.Personels;
+using Dalnoro.SharedConcepts.Dalnoro.ProjectEmpFund;
+using Dalnoro.SharedConcepts.Dalnoro.WorkCalender;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.ServiceModel;
+
+namespace Dalnoro.Business.Dalnoro.EntityComponents
+{
+    public partial class KarkerdComponent : BaseComponent
+    {
+        private static string BuildUpdateStatement(List<DayEntry> paramList, int empNo, int year, int month)
+        {
+            // Each entry becomes "[SourceColumn] = name" with the first character of ParameterName
+            // dropped, so SourceColumn "Day1" and ParameterName "@D1" give "[Day1] = D1". Entries
+            // are comma-joined in list order, and an empty list yields an empty field list.
+            string updateFields = string.Join(",", paramList.Select(p => $"[{p.SourceColumn}] = {p.ParameterName.Substring(1)}").ToArray());
+            // The arguments fill UpdateKarkerdFieldsSql as {0} fields, {1} employee number, {2}
+            // year and {3} month, so the template's placeholders must follow that order.
+            string query = string.Format(UpdateKarkerdFieldsSql, updateFields, empNo, year, month);
+            return query;
+        }
+    }
+}

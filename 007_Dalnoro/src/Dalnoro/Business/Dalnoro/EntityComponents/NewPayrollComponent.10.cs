@@ -1,0 +1,106 @@
+using Dalnoro.Business.Shared.Components;
+using Dalnoro.Business.Shared.Services;
+using Dalnoro.Common.Exceptions;
+using Dalnoro.Common.HelperCommonUtilities;
+using Dalnoro.Data;
+using Dalnoro.ExternalResouces;
+using Dalnoro.ServiceShared.CommonUtilities;
+using Dalnoro.ServiceShared.Utilities;
+using MD.PersianDateTime;
+using ServiceShared.HelperAndUtilities;
+using Dalnoro.Data.Common.FormsManagement;
+using Dalnoro.Data.Utility;
+using Dalnoro.Business.Shared.Cache;
+using Dalnoro.Common.Logging;
+using Dalnoro.Common.ProjectsGeneralUtilities.Logging.Actors;
+using ServiceShared.Enumerations;
+
+using Dalnoro.ServiceShared.Dto.Dalnoro;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.Common.ProjectsGeneralUtilities;
+using Dalnoro.ServiceShared;
+using Dalnoro.Common.ProjectsGeneralUtilities.Logging;
+using System.IO.Compression;
+using System.Text;
+using Dalnoro.Data.Db;
+using Dalnoro.Common.HelperCommonUtilities.Data;
+using Dalnoro.Data.Common.QueryWorker;
+using Dalnoro.Common.ProjectsGeneralUtilities.QueryEngine;
+using System.Data.SqlClient;
+using LinqKit;
+using System.Net.Mail;
+using Dalnoro.Common.ViewModels.Base;
+using Dalnoro.CustomRoutine.Repository.Dalnoro;
+
+namespace Dalnoro.Business.Dalnoro.EntityComponents
+{
+    public partial class NewPayrollComponent : NewBaseComponent
+    {
+        #region private Structs/Classes/enums
+
+        private sealed class EmployeeKey
+        {
+            private long empNo;
+            private long persNo;
+            private int branchCode;
+            private int empTypeCode;
+
+            public long EmpNo { get => empNo; set => empNo = value; }
+            public long Pers_No { get => persNo; set => persNo = value; }
+            public int BranchCode { get => branchCode; set => branchCode = value; }
+            public int Emp_TypeCode { get => empTypeCode; set => empTypeCode = value; }
+        }
+
+        #endregion private Structs/Classes/enums
+        #region prvate methods
+        /// <summary>
+        /// Builds one export field: the value padded to the branch's width rule, then its
+        /// delimiter. A negative width throws from PadLeft.
+        /// </summary>
+        private static string BuildFieldText(string rplString, NewDalnoroBranchConfig confi, int worthless, bool isNegative)
+        {
+            StringBuilder replaceString = new StringBuilder();
+            PayWorthlessZeroEnumeration worthlessZeroEnumeration = (PayWorthlessZeroEnumeration)confi.PayWorthlessZeroConfig;
+            switch (worthlessZeroEnumeration)
+            {
+                case PayWorthlessZeroEnumeration.ReplaceByBlanck:
+                    // PadLeft never truncates: a value already as long as or longer than worthless
+                    // is kept whole, so the column can overflow. Example: "42" with width 5 gives
+                    // "   42".
+                    replaceString.Append(rplString.PadLeft(worthless, ' '));
+                    break;
+                case PayWorthlessZeroEnumeration.ReplaceByZero:
+                    // Zero padding goes on the left, so "-7" with width 4 becomes "00-7";
+                    // isNegative is not used here to move the sign.
+                    replaceString.Append(rplString.PadLeft(worthless, '0'));
+                    break;
+                // Any other worthless-zero setting writes the value unpadded, so the field width
+                // varies from row to row.
+                default:
+                    replaceString.Append(rplString);
+                    break;
+            }
+            PayFieldDelimeterTypeEnumeration fieldDelimiter = (PayFieldDelimeterTypeEnumeration)confi.PayFieldDelimiterConfig;
+            switch (fieldDelimiter)
+            {
+                case PayFieldDelimeterTypeEnumeration.Tab:
+                    replaceString.Append("\t");
+                    break;
+                case PayFieldDelimeterTypeEnumeration.Comma:
+                    // With the Comma setting the separator comes from PayHeaderSeparatorConfig,
+                    // not a literal comma; a null or empty value falls back to a tab so fields
+                    // stay split.
+                    replaceString.Append(string.IsNullOrEmpty(confi.PayHeaderSeparatorConfig) ? "\t" : confi.PayHeaderSeparatorConfig);
+                    break;
+                // Other delimiter settings add nothing, so fields run together and only fixed
+                // widths keep them apart.
+                default:
+                    break;
+            }
+            return replaceString.ToString();
+        }
+
+        #endregion private methods
+    }
+
+}

@@ -1,0 +1,16 @@
+using Dalnoro.Common.Predicate;
+using Dalnoro.SharedConcepts;
+using System.Transactions;
+using ServiceShared;
+using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
+using Dalnoro.Data;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
+using Dalnoro.Framework.BusinessBase.Dalnoro.Cache.ApplicationCache;
+using Dalnoro.Common.Log;
+
+namespace Dalnoro.Business.Dalnoro.EntityComponents
+{
+    public partial class OversComponent : BaseComponent
+    {
+    }
+}

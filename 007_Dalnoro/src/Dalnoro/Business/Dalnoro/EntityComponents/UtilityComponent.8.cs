@@ -1,0 +1,196 @@
+using Dalnoro.Common.Dto;
+using Dalnoro.Business.Shared.Cache;
+using Dalnoro.Business.Shared.Dto;
+using Dalnoro.Common.Enum.BizEnum;
+using Dalnoro.Common.Helper;
+using Dalnoro.Common.Interface;
+using Dalnoro.Data;
+using System;
+using System.Data.Entity.SqlServer;
+using System.Linq.Expressions;
+using Dalnoro.Common.Predicate;
+using System.Web;
+using System.Data.Common;
+using System.Data.SqlClient;
+using System.Data.Entity.Validation;
+using System.ServiceModel;
+using System.Reflection;
+using Dalnoro.SharedConcepts.Core;
+using System.Transactions;
+using Dalnoro.SharedConcepts;
+using System.Data.Entity;
+using Dalnoro.Framework.Base.ChangeHandler.Core;
+using Dalnoro.Business.Shared.Enum;
+using LinqKit;
+using Dalnoro.Common.Enum;
+using Dalnoro.ExternalResouces.Enum;
+namespace Dalnoro.Business.Dalnoro.EntityComponents
+{
+    public partial class UtilityComponent : BaseComponent
+    {
+        /// <summary>
+        /// Returns the caller's filter ANDed with "Is_Uniq converted to int equals 0". A null
+        /// filter gives null, not a filter with the uniqueness condition alone, so the caller must
+        /// handle null.
+        /// </summary>
+        public static Expression<Func<EmployeeSummaryInformation, bool>> ApplyProductivity(Expression<Func<EmployeeSummaryInformation, bool>> expression)
+        {
+            if (expression == null)
+                return null;
+
+            // Seed of q => true so that PredicateBuilder.And has a left-hand side; ANDing with
+            // true leaves the result unchanged.
+            Expression<Func<EmployeeSummaryInformation, bool>> applyuserpredicate = q => true;
+
+            // Expand inlines any Invoke calls in the caller's filter so that Entity Framework can
+            // translate the combined tree.
+            expression = expression.Expand();
+
+            Expression<Func<EmployeeSummaryInformation, bool>> withprodexpr = LinqKit.PredicateBuilder.And(applyuserpredicate, expression);
+            var parameterExpr = Expression.Parameter(typeof(EmployeeSummaryInformation), "row");
+            // The getter is found by name through reflection, so renaming Is_Uniq or removing it
+            // from the type fails only at run time, when GetMethod returns null.
+            var memberExpr = Expression.Property(parameterExpr, typeof(EmployeeSummaryInformation).GetMethod("get_Is_Uniq", new Type[] { }));
+
+            var nullExpr = Expression.Constant(0);
+
+            // Is_Uniq is converted to int before the comparison because Expression.Equal needs
+            // both operands to be the same type and the constant 0 is an int.
+            Expression<Func<EmployeeSummaryInformation, bool>> filterwhered = Expression.Lambda<Func<EmployeeSummaryInformation, bool>>(
+                            Expression.Equal(Expression.Convert(memberExpr, typeof(int)), nullExpr), parameterExpr);
+            // The final Expand rewrites the Invoke that And places around filterwhered, so the
+            // returned expression is a single translatable lambda.
+            return withprodexpr.And(filterwhered).Expand();
+
+        }
+
+        /// <summary>
+        /// Same as the EmployeeSummaryInformation overload. The uniqueness condition is Is_Uniq ==
+        /// 0.
+        /// </summary>
+        public static Expression<Func<WorkflowEmployeeSummaryInformation, bool>> ApplyProductivity(Expression<Func<WorkflowEmployeeSummaryInformation, bool>> expression)
+        {
+            if (expression == null)
+                return null;
+
+            Expression<Func<WorkflowEmployeeSummaryInformation, bool>> applyuserpredicate = q => true;
+
+            expression = expression.Expand();
+
+            Expression<Func<WorkflowEmployeeSummaryInformation, bool>> withprodexpr = LinqKit.PredicateBuilder.And(applyuserpredicate, expression);
+            var parameterExpr = Expression.Parameter(typeof(WorkflowEmployeeSummaryInformation), "row");
+            var memberExpr = Expression.Property(parameterExpr, typeof(WorkflowEmployeeSummaryInformation).GetMethod("get_Is_Uniq", new Type[] { }));
+
+            var nullExpr = Expression.Constant(0);
+
+            Expression<Func<WorkflowEmployeeSummaryInformation, bool>> filterwhered = Expression.Lambda<Func<WorkflowEmployeeSummaryInformation, bool>>(
+                            Expression.Equal(Expression.Convert(memberExpr, typeof(int)), nullExpr), parameterExpr);
+            return withprodexpr.And(filterwhered).Expand();
+
+        }
+
+        /// <summary>
+        /// Same as the EmployeeSummaryInformation overload. The uniqueness condition is Is_Uniq ==
+        /// 0.
+        /// </summary>
+        public static Expression<Func<ViewEmployee, bool>> ApplyProductivity(Expression<Func<ViewEmployee, bool>> expression)
+        {
+            if (expression == null)
+                return null;
+
+            Expression<Func<ViewEmployee, bool>> applyuserpredicate = q => true;
+
+            expression = expression.Expand();
+
+            Expression<Func<ViewEmployee, bool>> withprodexpr = LinqKit.PredicateBuilder.And(applyuserpredicate, expression);
+            var parameterExpr = Expression.Parameter(typeof(ViewEmployee), "row");
+            var memberExpr = Expression.Property(parameterExpr, typeof(ViewEmployee).GetMethod("get_Is_Uniq", new Type[] { }));
+
+            var nullExpr = Expression.Constant(0);
+
+            Expression<Func<ViewEmployee, bool>> filterwhered = Expression.Lambda<Func<ViewEmployee, bool>>(
+                            Expression.Equal(Expression.Convert(memberExpr, typeof(int)), nullExpr), parameterExpr);
+            return withprodexpr.And(filterwhered).Expand();
+
+        }
+
+        /// <summary>
+        /// Same as the EmployeeSummaryInformation overload. The uniqueness condition is Is_Uniq ==
+        /// 0.
+        /// </summary>
+        public static Expression<Func<EmployeeCache, bool>> ApplyProductivity(Expression<Func<EmployeeCache, bool>> expression)
+        {
+            if (expression == null)
+                return null;
+
+            Expression<Func<EmployeeCache, bool>> applyuserpredicate = q => true;
+
+            expression = expression.Expand();
+
+            Expression<Func<EmployeeCache, bool>> withprodexpr = LinqKit.PredicateBuilder.And(applyuserpredicate, expression);
+            var parameterExpr = Expression.Parameter(typeof(EmployeeCache), "row");
+            var memberExpr = Expression.Property(parameterExpr, typeof(EmployeeCache).GetMethod("get_Is_Uniq", new Type[] { }));
+
+            var nullExpr = Expression.Constant(0);
+
+            Expression<Func<EmployeeCache, bool>> filterwhered = Expression.Lambda<Func<EmployeeCache, bool>>(
+                            Expression.Equal(Expression.Convert(memberExpr, typeof(int)), nullExpr), parameterExpr);
+            return withprodexpr.And(filterwhered).Expand();
+
+        }
+
+        /// <summary>
+        /// Adds Is_Uniq == 0 to the builder's existing Criteria in place. It does nothing when the
+        /// builder or its Criteria is null, so an empty builder is never given the condition on its
+        /// own.
+        /// </summary>
+        public static void ApplyUnique(ServicePredicateBuilder<Employee> predicate)
+        {
+            if (predicate == null || predicate.Criteria == null)
+                return;
+            // IgnoreAnd is called before Criteria is read and replaced, so it runs before the
+            // uniqueness condition is added.
+            predicate.IgnoreAnd();
+            var lastand = predicate.Criteria;
+            var parameterExpr = Expression.Parameter(typeof(Employee), "row");
+            var memberExpr = Expression.Property(parameterExpr, typeof(Employee).GetMethod("get_Is_Uniq", new Type[] { }));
+
+            // The compared value is typed as short to match the Func<Employee, short> selector. A
+            // plain int 0 would select the wrong And<T>.
+            predicate.Criteria = lastand.And<short>(Expression.Lambda<Func<Employee, short>>(memberExpr, new ParameterExpression[] { parameterExpr }), OperatorEnum.Equal, (short)0);
+
+        }
+
+        /// <summary>
+        /// Same as the Employee overload, against EmployeeSummaryInformation.
+        /// </summary>
+        public static void ApplyUnique(ServicePredicateBuilder<EmployeeSummaryInformation> predicate)
+        {
+            if (predicate == null || predicate.Criteria == null)
+                return;
+            predicate.IgnoreAnd();
+            var lastand = predicate.Criteria;
+            var parameterExpr = Expression.Parameter(typeof(EmployeeSummaryInformation), "row");
+            var memberExpr = Expression.Property(parameterExpr, typeof(EmployeeSummaryInformation).GetMethod("get_Is_Uniq", new Type[] { }));
+
+            predicate.Criteria = lastand.And<short>(Expression.Lambda<Func<EmployeeSummaryInformation, short>>(memberExpr, new ParameterExpression[] { parameterExpr }), OperatorEnum.Equal, (short)0);
+
+        }
+
+        /// <summary>
+        /// Same as the Employee overload, against WorkflowEmployeeSummaryInformation.
+        /// </summary>
+        public static void ApplyUnique(ServicePredicateBuilder<WorkflowEmployeeSummaryInformation> predicate)
+        {
+            if (predicate == null || predicate.Criteria == null)
+                return;
+            predicate.IgnoreAnd();
+            var lastand = predicate.Criteria;
+            var parameterExpr = Expression.Parameter(typeof(WorkflowEmployeeSummaryInformation), "row");
+            var memberExpr = Expression.Property(parameterExpr, typeof(WorkflowEmployeeSummaryInformation).GetMethod("get_Is_Uniq", new Type[] { }));
+
+            predicate.Criteria = lastand.And<short>(Expression.Lambda<Func<WorkflowEmployeeSummaryInformation, short>>(memberExpr, new ParameterExpression[] { parameterExpr }), OperatorEnum.Equal, (short)0);
+
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using Dalnoro.Business.Shared.ForeignService.ET;
+using Dalnoro.Common.BaseTypes;
+using Dalnoro.Common.Exceptions;
+using ServiceShared.CacheManagment;
+using ServiceShared.DAL;
+
+namespace Dalnoro.Business.Shared.Cache
+{
+    public class ParamFileYearlyCache : ICacheable
+    {
+        public int Id { set; get; }
+        public int Year { set; get; }
+        public int MaxMonthlyEste { set; get; }
+        public int MaxYearlyEste { set; get; }
+        public int RamezanSDate { set; get; }
+        public int RamezanEDate { set; get; }
+        public int BranchCode { set; get; }
+        /// <summary>
+        /// The second fasting-month range is optional; null means only the first range applies.
+        /// </summary>
+        public int? RamezanSDate2 { set; get; }
+        public int? RamezanEDate2 { set; get; }
+
+        public string GetKey()
+        {
+            // The key holds only BranchCode, not Year or Id, so records for different years of one
+            // branch share a key.
+            return "ParamFileYearly, {0}".FormatWith(this.BranchCode);
+        }
+    }
+}

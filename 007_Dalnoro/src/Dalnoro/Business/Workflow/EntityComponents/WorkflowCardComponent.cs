@@ -1,0 +1,152 @@
+using System.Collections.Generic;
+using Dalnoro.Business.Dalnoro.EntityComponents;
+using Dalnoro.Business.Shared.Cache;
+using Dalnoro.Data;
+using Dalnoro.Framework.BusinessBase.Workflow.BusinessObject;
+using Dalnoro.SharedConcepts.DtoMobile;
+using Dalnoro.SharedConcepts.GeneralDefinitions;
+using Dalnoro.SharedConcepts.WorkflowDefinitions;
+using Dalnoro.SharedConcepts.WorkflowDto;
+using ServiceShared;
+
+namespace Dalnoro.Business.Workflow.EntityComponents
+{
+    /// <summary>
+    /// Card-type and card operations share one connection from PersianDateHelper.GetConnection(),
+    /// created once per component instance.
+    /// </summary>
+    public class WorkflowCardComponent : BaseComponent
+    {
+        /// <summary>
+        /// Despite its name, this field holds the card-type business object; the region below uses
+        /// it for card types.
+        /// </summary>
+        private readonly WorkflowCardTypeBusinessObject _wfCardBusinessObject;
+        /// <summary>
+        /// Despite its name, this field holds the card business object; the WorkflowCard region
+        /// uses it for per-employee card queries.
+        /// </summary>
+        private readonly WorkflowCardBusinessObject _wfCardTypeBusinessObject;
+        
+        public WorkflowCardComponent(DalnoroEntities database, SharedParameters sharedParameter) : base(database, sharedParameter)
+        {
+            var connection = PersianDateHelper.GetConnection();
+            _wfCardBusinessObject = new WorkflowCardTypeBusinessObject(connection);
+            _wfCardTypeBusinessObject = new WorkflowCardBusinessObject(connection);
+        }
+        #region  WorkflowCardType
+
+        /// <summary>
+        /// The AccountComponent is disposed right after the cache is read, so each call builds and
+        /// releases one.
+        /// </summary>
+        private UserCache GetCacheUser()
+        {
+            using (var workflowFlowService = new AccountComponent(Entities, SharedParameter))
+                return workflowFlowService.GetUserCache();
+        }
+        
+        
+        /// <summary>
+        /// The card is resolved for the current user's employee long code, so the same card number
+        /// can give different results per user.
+        /// </summary>
+        public DtoMobileWfCardType GetWorkflowCard(int cardNo)
+        {
+            var userData = GetCacheUser();
+            return _wfCardBusinessObject.Get(cardNo, userData.User.CurrentEmployeeLongCode);
+        }
+
+        public List<DtoMobileWfCardType> GetAllWorkflowCardType()
+        {
+            return _wfCardBusinessObject.GetAll();
+        }
+
+        public bool UpdateWorkflowCardType(DtoWorkflowCardType wfCardType)
+        {
+            return _wfCardBusinessObject.Update(wfCardType);
+        }
+
+
+        public List<DtoWorkflowCardType> SearchInWorkflowCardType(PagingData<WorkflowCardTypeFilter,
+                                         WorkflowCardTypeSortEnumeration>
+                                         searchInfo)
+        {
+            return _wfCardBusinessObject.Search(searchInfo);
+        }
+
+        #endregion
+
+        #region  WorkflowCard
+        /// <summary>
+        /// Validity is filtered by the caller's employee long code, not by empNo alone.
+        /// </summary>
+        public List<DtoMobileCard> GetValidCards(int empNo,bool isDay)
+        {
+            var userData = GetCacheUser();
+            return _wfCardTypeBusinessObject.GetValidCardsForReport(empNo, isDay, userData.User.CurrentEmployeeLongCode);
+        }
+        public DtoMobileCard GetByCardNo(short cardNo)
+        {
+            var userData = GetCacheUser();
+            return _wfCardTypeBusinessObject.GetByCardNo(cardNo, userData.User.CurrentEmployeeLongCode);
+        }
+
+
+        /// <summary>
+        /// Active cards are always scoped to the current user; there is no parameter for another
+        /// employee.
+        /// </summary>
+        public List<DtoWorkflowCard> GetActiveCards()
+        {
+            var userData = GetCacheUser();
+            return _wfCardTypeBusinessObject.GetActiveCards(userData.User.CurrentEmployeeLongCode);
+        }
+
+        public DtoWFEmpNotAccessCards GetNotAccessCard(long empNo, int cardNo)
+        {
+            return _wfCardTypeBusinessObject.GetNotAccessCard(empNo, cardNo);
+        }
+
+        public List<DtoWorkflowEmployeeInfoWithRole> GetQualifiedOrDisqualifiedAccessCardEmployee(
+            QualifiedOrDisqualifiedAccessCardEmployeeFilter filter)
+        {
+            return _wfCardTypeBusinessObject.GetQualifiedOrDisqualifiedAccessCardEmployee(filter);
+        }
+
+        public bool InsertEmployeeNotAccessCard(List<DtoGeneralKeyPairValue> keyPairValues)
+        {
+            return _wfCardTypeBusinessObject.InsertEmployeeNotAccessCard(keyPairValues);
+        }
+
+        public bool DeleteEmployeeNotAccessCard(List<DtoGeneralKeyPairValue> keyPairValues)
+        {
+            return _wfCardTypeBusinessObject.DeleteEmployeeNotAccessCard(keyPairValues);
+        }
+
+        /// <summary>
+        /// shouldInserted true blocks every employee from this card; false removes every block for
+        /// it.
+        /// </summary>
+        public bool InsertOrDeleteAllEmployeeNotAccessCard(short cardNo, bool shouldInserted)
+        {
+            return _wfCardTypeBusinessObject.InsertOrDeleteAllEmployeeNotAccessCard(cardNo, shouldInserted);
+        }
+
+        public List<DtoCommonCardsStatistics> GetCommonCardsStatistics(short cardNo)
+        {
+            return _wfCardTypeBusinessObject.GetCommonCardsStatistics(cardNo);
+        }
+
+        /// <summary>
+        /// Copies the not-access list of sourceCard onto destinationCard.
+        /// </summary>
+        public bool SyncEmployeeNotAccessCard(short sourceCard, short destinationCard)
+        {
+            return _wfCardTypeBusinessObject.SyncEmployeeNotAccessCard(sourceCard, destinationCard);
+        }
+
+        #endregion
+
+    }
+}

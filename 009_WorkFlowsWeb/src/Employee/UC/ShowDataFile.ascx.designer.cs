@@ -1,0 +1,8 @@
+namespace WorkFlows.Web.Employee.UC
+{
+    public partial class ShowDataFile
+    {
+        protected global::WorkFlows.Tools.Component.GridViewEx GrdShowDataFile;
+        protected global::System.Web.UI.WebControls.Button btnClose;
+    }
+}

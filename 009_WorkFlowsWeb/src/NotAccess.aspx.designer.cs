@@ -1,0 +1,7 @@
+namespace WorkFlows.Web
+{
+	public partial class NotAccess
+	{
+		protected global::System.Web.UI.WebControls.Label lblMSG;
+	}
+}

@@ -1,0 +1,16 @@
+namespace Dalnoro.ServiceShared.FilterDefinition
+{
+    /// <summary>
+    /// Members take implicit values from 0, so inserting one before PersNumber renumbers it.
+    /// </summary>
+    public enum EmployeeSortEnumeration
+    {
+        EmployeeNumber,
+        PersNumber
+    }
+
+    public enum UserSortEnumeration
+    {
+        UserId,
+    }
+}

@@ -1,0 +1,22 @@
+namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
+{
+    using System;
+
+    using MD.PersianDateTime;
+
+    using Dalnoro.SharedConcepts.DalnoroDefinitions;
+
+    using DevHelper;
+    using DevHelper.SerializationLib;
+
+    /// <summary>
+    /// Per-day process flags for one calculation date; Flags may hold several values for the same
+    /// day.
+    /// </summary>
+    public class NewCalculationDayFlagInfo
+    {
+        public PersianDateTime Date { get; set; }
+
+        public CalculationProcessFlags[] Flags { get; set; }
+    }
+}

@@ -1,0 +1,994 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Dalnoro.ServiceShared.Dto.Dalnoro;
+using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using MD.PersianDateTime;
+
+namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
+{
+    /// <summary>
+    /// Holds one employee's day records as two fixed arrays: in-interval days and borrowed
+    /// after-interval days. Positions move between them through NewCalculationDayPositionInfo
+    /// places.
+    /// </summary>
+    public class NewCalculationHourlyEmployeeWorkData
+    {
+        private readonly List<CalculationProcessErrors> _employeeLevelError = new List<CalculationProcessErrors>();
+        private readonly List<CalculationProcessFlags> _employeeLevelFlags = new List<CalculationProcessFlags>(50);
+
+        //Calculation Day Work Data
+        private int[] _calculationIndexesFromMonthStart;
+        private int[] _calculationIndexesInInterval;
+        private int[] _allDayIndexesInInterval;
+        private bool _allDaysNotEmployee;
+
+        /// <summary>
+        /// Error-only instance. The day arrays and CurrentStates are left null, so day navigation
+        /// must not be used on it.
+        /// </summary>
+        public NewCalculationHourlyEmployeeWorkData(CalculationProcessErrors error)
+        {
+            _employeeLevelError.Add(error);
+        }
+
+        /// <summary>
+        /// The array sizes are fixed here. Entries start as null until SetInIntervalData or
+        /// SetAfterIntervalData fills them.
+        /// </summary>
+        public NewCalculationHourlyEmployeeWorkData(int inIntervalCount, int afterIntervalCount)
+        {
+            // These lists are already created by their field initializers. Assigning them again
+            // here replaces them with new empty lists.
+            _employeeLevelError = new List<CalculationProcessErrors>();
+            _employeeLevelFlags = new List<CalculationProcessFlags>(50);
+            _inIntervalData = new NewCalculationHourlyDayRelatedDataInInterval[inIntervalCount];
+            _afterIntervalData = new NewCalculationHourlyDayRelatedDataAfterInterval[afterIntervalCount];
+            CurrentStates = new NewCalculationHourlyCurrentStateParameters();
+        }
+
+        public int[] CalculationIndexesFromMonthStart
+        {
+            get { return _calculationIndexesFromMonthStart; }
+            set { _calculationIndexesFromMonthStart = value; }
+        }
+
+        public int[] CalculationIndexesInInterval
+        {
+            get { return _calculationIndexesInInterval; }
+            set { _calculationIndexesInInterval = value; }
+        }
+
+        public int[] AllDayIndexesInInterval
+        {
+            get { return _allDayIndexesInInterval; }
+            set { _allDayIndexesInInterval = value; }
+        }
+
+        public bool AllDaysNotEmployee
+        {
+            get { return _allDaysNotEmployee; }
+            set { _allDaysNotEmployee = value; }
+        }
+
+        //Employee Info
+        private long _employeeNumber;
+
+        public long EmployeeNumber
+        {
+            get { return _employeeNumber; }
+            set { _employeeNumber = value; }
+        }
+
+        private NewCalculationHourlyEmployeeInfo _employee;
+
+        public NewCalculationHourlyEmployeeInfo Employee
+        {
+            get { return _employee; }
+            set { _employee = value; }
+        }
+
+        private NewEmpYearSpecStandardFormat[] _empYearSpecs;
+
+        public void SetYearSpec(List<NewEmpYearSpecStandardFormat> empYearSpecs)
+        {
+            // Null and empty input both become an empty array, so the lookups below never see null
+            // after this call.
+            if (empYearSpecs != null)
+            {
+                if (empYearSpecs.Any())
+                {
+                    _empYearSpecs = empYearSpecs.ToArray();
+                    return;
+                }
+            }
+            _empYearSpecs = new NewEmpYearSpecStandardFormat[0];
+        }
+        public NewEmpYearSpecStandardFormat GetEmpYearSpec(int specCode)
+        {
+            // Returns the first spec with the code, or null. The SpecCodeNValue properties turn
+            // null into 0.
+            return _empYearSpecs.FirstOrDefault(cc => cc.SpecCode == specCode);
+        }
+        public List<NewEmpYearSpecStandardFormat> GetEmpYearSpec(int year, int month)
+        {
+            return _empYearSpecs.Where(cc => cc.SpecFromYear == year && cc.SpecFromMonth == month).ToList();
+        }
+        public int SpecCode1Value
+        {
+            get
+            {
+                var spec = GetEmpYearSpec(1);
+                if (spec == null) return 0;
+                return spec.SpecValue;
+            }
+            set
+            {
+                // Setting a code that has no spec does nothing. No spec is created, so the getter
+                // still returns 0 afterwards.
+                var spec = GetEmpYearSpec(1);
+                if (spec != null)
+                {
+                    spec.SpecValue = value;
+                }
+            }
+        }
+
+        public int SpecCode2Value
+        {
+            get
+            {
+                var spec = GetEmpYearSpec(2);
+                if (spec != null)
+                {
+                    return spec.SpecValue;
+                }
+                return 0;
+            }
+            set
+            {
+                var spec = GetEmpYearSpec(2);
+                if (spec != null)
+                {
+                    spec.SpecValue = value;
+                }
+            }
+        }
+
+        public int SpecCode3Value
+        {
+            get
+            {
+                var spec = GetEmpYearSpec(3);
+                if (spec != null)
+                {
+                    return spec.SpecValue;
+                }
+                return 0;
+            }
+            set
+            {
+                var spec = GetEmpYearSpec(3);
+                if (spec != null)
+                {
+                    spec.SpecValue = value;
+                }
+            }
+        }
+
+        public int SpecCode4Value
+        {
+            get
+            {
+                var spec = GetEmpYearSpec(4);
+                if (spec != null)
+                {
+                    return spec.SpecValue;
+                }
+                return 0;
+            }
+            set
+            {
+                var spec = GetEmpYearSpec(4);
+                if (spec != null)
+                {
+                    spec.SpecValue = value;
+                }
+            }
+        }
+        
+        public int SpecCode5Value
+        {
+            get
+            {
+                var spec = GetEmpYearSpec(5);
+                if (spec != null)
+                {
+                    return spec.SpecValue;
+                }
+                return 0;
+            }
+            set
+            {
+                var spec = GetEmpYearSpec(5);
+                if (spec != null)
+                {
+                    spec.SpecValue = value;
+                }
+            }
+        }
+
+        public int SpecCode6Value
+        {
+            get
+            {
+                var spec = GetEmpYearSpec(6);
+                if (spec != null)
+                {
+                    return spec.SpecValue;
+                }
+                return 0;
+            }
+            set
+            {
+                var spec = GetEmpYearSpec(6);
+                if (spec != null)
+                {
+                    spec.SpecValue = value;
+                }
+            }
+        }
+
+        public int SpecCode7Value
+        {
+            get
+            {
+                var spec = GetEmpYearSpec(7);
+                if (spec != null)
+                {
+                    return spec.SpecValue;
+                }
+                return 0;
+            }
+            set
+            {
+                var spec = GetEmpYearSpec(7);
+                if (spec != null)
+                {
+                    spec.SpecValue = value;
+                }
+            }
+        }
+
+        public int SpecCode8Value
+        {
+            get
+            {
+                var spec = GetEmpYearSpec(8);
+                if (spec != null)
+                {
+                    return spec.SpecValue;
+                }
+                return 0;
+            }
+            set
+            {
+                var spec = GetEmpYearSpec(8);
+                if (spec != null)
+                {
+                    spec.SpecValue = value;
+                }
+            }
+        }
+
+        public int SpecCode9Value
+        {
+            get
+            {
+                var spec = GetEmpYearSpec(9);
+                if (spec != null)
+                {
+                    return spec.SpecValue;
+                }
+                return 0;
+            }
+            set
+            {
+                var spec = GetEmpYearSpec(9);
+                if (spec != null)
+                {
+                    spec.SpecValue = value;
+                }
+            }
+        }
+
+        public int SpecCode10Value
+        {
+            get
+            {
+                var spec = GetEmpYearSpec(10);
+                if (spec != null)
+                {
+                    return spec.SpecValue;
+                }
+                return 0;
+            }
+            set
+            {
+                var spec = GetEmpYearSpec(10);
+                if (spec != null)
+                {
+                    spec.SpecValue = value;
+                }
+            }
+        }
+
+        //Employee Monthly Work Parameters
+        private NewCalculationHourlyMonthlyWorkParameter _monthlyWorkParameter;
+
+        public NewCalculationHourlyMonthlyWorkParameter MonthlyWorkParameter
+        {
+            get { return _monthlyWorkParameter; }
+            set { _monthlyWorkParameter = value; }
+        }
+
+        //Employee Current State Parameters
+        private NewCalculationHourlyCurrentStateParameters _currentStates;
+
+        public NewCalculationHourlyCurrentStateParameters CurrentStates
+        {
+            get { return _currentStates; }
+            set { _currentStates = value; }
+        }
+
+        //Date Related Data
+        private NewCalculationHourlyDateInfo _dateInfo;
+
+        public NewCalculationHourlyDateInfo DateInfo
+        {
+            get { return _dateInfo; }
+            set { _dateInfo = value; }
+        }
+
+        //Day Related per day data
+        private readonly NewCalculationHourlyDayRelatedDataInInterval[] _inIntervalData;
+        private readonly NewCalculationHourlyDayRelatedDataAfterInterval[] _afterIntervalData;
+
+        public void SetInIntervalData(NewCalculationHourlyDayRelatedDataInInterval data, int index)
+        {
+            _inIntervalData[index] = data;
+        }
+
+        public void SetAfterIntervalData(NewCalculationHourlyDayRelatedDataAfterInterval data, int index)
+        {
+            _afterIntervalData[index] = data;
+        }
+
+        public NewCalculationHourlyDayRelatedDataInInterval GetInIntervalData(int i)
+        {
+            return _inIntervalData[i];
+        }
+
+        public NewCalculationHourlyDayRelatedDataAfterInterval GetAfterIntervalData(int i)
+        {
+            return _afterIntervalData[i];
+        }
+
+        public NewCalculationHourlyDayRelatedDataInInterval GetInIntervalDataBaseOnCalculationIntervalIndex(int i)
+        {
+            // Two-step lookup. The calculation index selects an entry of
+            // CalculationIndexesInInterval, which is then used as the in-interval index.
+            return GetInIntervalData(_calculationIndexesInInterval[i]);
+        }
+
+        public NewCalculationHourlyDayRelatedDataInInterval[] GetAllIntervalData()
+        {
+            return _inIntervalData;
+        }
+
+        public int GetInIntervalDataCount()
+        {
+            var arr = _inIntervalData;
+            return arr == null ? 0 : arr.Length;
+        }
+
+        public int GetAfterIntervalDataCount()
+        {
+            var arr = _afterIntervalData;
+            return arr == null ? 0 : arr.Length;
+        }
+
+        public bool IsIndexValidForInInterval(int currentDayIndex)
+        {
+            // This checks only the in-interval array, not the after-interval array.
+            if (currentDayIndex >= 0 && currentDayIndex < _inIntervalData.Length)
+            {
+                return true;
+            }
+            return false;
+        }
+
+        public bool IsIndexValidForAfterInterval(int currentDayIndex)
+        {
+            if (currentDayIndex >= 0 && currentDayIndex < _afterIntervalData.Length)
+            {
+                return true;
+            }
+            return false;
+        }
+
+        public NewCalculationHourlyDayRelatedDataInInterval CurrentDayWorkData
+        {
+            get
+            {
+                // Null when no current day has been chosen. Callers must handle a null result.
+                var pos = CurrentStates.DayPosition;
+
+                if (pos == null)
+                    return null;
+
+                return GetInIntervalData(pos.Value);
+            }
+        }
+
+        public NewCalculationHourlyDayRelatedDataInInterval PreviousDayWorkData
+        {
+            get
+            {
+                var pos = CurrentStates.PreviousDayPosition;
+                if (pos == null)
+                    return null;
+
+                return GetInIntervalData(pos.Value);
+            }
+        }
+
+        public NewCalculationDayPositionInfo GetRealNextDay(NewCalculationDayPositionInfo currentPosition)
+        {
+            var ret = new NewCalculationDayPositionInfo();
+            var currentIndex = currentPosition.LocalIndex;
+            var newIndex = currentIndex + 1;
+            var pos = currentPosition.Place;
+
+            switch (pos)
+            {
+                case CalculationDayPlaceEnumeration.FirstDayOfProcess:
+                    // From FirstDayOfProcess the next day is in-interval index 0, which is the
+                    // default of LocalIndex.
+                    ret.Place = CalculationDayPlaceEnumeration.InInterval;
+                    break;
+                case CalculationDayPlaceEnumeration.InInterval:
+                    // An out-of-range index leaves the returned position at its defaults instead
+                    // of moving.
+                    if (IsIndexValidForInInterval(currentIndex))
+                    {
+                        //Inner Days 
+                        if (newIndex < _inIntervalData.Length)
+                        {
+                            ret.Place = CalculationDayPlaceEnumeration.InInterval;
+                            ret.LocalIndex = newIndex;
+                        }
+                        else
+                        //Borrowed Days
+                        if (_afterIntervalData.Any())
+                        {
+                            ret.Place = CalculationDayPlaceEnumeration.AfterInterval;
+                            ret.LocalIndex = 0;
+                        }
+                        else
+                        //In but no last borrowed days
+                        {
+                            ret.Place = CalculationDayPlaceEnumeration.LastDayOfProcess;
+                        }
+
+                    }
+                    break;
+                case CalculationDayPlaceEnumeration.AfterInterval:
+                    if (IsIndexValidForAfterInterval(currentIndex))
+                    {
+                        if (newIndex < _afterIntervalData.Length)
+                        {
+                            ret.Place = CalculationDayPlaceEnumeration.AfterInterval;
+                            ret.LocalIndex = newIndex;
+                        }
+                        else
+                        {
+                            ret.Place = CalculationDayPlaceEnumeration.LastDayOfProcess;
+                        }
+
+                    }
+                    break;
+            }
+
+            return ret;
+        }
+
+        public NewCalculationDayPositionInfo GetRealPreviousDay(NewCalculationDayPositionInfo currentPosition)
+        {
+            var ret = new NewCalculationDayPositionInfo();
+            var currentIndex = currentPosition.LocalIndex;
+            var newIndex = currentIndex - 1;
+            var pos = currentPosition.Place;
+
+            switch (pos)
+            {
+                case CalculationDayPlaceEnumeration.FirstDayOfProcess:
+                    // FirstDayOfProcess has no earlier day, so it returns itself.
+                    ret.Place = CalculationDayPlaceEnumeration.FirstDayOfProcess;
+                    break;
+                case CalculationDayPlaceEnumeration.InInterval:
+                    if (IsIndexValidForInInterval(currentIndex))
+                    {
+                        //Inner Days 
+                        if (newIndex >= 0)
+                        {
+                            ret.Place = CalculationDayPlaceEnumeration.InInterval;
+                            ret.LocalIndex = newIndex;
+                        }
+                        else
+                        {
+                            //first day of month
+                            ret.Place = CalculationDayPlaceEnumeration.FirstDayOfProcess;
+                        }
+
+                    }
+                    break;
+                case CalculationDayPlaceEnumeration.AfterInterval:
+                    if (IsIndexValidForAfterInterval(currentIndex))
+                    {
+                        if (newIndex >= 0)
+                        {
+                            ret.Place = CalculationDayPlaceEnumeration.AfterInterval;
+                            ret.LocalIndex = newIndex;
+                        }
+                        else
+                        {
+                            //last day of month
+                            ret.Place = CalculationDayPlaceEnumeration.InInterval;
+                            // Stepping back from after-interval day 0 lands on the last
+                            // in-interval day. With 30 in-interval days that is index 29.
+                            ret.LocalIndex = _inIntervalData.Length - 1;
+                        }
+
+                    }
+                    break;
+            }
+
+            return ret;
+        }
+
+        public NewCalculationDayPositionInfo FindIndexLocationBaseOnInIntervalIndex(int indexOfDay)
+        {
+            var ret = new NewCalculationDayPositionInfo();
+            if (indexOfDay < 0)
+            {
+                // Any negative index means the day before the process start, not an in-interval
+                // day.
+                ret.Place = CalculationDayPlaceEnumeration.FirstDayOfProcess;
+            }
+            else
+            {
+                if (indexOfDay < _inIntervalData.Length)
+                {
+                    ret.Place = CalculationDayPlaceEnumeration.InInterval;
+                    ret.LocalIndex = indexOfDay;
+                }
+                else
+                {
+                    if (_afterIntervalData.Any())
+                    {
+                        // Indexes past the in-interval array continue into the after-interval
+                        // array. With 30 in-interval days, index 31 becomes after-interval index
+                        // 1.
+                        var afterDayIndex = indexOfDay - _inIntervalData.Length;
+                        if (afterDayIndex < _afterIntervalData.Length)
+                        {
+                            ret.Place = CalculationDayPlaceEnumeration.AfterInterval;
+                            ret.LocalIndex = afterDayIndex;
+                        }
+                        else
+                        {
+                            ret.Place = CalculationDayPlaceEnumeration.LastDayOfProcess;
+                        }
+                    }
+                    else
+                    {
+                        ret.Place = CalculationDayPlaceEnumeration.LastDayOfProcess;
+                    }
+                }
+            }
+
+            return ret;
+        }
+
+        public NewCalculationDayPositionInfo FindIndexLocationBaseOnAfterIntervalIndex(int indexOfDay)
+        {
+            var ret = new NewCalculationDayPositionInfo();
+            if (indexOfDay >= 0)
+            {
+                if (indexOfDay < _afterIntervalData.Length)
+                {
+                    ret.Place = CalculationDayPlaceEnumeration.AfterInterval;
+                    ret.LocalIndex = indexOfDay;
+                    return ret;
+                }
+            }
+
+            // Indexes outside the after-interval array are mapped through the combined in-interval
+            // numbering. With 30 in-interval days, -1 becomes in-interval index 29, and 3 past a
+            // 3-day after-interval array becomes LastDayOfProcess.
+            ret = FindIndexLocationBaseOnInIntervalIndex(_inIntervalData.Length + indexOfDay);
+            return ret;
+        }
+
+        public NewCalculationDayPositionInfo FindInIntervalIndexBaseOnDate(PersianDateTime dateTimePersian)
+        {
+            // Place starts as LastDayOfProcess and stays so for any date outside the in-interval
+            // range, including dates before the first day.
+            var res = new NewCalculationDayPositionInfo() { Place = CalculationDayPlaceEnumeration.LastDayOfProcess };
+            // The offset is measured from the date of the first in-interval day, so the array is
+            // assumed to hold consecutive days in date order starting at index 0. This throws if
+            // the in-interval array is empty.
+            var distance = dateTimePersian.Subtract(_inIntervalData[0].DateInfo.DayPersianDateTime);
+            // The cast drops any fraction of a day. A date three days after the first day gives
+            // index 3.
+            int index = (int)distance.TotalDays;
+            if (IsIndexValidForInInterval(index))
+            {
+                res.LocalIndex = index;
+                res.Place = CalculationDayPlaceEnumeration.InInterval;
+            }
+            return res;
+        }
+
+        public NewCalculationHourlyDayRelatedDataInInterval FindInIntervalDayWorkDataBaseOnDate(PersianDateTime dateTimePersian)
+        {
+            var res = FindInIntervalIndexBaseOnDate(dateTimePersian);
+            if (res.Place != CalculationDayPlaceEnumeration.InInterval)
+                return null;
+            return GetInIntervalData(res.LocalIndex);
+        }
+
+        public int DistanceOfTwoDay(NewCalculationDayPositionInfo firstPosition,
+            NewCalculationDayPositionInfo secondPosition)
+        {
+            if (firstPosition == null || secondPosition == null)
+                return 0;
+
+            var dif = 0;
+            switch (firstPosition.Place)
+            {
+                case CalculationDayPlaceEnumeration.FirstDayOfProcess:
+                    // Any distance measured from FirstDayOfProcess is 1, whatever the second
+                    // position is.
+                    dif = 1;
+                    break;
+                case CalculationDayPlaceEnumeration.InInterval:
+                    switch (secondPosition.Place)
+                    {
+                        case CalculationDayPlaceEnumeration.FirstDayOfProcess:
+                            // Mixed places are resolved by swapping the arguments so that one
+                            // branch handles each pair.
+                            dif = DistanceOfTwoDay(secondPosition, firstPosition);
+                            break;
+                        case CalculationDayPlaceEnumeration.InInterval:
+                            // Inside one array the distance has no direction. Days 5 and 2 give 3
+                            // either way.
+                            dif = Math.Abs(firstPosition.LocalIndex - secondPosition.LocalIndex);
+                            break;
+                        case CalculationDayPlaceEnumeration.AfterInterval:
+                            // Crossing from the in-interval array into the after-interval array.
+                            // With 30 in-interval days, day 28 to after-interval day 1 gives 1 +
+                            // (30 - 28) = 3. The in-interval position is expected to be the
+                            // earlier day.
+                            dif = secondPosition.LocalIndex + (GetInIntervalDataCount() - firstPosition.LocalIndex);
+                            break;
+                    }
+                    break;
+                case CalculationDayPlaceEnumeration.AfterInterval:
+                    switch (secondPosition.Place)
+                    {
+                        case CalculationDayPlaceEnumeration.FirstDayOfProcess:
+                            dif = DistanceOfTwoDay(secondPosition, firstPosition);
+                            break;
+                        case CalculationDayPlaceEnumeration.InInterval:
+                            dif = DistanceOfTwoDay(secondPosition, firstPosition);
+                            break;
+                        case CalculationDayPlaceEnumeration.AfterInterval:
+                            dif = Math.Abs(firstPosition.LocalIndex - secondPosition.LocalIndex);
+                            break;
+                    }
+                    break;
+            }
+            return dif;
+        }
+
+        //Data Cash
+        private Dictionary<int, int> _dayRelatedDataKeyedDictionary;
+
+        public void SetDictionaryByDate()
+        {
+            if (_inIntervalData != null)
+            {
+                if (_dayRelatedDataKeyedDictionary == null)
+                {
+                    _dayRelatedDataKeyedDictionary = new Dictionary<int, int>();
+                }
+                for (var i = 0; i < _inIntervalData.Length; i++)
+                {
+                    // Days are keyed by their short integer date. Dictionary.Add throws on a
+                    // duplicate date, so calling this twice without ClearDictionaryByDate in
+                    // between throws, because the dictionary is kept.
+                    _dayRelatedDataKeyedDictionary.Add(_inIntervalData[i].DateInfo.DayPersianDateTime.ToShortDateInt, i);
+                }
+            }
+        }
+
+        public void SetDayProcessedDataFile(int datePersian, NewCalculationDataFileInfo[] dataFileP)
+        {
+            if (_dayRelatedDataKeyedDictionary != null)
+            {
+                // A date not in the interval, or a call made before SetDictionaryByDate, is
+                // silently ignored.
+                if (_dayRelatedDataKeyedDictionary.ContainsKey(datePersian))
+                {
+                    _inIntervalData[_dayRelatedDataKeyedDictionary[datePersian]].DataFileInfo = dataFileP;
+                }
+            }
+        }
+
+        public void ClearDictionaryByDate()
+        {
+            if (_dayRelatedDataKeyedDictionary != null)
+            {
+                // The dictionary is set to null only when it holds entries. An empty dictionary is
+                // kept for reuse.
+                if (_dayRelatedDataKeyedDictionary.Any())
+                {
+                    _dayRelatedDataKeyedDictionary.Clear();
+                    _dayRelatedDataKeyedDictionary = null;
+                }
+            }
+        }
+
+        //Employee Related Cash Data
+        private ParamFileMonthlyInfo _paramFileMonthlyInEndDate;
+
+        public ParamFileMonthlyInfo ParamFileMonthlyInEndDate
+        {
+            get { return _paramFileMonthlyInEndDate; }
+            set { _paramFileMonthlyInEndDate = value; }
+        }
+
+        private ParamFileYearlyInfo _paramFileYearlyInEndDate;
+
+        public ParamFileYearlyInfo ParamFileYearlyInEndDate
+        {
+            get { return _paramFileYearlyInEndDate; }
+            set { _paramFileYearlyInEndDate = value; }
+        }
+
+        private BranchConfigInfo _systemBranchConfig;
+
+        public BranchConfigInfo SystemBranchConfig
+        {
+            get { return _systemBranchConfig; }
+            set { _systemBranchConfig = value; }
+        }
+
+        //Day Related Data Extracted
+        //Mor Mam
+        public MorMamTimeData ExtractMorMamData(NewCalculationHourlyDayRelatedDataInInterval dayWorkData)
+        {
+            // A day with a program error stops the whole extraction. The first status and the
+            // day's date go into the exception message.
+            if (dayWorkData.IsProgramError())
+            {
+                var currentError = dayWorkData.OperationResultStatus.First();
+                var dateOfError = dayWorkData.DateInfo.DayPersianDateTime;
+                throw new Exception(currentError + ", Date: " + dateOfError);
+            }
+
+            if (dayWorkData.IsProcessFlagSet(CalculationProcessFlags.Holiday))
+            {
+                // Holidays return only the ExitData marker with no times, so callers must check
+                // ExitData first.
+                return new MorMamTimeData() { ExitData = true };
+            }
+            var retVal = new MorMamTimeData();
+            // MainTime and Count are both the span from PreMinutes to PostMinutes. With 480 and
+            // 960 that gives 480. Time always starts at 0.
+            retVal.MainTime = dayWorkData.DateInfo.PostMinutes - dayWorkData.DateInfo.PreMinutes;
+            retVal.Time = 0;
+            retVal.Count = dayWorkData.DateInfo.PostMinutes - dayWorkData.DateInfo.PreMinutes;
+            return retVal;
+        }
+
+        public MorMamTimeData ExtractMorMamDataBaseOnInIntervalIndex(int dayIndex)
+        {
+            return ExtractMorMamData(GetInIntervalData(dayIndex));
+        }
+
+        public MorMamTimeData ExtractMorMamDataBaseOnCalculationIndex(int dayIndex)
+        {
+            return ExtractMorMamData(GetInIntervalDataBaseOnCalculationIntervalIndex(dayIndex));
+        }
+
+        public MorMamTimeData ExtractMorMamDataForCurrentDay()
+        {
+            return ExtractMorMamData(CurrentDayWorkData);
+        }
+
+        //Gh
+        public AbsentTimeData ExtractGhData(NewCalculationHourlyDayRelatedDataInInterval dayWorkData)
+        {
+            if (dayWorkData.IsProgramError())
+            {
+                var currentError = dayWorkData.OperationResultStatus.First();
+                var dateOfError = dayWorkData.DateInfo.DayPersianDateTime;
+                throw new Exception(currentError + ", Date: " + dateOfError);
+            }
+
+            if (dayWorkData.IsProcessFlagSet(CalculationProcessFlags.Holiday))
+            {
+                return new AbsentTimeData() { ExitData = true };
+            }
+            // The same error and holiday checks run again inside ExtractMorMamData. They cannot
+            // fire here, because both were already handled above.
+            var mamData = ExtractMorMamData(dayWorkData);
+            AbsentTimeData retValue = new AbsentTimeData();
+            // MainTimeExisted is false only when PostMinutes equals PreMinutes.
+            retValue.MainTimeExisted = mamData.MainTime != 0;
+            retValue.TotalDayStatus = DayStatusEmployeeWorkProgramEnumeration.NotAllowed;
+            retValue.WithConfirm = false;
+            return retValue;
+        }
+
+        public AbsentTimeData ExtractGhDataBaseOnInIntervalIndex(int dayIndex)
+        {
+            return ExtractGhData(GetInIntervalData(dayIndex));
+        }
+
+        public AbsentTimeData ExtractGhDataBaseOnCalculationIndex(int dayIndex)
+        {
+            return ExtractGhData(GetInIntervalDataBaseOnCalculationIntervalIndex(dayIndex));
+        }
+
+        public AbsentTimeData ExtractGhDataForCurrentDay()
+        {
+            return ExtractGhData(CurrentDayWorkData);
+        }
+
+        //Employee Related Cash Data 2nd Part
+        public int CMinShabkari
+        {
+            get
+            {
+                // On partial days both the minimum and the maximum are the afternoon closing.
+                // Otherwise the minimum sits MidNightFreeIntervalMinutes before the midnight
+                // closing. This needs a current day position to be set, because CurrentDayWorkData
+                // is null without one.
+                if (CurrentDayWorkData.IsProcessFlagSet(CalculationProcessFlags.StartPartially) ||
+                    CurrentDayWorkData.IsProcessFlagSet(CalculationProcessFlags.EndPartially))
+                {
+                    return CurrentStates.ClossingAfternoon;
+                }
+                return CurrentStates.ClosingMidNight120900 - MonthlyWorkParameter.MidNightFreeIntervalMinutes;
+            }
+        }
+
+        public int CMaxShabkari
+        {
+            get
+            {
+                if (CurrentDayWorkData.IsProcessFlagSet(CalculationProcessFlags.StartPartially) ||
+                    CurrentDayWorkData.IsProcessFlagSet(CalculationProcessFlags.EndPartially))
+                {
+                    return CurrentStates.ClossingAfternoon;
+                }
+                return CurrentStates.ClosingMidNight120900;
+            }
+        }
+
+        //HelpingFunctionsOfSpecialData
+        public int SpecCode1ValueShowFormat => SpecCode1Value.GetHumanReadableData();
+        public int SpecCode2ValueShowFormat => SpecCode2Value.GetHumanReadableData();
+        public int SpecCode3ValueShowFormat => SpecCode3Value.GetHumanReadableData();
+        public int SpecCode4ValueShowFormat => SpecCode4Value.GetHumanReadableData();
+        public int SpecCode5ValueShowFormat => SpecCode5Value.GetHumanReadableData();
+        public int SpecCode6ValueShowFormat => SpecCode6Value.GetHumanReadableData();
+        public int SpecCode7ValueShowFormat => SpecCode7Value.GetHumanReadableData();
+        public int SpecCode8ValueShowFormat => SpecCode8Value.GetHumanReadableData();
+        public int SpecCode9ValueShowFormat => SpecCode9Value.GetHumanReadableData();
+        public int SpecCode10ValueShowFormat => SpecCode10Value.GetHumanReadableData();
+
+        //ErrorHandling
+        public bool HasEmployeeLevelError => _employeeLevelError.Any();
+
+        public bool HasDayRelatedError
+        {
+            get
+            {
+                // A null in-interval array counts as no day errors.
+                if (_inIntervalData != null)
+                    return _inIntervalData.Any(cc => cc.IsProgramError());
+                return false;
+            }
+        }
+
+        public bool HasError => HasEmployeeLevelError || HasDayRelatedError;
+
+        public void AddError(CalculationProcessErrors processError)
+        {
+            _employeeLevelError.Add(processError);
+        }
+
+        public OperationResultStatus[] EmployeeSystemLevelErrors
+        {
+            get
+            {
+                var retVal = new List<OperationResultStatus>();
+                foreach (var item in _employeeLevelError)
+                {
+                    // Each employee-level error is cast directly to OperationResultStatus.
+                    retVal.Add((OperationResultStatus)item);
+                }
+                return retVal.ToArray();
+            }
+        }
+
+        public NewCalculationDayErrorInfo[] DayErrors
+        {
+            get
+            {
+                if (_inIntervalData != null)
+                {
+
+                    // Only days with a program error appear, in array order.
+                    return _inIntervalData.Where(cc => cc.IsProgramError()).Select(cc => new NewCalculationDayErrorInfo()
+                    {
+                        SystemLevelErrors = cc.OperationResultStatus,
+                        DayPersian = cc.DateInfo.DayPersianDateTime
+                    }).ToArray();
+                }
+                return new NewCalculationDayErrorInfo[0];
+            }
+        }
+
+        //Else
+        public void AddFlag(CalculationProcessFlags processFlags)
+        {
+            // Duplicates are kept. HasFlag only checks for presence.
+            _employeeLevelFlags.Add(processFlags);
+        }
+
+        public CalculationProcessFlags[] GetFlags()
+        {
+            return _employeeLevelFlags.ToArray();
+        }
+
+        public bool HasFlag(CalculationProcessFlags flag)
+        {
+            return _employeeLevelFlags.Contains(flag);
+        }
+
+        public NewCalculationDayFlagInfo[] DayFlags
+        {
+            get
+            {
+                if (_inIntervalData != null)
+                {
+
+                    // Only days that carry process flags appear. Days without flags are skipped.
+                    return _inIntervalData.Where(cc => cc.HasProcessFlags()).Select(cc => new NewCalculationDayFlagInfo()
+                    {
+                        Flags = cc.ProcessFlags,
+                        DayPersian = cc.DateInfo.DayPersianDateTime
+                    }).ToArray();
+                }
+                return new NewCalculationDayFlagInfo[0];
+            }
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using System.Runtime.Serialization;
+
+namespace Dalnoro.SharedConcepts.DalnoroDefinitions
+{
+    /// <summary>
+    /// Starts at 1; zero is not a defined access time.
+    /// </summary>
+    [DataContract]
+    public enum AccessTimeEnumeration : short
+    {
+        [EnumMember]
+        Free = 1,
+
+        [EnumMember]
+        InShift = 2,
+
+        [EnumMember]
+        InDayInterval = 3,
+
+        [EnumMember]
+        InWeekDayAccessChart = 4
+    }
+}

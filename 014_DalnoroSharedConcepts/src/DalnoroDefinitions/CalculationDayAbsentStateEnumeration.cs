@@ -1,0 +1,27 @@
+using System.Runtime.Serialization;
+
+namespace Dalnoro.SharedConcepts.DalnoroDefinitions
+{
+    /// <summary>
+    /// Values 1 to 6 match the same-named members of CalculationDayState; keep the two in step when
+    /// changing either.
+    /// </summary>
+    [DataContract]
+    public enum CalculationDayAbsentStateEnumeration : byte
+    {
+        [EnumMember]
+        IsNotAbsent= 0,
+        [EnumMember]
+        IsAbsentDueToNoTrafficInWorkDay = 1,
+        [EnumMember]
+        IsAbsentDueToOneCardInWorkDay = 2,
+        [EnumMember]
+        IsAbsentDueToExtraAbsentInWorkDay = 3,
+        [EnumMember]
+        IsAbsentDueToExtraMorInWorkDay = 4,
+        [EnumMember]
+        IsAbsentDueToAfterGhHoliday= 5,
+        [EnumMember]
+        IsAbsentDueToBainGhHoliday=6
+    }
+}

@@ -1,0 +1,22 @@
+using System.Runtime.Serialization;
+
+namespace Dalnoro.SharedConcepts.DalnoroDefinitions
+{
+    /// <summary>
+    /// Byte-backed; codes differ from CalculationDayState, e.g. Incomplete is 2 here and 7 there.
+    /// </summary>
+    [DataContract]
+    public enum CalculationTrubleshootingDayState : byte
+    {
+        [EnumMember]
+        Normal = 0,
+        [EnumMember]
+        Absent = 1,
+        [EnumMember]
+        Incomplete =2,
+        [EnumMember]
+        NotEmployee=3,
+        [EnumMember]
+        NextDayEzafe=4
+    }
+}

@@ -1,0 +1,20 @@
+using System.Runtime.Serialization;
+
+namespace Dalnoro.SharedConcepts.DalnoroDefinitions
+{
+    /// <summary>
+    /// There is no member for 0, so a default-initialised value matches none of the named periods.
+    /// </summary>
+    [DataContract]
+    public enum CardexAutoIncTypeEnumeration : byte
+    {
+        [EnumMember]
+        Daily = 1,
+
+        [EnumMember]
+        Monthly = 2,
+
+        [EnumMember]
+        Yearly = 3
+    }
+}

@@ -1,0 +1,11 @@
+namespace Dalnoro.SharedConcepts.DalnoroDefinitions
+{
+    /// <summary>
+    /// There is no DataContract; TimeAttendance is 0, the default.
+    /// </summary>
+    public enum DeviceTypeEnumeration:short
+    {
+        TimeAttendance = 0,
+        Restaurant = 1
+    }
+}

@@ -1,0 +1,36 @@
+using System.Runtime.Serialization;
+
+namespace Dalnoro.SharedConcepts.DalnoroDefinitions
+{
+    /// <summary>
+    /// The values are zero-based, 0 to 7; Position is the default.
+    /// </summary>
+    [DataContract]
+    public enum EmployeeStatisticsFieldEnumeration : int
+    {
+        [EnumMember]
+        Position = 0,
+
+        [EnumMember]
+        Section = 1,
+
+        [EnumMember]
+        Grade = 2,
+
+        [EnumMember]
+        SpecialGroup1 = 3,
+
+        [EnumMember]
+        SpecialGroup2 = 4,
+
+        [EnumMember]
+        SpecialGroup3 = 5,
+
+        [EnumMember]
+        SpecialGroup4 = 6,
+
+        [EnumMember]
+        SpecialGroup5 = 7,
+
+    }
+}

@@ -1,0 +1,25 @@
+using System.Runtime.Serialization;
+using Dalnoro.Common;
+
+namespace Dalnoro.SharedConcepts.DalnoroDefinitions
+{
+    /// <summary>
+    /// Members copy their values from EzTypeGroupEnumeration, so the two enums must keep the same
+    /// numbers.
+    /// </summary>
+    [DataContract]
+    public enum EzTypeEmployeeEnumeration : short
+    {
+        //تعیین اضای مازاد پرسنل
+
+        [EnumMember]
+        [WebExpositor(ResourceId = "Normal")]
+        Normal = (short)EzTypeGroupEnumeration.Normal,
+
+        [EnumMember]
+        DailyOverplus = (short)EzTypeGroupEnumeration.DailyOverplus,
+
+        [EnumMember]
+        MonthlyOverplus = (short)EzTypeGroupEnumeration.MonthlyOverplus
+    }
+}

@@ -1,0 +1,25 @@
+using System.Runtime.Serialization;
+
+using Dalnoro.Common;
+using Dalnoro.SharedConcepts.Resources;
+
+namespace Dalnoro.SharedConcepts.DalnoroDefinitions
+{
+    /// <summary>
+    /// None is 1, not 0, so a default-initialised value is not None.
+    /// </summary>
+    [DataContract]
+    public enum FloatingTypeEnumeration : short
+    {
+        [EnumMember]
+        None = 1,
+
+        [EnumMember]
+        [WebExpositor(ResourceId = "JobranKasrkarWithOverTime")]
+        NormalFloating = 2,
+
+        [EnumMember]
+        [WebExpositor(ResourceId = "JobranDelayOrHurryWithOverTime")]
+        SpecialFloating = 3
+    }
+}

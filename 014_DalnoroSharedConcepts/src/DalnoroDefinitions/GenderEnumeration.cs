@@ -1,0 +1,17 @@
+using System.Runtime.Serialization;
+
+namespace Dalnoro.SharedConcepts.DalnoroDefinitions
+{
+    /// <summary>
+    /// There is no member for 0.
+    /// </summary>
+    [DataContract]
+    public enum GenderEnumeration : byte
+    {
+        [EnumMember]
+        Male = 1,
+
+        [EnumMember]
+        Female = 2
+    }
+}

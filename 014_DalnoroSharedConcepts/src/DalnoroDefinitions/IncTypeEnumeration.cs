@@ -1,0 +1,34 @@
+using Dalnoro.SharedConcepts.Resources;
+using Dalnoro.Common;
+
+namespace Dalnoro.SharedConcepts.DalnoroDefinitions
+{
+    /// <summary>
+    /// There is no DataContract, and only some members carry a resource key. The decrement members
+    /// come first (0 to 5), followed by the increments (6 to 11).
+    /// </summary>
+    public enum IncTypeEnumeration : short
+    {
+        [WebExpositor(ResourceId = "DailyEsteh")]
+        DailyVacationDecrement = 0,
+
+        [WebExpositor(ResourceId = "ResetToZeroRemainKardex")]
+        MakeZero = 1,
+
+        [WebExpositor(ResourceId = "HourlyVacation")]
+        HourlyVacationDecrement = 2,
+
+        [WebExpositor(ResourceId = "DecrementAfterKardexCalculate")]
+        KasrDecrement = 3,
+        ManualDecrerament = 4,
+
+        [WebExpositor(ResourceId = "MazadMor")]
+        MazadMorDecrement = 5,
+        AutomaticIncreament = 6,
+        ManualIncreament = 7,
+        ScriptIncreament = 8,
+        JanbazIncreament = 9,
+        BirthDayIncreament = 10,
+        HiringDayIncreament = 11
+    }
+}

@@ -1,0 +1,43 @@
+namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
+{
+    /// <summary>
+    /// فهرست نقاط مختلف در چاپ گردش کلرتابل
+    /// </summary>
+    public enum AcceptCodeEnum
+    {
+
+        /// <summary>
+        /// تایید درخواست
+        /// </summary>
+        Accept = 0,
+
+        /// <summary>
+        /// کارت های دما الی 0بالاتر از 31 روز یا بین تاریخ از 31 روز
+        /// </summary>
+        MultiDateFile = 7,
+
+        /// <summary>
+        /// کارت های وضوح 0
+        /// </summary>
+        NoDateFile = 8,
+
+        /// <summary>
+        /// سایر موارد
+        /// </summary>
+        Other = 9,
+
+        /// <summary>
+        /// تاییدیه پاسخ موازی
+        /// </summary>
+        ParallelApproval = 19,
+
+        /// <summary>
+        /// These revoke states have no summary comments. Their values 21 to 24 follow
+        /// ParallelApproval = 19 and leave 20 unused.
+        /// </summary>
+        OnRevoking = 21,
+        Revoke = 22,
+        RejectRevoke = 23,
+        CancleRevoke = 24
+    }
+}

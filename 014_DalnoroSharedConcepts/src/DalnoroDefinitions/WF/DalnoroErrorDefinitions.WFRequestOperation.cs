@@ -1,0 +1,36 @@
+namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
+{
+    /// <summary>
+    /// دسترسی فرایند درخواست
+    /// </summary>
+    public enum RequestOperationEnum : int
+    {
+
+        /// <summary>
+        ///     اضافه کار
+        /// </summary>
+        OverTime = 1,
+
+        /// <summary>
+        ///     تردد
+        /// </summary>
+        InOut = 2,
+
+        /// <summary>
+        ///     ماموریت
+        /// </summary>
+        Duty = 3,
+
+        /// <summary>
+        ///     ماموریت بدون برگشت
+        /// </summary>
+        DutyNoReturn = 4,
+
+        /// <summary>
+        ///     مرحصی
+        /// </summary>
+        Leave = 5
+    }
+
+
+}

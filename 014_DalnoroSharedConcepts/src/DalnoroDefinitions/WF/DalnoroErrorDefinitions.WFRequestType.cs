@@ -1,0 +1,46 @@
+namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
+{
+    /// <summary>
+    /// انواع درخواست در حالت در مصرف و مصرف
+    /// </summary>
+    public enum RequestTypeEnum : int
+    {
+
+        /// <summary>
+        /// فراموشی تردد
+        /// </summary>
+        Forgotton = 1100,
+        /// <summary>
+        /// اصلاح تردد
+        /// </summary>
+        Correction = 301,
+        /// <summary>
+        /// تغییر شیفت
+        /// </summary>
+        ShiftReplacement = 302,
+        /// <summary>
+        /// اضافه کار
+        /// </summary>
+        OverTime = 303,
+        /// <summary>
+        /// حالت درخواست افزایش و کاهش مرخصی
+        /// </summary>
+        LeaveAdditionDeduction = 304,
+        /// <summary>
+        /// درخواست عادی
+        /// </summary>
+        Normal = 305,
+        /// <summary>
+        /// مجوز تردد
+        /// </summary>
+        InOut = 307,
+        /// <summary>
+        ///  اصلاح تعطیلی روز
+        /// </summary>
+        TypeCorrection = 310,
+        /// <summary>
+        /// اضافه کار خار از کارت
+        /// </summary>
+        OverTimeOutOfCard = 111
+    }
+}

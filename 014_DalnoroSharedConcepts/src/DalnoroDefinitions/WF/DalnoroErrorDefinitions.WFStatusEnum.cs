@@ -1,0 +1,53 @@
+namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
+{
+    /// <summary>
+    /// Unknown = 0 is the default, so an unset exit status reads as unknown.
+    /// </summary>
+    public enum StatusEnum : int
+    {
+        /// <summary>
+        ///  نا مشخص
+        /// </summary>
+        Unknown = 0,
+
+        /// <summary>
+        ///     خروج از محل کار
+        /// </summary>
+        ExitFromOrg = 1,
+
+        /// <summary>
+        ///     خروج از منزل
+        /// </summary>
+        ExitFromHome = 2,
+    }
+
+    /// <summary>
+    /// نوع تردد جهت ثبت در درخواست ها
+    /// </summary>
+    public enum IoStatusEnum : int
+    {
+        /// <summary>
+        /// نوع تردد مشخص نیست
+        /// </summary>
+        Unknown = 0,
+        /// <summary>
+        /// ورود و خروج  می باشد
+        /// به عبارتی برابر است با ورود و خروج روزانه
+        /// </summary>
+        EnterAndExit = 1,
+
+        /// <summary>
+        /// تردد یک طرفه مربوط به ورود
+        /// ورود به کارگاه
+        /// </summary>
+        Enter = 2,
+
+        /// <summary>
+        /// تردد یک طرفه مربوط به خروج
+        /// خروج از کارخانه
+        /// </summary>
+        Exit = 3
+    }
+
+
+}

@@ -1,0 +1,93 @@
+namespace Dalnoro.SharedConcepts.DalnoroDefinitions
+{
+    /// <summary>
+    ///     حالت های تنظیمات نمایه کاربر در نمایه کاربر
+    ///     این موورد حتما باید با سمت وب کاربر هماهنگ شود
+    /// </summary>
+    public enum WebUserProfileSettingCodesEnumeration : short
+    {
+        /// <summary>
+        ///     کارمند انتخاب شده
+        /// </summary>
+        LastSelectedEmployee = 1,
+
+        /// <summary>
+        ///     وضعیت کادر انتخاب ماه شماره 1
+        /// </summary>
+        MonthSelector1State = 2,
+
+        /// <summary>
+        ///     وضعیت کادر انتخاب ماه شماره 2
+        /// </summary>
+        MonthSelector2State = 3,
+
+        /// <summary>
+        ///     وضعیت کادر انتخاب ماه شماره 3
+        /// </summary>
+        MonthSelector3State = 4,
+
+        /// <summary>
+        ///     وضعیت کادر انتخاب ماه شماره 4
+        /// </summary>
+        MonthSelector4State = 5,
+
+        /// <summary>
+        ///     وضعیت کاشه گروه بندی و جداسازی شماره 1
+        /// </summary>
+        SortingSeparation1State = 6,
+
+        /// <summary>
+        ///     تاریخ های انتخاب شده در قسمت 1  
+        /// </summary>
+        SelectedDate1 = 7,
+
+        /// <summary>
+        ///     ستون های نما در مدیریت پرسنل
+        /// </summary>
+        SelectiveEmployeesColumns = 8,
+
+        /// <summary>
+        ///     ستون های نمایشی در کارکرد های کارکنان 
+        /// </summary>
+        KarkardReportsColumns1 = 9,
+
+        /// <summary>
+        /// انخاب گزینه وضعیت اینکار، خروجگا و غیره
+        /// </summary>
+        ReportItems1 = 10,
+        /// <summary>
+        /// گزینه انخاب ستون گزارشات فایل کارت
+        /// </summary>
+        ReportItems2 = 11,
+
+        /// <summary>
+        /// کارت های انخاب شده
+        /// </summary>
+        SelectedCards2 = 12,
+
+        /// <summary>
+        /// مدلهای خاص گزارشاب
+        /// انخاب کارمند ثبت نام شده در سیستم برای گزارشات در زمان جستجو
+        /// </summary>
+        SelectedEmployeesModel1 = 13,
+
+        /// <summary>
+        /// This value and the next three are model selections for reports, numbered in sequence
+        /// after SelectedEmployeesModel1. The base comment says these codes must match the web
+        /// side, so keep the values fixed.
+        /// </summary>
+        SelectedGroupsModel1 = 14,
+
+        SelectedEmpTypesModel1 = 15,
+
+        SelectedEzReasonModel = 16,
+
+        SelectedActionsModel = 17,
+
+        /// <summary>
+        /// تنظیمات فایل کارت روزانه در دریافت لیست کارمانداانرات
+        /// به جز کارمندان
+        /// </summary>
+        ReportDaily1 = 18
+    }
+}

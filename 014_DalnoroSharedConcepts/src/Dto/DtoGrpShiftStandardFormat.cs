@@ -1,0 +1,29 @@
+using System;
+
+namespace Dalnoro.SharedConcepts.Dto
+{
+    using System.Runtime.Serialization;
+
+    /// <summary>
+    /// فرمت استاندارد برای لیست نمایش داده شده در قسمت پایین جدول
+    /// </summary>
+    [DataContract]
+    public class DtoGrpShiftStandardFormat
+    {
+        /// <summary>
+        /// شماره گروه کاری
+        /// </summary>
+        [DataMember]
+        public short Grp_No { get; set; }
+        /// <summary>
+        /// مقدار انتسابی
+        /// </summary>
+        [DataMember]
+        public short DayAssignedValue { get; set; }
+        /// <summary>
+        /// تاریخ
+        /// </summary>
+        [DataMember]
+        public DateTime Date { get; set; }
+    }
+}

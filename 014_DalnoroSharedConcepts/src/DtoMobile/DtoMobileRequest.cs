@@ -1,0 +1,170 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
+
+namespace Dalnoro.SharedConcepts.DtoMobile {
+   public class DtoMobileRequest : BaseCls {
+
+      private string cardTitle;
+
+      public int RequestId { get; set; }
+
+      [Required]
+      public DalnoroDefinitions.WF.ActionEnum ActionId { get; set; }
+
+      [Required]
+      public short CardNo { get; set; }
+
+      public bool IsDay { get; set; }
+
+      /// <summary>
+      /// A stored title always wins; when none is stored, the text depends on the card type and
+      /// action.
+      /// </summary>
+      public string CardTitle {
+         get {
+            if(!string.IsNullOrEmpty(this.cardTitle)) {
+               return this.cardTitle;
+            } else {
+               // Traffic cards always get this fixed title, even for a cancel action.
+               if(this.WF_CardType == (int)DalnoroDefinitions.WF.TypeEnum.TerddodActionType) {   //کارت تردد
+                  return "اضافه کار تردد";
+               } else if(this.ActionId == DalnoroDefinitions.WF.ActionEnum.Cancel) {
+                  // For a cancel this stores the cancel prefix in the field but still returns an
+                  // empty string, so only later reads return the stored prefix.
+                  this.cardTitle = "ابطال " + this.cardTitle;
+               }
+               return string.Empty;
+            }
+         }
+         set { this.cardTitle = value; }
+      }
+
+      [Required]
+      public int EmpNo { get; set; }
+      public string Name { get; set; }
+      public string Family { get; set; }
+      public string Position { get; set; }
+
+      public DateTime SubmittingDate { get; set; }
+      [Required]
+      public DateTime StartDate { get; set; }
+      public int PersianStartDate { get; set; }
+
+      public DateTime? EndDate { get; set; }
+      /// <summary>
+      /// This is computed only: it is null when EndDate is null, otherwise the numeric Persian date
+      /// string of EndDate parsed as an int. Values written to it, for example during
+      /// deserialization, are ignored.
+      /// </summary>
+      public int? PersianEndDate {
+         get {
+            var endDateVal = this.EndDate;
+            int? PersianEndDate;
+            if(endDateVal == null) {
+               int? tmpPersianEndDate = null;
+               PersianEndDate = tmpPersianEndDate;
+            } else {
+               endDateVal = this.EndDate;
+               // Convert.ToInt32 throws if the numeric string does not fit an int or is not all
+               // digits.
+               PersianEndDate = Convert.ToInt32(endDateVal.ToPersianDateStringNumeric());
+            }
+            return PersianEndDate;
+         }
+         set { }
+      }
+      public int? StartTime { get; set; }
+      /// <summary>
+      /// This is computed from StartTime on every read and its setter ignores input.
+      /// </summary>
+      public string StartTimeStr {
+         get => DalnoroDefinitions.WF.Time.IntTimeToStrTime(this.StartTime);
+         set { }
+      }
+      public int? EndTime { get; set; }
+      public int Duration { get; set; }
+      /// <summary>
+      /// Every read runs CheckSpecialReg, which may rewrite the start time, duration, end date and
+      /// title texts through its ref arguments. Only the rewritten duration is returned, so
+      /// repeated reads repeat that work.
+      /// </summary>
+      public string DurationStr {
+         get {
+            var startTime = DalnoroDefinitions.WF.Time.IntTimeToStrTime(this.StartTime);
+            int DurationVal = this.Duration;
+            var strDuration = DurationVal.ToString();
+            var persianEndDate = string.Empty;
+            var fa_CardTitle = this.CardTitle;
+            DalnoroDefinitions.WF.Diagram.CheckSpecialReg(this.EndTime.GetValueOrDefault(), this.ManagerEmp_No, this.CurSection, this.PersianStartDate, ref startTime, DalnoroDefinitions.WF.Time.IntTimeToStrTime(this.EndTime), this.ActionId, ref strDuration, ref persianEndDate, ref fa_CardTitle, this.WF_CardType, this.IsDay, this.EndDate, this.IsWardenCheck, this.AttachmentCount);
+            // Both setters have empty bodies, so these two assignments leave no state behind.
+            this.DurationStr = fa_CardTitle;
+            this.StartTimeStr = startTime;
+            return strDuration;
+         }
+         set { }
+      }
+
+      public bool? IsFinalApproved { get; set; }
+      public bool? IsWardenCheck { get; set; }
+      public DalnoroDefinitions.WF.AcceptCodeEnum AcceptCode { get; set; }
+
+      public string Description { get; set; }
+
+      /// <summary>
+      /// These are public fields rather than properties, so property-based mapping or validation
+      /// may not treat them like the other members.
+      /// </summary>
+      public int WF_SubstituteEmp_No;
+      public int WF_SpecialKartabl;
+
+      public bool IsFirstTimeShift { get; set; }
+
+      /// <summary>
+      /// کد مدیر مسئول (خودم و یا جانشین من)
+      /// </summary>
+      public int ManagerEmp_No { get; set; }
+
+      public string ManagerName { get; set; }
+
+      public string ManagerFamily { get; set; }
+
+      public string Source { get; set; }
+      public string Distination { get; set; }
+      public short? DeviceWent { get; set; }
+      public string DeviceWentTitle { get; set; }
+      public short? DeviceBack { get; set; }
+      public string DeviceBackTitle { get; set; }
+      public bool? LocationStatus { get; set; }
+      public double? TransferCost { get; set; }
+
+      public string MissionTools { get; set; }
+      public string MissionTamin { get; set; }
+
+      public int? EZReasonId { get; set; }
+      public string EZReasonTitle { get; set; }
+
+      public int? TakerEmpNo { get; set; }
+      public string TakerName { get; set; }
+      public string TakerFamily { get; set; }
+
+      public AccessToApprove AccessToApprove { get; set; }
+
+      public int CurSection { get; set; }
+      public int WF_CardType { get; set; }
+      public string ReviewDescription { get; set; }
+      public bool ReviewShowToPersonal { get; set; }
+      public DateTime ReviewDate { get; set; }
+      public int ApplicationId { get; set; }
+      public int? MamCntr1 { get; set; }
+      public int? MamCntr2 { get; set; }
+      public string ReserveText1 { get; set; }
+      public int? OperationsID { get; set; }
+      public string CurrentSectionTitle { get; set; }
+      public DateTime? ApprovalDate { get; set; }
+      public int? ApprovalByManagerEmp_No { get; set; }
+      public string ApprovedByName { get; set; }
+      public string ApprovedByFamily { get; set; }
+      public int? AttachmentCount { get; set; }
+   }
+}

@@ -1,0 +1,16 @@
+using System.Runtime.Serialization;
+
+namespace Dalnoro.SharedConcepts.GeneralDefinitions
+{
+    [DataContract]
+    public enum SearchTypeEnumeration
+    {
+        /// <summary>
+        /// Zero is the default, so an unset search type means paging.
+        /// </summary>
+        [EnumMember]
+        SearchWithPaging = 0,
+        [EnumMember]
+        SimpleSearch = 1
+    }
+}

@@ -1,0 +1,186 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Dalnoro.SharedConcepts.WorkflowDefinitions
+{
+    #region Request
+    /// <summary>
+    /// Members are serialized by name, so renaming one breaks clients still sending the old name;
+    /// reordering changes only the implicit numeric values.
+    /// </summary>
+    [DataContract]
+    public enum RequestSortEnumeration
+    {
+        [EnumMember]
+        RequestId,
+        [EnumMember]
+        EmployeeNumber,
+        [EnumMember]
+        SubmittingDate,
+        [EnumMember]
+        CardNumbers,
+        [EnumMember]
+        StartDate,
+        [EnumMember]
+        EndDate,
+        [EnumMember]
+        StartHour,
+        [EnumMember]
+        EndHour,
+        [EnumMember]
+        Duration,
+        [EnumMember]
+        SubmittedByEmployeeId,
+        [EnumMember]
+        IsFinalApproved,
+        [EnumMember]
+        ApprovalByManagerEmployeeNumber,
+        [EnumMember]
+        ApprovalDate,
+        [EnumMember]
+        OperationsId,
+        [EnumMember]
+        Description,
+        [EnumMember]
+        CurrentEmployeeNumber,
+        [EnumMember]
+        AcceptCode,
+        [EnumMember]
+        CurrentSection,
+        [EnumMember]
+        MoveUpCount,
+        [EnumMember]
+        IsWardenCheck,
+        [EnumMember]
+        RequestStatus,
+        [EnumMember]
+        IoStatus,
+        [EnumMember]
+        LocationStatus,
+        [EnumMember]
+        TransferCost,
+        [EnumMember]
+        IoTime,
+        [EnumMember]
+        Tolerance,
+        [EnumMember]
+        ActionId,
+        [EnumMember]
+        IsFirstTimeShift,
+        [EnumMember]
+        TakerEmployeeNumber,
+        [EnumMember]
+        TakerIsApproved,
+        [EnumMember]
+        TakerApprovedDate,
+        [EnumMember]
+        EzReasonId,
+        [EnumMember]
+        ApplicationId,
+    }
+
+    /// <summary>
+    /// Categories used to group request counts; a value not listed here fails to deserialize on the
+    /// receiving side.
+    /// </summary>
+    [DataContract]
+    public enum RequestStatisticsType
+    {
+        [EnumMember]
+        TurnOver,
+        [EnumMember]
+        MoveUp,
+        [EnumMember]
+        InProgress,
+    }
+
+    /// <summary>
+    /// Not a data contract, so it is not serialized by name; the short underlying type means the
+    /// numeric values are what get stored and compared, so existing numbers must not be renumbered.
+    /// </summary>
+    public enum RequestStatusEnum : short
+    {
+        /// <summary>
+        /// -1 is a filter value meaning every status and lies outside the real statuses 0 to 6.
+        /// </summary>
+        All = -1,
+        InProgress = 0,
+        Approve = 1,
+        Reject = 2,
+        Expire = 3,
+        MoveUp = 4,
+        /// <summary>
+        /// Value 5 is skipped; adding a member without an explicit number would take 7, not 5.
+        /// </summary>
+        Review = 6
+    }
+    #endregion
+    #region Role
+    /// <summary>
+    /// Roles travel by name over the service, so both ends must share the same member set.
+    /// </summary>
+    [DataContract]
+    public enum RoleEnumeration
+    {
+        [EnumMember]
+        Admin,
+        [EnumMember]
+        Manager,
+        [EnumMember]
+        SpecialKartabl,
+        [EnumMember]
+        Conferment,
+        [EnumMember]
+        Warden,
+        [EnumMember]
+        SentencePrinter,
+        [EnumMember]
+        Clerical,
+        [EnumMember]
+        Substitute,
+        [EnumMember]
+        ParallelKartabl,
+        [EnumMember]
+        ParallelSectionKartabl,
+        [EnumMember]
+        Superseded
+    }
+    #endregion
+    #region Substitute
+    [DataContract]
+    public enum SubstituteSortEnumeration
+    {
+        [EnumMember]
+        SubstituteId,
+        [EnumMember]
+        StartDate,
+        [EnumMember]
+        EndDate,
+        [EnumMember]
+        IsActive,
+        [EnumMember]
+        SecTitle,
+    }
+    #endregion
+    #region WorkflowAction
+    [DataContract]
+    public enum WorkflowActionSortEnumeration
+    {
+        [EnumMember]
+        ActionId,
+        [EnumMember]
+        Fdesc,
+    }
+    #endregion
+    #region WorkflowCardType
+    [DataContract]
+    public enum WorkflowCardTypeSortEnumeration
+    {
+        [EnumMember]
+        CardTypeCode,
+        [EnumMember]
+        Title,
+    }
+    #endregion
+
+}

@@ -1,0 +1,35 @@
+using System.Runtime.Serialization;
+using Dalnoro.Common.BaseClasses;
+
+
+namespace Dalnoro.SharedConcepts.WorkflowDto
+{
+    [DataContract]
+    public class DtoWorkflowLimitManager
+    {
+        [DataMember]
+        public int Sec_No { get; set; }
+        [DataMember]
+        public int LimitDuration { get; set; }
+        /// <summary>
+        /// Without DataMember, this is not serialized under DataContract, so a client sees it empty
+        /// unless set locally.
+        /// </summary>
+        public string LimitDurationString { get; set; }
+        public string LimitDurationFormatted
+        {
+            // Formatted from LimitDurationString, not LimitDuration, and recomputed on every read.
+            get { return DurationHelper.ConvertSecondsToString(LimitDurationString); }
+        }
+
+        [DataMember]
+        public int LimitDurationPerMonth { get; set; }
+        [DataMember]
+        public short WF_CardType { get; set; }
+        [DataMember]
+        public int? ManagerEmp_No { get; set; }
+        [DataMember]
+        public string Title { get; set; }
+
+    }
+}

@@ -1,0 +1,125 @@
+using Dalnoro.Common;
+using MD.PersianDateTime;
+
+namespace Dalnoro.Framework.BusinessBase.Self.Dto
+{
+    /// <summary>
+    /// Holds a branch's yearly settings. The Ramezan start and end dates are stored as int values,
+    /// and each one gets a lazily cached PersianDateTime conversion.
+    /// </summary>
+    public class SelfDataOrganizerParamFileYearly
+    {
+        private PersianDateTime? _RamezanSDateStandardDatePersian;
+        private PersianDateTime? _RamezanEDateStandardDatePersian;
+        private PersianDateTime? _RamezanSDateStandardDatePersian2;
+        private PersianDateTime? _RamezanEDateStandardDatePersian2;
+
+        public int BranchCode { get; set; }
+
+        public int RamezanSDate { get; set; }
+
+        public int RamezanEDate { get; set; }
+
+        public int? RamezanSDate2 { get; set; }
+
+        public int? RamezanEDate2 { get; set; }
+
+        /// <summary>
+        /// Converts RamezanSDate on first read and caches the result. If RamezanSDate changes after
+        /// that first read, the cached value does not follow it; only the setter replaces it.
+        /// </summary>
+        public PersianDateTime RamezanSDateStandardDatePersian
+        {
+            get
+            {
+                if (!_RamezanSDateStandardDatePersian.HasValue)
+                {
+                    _RamezanSDateStandardDatePersian = RamezanSDate.ToStandardDatePersian();
+                }
+
+                return _RamezanSDateStandardDatePersian.Value;
+            }
+
+            set
+            {
+                _RamezanSDateStandardDatePersian = value;
+            }
+        }
+
+        /// <summary>
+        /// Converts RamezanEDate on first read and caches the result. If RamezanEDate changes after
+        /// that first read, the cached value does not follow it; only the setter replaces it.
+        /// </summary>
+        public PersianDateTime RamezanEDateStandardDatePersian
+        {
+            get
+            {
+                if (!_RamezanEDateStandardDatePersian.HasValue)
+                {
+                    _RamezanEDateStandardDatePersian = RamezanEDate.ToStandardDatePersian();
+                }
+
+                return _RamezanEDateStandardDatePersian.Value;
+            }
+
+            set
+            {
+                _RamezanEDateStandardDatePersian = value;
+            }
+        }
+
+        public PersianDateTime? RamezanSDateStandardDatePersian2
+        {
+            get
+            {
+                var rSate2 = this.RamezanSDate2;
+                // Returns null whenever RamezanSDate2 is null, even if the setter stored a value
+                // earlier, so the second period exists only while its int date is set.
+                if (!rSate2.HasValue)
+                {
+                    return default(PersianDateTime?);
+                }
+
+                if (!_RamezanSDateStandardDatePersian2.HasValue)
+                {
+                    rSate2 = this.RamezanSDate2;
+                    _RamezanSDateStandardDatePersian2 = rSate2.Value.ToStandardDatePersian();
+                }
+
+                return _RamezanSDateStandardDatePersian2.Value; 
+            }
+
+            set
+            {
+                _RamezanSDateStandardDatePersian2 = value;
+            }
+        }
+
+        public PersianDateTime? RamezanEDateStandardDatePersian2
+        {
+            get
+            {
+                var rEate2 = this.RamezanEDate2;
+                // Returns null whenever RamezanEDate2 is null, even if the setter stored a value
+                // earlier, so the second period exists only while its int date is set.
+                if (!rEate2.HasValue)
+                {
+                    return default(PersianDateTime?);
+                }
+
+                if (!_RamezanEDateStandardDatePersian2.HasValue)
+                {
+                    rEate2 = this.RamezanEDate2;
+                    _RamezanEDateStandardDatePersian2 = rEate2.Value.ToStandardDatePersian();
+                }
+
+                return _RamezanEDateStandardDatePersian2.Value;
+            }
+
+            set
+            {
+                _RamezanEDateStandardDatePersian2 = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,84 @@
+namespace Dalnoro.Framework.BusinessBase.Shared.BusinessObject
+{ 
+using System.Data.SqlClient;
+using System.Globalization;
+using System.Threading;
+
+public class SharedBaseBusinessObject
+{
+	protected SqlConnection Connection;
+
+	protected string currentCultureName=string.Empty;
+
+	protected string currentUiCultureName=string.Empty;
+
+	public SharedBaseBusinessObject (SqlConnection connection)
+	{
+	Connection=connection;
+	}
+	 public string CreatePaging (string sql, string sortValue, int pageNumber, int pageSize)
+        {
+            return string.Concat(new[]
+            {
+                "select * from (SELECT ROW_NUMBER() OVER ( ",
+                sortValue,
+                " ) AS RowNum,dt.* From(",
+                sql,
+                ") dt)dtp  ", string.Format("WHERE dtp.RowNum BETWEEN {0} AND {1}", (pageNumber*pageSize)+1, pageNumber*pageSize + pageSize)
+            });
+        }
+
+	public  string InsertCommand (string tableNameAndAcc, string InsertFields, string InsertValues)
+	{
+		return string.Concat (new[]
+		{
+			"INSERT INTO ",
+			tableNameAndAcc,
+			" (",
+			InsertFields,
+			") VALUES (",
+			InsertValues,
+			")"
+		});
+	}
+	public static string UpdateCommand (string tableNameAndAcc, string updateSet, string whereClause)
+	{
+		return string.Concat (new[]
+		{
+			"UPDATE ",
+			tableNameAndAcc,
+			" SET ",
+			updateSet,
+			" WHERE ", 
+			string.IsNullOrWhiteSpace (whereClause) ? "1 = 1" : whereClause  
+		});
+	}
+	public static string DeleteCommand (string tableName, string whereClause)
+	{
+		return string.Concat (new[]
+		{
+			"DELETE FROM ",
+			tableName,
+			" WHERE ", 
+			string.IsNullOrWhiteSpace (whereClause) ? "1 = 1" : whereClause  
+		});
+	}
+	public void GetCurrentCulture ()
+	{
+		currentCultureName = Thread.CurrentThread.CurrentCulture.Name;
+		currentUiCultureName = Thread.CurrentThread.CurrentUICulture.Name;
+	}
+	public void SetEnglishCulture ()
+	{
+		Thread.CurrentThread.CurrentCulture = new CultureInfo ("en-US");
+		Thread.CurrentThread.CurrentUICulture = new CultureInfo ("en-US");
+	}
+	public void ResetCurrentCulture ()
+	{
+		Thread.CurrentThread.CurrentCulture = new CultureInfo (string.IsNullOrWhiteSpace (currentCultureName) ? "fa-IR" : currentCultureName);
+		Thread.CurrentThread.CurrentUICulture = new CultureInfo (string.IsNullOrWhiteSpace (currentUiCultureName) ? "fa-IR" : currentUiCultureName);
+  		currentUiCultureName = string.Empty;
+  		currentCultureName = string.Empty;
+	}
+}
+}

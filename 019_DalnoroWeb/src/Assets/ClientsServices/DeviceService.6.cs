@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Threading.Tasks;
+using Dalnoro.SharedConcepts.Definitions;
+using Dalnoro.SharedConcepts.Dto;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.SharedConcepts.ReportDefinitions;
+using Dalnoro.ServiceProxy.Clients;
+
+namespace Dalnoro.Web.Assets.ClientsServices
+{
+    public partial class DeviceService : BaseService
+    {
+        #region fileDevice
+
+        /// <summary>
+        /// خواندن محتویات یک فایل
+        /// </summary>
+        public async Task<DtoFileDataResult> DeviceReadFromFileAsync(byte[] uploadFile, DeviceFileTypeEnumeration fileType)
+        {
+            return await hardwareClient.DeviceReadFromFileAsync(uploadFile, fileType);
+        }
+
+        #endregion fileDevice
+
+        #region DeviceConstAPIs
+
+        /// <summary>
+        /// تخلیه همه کاربران روی دستگاه
+        /// </summary>
+        public async Task<List<DtoClockOperationResult>> DeviceClearAllUsersAsync(List<int> clockIdsList = null)
+        {
+            // A null list is passed on unchanged to the service call; this method does not decide
+            // which clocks that covers.
+            return await hardwareClient.DeviceClearAllUsersAsync(clockIdsList);
+        }
+
+        /// <summary>
+        /// تست ارتباط با دستگاه
+        /// </summary>
+        public async Task<DtoClockOperationResult> DeviceTestConnectionAsync(int destinationClock)
+        {
+            // The service call takes a list of clock ids, so the single clock is wrapped in a
+            // one-item list.
+            var result = await hardwareClient.DeviceTestConnectionAsync( new List<int> { destinationClock });
+            // Only the first result is returned; an empty result list gives null rather than an
+            // exception.
+            return result.FirstOrDefault();
+        }
+        #endregion DeviceConstAPIs
+
+        #region DeviceAPIs
+
+        /// <summary>
+        /// ویرایش کلید عمل
+        /// </summary>
+        public async Task<DtoDevice> DeviceEditFunctionKeyAsync(DtoDevice deviceVM)
+        {
+
+            try
+            {
+                var result = await hardwareClient.DeviceEditFunctionKeyAsync(deviceVM);
+
+                return result;
+            }
+            catch (Exception ex)
+            {
+                // Any failure from the service call is passed to TranslateFault; if that returns
+                // without throwing, callers get null instead of a device, so they must check for
+                // null.
+                BaseService.TranslateFault(ex);
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// گزارش قطعنی یک ساعت
+        /// </summary>
+        /// <param name="destinationClockId">شماره دستگاه مبدا</param>
+        /// <param name="fromDateTime">تاریخ شروع</param>
+        /// <param name="toDateTime">تاریخ پایان</param>
+        public async Task<DtoClocknReadoutDataResult> DeviceReadoutDataAsync(int destinationClockId, DateTime fromDateTime, DateTime toDateTime)
+        {
+
+            // The date range goes to the service as given; this method neither checks that the
+            // start is before the end nor converts time zones.
+            return await hardwareClient.DeviceReadoutDataAsync(destinationClockId, fromDateTime, toDateTime);
+        }
+
+        /// <summary>
+        /// دریافت داده های دستگاه از طریق وب سرویس
+        /// </summary>
+        /// <param name="fromDateTime">تاریخ شروع</param>
+        /// <param name="toDateTime">تاریخ پایان</param>
+        public async Task<DtoClocknReadoutDataResult> DeviceReadoutWebServiceAsync(DateTime fromDateTime, DateTime toDateTime)
+        {
+
+            return await hardwareClient.DeviceReadoutWebServiceAsync(fromDateTime, toDateTime);
+        }
+
+
+        /// <summary>
+        /// ذخیره زمان های غیرفعال بودن دستگاه
+        /// </summary>
+        public async Task<List<DtoDeviceDeactiveTime>> DeviceDeactiveTimeSaveAsync(List<DtoDeviceDeactiveTime> deactiveTimeVMsList)
+        {
+            // The whole list is sent in one call, and the service's returned list is passed back
+            // to the caller as is.
+            var result = await hardwareClient.DeviceDeactiveTimeSaveAsync(deactiveTimeVMsList);
+            return result;
+        }
+
+        #endregion DeviceAPIs
+    }
+
+}

@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web.Mvc;
+using AutoMapper;
+using Dalnoro.SharedConcepts.Dto;
+using Dalnoro.SharedConcepts.Entity;
+using log4net;
+using Dalnoro.Common;
+using System.Linq.Expressions;
+using System.Threading.Tasks;
+using Dalnoro.Common.Predicate;
+using Dalnoro.Web.Common.Logging;
+using Dalnoro.Web.Filters;
+using Dalnoro.Web.Models;
+using MD.PersianDateTime;
+using Dalnoro.Common.SecurityManager;
+using Dalnoro.Web.Common.SecurityManager;
+using Dalnoro.Common.Enum;
+using System.Web;
+using Dalnoro.Common.UtilityTools;
+using Dalnoro.Web.CustomAttributes;
+using Dalnoro.WebCommon.UtilityTools;
+using Dalnoro.WebCommon.Security;
+using Newtonsoft.Json;
+using Dalnoro.Web.Configurations;
+
+namespace Dalnoro.Web.Controllers
+{
+    public partial class EmployeeController : BaseController
+    {
+        public async Task<MdsKnockoutGridViewModel> EmployeeListForSysActiveReloadAjax(int pageNumber, string filtering, string sorting)
+        {
+            // On AJAX reloads the cookie's paging, filter and sort state replaces the arguments
+            // passed in.
+            if (Request.IsAjaxRequest())
+            {
+                #region Cookie
+
+                MdsGridViewCookieModel cookie = MdsGridViewHelper.GetGridViewCookieData("");
+                pageNumber = cookie.PageNumber;
+                filtering = cookie.FilteringString;
+                sorting = cookie.SortingString;
+
+                #endregion
+            }
+            var predicate = MdsGridViewHelper.CreateGridViewCriteria<DtoEmployee>(filtering, sorting, pageNumber, BaseConfig.GridViewPageSize, new List<string>());
+            // Default order is family then name when the grid sends no sort.
+            if (predicate.SortCondition == null)
+            {
+                predicate.SortCondition = SortCondition<DtoEmployee>.OrderBy(q => q.Family)
+                                         .ThenBy(q => q.Name);
+            }
+
+
+            //******************** Get Data **********************//
+
+            List<DtoEmployeeSysActive> employeeList = await employeeClient.EmployeeGetListForSysActiveAsync(predicate);
+
+            #region Check Pagenumber
+
+            // If the requested page is now past the end (rows were removed or the filter
+            // narrowed), fall back to page 1 and fetch again so the grid never shows an empty
+            // later page.
+            if (pageNumber > 1 && employeeList.Count == 0)
+            {
+                pageNumber = 1;
+                predicate.PaginationData.PageNumber = 1;
+                employeeList = await employeeClient.EmployeeGetListForSysActiveAsync(predicate);
+            }
+
+            #endregion
+            //****************************************************//
+
+            #region Count
+
+            int totalEmployeeCount = 0;
+            // The count query is skipped when everything fits on page 1; totalEmployeeCount then
+            // stays 0, so FoundItems, TotalPages and Paging are built from 0 rather than the
+            // number of rows shown.
+            if (employeeList.Count >= BaseConfig.GridViewPageSize || pageNumber != 1)
+            {
+                totalEmployeeCount = await employeeClient.EmployeeGetCountForSysActiveAsync(predicate);
+            }
+
+            #endregion
+
+            //تولید جدول//
+            var model = new MdsKnockoutGridViewModel
+            {
+                Rows = new List<Dictionary<object, object>>()
+            };
+
+            // RowNumber continues across pages: the loop increments before use, so the first row
+            // gets one more than this value.
+            int firstRowNumber = MdsGridViewHelper.GetFirstRowNumber(pageNumber, BaseConfig.GridViewPageSize);
+            foreach (var item in employeeList)
+            {
+                firstRowNumber += 1;
+                var result = new Dictionary<object, object>
+                {
+                    { "RowNumber", firstRowNumber.ToCurrentCultureNumber() },
+                    { "EmpNo", item.Emp_No },
+                    { "EmpNoString", item.Emp_No.ToCurrentCultureNumber() },
+                    { "FamilyName", item.FamilyName },
+                    { "SectionTitle", item.SectionTitle },
+                    { "IsCut", item.IsCut },
+                    {
+                        "IsCutTitle", item.IsCut ? Dalnoro.Web.Properties.Resources.SitIn : Dalnoro.Web.Properties.Resources.Working
+                    },
+                    { "SysActive", item.Sys_Active }
+                };
+                model.Rows.Add(result);
+            }
+
+            // FoundItems is the formatted total from the count query, not the number of rows on
+            // this page.
+            model.FoundItems = totalEmployeeCount.ToMoneyFormat();
+            model.CurrentPage = pageNumber;
+            model.TotalPages = MdsGridViewHelper.GetCountOfPage(totalEmployeeCount, BaseConfig.GridViewPageSize);
+            model.ItemsPerPage = BaseConfig.GridViewPageSize;
+            model.Paging = MdsGridViewHelper.GetPaging(totalEmployeeCount, pageNumber, model.TotalPages);
+
+            return model;
+        }
+
+    }
+}

@@ -1,0 +1,231 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Threading.Tasks;
+using System.Web.Mvc;
+using AutoMapper;
+using Dalnoro.Common.Predicate;
+using Dalnoro.SharedConcepts;
+using Dalnoro.SharedConcepts.Dto;
+using Dalnoro.Web.Assets.ClientsServices;
+using Dalnoro.Web.Filters;
+using Dalnoro.Web.Models;
+using Resources = Dalnoro.Web.Properties.Resources;
+
+namespace Dalnoro.Web.Controllers
+{
+    public class GradeController : BaseController
+    {
+
+
+        #region "Attributes"
+        private readonly GradeService _gradeService;
+        private readonly IMapper _mapper;
+        #endregion
+        #region "Constructors "
+        public GradeController(GradeService gradeService, IMapper mapper)
+        {
+            _gradeService = gradeService;
+            _mapper = mapper;
+        }
+
+        #endregion
+        #region "Actions
+
+        [AuthorizeUser(Permissions = new[] { (int)SubSystemActionsEnum.GradeMangement })]
+        public  async Task<ActionResult> Index()
+        {
+            var gradeManagementModel = new GradeManagementModel();
+            // The blank form opens in add mode, proposing the next free grade number.
+            gradeManagementModel.Grade = new GradeModel
+            {
+                IsNewForm = true,
+                Grade_No =await  _gradeService.GradeGetNextIdAsync()
+            };
+
+            gradeManagementModel.GridViewModel =
+          await     GridViewDataAsync();
+            return View(gradeManagementModel);
+        }
+
+        [HttpPost]
+        [ValidateAntiForgeryToken]
+        [AuthorizeUser(Permissions = new[] { (int)SubSystemActionsEnum.GradeMangement })]
+        public async Task<ActionResult> Index(GradeManagementModel model)
+        {
+            ClearTempDate();
+            // The grid is reloaded before validation so a redisplayed form still has its list.
+            model.GridViewModel =
+         await   GridViewDataAsync();
+           
+            // Only new grades are checked for a taken number; an edit keeps its existing number.
+            if (model.Grade.IsNewForm&& 
+                   await   _gradeService.GradeCheckIdExistentAsync(model.Grade.Grade_No))
+                ModelState.AddModelError("",
+                    string.Format(Resources.DuplicateErrorMessage, Resources.Code));
+
+            if (!ModelState.IsValid)
+                return View(model);
+            var dtopositionition = new DtoGrade();
+            // A new grade is mapped into a fresh object, while an edit maps onto the empty
+            // DtoGrade made above.
+            if (model.Grade.IsNewForm)
+                dtopositionition = _mapper.Map<GradeModel, DtoGrade>(model.Grade);
+            else
+                dtopositionition = _mapper.Map(model.Grade, dtopositionition);
+
+            try
+            {
+                // The second argument is true for an edit and false for an insert.
+                await _gradeService.SaveGradeAsync(dtopositionition, model.Grade.IsNewForm ? false : true);
+                TempData["SuccessMessage"] = string.Format(Resources.SuccessSaveMessage, model.Grade.Title);
+                // Redirecting after a save stops a browser refresh from posting the form again.
+                return RedirectToAction("Index");
+            }
+            catch (Exception exp)
+            {
+                // A failed save falls through to redisplay the form with the exception messages
+                // added.
+                WebExceptionHelper.FillModelStateOrTempDataWithExceptionMessages(exp, ModelState, TempData);
+            }
+            return View(model);
+        }
+
+
+        [HttpPost]
+        [AuthorizeUser(Permissions = new[] { (int)SubSystemActionsEnum.GradeMangement })]
+        [AjaxOnly]
+        public async Task<JsonResult> Delete(int id)
+        {
+            try
+            {
+                await _gradeService.GradeDeleteAsync(id);
+                return Json(true);
+            }
+            catch (Exception exp)
+            {
+                return Json(WebExceptionHelper.GetModelErrorOfExceptionForJson(exp));
+            }
+        }
+        
+        [HttpPost]
+        [AuthorizeUser]
+        [AjaxOnly]
+        public async Task<JsonResult> GetDetails(int id)
+        {
+            var dto =await _gradeService.GetGradeByNumberAsync(id);
+            if (dto == null)
+                return Json(new ModelError(Resources.NothingFoundInDatabase));
+            var model = _mapper.Map<DtoGrade, GradeModel>(dto);
+            // Loaded details open the form in edit mode, so saving them updates rather than
+            // inserts.
+            model.IsNewForm = false;
+
+            return Json(model);
+        }
+
+        [ChildActionOnly]
+        [AuthorizeUser]
+        public ActionResult SelectableSearchGrades()
+        {
+            // A child action cannot be async here, so the grid data is fetched on a pool thread
+            // and waited for; ConfigureAwait(false) keeps the wait from needing the request
+            // context to resume.
+            var gridViewModel = Task.Run(() => GridViewDataAsync()).ConfigureAwait(false).GetAwaiter().GetResult();
+
+            return View("~/Views/Grade/SelectableSearchGradesModal.cshtml", gridViewModel);
+        }
+
+        [HttpPost]
+        [AuthorizeUser]
+        public async Task<JsonResult> GridViewData(int page, string searchCriteria, string sortingCriteria)
+        {
+            // Pages below one are raised to one before the shared loader runs.
+            var gridViewModel = await GridViewDataAsync(page <= 0 ? 1 : page, searchCriteria, sortingCriteria);
+            return Json(gridViewModel);
+        }
+        #endregion
+
+        #region "Methods"
+
+
+        private async Task<CyvatraKnockoutGridViewModel> GridViewDataAsync(int page = 1,
+            string filteringString = "", string sortingString = "")
+        {
+
+            //----- دریافت مقدار آیتمهای جدول و سایر عملیاتها از کوکی
+            //-----  Get Item Value From Cookie 
+            var selectedRowsIds = new List<int>();
+            // On AJAX requests the grid state stored in the cookie replaces the page, filter and
+            // sort arguments, so values posted to GridViewData are ignored in favour of the
+            // cookie.
+            if (Request.IsAjaxRequest())
+            {
+                var gridViewCookieData = CyvatraGridViewHelper.GetGridViewCookieData("");
+                selectedRowsIds = gridViewCookieData.SelectedRowsIds;
+                page = gridViewCookieData.PageNumber;
+                filteringString = gridViewCookieData.FilteringString;
+                sortingString = gridViewCookieData.SortingString;
+            }
+            
+
+            //-----  گرفتن تمامی لیست 
+            //----- Get List Of Data
+            var criteria = CyvatraGridViewHelper.CreateGridViewCriteria<DtoGrade>(filteringString, sortingString, page);
+            // Without a requested sort the grid falls back to grade number order so paging stays
+            // stable between requests.
+            if (criteria.SortCondition == null)
+                criteria.SortCondition = SortCondition<DtoGrade>.OrderBy(q => q.Grade_No);
+
+            var dtos = await _gradeService.GradeGetListAsync(criteria);
+
+            //----- اگر از تعداد آيتمها با صفحه انتخاب شده فراتر بود صفحه اول تنظیم شود.
+            //----- If Page > Start Of Items => Page=1
+            if (page > 1 && dtos.Count == 0)
+            {
+                page = 1;
+                criteria.PaginationData.PageNumber = 1;
+                dtos = await _gradeService.GradeGetListAsync(criteria);
+            }
+
+            //----- دریافت تعداد آیتمها
+            //----- Get Count Of Items
+            var totalItemsCount = 0;
+            // The count query runs only when the first page is full or another page was asked for;
+            // a short first page leaves totalItemsCount at zero, so FoundItems and TotalPages
+            // reflect zero even though rows are shown.
+            if (dtos.Count >= CyvatraGridViewHelper.MaxItemPerPage || page != 1)
+                totalItemsCount = await _gradeService.GradeGetCountAsync(criteria);
+
+            var gridViewModel = new CyvatraKnockoutGridViewModel()
+            {
+                Rows = new List<Dictionary<object, object>>()
+            };
+            var models = _mapper.Map<List<DtoGrade>, List<GradeModel>>(dtos);
+            foreach (var model in models)
+                gridViewModel.Rows.Add(new Dictionary<object, object>()
+                {
+                    {"Title",model.Title},
+                    {"Grade_No",model.Grade_No},
+
+                    {"GradeNumberString",model.Grade_No.ToCurrentCultureNumber()},
+                    {"SequenceString",model.Sequence.ToCurrentCultureNumber()},
+
+                    {"IsSelected", selectedRowsIds.Contains(model.Grade_No)}
+                });
+
+
+            //----- مرتب سازی و پیمایش صفحات و ارسال نتیجه به ایجکس
+            //----- Page and Sorting Items And Send Them To Ajax
+            gridViewModel.FoundItems = totalItemsCount.ToMoneyFormat();
+            gridViewModel.CurrentPage = page;
+            gridViewModel.TotalPages = CyvatraGridViewHelper.GetCountOfPage(totalItemsCount);
+            gridViewModel.ItemsPerPage = CyvatraGridViewHelper.MaxItemPerPage;
+            gridViewModel.Paging = CyvatraGridViewHelper.GetPaging(totalItemsCount, page, gridViewModel.TotalPages);
+            return gridViewModel;
+        }
+
+        #endregion
+    }
+}

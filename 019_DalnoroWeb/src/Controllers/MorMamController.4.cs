@@ -1,0 +1,58 @@
+using AutoMapper;
+using Dalnoro.Common.Downloader;
+using Dalnoro.Common.Predicate;
+using Dalnoro.Report.Repository;
+using Dalnoro.Service.Repository.Contract;
+using Dalnoro.SharedConcepts.Dto;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
+using Dalnoro.SharedConcepts.DalnoroUtilities.Util;
+using Dalnoro.Web.Extensions;
+using Dalnoro.Web.Extensions.Authentication.Filters;
+using Dalnoro.Web.Models;
+using Dalnoro.Web.PropertyBase;
+using log4net;
+using MD.PersianDateTime;
+using PaymentsService.Common.Mapper;
+using Stimulsoft.Report;
+using Stimulsoft.Report.Mvc;
+using System;
+using System.Data.Entity.Infrastructure;
+using System.Dynamic;
+using System.Threading.Tasks;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Script.Serialization;
+using Dalnoro.Web.Extensions.Validation;
+
+namespace Dalnoro.Web.Controllers
+{
+    public partial class MorMamController : BaseController
+    {
+        #region Info
+        /// <summary>
+        /// Puts the employee's full name and section title in ViewBag for the submission page.
+        /// Nothing is set when Emp_No is zero or negative, so the view must handle both ViewBag
+        /// values being absent.
+        /// </summary>
+        public async Task VeiwMorMamCommonData(DailyMorMamSubmissionManagementModel submissionModel)
+        {
+            if (submissionModel.MorMamModel.Emp_No > 0)
+            {
+
+                // The result is dereferenced without a check, so an unknown Emp_No depends on how
+                // GetEmployeeByEmpNoAsync reports a missing employee.
+                var employee = await employeeService.GetEmployeeByEmpNoAsync(submissionModel.MorMamModel.Emp_No);
+
+                ViewBag.FullName = employee.NameFamily;
+                ViewBag.SectionTitle = employee.SectionTitle;
+
+                employee = null;
+            }
+
+        }
+
+
+
+        #endregion
+    }
+}

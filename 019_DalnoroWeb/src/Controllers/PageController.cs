@@ -1,0 +1,19 @@
+using Dalnoro.Web.Attributes;
+using Dalnoro.Web.Multilingual;
+using System.Web;
+using System.Web.Mvc;
+
+namespace Dalnoro.Web.Controllers
+{
+    public class PageController : BaseController
+    {
+               
+        public ActionResult AccessDenied()
+        {
+            return View();
+        }
+
+       
+
+    }
+}

@@ -1,0 +1,147 @@
+using ClsCASAuthentication.Models;
+using Dalnoro.Common;
+using Dalnoro.Common.Exceptions;
+using Dalnoro.Common.ExtentionsAndUtilities;
+using Dalnoro.ServiceProxy;
+using Dalnoro.ServiceProxy.CarProxy;
+using Dalnoro.ServiceProxy.FileProxy;
+using Dalnoro.ServiceProxy.ParamProxy;
+using Dalnoro.ServiceProxy.ResultProxy;
+using Dalnoro.ServiceProxy.WFRequestProxy;
+using Dalnoro.SharedConcepts;
+using Dalnoro.SharedConcepts.DTO.WorkFlow;
+using Dalnoro.SharedConcepts.DtoMobile;
+using Dalnoro.SharedConcepts.DtoMobile.Param;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
+using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
+using Dalnoro.Web.Models;
+using Dalnoro.Web.Models.Common;
+using Dalnoro.Web.Models.WorkFlow;
+using Dalnoro.Web.Properties;
+using MD.PersianDateTime;
+using System;
+using System.Threading.Tasks;
+using System.Web.Mvc;
+using static  Dalnoro.SharedConcepts.GeneralDefinitions;
+using static Dalnoro.SharedConcepts.WorkflowDefinitions;
+
+namespace Dalnoro.Web.Controllers
+{
+    public partial class WorkFlowController : BaseController
+    {
+        #region Action دریافت اطلاعات یک درخواست 
+        [HttpGet]
+        public async Task<JsonResult> FillRequestById(int id)
+        {
+            bool success = false;
+
+            try
+            {
+
+
+                WFRequestInfoViewModel fillData;
+                if (id == Dalnoro.Common.Constants.GlobalDefinitions.NewItemId)
+                {
+                    fillData = new WFRequestInfoViewModel
+                    {
+                        Emp_No = SecurityContext.CurrentUser.Emp_No,
+                        StartDate = DateTime.Now,
+                    };
+                }
+                else
+                {
+                    fillData = ObjectHelper.ConvertObject<DtoRequestInfo, WFRequestInfoViewModel>(workflowWcfService.GetRequestById(id));
+                }
+
+                fillData.StartDateString = fillData.StartDate.ToPersianDate().ToCurrentCultureNumber();
+                if (fillData.EndDate != null)
+                    fillData.EndDateString = fillData.EndDate.Value.ToPersianDate().ToCurrentCultureNumber();
+                if (fillData.Duration > 0)
+                    fillData.DurationFormatted = fillData.Duration.ToCompleteTimeFormat();
+                if (fillData.StartTime != null) 
+                {
+                    fillData.StartTimeFormatted = fillData.StartTime.Value.ToCompleteTimeFormat();
+                }
+                else
+                {
+                    fillData.StartTime = 0;
+                    fillData.StartTimeFormatted = "00:00";
+                }
+
+                if (fillData.EndTime != null)
+                    fillData.EndTimeFormatted = fillData.EndTime.Value.ToCompleteTimeFormat();
+                else
+                {
+                    fillData.EndTime = 0;
+                    fillData.EndTimeFormatted = "00:00";
+                }
+
+                if (fillData.EmpNo == 0)
+                {
+                    fillData.EmpNo = SecurityContext.CurrentUser.Emp_No;
+                }
+
+
+                return Json(new { success = success, fillData = fillData }, JsonRequestBehavior.AllowGet);
+            }
+            catch (Exception e)
+            {
+                WebExceptionHelper.FillModelStateOrTempDataWithExceptionMessages(e, ModelState, TempData);
+            }
+
+            return Json(new { success = success, errorMessage = GetModelStateErrors(ModelState) }, JsonRequestBehavior.AllowGet);
+        }
+        #endregion
+        #region Action حذف یک درخواست  
+        [HttpGet]
+        public async Task<JsonResult> DeleteRequestById(int id)
+        {
+            try
+            {
+                if (id < 0)
+                {
+                    return Json(new { success = false, message = Resources.InvalidId }, JsonRequestBehavior.AllowGet);
+                }
+
+                var success = workflowWcfService.DeleteRequestByRequestId(id);
+
+                return Json(new { success = success }, JsonRequestBehavior.AllowGet);
+            }
+            catch (Exception e)
+            {
+                WebExceptionHelper.FillModelStateOrTempDataWithExceptionMessages(e, ModelState, TempData);
+            }
+
+            return Json(new { success = false, errorMessage = GetModelStateErrors(ModelState) }, JsonRequestBehavior.AllowGet);
+
+        }
+
+        #endregion
+        #region Action حذف پیوست  
+
+        [HttpGet]
+        public async Task<JsonResult> DeleteFileById(int attachId)
+        {
+            try
+            {
+                if (attachId < 0)
+                {
+                    return Json(new { success = false, message = Resources.InvalidId }, JsonRequestBehavior.AllowGet);
+                }
+
+                var success = workflowWcfService.DeleteFileByIdAsync(attachId);
+
+                return Json(new { success = success }, JsonRequestBehavior.AllowGet);
+            }
+            catch (Exception e)
+            {
+                WebExceptionHelper.FillModelStateOrTempDataWithExceptionMessages(e, ModelState, TempData);
+            }
+
+            return Json(new { success = false, errorMessage = GetModelStateErrors(ModelState) }, JsonRequestBehavior.AllowGet);
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,15 @@
+using Dalnoro.Report.Utilities;
+using System.Web;
+
+namespace Dalnoro.Web.Models
+{
+    /// <summary>
+    /// Adds no fields; every option comes from BaseReportModel.
+    /// </summary>
+    public class EmployeesInGroupsReportModel : BaseReportModel
+    {
+        public EmployeesInGroupsReportModel()
+        {
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Web;
+
+namespace Dalnoro.Web.Models
+{
+    /// <summary>
+    /// Adds no fields; every option comes from BaseReportModel.
+    /// </summary>
+    public class PractitionerEmployeesBaseOnEmploymentTypeReportModel : BaseReportModel
+    {
+        public PractitionerEmployeesBaseOnEmploymentTypeReportModel()
+        {
+        }
+    }
+    
+}

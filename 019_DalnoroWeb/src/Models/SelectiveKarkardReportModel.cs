@@ -1,0 +1,16 @@
+using Dalnoro.Report.Utilities;
+using System.Web;
+
+namespace Dalnoro.Web.Models
+{
+    /// <summary>
+    /// Adds no fields; every option comes from BaseReportModel.
+    /// </summary>
+    public class SelectiveKarkardReportModel : BaseReportModel
+    {
+        public SelectiveKarkardReportModel()
+        {
+        }
+    }
+    
+}

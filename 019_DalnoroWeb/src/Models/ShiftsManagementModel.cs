@@ -1,0 +1,22 @@
+using Support;
+using Dalnoro.SharedConcepts;
+using Dalnoro.SharedConcepts.Entities;
+using Dalnoro.SharedConcepts.Entities.Concepts.Salary;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.Web.ServiceAddress;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Web.Mvc;
+
+namespace Dalnoro.Web.Models
+{
+    /// <summary>
+    /// Shifts screen: grid listing plus the single shift being edited.
+    /// </summary>
+    public class ShiftsManagementModel
+    {
+        public MdsKnockoutGridViewModel GridViewModel { get; set; }
+
+        public ShiftModel Shift { get; set; }
+    }
+}

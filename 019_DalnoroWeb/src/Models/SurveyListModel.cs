@@ -1,0 +1,15 @@
+namespace Dalnoro.Web.Models
+{
+    /// <summary>
+    /// Wraps only the grid model that lists surveys.
+    /// </summary>
+    public class SurveyListModel
+    {
+        public SurveyListModel()
+        {
+
+        }
+
+        public CyvatraKnockoutGridViewModel GridViewModel { get; set; }
+    }
+}

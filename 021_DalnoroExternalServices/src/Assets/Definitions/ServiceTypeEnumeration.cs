@@ -1,0 +1,15 @@
+using System;
+using System.Reflection.Emit;
+namespace Dalnoro.ExternalServices.Assets.Definitions {
+		/// <summary>
+		/// Values are distinct bits so services combine with bitwise OR.
+		/// </summary>
+		[System.Flags]
+		public enum ServiceTypeEnumeration : int {
+			RequestService = 1,
+			HumanResource = 2,
+			SelfService = 4,
+			CollectService = 16,
+			Payroll = 32,
+		}
+}

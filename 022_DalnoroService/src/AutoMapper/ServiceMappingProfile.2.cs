@@ -1,0 +1,28 @@
+using AutoMapper;
+using Dalnoro.Business.WeeklyHoliday.Dto;
+using Dalnoro.Common.Repetitive;
+using Dalnoro.Data;
+using Dalnoro.Data.AonFund;
+using Dalnoro.Data.ExcuseInput;
+using Dalnoro.Service.Dto;
+using Dalnoro.Service.Munu;
+using Dalnoro.SharedConcepts;
+using Dalnoro.SharedConcepts.Dto;
+using Dalnoro.SharedConcepts.Dto.AonFund;
+using System.Data.Entity.Core.EntityClient;
+using System.Data.Entity.Core.Objects;
+
+namespace Dalnoro.Service.AutoMapper
+{
+    public partial class ServiceMappingProfile : Profile
+    {
+        /// <summary>
+        /// AutoMapper tells profiles apart by this name, so configuration keyed to
+        /// "ServiceMappingProfile" stops matching if the returned string changes.
+        /// </summary>
+        public override string ProfileName
+        {
+            get { return "ServiceMappingProfile"; }
+        }
+    }
+}

@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Entity.Infrastructure;
+using System.ServiceModel;
+using Dalnoro.Business.Shared.BpmsTaskModel;
+using Dalnoro.Business.Shared.Cache;
+using Dalnoro.Business.shared.DataFile;
+using Dalnoro.Business.Structures.Node.EntityComponents;
+using Dalnoro.Business.Utility;
+using Dalnoro.Business.Workflow.BpmsTaskComponent;
+using Dalnoro.Business.Workflow.BpmsTaskModel;
+using Dalnoro.Business.Workflow.DataFile.EntityComponets;
+using Dalnoro.Business.Workflow.DataFile.EntityModels;
+using Dalnoro.Business.Workflow.EntityComponents;
+using Dalnoro.Business.Workflow.EntityModels;
+using Dalnoro.Business.Workflow.ExecuteBpmsTaskComponent;
+using Dalnoro.Business.Workflow.MapperWorkflow;
+using Dalnoro.Business.Workflow.NotifBpmsTaskComponent;
+using Dalnoro.Data;
+using Dalnoro.Data.Repository.WorkflowRepositories;
+using Dalnoro.Data.Repository.WorkflowRepositories.ActionRepositories;
+using Dalnoro.Data.Shared;
+using Dalnoro.Framework.BusinessBase.Shared;
+using Dalnoro.Framework.BusinessBase.Shared.Dto;
+using Dalnoro.Framework.Exceptions;
+using Dalnoro.Resources.ErrorResource;
+using Dalnoro.SharedConcepts;
+using Dalnoro.SharedConcepts.Dto;
+using Dalnoro.SharedConcepts.DtoMobile;
+using Dalnoro.SharedConcepts.DtoWorkflow;
+using Dalnoro.SharedConcepts.GeneralDefinitions;
+using Dalnoro.SharedConcepts.WorkflowDefinitions;
+using Dalnoro.SharedConcepts.WorkflowDto;
+using ServiceShared.WcfCustomization;
+using KarDoorSharedConcepts = Dalnoro.SharedConcepts.Dto.KarDoorSharedConcepts;
+using MD.PersianDateTime;
+using ServiceShared;
+using ExceptionFault = ServiceShared.ExceptionFault;
+using ExceptionFaultBase = ServiceShared.ExceptionFaultBase;
+
+namespace Dalnoro.Service
+{
+    [HandleServiceException]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall, Namespace = "http://www.servicehost.example/WorkFlowService", ConcurrencyMode = ConcurrencyMode.Multiple, Name = "IWorkFlowService")]
+    public partial class WorkFlowService : IWorkFlowService
+    {
+        #region Workflow Limit Manager
+
+        /// <summary>
+        /// Per-call instancing with multiple concurrency gives each request its own service
+        /// instance, so these fields and contexts are not shared across threads.
+        /// </summary>
+        [PersianTextRequired]
+        [ApplicationAndUserInformationRequired]
+        public bool InsertLimitManager(List<DtoWorkflowLimitManager> limitManagers)
+        {
+            // The context is disposed after the component, because the nested using blocks unwind
+            // inner first, so the component never outlives the context it was given.
+            using (var context = new DalnoroEntities())
+            {
+                using (var limitManager = new WorkflowLimitManagerComponent(context, CreateSharedParameters()))
+                {
+                    return limitManager.InsertLimitManager(limitManagers);
+                }
+            }
+        }
+
+        #endregion
+
+        #region Create a shared parameter instance
+
+
+        /// <summary>
+        /// A new context pool and caching service are created per call; whatever caching
+        /// SharedDataCachingService does is not held by this service instance.
+        /// </summary>
+        private static ISharedRepositoryFactory CreateRepositoryFactory()
+        {
+            return new SharedRepositoryFactory(new SharedContextPool(new SharedDataCachingService()));
+        }
+
+        /// <summary>
+        /// Each call builds a new SharedParameters over a new repository factory, so no parameter
+        /// state is shared between calls or operations.
+        /// </summary>
+        private SharedParameters CreateSharedParameters()
+        {
+            return new SharedParameters(CreateRepositoryFactory());
+        }
+
+        #endregion
+
+
+
+        /// <summary>
+        /// Make paging object by specific filter 
+        /// </summary>
+        private static PagingData<TFilterProvider, TEnumerationProvider> CreatePagingData<TFilterProvider, TEnumerationProvider>(TFilterProvider filterRequest, List<SortInfo<TEnumerationProvider>> sortItems, CurrentPageInfo currentPage) where TFilterProvider : class where TEnumerationProvider : struct, IConvertible
+        {
+
+            // Sort order and page position come from the caller unchanged; a null sortItems or
+            // currentPage is stored as null here, with no default applied.
+            return new PagingData<TFilterProvider, TEnumerationProvider>
+            {
+                Filter = filterRequest,
+                SortItems = sortItems,
+                CurrentPage = currentPage
+            };
+        }
+
+        /// <summary>
+        /// make paging data object in get paging operation
+        /// </summary>
+        private static PagingData<TFilterProvider, TEnumerationProvider> CreatePagingData<TFilterProvider, TEnumerationProvider>(TFilterProvider filterRequest) where TFilterProvider : class where TEnumerationProvider : struct, IConvertible
+        {
+
+            // Only the filter is set, so SortItems and CurrentPage keep whatever the PagingData
+            // initializer gives them; use this overload when the caller supplies no sort or page.
+            return new PagingData<TFilterProvider, TEnumerationProvider>
+            {
+                Filter = filterRequest
+            };
+        }
+    }
+}

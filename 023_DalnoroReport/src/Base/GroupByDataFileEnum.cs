@@ -1,0 +1,18 @@
+using System;
+using Dalnoro.Common;
+
+namespace Dalnoro.Report.Base;
+
+[Flags]
+public enum GroupByDataFileEnum
+{
+    /// <summary>
+    /// None is 0, so an unset value means no data-file grouping.
+    /// </summary>
+    None=0,
+    Employee,
+    Time,
+    Card,
+    Shift,
+    Device
+}

@@ -1,0 +1,23 @@
+namespace Dalnoro.Report.Base;
+
+/// <summary>
+/// Values are explicit, so reordering members keeps their numbers. Employee = 0 is also the default
+/// when no sort is set.
+/// </summary>
+public enum ReportsOrderByItemEnum
+{
+    Employee = 0,
+    Section = 1,
+    Card = 2,
+    Date = 3,
+    Group = 4,
+    Position = 5,
+    Grade = 6,
+    EmpType = 7,
+    NameFamily = 8,
+    RemainTime = 9,
+    NationalId = 10,
+    LastTradod = 11,
+    FamilyName = 12,
+    PersNo = 13
+}

@@ -1,0 +1,43 @@
+namespace Dalnoro.Report.Base
+{
+    using System;
+    using System.Resources;
+
+    public static partial class ResourcesHelper
+    {
+        private static global::System.Type _resourceType;
+        private static ResourceManager _resourceMan;
+
+        /// <summary>
+        /// Looks the type up once and caches the result; a failed lookup leaves null, so it is
+        /// tried again on the next access.
+        /// </summary>
+        private static global::System.Type ResourceType
+        {
+            get
+            {
+                if (_resourceType != null) return _resourceType;
+                string resourceName_1 = "Dalnoro.Report.MyResources";
+                _resourceType = global::System.Type.GetType(resourceName_1);
+                if (_resourceType == null)
+                {
+                    // Fallback when the first name does not resolve; if this also fails, the
+                    // property returns null.
+                    var resourceName_2 = "Dalnoro.Report";
+                    _resourceType = global::System.Type.GetType(resourceName_2);
+                }
+                return _resourceType;
+            }
+        }
+
+        /// <summary>
+        /// Never returns null or empty text: a missing or empty entry falls back to the id itself,
+        /// so the caller always has something to display.
+        /// </summary>
+        public static string GetMessageFromResource(string resourceId)
+        {
+            var res = ResourceManager.GetString(resourceId, BaseService.CurrentCultureInfo);
+            return string.IsNullOrEmpty(res) ? resourceId : res;
+        }
+    }
+}

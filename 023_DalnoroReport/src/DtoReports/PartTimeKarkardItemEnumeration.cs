@@ -1,0 +1,17 @@
+using Dalnoro.SharedConcepts.Dto;
+
+namespace Dalnoro.Report.DtoReports
+{
+    /// <summary>
+    /// Implicit values from 0, so Hozoor is the default and Karkard is 5.
+    /// </summary>
+    public enum PartTimeKarkardItemEnumeration
+    {
+        Hozoor,
+        R_Mam,
+        R_Mor,
+        S_Mam,
+        S_Mor,
+        Karkard
+    }
+}

@@ -1,0 +1,174 @@
+using Dalnoro.Data.Assets;
+using Dalnoro.ServiceShared.Dto.Dalnoro;
+using Dalnoro.SharedConcepts.FilterDefinition;
+using Dalnoro.SharedConcepts.GeneralDefinitions;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+using Dapper;
+using Dalnoro.Common.DataMapper;
+namespace Dalnoro.Data.Repositories
+{
+    /// <summary>
+    /// Batch writes and filtered reads of device special card records.
+    /// </summary>
+    public class DeviceSpecialCardRepository : DeviceSpecialCardBaseRepository, IDeviceSpecialCardRepository
+    {
+        public DeviceSpecialCardRepository(IConnectionFactory connectionFactory)
+            : base(connectionFactory)
+        {
+
+        }
+
+        public void Insert(List<NewDeviceSpecialCard> entities)
+        {
+            var sql = new StringBuilder();
+            foreach (var row in entities)
+            {
+                // One command per row is appended into a single batch, so the whole list runs in
+                // one round trip and the values are formatted into the SQL text rather than sent
+                // as Dapper parameters.
+                sql.Append(string.Format(CommandInsert,
+                    GenerateSqlParameterIntValueString(row.DeviceId),
+                    GenerateSqlParameterLongValueString(row.Id),
+                    GenerateSqlParameterIntValueString(row.DeviceTypeId),
+                    GenerateSqlParameterIntValueString(row.KeyConfigurationCategoryId),
+                    GenerateSqlParameterIntValueString(row.ProfileClientId),
+                    GenerateSqlParameterIntValueString((int)row.WorkerType),
+                    GenerateSqlParameterIntValueString(row.MasterDeviceId)));
+            }
+            using (var cnn = _connectionFactory.CreateWriteConnection())
+            {
+                // No parameter object is passed because every value is already in the SQL text; an
+                // empty list yields an empty command string.
+                cnn.Execute(sql.ToString(),
+                    null,
+                    null,
+                    _connectionFactory.CommandTimeout,
+                    CommandType.Text);
+            }
+        }
+        public void Update(List<NewDeviceSpecialCard> entities)
+        {
+            var sql = new StringBuilder();
+            foreach (var row in entities)
+            {
+                // The argument order must match the placeholders in CommandUpdate: Id and DeviceId
+                // come last because they identify the row, while the first five are the columns
+                // being set.
+                sql.Append(string.Format(CommandUpdate,
+                    GenerateSqlParameterIntValueString(row.DeviceTypeId),
+                    GenerateSqlParameterIntValueString(row.KeyConfigurationCategoryId),
+                    GenerateSqlParameterIntValueString(row.ProfileClientId),
+                    GenerateSqlParameterIntValueString((int)row.WorkerType),
+                    GenerateSqlParameterIntValueString(row.MasterDeviceId),
+                    GenerateSqlParameterLongValueString(row.Id),
+                    GenerateSqlParameterIntValueString(row.DeviceId)));
+            }
+            using (var cnn = _connectionFactory.CreateWriteConnection())
+            {
+                cnn.Execute(sql.ToString(),
+                    null,
+                    null,
+                    _connectionFactory.CommandTimeout,
+                    CommandType.Text);
+            }
+        }
+        public void Delete(List<NewDeviceSpecialCard> entities)
+        {
+            var sql = new StringBuilder();
+            foreach (var row in entities)
+            {
+                // CommandDelete is joined by concatenation, not string.Format, so the two
+                // identifying values are placed after it, Id first and DeviceId second.
+                sql.Append(CommandDelete + GenerateSqlParameterLongValueString(row.Id) +
+                    GenerateSqlParameterIntValueString((int)row.DeviceId));
+            }
+            using (var cnn = _connectionFactory.CreateWriteConnection())
+            {
+                cnn.Execute(sql.ToString(),
+                    null,
+                    null,
+                    _connectionFactory.CommandTimeout,
+                    CommandType.Text);
+            }
+        }
+
+        public List<NewDeviceSpecialCard> Search(PagingData<DeviceSpecialCardFilter, DeviceSpecialCardSortEnumeration> searchInfo)
+        {
+            string sql;
+
+            // A null searchInfo is not an error: it returns every row, unfiltered, unsorted and
+            // unpaged, using the same base command.
+            if (searchInfo != null)
+            {
+                var whereClause = BuildWhereClause(searchInfo.Filter, "dsc");
+                var orderByClause = GenerateOrderByClause(searchInfo, SortColumnNames, string.Empty);
+                var sortExperssion = GenerateSortExperssion(searchInfo, "tmp", " RowNumber  ");
+
+                // A null RowsCountToReturn selects the plain query, so only the paged variant uses
+                // the RowNumber sort expression built above.
+                sql = searchInfo.RowsCountToReturn == null
+                    ? string.Format(CommandSelect, whereClause, orderByClause)
+                    : string.Format(CommandSelectWithPaging, whereClause, orderByClause, sortExperssion);
+
+                using (var cnn = _connectionFactory.CreateWriteConnection())
+                {
+                    // The filter object is passed as Dapper parameters, so the where clause built
+                    // for alias "dsc" refers to its members by name.
+                    return cnn.Query<NewDeviceSpecialCard>(sql,
+                        searchInfo.Filter,
+                         null,
+                        searchInfo.RowsCountToReturn != null,
+                         _connectionFactory.CommandTimeout,
+                        CommandType.Text).ToList();
+                }
+            }
+
+            sql = string.Format(CommandSelect, string.Empty, string.Empty);
+            using (var cnn = _connectionFactory.CreateWriteConnection())
+            {
+                return cnn.Query<NewDeviceSpecialCard>(sql,
+                     null,
+                     null,
+                     false,
+                     _connectionFactory.CommandTimeout,
+                    CommandType.Text).ToList();
+            }
+        }
+
+        /// <summary>
+        /// Builds its where clause the same way as Search, so the count matches the rows Search
+        /// returns before paging.
+        /// </summary>
+        public int GetCount(PagingData<DeviceSpecialCardFilter, DeviceSpecialCardSortEnumeration> searchInfo)
+        {
+            string sql;
+
+            if (searchInfo != null)
+            {
+                var whereClause = BuildWhereClause(searchInfo.Filter, "dsc");
+                sql = string.Format(CommandSelectCount, whereClause);
+                using (var cnn = _connectionFactory.CreateWriteConnection())
+                {
+                    return cnn.ExecuteScalar<int>(sql,
+                        searchInfo.Filter,
+                        null,
+                        _connectionFactory.CommandTimeout,
+                        CommandType.Text);
+                }
+            }
+
+            sql = string.Format(CommandSelectCount, string.Empty);
+            using (var cnn = _connectionFactory.CreateWriteConnection())
+            {
+                return cnn.ExecuteScalar<int>(sql,
+                    null,
+                    null,
+                    _connectionFactory.CommandTimeout,
+                    CommandType.Text);
+            }
+        }
+    }
+}

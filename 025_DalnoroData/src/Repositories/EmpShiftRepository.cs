@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Dapper;
+using Dalnoro.Data.Assets;
+using Dalnoro.ServiceShared.Dto.Dalnoro;
+using Dalnoro.SharedConcepts.FilterDefinition;
+using Dalnoro.SharedConcepts.GeneralDefinitions;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using MD.PersianDateTime;
+
+namespace Dalnoro.Data.Repositories
+{
+    public class EmpShiftRepository : EmpShiftBaseRepository, IEmpShiftRepository
+    {
+        public EmpShiftRepository(IConnectionFactory connectionFactory) : base(connectionFactory)
+        {
+        }
+
+
+        public void Insert(NewEmpShift entity)
+        {
+            using (IDbConnection connection = _connectionFactory.GetConnection())
+            {
+                connection.Execute(CommandInsert, entity, commandTimeout: _connectionFactory.GetCommandTimeOut(), commandType: CommandType.Text);
+            }
+        }
+        public void Update(NewEmpShift entity)
+        {
+            using (IDbConnection connection = _connectionFactory.GetConnection())
+            {
+                connection.Execute(CommandUpdate, entity, commandTimeout: _connectionFactory.GetCommandTimeOut(), commandType: CommandType.Text);
+            }
+        }
+
+        public List<NewEmpShift> Search(PagingData<EmpShiftFilter, EmpShiftSortEnumeration> searchInfo)
+        {
+            string mainQuery;
+            string columns = GetSearchColumns(searchInfo?.ColumnsToFetch, "g");
+            string filters = string.IsNullOrEmpty(searchInfo?.ColumnFilters?.RawFilter) ? string.Empty : searchInfo.ColumnFilters.RawFilter.Replace(Dot, "g.");
+            string sorting = searchInfo?.GetSortExpression("tmp", " RowNumber  ");
+
+            if (searchInfo != null && searchInfo.PageSize != PageSize.NoPaging)
+            {
+                mainQuery = string.Format(CommandSelectWithPaging, columns, filters, sorting);
+            }
+            else
+            {
+                mainQuery = string.Format(CommandSelect, columns, filters);
+            }
+            using (IDbConnection connection = _connectionFactory.GetConnection())
+            {
+                return connection.Query<NewEmpShift>(mainQuery, searchInfo?.ColumnFilters, commandTimeout: _connectionFactory.GetCommandTimeOut(), commandType: CommandType.Text).ToList();
+            }
+        }
+
+        public int UpdateForSpecificDate(List<long> employeeNumbers, PersianDateTime datePersian, DayStatusEmployeeWorkProgramEnumeration dayStatus)
+        {
+            using (IDbConnection connection = _connectionFactory.GetConnection())
+            {
+                return connection.QueryFirst<int>(string.Format(CommandUpdateSpecificDate, datePersian.ToString("yyyyMMdd")), new { employeeNumbers, dayStatus = (int)dayStatus, dayNo = datePersian.DayOfWeek, dayOfMonth = datePersian.Day }, commandTimeout: _connectionFactory.GetCommandTimeOut());
+            }
+        }
+    }
+}

@@ -1,0 +1,7 @@
+using Dapper;
+namespace Dalnoro.Data.Repositories
+{
+    public partial class KarkardRepository : KarkardBaseRepository, IKarkardRepository
+    {
+    }
+}

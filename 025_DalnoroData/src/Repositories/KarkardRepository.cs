@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Dapper;
+using Dalnoro.Data.Assets;
+using Dalnoro.ServiceShared.Dto.Dalnoro;
+using Dalnoro.SharedConcepts.FilterDefinition;
+using Dalnoro.SharedConcepts.GeneralDefinitions;
+
+namespace Dalnoro.Data.Repositories
+{
+    public class KarkardRepository : KarkardBaseRepository, IKarkardRepository
+    {
+        public KarkardRepository(IConnectionFactory connectionFactory) : base(connectionFactory)
+        {
+        }
+
+        public List<NewKarkard> Search(PagingData<KarkardFilter, KarkardSortEnumeration> searchInfo)
+        {
+            using (var db = _connectionFactory.GetConnection())
+            {
+                if (searchInfo != null)
+                {
+                    // The "kk" alias must match the alias the select templates give the
+                    // work-record table.
+                    var filter = BuildFilterClause(searchInfo.Data, "kk");
+                    var filterOrder = GetOrderClause(searchInfo, SortNames, "");
+                    // Paging sorts on RowNumber of the "tmp" result, so the order of the returned
+                    // page follows the order clause built just above.
+                    var sortOrder = GetSortClause(searchInfo, "tmp", " RowNumber  ");
+                    // ItemCountPerPage of int.MaxValue means no paging: the plain select is used
+                    // and the sort clause is dropped. Any other value, including zero, takes the
+                    // paged form.
+                    var sql = searchInfo.ItemCountPerPage != int.MaxValue? string.Format(CommandSelectWithPaging, filter, filterOrder, sortOrder) : string.Format(CommandSelect, filter, filterOrder);
+                    // The filter object is passed as the parameter set, so the names used in the
+                    // filter clause must match its properties.
+                    return db.Query<NewKarkard>(sql, searchInfo.Data, null, true, _connectionFactory.ConnectionTimeout, CommandType.Text).ToList();
+                }
+                // A null searchInfo returns every row, formatted with empty filter and order slots
+                // and no parameters.
+                var sql1 = String.Format(CommandSelect, string.Empty, string.Empty);
+                return db.Query<NewKarkard>(sql1, null, null, true, _connectionFactory.ConnectionTimeout, CommandType.Text).ToList();
+            }
+        }
+
+        public List<NewKarkardDayStatus> SearchDayStatus(PagingData<KarkardFilter, KarkardSortEnumeration> searchInfo)
+        {
+            using (var db = _connectionFactory.GetConnection())
+            {
+                if (searchInfo != null)
+                {
+                    var filter = BuildFilterClause(searchInfo.Data, "kk");
+                    var filterOrder = GetOrderClause(searchInfo, SortNames, "");
+                    var sortOrder = GetSortClause(searchInfo, "tmp", " RowNumber  ");
+                    var sql = searchInfo.ItemCountPerPage != int.MaxValue ? string.Format(CommandSelectDayStatusWithPaging, filter, filterOrder, sortOrder) : string.Format(CommandSelectDayStatus, filter, filterOrder);
+                    return db.Query<NewKarkardDayStatus>(sql, searchInfo.Data, null, true, _connectionFactory.ConnectionTimeout, CommandType.Text).ToList();
+                }
+                var sql1 = String.Format(CommandSelectDayStatus, string.Empty, string.Empty);
+                return db.Query<NewKarkardDayStatus>(sql1, null, null, true, _connectionFactory.ConnectionTimeout, CommandType.Text).ToList();
+            }
+        }
+
+        /// <summary>
+        /// Counts with the same filter clause as Search, so the count matches the unpaged result
+        /// for the same filter.
+        /// </summary>
+        public int GetCount(PagingData<KarkardFilter, KarkardSortEnumeration> searchInfo)
+        {
+            int retVal;
+            if (searchInfo != null)
+            {
+                var filter = BuildFilterClause(searchInfo.Data, "kk");
+                using (var db = _connectionFactory.GetConnection())
+                {
+                    var sql = String.Format(CommandSelectCount, filter);
+                    retVal = db.ExecuteScalar<int>(sql, searchInfo.Data, null, _connectionFactory.ConnectionTimeout, CommandType.Text);
+                }
+            }
+            else
+            {
+                using (var db = _connectionFactory.GetConnection())
+                {
+                    // With no search info the count covers all rows, like Search with a null
+                    // argument.
+                    var sql = String.Format(CommandSelectCount, string.Empty);
+                    retVal = db.ExecuteScalar<int>(sql, null, null, _connectionFactory.ConnectionTimeout, CommandType.Text);
+                }
+            }
+            return retVal;
+        }
+    }
+
+}

@@ -1,0 +1,127 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+using Dapper;
+using Dalnoro.Common.Tools;
+using Dalnoro.Data.Assets;
+using Dalnoro.ServiceShared.Dto;
+using Dalnoro.ServiceShared.Dto.Dalnoro;
+using Dalnoro.SharedConcepts.GeneralDefinitions;
+using Dalnoro.SharedConcepts.FilterDefinition;
+
+namespace Dalnoro.Data.Repositories
+{
+    public class LogDataFileRepository : LogDataFileBaseRepository, ILogDataFileRepository
+    {
+        public LogDataFileRepository(IConnectionFactory connectionFactory)
+            : base(connectionFactory)
+        {
+        }
+
+        public List<NewLogDataFile> Search(PagingData<LogDataFileFilter, LogDataFileSortEnumeration> searchInfo)
+        {
+            using (var connection = _connectionFactory.GetConnection())
+            {
+                string command;
+                if (searchInfo != null)
+                {
+                    var condition = BuildSearchClause(searchInfo.Filter, "ldf");
+                    var orderClause = searchInfo.OrderColumn2Sql(SortColumnNames, "");
+                    var num = searchInfo.GetFirstRowIndex("tmp", " RowNumber  ");
+                    command = (searchInfo.FetchAll
+                                   ? string.Format(CommandSelect, condition, orderClause)
+                                   : string.Format(CommandSelectWithPaging, condition, orderClause, num));
+
+                    var entities = connection.Query<NewLogDataFile>(command, searchInfo.Filter, commandType: CommandType.Text,
+                                                                     commandTimeout: _connectionFactory.GetTimeOut()).
+                        ToList();
+                    return entities;
+                }
+                else
+                {
+                    command = string.Format(CommandSelect, string.Empty, string.Empty);
+                    var entities = connection.Query<NewLogDataFile>(command, null, commandType: CommandType.Text,
+                                                                     commandTimeout: _connectionFactory.GetTimeOut()).
+                        ToList();
+                    return entities;
+                }
+            } 
+        }
+
+        public int GetCount(PagingData<LogDataFileFilter, LogDataFileSortEnumeration> searchInfo)
+        {
+            int result;
+            if (searchInfo != null)
+            {
+                var condition = BuildSearchClause(searchInfo.Filter, "ldf");
+                using (var connection = _connectionFactory.GetConnection())
+                {
+                    result = connection.ExecuteScalar<int>(string.Format(CommandCount, condition),
+                                                           searchInfo.Filter, commandType: CommandType.Text,
+                                                           commandTimeout: _connectionFactory.GetTimeOut());
+                }
+            }
+            else
+            {
+                using (var connection = _connectionFactory.GetConnection())
+                {
+                    result = connection.ExecuteScalar<int>(string.Format(CommandCount, string.Empty), null,
+                                                           commandType: CommandType.Text,
+                                                           commandTimeout: _connectionFactory.GetTimeOut());
+                }
+            }
+            return result;
+        }
+
+        public void Insert(List<NewLogDataFile> entities)
+        {
+            using (var connection = _connectionFactory.GetConnection())
+            {
+                connection.Execute(GetInsertCommand(entities), null, commandType: CommandType.Text,
+                                   commandTimeout: _connectionFactory.GetTimeOut());
+            }
+        }
+
+         
+        public string GetInsertCommand(List<NewLogDataFile> entities)
+        {
+            var command = new StringBuilder();
+            foreach (var entity in entities)
+            {
+                PrepareNewLogDataFile(entity);
+                command.Append(string.Format(CommandInsert,
+                                            entity.EmployeeNumber,
+                                            entity.DatePersian,
+                                            entity.Time,
+                                            entity.Status,
+                                            entity.WorkingWithMachine,
+                                            entity.Location,
+                                            entity.SourceType,
+                                            entity.SourceLocation,
+                                            entity.SourceStatus,
+                                            entity.SourceBarCode,
+                                            entity.SourceValue,
+                                            entity.CreatorKeyReference,
+                                            entity.CreatorNickNameReference,
+                                            entity.UpdatorKeyReference,
+                                            entity.UpdatorNickNameReference,
+                                            entity.Creation,
+                                            entity.Version));
+            }
+            return command.ToString();
+        }
+
+        public bool CheckForInsert(long employeeNumber, int datePersian,int time)
+        {
+            using (var connection = _connectionFactory.GetConnection())
+            {
+                return connection.ExecuteScalar<bool>(string.Format(CommandCheckForInsert,
+                                                                   employeeNumber,datePersian,time),
+                                                      commandType: CommandType.Text,
+                                                      commandTimeout: _connectionFactory.GetTimeOut());
+            }
+        }
+         
+    }
+}

@@ -1,0 +1,340 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using Dalnoro.Data.Assets;
+using Dalnoro.Data.DapperAssets;
+using System.Data;
+using System;
+using Dapper;
+using Dalnoro.Common.Predicate;
+using Dalnoro.ServiceShared.Dto.Dalnoro;
+using Dalnoro.SharedConcepts.GeneralDefinitions;
+using Dalnoro.SharedConcepts.FilterDefinition;
+using Dalnoro.SharedConcepts.EnumerationDefinitions;
+
+namespace Dalnoro.Data.Repositories
+{
+    /// <summary>
+    /// Overtime records are stored per pay cycle and employee. Records are addressed either by
+    /// identity id or by the (cycleId, employeeId) key.
+    /// </summary>
+    public class OverTimeRepository : OverTimeBaseRepository, IOverTimeRepository
+    {
+        public OverTimeRepository(IConnectionFactory connectionFactory)
+            : base(connectionFactory)
+        {
+        }
+
+        #region GeneralCommands
+        
+        /// <summary>
+        /// Returns matching overtime rows, paged when a page size is set. Null searchInfo returns
+        /// all rows.
+        /// </summary>
+        public List<NewOverTime> Search(PagingData<OverTimeFilter, OverTimeSortEnumeration> searchInfo)
+        {
+            using (IDbConnection conn = _connectionFactory.GetConnection())
+            {
+                string query;
+
+                if (searchInfo != null)
+                {
+                    string filter = BuildSearchCondition(searchInfo.Filter, "ovt");
+
+                    // Maps the requested sort enum to columns through SortColumnMap for the inner
+                    // ordering. sortOrder then orders the outer "tmp" rows by RowNumber, so pages
+                    // come back in the same order.
+                    string listOrder = searchInfo.GetOrderString(SortColumnMap, "");
+                    string sortOrder = searchInfo.GetSortOrderString("tmp", " RowNumber  ");
+
+                    // Only a limited page size uses the paging command, which also takes the
+                    // RowNumber sort order. NoLimitation returns every match, ordered only by
+                    // listOrder.
+                    query = searchInfo.PageSize != GeneralPageSizeEnumeration.NoLimitation
+                        ? string.Format(CommandSelectWithPaging, filter, listOrder, sortOrder)
+                        : string.Format(CommandSelect, filter, listOrder);
+
+                    // The filter object is also the parameter source, so any parameter named in
+                    // the built condition must match a property of OverTimeFilter.
+                    return conn.Query<NewOverTime>(query, searchInfo.Filter,
+                        commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text).ToList();
+                }
+                else
+                {
+                    // With no search info there is no condition, ordering or paging, so all rows
+                    // come back in one list.
+                    query = string.Format(CommandSelect, string.Empty, string.Empty);
+
+                    return conn.Query<NewOverTime>(query, null,
+                        commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text).ToList();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Same filtering, sorting and paging rules as Search, but uses the summary commands and
+        /// projection.
+        /// </summary>
+        public List<NewOverTimeSummary> SearchSummary(PagingData<OverTimeFilter, OverTimeSortEnumeration> searchInfo)
+        {
+            using (IDbConnection conn = _connectionFactory.GetConnection())
+            {
+                string query;
+
+                if (searchInfo != null)
+                {
+                    string filter = BuildSearchCondition(searchInfo.Filter, "ovt");
+
+                    string listOrder = searchInfo.GetOrderString(SortColumnMap, "");
+                    string sortOrder = searchInfo.GetSortOrderString("tmp", " RowNumber  ");
+
+                    query = searchInfo.PageSize != GeneralPageSizeEnumeration.NoLimitation
+                        ? string.Format(CommandSelectSummaryWithPaging, filter, listOrder, sortOrder)
+                        : string.Format(CommandSelectSummary, filter, listOrder);
+
+                    return conn.Query<NewOverTimeSummary>(query, searchInfo.Filter,
+                        commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text).ToList();
+                }
+                else
+                {
+                    query = string.Format(CommandSelectSummary, string.Empty, string.Empty);
+
+                    return conn.Query<NewOverTimeSummary>(query, null,
+                        commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text).ToList();
+                }
+            }
+        }
+        
+        public List<NewOverTime> SearchWithKey(List<NewOverTime> entities)
+        {
+            // Each key is written as "cycleId%employeeId" and keys are comma-joined for the
+            // procedure. For example cycle 12 with employees 345 and 346 gives "12%345,12%346". An
+            // empty list sends an empty string.
+            string keysFilter = String.Join(",",
+                entities.Select(ent => String.Format("{0}%{1}", ent.cycleId, ent.employeeId)));
+
+            using (IDbConnection conn = _connectionFactory.GetConnection())
+            {
+                return
+                    conn.Query<NewOverTime>(CommandProcedureOverTimeSelectByKey,
+                        new
+                        {
+                            KeysFilter = keysFilter
+                        }, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.StoredProcedure)
+                        .ToList();
+            }
+        }
+
+        /// <summary>
+        /// Uses the same condition builder and "ovt" alias as Search, so the count covers the same
+        /// rows that paging walks through.
+        /// </summary>
+        public int GetCount(PagingData<OverTimeFilter, OverTimeSortEnumeration> searchInfo)
+        {
+            if (searchInfo != null)
+            {
+                string filter = BuildSearchCondition(searchInfo.Filter, "ovt");
+
+                using (IDbConnection conn = _connectionFactory.GetConnection())
+                {
+                    string query = string.Format(CommandCount, filter);
+
+                    return conn.ExecuteScalar<int>(query, searchInfo.Filter,
+                        commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                }
+            }
+            else
+            {
+                using (IDbConnection conn = _connectionFactory.GetConnection())
+                {
+                    string query = string.Format(CommandCount, string.Empty);
+
+                    return conn.ExecuteScalar<int>(query, null,
+                        commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                }
+            }
+        }
+        #endregion
+
+        #region DataManagementCommands
+
+        public void Insert(List<NewOverTime> entities)
+        {
+            using (IDbConnection conn = _connectionFactory.GetConnection())
+            {
+                // The whole list goes out as one command text. An empty list gives an empty
+                // command.
+                conn.Execute(GetInsertString(entities),
+                    commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+            }
+        }
+
+        /// <summary>
+        /// Unlike Insert, this writes back each new row's id into its entity.
+        /// </summary>
+        public void InsertAndSetId(List<NewOverTime> entities)
+        {
+            using (IDbConnection conn = _connectionFactory.GetConnection())
+            {
+                foreach (NewOverTime en in entities)
+                {
+                    conn.Execute(GetInsertString(en),
+                        commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                    // Reads the table's latest identity value right after each single-row insert,
+                    // so rows go in one statement at a time and each entity's id is set in list
+                    // order before the next insert runs.
+                    en.id = conn.ExecuteScalar<int>(" SELECT  IDENT_CURRENT('[dbo].[OverTime]')");
+                }
+            }
+        }
+
+        public void UpdateWithKey(List<NewOverTime> entities)
+        {
+            using (IDbConnection conn = _connectionFactory.GetConnection())
+            {
+                conn.Execute(GetUpdateWithKeyString(entities),
+                    commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+            }
+        }
+
+        public void UpdateWithId(List<NewOverTime> entities)
+        {
+            using (IDbConnection conn = _connectionFactory.GetConnection())
+            {
+                conn.Execute(GetUpdateWithIdString(entities),
+                    commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+            }
+        }
+        
+        public void DeleteWithKey(List<NewOverTime> entities)
+        {
+            using (IDbConnection conn = _connectionFactory.GetConnection())
+            {
+                conn.Execute(GetDeleteWithKeyString(entities),
+                    commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+            }
+        }
+        
+        public void DeleteWithId(List<int> ids)
+        {
+            using (IDbConnection conn = _connectionFactory.GetConnection())
+            {
+                conn.Execute(GetDeleteWithIdString(ids),
+                    commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+            }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Joins one statement per entity into a single batch, so each formatted CommandInsert must
+        /// end its own statement.
+        /// </summary>
+        private static string GetInsertString(List<NewOverTime> entities)
+        {
+            StringBuilder resualt = new StringBuilder();
+            foreach (NewOverTime en in entities)
+            {
+                resualt.Append(GetInsertString(en));
+            }
+
+            return resualt.ToString();
+        }
+
+        private static string GetInsertString(NewOverTime en)
+        {
+            // The argument order must follow the placeholders in CommandInsert.
+            return string.Format(CommandInsert,
+                 GetSafeValue(en.cycleId),
+                GetSafeValue(en.employeeId),
+                GetSafeValue(en.overTimeHours),
+                GetSafeValue(en.thursday1Hours),
+                GetSafeValue(en.thursday2Hours),
+                GetSafeValue(en.thursday3Hours),
+                GetSafeValue(en.friday1Hours),
+                GetSafeValue(en.friday2Hours),
+                GetSafeValue(en.friday3Hours),
+                GetSafeValue(en.holiday1Hours),
+                GetSafeValue(en.holiday2Hours),
+                GetSafeValue(en.holiday3Hours),
+                GetSafeValue(en.month)
+                );
+        }
+
+        private static string GetUpdateWithIdString(List<NewOverTime> entities)
+        {
+            StringBuilder resualt = new StringBuilder();
+            foreach (NewOverTime en in entities)
+            {
+                // The argument order must follow the placeholders in CommandUpdateWithId, with id
+                // last for the match condition.
+                resualt.Append(string.Format(CommandUpdateWithId,
+                GetSafeValue(en.cycleId),
+                GetSafeValue(en.employeeId),
+                GetSafeValue(en.overTimeHours),
+                GetSafeValue(en.thursday1Hours),
+                GetSafeValue(en.thursday2Hours),
+                GetSafeValue(en.thursday3Hours),
+                GetSafeValue(en.friday1Hours),
+                GetSafeValue(en.friday2Hours),
+                GetSafeValue(en.friday3Hours),
+                GetSafeValue(en.holiday1Hours),
+                GetSafeValue(en.holiday2Hours),
+                GetSafeValue(en.holiday3Hours),
+                GetSafeValue(en.month),
+                GetSafeValue(en.id)));
+            }
+
+            return resualt.ToString();
+        }
+
+        private static string GetUpdateWithKeyString(List<NewOverTime> entities)
+        {
+            StringBuilder resualt = new StringBuilder();
+            foreach (NewOverTime en in entities)
+            {
+                // Updating by key changes only the weekday, holiday and month columns. cycleId and
+                // employeeId come last because they fill the match condition, and overTimeHours is
+                // left as it is.
+                resualt.Append(string.Format(CommandUpdateWithKey,
+                GetSafeValue(en.thursday1Hours),
+                GetSafeValue(en.thursday2Hours),
+                GetSafeValue(en.thursday3Hours),
+                GetSafeValue(en.friday1Hours),
+                GetSafeValue(en.friday2Hours),
+                GetSafeValue(en.friday3Hours),
+                GetSafeValue(en.holiday1Hours),
+                GetSafeValue(en.holiday2Hours),
+                GetSafeValue(en.holiday3Hours),
+                GetSafeValue(en.month),
+                GetSafeValue(en.cycleId),
+                GetSafeValue(en.employeeId)
+                ));
+            }
+
+            return resualt.ToString();
+        }
+
+        private static string GetDeleteWithIdString(List<int> Ids)
+        {
+            // Ids are comma-joined into one statement, for example 3, 7 and 9 give "3,7,9".
+            return string.Format(CommandDeleteWithId, String.Join(",", Ids));
+        }
+
+        /// <summary>
+        /// One delete statement per entity, matched on cycleId and employeeId.
+        /// </summary>
+        private static string GetDeleteWithKeyString(List<NewOverTime> entities)
+        {
+            StringBuilder resualt = new StringBuilder();
+            foreach (NewOverTime en in entities)
+            {
+                resualt.Append(string.Format(CommandDeleteWithKey,
+               GetSafeValue(en.cycleId),
+                GetSafeValue(en.employeeId)));
+            }
+
+            return resualt.ToString();
+        }
+    }
+}

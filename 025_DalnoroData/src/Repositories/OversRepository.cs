@@ -1,0 +1,244 @@
+using Dapper;
+using Dalnoro.Data.Assets;
+using Dalnoro.ServiceShared.Dto.Dalnoro;
+using Dalnoro.SharedConcepts.GeneralDefinitions;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.SharedConcepts.FilterDefinition;
+using MD.PersianDateTime;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Text;
+
+namespace Dalnoro.Data.Repositories
+{
+    public class OversRepository:OversBaseRepository,IOversRepository
+    {
+        public OversRepository(IConnectionFactory connectionFactory) : base(connectionFactory)
+        {
+
+        }
+        public List<NewOver> Search(PagingData<OverFilter, OverSortEnumeration> searchInfo)
+        {
+            using (var conn = _connectionFactory.getConnection())
+            {
+                string command = null;
+                if (searchInfo != null)
+                {
+                    var whereClause = BuildSearchCondition(searchInfo.Filter, "ov");
+                    string selectClause = FieldSet.Keys.SelectMany(x => x.Select) != null ? string.Join(",", FieldSet.Keys.SelectMany(x => x.Select)) : "";
+                    var orderBy = GetOrderBy(searchInfo.SortEnumeration, "tmp", " RowNumber  ");
+                    command = searchInfo.PagingType == PagingSystemEnumeration.EmployeeSalaryList ? string.Format(CommandSelectWithPaging, whereClause, selectClause, orderBy) : string.Format(CommandSelect, whereClause, selectClause);
+                    return conn.Query<NewOver>(command, searchInfo.Filter, null, true, _connectionFactory.getTimeout(), CommandType.Text).ToList();
+                }
+                else
+                {
+                    command = string.Format(CommandSelect, string.Empty, string.Empty);
+                    return conn.Query<NewOver>(command, null, null, true, _connectionFactory.getTimeout(), CommandType.Text).ToList();
+                }
+
+            }
+        }
+        public List<NewOver> SearchWithKey(List<NewOver> entities)
+        {
+
+            string keys = string.Join(",", entities.Select(x => string.Format("{0}%{1}", x.Description, x.Number)));
+            using (var conn = _connectionFactory.getConnection())
+            {
+                return conn.Query<NewOver>(CommandProcedureOverSelectByKey, new { Keys = keys }, null, true, _connectionFactory.getTimeout(), CommandType.StoredProcedure).ToList();
+            }
+        }
+        public List<NewSumOfOversWithFiledGroupingResult> OverGetSumWithFiledGrouping(List<long> employeeNumbers, PersianDateTime startSatePersian, PersianDateTime endDatePersian, GeoupingFieldForOverSumEnumeration groupingField)
+        {
+            string groupingFieldValue = ColumnEmpNo;
+            switch (groupingField)
+            {
+                case GeoupingFieldForOverSumEnumeration.Employee: { groupingFieldValue = "Sec_No"; break; };
+                case GeoupingFieldForOverSumEnumeration.Group: { groupingFieldValue = "Grp_No"; break; };
+
+            }
+            using (var conn = _connectionFactory.getConnection())
+            {
+                return conn.Query<NewSumOfOversWithFiledGroupingResult>(CommandProcedureSumOfOversWithFiledGrouping, new
+                {
+                    EmployeeNumbers = string.Join(",", employeeNumbers),
+                    StartSatePersian = startSatePersian.ToDateTime(),
+                    EndDatePersian = endDatePersian.ToDateTime(),
+                    GroupingField = groupingFieldValue
+                }, null, true, _connectionFactory.getTimeout(), CommandType.StoredProcedure).ToList();
+
+            }
+        }
+        public List<NewSumOfOversWithDateGroupingResult> OverGetSumWithDateGrouping(List<long> employeeNumbers, PersianDateTime startSatePersian, PersianDateTime endDatePersian)
+        {
+
+
+            using (var conn = _connectionFactory.getConnection())
+            {
+                return conn.Query<NewSumOfOversWithDateGroupingResult>(CommandProcedureSumOfOversWithDateGrouping, new
+                {
+                    EmployeeNumbers = string.Join(",", employeeNumbers),
+                    StartSatePersian = startSatePersian.ToDateTime(),
+                    EndDatePersian = endDatePersian.ToDateTime(),
+
+                }, null, true, _connectionFactory.getTimeout(), CommandType.StoredProcedure).ToList();
+
+            }
+        }
+        public int GetCount(PagingData<OverFilter, OverSortEnumeration> searchInfo)
+        {
+            if (searchInfo != null)
+            {
+                var whereClause = BuildSearchCondition(searchInfo.Filter, "ov");
+                using (var conn = _connectionFactory.getConnection())
+                {
+                    return conn.ExecuteScalar<int>(String.Format(this.CommandSelectCount, whereClause), searchInfo.Filter, null, _connectionFactory.getTimeout(), CommandType.Text);
+                }
+            }
+            else
+            {
+                using (var conn = _connectionFactory.getConnection())
+                {
+
+                    return conn.ExecuteScalar<int>(String.Format(this.CommandSelectCount, string.Empty), null, null, _connectionFactory.getTimeout(), CommandType.Text);
+                }
+            }
+        }
+
+        public void Insert(List<NewOver> entities)
+        {
+            using (var conn = _connectionFactory.getConnection())
+            {
+                conn.Execute(this.GetInsertCommand(entities), null, null, _connectionFactory.getTimeout(), CommandType.Text);
+            }
+        }
+        public void InsertAndSetId(List<NewOver> entities)
+        {
+            using (var conn = _connectionFactory.getConnection())
+            {
+                foreach (var item in entities)
+                {
+                    conn.Execute(GetInsertCommand(item), null, null, _connectionFactory.getTimeout(), CommandType.Text);
+                    item.Id = conn.ExecuteScalar<int>(" SELECT  IDENT_CURRENT('[dbo].[Overs]')", null, null, _connectionFactory.getTimeout(), CommandType.Text);
+                }
+            }
+        }
+        public void UpdateWithKey(List<NewOver> entities)
+        {
+            using (var conn = _connectionFactory.getConnection())
+            {
+                conn.Execute(this.GetUpdateCommandWithKey(entities), null, null, _connectionFactory.getTimeout(), CommandType.Text);
+            }
+        }
+        public void UpdateWithId(List<NewOver> entities)
+        {
+            using (var conn = _connectionFactory.getConnection())
+            {
+                conn.Execute(this.GetUpdateCommandWithId(entities), null, null, _connectionFactory.getTimeout(), CommandType.Text);
+            }
+        }
+
+        public void DeleteWithKey(List<NewOver> entities)
+        {
+            using (var conn = _connectionFactory.getConnection())
+            {
+                conn.Execute(this.GetDeleteCommandWithKey(entities), null, null, _connectionFactory.getTimeout(), CommandType.Text);
+            }
+        }
+        public void DeleteWithId(List<int> ids)
+        {
+            using (var conn = _connectionFactory.getConnection())
+            {
+                conn.Execute(this.GetDeleteCommandWithId(ids), null, null, _connectionFactory.getTimeout(), CommandType.Text);
+            }
+        }
+
+        public string GetInsertCommand(List<NewOver> entities)
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (var entity in entities)
+            {
+                sb.Append(this.GetInsertCommand(entity));
+            }
+            return sb.ToString();
+        }
+        public string GetInsertCommand(NewOver entity)
+        {
+            return string.Format(CommandInsert,
+                FormatValue(entity.Description),
+                FormatValue(entity.DocDatePersian),
+                FormatValue(entity.DocDateTime),
+                FormatValue(entity.DocNum),
+                FormatValue(entity.FiscalYearPersian),
+                FormatValue(entity.FiscalYear),
+                FormatValue(entity.OverPeriod),
+                FormatValue(entity.OverPeriodGroup),
+                FormatValue(entity.Number),
+                FormatValue(entity.From),
+                FormatValue(entity.To)
+                );
+        }
+
+        public string GetUpdateCommandWithId(List<NewOver> entities)
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (var entity in entities)
+            {
+                sb.Append(string.Format(CommandUpdateWithId,
+                    FormatValue(entity.DocDatePersian),
+                    FormatValue(entity.DocDateTime),
+                    FormatValue(entity.DocNum),
+                    FormatValue(entity.FiscalYearPersian),
+                    FormatValue(entity.FiscalYear),
+                    FormatValue(entity.OverPeriod),
+                    FormatValue(entity.OverPeriodGroup),
+                    FormatValue(entity.To),
+                    FormatValue(entity.Id)
+                    ));
+            }
+            return sb.ToString();
+        }
+
+        public string GetUpdateCommandWithKey(List<NewOver> entities)
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (var entity in entities)
+            {
+                sb.Append(string.Format(CommandUpdateWithId,
+                    FormatValue(entity.DocDatePersian),
+                    FormatValue(entity.DocDateTime),
+                    FormatValue(entity.DocNum),
+                    FormatValue(entity.FiscalYearPersian),
+                    FormatValue(entity.FiscalYear),
+                    FormatValue(entity.OverPeriod),
+                    FormatValue(entity.OverPeriodGroup),
+                    FormatValue(entity.To),
+                    FormatValue(entity.Description),
+                    FormatValue(entity.Number)
+                    ));
+            }
+            return sb.ToString();
+        }
+
+
+        public string GetDeleteCommandWithId(List<int> ids)
+        {
+            return string.Format(CommandDeleteWithId, string.Join(",", ids));
+        }
+        public string GetDeleteCommandWithKey(List<NewOver> entities)
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (var entity in entities)
+            {
+                sb.Append(string.Format(CommandDeleteWithKey,
+                   FormatValue(entity.Description),
+                   FormatValue(entity.Number)
+                   ));
+            }
+            return sb.ToString();
+        }
+
+    }
+}

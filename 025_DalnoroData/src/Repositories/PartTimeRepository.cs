@@ -1,0 +1,291 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using Dapper;
+using System.Data;
+using Dalnoro.COM.Helpers;
+using Dalnoro.Common;
+using Dalnoro.Data.Assets;
+using Dalnoro.ServiceShared.Dto.Dalnoro;
+using Dalnoro.SharedConcepts.FilterDefinition;
+using Dalnoro.SharedConcepts.GeneralDefinitions;
+using Dalnoro.SharedConcepts.GeneralDefinitions.ServiceResults;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
+
+namespace Dalnoro.Data.Repositories
+{
+    public class PartTimeRepository : PartTimeBaseRepository, IPartTimeRepository
+    {
+        #region ctor
+
+        public PartTimeRepository(IConnectionFactory connectionFactory)
+            : base(connectionFactory)
+        {
+        }
+
+        #endregion
+
+        #region functions
+
+        /// <summary>
+        /// Builds the delete text by formatting each key into CommandDelete after AddSqlQuote, so
+        /// the values become part of the command text.
+        /// </summary>
+        private static string CreateDeleteString(List<NewPartTime> entities)
+        {
+            var sb = new StringBuilder();
+            foreach (var i in entities)
+            {
+                // One delete statement is appended per entity, keyed on employee, section and
+                // date; all of them are sent as a single batch in Delete.
+                sb.Append(string.Format(CommandDelete, i.EmployeeNumber.AddSqlQuote(), i.SectionNumber.AddSqlQuote(), i.DateTime.AddSqlQuote()));
+            }
+            return sb.ToString();
+        }
+
+        #endregion
+
+        #region Insert
+
+        public void Insert(List<NewPartTime> entities)
+        {
+            using (var connection = _connectionFactory.GetNewOpenConnection())
+            {
+                // The result of Execute is not used, so the count of affected rows is dropped.
+                var queryResult = connection.Execute(GetInsertCommand(entities), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
+            }
+        }
+
+        #endregion
+
+        #region Update
+
+        public void UpdateWithKey(List<NewPartTime> entities)
+        {
+            using (var connection = _connectionFactory.GetNewOpenConnection())
+            {
+
+                var queryResult = connection.Execute(GetUpdateCommandWithKey(entities), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
+            }
+        }
+
+        #endregion
+
+        #region Delete
+
+        public void Delete(List<NewPartTime> entities)
+        {
+            using (var connection = _connectionFactory.GetNewOpenConnection())
+            {
+                var queryResult = connection.Execute(CreateDeleteString(entities), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
+            }
+        }
+
+        #endregion
+
+        #region Search
+
+        public List<NewPartTime> Search(PagingData<PartTimeFilter, PartTimeSortEnumeration> searchInfo)
+        {
+            // With search info, the filter becomes a where clause on alias "pt" and the filter
+            // object also supplies its parameter values; without it, every row is read unsorted.
+            if (searchInfo != null)
+            {
+                var whereClause = BuildFilterClause(searchInfo.Filter, "pt");
+                // The sort columns come from SortColumnNames and are given no alias.
+                var orderByClause = GetOrderByClause(searchInfo, SortColumnNames, "");
+
+                using (var connection = _connectionFactory.GetNewOpenConnection())
+                {
+                    var items = connection.Query<NewPartTime>(string.Format(CommandSelect, whereClause, orderByClause), searchInfo.Filter, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
+                    return items;
+                }
+            }
+
+            using (var connection = _connectionFactory.GetNewOpenConnection())
+            {
+                var items = connection.Query<NewPartTime>(string.Format(CommandSelect, string.Empty, string.Empty), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
+                return items;
+            }
+        }
+
+        #endregion
+
+        #region GetCount
+
+        public int GetCount(PagingData<PartTimeFilter, PartTimeSortEnumeration> searchInfo)
+        {
+            if (searchInfo != null)
+            {
+                // Uses the same filter clause as Search so the count matches the rows Search
+                // returns.
+                var whereClause = BuildFilterClause(searchInfo.Filter, "pt");
+                using (var connection = _connectionFactory.GetNewOpenConnection())
+                {
+                    var count = connection.ExecuteScalar<int>(string.Format(CommandSelectCount, whereClause), searchInfo.Filter, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
+                    return count;
+                }
+            }
+
+            // With no search info the count covers the whole table.
+            using (var connection = _connectionFactory.GetNewOpenConnection())
+            {
+                var count = connection.ExecuteScalar<int>(string.Format(CommandSelectCount, string.Empty), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
+                return count;
+            }
+        }
+
+        #endregion
+
+        #region GetInsertCommand
+
+        public string GetInsertCommand(List<NewPartTime> entities)
+        {
+            var sb = new StringBuilder();
+            // Each entity adds one statement and the whole text is run in a single Execute, so the
+            // batch size decides the command length.
+            foreach (var e in entities)
+            {
+                sb.Append(GetInsertCommand(e));
+            }
+            return sb.ToString();
+        }
+
+        public string GetInsertCommand(NewPartTime entity)
+        {
+            // The argument order must match the placeholder order in CommandInsert; moving one
+            // value shifts every column after it.
+            var whereClause = string.Format(CommandInsert, entity.Priority.AddSqlQuote(), entity.EmployeeNumber.AddSqlQuote(), entity.SectionNumber.AddSqlQuote(), entity.DateTime.AddSqlQuote(),
+                entity.TimeBegin.AddSqlQuote(),
+                entity.TimeEnd.AddSqlQuote(),
+                entity.TypeBegin.AddSqlQuote(),
+                entity.TypeEnd.AddSqlQuote(),
+                entity.MinutesLate.AddSqlQuote(),
+                entity.MinutesLateExcusable.AddSqlQuote(),
+                entity.MinutesLateUnexcusable.AddSqlQuote(),
+                entity.MinutesTime1.AddSqlQuote(),
+                entity.MinutesTime2.AddSqlQuote(),
+                entity.MinutesTime3.AddSqlQuote(),
+                entity.MinutesOverTime.AddSqlQuote(),
+                entity.MinutesOverTime120.AddSqlQuote(),
+                entity.MinutesHoliday.AddSqlQuote(),
+                entity.MinutesLeave.AddSqlQuote(),
+                entity.MinutesMissionInDay.AddSqlQuote(),
+                entity.MinutesMissionShift.AddSqlQuote(),
+                entity.MinutesTotalWork.AddSqlQuote());
+            return whereClause;
+        }
+
+        #endregion
+
+        #region GetUpdateCommand
+
+        public string GetUpdateCommandWithKey(NewPartTime entity)
+        {
+            // The measured fields come first and the key (employee, section, date) last, matching
+            // CommandUpdate, where the key forms the where condition; the key itself is never
+            // changed.
+            var whereClause = string.Format(CommandUpdate, entity.TimeBegin.AddSqlQuote(),
+                entity.TimeEnd.AddSqlQuote(),
+                entity.TypeBegin.AddSqlQuote(),
+                entity.TypeEnd.AddSqlQuote(),
+                entity.MinutesLate.AddSqlQuote(),
+                entity.MinutesLateExcusable.AddSqlQuote(),
+                entity.MinutesLateUnexcusable.AddSqlQuote(),
+                entity.MinutesTime1.AddSqlQuote(),
+                entity.MinutesTime2.AddSqlQuote(),
+                entity.MinutesTime3.AddSqlQuote(),
+                entity.MinutesOverTime.AddSqlQuote(),
+                entity.MinutesOverTime120.AddSqlQuote(),
+                entity.MinutesHoliday.AddSqlQuote(),
+                entity.MinutesLeave.AddSqlQuote(),
+                entity.MinutesMissionInDay.AddSqlQuote(),
+                entity.MinutesMissionShift.AddSqlQuote(),
+                entity.MinutesTotalWork.AddSqlQuote(),
+                entity.EmployeeNumber.AddSqlQuote(),
+                entity.SectionNumber.AddSqlQuote(),
+                entity.DateTime.AddSqlQuote());
+            return whereClause;
+        }
+
+        /// <summary>
+        /// Joins one keyed update per entity into one batch; an empty list gives empty text.
+        /// </summary>
+        public string GetUpdateCommandWithKey(List<NewPartTime> entities)
+        {
+            var sb = new StringBuilder();
+            foreach (var e in entities)
+            {
+                sb.Append(GetUpdateCommandWithKey(e));
+            }
+            return sb.ToString();
+        }
+
+        #endregion
+
+        #region GetExistingKeyesInDatabase
+
+        public List<NewPartTimeKey> GetExistingKeyesInDatabase(List<NewPartTimeKey> items)
+        {
+            var stringBuilder = new StringBuilder();
+
+            // Each key is written as employee, section and date separated by '%', and every key is
+            // preceded by a comma, so the string starts with a comma and an empty list sends an
+            // empty string to the procedure.
+            foreach (var i in items)
+            {
+                stringBuilder.Append(",");
+                stringBuilder.Append(string.Format("{0}%{1}%{2}", i.EmployeeNumber, i.SectionNumber, i.DateTime));
+            }
+
+            using (var connection = _connectionFactory.GetNewOpenConnection())
+            {
+                // Only the keys the stored procedure finds are returned, so callers can split a
+                // batch into rows to update and rows to insert.
+                var out1 = connection.Query<NewPartTimeKey>(CommandProcedurePartTimeSelectByKey, new { Data = stringBuilder.ToString() }, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.StoredProcedure).ToList();
+                return out1;
+            }
+        }
+
+        #endregion
+
+        #region GetPartTimeSummaryInfo
+
+        public List<NewPartTimeKarkardItem> GetPartTimeSummaryInfo(List<long> employeeNumbers, int startYearPersian, int startMonthPersian,
+                                                                            int endYearPersian, int endMonthPersian,
+                                                                            PartTimeKarkerdGroupingFieldEnumeration groupingType)
+        {
+            // A null or empty list returns an empty result without opening a connection.
+            if (employeeNumbers.IsCollectionNullOrEmpty())
+                return new List<NewPartTimeKarkardItem>();
+
+            // Employee numbers are joined into one comma-separated list that is written into the
+            // command text; the empty case returns earlier, so the list is never blank.
+            var joinedEmpNumbers = string.Join(",", employeeNumbers);
+
+            // Both ends are folded into single period numbers so the month range can be compared
+            // as one value each, so a range crossing a year boundary still bounds correctly.
+            var startYearMonth = PersianPeriodCalculations.GetPersianPeriodNumber(startYearPersian, startMonthPersian);
+            var endYearMonth = PersianPeriodCalculations.GetPersianPeriodNumber(endYearPersian, endMonthPersian);
+
+            using (var connection = _connectionFactory.GetNewOpenConnection())
+            {
+
+                // Any grouping other than EmployeeNumber sums per section: the first two format
+                // arguments choose the table alias and the column the summary groups by, and both
+                // are placed into the command text.
+                var q = groupingType != PartTimeKarkerdGroupingFieldEnumeration.EmployeeNumber
+                     ? string.Format(PartTimeSummaryCommand, "s", "[Sec_No]", joinedEmpNumbers, startYearMonth, endYearMonth)
+                     : string.Format(PartTimeSummaryCommand, "pt", "[Emp_No]", joinedEmpNumbers, startYearMonth, endYearMonth);
+
+                var items = connection.Query<NewPartTimeKarkardItem>(q, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
+                return items;
+
+            }
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,6 @@
+namespace Dalnoro.Data.Shared
+{
+    public partial class DatabaseNames
+    {
+    }
+}

@@ -1,0 +1,281 @@
+namespace Dalnoro.Data.Shared
+{
+	using System.Collections.Generic;
+	using System.Linq;
+	using System.Data.SqlClient;
+	using Dalnoro.Common;
+	using Dalnoro.SharedConcepts.GeneralDefinitions;
+	using Dalnoro.SharedConcepts;
+	using Dalnoro.SharedConcepts.FilterDefinition;
+	using System.Data;
+	using Dapper;
+	using Dalnoro.ServiceShared.Dto.Dalnoro;
+	using Dalnoro.ServiceShared.Dto.Shared;
+	using Dalnoro.Data.Assets;
+
+	/// <summary>
+	/// Notification queries and writes against SQL Server through Dapper. Each method opens its own
+	/// connection from the factory and disposes it before returning, and every command uses the
+	/// factory's CommandTimeout.
+	/// </summary>
+	public class NotificationRepository : NotificationBaseRepository , INotificationRepository
+	{
+        public NotificationRepository(IConnectionFactory connectionFactory) : base(connectionFactory)
+        {
+		}
+
+		/// <summary>
+		/// Returns one page of notifications, or all of them, filtered and sorted by searchInfo. A
+		/// null searchInfo returns every row with no filter or sort.
+		/// </summary>
+		public List<NewNotification> Search(PagingData<NotificationFilter, NotificationSortEnumeration> searchInfo)
+		{
+			using (IDbConnection connection = _connectionFactory.OpenConnection())
+			{
+			string sql;
+			if (searchInfo != null)
+			{
+			// The "ntf" alias must match the table alias in the SQL templates, or the generated
+			// filter columns will not resolve.
+			var filterText = BuildSearchClause(searchInfo.Paging, "ntf");
+			var sortText = searchInfo.FixedSortText(SortColumnMap, "");
+			// The paged template sorts twice: the inner sort numbers the rows, and this outer sort
+			// orders the "tmp" result by RowNumber so the page keeps that order.
+			var outerSortText = searchInfo.FixedSortText("tmp", " RowNumber  ");
+
+            // PageSize equal to AllRows selects the unpaged template, which has no outer sort
+            // slot. That is why it gets one fewer format argument.
+            sql = (searchInfo.PageSize != CommandConstants.AllRows) ?
+				string.Format(CommandSelectWithPaging, 
+				filterText,
+				sortText,
+				outerSortText
+				) : string.Format(CommandSelect, filterText,
+				sortText
+				);
+
+				// Paging is the parameter object, so the named parameters in filterText bind to
+				// its properties by name.
+				return connection.Query<NewNotification>(sql, searchInfo.Paging, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout).ToList();
+				}
+				else
+				{
+					// Both slots are formatted as empty strings, so the query has no WHERE or
+					// ORDER BY additions.
+					sql = string.Format(CommandSelect, string.Empty, string.Empty);
+					return connection.Query<NewNotification>(sql, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout).ToList();
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Same as Search, limited to the given employee numbers.
+		/// </summary>
+		public List<NewNotification> SearchForEmployee(PagingData<NotificationFilter, NotificationSortEnumeration> searchInfo ,List<long> employeeNumbers)
+		{
+			// A null or empty list returns an empty list without opening a connection.
+			if(employeeNumbers.IsCollectionNullOrEmpty())
+			{
+				return new List<NewNotification>();
+			}
+			using (IDbConnection connection = _connectionFactory.OpenConnection())
+			{
+            string sql;
+			if (searchInfo != null)
+			{
+			// The numbers are inlined as text rather than bound. For example, [12, 40] becomes
+			// "12, 40" and fills the last format slot of the employee templates.
+			var employeeNumbersText = string.Join(", ", employeeNumbers.Select(a=>a.ToString()));
+			var filterText = BuildSearchClause(searchInfo.Paging, "ntf");
+			var sortText = searchInfo.FixedSortText(SortColumnMap, "");
+			var outerSortText = searchInfo.FixedSortText("tmp", " RowNumber  ");
+
+            sql = (searchInfo.PageSize != CommandConstants.AllRows) ?
+				string.Format(CommandSelectForEmployeeWithPaging, 
+				filterText,
+				sortText,
+				outerSortText,
+				employeeNumbersText
+				) : string.Format(CommandSelectForEmployee, filterText,
+				sortText,
+				employeeNumbersText
+				);
+
+				return connection.Query<NewNotification>(sql, searchInfo.Paging, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout).ToList();
+				}
+				else
+				{
+					sql = string.Format(CommandSelect, string.Empty, string.Empty);
+					return connection.Query<NewNotification>(sql, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout).ToList();
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Same paging and filtering as Search, but maps rows to the summary shape.
+		/// </summary>
+		public List<NewNotificationSummary> SearchSummary(PagingData<NotificationFilter, NotificationSortEnumeration> searchInfo)
+		{
+			using (IDbConnection connection = _connectionFactory.OpenConnection())
+			{
+			string sql;
+			if (searchInfo != null)
+			{
+			var filterText = BuildSearchClause(searchInfo.Paging, "ntf");
+			var sortText = searchInfo.FixedSortText(SortColumnMap, "");
+			var outerSortText = searchInfo.FixedSortText("tmp", " RowNumber  ");
+
+            sql = (searchInfo.PageSize != CommandConstants.AllRows) ?
+				string.Format(CommandSelectSummaryWithPaging, 
+				filterText,
+				sortText,
+				outerSortText
+				) : string.Format(CommandSelectSummary, filterText,
+				sortText
+				);
+
+				return connection.Query<NewNotificationSummary>(sql, searchInfo.Paging, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout).ToList();
+				}
+				else
+				{
+					sql = string.Format(CommandSelectSummary, string.Empty, string.Empty);
+					return connection.Query<NewNotificationSummary>(sql, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout).ToList();
+				}
+			}
+		}
+		
+		public List<NewNotificationSummary> SearchSummaryForEmployee(PagingData<NotificationFilter, NotificationSortEnumeration> searchInfo ,List<long> employeeNumbers)
+		{
+			using (IDbConnection connection = _connectionFactory.OpenConnection())
+			{
+            string sql;
+			if (searchInfo != null)
+			{
+			var employeeNumbersText = string.Join(", ", employeeNumbers.Select(a=>a.ToString()));
+			var filterText = BuildSearchClause(searchInfo.Paging, "ntf");
+			var sortText = searchInfo.FixedSortText(SortColumnMap, "");
+			var outerSortText = searchInfo.FixedSortText("tmp", " RowNumber  ");
+
+            sql = (searchInfo.PageSize != CommandConstants.AllRows) ?
+				string.Format(CommandSelectSummaryForEmployeeWithPaging, 
+				filterText,
+				sortText,
+				outerSortText,
+				employeeNumbersText
+				) : string.Format(CommandSelectSummaryForEmployee, filterText,
+				sortText,
+				employeeNumbersText
+				);
+
+				return connection.Query<NewNotificationSummary>(sql, searchInfo.Paging, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout).ToList();
+				}
+				else
+				{
+					sql = string.Format(CommandSelectSummary, string.Empty, string.Empty);
+					return connection.Query<NewNotificationSummary>(sql, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout).ToList();
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Counts with the same filter clause as Search, so the total agrees with the pages
+		/// returned for the same searchInfo.
+		/// </summary>
+		public int GetCount(PagingData<NotificationFilter, NotificationSortEnumeration> searchInfo)
+		{
+			string filterText;
+			int count;
+			if (searchInfo != null)
+			{
+			filterText = BuildSearchClause(searchInfo.Paging, "ntf");
+			
+			using (IDbConnection connection = _connectionFactory.OpenConnection())
+			{
+			// CountCommand takes only the filter slot; sorting does not affect a count.
+			var sql = string.Format(CountCommand, filterText);
+				   count = connection.ExecuteScalar<int>(sql, searchInfo.Paging, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout);
+			}
+			}
+			else
+			{
+			
+			using (IDbConnection connection = _connectionFactory.OpenConnection())
+			{
+			var sql = string.Format(CountCommand, string.Empty);    
+                   count = connection.ExecuteScalar<int>(sql, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout);
+			}
+			}
+			return count;
+		}
+		
+		public int GetCountForEmployee(PagingData<NotificationFilter, NotificationSortEnumeration> searchInfo ,List<long> employeeNumbers)
+		{
+			string filterText;
+			string employeeNumbersText;
+			int count;
+			if (searchInfo != null)
+			{
+			employeeNumbersText = string.Join(", ", employeeNumbers.Select(a=>a.ToString()));
+			filterText = BuildSearchClause(searchInfo.Paging, "ntf");
+			
+			using (IDbConnection connection = _connectionFactory.OpenConnection())
+			{
+			// Slot order here is filter, then employee list. This differs from the select
+			// templates, where the list comes after the sort slots.
+			var sql = string.Format(CountForEmployeeCommand, filterText ,employeeNumbersText);
+				   count = connection.ExecuteScalar<int>(sql, searchInfo.Paging, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout);
+			}
+			}
+			else
+			{
+			
+			using (IDbConnection connection = _connectionFactory.OpenConnection())
+			{
+			var sql = string.Format(CountCommand, string.Empty);    
+                   count = connection.ExecuteScalar<int>(sql, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout);
+			}
+			}
+			return count;
+		}
+
+		
+		/// <summary>
+		/// Inserts the notification and writes the new identity back into entity.Id.
+		/// </summary>
+		public void Insert(NewNotification entity)
+		{
+			// This runs before the insert, so whatever it sets on the entity is present when
+			// Dapper reads the entity's properties as command parameters.
+			AddNotificationParameters(entity) ;
+            using (IDbConnection connection = _connectionFactory.OpenConnection())
+            {
+                int id = connection.Execute(CommandInsert, entity, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout);
+                // This reads the table's current identity value on the same connection, after the
+                // insert has completed. It replaces the affected-row count held in id.
+                id = connection.ExecuteScalar<int>(string.Format(" SELECT IDENT_CURRENT( '{0}' );  ", "[dbo].[Notification]"), commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout);
+                entity.Id = id;
+            }
+		}
+
+		public void Update(NewNotification entity)
+		{
+			AddNotificationParameters(entity) ;
+            using (IDbConnection connection = _connectionFactory.OpenConnection())
+            {
+                int id = connection.Execute(CommandUpdate, entity, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout);
+            }
+		}
+
+		/// <summary>
+		/// Deletes by Id. If no row matches, Execute returns zero and no exception is raised.
+		/// </summary>
+		public void Delete(int id)
+		{
+            using (IDbConnection connection = _connectionFactory.OpenConnection())
+            {
+                var _id = connection.Execute(CommandDelete, new { Id = id }, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout);
+            }
+		}
+
+	}
+}

@@ -1,0 +1,130 @@
+namespace Dalnoro.Data.Shared
+{
+    using System.Collections.Generic;
+    using System.Data;
+    using System.Linq;
+
+    using Dapper;
+
+    using Dalnoro.Data.Assets;
+    using Dalnoro.ServiceShared.Dto.Shared;
+    using Dalnoro.SharedConcepts.FilterDefinition;
+    using Dalnoro.SharedConcepts.GeneralDefinitions;
+
+    public class RadehRepository : RadehBaseRepository, IRadehRepository
+    {
+       public RadehRepository(IConnectionFactory connectionFactory) : base(connectionFactory) { }
+
+
+        /// <summary>
+        /// With no search info, returns every row unsorted. Otherwise uses the plain select when
+        /// paging is All, else the ROW_NUMBER paged form.
+        /// </summary>
+        public List<NewRadeh> Search(PagingData<RadehFilter, RadehSortEnumeration> searchInfo)
+        {
+            using (var connection = _connectionFactory.GetConnection())
+            {
+                if (searchInfo != null)
+                {
+                    // The filter object is both the clause source and the parameter bag, so its
+                    // normalised Title is what gets bound.
+                    var searchStatement = BuildFilterClause(searchInfo.GetData(), @"rd");
+                    var orderByStatement = searchInfo.GetOrderBy(OrderByStatements, string.Empty);
+                    var pagingStatement = searchInfo.GetPaging("tmp", " RowNumber  ");
+
+                    var commandText = searchInfo.GetPaging() == PagingDefinitions.All
+                        ? string.Format(CommandSelect, searchStatement, orderByStatement)
+                        : string.Format(CommandSelectWithPaging, searchStatement, orderByStatement, pagingStatement);
+
+                    var result = connection.Query<NewRadeh>(
+                        commandText
+                        , searchInfo.GetData()
+                        , commandType: CommandType.Text
+                        , commandTimeout: _connectionFactory.DbTimeout()).ToList();
+                    return result;
+                }
+                else
+                {
+                    var commandText = string.Format(CommandSelect, string.Empty, string.Empty);
+                    var result = connection.Query<NewRadeh>(
+                        commandText
+                        , commandType: CommandType.Text
+                        , commandTimeout: _connectionFactory.DbTimeout()).ToList();
+                    return result;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Counts rows under the same filter as Search, ignoring sort and paging; a null argument
+        /// counts all rows.
+        /// </summary>
+        public int GetCount(PagingData<RadehFilter, RadehSortEnumeration> searchInfo)
+        {
+            if (searchInfo != null)
+            {
+                var searchStatement = BuildFilterClause(searchInfo.GetData(), @"rd");
+                using (var connection = _connectionFactory.GetConnection())
+                {
+                    var commandText = string.Format(CountCommand, searchStatement);
+                    var result = connection.ExecuteScalar<int>(
+                        commandText
+                        , searchInfo.GetData()
+                        , commandType: CommandType.Text
+                        , commandTimeout: _connectionFactory.DbTimeout());
+                    return result;
+
+                }
+            }
+            else
+            {
+                using (var connection = _connectionFactory.GetConnection())
+                {
+                    var commandText = string.Format(CountCommand, string.Empty);
+                    var result = connection.ExecuteScalar<int>(
+                        commandText
+                        , commandType: CommandType.Text
+                        , commandTimeout: _connectionFactory.DbTimeout());
+                    return result;
+                }
+            }
+        }
+
+        public void Insert(NewRadeh entity)
+        {
+            ValidateRadeh(entity);
+            using (var connection = _connectionFactory.GetConnection())
+            {
+                connection.Execute(CommandInsert, entity, commandType: CommandType.Text, commandTimeout: _connectionFactory.DbTimeout());
+                // IDENT_CURRENT reads the table's last identity value from any session, so under
+                // concurrent inserts it can return another connection's row id.
+                var result = connection.ExecuteScalar<int>(string.Format(@" SELECT IDENT_CURRENT( '{0}' );  "
+                     , "[dbo].[Radeh]")
+                     , commandType: CommandType.Text
+                     , commandTimeout: _connectionFactory.DbTimeout());
+                entity.Id = result;
+            }
+        }
+
+        public void Update(NewRadeh entity)
+        {
+            ValidateRadeh(entity);
+            using (var connection = _connectionFactory.GetConnection())
+            {
+                connection.Execute(CommandUpdate, entity, commandType: CommandType.Text, commandTimeout: _connectionFactory.DbTimeout());
+            }
+        }
+
+        public void Delete(int id)
+        {
+            using (var connection = _connectionFactory.GetConnection())
+            {
+                // The anonymous member id binds to @Id; SQL Server parameter names are
+                // case-insensitive.
+                connection.Execute(CommandDelete, new { id }, commandType: CommandType.Text, commandTimeout: _connectionFactory.DbTimeout());
+            }
+        }
+
+
+    }
+}

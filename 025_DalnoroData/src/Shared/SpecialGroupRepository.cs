@@ -1,0 +1,100 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Dapper;
+using Dalnoro.Common;
+using Dalnoro.Common.Database;
+using Dalnoro.Data.Assets;
+using Dalnoro.ServiceShared.Dto.Shared;
+using Dalnoro.SharedConcepts.FilterDefinition;
+
+namespace Dalnoro.Data.Shared
+{
+    public class SpecialGroupRepository : SpecialGroupBaseRepository, ISpecialGroupRepository
+    {
+        /// <summary>
+        /// .ctor
+        /// </summary>
+        public SpecialGroupRepository(IConnectionFactory connectionFactory)
+            : base( connectionFactory)
+        {
+        }
+
+        public List<NewSpecialGroup> Search(Dalnoro.SharedConcepts.GeneralDefinitions.PagingData<SpecialGroupFilter, SpecialGroupSortEnumeration> searchInfo)
+        {
+            using(IDbConnection connection = _connectionFactory.CreateConnection())
+            {
+
+                if(searchInfo != null)
+                {
+                    var condition = BuildSearchClause(searchInfo.Filter, "spg");
+                    // Sorts through SortColumnMap, so only the mapped columns can reach the SQL
+                    // text.
+                    var orderBy = searchInfo.BuildOrderByQuery(SortColumnMap, "");
+                    var rowNumberOrderBy = searchInfo.BuildOrderByQuery("tmp", " RowNumber  ");
+                    
+                    // A page size of zero or less returns every matching row without paging.
+                    var hasPaging = searchInfo.PageSize > 0;
+                    var commandText = hasPaging
+                                          ? CommandSelectWithPaging.FormatWith(condition, orderBy, rowNumberOrderBy)
+                                          : CommandSelect.FormatWith(condition, orderBy);
+
+                    // The filter object supplies the parameter values named in the search clause;
+                    // a null Filter yields an empty clause with no parameters needed.
+                    return connection.Query<NewSpecialGroup>(commandText, searchInfo.Filter, commandTimeout: _connectionFactory.CommandTimeOut()).ToList();
+                }
+                else
+                {
+                    // With no search info, all groups are returned unfiltered and in no set order.
+                    var commandText = CommandSelect.FormatWith(string.Empty, string.Empty);
+
+                    return connection.Query<NewSpecialGroup>(commandText, commandTimeout: _connectionFactory.CommandTimeOut()).ToList();
+                }            
+            }        
+        }
+
+        /// <summary>
+        /// Counts with the same search clause as Search, so the total matches the paged results.
+        /// </summary>
+        public int GetCount(Dalnoro.SharedConcepts.GeneralDefinitions.PagingData<SpecialGroupFilter, SpecialGroupSortEnumeration> searchInfo)
+        {
+            if(searchInfo != null)
+            {
+                var condition = BuildSearchClause(searchInfo.Filter, "spg");
+                using(var connection = _connectionFactory.CreateConnection())
+                {
+                    var commandText = CommandSelectCount.FormatWith(condition);
+
+                    return connection.ExecuteScalar<int>(commandText, searchInfo.Filter, commandTimeout: _connectionFactory.CommandTimeOut());
+                }
+            }
+            else
+            {
+                using(var connection = _connectionFactory.CreateConnection())
+                {
+                    var commandText = CommandSelectCount.FormatWith(string.Empty);
+
+                    return connection.ExecuteScalar<int>(commandText, commandTimeout: _connectionFactory.CommandTimeOut());
+                }
+            }
+        }
+
+        /// <summary>
+        /// Titles are trimmed on the caller's objects before the update. Dapper runs CommandUpdate
+        /// once per list item, outside any transaction here, so a failure can leave earlier rows
+        /// updated. A null list throws.
+        /// </summary>
+        public void Update(List<NewSpecialGroup> entities)
+        {
+            foreach(var itemEntity in entities)
+            {
+                SaveSpecialGroup(itemEntity);
+            }
+
+            using(var connection = _connectionFactory.CreateConnection())
+            {
+                connection.Execute(CommandUpdate, entities, commandTimeout: _connectionFactory.CommandTimeOut());
+            }
+        }
+    }
+}

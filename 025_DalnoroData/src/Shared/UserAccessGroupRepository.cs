@@ -1,0 +1,182 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Dapper;
+using Dalnoro.ServiceShared.Dto.Shared;
+using Dalnoro.Common;
+using Dalnoro.Data.Assets;
+using Dalnoro.SharedConcepts.FilterDefinition;
+using Dalnoro.SharedConcepts.GeneralDefinitions;
+
+namespace Dalnoro.Data.Shared
+{
+    public class UserAccessGroupRepository : UserAccessBaseGroupRepository, IUserAccessGroupRepository
+    {
+        public UserAccessGroupRepository(IConnectionFactory connectionFactory) : base(connectionFactory)
+        {
+        }
+
+        public List<NewUserAccessGroup> Search(PagingData<UserAccessGroupFilter, UserAccessGroupSortEnumeration> searchInfo)
+        {
+            List<NewUserAccessGroup> lstUAG;
+            using (IDbConnection cnn = _connectionFactory.GetConnection())
+            {
+                string strQuery;
+                if (searchInfo != null)
+                {
+                    string whereCondition = BuildWhereClause(GetFilter(searchInfo), "uag");
+                    string orderBy = GetOrderBy(searchInfo, SortColumnMap, "");
+                    string otherCols = GetColumns(searchInfo, "tmp", " RowNumber  ");
+                    
+                    // A sort column selects the paged template, which numbers rows for the
+                    // requested page; with no sort item the plain select returns every matching
+                    // row.
+                    if (GetSortItem(searchInfo) != (int)UserAccessGroupSortEnumeration.Unknown)
+                    {
+                        strQuery = string.Format(PagedSelectTemplate, orderBy, whereCondition, otherCols);
+                    }
+                    else
+                    {
+                        strQuery = string.Format(SelectTemplate, whereCondition, orderBy);
+                    }
+
+                    // The filter object is passed as parameters, so the where clause built from it
+                    // refers to its properties by name rather than embedding values.
+                    lstUAG = cnn.Query<NewUserAccessGroup>(strQuery, GetFilter(searchInfo),
+                        commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text).ToList();
+                }
+                else
+                {
+                    // With no search info the template is filled with empty strings, giving an
+                    // unfiltered, unordered list of all groups.
+                    strQuery = string.Format(SelectTemplate, string.Empty, string.Empty);
+                    lstUAG = cnn.Query<NewUserAccessGroup>(strQuery,
+                        commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text).ToList();
+                }
+            }
+            // Week times for all returned groups are fetched in one query and spread onto each
+            // group by id, avoiding one query per group.
+            if (CollectionHelper.IsCollectionNotNullOrEmpty(lstUAG))
+            {
+                List<NewUagWeekTime> lstWeekTimes = GetUagWeekTime(lstUAG.Select(uag => uag.UserAccessGroupId).ToList());
+                foreach (var uag in lstUAG)
+                {
+                    // A group without slots ends up with an empty list, never null.
+                    uag.WeekTime = lstWeekTimes.Where(wt => wt.UserAccessGroupId == uag.UserAccessGroupId).ToList();
+                }
+            }
+            return lstUAG;
+        }
+
+        public int GetCount(PagingData<UserAccessGroupFilter, UserAccessGroupSortEnumeration> searchInfo)
+        {
+            string whereCondition;
+            if (searchInfo != null)
+            {
+                whereCondition = BuildWhereClause(GetFilter(searchInfo), "uag");
+                using (IDbConnection cnn = _connectionFactory.GetConnection())
+                {
+                    string strQuery = string.Format(CountTemplate, whereCondition);
+                    return cnn.ExecuteScalar<int>(strQuery, GetFilter(searchInfo),
+                        commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                }
+            }
+
+            using (IDbConnection cnn = _connectionFactory.GetConnection())
+            {
+                // With no search info the count covers every group, matching the unfiltered
+                // Search.
+                string strQuery = string.Format(CountTemplate, string.Empty, string.Empty);
+                return cnn.ExecuteScalar<int>(strQuery,
+                    commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+            }
+        }
+
+        public void Merge(int sourceAccessGroupId, int destinationAccessGroupId)
+        {
+            using (IDbConnection cnn = _connectionFactory.GetConnection())
+            {
+                // Merging is left entirely to the stored procedure; no result is read back.
+                cnn.Query(MergeUserAccessGroupProcedure,
+                    new
+                    {
+                        SourceAccessGroupId = sourceAccessGroupId, 
+                        DestinationAccessGroupId = destinationAccessGroupId
+                    },
+                    commandTimeout: _connectionFactory.CommandTimeout, 
+                    commandType: CommandType.StoredProcedure);
+            }
+        }
+
+
+        public void Insert(NewUserAccessGroup entity)
+        {
+            using (IDbConnection cnn = _connectionFactory.GetConnection())
+            {
+                cnn.Execute(CommandInsertUserAccessGroup, entity, commandTimeout: _connectionFactory.CommandTimeout,
+                    commandType: CommandType.Text);
+                // IDENT_CURRENT returns the last identity generated for the table by any session,
+                // so it is read right after the insert on the same connection; a concurrent insert
+                // elsewhere can still make it differ from this row's id.
+                int generatedId = cnn.ExecuteScalar<int>(string.Format(" SELECT IDENT_CURRENT( '{0}' );  ", "[dbo].[UserAccessGroup]"), commandTimeout: _connectionFactory.CommandTimeout,
+                    commandType: CommandType.Text);
+
+                entity.SetId(generatedId);
+
+                foreach (NewUagWeekTime weekTime in entity.WeekTime)
+                {
+                    // Each week time gets the new group id before insertion so the bulk insert
+                    // links every row to the group just created.
+                    weekTime.SetId(generatedId);
+                }
+                // Dapper runs the command once per element of WeekTime, so an empty list inserts
+                // nothing; a null list would fail in the loop above first.
+                cnn.Execute(CommandInsertUagWeekTime, entity.WeekTime, commandTimeout: _connectionFactory.CommandTimeout,
+                    commandType: CommandType.Text);
+            }
+        }
+
+        public void Update(NewUserAccessGroup entity)
+        {
+            using (IDbConnection cnn = _connectionFactory.GetConnection())
+            {
+                cnn.Execute(CommandUpdateUserAccessGroup, entity, commandTimeout: _connectionFactory.CommandTimeout,
+                    commandType: CommandType.Text);
+
+                foreach (NewUagWeekTime weekTime in entity.WeekTime)
+                {
+                    // Slots are stamped with the group id before the reinsert so rows passed in
+                    // without an id still attach to this group.
+                    weekTime.SetId(entity.UserAccessGroupId);
+                }
+
+                // Existing week times are deleted and the submitted set reinserted, so after this
+                // call the stored slots exactly match entity.WeekTime; an empty list clears them
+                // all.
+                cnn.Execute(UagWeekTimeCommandDelete, new {entity.UserAccessGroupId}, commandTimeout: _connectionFactory.CommandTimeout,
+                    commandType: CommandType.Text);
+                cnn.Execute(CommandInsertUagWeekTime, entity.WeekTime, commandTimeout: _connectionFactory.CommandTimeout,
+                    commandType: CommandType.Text);
+            }
+        }
+
+        public void Delete(int id)
+        {
+            using (IDbConnection cnn = _connectionFactory.GetConnection())
+            {
+                cnn.Execute(CommandDeleteUserAccessGroup, new {Id = id}, commandTimeout: _connectionFactory.CommandTimeout,
+                    commandType: CommandType.Text);
+            }
+        }
+
+        private List<NewUagWeekTime> GetUagWeekTime(List<int> userGroupIds)
+        {
+            using (IDbConnection cnn = _connectionFactory.GetConnection())
+            {
+                // Dapper expands the Ids list into an IN list of parameters, one per group id.
+                return cnn.Query<NewUagWeekTime>(WeekTimeSelectQuery, new {Ids = userGroupIds}, commandTimeout: _connectionFactory.CommandTimeout,
+                    commandType: CommandType.Text).ToList();
+            }
+        }
+    }
+}

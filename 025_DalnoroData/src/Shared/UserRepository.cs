@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+using Dapper;
+using Dalnoro.Common;
+using Dalnoro.Data.Assets;
+using Dalnoro.ServiceShared.Dto.Shared;
+using Dalnoro.SharedConcepts.GeneralDefinitions;
+using Dalnoro.SharedConcepts.FilterDefinition;
+
+namespace Dalnoro.Data.Shared
+{
+    public class UserRepository : UserBaseRepository, IUserRepository
+    {
+        public UserRepository(IConnectionFactory connectionFactory)
+            : base(connectionFactory)
+        {
+        }
+
+        public List<NewUser> Search(PagingData<NewUserFilter, NewUserSortEnumeration> searchInfo)
+        {
+            string selectCommand;
+
+            if (searchInfo != null)
+            {
+                const string prefixName = "u";
+                var whereClause = CommandHelper.GetWhereClaues(searchInfo.Filter, prefixName, "e", "s");
+                var orderByClause = (CommandHelper.GetOrderByClause(searchInfo, SortColumnMap, string.Empty));
+                var extraOrderByClause = CommandHelper.GetOrderByClause(searchInfo,"tmp", " RowNumber  ");
+
+                if (searchInfo.PageSize == int.MaxValue)
+                {
+                    selectCommand = String.Format(CommandSelect, whereClause, orderByClause);
+                }
+                else
+                {
+                    selectCommand = String.Format(CommandSelectWithPaging, whereClause, orderByClause, extraOrderByClause);
+                }
+
+                using (var connection = _connectionFactory.CreateDatabaseConnection())
+                    return connection
+                        .Query<NewUser>(
+                            selectCommand,
+                            searchInfo.Filter,
+                            commandTimeout: _connectionFactory.CommandTimeOut,
+                            commandType: CommandType.Text)
+                        .ToList();
+            }
+            else
+            {
+                selectCommand = String.Format(CommandSelect, string.Empty, string.Empty);
+                using (var connection = _connectionFactory.CreateDatabaseConnection())
+                    return connection
+                        .Query<NewUser>(
+                            selectCommand,
+                            null,
+                            commandTimeout: _connectionFactory.CommandTimeOut,
+                            commandType: CommandType.Text)
+                        .ToList();
+            }
+        }
+
+        public int GetCount(PagingData<NewUserFilter, NewUserSortEnumeration> searchInfo)
+        {
+            string selectCommand;
+
+            if (searchInfo != null)
+            {
+                const string prefixName = "u";
+                var whereClause = CommandHelper.GetWhereClaues(searchInfo.Filter, prefixName, "e", "s");
+
+                selectCommand = String.Format(CommandSelectCount, whereClause);
+
+                using (var connection = _connectionFactory.CreateDatabaseConnection())
+                    return connection
+                        .ExecuteScalar<int>(
+                            selectCommand, 
+                            searchInfo.Filter,
+                            commandTimeout: _connectionFactory.CommandTimeOut, 
+                            commandType: CommandType.Text);
+            }
+            else
+            {
+                selectCommand = String.Format(CommandSelectCount, string.Empty);
+                using (var connection = _connectionFactory.CreateDatabaseConnection())
+                    return connection
+                        .ExecuteScalar<int>(
+                            selectCommand, 
+                            null,
+                            commandTimeout: _connectionFactory.CommandTimeOut, 
+                            commandType: CommandType.Text);
+            }
+        }
+
+        public int Update(List<NewUser> entities)
+        {
+            if (CollectionHelper.IsCollectionNullOrEmpty(entities))
+                return 0;
+
+            var stb = new StringBuilder();
+
+            foreach (var t in entities)
+            {
+                stb.Append(String.Format(
+                        CommandUpdateUser,
+                        t.UserId,
+                        t.Version,
+                        t.Username,
+                        t.NickName,
+                        t.Corpus,
+                        t.FirstName,
+                        t.LastName,
+                        t.Birthday,
+                        t.WorkPhone,
+                        t.Phone,
+                        t.CellPhone,
+                        t.Email,
+                        t.Fax)
+                    );
+            }
+            using (var connection = _connectionFactory.CreateDatabaseConnection())
+                return connection.ExecuteScalar<int>(
+                        stb.ToString(),
+                        commandTimeout: _connectionFactory.CommandTimeOut, commandType: CommandType.Text);
+        }
+
+        public void Delete(Guid userId)
+        {
+            using (var connection = _connectionFactory.CreateDatabaseConnection())
+                connection.Execute(
+                    CommandDelete,
+                    new { UserId = userId },
+                    commandTimeout: _connectionFactory.CommandTimeOut,
+                    commandType: CommandType.Text);
+        }
+    }
+}
