@@ -1,6 +1,3 @@
-using Dalnoro.Common.CheesecakeConfiguration;
-using Dalnoro.Common.Log;
-using Dalnoro.Common.Utility;
 using Dalnoro.SharedConcepts.Dto;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using DelegateBinding;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.SharedConcepts.Dto

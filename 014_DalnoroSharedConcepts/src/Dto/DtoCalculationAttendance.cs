@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.SystemSetup;
-using Dalnoro.SharedConcepts.Translation;
-using Dalnoro.SharedConcepts.Utils;
 using MD.PersianDateTime;
 
 namespace Dalnoro.SharedConcepts.Dto

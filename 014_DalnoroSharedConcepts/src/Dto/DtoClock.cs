@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.Translation;
 using Newtonsoft.Json;
 
 namespace Dalnoro.SharedConcepts.Dto

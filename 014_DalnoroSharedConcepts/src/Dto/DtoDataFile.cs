@@ -1,7 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Resources;
 using System.Runtime.Serialization;
-using Dalnoro.Common.Res;
 
 namespace Dalnoro.SharedConcepts.Dto
 {

@@ -1,5 +1,4 @@
 using System;
-using Dalnoro.SharedConcepts.Dto.Shared;
 
 namespace Dalnoro.SharedConcepts.Dto
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.ServiceModel;
-using DelegateBinding;
 
 namespace Dalnoro.SharedConcepts.Dto
 {

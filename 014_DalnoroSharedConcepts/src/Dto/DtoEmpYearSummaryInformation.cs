@@ -1,5 +1,4 @@
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Utilities;
 using Newtonsoft.Json;
 using System.ServiceModel;
 using System.Runtime.Serialization;

@@ -1,4 +1,3 @@
-using Dalnoro.SharedConcepts.DTO;
 
 
 namespace Dalnoro.SharedConcepts.Dto

@@ -1,7 +1,5 @@
 using System.Runtime.Serialization;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.Translation;
-using Dalnoro.SharedConcepts.Utils;
 using MD.PersianDateTime;
 
 namespace Dalnoro.SharedConcepts.Dto

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.Serialization;
-using DelegateBinding;
 
 namespace Dalnoro.SharedConcepts.Dto
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Utilities;
 using Newtonsoft.Json;
 using System.ServiceModel;
 

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using System.ComponentModel.DataAnnotations;
 using Dalnoro.Common;
-using Dalnoro.Resources;
 namespace Dalnoro.SharedConcepts.Dto
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using Dalnoro.SharedConcepts.DTO;
 
 using System.Collections.Generic;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using Dalnoro.Common;
-using Dalnoro.Resources;
 using MD.PersianDateTime;
 namespace Dalnoro.SharedConcepts.Dto
 {

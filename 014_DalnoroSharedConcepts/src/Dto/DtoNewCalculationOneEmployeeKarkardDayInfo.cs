@@ -2,7 +2,6 @@ using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
-using Dalnoro.Common.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 // ReSharper disable once CheckNamespace

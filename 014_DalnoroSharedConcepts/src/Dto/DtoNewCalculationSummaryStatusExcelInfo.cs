@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.Serialization;
-using Dalnoro.Common.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.SharedConcepts.Dto

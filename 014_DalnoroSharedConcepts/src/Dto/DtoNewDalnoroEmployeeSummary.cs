@@ -3,7 +3,6 @@
 using System;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
-using Dalnoro.Common.Utility;
 
 
 #endregion

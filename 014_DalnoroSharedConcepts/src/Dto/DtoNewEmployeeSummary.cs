@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Diagnostics.Contracts;
 using System.Runtime.Serialization;
-using DelegateBinding;
 namespace Dalnoro.SharedConcepts.Dto
 {
     /// <summary>

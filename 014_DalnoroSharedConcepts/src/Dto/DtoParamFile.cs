@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using DelegateBinding;
 using Dalnoro.Common;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
 using MD.PersianDateTime;

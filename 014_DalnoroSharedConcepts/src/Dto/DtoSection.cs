@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using Dalnoro.SharedConcepts.Common;
 using System.Runtime.Serialization;
-using Dalnoro.SharedConcepts.Resource;
 
 namespace Dalnoro.SharedConcepts.Dto
 {

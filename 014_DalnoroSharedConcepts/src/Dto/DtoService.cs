@@ -1,7 +1,4 @@
-using DelegateBinding;
-using Dalnoro.SharedConcepts.Common;
 using System.Runtime.Serialization;
-using Dalnoro.SharedConcepts.Resource;
 
 namespace Dalnoro.SharedConcepts.Dto
 {

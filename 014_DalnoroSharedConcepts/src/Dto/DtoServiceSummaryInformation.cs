@@ -1,6 +1,4 @@
-using Dalnoro.SharedConcepts.Common;
 using System.Runtime.Serialization;
-using Dalnoro.SharedConcepts.Resource;
 
 namespace Dalnoro.SharedConcepts.Dto
 {

@@ -1,4 +1,3 @@
-using Dalnoro.Common.FormatHandling;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.SharedConcepts.Dto

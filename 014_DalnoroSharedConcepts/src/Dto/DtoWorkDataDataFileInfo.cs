@@ -1,9 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.Runtime.Serialization;
-using Dalnoro.Common.Helper;
-using Dalnoro.SharedConcepts.Contracts.Employee;
-using Dalnoro.SharedConcepts.Contracts.Request;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Newtonsoft.Json;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using Dalnoro.Common.Utilities;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
 using Newtonsoft.Json;

@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using Dalnoro.Common.Gateway;
 
 namespace Dalnoro.SharedConcepts.Dto
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Dalnoro.SharedConcepts.DtoWF;
 using System.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
 

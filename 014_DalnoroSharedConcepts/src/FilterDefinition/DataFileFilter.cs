@@ -1,4 +1,3 @@
-using Dalnoro.Common.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;

@@ -1,5 +1,4 @@
 namespace Dalnoro.SharedConcepts.Resources {
-    using DelegateBinding;
     
     
     public partial class OperationResultStatusResource {

@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using Dalnoro.Common.BaseClasses;
 
 
 namespace Dalnoro.SharedConcepts.WorkflowDto

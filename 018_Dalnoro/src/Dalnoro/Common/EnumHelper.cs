@@ -27,7 +27,7 @@ namespace Dalnoro.Common
                 var atr = (WebExpositorAttribute)field.GetCustomAttribute(enumType_WebExpositorAttribute, true);
                 if (atr != null)
                 {
-                    webExpositor = atr.ResourcesId;
+                    webExpositor = atr.ResourceId;
                     orderNumber = atr.OrderNumber;
                 }
                 webExpositors.Add(new WebExpositor()
@@ -51,7 +51,7 @@ namespace Dalnoro.Common
             var atr = (WebExpositorAttribute)enumType.GetField(item.ToString()).GetCustomAttribute(enumType_WebExpositorAttribute, true);
             if (atr != null)
             {
-                name = atr.ResourcesId;
+                name = atr.ResourceId;
             }
             return new KeyValuePair<int, string>(val, name);
         }

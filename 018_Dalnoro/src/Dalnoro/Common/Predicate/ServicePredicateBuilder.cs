@@ -1,0 +1,69 @@
+namespace Dalnoro.Common.Predicate
+{
+    using global::System;
+    using global::System.Linq;
+    using global::System.Runtime.Serialization;
+
+    /// <summary>
+    /// What a caller sends to a search: the filter, the sort and the page. Cast carries it from a
+    /// DTO type to the entity type of the same property names.
+    /// </summary>
+    [Serializable]
+    [DataContract]
+    public class ServicePredicateBuilder<T>
+    {
+        public ServicePredicateBuilder()
+        {
+            Criteria = Criteria<T>.True();
+        }
+
+        [DataMember]
+        public Criteria<T> Criteria { get; set; }
+
+        [DataMember]
+        public SortCondition<T> SortCondition { get; set; }
+
+        [DataMember]
+        public PaginationData PaginationData { get; set; }
+
+        /// <summary>ANDs the criteria into this builder's criteria.</summary>
+        public ServicePredicateBuilder<T> AddCriteria(Criteria<T> criteria)
+        {
+            Criteria = Criteria == null ? criteria : Criteria.And(criteria);
+            return this;
+        }
+
+        public ServicePredicateBuilder<TOther> Cast<TOther>()
+        {
+            return new ServicePredicateBuilder<TOther>
+            {
+                Criteria = Criteria?.Cast<TOther>(),
+                SortCondition = SortCondition?.Cast<TOther>(),
+                PaginationData = PaginationData
+            };
+        }
+
+        /// <summary>Filters, sorts and pages the query (PageNumber counts from 1).</summary>
+        public IQueryable<T> Apply(IQueryable<T> query)
+        {
+            if (Criteria != null)
+                query = query.Where(Criteria.ToExpression());
+            if (SortCondition != null)
+                query = SortCondition.Apply(query);
+            if (PaginationData != null && PaginationData.ItemsPerPage > 0)
+                query = query.Skip((Math.Max(PaginationData.PageNumber, 1) - 1) * PaginationData.ItemsPerPage).Take(PaginationData.ItemsPerPage);
+            return query;
+        }
+    }
+
+    [Serializable]
+    [DataContract]
+    public class PaginationData
+    {
+        [DataMember]
+        public int PageNumber { get; set; }
+
+        [DataMember]
+        public int ItemsPerPage { get; set; }
+    }
+}
