@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
+using Dalnoro.Common;
 
 namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
 {
@@ -140,6 +141,16 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
             // Ids come back in ascending order. Duplicates are dropped only when the trimmed
             // entries are identical text, so the same id under two names appears twice.
             return values.Select(GetIdFromAutoCompleteString).OrderBy(a => a).ToList();
+        }
+
+        /// <summary>
+        /// The id in parentheses at the end of one auto-complete item: "Roller Blind(12)" gives 12.
+        /// </summary>
+        public static int GetIdFromAutoCompleteString(string autoCompleteString)
+        {
+            var start = autoCompleteString.LastIndexOf('(') + 1;
+            var end = autoCompleteString.IndexOf(')', start);
+            return int.Parse(autoCompleteString.Substring(start, (end < 0 ? autoCompleteString.Length : end) - start).Trim());
         }
 
         public static string GetHostName(string url)

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.Serialization;
+using Dalnoro.Common;
 
 namespace Dalnoro.SharedConcepts.Dto
 {
@@ -234,7 +235,7 @@ namespace Dalnoro.SharedConcepts.Dto
 		/// </summary>
 		public object Clone()
 		{
-			return InstanceHolder120.CloneByXml(this);
+			return this.CloneObject();
 		}
 	}
 }

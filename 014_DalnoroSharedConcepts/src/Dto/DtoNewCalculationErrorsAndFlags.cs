@@ -4,6 +4,7 @@ using System.Text;
 using System.Runtime.Serialization;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Common;
+using Dalnoro.SharedConcepts.Resources;
 
 namespace Dalnoro.SharedConcepts.Dto
 {
@@ -24,6 +25,18 @@ namespace Dalnoro.SharedConcepts.Dto
         public DtoNewCalculationDayErrorInfo[] DaySystemLevelErrors { get; set; }
 
         /// <summary>
+        /// Employee-level errors first, then the first day-level one; null when there is none.
+        /// </summary>
+        private OperationResultStatus? GetFistError()
+        {
+            if (EmployeeSystemLevelErrors.IsCollectionNotNullOrEmpty())
+                return EmployeeSystemLevelErrors.First();
+            return DaySystemLevelErrors.IsCollectionNotNullOrEmpty()
+                ? DaySystemLevelErrors.First().Errors.First()
+                : (OperationResultStatus?)null;
+        }
+
+        /// <summary>
         /// دریافت پیغام اولین خطا
         /// </summary>
         public string GetFirstErrorMessage
@@ -34,7 +47,7 @@ namespace Dalnoro.SharedConcepts.Dto
                 OperationResultStatus? operationResultStatus = GetFistError();
                 // Translation is looked up by the enum's name, so renaming a member changes the
                 // lookup key.
-                return (operationResultStatus.HasValue ? OperationResultStatusTranslator.GetTranslation(operationResultStatus.Value.ToString()) : string.Empty);
+                return (operationResultStatus.HasValue ? ErrorMessageResourcesHelper.GetMessageFromResource(operationResultStatus.Value.ToString()) : string.Empty);
             }
         }
         /// <summary>
@@ -50,7 +63,7 @@ namespace Dalnoro.SharedConcepts.Dto
                 foreach (var Item in EmployeeSystemLevelErrors)
                 {
                     // Messages are joined with no separator, so callers get one run-on string.
-                    sb.Append(OperationResultStatusTranslator.GetTranslation(Item.ToString()));
+                    sb.Append(ErrorMessageResourcesHelper.GetMessageFromResource(Item.ToString()));
                 }
                 return sb.ToString();
             }
@@ -64,7 +77,7 @@ namespace Dalnoro.SharedConcepts.Dto
                 foreach (var Item in Flags)
                 {
                     // Unlike errors, flags are translated by value, not by name.
-                    sb.Append(CalculationProcessFlagsTranslator.GetTranslation(Item).ToString());
+                    sb.Append(CalculationProcessFlagsReosurceHelper.GetMessageFromResource(Item).ToString());
                 }
                 return sb.ToString();
             }

@@ -27,6 +27,11 @@ namespace Dalnoro.SharedConcepts.Resources
             }
         }
 
+        private static ResourceManager ResourceManager
+        {
+            get { return resourceManager ?? (resourceManager = new ResourceManager(ResourceType)); }
+        }
+
         /// <summary>
         /// گرفتن متن پیام از منبع
         /// </summary>

@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.IO;
+using System.Runtime.Serialization;
+using MD.PersianDateTime;
+using Newtonsoft.Json;
+
+namespace Dalnoro.Common
+{
+    /// <summary>Small checks and conversions on strings, numbers and collections used across the parts.</summary>
+    public static class CommonExtensions
+    {
+        public static bool IsNullOrEmpty(this string value)
+        {
+            return string.IsNullOrEmpty(value);
+        }
+
+        public static bool IsNotNullOrEmpty(this string value)
+        {
+            return !string.IsNullOrEmpty(value);
+        }
+
+        public static bool IsNullOrWhiteSpace(this string value)
+        {
+            return string.IsNullOrWhiteSpace(value);
+        }
+
+        /// <summary>True when the value is null or nothing is left of it after trimming.</summary>
+        public static bool IsNullOrWhiteSpaceTrim(this string value)
+        {
+            return value == null || value.Trim().Length == 0;
+        }
+
+        public static bool IsCollectionNullOrEmpty<T>(this IEnumerable<T> collection)
+        {
+            return collection == null || !collection.Any();
+        }
+
+        public static bool IsCollectionNotNullOrEmpty<T>(this IEnumerable<T> collection)
+        {
+            return !collection.IsCollectionNullOrEmpty();
+        }
+
+        public static string JoinToStringList<T>(this IEnumerable<T> collection, string separator)
+        {
+            return collection == null ? string.Empty : string.Join(separator, collection);
+        }
+
+        public static bool TryParse(this string value, out int result)
+        {
+            return int.TryParse(value, out result);
+        }
+
+        public static int AbsoluteValue(this int value)
+        {
+            return Math.Abs(value);
+        }
+
+        public static string ToJson(this object value)
+        {
+            return JsonConvert.SerializeObject(value);
+        }
+
+        /// <summary>Writes the Arabic forms of yeh and kaf as the Persian ones.</summary>
+        public static string PersianCharsToUnicode(this string value)
+        {
+            return value?.Replace('\u064A', '\u06CC').Replace('\u0643', '\u06A9');
+        }
+
+        /// <summary>A deep copy made by writing the object as a data contract and reading it back.</summary>
+        public static T CloneObject<T>(this T value)
+        {
+            var serializer = new DataContractSerializer(value.GetType());
+            using (var stream = new MemoryStream())
+            {
+                serializer.WriteObject(stream, value);
+                stream.Position = 0;
+                return (T)serializer.ReadObject(stream);
+            }
+        }
+    }
+
+    public static class Conversion
+    {
+        /// <summary>A Persian date kept as yyyyMMdd, such as 14020315.</summary>
+        public static PersianDateTime ConvertPersianDate(int persianDate)
+        {
+            return new PersianDateTime(persianDate);
+        }
+    }
+}
