@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using Dalnoro.Common;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
@@ -1324,14 +1325,14 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
             int endDate;
             switch (partitionDate)
             {
-                case PartitionDateEnum.Day:
+                case PartitionDateEnum.Today:
                     {
                         var today = PersianDateTime.Now;
                         startDate = today.ToIntPersianDate();
                         endDate = startDate;
                     }
                     break;
-                case PartitionDateEnum.Weak:
+                case PartitionDateEnum.CurrentWeek:
                     {
                         var currentDateTime = DateTimeExtension.NowPersian();
                         var currentDayOfWeek = (int)DateTimeExtension.NowPersian().DayOfWeek;
@@ -1340,7 +1341,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
                         endDate = startOfWeek.AddDays(6).ToIntPersianDate();
                     }
                     break;
-                case PartitionDateEnum.LastWeak:
+                case PartitionDateEnum.PreviousWeek:
                     {
                         var currentDateTime = DateTimeExtension.NowPersian();
                         var currentDayOfWeek = (int)DateTimeExtension.NowPersian().DayOfWeek;
@@ -1350,57 +1351,57 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
                         startDate = endOfLastWeek.AddDays(-6).ToIntPersianDate();
                     }
                     break;
-                case PartitionDateEnum.Month:
+                case PartitionDateEnum.CurrentMonth:
                     {
                         startDate = result[0].ToIntPersianDate();
                         endDate = result[1].ToIntPersianDate();
                     }
                     break;
-                case PartitionDateEnum.LastMonth:
+                case PartitionDateEnum.MonthAgo:
                     startDate = result[0].AddMonths(-1).ToIntPersianDate();
                     endDate = result[1].AddMonths(-1).ToIntPersianDate();
                     break;
-                case PartitionDateEnum.Month2:
+                case PartitionDateEnum.TowMonthAgo:
                     startDate = result[0].AddMonths(-1).ToIntPersianDate();
                     endDate = result[1].AddMonths(0).ToIntPersianDate();
                     break;
-                case PartitionDateEnum.Month3:
+                case PartitionDateEnum.ThreeMonthAgo:
                     startDate = result[0].AddMonths(-2).ToIntPersianDate();
                     endDate = result[1].AddMonths(0).ToIntPersianDate();
                     break;
-                case PartitionDateEnum.Month4:
+                case PartitionDateEnum.FourMonthAgo:
                     startDate = result[0].AddMonths(-3).ToIntPersianDate();
                     endDate = result[1].AddMonths(0).ToIntPersianDate();
                     break;
-                case PartitionDateEnum.Month5:
+                case PartitionDateEnum.FiveMonthAgo:
                     startDate = result[0].AddMonths(-4).ToIntPersianDate();
                     endDate = result[1].AddMonths(0).ToIntPersianDate();
                     break;
-                case PartitionDateEnum.Month6:
+                case PartitionDateEnum.SixMonthAgo:
                     startDate = result[0].AddMonths(-5).ToIntPersianDate();
                     endDate = result[1].AddMonths(0).ToIntPersianDate();
                     break;
-                case PartitionDateEnum.Month7:
+                case PartitionDateEnum.SevenMonthAgo:
                     startDate = result[0].AddMonths(-6).ToIntPersianDate();
                     endDate = result[1].AddMonths(0).ToIntPersianDate();
                     break;
-                case PartitionDateEnum.Month8:
+                case PartitionDateEnum.EightMonthAgo:
                     startDate = result[0].AddMonths(-7).ToIntPersianDate();
                     endDate = result[1].AddMonths(0).ToIntPersianDate();
                     break;
-                case PartitionDateEnum.Month9:
+                case PartitionDateEnum.NineMonthAgo:
                     startDate = result[0].AddMonths(-8).ToIntPersianDate();
                     endDate = result[1].AddMonths(0).ToIntPersianDate();
                     break;
-                case PartitionDateEnum.Month10:
+                case PartitionDateEnum.TenMonthAgo:
                     startDate = result[0].AddMonths(-9).ToIntPersianDate();
                     endDate = result[1].AddMonths(0).ToIntPersianDate();
                     break;
-                case PartitionDateEnum.Month11:
+                case PartitionDateEnum.ElevenMonthAgo:
                     startDate = result[0].AddMonths(-10).ToIntPersianDate();
                     endDate = result[1].AddMonths(0).ToIntPersianDate();
                     break;
-                case PartitionDateEnum.Year:
+                case PartitionDateEnum.TwelveMonthAgo:
                     startDate = result[0].AddMonths(-11).ToIntPersianDate();
                     endDate = result[1].AddMonths(0).ToIntPersianDate();
                     break;

@@ -41,7 +41,7 @@ namespace Dalnoro.SharedConcepts.Dto
         [IgnoreDataMember]
         public string EmpNoAndFullName
         {
-            get { return this.Emp_No.ToString() + " " + this.FullName; }
+            get { return this.Emp_No.ToString() + " " + this.FamilyName; }
         } // شماره کارمندی و نام-فامیل
 
         [DataMember]

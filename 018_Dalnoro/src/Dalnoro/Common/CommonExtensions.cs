@@ -89,4 +89,18 @@ namespace Dalnoro.Common
             return new PersianDateTime(persianDate);
         }
     }
+
+    public static class MyConvert
+    {
+        /// <summary>Convert.ChangeType that also takes nullable and enum targets; null stays null.</summary>
+        public static object ChangeType(object value, Type type)
+        {
+            var target = Nullable.GetUnderlyingType(type) ?? type;
+            if (value == null || target.IsInstanceOfType(value))
+                return value;
+            if (target.IsEnum)
+                return value is string text ? Enum.Parse(target, text) : Enum.ToObject(target, value);
+            return Convert.ChangeType(value, target);
+        }
+    }
 }
