@@ -14,7 +14,7 @@ using MD.PersianDateTime;
 using Newtonsoft.Json;
 using ZENMEFEN.WebSetup.Definitions;
 using ZENMEFEN.WebSetup.Properties;
-using ZENMEFEN.WebSetup.UserControls;
+using ZENMEFEN.WebSetup.UC;
 using ZENMEFEN.WebSetup.Utilities;
 using static ZENMEFEN.WebSetup.Definitions.SetupParameters;
 
@@ -1251,7 +1251,7 @@ namespace ZENMEFEN.WebSetup
                                     // For SelfUI, the second port step is skipped and the flow
                                     // goes straight to PrepareInstall. Any other type shows the
                                     // client port page.
-                                    SetupSelectIpPortPage(EnumLevelSetup.SelfServiceDalnoroIpPortForSelleZo, EnumLevelSetup.VirtualDirectory, (SelfSoftwareType == SelfSoftwareTypeEnumeration.SelfUI ? EnumLevelSetup.PrepareInstall : EnumLevelSetup.SelfServiceDalnoroIpPortForClient));
+                                    SetupSelectIpPortPage(EnumLevelSetup.SelfServiceDalnoroIpPortForSelleZo, EnumLevelSetup.VirtualDirectory, (SelfSoftwareType != SelfSoftwareTypeEnumeration.DalnoroConnected ? EnumLevelSetup.PrepareInstall : EnumLevelSetup.SelfServiceDalnoroIpPortForClient));
                                     break;
 
                                 case EnumLevelSetup.SelfServiceDalnoroIpPortForClient:
@@ -1320,7 +1320,7 @@ namespace ZENMEFEN.WebSetup
                                 case EnumLevelSetup.SelfServiceDalnoroIpPortForSelleZo:
                                     // This is the same SelfUI skip as in the install flow, with
                                     // LockIp as the back target.
-                                    SetupSelectIpPortPage(EnumLevelSetup.SelfServiceDalnoroIpPortForSelleZo, EnumLevelSetup.LockIp, (SelfSoftwareType == SelfSoftwareTypeEnumeration.SelfUI ? EnumLevelSetup.PrepareInstall : EnumLevelSetup.SelfServiceDalnoroIpPortForClient));
+                                    SetupSelectIpPortPage(EnumLevelSetup.SelfServiceDalnoroIpPortForSelleZo, EnumLevelSetup.LockIp, (SelfSoftwareType != SelfSoftwareTypeEnumeration.DalnoroConnected ? EnumLevelSetup.PrepareInstall : EnumLevelSetup.SelfServiceDalnoroIpPortForClient));
                                     break;
 
                                 case EnumLevelSetup.SelfServiceDalnoroIpPortForClient:
@@ -1389,7 +1389,7 @@ namespace ZENMEFEN.WebSetup
                                 case EnumLevelSetup.SelfServiceDalnoroIpPortForSelleZo:
                                     // This uses the same SelfUI skip and LockIp back target as the
                                     // update flow.
-                                    SetupSelectIpPortPage(EnumLevelSetup.SelfServiceDalnoroIpPortForSelleZo, EnumLevelSetup.LockIp, (SelfSoftwareType == SelfSoftwareTypeEnumeration.SelfUI ? EnumLevelSetup.PrepareInstall : EnumLevelSetup.SelfServiceDalnoroIpPortForClient));
+                                    SetupSelectIpPortPage(EnumLevelSetup.SelfServiceDalnoroIpPortForSelleZo, EnumLevelSetup.LockIp, (SelfSoftwareType != SelfSoftwareTypeEnumeration.DalnoroConnected ? EnumLevelSetup.PrepareInstall : EnumLevelSetup.SelfServiceDalnoroIpPortForClient));
                                     break;
 
                                 case EnumLevelSetup.SelfServiceDalnoroIpPortForClient:

@@ -570,6 +570,71 @@ namespace ZENMEFEN.WebSetup
             Controls.Clear();
             Controls.Add(uc);
         }
+        private void SetupVirtualDirectoryPage(EnumLevelSetup levelPreviousSetup, EnumLevelSetup levelNextSetup)
+        {
+            var uc = new UC.UcVirtualDirectory
+            {
+                Dock = DockStyle.Fill,
+                LevelPreviousSetup = levelPreviousSetup,
+                LevelNextSetup = levelNextSetup
+            };
+            uc.CancelUserControl += CancelUserControl;
+            uc.MoveLevel += UC_MoveLevel;
+            Controls.Clear();
+            Controls.Add(uc);
+        }
+        private void SetupDalnoroAndWorkflowRelationPage(EnumLevelSetup levelPreviousSetup, EnumLevelSetup levelNextSetup)
+        {
+            var uc = new UC.UcDalnoroAndWorkflowRelation
+            {
+                Dock = DockStyle.Fill,
+                LevelPreviousSetup = levelPreviousSetup,
+                LevelNextSetup = levelNextSetup
+            };
+            uc.CancelUserControl += CancelUserControl;
+            uc.MoveLevel += UC_MoveLevel;
+            Controls.Clear();
+            Controls.Add(uc);
+        }
+        private void SetupSelleZoSettingPage(EnumLevelSetup levelPreviousSetup, EnumLevelSetup levelNextSetup)
+        {
+            var uc = new UC.UcSelleZoSetting
+            {
+                Dock = DockStyle.Fill,
+                LevelPreviousSetup = levelPreviousSetup,
+                LevelNextSetup = levelNextSetup
+            };
+            uc.CancelUserControl += CancelUserControl;
+            uc.MoveLevel += UC_MoveLevel;
+            Controls.Clear();
+            Controls.Add(uc);
+        }
+        private void SetupMonitoringUrlPage(EnumLevelSetup levelPreviousSetup, EnumLevelSetup levelNextSetup)
+        {
+            var uc = new UC.UcMonitoringUrl
+            {
+                Dock = DockStyle.Fill,
+                LevelPreviousSetup = levelPreviousSetup,
+                LevelNextSetup = levelNextSetup
+            };
+            uc.CancelUserControl += CancelUserControl;
+            uc.MoveLevel += UC_MoveLevel;
+            Controls.Clear();
+            Controls.Add(uc);
+        }
+        private void SetupShortcutPage(EnumLevelSetup levelPreviousSetup, EnumLevelSetup levelNextSetup)
+        {
+            var uc = new UC.UcShortcut
+            {
+                Dock = DockStyle.Fill,
+                LevelPreviousSetup = levelPreviousSetup,
+                LevelNextSetup = levelNextSetup
+            };
+            uc.CancelUserControl += CancelUserControl;
+            uc.MoveLevel += UC_MoveLevel;
+            Controls.Clear();
+            Controls.Add(uc);
+        }
         private void SetupDatabaseAddressPage(EnumLevelSetup levelPreviousSetup, EnumLevelSetup levelNextSetup)
         {
             var uc = new UC.UcDatabaseAddress

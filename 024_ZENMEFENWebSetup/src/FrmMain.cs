@@ -8,6 +8,7 @@ using ZENMEFEN.WebSetup.Definitions;
 using ZENMEFEN.WebSetup.Properties;
 using ZENMEFEN.WebSetup.Utilities;
 using ZENMEFEN.WebSetup.UC;
+using MessageBox = System.Windows.Forms.MessageBox;
 
 namespace ZENMEFEN.WebSetup
 {
@@ -73,7 +74,7 @@ namespace ZENMEFEN.WebSetup
                 // The title shows only the source version for a fresh install; an update also
                 // shows the version already at the destination, so the update title string takes
                 // one more argument.
-                Text = SetupParameters.SetupType == SetupParameters.EnumSetupType.Install
+                Text = SetupParameters.SetupType == SetupTypeEnumeration.OnlyInstall
                     ? string.Format(SetupSharedResource.SetupTextTitle,
                         SetupHelper.GetApplicationName(SetupParameters.CurrentInstallingApplication),
                         SetupParameters.SourceFileVersion)

@@ -114,7 +114,7 @@ namespace ZENMEFEN.WebSetup.UC
                 {
                     // A new setup starts from the default address. Other setup types show the
                     // stored one.
-                    if ((SetupType)SetupParameters.SetupType == SetupType.NewSetup)
+                    if (SetupParameters.SetupType == SetupTypeEnumeration.OnlyInstall)
                     {
                         this.txtWorkFlowIPAndPort.Text = DalnoroWebSetupSettings.Default.DefaultWorkFlowServiceIpAddressAndPort;
                     }

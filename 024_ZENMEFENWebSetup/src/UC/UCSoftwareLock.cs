@@ -102,7 +102,7 @@ namespace ZENMEFEN.WebSetup.UC
 
                     // A non-full setup while DalnoroIsHolding is set also skips the input and reuses
                     // the generated code.
-                    if (SetupParameters.SetupType != SetupType.Full && SetupParameters.DalnoroIsHolding)
+                    if (SetupParameters.SetupType != SetupTypeEnumeration.OnlyInstall && SetupParameters.DalnoroIsHolding)
                     {
                         SetupParameters.DalnoroSoftwareLockValue = temp;
                         OnMoveLevel(true);

@@ -193,7 +193,7 @@ namespace ZENMEFEN.WebSetup.UC
                     {
                         dbName = DalnoroServiceZaltaVelConnectedSetupSettings.Default["DatabaseName"].ToString();
                     }
-                    else if (SetupParameters.SetupType == SetupTypeEnum.New)
+                    else if (SetupParameters.SetupType == SetupTypeEnumeration.OnlyInstall)
                     {
                         dbName = SetupSharedSettings.Default.DatabaseNameOnNewSetup;
                     }

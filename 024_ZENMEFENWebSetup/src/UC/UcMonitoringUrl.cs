@@ -35,7 +35,7 @@ namespace ZENMEFEN.WebSetup.UC
         {
             // A fresh install reads the config from the source folder, while other setup types
             // read it from the destination folder where it already exists.
-            var configFilePath = System.IO.Path.Combine((SetupParameters.SetupType == Enumerations.TypeOfSetupEnum.Install) ? SetupParameters.SourceFolderPath : SetupParameters.DestinationFolderPath, SetupHelper.GetSettingForCurrentApplication("ConfigFileRelativePath"));
+            var configFilePath = System.IO.Path.Combine((SetupParameters.SetupType == SetupTypeEnumeration.OnlyInstall) ? SetupParameters.SourceFolderPath : SetupParameters.DestinationFolderPath, SetupHelper.GetSettingForCurrentApplication("ConfigFileRelativePath"));
 
             // Prefills the box from the current application's config entry, so the user sees the
             // address already configured.

@@ -85,7 +85,7 @@ namespace ZENMEFEN.WebSetup.UC
                     chkRebuildIndex.Checked = SetupParameters.RebuildIndex;
                     // A fresh install hides index rebuilding, but the checked state loaded above
                     // is still saved on Next.
-                    if(SetupParameters.SetupType == Enumerations.TypeOfSetupEnum.Install)
+                    if(SetupParameters.SetupType == SetupTypeEnumeration.OnlyInstall)
                     {
                         chkRebuildIndex.Visible = false;
                     }

@@ -127,7 +127,7 @@ namespace ZENMEFEN.WebSetup.UC
                         }
                         : null);
                 // Register new application version & destination folder path
-                if (SetupParameters.SetupType == SetupTypeEnumeration.New)
+                if (SetupParameters.SetupType == SetupTypeEnumeration.OnlyInstall)
                 {
                     // Only a new setup takes the version and main-file path from the source. For
                     // updates these values must already be set before this step, because the
@@ -324,10 +324,10 @@ namespace ZENMEFEN.WebSetup.UC
 
                                 break;
                             }
-                        case LockTypeEnumeration.HardwareTiny:
-                        case LockTypeEnumeration.HardwareTinyWithSoftPlus:
-                        case LockTypeEnumeration.HardwareTinyNewMoney:
-                        case LockTypeEnumeration.HardwareTinyWithSoftPlusNewMoney:
+                        case LockTypeEnumeration.HardwareTinyHid:
+                        case LockTypeEnumeration.HardwareTinyPlusSingleUser:
+                        case LockTypeEnumeration.HardwareTinyPlusNetwork:
+                        case LockTypeEnumeration.HardwareTinyArm:
                             {
                                 string tinyPath = Path.Combine(Application.StartupPath, @"Required Files\Lock\Tiny");
                                 if (Directory.Exists(tinyPath))
@@ -390,7 +390,7 @@ namespace ZENMEFEN.WebSetup.UC
 
                 // The physical path is written only on a new setup. On updates the registry keeps
                 // the path it already has.
-                if (SetupParameters.SetupType == SetupTypeEnumeration.New)
+                if (SetupParameters.SetupType == SetupTypeEnumeration.OnlyInstall)
                 {
                     RegistryHelper.SetLocalMachineKeyValue(
                         SetupSharedSettings.Default.RegistryRootName + @"\" +
@@ -532,7 +532,7 @@ namespace ZENMEFEN.WebSetup.UC
                 ConfigFileHelper.SetAuthenticationMode(configFilePath, prevAuthenticationMode);
 
                 // Register new application version & destination folder path
-                if (SetupParameters.SetupType == SetupTypeEnumeration.New)
+                if (SetupParameters.SetupType == SetupTypeEnumeration.OnlyInstall)
                 {
                     SetupParameters.DestinationFileVersion = SetupParameters.SourceFileVersion;
                     SetupParameters.DestinationFileVersionFull = SetupParameters.SourceFileVersionFull;
@@ -565,7 +565,7 @@ namespace ZENMEFEN.WebSetup.UC
 
                 // The site and registry values are created only on a new setup. Updates reuse the
                 // existing site, port and path.
-                if (SetupParameters.SetupType == SetupTypeEnumeration.New)
+                if (SetupParameters.SetupType == SetupTypeEnumeration.OnlyInstall)
                 {
                     // Create website
                     // --------------
@@ -620,7 +620,7 @@ namespace ZENMEFEN.WebSetup.UC
                     SetupParameters.ConnectionType);
 
                 // The CAS values are written only on non-new setups.
-                if (SetupParameters.SetupType != SetupTypeEnumeration.New)
+                if (SetupParameters.SetupType != SetupTypeEnumeration.OnlyInstall)
                 {
                     ConfigFileHelper.SetAppSetting(configFilePath, DalnoroWebSetupSettings.Default.SettingNameCasLogin,
                         SetupParameters.CasLogin.ToString());
@@ -720,7 +720,7 @@ namespace ZENMEFEN.WebSetup.UC
                     true, true, FileCopied);
 
                 // Register new application version & destination folder path
-                if (SetupParameters.SetupType == SetupTypeEnumeration.New)
+                if (SetupParameters.SetupType == SetupTypeEnumeration.OnlyInstall)
                 {
                     SetupParameters.DestinationFileVersion = SetupParameters.SourceFileVersion;
                     SetupParameters.DestinationFileVersionFull = SetupParameters.SourceFileVersionFull;
@@ -757,7 +757,7 @@ namespace ZENMEFEN.WebSetup.UC
                 // ------
                 // coding
 
-                if (SetupParameters.SetupType == SetupTypeEnumeration.New)
+                if (SetupParameters.SetupType == SetupTypeEnumeration.OnlyInstall)
                 {
                     // Create website
                     // --------------
@@ -864,7 +864,7 @@ namespace ZENMEFEN.WebSetup.UC
                     true, true, FileCopied);
 
                 // Register new application version & destination folder path
-                if (SetupParameters.SetupType == SetupTypeEnumeration.New)
+                if (SetupParameters.SetupType == SetupTypeEnumeration.OnlyInstall)
                 {
                     SetupParameters.DestinationFileVersion = SetupParameters.SourceFileVersion;
                     SetupParameters.DestinationFileVersionFull = SetupParameters.SourceFileVersionFull;
@@ -904,7 +904,7 @@ namespace ZENMEFEN.WebSetup.UC
                 // coding
 
 
-                if (SetupParameters.SetupType == SetupTypeEnumeration.New)
+                if (SetupParameters.SetupType == SetupTypeEnumeration.OnlyInstall)
                 {
                     // Create website
                     // --------------
@@ -1015,7 +1015,7 @@ namespace ZENMEFEN.WebSetup.UC
                     true, true, FileCopied);
 
                 // Register new application version & destination folder path
-                if (SetupParameters.SetupType == SetupTypeEnumeration.New)
+                if (SetupParameters.SetupType == SetupTypeEnumeration.OnlyInstall)
                 {
                     SetupParameters.DestinationFileVersion = SetupParameters.SourceFileVersion;
                     SetupParameters.DestinationFileVersionFull = SetupParameters.SourceFileVersionFull;
@@ -1054,7 +1054,7 @@ namespace ZENMEFEN.WebSetup.UC
                 lblCurrentStepName.Text = SetupSharedResource.SetupStepApplyChangesToRegistry;
 
                 // Creating the site and writing its registry values happen only on a new setup.
-                if (SetupParameters.SetupType == SetupTypeEnumeration.New)
+                if (SetupParameters.SetupType == SetupTypeEnumeration.OnlyInstall)
                 {
                     // Create website
                     // --------------
@@ -1206,7 +1206,7 @@ namespace ZENMEFEN.WebSetup.UC
                 FileHelper.SetDirectoryAttributesNormal(SetupParameters.DestinationFolderPath);
                 FileHelper.CopyDirectory(SetupParameters.SourceFolderPath, SetupParameters.DestinationFolderPath, true, true, FileCopied);
 
-                if (SetupParameters.SetupType == SetupTypeEnumeration.New)
+                if (SetupParameters.SetupType == SetupTypeEnumeration.OnlyInstall)
                 {
                     SetupParameters.DestinationFileVersion = SetupParameters.SourceFileVersion;
                     SetupParameters.DestinationFileVersionFull = SetupParameters.SourceFileVersionFull;
@@ -1329,7 +1329,7 @@ namespace ZENMEFEN.WebSetup.UC
                 UpdateProgressBar();
 
                 // The physical path registry value is written only on a new setup.
-                if (SetupParameters.SetupType == SetupTypeEnumeration.New)
+                if (SetupParameters.SetupType == SetupTypeEnumeration.OnlyInstall)
                 {
                     lblCurrentStepName.Text = SetupSharedResource.SetupStepApplyChangesToRegistry;
                     RegistryHelper.SetLocalMachineKeyValue(
@@ -1449,7 +1449,7 @@ namespace ZENMEFEN.WebSetup.UC
                     true, true, FileCopied);
 
                 // Register new application version & destination folder path
-                if (SetupParameters.SetupType == SetupTypeEnumeration.New)
+                if (SetupParameters.SetupType == SetupTypeEnumeration.OnlyInstall)
                 {
                     SetupParameters.DestinationFileVersion = SetupParameters.SourceFileVersion;
                     SetupParameters.DestinationFileVersionFull = SetupParameters.SourceFileVersionFull;
@@ -1493,7 +1493,7 @@ namespace ZENMEFEN.WebSetup.UC
                 // ------
                 // coding
 
-                if (SetupParameters.SetupType == SetupTypeEnumeration.New)
+                if (SetupParameters.SetupType == SetupTypeEnumeration.OnlyInstall)
                 {
                     // Create website
                     // --------------
@@ -1672,7 +1672,7 @@ namespace ZENMEFEN.WebSetup.UC
                 ConfigFileHelper.SetAuthenticationMode(configFilePath, prevAuthenticationMode);
 
                 // Register new application version & destination folder path
-                if (SetupParameters.SetupType == SetupTypeEnumeration.New)
+                if (SetupParameters.SetupType == SetupTypeEnumeration.OnlyInstall)
                 {
                     SetupParameters.DestinationFileVersion = SetupParameters.SourceFileVersion;
                     SetupParameters.DestinationFileVersionFull = SetupParameters.SourceFileVersionFull;
@@ -1706,7 +1706,7 @@ namespace ZENMEFEN.WebSetup.UC
                 // ------
                 // coding
 
-                if (SetupParameters.SetupType == SetupTypeEnumeration.New)
+                if (SetupParameters.SetupType == SetupTypeEnumeration.OnlyInstall)
                 {
                     // Create website
                     // --------------
@@ -1805,7 +1805,7 @@ namespace ZENMEFEN.WebSetup.UC
                     true, true, FileCopied);
 
                 // Register new application version & destination folder path
-                if (SetupParameters.SetupType == SetupTypeEnumeration.New)
+                if (SetupParameters.SetupType == SetupTypeEnumeration.OnlyInstall)
                 {
                     SetupParameters.DestinationFileVersion = SetupParameters.SourceFileVersion;
                     SetupParameters.DestinationFileVersionFull = SetupParameters.SourceFileVersionFull;
@@ -1850,7 +1850,7 @@ namespace ZENMEFEN.WebSetup.UC
                 lblCurrentStepName.Text = SetupSharedResource.SetupStepApplyChangesToRegistry;
 
                 // Site creation and its registry values happen only on a new setup.
-                if (SetupParameters.SetupType == SetupTypeEnumeration.New)
+                if (SetupParameters.SetupType == SetupTypeEnumeration.OnlyInstall)
                 {
                     // Create website
                     // --------------
@@ -1970,7 +1970,7 @@ namespace ZENMEFEN.WebSetup.UC
                     true, true, FileCopied);
 
                 // Register new application version & destination folder path
-                if (SetupParameters.SetupType == SetupTypeEnumeration.New)
+                if (SetupParameters.SetupType == SetupTypeEnumeration.OnlyInstall)
                 {
                     SetupParameters.DestinationFileVersion = SetupParameters.SourceFileVersion;
                     SetupParameters.DestinationFileVersionFull = SetupParameters.SourceFileVersionFull;
@@ -1984,7 +1984,7 @@ namespace ZENMEFEN.WebSetup.UC
                 // --------------
                 // Copy all files
 
-                if (SetupParameters.SetupType == SetupTypeEnumeration.New)
+                if (SetupParameters.SetupType == SetupTypeEnumeration.OnlyInstall)
                 {
                     // Create website
                     // --------------
@@ -2107,7 +2107,7 @@ namespace ZENMEFEN.WebSetup.UC
                     true, true, FileCopied);
 
                 // Register new application version & destination folder path
-                if (SetupParameters.SetupType == SetupTypeEnumeration.New)
+                if (SetupParameters.SetupType == SetupTypeEnumeration.OnlyInstall)
                 {
                     SetupParameters.DestinationFileVersion = SetupParameters.SourceFileVersion;
                     SetupParameters.DestinationFileVersionFull = SetupParameters.SourceFileVersionFull;
@@ -2121,7 +2121,7 @@ namespace ZENMEFEN.WebSetup.UC
                 // --------------
                 // Copy all files
 
-                if (SetupParameters.SetupType == SetupTypeEnumeration.New)
+                if (SetupParameters.SetupType == SetupTypeEnumeration.OnlyInstall)
                 {
                     lblCurrentStepName.Text = SetupSharedResource.SetupStepApplyChangesToRegistry;
 
@@ -2347,7 +2347,7 @@ namespace ZENMEFEN.WebSetup.UC
                         // ----------------
                         // Change user password to sha512 if needed
 
-                        if (SetupParameters.RebuildIndex && SetupParameters.SetupType != SetupTypeEnumeration.New)
+                        if (SetupParameters.RebuildIndex && SetupParameters.SetupType != SetupTypeEnumeration.OnlyInstall)
                         {
                             // Indexes are rebuilt only on request and only for non-new setups. The
                             // database name comes from WorkflowSetupSettings.
@@ -2360,7 +2360,7 @@ namespace ZENMEFEN.WebSetup.UC
                         // Access is granted only when an existing install moves from a version
                         // below 211 to 211 or above. For example, 210 to 212 runs it, and 211 to
                         // 212 does not.
-                        if (SetupParameters.SetupType != SetupTypeEnumeration.New &&
+                        if (SetupParameters.SetupType != SetupTypeEnumeration.OnlyInstall &&
                             SetupParameters.SourceFileVersionInt >= 211 && SetupParameters.DestinationFileVersionInt < 211)
                         {
                             DatabaseHelper.GiveWorkFlowAccessToAllActiveUsers(SetupParameters.ConnectionStringDataSource,
@@ -2403,7 +2403,7 @@ namespace ZENMEFEN.WebSetup.UC
                                 // The embedded script runs only for existing installs whose full
                                 // version is below 2113.
                                 if (SetupParameters.DestinationFileVersionFullInt < 2113 &&
-                                    SetupParameters.SetupType != SetupTypeEnumeration.New)
+                                    SetupParameters.SetupType != SetupTypeEnumeration.OnlyInstall)
                                 {
                                     if (
                                         DatabaseHelper.ExecuteScript(SetupSharedResource.DalnoroScript,
@@ -2490,7 +2490,7 @@ namespace ZENMEFEN.WebSetup.UC
                                 // ----------------
                                 // Change user password to sha512 if needed
 
-                                if (SetupParameters.RebuildIndex && SetupParameters.SetupType != SetupTypeEnumeration.New)
+                                if (SetupParameters.RebuildIndex && SetupParameters.SetupType != SetupTypeEnumeration.OnlyInstall)
                                 {
                                     DatabaseHelper.RebuildAllIndexes(SetupParameters.ConnectionStringDataSource,
                                         WorkflowSetupSettings.Default.DatabaseName,
@@ -2499,7 +2499,7 @@ namespace ZENMEFEN.WebSetup.UC
                                 }
 
                                 // The same cross-211 upgrade rule as in the workflow branch.
-                                if (SetupParameters.SetupType != SetupTypeEnumeration.New &&
+                                if (SetupParameters.SetupType != SetupTypeEnumeration.OnlyInstall &&
                                     SetupParameters.SourceFileVersionInt >= 211 && SetupParameters.DestinationFileVersionInt < 211)
                                 {
                                     DatabaseHelper.GiveWorkFlowAccessToAllActiveUsers(SetupParameters.ConnectionStringDataSource,

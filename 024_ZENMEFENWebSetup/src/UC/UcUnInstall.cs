@@ -1,6 +1,7 @@
 using ZENMEFEN.WebSetup.Definitions;
 using ZENMEFEN.WebSetup.Properties;
 using ZENMEFEN.WebSetup.Utilities;
+using IISManager = ZENMEFEN.WebSetup.Utilities.IISManager;
 using System;
 using System.IO;
 using System.Windows.Forms;

@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using RestaurantWeb.Library;
 using System;
 using System.Configuration;
 using System.Data.SqlClient;

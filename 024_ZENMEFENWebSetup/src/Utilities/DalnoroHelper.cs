@@ -25,7 +25,7 @@ namespace ZENMEFEN.WebSetup.Utilities
         /// <summary>
         /// Check if Enum has all parameter
         /// </summary>
-        public static bool HasAllFlags(ObriliaApplicationEnumeration currentApplicationEnum, ObriliaApplicationEnumeration flags)
+        public static bool HasAllFlags(this ObriliaApplicationEnumeration currentApplicationEnum, ObriliaApplicationEnumeration flags)
         {
             return (currentApplicationEnum & flags) == flags;
         }

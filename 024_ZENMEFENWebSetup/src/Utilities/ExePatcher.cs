@@ -146,7 +146,7 @@ namespace ZENMEFEN.WebSetup.Utilities
 
             if (selfInfo.LockType == LockTypeEnumeration.Software)
             {
-                if (SetupParameters.SetupType == SetupTypeEnumeration.SelfService)
+                if (SetupParameters.CurrentInstallingApplication == SupportedAppsEnumeration.SelfService)
                 {
                     softwareLockByteCount = (selfInfo.SoftwareLockValue?.Length.ToString() ?? "").PadLeft(2, '0');
                 }
@@ -170,7 +170,7 @@ namespace ZENMEFEN.WebSetup.Utilities
 
             if (selfInfo.LockType == LockTypeEnumeration.Software)
             {
-                if (SetupParameters.SetupType == SetupTypeEnumeration.SelfService)
+                if (SetupParameters.CurrentInstallingApplication == SupportedAppsEnumeration.SelfService)
                 {
                     softwareLockValue = selfInfo.SoftwareLockValue;
                 }

@@ -98,7 +98,7 @@ namespace ZENMEFEN.WebSetup.Utilities
         /// <param name="destinationDirectoryPath">Destination directory path</param>
         /// <param name="recursive">copies directory files recursively</param>
         /// <param name="overwrite">overwrite destination files</param>
-        public static void CopyDirectory(string sourceDirectoryPath, string destinationDirectoryPath, bool recursive, bool overwrite, Action callBack, List<string> exceptionFileName = null)
+        public static void CopyDirectory(string sourceDirectoryPath, string destinationDirectoryPath, bool recursive, bool overwrite, Action callBack = null, List<string> exceptionFileName = null)
         {
             //Get the subdirectories for the specified directory.
             var sourceDirectoryInfo = new DirectoryInfo(sourceDirectoryPath);

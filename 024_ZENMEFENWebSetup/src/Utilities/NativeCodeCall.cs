@@ -4,12 +4,6 @@ using System.Windows.Forms;
 
 namespace ZENMEFEN.WebSetup.Utilities
 {
-    /// <summary>
-    /// Despite its name, this is a delegate, not an EventArgs type. It receives the pressed keys in
-    /// order.
-    /// </summary>
-    public delegate void KeySequencesPressesEventArgs(Keys[] keySequence);
-
     public static class NativeCodeCall
     {
         /// <summary>

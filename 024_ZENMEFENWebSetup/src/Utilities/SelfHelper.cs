@@ -8,7 +8,7 @@ namespace ZENMEFEN.WebSetup.Utilities
         /// <summary>
         /// Check if Enum has all parameter
         /// </summary>
-        public static bool HasAllFlags(SelfOptionEnumeration currentApplicationEnum, SelfOptionEnumeration flags)
+        public static bool HasAllFlags(this SelfOptionEnumeration currentApplicationEnum, SelfOptionEnumeration flags)
         {
             return (currentApplicationEnum & flags) == flags;
         }
