@@ -1,0 +1,1 @@
+<%@ Application Inherits="SelleZo.CollectMonitoring.WebApiApplication" Language="C#" %>
