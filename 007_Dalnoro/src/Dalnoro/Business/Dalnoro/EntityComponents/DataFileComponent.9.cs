@@ -1,9 +1,5 @@
 using Dalnoro.Framework.BusinessBase;
 using System.Data.Entity;
-using Dalnoro.Framework.Repositories;
-using Dalnoro.Common.CommonRoutines;
-using Dalnoro.Common.CommonDefinitions;
-using Dalnoro.Common.CommonHelperFunctions;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts;

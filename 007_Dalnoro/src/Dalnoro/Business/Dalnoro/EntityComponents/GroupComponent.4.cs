@@ -2,11 +2,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     #region
 
-    using Dalnoro.Business.Dalnoro.Dto;
-    using Dalnoro.Common;
-    using Dalnoro.Data;
-    using Dalnoro.SharedConcepts.BrandingDefinitions;
-    using Dalnoro.SharedConcepts.DalnoroDefinitions;
+    using global::Dalnoro.Business.Dalnoro.Dto;
+    using global::Dalnoro.Common;
+    using global::Dalnoro.Data;
+    using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
     using MD.PersianDateTime;
     using System;
     using System.Collections.Generic;

@@ -11,7 +11,6 @@ using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.Data.CustomValidation;
-using Dalnoro.Data.Library;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
 using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;

@@ -1,9 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using Dalnoro.Common.Dalnoro.Data;
-using Dalnoro.Common.Dalnoro.DataAccess;
-using Dalnoro.Data.DalnoroModel;
-using Dalnoro.Business.Dalnoro.EntityComponents.Log;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -3,14 +3,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using Dalnoro.Business.Dalnoro.Dto;
-    using Dalnoro.Business.Shared.Cache;
-    using Dalnoro.Common.Predicate;
-    using Dalnoro.Common;
-    using Dalnoro.Data;
+    using global::Dalnoro.Business.Dalnoro.Dto;
+    using global::Dalnoro.Business.Shared.Cache;
+    using global::Dalnoro.Common.Predicate;
+    using global::Dalnoro.Common;
+    using global::Dalnoro.Data;
     using MD.PersianDateTime;
-    using Dalnoro.SharedConcepts.DalnoroDefinitions;
-    using Dalnoro.SharedConcepts.Filtering;
+    using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
 
     public partial class MorMamComponent
     {

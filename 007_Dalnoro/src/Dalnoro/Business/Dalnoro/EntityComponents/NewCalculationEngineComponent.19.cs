@@ -5,14 +5,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
     using System;
     using System.Linq;
-    using Dalnoro.Data;
-    using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-    using Dalnoro.Business.Dalnoro.HelpClasses;
-    using Dalnoro.Business.Shared;
-    using Dalnoro.Business.Shared.Components;
-    using Dalnoro.Business.Shared.Dto;
-    using Dalnoro.SharedConcepts.Dto;
-    using Dalnoro.ServiceShared.Dto.Dalnoro;
+    using global::Dalnoro.Data;
+    using global::Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
+    using global::Dalnoro.Business.Shared;
+    using global::Dalnoro.Business.Shared.Components;
+    using global::Dalnoro.Business.Shared.Dto;
+    using global::Dalnoro.SharedConcepts.Dto;
+    using global::Dalnoro.ServiceShared.Dto.Dalnoro;
 
     #endregion Using
 

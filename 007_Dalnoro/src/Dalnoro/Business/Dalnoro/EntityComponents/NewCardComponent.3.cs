@@ -6,13 +6,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     using System.Collections.Generic;
     using System.Linq;
 
-    using Dalnoro.Business.HumanResource;
-    using Dalnoro.Business.Dalnoro.Cards;
-    using Dalnoro.Business.Shared.Cache;
-    using Dalnoro.Business.Shared.Components;
-    using Dalnoro.Data.HumanResource;
-    using Dalnoro.Data.Dalnoro;
-    using Dalnoro.SharedConcepts.DalnoroDefinitions;
+    using global::Dalnoro.Business.Shared.Cache;
+    using global::Dalnoro.Business.Shared.Components;
+    using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
 
     using LinqKit;
 

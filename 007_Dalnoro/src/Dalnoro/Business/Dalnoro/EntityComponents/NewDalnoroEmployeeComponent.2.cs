@@ -1,10 +1,10 @@
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     #region usings
-    using Dalnoro.Business.Shared.Components;
-    using Dalnoro.Common;
-    using Dalnoro.SharedConcepts.FilterDefinition;
-    using Dalnoro.SharedConcepts.GeneralDefinitions;
+    using global::Dalnoro.Business.Shared.Components;
+    using global::Dalnoro.Common;
+    using global::Dalnoro.SharedConcepts.FilterDefinition;
+    using global::Dalnoro.SharedConcepts.GeneralDefinitions;
     using System.Collections.Generic;
     using System.Linq;
 

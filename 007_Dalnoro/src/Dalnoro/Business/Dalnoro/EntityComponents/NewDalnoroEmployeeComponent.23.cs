@@ -3,10 +3,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     #region
 
     using System.Collections.Generic;
-    using Dalnoro.Business.Shared.Components;
-    using Dalnoro.Data;
-    using Dalnoro.ServiceShared.Dto.Dalnoro;
-    using Dalnoro.SharedConcepts.DalnoroDefinitions;
+    using global::Dalnoro.Business.Shared.Components;
+    using global::Dalnoro.Data;
+    using global::Dalnoro.ServiceShared.Dto.Dalnoro;
+    using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
     using Singletons;
 
     #endregion

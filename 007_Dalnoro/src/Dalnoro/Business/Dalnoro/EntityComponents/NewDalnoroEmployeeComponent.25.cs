@@ -4,20 +4,11 @@ using System.Transactions;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Common;
 using Dalnoro.CustomRoutine;
-using Dalnoro.ExternalResouces.Messages;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.Framework.RelatedToBusinessUtility.Exceptions;
-using Dalnoro.Framework.RelatedToDataUtility.DynamicLinQ;
-using Dalnoro.SepidarReference;
 using Dalnoro.ServiceShared;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.Dto.Exceptions.NewDalnoro;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.SharedConcepts.Messages;
-using Dalnoro.SharedConcepts.Messages.NewDalnoro;
-using Dalnoro.SharedConcepts.SharedDefenitions;
-using Dalnoro.SharedConcepts.SharedExtenstionAndUtilities;
 using Dalnoro.Data;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -1,4 +1,3 @@
-using Dalnoro.ExternalResouces.HardwareService;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;

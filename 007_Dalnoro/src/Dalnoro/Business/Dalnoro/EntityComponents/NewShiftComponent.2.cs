@@ -7,17 +7,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     using System.Linq;
     using System.Transactions;
 
-    using Dalnoro.Business.Shared.Components;
-    using Dalnoro.Business.Shared.ComponentTemplates;
-    using Dalnoro.CustomRotuine.Utilities;
-    using Dalnoro.Data.Repositories;
-    using Dalnoro.Framework.Mapper;
-    using Dalnoro.Resources;
-    using Dalnoro.ServiceShared.Dto.Dalnoro;
-    using Dalnoro.ServiceShared.Dto.Utility;
-    using Dalnoro.SharedConcepts.DalnoroDefinitions;
-    using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-    using Dalnoro.SharedConcepts.Validations;
+    using global::Dalnoro.Business.Shared.Components;
+    using global::Dalnoro.Data.Repositories;
+    using global::Dalnoro.ServiceShared.Dto.Dalnoro;
+    using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
+    using global::Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 
     using LinqKit;
 

@@ -1,15 +1,15 @@
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
-    using Dalnoro.Business.Shared.Cache;
-    using Dalnoro.Common;
-    using Dalnoro.Common.Predicate;
-    using Dalnoro.Data;
-    using Dalnoro.Data.CustomValidation;
-    using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
-    using Dalnoro.Business.Dalnoro.Dto;
-    using Dalnoro.SharedConcepts;
-    using Dalnoro.SharedConcepts.DalnoroDefinitions;
-    using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
+    using global::Dalnoro.Business.Shared.Cache;
+    using global::Dalnoro.Common;
+    using global::Dalnoro.Common.Predicate;
+    using global::Dalnoro.Data;
+    using global::Dalnoro.Data.CustomValidation;
+    using global::Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
+    using global::Dalnoro.Business.Dalnoro.Dto;
+    using global::Dalnoro.SharedConcepts;
+    using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
+    using global::Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
     using LinqKit;
     using MD.PersianDateTime;
     using System;

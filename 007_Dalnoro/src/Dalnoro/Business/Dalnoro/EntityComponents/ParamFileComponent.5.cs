@@ -8,7 +8,6 @@ using KBussShared = Dalnoro.Business.Shared;
 using KCache = Dalnoro.Business.Shared.Cache;
 using CommonServiceMessasges = Dalnoro.Service.Shared.ServiceMessages.CommonServiceMessages;
 using SharedPagingData = Dalnoro.Service.Shared.ComplexTypes.PagingData;
-using Dalnoro.SharedConcepts.ValidationAttributes;
 using Dalnoro.Data;
 using Dalnoro.Business.Shared.Cache;
 using System.Runtime.CompilerServices;

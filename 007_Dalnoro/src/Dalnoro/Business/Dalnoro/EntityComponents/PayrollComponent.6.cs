@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using System.Data.OleDb;
 using System.IO;
 using Dalnoro.Business.Dalnoro.Dto;
-using Dalnoro.Business.Dalnoro.Exceptions;
 using Dalnoro.Common;
-using Dalnoro.Common.Utility;
 using Dalnoro.Data;
 using LinqKit;
 using System.Data;
-using Dalnoro.Framework.Business;
 using Dalnoro.SharedConcepts;
 using Newtonsoft.Json;
 
