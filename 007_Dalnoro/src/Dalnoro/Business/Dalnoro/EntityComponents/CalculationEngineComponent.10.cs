@@ -10,7 +10,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.CustomRoutine;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.EntityComponents;
 using MD.PersianDateTime;
 using Singletons;
 

@@ -9,7 +9,6 @@ using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
 using Singletons;
-using EzafeType = Dalnoro.Common.DtoWorkClient.EzafeType;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

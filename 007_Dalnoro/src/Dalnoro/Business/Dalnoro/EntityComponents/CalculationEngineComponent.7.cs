@@ -8,7 +8,6 @@ using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 
 using MD.PersianDateTime;
-using MD.PersianDateTime.Standard;
 using System.Reflection;
 using Dalnoro.SharedConcepts.Dto;
 

@@ -7,8 +7,6 @@ using System.Linq.Expressions;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Dalnoro.Dto;
 using AttendanceInformation = Dalnoro.Business.Dalnoro.Dto.AttendanceInformation;
-using ApplicationLog = Dalnoro.Common.CommonDefinitions.ApplicationLog;
-using ErrorMessages = Dalnoro.Common.ErrorMessages;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using System.ServiceModel;
 using LinqKit;

@@ -21,7 +21,6 @@ using EntityState = System.Data.Entity.EntityState;
 using Dalnoro.Business.Shared.Cache;
 using System.ServiceModel;
 using LinqKit;
-using DeviceLimit = ServiceShared.ServiceBase.DeviceLimit;
 using ChangeTypesForLog = Dalnoro.SharedConcepts.DalnoroDefinitions.ChangeTypesForLog;
 
 #endregion

@@ -2,10 +2,8 @@ using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase;
 using System;
 using System.Linq;
-using System.Linq.Dynamic;
 using System.Transactions;
 using MD.PersianDateTime;
-using UnitOfWorkScope = Dalnoro.Data.UnitOfWorkScope;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -22,7 +22,7 @@ using LinqKit;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
-    public class EmployeeComponent : BaseComponent
+    public partial class EmployeeComponent : BaseComponent
     {
         /// <summary>
         /// Validates an employee before saving. Most failures are collected and thrown together at

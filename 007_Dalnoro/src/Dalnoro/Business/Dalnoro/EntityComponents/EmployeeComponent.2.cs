@@ -9,7 +9,6 @@ using Dalnoro.Data;
 using Dalnoro.ServiceShared;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Core = Dalnoro.Business.Dalnoro.CustomCoreExtensions;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

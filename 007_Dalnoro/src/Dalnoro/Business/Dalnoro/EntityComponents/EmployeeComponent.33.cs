@@ -5,7 +5,6 @@ using System.Linq.Expressions;
 using System.Data.Entity;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Common;
-using PersianUtilities = Dalnoro.Common.PersianUtilities;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 

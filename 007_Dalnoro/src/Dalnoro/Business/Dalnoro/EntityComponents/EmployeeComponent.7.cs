@@ -1,7 +1,6 @@
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
-using Dalnoro.EntityComponents;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Text;
 using System.Transactions;
-using DbFunctions = Dalnoro.Common.DbFunctions;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;

@@ -1,5 +1,4 @@
 using System;
-using Enum = Dalnoro.Business.Utilities.Enum;
 using System.ServiceModel;
 using System.Data.Entity;
 using Dalnoro.SharedConcepts;

@@ -13,7 +13,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     /// <summary>
     /// Entity component class for DalnoroMorMamEntity.
     /// </summary>
-    public class MorMamComponent : BaseComponent
+    public partial class MorMamComponent : BaseComponent
     {
         /// <summary>
         /// Validate input entity before inserting in repository.

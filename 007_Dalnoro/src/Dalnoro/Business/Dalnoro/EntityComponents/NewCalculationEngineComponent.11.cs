@@ -15,7 +15,6 @@ using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using CalculationConfigParameters = Dalnoro.ServiceShared.Dto.Calculation.CalculationConfigParameters;
 using LinqKit;
 using Dalnoro.Data;
 using System.IO.Compression;

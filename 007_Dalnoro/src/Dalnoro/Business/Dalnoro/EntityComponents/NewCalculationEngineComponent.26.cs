@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using System.IO.Compression;
 using System.Linq;
 using System.Transactions;
-using RuleDataElement = Dalnoro.Business.Dalnoro.ExpressionElements.RuleDataElement;
 using System.Data;
 
 

@@ -12,7 +12,6 @@ using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
-using StringExtension = Dalnoro.Common.StringExtension;
 
 #endregion
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -15,7 +15,6 @@ using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using ServiceShared;
 using Newtonsoft.Json;
-using EnumManager = Dalnoro.SharedConcepts.SharedDefinitions.EnumManager;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

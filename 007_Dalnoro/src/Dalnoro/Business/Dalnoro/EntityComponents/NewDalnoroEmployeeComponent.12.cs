@@ -7,10 +7,8 @@ using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.Business.Shared.Components;
 using System.Linq.Expressions;
 using LinqKit;
-using DataAccessUtility = Dalnoro.SharedConcepts.GeneralDefinitions.DataAccessUtility;
 using Dalnoro.Data;
 using MD.PersianDateTime;
-using WorkflowCoreEvents = Dalnoro.Data.Dalnoro.WorkflowCoreModel.EventsProjection;
 using Common = Dalnoro.Common;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -14,7 +14,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     /// <summary>
     ///     Business component for NewDalnoroEmployee entity.
     /// </summary>
-    public class NewDalnoroEmployeeComponent : NewBaseComponent
+    public partial class NewDalnoroEmployeeComponent : NewBaseComponent
     {
         #region Private Functions
 

@@ -13,7 +13,7 @@ using Singletons;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
-    public class NewDalnoroEmployeeComponent :NewBaseComponent
+    public partial class NewDalnoroEmployeeComponent :NewBaseComponent
     {
         private static List<OperationResultStatus> ValidateNewEmployeeFirstSet(NewDalnoroEmployee employee, bool throwOnError)
         {

@@ -21,7 +21,6 @@ using System.Linq;
 using System.Linq.Expressions;
 
 using System.Text;
-using static Dalnoro.SharedConcepts.FilterDefinition.EmployeeFilter;
 
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -12,7 +12,6 @@ using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using MD.PersianDateTime;
 
-using ObjectMapper = Dalnoro.Business.References.ObjectMapper;
 using Dalnoro.SharedConcepts.FilterDefinition;
 
 #endregion
@@ -21,7 +20,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     public partial class NewDalnoroEmployeeComponent : NewBaseComponent
     {
-        private const string CompositeKeyFormat = "{0},{1},{2}";
 
         /// <summary>
         /// Builds one row per employee, per accessible title and per Persian month from dateFrom

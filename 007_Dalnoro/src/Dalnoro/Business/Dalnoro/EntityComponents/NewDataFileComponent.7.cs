@@ -16,7 +16,6 @@ using Dalnoro.Common;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
-using ExpenceDataFile = Dalnoro.ServiceShared.Dto.Dalnoro.ExpenceDataFile;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -6,7 +6,6 @@ using Singletons;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static Dalnoro.SharedConcepts.DalnoroMessage;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

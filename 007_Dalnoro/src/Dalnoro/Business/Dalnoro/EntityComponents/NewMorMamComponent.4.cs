@@ -20,7 +20,6 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.ServiceModel;
 using LinqKit;
 using Newtonsoft.Json;
-using DalnoroDefinitionsLocale = Dalnoro.ServiceShared.Locale.DalnoroDefinitionsLocale;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -13,7 +13,6 @@ using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using MD.PersianDateTime;
 using Dalnoro.CustomRoutine;
 using Dalnoro.SharedConcepts;
-using MasterDataForm = Dalnoro.Data.Dalnoro.MasterDataForm;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -10,7 +10,6 @@ using Dalnoro.Common;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Data;
-using CommonFunc = Dalnoro.Common.CommonFunctions;
 using System.Collections.Concurrent;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

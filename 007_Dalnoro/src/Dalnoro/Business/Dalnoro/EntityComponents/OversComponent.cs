@@ -264,7 +264,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         #endregion
 
         private const string PercentFormat = "{0}%{1}";
-        private bool disposed = false;
 
     }
 

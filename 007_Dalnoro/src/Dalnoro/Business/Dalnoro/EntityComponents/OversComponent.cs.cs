@@ -10,8 +10,6 @@ using MD.PersianDateTime;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
 
-using DalnoroResources = Dalnoro.StaticData.CustomRoutine.Resources;
-using SCAE = Dalnoro.SharedConcepts.Audience.Employee;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -15,7 +15,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     /// objects that the services hand out. It only copies values; nothing here reads from or writes
     /// to the database.
     /// </summary>
-    public class ParamFileComponent : BaseComponent
+    public partial class ParamFileComponent : BaseComponent
     {
         #region ConvertToParamFileMonthlyInfo
         /// <summary>

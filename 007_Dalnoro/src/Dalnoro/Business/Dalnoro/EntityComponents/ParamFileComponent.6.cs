@@ -6,7 +6,6 @@ using Dalnoro.Common;
 using Dalnoro.Data;
 using Dalnoro.Data.CustomValidation;
 using Dalnoro.SharedConcepts;
-using DataTable = Dalnoro.Common.Basic.DataTable;
 using OperationResultStatus = Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

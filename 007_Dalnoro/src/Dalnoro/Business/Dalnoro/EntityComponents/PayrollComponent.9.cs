@@ -13,7 +13,7 @@ using Dalnoro.SharedConcepts;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
-    public class PayrollComponent : BaseComponent
+    public partial class PayrollComponent : BaseComponent
     {
         /// <summary>
         /// Builds the payroll text file for one branch and month. It collects the calculation error

@@ -8,7 +8,6 @@ using System.Linq.Expressions;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Framework.BusinessBase;
-using MD.PersianDateTime.Standard;
 using System.Transactions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 

@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using System.ServiceModel;
 
 using LinqKit;
-using Ext = LinqKit.Extensions;
 
 using Model = Dalnoro.Data;
 using Dalnoro.Business.Shared;

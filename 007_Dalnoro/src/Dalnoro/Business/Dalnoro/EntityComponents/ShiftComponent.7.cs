@@ -5,7 +5,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
-    public class ShiftComponent:BaseComponent
+    public partial class ShiftComponent:BaseComponent
     {
         /// <summary>
         /// Returns one summary per input shift, in input order; an empty list gives an empty

@@ -8,7 +8,6 @@ using LinqKit;
 using System.Linq.Expressions;
 using Dalnoro.Data;
 using Dalnoro.Common;
-using DalnoroOperationResult = Dalnoro.SharedConcepts.DalnoroInfoModel.DalnoroOperationResult;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Linq.Expressions;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Service;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts;
 using LinqKit;

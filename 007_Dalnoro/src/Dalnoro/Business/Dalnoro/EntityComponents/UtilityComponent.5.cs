@@ -7,22 +7,9 @@ using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using LinqKit;
-using ApplicationRoleQuery = Dalnoro.Data.ApplicationRole;
-using GeneralEntityQuery = Dalnoro.Data.GeneralEntity;
 using EmployeeQuery = Dalnoro.Data.EmployeeSummaryInformation;
 using EmployeeReadModelQuery = Dalnoro.Data.SelfEmployee;
 using UserRoleWorkflowReadModelQuery = Dalnoro.Data.WorkflowEmployeeSummaryInformation;
-using ContractorRequest = Dalnoro.SharedConcepts.Contractor.Request;
-using ApplicationRoleRequest = Dalnoro.SharedConcepts.ApplicationRole.Request;
-using AbuseRequest = Dalnoro.SharedConcepts.AbuseTitle.Request;
-using GeneralEntityRequest = Dalnoro.SharedConcepts.GeneralEntity.Request;
-using IssueRequest = Dalnoro.SharedConcepts.Issue.Request;
-using EmployeeRequest = Dalnoro.SharedConcepts.Employee.Request;
-using AddressRequest = Dalnoro.SharedConcepts.Address.Request;
-using EmployeeServiceHistoryRequest = Dalnoro.SharedConcepts.EmployeeServiceHistory.Request;
-using EmployeeServiceHistoryResponse = Dalnoro.SharedConcepts.EmployeeServiceHistory.Response;
-using EmployeeServiceHistoryQuery = Dalnoro.Data.EmployeeServiceHistory;
-using EmployeeServiceHistoryContract = Dalnoro.Processes.Contracts.InsertEmployeeServiceHistory;
 
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
