@@ -2,6 +2,8 @@ using Dalnoro.SharedConcepts;
 
 namespace Dalnoro.Business.Dalnoro.Dto
 {
+    using DalnoroDefinitions = global::Dalnoro.SharedConcepts.DalnoroDefinitions;
+
     /// <summary>
     /// Base for every clock result; each subclass adds its own payload to these fields.
     /// </summary>

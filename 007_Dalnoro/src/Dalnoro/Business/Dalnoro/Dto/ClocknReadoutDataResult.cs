@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Dalnoro.Business.Dalnoro.Clock.Sync;
 
 namespace Dalnoro.Business.Dalnoro.Dto
 {

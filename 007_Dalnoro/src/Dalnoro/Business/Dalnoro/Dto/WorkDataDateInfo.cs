@@ -1,6 +1,4 @@
 using Dalnoro.Common;
-using Dalnoro.Common.Business;
-using Dalnoro.Common.UIData;
 using Dalnoro.Data;
 using MD.PersianDateTime;
 
