@@ -12,7 +12,6 @@ using MD.PersianDateTime;
 using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.Common.GeneralServices;
-using Dalnoro.Business.Dalnoro.SharedMethod;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
 using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;

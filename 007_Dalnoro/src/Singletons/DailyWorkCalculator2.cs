@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using Dalnoro.Common.TypeTools;
 using Dalnoro.Data;
-using Dalnoro.ExternalResouces;
-using Dalnoro.ExternalResouces.CommonConstants.Charting;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.Framework.Extensions;
 using Dalnoro.Framework.Validation.CommonUsePublicRules;

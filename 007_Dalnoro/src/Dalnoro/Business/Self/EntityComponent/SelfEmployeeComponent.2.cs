@@ -1,5 +1,4 @@
 using System.Data.Entity;
-using Dalnoro.Business.Dalnoro.BusinessRules.EmployeeRules;
 using Dalnoro.Business.Self.Dto;
 using Dalnoro.Common;
 using Dalnoro.Common.Compression;
@@ -17,7 +16,6 @@ using Dalnoro.Common.Predicate;
 using Dalnoro.Common.Resource;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using System.Data;
-using Dalnoro.Business.Extension;
 using Dalnoro.Common.Population.Enum;
 using System.Reflection.Emit;
 using Dalnoro.Common.Dynamic;

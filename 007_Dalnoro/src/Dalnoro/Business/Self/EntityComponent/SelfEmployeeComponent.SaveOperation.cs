@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Common.CustomClasses;
-using Dalnoro.Business.Shift;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
@@ -8,7 +7,6 @@ using Dalnoro.Framework.BusinessBase.DependencyInjection;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.Common.CustomTypes.Concrete;
 using Dalnoro.Data.Utils;
-using Dalnoro.ExternalResouces.DalnoroTransactions;
 using Dalnoro.Info;
 using Dalnoro.Info.ServiceConsumer.Common;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;

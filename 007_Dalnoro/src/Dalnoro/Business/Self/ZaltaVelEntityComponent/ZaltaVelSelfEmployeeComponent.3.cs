@@ -7,7 +7,6 @@ namespace Dalnoro.Business.Self.ZaltaVelEntityComponent
     using Dalnoro.Business.Dalnoro.EntityComponents;
     using Dalnoro.Business.Self.EntityComponent;
     using Dalnoro.Business.Self.Dto;
-    using Dalnoro.Business.Self.Mapper;
     using Dalnoro.Common;
     using Dalnoro.Common.Exception;
     using Dalnoro.Common.Predicate;

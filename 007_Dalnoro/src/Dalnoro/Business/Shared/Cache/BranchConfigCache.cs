@@ -1,4 +1,3 @@
-using Dalnoro.Business.Shared.ForeignService.ET;
 using Dalnoro.Common.BaseTypes;
 using Dalnoro.Common.Exceptions;
 using ServiceShared.CacheManagment;

@@ -1,4 +1,3 @@
-using Dalnoro.Business.Shared.SharedUtility;
 using Dalnoro.Common.ContextUtility;
 using Dalnoro.Common.Core;
 using Dalnoro.Data.Shared;

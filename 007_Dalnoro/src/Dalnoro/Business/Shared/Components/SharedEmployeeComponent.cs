@@ -23,7 +23,6 @@ namespace Dalnoro.Business.Shared.Components
     using Dalnoro.SharedConcepts.Enum;
 
     using Dalnoro.SharedConcepts.Dto.BusinessRules.BR0001;
-    using Dalnoro.Business.Shared.BusinessRules;
 
     using Dalnoro.SharedConcepts.Dto.BusinessRules.BR0024;
     using Dalnoro.SharedConcepts.Dto.BusinessRules.BR0025;
@@ -38,7 +37,6 @@ namespace Dalnoro.Business.Shared.Components
 
     using Dalnoro.Business.Shared.Components;
 
-    using Dalnoro.Business.Shared.BusinessRules;
 
 
 

@@ -16,7 +16,6 @@ namespace Dalnoro.Business.Shared.Components
     using Dalnoro.Business.Shared.Cache;
     using Dalnoro.SharedConcepts.Survey;
     using Dalnoro.Data.Shared;
-    using Dalnoro.ExternalResouces.Transparency;
     using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
     using Dalnoro.Common;
 

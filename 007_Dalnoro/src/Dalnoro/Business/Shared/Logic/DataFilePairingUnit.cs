@@ -12,7 +12,6 @@ using MD.PersianDateTime;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.BusinessBase;
-using Dalnoro.Business.Shared.EventLog;
 using Dalnoro.CustomRoutine;
 using Singletons;
 

@@ -1,5 +1,4 @@
 using Dalnoro.Business.Dalnoro.EntityComponents;
-using Dalnoro.Business.Workflow.Logic.Validation;
 using Dalnoro.Data.EntityClasses;
 using Dalnoro.Data.HelperClasses;
 using ServiceShared.Exceptions;
@@ -10,11 +9,9 @@ using Dalnoro.SharedConcepts.DtoMobile;
 using Dalnoro.SharedConcepts.DtoWeb;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System;
-using Dalnoro.Business.Logging;
 using Dalnoro.Data.DaoClasses;
 using Dalnoro.Business.Shared.Logic;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Business.Workflow.Logic;
 using Dalnoro.SharedConcepts;
 using Dalnoro.ServiceShared.Exceptions;
 
