@@ -1,19 +1,19 @@
 namespace Dalnoro.Business.Self.ZaltaVelEntityComponent
 {
-    using Dalnoro.Business.Self.EntityComponent;
-    using Dalnoro.Business.Self.Dto;
+    using global::Dalnoro.Business.Self.EntityComponent;
+    using global::Dalnoro.Business.Self.Dto;
     using Dalnoro.Common.ExceptionHandlerHelper;
-    using Dalnoro.Common.Predicate;
-    using Dalnoro.Data;
-    using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
+    using global::Dalnoro.Common.Predicate;
+    using global::Dalnoro.Data;
+    using global::Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
     using Dalnoro.SharedConcepts.Language.ExceptionHandling;
     using System;
     using System.Collections.Generic;
     using System.Linq;
     using System.Linq.Expressions;
-    using Dalnoro.SharedConcepts.DalnoroDefinitions;
-    using Dalnoro.Common;
-    using Dalnoro.Framework.BusinessBase.Self.BusinessObject;
+    using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
+    using global::Dalnoro.Common;
+    using global::Dalnoro.Framework.BusinessBase.Self.BusinessObject;
 
     public partial class ZaltaVelSelfEmployeeComponent : SelfBaseComponent
     {

@@ -4,14 +4,14 @@ namespace Dalnoro.Business.Self.ZaltaVelEntityComponent
     using System.Collections.Generic;
     using System.Linq;
     using System.Linq.Expressions;
-    using Dalnoro.Business.Dalnoro.EntityComponents;
-    using Dalnoro.Business.Self.EntityComponent;
-    using Dalnoro.Business.Self.Dto;
-    using Dalnoro.Common;
+    using global::Dalnoro.Business.Dalnoro.EntityComponents;
+    using global::Dalnoro.Business.Self.EntityComponent;
+    using global::Dalnoro.Business.Self.Dto;
+    using global::Dalnoro.Common;
     using Dalnoro.Common.Exception;
-    using Dalnoro.Common.Predicate;
+    using global::Dalnoro.Common.Predicate;
     using Dalnoro.Common.Util;
-    using Dalnoro.Data;
+    using global::Dalnoro.Data;
     using Dalnoro.ServiceShared.Data;
 
     public partial class ZaltaVelSelfEmployeeComponent : SelfBaseComponent

@@ -4,15 +4,15 @@ namespace Dalnoro.Business.Self.ZaltaVelEntityComponent
     using System.Collections.Generic;
     using System.Linq;
     using System.Text;
-    using Dalnoro.Common.Predicate;
-    using Dalnoro.Data;
-    using Dalnoro.Business.Self.Dto;
-    using Dalnoro.Business.Self.EntityComponent;
-    using Dalnoro.Framework.BusinessBase.Self.PwBusinessObject;
-    using Dalnoro.SharedConcepts.DalnoroDefinitions;
-    using Dalnoro.Common;
+    using global::Dalnoro.Common.Predicate;
+    using global::Dalnoro.Data;
+    using global::Dalnoro.Business.Self.Dto;
+    using global::Dalnoro.Business.Self.EntityComponent;
+    using global::Dalnoro.Framework.BusinessBase.Self.PwBusinessObject;
+    using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
+    using global::Dalnoro.Common;
     using ServiceShared;
-    using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
+    using global::Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 
     public class ZaltaVelSelfShiftComponent : SelfBaseComponent
     {

@@ -2,12 +2,12 @@ namespace Dalnoro.Business.Shared.Components
 {
     #region usings
 
-    using Dalnoro.Business.Shared.Cache;
-    using Dalnoro.Common;
-    using Dalnoro.Data.Shared;
-    using Dalnoro.SharedConcepts.FilterDefinition;
-    using Dalnoro.SharedConcepts.GeneralDefinitions;
-    using Dalnoro.SharedConcepts.DalnoroDefinitions;
+    using global::Dalnoro.Business.Shared.Cache;
+    using global::Dalnoro.Common;
+    using global::Dalnoro.Data.Shared;
+    using global::Dalnoro.SharedConcepts.FilterDefinition;
+    using global::Dalnoro.SharedConcepts.GeneralDefinitions;
+    using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
     using System;
     using System.Collections.Generic;
     using System.Linq;

@@ -8,18 +8,18 @@ namespace Dalnoro.Business.Shared.Components
     using System.Data.SqlClient;
     using System.Linq;
     using System.Transactions;
-    using Dalnoro.Business.Shared.Cache;
-    using Dalnoro.Business.Shared.Dto;
-    using Dalnoro.Common;
+    using global::Dalnoro.Business.Shared.Cache;
+    using global::Dalnoro.Business.Shared.Dto;
+    using global::Dalnoro.Common;
     using Dalnoro.Common.BusinessExceptions;
     using MD.PersianDateTime;
-    using Dalnoro.Framework.BusinessBase.Shared;
+    using global::Dalnoro.Framework.BusinessBase.Shared;
     using Dalnoro.Framework.BusinessBase.Utilities;
     using Dalnoro.Framework.BusinessBase.Shared.PwBusinessObject;
-    using Dalnoro.Framework.BusinessBase.Self.PwBusinessObject;
-    using Dalnoro.Framework.BusinessBase.Self;
-    using Dalnoro.Data;
-    using Dalnoro.SharedConcepts.Dto;
+    using global::Dalnoro.Framework.BusinessBase.Self.PwBusinessObject;
+    using global::Dalnoro.Framework.BusinessBase.Self;
+    using global::Dalnoro.Data;
+    using global::Dalnoro.SharedConcepts.Dto;
     using Dalnoro.SharedConcepts.Enum;
 
     using Dalnoro.SharedConcepts.Dto.BusinessRules.BR0001;
@@ -35,7 +35,7 @@ namespace Dalnoro.Business.Shared.Components
     using Dalnoro.SharedConcepts.Dto.BusinessRules.BR0044;
     using Dalnoro.SharedConcepts.Dto.CortexController.Dalnoro.Serivces.Employee.Signals;
 
-    using Dalnoro.Business.Shared.Components;
+    using global::Dalnoro.Business.Shared.Components;
 
 
 

@@ -8,16 +8,16 @@ namespace Dalnoro.Business.Shared.Components
     using System.Transactions;
     using System.Linq.Expressions;
 
-    using Dalnoro.SharedConcepts;
-    using Dalnoro.SharedConcepts.FilterDefinition;
-    using Dalnoro.ServiceShared.Dto.Dalnoro;
-    using Dalnoro.SharedConcepts.GeneralDefinitions;
-    using Dalnoro.SharedConcepts.DalnoroDefinitions;
-    using Dalnoro.Business.Shared.Cache;
+    using global::Dalnoro.SharedConcepts;
+    using global::Dalnoro.SharedConcepts.FilterDefinition;
+    using global::Dalnoro.ServiceShared.Dto.Dalnoro;
+    using global::Dalnoro.SharedConcepts.GeneralDefinitions;
+    using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
+    using global::Dalnoro.Business.Shared.Cache;
     using Dalnoro.SharedConcepts.Survey;
-    using Dalnoro.Data.Shared;
-    using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-    using Dalnoro.Common;
+    using global::Dalnoro.Data.Shared;
+    using global::Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
+    using global::Dalnoro.Common;
 
     using ServiceShared;
     using Framework.BusinessBase;
