@@ -5,7 +5,7 @@ using System.Linq;
 using Dalnoro.Common.Utility;
 using Dalnoro.CustomRoutine;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using static Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
+using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 
 #endregion
 

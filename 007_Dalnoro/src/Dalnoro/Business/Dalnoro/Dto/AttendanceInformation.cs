@@ -5,6 +5,8 @@ using System.Linq;
 
 namespace Dalnoro.Business.Dalnoro.Dto
 {
+    using DalnoroDefinitions = global::Dalnoro.SharedConcepts.DalnoroDefinitions;
+
     public class AttendanceInformation
     {
         public long Id { get; set; }

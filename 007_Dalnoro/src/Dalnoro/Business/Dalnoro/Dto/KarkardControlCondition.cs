@@ -4,6 +4,8 @@ using Dalnoro.Common.Predicate;
 
 namespace Dalnoro.Business.Dalnoro.Dto
 {
+    using DalnoroDefinitions = global::Dalnoro.SharedConcepts.DalnoroDefinitions;
+
     [DataContract]
     public class KarkardControlCondition
     {

@@ -4,6 +4,8 @@ using Dalnoro.Data;
 
 namespace Dalnoro.Business.Dalnoro.Dto
 {
+    using DalnoroDefinitions = global::Dalnoro.SharedConcepts.DalnoroDefinitions;
+
     /// <summary>
     /// Pay structure settings for one branch: its code, the pay format, its pay structures and its
     /// branch configuration.

@@ -2,6 +2,8 @@ using Dalnoro.SharedConcepts;
 
 namespace Dalnoro.Business.Dalnoro.Dto
 {
+    using DalnoroDefinitions = global::Dalnoro.SharedConcepts.DalnoroDefinitions;
+
     /// <summary>
     /// A generated payroll export: its file name, its raw contents and the pay format used to
     /// produce it.

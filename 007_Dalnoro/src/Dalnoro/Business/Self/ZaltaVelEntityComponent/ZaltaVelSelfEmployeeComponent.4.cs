@@ -18,6 +18,8 @@ using MD.PersianDateTime;
 
 namespace Dalnoro.Business.Self.ZaltaVelEntityComponent
 {
+    using DalnoroDefinitions = global::Dalnoro.SharedConcepts.DalnoroDefinitions;
+
     public partial class ZaltaVelSelfEmployeeComponent : SelfBaseComponent
     {
         /// <summary>

@@ -12,6 +12,8 @@ using System.Reflection;
 
 namespace Dalnoro.Business.Self.ZaltaVelEntityComponent
 {
+    using DalnoroDefinitions = global::Dalnoro.SharedConcepts.DalnoroDefinitions;
+
     public partial class ZaltaVelSelfEmployeeComponent : SelfBaseComponent
     {
         /// <param name="predicateBuilder">لیست معیار های جستجو</param>

@@ -19,6 +19,8 @@ using LinqKit;
 
 namespace Dalnoro.Business.Shared.Components
 {
+    using DalnoroDefinitions = global::Dalnoro.SharedConcepts.DalnoroDefinitions;
+
     public partial class MessageComponent : global::Dalnoro.Business.Dalnoro.EntityComponents.BaseComponent
     {
         private bool disposed = false;

@@ -13,7 +13,7 @@ using ServiceShared;
 
 namespace Dalnoro.Business.Shared.Components
 {
-    public class NewSharedAccountComponent : NewSharedBaseComponent
+    public partial class NewSharedAccountComponent : NewSharedBaseComponent
     {
         #region Constructor...
         public NewSharedAccountComponent(ISharedRepositoryFactory repositoryFactory, SharedParameters currentCallSharedParameter)

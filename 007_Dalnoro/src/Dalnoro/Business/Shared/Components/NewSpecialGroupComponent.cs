@@ -16,6 +16,8 @@ using System.Transactions;
 #endregion Using
 namespace Dalnoro.Business.Shared.Components
 {
+    using DalnoroDefinitions = global::Dalnoro.SharedConcepts.DalnoroDefinitions;
+
     public class NewSpecialGroupComponent : NewBaseComponent
     {
         #region Constructor

@@ -10,6 +10,7 @@ using Dalnoro.Framework.BusinessBase.Self.Dto;
 using Dalnoro.Business.Self.Dto;
 using MD.PersianDateTime;
 using Dalnoro.ServiceShared.HelperAndUtilities;
+using CalculationSharedDto = Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.BusinessBase;
 using Dalnoro.CustomRoutine;

@@ -17,8 +17,6 @@ namespace Dalnoro.Business.Workflow.EntityComponents
 {
     public partial class RequestComponent : BaseComponent
     {
-        readonly RequestBusinessObject requestBusinessObject;
-
         public int Update(DtoMobileRequestForSave mobileRequestForSave)
         {
             string validationMessage = string.Empty;
