@@ -1,6 +1,5 @@
 #region Using
 
-using Dalnoro.Business.Shared.Components.Interfaces;
 using Dalnoro.Common;
 using Dalnoro.Data.Shared;
 using Dalnoro.ServiceShared.Dto.Shared;
@@ -17,6 +16,8 @@ using System.Transactions;
 #endregion Using
 namespace Dalnoro.Business.Shared.Components
 {
+    using DalnoroDefinitions = global::Dalnoro.SharedConcepts.DalnoroDefinitions;
+
     public class NewSpecialGroupComponent : NewBaseComponent
     {
         #region Constructor
