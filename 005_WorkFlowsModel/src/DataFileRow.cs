@@ -1,5 +1,4 @@
 using System;
-using WorkFlows.Tools;
 
 namespace WorkFlows.Model
 {

@@ -1,5 +1,4 @@
 using System.Data.SqlClient;
-using WorkFlows.Tools;
 
 namespace WorkFlows.Model
 {

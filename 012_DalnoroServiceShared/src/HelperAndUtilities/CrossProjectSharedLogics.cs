@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using Dalnoro.Common.HelperAndUtilities;
-using Dalnoro.Common.HelperAndUtilities.DalnoroCommonGlobal;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;
-using Dalnoro.SharedConcepts.HelperAndUtilities;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities

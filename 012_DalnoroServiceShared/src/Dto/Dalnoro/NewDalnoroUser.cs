@@ -1,8 +1,5 @@
 namespace Dalnoro.ServiceShared.Dto.Dalnoro
 {
-    using Common.Extension.EnumerationTools;
-    using Common.Extension.Linq;
-    using Common.Extension.Reflection;
     using MD.PersianDateTime;
     using SharedConcepts.DalnoroDefinitions;
     using System;

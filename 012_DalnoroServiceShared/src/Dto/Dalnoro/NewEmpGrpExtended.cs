@@ -1,4 +1,3 @@
-using Dalnoro.ServiceShared.General;
 using MD.PersianDateTime;
 using System;
 

@@ -1,4 +1,3 @@
-using Dalnoro.ServiceShared.General;
 
 namespace Dalnoro.ServiceShared.Dto.Dalnoro
 {

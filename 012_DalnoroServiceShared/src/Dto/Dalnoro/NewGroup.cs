@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.SharedConcepts;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.ServiceShared.Dto.Dalnoro
 {

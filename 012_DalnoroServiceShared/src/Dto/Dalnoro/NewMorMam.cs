@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Dalnoro.SharedConcepts.Entities;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
 

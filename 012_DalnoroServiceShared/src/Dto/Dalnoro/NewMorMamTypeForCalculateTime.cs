@@ -1,7 +1,5 @@
 using System.Runtime.Serialization;
-using Dalnoro.ServiceShared.Definition.Common;
 using Dalnoro.ServiceShared.Definition.Dalnoro;
-using Dalnoro.ServiceShared.Dto.Base;
 using Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto;
 using Dalnoro.ServiceShared.FilterDefinition;
 

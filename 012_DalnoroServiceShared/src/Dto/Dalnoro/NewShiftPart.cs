@@ -1,5 +1,5 @@
-using Assisted;
 using Dalnoro.SharedConcepts;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
 using ServiceShared;
 

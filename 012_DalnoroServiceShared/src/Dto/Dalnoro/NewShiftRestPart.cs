@@ -1,3 +1,5 @@
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
+
 namespace Dalnoro.ServiceShared.Dto.Dalnoro
 {
     using global::Dalnoro.SharedConcepts;

@@ -1,11 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
-using Dalnoro.Common.BaseConceptsNoReference.BasicClasses;
-using Dalnoro.Common.Enumerations;
-using Dalnoro.ServiceShared.DtoAdapting;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;
-using Dalnoro.SharedConcepts.DataBaseEnumerations;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
 

@@ -1,6 +1,6 @@
 namespace Dalnoro.ServiceShared.Dto.Shared
 {
-    using Dalnoro.SharedConcepts.Dto;
+    using global::Dalnoro.SharedConcepts.Dto;
 
     /// <summary>
     /// Carries one employee's list of file names, with a flag for whether the employee has an

@@ -1,7 +1,6 @@
 using System;
 
 using MD.PersianDateTime;
-using Dalnoro.Common.Schema.NguAppFacility;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts;
 using Dalnoro.ServiceShared.HelperAndUtilities;

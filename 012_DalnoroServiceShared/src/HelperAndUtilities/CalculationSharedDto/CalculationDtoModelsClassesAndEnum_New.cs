@@ -1,5 +1,4 @@
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Common.ClockCardManagment;
 using MD.PersianDateTime;
 using System;
 

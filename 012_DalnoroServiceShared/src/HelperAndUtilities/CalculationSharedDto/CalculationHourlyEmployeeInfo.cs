@@ -1,5 +1,4 @@
 using MD.PersianDateTime;
-using DataServiceInterface.Utility;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 

@@ -1,4 +1,3 @@
-using Dalnoro.Common.Utility;
 
 
 using MD.PersianDateTime;

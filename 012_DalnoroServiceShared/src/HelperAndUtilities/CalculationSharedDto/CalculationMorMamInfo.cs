@@ -1,5 +1,4 @@
 using MD.PersianDateTime;
-using IS_Sh.Common;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto

@@ -1,4 +1,3 @@
-using Dalnoro.ServiceShared.SharedSystemUtilities;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
 {

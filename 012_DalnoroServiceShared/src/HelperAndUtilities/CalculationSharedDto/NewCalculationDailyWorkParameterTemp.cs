@@ -1,10 +1,4 @@
 using System.ServiceModel;
-using Dalnoro.Common.ModelsAndConstants;
-using Dalnoro.Common.ModelsAndConstants.SmartCardEnums;
-using Dalnoro.Common.ModelsAndConstants.DataBaseConstants;
-using Dalnoro.Common.Exceptions;
-using Dalnoro.Common.ModelsAndConstants.CommonEnums;
-using Dalnoro.Common.ModelsAndConstants.WorkFlowSharedEnums;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
 {

@@ -6,13 +6,8 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
 
     using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
-    using DevHelper;
-    using DevHelper.SerializationLib;
 
-    using DevHelper.DataHelpers.CalculationFileStuff;
 
-    using DevHelper.DataHelpers.PersianDate;
-    using DevHelper.GeneralLib;
 
     /// <summary>
     /// One clock entry for a staff member. Identity is the pair of Date and Time only, so two

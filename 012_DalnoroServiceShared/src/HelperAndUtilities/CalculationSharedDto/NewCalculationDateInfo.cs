@@ -4,8 +4,6 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
 
     using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
-    using DevHelper;
-    using DevHelper.SerializationLib;
 
     /// <summary>
     /// Date range and day counts for one calculation month, split into normal and Ramadan periods

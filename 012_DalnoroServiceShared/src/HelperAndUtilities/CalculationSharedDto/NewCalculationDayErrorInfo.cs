@@ -6,10 +6,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
 
     using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
-    using DevHelper;
-    using DevHelper.SerializationLib;
 
-    using DevHelper.DataHelpers.PersianDate;
 
     public class NewCalculationDayErrorInfo
     {

@@ -6,8 +6,6 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
 
     using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
-    using DevHelper;
-    using DevHelper.SerializationLib;
 
     /// <summary>
     /// Per-day process flags for one calculation date; Flags may hold several values for the same

@@ -1,5 +1,4 @@
 using System;
-using Dalnoro.ServiceShared.CalculationService;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
 {

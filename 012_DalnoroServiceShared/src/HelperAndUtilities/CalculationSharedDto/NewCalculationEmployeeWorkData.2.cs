@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using Dalnoro.Common.HelperAndUtilities;
-using Dalnoro.SharedConcepts.EffectiveDto;
 using MD.PersianDateTime;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto

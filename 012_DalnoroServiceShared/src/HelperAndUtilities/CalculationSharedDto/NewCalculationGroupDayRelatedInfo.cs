@@ -1,5 +1,5 @@
 using Dalnoro.SharedConcepts;
-using static Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
 {
     /// <summary>

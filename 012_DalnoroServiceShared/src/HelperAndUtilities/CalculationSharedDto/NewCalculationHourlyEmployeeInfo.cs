@@ -1,9 +1,7 @@
 using System;
 
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.Calculation;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedLibraryDto.CalculationHourlyEmployee;
 using MD.PersianDateTime;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto

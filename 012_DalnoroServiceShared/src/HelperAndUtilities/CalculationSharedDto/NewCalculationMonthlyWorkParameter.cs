@@ -1,10 +1,5 @@
 using System;
-using Dalnoro.Common.Utility;
-using Dalnoro.Common.Utility.Extensions;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.CalculationConsts;
-using Dalnoro.SharedConcepts.Enums;
-using Dalnoro.SharedConcepts.Extensions;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
 {

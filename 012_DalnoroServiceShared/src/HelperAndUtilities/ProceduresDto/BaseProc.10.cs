@@ -1,11 +1,4 @@
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.ServiceShared.HelperAndUtilities.RoutinesDto;
-using Dalnoro.ServiceShared.HelperAndUtilities.StaticStuff;
-using Dalnoro.SharedConcepts.Enumerations.Routine;
-using Dalnoro.SharedConcepts.Extensions;
-using Dalnoro.SharedConcepts.HelperAndUtilities;
-using Dalnoro.SharedConcepts.Models.ProceduresModels;
-using Dalnoro.SharedConcepts.Models.ProceduresModels.Interfaces;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
 {
@@ -14,13 +7,8 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
     /// property follows the same rule: when no day data is present, reads give
     /// RoutinesConstantValue.DefaultValue and writes are dropped.
     /// </summary>
-    public class BaseProc : CustomRoutineBase
+    public partial class BaseProc : CustomRoutineBase
     {
-        /// <summary>
-        /// Every accessor below dereferences this field without a null check, so it must refer to
-        /// an object before any property is touched.
-        /// </summary>
-        private readonly CalculationEmployeeWorkData employeeWorkData = null;
 
         protected byte CountHourlyMam5
         {

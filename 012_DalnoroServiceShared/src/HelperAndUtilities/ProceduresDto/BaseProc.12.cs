@@ -1,11 +1,5 @@
-using Common.HelperAndUtilities;
-using Common.HelperAndUtilities.Calculations;
-using Common.HelperAndUtilities.DateAndTime;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.ServiceShared.HelperAndUtilities.RuleParseSharedDto;
 using MD.PersianDateTime;
-using SharedConcepts;
-using SharedConcepts.HolidayCalculator;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
 {

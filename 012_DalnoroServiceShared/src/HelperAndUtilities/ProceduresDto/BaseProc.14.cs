@@ -1,12 +1,7 @@
 using System;
-using Dalnoro.DataBase;
-using Dalnoro.Log;
-using Dalnoro.SharedConcepts.Entities;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
-using ServiceShared.Utilities.Logger;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.ServiceShared.Utilities;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
 {

@@ -1,11 +1,6 @@
 using System;
-using Dalnoro.Common.ExceptionManagement.CustomExceptions;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.SharedConcepts.InputDto;
-using Dalnoro.SharedConcepts.ModelMappingTables;
-using Dalnoro.SharedConcepts.WebMessageSend;
-using EducationalWorkshop.ReadyToUsedLibrary.Module.KBase.Calc;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
 {
@@ -13,13 +8,8 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
    /// Base type for custom routines. It exposes one employee's working rules as protected
    /// properties, so a derived routine reads and changes them by name.
    /// </summary>
-   public class BaseProc : CustomRoutineBase
+   public partial class BaseProc : CustomRoutineBase
     {
-        /// <summary>
-        /// Every property below goes through this instance. None of them keeps a copy of its own,
-        /// so there is no separate state here to keep in sync.
-        /// </summary>
-        private readonly CalculationEmployeeWorkData employeeWorkData;
 
         /// <summary>
         /// Each getter and setter passes this field through Singletons.Channel again on every

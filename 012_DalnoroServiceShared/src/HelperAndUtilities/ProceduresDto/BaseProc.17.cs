@@ -1,6 +1,4 @@
-using Dalnoro.Common.Exceptions;
 using MD.PersianDateTime;
-using Dalnoro.Common.LogSystem;
 using Dalnoro.Common;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto

@@ -1,27 +1,8 @@
 using System;
 using System.Linq;
-using Dalnoro.Common.MessagesPublicConcepts;
-using Dalnoro.Common.MiscInterface;
-using Dalnoro.Common.RequestrouteConcepts;
-using Dalnoro.Common.SharedConcepts.HelperTypes.BranchArchiveExportDtos;
-using Dalnoro.ServiceShared.DataAccess.Contexts;
-using Dalnoro.ServiceShared.DataAccess.MeshTableConverterAdapters;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto.UtilityProcHelperDtos;
-using Dalnoro.SharedConcepts.ExchangeableOperationInterface;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.DalnoroTables.CommonTables;
-using Dalnoro.SharedConcepts.DalnoroTables.ControlTables;
-using KCD = Dalnoro.SharedConcepts.DalnoroDefinitions.DalnoroCommonDefinitions;
-using KCDE = Dalnoro.SharedConcepts.DalnoroDefinitions.DalnoroCommonDefinitions.Enumerations;
-using KAEncrDescr = Dalnoro.SharedConcepts.DalnoroDefinitions.DalnoroDefinitions.DalnoroArchiveEncryption;
-using PropTypeArch = Dalnoro.SharedConcepts.DalnoroDefinitions.DalnoroDefinitions.DalnoroPropertyValueArchiveType;
-using KLNG = Dalnoro.SharedConcepts.DalnoroDefinitions.DalnoroDefinitions.DalnoroLangCultureNames.LangNames;
-using KLNG_F = Dalnoro.SharedConcepts.DalnoroDefinitions.DalnoroDefinitions.DalnoroLangCultureNames.LFormats;
 using MD.PersianDateTime;
-using Dalnoro.ServiceShared.HelperAndUtilities.BaseUtilities;
-using Dalnoro.ServiceShared.DataAccess.DataClasses.ControlTables;
-using Dalnoro.ServiceShared.DataAccess.DataClasses.CommonTables;
 using PD = MD.PersianDateTime.PersianDateTime;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto

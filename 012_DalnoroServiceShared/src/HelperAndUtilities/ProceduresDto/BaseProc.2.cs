@@ -1,6 +1,3 @@
-using Dalnoro.SharedConcepts.CalculationShared;
-using Dalnoro.Common.Utilities;
-using Dalnoro.Common.Utilities.CustomClasses;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
 {

@@ -1,7 +1,5 @@
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.ServiceShared.HelperAndUtilities.Extensions;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.SharedDto;
 
 #region
 

@@ -1,4 +1,3 @@
-using Dalnoro.ServiceShared.Common;
 using Dalnoro.SharedConcepts;
 using MD.PersianDateTime;
 

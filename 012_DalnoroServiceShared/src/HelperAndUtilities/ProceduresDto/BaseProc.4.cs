@@ -1,7 +1,5 @@
 using System.Linq;
-using Dalnoro.ServiceShared.HelperAndUtilities.CalculationDto;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.ServiceShared.HelperAndUtilities.ProceduresSharedDto;
 
 // ReSharper disable once CheckNamespace
 namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto

@@ -1,14 +1,7 @@
-using SelranorManentce.HelperFunctions;
 using Dalnoro.Common;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.ServiceShared.HelperAndUtilities.Income;
-using Dalnoro.ServiceShared.HelperAndUtilities.WorkCycleSharedDto;
-using Dalnoro.SharedConcepts.HelperUtilities;
-using Dalnoro.SharedConcetps;
 using MD.PersianDateTime;
 using Dalnoro.ServiceShared.HelperAndUtilities;
-using Dalnoro.SharedConcepts.Repository;
-using Dalnoro.ServiceShared.Repository;
 using ServiceShared;
 #nullable disable
 namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto

@@ -1,6 +1,5 @@
 using System.Dynamic;
 using Dalnoro.Common;
-using Dalnoro.ServiceShared.EntitiesDto;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Singletons;
@@ -11,12 +10,6 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
     {
         #region getter and setter
 
-        /// <summary>
-        /// Every accessor below reads and writes straight through to this shared work data, so a
-        /// routine's assignment changes the employee's totals in place; nothing is buffered or
-        /// copied here.
-        /// </summary>
-        private readonly CalculationEmployeeWorkData employeeWorkData;
 
         protected int Counter6
         {

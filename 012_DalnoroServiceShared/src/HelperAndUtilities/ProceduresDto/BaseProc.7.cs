@@ -1,10 +1,6 @@
 #region Uses
 
-using Dalnoro.Common.MyExtension;
-using Dalnoro.ServiceShared.App.StandardProceduresService;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.SharedConcepts.DataEnums;
-using Dalnoro.SharedConcepts.ServiceCommon;
 
 #endregion
 

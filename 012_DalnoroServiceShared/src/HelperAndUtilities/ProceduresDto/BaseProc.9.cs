@@ -5,13 +5,8 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
 {/// <summary>
 /// کلاس پایه برای روال های داخلی
 /// </summary>
-    public class BaseProc : CustomRoutineBase
+    public partial class BaseProc : CustomRoutineBase
     {
-        /// <summary>
-        /// Source of the current day's row; each property reads and writes through it instead of
-        /// holding its own copy.
-        /// </summary>
-        private readonly CalculationEmployeeWorkData employeeWorkData;
 
 
         /// <summary>

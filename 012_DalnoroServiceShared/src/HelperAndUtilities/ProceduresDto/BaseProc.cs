@@ -1,4 +1,3 @@
-using Dalnoro.Common.CommonConceptsAndContracts.SharedConcepts;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using MD.PersianDateTime;
 

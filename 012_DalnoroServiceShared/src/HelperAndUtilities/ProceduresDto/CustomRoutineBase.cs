@@ -1,27 +1,6 @@
-using Dalnoro.Common.DateTimeFunctions;
-using Dalnoro.Common.General;
-using Dalnoro.Common.Mathematical;
-using Dalnoro.Common.Message;
-using Dalnoro.Common.Security;
-using Dalnoro.Common.UrlActions;
-using Dalnoro.Common.Xml;
-using Dalnoro.ConfigurationAndSecurity;
-using Dalnoro.ConfigurationAndSecurity.Resources;
-using Dalnoro.DataAccess;
-using Dalnoro.ServiceShared.Accesses.ConfigAndSecurities;
-using Dalnoro.ServiceShared.Accesses.DefaultInformations;
-using Dalnoro.ServiceShared.ConfigAndSecurities;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.ServiceShared.Resources;
-using Dalnoro.SharedConcepts.AccountingService;
-using Dalnoro.SharedConcepts.AclService;
-using Dalnoro.SharedConcepts.AttendanceService;
-using Dalnoro.SharedConcepts.AttendanceService.DataModel;
-using Dalnoro.SharedConcepts.AttendanceService.ProxyModel;
-using Dalnoro.SharedConcepts.AttendanceService.ServiceModel;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using MD.PersianDateTime.Standard;
 using System;
 using System.Linq;
 

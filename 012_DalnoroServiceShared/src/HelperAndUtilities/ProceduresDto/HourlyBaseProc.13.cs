@@ -10,7 +10,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
         /// Returns the seconds of [time1, time2] covered by waiting cards, either all pairs or only
         /// cards of the given type.
         /// </summary>
-        public int ExistTime(int time1, int time2, CardNumberEnumeration status = CardNumberEnumeration.MohasebeKardex0)
+        public int ExistTime(int time1, int time2, CardNumberEnumeration status = CardNumberEnumeration.Normal)
         {
             int result = 0;
 
@@ -20,7 +20,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
             int count = this.WaitingCards.Count;
             if (count <= 0) return result;
 
-            if (status == CardNumberEnumeration.MohasebeKardex0)
+            if (status == CardNumberEnumeration.Normal)
             {
                 // Cards are read as consecutive entry/exit pairs at even indexes; an odd last card
                 // is ignored by the check below.

@@ -1,5 +1,4 @@
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using MD.PersianDateTime.Standard;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
 {

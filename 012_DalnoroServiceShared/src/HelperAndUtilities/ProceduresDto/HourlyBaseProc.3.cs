@@ -2,11 +2,6 @@ using Dalnoro.Common;
 using Dalnoro.ServiceShared;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.SharedConcepts.AppLogic;
-using Dalnoro.SharedConcepts.CalculationShared.InoutCardShared;
-using Dalnoro.SharedConcepts.CalculationShared.ProcedureShared;
-using Dalnoro.SharedConcepts.Domain.EmpCalculationShared;
-using Dalnoro.SharedConcepts.Variables;
 using MD.PersianDateTime;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto

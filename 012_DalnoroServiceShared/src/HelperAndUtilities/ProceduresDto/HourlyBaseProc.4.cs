@@ -1,24 +1,9 @@
-using Dalnoro.ServiceShared.Base.ApplicationServicesBase;
-using Dalnoro.ServiceShared.Base.DataCreatingFacadesBase;
-using Dalnoro.ServiceShared.Base.DomainServicesBase;
-using Dalnoro.ServiceShared.Base.EphemeralTypesBase;
-using Dalnoro.ServiceShared.Base.InterfaceAdaptersBase;
-using Dalnoro.ServiceShared.Base.StandardInvokablesBase;
-using Dalnoro.ServiceShared.HelperAndUtilities.HelperDtoConstantAndEnum;
-using Dalnoro.ServiceShared.HelperAndUtilities.LogAPI;
-using Dalnoro.SharedConcepts.HelperDtoConstantAndEnum;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.ServiceShared.HelperAndUtilities.DbAPI;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
 {
     public partial class HourlyBaseProc : CustomRoutineBase
     {
-        /// <summary>
-        /// Every property below reads and writes through this object, so a value set here is the
-        /// value the rest of the calculation sees on the same employee data.
-        /// </summary>
-        private readonly CalculationHourlyEmployeeWorkData employeeWorkData;
 
         /// <summary>
         /// Like every getter in this class, this one reads .Value on a nullable field, so reading

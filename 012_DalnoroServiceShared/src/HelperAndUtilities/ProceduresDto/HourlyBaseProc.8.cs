@@ -2,27 +2,12 @@ using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 #region Using
 
 
-using Common;
 using Dalnoro.Common;
 using MD.PersianDateTime;
 using Dalnoro.SharedConcepts;
-using KSharedConcepts.Common;
-using CommonModelObjects;
-using DtoNs.SharedDtoClasses;
 
-using Dalnoro.SharedConcepts.DbModels;
 
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.StaticObjectClasses;
-using Dalnoro.SharedConcepts.DbModels.Printing.Reports;
-using Dalnoro.SharedConcepts.DbModels.TrdCalc;
-using Dalnoro.ServiceShared.HelperAndUtilities.RulesToDbModels;
-using Dalnoro.ServiceShared.HelperAndUtilities.DtoDbModels;
-using RptModels1.SharedRptDataJsonObj;
-using RptModels1.SharedRptDtoClasses.Conv;
-using RptModels1.EmpRptDataJsonObj;
-using RptModels1.EmpRptDtoClasses.Conv;
-using RptModels1.ConvJsonObj;
 using Singletons;
 
 #endregion Using

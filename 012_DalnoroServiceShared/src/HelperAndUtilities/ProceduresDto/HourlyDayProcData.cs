@@ -2,8 +2,6 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
 {
     using System.Collections.Generic;
 
-    using Dalnoro.Common.Extentions;
-    using Dalnoro.ServiceShared.DataBaseModel;
     using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 
     /// <summary>

@@ -1,6 +1,6 @@
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.ServiceShared.Common;
 using Dalnoro.SharedConcepts;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto

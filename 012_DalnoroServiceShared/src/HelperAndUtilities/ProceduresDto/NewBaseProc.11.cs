@@ -1,6 +1,4 @@
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.SharedConcepts.CustomRoutines;
-using Dalnoro.SharedConcepts.CustomRoutines.CustomRoutinesDto;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
 {

@@ -1,5 +1,3 @@
-using Dalnoro.Common.Enums;
-using Dalnoro.Common.ExtentionMethods;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using MD.PersianDateTime;
 using Singletons;

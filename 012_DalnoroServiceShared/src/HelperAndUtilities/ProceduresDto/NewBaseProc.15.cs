@@ -1,8 +1,5 @@
-using Dalnoro.ServiceShared.ErrorHandlers;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.SharedConcepts.DefinitionGenerics;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Common.Enumerations;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
 {

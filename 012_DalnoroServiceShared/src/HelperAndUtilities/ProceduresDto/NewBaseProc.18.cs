@@ -8,7 +8,6 @@ using DateSQL = System.DateTime;
 using IntSQL = System.Int32;
 using DblSQL = System.Double;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.ServiceShared.HelperAndUtilities.Other;
 
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto

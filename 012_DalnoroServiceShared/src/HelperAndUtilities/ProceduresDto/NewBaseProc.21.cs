@@ -5,16 +5,7 @@ using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;
 using System.Linq;
 using System.Linq.Expressions;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto.Collections;
-using Dalnoro.ServiceShared.Services.Calculation;
-using Dalnoro.SharedConcepts.BaseHelperAndUtilities;
-using Dalnoro.SharedConcepts.BaseHelperAndUtilities.CustomAttributes;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.DalnoroErrorTypes;
-using Dalnoro.SharedConcepts.DalnoroProxy;
-using MD.PersianDateTime.Culture;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.Calculation;
-using Dalnoro.SharedConcepts.CommonDefinitions;
 
 #endregion
 
@@ -412,7 +403,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
         /// پارامتر شماره 1001
         /// بر گرداندن زمان حضور به دقیقه برای یک کارمند در یک بازه زمانی
         /// </summary>        
-        public int ExistTime(int time1, int time2, CardNumberEnumeration status = CardNumberEnumeration.Input)
+        public int ExistTime(int time1, int time2, CardNumberEnumeration status = CardNumberEnumeration.Normal)
         {
             // زمان موجود
             int existTime = 0;
@@ -429,7 +420,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
                     // Only the Input status uses plain consecutive script pairs; any other status
                     // sums the previous-shift, next-shift and mid-night spans that match that
                     // status.
-                    if (status == CardNumberEnumeration.Input)
+                    if (status == CardNumberEnumeration.Normal)
                     {
                         // Input mode: each step pairs the script at i - StepByJournal with the
                         // script at i and adds the overlap of that span with [time1, time2].
@@ -587,7 +578,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
         /// پارامتر شماره 1001
         /// بر گرداندن زمان حضور به دقیقه برای یک کارمند در یک بازه زمانی
         /// </summary>        
-        public int ExistTime(int time1, int time2, int status = (int)CardNumberEnumeration.Input)
+        public int ExistTime(int time1, int time2, int status = (int)CardNumberEnumeration.Normal)
         {
             // زمان موجود
             return ExistTime(time1, time2, (CardNumberEnumeration)status);

@@ -1,6 +1,3 @@
-using CustomRoutine.Logic;
-using CustomRoutine.Logic.Bases;
-using Dalnoro.ServiceShared.Enumeration;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using System;
 

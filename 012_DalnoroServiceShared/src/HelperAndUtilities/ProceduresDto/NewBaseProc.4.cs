@@ -6,7 +6,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
     /// Each protected property is a pass-through to the shared calculation record. Derived routines
     /// read and write figures only through these members and hold no state of their own.
     /// </summary>
-    public class NewBaseProc : CustomRoutineBase
+    public partial class NewBaseProc : CustomRoutineBase
     {
         #region Pro
 

@@ -1,6 +1,4 @@
-using MD.PersianDateTime.Standard;
 using Dalnoro.Common;
-using Dalnoro.Common.DataConvertHelpers;
 using Dalnoro.SharedConcepts;
 using ServiceShared;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
@@ -11,12 +9,11 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
     /// employeeWorkData.NCSubTotalData directly, so a setter changes the shared period totals
     /// rather than a copy held by the routine.
     /// </summary>
-    public class NewBaseProc : CustomRoutineBase
+    public partial class NewBaseProc : CustomRoutineBase
     {
 
         #region ********** Fields **********
 
-        private readonly NewCalculationEmployeeWorkData employeeWorkData;
 
         #endregion ********** Fields **********
 

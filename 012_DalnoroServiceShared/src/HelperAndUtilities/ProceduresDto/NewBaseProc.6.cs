@@ -1,7 +1,5 @@
-using Dalnoro.Common.Utilities;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.ServiceShared.Batch;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto

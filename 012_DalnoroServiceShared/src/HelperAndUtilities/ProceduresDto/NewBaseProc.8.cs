@@ -1,5 +1,4 @@
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.ServiceShared.HelperAndUtilities.EnumHelper;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
 {
@@ -8,13 +7,8 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
     /// property reads or writes that day's record, fetched fresh through
     /// GetCalculationDayRelatedDataInIntervalOrDefault on every access.
     /// </summary>
-    public class NewBaseProc : CustomRoutineBase
+    public partial class NewBaseProc : CustomRoutineBase
     {
-        /// <summary>
-        /// Every property goes through this object, so none of them can be used until it refers to
-        /// the employee being calculated.
-        /// </summary>
-        private readonly NewCalculationEmployeeWorkData employeeWorkData;
         /// <summary>
         /// Exposed as int, but the setter passes the value through ToByte before storing it, so a
         /// rule should keep it in the range the stored field can hold.

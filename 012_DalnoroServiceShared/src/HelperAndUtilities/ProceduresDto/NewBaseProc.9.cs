@@ -10,9 +10,8 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
 /// getter returns a fixed Int32 read from the embedded blob, and a setter drops the value. So after
 /// a write with no current day data, a read returns the blob value, not what was written.
 /// </summary>
-public class NewBaseProc:CustomRoutineBase
+public partial class NewBaseProc:CustomRoutineBase
     {
-        private readonly NewCalculationEmployeeWorkData employeeWorkData;
         protected int BainEzafeP
         {
             get

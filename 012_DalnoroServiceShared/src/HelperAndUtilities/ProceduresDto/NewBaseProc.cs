@@ -1,10 +1,5 @@
 using MD.PersianDateTime;
-using Dalnoro.Common.CurrentRequestData;
-using Dalnoro.Common.CustomException;
-using Dalnoro.Common.DapperHelper;
-using Dalnoro.Common.Errors;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.LinkedDatabaseInfo;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto

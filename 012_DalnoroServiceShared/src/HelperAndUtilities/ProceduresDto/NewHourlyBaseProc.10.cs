@@ -1,8 +1,5 @@
 using System;
-using Dalnoro.ServiceShared.DataAccess.EmployeeDM;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto.RelatedClasses;
-using Dalnoro.SharedConcepts.HelperUtitlies.Cal;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
 {

@@ -1,4 +1,3 @@
-using Dalnoro.Common.SectionsProceduresMarshalInterface;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.SharedConcepts;
 using MD.PersianDateTime;
@@ -11,14 +10,8 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
     /// or day-state object, so a routine that changes a value also changes what every later reader
     /// of that object sees.
     /// </summary>
-    public class NewHourlyBaseProc : CustomRoutineBase
+    public partial class NewHourlyBaseProc : CustomRoutineBase
     {
-        /// <summary>
-        /// The single source behind every property below. Each get and set dereferences it, so it
-        /// and its Settings, RamezanSettings, PersonInfo and StopWatch parts must be non-null
-        /// before any property is used.
-        /// </summary>
-        private readonly NewCalculationHourlyEmployeeWorkData employeeWorkData;
 
         /// <summary>
         /// Diner_S and Diner_E are separate values. Nothing here checks that one is less than the

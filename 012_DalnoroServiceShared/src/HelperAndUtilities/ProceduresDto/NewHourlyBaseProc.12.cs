@@ -1,6 +1,5 @@
 using System.Linq;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto.CsDto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Singletons;
 

@@ -14,7 +14,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
         /// Totals the minutes of the window time1..time2 that fall in punch intervals. An inverted
         /// window (time1 greater than time2) or zero steps gives 0.
         /// </summary>
-        public int ExistTime(int time1, int time2, CardNumberEnumeration status = CardNumberEnumeration.k0)
+        public int ExistTime(int time1, int time2, CardNumberEnumeration status = CardNumberEnumeration.Normal)
         {
             var exist = 0;
 
@@ -26,7 +26,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
                     // With status k0, every step is paired with the one before it, and the overlap
                     // between their start times is counted. Step 0 is paired with index -1, so its
                     // result depends on what GetScriptDataFileItem returns for that index.
-                    if (status == CardNumberEnumeration.k0)
+                    if (status == CardNumberEnumeration.Normal)
                     {
                         for (var d = 0; d < dayCount; d += 1)
                         {

@@ -1,5 +1,4 @@
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.Common.HelperAndUtilities;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
 {

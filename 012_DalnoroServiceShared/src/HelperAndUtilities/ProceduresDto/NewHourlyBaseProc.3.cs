@@ -1,5 +1,4 @@
 using Dalnoro.SharedConcepts;
-using Dalnoro.Common.Utilities;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto

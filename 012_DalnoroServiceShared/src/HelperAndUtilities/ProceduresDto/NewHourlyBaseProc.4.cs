@@ -4,12 +4,6 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
 {
     public partial class NewHourlyBaseProc : CustomRoutineBase
     {
-        /// <summary>
-        /// Every property below reads and writes through HmChanges on this object. The class keeps
-        /// no copy of its own, so a set is seen by the next get and by any other code that shares
-        /// the same work data.
-        /// </summary>
-        private readonly NewCalculationHourlyEmployeeWorkData employeeWorkData;
 
         /// <summary>
         /// The value is a byte, so it stays between 0 and 255. A setter caller that casts a larger

@@ -1,9 +1,4 @@
-using Dalnoro.Common.HelperAndUtilities.CalculationHelper.DayCollectiveInformationCalculation;
-using Dalnoro.Common.HelperAndUtilities.StaticClasses;
-using Dalnoro.Common.Resources;
-using Dalnoro.Common.Utilities;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.ServiceShared.HelperAndUtilities.StoredProcedureDto;
 using Singletons;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto

@@ -1,6 +1,3 @@
-using Generic.framework.DomainModel.Abstructs;
-using Dalnoro.Common.BaseTypesAndHelpers;
-using Dalnoro.Common.HelperAndUtilities.Procedures;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using MD.PersianDateTime;
 using Singletons;

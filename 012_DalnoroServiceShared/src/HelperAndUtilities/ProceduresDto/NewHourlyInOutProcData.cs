@@ -1,13 +1,10 @@
 using System;
 using System.ServiceModel;
-using Dalnoro.ServiceShared.DataLayerObjects;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Data.SqlClient;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using MD.PersianDateTime;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.ServiceShared.HelperAndUtilities.ProcedureParameter;
-using Dalnoro.ServiceShared.HelperAndUtilities.CalculationParameters;
 using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto

@@ -1,4 +1,3 @@
-using Dalnoro.ServiceShared.Dto.Base;
 using Dalnoro.ServiceShared.FilterDefinition;
 using System.Runtime.Serialization;
 using Dalnoro.ServiceShared.Definition.Dalnoro;

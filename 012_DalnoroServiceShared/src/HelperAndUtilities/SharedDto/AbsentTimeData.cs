@@ -1,4 +1,5 @@
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.SharedDto
 {
