@@ -1,7 +1,6 @@
 #region
 
 using System.Collections.Generic;
-using Dalnoro.Data.DB_Entities;
 
 #endregion
 

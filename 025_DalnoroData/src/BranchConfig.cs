@@ -2,7 +2,6 @@ namespace Dalnoro.Data
 {
     using Dalnoro.SharedConcepts;
     using MD.PersianDateTime;
-    using Project.Infrastructure;
 
     /// <summary>
     /// Settings for one branch. Values are stored as columns and exposed through plain properties.

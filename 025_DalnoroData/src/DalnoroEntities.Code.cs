@@ -10,6 +10,14 @@ namespace Dalnoro.Data
     public class DalnoroEntities : DbContext
     {
         /// <summary>
+        /// Reads the connection string named DalnoroEntities from the application config.
+        /// </summary>
+        public DalnoroEntities()
+            : this("name=DalnoroEntities")
+        {
+        }
+
+        /// <summary>
         /// The argument is passed to DbContext as a connection string name, which must resolve to
         /// an entry in the application config that carries the entity metadata; without that entry
         /// OnModelCreating runs and throws.

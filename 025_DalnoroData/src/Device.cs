@@ -4,7 +4,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.ComponentModel.DataAnnotations;
 using Dalnoro.Data.Metadata;
-using Dalnoro.Common.Evaluation;
 
 using Dalnoro.SharedConcepts;
 

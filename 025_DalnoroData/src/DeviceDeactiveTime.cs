@@ -2,7 +2,6 @@ using System;
 using System.Linq.Expressions;
 using System.ComponentModel.DataAnnotations;
 using Dalnoro.Data.Metadata;
-using Dalnoro.Common.Evaluation;
 
 using Dalnoro.SharedConcepts;
 

@@ -1,7 +1,6 @@
 using Dalnoro.Data.Metadata;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Utility.Date;
 using MD.PersianDateTime;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

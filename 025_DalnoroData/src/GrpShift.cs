@@ -1,4 +1,3 @@
-using Dalnoro.Framework.Data;
 
 namespace Dalnoro.Data
 {

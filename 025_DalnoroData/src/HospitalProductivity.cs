@@ -1,24 +1,14 @@
 using System.ComponentModel.DataAnnotations;
 using System.Collections.Generic;
 using System.Linq.Expressions;
-using Dalnoro.SharedConcepts.SharedSchema;
 
 using Dalnoro.Common;
-using Dalnoro.Common.ServiceResult;
-using Dalnoro.Common.ServiceResult.ReportHtmlResults;
-using Dalnoro.Common.ServiceResult.ReportExcelResults;
-using Dalnoro.Common.Utils;
-using Dalnoro.Common.Enum;
 using ServiceShared;
-using Dalnoro.ServiceShared.SharedSchema.Complicated;
 using Dalnoro.Data.Metadata;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity;
-using Dalnoro.ServiceShared.SharedSchema;
-using Dalnoro.Common.API;
 using System.Data.SqlClient;
 using Dapper;
-using Dalnoro.Common.Utils.DataAccess;
 namespace Dalnoro.Data
 {
 	/// <summary>

@@ -1,8 +1,6 @@
 namespace Dalnoro.Data
 {
-    using Common.ViewModel;
     using Dalnoro.SharedConcepts;
-    using Resources;
 
     /// <summary>
     /// One field of a branch's payroll file layout; Length and IsLeftAlign fix how wide the field

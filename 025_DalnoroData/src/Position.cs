@@ -1,7 +1,5 @@
 namespace Dalnoro.Data
 {
-    using Common.ViewModel;
-    using Resources;
     using System.Collections.Generic;
 
     /// <summary>

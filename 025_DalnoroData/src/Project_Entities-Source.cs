@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using Dalnoro.Data.Metadata;
-using Dalnoro.SharedConcepts.BusinessObject;
 using MD.PersianDateTime;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 

@@ -1,7 +1,5 @@
 namespace Dalnoro.Data
 {
-    using Common.ViewModel;
-    using Resources;
 
     /// <summary>
     /// Quotation keyed by Serial with author and body text; unlike the other entities it declares

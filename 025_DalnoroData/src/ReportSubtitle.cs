@@ -1,7 +1,5 @@
 namespace Dalnoro.Data
 {
-    using Common.ViewModel;
-    using Resources;
 
     /// <summary>
     /// Subtitle text stored per report code.

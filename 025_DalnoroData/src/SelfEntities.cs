@@ -8,6 +8,13 @@ namespace Dalnoro.Data
     public class SelfEntities : DbContext
     {
         /// <summary>
+        /// Reads the connection string named SelfEntities from the application config.
+        /// </summary>
+        public SelfEntities() : this("name=SelfEntities")
+        {
+        }
+
+        /// <summary>
         /// The argument is passed to DbContext, which reads it as a connection string name or a
         /// connection string.
         /// </summary>

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using Dalnoro.Data.Metadata;
-using Dalnoro.Resources;
 
 namespace Dalnoro.Data
 {

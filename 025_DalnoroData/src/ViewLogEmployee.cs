@@ -1,7 +1,4 @@
 using System;
-using Dalnoro.Common.Interfaces;
-using Dalnoro.DataAccess.DBCore;
-using Dalnoro.Data.Core;
 
 namespace Dalnoro.Data
 {

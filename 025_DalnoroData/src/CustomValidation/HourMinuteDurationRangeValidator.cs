@@ -10,12 +10,12 @@ namespace Dalnoro.Data.CustomValidation
     /// Same checks as the minute/second validator, but bounds are split into hour and minute parts
     /// for the constructor check.
     /// </summary>
-    public class HourMinuteDurationRangeValidator : ObjectValidationAttribute
+    public class HourMinuteDurationRangeValidatorAttribute : ObjectValidationAttribute
     {
         private readonly int _minValue;
         private readonly int _maxValue;
 
-        public HourMinuteDurationRangeValidator(int minValue, int maxValue, OperationResultStatus operationResultStatusName, Type errorResourceType, string errorResourceName)
+        public HourMinuteDurationRangeValidatorAttribute(int minValue, int maxValue, OperationResultStatus operationResultStatusName, Type errorResourceType, string errorResourceName)
             : base(errorResourceType, errorResourceName, operationResultStatusName)
         {
             _minValue = minValue;
@@ -40,7 +40,7 @@ namespace Dalnoro.Data.CustomValidation
             }
         }
 
-        public HourMinuteDurationRangeValidator(int minValue, int maxValue, OperationResultStatus operationResultStatusName, string errorMessage)
+        public HourMinuteDurationRangeValidatorAttribute(int minValue, int maxValue, OperationResultStatus operationResultStatusName, string errorMessage)
             : base(errorMessage, operationResultStatusName)
         {
             _minValue = minValue;

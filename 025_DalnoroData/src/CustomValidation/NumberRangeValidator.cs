@@ -10,7 +10,7 @@ namespace Dalnoro.Data.CustomValidation
     /// Range check on long bounds; accepts any property value that NumericMethods.ToNullable can
     /// convert to long.
     /// </summary>
-    public class NumberRangeValidator : ObjectValidationAttribute
+    public class NumberRangeValidatorAttribute : ObjectValidationAttribute
     {
         private readonly long _minValue;
         private readonly long _maxValue;
@@ -19,7 +19,7 @@ namespace Dalnoro.Data.CustomValidation
         /// No check that minValue is not greater than maxValue; if it is, every non-null value
         /// fails.
         /// </summary>
-        public NumberRangeValidator(long minValue, long maxValue, OperationResultStatus operationResultStatusName, Type errorResourceType, string errorResourceName)
+        public NumberRangeValidatorAttribute(long minValue, long maxValue, OperationResultStatus operationResultStatusName, Type errorResourceType, string errorResourceName)
             : base(errorResourceType, errorResourceName, operationResultStatusName)
         {
             _minValue = minValue;
@@ -27,7 +27,7 @@ namespace Dalnoro.Data.CustomValidation
         }
 
 
-        public NumberRangeValidator(long minValue, long maxValue, OperationResultStatus operationResultStatusName, string errorMessage)
+        public NumberRangeValidatorAttribute(long minValue, long maxValue, OperationResultStatus operationResultStatusName, string errorMessage)
             : base(errorMessage, operationResultStatusName)
         {
             _minValue = minValue;
