@@ -7,6 +7,7 @@ using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.WorkflowDefinitions;
 using Dalnoro.SharedConcepts.DtoMobile;
 using System;
+using DalnoroDefinitions = global::Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;

@@ -1,4 +1,5 @@
 using System;
+using DalnoroDefinitions = global::Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Linq;
 using System.Collections.Generic;
 using Dalnoro.Framework.BusinessBase;

@@ -23,7 +23,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         private bool isDisposed;
 
         #region Construction
-        public DataFileComponent(DalnoroEntities database, ServiceShared.SharedParameters sharedParameter)
+        public DataFileComponent(DalnoroEntities database, global::ServiceShared.SharedParameters sharedParameter)
             : base(database, sharedParameter)
         { }
         #endregion

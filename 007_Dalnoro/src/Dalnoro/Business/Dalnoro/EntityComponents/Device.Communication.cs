@@ -1,4 +1,5 @@
 using System;
+using DalnoroDefinitions = global::Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.Business.Dalnoro.Dto;

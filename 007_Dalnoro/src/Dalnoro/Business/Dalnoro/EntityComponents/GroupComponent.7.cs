@@ -16,7 +16,7 @@ using OperationResultStatus = Dalnoro.SharedConcepts.DalnoroDefinitions.Operatio
 using DayTypeEnumeration = Dalnoro.SharedConcepts.DalnoroDefinitions.DayTypeEnumeration;
 using ChangeTypesForLog = Dalnoro.SharedConcepts.DalnoroDefinitions.ChangeTypesForLog;
 using PTatEnumeration = Dalnoro.SharedConcepts.DalnoroDefinitions.PTatEnumeration;
-using HolidayStatusCycleEnumeration = Dalnoro.SharedConcepts.DalnoroDefinitions.HolidayStatusCycleEnumeration;
+using HolidayStatusCycleEnumeration = Dalnoro.SharedConcepts.DalnoroDefinitions.HolidayStatusCycleProgramEnumeration;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

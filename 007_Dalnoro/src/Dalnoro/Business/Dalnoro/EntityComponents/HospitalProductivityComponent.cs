@@ -22,7 +22,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     {
         private bool _disposedValue;
 
-        public HospitalProductivityComponent(DalnoroEntities database, ServiceShared.SharedParameters sharedParameter)
+        public HospitalProductivityComponent(DalnoroEntities database, global::ServiceShared.SharedParameters sharedParameter)
             : base(database, sharedParameter)
         {
         }

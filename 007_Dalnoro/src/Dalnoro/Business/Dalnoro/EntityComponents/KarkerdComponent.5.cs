@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -2,6 +2,7 @@ using Dalnoro.Data ;
 using Dalnoro.SharedConcepts ;
 using Dalnoro.ServiceShared ;
 using Dalnoro.ServiceShared.HelperAndUtilities ;
+using CalculationSharedDto = Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 
 using System ;
 using System.Data.Common ;

@@ -9,6 +9,7 @@ using Dalnoro.CustomRoutine;
 using Dalnoro.Common;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
+using CalculationSharedDto = Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using MD.PersianDateTime;
 using Constant = Dalnoro.ServiceShared.Constant;
 using Common = Dalnoro.Common.DalnoroAttributes.Common;

@@ -10,6 +10,7 @@ using Dalnoro.Framework.BusinessBase;
 using Dalnoro.SharedConcepts;
 using System.Data.Entity;
 using Dalnoro.Common;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -5,6 +5,7 @@ using Dalnoro.Common;
 using Dalnoro.Data.Repositories;
 using Dalnoro.Data.Shared;
 using Dalnoro.ServiceShared;
+using ServiceShared;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;

@@ -8,7 +8,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     using System.Collections.Generic;
     using System.Linq;
 
-    using Dto = Dalnoro.ServiceShared.Dto.Dalnoro;
+    using Dto = global::Dalnoro.ServiceShared.Dto.Dalnoro;
     #endregion
     public partial class NewDalnoroEmployeeComponent : NewBaseComponent
     {

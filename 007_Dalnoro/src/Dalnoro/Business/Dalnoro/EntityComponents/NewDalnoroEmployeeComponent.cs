@@ -20,7 +20,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     using global::Dalnoro.ServiceShared.Dto.Dalnoro;
     using global::Dalnoro.SharedConcepts.FilterDefinition;
     using global::Dalnoro.SharedConcepts.GeneralDefinitions;
-    using ServiceShared;
+    using global::ServiceShared;
     using global::Dalnoro.Common;
 
     public partial class NewDalnoroEmployeeComponent : NewBaseComponent

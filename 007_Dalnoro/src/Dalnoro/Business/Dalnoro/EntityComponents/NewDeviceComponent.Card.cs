@@ -6,6 +6,8 @@ using Dalnoro.Data;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
+using GeneralDefinitions = Dalnoro.SharedConcepts.GeneralDefinitions;
+using FilterDefinition = Dalnoro.SharedConcepts.FilterDefinition;
 using _DeviceEmployee = Dalnoro.ServiceShared.Dto.Dalnoro.NewDeviceSpecialCard;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

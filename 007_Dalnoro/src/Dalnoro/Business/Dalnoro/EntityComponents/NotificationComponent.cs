@@ -36,7 +36,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// <param name="database">DalnoroEntities</param>
         /// <param name="sharedParameter">SharedParameters</param>
         public NotificationComponent
-            (DalnoroEntities database, ServiceShared.SharedParameters sharedParameter)
+            (DalnoroEntities database, global::ServiceShared.SharedParameters sharedParameter)
             : base(database, sharedParameter)
         {
         }

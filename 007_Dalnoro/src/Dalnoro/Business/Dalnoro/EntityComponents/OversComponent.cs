@@ -4,7 +4,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     using System.Collections.Generic;
     using System.Linq;
     using global::Dalnoro.Data;
-    using ServiceShared;
+    using global::ServiceShared;
     using global::Dalnoro.Common.Predicate;
     using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
     using System.Data.SqlClient;

@@ -17,7 +17,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     {
         private bool isDisposed;
 
-        public PayrollComponent(DalnoroEntities database, ServiceShared.SharedParameters sharedParameter)
+        public PayrollComponent(DalnoroEntities database, global::ServiceShared.SharedParameters sharedParameter)
             : base(database, sharedParameter)
         {
         }

@@ -1,6 +1,7 @@
 using System.Data.Entity;
 using System.Transactions;
 using Dalnoro.Data;
+using ServiceShared;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System;
