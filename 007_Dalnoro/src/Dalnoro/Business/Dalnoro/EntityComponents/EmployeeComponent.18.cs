@@ -13,7 +13,6 @@ using System.ServiceModel;
 
 using Dalnoro.Common;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.ServiceModelContracts;
 using Dalnoro.Data;
 using Dalnoro.Data.CustomValidation;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
@@ -23,7 +22,7 @@ using LinqKit;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
-    public class EmployeeComponent : BaseComponent
+    public partial class EmployeeComponent : BaseComponent
     {
         /// <summary>
         /// Validates an employee before saving. Most failures are collected and thrown together at

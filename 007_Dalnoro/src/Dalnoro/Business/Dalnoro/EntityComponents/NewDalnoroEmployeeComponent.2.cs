@@ -1,14 +1,14 @@
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     #region usings
-    using Dalnoro.Business.Shared.Components;
-    using Dalnoro.Common;
-    using Dalnoro.SharedConcepts.FilterDefinition;
-    using Dalnoro.SharedConcepts.GeneralDefinitions;
+    using global::Dalnoro.Business.Shared.Components;
+    using global::Dalnoro.Common;
+    using global::Dalnoro.SharedConcepts.FilterDefinition;
+    using global::Dalnoro.SharedConcepts.GeneralDefinitions;
     using System.Collections.Generic;
     using System.Linq;
 
-    using Dto = Dalnoro.ServiceShared.Dto.Dalnoro;
+    using Dto = global::Dalnoro.ServiceShared.Dto.Dalnoro;
     #endregion
     public partial class NewDalnoroEmployeeComponent : NewBaseComponent
     {

@@ -4,7 +4,6 @@ using Dalnoro.Business.Self.EntityComponent;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
-using Dalnoro.ExternalResouces;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Transactions;
 using System.Linq;
@@ -13,6 +12,8 @@ using System.Reflection;
 
 namespace Dalnoro.Business.Self.ZaltaVelEntityComponent
 {
+    using DalnoroDefinitions = global::Dalnoro.SharedConcepts.DalnoroDefinitions;
+
     public partial class ZaltaVelSelfEmployeeComponent : SelfBaseComponent
     {
         /// <param name="predicateBuilder">لیست معیار های جستجو</param>
