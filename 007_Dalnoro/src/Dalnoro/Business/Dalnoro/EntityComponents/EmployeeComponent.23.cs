@@ -4,7 +4,6 @@ using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.CustomRoutine;
 using Dalnoro.Data;
-using Dalnoro.Data.BaseModel;
 using Dalnoro.Data.CustomValidation;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
@@ -18,7 +17,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Text;
-using static Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
