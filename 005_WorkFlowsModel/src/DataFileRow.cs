@@ -1,4 +1,5 @@
 using System;
+using WorkFlows.Tools;
 
 namespace WorkFlows.Model
 {

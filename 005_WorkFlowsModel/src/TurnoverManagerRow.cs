@@ -1,4 +1,5 @@
 using System.Data.SqlClient;
+using WorkFlows.Tools;
 
 namespace WorkFlows.Model
 {

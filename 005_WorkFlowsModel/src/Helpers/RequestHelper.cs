@@ -4,6 +4,7 @@ using System.Linq;
 using Dalnoro.Common;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
+using WorkFlows.Tools;
 using static System.String;
 
 namespace WorkFlows.Model.Helpers
