@@ -67,7 +67,7 @@ namespace Dalnoro.Data.Repositories
                     // The filter object doubles as the parameter source. Dapper binds each @Name
                     // in the clause to the filter property with the same name.
                     var result = myConnection.Query<NewBranchCard>(searchCommand, searchInfo.Filter, commandType: CommandType.Text,
-                                                                   commandTimeout: _connectionFactory.CommandTimeout).ToList();
+                                                                   commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
                     return result;
                 }
                 else
@@ -75,7 +75,7 @@ namespace Dalnoro.Data.Repositories
                     // Both placeholders are emptied, so no WHERE condition or ORDER BY is added.
                     var searchCommand = string.Format(CommandSelect, string.Empty, string.Empty);
                     var result = myConnection.Query<NewBranchCard>(searchCommand, commandType: CommandType.Text,
-                                                                   commandTimeout: _connectionFactory.CommandTimeout).ToList();
+                                                                   commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
                     return result;
                 }
             }
@@ -98,7 +98,7 @@ namespace Dalnoro.Data.Repositories
                     using (var myConnection = _connectionFactory.GetConnection())
                     {
                         return myConnection.ExecuteScalar<int>(searchCommand, searchInfo.Filter, commandType: CommandType.Text,
-                                                               commandTimeout: _connectionFactory.CommandTimeout);
+                                                               commandTimeout: _connectionFactory.GetCommandTimeout());
                     }
             }
             else
@@ -108,7 +108,7 @@ namespace Dalnoro.Data.Repositories
                 using (var myConnection = _connectionFactory.GetConnection())
                 {
                     return myConnection.ExecuteScalar<int>(searchCommand, commandType: CommandType.Text,
-                                                           commandTimeout: _connectionFactory.CommandTimeout);
+                                                           commandTimeout: _connectionFactory.GetCommandTimeout());
                 }
             }
         }
@@ -136,7 +136,7 @@ namespace Dalnoro.Data.Repositories
             {
                 // Given a list, Dapper runs the command once per element on this connection. There
                 // is no transaction, so a failure partway leaves earlier rows applied.
-                myConnection.Execute(CommandUpdate, entities, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout);
+                myConnection.Execute(CommandUpdate, entities, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
 
         }
@@ -160,7 +160,7 @@ namespace Dalnoro.Data.Repositories
             // Open connection:
             using (var myConnection = _connectionFactory.GetConnection())
             {
-                myConnection.Execute(CommandUpdate, entities, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout);
+                myConnection.Execute(CommandUpdate, entities, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
 

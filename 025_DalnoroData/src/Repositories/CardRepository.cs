@@ -17,7 +17,7 @@ namespace Dalnoro.Data.Repositories
 
         public List<NewCard> Search(PagingData<CardFilter, CardSortEnumeration> searchInfo)
         {
-            using (IDbConnection connection = _connectionFactory.GetConnection)
+            using (IDbConnection connection = _connectionFactory.GetConnection())
             {
                 string command;
                 if (searchInfo != null)
@@ -52,7 +52,7 @@ namespace Dalnoro.Data.Repositories
                     // properties bind to the named parameters that BuildSearchCondition writes
                     // into the SQL text.
                     return connection.Query<NewCard>(command, searchInfo.SearchObject,
-                        commandTimeout: _connectionFactory.GetCommandTimeout, commandType: CommandType.Text).ToList();
+                        commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
                 else
                 {
@@ -60,7 +60,7 @@ namespace Dalnoro.Data.Repositories
                     // with no filter, paging or join.
                     command = string.Format(CommandSelect,string.Empty,string.Empty );
                     return connection.Query<NewCard>(command, null,
-                        commandTimeout: _connectionFactory.GetCommandTimeout, commandType: CommandType.Text).ToList();
+                        commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
             }
         }
@@ -81,15 +81,15 @@ namespace Dalnoro.Data.Repositories
                 else
                     command = string.Format(CommandSelectCount, whereClause, withoutPagingWhere);
 
-                using (var connection = _connectionFactory.GetConnection)
+                using (var connection = _connectionFactory.GetConnection())
                     return connection.ExecuteScalar<int>(command, searchInfo.SearchObject,
-                        commandTimeout: _connectionFactory.GetCommandTimeout, commandType: CommandType.Text);
+                        commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
 
             // With no search info, this counts every card with no filter and no join.
-            using (IDbConnection connection = _connectionFactory.GetConnection)
+            using (IDbConnection connection = _connectionFactory.GetConnection())
                 return connection.ExecuteScalar<int>(string.Format(CommandSelectCount, string.Empty, string.Empty), null,
-                    commandTimeout: _connectionFactory.GetCommandTimeout, commandType: CommandType.Text);
+                    commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
         }
     }
 }

@@ -25,14 +25,14 @@ namespace Dalnoro.Data.Repositories
             // Extra parameters are added to the entity first, since the update command binds its
             // values from the entity's properties.
             AddParameters(entity);
-            using (var dbConnection = _connectionFactory.OpenCenterConnection())
-                dbConnection.Execute(CommandUpdateDalnoro, entity, null, _connectionFactory.GetCenterCommandTimeout(), CommandType.Text);
+            using (var dbConnection = _connectionFactory.GetOpenConnection())
+                dbConnection.Execute(CommandUpdateDalnoro, entity, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
         }
         public void UpdateWorkflowInfo(NewWorkflowParamFile entity)
         {
             AddParameters(entity);
-            using (var dbConnection = _connectionFactory.OpenCenterConnection())
-                dbConnection.Execute(CommandUpdateWorkflow, entity, null, _connectionFactory.GetCenterCommandTimeout(), CommandType.Text);
+            using (var dbConnection = _connectionFactory.GetOpenConnection())
+                dbConnection.Execute(CommandUpdateWorkflow, entity, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
         }
         public List<NewDalnoroBranchConfig> SearchInDalnoroBranchConfig(PagingData<BranchConfigFilter, BranchConfigSortEnumeration>  searchInfo)
         {
@@ -44,24 +44,24 @@ namespace Dalnoro.Data.Repositories
                 // The order-by text is formatted straight into the SQL, so only names resolved
                 // through SortNameMap should reach it.
                 var orederbyClause = searchInfo.DefaultOrderBy(SortNameMap, "");        
-                using (var dbConnection = _connectionFactory.OpenCenterConnection())
+                using (var dbConnection = _connectionFactory.GetOpenConnection())
                 {
                     // Buffered so the whole result is read into memory before the connection is
                     // disposed at the end of the using block.
                     return dbConnection.Query<NewDalnoroBranchConfig>(string.Format(CommandSelectDalnoro, whereClause, orederbyClause), searchInfo.GetFilterValue(), transaction: null,
-                            buffered: true, commandTimeout: _connectionFactory.GetCenterCommandTimeout(), commandType: CommandType.Text).ToList();
+                            buffered: true, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
 
                 }
             }
             else
             {
-                using (var dbConnection = _connectionFactory.OpenCenterConnection())
+                using (var dbConnection = _connectionFactory.GetOpenConnection())
                 {
                     // With no search info, both format slots are filled with empty strings, so the
                     // select must stay valid with no filter and no ordering, and every record is
                     // returned.
                     return dbConnection.Query<NewDalnoroBranchConfig>(string.Format(CommandSelectDalnoro, string.Empty, string.Empty), null, transaction: null,
-                            buffered: true, commandTimeout: _connectionFactory.GetCenterCommandTimeout(), commandType: CommandType.Text).ToList();
+                            buffered: true, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
 
                 }
             }          
@@ -72,19 +72,19 @@ namespace Dalnoro.Data.Repositories
             {
                 var whereClause = BuildFilterClause(searchInfo.GetFilterValue(), "bc");
                 var orederbyClause = searchInfo.DefaultOrderBy(SortNameMap, "");        
-                using (var dbConnection = _connectionFactory.OpenCenterConnection())
+                using (var dbConnection = _connectionFactory.GetOpenConnection())
                 {
                     return dbConnection.Query<NewWorkflowParamFile>(string.Format(CommandSelectWorkflow, whereClause, orederbyClause), searchInfo.GetFilterValue(), transaction: null,
-                            buffered: true, commandTimeout: _connectionFactory.GetCenterCommandTimeout(), commandType: CommandType.Text).ToList();
+                            buffered: true, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
 
                 }
             }
             else
             {
-                using (var dbConnection = _connectionFactory.OpenCenterConnection())
+                using (var dbConnection = _connectionFactory.GetOpenConnection())
                 {
                     return dbConnection.Query<NewWorkflowParamFile>(string.Format(CommandSelectWorkflow, string.Empty, string.Empty), null, transaction: null,
-                            buffered: true, commandTimeout: _connectionFactory.GetCenterCommandTimeout(), commandType: CommandType.Text).ToList();
+                            buffered: true, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
 
                 }
             }          

@@ -46,14 +46,14 @@ namespace Dalnoro.Data.Repositories
 					command = string.Format(CommandSelectSummary, whereConditions, groupSection, employeeTable);
 				}
 
-				using (var connection = _connectionFactory.CreateConnection())
+				using (var connection = _connectionFactory.GetConnection())
 				{
 					return connection
 									.Query<NewDalnoroEmployeeSummary>
 										(
 											command,
 											searchInfo.Filter,
-											commandTimeout: _connectionFactory.CommandTimeoutToSearchRecords(),
+											commandTimeout: _connectionFactory.GetCommandTimeout(),
 											commandType: System.Data.CommandType.Text
 										)
 									.ToList();
@@ -61,13 +61,13 @@ namespace Dalnoro.Data.Repositories
 			}
 
 			command = string.Format(CommandSelectSummary, string.Empty, string.Empty, employeeTable);
-			using (var connection = _connectionFactory.CreateConnection())
+			using (var connection = _connectionFactory.GetConnection())
 			{
 				return connection
 								.Query<NewDalnoroEmployeeSummary>
 									(
 										command,
-										commandTimeout: _connectionFactory.CommandTimeoutToSearchRecords(),
+										commandTimeout: _connectionFactory.GetCommandTimeout(),
 										commandType: System.Data.CommandType.Text
 									)
 								.ToList();
@@ -99,14 +99,14 @@ namespace Dalnoro.Data.Repositories
 					command = string.Format(CommandSelectSummarySp, whereConditions, groupSection, employeeTable);
 				}
 
-				using (var connection = _connectionFactory.CreateConnection())
+				using (var connection = _connectionFactory.GetConnection())
 				{
 					return connection
 									.Query<NewDalnoroEmployeeSummarySp>
 										(
 											command,
 											searchInfo.Filter,
-											commandTimeout: _connectionFactory.CommandTimeoutToSearchRecords(),
+											commandTimeout: _connectionFactory.GetCommandTimeout(),
 											commandType: System.Data.CommandType.Text
 										)
 									.ToList();
@@ -114,13 +114,13 @@ namespace Dalnoro.Data.Repositories
 			}
 
 			command = string.Format(CommandSelectSummarySp, string.Empty, string.Empty, employeeTable);
-			using (var connection = _connectionFactory.CreateConnection())
+			using (var connection = _connectionFactory.GetConnection())
 			{
 				return connection
 								.Query<NewDalnoroEmployeeSummarySp>
 									(
 										command,
-										commandTimeout: _connectionFactory.CommandTimeoutToSearchRecords(),
+										commandTimeout: _connectionFactory.GetCommandTimeout(),
 										commandType: System.Data.CommandType.Text
 									)
 								.ToList();
@@ -169,14 +169,14 @@ namespace Dalnoro.Data.Repositories
 							);
 				}
 
-				using (var connection = _connectionFactory.CreateConnection())
+				using (var connection = _connectionFactory.GetConnection())
 				{
 					return connection
 									.Query<NewDalnoroEmployee>
 									(
 										command,
 										searchInfo?.Filter,
-										commandTimeout: _connectionFactory.CommandTimeoutToSearchRecords(),
+										commandTimeout: _connectionFactory.GetCommandTimeout(),
 										commandType: System.Data.CommandType.Text
 									)
 									.ToList();
@@ -184,13 +184,13 @@ namespace Dalnoro.Data.Repositories
 			}
 
 			command = string.Format(CommandSelectFull, string.Empty, string.Empty, selectStatement.ToString());
-			using (var connection = _connectionFactory.CreateConnection())
+			using (var connection = _connectionFactory.GetConnection())
 			{
 				return connection
 								.Query<NewDalnoroEmployee>
 								(
 									command,
-									commandTimeout: _connectionFactory.CommandTimeoutToSearchRecords(),
+									commandTimeout: _connectionFactory.GetCommandTimeout(),
 									commandType: System.Data.CommandType.Text
 								)
 								.ToList();
@@ -239,14 +239,14 @@ namespace Dalnoro.Data.Repositories
 							);
 				}
 
-				using (var connection = _connectionFactory.CreateConnection())
+				using (var connection = _connectionFactory.GetConnection())
 				{
 					return connection
 									.Query<long>
 									(
 										command,
 										searchInfo?.Filter,
-										commandTimeout: _connectionFactory.CommandTimeoutToSearchRecords(),
+										commandTimeout: _connectionFactory.GetCommandTimeout(),
 										commandType: System.Data.CommandType.Text
 									)
 									.ToList();
@@ -254,13 +254,13 @@ namespace Dalnoro.Data.Repositories
 			}
 
 			command = string.Format(CommandSelectEmployeeNumber, string.Empty, string.Empty, selectStatement.ToString());
-			using (var connection = _connectionFactory.CreateConnection())
+			using (var connection = _connectionFactory.GetConnection())
 			{
 				return connection
 								.Query<long>
 								(
 									command,
-									commandTimeout: _connectionFactory.CommandTimeoutToSearchRecords(),
+									commandTimeout: _connectionFactory.GetCommandTimeout(),
 									commandType: System.Data.CommandType.Text
 								)
 								.ToList();
@@ -286,26 +286,26 @@ namespace Dalnoro.Data.Repositories
 					selectStatement.Append(CreateWhereStatement(searchInfo?.Filter, isWhere));
 				}
 
-				using (var connection = _connectionFactory.CreateConnection())
+				using (var connection = _connectionFactory.GetConnection())
 				{
 					return connection
 									.ExecuteScalar<int>
 									(
 										string.Format(CommandSelectCount, whereConditions, selectStatement.ToString()),
 										searchInfo?.Filter,
-										commandTimeout: _connectionFactory.CommandTimeoutToSearchRecords(),
+										commandTimeout: _connectionFactory.GetCommandTimeout(),
 										commandType: System.Data.CommandType.Text
 									);
 				}
 			}
 
-			using (var connection = _connectionFactory.CreateConnection())
+			using (var connection = _connectionFactory.GetConnection())
 			{
 				return connection
 								.ExecuteScalar<int>
 								(
 									string.Format(CommandSelectCount, string.Empty, selectStatement.ToString()),
-									commandTimeout: _connectionFactory.CommandTimeoutToSearchRecords(),
+									commandTimeout: _connectionFactory.GetCommandTimeout(),
 									commandType: System.Data.CommandType.Text
 								);
 			}
@@ -324,9 +324,9 @@ namespace Dalnoro.Data.Repositories
 				updateCommand.Append(string.Format(CommandUpdateOverLimitation, item.OverLimitation, item.OverLimitationHour, item.OverLimitationMinute, item.OverLimitationDay, item.OverLimitationAmount, item.OverLimitationPercent, item.Id));
 			}
 
-			using (var connection = _connectionFactory.CreateConnection())
+			using (var connection = _connectionFactory.GetConnection())
 			{
-				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.CommandTimeoutToSearchRecords(), commandType: System.Data.CommandType.Text);
+				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: System.Data.CommandType.Text);
 			}
 		}
 
@@ -343,9 +343,9 @@ namespace Dalnoro.Data.Repositories
 				updateCommand.Append(string.Format(CommandUpdateFixKar, item.FixKar, item.Id));
 			}
 
-			using (var connection = _connectionFactory.CreateConnection())
+			using (var connection = _connectionFactory.GetConnection())
 			{
-				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.CommandTimeoutToSearchRecords(), commandType: System.Data.CommandType.Text);
+				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: System.Data.CommandType.Text);
 			}
 		}
 
@@ -362,9 +362,9 @@ namespace Dalnoro.Data.Repositories
 				updateCommand.Append(string.Format(CommandUpdatePeldavia, item.Peldavia, item.Id));
 			}
 
-			using (var connection = _connectionFactory.CreateConnection())
+			using (var connection = _connectionFactory.GetConnection())
 			{
-				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.CommandTimeoutToSearchRecords(), commandType: System.Data.CommandType.Text);
+				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: System.Data.CommandType.Text);
 			}
 		}
 
@@ -381,9 +381,9 @@ namespace Dalnoro.Data.Repositories
 				updateCommand.Append(string.Format(CommandUpdateMazadAndKasrEsth, item.Mazad, item.MazadHour, item.MazadMinute, item.MazadAmount, item.KasrEsth, item.InsurancExemptionForm, item.InsurancExemptionTo, item.InsurancExemptionFrom, item.Id));
 			}
 
-			using (var connection = _connectionFactory.CreateConnection())
+			using (var connection = _connectionFactory.GetConnection())
 			{
-				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.CommandTimeoutToSearchRecords(), commandType: System.Data.CommandType.Text);
+				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: System.Data.CommandType.Text);
 			}
 		}
 
@@ -400,9 +400,9 @@ namespace Dalnoro.Data.Repositories
 				updateCommand.Append(string.Format(CommandUpdateMazadAndKasrEsth, item.EstehSaveMain, item.EstehSaveMainHour, item.Id));
 			}
 
-			using (var connection = _connectionFactory.CreateConnection())
+			using (var connection = _connectionFactory.GetConnection())
 			{
-				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.CommandTimeoutToSearchRecords(), commandType: System.Data.CommandType.Text);
+				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: System.Data.CommandType.Text);
 			}
 		}
 
@@ -419,9 +419,9 @@ namespace Dalnoro.Data.Repositories
 				updateCommand.Append(string.Format(CommandUpdateEjbari, item.Ejbari, item.Id));
 			}
 
-			using (var connection = _connectionFactory.CreateConnection())
+			using (var connection = _connectionFactory.GetConnection())
 			{
-				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.CommandTimeoutToSearchRecords(), commandType: System.Data.CommandType.Text);
+				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: System.Data.CommandType.Text);
 			}
 		}
 
@@ -438,9 +438,9 @@ namespace Dalnoro.Data.Repositories
 				updateCommand.Append(string.Format(CommandUpdateJobran, item.Jobran, item.JobranHour, item.Id));
 			}
 
-			using (var connection = _connectionFactory.CreateConnection())
+			using (var connection = _connectionFactory.GetConnection())
 			{
-				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.CommandTimeoutToSearchRecords(), commandType: System.Data.CommandType.Text);
+				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: System.Data.CommandType.Text);
 			}
 		}
 
@@ -457,9 +457,9 @@ namespace Dalnoro.Data.Repositories
 				updateCommand.Append(string.Format(CommandUpdateFloatingInformation, item.BaseOvertime, item.StartDateDuty, item.EndDateDuty, item.WorkingDayMonth, item.WorkingDayOvertime, item.MaximumFloatingHours, item.Id));
 			}
 
-			using (var connection = _connectionFactory.CreateConnection())
+			using (var connection = _connectionFactory.GetConnection())
 			{
-				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.CommandTimeoutToSearchRecords(), commandType: System.Data.CommandType.Text);
+				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: System.Data.CommandType.Text);
 			}
 		}
 
@@ -476,9 +476,9 @@ namespace Dalnoro.Data.Repositories
 				updateCommand.Append(string.Format(CommandUpdateFloatingType, item.FloatingType, item.FloatingValue, item.Id));
 			}
 
-			using (var connection = _connectionFactory.CreateConnection())
+			using (var connection = _connectionFactory.GetConnection())
 			{
-				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.CommandTimeoutToSearchRecords(), commandType: System.Data.CommandType.Text);
+				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: System.Data.CommandType.Text);
 			}
 		}
 
@@ -495,9 +495,9 @@ namespace Dalnoro.Data.Repositories
 				updateCommand.Append(string.Format(CommandUpdateSysActive, item.SysActive, item.Id));
 			}
 
-			using (var connection = _connectionFactory.CreateConnection())
+			using (var connection = _connectionFactory.GetConnection())
 			{
-				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.CommandTimeoutToSearchRecords(), commandType: System.Data.CommandType.Text);
+				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: System.Data.CommandType.Text);
 			}
 		}
 
@@ -514,9 +514,9 @@ namespace Dalnoro.Data.Repositories
 				updateCommand.Append(string.Format(CommandUpdateKasrEsthAndBh, item.KasrEsth, item.InsurancExemptionForm, item.InsurancExemptionTo, item.InsurancExemptionFrom, item.Id));
 			}
 
-			using (var connection = _connectionFactory.CreateConnection())
+			using (var connection = _connectionFactory.GetConnection())
 			{
-				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.CommandTimeoutToSearchRecords(), commandType: System.Data.CommandType.Text);
+				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: System.Data.CommandType.Text);
 			}
 		}
 
@@ -533,9 +533,9 @@ namespace Dalnoro.Data.Repositories
 				updateCommand.Append(string.Format(CommandUpdateKasrEsthAndBhAndHospitalProductivity, item.KasrEsth, item.InsurancExemptionForm, item.InsurancExemptionTo, item.InsurancExemptionFrom, item.HospitalProductivity, item.Id));
 			}
 
-			using (var connection = _connectionFactory.CreateConnection())
+			using (var connection = _connectionFactory.GetConnection())
 			{
-				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.CommandTimeoutToSearchRecords(), commandType: System.Data.CommandType.Text);
+				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: System.Data.CommandType.Text);
 			}
 		}
 
@@ -552,9 +552,9 @@ namespace Dalnoro.Data.Repositories
 				updateCommand.Append(string.Format(CommandUpdateKasrEsthAndBhAndWorkHistory, item.KasrEsth, item.InsurancExemptionForm, item.InsurancExemptionTo, item.InsurancExemptionFrom, item.BeneficiaryCorporationCode, item.BeneficiaryIdentityNo, item.WorkHistory, item.Id));
 			}
 
-			using (var connection = _connectionFactory.CreateConnection())
+			using (var connection = _connectionFactory.GetConnection())
 			{
-				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.CommandTimeoutToSearchRecords(), commandType: System.Data.CommandType.Text);
+				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: System.Data.CommandType.Text);
 			}
 		}
 
@@ -571,9 +571,9 @@ namespace Dalnoro.Data.Repositories
 				updateCommand.Append(string.Format(CommandUpdateEndDate, item.EndDate, item.Id));
 			}
 
-			using (var connection = _connectionFactory.CreateConnection())
+			using (var connection = _connectionFactory.GetConnection())
 			{
-				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.CommandTimeoutToSearchRecords(), commandType: System.Data.CommandType.Text);
+				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: System.Data.CommandType.Text);
 			}
 		}
 
@@ -590,9 +590,9 @@ namespace Dalnoro.Data.Repositories
 				updateCommand.Append(string.Format(CommandUpdateIsCut, item.EndDate, item.IsCut ? "1" : "0", item.Id));
 			}
 
-			using (var connection = _connectionFactory.CreateConnection())
+			using (var connection = _connectionFactory.GetConnection())
 			{
-				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.CommandTimeoutToSearchRecords(), commandType: System.Data.CommandType.Text);
+				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: System.Data.CommandType.Text);
 			}
 		}
 
@@ -609,23 +609,23 @@ namespace Dalnoro.Data.Repositories
 				updateCommand.Append(string.Format(CommandUpdateReemployment, item.Reemployment, item.Id));
 			}
 
-			using (var connection = _connectionFactory.CreateConnection())
+			using (var connection = _connectionFactory.GetConnection())
 			{
-				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.CommandTimeoutToSearchRecords(), commandType: System.Data.CommandType.Text);
+				connection.Execute(updateCommand.ToString(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: System.Data.CommandType.Text);
 			}
 		}
 
 		public RoleEnumeration? GetEmployeeWorkflowRole(long employeeNumber)
 		{
 			RoleEnumeration? role = null;
-			using (var connection = _connectionFactory.CreateConnection())
+			using (var connection = _connectionFactory.GetConnection())
 			{
 				var roleId = connection
 								.QueryFirstOrDefault<int?>
 									(
 										CommandEmployeeGetRole,
 										new { employeeNumber },
-										commandTimeout: _connectionFactory.CommandTimeoutToSearchRecords(),
+										commandTimeout: _connectionFactory.GetCommandTimeout(),
 										commandType: System.Data.CommandType.Text
 									);
 				if (roleId.HasValue)

@@ -21,7 +21,7 @@ namespace Dalnoro.Data.Repositories
         }
         public List<NewDalnoroSection> Search(PagingData<SectionFilter, SectionSortEnumeration> searchInfo)
         {
-            using (IDbConnection conn = _connectionFactory.GetSqlConnection())
+            using (IDbConnection conn = _connectionFactory.GetConnection())
             {
                 string commandText;
                 if (searchInfo != null)
@@ -57,7 +57,7 @@ namespace Dalnoro.Data.Repositories
                 // The count uses the same search and join clauses as Search, so totals stay
                 // consistent with the listed rows.
                 commandText = string.Format(CommandSelectCount, searchClause, BuildJoinClause(searchInfo.Filter));
-                using (IDbConnection conn = _connectionFactory.GetSqlConnection())
+                using (IDbConnection conn = _connectionFactory.GetConnection())
                 {
                     return conn.ExecuteScalar<int>(commandText, searchInfo.Filter, null, this._connectionFactory.GetCommandTimeout(), CommandType.Text);
                 }
@@ -65,7 +65,7 @@ namespace Dalnoro.Data.Repositories
             // Empty arguments blank every placeholder; surplus arguments are ignored by
             // string.Format, so the count covers all rows.
             commandText = string.Format(DalnoroSectionRepository.CommandSelectCount, string.Empty, string.Empty,string.Empty);
-            using (IDbConnection conn = _connectionFactory.GetSqlConnection())
+            using (IDbConnection conn = _connectionFactory.GetConnection())
             {
                 return conn.ExecuteScalar<int>(commandText, null, null, this._connectionFactory.GetCommandTimeout(), CommandType.Text);
             }
@@ -75,7 +75,7 @@ namespace Dalnoro.Data.Repositories
             // Normalises and prepares the entity before it is sent, so stored text matches what
             // searches look for.
             BindNewSectionParameters(entity);
-            using (IDbConnection conn = _connectionFactory.GetSqlConnection())
+            using (IDbConnection conn = _connectionFactory.GetConnection())
             {
                 conn.Execute(CommandInsert, entity, null, this._connectionFactory.GetCommandTimeout(), CommandType.Text);
 
@@ -84,7 +84,7 @@ namespace Dalnoro.Data.Repositories
         public void Update(NewDalnoroSection entity)
         {
             BindNewSectionParameters(entity);
-            using (IDbConnection conn = _connectionFactory.GetSqlConnection())
+            using (IDbConnection conn = _connectionFactory.GetConnection())
             {
                 conn.Execute(CommandUpdate, entity, null, this._connectionFactory.GetCommandTimeout(), CommandType.Text);
 
@@ -95,7 +95,7 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         public void Delete(int sectionNumber)
         {
-            using (IDbConnection conn = _connectionFactory.GetSqlConnection())
+            using (IDbConnection conn = _connectionFactory.GetConnection())
             {
                 conn.Execute(DalnoroSectionRepository.CommandDelete, new
                 {

@@ -45,16 +45,16 @@ namespace Dalnoro.Data.Repositories
                     ? string.Format(CommandSelectUserIdWithPaging, criteria, customFields, orderBy)
                     : string.Format(CommandSelectUserId, criteria, customFields);
 
-                using (IDbConnection con = _connectionFactory.CreateConnection())
+                using (IDbConnection con = _connectionFactory.GetConnection())
                 {
-                    return con.Query<Guid>(cmd, searchInfo.Filter, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout).ToList();
+                    return con.Query<Guid>(cmd, searchInfo.Filter, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
                 }
             }
             cmd = string.Format(CommandSelectUserId, string.Empty, string.Empty);
 
-            using (IDbConnection con = _connectionFactory.CreateConnection())
+            using (IDbConnection con = _connectionFactory.GetConnection())
             {
-                return con.Query<Guid>(cmd, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout).ToList();
+                return con.Query<Guid>(cmd, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
             }
         }
 
@@ -71,16 +71,16 @@ namespace Dalnoro.Data.Repositories
                     ? string.Format(CommandSelectWithPaging, criteria, customFields, orderBy)
                     : string.Format(CommandSelect, criteria, customFields);
 
-                using (IDbConnection con = _connectionFactory.CreateConnection())
+                using (IDbConnection con = _connectionFactory.GetConnection())
                 {
-                    return con.Query<NewDalnoroUser>(cmd, searchInfo.Filter, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout).ToList();
+                    return con.Query<NewDalnoroUser>(cmd, searchInfo.Filter, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
                 }
             }
             cmd = string.Format(CommandSelect, string.Empty, string.Empty);
 
-            using (IDbConnection con = _connectionFactory.CreateConnection())
+            using (IDbConnection con = _connectionFactory.GetConnection())
             {
-                return con.Query<NewDalnoroUser>(cmd, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout).ToList();
+                return con.Query<NewDalnoroUser>(cmd, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
             }
         }
         public List<NewDalnoroUserSummary> SearchSummary(PagingData<NewUserFilter, NewUserSortEnumeration> searchInfo)
@@ -96,16 +96,16 @@ namespace Dalnoro.Data.Repositories
                     ? string.Format(CommandSelectSummaryWithPaging, criteria, customFields, orderBy)
                     : string.Format(CommandSelectSummary, criteria, customFields);
 
-                using (IDbConnection con = _connectionFactory.CreateConnection())
+                using (IDbConnection con = _connectionFactory.GetConnection())
                 {
-                    return con.Query<NewDalnoroUserSummary>(cmd, searchInfo.Filter, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout).ToList();
+                    return con.Query<NewDalnoroUserSummary>(cmd, searchInfo.Filter, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
                 }
             }
             cmd = string.Format(CommandSelectSummary, string.Empty, string.Empty);
 
-            using (IDbConnection con = _connectionFactory.CreateConnection())
+            using (IDbConnection con = _connectionFactory.GetConnection())
             {
-                return con.Query<NewDalnoroUserSummary>(cmd, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout).ToList();
+                return con.Query<NewDalnoroUserSummary>(cmd, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
             }
         }
 
@@ -118,16 +118,16 @@ namespace Dalnoro.Data.Repositories
 
                 cmd = string.Format(CommandSelectCount, criteria);
 
-                using (IDbConnection con = _connectionFactory.CreateConnection())
+                using (IDbConnection con = _connectionFactory.GetConnection())
                 {
-                    return con.ExecuteScalar<int>(cmd, searchInfo.Filter, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout);
+                    return con.ExecuteScalar<int>(cmd, searchInfo.Filter, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                 }
             }
             cmd = string.Format(CommandSelectCount, string.Empty);
 
-            using (IDbConnection con = _connectionFactory.CreateConnection())
+            using (IDbConnection con = _connectionFactory.GetConnection())
             {
-                return con.ExecuteScalar<int>(cmd, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout);
+                return con.ExecuteScalar<int>(cmd, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
 
@@ -155,9 +155,9 @@ namespace Dalnoro.Data.Repositories
                     entity.UserFunction5.UniqueCode.ConvertToSqlParameter()));
             }
 
-            using (IDbConnection con = _connectionFactory.CreateConnection())
+            using (IDbConnection con = _connectionFactory.GetConnection())
             {
-                return con.ExecuteScalar<int>(sb.ToString(), commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout);
+                return con.ExecuteScalar<int>(sb.ToString(), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
         public int InsertUser(List<NewDalnoroUser> entities)
@@ -192,9 +192,9 @@ namespace Dalnoro.Data.Repositories
                     entity.UserFunction5.UserId.ConvertToSqlParameter()));
             }
 
-            using (IDbConnection con = _connectionFactory.CreateConnection())
+            using (IDbConnection con = _connectionFactory.GetConnection())
             {
-                return con.ExecuteScalar<int>(sb.ToString(), commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout);
+                return con.ExecuteScalar<int>(sb.ToString(), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
     }

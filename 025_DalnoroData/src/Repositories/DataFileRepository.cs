@@ -35,12 +35,12 @@ namespace Dalnoro.Data.Repositories
                     else
                         command = string.Format(CommandSelect, whereClause, sortClause);
 
-                    return connection.Query<NewDataFile>(command, searchInfo.Filter, null, true, _connectionFactory.DatabaseCommandTimeout, CommandType.Text).ToList();
+                    return connection.Query<NewDataFile>(command, searchInfo.Filter, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
                 }
                 //Use for getting all items 
                     command = string.Format(CommandSelect, string.Empty, string.Empty);
 
-                return connection.Query<NewDataFile>(command, null, null, true, _connectionFactory.DatabaseCommandTimeout, CommandType.Text).ToList();
+                return connection.Query<NewDataFile>(command, null, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
             }
         }
         public List<NewDataFile> SearchWithKey(List<NewDataFile> entities)
@@ -48,7 +48,7 @@ namespace Dalnoro.Data.Repositories
             var param = string.Join(",", entities.Select(c => $"{c.EmployeeNumber}%{c.Date}%{c.Time}"));
             using (var connection = _connectionFactory.GetConnection())
             {
-                return connection.Query<NewDataFile>(CommandProcedureSelectByKey, new { items = param }, null, true, _connectionFactory.DatabaseCommandTimeout, CommandType.Text).ToList();
+                return connection.Query<NewDataFile>(CommandProcedureSelectByKey, new { items = param }, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
             }
         }
         public List<NewDataFile> SearchWithEmployeeNumberAndDate(List<NewDataFileSelectionDataForEmployeeAndDate> entities)
@@ -56,7 +56,7 @@ namespace Dalnoro.Data.Repositories
             var param = string.Join(",", entities.Distinct().Select(c => $"{c.EmployeeNumber}%{c.Date}"));
             using (var connection = _connectionFactory.GetConnection())
             {
-                return connection.Query<NewDataFile>(CommandProcedureSelectByEmployeeNumberAndDate, new { items = param }, null, true, _connectionFactory.DatabaseCommandTimeout, CommandType.Text).ToList();
+                return connection.Query<NewDataFile>(CommandProcedureSelectByEmployeeNumberAndDate, new { items = param }, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
             }
         }
         public List<NewDataFileExtendedInfo> SearchDataFileExtendedWithKey(List<long> ids)
@@ -68,7 +68,7 @@ namespace Dalnoro.Data.Repositories
 
                 string command = string.Format(CommandSelectExtendedInfo, param, statement);
 
-                return connection.Query<NewDataFileExtendedInfo>(command, null, null, true, _connectionFactory.DatabaseCommandTimeout).ToList();
+                return connection.Query<NewDataFileExtendedInfo>(command, null, null, true, _connectionFactory.GetCommandTimeout()).ToList();
             }
         }
         public int GetCount(PagingData<DataFileFilter, DataFileSortEnumeration> searchInfo)
@@ -82,7 +82,7 @@ namespace Dalnoro.Data.Repositories
                 {
                     string command = string.Format(CommandCount, whereClause);
 
-                    return connection.ExecuteScalar<int>(command, searchInfo.Filter, null, _connectionFactory.DatabaseCommandTimeout, CommandType.Text);
+                    return connection.ExecuteScalar<int>(command, searchInfo.Filter, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 }
             }
 
@@ -90,14 +90,14 @@ namespace Dalnoro.Data.Repositories
             {
                 string command = string.Format(CommandCount, string.Empty);
 
-                return connection.ExecuteScalar<int>(command, null, null, _connectionFactory.DatabaseCommandTimeout, CommandType.Text);
+                return connection.ExecuteScalar<int>(command, null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
             }
         }
         public void Insert(List<NewDataFile> entities)
         {
             using (var connection = _connectionFactory.GetConnection())
             {
-                connection.Execute(GetInsertCommand(entities), null, null, _connectionFactory.DatabaseCommandTimeout, CommandType.Text);
+                connection.Execute(GetInsertCommand(entities), null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
             }
         }
         public void InsertAndSetId(List<NewDataFile> entities)
@@ -106,8 +106,8 @@ namespace Dalnoro.Data.Repositories
             {
                 foreach (var entity in entities)
                 {
-                    connection.Execute(BuildInsertCommand(entity), null, null, _connectionFactory.DatabaseCommandTimeout, CommandType.Text);
-                    entity.Id = connection.ExecuteScalar<long>("SELECT TOP(1)  IDENT_CURRENT('[dbo].[DataFile]')", null, null, _connectionFactory.DatabaseCommandTimeout, CommandType.Text);
+                    connection.Execute(BuildInsertCommand(entity), null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
+                    entity.Id = connection.ExecuteScalar<long>("SELECT TOP(1)  IDENT_CURRENT('[dbo].[DataFile]')", null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 }
             }
         }
@@ -132,14 +132,14 @@ namespace Dalnoro.Data.Repositories
             }
             using (var connection = _connectionFactory.GetConnection())
             {
-                connection.Execute(commandBuiler.ToString(), null, null, _connectionFactory.DatabaseCommandTimeout, CommandType.Text);
+                connection.Execute(commandBuiler.ToString(), null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
             }
         }
         public void UpdateWithId(List<NewDataFile> entities)
         {
             using (var connection = _connectionFactory.GetConnection())
             {
-                connection.Execute(GetUpdateCommandWithId(entities), null, null, _connectionFactory.DatabaseCommandTimeout, CommandType.Text);
+                connection.Execute(GetUpdateCommandWithId(entities), null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
             }
         }
         public void UpdateWithKey(List<NewDataFile> entities)
@@ -163,14 +163,14 @@ namespace Dalnoro.Data.Repositories
             }
             using (var connection = _connectionFactory.GetConnection())
             {
-                connection.Execute(commandBuiler.ToString(), null, null, _connectionFactory.DatabaseCommandTimeout, CommandType.Text);
+                connection.Execute(commandBuiler.ToString(), null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
             }
         }
         public void DeleteWithId(List<long> ids)
         {
             using (var connection = _connectionFactory.GetConnection())
             {
-                connection.Execute(GetDeleteCommandWithId(ids), null, null, _connectionFactory.DatabaseCommandTimeout, CommandType.Text);
+                connection.Execute(GetDeleteCommandWithId(ids), null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
             }
         }
         public void DeleteWithKey(List<NewDataFile> entities)
@@ -186,7 +186,7 @@ namespace Dalnoro.Data.Repositories
             }
             using (var connection = _connectionFactory.GetConnection())
             {
-                connection.Execute(commandBuiler.ToString(), null, null, _connectionFactory.DatabaseCommandTimeout, CommandType.Text);
+                connection.Execute(commandBuiler.ToString(), null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
             }
         }
         public string GetUpdateCommandForPrevDay(bool? prevDay, long employeeNumber, int datePersianInt, int time)
@@ -247,7 +247,7 @@ namespace Dalnoro.Data.Repositories
         {
             using (var connection = _connectionFactory.GetConnection())
             {
-                return connection.QueryFirstOrDefault<NewDataFileInsertFromUnknownResult>(CommandProcedureInsertForUnknown, new { items = string.Join(",", employeeNumbers) }, null, _connectionFactory.DatabaseCommandTimeout, CommandType.Text);
+                return connection.QueryFirstOrDefault<NewDataFileInsertFromUnknownResult>(CommandProcedureInsertForUnknown, new { items = string.Join(",", employeeNumbers) }, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
             }
         }
     }

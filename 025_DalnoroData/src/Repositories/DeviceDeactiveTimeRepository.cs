@@ -109,11 +109,11 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         public List<NewDeviceDeactiveTime> GetAll()
         {
-            using (var dbConnection = _connectionFactory.CreateConnection())
+            using (var dbConnection = _connectionFactory.GetConnection())
             {
                 return dbConnection.Query<NewDeviceDeactiveTime>(CommandSelect,
                                                                  buffered: true,
-                                                                 commandTimeout: _connectionFactory.CommandTimeout,
+                                                                 commandTimeout: _connectionFactory.GetCommandTimeout(),
                                                                  commandType: CommandType.Text)
                     .ToList();
             }
@@ -124,10 +124,10 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         public void Insert(NewDeviceDeactiveTime entity)
         {
-            using (var dbConnection = _connectionFactory.CreateConnection())
+            using (var dbConnection = _connectionFactory.GetConnection())
             {
                 dbConnection.Execute(CommandInsert, entity,
-                                     commandTimeout: _connectionFactory.CommandTimeout,
+                                     commandTimeout: _connectionFactory.GetCommandTimeout(),
                                      commandType: CommandType.Text);
             }
         }
@@ -137,10 +137,10 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         public void Update(NewDeviceDeactiveTime entity)
         {
-            using (var dbConnection = _connectionFactory.CreateConnection())
+            using (var dbConnection = _connectionFactory.GetConnection())
             {
                 dbConnection.Execute(CommandUpdate, entity,
-                                     commandTimeout: _connectionFactory.CommandTimeout,
+                                     commandTimeout: _connectionFactory.GetCommandTimeout(),
                                      commandType: CommandType.Text);
             }
         }
@@ -150,10 +150,10 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         public void Delete(int id)
         {
-            using (var dbConnection = _connectionFactory.CreateConnection())
+            using (var dbConnection = _connectionFactory.GetConnection())
             {
                 dbConnection.Execute(CommandDelete, new { Id = id },
-                                     commandTimeout: _connectionFactory.CommandTimeout,
+                                     commandTimeout: _connectionFactory.GetCommandTimeout(),
                                      commandType: CommandType.Text);
             }
         }

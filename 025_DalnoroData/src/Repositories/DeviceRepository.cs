@@ -40,7 +40,7 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         public List<NewDevice> Search(PagingData<DeviceFilter, DeviceSortEnumeration> searchInfo)
         {
-            using (var dbConnection = _connectionFactory.CreateConnection())
+            using (var dbConnection = _connectionFactory.GetConnection())
             {
                 string command;
 
@@ -70,7 +70,7 @@ namespace Dalnoro.Data.Repositories
                     // named in the where clause must exist as a filter property.
                     return dbConnection.Query<NewDevice>(command, searchInfo.Filter,
                                                          buffered: true,
-                                                         commandTimeout: _connectionFactory.CommandTimeout,
+                                                         commandTimeout: _connectionFactory.GetCommandTimeout(),
                                                          commandType: CommandType.Text).ToList();
                 }
 
@@ -80,7 +80,7 @@ namespace Dalnoro.Data.Repositories
 
                 return dbConnection.Query<NewDevice>(command, null,
                                                      buffered: true,
-                                                     commandTimeout: _connectionFactory.CommandTimeout,
+                                                     commandTimeout: _connectionFactory.GetCommandTimeout(),
                                                      commandType: CommandType.Text).ToList();
             }
         }
@@ -100,21 +100,21 @@ namespace Dalnoro.Data.Repositories
 
                 var whereClause = BuildSearchCondition(searchInfo.Filter, "dvc", "spg");
 
-                using (var dbConnection = _connectionFactory.CreateConnection())
+                using (var dbConnection = _connectionFactory.GetConnection())
                 {
                     // Only the where clause is formatted into the count text, so the count text
                     // must hold at most one placeholder.
                     return dbConnection.ExecuteScalar<int>(string.Format(CountCommandText, whereClause),
                                                            searchInfo.Filter,
-                                                           commandTimeout: _connectionFactory.CommandTimeout,
+                                                           commandTimeout: _connectionFactory.GetCommandTimeout(),
                                                            commandType: CommandType.Text);
                 }
             }
 
-            using (var dbConnection = _connectionFactory.CreateConnection())
+            using (var dbConnection = _connectionFactory.GetConnection())
             {
                 return dbConnection.ExecuteScalar<int>(string.Format(CountCommandText, string.Empty), null,
-                                                       commandTimeout: _connectionFactory.CommandTimeout,
+                                                       commandTimeout: _connectionFactory.GetCommandTimeout(),
                                                        commandType: CommandType.Text);
             }
         }
@@ -127,10 +127,10 @@ namespace Dalnoro.Data.Repositories
         {
             AddNewDeviceParameters(entity);
 
-            using (var dbConnection = _connectionFactory.CreateConnection())
+            using (var dbConnection = _connectionFactory.GetConnection())
             {
                 dbConnection.Execute(CommandInsert, entity,
-                                     commandTimeout: _connectionFactory.CommandTimeout,
+                                     commandTimeout: _connectionFactory.GetCommandTimeout(),
                                      commandType: CommandType.Text);
             }
         }
@@ -139,10 +139,10 @@ namespace Dalnoro.Data.Repositories
         {
             AddNewDeviceParameters(entity);
 
-            using (var dbConnection = _connectionFactory.CreateConnection())
+            using (var dbConnection = _connectionFactory.GetConnection())
             {
                 dbConnection.Execute(CommandUpdate, entity,
-                                     commandTimeout: _connectionFactory.CommandTimeout,
+                                     commandTimeout: _connectionFactory.GetCommandTimeout(),
                                      commandType: CommandType.Text);
             }
         }
@@ -155,22 +155,22 @@ namespace Dalnoro.Data.Repositories
         {
             AddNewDeviceParameters(entity);
 
-            using (var dbConnection = _connectionFactory.CreateConnection())
+            using (var dbConnection = _connectionFactory.GetConnection())
             {
                 dbConnection.Execute(CommandUpdateFunctionKey, entity,
-                                     commandTimeout: _connectionFactory.CommandTimeout,
+                                     commandTimeout: _connectionFactory.GetCommandTimeout(),
                                      commandType: CommandType.Text);
             }
         }
 
         public void Delete(int id)
         {
-            using (var dbConnection = _connectionFactory.CreateConnection())
+            using (var dbConnection = _connectionFactory.GetConnection())
             {
                 // The anonymous object's Id property supplies the @Id parameter in the delete
                 // text.
                 dbConnection.Execute(CommandDelete, new { Id = id },
-                                     commandTimeout: _connectionFactory.CommandTimeout,
+                                     commandTimeout: _connectionFactory.GetCommandTimeout(),
                                      commandType: CommandType.Text);
             }
         }

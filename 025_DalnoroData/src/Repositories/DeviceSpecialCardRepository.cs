@@ -38,14 +38,14 @@ namespace Dalnoro.Data.Repositories
                     GenerateSqlParameterIntValueString((int)row.WorkerType),
                     GenerateSqlParameterIntValueString(row.MasterDeviceId)));
             }
-            using (var cnn = _connectionFactory.CreateWriteConnection())
+            using (var cnn = _connectionFactory.GetConnection())
             {
                 // No parameter object is passed because every value is already in the SQL text; an
                 // empty list yields an empty command string.
                 cnn.Execute(sql.ToString(),
                     null,
                     null,
-                    _connectionFactory.CommandTimeout,
+                    _connectionFactory.GetCommandTimeout(),
                     CommandType.Text);
             }
         }
@@ -66,12 +66,12 @@ namespace Dalnoro.Data.Repositories
                     GenerateSqlParameterLongValueString(row.Id),
                     GenerateSqlParameterIntValueString(row.DeviceId)));
             }
-            using (var cnn = _connectionFactory.CreateWriteConnection())
+            using (var cnn = _connectionFactory.GetConnection())
             {
                 cnn.Execute(sql.ToString(),
                     null,
                     null,
-                    _connectionFactory.CommandTimeout,
+                    _connectionFactory.GetCommandTimeout(),
                     CommandType.Text);
             }
         }
@@ -85,12 +85,12 @@ namespace Dalnoro.Data.Repositories
                 sql.Append(CommandDelete + GenerateSqlParameterLongValueString(row.Id) +
                     GenerateSqlParameterIntValueString((int)row.DeviceId));
             }
-            using (var cnn = _connectionFactory.CreateWriteConnection())
+            using (var cnn = _connectionFactory.GetConnection())
             {
                 cnn.Execute(sql.ToString(),
                     null,
                     null,
-                    _connectionFactory.CommandTimeout,
+                    _connectionFactory.GetCommandTimeout(),
                     CommandType.Text);
             }
         }
@@ -113,7 +113,7 @@ namespace Dalnoro.Data.Repositories
                     ? string.Format(CommandSelect, whereClause, orderByClause)
                     : string.Format(CommandSelectWithPaging, whereClause, orderByClause, sortExperssion);
 
-                using (var cnn = _connectionFactory.CreateWriteConnection())
+                using (var cnn = _connectionFactory.GetConnection())
                 {
                     // The filter object is passed as Dapper parameters, so the where clause built
                     // for alias "dsc" refers to its members by name.
@@ -121,19 +121,19 @@ namespace Dalnoro.Data.Repositories
                         searchInfo.Filter,
                          null,
                         searchInfo.RowsCountToReturn != null,
-                         _connectionFactory.CommandTimeout,
+                         _connectionFactory.GetCommandTimeout(),
                         CommandType.Text).ToList();
                 }
             }
 
             sql = string.Format(CommandSelect, string.Empty, string.Empty);
-            using (var cnn = _connectionFactory.CreateWriteConnection())
+            using (var cnn = _connectionFactory.GetConnection())
             {
                 return cnn.Query<NewDeviceSpecialCard>(sql,
                      null,
                      null,
                      false,
-                     _connectionFactory.CommandTimeout,
+                     _connectionFactory.GetCommandTimeout(),
                     CommandType.Text).ToList();
             }
         }
@@ -150,23 +150,23 @@ namespace Dalnoro.Data.Repositories
             {
                 var whereClause = BuildWhereClause(searchInfo.Filter, "dsc");
                 sql = string.Format(CommandSelectCount, whereClause);
-                using (var cnn = _connectionFactory.CreateWriteConnection())
+                using (var cnn = _connectionFactory.GetConnection())
                 {
                     return cnn.ExecuteScalar<int>(sql,
                         searchInfo.Filter,
                         null,
-                        _connectionFactory.CommandTimeout,
+                        _connectionFactory.GetCommandTimeout(),
                         CommandType.Text);
                 }
             }
 
             sql = string.Format(CommandSelectCount, string.Empty);
-            using (var cnn = _connectionFactory.CreateWriteConnection())
+            using (var cnn = _connectionFactory.GetConnection())
             {
                 return cnn.ExecuteScalar<int>(sql,
                     null,
                     null,
-                    _connectionFactory.CommandTimeout,
+                    _connectionFactory.GetCommandTimeout(),
                     CommandType.Text);
             }
         }

@@ -18,18 +18,18 @@ namespace Dalnoro.Data.Repositories
 
 		public void Insert(List<NewEmpGrp> entities)
         {
-            using (var organizationDb = _connectionFactory.GetExternalDb())
+            using (var organizationDb = _connectionFactory.GetConnection())
             {
                 foreach (var entity in entities)
                 {
                     // StartDate is converted and truncated to midnight before each insert, so any
                     // time part never reaches the stored procedure.
                     entity.StartDt = Convert.ToDateTime(entity.StartDate).Date;
-                    organizationDb.Execute(CommandInsert, entity, commandType: CommandType.StoredProcedure, commandTimeout: _connectionFactory.GetSqlCommandTimeOut());
+                    organizationDb.Execute(CommandInsert, entity, commandType: CommandType.StoredProcedure, commandTimeout: _connectionFactory.GetCommandTimeout());
                     // IDENT_CURRENT returns the last identity generated for the table in any
                     // session, so a concurrent insert by another connection between these two
                     // calls can make this value belong to a different row.
-                    var res = organizationDb.ExecuteScalar<int>(string.Format(" SELECT IDENT_CURRENT( '{0}' );  ", @"[dbo].[EmpGrps]"), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetSqlCommandTimeOut());
+                    var res = organizationDb.ExecuteScalar<int>(string.Format(" SELECT IDENT_CURRENT( '{0}' );  ", @"[dbo].[EmpGrps]"), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                     entity.EmpGrpCd = res;
                 }
             }
@@ -37,7 +37,7 @@ namespace Dalnoro.Data.Repositories
 
 		public void Update(List<NewEmpGrp> entities)
         {
-            using (var organizationDb = _connectionFactory.GetExternalDb())
+            using (var organizationDb = _connectionFactory.GetConnection())
             {
                 foreach (var item in entities)
                 {
@@ -45,13 +45,13 @@ namespace Dalnoro.Data.Repositories
                     // single Execute call below, which runs the procedure once per element.
                     item.StartDt = Convert.ToDateTime(item.StartDate).Date;
                 }
-                organizationDb.Execute(CommandUpdate, entities, commandType: CommandType.StoredProcedure, commandTimeout: _connectionFactory.GetSqlCommandTimeOut());
+                organizationDb.Execute(CommandUpdate, entities, commandType: CommandType.StoredProcedure, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
 
 		public void Delete(List<int> ids)
         {
-            using (var organizationDb = _connectionFactory.GetExternalDb())
+            using (var organizationDb = _connectionFactory.GetConnection())
             {
                 // The ids are joined into a comma-separated text such as "4,7,9" and formatted
                 // into the command; an empty list yields an empty string there.
@@ -59,7 +59,7 @@ namespace Dalnoro.Data.Repositories
                 organizationDb.Execute(
                     string.Format(CommandDelete, idList),
                     commandType: CommandType.StoredProcedure,
-                    commandTimeout: _connectionFactory.GetSqlCommandTimeOut());
+                    commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
 
@@ -79,14 +79,14 @@ namespace Dalnoro.Data.Repositories
                     query = string.Format(CommandSelect, whereClause, orderByClause);
                 // The filter object supplies the query parameters referenced by the generated
                 // where clause.
-                using (var organizationDb = _connectionFactory.GetExternalDb())
-                    return organizationDb.Query<NewEmpGrp>(query, searchInfo.Filter, buffered: false, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetSqlCommandTimeOut()).ToList();
+                using (var organizationDb = _connectionFactory.GetConnection())
+                    return organizationDb.Query<NewEmpGrp>(query, searchInfo.Filter, buffered: false, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
             }
             // With no search info the select runs with no filter and no ordering, returning every
             // row.
             query = string.Format(CommandSelect, string.Empty, string.Empty);
-            using (var organizationDb = _connectionFactory.GetExternalDb())
-                return organizationDb.Query<NewEmpGrp>(query, buffered: false, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetSqlCommandTimeOut()).ToList();
+            using (var organizationDb = _connectionFactory.GetConnection())
+                return organizationDb.Query<NewEmpGrp>(query, buffered: false, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
         }
 
 		public List<NewEmpGrpExtended> SearchExtended(PagingData<EmpGrpFilter, EmpGrpSortEnumeration> searchInfo)
@@ -103,13 +103,13 @@ namespace Dalnoro.Data.Repositories
                     query = string.Format(CommandSelectExtendedWithPaging, whereClause, orderByClause, readyForPaging);
                 else
                     query = string.Format(CommandSelectExtended, whereClause, orderByClause);
-                using (var organizationDb = _connectionFactory.GetExternalDb())
-                    return organizationDb.Query<NewEmpGrpExtended>(query, searchInfo.Filter, buffered: false, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetSqlCommandTimeOut()).ToList();
+                using (var organizationDb = _connectionFactory.GetConnection())
+                    return organizationDb.Query<NewEmpGrpExtended>(query, searchInfo.Filter, buffered: false, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
             }
             // With no search info the extended select runs with no filter and no ordering.
             query = string.Format(CommandSelectExtended, string.Empty, string.Empty);
-            using (var organizationDb = _connectionFactory.GetExternalDb())
-                return organizationDb.Query<NewEmpGrpExtended>(query, buffered: false, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetSqlCommandTimeOut()).ToList();
+            using (var organizationDb = _connectionFactory.GetConnection())
+                return organizationDb.Query<NewEmpGrpExtended>(query, buffered: false, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
         }
 
         /// <summary>
@@ -123,12 +123,12 @@ namespace Dalnoro.Data.Repositories
             {
                 var whereClause = BuildFilterClause(searchInfo.Filter, "egp");
                 query = string.Format(CommandSelectCount, whereClause);
-                using (var organizationDb = _connectionFactory.GetExternalDb())
-                    return organizationDb.ExecuteScalar<int>(query, searchInfo.Filter, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetSqlCommandTimeOut());
+                using (var organizationDb = _connectionFactory.GetConnection())
+                    return organizationDb.ExecuteScalar<int>(query, searchInfo.Filter, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
             query = string.Format(CommandSelectCount, string.Empty);
-            using (var organizationDb = _connectionFactory.GetExternalDb())
-                return organizationDb.ExecuteScalar<int>(query, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetSqlCommandTimeOut());
+            using (var organizationDb = _connectionFactory.GetConnection())
+                return organizationDb.ExecuteScalar<int>(query, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
         }
 
         /// <summary>
@@ -143,14 +143,14 @@ namespace Dalnoro.Data.Repositories
             // Employee numbers go to the procedure as one comma-separated parameter, for example
             // 1001,1002 becomes "1001,1002".
             var empNos = string.Join(",", employeeNumbers);
-            using (var organizationDb = _connectionFactory.GetExternalDb())
+            using (var organizationDb = _connectionFactory.GetConnection())
                 return organizationDb.Query<NewEmployeeGroupsInIntervalResult>(
                     CommandGetEmployeeGroupsInInterval,
                     new { empNos, startDate, endDate },
                     null,
                     false,
                     commandType: CommandType.StoredProcedure,
-                    commandTimeout: _connectionFactory.GetSqlCommandTimeOut()).ToList();
+                    commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
         }
 
         public List<NewChangeGroupsStatisticsResult> CalculateChangeGroupStatistics(List<long> employeeNumbers, int startDate, int endDate)
@@ -162,14 +162,14 @@ namespace Dalnoro.Data.Repositories
             // Employee numbers go to the procedure as one comma-separated text parameter, as in
             // the interval lookup.
             var empNos = string.Join(",", employeeNumbers);
-            using (var organizationDb = _connectionFactory.GetExternalDb())
+            using (var organizationDb = _connectionFactory.GetConnection())
                 return organizationDb.Query<NewChangeGroupsStatisticsResult>(
                     CommandGetEmployeeGroupsStatictics,
                     new { empNos, startDate, endDate },
                     null,
                     false,
                     commandType: CommandType.StoredProcedure,
-                    commandTimeout: _connectionFactory.GetSqlCommandTimeOut()).ToList();
+                    commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
         }
     }
 }

@@ -23,14 +23,14 @@ namespace Dalnoro.Data.Repositories
         {
             using (IDbConnection connection = _connectionFactory.GetConnection())
             {
-                connection.Execute(CommandInsert, entity, commandTimeout: _connectionFactory.GetCommandTimeOut(), commandType: CommandType.Text);
+                connection.Execute(CommandInsert, entity, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
         public void Update(NewEmpShift entity)
         {
             using (IDbConnection connection = _connectionFactory.GetConnection())
             {
-                connection.Execute(CommandUpdate, entity, commandTimeout: _connectionFactory.GetCommandTimeOut(), commandType: CommandType.Text);
+                connection.Execute(CommandUpdate, entity, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
 
@@ -51,7 +51,7 @@ namespace Dalnoro.Data.Repositories
             }
             using (IDbConnection connection = _connectionFactory.GetConnection())
             {
-                return connection.Query<NewEmpShift>(mainQuery, searchInfo?.ColumnFilters, commandTimeout: _connectionFactory.GetCommandTimeOut(), commandType: CommandType.Text).ToList();
+                return connection.Query<NewEmpShift>(mainQuery, searchInfo?.ColumnFilters, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
             }
         }
 
@@ -59,7 +59,7 @@ namespace Dalnoro.Data.Repositories
         {
             using (IDbConnection connection = _connectionFactory.GetConnection())
             {
-                return connection.QueryFirst<int>(string.Format(CommandUpdateSpecificDate, datePersian.ToString("yyyyMMdd")), new { employeeNumbers, dayStatus = (int)dayStatus, dayNo = datePersian.DayOfWeek, dayOfMonth = datePersian.Day }, commandTimeout: _connectionFactory.GetCommandTimeOut());
+                return connection.QueryFirst<int>(string.Format(CommandUpdateSpecificDate, datePersian.ToString("yyyyMMdd")), new { employeeNumbers, dayStatus = (int)dayStatus, dayNo = datePersian.DayOfWeek, dayOfMonth = datePersian.Day }, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
     }

@@ -28,7 +28,7 @@ namespace Dalnoro.Data.Repositories
         public List<NewEzReason> Search(PagingData<EzReasonFilter, EzReasonSortEnumeration> searchInfo)
         {
             string command;
-            using (var connection = _connectionFactory.CreateConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 #region SearchComannd
                 // When no paging data is given, every row is returned unfiltered and unsorted,
@@ -52,13 +52,13 @@ namespace Dalnoro.Data.Repositories
                     // The filter object itself is the parameter source, so parameter names in the
                     // built clause must match its property names.
                     return connection.Query<NewEzReason>(command, searchInfo.SearchFilter,
-                        null, true, _connectionFactory.CommandTimeout, CommandType.Text).ToList();
+                        null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
                 }
                 // Both format slots are emptied so the plain select runs with no filter and no
                 // sort.
                 command = string.Format(CommandSelect, string.Empty, string.Empty);
 
-                return connection.Query<NewEzReason>(command, null, null, true, _connectionFactory.CommandTimeout, CommandType.Text).ToList();
+                return connection.Query<NewEzReason>(command, null, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
                 #endregion SearchComannd
             }
         }
@@ -76,20 +76,20 @@ namespace Dalnoro.Data.Repositories
             {
                 string searchFilter = BuildSearchClause(searchInfo.SearchFilter, "ezr");
 
-                using (var connection = _connectionFactory.CreateConnection())
+                using (var connection = _connectionFactory.GetConnection())
                 {
                     #region GetCountCommand
                     return connection.ExecuteScalar<int>(string.Format(CommandSelectCount, searchFilter), searchInfo.SearchFilter,
-                        null, _connectionFactory.CommandTimeout, CommandType.Text);
+                        null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                     #endregion GetCountCommand
                 }
             }
             else
             {
-                using (var connection = _connectionFactory.CreateConnection())
+                using (var connection = _connectionFactory.GetConnection())
                 {
                     return connection.ExecuteScalar<int>(string.Format(CommandSelectCount, string.Empty), null,
-                        null, _connectionFactory.CommandTimeout, CommandType.Text);
+                        null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 }
             }
         }
@@ -103,13 +103,13 @@ namespace Dalnoro.Data.Repositories
             // The extra parameters are set before the connection opens, so Insert and Update bind
             // the same shape.
             AddInsertParameters(entity);
-            using (var connection = _connectionFactory.CreateConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 #region Insert
                 connection.Execute(
                     CommandInsert,
                     entity,
-                    null, _connectionFactory.CommandTimeout, CommandType.Text);
+                    null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 #endregion Insert
             }
         }
@@ -123,13 +123,13 @@ namespace Dalnoro.Data.Repositories
             // The insert parameter set is reused for the update, so the update command must only
             // refer to names it supplies.
             AddInsertParameters(entity);
-            using (var connection = _connectionFactory.CreateConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 #region Update
                 connection.Execute(
                     CommandUpdate,
                     entity,
-                    null, _connectionFactory.CommandTimeout, CommandType.Text);
+                    null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 #endregion Update
             }
         }
@@ -140,13 +140,13 @@ namespace Dalnoro.Data.Repositories
         /// <param name="EzReasonNumber">EzReason</param>
         public void Delete(int EzReasonNumber)
         {
-            using (var connection = _connectionFactory.CreateConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 #region Delete
                 connection.Execute(
                     CommandDelete,
                     new { EzReasonNumber },
-                    null, _connectionFactory.CommandTimeout, CommandType.Text);
+                    null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 #endregion Delete
             }
         }

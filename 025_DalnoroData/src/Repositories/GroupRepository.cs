@@ -26,10 +26,10 @@ namespace Dalnoro.Data.Repositories
             // The entity is prepared before it is used as the parameter source, because the insert
             // and update commands bind straight from its properties.
             BuildInsertParameters(entity);
-            using (var conn = _connectionFactory.Create())
+            using (var conn = _connectionFactory.GetConnection())
             {
                 var result = conn.Execute(CommandInsert, param: entity, commandType: CommandType.Text,
-                    commandTimeout: _connectionFactory.GetTimeOut());
+                    commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
 
@@ -38,30 +38,30 @@ namespace Dalnoro.Data.Repositories
             // This uses the same preparation as Insert, because the update command binds the same
             // properties.
             BuildInsertParameters(entity);
-            using (var conn = _connectionFactory.Create())
+            using (var conn = _connectionFactory.GetConnection())
             {
                 var result = conn.Execute(CommandUpdate, param: entity, commandType: CommandType.Text,
-                    commandTimeout: _connectionFactory.GetTimeOut());
+                    commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
 
         public void UpdateCycleProgram(NewGroupCycleProgram entity)
         {
-            using (var conn = _connectionFactory.Create())
+            using (var conn = _connectionFactory.GetConnection())
             {
                 var result = conn.Execute(CommandUpdateCycleProgram, param: entity, commandType: CommandType.Text,
-                    commandTimeout: _connectionFactory.GetTimeOut());
+                    commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
 
         public void Delete(short groupNumber)
         {
-            using (var conn = _connectionFactory.Create())
+            using (var conn = _connectionFactory.GetConnection())
             {
                 // The anonymous member name groupNumber becomes the @groupNumber parameter in the
                 // delete command.
                 var result = conn.Execute(CommandDelete, param: new { groupNumber = groupNumber }, commandType: CommandType.Text,
-                    commandTimeout: _connectionFactory.GetTimeOut());
+                    commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
 
@@ -83,12 +83,12 @@ namespace Dalnoro.Data.Repositories
                 // sort and row-number text as format slots 0, 1 and 2.
                 var command = string.Format(searchInfo.PageSize != int.MaxValue ? CommandSelectWithPaging : CommandSelect, where, sortClause,
                     whereStatementJoin);
-                using (var conn = _connectionFactory.Create())
+                using (var conn = _connectionFactory.GetConnection())
                 {
                     // The filter object is passed as the parameter source, so any parameter names
                     // that BuildFilterClause writes into the SQL are bound from the matching
                     // filter properties.
-                    var result = conn.Query<NewGroup>(command, param: searchInfo.Filters, commandTimeout: _connectionFactory.GetTimeOut(), commandType: CommandType.Text);
+                    var result = conn.Query<NewGroup>(command, param: searchInfo.Filters, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
 
                     return result.ToList();
                 }
@@ -99,9 +99,9 @@ namespace Dalnoro.Data.Repositories
                 // With no search info, all three format slots are empty, so every group comes back
                 // unfiltered, unsorted and unpaged.
                 var command = string.Format(CommandSelect, string.Empty, string.Empty, string.Empty);
-                using (var conn = _connectionFactory.Create())
+                using (var conn = _connectionFactory.GetConnection())
                 {
-                    var result = conn.Query<NewGroup>(command, commandTimeout: _connectionFactory.GetTimeOut(), commandType: CommandType.Text);
+                    var result = conn.Query<NewGroup>(command, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
 
                     return result.ToList();
                 }
@@ -123,9 +123,9 @@ namespace Dalnoro.Data.Repositories
                 // cycle program templates.
                 var command = string.Format(searchInfo.PageSize != int.MaxValue ? CommandSelectCycleProgramWithPaging : CommandSelectCycleProgram, where, sortClause,
                     whereStatementJoin);
-                using (var conn = _connectionFactory.Create())
+                using (var conn = _connectionFactory.GetConnection())
                 {
-                    var result = conn.Query<NewGroupCycleProgram>(command, param: searchInfo.Filters, commandTimeout: _connectionFactory.GetTimeOut(), commandType: CommandType.Text);
+                    var result = conn.Query<NewGroupCycleProgram>(command, param: searchInfo.Filters, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
 
                     return result.ToList();
                 }
@@ -134,9 +134,9 @@ namespace Dalnoro.Data.Repositories
             else
             {
                 var command = string.Format(CommandSelectCycleProgram, string.Empty, string.Empty, string.Empty);
-                using (var conn = _connectionFactory.Create())
+                using (var conn = _connectionFactory.GetConnection())
                 {
-                    var result = conn.Query<NewGroupCycleProgram>(command, commandTimeout: _connectionFactory.GetTimeOut(), commandType: CommandType.Text);
+                    var result = conn.Query<NewGroupCycleProgram>(command, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
 
                     return result.ToList();
                 }
@@ -159,9 +159,9 @@ namespace Dalnoro.Data.Repositories
                 // templates.
                 var command = string.Format(searchInfo.PageSize != int.MaxValue ? CommandSelectSummaryWithPaging : CommandSelectSummary, where, sortClause,
                     whereStatementJoin);
-                using (var conn = _connectionFactory.Create())
+                using (var conn = _connectionFactory.GetConnection())
                 {
-                    var result = conn.Query<NewGroupSummaryInfo>(command, param: searchInfo.Filters, commandTimeout: _connectionFactory.GetTimeOut(), commandType: CommandType.Text);
+                    var result = conn.Query<NewGroupSummaryInfo>(command, param: searchInfo.Filters, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
 
                     return result.ToList();
                 }
@@ -170,9 +170,9 @@ namespace Dalnoro.Data.Repositories
             else
             {
                 var command = string.Format(CommandSelectSummary, string.Empty, string.Empty, string.Empty);
-                using (var conn = _connectionFactory.Create())
+                using (var conn = _connectionFactory.GetConnection())
                 {
-                    var result = conn.Query<NewGroupSummaryInfo>(command, commandTimeout: _connectionFactory.GetTimeOut(), commandType: CommandType.Text);
+                    var result = conn.Query<NewGroupSummaryInfo>(command, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
 
                     return result.ToList();
                 }
@@ -190,12 +190,12 @@ namespace Dalnoro.Data.Repositories
                 // The count template has only one format slot, the filter, because sorting and
                 // paging do not change how many rows match.
                 var command = string.Format(CommandSelectCount, where);
-                using (var conn = _connectionFactory.Create())
+                using (var conn = _connectionFactory.GetConnection())
                 {
                     // Any filter parameters are bound from the filter object, the same way as in
                     // the searches, so the count agrees with the rows SearchGroup would return
                     // under the same filter.
-                    var result = conn.ExecuteScalar<int>(command, param: searchInfo.Filters, commandTimeout: _connectionFactory.GetTimeOut(), commandType: CommandType.Text);
+                    var result = conn.ExecuteScalar<int>(command, param: searchInfo.Filters, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
 
                     return result;
                 }
@@ -205,9 +205,9 @@ namespace Dalnoro.Data.Repositories
             {
                 // With no search info, the count covers every group.
                 var command = string.Format(CommandSelectCount, string.Empty);
-                using (var conn = _connectionFactory.Create())
+                using (var conn = _connectionFactory.GetConnection())
                 {
-                    var result = conn.ExecuteScalar<int>(command, commandTimeout: _connectionFactory.GetTimeOut(), commandType: CommandType.Text);
+                    var result = conn.ExecuteScalar<int>(command, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
 
                     return result;
                 }

@@ -29,7 +29,7 @@ namespace Dalnoro.Data.Repositories
                     sql: CommandInsert, 
                     param: entity, 
                     commandType:  System.Data.CommandType.Text, 
-                    commandTimeout: _connectionFactory.CommandTimeoutInSecond);
+                    commandTimeout: _connectionFactory.GetCommandTimeout());
 			}
 		}
 
@@ -45,7 +45,7 @@ namespace Dalnoro.Data.Repositories
                     sql: CommandUpdate, 
                     param: entity, 
                     commandType:  System.Data.CommandType.Text, 
-                    commandTimeout: _connectionFactory.CommandTimeoutInSecond);
+                    commandTimeout: _connectionFactory.GetCommandTimeout());
 			}
 		}
 
@@ -80,7 +80,7 @@ namespace Dalnoro.Data.Repositories
                         param: searchInfo.SearchInfo,
                         transaction: null,
                         buffered: true,
-                        commandTimeout: _connectionFactory.CommandTimeoutInSecond,
+                        commandTimeout: _connectionFactory.GetCommandTimeout(),
                         commandType: System.Data.CommandType.Text).ToList();
                 }
             }
@@ -97,7 +97,7 @@ namespace Dalnoro.Data.Repositories
                         sql: sqlQuery,
                         transaction: null,
                         buffered: true,
-                        commandTimeout: _connectionFactory.CommandTimeoutInSecond,
+                        commandTimeout: _connectionFactory.GetCommandTimeout(),
                         commandType: System.Data.CommandType.Text).ToList();
                 }
             }
@@ -125,7 +125,7 @@ namespace Dalnoro.Data.Repositories
                         Year = datePersian.Year,
                         Month = datePersian.Month
                     },
-                    commandTimeout: _connectionFactory.CommandTimeoutInSecond,
+                    commandTimeout: _connectionFactory.GetCommandTimeout(),
                     commandType: System.Data.CommandType.Text);
 
             }

@@ -25,7 +25,7 @@ namespace Dalnoro.Data.Repositories
         public List<NewHandwork> Search(
             PagingData<HandworkFilter, HandworkSortEnumeration> searchInfo)
         {
-            using (var connection = _connectionFactory.OpenConnection())
+            using (var connection = _connectionFactory.GetOpenConnection())
             {
                 if (searchInfo != null)
                 {
@@ -45,7 +45,7 @@ namespace Dalnoro.Data.Repositories
                         commandToRun,
                         searchInfo.Filters,
                         commandType: CommandType.Text,
-                        commandTimeout: _connectionFactory.Timeout).ToList();
+                        commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
                 }
 
                 // With no search info, the command runs with an empty filter and an empty order
@@ -54,7 +54,7 @@ namespace Dalnoro.Data.Repositories
                     string.Format(CommandSelect, string.Empty, string.Empty),
                     null,
                     commandType: CommandType.Text,
-                    commandTimeout: _connectionFactory.Timeout).ToList();
+                    commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
             }
         }
 
@@ -66,20 +66,20 @@ namespace Dalnoro.Data.Repositories
             if (searchInfo != null)
             {
                 var filteredList = BuildFilterClause(searchInfo.Filters, "hdw");
-                using (var connection = _connectionFactory.OpenConnection())
+                using (var connection = _connectionFactory.GetOpenConnection())
                 {
                     return connection.ExecuteScalar<int>(string.Format(CommandSelectCount, filteredList), 
                         searchInfo.Filters,
                         commandType: CommandType.Text,
-                        commandTimeout: _connectionFactory.Timeout);
+                        commandTimeout: _connectionFactory.GetCommandTimeout());
                 }
             }
-            using (var connection = _connectionFactory.OpenConnection())
+            using (var connection = _connectionFactory.GetOpenConnection())
             {
                 return connection.ExecuteScalar<int>(string.Format(CommandSelectCount, string.Empty),
                     null,
                     commandType: CommandType.Text,
-                    commandTimeout: _connectionFactory.Timeout);
+                    commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
 
@@ -90,9 +90,9 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         public void Insert(NewHandwork entity)
         {
-            using (var connection = _connectionFactory.OpenConnection())
+            using (var connection = _connectionFactory.GetOpenConnection())
             {
-                connection.Execute(CommandInsert, entity, commandType: CommandType.Text, commandTimeout: _connectionFactory.Timeout);
+                connection.Execute(CommandInsert, entity, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
 
@@ -101,9 +101,9 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         public void Update(NewHandwork entity)
         {
-            using (var connection = _connectionFactory.OpenConnection())
+            using (var connection = _connectionFactory.GetOpenConnection())
             {
-                connection.Execute(CommandUpdate, entity, commandType: CommandType.Text, commandTimeout: _connectionFactory.Timeout);
+                connection.Execute(CommandUpdate, entity, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
 
@@ -112,7 +112,7 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         public void Delete(NewHandwork entity)
         {
-            using (var connection = _connectionFactory.OpenConnection())
+            using (var connection = _connectionFactory.GetOpenConnection())
             {
                 // Only the server id, client id and entity version are sent. The delete therefore
                 // matches on that full composite key.
@@ -121,7 +121,7 @@ namespace Dalnoro.Data.Repositories
                     handworkServerId = entity.HandworkServerId,
                     clientId = entity.ClientId,
                     entityVersion = entity.EntityVersion
-                }, commandType: CommandType.Text, commandTimeout: _connectionFactory.Timeout);
+                }, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
 
@@ -137,14 +137,14 @@ namespace Dalnoro.Data.Repositories
             // with commas, so the stored procedure must split on those two characters. For
             // example, server id 7, client id 3 and version 2 give "7%3%2".
             var combined = string.Join(",", handWorksForSearch.Select(context => $"{context.HandworkServerId}%{context.ClientId}%{context.EntityVersion}").ToArray());
-            using (var connection = _connectionFactory.OpenConnection())
+            using (var connection = _connectionFactory.GetOpenConnection())
             {
                 return connection.Query<NewHandworkSelectByKeyResult>
                     (
                         CommandProcedureHandworkSelectByKey,
                         new { StrHandWorkList = combined },
                         commandType: CommandType.StoredProcedure,
-                        commandTimeout: _connectionFactory.Timeout
+                        commandTimeout: _connectionFactory.GetCommandTimeout()
                     ).ToList();
             }
         }

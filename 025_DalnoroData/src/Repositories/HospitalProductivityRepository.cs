@@ -20,7 +20,7 @@ namespace Dalnoro.Data.Repositories
         public List<DalnoroDregree.NewHospitalProductivity> 
            Search(PagingData<HospitalProductivityFilter, HospitalProductivitySortEnumeration> searchInfo)
         {
-            using (var conn = _connectionFactory.CreateConnection())
+            using (var conn = _connectionFactory.GetConnection())
             {
                 string commandText;
 
@@ -40,12 +40,12 @@ namespace Dalnoro.Data.Repositories
 
                    // The filter object supplies @Ids and @Grade, so it must be the same instance
                    // BuildFilterClause normalized.
-                   return conn.Query<NewHospitalProductivity>(commandText,searchInfo.Value, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text).ToList();
+                   return conn.Query<NewHospitalProductivity>(commandText,searchInfo.Value, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
 
                 // With no search info, every row is returned with no filter or ordering.
                 commandText = string.Format(CommandSelect, string.Empty,string.Empty);
-                return conn.Query<NewHospitalProductivity>(commandText, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text).ToList();
+                return conn.Query<NewHospitalProductivity>(commandText, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
             }
         }
 
@@ -56,17 +56,17 @@ namespace Dalnoro.Data.Repositories
                 // Built with the same filter clause as Search, so the count matches the unpaged
                 // row set.
                 var selectCommandWhereCls = BuildFilterClause(searchInfo.Value, "hprd");
-                using (var conn = _connectionFactory.CreateConnection())
+                using (var conn = _connectionFactory.GetConnection())
                 {
                     var commandText = string.Format(CountCommand, selectCommandWhereCls);
-                    return conn.ExecuteScalar<int>(commandText, searchInfo.Value, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                    return conn.ExecuteScalar<int>(commandText, searchInfo.Value, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
                 }
             }
             // With no search info, every row in the table is counted.
-            using (var conn = _connectionFactory.CreateConnection())
+            using (var conn = _connectionFactory.GetConnection())
             {
                 var commandText = string.Format(CountCommand, string.Empty);
-                return conn.ExecuteScalar<int>(commandText, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                return conn.ExecuteScalar<int>(commandText, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
 
@@ -75,11 +75,11 @@ namespace Dalnoro.Data.Repositories
             // Grade is normalized before saving, although the update statement writes only GTime.
             PrepareEntity(entity);
 
-            using (var conn = _connectionFactory.CreateConnection())
+            using (var conn = _connectionFactory.GetConnection())
             {
                 // The returned row count goes unchecked, so an Id with no matching row updates
                 // nothing and raises no error.
-                var rows = conn.Execute(CommandUpdate, entity, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                var rows = conn.Execute(CommandUpdate, entity, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
     }

@@ -32,7 +32,7 @@ namespace Dalnoro.Data.Repositories
                     var query = string.Format(CommandSelect, whereClause, orderByClause);
                     // The filter object is the parameter source, so @Ids and @ShiftId in the built
                     // clause resolve to its properties of those names.
-                    return cn.Query<NewHpShift>(query, searchInfo.Filter, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout).ToList();
+                    return cn.Query<NewHpShift>(query, searchInfo.Filter, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
                 }
             }
             else
@@ -40,7 +40,7 @@ namespace Dalnoro.Data.Repositories
                 using (IDbConnection cn = _connectionFactory.GetOpenConnection())
                 {
                     var query = string.Format(CommandSelect, string.Empty, string.Empty);
-                    return cn.Query<NewHpShift>(query, null, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout).ToList();
+                    return cn.Query<NewHpShift>(query, null, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
                 }
             }
         }
@@ -57,7 +57,7 @@ namespace Dalnoro.Data.Repositories
                 using (IDbConnection cn = _connectionFactory.GetOpenConnection())
                 {
                     var query = string.Format(CommandSelectCount, whereClause);
-                    return cn.ExecuteScalar<int>(query, searchInfo.Filter, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout);
+                    return cn.ExecuteScalar<int>(query, searchInfo.Filter, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                 }
             }
             else
@@ -65,7 +65,7 @@ namespace Dalnoro.Data.Repositories
                 using (IDbConnection cn = _connectionFactory.GetOpenConnection())
                 {
                     var query = string.Format(CommandSelectCount, string.Empty);
-                    return cn.ExecuteScalar<int>(query, null, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout);
+                    return cn.ExecuteScalar<int>(query, null, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                 }
             }
         }

@@ -49,10 +49,10 @@ namespace Dalnoro.Data.Repositories
 				// empty key.
 				sb.Remove(0, 1);
 
-				using (var connection = _connectionFactory.CreateConnection())
+				using (var connection = _connectionFactory.GetConnection())
 				{
 					karkarKeys.AddRange(connection.Query<NewKarkerdKey>(
-						CommandProcedureKarkardSelectByKey, new { Keys = sb.ToString() }, commandType: CommandType.StoredProcedure, commandTimeout: _connectionFactory.CommandTimeout).ToList());
+						CommandProcedureKarkardSelectByKey, new { Keys = sb.ToString() }, commandType: CommandType.StoredProcedure, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList());
 				}
 			}
 
@@ -78,10 +78,10 @@ namespace Dalnoro.Data.Repositories
 			{
 				sb.Remove(0, 1);
 
-				using (var connection = _connectionFactory.CreateConnection())
+				using (var connection = _connectionFactory.GetConnection())
 				{
 					karkarKeys.AddRange(connection.Query<NewKarkerdKey>(
-						CommandProcedureKarkardSelectByKey, new { Keys = sb.ToString() }, commandType: CommandType.StoredProcedure, commandTimeout: _connectionFactory.CommandTimeout).ToList());
+						CommandProcedureKarkardSelectByKey, new { Keys = sb.ToString() }, commandType: CommandType.StoredProcedure, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList());
 				}
 			}
 

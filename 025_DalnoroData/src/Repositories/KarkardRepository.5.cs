@@ -17,7 +17,7 @@ namespace Dalnoro.Data.Repositories
 			NewPaymentNamadResult res = new NewPaymentNamadResult();
 			// The connection is disposed at the end of this block, so every output value must be
 			// read inside it.
-			using (IDbConnection conn = _connectionFactory.CreateConnection())
+			using (IDbConnection conn = _connectionFactory.GetConnection())
 			{
 				var @S_Abs = string.Empty;
 				var @R2T_Esth = string.Empty;

@@ -35,12 +35,12 @@ namespace Dalnoro.Data.Repositories
                     var sql = searchInfo.ItemCountPerPage != int.MaxValue? string.Format(CommandSelectWithPaging, filter, filterOrder, sortOrder) : string.Format(CommandSelect, filter, filterOrder);
                     // The filter object is passed as the parameter set, so the names used in the
                     // filter clause must match its properties.
-                    return db.Query<NewKarkard>(sql, searchInfo.Data, null, true, _connectionFactory.ConnectionTimeout, CommandType.Text).ToList();
+                    return db.Query<NewKarkard>(sql, searchInfo.Data, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
                 }
                 // A null searchInfo returns every row, formatted with empty filter and order slots
                 // and no parameters.
                 var sql1 = String.Format(CommandSelect, string.Empty, string.Empty);
-                return db.Query<NewKarkard>(sql1, null, null, true, _connectionFactory.ConnectionTimeout, CommandType.Text).ToList();
+                return db.Query<NewKarkard>(sql1, null, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
             }
         }
 
@@ -54,10 +54,10 @@ namespace Dalnoro.Data.Repositories
                     var filterOrder = GetOrderClause(searchInfo, SortNames, "");
                     var sortOrder = GetSortClause(searchInfo, "tmp", " RowNumber  ");
                     var sql = searchInfo.ItemCountPerPage != int.MaxValue ? string.Format(CommandSelectDayStatusWithPaging, filter, filterOrder, sortOrder) : string.Format(CommandSelectDayStatus, filter, filterOrder);
-                    return db.Query<NewKarkardDayStatus>(sql, searchInfo.Data, null, true, _connectionFactory.ConnectionTimeout, CommandType.Text).ToList();
+                    return db.Query<NewKarkardDayStatus>(sql, searchInfo.Data, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
                 }
                 var sql1 = String.Format(CommandSelectDayStatus, string.Empty, string.Empty);
-                return db.Query<NewKarkardDayStatus>(sql1, null, null, true, _connectionFactory.ConnectionTimeout, CommandType.Text).ToList();
+                return db.Query<NewKarkardDayStatus>(sql1, null, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
             }
         }
 
@@ -74,7 +74,7 @@ namespace Dalnoro.Data.Repositories
                 using (var db = _connectionFactory.GetConnection())
                 {
                     var sql = String.Format(CommandSelectCount, filter);
-                    retVal = db.ExecuteScalar<int>(sql, searchInfo.Data, null, _connectionFactory.ConnectionTimeout, CommandType.Text);
+                    retVal = db.ExecuteScalar<int>(sql, searchInfo.Data, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 }
             }
             else
@@ -84,7 +84,7 @@ namespace Dalnoro.Data.Repositories
                     // With no search info the count covers all rows, like Search with a null
                     // argument.
                     var sql = String.Format(CommandSelectCount, string.Empty);
-                    retVal = db.ExecuteScalar<int>(sql, null, null, _connectionFactory.ConnectionTimeout, CommandType.Text);
+                    retVal = db.ExecuteScalar<int>(sql, null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 }
             }
             return retVal;

@@ -34,7 +34,7 @@ namespace Dalnoro.Data.Repositories
                                    : string.Format(CommandSelectWithPaging, condition, orderClause, num));
 
                     var entities = connection.Query<NewLogDataFile>(command, searchInfo.Filter, commandType: CommandType.Text,
-                                                                     commandTimeout: _connectionFactory.GetTimeOut()).
+                                                                     commandTimeout: _connectionFactory.GetCommandTimeout()).
                         ToList();
                     return entities;
                 }
@@ -42,7 +42,7 @@ namespace Dalnoro.Data.Repositories
                 {
                     command = string.Format(CommandSelect, string.Empty, string.Empty);
                     var entities = connection.Query<NewLogDataFile>(command, null, commandType: CommandType.Text,
-                                                                     commandTimeout: _connectionFactory.GetTimeOut()).
+                                                                     commandTimeout: _connectionFactory.GetCommandTimeout()).
                         ToList();
                     return entities;
                 }
@@ -59,7 +59,7 @@ namespace Dalnoro.Data.Repositories
                 {
                     result = connection.ExecuteScalar<int>(string.Format(CommandCount, condition),
                                                            searchInfo.Filter, commandType: CommandType.Text,
-                                                           commandTimeout: _connectionFactory.GetTimeOut());
+                                                           commandTimeout: _connectionFactory.GetCommandTimeout());
                 }
             }
             else
@@ -68,7 +68,7 @@ namespace Dalnoro.Data.Repositories
                 {
                     result = connection.ExecuteScalar<int>(string.Format(CommandCount, string.Empty), null,
                                                            commandType: CommandType.Text,
-                                                           commandTimeout: _connectionFactory.GetTimeOut());
+                                                           commandTimeout: _connectionFactory.GetCommandTimeout());
                 }
             }
             return result;
@@ -79,7 +79,7 @@ namespace Dalnoro.Data.Repositories
             using (var connection = _connectionFactory.GetConnection())
             {
                 connection.Execute(GetInsertCommand(entities), null, commandType: CommandType.Text,
-                                   commandTimeout: _connectionFactory.GetTimeOut());
+                                   commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
 
@@ -119,7 +119,7 @@ namespace Dalnoro.Data.Repositories
                 return connection.ExecuteScalar<bool>(string.Format(CommandCheckForInsert,
                                                                    employeeNumber,datePersian,time),
                                                       commandType: CommandType.Text,
-                                                      commandTimeout: _connectionFactory.GetTimeOut());
+                                                      commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
          

@@ -20,7 +20,7 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         public void Insert(short groupNumber, SharedParameters sharedParameters, ChangeTypesForLog changeType)
         {
-            using (var connection = _connectionFactory.CreateConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 // A missing UserId is stored as Guid.Empty and a missing ApplicationId as
                 // NonedirectoryApplication, so the log columns always get a value. ChangeType is
@@ -35,7 +35,7 @@ namespace Dalnoro.Data.Repositories
                     ChangeType = (short) changeType,
                     AdditionalInformation = string.Empty,
                     Grp_No = groupNumber
-                }, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                }, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
     }

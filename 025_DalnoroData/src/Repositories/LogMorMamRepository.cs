@@ -35,16 +35,16 @@ namespace Dalnoro.Data.Repositories
 
         public void Insert(List<NewLogMorMam> entities)
         {
-            using (var cn = _connectionFactory.CreateOpenConnection())
+            using (var cn = _connectionFactory.GetOpenConnection())
             {
-                cn.Execute(this.GetInsertCommand(entities), commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeOut);
+                cn.Execute(this.GetInsertCommand(entities), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
         public void Insert(NewMorMam entity, SharedParameters sharedParameters, DalnoroDefinitions.ChangeTypesForLog changeType)
         {
-            using (var cn = _connectionFactory.CreateOpenConnection())
+            using (var cn = _connectionFactory.GetOpenConnection())
             {
-                cn.Execute(this.GetInsertCommand(entity, sharedParameters, changeType), commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeOut);
+                cn.Execute(this.GetInsertCommand(entity, sharedParameters, changeType), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
 

@@ -20,10 +20,10 @@ namespace Dalnoro.Data.Repositories
 
         public void Insert(List<NewLogOver> entities)
         {
-            using (var connection = _connectionFactory.CreateConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 var commandInsert = GetInsertCommand(entities);
-                var command = connection.Execute(commandInsert, null, null, _connectionFactory.CommandTimeout, CommandType.Text);
+                var command = connection.Execute(commandInsert, null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
             }
         }
 

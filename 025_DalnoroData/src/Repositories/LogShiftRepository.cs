@@ -20,7 +20,7 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         public void Insert(short shiftNumber, SharedParameters sharedParameters, ChangeTypesForLog changeType)
         {
-            int commandTimeOut = this._connectionFactory.CommandTimeout;
+            int commandTimeOut = this._connectionFactory.GetCommandTimeout();
             using (var connection = this._connectionFactory.GetOpenConnection())
             {
                 // A null sharedParameters gives Guid.Empty, application 0 and a null user name

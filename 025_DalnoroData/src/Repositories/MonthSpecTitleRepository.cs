@@ -25,7 +25,7 @@ namespace Dalnoro.Data.Repositories
 
         public List<NewMonthSpecTitle> Search(PagingData<MonthSpecTitleFilter, MonthSpecTitleSortEnumeration> searchInfo)
         {
-            using (var connection = _connectionFactory.CreateConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 string commandSelectSearch;
                 if (searchInfo != null)
@@ -71,7 +71,7 @@ namespace Dalnoro.Data.Repositories
             if (searchInfo != null)
             {
                 var where = ExtractWhereClause(searchInfo.Filter, "mst");
-                using (var connection = _connectionFactory.CreateConnection())
+                using (var connection = _connectionFactory.GetConnection())
                 {
                     // Uses the same where clause as Search, so the count matches the rows Search
                     // would page through.
@@ -80,7 +80,7 @@ namespace Dalnoro.Data.Repositories
             }
             else
             {
-                using (var connection = _connectionFactory.CreateConnection())
+                using (var connection = _connectionFactory.GetConnection())
                 {
                     return connection.ExecuteScalar<int>(string.Format(CommandSelectCount, string.Empty), null, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                 }
@@ -98,7 +98,7 @@ namespace Dalnoro.Data.Repositories
                 UpdateEntity(entity);
             }
 
-            using (var connection = _connectionFactory.CreateConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 // Dapper runs CommandUpdate once per element of the list, all on one connection.
                 connection.Execute(CommandUpdate, entities, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());

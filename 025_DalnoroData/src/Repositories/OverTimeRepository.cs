@@ -57,7 +57,7 @@ namespace Dalnoro.Data.Repositories
                     // The filter object is also the parameter source, so any parameter named in
                     // the built condition must match a property of OverTimeFilter.
                     return conn.Query<NewOverTime>(query, searchInfo.Filter,
-                        commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text).ToList();
+                        commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
                 else
                 {
@@ -66,7 +66,7 @@ namespace Dalnoro.Data.Repositories
                     query = string.Format(CommandSelect, string.Empty, string.Empty);
 
                     return conn.Query<NewOverTime>(query, null,
-                        commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text).ToList();
+                        commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
             }
         }
@@ -93,14 +93,14 @@ namespace Dalnoro.Data.Repositories
                         : string.Format(CommandSelectSummary, filter, listOrder);
 
                     return conn.Query<NewOverTimeSummary>(query, searchInfo.Filter,
-                        commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text).ToList();
+                        commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
                 else
                 {
                     query = string.Format(CommandSelectSummary, string.Empty, string.Empty);
 
                     return conn.Query<NewOverTimeSummary>(query, null,
-                        commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text).ToList();
+                        commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
             }
         }
@@ -120,7 +120,7 @@ namespace Dalnoro.Data.Repositories
                         new
                         {
                             KeysFilter = keysFilter
-                        }, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.StoredProcedure)
+                        }, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.StoredProcedure)
                         .ToList();
             }
         }
@@ -140,7 +140,7 @@ namespace Dalnoro.Data.Repositories
                     string query = string.Format(CommandCount, filter);
 
                     return conn.ExecuteScalar<int>(query, searchInfo.Filter,
-                        commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                        commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
                 }
             }
             else
@@ -150,7 +150,7 @@ namespace Dalnoro.Data.Repositories
                     string query = string.Format(CommandCount, string.Empty);
 
                     return conn.ExecuteScalar<int>(query, null,
-                        commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                        commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
                 }
             }
         }
@@ -165,7 +165,7 @@ namespace Dalnoro.Data.Repositories
                 // The whole list goes out as one command text. An empty list gives an empty
                 // command.
                 conn.Execute(GetInsertString(entities),
-                    commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                    commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
 
@@ -179,7 +179,7 @@ namespace Dalnoro.Data.Repositories
                 foreach (NewOverTime en in entities)
                 {
                     conn.Execute(GetInsertString(en),
-                        commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                        commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
                     // Reads the table's latest identity value right after each single-row insert,
                     // so rows go in one statement at a time and each entity's id is set in list
                     // order before the next insert runs.
@@ -193,7 +193,7 @@ namespace Dalnoro.Data.Repositories
             using (IDbConnection conn = _connectionFactory.GetConnection())
             {
                 conn.Execute(GetUpdateWithKeyString(entities),
-                    commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                    commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
 
@@ -202,7 +202,7 @@ namespace Dalnoro.Data.Repositories
             using (IDbConnection conn = _connectionFactory.GetConnection())
             {
                 conn.Execute(GetUpdateWithIdString(entities),
-                    commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                    commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
         
@@ -211,7 +211,7 @@ namespace Dalnoro.Data.Repositories
             using (IDbConnection conn = _connectionFactory.GetConnection())
             {
                 conn.Execute(GetDeleteWithKeyString(entities),
-                    commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                    commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
         
@@ -220,7 +220,7 @@ namespace Dalnoro.Data.Repositories
             using (IDbConnection conn = _connectionFactory.GetConnection())
             {
                 conn.Execute(GetDeleteWithIdString(ids),
-                    commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                    commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
 

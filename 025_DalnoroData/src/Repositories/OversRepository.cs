@@ -22,7 +22,7 @@ namespace Dalnoro.Data.Repositories
         }
         public List<NewOver> Search(PagingData<OverFilter, OverSortEnumeration> searchInfo)
         {
-            using (var conn = _connectionFactory.getConnection())
+            using (var conn = _connectionFactory.GetConnection())
             {
                 string command = null;
                 if (searchInfo != null)
@@ -31,12 +31,12 @@ namespace Dalnoro.Data.Repositories
                     string selectClause = FieldSet.Keys.SelectMany(x => x.Select) != null ? string.Join(",", FieldSet.Keys.SelectMany(x => x.Select)) : "";
                     var orderBy = GetOrderBy(searchInfo.SortEnumeration, "tmp", " RowNumber  ");
                     command = searchInfo.PagingType == PagingSystemEnumeration.EmployeeSalaryList ? string.Format(CommandSelectWithPaging, whereClause, selectClause, orderBy) : string.Format(CommandSelect, whereClause, selectClause);
-                    return conn.Query<NewOver>(command, searchInfo.Filter, null, true, _connectionFactory.getTimeout(), CommandType.Text).ToList();
+                    return conn.Query<NewOver>(command, searchInfo.Filter, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
                 }
                 else
                 {
                     command = string.Format(CommandSelect, string.Empty, string.Empty);
-                    return conn.Query<NewOver>(command, null, null, true, _connectionFactory.getTimeout(), CommandType.Text).ToList();
+                    return conn.Query<NewOver>(command, null, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
                 }
 
             }
@@ -45,9 +45,9 @@ namespace Dalnoro.Data.Repositories
         {
 
             string keys = string.Join(",", entities.Select(x => string.Format("{0}%{1}", x.Description, x.Number)));
-            using (var conn = _connectionFactory.getConnection())
+            using (var conn = _connectionFactory.GetConnection())
             {
-                return conn.Query<NewOver>(CommandProcedureOverSelectByKey, new { Keys = keys }, null, true, _connectionFactory.getTimeout(), CommandType.StoredProcedure).ToList();
+                return conn.Query<NewOver>(CommandProcedureOverSelectByKey, new { Keys = keys }, null, true, _connectionFactory.GetCommandTimeout(), CommandType.StoredProcedure).ToList();
             }
         }
         public List<NewSumOfOversWithFiledGroupingResult> OverGetSumWithFiledGrouping(List<long> employeeNumbers, PersianDateTime startSatePersian, PersianDateTime endDatePersian, GeoupingFieldForOverSumEnumeration groupingField)
@@ -59,7 +59,7 @@ namespace Dalnoro.Data.Repositories
                 case GeoupingFieldForOverSumEnumeration.Group: { groupingFieldValue = "Grp_No"; break; };
 
             }
-            using (var conn = _connectionFactory.getConnection())
+            using (var conn = _connectionFactory.GetConnection())
             {
                 return conn.Query<NewSumOfOversWithFiledGroupingResult>(CommandProcedureSumOfOversWithFiledGrouping, new
                 {
@@ -67,7 +67,7 @@ namespace Dalnoro.Data.Repositories
                     StartSatePersian = startSatePersian.ToDateTime(),
                     EndDatePersian = endDatePersian.ToDateTime(),
                     GroupingField = groupingFieldValue
-                }, null, true, _connectionFactory.getTimeout(), CommandType.StoredProcedure).ToList();
+                }, null, true, _connectionFactory.GetCommandTimeout(), CommandType.StoredProcedure).ToList();
 
             }
         }
@@ -75,7 +75,7 @@ namespace Dalnoro.Data.Repositories
         {
 
 
-            using (var conn = _connectionFactory.getConnection())
+            using (var conn = _connectionFactory.GetConnection())
             {
                 return conn.Query<NewSumOfOversWithDateGroupingResult>(CommandProcedureSumOfOversWithDateGrouping, new
                 {
@@ -83,7 +83,7 @@ namespace Dalnoro.Data.Repositories
                     StartSatePersian = startSatePersian.ToDateTime(),
                     EndDatePersian = endDatePersian.ToDateTime(),
 
-                }, null, true, _connectionFactory.getTimeout(), CommandType.StoredProcedure).ToList();
+                }, null, true, _connectionFactory.GetCommandTimeout(), CommandType.StoredProcedure).ToList();
 
             }
         }
@@ -92,66 +92,66 @@ namespace Dalnoro.Data.Repositories
             if (searchInfo != null)
             {
                 var whereClause = BuildSearchCondition(searchInfo.Filter, "ov");
-                using (var conn = _connectionFactory.getConnection())
+                using (var conn = _connectionFactory.GetConnection())
                 {
-                    return conn.ExecuteScalar<int>(String.Format(this.CommandSelectCount, whereClause), searchInfo.Filter, null, _connectionFactory.getTimeout(), CommandType.Text);
+                    return conn.ExecuteScalar<int>(String.Format(this.CommandSelectCount, whereClause), searchInfo.Filter, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 }
             }
             else
             {
-                using (var conn = _connectionFactory.getConnection())
+                using (var conn = _connectionFactory.GetConnection())
                 {
 
-                    return conn.ExecuteScalar<int>(String.Format(this.CommandSelectCount, string.Empty), null, null, _connectionFactory.getTimeout(), CommandType.Text);
+                    return conn.ExecuteScalar<int>(String.Format(this.CommandSelectCount, string.Empty), null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 }
             }
         }
 
         public void Insert(List<NewOver> entities)
         {
-            using (var conn = _connectionFactory.getConnection())
+            using (var conn = _connectionFactory.GetConnection())
             {
-                conn.Execute(this.GetInsertCommand(entities), null, null, _connectionFactory.getTimeout(), CommandType.Text);
+                conn.Execute(this.GetInsertCommand(entities), null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
             }
         }
         public void InsertAndSetId(List<NewOver> entities)
         {
-            using (var conn = _connectionFactory.getConnection())
+            using (var conn = _connectionFactory.GetConnection())
             {
                 foreach (var item in entities)
                 {
-                    conn.Execute(GetInsertCommand(item), null, null, _connectionFactory.getTimeout(), CommandType.Text);
-                    item.Id = conn.ExecuteScalar<int>(" SELECT  IDENT_CURRENT('[dbo].[Overs]')", null, null, _connectionFactory.getTimeout(), CommandType.Text);
+                    conn.Execute(GetInsertCommand(item), null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
+                    item.Id = conn.ExecuteScalar<int>(" SELECT  IDENT_CURRENT('[dbo].[Overs]')", null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 }
             }
         }
         public void UpdateWithKey(List<NewOver> entities)
         {
-            using (var conn = _connectionFactory.getConnection())
+            using (var conn = _connectionFactory.GetConnection())
             {
-                conn.Execute(this.GetUpdateCommandWithKey(entities), null, null, _connectionFactory.getTimeout(), CommandType.Text);
+                conn.Execute(this.GetUpdateCommandWithKey(entities), null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
             }
         }
         public void UpdateWithId(List<NewOver> entities)
         {
-            using (var conn = _connectionFactory.getConnection())
+            using (var conn = _connectionFactory.GetConnection())
             {
-                conn.Execute(this.GetUpdateCommandWithId(entities), null, null, _connectionFactory.getTimeout(), CommandType.Text);
+                conn.Execute(this.GetUpdateCommandWithId(entities), null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
             }
         }
 
         public void DeleteWithKey(List<NewOver> entities)
         {
-            using (var conn = _connectionFactory.getConnection())
+            using (var conn = _connectionFactory.GetConnection())
             {
-                conn.Execute(this.GetDeleteCommandWithKey(entities), null, null, _connectionFactory.getTimeout(), CommandType.Text);
+                conn.Execute(this.GetDeleteCommandWithKey(entities), null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
             }
         }
         public void DeleteWithId(List<int> ids)
         {
-            using (var conn = _connectionFactory.getConnection())
+            using (var conn = _connectionFactory.GetConnection())
             {
-                conn.Execute(this.GetDeleteCommandWithId(ids), null, null, _connectionFactory.getTimeout(), CommandType.Text);
+                conn.Execute(this.GetDeleteCommandWithId(ids), null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
             }
         }
 

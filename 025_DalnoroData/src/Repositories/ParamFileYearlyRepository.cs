@@ -23,7 +23,7 @@ namespace Dalnoro.Data.Repositories
         public void Insert(NewParamFileYearly entity)
         {
             PrepareForInsert(entity);
-            using (var con = _connectionFactory.GetNewConnection())
+            using (var con = _connectionFactory.GetConnection())
             {
                 con.Execute(CommandInsert, entity, null, _connectionFactory.GetCommandTimeout(), CommandType.StoredProcedure);
             }
@@ -33,7 +33,7 @@ namespace Dalnoro.Data.Repositories
             // Update runs the same preparation as Insert, so both stored procedures receive
             // entities shaped identically.
             PrepareForInsert(entity);
-            using (var con = _connectionFactory.GetNewConnection())
+            using (var con = _connectionFactory.GetConnection())
             {
                 con.Execute(CommandUpdate, entity, null, _connectionFactory.GetCommandTimeout(), CommandType.StoredProcedure);
             }
@@ -46,14 +46,14 @@ namespace Dalnoro.Data.Repositories
             {
                 string sqlWhere = BuildWhereClause(searchInfo.Filter, "pfy");
                 string sqlOrderBy = GetSqlOrderBy(searchInfo, SortColumns, "");
-                using (var con = _connectionFactory.GetNewConnection())
+                using (var con = _connectionFactory.GetConnection())
                 {
                     // The filter object is passed as the parameter source, so the placeholders in
                     // the generated where clause must match its property names.
                     return con.Query<NewParamFileYearly>(string.Format(CommandSelect,sqlWhere,sqlOrderBy), searchInfo.Filter, buffered: true, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.StoredProcedure).ToList();
                 }
             }
-            using (var con = _connectionFactory.GetNewConnection())
+            using (var con = _connectionFactory.GetConnection())
             {
                 return con.Query<NewParamFileYearly>(string.Format(CommandSelect, string.Empty,string.Empty), null, buffered: true, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.StoredProcedure).ToList();
             }
@@ -65,7 +65,7 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         public NewParamFileYearly GetFirstWithReplace(int branchCode, int year)
         {
-            using (var con = _connectionFactory.GetNewConnection())
+            using (var con = _connectionFactory.GetConnection())
             {
                 return con.QueryFirstOrDefault<NewParamFileYearly>(CommandSelectWithNearest, new{branchCode, year}, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.StoredProcedure);
             }

@@ -50,7 +50,7 @@ namespace Dalnoro.Data.Repositories
 
         public void Insert(List<NewPartTime> entities)
         {
-            using (var connection = _connectionFactory.GetNewOpenConnection())
+            using (var connection = _connectionFactory.GetOpenConnection())
             {
                 // The result of Execute is not used, so the count of affected rows is dropped.
                 var queryResult = connection.Execute(GetInsertCommand(entities), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
@@ -63,7 +63,7 @@ namespace Dalnoro.Data.Repositories
 
         public void UpdateWithKey(List<NewPartTime> entities)
         {
-            using (var connection = _connectionFactory.GetNewOpenConnection())
+            using (var connection = _connectionFactory.GetOpenConnection())
             {
 
                 var queryResult = connection.Execute(GetUpdateCommandWithKey(entities), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
@@ -76,7 +76,7 @@ namespace Dalnoro.Data.Repositories
 
         public void Delete(List<NewPartTime> entities)
         {
-            using (var connection = _connectionFactory.GetNewOpenConnection())
+            using (var connection = _connectionFactory.GetOpenConnection())
             {
                 var queryResult = connection.Execute(CreateDeleteString(entities), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
@@ -96,14 +96,14 @@ namespace Dalnoro.Data.Repositories
                 // The sort columns come from SortColumnNames and are given no alias.
                 var orderByClause = GetOrderByClause(searchInfo, SortColumnNames, "");
 
-                using (var connection = _connectionFactory.GetNewOpenConnection())
+                using (var connection = _connectionFactory.GetOpenConnection())
                 {
                     var items = connection.Query<NewPartTime>(string.Format(CommandSelect, whereClause, orderByClause), searchInfo.Filter, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
                     return items;
                 }
             }
 
-            using (var connection = _connectionFactory.GetNewOpenConnection())
+            using (var connection = _connectionFactory.GetOpenConnection())
             {
                 var items = connection.Query<NewPartTime>(string.Format(CommandSelect, string.Empty, string.Empty), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
                 return items;
@@ -121,7 +121,7 @@ namespace Dalnoro.Data.Repositories
                 // Uses the same filter clause as Search so the count matches the rows Search
                 // returns.
                 var whereClause = BuildFilterClause(searchInfo.Filter, "pt");
-                using (var connection = _connectionFactory.GetNewOpenConnection())
+                using (var connection = _connectionFactory.GetOpenConnection())
                 {
                     var count = connection.ExecuteScalar<int>(string.Format(CommandSelectCount, whereClause), searchInfo.Filter, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                     return count;
@@ -129,7 +129,7 @@ namespace Dalnoro.Data.Repositories
             }
 
             // With no search info the count covers the whole table.
-            using (var connection = _connectionFactory.GetNewOpenConnection())
+            using (var connection = _connectionFactory.GetOpenConnection())
             {
                 var count = connection.ExecuteScalar<int>(string.Format(CommandSelectCount, string.Empty), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                 return count;
@@ -239,7 +239,7 @@ namespace Dalnoro.Data.Repositories
                 stringBuilder.Append(string.Format("{0}%{1}%{2}", i.EmployeeNumber, i.SectionNumber, i.DateTime));
             }
 
-            using (var connection = _connectionFactory.GetNewOpenConnection())
+            using (var connection = _connectionFactory.GetOpenConnection())
             {
                 // Only the keys the stored procedure finds are returned, so callers can split a
                 // batch into rows to update and rows to insert.
@@ -269,7 +269,7 @@ namespace Dalnoro.Data.Repositories
             var startYearMonth = PersianPeriodCalculations.GetPersianPeriodNumber(startYearPersian, startMonthPersian);
             var endYearMonth = PersianPeriodCalculations.GetPersianPeriodNumber(endYearPersian, endMonthPersian);
 
-            using (var connection = _connectionFactory.GetNewOpenConnection())
+            using (var connection = _connectionFactory.GetOpenConnection())
             {
 
                 // Any grouping other than EmployeeNumber sums per section: the first two format

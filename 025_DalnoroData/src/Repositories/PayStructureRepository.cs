@@ -19,7 +19,7 @@ namespace Dalnoro.Data.Repositories
 
         public List<NewPayStructure> Search(PagingData<PayStructureFilter, PayStructureSortEnumeration> searchInfo)
         {
-            using (var connection = _connectionFactory.Create())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 string resultCommand, filterStr, orderStr, rowNumber;
 
@@ -52,13 +52,13 @@ namespace Dalnoro.Data.Repositories
             if (searchInfo != null)
             {
                 filterStr = PayStructureRepository.PrepareDynamicWhereClause(searchInfo.Filter, "msgs");
-                using (var connection = _connectionFactory.Create())
+                using (var connection = _connectionFactory.GetConnection())
                 {
                     var resultCommand = string.Format(PayStructureRepository.CommandSelectCount, filterStr);
                     return connection.ExecuteScalar<int>(resultCommand, searchInfo.Filter, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                 }
             }
-            using (var connection = _connectionFactory.Create())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 var resultCommand = string.Format(PayStructureRepository.CommandSelectCount, string.Empty);
                 return connection.ExecuteScalar<int>(resultCommand, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
@@ -68,7 +68,7 @@ namespace Dalnoro.Data.Repositories
 
         public void Insert(List<NewPayStructure> entities)
         {
-            using (var conn = _connectionFactory.Create())
+            using (var conn = _connectionFactory.GetConnection())
             {
                 // Dapper runs the insert once for each element of the list, so N entities make N
                 // round trips on one connection with no transaction. An empty list inserts
@@ -81,7 +81,7 @@ namespace Dalnoro.Data.Repositories
 
         public void Delete(List<int> ids)
         {
-            using (var conn = _connectionFactory.Create())
+            using (var conn = _connectionFactory.GetConnection())
             {
                 // Runs one DELETE for each id. Ids that match no row are ignored, and a null list
                 // throws before the connection is used.

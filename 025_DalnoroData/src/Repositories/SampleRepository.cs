@@ -37,13 +37,13 @@ namespace Dalnoro.Data.Repositories
                     // The filter object doubles as the parameter source, so the where clause built
                     // from it must use parameter names matching its properties.
                     return conn.Query<NewSample>(command, searchInfo.Fi, null, true,
-                        _connectionFactory.TimeOutInSecond, commandType: CommandType.Text).ToList();
+                        _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
                 // With no search info the command gets empty filter and sort parts and runs
                 // without parameters, returning all samples.
                 command = string.Format(CommandSelect, string.Empty, string.Empty);
                 return conn.Query<NewSample>(command, null, null, true,
-                    _connectionFactory.TimeOutInSecond, commandType: CommandType.Text).ToList();
+                    _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
             }
         }
         /// <summary>
@@ -59,7 +59,7 @@ namespace Dalnoro.Data.Repositories
                 using (IDbConnection conn = _connectionFactory.GetConnection())
                 {
                     count = conn.ExecuteScalar<int>(string.Format(CommandSelectCount, filterCommand), searchInfo.Fi,
-                        commandType: CommandType.Text, commandTimeout: _connectionFactory.TimeOutInSecond);
+                        commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                 }
             }
             else
@@ -67,7 +67,7 @@ namespace Dalnoro.Data.Repositories
                 using (IDbConnection conn = _connectionFactory.GetConnection())
                 {
                     count = conn.ExecuteScalar<int>(string.Format(CommandSelectCount, string.Empty),
-                    commandType: CommandType.Text, commandTimeout: _connectionFactory.TimeOutInSecond);
+                    commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                 }
             }
             return count;
@@ -80,7 +80,7 @@ namespace Dalnoro.Data.Repositories
 
             using (IDbConnection conn = _connectionFactory.GetConnection())
             {
-                var rows = conn.Execute(CommandInsert, entity, commandTimeout: _connectionFactory.TimeOutInSecond, commandType: CommandType.Text);
+                var rows = conn.Execute(CommandInsert, entity, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
         public void Update(NewSample entity)
@@ -90,7 +90,7 @@ namespace Dalnoro.Data.Repositories
 
             using (IDbConnection conn = _connectionFactory.GetConnection())
             {
-                var rows = conn.Execute(CommandUpdate, entity, commandTimeout: _connectionFactory.TimeOutInSecond, commandType: CommandType.Text);
+                var rows = conn.Execute(CommandUpdate, entity, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
         public void Delete(int SampleNumber)
@@ -99,7 +99,7 @@ namespace Dalnoro.Data.Repositories
             {
                 // The anonymous object's property name supplies the SampleNumber parameter for the
                 // delete command.
-                var rows = conn.Execute(CommandDelete, new { SampleNumber }, commandTimeout: _connectionFactory.TimeOutInSecond, commandType: CommandType.Text);
+                var rows = conn.Execute(CommandDelete, new { SampleNumber }, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
     }

@@ -25,7 +25,7 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         public void UpdateSectionShifts(int sectionNumber, List<Int16> shiftNumbers)
         {
-            using(var connection = _connectionFactory.CreateConnection())
+            using(var connection = _connectionFactory.GetConnection())
             {
                 connection.Execute(DeleteSectionShiftSql, new {Sec_No = sectionNumber}
                     , null, SqlCommandParameters.CommandTimeOut, CommandType.Text);
@@ -53,7 +53,7 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         public List<NewSectionShift> GetSectionShifts(int sectionNumber)
         {
-            using(var connection = _connectionFactory.CreateConnection())
+            using(var connection = _connectionFactory.GetConnection())
             {
                 return connection.Query<NewSectionShift>(SelectSectionShiftSql, new {Sec_No = sectionNumber}
             , null, false, SqlCommandParameters.CommandTimeOut, CommandType.Text).ToList();

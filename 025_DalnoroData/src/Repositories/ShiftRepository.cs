@@ -31,7 +31,7 @@ namespace Dalnoro.Data.Repositories
             // Derived columns are filled in on the entity before any parameter is read from it.
             // Moving this call below the Execute would save values that were never computed.
             SetDerivedShiftValues(entity);
-            using (IDbConnection connection = _connectionFactory.CreateConnection())
+            using (IDbConnection connection = _connectionFactory.GetConnection())
             {
                 // The shift row is written before its parts, rest parts and overtimes, so child
                 // rows are inserted after the parent they refer to. Each parameter name carries
@@ -120,7 +120,7 @@ namespace Dalnoro.Data.Repositories
             // As in Insert, derived values must be set before the update parameters are built from
             // the entity.
             SetDerivedShiftValues(entity);
-            using (IDbConnection connection = _connectionFactory.CreateConnection())
+            using (IDbConnection connection = _connectionFactory.GetConnection())
             {
                 // The shift row is updated first, and its child lists are applied afterwards on
                 // the same connection.
@@ -218,7 +218,7 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         public void Delete(Int16 shiftNumber)
         {
-            using (IDbConnection connection = _connectionFactory.CreateConnection())
+            using (IDbConnection connection = _connectionFactory.GetConnection())
                 connection.Execute(CommandDeleteShift,
                     param: new { shiftNumber },
                     commandType: CommandType.StoredProcedure, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory)
@@ -230,7 +230,7 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         public List<NewShift> SearchShift(PagingData<ShiftFilter, ShiftSortEnumeration> searchInfo, bool getShiftPart, bool getShiftRestPart, bool getOverTime)
         {
-            using (IDbConnection connection = _connectionFactory.CreateConnection())
+            using (IDbConnection connection = _connectionFactory.GetConnection())
             {
                 List<NewShift> result;
                 // A null searchInfo means no filter, no sort and no paging.
@@ -308,7 +308,7 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         public List<NewShiftSummaryInfo> SearchShiftSummaryInfo(PagingData<ShiftFilter, ShiftSortEnumeration> searchInfo, bool getShiftPart, bool getShiftRestPart, bool getOverTime)
         {
-            using (IDbConnection connection = _connectionFactory.CreateConnection())
+            using (IDbConnection connection = _connectionFactory.GetConnection())
             {
                 List<NewShiftSummaryInfo> result;
                 if (searchInfo != null)
@@ -377,7 +377,7 @@ namespace Dalnoro.Data.Repositories
                 // The count uses the same where clause as the search, so it matches the number of
                 // rows before paging. Only the first of the three format slots is filled.
                 sql = String.Format(ShiftCommandSelectCount, whereStatement, string.Empty, string.Empty);
-                using (IDbConnection connection = _connectionFactory.CreateConnection())
+                using (IDbConnection connection = _connectionFactory.GetConnection())
                 {
                     result = connection.ExecuteScalar<int>(sql, searchInfo.Filter, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory), commandType: CommandType.StoredProcedure);
                 }
@@ -386,7 +386,7 @@ namespace Dalnoro.Data.Repositories
             {
                 // With no search info, every slot is empty, and the count covers all shifts.
                 sql = String.Format(ShiftCommandSelectCount, string.Empty, string.Empty, string.Empty); ;
-                using (IDbConnection connection = _connectionFactory.CreateConnection())
+                using (IDbConnection connection = _connectionFactory.GetConnection())
                 {
                     result = connection.ExecuteScalar<int>(sql, null, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory), commandType: CommandType.StoredProcedure);
                 }
@@ -399,7 +399,7 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         public NewShiftCanDeleteResult CanDeleteShift(int shiftNo)
         {
-            using (IDbConnection connection = _connectionFactory.CreateConnection())
+            using (IDbConnection connection = _connectionFactory.GetConnection())
                 return connection.QueryFirst<NewShiftCanDeleteResult>(CommandCanDeleteShift,
                     new
                     {
@@ -419,7 +419,7 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         public void ChangeShiftNumber(int oldShiftNo, int newShiftNo, bool deactiveShift)
         {
-            using (IDbConnection connection = _connectionFactory.CreateConnection())
+            using (IDbConnection connection = _connectionFactory.GetConnection())
             {
                 // No rows are read back from this call; it is run only for its effect.
                 connection.Query(CommandChangeShiftNumber, new

@@ -91,13 +91,13 @@ namespace Dalnoro.Data.Repositories
         {
             // Runs once per card in the list. An empty list runs no command, and there is no
             // transaction around the batch.
-            using (var connection = _connectionFactory.CreateConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 #region Insert
                 connection.Execute(
                     CommandInsert,
                     entities,
-                    null, _connectionFactory.CommandTimeout, CommandType.Text);
+                    null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 #endregion Insert
             }
         }
@@ -109,7 +109,7 @@ namespace Dalnoro.Data.Repositories
         /// <param name="ids">Ids of the records to delete</param>
         public void Delete(List<int> ids)
         {
-            using (var connection = _connectionFactory.CreateConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 #region Delete
 
@@ -119,7 +119,7 @@ namespace Dalnoro.Data.Repositories
                     CommandDelete,
                     new { Ids = ids },
 
-                    null, _connectionFactory.CommandTimeout, CommandType.Text);
+                    null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 #endregion Delete
             }
         }
@@ -130,12 +130,12 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         public List<NewUserCard> GetUserCards(List<System.Guid> userIds)
         {
-            using (var connection = _connectionFactory.CreateConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 #region GetUserCards
                 // The query is buffered and materialised before the connection closes. Users who
                 // have no cards add no rows.
-                return connection.Query<NewUserCard>(CommandSelectForUsers, new { UserIds = userIds }, null, true, _connectionFactory.CommandTimeout, CommandType.Text).ToList();
+                return connection.Query<NewUserCard>(CommandSelectForUsers, new { UserIds = userIds }, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
                 #endregion GetUserCards
             }
         }

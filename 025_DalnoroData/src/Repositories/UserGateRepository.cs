@@ -26,7 +26,7 @@ namespace Dalnoro.Data.Repositories
         /// <param name="entities">entities to save</param>
         public void Insert(List<NewUserGate> entities)
         {
-            using (var connection = _connectionFactory.CreateConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
                
                 #region Insert
@@ -35,7 +35,7 @@ namespace Dalnoro.Data.Repositories
                 connection.Execute(
                     CommandInsert,
                     entities,
-                    null, _connectionFactory.CommandTimeout, CommandType.Text);
+                    null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 #endregion Insert
             }
         }
@@ -47,7 +47,7 @@ namespace Dalnoro.Data.Repositories
         public void Update(List<NewUserGate> entities)
         {
            
-            using (var connection = _connectionFactory.CreateConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 
                 #region Update
@@ -56,7 +56,7 @@ namespace Dalnoro.Data.Repositories
                 connection.Execute(
                     CommandUpdate,
                     entities,
-                    null, _connectionFactory.CommandTimeout, CommandType.Text);
+                    null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 #endregion Update
             }
         }
@@ -67,7 +67,7 @@ namespace Dalnoro.Data.Repositories
         /// <param name="ids">Ids of the records to delete</param>
         public void Delete(List<int> ids)
         {
-            using (var connection = _connectionFactory.CreateConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 #region Delete
                 
@@ -77,7 +77,7 @@ namespace Dalnoro.Data.Repositories
                     CommandDelete,
                     new { Ids = ids },
 
-                    null, _connectionFactory.CommandTimeout, CommandType.Text);
+                    null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 #endregion Delete
             }
         }
@@ -88,11 +88,11 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         public List<NewUserGate> GetUserGates(List<System.Guid> userIds)
         {
-            using (var connection = _connectionFactory.CreateConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 #region GetUserGates
                 // Buffered query: all rows are read into memory before the connection is disposed.
-                return connection.Query<NewUserGate>(CommandSelectForUsers, new { UserIds = userIds }, null, true, _connectionFactory.CommandTimeout, CommandType.Text).ToList();
+                return connection.Query<NewUserGate>(CommandSelectForUsers, new { UserIds = userIds }, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
                 #endregion GetUserGates
             }
         }

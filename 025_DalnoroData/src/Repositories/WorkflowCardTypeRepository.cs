@@ -26,14 +26,14 @@ namespace Dalnoro.Data.Repositories
 
         public List<NewWorkflowCardType> Search(PagingData<NewWorkflowCardTypeFilter, NewWorkflowCardTypeSortEnumeration> searchInfo)
         {
-            using (IDbConnection connection = _connectionFactory.OpenConnection())
+            using (IDbConnection connection = _connectionFactory.GetOpenConnection())
             {
                 if (searchInfo == null)
                 {
                     // With no search info, both placeholders are filled with empty strings, so
                     // every card type is returned unfiltered and in database order.
                     string query = String.Format(SelectCardTypesQuery, string.Empty, string.Empty);
-                    return connection.Query<NewWorkflowCardType>( query, null, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text).ToList();
+                    return connection.Query<NewWorkflowCardType>( query, null, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
 
                 var filters = BuildFilterWhereClause(searchInfo.Filter, "wfct");
@@ -43,7 +43,7 @@ namespace Dalnoro.Data.Repositories
 
                 // The filter object doubles as the parameter source, so the names in the built
                 // where clause must match its properties.
-                return connection.Query<NewWorkflowCardType>(sql, searchInfo.Filter, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text).ToList();
+                return connection.Query<NewWorkflowCardType>(sql, searchInfo.Filter, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
             }
         }
 
@@ -65,11 +65,11 @@ namespace Dalnoro.Data.Repositories
                 entity.IsActive = 1;
             }
 
-            using (IDbConnection connection = _connectionFactory.OpenConnection())
+            using (IDbConnection connection = _connectionFactory.GetOpenConnection())
             {
                 // Dapper runs this statement once per element of the list, binding each entity's
                 // properties as parameters.
-                connection.Execute(UpdateCardTypeQuery, entities, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                connection.Execute(UpdateCardTypeQuery, entities, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
 

@@ -253,9 +253,9 @@ namespace Dalnoro.Data.Shared
         {
             PrepareForSave(entity);
 
-            using (IDbConnection connection = _connectionFactory.GetConnectionForFactory())
+            using (IDbConnection connection = _connectionFactory.GetConnection())
             {
-                connection.Execute(CommandUpdate, entity, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeoutForFactory());
+                connection.Execute(CommandUpdate, entity, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
         #endregion
@@ -263,9 +263,9 @@ namespace Dalnoro.Data.Shared
         #region Update
         public void UpdateLogo(NewBranchLogo entity)
         {
-            using (IDbConnection connection = _connectionFactory.GetConnectionForFactory())
+            using (IDbConnection connection = _connectionFactory.GetConnection())
             {
-                connection.Execute(CommandUpdateLogo, entity, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeoutForFactory());
+                connection.Execute(CommandUpdateLogo, entity, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
         #endregion
@@ -285,12 +285,12 @@ namespace Dalnoro.Data.Shared
                 strWhere = BuildSearchCondition(searchInfo.Filter, "bc");
                 orderBy = searchInfo.GetOrderByWithCustomAlias(SortColumns, "");
 
-                using (IDbConnection connection = _connectionFactory.GetConnectionForFactory())
+                using (IDbConnection connection = _connectionFactory.GetConnection())
                 {
                     string sqlCommand = string.Format(CommandSelect, strWhere, orderBy);
 
                     IEnumerable<NewSharedBranchConfig> entities = connection.Query<NewSharedBranchConfig>(sqlCommand, searchInfo.Filter,
-                        commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeoutForFactory());
+                        commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
 
                     // Materialized inside the using block so the list is complete before the
                     // connection is disposed.
@@ -299,12 +299,12 @@ namespace Dalnoro.Data.Shared
             }
             else
             {
-                using (IDbConnection connection = _connectionFactory.GetConnectionForFactory())
+                using (IDbConnection connection = _connectionFactory.GetConnection())
                 {
                     string sqlCommand = string.Format(CommandSelect, string.Empty, string.Empty);
 
                     IEnumerable<NewSharedBranchConfig> entities = connection.Query<NewSharedBranchConfig>(sqlCommand,
-                        commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeoutForFactory());
+                        commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
 
                     returnValue = entities.ToList();
                 }
@@ -329,24 +329,24 @@ namespace Dalnoro.Data.Shared
                 strWhere = BuildSearchCondition(searchInfo.Filter, "bc");
                 orderBy = searchInfo.GetOrderByWithCustomAlias(SortColumns, "");
 
-                using (IDbConnection connection = _connectionFactory.GetConnectionForFactory())
+                using (IDbConnection connection = _connectionFactory.GetConnection())
                 {
                     string sqlCommand = string.Format(CommandSelectLogo, strWhere, orderBy);
 
                     IEnumerable<NewBranchLogo> entities = connection.Query<NewBranchLogo>(sqlCommand, searchInfo.Filter,
-                        commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeoutForFactory());
+                        commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
 
                     returnValue = entities.ToList();
                 }
             }
             else
             {
-                using (IDbConnection connection = _connectionFactory.GetConnectionForFactory())
+                using (IDbConnection connection = _connectionFactory.GetConnection())
                 {
                     string sqlCommand = string.Format(CommandSelectLogo, string.Empty, string.Empty);
 
                     IEnumerable<NewBranchLogo> entities = connection.Query<NewBranchLogo>(sqlCommand,
-                        commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeoutForFactory());
+                        commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
 
                     returnValue = entities.ToList();
                 }

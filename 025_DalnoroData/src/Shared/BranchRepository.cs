@@ -23,7 +23,7 @@ namespace Dalnoro.Data.Shared
 
         public List<NewBranch> Search(PagingData<BranchFilter, BranchSortEnumeration> searchInfo)
         {
-            using (var connection = _connectionFactory.GetConnection)
+            using (var connection = _connectionFactory.GetConnection())
             {
                 string query;
                 // A null search info returns every branch unfiltered and unsorted, with no paging.
@@ -45,12 +45,12 @@ namespace Dalnoro.Data.Shared
                     // The filter object is passed as the parameter source, so every parameter
                     // named in the where part must exist as a property on BranchFilter.
                     return
-                        connection.Query<NewBranch>(query, searchInfo.FilterData, commandTimeout: _connectionFactory.Timeout,
+                        connection.Query<NewBranch>(query, searchInfo.FilterData, commandTimeout: _connectionFactory.GetCommandTimeout(),
                             commandType: CommandType.Text).ToList();
                 }
 
                 query = string.Format(CommandSelect, string.Empty, string.Empty);
-                return connection.Query<NewBranch>(query, null, commandTimeout: _connectionFactory.Timeout, commandType: CommandType.Text).ToList();
+                return connection.Query<NewBranch>(query, null, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
             }
         }
 
@@ -59,7 +59,7 @@ namespace Dalnoro.Data.Shared
         /// </summary>
         public List<NewBranchSummary> SearchSummary(PagingData<BranchFilter, BranchSortEnumeration> searchInfo)
         {
-            using (var connection = _connectionFactory.GetConnection)
+            using (var connection = _connectionFactory.GetConnection())
             {
                 string query;
                 if (searchInfo != null)
@@ -73,12 +73,12 @@ namespace Dalnoro.Data.Shared
                         : string.Format(CommandSelectSummaryWithPaging, wherePart, sortPart, rowNumberPart);
 
                     return
-                        connection.Query<NewBranchSummary>(query, searchInfo.FilterData, commandTimeout: _connectionFactory.Timeout,
+                        connection.Query<NewBranchSummary>(query, searchInfo.FilterData, commandTimeout: _connectionFactory.GetCommandTimeout(),
                             commandType: CommandType.Text).ToList();
                 }
 
                 query = string.Format(CommandSelectSummary, string.Empty, string.Empty);
-                return connection.Query<NewBranchSummary>(query, null, commandTimeout: _connectionFactory.Timeout, commandType: CommandType.Text).ToList();
+                return connection.Query<NewBranchSummary>(query, null, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
             }
         }
 
@@ -97,21 +97,21 @@ namespace Dalnoro.Data.Shared
             {
                 wherePart = BuildSearchCondition(searchInfo.FilterData, "b");
 
-                using (var connection = _connectionFactory.GetConnection)
+                using (var connection = _connectionFactory.GetConnection())
                 {
                     var query = string.Format(CommandCount, wherePart);
                     return connection.ExecuteScalar<int>(query, searchInfo.FilterData,
-                        commandTimeout: _connectionFactory.Timeout, commandType: CommandType.Text);
+                        commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
                 }
             }
 
-            using (var connection = _connectionFactory.GetConnection)
+            using (var connection = _connectionFactory.GetConnection())
             {
                 // CommandCount takes only the where part; the second empty argument is ignored by
                 // string.Format.
                 var query = string.Format(CommandCount, string.Empty, string.Empty);
                 return connection.ExecuteScalar<int>(query, null,
-                    commandTimeout: _connectionFactory.Timeout, commandType: CommandType.Text);
+                    commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
 
@@ -127,10 +127,10 @@ namespace Dalnoro.Data.Shared
         {
             AddInsertParameters(entity);
 
-            using (var connection = _connectionFactory.GetConnection)
+            using (var connection = _connectionFactory.GetConnection())
             {
                 connection.Execute(CommandInsert, entity,
-                    commandTimeout: _connectionFactory.Timeout, commandType: CommandType.Text);
+                    commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
 
@@ -140,10 +140,10 @@ namespace Dalnoro.Data.Shared
             // properties as CommandInsert.
             AddInsertParameters(entity);
 
-            using (var connection = _connectionFactory.GetConnection)
+            using (var connection = _connectionFactory.GetConnection())
             {
                 connection.Execute(CommandUpdate, entity,
-                    commandTimeout: _connectionFactory.Timeout, commandType: CommandType.Text);
+                    commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
 
@@ -153,10 +153,10 @@ namespace Dalnoro.Data.Shared
         /// </summary>
         public void Delete(int branchCode)
         {
-            using (var connection = _connectionFactory.GetConnection)
+            using (var connection = _connectionFactory.GetConnection())
             {
                 connection.Execute(CommandDelete, new { BranchCode = branchCode },
-                    commandTimeout: _connectionFactory.Timeout, commandType: CommandType.Text);
+                    commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
 

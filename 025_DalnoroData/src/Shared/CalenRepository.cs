@@ -22,16 +22,16 @@ namespace Dalnoro.Data.Shared
 		/// </summary>
 		public void Insert(List<NewCalen> entities)
 		{
-			using (var conn = _connectionFactory.Create())
-				conn.Execute(CommandInsert, entities, commandTimeout: _connectionFactory.GetDefaultCommandTimeOut(), commandType: CommandType.Text);
+			using (var conn = _connectionFactory.GetConnection())
+				conn.Execute(CommandInsert, entities, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
 		}
 		/// <summary>
 		/// Each element updates the rows for its Year and Month, across every branch.
 		/// </summary>
 		public void Update(List<NewCalen> entities)
 		{
-			using (var conn = _connectionFactory.Create())
-				conn.Execute(CommandUpdate, entities, commandTimeout: _connectionFactory.GetDefaultCommandTimeOut(), commandType: CommandType.Text);
+			using (var conn = _connectionFactory.GetConnection())
+				conn.Execute(CommandUpdate, entities, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
 		}
 		/// <summary>
 		/// With a null searchInfo, all rows come back unfiltered and unsorted.
@@ -45,15 +45,15 @@ namespace Dalnoro.Data.Shared
 
 				var commandText = string.Format(CommandSelect, whereClause, orderByClause);
 
-				using (var conn = _connectionFactory.Create())
-					return conn.Query<NewCalen>(commandText, searchInfo.Filters, commandTimeout: _connectionFactory.GetDefaultCommandTimeOut(), commandType: CommandType.Text).ToList();
+				using (var conn = _connectionFactory.GetConnection())
+					return conn.Query<NewCalen>(commandText, searchInfo.Filters, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
 			}
 			else
 			{
 				var commandText = string.Format(CommandSelect, string.Empty, string.Empty);
 
-				using (var conn = _connectionFactory.Create())
-					return conn.Query<NewCalen>(commandText, commandTimeout: _connectionFactory.GetDefaultCommandTimeOut(), commandType: CommandType.Text).ToList();
+				using (var conn = _connectionFactory.GetConnection())
+					return conn.Query<NewCalen>(commandText, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
 			}
 		}
 		/// <summary>
@@ -62,7 +62,7 @@ namespace Dalnoro.Data.Shared
 		/// </summary>
 		public int UpdateCalenForSpecificDate(List<short> groupNumbers, PersianDateTime datePersian, DayStatusEmployeeWorkProgramEnumeration dayStatus)
 		{
-			using (var conn = _connectionFactory.Create())
+			using (var conn = _connectionFactory.GetConnection())
 				return conn.QueryFirst<int>
 				(
 					string.Format(CommandUpdateSpecificDate, datePersian.Day),
@@ -72,7 +72,7 @@ namespace Dalnoro.Data.Shared
 						Year = datePersian.Year,
 						Month = datePersian.Month
 					},
-					commandTimeout: _connectionFactory.GetDefaultCommandTimeOut()
+					commandTimeout: _connectionFactory.GetCommandTimeout()
 				);
 		}
 	}

@@ -17,20 +17,20 @@ namespace Dalnoro.Data.Shared
         }
         public void RunCommand(string commandText)
         {
-            using (var connection = _connectionFactory.CreateConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 // The affected-row count is discarded, so a command matching no rows does not
                 // raise an error.
-                var _ = connection.Execute(commandText, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                var _ = connection.Execute(commandText, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
 
         public DataTable RunCommandDataTable(string commandText, string dataTableName)
         {
             var dataSet = new DataSet();
-            using (var connection = _connectionFactory.CreateConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
-                _connectionFactory.ConnectDapper(commandText, connection)
+                _connectionFactory.GetDataAdapter(commandText, connection)
                           .Fill(dataSet);
             }
             // Only the first result table is kept, copied out of the DataSet and renamed; this

@@ -48,7 +48,7 @@ namespace Dalnoro.Data.Shared
 			using (IDbConnection db = _connectionFactory.GetConnection())
 			{
 			    db.Execute(CommandInsert, entity, commandType: CommandType.Text, 
-					commandTimeout: _connectionFactory.GetCommandTimeOut());
+					commandTimeout: _connectionFactory.GetCommandTimeout());
 			}
 		}
 		

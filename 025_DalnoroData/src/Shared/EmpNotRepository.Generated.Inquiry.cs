@@ -30,7 +30,7 @@ namespace Dalnoro.Data.Shared
         {
             using (var conn = _connectionFactory.GetOpenConnection())
             {
-                conn.Execute(CommandInsert, entities, null, _connectionFactory.DefaultCommandTimeout, CommandType.Text);
+                conn.Execute(CommandInsert, entities, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
             }
         }
        
@@ -38,7 +38,7 @@ namespace Dalnoro.Data.Shared
         {
             using (var conn = _connectionFactory.GetOpenConnection())
             {
-                conn.Execute(CommandDelete, new { Ids = ids}, null, _connectionFactory.DefaultCommandTimeout, CommandType.Text);
+                conn.Execute(CommandDelete, new { Ids = ids}, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
             }
         }
         
@@ -54,7 +54,7 @@ namespace Dalnoro.Data.Shared
 
 			using (var conn = _connectionFactory.GetOpenConnection())
 			{
-				return conn.Query<NewEmpNot>(commandText, null, null, false, _connectionFactory.DefaultCommandTimeout, CommandType.Text).ToList();
+				return conn.Query<NewEmpNot>(commandText, null, null, false, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
 			}
 		}
 
@@ -66,7 +66,7 @@ namespace Dalnoro.Data.Shared
 
 			using (var conn = _connectionFactory.GetOpenConnection())
 			{
-				return conn.Query<NewEmpNot>(commandText, null, null, false, _connectionFactory.DefaultCommandTimeout, CommandType.Text).ToList();
+				return conn.Query<NewEmpNot>(commandText, null, null, false, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
 			}
 		}
 

@@ -46,7 +46,7 @@ namespace Dalnoro.Data.Shared
                 // The filter object is the parameter source, so every @name in the filter clause
                 // must match a filter property.
                 return connection.Query<NewEmpType>(commandQuery,
-                    searchInfo != null ? searchInfo.Filter : null, buffered: true, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text).ToList();
+                    searchInfo != null ? searchInfo.Filter : null, buffered: true, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
             }
         }
 
@@ -73,7 +73,7 @@ namespace Dalnoro.Data.Shared
                 }
 
                 return connection.Query<NewEmpTypeSummary>(commandQuery,
-                    searchInfo != null ? searchInfo.Filter : null, buffered: true, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text).ToList();
+                    searchInfo != null ? searchInfo.Filter : null, buffered: true, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
             }
         }
 
@@ -90,7 +90,7 @@ namespace Dalnoro.Data.Shared
                     // With no filter the count template gets an empty placeholder and no
                     // parameters.
                     var queryCount = string.Format(CommandCount, string.Empty);
-                    return connection.ExecuteScalar<int>(queryCount, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                    return connection.ExecuteScalar<int>(queryCount, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
                 }
             }
             else
@@ -99,7 +99,7 @@ namespace Dalnoro.Data.Shared
                 using (var connection = _connectionFactory.GetOpenConnection())
                 {
                     var queryCount = string.Format(CommandCount, cWhereClause);
-                    return connection.ExecuteScalar<int>(queryCount, searchInfo.Filter, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                    return connection.ExecuteScalar<int>(queryCount, searchInfo.Filter, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
                 }
             }
         }
@@ -110,7 +110,7 @@ namespace Dalnoro.Data.Shared
             AddInsertParameters(entity);
             using (var connection = _connectionFactory.GetOpenConnection())
             {
-                connection.Execute(CommandInsert, entity, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                connection.Execute(CommandInsert, entity, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
 
@@ -120,7 +120,7 @@ namespace Dalnoro.Data.Shared
             AddInsertParameters(entity);
             using (var connection = _connectionFactory.GetOpenConnection())
             {
-                connection.Execute(CommandUpdate, entity, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                connection.Execute(CommandUpdate, entity, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
 
@@ -129,7 +129,7 @@ namespace Dalnoro.Data.Shared
             using (var connection = _connectionFactory.GetOpenConnection())
             {
                 // The key is passed as Et_No to match the parameter name in the delete command.
-                connection.Execute(CommandDelete, new { Et_No = gradeNumber }, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                connection.Execute(CommandDelete, new { Et_No = gradeNumber }, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
     }

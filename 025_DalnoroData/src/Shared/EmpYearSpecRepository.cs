@@ -63,9 +63,9 @@ namespace Dalnoro.Data.Shared
                         current.IsEditable) );
             };
 
-            using (var connection = _connectionFactory.CreateConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
-                connection.ExecuteScalar(sqlCommandBuilder.ToString(), null, null, _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                connection.ExecuteScalar(sqlCommandBuilder.ToString(), null, null, _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
 
 
@@ -102,9 +102,9 @@ namespace Dalnoro.Data.Shared
                     current.SpecCode)); 
             };
 
-            using (var connection = _connectionFactory.CreateConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
-                connection.ExecuteScalar(sqlCommandBuilder.ToString(), null, null, _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                connection.ExecuteScalar(sqlCommandBuilder.ToString(), null, null, _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
 
 
@@ -129,9 +129,9 @@ namespace Dalnoro.Data.Shared
                     current.SpecCode));
             };
 
-            using (var connection = _connectionFactory.CreateConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
-                connection.ExecuteScalar(sqlCommandBuilder.ToString(), null, null, _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                connection.ExecuteScalar(sqlCommandBuilder.ToString(), null, null, _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
 
 
@@ -149,18 +149,18 @@ namespace Dalnoro.Data.Shared
 
                 sqlCommand = string.Format(CommandSelect, whereClause, orderByClause);
 
-                using (var connection = _connectionFactory.CreateConnection())
+                using (var connection = _connectionFactory.GetConnection())
                 {
-                    result = connection.Query<NewEmpYearSpec>(sqlCommand, searchInfo.Filter, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text).ToList();
+                    result = connection.Query<NewEmpYearSpec>(sqlCommand, searchInfo.Filter, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
             }
             else
             {
                 sqlCommand = string.Format(CommandSelect, string.Empty, string.Empty);
 
-                using (var connection = _connectionFactory.CreateConnection())
+                using (var connection = _connectionFactory.GetConnection())
                 {
-                    result = connection.Query<NewEmpYearSpec>(sqlCommand, null, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text).ToList();
+                    result = connection.Query<NewEmpYearSpec>(sqlCommand, null, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
             }
             return ( result );
@@ -175,9 +175,9 @@ namespace Dalnoro.Data.Shared
 
             var criteria = string.Join(",", entities.Select(e => $"'{e.EmployeeNumber}%{e.YearCode}%{e.SpecCode}'"));
 
-            using (var connection = _connectionFactory.CreateConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
-                return connection.Query<NewEmpYearSpec>(string.Format(CommandSelectWithKey, criteria), null, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text).ToList();
+                return connection.Query<NewEmpYearSpec>(string.Format(CommandSelectWithKey, criteria), null, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
             }
 
         }
@@ -192,7 +192,7 @@ namespace Dalnoro.Data.Shared
 
             string employeeNumbersCount = string.Join(",", employeeNumbers);
 
-            using (var connection = _connectionFactory.CreateConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 connection.Execute(
                     CommandProcedureBulkUpdateForYearSpec,
@@ -211,7 +211,7 @@ namespace Dalnoro.Data.Shared
                         ValueForSet = valueForSet,
                         DefaultValue = defaultValue
                     },
-                    commandTimeout: _connectionFactory.CommandTimeout,
+                    commandTimeout: _connectionFactory.GetCommandTimeout(),
                     commandType : CommandType.Text);
             }
 

@@ -31,7 +31,7 @@ namespace Dalnoro.Data.Shared
         /// </summary>
         public List<NewEmployeeExtendedInfo> Search(List<long> employeeNumbers, SortTypeEnum? sortType = null)
         {
-            using (var connection = _connectionFactory.GetSqlConnection()) {
+            using (var connection = _connectionFactory.GetConnection()) {
                 // The longs are joined as literals straight into the IN list. For example, [12, 7]
                 // becomes "12,7". The caller must pass at least one number.
                 string safe_employeeNumbers = string.Join(",", employeeNumbers);
@@ -50,7 +50,7 @@ namespace Dalnoro.Data.Shared
         /// </summary>
         public List<NewEmployeeSignature> SearchSignture(List<long> employeeNumbers, SortTypeEnum? sortType = null)
         {
-            using (var connection = _connectionFactory.GetSqlConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 string safe_employeeNumbers = string.Join(",", employeeNumbers);
                 string safe_sortType = (sortType != null && sortType == SortTypeEnum.Descending) ? "DESC" : "ASC";
@@ -65,7 +65,7 @@ namespace Dalnoro.Data.Shared
         /// </summary>
         public List<NewEmployeeImageAndThumbnail> SearchImag(List<long> employeeNumbers, SortTypeEnum? sortType = null)
         {
-            using (var connection = _connectionFactory.GetSqlConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 string safe_employeeNumbers = string.Join(",", employeeNumbers);
                 string safe_sortType = (sortType != null && sortType == SortTypeEnum.Descending) ? "DESC" : "ASC";
@@ -103,7 +103,7 @@ namespace Dalnoro.Data.Shared
                     ));
             }
 
-            using (var connection = _connectionFactory.GetSqlConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 connection.Execute(
                      sqlCommand.ToString(),
@@ -131,7 +131,7 @@ namespace Dalnoro.Data.Shared
                     ));
             }
 
-            using (var connection = _connectionFactory.GetSqlConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 connection.Execute(
                      sqlCommand.ToString(),
@@ -160,7 +160,7 @@ namespace Dalnoro.Data.Shared
                     , entity.Emp_No.ToSqlValue()
                     ));
             }
-            using (var connection = _connectionFactory.GetSqlConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 connection.Execute(
                      sqlCommand.ToString(),
@@ -188,7 +188,7 @@ namespace Dalnoro.Data.Shared
                     , entity.Emp_No.ToSqlValue()
                     ));
             }
-            using (var connection = _connectionFactory.GetSqlConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 connection.Execute(
                      sqlCommand.ToString(),
@@ -205,7 +205,7 @@ namespace Dalnoro.Data.Shared
         /// </summary>
         public void Delete(int gradeNumber)
         {
-            using (var connection = _connectionFactory.GetSqlConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 // The property name must stay Emp_No so that it binds to @Emp_No in CommandDelete.
                 var parameters = new

@@ -55,7 +55,7 @@ namespace Dalnoro.Data.Shared
                         sqlCommand = String.Format(CommandSelect, searchString, sortString);
                     }
 
-                    return dbConnection.Query<EmployeeMobileData>(sqlCommand, searchInfo.Filters, commandTimeout: _connectionFactory.DefaultTimeOut, commandType: CommandType.Text).ToList();
+                    return dbConnection.Query<EmployeeMobileData>(sqlCommand, searchInfo.Filters, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
                 
                 // Both placeholders are filled with empty text, so only the always-true WHERE 1 =
@@ -63,7 +63,7 @@ namespace Dalnoro.Data.Shared
                 sqlCommand = String.Format(CommandSelect, String.Empty, String.Empty);
 
 
-                return dbConnection.Query<EmployeeMobileData>(sqlCommand, null, commandTimeout: _connectionFactory.DefaultTimeOut, commandType: CommandType.Text).ToList();
+                return dbConnection.Query<EmployeeMobileData>(sqlCommand, null, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
             }
         }
         
@@ -85,7 +85,7 @@ namespace Dalnoro.Data.Shared
                 {
                     var sqlCommand = String.Format(EmployeeMobileDataBaseRepository.CommandCount, searchString);
 
-                    return dbConnection.ExecuteScalar<int>(sqlCommand, searchInfo.Filters, commandTimeout: _connectionFactory.DefaultTimeOut, commandType: CommandType.Text);
+                    return dbConnection.ExecuteScalar<int>(sqlCommand, searchInfo.Filters, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
                 }
             }
             else
@@ -94,7 +94,7 @@ namespace Dalnoro.Data.Shared
                 {
                     var sqlCommand = String.Format(EmployeeMobileDataBaseRepository.CommandCount, String.Empty);
 
-                    return dbConnection.ExecuteScalar<int>(sqlCommand, null, commandTimeout: _connectionFactory.DefaultTimeOut, commandType: CommandType.Text);
+                    return dbConnection.ExecuteScalar<int>(sqlCommand, null, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
                 }
             }
         }
@@ -109,7 +109,7 @@ namespace Dalnoro.Data.Shared
 
             using (IDbConnection dbConnection = _connectionFactory.GetConnection())
             {
-                var rowsAffected = dbConnection.Execute(CommandInsert, entity, commandTimeout: _connectionFactory.DefaultTimeOut, commandType: CommandType.Text);
+                var rowsAffected = dbConnection.Execute(CommandInsert, entity, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
     }

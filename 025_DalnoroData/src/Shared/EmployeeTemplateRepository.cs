@@ -51,11 +51,11 @@ namespace Dalnoro.Data.Shared
                 if (searchInfo == null || searchInfo.CurrentPageNumber == (int) FixedDefaults.NO_PAGING_PAGE_NUMBER)
                 {
                     commandSql = StringUtility.FormatCurrentCulture(CommandSelect, subSelect, where);
-                    return connection.Query<NewEmployeeTemplate>(commandSql, searchInfo == null ? null : searchInfo.FilterData, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text).ToList();
+                    return connection.Query<NewEmployeeTemplate>(commandSql, searchInfo == null ? null : searchInfo.FilterData, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
 
                 commandSql = StringUtility.FormatCurrentCulture(CommandSelectWithPaging, subSelect, where, order);
-                return connection.Query<NewEmployeeTemplate>(commandSql, searchInfo.FilterData, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text).ToList();
+                return connection.Query<NewEmployeeTemplate>(commandSql, searchInfo.FilterData, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 #endregion
             }
         }
@@ -83,11 +83,11 @@ namespace Dalnoro.Data.Shared
                     // returned. Dapper fills only the summary members whose names match the
                     // columns.
                     commandSql = StringUtility.FormatCurrentCulture(searchInfo == null ? CommandSelect : CommandSelectSummary, subSelect, where);
-                    return connection.Query<NewEmployeeTemplateSummary>(commandSql, searchInfo == null ? null : searchInfo.FilterData, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text).ToList();
+                    return connection.Query<NewEmployeeTemplateSummary>(commandSql, searchInfo == null ? null : searchInfo.FilterData, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
 
                 commandSql = StringUtility.FormatCurrentCulture(CommandSelectSummaryWithPaging, subSelect, where, order);
-                return connection.Query<NewEmployeeTemplateSummary>(commandSql, searchInfo.FilterData, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text).ToList();
+                return connection.Query<NewEmployeeTemplateSummary>(commandSql, searchInfo.FilterData, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 #endregion
             }
         }
@@ -109,7 +109,7 @@ namespace Dalnoro.Data.Shared
                 {
                     var commandSql = StringUtility.FormatCurrentCulture(CommandCount, where);
 
-                    count = connection.ExecuteScalar<int>(commandSql, searchInfo.FilterData, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                    count = connection.ExecuteScalar<int>(commandSql, searchInfo.FilterData, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
                 }
             }
             else
@@ -119,7 +119,7 @@ namespace Dalnoro.Data.Shared
                     // With no search info the count uses an empty filter, so every row is counted.
                     var commandSql = StringUtility.FormatCurrentCulture(CommandCount, string.Empty);
 
-                    count = connection.ExecuteScalar<int>(commandSql, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                    count = connection.ExecuteScalar<int>(commandSql, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
                 }
             }
             
@@ -135,7 +135,7 @@ namespace Dalnoro.Data.Shared
         {
             using (var connection = _connectionFactory.GetConnection())
             {
-                connection.Execute(CommandInsert, entity, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                connection.Execute(CommandInsert, entity, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
         #endregion
@@ -150,7 +150,7 @@ namespace Dalnoro.Data.Shared
             {
                 // The update binds the entity's properties by name, so the properties must match
                 // the parameter names in CommandUpdate.
-                connection.Execute(CommandUpdate, entity, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                connection.Execute(CommandUpdate, entity, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
         #endregion
@@ -165,7 +165,7 @@ namespace Dalnoro.Data.Shared
             {
                 // Dapper expands the Ids list into an IN list. The ids are bound as parameters,
                 // not written into the SQL text.
-                connection.Execute(CommandDelete, new { Ids = ids }, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                connection.Execute(CommandDelete, new { Ids = ids }, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
         #endregion
@@ -195,7 +195,7 @@ namespace Dalnoro.Data.Shared
                 // it is joined.
                 var joinedKeys = string.Join(", ", numbers.Select(i => i.GetSValueForSql()));
                 var commandSql = StringUtility.FormatCurrentCulture(CommandSelectWithKey, joinedKeys);
-                return connection.Query<NewEmployeeTemplate>(commandSql, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text).ToList();
+                return connection.Query<NewEmployeeTemplate>(commandSql, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
             }
         }
         #endregion

@@ -26,7 +26,7 @@ namespace Dalnoro.Data.Shared
 
         public List<NewGrade> Search(PagingData<GradeFilter, GradeSortEnumeration> searchInfo)
         {
-            using (var conn = _connectionFactory.CreateConnection())
+            using (var conn = _connectionFactory.GetConnection())
             {
                 string sqlCommand;
                 if (searchInfo != null)
@@ -51,7 +51,7 @@ namespace Dalnoro.Data.Shared
                 // The filter object is passed as the parameter source, so the names used in the
                 // built where clause must match GradeFilter properties.
                 return conn.Query<NewGrade>(sqlCommand, searchInfo != null ? searchInfo.Filter : null, null, false,
-                    _connectionFactory.ConnectionTimeout, CommandType.Text).ToList();
+                    _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
             }
         }
 
@@ -60,18 +60,18 @@ namespace Dalnoro.Data.Shared
             if (searchInfo != null)
             {
                 var whereClause = BuildFilterClause(searchInfo.Filter, "grd");
-                using (var conn = _connectionFactory.CreateConnection())
+                using (var conn = _connectionFactory.GetConnection())
                 {
                     // The count uses the same where clause and parameters as Search, so it matches
                     // the number of rows Search would return unpaged.
                     return conn.ExecuteScalar<int>(String.Format(CommandSelectCount, whereClause), searchInfo.Filter,
-                        null, _connectionFactory.ConnectionTimeout, CommandType.Text);
+                        null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 }
             }
-            using (var conn = _connectionFactory.CreateConnection())
+            using (var conn = _connectionFactory.GetConnection())
             {
                 return conn.ExecuteScalar<int>(String.Format(CommandSelectCount, String.Empty), null, null,
-                    _connectionFactory.ConnectionTimeout, CommandType.Text);
+                    _connectionFactory.GetCommandTimeout(), CommandType.Text);
             }
         }
 
@@ -80,26 +80,26 @@ namespace Dalnoro.Data.Shared
 	        // Validation runs before any connection is opened, so an invalid grade never reaches
 	        // the database.
 	        ValidateGrade(entity);
-            using (var conn = _connectionFactory.CreateConnection())
+            using (var conn = _connectionFactory.GetConnection())
             {
-                conn.Execute(CommandInsert, entity, null, _connectionFactory.ConnectionTimeout, CommandType.Text);
+                conn.Execute(CommandInsert, entity, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
             }
         }
 
         public void Update(NewGrade entity)
         {
 	        ValidateGrade(entity);
-            using (var conn = _connectionFactory.CreateConnection())
+            using (var conn = _connectionFactory.GetConnection())
             {
-                conn.Execute(CommandUpdate, entity, null, _connectionFactory.ConnectionTimeout, CommandType.Text);
+                conn.Execute(CommandUpdate, entity, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
             }
         }
 
         public void Delete(int gradeNumber)
         {
-            using (var conn = _connectionFactory.CreateConnection())
+            using (var conn = _connectionFactory.GetConnection())
             {
-                conn.Execute(CommandDelete, new { GradeNumber = gradeNumber }, null, _connectionFactory.ConnectionTimeout,
+                conn.Execute(CommandDelete, new { GradeNumber = gradeNumber }, null, _connectionFactory.GetCommandTimeout(),
                     CommandType.Text);
             }
         }

@@ -195,7 +195,7 @@ SELECT
         /// </summary>
         public void InsertNewLogBranchConfig(int branchCode, SharedParameters sharedParameters, ChangeTypesForLog changeType)
         {
-            using (IDbConnection connection = _connectionFactory.GetConnectionForFactory())
+            using (IDbConnection connection = _connectionFactory.GetConnection())
             {
                 connection.Execute(CommandInsertLogBranchConfig, new
                 {
@@ -206,7 +206,7 @@ SELECT
                     ChangeType = (short)changeType,
                     AdditionalInformation = string.Empty,
                     BranchCode = branchCode,
-                }, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeoutForFactory());
+                }, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
         #endregion

@@ -113,7 +113,7 @@ namespace Dalnoro.Data.Shared
 
 			// The log is written through the separate logging connection string, not the factory's
 			// connection.
-			using (var conn = new SqlConnection(_connectionFactory.GetLoggingConnectionString()))
+			using (var conn = new SqlConnection(_connectionFactory.GetConnectionConfiguration().ConnectionString))
 			{
 				// Dapper runs the command once per list element. A timeout of 0 means no command
 				// timeout.

@@ -17,7 +17,7 @@ namespace Dalnoro.Data.Shared
         }
         public List<NewMessage> Search(PagingData<MessageFilter, MessageSortEnumeration> searchInfo)
         {
-            using (var connection = _connectionFactory.Create())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 if (searchInfo != null)
                 {
@@ -34,14 +34,14 @@ namespace Dalnoro.Data.Shared
                     // The filter object supplies the named parameters referenced by the built
                     // condition, so the parameter names in BuildSearchCondition must match its
                     // property names.
-                    return connection.Query<NewMessage>(command, searchInfo.Filter, null, true, _connectionFactory.CommandTimeout, CommandType.Text).ToList();
+                    return connection.Query<NewMessage>(command, searchInfo.Filter, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
                 }
 
                 // With no search info there is no filter or sort, so every message is returned in
                 // whatever order the database gives.
                 var selectAll = string.Format(CommandSelect, string.Empty, string.Empty);
 
-                return connection.Query<NewMessage>(selectAll, null, null, true, _connectionFactory.CommandTimeout, CommandType.Text).ToList();
+                return connection.Query<NewMessage>(selectAll, null, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
             }
         }
 
@@ -51,17 +51,17 @@ namespace Dalnoro.Data.Shared
             {
                 var condition = BuildSearchCondition(searchInfo.Filter, "msgs");
 
-                using (var connection = _connectionFactory.Create())
+                using (var connection = _connectionFactory.GetConnection())
                 {
-                    return connection.ExecuteScalar<int>(string.Format(CommandSelectCount, condition), searchInfo.Filter, null, _connectionFactory.CommandTimeout, CommandType.Text);
+                    return connection.ExecuteScalar<int>(string.Format(CommandSelectCount, condition), searchInfo.Filter, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 }
             }
 
-            using (var connection = _connectionFactory.Create())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 // With no search info, this counts every message, matching the unfiltered branch
                 // of Search.
-                return connection.ExecuteScalar<int>(string.Format(CommandSelectCount, string.Empty), null, null, _connectionFactory.CommandTimeout, CommandType.Text);
+                return connection.ExecuteScalar<int>(string.Format(CommandSelectCount, string.Empty), null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
             }
         }
 
@@ -69,9 +69,9 @@ namespace Dalnoro.Data.Shared
         {
             AddInsertParameters(entity);
 
-            using (var connection = _connectionFactory.Create())
+            using (var connection = _connectionFactory.GetConnection())
             {
-                connection.Execute(CommandInsert, entity, null, _connectionFactory.CommandTimeout, CommandType.Text);
+                connection.Execute(CommandInsert, entity, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
 
                 // IDENT_CURRENT returns the last identity generated for the table by any session,
                 // so a concurrent insert on another connection can make this read another
@@ -85,17 +85,17 @@ namespace Dalnoro.Data.Shared
             // affects both operations.
             AddInsertParameters(entity);
 
-            using (var connection = _connectionFactory.Create())
+            using (var connection = _connectionFactory.GetConnection())
             {
-                connection.Execute(CommandUpdate, entity, null, _connectionFactory.CommandTimeout, CommandType.Text);
+                connection.Execute(CommandUpdate, entity, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
             }
         }
 
         public void Delete(long MessageCode)
         {
-            using (var connection = _connectionFactory.Create())
+            using (var connection = _connectionFactory.GetConnection())
             {
-                connection.Execute(CommandDelete, new { MessageCode = MessageCode }, null, _connectionFactory.CommandTimeout, CommandType.Text);
+                connection.Execute(CommandDelete, new { MessageCode = MessageCode }, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
             }
         }
     }

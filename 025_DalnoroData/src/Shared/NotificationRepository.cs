@@ -30,7 +30,7 @@ namespace Dalnoro.Data.Shared
 		/// </summary>
 		public List<NewNotification> Search(PagingData<NotificationFilter, NotificationSortEnumeration> searchInfo)
 		{
-			using (IDbConnection connection = _connectionFactory.OpenConnection())
+			using (IDbConnection connection = _connectionFactory.GetOpenConnection())
 			{
 			string sql;
 			if (searchInfo != null)
@@ -56,14 +56,14 @@ namespace Dalnoro.Data.Shared
 
 				// Paging is the parameter object, so the named parameters in filterText bind to
 				// its properties by name.
-				return connection.Query<NewNotification>(sql, searchInfo.Paging, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout).ToList();
+				return connection.Query<NewNotification>(sql, searchInfo.Paging, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
 				}
 				else
 				{
 					// Both slots are formatted as empty strings, so the query has no WHERE or
 					// ORDER BY additions.
 					sql = string.Format(CommandSelect, string.Empty, string.Empty);
-					return connection.Query<NewNotification>(sql, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout).ToList();
+					return connection.Query<NewNotification>(sql, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
 				}
 			}
 		}
@@ -78,7 +78,7 @@ namespace Dalnoro.Data.Shared
 			{
 				return new List<NewNotification>();
 			}
-			using (IDbConnection connection = _connectionFactory.OpenConnection())
+			using (IDbConnection connection = _connectionFactory.GetOpenConnection())
 			{
             string sql;
 			if (searchInfo != null)
@@ -101,12 +101,12 @@ namespace Dalnoro.Data.Shared
 				employeeNumbersText
 				);
 
-				return connection.Query<NewNotification>(sql, searchInfo.Paging, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout).ToList();
+				return connection.Query<NewNotification>(sql, searchInfo.Paging, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
 				}
 				else
 				{
 					sql = string.Format(CommandSelect, string.Empty, string.Empty);
-					return connection.Query<NewNotification>(sql, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout).ToList();
+					return connection.Query<NewNotification>(sql, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
 				}
 			}
 		}
@@ -116,7 +116,7 @@ namespace Dalnoro.Data.Shared
 		/// </summary>
 		public List<NewNotificationSummary> SearchSummary(PagingData<NotificationFilter, NotificationSortEnumeration> searchInfo)
 		{
-			using (IDbConnection connection = _connectionFactory.OpenConnection())
+			using (IDbConnection connection = _connectionFactory.GetOpenConnection())
 			{
 			string sql;
 			if (searchInfo != null)
@@ -134,19 +134,19 @@ namespace Dalnoro.Data.Shared
 				sortText
 				);
 
-				return connection.Query<NewNotificationSummary>(sql, searchInfo.Paging, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout).ToList();
+				return connection.Query<NewNotificationSummary>(sql, searchInfo.Paging, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
 				}
 				else
 				{
 					sql = string.Format(CommandSelectSummary, string.Empty, string.Empty);
-					return connection.Query<NewNotificationSummary>(sql, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout).ToList();
+					return connection.Query<NewNotificationSummary>(sql, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
 				}
 			}
 		}
 		
 		public List<NewNotificationSummary> SearchSummaryForEmployee(PagingData<NotificationFilter, NotificationSortEnumeration> searchInfo ,List<long> employeeNumbers)
 		{
-			using (IDbConnection connection = _connectionFactory.OpenConnection())
+			using (IDbConnection connection = _connectionFactory.GetOpenConnection())
 			{
             string sql;
 			if (searchInfo != null)
@@ -167,12 +167,12 @@ namespace Dalnoro.Data.Shared
 				employeeNumbersText
 				);
 
-				return connection.Query<NewNotificationSummary>(sql, searchInfo.Paging, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout).ToList();
+				return connection.Query<NewNotificationSummary>(sql, searchInfo.Paging, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
 				}
 				else
 				{
 					sql = string.Format(CommandSelectSummary, string.Empty, string.Empty);
-					return connection.Query<NewNotificationSummary>(sql, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout).ToList();
+					return connection.Query<NewNotificationSummary>(sql, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
 				}
 			}
 		}
@@ -189,20 +189,20 @@ namespace Dalnoro.Data.Shared
 			{
 			filterText = BuildSearchClause(searchInfo.Paging, "ntf");
 			
-			using (IDbConnection connection = _connectionFactory.OpenConnection())
+			using (IDbConnection connection = _connectionFactory.GetOpenConnection())
 			{
 			// CountCommand takes only the filter slot; sorting does not affect a count.
 			var sql = string.Format(CountCommand, filterText);
-				   count = connection.ExecuteScalar<int>(sql, searchInfo.Paging, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout);
+				   count = connection.ExecuteScalar<int>(sql, searchInfo.Paging, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
 			}
 			}
 			else
 			{
 			
-			using (IDbConnection connection = _connectionFactory.OpenConnection())
+			using (IDbConnection connection = _connectionFactory.GetOpenConnection())
 			{
 			var sql = string.Format(CountCommand, string.Empty);    
-                   count = connection.ExecuteScalar<int>(sql, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout);
+                   count = connection.ExecuteScalar<int>(sql, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
 			}
 			}
 			return count;
@@ -218,21 +218,21 @@ namespace Dalnoro.Data.Shared
 			employeeNumbersText = string.Join(", ", employeeNumbers.Select(a=>a.ToString()));
 			filterText = BuildSearchClause(searchInfo.Paging, "ntf");
 			
-			using (IDbConnection connection = _connectionFactory.OpenConnection())
+			using (IDbConnection connection = _connectionFactory.GetOpenConnection())
 			{
 			// Slot order here is filter, then employee list. This differs from the select
 			// templates, where the list comes after the sort slots.
 			var sql = string.Format(CountForEmployeeCommand, filterText ,employeeNumbersText);
-				   count = connection.ExecuteScalar<int>(sql, searchInfo.Paging, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout);
+				   count = connection.ExecuteScalar<int>(sql, searchInfo.Paging, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
 			}
 			}
 			else
 			{
 			
-			using (IDbConnection connection = _connectionFactory.OpenConnection())
+			using (IDbConnection connection = _connectionFactory.GetOpenConnection())
 			{
 			var sql = string.Format(CountCommand, string.Empty);    
-                   count = connection.ExecuteScalar<int>(sql, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout);
+                   count = connection.ExecuteScalar<int>(sql, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
 			}
 			}
 			return count;
@@ -247,12 +247,12 @@ namespace Dalnoro.Data.Shared
 			// This runs before the insert, so whatever it sets on the entity is present when
 			// Dapper reads the entity's properties as command parameters.
 			AddNotificationParameters(entity) ;
-            using (IDbConnection connection = _connectionFactory.OpenConnection())
+            using (IDbConnection connection = _connectionFactory.GetOpenConnection())
             {
-                int id = connection.Execute(CommandInsert, entity, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout);
+                int id = connection.Execute(CommandInsert, entity, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                 // This reads the table's current identity value on the same connection, after the
                 // insert has completed. It replaces the affected-row count held in id.
-                id = connection.ExecuteScalar<int>(string.Format(" SELECT IDENT_CURRENT( '{0}' );  ", "[dbo].[Notification]"), commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout);
+                id = connection.ExecuteScalar<int>(string.Format(" SELECT IDENT_CURRENT( '{0}' );  ", "[dbo].[Notification]"), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                 entity.Id = id;
             }
 		}
@@ -260,9 +260,9 @@ namespace Dalnoro.Data.Shared
 		public void Update(NewNotification entity)
 		{
 			AddNotificationParameters(entity) ;
-            using (IDbConnection connection = _connectionFactory.OpenConnection())
+            using (IDbConnection connection = _connectionFactory.GetOpenConnection())
             {
-                int id = connection.Execute(CommandUpdate, entity, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout);
+                int id = connection.Execute(CommandUpdate, entity, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
 		}
 
@@ -271,9 +271,9 @@ namespace Dalnoro.Data.Shared
 		/// </summary>
 		public void Delete(int id)
 		{
-            using (IDbConnection connection = _connectionFactory.OpenConnection())
+            using (IDbConnection connection = _connectionFactory.GetOpenConnection())
             {
-                var _id = connection.Execute(CommandDelete, new { Id = id }, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeout);
+                var _id = connection.Execute(CommandDelete, new { Id = id }, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
 		}
 

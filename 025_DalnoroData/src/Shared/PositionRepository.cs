@@ -38,7 +38,7 @@ namespace Dalnoro.Data.Shared
         public List<NewPosition> Search(PagingData<PositionFilter, PositionSortEnumeration> searchInfo)
         {
             // Each call opens its own connection, and it is disposed before the method returns.
-            using (var conn = _connectionFactory.CreateOpenConnection())
+            using (var conn = _connectionFactory.GetOpenConnection())
             {
                 var commandText = string.Empty;
 
@@ -68,7 +68,7 @@ namespace Dalnoro.Data.Shared
                 // The filter object supplies the Dapper parameters, so names such as @Title in the
                 // clause must match its property names. With no searchInfo, no parameters are
                 // sent.
-                return conn.Query<NewPosition>(commandText, searchInfo != null ? searchInfo.Filter : null, commandType: System.Data.CommandType.Text, commandTimeout: _connectionFactory.CommandTimeOut).ToList();
+                return conn.Query<NewPosition>(commandText, searchInfo != null ? searchInfo.Filter : null, commandType: System.Data.CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
             }
         }
 
@@ -86,13 +86,13 @@ namespace Dalnoro.Data.Shared
                 const string prefix = "p";
                 var searchClause = PositionBaseRepository.BuildSearchCriteria(searchInfo.Filter, prefix);
 
-                using (var conn = _connectionFactory.CreateOpenConnection())
-                    return conn.ExecuteScalar<int>(String.Format(CommandSelectCount, searchClause), searchInfo.Filter, commandType: System.Data.CommandType.Text, commandTimeout: _connectionFactory.CommandTimeOut);
+                using (var conn = _connectionFactory.GetOpenConnection())
+                    return conn.ExecuteScalar<int>(String.Format(CommandSelectCount, searchClause), searchInfo.Filter, commandType: System.Data.CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
             else
             {
-                using (var conn = _connectionFactory.CreateOpenConnection())
-                    return conn.ExecuteScalar<int>(String.Format(CommandSelectCount, string.Empty), null, commandType: System.Data.CommandType.Text, commandTimeout: _connectionFactory.CommandTimeOut);
+                using (var conn = _connectionFactory.GetOpenConnection())
+                    return conn.ExecuteScalar<int>(String.Format(CommandSelectCount, string.Empty), null, commandType: System.Data.CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
 
@@ -105,8 +105,8 @@ namespace Dalnoro.Data.Shared
             // The entity is normalized in place before its properties are bound as parameters.
             PositionBaseRepository.NormalizeEntity(entity);
 
-            using (var conn = _connectionFactory.CreateOpenConnection())
-                conn.Execute(CommandInsert, entity, commandType: System.Data.CommandType.Text, commandTimeout: _connectionFactory.CommandTimeOut);
+            using (var conn = _connectionFactory.GetOpenConnection())
+                conn.Execute(CommandInsert, entity, commandType: System.Data.CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
         }
 
         /// <summary>
@@ -119,8 +119,8 @@ namespace Dalnoro.Data.Shared
             // the same form.
             PositionBaseRepository.NormalizeEntity(entity);
 
-            using (var conn = _connectionFactory.CreateOpenConnection())
-                conn.Execute(CommandUpdate, entity, commandType: System.Data.CommandType.Text, commandTimeout: _connectionFactory.CommandTimeOut);
+            using (var conn = _connectionFactory.GetOpenConnection())
+                conn.Execute(CommandUpdate, entity, commandType: System.Data.CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
         }
 
         /// <summary>
@@ -130,8 +130,8 @@ namespace Dalnoro.Data.Shared
         public void Delete(int gradeNumber)
         {
             // The anonymous object's property name becomes the SQL parameter name.
-            using (var conn = _connectionFactory.CreateOpenConnection())
-                conn.Execute(CommandDelete, new { gradeNumber }, commandType: System.Data.CommandType.Text, commandTimeout: _connectionFactory.CommandTimeOut);
+            using (var conn = _connectionFactory.GetOpenConnection())
+                conn.Execute(CommandDelete, new { gradeNumber }, commandType: System.Data.CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
         }
         #endregion
     }

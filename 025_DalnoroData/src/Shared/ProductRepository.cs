@@ -29,7 +29,7 @@ namespace Dalnoro.Data.Shared
         {
             // A new connection is opened per call and disposed when the block ends, so no
             // connection outlives a search.
-            using (var connection = _connectionFactory.CreateStorefrontConnection ())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 string recordValue, condition, whereClause, pagingCondition;
 
@@ -67,14 +67,14 @@ namespace Dalnoro.Data.Shared
                 // The filter object is passed as the parameter source so the names in the filter
                 // clause bind to its properties. When searchInfo is null the parameters are null
                 // too, which only works because the unfiltered text has no parameters.
-                return connection.Query<NewProduct> (recordValue, searchInfo?.DataContext, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout ()).ToList ();
+                return connection.Query<NewProduct> (recordValue, searchInfo?.DataContext, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList ();
             }
         }
 
         /// <inheritdoc/>
         public System.Collections.Generic.List<NewProductSummaryInformation> SearchSummary (PagingData<ProductFilter, ProductSortEnumeration> searchInfo)
         {
-            using (var connection = _connectionFactory.CreateStorefrontConnection ())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 string recordValue, condition, whereClause, pagingCondition;
 
@@ -102,7 +102,7 @@ namespace Dalnoro.Data.Shared
 
                 // A null searchInfo gives a null parameter source, which matches the
                 // parameter-free text built above.
-                return connection.Query<NewProductSummaryInformation> (recordValue, searchInfo?.DataContext, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout ()).ToList ();
+                return connection.Query<NewProductSummaryInformation> (recordValue, searchInfo?.DataContext, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList ();
             }
         }
         #endregion
@@ -121,18 +121,18 @@ namespace Dalnoro.Data.Shared
                         searchInfo.DataContext,
                         "spg");
 
-                using (var connection = _connectionFactory.CreateStorefrontConnection ())
+                using (var connection = _connectionFactory.GetConnection())
                 {
-                    result = connection.ExecuteScalar<int> (string.Format (CommandCount, condition), searchInfo.DataContext, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout ());
+                    result = connection.ExecuteScalar<int> (string.Format (CommandCount, condition), searchInfo.DataContext, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                 }
             }
             else
             {
-                using (var connection = _connectionFactory.CreateStorefrontConnection ())
+                using (var connection = _connectionFactory.GetConnection())
                 {
                     // No parameter object is given here, because the blank filter clause refers to
                     // no parameters.
-                    result = connection.ExecuteScalar<int> (string.Format (CommandCount, string.Empty), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout ());
+                    result = connection.ExecuteScalar<int> (string.Format (CommandCount, string.Empty), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                 }
             }
 

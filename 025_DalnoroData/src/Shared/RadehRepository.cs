@@ -40,7 +40,7 @@ namespace Dalnoro.Data.Shared
                         commandText
                         , searchInfo.GetData()
                         , commandType: CommandType.Text
-                        , commandTimeout: _connectionFactory.DbTimeout()).ToList();
+                        , commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
                     return result;
                 }
                 else
@@ -49,7 +49,7 @@ namespace Dalnoro.Data.Shared
                     var result = connection.Query<NewRadeh>(
                         commandText
                         , commandType: CommandType.Text
-                        , commandTimeout: _connectionFactory.DbTimeout()).ToList();
+                        , commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
                     return result;
                 }
             }
@@ -71,7 +71,7 @@ namespace Dalnoro.Data.Shared
                         commandText
                         , searchInfo.GetData()
                         , commandType: CommandType.Text
-                        , commandTimeout: _connectionFactory.DbTimeout());
+                        , commandTimeout: _connectionFactory.GetCommandTimeout());
                     return result;
 
                 }
@@ -84,7 +84,7 @@ namespace Dalnoro.Data.Shared
                     var result = connection.ExecuteScalar<int>(
                         commandText
                         , commandType: CommandType.Text
-                        , commandTimeout: _connectionFactory.DbTimeout());
+                        , commandTimeout: _connectionFactory.GetCommandTimeout());
                     return result;
                 }
             }
@@ -95,13 +95,13 @@ namespace Dalnoro.Data.Shared
             ValidateRadeh(entity);
             using (var connection = _connectionFactory.GetConnection())
             {
-                connection.Execute(CommandInsert, entity, commandType: CommandType.Text, commandTimeout: _connectionFactory.DbTimeout());
+                connection.Execute(CommandInsert, entity, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                 // IDENT_CURRENT reads the table's last identity value from any session, so under
                 // concurrent inserts it can return another connection's row id.
                 var result = connection.ExecuteScalar<int>(string.Format(@" SELECT IDENT_CURRENT( '{0}' );  "
                      , "[dbo].[Radeh]")
                      , commandType: CommandType.Text
-                     , commandTimeout: _connectionFactory.DbTimeout());
+                     , commandTimeout: _connectionFactory.GetCommandTimeout());
                 entity.Id = result;
             }
         }
@@ -111,7 +111,7 @@ namespace Dalnoro.Data.Shared
             ValidateRadeh(entity);
             using (var connection = _connectionFactory.GetConnection())
             {
-                connection.Execute(CommandUpdate, entity, commandType: CommandType.Text, commandTimeout: _connectionFactory.DbTimeout());
+                connection.Execute(CommandUpdate, entity, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
 
@@ -121,7 +121,7 @@ namespace Dalnoro.Data.Shared
             {
                 // The anonymous member id binds to @Id; SQL Server parameter names are
                 // case-insensitive.
-                connection.Execute(CommandDelete, new { id }, commandType: CommandType.Text, commandTimeout: _connectionFactory.DbTimeout());
+                connection.Execute(CommandDelete, new { id }, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
 

@@ -25,7 +25,7 @@ namespace Dalnoro.Data.Shared
 
         public List<NewReportSubtitle> Search(PagingData<ReportSubtitleFilter, ReportSubtitleSortEnumeration> searchInfo)
         {
-            using (var connection = _connectionFactory.CreateConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 string sql;
                 if (searchInfo != null)
@@ -47,7 +47,7 @@ namespace Dalnoro.Data.Shared
 
                     // The filter object supplies the query parameters, so every parameter named in
                     // the filter clause must exist as a property on it.
-                    return connection.Query<NewReportSubtitle>(sql, searchInfo.Filter, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text).ToList();
+                    return connection.Query<NewReportSubtitle>(sql, searchInfo.Filter, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
 
                 // With no search info, both the filter and the sort slot are filled with empty
@@ -55,7 +55,7 @@ namespace Dalnoro.Data.Shared
                 sql = string.Format(CommandSelect, string.Empty,
                                     string.Empty);
 
-                return connection.Query<NewReportSubtitle>(sql, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text).ToList();
+                return connection.Query<NewReportSubtitle>(sql, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
 
 
             }
@@ -68,16 +68,16 @@ namespace Dalnoro.Data.Shared
             {
                 var filter = BuildFilterClause(searchInfo.Filter, "rst");
 
-                using (var connection = _connectionFactory.CreateConnection())
+                using (var connection = _connectionFactory.GetConnection())
                 {
-                    return connection.ExecuteScalar<int>(string.Format(CommandSelectCount, filter), searchInfo.Filter, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                    return connection.ExecuteScalar<int>(string.Format(CommandSelectCount, filter), searchInfo.Filter, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
                 }
 
             }
-            using (var connection = _connectionFactory.CreateConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
                 return connection.ExecuteScalar<int>(string.Format(CommandSelectCount, string.Empty),
-                    commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                    commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
 
@@ -86,28 +86,28 @@ namespace Dalnoro.Data.Shared
             // Normalization runs before the connection opens so the stored values match the rules
             // shared with Update.
             NormalizeEntity(entity);
-            using (var connection = _connectionFactory.CreateConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
-                connection.Execute(CommandInsert, entity, null, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                connection.Execute(CommandInsert, entity, null, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
 
         public void Update(NewReportSubtitle entity)
         {
             NormalizeEntity(entity);
-            using (var connection = _connectionFactory.CreateConnection())
+            using (var connection = _connectionFactory.GetConnection())
             {
-                connection.Execute(CommandUpdate, entity, null, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                connection.Execute(CommandUpdate, entity, null, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
 
         public void Delete(int reportSubtitleCode)
         {
-            using (IDbConnection connection = _connectionFactory.CreateConnection())
+            using (IDbConnection connection = _connectionFactory.GetConnection())
             {
                 // The anonymous object's property name gives the parameter name the delete command
                 // expects.
-                connection.Execute(CommandDelete, new { reportSubtitleCode }, null, commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                connection.Execute(CommandDelete, new { reportSubtitleCode }, null, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
     }

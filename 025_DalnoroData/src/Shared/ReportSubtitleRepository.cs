@@ -18,7 +18,7 @@ namespace Dalnoro.Data.Shared
 
         public List<Dalnoro.ServiceShared.Dto.Dalnoro.SurveyServ> Search(Dalnoro.SharedConcepts.GeneralDefinitions.PagingData<SurveyServFilter, SurveyServSortEnumeration> searchInfo)
         {
-            using (var connection = _connectionFactory.CreateOpenConnection())
+            using (var connection = _connectionFactory.GetOpenConnection())
             {
                 // Without search info, both format slots are empty, so every row is returned with
                 // no filter, sort or paging.
@@ -43,7 +43,7 @@ namespace Dalnoro.Data.Shared
                         searchInfo.Filter,
                         null,
                         true,
-                        _connectionFactory.CommandTimeout)
+                        _connectionFactory.GetCommandTimeout())
                         .DistinctBy(x => x.SrvCode)
                         .ToList<ServiceShared.Dto.Dalnoro.SurveyServ>();
                 }
@@ -54,7 +54,7 @@ namespace Dalnoro.Data.Shared
                         null,
                         null,
                         true,
-                        _connectionFactory.CommandTimeout)
+                        _connectionFactory.GetCommandTimeout())
                         .DistinctBy(x => x.SrvCode)
                         .ToList<ServiceShared.Dto.Dalnoro.SurveyServ>();
                 }
@@ -63,7 +63,7 @@ namespace Dalnoro.Data.Shared
 
         public List<Dalnoro.ServiceShared.Dto.Dalnoro.SurveyServStatistics> GetStatistics(List<int> ids)
         {
-            using (var connection = _connectionFactory.CreateOpenConnection())
+            using (var connection = _connectionFactory.GetOpenConnection())
             {
                 // The id list is expanded by Dapper into one parameter per element; an empty list
                 // still runs the query.
@@ -71,7 +71,7 @@ namespace Dalnoro.Data.Shared
                     new { ids },
                     null,
                     true,
-                    _connectionFactory.CommandTimeout)
+                    _connectionFactory.GetCommandTimeout())
                     .ToList<ServiceShared.Dto.Dalnoro.SurveyServStatistics>();
             }
         }
@@ -84,26 +84,26 @@ namespace Dalnoro.Data.Shared
                 // The count uses the same search clause as Search, so it matches the unpaged total
                 // before rows are reduced by SrvCode.
                 whereAnd = SurveyServBaseRepository.BuildSearchClause(searchInfo.Filter, "srv");
-                using (var connection = _connectionFactory.CreateOpenConnection())
+                using (var connection = _connectionFactory.GetOpenConnection())
                 {
                     var command = String.Format(CommandSelectCount, whereAnd);
 
                     return connection.ExecuteScalar<int>(command,
                         searchInfo.Filter,
                         null,
-                        _connectionFactory.CommandTimeout);
+                        _connectionFactory.GetCommandTimeout());
                 }
             }
             else
             {
-                using (var connection = _connectionFactory.CreateOpenConnection())
+                using (var connection = _connectionFactory.GetOpenConnection())
                 {
                     var command = String.Format(CommandSelectCount, String.Empty);
 
                     return connection.ExecuteScalar<int>(command,
                         null,
                         null,
-                        _connectionFactory.CommandTimeout);
+                        _connectionFactory.GetCommandTimeout());
                 }
             }
         }
@@ -114,12 +114,12 @@ namespace Dalnoro.Data.Shared
             // same normalization.
             SurveyServBaseRepository.NormalizeEntity(entity);
 
-            using (var connection = _connectionFactory.CreateOpenConnection())
+            using (var connection = _connectionFactory.GetOpenConnection())
             {
                 var affectedRowsNumber = connection.Execute(CommandInsert,
                     entity,
                     null,
-                    _connectionFactory.CommandTimeout);
+                    _connectionFactory.GetCommandTimeout());
 
                 // IDENT_CURRENT reads the last identity for the table in any session, so a
                 // concurrent insert can hand back another row's id.
@@ -131,23 +131,23 @@ namespace Dalnoro.Data.Shared
         {
             SurveyServBaseRepository.NormalizeEntity(entity);
 
-            using (var connection = _connectionFactory.CreateOpenConnection())
+            using (var connection = _connectionFactory.GetOpenConnection())
             {
                 var affectedRowsNumber = connection.Execute(CommandUpdate,
                     entity,
                     null,
-                    _connectionFactory.CommandTimeout);
+                    _connectionFactory.GetCommandTimeout());
             }
         }
 
         public void Delete(Int32 id)
         {
-            using (var connection = _connectionFactory.CreateOpenConnection())
+            using (var connection = _connectionFactory.GetOpenConnection())
             {
                 var affectedRowsNumber = connection.Execute(CommandDelete,
                     new { id },
                     null,
-                    _connectionFactory.CommandTimeout);
+                    _connectionFactory.GetCommandTimeout());
             }
         }
     }

@@ -25,14 +25,14 @@ namespace Dalnoro.Data.Shared
         public List<NewSection> Search(PagingData<SectionFilter, SectionSortEnumeration> searchInfo)
         {
 
-            using (var connection = _connectionFactory.OpenConnection())
+            using (var connection = _connectionFactory.GetOpenConnection())
             {
                 // With no search info, the command runs with every format slot blank, so all rows
                 // come back unfiltered and unpaged.
                 if (searchInfo == null)
                 {
                     var commandQuery = string.Format(CommandSelect, string.Empty, string.Empty);
-                    return connection.Query<NewSection>(commandQuery, null, null, true, _connectionFactory.CommandTimeout, CommandType.Text).ToList();
+                    return connection.Query<NewSection>(commandQuery, null, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
                 }
 
                 // The aliases s, sp and e must match the aliases used in the command text this
@@ -51,18 +51,18 @@ namespace Dalnoro.Data.Shared
                 // The filter object also supplies the values for the parameters that
                 // BuildSearchCondition writes into the where clause, so both must come from the
                 // same filter.
-                return connection.Query<NewSection>(command, searchInfo.Filter, null, true, _connectionFactory.CommandTimeout, CommandType.Text).ToList();
+                return connection.Query<NewSection>(command, searchInfo.Filter, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
             }
         }
         public List<NewSectionSummary> SearchSummary(PagingData<SectionFilter, SectionSortEnumeration> searchInfo)
         {
 
-            using (var connection = _connectionFactory.OpenConnection())
+            using (var connection = _connectionFactory.GetOpenConnection())
             {
                 if (searchInfo == null)
                 {
                     var commandQuery = string.Format(CommandSelectSummary, string.Empty, string.Empty);
-                    return connection.Query<NewSectionSummary>(commandQuery, null, null, true, _connectionFactory.CommandTimeout, CommandType.Text).ToList();
+                    return connection.Query<NewSectionSummary>(commandQuery, null, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
                 }
 
                 var whereClause = BuildSearchCondition(searchInfo.Filter, "s", "sp", "e");
@@ -71,18 +71,18 @@ namespace Dalnoro.Data.Shared
                 var command = searchInfo.ShouldGetPagedResult ?
                     string.Format(CommandSelectSummaryWithPaging, whereClause, groupByFields, sortField, BuildJoins(searchInfo.Filter))
                     : string.Format(CommandSelectSummary, whereClause, groupByFields, BuildJoins(searchInfo.Filter));
-                return connection.Query<NewSectionSummary>(command, searchInfo.Filter, null, true, _connectionFactory.CommandTimeout, CommandType.Text).ToList();
+                return connection.Query<NewSectionSummary>(command, searchInfo.Filter, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
             }
 
         }
         public List<NewSectionManagerAndParent> SearchManagerAndParent(PagingData<SectionFilter, SectionSortEnumeration> searchInfo)
         {
-            using (var connection = _connectionFactory.OpenConnection())
+            using (var connection = _connectionFactory.GetOpenConnection())
             {
                 if (searchInfo == null)
                 {
                     var commandQuery = string.Format(CommandSelectSummary, string.Empty, string.Empty);
-                    return connection.Query<NewSectionManagerAndParent>(commandQuery, null, null, true, _connectionFactory.CommandTimeout, CommandType.Text).ToList();
+                    return connection.Query<NewSectionManagerAndParent>(commandQuery, null, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
                 }
 
                 var whereClause = BuildSearchCondition(searchInfo.Filter, "s", "sp", "e");
@@ -93,7 +93,7 @@ namespace Dalnoro.Data.Shared
                 var command = searchInfo.ShouldGetPagedResult ?
                     string.Format(CommandSelectWithManagerAndParentSummaryWithPaging, whereClause, groupByFields, sortField)
                     : string.Format(CommandSelectWithManagerAndParentSummary, whereClause, groupByFields);
-                return connection.Query<NewSectionManagerAndParent>(command, searchInfo.Filter, null, true, _connectionFactory.CommandTimeout, CommandType.Text).ToList();
+                return connection.Query<NewSectionManagerAndParent>(command, searchInfo.Filter, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
             }
         }
 
@@ -106,16 +106,16 @@ namespace Dalnoro.Data.Shared
             {
                 var whereClause = BuildSearchCondition(searchInfo.Filter, "s", "sp", "e");
 
-                using (var connection = _connectionFactory.OpenConnection())
+                using (var connection = _connectionFactory.GetOpenConnection())
                 {
-                    result = connection.ExecuteScalar<int>(string.Format(CommandCountSections, whereClause), searchInfo.Filter, null, _connectionFactory.CommandTimeout, CommandType.Text);
+                    result = connection.ExecuteScalar<int>(string.Format(CommandCountSections, whereClause), searchInfo.Filter, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 }
             }
             else
             {
-                using (var connection = _connectionFactory.OpenConnection())
+                using (var connection = _connectionFactory.GetOpenConnection())
                 {
-                    result = connection.ExecuteScalar<int>(string.Format(CommandCountSections, string.Empty), null, null, _connectionFactory.CommandTimeout, CommandType.Text);
+                    result = connection.ExecuteScalar<int>(string.Format(CommandCountSections, string.Empty), null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 }
             }
             return result;
@@ -144,9 +144,9 @@ namespace Dalnoro.Data.Shared
                 filter += "\tAND [Emp_No] IN (" + string.Join(",", currentUserEmployeeNumbers) + ")";
             }
             var command = string.Format(CommandSectionEmployeeCount, filter);
-            using (var connection = _connectionFactory.OpenConnection())
+            using (var connection = _connectionFactory.GetOpenConnection())
             {
-                return connection.Query<NewSectionEmployeeCount>(command, null, null, true, _connectionFactory.CommandTimeout, CommandType.Text).ToList();
+                return connection.Query<NewSectionEmployeeCount>(command, null, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
             }
         }
         /// <summary>
@@ -154,7 +154,7 @@ namespace Dalnoro.Data.Shared
         /// </summary>
         public void SectionChangeManager(int sectionNumber, long? oldManagerEmployeeNumber, long? newManagerEmployeeNumber , PersianDateTime startPeriodDate, string userName, bool? hasAccessSetSubstitute, bool? hasAccessSetConferment, int radehId)
         {
-            using (var connection = _connectionFactory.OpenConnection())
+            using (var connection = _connectionFactory.GetOpenConnection())
             {
                 int? result = null;
                 // Dapper turns each anonymous-object member into a procedure parameter of the same
@@ -167,7 +167,7 @@ namespace Dalnoro.Data.Shared
                                                                                 hasAccessSetSubstitute,
                                                                                 hasAccessSetConferment,
                                                                                 radehId ,
-                                                                                result} , null, _connectionFactory.CommandTimeout, CommandType.StoredProcedure);
+                                                                                result} , null, _connectionFactory.GetCommandTimeout(), CommandType.StoredProcedure);
             }
         }
         /// <summary>
@@ -175,13 +175,13 @@ namespace Dalnoro.Data.Shared
         /// </summary>
         public void MergeSection(int sourceSectionNumber,  int destinationSectionNumber)
         {
-            using (var connection = _connectionFactory.OpenConnection())
+            using (var connection = _connectionFactory.GetOpenConnection())
             {
                 connection.Execute(CommandProcedureMergeSection, new
                                                                                 {
                                                                                     sourceSectionNumber,
                                                                                     destinationSectionNumber
-                                                                                }, null, _connectionFactory.CommandTimeout, CommandType.StoredProcedure);
+                                                                                }, null, _connectionFactory.GetCommandTimeout(), CommandType.StoredProcedure);
             }
         }
     }

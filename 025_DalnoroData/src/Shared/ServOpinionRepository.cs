@@ -34,7 +34,7 @@ namespace Dalnoro.Data.Shared
         {
             // The connection is disposed when this block ends, and ToList below reads every row
             // before that happens.
-            using (IDbConnection connection = _connectionFactory.GetConnection)
+            using (IDbConnection connection = _connectionFactory.GetConnection())
             {
                 string commandSearch;
 
@@ -73,7 +73,7 @@ namespace Dalnoro.Data.Shared
                 return connection.Query<ServOpinion>(commandSearch
                         , param: searchInfo?.RequestedData
                         , buffered: searchInfo?.PagingMode == PagingMode.ExcludePaging ? true : false
-                        , commandTimeout: _connectionFactory.DefaultTimeOut
+                        , commandTimeout: _connectionFactory.GetCommandTimeout()
                         , commandType: CommandType.Text
                         ).ToList();
             }
@@ -96,21 +96,21 @@ namespace Dalnoro.Data.Shared
                 // Condition of search
                 var conditionOfSearch = BuildFilterClause(searchInfo.RequestedData, alias);
 
-                using (var connection = _connectionFactory.GetConnection)
+                using (var connection = _connectionFactory.GetConnection())
                 {
                     return connection.ExecuteScalar<int>(string.Format(CommandSelectCount, conditionOfSearch)
                         , searchInfo.RequestedData
-                        , commandTimeout: _connectionFactory.DefaultTimeOut
+                        , commandTimeout: _connectionFactory.GetCommandTimeout()
                         , commandType: CommandType.Text
                         );
                 }
             }
 
             // With no search info the count covers every row, and no parameters are bound.
-            using (var connection = _connectionFactory.GetConnection)
+            using (var connection = _connectionFactory.GetConnection())
             {
                 return connection.ExecuteScalar<int>(string.Format(CommandSelectCount, string.Empty)
-                    , commandTimeout: _connectionFactory.DefaultTimeOut
+                    , commandTimeout: _connectionFactory.GetCommandTimeout()
                     , commandType: CommandType.Text
                     );
             }
@@ -125,11 +125,11 @@ namespace Dalnoro.Data.Shared
             // The text is normalized before it is bound, so stored values match the normalized
             // form that searches compare against.
             NormalizeOpinion(entity);
-            using (var connection = _connectionFactory.GetConnection)
+            using (var connection = _connectionFactory.GetConnection())
             {
                 connection.Execute(CommandInsert
                 , entity
-                , commandTimeout: _connectionFactory.DefaultTimeOut
+                , commandTimeout: _connectionFactory.GetCommandTimeout()
                 , commandType: CommandType.Text
                 );
             }
@@ -144,11 +144,11 @@ namespace Dalnoro.Data.Shared
             // Updates normalize text the same way as inserts, so edited rows stay comparable in
             // searches.
             NormalizeOpinion(entity);
-            using (var connection = _connectionFactory.GetConnection)
+            using (var connection = _connectionFactory.GetConnection())
             {
                 connection.Execute(CommandUpdate
                 , entity
-                , commandTimeout: _connectionFactory.DefaultTimeOut
+                , commandTimeout: _connectionFactory.GetCommandTimeout()
                 , commandType: CommandType.Text
                 );
             }
@@ -160,13 +160,13 @@ namespace Dalnoro.Data.Shared
         /// <param name="entity">پارامترهای ورودی متد</param>
         public void Delete(ServOpinion entity)
         {
-            using (var connection = _connectionFactory.GetConnection)
+            using (var connection = _connectionFactory.GetConnection())
             {
                 // The delete is keyed by both the entity id and the employee, so it removes only
                 // that employee's opinion for that item.
                 connection.Execute(CommandDelete
                     , new { D_No = entity.EntityId, Emp_No = entity.Employee }
-                    , commandTimeout: _connectionFactory.DefaultTimeOut
+                    , commandTimeout: _connectionFactory.GetCommandTimeout()
                     , commandType: CommandType.Text
                     );
             }

@@ -27,7 +27,7 @@ namespace Dalnoro.Data.Shared
 		/// </summary>
 		public List<NewService> Search(PagingData<ServiceFilter, ServiceSortEnumeration> searchInfo)
 		{
-			using (IDbConnection connection = _connectionFactory.CreateConnection())
+			using (IDbConnection connection = _connectionFactory.GetConnection())
 			{
 				var commandText = string.Empty;
 				if (searchInfo != null)
@@ -57,7 +57,7 @@ namespace Dalnoro.Data.Shared
 			// The ints are joined as text, for example 3, 7 and 12 become "3,7,12". Being ints,
 			// they cannot carry other SQL.
 			var strServiceNumbers = string.Join(",", serivceNumbers);
-			using (IDbConnection connection = _connectionFactory.CreateConnection())
+			using (IDbConnection connection = _connectionFactory.GetConnection())
 			{
 				var commandText = string.Format(CommandSelectWithReachTime, strServiceNumbers);
 				return connection.Query<NewServiceReachTime>(commandText, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
@@ -71,13 +71,13 @@ namespace Dalnoro.Data.Shared
 			if (searchInfo != null)
 			{
 				string searchClause = BuildWhereClause(searchInfo.DataFilter, "rv");
-				using (IDbConnection connection = _connectionFactory.CreateConnection())
+				using (IDbConnection connection = _connectionFactory.GetConnection())
 				{
 					var commandText = string.Format(CommandCount, searchClause);
 					return connection.ExecuteScalar<int>(commandText, searchInfo.DataFilter, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
 				}
 			}
-			using (IDbConnection connection = _connectionFactory.CreateConnection())
+			using (IDbConnection connection = _connectionFactory.GetConnection())
 			{
 				var commandText = string.Format(CommandCount, string.Empty);
 				return connection.ExecuteScalar<int>(commandText, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
@@ -91,7 +91,7 @@ namespace Dalnoro.Data.Shared
 		{
 			// Must run before Execute so the stored Title is the wrapped value.
 			NormalizeService(entity);
-			using (IDbConnection connection = _connectionFactory.CreateConnection())
+			using (IDbConnection connection = _connectionFactory.GetConnection())
 			{
 				var commandText = CommandInsert;
 				// The affected row count is not checked, so an Update or Delete that matches no
@@ -103,7 +103,7 @@ namespace Dalnoro.Data.Shared
 		public void Update(NewService entity)
 		{
 			NormalizeService(entity);
-			using (IDbConnection connection = _connectionFactory.CreateConnection())
+			using (IDbConnection connection = _connectionFactory.GetConnection())
 			{
 				var commandText = CommandUpdate;
 				var rowCounts = connection.Execute(commandText, entity, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
@@ -112,7 +112,7 @@ namespace Dalnoro.Data.Shared
 
 		public void Delete(int serviceNumber)
 		{
-			using (IDbConnection connection = _connectionFactory.CreateConnection())
+			using (IDbConnection connection = _connectionFactory.GetConnection())
 			{
 				var commandText = CommandDelete;
 				// Dapper matches parameter names without regard to case, so serviceNumber binds to

@@ -22,7 +22,7 @@ namespace Dalnoro.Data.Shared
 
         public List<NewSpecialGroup> Search(Dalnoro.SharedConcepts.GeneralDefinitions.PagingData<SpecialGroupFilter, SpecialGroupSortEnumeration> searchInfo)
         {
-            using(IDbConnection connection = _connectionFactory.CreateConnection())
+            using(IDbConnection connection = _connectionFactory.GetConnection())
             {
 
                 if(searchInfo != null)
@@ -41,14 +41,14 @@ namespace Dalnoro.Data.Shared
 
                     // The filter object supplies the parameter values named in the search clause;
                     // a null Filter yields an empty clause with no parameters needed.
-                    return connection.Query<NewSpecialGroup>(commandText, searchInfo.Filter, commandTimeout: _connectionFactory.CommandTimeOut()).ToList();
+                    return connection.Query<NewSpecialGroup>(commandText, searchInfo.Filter, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
                 }
                 else
                 {
                     // With no search info, all groups are returned unfiltered and in no set order.
                     var commandText = CommandSelect.FormatWith(string.Empty, string.Empty);
 
-                    return connection.Query<NewSpecialGroup>(commandText, commandTimeout: _connectionFactory.CommandTimeOut()).ToList();
+                    return connection.Query<NewSpecialGroup>(commandText, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
                 }            
             }        
         }
@@ -61,20 +61,20 @@ namespace Dalnoro.Data.Shared
             if(searchInfo != null)
             {
                 var condition = BuildSearchClause(searchInfo.Filter, "spg");
-                using(var connection = _connectionFactory.CreateConnection())
+                using(var connection = _connectionFactory.GetConnection())
                 {
                     var commandText = CommandSelectCount.FormatWith(condition);
 
-                    return connection.ExecuteScalar<int>(commandText, searchInfo.Filter, commandTimeout: _connectionFactory.CommandTimeOut());
+                    return connection.ExecuteScalar<int>(commandText, searchInfo.Filter, commandTimeout: _connectionFactory.GetCommandTimeout());
                 }
             }
             else
             {
-                using(var connection = _connectionFactory.CreateConnection())
+                using(var connection = _connectionFactory.GetConnection())
                 {
                     var commandText = CommandSelectCount.FormatWith(string.Empty);
 
-                    return connection.ExecuteScalar<int>(commandText, commandTimeout: _connectionFactory.CommandTimeOut());
+                    return connection.ExecuteScalar<int>(commandText, commandTimeout: _connectionFactory.GetCommandTimeout());
                 }
             }
         }
@@ -91,9 +91,9 @@ namespace Dalnoro.Data.Shared
                 SaveSpecialGroup(itemEntity);
             }
 
-            using(var connection = _connectionFactory.CreateConnection())
+            using(var connection = _connectionFactory.GetConnection())
             {
-                connection.Execute(CommandUpdate, entities, commandTimeout: _connectionFactory.CommandTimeOut());
+                connection.Execute(CommandUpdate, entities, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
     }

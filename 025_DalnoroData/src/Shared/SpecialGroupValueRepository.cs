@@ -22,7 +22,7 @@ namespace Dalnoro.Data.Shared
 		public List<NewSpecialGroupValue> Search(PagingData<SpecialGroupValueFilter, SpecialGroupValueSortEnumeration> searchInfo)
 		{
 
-			using (IDbConnection dbConnection = _connectionFactory.CreateConnection())
+			using (IDbConnection dbConnection = _connectionFactory.GetConnection())
 			{
 
 				if (searchInfo != null)
@@ -53,7 +53,7 @@ namespace Dalnoro.Data.Shared
 						   searchInfo.Filter,
 						   commandType: CommandType.Text,
 						   buffered: false,
-						   commandTimeout: _connectionFactory.CommandTimeOut).ToList();
+						   commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
 				}
 				else
 				{
@@ -63,7 +63,7 @@ namespace Dalnoro.Data.Shared
 						   commandSelectCount,
 						   commandType: CommandType.Text,
 						   buffered: false,
-						   commandTimeout: _connectionFactory.CommandTimeOut).ToList();
+						   commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
 				}
 			}
 		}
@@ -80,25 +80,25 @@ namespace Dalnoro.Data.Shared
 			{
 				string filterQuery = BuildFilterClause(searchInfo.Filter, "spgv");
 
-				using (IDbConnection dbConnection = _connectionFactory.CreateConnection())
+				using (IDbConnection dbConnection = _connectionFactory.GetConnection())
 				{
 					string commandSelectCount = string.Format(CommandSelectCount, filterQuery);
 					count = dbConnection.ExecuteScalar<int>(
 							commandSelectCount,
 							searchInfo.Filter,
 							commandType: CommandType.Text,
-							commandTimeout: _connectionFactory.CommandTimeOut);
+							commandTimeout: _connectionFactory.GetCommandTimeout());
 				}
 			}
 			else
 			{
-				using (IDbConnection dbConnection = _connectionFactory.CreateConnection())
+				using (IDbConnection dbConnection = _connectionFactory.GetConnection())
 				{
 					string commandSelectCount = string.Format(CommandSelectCount, string.Empty);
 					count = dbConnection.ExecuteScalar<int>(
 							commandSelectCount,
 							commandType: CommandType.Text,
-							commandTimeout: _connectionFactory.CommandTimeOut);
+							commandTimeout: _connectionFactory.GetCommandTimeout());
 				}
 			}
 
@@ -109,19 +109,19 @@ namespace Dalnoro.Data.Shared
 		{
 			ValidateEntity(entity);
 
-			using (IDbConnection dbConnection = _connectionFactory.CreateConnection())
+			using (IDbConnection dbConnection = _connectionFactory.GetConnection())
 			{
 
 				dbConnection.Execute(
 					 CommandInsert,
 					 entity,
 					 commandType: CommandType.Text,
-					 commandTimeout: _connectionFactory.CommandTimeOut);
+					 commandTimeout: _connectionFactory.GetCommandTimeout());
 
 
 				// IDENT_CURRENT gives the last identity value generated for the table in any
 				// session. It is read on the same connection right after the insert.
-				int entityId = dbConnection.ExecuteScalar<int>($" SELECT IDENT_CURRENT( '{"[SpecialGroupValues]"}' );  ", null, commandType: CommandType.Text, commandTimeout: _connectionFactory.CommandTimeOut);
+				int entityId = dbConnection.ExecuteScalar<int>($" SELECT IDENT_CURRENT( '{"[SpecialGroupValues]"}' );  ", null, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
 				entity.SetId(entityId);
 			}
 
@@ -137,28 +137,28 @@ namespace Dalnoro.Data.Shared
 		{
 			ValidateEntity(entity);
 
-			using (IDbConnection dbConnection = _connectionFactory.CreateConnection())
+			using (IDbConnection dbConnection = _connectionFactory.GetConnection())
 			{
 				dbConnection.Execute(
 							CommandUpdate,
 							entity,
 							null,
 							commandType: CommandType.Text,
-							commandTimeout: _connectionFactory.CommandTimeOut
+							commandTimeout: _connectionFactory.GetCommandTimeout()
 							);
 			}
 		}
 
 		public void Delete(int id)
 		{
-			using (IDbConnection dbConnection = _connectionFactory.CreateConnection())
+			using (IDbConnection dbConnection = _connectionFactory.GetConnection())
 			{
 				dbConnection.Execute(
 							CommandDelete,
 							new { Id = id },
 							null,
 							commandType: CommandType.Text,
-							commandTimeout: _connectionFactory.CommandTimeOut
+							commandTimeout: _connectionFactory.GetCommandTimeout()
 							);
 			}
 		}
@@ -170,7 +170,7 @@ namespace Dalnoro.Data.Shared
 		/// </summary>
 		public void Merge(int sourceSpecialGroupValueId, int destinationSpecialGroupValueId, int specialGrouCode)
 		{
-			using (IDbConnection dbConnection = _connectionFactory.CreateConnection())
+			using (IDbConnection dbConnection = _connectionFactory.GetConnection())
 			{
 				dbConnection.Query(
 							CommandMerge,
@@ -178,7 +178,7 @@ namespace Dalnoro.Data.Shared
 							null,
 							buffered: true,
 							commandType: CommandType.StoredProcedure,
-							commandTimeout: _connectionFactory.CommandTimeOut
+							commandTimeout: _connectionFactory.GetCommandTimeout()
 							);
 			}
 		}

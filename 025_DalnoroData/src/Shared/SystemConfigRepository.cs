@@ -209,12 +209,12 @@ namespace Dalnoro.Data.Shared
         {
             // Each call uses its own connection, which is disposed on exit. Dapper opens the
             // connection if it is closed, and the timeout comes from the connection factory.
-            using (IDbConnection conn = _connectionFactory.CreateConnection())
+            using (IDbConnection conn = _connectionFactory.GetConnection())
             {
                 return conn.QueryFirst<NewSystemConfig>
                  (
                    CommandSelect,
-                   commandTimeout: _connectionFactory.QueryTimeOut
+                   commandTimeout: _connectionFactory.GetCommandTimeout()
                   ,
                    commandType: CommandType.Text);
             }
@@ -225,12 +225,12 @@ namespace Dalnoro.Data.Shared
         /// </summary>
         public NewSharedShortMessageConfig GetShortMessageConfig()
         {
-            using (IDbConnection conn = _connectionFactory.CreateConnection())
+            using (IDbConnection conn = _connectionFactory.GetConnection())
             {
                 return conn.QueryFirst<NewSharedShortMessageConfig>
                  (
                    CommandSelectShortMessageConfig,
-                   commandTimeout: _connectionFactory.QueryTimeOut
+                   commandTimeout: _connectionFactory.GetCommandTimeout()
                   ,
                    commandType: CommandType.Text);
             }
@@ -238,12 +238,12 @@ namespace Dalnoro.Data.Shared
 
         public NewSystemConfigHoldingLogo GetHoldingLogo()
         {
-            using (IDbConnection conn = _connectionFactory.CreateConnection())
+            using (IDbConnection conn = _connectionFactory.GetConnection())
             {
                 return conn.QueryFirst<NewSystemConfigHoldingLogo>
                  (
                    CommandSelectLogo,
-                   commandTimeout: _connectionFactory.QueryTimeOut
+                   commandTimeout: _connectionFactory.GetCommandTimeout()
                   ,
                    commandType: CommandType.Text);
             }
@@ -259,14 +259,14 @@ namespace Dalnoro.Data.Shared
         {
             ValidateConfig(entity);
 
-            using (IDbConnection conn = _connectionFactory.CreateConnection())
+            using (IDbConnection conn = _connectionFactory.GetConnection())
             {
                 conn.Execute
                 (
                    CommandUpdate,
                    entity
                   ,
-                   commandTimeout: _connectionFactory.QueryTimeOut
+                   commandTimeout: _connectionFactory.GetCommandTimeout()
                   ,
                    commandType: CommandType.Text);
             }
@@ -278,14 +278,14 @@ namespace Dalnoro.Data.Shared
         /// </summary>
         public void UpdateLogo(NewSystemConfigHoldingLogo entity)
         {
-            using (IDbConnection conn = _connectionFactory.CreateConnection())
+            using (IDbConnection conn = _connectionFactory.GetConnection())
             {
                 conn.Execute
                 (
                    CommandUpdateLogo,
                    entity
                   ,
-                   commandTimeout: _connectionFactory.QueryTimeOut
+                   commandTimeout: _connectionFactory.GetCommandTimeout()
                   ,
                    commandType: CommandType.Text);
             }

@@ -43,7 +43,7 @@ namespace Dalnoro.Data.Shared
                     // The filter object is passed as parameters, so the where clause built from it
                     // refers to its properties by name rather than embedding values.
                     lstUAG = cnn.Query<NewUserAccessGroup>(strQuery, GetFilter(searchInfo),
-                        commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text).ToList();
+                        commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
                 else
                 {
@@ -51,7 +51,7 @@ namespace Dalnoro.Data.Shared
                     // unfiltered, unordered list of all groups.
                     strQuery = string.Format(SelectTemplate, string.Empty, string.Empty);
                     lstUAG = cnn.Query<NewUserAccessGroup>(strQuery,
-                        commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text).ToList();
+                        commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
             }
             // Week times for all returned groups are fetched in one query and spread onto each
@@ -78,7 +78,7 @@ namespace Dalnoro.Data.Shared
                 {
                     string strQuery = string.Format(CountTemplate, whereCondition);
                     return cnn.ExecuteScalar<int>(strQuery, GetFilter(searchInfo),
-                        commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                        commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
                 }
             }
 
@@ -88,7 +88,7 @@ namespace Dalnoro.Data.Shared
                 // Search.
                 string strQuery = string.Format(CountTemplate, string.Empty, string.Empty);
                 return cnn.ExecuteScalar<int>(strQuery,
-                    commandTimeout: _connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                    commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
 
@@ -103,7 +103,7 @@ namespace Dalnoro.Data.Shared
                         SourceAccessGroupId = sourceAccessGroupId, 
                         DestinationAccessGroupId = destinationAccessGroupId
                     },
-                    commandTimeout: _connectionFactory.CommandTimeout, 
+                    commandTimeout: _connectionFactory.GetCommandTimeout(), 
                     commandType: CommandType.StoredProcedure);
             }
         }
@@ -113,12 +113,12 @@ namespace Dalnoro.Data.Shared
         {
             using (IDbConnection cnn = _connectionFactory.GetConnection())
             {
-                cnn.Execute(CommandInsertUserAccessGroup, entity, commandTimeout: _connectionFactory.CommandTimeout,
+                cnn.Execute(CommandInsertUserAccessGroup, entity, commandTimeout: _connectionFactory.GetCommandTimeout(),
                     commandType: CommandType.Text);
                 // IDENT_CURRENT returns the last identity generated for the table by any session,
                 // so it is read right after the insert on the same connection; a concurrent insert
                 // elsewhere can still make it differ from this row's id.
-                int generatedId = cnn.ExecuteScalar<int>(string.Format(" SELECT IDENT_CURRENT( '{0}' );  ", "[dbo].[UserAccessGroup]"), commandTimeout: _connectionFactory.CommandTimeout,
+                int generatedId = cnn.ExecuteScalar<int>(string.Format(" SELECT IDENT_CURRENT( '{0}' );  ", "[dbo].[UserAccessGroup]"), commandTimeout: _connectionFactory.GetCommandTimeout(),
                     commandType: CommandType.Text);
 
                 entity.SetId(generatedId);
@@ -131,7 +131,7 @@ namespace Dalnoro.Data.Shared
                 }
                 // Dapper runs the command once per element of WeekTime, so an empty list inserts
                 // nothing; a null list would fail in the loop above first.
-                cnn.Execute(CommandInsertUagWeekTime, entity.WeekTime, commandTimeout: _connectionFactory.CommandTimeout,
+                cnn.Execute(CommandInsertUagWeekTime, entity.WeekTime, commandTimeout: _connectionFactory.GetCommandTimeout(),
                     commandType: CommandType.Text);
             }
         }
@@ -140,7 +140,7 @@ namespace Dalnoro.Data.Shared
         {
             using (IDbConnection cnn = _connectionFactory.GetConnection())
             {
-                cnn.Execute(CommandUpdateUserAccessGroup, entity, commandTimeout: _connectionFactory.CommandTimeout,
+                cnn.Execute(CommandUpdateUserAccessGroup, entity, commandTimeout: _connectionFactory.GetCommandTimeout(),
                     commandType: CommandType.Text);
 
                 foreach (NewUagWeekTime weekTime in entity.WeekTime)
@@ -153,9 +153,9 @@ namespace Dalnoro.Data.Shared
                 // Existing week times are deleted and the submitted set reinserted, so after this
                 // call the stored slots exactly match entity.WeekTime; an empty list clears them
                 // all.
-                cnn.Execute(UagWeekTimeCommandDelete, new {entity.UserAccessGroupId}, commandTimeout: _connectionFactory.CommandTimeout,
+                cnn.Execute(UagWeekTimeCommandDelete, new {entity.UserAccessGroupId}, commandTimeout: _connectionFactory.GetCommandTimeout(),
                     commandType: CommandType.Text);
-                cnn.Execute(CommandInsertUagWeekTime, entity.WeekTime, commandTimeout: _connectionFactory.CommandTimeout,
+                cnn.Execute(CommandInsertUagWeekTime, entity.WeekTime, commandTimeout: _connectionFactory.GetCommandTimeout(),
                     commandType: CommandType.Text);
             }
         }
@@ -164,7 +164,7 @@ namespace Dalnoro.Data.Shared
         {
             using (IDbConnection cnn = _connectionFactory.GetConnection())
             {
-                cnn.Execute(CommandDeleteUserAccessGroup, new {Id = id}, commandTimeout: _connectionFactory.CommandTimeout,
+                cnn.Execute(CommandDeleteUserAccessGroup, new {Id = id}, commandTimeout: _connectionFactory.GetCommandTimeout(),
                     commandType: CommandType.Text);
             }
         }
@@ -174,7 +174,7 @@ namespace Dalnoro.Data.Shared
             using (IDbConnection cnn = _connectionFactory.GetConnection())
             {
                 // Dapper expands the Ids list into an IN list of parameters, one per group id.
-                return cnn.Query<NewUagWeekTime>(WeekTimeSelectQuery, new {Ids = userGroupIds}, commandTimeout: _connectionFactory.CommandTimeout,
+                return cnn.Query<NewUagWeekTime>(WeekTimeSelectQuery, new {Ids = userGroupIds}, commandTimeout: _connectionFactory.GetCommandTimeout(),
                     commandType: CommandType.Text).ToList();
             }
         }

@@ -26,7 +26,7 @@ namespace Dalnoro.Data.Shared
 
         public List<NewUserActivity> Search(PagingData<UserActivityFilter, UserActivitySortEnumeration> searchInfo)
         {
-            using (IDbConnection connection = this._connectionFactory.CreateConnection())
+            using (IDbConnection connection = this._connectionFactory.GetConnection())
             {
                 string sqlCommand;
                 string sqlWhere;
@@ -46,7 +46,7 @@ namespace Dalnoro.Data.Shared
                         ? string.Format(CommandSelectWithPaging, sqlWhere, sqlOrderBy, rowNumber)
                         : string.Format(CommandSelect, sqlWhere, sqlOrderBy);
 
-                    return connection.Query<NewUserActivity>(sqlCommand, searchInfo.Filter, commandTimeout: this._connectionFactory.CommandTimeout, commandType: CommandType.Text).ToList();
+                    return connection.Query<NewUserActivity>(sqlCommand, searchInfo.Filter, commandTimeout: this._connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
 
 
@@ -55,7 +55,7 @@ namespace Dalnoro.Data.Shared
                 sqlOrderBy = string.Empty;
                 sqlWhere = string.Empty;
                 sqlCommand = string.Format(CommandSelect, sqlWhere, sqlOrderBy);
-                return connection.Query<NewUserActivity>(sqlCommand, commandTimeout: this._connectionFactory.CommandTimeout, commandType: CommandType.Text).ToList();
+                return connection.Query<NewUserActivity>(sqlCommand, commandTimeout: this._connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
             }
         }
 
@@ -67,17 +67,17 @@ namespace Dalnoro.Data.Shared
                 // Uses the same condition builder and filter parameters as Search so counts and
                 // result sets agree.
                 sqlWhere = BuildSearchCondition(searchInfo.Filter, "ua");
-                using (IDbConnection connection = this._connectionFactory.CreateConnection())
+                using (IDbConnection connection = this._connectionFactory.GetConnection())
                 {
                     string sqlCommand = string.Format(CommandSelectCount, sqlWhere);
-                    return connection.ExecuteScalar<int>(sqlCommand, searchInfo.Filter, commandTimeout: this._connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                    return connection.ExecuteScalar<int>(sqlCommand, searchInfo.Filter, commandTimeout: this._connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
                 }
             }
-            using (IDbConnection connection = this._connectionFactory.CreateConnection())
+            using (IDbConnection connection = this._connectionFactory.GetConnection())
             {
                 sqlWhere = string.Empty;
                 string sqlCommand = string.Format(CommandSelectCount, sqlWhere);
-                return connection.ExecuteScalar<int>(sqlCommand, commandTimeout: this._connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                return connection.ExecuteScalar<int>(sqlCommand, commandTimeout: this._connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
 
@@ -88,9 +88,9 @@ namespace Dalnoro.Data.Shared
             // here.
             PrepareForInsert(entity);
 
-            using (IDbConnection connection = this._connectionFactory.CreateConnection())
+            using (IDbConnection connection = this._connectionFactory.GetConnection())
             {
-                connection.Execute(CommandInsert, entity, commandTimeout: this._connectionFactory.CommandTimeout, commandType: CommandType.Text);
+                connection.Execute(CommandInsert, entity, commandTimeout: this._connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
 

@@ -20,29 +20,29 @@ namespace Dalnoro.Data.Shared
         public void Insert(List<NewUserEmployee> entities)
         {
 
-            using (var connection = _connectionFactory.OpenConnection())
+            using (var connection = _connectionFactory.GetOpenConnection())
             {
                 // Dapper runs the command once per list element with no transaction, so rows
                 // written before a failing element stay written.
-                connection.Execute(CommandInsert, entities, commandType: CommandType.Text, transaction: null, commandTimeout: _connectionFactory.CommandTimeout);
+                connection.Execute(CommandInsert, entities, commandType: CommandType.Text, transaction: null, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
 
         public void Update(List<NewUserEmployee> entities)
         {
-            using (var connection = _connectionFactory.OpenConnection())
+            using (var connection = _connectionFactory.GetOpenConnection())
             {
-                connection.Execute(CommandUpdate, entities, commandType: CommandType.Text, transaction: null, commandTimeout: _connectionFactory.CommandTimeout);
+                connection.Execute(CommandUpdate, entities, commandType: CommandType.Text, transaction: null, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
 
         public void Delete(List<int> ids)
         {
-            using (var connection = _connectionFactory.OpenConnection())
+            using (var connection = _connectionFactory.GetOpenConnection())
             {
                 // Dapper expands @Ids into one parameter per id and supplies the parentheses,
                 // which is why the SQL has none around @Ids.
-                connection.Execute(CommandDelete, new {Ids = ids}, commandType: CommandType.Text, transaction: null, commandTimeout: _connectionFactory.CommandTimeout);
+                connection.Execute(CommandDelete, new {Ids = ids}, commandType: CommandType.Text, transaction: null, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
 
@@ -51,9 +51,9 @@ namespace Dalnoro.Data.Shared
             // The joined ids fill the {0} slot of the IN list in the select template.
             var userIdsCommaSeparated = string.Join(", ", userIds.Select(g => g.ToString()));
 
-            using (var connection = _connectionFactory.OpenConnection())
+            using (var connection = _connectionFactory.GetOpenConnection())
             {
-                return connection.Query<NewUserEmployee>(string.Format(CommandSelectForUsersAndApplication, userIdsCommaSeparated, " AND [F5] = " + applicationId.ToString()), null, commandType: CommandType.Text, buffered: true, commandTimeout: _connectionFactory.CommandTimeout).ToList();
+                return connection.Query<NewUserEmployee>(string.Format(CommandSelectForUsersAndApplication, userIdsCommaSeparated, " AND [F5] = " + applicationId.ToString()), null, commandType: CommandType.Text, buffered: true, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
             }
         }
 
@@ -83,9 +83,9 @@ namespace Dalnoro.Data.Shared
             // after the IN condition in slot {1}.
             sb.Append(" ) ");
 
-            using (var connection = _connectionFactory.OpenConnection())
+            using (var connection = _connectionFactory.GetOpenConnection())
             {
-                return connection.Query<NewUserEmployee>(string.Format(CommandSelectForUsersAndApplication, userIdsCommaSeparated, sb), null, commandType: CommandType.Text, buffered: true, commandTimeout: _connectionFactory.CommandTimeout).ToList();
+                return connection.Query<NewUserEmployee>(string.Format(CommandSelectForUsersAndApplication, userIdsCommaSeparated, sb), null, commandType: CommandType.Text, buffered: true, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
             }
         }
 
@@ -93,9 +93,9 @@ namespace Dalnoro.Data.Shared
         {
             var userIdsCommaSeparated = string.Join(", ", userIds.Select(g => g.ToString()));
 
-            using (var connection = _connectionFactory.OpenConnection())
+            using (var connection = _connectionFactory.GetOpenConnection())
             {
-                return connection.Query<NewUserEmployee>(string.Format(CommandSelectForUsers, userIdsCommaSeparated), null, commandType: CommandType.Text, buffered: true, commandTimeout: _connectionFactory.CommandTimeout).ToList();
+                return connection.Query<NewUserEmployee>(string.Format(CommandSelectForUsers, userIdsCommaSeparated), null, commandType: CommandType.Text, buffered: true, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
             }
         }
     }

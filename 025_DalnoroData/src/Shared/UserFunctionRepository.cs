@@ -38,7 +38,7 @@ namespace Dalnoro.Data.Shared
         {
                         using (var conn = _connectionFactory.GetConnection())
             {
-				                 conn.Execute(CommandInsert, entities, null, _connectionFactory.GetCommandTimeoutInSeconds(), commandType : CommandType.Text);
+				                 conn.Execute(CommandInsert, entities, null, _connectionFactory.GetCommandTimeout(), commandType : CommandType.Text);
             }
 
         }
@@ -51,7 +51,7 @@ namespace Dalnoro.Data.Shared
         {
                         using (var conn = _connectionFactory.GetConnection())
             {
-				                 conn.Execute(CommandUpdate, entities, null, _connectionFactory.GetCommandTimeoutInSeconds(), commandType : CommandType.Text);
+				                 conn.Execute(CommandUpdate, entities, null, _connectionFactory.GetCommandTimeout(), commandType : CommandType.Text);
             }
 
         }
@@ -64,7 +64,7 @@ namespace Dalnoro.Data.Shared
         {
                         using (var conn = _connectionFactory.GetConnection())
             {
-				                 conn.Execute(CommandDelete, new { Ids = ids }, null, _connectionFactory.GetCommandTimeoutInSeconds(), commandType : CommandType.Text);
+				                 conn.Execute(CommandDelete, new { Ids = ids }, null, _connectionFactory.GetCommandTimeout(), commandType : CommandType.Text);
             }
 
         }
@@ -100,7 +100,7 @@ namespace Dalnoro.Data.Shared
             {
                                    // In the template, {0} takes the user-id list and {1} takes the
                                    // flag condition, which begins with " AND ".
-                                   return conn.Query<NewUserFunction>(String.Format(CommandSelectForUsersAndApplication, userIdsStr, appFilter.ToString()), commandTimeout : _connectionFactory.GetCommandTimeoutInSeconds(), commandType : CommandType.Text).ToList();
+                                   return conn.Query<NewUserFunction>(String.Format(CommandSelectForUsersAndApplication, userIdsStr, appFilter.ToString()), commandTimeout : _connectionFactory.GetCommandTimeout(), commandType : CommandType.Text).ToList();
             }
         }
 
@@ -112,7 +112,7 @@ namespace Dalnoro.Data.Shared
             string userIdsStr = String.Join(", ", userIds.Select(userId => userId.ToString()));
             using (var conn = _connectionFactory.GetConnection())
             {
-                                   return conn.Query<NewUserFunction>(String.Format(CommandSelectForUsers, userIdsStr), commandTimeout : _connectionFactory.GetCommandTimeoutInSeconds(), commandType : CommandType.Text).ToList();
+                                   return conn.Query<NewUserFunction>(String.Format(CommandSelectForUsers, userIdsStr), commandTimeout : _connectionFactory.GetCommandTimeout(), commandType : CommandType.Text).ToList();
             }
         }
 

@@ -39,24 +39,24 @@ namespace Dalnoro.Data.Shared
                     selectCommand = String.Format(CommandSelectWithPaging, whereClause, orderByClause, extraOrderByClause);
                 }
 
-                using (var connection = _connectionFactory.CreateDatabaseConnection())
+                using (var connection = _connectionFactory.GetConnection())
                     return connection
                         .Query<NewUser>(
                             selectCommand,
                             searchInfo.Filter,
-                            commandTimeout: _connectionFactory.CommandTimeOut,
+                            commandTimeout: _connectionFactory.GetCommandTimeout(),
                             commandType: CommandType.Text)
                         .ToList();
             }
             else
             {
                 selectCommand = String.Format(CommandSelect, string.Empty, string.Empty);
-                using (var connection = _connectionFactory.CreateDatabaseConnection())
+                using (var connection = _connectionFactory.GetConnection())
                     return connection
                         .Query<NewUser>(
                             selectCommand,
                             null,
-                            commandTimeout: _connectionFactory.CommandTimeOut,
+                            commandTimeout: _connectionFactory.GetCommandTimeout(),
                             commandType: CommandType.Text)
                         .ToList();
             }
@@ -73,23 +73,23 @@ namespace Dalnoro.Data.Shared
 
                 selectCommand = String.Format(CommandSelectCount, whereClause);
 
-                using (var connection = _connectionFactory.CreateDatabaseConnection())
+                using (var connection = _connectionFactory.GetConnection())
                     return connection
                         .ExecuteScalar<int>(
                             selectCommand, 
                             searchInfo.Filter,
-                            commandTimeout: _connectionFactory.CommandTimeOut, 
+                            commandTimeout: _connectionFactory.GetCommandTimeout(), 
                             commandType: CommandType.Text);
             }
             else
             {
                 selectCommand = String.Format(CommandSelectCount, string.Empty);
-                using (var connection = _connectionFactory.CreateDatabaseConnection())
+                using (var connection = _connectionFactory.GetConnection())
                     return connection
                         .ExecuteScalar<int>(
                             selectCommand, 
                             null,
-                            commandTimeout: _connectionFactory.CommandTimeOut, 
+                            commandTimeout: _connectionFactory.GetCommandTimeout(), 
                             commandType: CommandType.Text);
             }
         }
@@ -120,19 +120,19 @@ namespace Dalnoro.Data.Shared
                         t.Fax)
                     );
             }
-            using (var connection = _connectionFactory.CreateDatabaseConnection())
+            using (var connection = _connectionFactory.GetConnection())
                 return connection.ExecuteScalar<int>(
                         stb.ToString(),
-                        commandTimeout: _connectionFactory.CommandTimeOut, commandType: CommandType.Text);
+                        commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
         }
 
         public void Delete(Guid userId)
         {
-            using (var connection = _connectionFactory.CreateDatabaseConnection())
+            using (var connection = _connectionFactory.GetConnection())
                 connection.Execute(
                     CommandDelete,
                     new { UserId = userId },
-                    commandTimeout: _connectionFactory.CommandTimeOut,
+                    commandTimeout: _connectionFactory.GetCommandTimeout(),
                     commandType: CommandType.Text);
         }
     }

@@ -17,7 +17,7 @@ namespace Dalnoro.Data.Shared {
         /// Dapper runs the insert once for each element of the list, all on the same connection.
         /// </summary>
         public void Insert(List<NewUserSection> entities) {
-            using (var dbConnection = _connectionFactory.CreateConnection()) {
+            using (var dbConnection = _connectionFactory.GetConnection()) {
                 dbConnection.Execute(CommandInsert, entities, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
@@ -26,12 +26,12 @@ namespace Dalnoro.Data.Shared {
         /// change several rows or none.
         /// </summary>
         public void Update(List<NewUserSection> entities) {
-            using (var dbConnection = _connectionFactory.CreateConnection()) {
+            using (var dbConnection = _connectionFactory.GetConnection()) {
                 dbConnection.Execute(CommandUpdate, entities, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
         public void Delete(List<int> ids) {
-            using (var dbConnection = _connectionFactory.CreateConnection()) {
+            using (var dbConnection = _connectionFactory.GetConnection()) {
                 dbConnection.Execute(CommandDelete,
                                      new {
                                              Ids = ids
@@ -46,7 +46,7 @@ namespace Dalnoro.Data.Shared {
             var parameters = new DynamicParameters();
             var userIdsStr = AddUserIdParameters(userIds, parameters);
             parameters.Add("ApplicationId", (int)applicationId);
-            using (var dbConnection = _connectionFactory.CreateConnection()) {
+            using (var dbConnection = _connectionFactory.GetConnection()) {
                 return
                     dbConnection
                         .Query<NewUserSection>(string.Format(CommandSelectForUsersAndApplication, userIdsStr, " AND [F5] = @ApplicationId"), parameters, commandTimeout: _connectionFactory.GetCommandTimeout())
@@ -75,7 +75,7 @@ namespace Dalnoro.Data.Shared {
             }
             stringBuilder.Append(string.Join("\n AND \n", andSections));
             stringBuilder.Append(" ) ");
-            using (var dbConnection = _connectionFactory.CreateConnection()) {
+            using (var dbConnection = _connectionFactory.GetConnection()) {
                 return
                     dbConnection
                         .Query<NewUserSection>(string.Format(CommandSelectForUsersAndApplication, userIdsStr, stringBuilder.ToString()), parameters, commandTimeout: _connectionFactory.GetCommandTimeout())
@@ -88,7 +88,7 @@ namespace Dalnoro.Data.Shared {
         public List<NewUserSection> SearchInUserSections(List<Guid> userIds) {
             var parameters = new DynamicParameters();
             var usersIdStr = AddUserIdParameters(userIds, parameters);
-            using (var dbConnection = _connectionFactory.CreateConnection()) {
+            using (var dbConnection = _connectionFactory.GetConnection()) {
                 return
                     dbConnection
                         .Query<NewUserSection>(string.Format(CommandSelectForUsers, usersIdStr), parameters, commandTimeout: _connectionFactory.GetCommandTimeout())

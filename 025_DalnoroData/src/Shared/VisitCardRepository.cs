@@ -42,12 +42,12 @@ namespace Dalnoro.Data.Shared
                     }
                     // The filter object is also the parameter source, so every parameter named in
                     // the WHERE clause must match one of its properties.
-                    return connection.Query<VisitCard>(expression, searchInfo.Filter, null, true, new int?(_connectionFactory.CommandTimeout), CommandType.Text).ToList<VisitCard>();
+                    return connection.Query<VisitCard>(expression, searchInfo.Filter, null, true, new int?(_connectionFactory.GetCommandTimeout()), CommandType.Text).ToList<VisitCard>();
                 }
                 // With no search info the query runs with an empty condition and no ordering,
                 // returning all cards.
                 expression = string.Format(CommandSelect, string.Empty, string.Empty);
-                return connection.Query<VisitCard>(expression, null, null, true, new int?(_connectionFactory.CommandTimeout), CommandType.Text).ToList<VisitCard>();
+                return connection.Query<VisitCard>(expression, null, null, true, new int?(_connectionFactory.GetCommandTimeout()), CommandType.Text).ToList<VisitCard>();
             }
         }
         public List<VisitCardExtended> SearchExtended(PagingData<VisitCardFilter, VisitCardSortEnumeration> searchInfo)
@@ -69,10 +69,10 @@ namespace Dalnoro.Data.Shared
                     {
                         expression = string.Format(CommandSelectExtended, whereClause, filterClause);
                     }
-                    return connection.Query<VisitCardExtended>(expression, searchInfo.Filter, null, true, new int?(_connectionFactory.CommandTimeout), CommandType.Text).ToList<VisitCardExtended>();
+                    return connection.Query<VisitCardExtended>(expression, searchInfo.Filter, null, true, new int?(_connectionFactory.GetCommandTimeout()), CommandType.Text).ToList<VisitCardExtended>();
                 }
                 expression = string.Format(CommandSelectExtended, string.Empty, string.Empty);
-                return connection.Query<VisitCardExtended>(expression, null, null, true, new int?(_connectionFactory.CommandTimeout), CommandType.Text).ToList<VisitCardExtended>();
+                return connection.Query<VisitCardExtended>(expression, null, null, true, new int?(_connectionFactory.GetCommandTimeout()), CommandType.Text).ToList<VisitCardExtended>();
             }
         }
 
@@ -87,7 +87,7 @@ namespace Dalnoro.Data.Shared
                 string strB = BuildSearchCondition(searchInfo.Filter, "vcd");
                 using (var connection = _connectionFactory.GetConnection())
                 {
-                    num = connection.ExecuteScalar<int>(string.Format(CommandCountVisitCards, strB), searchInfo.Filter, null, new int?(_connectionFactory.CommandTimeout), CommandType.Text);
+                    num = connection.ExecuteScalar<int>(string.Format(CommandCountVisitCards, strB), searchInfo.Filter, null, new int?(_connectionFactory.GetCommandTimeout()), CommandType.Text);
                 }
             }
             else
@@ -95,7 +95,7 @@ namespace Dalnoro.Data.Shared
                 using (var connection = _connectionFactory.GetConnection())
                 {
                     // With no search info every card is counted.
-                    num = connection.ExecuteScalar<int>(string.Format(CommandCountVisitCards, string.Empty), null, null, new int?(_connectionFactory.CommandTimeout), CommandType.Text);
+                    num = connection.ExecuteScalar<int>(string.Format(CommandCountVisitCards, string.Empty), null, null, new int?(_connectionFactory.GetCommandTimeout()), CommandType.Text);
                 }
             }
             return num;
@@ -108,7 +108,7 @@ namespace Dalnoro.Data.Shared
             PrepareVisitCardParameters(entity);
             using (var connection = _connectionFactory.GetConnection())
             {
-                connection.Execute(CommandUpdate, entity, null, new int?(_connectionFactory.CommandTimeout), CommandType.Text);
+                connection.Execute(CommandUpdate, entity, null, new int?(_connectionFactory.GetCommandTimeout()), CommandType.Text);
             }
         }
 
@@ -139,7 +139,7 @@ namespace Dalnoro.Data.Shared
             using (var connection = _connectionFactory.GetConnection())
             {
                 // Returns the affected-row count that Dapper reports for the whole batch.
-                return connection.Execute(builder.ToString(), null, null, new int?(_connectionFactory.CommandTimeout), CommandType.Text);
+                return connection.Execute(builder.ToString(), null, null, new int?(_connectionFactory.GetCommandTimeout()), CommandType.Text);
             }
         }
     }

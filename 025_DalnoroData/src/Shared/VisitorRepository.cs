@@ -36,7 +36,7 @@ namespace Dalnoro.Data.Shared
 
         public List<Visitor> Search(PagingData<VisitorFilter, VisitorSortEnumeration> searchInfo)
         {
-            using (var dbConnection = _connectionFactory.CreateConnection())
+            using (var dbConnection = _connectionFactory.GetConnection())
             {
                 string commandText;
                 if (searchInfo != null)
@@ -57,7 +57,7 @@ namespace Dalnoro.Data.Shared
                     // the built condition must match a property of the filter.
                     return dbConnection
                         .Query<Visitor>(commandText, searchInfo.Filters, commandType: CommandType.Text,
-                            commandTimeout: _connectionFactory.GetCommandTimeOut())
+                            commandTimeout: _connectionFactory.GetCommandTimeout())
                         .ToList();
                 }
                 // With no search info both the condition and the order slots are filled with empty
@@ -65,7 +65,7 @@ namespace Dalnoro.Data.Shared
                 commandText = string.Format(CommandSelect, "", "");
                 return dbConnection
                     .Query<Visitor>(commandText, null, commandType: CommandType.Text,
-                        commandTimeout: _connectionFactory.GetCommandTimeOut())
+                        commandTimeout: _connectionFactory.GetCommandTimeout())
                     .ToList();
             }
         }
@@ -77,17 +77,17 @@ namespace Dalnoro.Data.Shared
                 // The condition is built before the connection opens, and with the same alias as
                 // Search, so the count covers the same rows the search would return.
                 var where = BuildSearchCondition(searchInfo.Filters, "vst");
-                using (var dbConnection = _connectionFactory.CreateConnection())
+                using (var dbConnection = _connectionFactory.GetConnection())
                 {
                     return
                         dbConnection.ExecuteScalar<int>(string.Format(CommandCount, where), searchInfo.Filters,
-                            commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeOut());
+                            commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                 }
             }
-            using (var dbConnection = _connectionFactory.CreateConnection())
+            using (var dbConnection = _connectionFactory.GetConnection())
             {
                 return dbConnection.ExecuteScalar<int>(string.Format(CommandCount, string.Empty), null,
-                    commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeOut());
+                    commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
 
@@ -96,33 +96,33 @@ namespace Dalnoro.Data.Shared
             // Parameters are added to the entity before Execute, because Dapper reads the insert
             // values from the entity's properties.
             AddVisitorParameters(entity);
-            using (var dbConnection = _connectionFactory.CreateConnection())
+            using (var dbConnection = _connectionFactory.GetConnection())
             {
                 var r = dbConnection.Execute(CommandInsert, entity,  commandType: CommandType.Text,
-                    commandTimeout: _connectionFactory.GetCommandTimeOut());
+                    commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
 
         public void Update(Visitor entity)
         {
             AddVisitorParameters(entity);
-            using (var dbConnection = _connectionFactory.CreateConnection())
+            using (var dbConnection = _connectionFactory.GetConnection())
             {
                 var r = dbConnection.Execute(CommandUpdate, entity,
                     commandType: CommandType.Text,
-                    commandTimeout: _connectionFactory.GetCommandTimeOut());
+                    commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
 
         public void Delete(Visitor entity)
         {
-            using (var dbConnection = _connectionFactory.CreateConnection())
+            using (var dbConnection = _connectionFactory.GetConnection())
             {
                 // The entity's properties supply the delete parameters, so the key fields it
                 // carries decide which row is removed.
                 var r = dbConnection.Execute(CommandDelete, entity,
                     commandType: CommandType.Text,
-                    commandTimeout: _connectionFactory.GetCommandTimeOut());
+                    commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
         

@@ -26,16 +26,16 @@ namespace SelleZo.Data.Repositories.Assets
         /// </summary>
         public IDbConnection ConnectionForOutputData()
         {
-            return new SqlConnection(_connectionConfiguration.ConnectionOutputString);
+            return new SqlConnection(_connectionConfiguration.ConnectionStringForOutputData);
         }
         public int TimeoutCommand()
         {
-            return _connectionConfiguration.CommandTimeout;
+            return _connectionConfiguration.Timeout;
         }
 
         public long LongCommandTimeout()
         {
-            return _connectionConfiguration.LongCommandTimeout;
+            return _connectionConfiguration.TimeoutForLong;
         }
     }
 }

@@ -143,7 +143,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
         {
             // The connection is disposed on return, so the results are read into a list while it
             // is still open.
-            using (var conn = ConnectionFactory.GetConnection())
+            using (var conn = ConnectionFactory.Connection())
             {
                 if (branchCardFilter != null)
                 {
@@ -155,13 +155,13 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
 
                     // Passing BranchCard_Filter object to Query method on purpose to be accessible in
                     // Where clause of SQL command as parameters
-                    return conn.Query<NewBranchCard>(sqlCommand, branchCardFilter, null, true, ConnectionFactory.CommandTimeOut, CommandType.Text).ToList();
+                    return conn.Query<NewBranchCard>(sqlCommand, branchCardFilter, null, true, ConnectionFactory.TimeoutCommand(), CommandType.Text).ToList();
                 }
                 else
                 {
                     // With no filter, the whole BranchCards table is read.
                     var sqlCommand = string.Format(SelectCommand, string.Empty, string.Empty);
-                    return conn.Query<NewBranchCard>(sqlCommand, null, null, true, ConnectionFactory.CommandTimeOut, CommandType.Text).ToList();
+                    return conn.Query<NewBranchCard>(sqlCommand, null, null, true, ConnectionFactory.TimeoutCommand(), CommandType.Text).ToList();
                 }
             }
         }

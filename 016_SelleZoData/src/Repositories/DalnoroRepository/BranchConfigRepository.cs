@@ -35,7 +35,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
         /// </summary>
         public List<NewBranchConfig> Search(NewBranchConfigFilter branchConfigFilter)
         {
-            using (var connection = this.ConnectionFactory.GetSqlConnection())
+            using (var connection = this.ConnectionFactory.Connection())
             {
                 string sqlCommand;
 
@@ -45,14 +45,14 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
                     var branchConfigSearch = GetSearchClause(branchConfigFilter, "bcf");
                     sqlCommand = string.Format(SelectCommand, new[] { string.Empty, branchConfigSearch, string.Empty });
                     return
-                      connection.Query<NewBranchConfig>(sqlCommand, branchConfigFilter, commandTimeout: this.ConnectionFactory.GetCommandTimeout(), commandType: System.Data.CommandType.Text).ToList();
+                      connection.Query<NewBranchConfig>(sqlCommand, branchConfigFilter, commandTimeout: this.ConnectionFactory.TimeoutCommand(), commandType: System.Data.CommandType.Text).ToList();
                 }
 
                 // Every placeholder is filled with an empty string, so no condition is added.
                 sqlCommand = string.Format(SelectCommand, new[] { string.Empty, string.Empty, string.Empty });
 
                 return
-                    connection.Query<NewBranchConfig>(sqlCommand, commandTimeout: this.ConnectionFactory.GetCommandTimeout(), commandType: System.Data.CommandType.Text).ToList();
+                    connection.Query<NewBranchConfig>(sqlCommand, commandTimeout: this.ConnectionFactory.TimeoutCommand(), commandType: System.Data.CommandType.Text).ToList();
             }
         }
 

@@ -125,7 +125,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
         {
             // The connection is disposed when the using block ends, after ToList() has read all
             // rows.
-            using (var connection = this.ConnectionFactory.GetSqlConnection())
+            using (var connection = this.ConnectionFactory.Connection())
             {
                 string sqlCommand;
 
@@ -135,13 +135,13 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
                     var bracnhSearch = GetSearchClause(branchFilter, "br");
                     sqlCommand = string.Format(SelectCommand, new[] { string.Empty, bracnhSearch, string.Empty });
                     return
-                      connection.Query<NewBranch>(sqlCommand, branchFilter, commandTimeout: this.ConnectionFactory.GetCommandTimeout(), commandType: System.Data.CommandType.Text).ToList();
+                      connection.Query<NewBranch>(sqlCommand, branchFilter, commandTimeout: this.ConnectionFactory.TimeoutCommand(), commandType: System.Data.CommandType.Text).ToList();
                 }
 
                 sqlCommand = string.Format(SelectCommand, new[] { string.Empty, string.Empty, string.Empty });
 
                 return
-                    connection.Query<NewBranch>(sqlCommand, commandTimeout: this.ConnectionFactory.GetCommandTimeout(), commandType: System.Data.CommandType.Text).ToList();
+                    connection.Query<NewBranch>(sqlCommand, commandTimeout: this.ConnectionFactory.TimeoutCommand(), commandType: System.Data.CommandType.Text).ToList();
             }
         }
         #endregion

@@ -22,14 +22,14 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
 
         public List<NewDalnoroConfig> Search(NewDalnoroConfigFilter dalnoroConfigFilter)
         {
-            using (var connection = ConnectionFactory.GetConnection())
+            using (var connection = ConnectionFactory.Connection())
             {
                 // A null filter runs the query unfiltered and returns every configuration row.
                 if (dalnoroConfigFilter == null)
                 {
                     var sqlCommand = string.Format(SelectCommand, string.Empty, string.Empty);
 
-                    return connection.Query<NewDalnoroConfig>(sqlCommand, null, null, true, ConnectionFactory.CommandTimeout,
+                    return connection.Query<NewDalnoroConfig>(sqlCommand, null, null, true, ConnectionFactory.TimeoutCommand(),
                         CommandType.Text).ToList();
                 }
 
@@ -39,7 +39,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
 
                 // The filter object supplies the parameter values, so every @name used in the
                 // search clause must be a property of the filter.
-                return connection.Query<NewDalnoroConfig>(purgeSqlCommand, dalnoroConfigFilter, null, true, ConnectionFactory.CommandTimeout,
+                return connection.Query<NewDalnoroConfig>(purgeSqlCommand, dalnoroConfigFilter, null, true, ConnectionFactory.TimeoutCommand(),
                    CommandType.Text).ToList();
             }
         }

@@ -34,7 +34,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
         {
             // The connection is disposed when the method returns, and Dapper opens a closed
             // connection for the duration of the call.
-            using (var connection = ConnectionFactory.GetConnection())
+            using (var connection = ConnectionFactory.Connection())
             {
                 string query;
 
@@ -47,14 +47,14 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
                     // in no defined order.
                     query = string.Format(SelectCommand, searchClause, string.Empty);
 
-                    return connection.Query<NewDataFile>(query, dataFileFilter, commandTimeout: ConnectionFactory.CommandTimeout,
+                    return connection.Query<NewDataFile>(query, dataFileFilter, commandTimeout: ConnectionFactory.TimeoutCommand(),
                         commandType: CommandType.Text).ToList();
                 }
 
                 // With no filter, every row in the table is returned.
                 query = string.Format(SelectCommand, string.Empty, string.Empty);
 
-                return connection.Query<NewDataFile>(query, commandTimeout: ConnectionFactory.CommandTimeout,
+                return connection.Query<NewDataFile>(query, commandTimeout: ConnectionFactory.TimeoutCommand(),
                     commandType: CommandType.Text).ToList();
             }
         }
@@ -72,11 +72,11 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
                 return 0;
             }
 
-            using (var connection = ConnectionFactory.GetConnection())
+            using (var connection = ConnectionFactory.Connection())
             {
                 // The command text runs exactly as supplied, with no parameters. The return value
                 // is the affected-row count that Dapper's Execute reports.
-                return connection.Execute(command, commandTimeout: ConnectionFactory.CommandTimeout, commandType: CommandType.Text);
+                return connection.Execute(command, commandTimeout: ConnectionFactory.TimeoutCommand(), commandType: CommandType.Text);
             }
         }
 

@@ -184,7 +184,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
         {
             // The connection is disposed when Search returns, so the results are fully read into a
             // list before that.
-            using (var conn = ConnectionFactory.GetConnection())
+            using (var conn = ConnectionFactory.Connection())
             {
                 if (dataFileUFilter != null)
                 {
@@ -197,13 +197,13 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
 
                     // Passing DataFileU_Filter object to Query method on purpose to be accessible in
                     // Where clause of SQL command as parameters
-                    return conn.Query<NewDataFileU>(sqlCommand, dataFileUFilter, null, true, ConnectionFactory.CommandTimeOut, CommandType.Text).ToList();
+                    return conn.Query<NewDataFileU>(sqlCommand, dataFileUFilter, null, true, ConnectionFactory.TimeoutCommand(), CommandType.Text).ToList();
                 }
                 else
                 {
                     // Without a filter, both slots are empty and the query reads the whole table.
                     var sqlCommand = string.Format(SelectCommand, string.Empty, string.Empty);
-                    return conn.Query<NewDataFileU>(sqlCommand, null, null, true, ConnectionFactory.CommandTimeOut, CommandType.Text).ToList();
+                    return conn.Query<NewDataFileU>(sqlCommand, null, null, true, ConnectionFactory.TimeoutCommand(), CommandType.Text).ToList();
                 }
             }
         }
@@ -214,10 +214,10 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
         /// </summary>
         public int Insert(string command)
         {
-            using (var conn = ConnectionFactory.GetConnection())
+            using (var conn = ConnectionFactory.Connection())
             {
                 // Returns the number of rows affected, as reported by the server.
-                return conn.Execute(command, null, null, ConnectionFactory.CommandTimeOut, CommandType.Text);
+                return conn.Execute(command, null, null, ConnectionFactory.TimeoutCommand(), CommandType.Text);
             }
         }
 

@@ -17,7 +17,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
         public List<NewDeviceDeActiveTime> Search(NewDeviceDeActiveTimeFilter deviceDeActiveTimeFilter)
         {
             // The connection is disposed on both return paths.
-            using (IDbConnection connection = ConnectionFactory.Create())
+            using (IDbConnection connection = ConnectionFactory.Connection())
             {
                 string sqlStatement;
                 if (deviceDeActiveTimeFilter != null)
@@ -33,7 +33,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
 
                     // The filter object itself supplies the @Id, @StartTime and @EndTime values
                     // referenced by the search clause.
-                    return connection.Query<NewDeviceDeActiveTime>(sqlStatement, deviceDeActiveTimeFilter, commandTimeout: ConnectionFactory.GetTimeOut(), commandType: CommandType.Text).ToList();
+                    return connection.Query<NewDeviceDeActiveTime>(sqlStatement, deviceDeActiveTimeFilter, commandTimeout: ConnectionFactory.TimeoutCommand(), commandType: CommandType.Text).ToList();
                 }
 
                 // With no filter there are no parameters to bind, so no parameter object is passed
@@ -43,7 +43,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
                        string.Empty,
                        string.Empty);
 
-                return connection.Query<NewDeviceDeActiveTime>(sqlStatement, commandTimeout: ConnectionFactory.GetTimeOut(), commandType: CommandType.Text).ToList();
+                return connection.Query<NewDeviceDeActiveTime>(sqlStatement, commandTimeout: ConnectionFactory.TimeoutCommand(), commandType: CommandType.Text).ToList();
             }
         }
     }

@@ -25,7 +25,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
         /// </summary>
         public List<NewDevice> Search(NewDeviceFilter deviceFilter)
         {
-            using (var connection = ConnectionFactory.GetDbConnection())
+            using (var connection = ConnectionFactory.Connection())
             {
                 if (deviceFilter != null)
                 {
@@ -40,12 +40,12 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
                     // The filter serves as the parameter object. Dapper binds only the names that
                     // appear in the SQL, so unset filter properties add no conditions. Results are
                     // buffered before the connection is disposed.
-                    return connection.Query<NewDevice>(command, deviceFilter, null, true, ConnectionFactory.CommandTimeout, System.Data.CommandType.Text).ToList();
+                    return connection.Query<NewDevice>(command, deviceFilter, null, true, ConnectionFactory.TimeoutCommand(), System.Data.CommandType.Text).ToList();
 
                 }
 
                 var command1 = string.Format(SelectCommand, string.Empty, string.Empty);
-                return connection.Query<NewDevice>(command1, null, null, true, ConnectionFactory.CommandTimeout, System.Data.CommandType.Text).ToList();
+                return connection.Query<NewDevice>(command1, null, null, true, ConnectionFactory.TimeoutCommand(), System.Data.CommandType.Text).ToList();
             }
         }
         #endregion
@@ -56,7 +56,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
         /// </summary>
         public int UpdateLastReadTime(int deviceNumber, DateTime lastReadTimeDateTime)
         {
-            using (var connection = ConnectionFactory.GetDbConnection())
+            using (var connection = ConnectionFactory.Connection())
             {
                 return connection.Execute(
                     sql: CommandUpdateLastReadTime,
@@ -66,7 +66,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
                         LastReadTime = lastReadTimeDateTime
                     },
                     transaction: null,
-                    commandTimeout: ConnectionFactory.CommandTimeout,
+                    commandTimeout: ConnectionFactory.TimeoutCommand(),
                     commandType: System.Data.CommandType.Text);
             }
         }
@@ -77,7 +77,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
         /// </summary>
         public int UpdateDeviceIsAutoCollectActiveStatus(int deviceNumber, short isAutoCollectActiveStatus)
         {
-            using (var connection = ConnectionFactory.GetDbConnection())
+            using (var connection = ConnectionFactory.Connection())
             {
                 return connection.Execute(
                     sql: CommandUpdateIsAutoCollectActiveStatus,
@@ -87,7 +87,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
                         IsAutoCollectActive = isAutoCollectActiveStatus
                     },
                     transaction: null,
-                    commandTimeout: ConnectionFactory.CommandTimeout,
+                    commandTimeout: ConnectionFactory.TimeoutCommand(),
                     commandType: System.Data.CommandType.Text);
             }
         }

@@ -29,7 +29,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
         {           
 
             // The connection is disposed when either return leaves the using block.
-            using (var conn = ConnectionFactory.GetSelleZoConnection())
+            using (var conn = ConnectionFactory.Connection())
             {
                 var commandText = string.Empty;
 
@@ -42,14 +42,14 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
                     // No ordering is applied, so row order is whatever the database returns.
                     commandText = string.Format(SelectCommand, searchClause, string.Empty);
 
-                    return conn.Query<NewEmployeeExtendedInfo>(commandText, employeeExtendedInfoFilter, commandTimeout: ConnectionFactory.GetCommandTimeout(), 
+                    return conn.Query<NewEmployeeExtendedInfo>(commandText, employeeExtendedInfoFilter, commandTimeout: ConnectionFactory.TimeoutCommand(), 
                         commandType: CommandType.Text).ToList();
                 }
                 
                 // A null filter skips the parameter object entirely and returns every employee.
                 commandText = string.Format(SelectCommand, string.Empty, string.Empty);
 
-                return conn.Query<NewEmployeeExtendedInfo>(commandText, commandTimeout: ConnectionFactory.GetCommandTimeout(), 
+                return conn.Query<NewEmployeeExtendedInfo>(commandText, commandTimeout: ConnectionFactory.TimeoutCommand(), 
                     commandType: CommandType.Text).ToList();                
             }
                 

@@ -27,7 +27,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
         /// </summary>
         public List<NewEmployee> Search(NewEmployeeFilter employeeFilter)
         {
-            using (var conn = ConnectionFactory.GetOpenedConnection())
+            using (var conn = ConnectionFactory.Connection())
             {
                 if (employeeFilter != null)
                 {

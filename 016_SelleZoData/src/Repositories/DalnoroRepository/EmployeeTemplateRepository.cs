@@ -22,7 +22,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
 
         public List<NewEmployeeTemplate> Search(NewEmployeeTemplateFilter employeeTemplateFilter)
         {
-            using (var connection = ConnectionFactory.GetConnection())
+            using (var connection = ConnectionFactory.Connection())
             {
                 // A null filter runs the query with both placeholders empty, so every row comes
                 // back; the filter object is not passed as parameters.
@@ -30,7 +30,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
                 {
                     var sqlCommand = string.Format(SelectCommand, string.Empty, string.Empty);
 
-                    return connection.Query<NewEmployeeTemplate>(sqlCommand, null, null, true, ConnectionFactory.CommandTimeout,
+                    return connection.Query<NewEmployeeTemplate>(sqlCommand, null, null, true, ConnectionFactory.TimeoutCommand(),
                         CommandType.Text).ToList();
                 }
 
@@ -42,7 +42,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
 
                 // The filter object itself supplies the parameter values, so each @name in the
                 // search clause must match a property of the filter.
-                return connection.Query<NewEmployeeTemplate>(purgeSqlCommand, employeeTemplateFilter, null, true, ConnectionFactory.CommandTimeout,
+                return connection.Query<NewEmployeeTemplate>(purgeSqlCommand, employeeTemplateFilter, null, true, ConnectionFactory.TimeoutCommand(),
                    CommandType.Text).ToList();
             }
         }

@@ -24,7 +24,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
 		/// </summary>
 		public List<NewLogDataFile> Search(NewLogDataFileFilter logDataFileFilter)
 		{
-			using (IDbConnection cn = this.ConnectionFactory.Create())
+			using (IDbConnection cn = this.ConnectionFactory.Connection())
 			{
 				string sql;
 
@@ -34,7 +34,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
 					var whereClause = GetSearchClause(logDataFileFilter, "ldf");
 					sql = string.Format(CultureInfo.InvariantCulture, SelectCommand, whereClause, string.Empty);
 					return
-						cn.Query<NewLogDataFile>(sql, logDataFileFilter, commandType: CommandType.Text, commandTimeout: ConnectionFactory.CommandTimeoutInSeconds).ToList();
+						cn.Query<NewLogDataFile>(sql, logDataFileFilter, commandType: CommandType.Text, commandTimeout: ConnectionFactory.TimeoutCommand()).ToList();
 				}
 					
 
@@ -42,7 +42,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
 				// placeholders.
 				sql = string.Format(CultureInfo.InvariantCulture, SelectCommand, string.Empty, string.Empty);
 				return
-					cn.Query<NewLogDataFile>(sql, commandType: CommandType.Text, commandTimeout: ConnectionFactory.CommandTimeoutInSeconds).ToList();
+					cn.Query<NewLogDataFile>(sql, commandType: CommandType.Text, commandTimeout: ConnectionFactory.TimeoutCommand()).ToList();
 			}
 		}
 		#endregion

@@ -20,10 +20,10 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
 		/// </summary>
 		public void Insert(NewTimeRecords timeRecords)
 		{
-			using (IDbConnection cn = this.ConnectionFactory.Create())
+			using (IDbConnection cn = this.ConnectionFactory.Connection())
 			{
 				// The affected-row count is assigned but never read.
-				int result = cn.Execute(InnerInsert, timeRecords, commandTimeout: ConnectionFactory.CommandTimeoutInSeconds, commandType: CommandType.Text);
+				int result = cn.Execute(InnerInsert, timeRecords, commandTimeout: ConnectionFactory.TimeoutCommand(), commandType: CommandType.Text);
 			}
 		}
 		#endregion

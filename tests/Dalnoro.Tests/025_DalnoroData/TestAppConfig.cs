@@ -1,0 +1,62 @@
+using System.Configuration;
+using System.Configuration.Internal;
+using System.Linq;
+using System.Reflection;
+
+namespace Dalnoro.Tests
+{
+    /// <summary>
+    /// The runner starts the tests without an application domain of their own, so
+    /// ConfigurationManager reads the runner's config. Use() makes it read the sections of this
+    /// assembly's own config (App.config) first.
+    /// </summary>
+    public static class TestAppConfig
+    {
+        private static readonly object Sync = new object();
+        private static bool _installed;
+
+        public static void Use()
+        {
+            lock (Sync)
+            {
+                if (_installed) return;
+                var field = typeof(ConfigurationManager).GetFields(BindingFlags.NonPublic | BindingFlags.Static)
+                    .First(f => f.FieldType == typeof(IInternalConfigSystem));
+                var map = new ExeConfigurationFileMap { ExeConfigFilename = typeof(TestAppConfig).Assembly.Location + ".config" };
+                var own = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
+                // Reading a section first lets the manager set up its own system before it is wrapped.
+                ConfigurationManager.GetSection("appSettings");
+                field.SetValue(null, new OwnFirst(own, (IInternalConfigSystem)field.GetValue(null)));
+                _installed = true;
+            }
+        }
+
+        private sealed class OwnFirst : IInternalConfigSystem
+        {
+            private readonly Configuration _own;
+            private readonly IInternalConfigSystem _runner;
+
+            public OwnFirst(Configuration own, IInternalConfigSystem runner)
+            {
+                _own = own;
+                _runner = runner;
+            }
+
+            public object GetSection(string configKey)
+            {
+                var section = _own.GetSection(configKey);
+                return section != null && section.ElementInformation.IsPresent ? section : _runner.GetSection(configKey);
+            }
+
+            public void RefreshConfig(string sectionName)
+            {
+                _runner.RefreshConfig(sectionName);
+            }
+
+            public bool SupportsUserConfig
+            {
+                get { return _runner.SupportsUserConfig; }
+            }
+        }
+    }
+}
