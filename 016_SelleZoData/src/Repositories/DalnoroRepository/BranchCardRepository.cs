@@ -6,7 +6,6 @@ using Dapper;
 using Dalnoro.Common;
 using SelleZo.Data.Classes;
 using SelleZo.Data.Classes.Filters;
-using SelleZo.Data.Enums;
 using SelleZo.Data.Repositories.Assets;
 
 namespace SelleZo.Data.Repositories.DalnoroRepository

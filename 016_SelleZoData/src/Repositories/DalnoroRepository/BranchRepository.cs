@@ -94,7 +94,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
                 return searchBuilder.ToString();
             }
 
-            if (filter.BranchCodes.IsCollectionNotNullOrEmpty())
+            if (filter.BranchCode.IsCollectionNotNullOrEmpty())
             {
               // The value list is not written into the SQL. It is bound from the filter object by
               // Dapper, which expands a list parameter used after IN.

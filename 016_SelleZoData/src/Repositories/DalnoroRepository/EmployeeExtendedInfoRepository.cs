@@ -7,8 +7,6 @@ using SelleZo.Data.Repositories.Assets;
 using SelleZo.Data.Classes;
 using SelleZo.Data.Classes.Filters;
 using Dalnoro.Common;
-using Dalnoro.SharedConcepts.ControlFields;
-using Dalnoro.SharedConcepts.Sorting;
 
 namespace SelleZo.Data.Repositories.DalnoroRepository
 {

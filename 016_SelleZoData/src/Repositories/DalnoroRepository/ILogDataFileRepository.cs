@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Dalnoro.ServiceShared.Dto.Dalnoro;
 using SelleZo.Data.Classes;
 using SelleZo.Data.Classes.Filters;
 

@@ -3,6 +3,7 @@ using System.Data;
 using System.Globalization;
 using System.Linq;
 using Dapper;
+using Dalnoro.ServiceShared.Dto.Dalnoro;
 using SelleZo.Data.Classes;
 using SelleZo.Data.Classes.Filters;
 using SelleZo.Data.Repositories.Assets;
