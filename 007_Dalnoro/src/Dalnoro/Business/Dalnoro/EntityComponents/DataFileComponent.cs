@@ -7,9 +7,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     using System.Collections.Generic;
     using System.Linq;
     using global::Dalnoro.Common;
-    using global::Dalnoro.SharedConcepts.TdbFileTransfer;
     using ExternalResouces = global::Dalnoro.ExternalResouces.Resouces.Localization.English.ExceptionMessages;
-    using ExternalResoucesSuccess = global::Dalnoro.ExternalResouces.Resouces.Localization.English.SuccessMessages;
 
     public partial class DataFileComponent : BaseComponent
     {
@@ -25,7 +23,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         private bool isDisposed;
 
         #region Construction
-        public DataFileComponent(DalnoroEntities database, ServiceShared.SharedParameters sharedParameter)
+        public DataFileComponent(DalnoroEntities database, global::ServiceShared.SharedParameters sharedParameter)
             : base(database, sharedParameter)
         { }
         #endregion
