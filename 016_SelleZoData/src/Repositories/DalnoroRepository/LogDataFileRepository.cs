@@ -3,6 +3,7 @@ using System.Data;
 using System.Globalization;
 using System.Linq;
 using Dapper;
+using Dalnoro.ServiceShared.Dto.Dalnoro;
 using SelleZo.Data.Classes;
 using SelleZo.Data.Classes.Filters;
 using SelleZo.Data.Repositories.Assets;
@@ -24,7 +25,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
 		/// </summary>
 		public List<NewLogDataFile> Search(NewLogDataFileFilter logDataFileFilter)
 		{
-			using (IDbConnection cn = this.ConnectionFactory.Create())
+			using (IDbConnection cn = this.ConnectionFactory.Connection())
 			{
 				string sql;
 
@@ -34,7 +35,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
 					var whereClause = GetSearchClause(logDataFileFilter, "ldf");
 					sql = string.Format(CultureInfo.InvariantCulture, SelectCommand, whereClause, string.Empty);
 					return
-						cn.Query<NewLogDataFile>(sql, logDataFileFilter, commandType: CommandType.Text, commandTimeout: ConnectionFactory.CommandTimeoutInSeconds).ToList();
+						cn.Query<NewLogDataFile>(sql, logDataFileFilter, commandType: CommandType.Text, commandTimeout: ConnectionFactory.TimeoutCommand()).ToList();
 				}
 					
 
@@ -42,7 +43,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
 				// placeholders.
 				sql = string.Format(CultureInfo.InvariantCulture, SelectCommand, string.Empty, string.Empty);
 				return
-					cn.Query<NewLogDataFile>(sql, commandType: CommandType.Text, commandTimeout: ConnectionFactory.CommandTimeoutInSeconds).ToList();
+					cn.Query<NewLogDataFile>(sql, commandType: CommandType.Text, commandTimeout: ConnectionFactory.TimeoutCommand()).ToList();
 			}
 		}
 		#endregion
