@@ -2,6 +2,7 @@ using System;
 using Dalnoro.Data;
 using ServiceShared;
 using Dalnoro.SharedConcepts;
+using Dalnoro.ServiceShared;
 using System.Data.Entity.Core.Objects;
 using System.Transactions;
 using System.Data.Entity.Validation;
@@ -62,9 +63,35 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// </summary>
         private void SetCommandTimeOut()
         {
-            this.CommandTimeoutForLongOperation = DalnoroUtilityHelper.GetTimeOutForLongOperation(GetType());
-            this.CommandTimeoutForVeryLongOperation = DalnoroUtilityHelper.GetTimeOutForVeryLongOperationData(GetType());
-            this.CommandTimeoutNormal = DalnoroUtilityHelper.GetTimeOutNormalData(GetType());
+            this.CommandTimeoutForLongOperation = DalnoroSettingAndConfigurationManager.CommandTimeoutForLongOperation;
+            this.CommandTimeoutForVeryLongOperation = DalnoroSettingAndConfigurationManager.CommandTimeoutForVeryLongOperation;
+            this.CommandTimeoutNormal = DalnoroSettingAndConfigurationManager.CommandTimeout;
+        }
+
+        /// <summary>
+        /// Keeps the caller's context and shared parameters; the timeouts are read once here.
+        /// </summary>
+        public BaseComponent(DalnoroEntities database, SharedParameters sharedParameter)
+        {
+            _databaseEntities = database;
+            SharedParameter = sharedParameter;
+            SetCommandTimeOut();
+        }
+
+        /// <summary>
+        /// The context handed on to the components a component creates; read with the normal timeout.
+        /// </summary>
+        public DalnoroEntities Database
+        {
+            get { return DatabaseEntities; }
+        }
+
+        /// <summary>
+        /// The calling user's serial from the shared parameters; null when no user is known.
+        /// </summary>
+        public Guid? UserId
+        {
+            get { return SharedParameter == null ? null : SharedParameter.UserSerial; }
         }
 
         protected DalnoroEntities _databaseEntities;

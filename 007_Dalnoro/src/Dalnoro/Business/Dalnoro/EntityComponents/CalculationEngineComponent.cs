@@ -32,7 +32,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// </summary>
         public DataTable SummaryStatus(ServicePredicateBuilder<EmployeeSummaryInformation> predicate, List<CardNumberEnumeration> fields, PersianDateTime startDatePersian, PersianDateTime endDatePersian, bool isView, bool kardexSaveProcess, bool reportIsCutPersonnel)
         {
-            using (var utilityComponent = new UtilityComponent(Database, SharedParamete))
+            using (var utilityComponent = new UtilityComponent(Database, SharedParameter))
             {
                 // Daily data is removed before any employee is selected or calculated, so this
                 // runs ahead of everything else, even when the call later throws or returns null.
@@ -42,9 +42,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // builder is changed by this call.
             predicate.Add(s => s.SummaryInRange, startDatePersian, endDatePersian);
             AddEmployeeSummaryCriteria(predicate, reportIsCutPersonnel, startDatePersian, endDatePersian);
-            using (var employeeComponent = new EmployeeComponent(Database, SharedParamete))
-            using (var accountComponent = new AccountComponent(Database, SharedParamete))
-            using (var cardComponent = new CardComponent(Database, SharedParamete))
+            using (var employeeComponent = new EmployeeComponent(Database, SharedParameter))
+            using (var accountComponent = new AccountComponent(Database, SharedParameter))
+            using (var cardComponent = new CardComponent(Database, SharedParameter))
             {
                 // A null field list is rejected only after the daily data removal above has
                 // already run.
@@ -80,7 +80,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 }
 
                 using (var calculationEngine =
-                    new CalculationWorker(Database, SharedParamete, employeeNos, startDatePersian,
+                    new CalculationWorker(Database, SharedParameter, employeeNos, startDatePersian,
                         endDatePersian, calculationConfig))
                 {
                     var result =
