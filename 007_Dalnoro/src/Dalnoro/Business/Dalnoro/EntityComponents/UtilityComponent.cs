@@ -9,6 +9,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     public partial class UtilityComponent : BaseComponent
     {
+        public UtilityComponent(DalnoroEntities database, global::ServiceShared.SharedParameters sharedParameter)
+            : base(database, sharedParameter)
+        {
+        }
+
         #region Mehman
 
         /// <summary>
