@@ -41,7 +41,7 @@ namespace Stimulsoft.Base.Design
 namespace Stimulsoft.Report.Components
 {
     public enum StiDockStyle { None, Left, Right, Top, Bottom, Fill }
-    public enum StiGroupSortDirection { Asc, Desc, None }
+    public enum StiGroupSortDirection { Ascending = 1, Descending = 2, None = 3, Asc = Ascending, Desc = Descending }
 
     public class StiMargins
     {
@@ -149,8 +149,8 @@ namespace Stimulsoft.Report.Components
         public bool PrintOnAllPages { get; set; }
     }
 
-    /// <summary>Printed after the rows of each group of the data band before it.</summary>
-    public class StiGroupFooterBand : StiBand { }
+    /// <summary>Printed after the rows of each group of the data band before it (Sum/Count expressions).</summary>
+    public class StiGroupFooterBand : StiBand { public bool NewPageAfter { get; set; } }
 
     public class StiDataBand : StiBand
     {

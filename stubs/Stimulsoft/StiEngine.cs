@@ -22,6 +22,7 @@ namespace Stimulsoft.Report.Engine
         readonly StiReport report;
         StiPage rendered;
         double line;
+        int lineNumber;
 
         public StiEngine(StiReport report) { this.report = report; }
 
@@ -60,7 +61,7 @@ namespace Stimulsoft.Report.Engine
             IEnumerable<Dictionary<string, object>> sorted = rows;
             var keys = new List<KeyValuePair<string, bool>>();
             if (group != null && group.SortDirection != StiGroupSortDirection.None)
-                keys.Add(new KeyValuePair<string, bool>(group.Condition, group.SortDirection == StiGroupSortDirection.Desc));
+                keys.Add(new KeyValuePair<string, bool>(group.Condition, group.SortDirection == StiGroupSortDirection.Descending));
             var sort = band.Sort ?? new string[0];
             for (int s = 0; s + 1 < sort.Length; s += 2)
                 if (!string.IsNullOrEmpty(sort[s + 1]))
@@ -92,6 +93,7 @@ namespace Stimulsoft.Report.Engine
                     }
                 }
                 groupRows.Add(row);
+                lineNumber = groupRows.Count;
                 Print(band, row, null);
             }
             if (group != null && current != null) foreach (var f in groupFooters) Print(f, null, groupRows);
@@ -150,7 +152,8 @@ namespace Stimulsoft.Report.Engine
         }
 
         /// <summary>
-        /// Replaces each {expression}: Source.Column gives the current row's value, Sum(Source.Column)
+        /// Replaces each {expression}: Source.Column gives the current row's value, Line its number in
+        /// its group (or the band when there are no groups), Sum(Source.Column)
         /// and Count() give totals over the rows printed so far, and a name gives a variable's value.
         /// </summary>
         string Resolve(string text, Dictionary<string, object> row, List<Dictionary<string, object>> rows)
@@ -166,6 +169,8 @@ namespace Stimulsoft.Report.Engine
                 }
                 if (rows != null && expr.Equals("Count()", StringComparison.OrdinalIgnoreCase))
                     return rows.Count.ToString(CultureInfo.InvariantCulture);
+                if (row != null && expr == "Line")
+                    return lineNumber.ToString(CultureInfo.InvariantCulture);
                 if (row != null && expr.Contains("."))
                     return Convert.ToString(Field(expr, row), CultureInfo.InvariantCulture);
                 var variable = report.Dictionary.Variables[expr];

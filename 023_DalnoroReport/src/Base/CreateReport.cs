@@ -28,7 +28,7 @@ namespace Dalnoro.Report.Base
         /// Persian date and time variables, and returns the rendered report, or null when that
         /// template file is missing.
         /// </summary>
-        public static StiReport GetPieChart(DataTable data, string argumentDataColumn, ReportCell valueDataColumn, string ReportTitle, string ReportSubTitle)
+        public static StiReport GetPieChart(DataTable data, string dataBoundFieldName, ReportCell valueColumnCell, string reportTitle, string reportSubTitle)
         {
             StiReport report = new StiReport();
             report.ScriptLanguage = StiReportLanguageType.CSharp;
@@ -50,8 +50,8 @@ namespace Dalnoro.Report.Base
 
             // The template must define Title, SubTitle, ReportDate and ReportTime variables, or
             // these indexers fail.
-            report.Dictionary.Variables["Title"].Value = ReportTitle;
-            report.Dictionary.Variables["SubTitle"].Value = ReportSubTitle;
+            report.Dictionary.Variables["Title"].Value = reportTitle;
+            report.Dictionary.Variables["SubTitle"].Value = reportSubTitle;
             report.Dictionary.Variables["ReportDate"].Value = DalnoroDateAndTimeMethods.GetCurrentPersianDate();
             report.Dictionary.Variables["ReportTime"].Value = DateTime.Now.ToString("HH:mm");
 
@@ -105,8 +105,8 @@ namespace Dalnoro.Report.Base
             StiPieSeries series1 = new StiPieSeries();
             // Series columns are bound as "TableName.Column", so the table name must match the
             // name RegData registers for the data below.
-            series1.ArgumentDataColumn = data.TableName + "." + argumentDataColumn;
-            series1.ValueDataColumn = data.TableName + "." + valueDataColumn.DataBoundName;
+            series1.ArgumentDataColumn = data.TableName + "." + dataBoundFieldName;
+            series1.ValueDataColumn = data.TableName + "." + valueColumnCell.DataBoundName;
             series1.DrillDownPageGuid = null;
 
             StiCenterAxisLabels seriesLabels1 = new StiCenterAxisLabels();
@@ -244,6 +244,229 @@ namespace Dalnoro.Report.Base
         }
 
 
+
+        /// <summary>
+        /// نام شرکت
+        /// </summary>
+        public static string CompanyName { get; set; }
+
+        /// <summary>
+        /// A report of one page whose title band holds the company name, title, subtitle and, with
+        /// hasParameters, the Persian date and time of the report.
+        /// </summary>
+        static StiReport CreateTitledReport(string reportTitle, string reportSubTitle, bool hasParameters)
+        {
+            StiReport report = new StiReport();
+            report.ScriptLanguage = StiReportLanguageType.CSharp;
+            report.EngineVersion = StiEngineVersion.EngineV2;
+            report.AutoLocalizeReportOnRun = false;
+            report.ReportGuid = Guid.NewGuid().ToString();
+            report.ReportName = "Report";
+            report.ReportAlias = "mainRep";
+            report.ReportUnit = StiReportUnitType.Inches;
+
+            report.Dictionary.Variables.Add("CompanyName", CompanyName);
+            report.Dictionary.Variables.Add("Title", reportTitle);
+            report.Dictionary.Variables.Add("SubTitle", reportSubTitle);
+            report.Dictionary.Variables.Add("ReportDate", DalnoroDateAndTimeMethods.GetCurrentPersianDate());
+            report.Dictionary.Variables.Add("ReportTime", DateTime.Now.ToString("HH:mm"));
+
+            StiPage page = report.Pages[0];
+            page.PaperSize = System.Drawing.Printing.PaperKind.A4;
+            page.Margins = new StiMargins(.2, .2, .5, .2);
+            page.RightToLeft = true;
+
+            var titleBand = new StiReportTitleBand { Name = "ReportTitle", DockStyle = StiDockStyle.Top };
+            int line = 0;
+            if (!string.IsNullOrEmpty(CompanyName))
+                titleBand.Components.Add(new StiText(new RectangleD(0, line++, 7.5, 0.3), "{CompanyName}") { HorAlignment = StiTextHorAlignment.Center });
+            titleBand.Components.Add(new StiText(new RectangleD(0, line++, 7.5, 0.3), "{Title}") { HorAlignment = StiTextHorAlignment.Center });
+            if (!string.IsNullOrEmpty(reportSubTitle))
+                titleBand.Components.Add(new StiText(new RectangleD(0, line++, 7.5, 0.3), "{SubTitle}") { HorAlignment = StiTextHorAlignment.Center });
+            if (hasParameters)
+            {
+                titleBand.Components.Add(new StiText(new RectangleD(0, line, 3.75, 0.3), "{ReportDate}") { HorAlignment = StiTextHorAlignment.Right });
+                titleBand.Components.Add(new StiText(new RectangleD(3.75, line, 3.75, 0.3), "{ReportTime}") { HorAlignment = StiTextHorAlignment.Left });
+            }
+            page.Components.Add(titleBand);
+            return report;
+        }
+
+        /// <summary>
+        /// The report a failed report job returns: its title and subtitle, then the error message
+        /// and those of its inner exceptions.
+        /// </summary>
+        public static StiReport GetErrorReport(Exception error, string reportTitle, string reportSubTitle)
+        {
+            StiReport report = CreateTitledReport(reportTitle, reportSubTitle, false);
+            var errorBand = new StiReportTitleBand { Name = "Error", DockStyle = StiDockStyle.Top };
+            int line = 0;
+            for (Exception e = error; e != null; e = e.InnerException)
+                errorBand.Components.Add(new StiText(new RectangleD(0, line++, 7.5, 0.3), e.Message) { HorAlignment = StiTextHorAlignment.Right, WordWrap = true });
+            report.Pages[0].Components.Add(errorBand);
+            report.Render(false);
+            return report;
+        }
+
+        /// <summary>
+        /// Builds a table report over dt, registered as "view": a column header from the visible
+        /// cells (not NotShowInReport, not a group cell), a group header for the first group cell
+        /// (IsGroupByEntity) when showEmplInfo, one data line per row in sortColumnDirection order
+        /// ("ASC"/"DESC" and column pairs; "Line" is the row number), a group footer for cells with a
+        /// GroupFooterAction such as "Sum({0})" and a report footer for cells whose FooterAction is
+        /// "Sum". With pageBreakAfterPerInfo each group ends its page.
+        /// </summary>
+        public static StiReport GetReportWithDataTable(DataTable dt, List<ReportCell> reportCells, string reportTitle, string reportSubTitle,
+            string[] sortColumnDirection = null, bool pageBreakAfterPerInfo = false, bool showEmplInfo = true, bool hasParameters = true)
+        {
+            StiReport report = CreateTitledReport(reportTitle, reportSubTitle, hasParameters);
+            StiPage page = report.Pages[0];
+
+            List<ReportCell> columns = reportCells.Where(c => !c.NotShowInReport && !c.IsGroupByEntity).ToList();
+            ReportCell groupCell = reportCells.FirstOrDefault(c => c.IsGroupByEntity);
+
+            var header = new StiHeaderBand { Name = "Header", PrintOnAllPages = BaseService.PrintReportColumnTitleInAllPage };
+            AddCellTexts(header, columns, c => string.IsNullOrEmpty(c.Title) ? ResourcesHelper.GetMessageFromResource(c.DataBoundName) : c.Title, true);
+            page.Components.Add(header);
+
+            if (groupCell != null && showEmplInfo)
+            {
+                string groupField = string.IsNullOrEmpty(groupCell.GroupByDataBoundName) ? groupCell.DataBoundName : groupCell.GroupByDataBoundName;
+                var groupHeader = new StiGroupHeaderBand
+                {
+                    Name = "GroupHeader",
+                    Condition = "{view." + groupField + "}",
+                    SortDirection = groupCell.GroupSortDirection,
+                    PrintOnAllPages = BaseService.PrintReportGroupHeaderInAllPage
+                };
+                groupHeader.Components.Add(new StiText(new RectangleD(0, 0, 7.5, groupCell.Height), (groupCell.GroupTitle ?? "") + "{view." + groupCell.DataBoundName + "}")
+                {
+                    HorAlignment = groupCell.GroupHorAlignment,
+                    Font = groupCell.FontHeader
+                });
+                page.Components.Add(groupHeader);
+            }
+
+            var dataBand = new StiDataBand { Name = "Data", DataSourceName = "view", Sort = sortColumnDirection ?? new string[0] };
+            AddCellTexts(dataBand, columns, c => c.DataBoundName == "Line" ? "{Line}" : "{view." + c.DataBoundName + "}", false);
+            page.Components.Add(dataBand);
+
+            if (groupCell != null && showEmplInfo)
+            {
+                var groupFooter = new StiGroupFooterBand { Name = "GroupFooter", NewPageAfter = pageBreakAfterPerInfo };
+                AddCellTexts(groupFooter, columns, c => string.IsNullOrEmpty(c.GroupFooterAction) ? "" : "{" + string.Format(c.GroupFooterAction, "view." + c.DataBoundName) + "}", false);
+                if (groupFooter.Components.OfType<StiText>().Any(t => t.Text.Length > 0)) page.Components.Add(groupFooter);
+            }
+
+            if (columns.Any(c => c.FooterAction == "Sum"))
+            {
+                var footer = new StiFooterBand { Name = "Footer" };
+                AddCellTexts(footer, columns, c => c.FooterAction == "Sum" ? "{Sum(view." + c.DataBoundName + ")}" : "", false);
+                page.Components.Add(footer);
+            }
+
+            report.RegData("view", dt.DefaultView);
+            report.Dictionary.Synchronize();
+            report.Render(false);
+            return report;
+        }
+
+        /// <summary>
+        /// Lays the cells side by side on one line of the band, each as wide as its Width.
+        /// </summary>
+        static void AddCellTexts(StiContainer band, List<ReportCell> cells, Func<ReportCell, string> text, bool isHeader)
+        {
+            double left = 0;
+            foreach (ReportCell cell in cells)
+            {
+                band.Components.Add(new StiText(new RectangleD(left, 0, cell.Width, cell.Height), text(cell))
+                {
+                    Name = (isHeader ? "Title" : "Cell") + cell.DataBoundName,
+                    HorAlignment = cell.HorAlignment,
+                    VertAlignment = cell.VertAlignment,
+                    Font = isHeader ? cell.FontHeader : cell.Font,
+                    ShrinkFontToFit = cell.ShrinkFontToFit,
+                    Angle = cell.Angle,
+                    ComponentStyle = isHeader ? null : cell.DataStyle,
+                    Conditions = cell.IsSetCondition && cell.Conditions != null ? cell.Conditions : new StiConditionsCollection()
+                });
+                left += cell.Width;
+            }
+        }
+
+        /// <summary>
+        /// The table report of GetReportWithDataTable over a list: each public property of T becomes
+        /// a column of the same name.
+        /// </summary>
+        public static StiReport GetReportWithDynamic<T>(IEnumerable<T> list, List<ReportCell> reportCells, string reportTitle, string reportSubTitle,
+            string[] sortColumnDirection = null)
+        {
+            var table = new DataTable(typeof(T).Name);
+            var properties = typeof(T).GetProperties().Where(p => p.GetIndexParameters().Length == 0).ToList();
+            foreach (var property in properties)
+                table.Columns.Add(property.Name, Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType);
+            foreach (T item in list)
+                table.Rows.Add(properties.Select(p => p.GetValue(item, null) ?? DBNull.Value).ToArray());
+            return GetReportWithDataTable(table, reportCells, reportTitle, reportSubTitle, sortColumnDirection);
+        }
+
+        /// <summary>
+        /// A column chart over data: dataBoundFieldName gives each column's argument and every
+        /// visible cell one series of values, in chartParameters order ("ASC"/"DESC" and column
+        /// pairs).
+        /// </summary>
+        public static StiReport GetChart(DataTable data, string dataBoundFieldName, List<ReportCell> cells, string reportTitle, string reportSubTitle,
+            string[] chartParameters = null, bool isPermission = false)
+        {
+            StiReport report = CreateTitledReport(reportTitle, reportSubTitle, true);
+            StiPage page = report.Pages[0];
+
+            StiChart chart = new StiChart();
+            chart.Name = "mainChart";
+            chart.ClientRectangle = new RectangleD(0, 0.6, 7.5, 4.2);
+            chart.Sort = chartParameters ?? new string[0];
+            chart.Area = new StiClusteredColumnArea { Chart = chart };
+            chart.Legend = new StiLegend { Chart = chart, Direction = StiLegendDirection.RightToLeft, VertAlignment = StiLegendVertAlignment.Bottom };
+            foreach (ReportCell cell in cells.Where(c => !c.NotShowInReport))
+            {
+                chart.Series.Add(new StiClusteredColumnSeries
+                {
+                    Chart = chart,
+                    Title = string.IsNullOrEmpty(cell.Title) ? ResourcesHelper.GetMessageFromResource(cell.DataBoundName) : cell.Title,
+                    ArgumentDataColumn = data.TableName + "." + dataBoundFieldName,
+                    ValueDataColumn = data.TableName + "." + cell.DataBoundName
+                });
+            }
+            chart.Page = page;
+            chart.Parent = page;
+            page.Components.Add(chart);
+
+            report.RegData(data);
+            report.Dictionary.Synchronize();
+            report.Render(false);
+            return report;
+        }
+
+        /// <summary>
+        /// Renders the report template mrtFileName from DirectoryReportPath over dataTable with the
+        /// given variables; a missing template throws.
+        /// </summary>
+        public static StiReport GetReportWithMRT(string mrtFileName, DataTable dataTable, StiVariablesCollection variables)
+        {
+            StiReport report = new StiReport();
+            report.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Path.Combine(DirectoryReportPath, mrtFileName)));
+            foreach (StiVariable variable in variables)
+            {
+                if (report.Dictionary.Variables[variable.Name] == null)
+                    report.Dictionary.Variables.Add(variable);
+                else
+                    report.Dictionary.Variables[variable.Name].Value = variable.Value;
+            }
+            report.RegData(dataTable);
+            report.Dictionary.Synchronize();
+            report.Render(false);
+            return report;
+        }
 
         #region محل قرار گیری  لوگو
 
