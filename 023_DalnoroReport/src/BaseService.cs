@@ -55,6 +55,15 @@ namespace Dalnoro.Report
 
         public static DtoUser CurrentUserInfo { get; set; }
 
+        /// <summary>
+        /// Culture of the report strings; null uses the thread's UI culture.
+        /// </summary>
+        public static CultureInfo CurrentCultureInfo
+        {
+            get { return cultureInfo; }
+            set { cultureInfo = value; }
+        }
+
         public static bool UsePrinter { get; set; }
 
         public static bool PrintReportHeaderTitleInAllPage { get; set; }
@@ -188,6 +197,55 @@ namespace Dalnoro.Report
                     break;
             }
             return sort;
+        }
+
+        /// <summary>
+        /// Adds the grouping that FillEmployeeData fills: a hidden group cell over its column
+        /// (NameFamily, EmpTypeTitle, GradeTitle, GroupTitle, PositionTitle or SectionTitle), and that
+        /// column to dt when it is missing. Other items add nothing; callers mark those cells
+        /// themselves.
+        /// </summary>
+        public static void CreateGroupCell(ref List<ReportCell> cells, ref DataTable dt, ReportsGroupByItemEnum reportsGroupByItem, bool pageBreakAfterPerInfo,
+            Stimulsoft.Report.Components.StiGroupSortDirection sortDirection = Stimulsoft.Report.Components.StiGroupSortDirection.Ascending,
+            Stimulsoft.Base.Drawing.StiTextHorAlignment textHorAlignment = Stimulsoft.Base.Drawing.StiTextHorAlignment.Right)
+        {
+            string column;
+            switch (reportsGroupByItem)
+            {
+                case ReportsGroupByItemEnum.Employee:
+                    column = "NameFamily";
+                    break;
+                case ReportsGroupByItemEnum.EmpType:
+                    column = "EmpTypeTitle";
+                    break;
+                case ReportsGroupByItemEnum.Grade:
+                    column = "GradeTitle";
+                    break;
+                case ReportsGroupByItemEnum.Group:
+                    column = "GroupTitle";
+                    break;
+                case ReportsGroupByItemEnum.Position:
+                    column = "PositionTitle";
+                    break;
+                case ReportsGroupByItemEnum.Section:
+                    column = "SectionTitle";
+                    break;
+                default:
+                    return;
+            }
+
+            if (!dt.Columns.Contains(column))
+                dt.Columns.Add(column);
+
+            cells.Add(new ReportCell
+            {
+                DataBoundName = column,
+                IsGroupByEntity = true,
+                NotShowInReport = true,
+                PageBreakAfterPerInfo = pageBreakAfterPerInfo,
+                GroupSortDirection = sortDirection,
+                GroupHorAlignment = textHorAlignment
+            });
         }
 
         public static bool FillEmployeeData(DataRow dr, ReportsGroupByItemEnum reportsGroupByItem, DtoEmployeeSummaryInformation dtoEs, string firstErrorMessage)

@@ -353,7 +353,7 @@ namespace Dalnoro.Report.Base
 
             if (groupCell != null && showEmplInfo)
             {
-                var groupFooter = new StiGroupFooterBand { Name = "GroupFooter", NewPageAfter = pageBreakAfterPerInfo };
+                var groupFooter = new StiGroupFooterBand { Name = "GroupFooter", NewPageAfter = pageBreakAfterPerInfo || groupCell.PageBreakAfterPerInfo };
                 AddCellTexts(groupFooter, columns, c => string.IsNullOrEmpty(c.GroupFooterAction) ? "" : "{" + string.Format(c.GroupFooterAction, "view." + c.DataBoundName) + "}", false);
                 if (groupFooter.Components.OfType<StiText>().Any(t => t.Text.Length > 0)) page.Components.Add(groupFooter);
             }

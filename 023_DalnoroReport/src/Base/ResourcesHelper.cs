@@ -31,6 +31,19 @@ namespace Dalnoro.Report.Base
         }
 
         /// <summary>
+        /// The manager over the report strings (MyResources), made once from the resource type.
+        /// </summary>
+        public static ResourceManager ResourceManager
+        {
+            get
+            {
+                if (_resourceMan == null)
+                    _resourceMan = new ResourceManager(ResourceType);
+                return _resourceMan;
+            }
+        }
+
+        /// <summary>
         /// Never returns null or empty text: a missing or empty entry falls back to the id itself,
         /// so the caller always has something to display.
         /// </summary>
