@@ -11,7 +11,7 @@ using System.Linq;
 
 namespace Dalnoro.Report
 {
-    public class KarkerdReports : BaseService
+    public partial class KarkerdReports : BaseService
     {
         public StiReport GetEmployeeInEzafe(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime date, int time, string reportTitle, string reportSubTitle, bool pageBreakAfterPerInfo = true, ReportsGroupByItemEnum reportsGroupByItem = ReportsGroupByItemEnum.None, ReportsOrderByItemEnum reportsOrderByItem = ReportsOrderByItemEnum.Employee, bool ascending = true)
         {
