@@ -12,10 +12,10 @@ namespace SelleZo.Business.EventReportService {
             "", Action="http://www.vendor.example/IEventReporter/IEventReporter/AddEvent")]
         [System.ServiceModel.FaultContractAttribute(typeof(Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultInformation), Namespace="http://schemas.datacontract.org/2004/07/Dalnoro.SharedConcepts.DalnoroDefinitions", Action="http://www.vendor.example/IEventReporter/IEventReporter/AddEventOperationResult" +
             "InformationFault", Name="OperationResultInformation")]
-        void AddEvent(System.Collections.Generic.List<Dalnoro.Core.DataAccess.PersonMarking.DtoAutoCalcEventWithMonthFlag> eventData);
+        void AddEvent(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoAutoCalcEventWithMonthFlag> eventData);
 
         [System.ServiceModel.OperationContractAttribute(ReplyAction="http://www.vendor.example/IEventReporter/IEventReporter/AddEventResponse" +
             "", Action="http://www.vendor.example/IEventReporter/IEventReporter/AddEvent")]
-        System.Threading.Tasks.Task AddEventAsync(System.Collections.Generic.List<Dalnoro.Core.DataAccess.PersonMarking.DtoAutoCalcEventWithMonthFlag> eventData);
+        System.Threading.Tasks.Task AddEventAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoAutoCalcEventWithMonthFlag> eventData);
     }
 }
