@@ -1,4 +1,5 @@
 using System;
+using DalnoroDefinitions = global::Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Linq;
 using System.Collections.Generic;
 using Dalnoro.Framework.BusinessBase;
@@ -6,7 +7,6 @@ using System.Linq.Expressions;
 using Dalnoro.Common;
 using Dalnoro.SharedConcepts;
 using Dalnoro.Data;
-using Dalnoro.Data.CustomDto;
 using MD.PersianDateTime;
 using Dalnoro.Business.Dalnoro.Dto;
 using System.IO.Compression;

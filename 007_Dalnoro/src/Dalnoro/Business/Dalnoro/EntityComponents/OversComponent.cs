@@ -4,17 +4,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     using System.Collections.Generic;
     using System.Linq;
     using global::Dalnoro.Data;
-    using ServiceShared;
+    using global::ServiceShared;
     using global::Dalnoro.Common.Predicate;
     using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
     using System.Data.SqlClient;
     using System.Data;
-    using global::Dalnoro.Data.Dto;
     using global::Dalnoro.Business.Dalnoro.HelperAndUtilities;
     using System.Transactions;
-    using global::Dalnoro.Business.Dto;
     using MD.PersianDateTime;
-    using global::Dalnoro.CustomRoutine.ExtensionsMethod.Shared;
     using global::Dalnoro.Business.Dalnoro.Dto;
     using System.Data.Entity;
     using LinqKit;
@@ -267,7 +264,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         #endregion
 
         private const string PercentFormat = "{0}%{1}";
-        private bool disposed = false;
 
     }
 
