@@ -3,7 +3,7 @@ using System;
 using System.Drawing;
 using Stimulsoft.Base.Drawing;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.Utilities;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Report.Base
 {
