@@ -448,6 +448,44 @@ namespace Dalnoro.Report.Base
         }
 
         /// <summary>
+        /// A column chart with one series per distinct seriesDataColumn value, titled from
+        /// seriesTitleColumn: argumentDataColumn gives each column's argument and valueDataColumn
+        /// its value.
+        /// </summary>
+        public static StiReport GetChart(DataTable data, string argumentDataColumn, string valueDataColumn, string seriesDataColumn, string seriesTitleColumn,
+            string reportTitle, string reportSubTitle)
+        {
+            StiReport report = CreateTitledReport(reportTitle, reportSubTitle, true);
+            StiPage page = report.Pages[0];
+
+            StiChart chart = new StiChart();
+            chart.Name = "mainChart";
+            chart.ClientRectangle = new RectangleD(0, 0.6, 7.5, 4.2);
+            chart.Area = new StiClusteredColumnArea { Chart = chart };
+            chart.Legend = new StiLegend { Chart = chart, Direction = StiLegendDirection.RightToLeft, VertAlignment = StiLegendVertAlignment.Bottom };
+            foreach (var series in data.AsEnumerable().GroupBy(r => Convert.ToString(r[seriesDataColumn])))
+            {
+                // Each series reads its own rows, registered under a name of its own.
+                string sourceName = data.TableName + "_" + series.Key;
+                report.RegData(sourceName, series.CopyToDataTable().DefaultView);
+                chart.Series.Add(new StiClusteredColumnSeries
+                {
+                    Chart = chart,
+                    Title = Convert.ToString(series.First()[seriesTitleColumn]),
+                    ArgumentDataColumn = sourceName + "." + argumentDataColumn,
+                    ValueDataColumn = sourceName + "." + valueDataColumn
+                });
+            }
+            chart.Page = page;
+            chart.Parent = page;
+            page.Components.Add(chart);
+
+            report.Dictionary.Synchronize();
+            report.Render(false);
+            return report;
+        }
+
+        /// <summary>
         /// Renders the report template mrtFileName from DirectoryReportPath over dataTable with the
         /// given variables; a missing template throws.
         /// </summary>
