@@ -1,9 +1,4 @@
-using Dalnoro.Common.StiReport;
-using Dalnoro.Common.StiReport.Functions;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Dto.Report.Input.PersonnelOperations.TimeShift;
-using Dalnoro.SharedConcepts.Dto.Report.Input.PersonnelOperations.TimeShift.CalculateAssignShifts;
-using Dalnoro.SharedConcepts.ExceptionExtention;
 
 namespace Dalnoro.Report
 {
