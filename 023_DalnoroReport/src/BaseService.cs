@@ -140,6 +140,15 @@ namespace Dalnoro.Report
         #region Karkard
         private KarkardServiceClient clientKarkard;
 
+        /// <summary>
+        /// The karkard service proxy of this report, made on first use from the endpoint in the
+        /// configuration.
+        /// </summary>
+        public KarkardServiceClient KarkardService
+        {
+            get { return clientKarkard ?? (clientKarkard = new KarkardServiceClient()); }
+        }
+
         private DtoParamFile paramFile;
 
         public DtoParamFile ParamFile
@@ -161,10 +170,28 @@ namespace Dalnoro.Report
 
         #region ResourceInformation
         private ResourceInformationServiceClient clientProxyResourceInfo;
+
+        /// <summary>
+        /// The resource information service proxy the reports read their data through, made on
+        /// first use from the endpoint in the configuration.
+        /// </summary>
+        public ResourceInformationServiceClient Client
+        {
+            get { return clientProxyResourceInfo ?? (clientProxyResourceInfo = new ResourceInformationServiceClient()); }
+        }
         #endregion ResourceInformation
 
         #region WorkFlow
         private WorkFlowServiceClient clientWorkFlow;
+
+        /// <summary>
+        /// The workflow service proxy of this report, made on first use from the endpoint in the
+        /// configuration.
+        /// </summary>
+        public WorkFlowServiceClient WFService
+        {
+            get { return clientWorkFlow ?? (clientWorkFlow = new WorkFlowServiceClient()); }
+        }
         #endregion WorkFlow
 
         #endregion  Services
