@@ -380,7 +380,7 @@ namespace SelleZo.Devices.Driver
                     23, 
                     59, 
                     59)) {
-                    return this.GetGeneralLogRecords();
+                    return this.ReadGeneralLogRecords();
                 }
             }
 
