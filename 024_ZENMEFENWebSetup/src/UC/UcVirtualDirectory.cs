@@ -71,8 +71,8 @@ namespace ZENMEFEN.WebSetup.UC
         }
 
         /// <summary>
-        /// A machine without the IIS service cannot be asked for its state; that counts as not
-        /// running.
+        /// A machine without the IIS service (or without a service manager to ask, as under
+        /// Mono) cannot report its state; that counts as not running.
         /// </summary>
         private static bool IsIisRunning()
         {
@@ -80,7 +80,7 @@ namespace ZENMEFEN.WebSetup.UC
             {
                 return WebSiteInstaller.IsIisRunning();
             }
-            catch (InvalidOperationException)
+            catch (Exception exception) when (exception is InvalidOperationException || exception is NotImplementedException)
             {
                 return false;
             }
