@@ -1,6 +1,7 @@
 namespace ServiceShared.WcfCustomization
 {
     using System;
+    using System.Linq;
     using System.ServiceModel;
     using System.ServiceModel.Channels;
     using System.Reflection;
@@ -82,6 +83,14 @@ namespace ServiceShared.WcfCustomization
         public void ApplyClientBehavior(OperationDescription operationDescription,
             ClientOperation clientOperation)
         {
+        }
+
+        public void ApplyDispatchBehavior(OperationDescription operationDescription,
+            DispatchOperation dispatchOperation)
+        {
+            var inspectors = dispatchOperation.Parent.MessageInspectors;
+            if (!inspectors.OfType<ApplicationMessageInspector>().Any())
+                inspectors.Add(new ApplicationMessageInspector());
         }
 
         public void Validate(OperationDescription operationDescription)

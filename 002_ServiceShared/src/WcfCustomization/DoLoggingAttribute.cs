@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
@@ -45,6 +46,13 @@ namespace ServiceShared.WcfCustomization
 
         public void ApplyClientBehavior(OperationDescription operationDescription, ClientOperation clientOperation)
         {
+        }
+
+        public void ApplyDispatchBehavior(OperationDescription operationDescription, DispatchOperation dispatchOperation)
+        {
+            var inspectors = dispatchOperation.Parent.MessageInspectors;
+            if (!inspectors.OfType<DoLoggingMessageInspector>().Any())
+                inspectors.Add(new DoLoggingMessageInspector());
         }
 
         public void Validate(OperationDescription operationDescription)

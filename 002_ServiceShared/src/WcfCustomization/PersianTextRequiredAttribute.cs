@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
@@ -23,6 +24,17 @@ namespace ServiceShared.WcfCustomization
 
         public void ApplyClientBehavior(OperationDescription operationDescription, ClientOperation clientOperation)
         {
+        }
+
+        /// <summary>
+        /// Puts one PersianTextRequiredMessageInspector on the endpoint; it serves every marked
+        /// operation of that endpoint.
+        /// </summary>
+        public void ApplyDispatchBehavior(OperationDescription operationDescription, DispatchOperation dispatchOperation)
+        {
+            var inspectors = dispatchOperation.Parent.MessageInspectors;
+            if (!inspectors.OfType<PersianTextRequiredMessageInspector>().Any())
+                inspectors.Add(new PersianTextRequiredMessageInspector());
         }
 
         public void Validate(OperationDescription operationDescription)

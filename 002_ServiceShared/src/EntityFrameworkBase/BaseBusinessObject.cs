@@ -1,0 +1,155 @@
+namespace ServiceShared.EntityFrameworkBase
+{
+    using System.Collections.Generic;
+    using System.Data.Entity;
+    using System.Data.Entity.Validation;
+    using System.Linq;
+
+    /// <summary>
+    /// Entity Framework business object over one entity set of a DbContext. Insert, Update and
+    /// Delete run the matching Before... hook first, so a derived class validates, stamps or
+    /// refuses the change there.
+    /// </summary>
+    public abstract class BaseBusinessObject<TEntity, TIdentifier>
+        where TEntity : class
+    {
+        #region Constructors
+
+        protected BaseBusinessObject(DbContext context)
+        {
+            this.Context = context;
+        }
+
+        #endregion
+
+        #region Properties
+
+        public DbContext Context { get; set; }
+
+        /// <summary>
+        /// The key column of the entity's table, as named in the database.
+        /// </summary>
+        protected virtual string IdentifierColumnName
+        {
+            get { return null; }
+        }
+
+        protected DbSet<TEntity> EntitySet
+        {
+            get { return this.Context.Set<TEntity>(); }
+        }
+
+        #endregion
+
+        #region Hooks
+
+        protected virtual void BeforeAddOrInsert(TEntity entity)
+        {
+        }
+
+        protected virtual void BeforeUpdateOrSaveChanges(TEntity entity)
+        {
+        }
+
+        protected virtual void BeforeRemoveOrDelete(TEntity entity)
+        {
+        }
+
+        #endregion
+
+        #region Public methods
+
+        public virtual IQueryable<TEntity> GetQuery()
+        {
+            return this.EntitySet;
+        }
+
+        public virtual List<TEntity> GetAll()
+        {
+            return this.EntitySet.ToList();
+        }
+
+        public virtual TEntity Get(TIdentifier identifier)
+        {
+            return this.EntitySet.Find(identifier);
+        }
+
+        /// <summary>
+        /// Adds the entity to the context without saving; it is written by the next save.
+        /// </summary>
+        public virtual TEntity Add(TEntity entity)
+        {
+            this.BeforeAddOrInsert(entity);
+            return this.EntitySet.Add(entity);
+        }
+
+        public virtual TEntity Insert(TEntity entity)
+        {
+            this.Add(entity);
+            this.Context.SaveChanges();
+            return entity;
+        }
+
+        public virtual TEntity Update(TEntity entity)
+        {
+            this.BeforeUpdateOrSaveChanges(entity);
+            var entry = this.Context.Entry(entity);
+            if (entry.State == EntityState.Detached)
+            {
+                this.EntitySet.Attach(entity);
+                entry.State = EntityState.Modified;
+            }
+
+            this.Context.SaveChanges();
+            return entity;
+        }
+
+        public virtual void Delete(TEntity entity)
+        {
+            this.BeforeRemoveOrDelete(entity);
+            if (this.Context.Entry(entity).State == EntityState.Detached)
+            {
+                this.EntitySet.Attach(entity);
+            }
+
+            this.EntitySet.Remove(entity);
+            this.Context.SaveChanges();
+        }
+
+        public virtual void Delete(TIdentifier identifier)
+        {
+            this.Delete(this.Get(identifier));
+        }
+
+        public int SaveChanges()
+        {
+            return this.Context.SaveChanges();
+        }
+
+        #endregion
+
+        #region Validation
+
+        protected DbEntityValidationResult GetValidationErrors(TEntity entity)
+        {
+            return this.Context.Entry(entity).GetValidationResult();
+        }
+
+        /// <summary>
+        /// Throws the entity's validation errors, if any, before anything reaches the database.
+        /// </summary>
+        protected void ValidateManually(DbEntityValidationResult validationResult)
+        {
+            if (validationResult.IsValid)
+            {
+                return;
+            }
+
+            throw new DbEntityValidationException(
+                string.Join("; ", validationResult.ValidationErrors.Select(e => e.PropertyName + ": " + e.ErrorMessage)),
+                new[] { validationResult });
+        }
+
+        #endregion
+    }
+}
