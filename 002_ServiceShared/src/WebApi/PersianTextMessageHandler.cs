@@ -25,7 +25,9 @@ namespace ServiceShared.WebApi
                             pair => pair[0], 
                             pair => (pair.LongLength < 2)?string.Empty:Uri.UnescapeDataString(pair[1]));
 
-                    var nameValueCollection = new NameValueCollection();
+                    // The collection from ParseQueryString writes itself back as a URL-encoded (UTF-8)
+                    // query; a plain NameValueCollection would write its type name instead.
+                    var nameValueCollection = System.Web.HttpUtility.ParseQueryString(string.Empty);
                     foreach (var key in parameters.Keys)
                     {
                         nameValueCollection[key] = parameters[key];
@@ -84,7 +86,7 @@ namespace ServiceShared.WebApi
 
                 if (!string.IsNullOrEmpty(LoggingRequestHeaderValue))
                 {
-                    LoggingRequestHeaderValue = "?LoggingRequestDataSize=" + LoggingRequestHeaderValue;
+                    LoggingRequestHeaderValue = "&LoggingRequestDataSize=" + LoggingRequestHeaderValue;
                     resp.RequestMessage.RequestUri = new Uri(resp.RequestMessage.RequestUri.AbsoluteUri.Replace(LoggingRequestHeaderValue, ""));
                 }
 
