@@ -4,6 +4,7 @@ namespace ServiceShared.DeviceConcepts
 	using Dalnoro.SharedConcepts.Dto;
 	using System.Diagnostics;
 	using Dalnoro.SharedConcepts;
+	using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 	/// <summary>
 	/// Attendance counterpart of the readout result without the inserted-record list; counts are

@@ -3,6 +3,7 @@ namespace ServiceShared.DeviceConcepts
 	using System.Runtime.Serialization;
 	using System.Diagnostics;
 	using Dalnoro.SharedConcepts;
+	using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 	/// <summary>
 	/// Per-employee outcome of a device operation; Emp_No is unsigned here while other contracts

@@ -3,6 +3,7 @@ namespace ServiceShared.DeviceConcepts
 	using System.Runtime.Serialization;
 	using System.Diagnostics;
 	using Dalnoro.SharedConcepts;
+	using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 	/// <summary>
 	/// Assigns an action to a device key; all four members serialize, and CardTitle may be null.

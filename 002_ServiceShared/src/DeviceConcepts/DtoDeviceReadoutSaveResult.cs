@@ -5,6 +5,7 @@ namespace ServiceShared.DeviceConcepts
 	using Dalnoro.SharedConcepts.Dto;
 	using System.Diagnostics;
 	using Dalnoro.SharedConcepts;
+	using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 	/// <summary>
 	/// Summary of saving one device readout, with counts per outcome and the records actually

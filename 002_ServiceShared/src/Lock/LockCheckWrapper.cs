@@ -135,7 +135,7 @@ namespace ServiceShared.Lock
         {
             // The checker's result overwrites the previous one whatever it is, so a failed check
             // clears an earlier success.
-            this.lastDongleresult = this.dongleCheck.Check();
+            this.lastDongleresult = this.dongleCheck.IsLockConnected();
         }
 
         #endregion

@@ -13,7 +13,7 @@ using Dalnoro.SharedConcepts.GeneralDefinitions;
 
 namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
 {
-	using Dalnoro.Data;
+	using global::Dalnoro.Data;
 
 	public class GuestCarBusinessObject : SharedBaseBusinessObject
 	{

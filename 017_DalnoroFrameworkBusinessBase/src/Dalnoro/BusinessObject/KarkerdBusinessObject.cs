@@ -11,7 +11,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
     using global::Dalnoro.Data;
     using global::Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
     using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
-    using ServiceShared.EntityFrameworkBase;
+    using global::ServiceShared.EntityFrameworkBase;
     #endregion using
 
     /// <summary>

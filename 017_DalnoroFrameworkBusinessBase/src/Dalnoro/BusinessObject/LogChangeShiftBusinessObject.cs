@@ -4,8 +4,8 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
     using global::Dalnoro.Data;
     using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
     using ServiceShared;
-    using ServiceShared.EntityFrameworkBase;
-    using ServiceShared.ServiceLayerShared;
+    using global::ServiceShared.EntityFrameworkBase;
+    using global::ServiceShared.ServiceLayerShared;
 
     /// <summary>
     /// Writes one audit row per shift swap between two employees, through the base Add for

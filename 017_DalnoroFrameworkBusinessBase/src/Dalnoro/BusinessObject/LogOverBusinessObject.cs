@@ -4,8 +4,8 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject {
     using global::Dalnoro.Data;
     using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
     using ServiceShared;
-    using ServiceShared.EntityFrameworkBase;
-    using ServiceShared.ServiceLayerShared;
+    using global::ServiceShared.EntityFrameworkBase;
+    using global::ServiceShared.ServiceLayerShared;
 
     public class LogOverBusinessObject : BaseBusinessObject<LogOver, int> {
         #region Constants

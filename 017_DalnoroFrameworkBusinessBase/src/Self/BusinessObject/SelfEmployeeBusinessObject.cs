@@ -5,9 +5,9 @@ namespace Dalnoro.Framework.BusinessBase.Self.BusinessObject
     using Data.Enums;
     using Data.Models;
     using Dto;
-    using Dalnoro.Common;
-    using Dalnoro.Data;
-    using ServiceShared.EntityFrameworkBase;
+    using global::Dalnoro.Common;
+    using global::Dalnoro.Data;
+    using global::ServiceShared.EntityFrameworkBase;
     using System.Linq;
 
     public class SelfEmployeeBusinessObject : BaseBusinessObject<Dalnoro.Data.SelfEmployee, int>

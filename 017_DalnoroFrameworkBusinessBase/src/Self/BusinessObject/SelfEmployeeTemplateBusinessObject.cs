@@ -1,8 +1,8 @@
 namespace Dalnoro.Framework.BusinessBase.Self.BusinessObject
 {
-    using Dalnoro.Data;
+    using global::Dalnoro.Data;
     using System.Data.Entity;
-    using ServiceShared.EntityFrameworkBase;
+    using global::ServiceShared.EntityFrameworkBase;
 
     public class SelfEmployeeTemplateBusinessObject : BaseBusinessObject<SelfEmployeeTemplate, int>
     {

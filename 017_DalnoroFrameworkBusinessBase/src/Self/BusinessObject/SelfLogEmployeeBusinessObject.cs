@@ -1,15 +1,15 @@
 namespace Dalnoro.Framework.BusinessBase.Self.BusinessObject
 {
     using Dapper;
-    using Dalnoro.Common.Predicate;
-    using Dalnoro.Data;
-    using Dalnoro.Framework.BusinessBase.Self.Dto;
+    using global::Dalnoro.Common.Predicate;
+    using global::Dalnoro.Data;
+    using global::Dalnoro.Framework.BusinessBase.Self.Dto;
     using System.Collections.Generic;
     using System.Data;
     using System.Data.Entity;
     using System.Data.SqlClient;
     using System.Linq;
-    using ServiceShared.Helper.StringSecurity;
+    using global::ServiceShared.Helper.StringSecurity;
 
     public class SelfLogEmployeeBusinessObject
     {

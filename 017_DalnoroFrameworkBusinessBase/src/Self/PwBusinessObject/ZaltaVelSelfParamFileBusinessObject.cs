@@ -8,7 +8,7 @@ namespace Dalnoro.Framework.BusinessBase.Self.PwBusinessObject
     using Common;
     using Dapper;
     using System.Data;
-    using Dalnoro.SharedConcepts.SelfDto;
+    using global::Dalnoro.SharedConcepts.SelfDto;
     using Dto;
     #endregion
 

@@ -1,10 +1,10 @@
 namespace Dalnoro.Framework.BusinessBase.Self.PwBusinessObject
 {
     using Dapper;
-    using Dalnoro.Common.Predicate;
-    using Dalnoro.Data;
-    using ServiceShared.EntityFrameworkBase;
-    using ServiceShared.Helper.StringSecurity;
+    using global::Dalnoro.Common.Predicate;
+    using global::Dalnoro.Data;
+    using global::ServiceShared.EntityFrameworkBase;
+    using global::ServiceShared.Helper.StringSecurity;
     using System.Collections.Generic;
     using System.Data;
     using System.Data.SqlClient;

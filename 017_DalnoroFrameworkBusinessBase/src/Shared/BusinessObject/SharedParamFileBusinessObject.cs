@@ -1,10 +1,10 @@
 namespace Dalnoro.Framework.BusinessBase.Shared.BusinessObject
 {
     using Dapper;
-    using Dalnoro.Common;
-    using Dalnoro.Data;
-    using Dalnoro.Framework.BusinessBase.Core.Authentication;
-    using Dalnoro.Framework.BusinessBase.Shared.Dto;
+    using global::Dalnoro.Common;
+    using global::Dalnoro.Data;
+    using global::Dalnoro.Framework.BusinessBase.Core.Authentication;
+    using global::Dalnoro.Framework.BusinessBase.Shared.Dto;
     using System.Collections.Generic;
     using System.Data;
     using System;

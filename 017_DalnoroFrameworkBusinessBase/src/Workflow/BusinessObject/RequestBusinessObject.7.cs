@@ -1,11 +1,11 @@
 namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
 {
-    using Dalnoro.Data;
-    using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
+    using global::Dalnoro.Data;
+    using global::Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
     using System.Collections.Generic;
     using System.Linq;
     using System.Data;
-    using Dalnoro.ServiceShared.Workflow.Request;
+    using global::Dalnoro.ServiceShared.Workflow.Request;
     using System;
     using System.Data.SqlClient;
     using Dapper;

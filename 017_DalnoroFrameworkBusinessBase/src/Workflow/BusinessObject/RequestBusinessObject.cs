@@ -2,8 +2,8 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
 {
 	using System;
 	using System.Collections.Generic;
-	using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
-	using Dalnoro.SharedConcepts.WorkflowDefinitions;
+	using global::Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
+	using global::Dalnoro.SharedConcepts.WorkflowDefinitions;
 
 	public partial class RequestBusinessObject : SharedBaseBusinessObject
 	{
