@@ -25,16 +25,15 @@ namespace ServiceShared.WebApi
                             pair => pair[0], 
                             pair => (pair.LongLength < 2)?string.Empty:Uri.UnescapeDataString(pair[1]));
 
-                    // The collection from ParseQueryString writes itself back as a URL-encoded (UTF-8)
-                    // query; a plain NameValueCollection would write its type name instead.
-                    var nameValueCollection = System.Web.HttpUtility.ParseQueryString(string.Empty);
+                    var nameValueCollection = new NameValueCollection();
                     foreach (var key in parameters.Keys)
                     {
                         nameValueCollection[key] = parameters[key];
                     }
 
                     var newUri = new UriBuilder(request.RequestUri);
-                    newUri.Query = nameValueCollection.ToString();
+                    // The values go back escaped as UTF-8; NameValueCollection.ToString() gives only its type name.
+                    newUri.Query = string.Join("&", nameValueCollection.AllKeys.Select(key => Uri.EscapeDataString(key) + "=" + Uri.EscapeDataString(nameValueCollection[key])));
 
                     request.RequestUri = newUri.Uri;
                 }

@@ -2,7 +2,7 @@ using System;
 using System.Net.Http;
 using System.Threading;
 using System.Threading.Tasks;
-using System.Web;
+using System.Linq;
 using ServiceShared.WebApi;
 using Xunit;
 
@@ -10,12 +10,6 @@ namespace Dalnoro.Tests.ServiceSharedParts
 {
     public class PersianTextMessageHandlerTests
     {
-        // The handler's encoding reads System.Web settings, so the test config goes in first.
-        public PersianTextMessageHandlerTests()
-        {
-            TestAppConfig.Use();
-        }
-
         private sealed class ServiceEnd : HttpMessageHandler
         {
             public HttpRequestMessage Received;
@@ -43,7 +37,9 @@ namespace Dalnoro.Tests.ServiceSharedParts
             var response = Send(service, new HttpRequestMessage(HttpMethod.Get,
                 "http://localhost/api/employee?name=" + Uri.EscapeDataString("علی رضایی") + "&code=12"));
 
-            var query = HttpUtility.ParseQueryString(service.ReceivedQuery);
+            var query = service.ReceivedQuery.TrimStart('?').Split('&')
+                .Select(pair => pair.Split('='))
+                .ToDictionary(pair => pair[0], pair => Uri.UnescapeDataString(pair[1]));
             Assert.Equal("علی رضایی", query["name"]);
             Assert.Equal("12", query["code"]);
             Assert.Equal("سلام", response.Content.ReadAsStringAsync().Result);
