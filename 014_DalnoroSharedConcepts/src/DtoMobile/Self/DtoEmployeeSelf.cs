@@ -61,13 +61,13 @@ namespace Dalnoro.SharedConcepts.DtoMobile.Self
             {
                 List<TermEnum> l = new List<TermEnum>();
                 if (TERM1_ALLO)
-                    l.Add(TermEnum.Morning);
+                    l.Add(TermEnum.Term1);
                 if (TERM2_ALLO)
-                    l.Add(TermEnum.AfterNoon);
+                    l.Add(TermEnum.Term2);
                 if (TERM3_ALLO)
-                    l.Add(TermEnum.Evening);
+                    l.Add(TermEnum.Term3);
                 if (TERM4_ALLO)
-                    l.Add(TermEnum.Night);
+                    l.Add(TermEnum.Term4);
                 return l;
             }
         }

@@ -18,7 +18,7 @@ namespace Dalnoro.Common
             byte[] key = Encoding.UTF8.GetBytes(Key);
             TripleDESCryptoServiceProvider provider = new TripleDESCryptoServiceProvider();
             provider.Key = key;
-            provider.Mode = CipherMode.CBC;
+            provider.Mode = CipherMode.ECB;
             provider.Padding = PaddingMode.PKCS7;
             byte[] buffer = provider.CreateEncryptor().TransformFinalBlock(bytes, 0, bytes.Length);
             return Convert.ToBase64String(buffer, 0, buffer.Length);
@@ -32,7 +32,7 @@ namespace Dalnoro.Common
                 byte[] key = Encoding.UTF8.GetBytes(Key);
                 TripleDESCryptoServiceProvider provider = new TripleDESCryptoServiceProvider();
                 provider.Key = key;
-                provider.Mode = CipherMode.CBC;
+                provider.Mode = CipherMode.ECB;
                 provider.Padding = PaddingMode.PKCS7;
                 byte[] bytes = provider.CreateDecryptor().TransformFinalBlock(inputBuffer, 0, inputBuffer.Length);
                 return Encoding.UTF8.GetString(bytes);
