@@ -5,6 +5,7 @@ namespace Dalnoro.SharedConcepts.SelfDto
     using System;
     using System.Runtime.Serialization;
     using Dalnoro.Common;
+    using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
     #endregion
 
 

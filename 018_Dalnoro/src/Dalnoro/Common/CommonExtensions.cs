@@ -103,4 +103,13 @@ namespace Dalnoro.Common
             return Convert.ChangeType(value, target);
         }
     }
+
+    public static class CommonFunctions
+    {
+        /// <summary>The date and time of this machine.</summary>
+        public static DateTime GetSystemCurrentDateTime()
+        {
+            return DateTime.Now;
+        }
+    }
 }
