@@ -46,6 +46,13 @@ namespace Dalnoro.Tests.SharedConcepts
         }
 
         [Fact]
+        public void RemainingKardexIsWrittenInDaysHoursAndMinutes()
+        {
+            Assert.Equal("3 CardexDay 01:00", DalnoroDateAndTimeMethods.ConvertRemainCardexToString(1500, 480));
+            Assert.Equal(" 1- CardexDay 01:00", DalnoroDateAndTimeMethods.ConvertRemainCardexToString(-540, 480));
+        }
+
+        [Fact]
         public void PartitionsGiveDateRangesEndingWithTheCurrentPeriod()
         {
             var today = PersianDateTime.Today.ToShortDateInt();
