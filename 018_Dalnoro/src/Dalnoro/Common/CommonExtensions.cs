@@ -8,8 +8,8 @@ using Newtonsoft.Json;
 
 namespace Dalnoro.Common
 {
-    /// <summary>Small checks and conversions on strings, numbers and collections used across the parts.</summary>
-    public static class CommonExtensions
+    /// <summary>Null and empty checks on strings, callable as extensions.</summary>
+    public static class StringHelper
     {
         public static bool IsNullOrEmpty(this string value)
         {
@@ -31,7 +31,11 @@ namespace Dalnoro.Common
         {
             return value == null || value.Trim().Length == 0;
         }
+    }
 
+    /// <summary>Null and empty checks on collections, callable as extensions.</summary>
+    public static class CollectionHelper
+    {
         public static bool IsCollectionNullOrEmpty<T>(this IEnumerable<T> collection)
         {
             return collection == null || !collection.Any();
@@ -46,7 +50,11 @@ namespace Dalnoro.Common
         {
             return collection == null ? string.Empty : string.Join(separator, collection);
         }
+    }
 
+    /// <summary>Small conversions used across the parts.</summary>
+    public static class CommonExtensions
+    {
         public static bool TryParse(this string value, out int result)
         {
             return int.TryParse(value, out result);
