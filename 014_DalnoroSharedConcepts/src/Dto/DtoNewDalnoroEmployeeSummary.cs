@@ -3,7 +3,6 @@
 using System;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
-using Dalnoro.Common.Utility;
 
 
 #endregion
@@ -42,7 +41,7 @@ namespace Dalnoro.SharedConcepts.Dto
         [IgnoreDataMember]
         public string EmpNoAndFullName
         {
-            get { return this.Emp_No.ToString() + " " + this.FullName; }
+            get { return this.Emp_No.ToString() + " " + this.FamilyName; }
         } // شماره کارمندی و نام-فامیل
 
         [DataMember]
