@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.FilterDefinition;
-using Dalnoro.Common.CommonExtensionMethods;
 
 namespace Dalnoro.Data.Shared
 {

@@ -1,5 +1,4 @@
 using Dalnoro.ServiceShared.Dto.Shared;
-using Dalnoro.Common.Extension;
 using System.Collections.Generic;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;

@@ -1,6 +1,5 @@
 using Dalnoro.Common;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.ServiceShared.Enumerations;
 using System.Collections.Generic;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;

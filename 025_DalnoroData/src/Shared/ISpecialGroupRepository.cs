@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Dalnoro.Common;
-using Dalnoro.Common.Database;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.FilterDefinition;
 

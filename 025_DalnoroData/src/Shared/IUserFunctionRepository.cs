@@ -4,7 +4,6 @@ using Dalnoro.Common;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Data.Shared;
-using Dalnoro.SharedConcepts.Definition;
 
 namespace Dalnoro.Data.Shared
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Dalnoro.Common;
 using Dalnoro.ServiceShared.Dto.Shared;
-using SharedConcepts;
 
 namespace Dalnoro.Data.Shared
 {

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Common.Utility;
-using Common.Utility.FilterData;
 using Dalnoro.Common;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.FilterDefinition;

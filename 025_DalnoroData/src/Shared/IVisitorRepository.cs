@@ -1,12 +1,8 @@
 using System.Collections.Generic;
 using Dalnoro.Common;
-using Dalnoro.Data.BaseRepositories;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
-using ServiceShared.Dto.Dalnoro.CustomeDto;
-using Dalnoro.SharedConcepts.CustomeDto;
-using ServiceShared.Dto.CustomeDto;
 
 namespace Dalnoro.Data.Shared
 {

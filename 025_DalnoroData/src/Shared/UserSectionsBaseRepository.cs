@@ -1,5 +1,4 @@
 using Dalnoro.Common;
-using Dalnoro.Common.Database;
 using Dalnoro.Data.Assets;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.ServiceShared.Dto.Shared;
