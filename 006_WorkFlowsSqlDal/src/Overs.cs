@@ -8,6 +8,7 @@ using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.SharedConcepts.Resources;
 using WorkFlows.Tools;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace WorkFlows.SqlDal
 {

@@ -1,6 +1,7 @@
 using System;
 using Dalnoro.SharedConcepts;
 using MD.PersianDateTime;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Data
 {

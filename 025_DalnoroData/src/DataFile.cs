@@ -5,6 +5,7 @@ using Dalnoro.SharedConcepts;
 using MD.PersianDateTime;
 using Dalnoro.Data;
 using Dalnoro.Common;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Data
 {

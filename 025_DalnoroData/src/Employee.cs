@@ -4,6 +4,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Data
 {

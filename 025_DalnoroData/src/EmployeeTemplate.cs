@@ -1,6 +1,7 @@
 using System.ComponentModel.DataAnnotations;
 using Dalnoro.Data.Metadata;
 using Dalnoro.SharedConcepts;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Data
 {

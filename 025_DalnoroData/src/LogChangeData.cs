@@ -2,6 +2,7 @@
 
 using System;
 using Dalnoro.SharedConcepts;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 #endregion
 

@@ -5,6 +5,7 @@ using System.Data.Entity.ModelConfiguration;
 using Dalnoro.Common;
 using System.Data.Entity;
 using Dalnoro.SharedConcepts;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 
 namespace Dalnoro.Data

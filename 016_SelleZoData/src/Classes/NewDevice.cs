@@ -1,5 +1,6 @@
 using System;
 using Dalnoro.SharedConcepts;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace SelleZo.Data.Classes
 {

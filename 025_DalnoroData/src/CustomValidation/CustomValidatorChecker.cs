@@ -67,7 +67,7 @@ namespace Dalnoro.Data.CustomValidation
                         if (!eValidationAttribute.IsValid(entity, propertyInfo))
                         {
                             var validationResult = new CustomValidationResult();
-                            validationResult.Status = eValidationAttribute.OperationResultStatus;
+                            validationResult.Status = eValidationAttribute.ErrorResultValue;
                             validationResult.ErrorMessage = eValidationAttribute.ErrorMessage;
                             validationResult.PropertyName = propertyInfo.Name;
                             result.Add(validationResult);
@@ -93,7 +93,7 @@ namespace Dalnoro.Data.CustomValidation
                                 if (!eValidationAttribute.IsValid(entity, propertyInfo))
                                 {
                                     var validationResult = new CustomValidationResult();
-                                    validationResult.Status = eValidationAttribute.OperationResultStatus;
+                                    validationResult.Status = eValidationAttribute.ErrorResultValue;
                                     validationResult.ErrorMessage = eValidationAttribute.ErrorMessage;
                                     validationResult.PropertyName = propertyInfo.Name;
                                     result.Add(validationResult);

@@ -20,6 +20,7 @@ using Dalnoro.Contract;
 using Dalnoro.ServiceShared;
 using Dalnoro.SharedConcepts;
 using System.ComponentModel.DataAnnotations;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Data.Repositories
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Dalnoro.Common;
 using Dalnoro.ServiceShared.Dto.Shared;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Data.Shared
 {
