@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using Dalnoro.Common;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Data.CustomValidation
@@ -71,6 +72,17 @@ namespace Dalnoro.Data.CustomValidation
         public OperationResultStatus GetOperationResultStatus()
         {
             return ErrorResultValue;
+        }
+
+        /// <summary>
+        /// Key of the message logged when a rule fails; null (the default) logs nothing. Set as a
+        /// named argument of the attribute.
+        /// </summary>
+        public string ValidationLogger { get; set; }
+
+        protected void LogValidationMessage(string message)
+        {
+            LoggingSystem.LogWarning(message, GetType().Name);
         }
     }
 }

@@ -5,7 +5,6 @@ using System.ComponentModel.DataAnnotations;
 using Dalnoro.Data.CustomValidation;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.SearchParameters;
 
 namespace Dalnoro.Data.Metadata
 {
