@@ -109,11 +109,11 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
             if (filter == null)
                 return searchClause.ToString();
 
-            if (filter.EmployeeNumbers.IsCollectionNotNullOrEmpty())
-                searchClause.Append(" AND " + employeeAccName + ".[Emp_No] IN @EmployeeNumbers");
+            if (filter.EmpNo.IsCollectionNotNullOrEmpty())
+                searchClause.Append(" AND " + employeeAccName + ".[Emp_No] IN @EmpNo");
 
-            if (filter.PersonnelNumbers.IsCollectionNotNullOrEmpty())
-                searchClause.Append(" AND " + employeeAccName + ".[Pers_No] IN @PersonnelNumbers");
+            if (filter.PersonnelNo.IsCollectionNotNullOrEmpty())
+                searchClause.Append(" AND " + employeeAccName + ".[Pers_No] IN @PersonnelNo");
 
             // A substring match: "ali" matches "Khalil". A % or _ in the value acts as a wildcard.
             if (filter.Name.IsNotEmpty())
@@ -122,7 +122,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
             if (filter.Family.IsNotEmpty())
                 searchClause.Append(" AND " + employeeAccName + ".[Family] LIKE N'%' + @Family + N'%'");
 
-            if (filter.SectionNumbers.IsCollectionNotNullOrEmpty())
+            if (filter.SecNo.IsCollectionNotNullOrEmpty())
                 searchClause.Append(" AND " + employeeAccName + ".[Sec_No] IN @SecNo");
 
             if (filter.SectionTitle.IsNotEmpty())

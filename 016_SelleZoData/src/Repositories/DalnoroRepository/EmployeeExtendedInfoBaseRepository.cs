@@ -60,7 +60,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
 
             // An empty or null IdList adds no condition, so every employee is returned rather than
             // none.
-            if (filter.IdList.IsCollectionNotNullOrEmpty())
+            if (filter.EmpNo.IsCollectionNotNullOrEmpty())
                 searchBuilder.Append(string.Concat(" AND ", employeeExtendedInfoAccName, ".[Emp_No] IN @EmpNo"));
 
             return searchBuilder.ToString();

@@ -119,8 +119,8 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
 			// itself a collection, so Dapper expands it into a list rather than a single value.
 			if (filter.Username.IsCollectionNotNullOrEmpty())
 				whereClause.Append(" AND " + logDataFileAccName + ".[Username] LIKE " + "'%' + @Username + '%'");
-			if (filter.AddictionInformation.IsCollectionNotNullOrEmpty())
-				whereClause.Append(" AND " + logDataFileAccName + ".[AddictionInformation] LIKE " + "'%' + @AddictionInformation + '%'");
+			if (filter.AdditionInformation.IsCollectionNotNullOrEmpty())
+				whereClause.Append(" AND " + logDataFileAccName + ".[AddictionInformation] LIKE " + "'%' + @AdditionInformation + '%'");
 			if (filter.EditDate.IsCollectionNotNullOrEmpty())
 				whereClause.Append(" AND " + logDataFileAccName + ".[EditDate] IN @EditDate");
 			if (filter.EditTime.IsCollectionNotNullOrEmpty())
