@@ -7,6 +7,7 @@ using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Common;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -11,6 +11,7 @@ using Dalnoro.Framework.BusinessBase;
 using Dalnoro.SharedConcepts;
 using ServiceShared.DeviceConcepts;
 using Dalnoro.Common;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -7,6 +7,7 @@ using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using MD.PersianDateTime;
 using Singletons;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

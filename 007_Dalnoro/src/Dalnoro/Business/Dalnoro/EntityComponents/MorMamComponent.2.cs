@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.SharedConcepts;
 using Dalnoro.Business.Shared.Cache;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

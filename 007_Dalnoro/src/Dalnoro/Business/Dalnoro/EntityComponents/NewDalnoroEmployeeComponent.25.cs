@@ -10,6 +10,7 @@ using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.Data;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

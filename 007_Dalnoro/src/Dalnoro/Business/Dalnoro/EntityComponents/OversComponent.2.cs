@@ -1,3 +1,4 @@
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     using System;

@@ -8,6 +8,7 @@ using Dalnoro.Data;
 using Dalnoro.SharedConcepts;
 using MD.PersianDateTime;
 using OfficeOpenXml;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents {
     public partial class PayrollComponent : BaseComponent {

@@ -9,6 +9,7 @@ using LinqKit;
 using System.Data;
 using Dalnoro.SharedConcepts;
 using Newtonsoft.Json;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -8,6 +8,7 @@ using Dalnoro.Business.Shared.Cache;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Common;
 using Dalnoro.Data.CustomValidation;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
