@@ -192,7 +192,7 @@ namespace Singletons
             work.NewCalculationMonthlyWorkParametersTemp = new NewCalculationHourlyMonthlyWorkParameter();
         }
 
-        private static void FinalizeDay(NewCalculationHourlyEmployeeWorkData work)
+        private static void ResetAndAddDayData(NewCalculationHourlyEmployeeWorkData work)
         {
             var dayRelatedDataInInterval = work.CalendarDayRelatedDataInInterval;
 
