@@ -1,15 +1,11 @@
 using Dalnoro.Common.Predicate;
 using Dalnoro.Report.Base;
 using Dalnoro.Report.DtoReports;
-using Dalnoro.ServiceProxy.DalnoroAccessServices;
 using Dalnoro.ServiceProxy.ResourceInformationService;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.SharedConcepts.Messages;
-using Dalnoro.SharedConcepts.PersonelDetailsModels;
-using Dalnoro.SharedConcepts.PersonelDetailsModels.EmployeeDetailModels;
 using Stimulsoft.Base.Drawing;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Components;
