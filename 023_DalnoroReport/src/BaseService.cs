@@ -273,6 +273,37 @@ namespace Dalnoro.Report
             });
         }
 
+        /// <summary>
+        /// The NameFamily text of a report row: the employee's name, after the row's first error
+        /// message and " - " when there is one.
+        /// </summary>
+        public static string FillEmployeeNameFamily(DtoEmployeeSummaryInformation dtoEs, string firstErrorMessage)
+        {
+            firstErrorMessage = firstErrorMessage.Trim();
+            if (firstErrorMessage.IsNotNullOrEmpty())
+                firstErrorMessage = firstErrorMessage + " - ";
+            return firstErrorMessage + dtoEs.NameFamily;
+        }
+
+        /// <summary>
+        /// Adds a value cell for each card whose number is a CardNumberEnumeration, bound to the
+        /// CardNumber column of that card and titled with the card's title, and adds the card to
+        /// selectedCards.
+        /// </summary>
+        public static void GetSelectedCells(List<DtoBranchCard> cards, ref List<ReportCell> reportCells, ref List<CardNumberEnumeration> selectedCards)
+        {
+            foreach (DtoBranchCard card in cards)
+            {
+                if (!Enum.IsDefined(typeof(CardNumberEnumeration), card.Card_No))
+                    continue;
+
+                var cardNumber = (CardNumberEnumeration)card.Card_No;
+                if (!selectedCards.Contains(cardNumber))
+                    selectedCards.Add(cardNumber);
+                reportCells.Add(new ReportCell { Title = card.Title, DataBoundName = "CardNumber" + card.Card_No });
+            }
+        }
+
         public static bool FillEmployeeData(DataRow dr, ReportsGroupByItemEnum reportsGroupByItem, DtoEmployeeSummaryInformation dtoEs, string firstErrorMessage)
         {
             // firstErrorMessage must not be null, because it is trimmed before any check. A
