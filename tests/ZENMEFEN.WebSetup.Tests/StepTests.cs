@@ -232,6 +232,61 @@ namespace ZENMEFEN.WebSetup.Tests
         }
 
         [Fact]
+        public void SetupCopiesTheProgramAndPointsItsConfigAtTheChosenServers()
+        {
+            using (var source = new TempFolder())
+            using (var destination = new TempFolder())
+            {
+                source.File("SelleZo.ZkMonitoring.exe", "program");
+                source.File("SelleZo.ZkMonitoring.exe.config", @"<configuration>
+  <connectionStrings><add name=""SelleZoDalnoroEntities"" connectionString=""x"" /></connectionStrings>
+  <system.serviceModel><client><endpoint address=""http://old:1/Dalnoro/EventReporter/"" /></client></system.serviceModel>
+</configuration>");
+                SetupParameters.CurrentInstallingApplication = SupportedAppsEnumeration.ZkMonitoring;
+                // An update leaves the registry as it is.
+                SetupParameters.SetupType = SetupTypeEnumeration.OnlyUpdate;
+                SetupParameters.SourceFolderPath = source.Path;
+                SetupParameters.DestinationFolderPath = destination.Path;
+                SetupParameters.ConnectionStringDataSource = "db-server";
+                SetupParameters.ConnectionStringLoginName = "sa";
+                SetupParameters.ConnectionStringPassword = "pw";
+                SetupParameters.DalnoroServiceIpAddress = "svc";
+                SetupParameters.DalnoroServicePortNumber = 2551;
+                SetupParameters.CreateShortcut = false;
+                SetupParameters.IsSetupCompleted = false;
+                var page = Ui.Create(() => new UcSetup { LevelNextSetup = EnumLevelSetup.Complete });
+                EventHandlerMoveLevelArg moved = null;
+                page.MoveLevel += (s, e) => moved = e;
+
+                Assert.True(page.Setup());
+
+                Assert.Equal(EnumLevelSetup.Complete, moved.LevelNextSetup);
+                Assert.True(SetupParameters.IsSetupCompleted);
+                var config = Path.Combine(destination.Path, "SelleZo.ZkMonitoring.exe.config");
+                Assert.True(File.Exists(Path.Combine(destination.Path, "SelleZo.ZkMonitoring.exe")));
+                Assert.Contains("http://svc:2551/Dalnoro/EventReporter/", File.ReadAllText(config));
+                var connection = Utilities.ConfigFileHelper.GetConnectionString(config, "SelleZoDalnoroEntities", "YOUR_CONNECTION_STRING_KEY");
+                Assert.Equal("db-server", connection.DataSource);
+                Assert.Equal("Dalnoro", connection.InitialCatalog);
+            }
+        }
+
+        [Fact]
+        public void ReviewPageListsTheLicenceAndServerChoices()
+        {
+            SetupParameters.CurrentInstallingApplication = SupportedAppsEnumeration.DalnoroService;
+            SetupParameters.CustomerName = "Acme";
+            SetupParameters.ConnectionStringDataSource = "db-server";
+            SetupParameters.DalnoroSoftwareType = SoftwareTypeEnumeration.Factory;
+            SetupParameters.DalnoroEmployeeCountEnum = EmployeeCountEnumeration.UpTo200;
+            var page = Ui.Show(() => new UcPrepareInstall());
+            Assert.Equal("Acme", Ui.Find<Label>(page, "lblInformation1Value").Text);
+            Assert.Equal("db-server", Ui.Find<Label>(page, "lblInformation3Value").Text);
+            Assert.Equal(SetupSharedResource.SoftwareTypeFactory, Ui.Find<Label>(page, "lblInformation4Value").Text);
+            Assert.Equal("200", Ui.Find<Label>(page, "lblInformation5Value").Text);
+        }
+
+        [Fact]
         public void CompletePageReportsARemoval()
         {
             SetupParameters.CurrentInstallingApplication = SupportedAppsEnumeration.WebWorkflow;
