@@ -25,6 +25,8 @@ namespace IWshRuntimeLibrary
 
         public void Save()
         {
+            // A desktop without its folder (a bare X session) gets one, as Windows always has it.
+            Directory.CreateDirectory(Path.GetDirectoryName(FullName));
             File.WriteAllLines(FullName, new[] { TargetPath ?? string.Empty, Description ?? string.Empty });
         }
     }
