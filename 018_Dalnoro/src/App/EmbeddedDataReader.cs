@@ -1,0 +1,29 @@
+using System;
+
+/// <summary>
+/// The store from which the protected build reads its hidden constants by offset. That store is
+/// not part of this code and is not rebuilt or decoded here: every read refuses, so code that needs
+/// a hidden constant stops at it.
+/// </summary>
+public static class EmbeddedDataReader
+{
+    public static int ReadInt32(int offset)
+    {
+        throw Missing(offset);
+    }
+
+    public static double ReadDouble(int offset)
+    {
+        throw Missing(offset);
+    }
+
+    public static int GetConstant(int offset)
+    {
+        throw Missing(offset);
+    }
+
+    private static Exception Missing(int offset)
+    {
+        return new NotSupportedException("The embedded constant at offset " + offset + " is not available in this build.");
+    }
+}
