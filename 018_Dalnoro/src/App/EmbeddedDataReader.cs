@@ -27,3 +27,15 @@ public static class EmbeddedDataReader
         return new NotSupportedException("The embedded constant at offset " + offset + " is not available in this build.");
     }
 }
+
+/// <summary>The protected build's container of helpers; its constant reader is the one above.</summary>
+public static partial class CalculationHelpers
+{
+    public static class EmbeddedDataReader
+    {
+        public static int ReadInt32(int offset)
+        {
+            return global::EmbeddedDataReader.ReadInt32(offset);
+        }
+    }
+}
