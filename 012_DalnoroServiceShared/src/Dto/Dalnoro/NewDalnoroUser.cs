@@ -2,6 +2,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
 {
     using MD.PersianDateTime;
     using SharedConcepts.DalnoroDefinitions;
+    using SharedConcepts.DalnoroExtenstionAndUtilities;
     using System;
     using System.Collections.Generic;
     using System.Runtime.Serialization;
@@ -302,7 +303,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
                         // The converted value is cached. Once set, later changes to ExpireDate are
                         // not reflected until this property is set back to null. When ExpireDate
                         // is null, nothing is cached and the check runs again on every read.
-                        ExpireDateStandardDatePersian = new PersianDateTime(date.Value.ToStandardDate());
+                        ExpireDateStandardDatePersian = date.Value.ToPersianDateTime();
                     }
                 }
 

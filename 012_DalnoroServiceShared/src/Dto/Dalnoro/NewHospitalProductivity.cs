@@ -1,3 +1,5 @@
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
+
 namespace Dalnoro.ServiceShared.Dto.Dalnoro
 {
     public partial class NewHospitalProductivity
@@ -12,6 +14,12 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
         public string Grade { get; set; }
         public int GTime { get; set; }
         public int DefaultGTime { get; set; }
+
+        // Hour and minute parts of the packed (hour*1000+minute) times.
+        private int GTimeHourPart => DalnoroDateAndTimeMethods.ExtractHourAndMinute(GTime)[0];
+        private int GTimeMinutePart => DalnoroDateAndTimeMethods.ExtractHourAndMinute(GTime)[1];
+        private int DefaultGTimeHourPart => DalnoroDateAndTimeMethods.ExtractHourAndMinute(DefaultGTime)[0];
+        private int DefaultGTimeMinutePart => DalnoroDateAndTimeMethods.ExtractHourAndMinute(DefaultGTime)[1];
 
 
         public int GTimeStandardTime

@@ -1,11 +1,12 @@
 using MD.PersianDateTime;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.SharedConcepts;
 using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.ServiceShared.Dto.Dalnoro {
     /// <summary>
-    /// Settings for one Year and Month. Each raw minute field may have a matching ...StandardTime
-    /// property. That property converts the raw value to a time string and back to minutes on first
+    /// Settings for one Year and Month. Each raw time field may have a matching ...StandardTime
+    /// property. That property converts the raw (packed hour-minute) value to minutes on first
     /// read, then keeps the result. Coded short fields are exposed as enums through plain casts.
     /// </summary>
     public class NewParamFileMonthly {
@@ -58,9 +59,8 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int Month { get; set; }
         public int Morning_S { get; set; }
         /// <summary>
-        /// Same lazy pattern as every other ...StandardTime property in this class. Morning_S is
-        /// converted through MinuteToTimeString and then StringToMinute. The result is only as
-        /// exact as that round trip.
+        /// Same lazy pattern as every other ...StandardTime property in this class. Morning_S (the
+        /// packed hour*1000+minute form) is converted to minutes.
         /// </summary>
         public int Morning_SStandardTime {
             get
@@ -68,7 +68,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
                 // The value is computed only on the first read while the cache is null. Changing
                 // Morning_S afterwards does not change what this returns. To pick up a new raw
                 // value, assign this property directly.
-                if (!_Morning_SStandardTime.HasValue) _Morning_SStandardTime = PersianDateTimeExtensions.StringToMinute(this.Morning_S.MinuteToTimeString());
+                if (!_Morning_SStandardTime.HasValue) _Morning_SStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Morning_S);
                 return _Morning_SStandardTime.Value;
             }
             set
@@ -85,7 +85,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int Afternon_SStandardTime {
             get
             {
-                if (!_Afternon_SStandardTime.HasValue) _Afternon_SStandardTime = PersianDateTimeExtensions.StringToMinute(this.Afternon_S.MinuteToTimeString());
+                if (!_Afternon_SStandardTime.HasValue) _Afternon_SStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Afternon_S);
                 return _Afternon_SStandardTime.Value;
             }
             set
@@ -100,7 +100,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int Night_SStandardTime {
             get
             {
-                if (!_Night_SStandardTime.HasValue) _Night_SStandardTime = PersianDateTimeExtensions.StringToMinute(this.Night_S.MinuteToTimeString());
+                if (!_Night_SStandardTime.HasValue) _Night_SStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Night_S);
                 return _Night_SStandardTime.Value;
             }
             set
@@ -145,7 +145,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int Min_Abs2RStandardTime {
             get
             {
-                if (!_Min_Abs2RStandardTime.HasValue) _Min_Abs2RStandardTime = PersianDateTimeExtensions.StringToMinute(this.Min_Abs2R.MinuteToTimeString());
+                if (!_Min_Abs2RStandardTime.HasValue) _Min_Abs2RStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Min_Abs2R);
                 return _Min_Abs2RStandardTime.Value;
             }
             set
@@ -160,7 +160,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int Min_Mor2RStandardTime {
             get
             {
-                if (!_Min_Mor2RStandardTime.HasValue) _Min_Mor2RStandardTime = PersianDateTimeExtensions.StringToMinute(this.Min_Mor2R.MinuteToTimeString());
+                if (!_Min_Mor2RStandardTime.HasValue) _Min_Mor2RStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Min_Mor2R);
                 return _Min_Mor2RStandardTime.Value;
             }
             set
@@ -180,7 +180,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int Lunch_TimeStandardTime {
             get
             {
-                if (!_Lunch_TimeStandardTime.HasValue) _Lunch_TimeStandardTime = PersianDateTimeExtensions.StringToMinute(this.Lunch_Time.MinuteToTimeString());
+                if (!_Lunch_TimeStandardTime.HasValue) _Lunch_TimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Lunch_Time);
                 return _Lunch_TimeStandardTime.Value;
             }
             set
@@ -195,7 +195,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int Diner_TimeStandardTime {
             get
             {
-                if (!_Diner_TimeStandardTime.HasValue) _Diner_TimeStandardTime = PersianDateTimeExtensions.StringToMinute(this.Diner_Time.MinuteToTimeString());
+                if (!_Diner_TimeStandardTime.HasValue) _Diner_TimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Diner_Time);
                 return _Diner_TimeStandardTime.Value;
             }
             set
@@ -210,7 +210,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int BreakFast_TimeStandardTime {
             get
             {
-                if (!_BreakFast_TimeStandardTime.HasValue) _BreakFast_TimeStandardTime = PersianDateTimeExtensions.StringToMinute(this.BreakFast_Time.MinuteToTimeString());
+                if (!_BreakFast_TimeStandardTime.HasValue) _BreakFast_TimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.BreakFast_Time);
                 return _BreakFast_TimeStandardTime.Value;
             }
             set
@@ -245,7 +245,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int MinShabkarStandardTime {
             get
             {
-                if (!_MinShabkarStandardTime.HasValue) _MinShabkarStandardTime = PersianDateTimeExtensions.StringToMinute(this.MinShabkar.MinuteToTimeString());
+                if (!_MinShabkarStandardTime.HasValue) _MinShabkarStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.MinShabkar);
                 return _MinShabkarStandardTime.Value;
             }
             set
@@ -257,7 +257,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int MaxShabkarStandardTime {
             get
             {
-                if (!_MaxShabkarStandardTime.HasValue) _MaxShabkarStandardTime = PersianDateTimeExtensions.StringToMinute(this.MaxShabkar.MinuteToTimeString());
+                if (!_MaxShabkarStandardTime.HasValue) _MaxShabkarStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.MaxShabkar);
                 return _MaxShabkarStandardTime.Value;
             }
             set
@@ -276,7 +276,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int Time_ServiceStandardTime {
             get
             {
-                if (!_Time_ServiceStandardTime.HasValue) _Time_ServiceStandardTime = PersianDateTimeExtensions.StringToMinute(this.Time_Service.MinuteToTimeString());
+                if (!_Time_ServiceStandardTime.HasValue) _Time_ServiceStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Time_Service);
                 return _Time_ServiceStandardTime.Value;
             }
             set
@@ -300,7 +300,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int Inc_WorkStandardTime {
             get
             {
-                if (!_Inc_WorkStandardTime.HasValue) _Inc_WorkStandardTime = PersianDateTimeExtensions.StringToMinute(this.Inc_Work.MinuteToTimeString());
+                if (!_Inc_WorkStandardTime.HasValue) _Inc_WorkStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Inc_Work);
                 return _Inc_WorkStandardTime.Value;
             }
             set
@@ -315,7 +315,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int MonthAbsJobranStandardTime {
             get
             {
-                if (!_MonthAbsJobranStandardTime.HasValue) _MonthAbsJobranStandardTime = PersianDateTimeExtensions.StringToMinute(this.MonthAbsJobran.MinuteToTimeString());
+                if (!_MonthAbsJobranStandardTime.HasValue) _MonthAbsJobranStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.MonthAbsJobran);
                 return _MonthAbsJobranStandardTime.Value;
             }
             set
@@ -339,7 +339,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int DailyDelayJobranStandardTime {
             get
             {
-                if (!_DailyDelayJobranStandardTime.HasValue) _DailyDelayJobranStandardTime = PersianDateTimeExtensions.StringToMinute(this.DailyDelayJobran.MinuteToTimeString());
+                if (!_DailyDelayJobranStandardTime.HasValue) _DailyDelayJobranStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.DailyDelayJobran);
                 return _DailyDelayJobranStandardTime.Value;
             }
             set
@@ -365,7 +365,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int Nega_MorStandardTime {
             get
             {
-                if (!_Nega_MorStandardTime.HasValue) _Nega_MorStandardTime = PersianDateTimeExtensions.StringToMinute(this.Nega_Mor.MinuteToTimeString());
+                if (!_Nega_MorStandardTime.HasValue) _Nega_MorStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Nega_Mor);
                 return _Nega_MorStandardTime.Value;
             }
             set
@@ -390,7 +390,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int Breakfast_SStandardTime {
             get
             {
-                if (!_Breakfast_SStandardTime.HasValue) _Breakfast_SStandardTime = PersianDateTimeExtensions.StringToMinute(this.Breakfast_S.MinuteToTimeString());
+                if (!_Breakfast_SStandardTime.HasValue) _Breakfast_SStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Breakfast_S);
                 return _Breakfast_SStandardTime.Value;
             }
             set
@@ -402,7 +402,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int Breakfast_EStandardTime {
             get
             {
-                if (!_Breakfast_EStandardTime.HasValue) _Breakfast_EStandardTime = PersianDateTimeExtensions.StringToMinute(this.Breakfast_E.MinuteToTimeString());
+                if (!_Breakfast_EStandardTime.HasValue) _Breakfast_EStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Breakfast_E);
                 return _Breakfast_EStandardTime.Value;
             }
             set
@@ -418,7 +418,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int Lunch_SStandardTime {
             get
             {
-                if (!_Lunch_SStandardTime.HasValue) _Lunch_SStandardTime = PersianDateTimeExtensions.StringToMinute(this.Lunch_S.MinuteToTimeString());
+                if (!_Lunch_SStandardTime.HasValue) _Lunch_SStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Lunch_S);
                 return _Lunch_SStandardTime.Value;
             }
             set
@@ -430,7 +430,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int Lunch_EStandardTime {
             get
             {
-                if (!_Lunch_EStandardTime.HasValue) _Lunch_EStandardTime = PersianDateTimeExtensions.StringToMinute(this.Lunch_E.MinuteToTimeString());
+                if (!_Lunch_EStandardTime.HasValue) _Lunch_EStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Lunch_E);
                 return _Lunch_EStandardTime.Value;
             }
             set
@@ -446,7 +446,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int Diner_SStandardTime {
             get
             {
-                if (!_Diner_SStandardTime.HasValue) _Diner_SStandardTime = PersianDateTimeExtensions.StringToMinute(this.Diner_S.MinuteToTimeString());
+                if (!_Diner_SStandardTime.HasValue) _Diner_SStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Diner_S);
                 return _Diner_SStandardTime.Value;
             }
             set
@@ -458,7 +458,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int Diner_EStandardTime {
             get
             {
-                if (!_Diner_EStandardTime.HasValue) _Diner_EStandardTime = PersianDateTimeExtensions.StringToMinute(this.Diner_E.MinuteToTimeString());
+                if (!_Diner_EStandardTime.HasValue) _Diner_EStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Diner_E);
                 return _Diner_EStandardTime.Value;
             }
             set
@@ -473,7 +473,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int MaxHolidayWStandardTime {
             get
             {
-                if (!_MaxHolidayWStandardTime.HasValue) _MaxHolidayWStandardTime = PersianDateTimeExtensions.StringToMinute(this.MaxHolidayW.MinuteToTimeString());
+                if (!_MaxHolidayWStandardTime.HasValue) _MaxHolidayWStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.MaxHolidayW);
                 return _MaxHolidayWStandardTime.Value;
             }
             set
@@ -492,7 +492,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int Max_Mo_ShaStandardTime {
             get
             {
-                if (!_Max_Mo_ShaStandardTime.HasValue) _Max_Mo_ShaStandardTime = PersianDateTimeExtensions.StringToMinute(this.Max_Mo_Sha.MinuteToTimeString());
+                if (!_Max_Mo_ShaStandardTime.HasValue) _Max_Mo_ShaStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Max_Mo_Sha);
                 return _Max_Mo_ShaStandardTime.Value;
             }
             set
@@ -507,7 +507,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int Min_Ezafe1StandardTime {
             get
             {
-                if (!_Min_Ezafe1StandardTime.HasValue) _Min_Ezafe1StandardTime = PersianDateTimeExtensions.StringToMinute(this.Min_Ezafe1.MinuteToTimeString());
+                if (!_Min_Ezafe1StandardTime.HasValue) _Min_Ezafe1StandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Min_Ezafe1);
                 return _Min_Ezafe1StandardTime.Value;
             }
             set
@@ -522,7 +522,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int Prev_Min_EzStandardTime {
             get
             {
-                if (!_Prev_Min_EzStandardTime.HasValue) _Prev_Min_EzStandardTime = PersianDateTimeExtensions.StringToMinute(this.Prev_Min_Ez.MinuteToTimeString());
+                if (!_Prev_Min_EzStandardTime.HasValue) _Prev_Min_EzStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Prev_Min_Ez);
                 return _Prev_Min_EzStandardTime.Value;
             }
             set
@@ -543,7 +543,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int MaxHolidOverStandardTime {
             get
             {
-                if (!_MaxHolidOverStandardTime.HasValue) _MaxHolidOverStandardTime = PersianDateTimeExtensions.StringToMinute(this.MaxHolidOver.MinuteToTimeString());
+                if (!_MaxHolidOverStandardTime.HasValue) _MaxHolidOverStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.MaxHolidOver);
                 return _MaxHolidOverStandardTime.Value;
             }
             set
@@ -555,7 +555,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int MinHolidOverStandardTime {
             get
             {
-                if (!_MinHolidOverStandardTime.HasValue) _MinHolidOverStandardTime = PersianDateTimeExtensions.StringToMinute(this.MinHolidOver.MinuteToTimeString());
+                if (!_MinHolidOverStandardTime.HasValue) _MinHolidOverStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.MinHolidOver);
                 return _MinHolidOverStandardTime.Value;
             }
             set
@@ -570,7 +570,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int H_S_TimeStandardTime {
             get
             {
-                if (!_H_S_TimeStandardTime.HasValue) _H_S_TimeStandardTime = PersianDateTimeExtensions.StringToMinute(this.H_S_Time.MinuteToTimeString());
+                if (!_H_S_TimeStandardTime.HasValue) _H_S_TimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.H_S_Time);
                 return _H_S_TimeStandardTime.Value;
             }
             set
@@ -582,7 +582,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int H_E_TimeStandardTime {
             get
             {
-                if (!_H_E_TimeStandardTime.HasValue) _H_E_TimeStandardTime = PersianDateTimeExtensions.StringToMinute(this.H_E_Time.MinuteToTimeString());
+                if (!_H_E_TimeStandardTime.HasValue) _H_E_TimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.H_E_Time);
                 return _H_E_TimeStandardTime.Value;
             }
             set
@@ -598,7 +598,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int H_S_TimeRzStandardTime {
             get
             {
-                if (!_H_S_TimeRzStandardTime.HasValue) _H_S_TimeRzStandardTime = PersianDateTimeExtensions.StringToMinute(this.H_S_TimeRz.MinuteToTimeString());
+                if (!_H_S_TimeRzStandardTime.HasValue) _H_S_TimeRzStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.H_S_TimeRz);
                 return _H_S_TimeRzStandardTime.Value;
             }
             set
@@ -610,7 +610,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int H_E_TimeRzStandardTime {
             get
             {
-                if (!_H_E_TimeRzStandardTime.HasValue) _H_E_TimeRzStandardTime = PersianDateTimeExtensions.StringToMinute(this.H_E_TimeRz.MinuteToTimeString());
+                if (!_H_E_TimeRzStandardTime.HasValue) _H_E_TimeRzStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.H_E_TimeRz);
                 return _H_E_TimeRzStandardTime.Value;
             }
             set
@@ -625,7 +625,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int HolidayMissionTimeStandardTime {
             get
             {
-                if (!_HolidayMissionTimeStandardTime.HasValue) _HolidayMissionTimeStandardTime = PersianDateTimeExtensions.StringToMinute(this.HolidayMissionTime.MinuteToTimeString());
+                if (!_HolidayMissionTimeStandardTime.HasValue) _HolidayMissionTimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.HolidayMissionTime);
                 return _HolidayMissionTimeStandardTime.Value;
             }
             set
@@ -640,7 +640,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int RasmiMissionOvertimeStandardTime {
             get
             {
-                if (!_RasmiMissionOvertimeStandardTime.HasValue) _RasmiMissionOvertimeStandardTime = PersianDateTimeExtensions.StringToMinute(this.RasmiMissionOvertime.MinuteToTimeString());
+                if (!_RasmiMissionOvertimeStandardTime.HasValue) _RasmiMissionOvertimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.RasmiMissionOvertime);
                 return _RasmiMissionOvertimeStandardTime.Value;
             }
             set
@@ -655,7 +655,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int HolidayOtherMorTimeStandardTime {
             get
             {
-                if (!_HolidayOtherMorTimeStandardTime.HasValue) _HolidayOtherMorTimeStandardTime = PersianDateTimeExtensions.StringToMinute(this.HolidayOtherMorTime.MinuteToTimeString());
+                if (!_HolidayOtherMorTimeStandardTime.HasValue) _HolidayOtherMorTimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.HolidayOtherMorTime);
                 return _HolidayOtherMorTimeStandardTime.Value;
             }
             set
@@ -707,7 +707,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int HolidayOffOvertimeStandardTime {
             get
             {
-                if (!_HolidayOffOvertimeStandardTime.HasValue) _HolidayOffOvertimeStandardTime = PersianDateTimeExtensions.StringToMinute(this.HolidayOffOvertime.MinuteToTimeString());
+                if (!_HolidayOffOvertimeStandardTime.HasValue) _HolidayOffOvertimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.HolidayOffOvertime);
                 return _HolidayOffOvertimeStandardTime.Value;
             }
             set
@@ -722,7 +722,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int HolidayMissionOverTimeStandardTime {
             get
             {
-                if (!_HolidayMissionOverTimeStandardTime.HasValue) _HolidayMissionOverTimeStandardTime = PersianDateTimeExtensions.StringToMinute(this.HolidayMissionOverTime.MinuteToTimeString());
+                if (!_HolidayMissionOverTimeStandardTime.HasValue) _HolidayMissionOverTimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.HolidayMissionOverTime);
                 return _HolidayMissionOverTimeStandardTime.Value;
             }
             set
@@ -923,7 +923,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
             {
                 // The cache is filled from MorKasrViaAbs on first read. Later writes to
                 // MorKasrViaAbs are not reflected here.
-                if (!_MorKasrViaAbsStandardTime.HasValue) _MorKasrViaAbsStandardTime = PersianDateTimeExtensions.StringToMinute(this.MorKasrViaAbs.MinuteToTimeString());
+                if (!_MorKasrViaAbsStandardTime.HasValue) _MorKasrViaAbsStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.MorKasrViaAbs);
                 return _MorKasrViaAbsStandardTime.Value;
             }
             set
@@ -940,7 +940,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro {
         public int EzJobranWithNegaMorStandardTime {
             get
             {
-                if (!_EzJobranWithNegaMorStandardTime.HasValue) _EzJobranWithNegaMorStandardTime = PersianDateTimeExtensions.StringToMinute(this.EzJobranWithNegaMor.MinuteToTimeString());
+                if (!_EzJobranWithNegaMorStandardTime.HasValue) _EzJobranWithNegaMorStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.EzJobranWithNegaMor);
                 return _EzJobranWithNegaMorStandardTime.Value;
             }
             set

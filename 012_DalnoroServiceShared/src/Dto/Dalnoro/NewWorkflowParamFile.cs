@@ -1,5 +1,6 @@
 using System;
 using MD.PersianDateTime;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 #pragma warning disable 1591
 
 namespace Dalnoro.ServiceShared.Dto.Dalnoro
@@ -187,7 +188,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
 				// the first read, this property keeps returning the old date until a new value is
 				// assigned through the setter.
 				if (!_mmDateStandardDatePersian.HasValue)
-					_mmDateStandardDatePersian = M_M_Date.ConvertInt2PersianDate();
+					_mmDateStandardDatePersian = M_M_Date.ToPersianDateTime();
 				return _mmDateStandardDatePersian.Value;
 			}
 			// Assigning here replaces the cached date directly and is not written back to
@@ -205,7 +206,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
 				// As with the date above, the conversion happens once. Later edits to EstehDayTime
 				// are not picked up unless this property is assigned again.
 				if (!_estehDayTimeStandardTime.HasValue)
-					_estehDayTimeStandardTime = EstehDayTime.ConvertMinute2Time();
+					_estehDayTimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(EstehDayTime);
 				return _estehDayTimeStandardTime.Value;
 			}
 			// A value set here wins over the converted one and leaves EstehDayTime unchanged, so

@@ -3,6 +3,7 @@ using System.Runtime.Serialization;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 
 namespace Dalnoro.ServiceShared.Dto.Shared
 {
@@ -71,8 +72,8 @@ namespace Dalnoro.ServiceShared.Dto.Shared
         /// <summary>
         /// Recomputed on every read from ApplicationId, so it always follows the current value.
         /// </summary>
-        public ApplicationEnum ApplicationIdEnum => ApplicationId.ToApplicationEnum();
-        public OnlyUdaEnumeration UserAccessSettingEnum => UserAccessSetting.ToUdaEnum();
+        public ApplicationEnum ApplicationIdEnum => (ApplicationEnum)ApplicationId;
+        public OnlyUdaEnumeration UserAccessSettingEnum => (OnlyUdaEnumeration)UserAccessSetting;
         /// <summary>
         /// Cache for the parsed expiry date. It is filled on first read or by the setter.
         /// </summary>
@@ -87,7 +88,7 @@ namespace Dalnoro.ServiceShared.Dto.Shared
                 {
                     int? exDate = ExpireDate;
                     if (exDate != null)
-                        standardPersianExDate = PersianDateTime.Parse(exDate.Value.ToStndPerDate());
+                        standardPersianExDate = exDate.Value.ToPersianDateTime();
                 }
                 return standardPersianExDate;
             }

@@ -99,7 +99,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto {
             get {
                 var result = new List<OperationResultStatus>();
                 foreach (var process in _daySystemLevelErrors) {
-                    result.Add(process);
+                    result.Add(process.Convert());
                 }
 
                 // Each read builds a new array, so callers never share the stored list.

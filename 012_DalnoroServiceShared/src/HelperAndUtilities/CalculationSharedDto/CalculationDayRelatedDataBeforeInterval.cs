@@ -101,7 +101,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto {
             get {
                 var result = new List<OperationResultStatus>();
                 foreach (var process in _daySystemLevelErrors) {
-                    result.Add(process);
+                    result.Add(process.Convert());
                 }
 
                 return result.ToArray();

@@ -105,7 +105,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                     // Each CalculationProcessErrors is added straight into a list of
                     // OperationResultStatus, so the error type has to be assignable to
                     // OperationResultStatus for this to compile.
-                    systemLevelErrors.Add(calculationProcessError);
+                    systemLevelErrors.Add(calculationProcessError.Convert());
                 }
                 return systemLevelErrors.ToArray();
             }
@@ -214,7 +214,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 var systemLevelErrors = new List<OperationResultStatus>();
                 foreach (var calculationProcessError in _currentDayErrorList)
                 {
-                    systemLevelErrors.Add(calculationProcessError);
+                    systemLevelErrors.Add(calculationProcessError.Convert());
                 }
                 return systemLevelErrors.ToArray();
             }

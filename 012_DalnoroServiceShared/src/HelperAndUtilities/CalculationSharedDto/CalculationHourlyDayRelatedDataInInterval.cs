@@ -153,7 +153,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             {
                 var osParam = new List<OperationResultStatus>();
                 foreach (var parameterError in _processErrors)
-                    osParam.Add(parameterError);
+                    osParam.Add(parameterError.Convert());
                 return osParam.ToArray();
             }
         }
