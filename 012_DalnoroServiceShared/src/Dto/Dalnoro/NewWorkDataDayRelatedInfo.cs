@@ -126,7 +126,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
                 {
                     // AddOnce drops repeats here as well, so each error shows only once in the
                     // system-level list.
-                    results.AddOnce(dataOrganizerProcessStatuse);
+                    results.AddOnce(dataOrganizerProcessStatuse.Convert());
                 }
                 // Gives an empty array, not null, when the day has no errors.
                 return results.ToArray();

@@ -91,7 +91,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             {
                 List<OperationResultStatus> errors = new List<OperationResultStatus>();
                 foreach (var processError in this._currentDayError)
-                    errors.Add(processError.SysErrorCode);
+                    errors.Add(processError.Convert());
 
                 return errors.ToArray();
             }

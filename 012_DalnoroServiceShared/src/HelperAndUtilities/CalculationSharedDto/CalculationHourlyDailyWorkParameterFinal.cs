@@ -1,3 +1,4 @@
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.SharedConcepts;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
@@ -72,8 +73,8 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             this.ValidHourlyBh3 = valueForConvert.ValidHourlyBh3;
             this.ValidHourlyEducational = valueForConvert.ValidHourlyEducational;
             this.ValidHourlySh = valueForConvert.ValidHourlySh;
-            this.CountHourlyMovajahDelay = valueForConvert.CountHourlyMovajahDelay;
-            this.CountHourlyServiceDelay = valueForConvert.CountHourlyServiceDelay;
+            this.CountHourlyMovajahDelay = valueForConvert.CountMovajahDelay;
+            this.CountHourlyServiceDelay = valueForConvert.CountServiceDelay;
             this.HourlyMovajahDelay = valueForConvert.HourlyMovajahDelay;
             this.HourlyServiceDelay = valueForConvert.HourlyServiceDelay;
             this.PhysicalHozour = valueForConvert.PhysicalHozour;
@@ -281,7 +282,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.HourlyMam1.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyMam1);
             }
         }
 
@@ -289,7 +290,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.HourlyMam2.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyMam2);
             }
         }
 
@@ -297,7 +298,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.HourlyMam3.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyMam3);
             }
         }
 
@@ -305,7 +306,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.HourlyMam4.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyMam4);
             }
         }
 
@@ -313,7 +314,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.HourlyMam5.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyMam5);
             }
         }
 
@@ -321,7 +322,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.HourlyMam6.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyMam6);
             }
         }
 
@@ -329,7 +330,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.ValidHourlyMam1.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyMam1);
             }
         }
 
@@ -337,7 +338,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.ValidHourlyMam2.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyMam2);
             }
         }
 
@@ -345,7 +346,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.ValidHourlyMam3.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyMam3);
             }
         }
 
@@ -353,7 +354,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.ValidHourlyMam4.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyMam4);
             }
         }
 
@@ -361,7 +362,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.ValidHourlyMam5.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyMam5);
             }
         }
 
@@ -369,7 +370,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.ValidHourlyMam6.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyMam6);
             }
         }
 
@@ -377,7 +378,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.HourlyJanbazi.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyJanbazi);
             }
         }
 
@@ -385,7 +386,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.HourlySport.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlySport);
             }
         }
 
@@ -393,7 +394,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.HourlyWithSalary1.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyWithSalary1);
             }
         }
 
@@ -401,7 +402,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.HourlyWithSalary2.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyWithSalary2);
             }
         }
 
@@ -409,7 +410,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.HourlyBh1.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyBh1);
             }
         }
 
@@ -417,7 +418,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.HourlyBh2.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyBh2);
             }
         }
 
@@ -425,7 +426,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.HourlyBh3.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyBh3);
             }
         }
 
@@ -433,7 +434,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.HourlyEducational.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyEducational);
             }
         }
 
@@ -441,7 +442,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.HourlySh.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlySh);
             }
         }
 
@@ -449,7 +450,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.ValidHourlyJanbazi.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyJanbazi);
             }
         }
 
@@ -457,7 +458,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.ValidHourlySport.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlySport);
             }
         }
 
@@ -465,7 +466,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.ValidHourlyWithSalary1.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyWithSalary1);
             }
         }
 
@@ -473,7 +474,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.ValidHourlyWithSalary2.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyWithSalary2);
             }
         }
 
@@ -481,7 +482,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.ValidHourlyBh1.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyBh1);
             }
         }
 
@@ -489,7 +490,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.ValidHourlyBh2.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyBh2);
             }
         }
 
@@ -497,7 +498,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.ValidHourlyBh3.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyBh3);
             }
         }
 
@@ -505,7 +506,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.ValidHourlyEducational.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyEducational);
             }
         }
 
@@ -513,7 +514,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.ValidHourlySh.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlySh);
             }
         }
 
@@ -521,7 +522,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.HourlyMovajahDelay.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyMovajahDelay);
             }
         }
 
@@ -529,7 +530,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.HourlyServiceDelay.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyServiceDelay);
             }
         }
 
@@ -537,7 +538,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.PhysicalHozour.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.PhysicalHozour);
             }
         }
 
@@ -549,7 +550,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.TotalWork.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.TotalWork);
             }
         }
 
@@ -557,7 +558,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.BreakfastHozour.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.BreakfastHozour);
             }
         }
 
@@ -565,7 +566,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.LunchHozour.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.LunchHozour);
             }
         }
 
@@ -573,7 +574,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.DinnerHozour.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.DinnerHozour);
             }
         }
 
@@ -581,7 +582,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.BreakfastTimeInMorSh.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.BreakfastTimeInMorSh);
             }
         }
 
@@ -589,7 +590,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.LunchTimeInMorSh.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.LunchTimeInMorSh);
             }
         }
 
@@ -597,7 +598,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.DinnerTimeInMorSh.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.DinnerTimeInMorSh);
             }
         }
 
@@ -606,7 +607,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.BreakfastTimeInValidMorSh.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.BreakfastTimeInValidMorSh);
             }
         }
 
@@ -614,7 +615,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.LunchTimeInValidMorSh.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.LunchTimeInValidMorSh);
             }
         }
 
@@ -622,7 +623,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.DinnerTimeInValidMorSh.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.DinnerTimeInValidMorSh);
             }
         }
 
@@ -635,7 +636,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.ValidHoulyCetificationDuration.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHoulyCetificationDuration);
             }
         }
 
@@ -643,7 +644,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.SumOfValidHourlyMam.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.SumOfValidHourlyMam);
             }
         }
 
@@ -651,7 +652,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.SumOfValidHourlyBhMors.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.SumOfValidHourlyBhMors);
             }
         }
 
@@ -659,7 +660,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.SumOfValidHourlyWithSalaryMors.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.SumOfValidHourlyWithSalaryMors);
             }
         }
 
@@ -667,7 +668,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return this.SumOfHourlyMovajahDelay.ConvertMinutesToIntHoursAndMinutes();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.SumOfHourlyMovajahDelay);
             }
         }
     }

@@ -82,6 +82,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
 
         public int HourlyMovajahDelay { get; set; }
         public int HourlyServiceDelay { get; set; }
+        public bool HasService { get; set; }
         public int PhysicalHozour { get; set; }
         public int TotalWork { get; set; }
         public int BreakfastHozour { get; set; }

@@ -1,3 +1,4 @@
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.SharedConcepts.Helpers;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
@@ -324,321 +325,321 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         /// </summary>
         public int HourlyMam1TShowFormat
         {
-            get { return (HourlyMam1T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyMam1T)); }
         }
 
         public int HourlyMam2TShowFormat
         {
-            get { return (HourlyMam2T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyMam2T)); }
         }
 
         public int HourlyMam3TShowFormat
         {
-            get { return (HourlyMam3T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyMam3T)); }
         }
 
         public int HourlyMam4TShowFormat
         {
-            get { return (HourlyMam4T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyMam4T)); }
         }
 
         public int HourlyMam5TShowFormat
         {
-            get { return (HourlyMam5T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyMam5T)); }
         }
 
         public int HourlyMam6TShowFormat
         {
-            get { return (HourlyMam6T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyMam6T)); }
         }
 
         public int ValidHourlyMam1TShowFormat
         {
-            get { return (ValidHourlyMam1T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyMam1T)); }
         }
 
         public int ValidHourlyMam2TShowFormat
         {
-            get { return (ValidHourlyMam2T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyMam2T)); }
         }
 
         public int ValidHourlyMam3TShowFormat
         {
-            get { return (ValidHourlyMam3T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyMam3T)); }
         }
 
         public int ValidHourlyMam4TShowFormat
         {
-            get { return (ValidHourlyMam4T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyMam4T)); }
         }
 
         public int ValidHourlyMam5TShowFormat
         {
-            get { return (ValidHourlyMam5T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyMam5T)); }
         }
 
         public int ValidHourlyMam6TShowFormat
         {
-            get { return (ValidHourlyMam6T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyMam6T)); }
         }
 
         public int DailyMam1TShowFormat
         {
-            get { return (DailyMam1T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyMam1T)); }
         }
 
         public int DailyMam2TShowFormat
         {
-            get { return (DailyMam2T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyMam2T)); }
         }
 
         public int DailyMam3TShowFormat
         {
-            get { return (DailyMam3T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyMam3T)); }
         }
 
         public int DailyMam4TShowFormat
         {
-            get { return (DailyMam4T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyMam4T)); }
         }
 
         public int DailyMam5TShowFormat
         {
-            get { return (DailyMam5T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyMam5T)); }
         }
 
         public int DailyMam6TShowFormat
         {
-            get { return (DailyMam6T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyMam6T)); }
         }
 
         public int HourlyJanbaziTShowFormat
         {
-            get { return (HourlyJanbaziT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyJanbaziT)); }
         }
 
         public int HourlySportTShowFormat
         {
-            get { return (HourlySportT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlySportT)); }
         }
         public int HourlyWithSalary1TShowFormat
         {
-            get { return (HourlyWithSalary1T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyWithSalary1T)); }
         }
 
         public int HourlyWithSalary2TShowFormat
         {
-            get { return (HourlyWithSalary2T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyWithSalary2T)); }
         }
 
         public int HourlyBh1TShowFormat
         {
-            get { return (HourlyBh1T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyBh1T)); }
         }
 
         public int HourlyBh2TShowFormat
         {
-            get { return (HourlyBh2T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyBh2T)); }
         }
 
         public int HourlyBh3TShowFormat
         {
-            get { return (HourlyBh3T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyBh3T)); }
         }
 
         public int HourlyEducationalTShowFormat
         {
-            get { return (HourlyEducationalT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyEducationalT)); }
         }
 
         public int HourlyShTShowFormat
         {
-            get { return (HourlyShT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyShT)); }
         }
 
         public int ValidHourlyJanbaziTShowFormat
         {
-            get { return (ValidHourlyJanbaziT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyJanbaziT)); }
         }
 
         public int ValidHourlySportTShowFormat
         {
-            get { return (ValidHourlySportT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlySportT)); }
         }
 
         public int ValidHourlyWithSalary1TShowFormat
         {
-            get { return (ValidHourlyWithSalary1T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyWithSalary1T)); }
         }
 
         public int ValidHourlyWithSalary2TShowFormat
         {
-            get { return (ValidHourlyWithSalary2T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyWithSalary2T)); }
         }
 
         public int ValidHourlyBh1TShowFormat
         {
-            get { return (ValidHourlyBh1T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyBh1T)); }
         }
 
         public int ValidHourlyBh2TShowFormat
         {
-            get { return (ValidHourlyBh2T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyBh2T)); }
         }
 
         public int ValidHourlyBh3TShowFormat
         {
-            get { return (ValidHourlyBh3T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyBh3T)); }
         }
 
         public int ValidHourlyEducationalTShowFormat
         {
-            get { return (ValidHourlyEducationalT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyEducationalT)); }
         }
 
         public int ValidHourlyShTShowFormat
         {
-            get { return (ValidHourlyShT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyShT)); }
         }
 
         public int DailyShTShowFormat
         {
-            get { return (DailyShT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyShT)); }
         }
 
         public int DailyBh1TShowFormat
         {
-            get { return (DailyBh1T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyBh1T)); }
         }
 
         public int DailyBh2TShowFormat
         {
-            get { return (DailyBh2T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyBh2T)); }
         }
 
         public int DailyBh3TShowFormat
         {
-            get { return (DailyBh3T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyBh3T)); }
         }
 
         public int DailyBh4TShowFormat
         {
-            get { return (DailyBh4T.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyBh4T)); }
         }
 
         public int DailyBimTShowFormat
         {
-            get { return (DailyBimT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyBimT)); }
         }
 
         public int DailyEstelajiTShowFormat
         {
-            get { return (DailyEstelajiT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyEstelajiT)); }
         }
 
         public int DailyHardWorkTShowFormat
         {
-            get { return (DailyHardWorkT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyHardWorkT)); }
         }
 
         public int DailyZayemanTShowFormat
         {
-            get { return (DailyZayemanT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyZayemanT)); }
         }
 
         public int DailyEducationalTShowFormat
         {
-            get { return (DailyEducationalT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyEducationalT)); }
         }
 
         public int DailySportTShowFormat
         {
-            get { return (DailySportT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailySportT)); }
         }
 
         public int DailyMarriageTShowFormat
         {
-            get { return (DailyMarriageT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyMarriageT)); }
         }
 
         public int DailyDeathTShowFormat
         {
-            get { return (DailyDeathT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyDeathT)); }
         }
 
         public int DailyJanbaziTShowFormat
         {
-            get { return (DailyJanbaziT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyJanbaziT)); }
         }
 
         public int DailyEncouragementTShowFormat
         {
-            get { return (DailyEncouragementT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyEncouragementT)); }
         }
 
         public int DailyOfficialTShowFormat
         {
-            get { return (DailyOfficialT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyOfficialT)); }
         }
 
         public int DailyByContractTShowFormat
         {
-            get { return (DailyByContractT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyByContractT)); }
         }
 
         public int HourlyMovajahDelayTShowFormat
         {
-            get { return (HourlyMovajahDelayT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyMovajahDelayT)); }
         }
 
         public int HourlyServiceDelayTShowFormat
         {
-            get { return (HourlyServiceDelayT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyServiceDelayT)); }
         }
 
         public int BreakfastHozourTShowFormat
         {
-            get { return (BreakfastHozourT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(BreakfastHozourT)); }
         }
 
         public int LunchHozourTShowFormat
         {
-            get { return (LunchHozourT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(LunchHozourT)); }
         }
 
         public int DinnerHozourTShowFormat
         {
-            get { return (DinnerHozourT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DinnerHozourT)); }
         }
 
         public int BreakfastTimeInMorShTShowFormat
         {
-            get { return (BreakfastTimeInMorShT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(BreakfastTimeInMorShT)); }
         }
 
         public int LunchTimeInMorShTShowFormat
         {
-            get { return (LunchTimeInMorShT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(LunchTimeInMorShT)); }
         }
 
         public int DinnerTimeInMorShTShowFormat
         {
-            get { return (DinnerTimeInMorShT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DinnerTimeInMorShT)); }
         }
 
         public int BreakfastTimeInValidMorShTShowFormat
         {
-            get { return (BreakfastTimeInValidMorShT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(BreakfastTimeInValidMorShT)); }
         }
 
         public int LunchTimeInValidMorShTShowFormat
         {
-            get { return (LunchTimeInValidMorShT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(LunchTimeInValidMorShT)); }
         }
 
         public int DinnerTimeInValidMorShTShowFormat
         {
-            get { return (DinnerTimeInValidMorShT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DinnerTimeInValidMorShT)); }
         }
 
         /// <summary>
@@ -647,72 +648,72 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         /// </summary>
         public int Timer1ShowFormat
         {
-            get { return (Timer1.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Timer1)); }
         }
 
         public int Timer2ShowFormat
         {
-            get { return (Timer2.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Timer2)); }
         }
 
         public int Timer3ShowFormat
         {
-            get { return (Timer3.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Timer3)); }
         }
 
         public int Timer4ShowFormat
         {
-            get { return (Timer4.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Timer4)); }
         }
 
         public int Timer5ShowFormat
         {
-            get { return (Timer5.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Timer5)); }
         }
 
         public int Timer6ShowFormat
         {
-            get { return (Timer6.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Timer6)); }
         }
 
         public int Timer7ShowFormat
         {
-            get { return (Timer7.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Timer7)); }
         }
 
         public int Timer8ShowFormat
         {
-            get { return (Timer8.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Timer8)); }
         }
 
         public int Timer9ShowFormat
         {
-            get { return (Timer9.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Timer9)); }
         }
 
         public int PhysicalHozourTShowFormat
         {
-            get { return (PhysicalHozourT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(PhysicalHozourT)); }
         }
 
         public int NakhalesTimeShowFormat
         {
-            get { return (NakhalesTime.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(NakhalesTime)); }
         }
 
         public int TotalWorkTShowFormat
         {
-            get { return (TotalWorkT.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(TotalWorkT)); }
         }
 
         public int KasrMovazafShowFormat
         {
-            get { return (KasrMovazaf.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(KasrMovazaf)); }
         }
 
         public int MazadWorkShowFormat
         {
-            get { return (MazadWork.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MazadWork)); }
         }
 
         /// <summary>
@@ -722,52 +723,52 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         /// </summary>
         public int SumDailyMorsShowFormat
         {
-            get { return (SumDailyMors.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumDailyMors)); }
         }
 
         public int SumDailyBhMorsShowFormat
         {
-            get { return (SumDailyBhMors.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumDailyBhMors)); }
         }
 
         public int SumDailyBhAndBimAndZayemanMorsShowFormat
         {
-            get { return (SumDailyBhAndBimAndZayemanMors.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumDailyBhAndBimAndZayemanMors)); }
         }
 
         public int SumDailyWithSalaryMorsShowFormat
         {
-            get { return (SumDailyWithSalaryMors.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumDailyWithSalaryMors)); }
         }
 
         public int SumValidHourlyMorsShowFormat
         {
-            get { return (SumValidHourlyMors.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumValidHourlyMors)); }
         }
 
         public int SumValidHourlyBhMorsShowFormat
         {
-            get { return (SumValidHourlyBhMors.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumValidHourlyBhMors)); }
         }
 
         public int SumValidHourlyWithSalaryMorsShowFormat
         {
-            get { return (SumValidHourlyWithSalaryMors.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumValidHourlyWithSalaryMors)); }
         }
 
         public int SumDailyMamsShowFormat
         {
-            get { return (SumDailyMams.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumDailyMams)); }
         }
 
         public int SumValidHourlyMamsShowFormat
         {
-            get { return (SumValidHourlyMams.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumValidHourlyMams)); }
         }
 
         public int SumMovajahDelayShowFormat
         {
-            get { return (SumMovajahDelay.MinuteToHour()); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumMovajahDelay)); }
         }
         #endregion
 

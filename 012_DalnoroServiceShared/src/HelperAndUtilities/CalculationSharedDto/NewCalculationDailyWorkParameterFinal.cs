@@ -1,3 +1,4 @@
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
 {
@@ -1577,172 +1578,172 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         /// </summary>
         public int DelayShowFormat
         {
-            get { return Delay.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Delay); }
         }
 
         public int HurryShowFormat
         {
-            get { return Hurry.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Hurry); }
         }
 
         public int AbsenceShowFormat
         {
-            get { return Absence.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Absence); }
         }
 
         public int KasrShowFormat
         {
-            get { return Kasr.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Kasr); }
         }
 
         public int DelayPShowFormat
         {
-            get { return DelayP.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DelayP); }
         }
 
         public int HurryPShowFormat
         {
-            get { return HurryP.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HurryP); }
         }
 
         public int AbsencePShowFormat
         {
-            get { return AbsenceP.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(AbsenceP); }
         }
 
         public int KasrPShowFormat
         {
-            get { return KasrP.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(KasrP); }
         }
 
         public int DelayJShowFormat
         {
-            get { return DelayJ.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DelayJ); }
         }
 
         public int HurryJShowFormat
         {
-            get { return HurryJ.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HurryJ); }
         }
 
         public int AbsenceJShowFormat
         {
-            get { return AbsenceJ.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(AbsenceJ); }
         }
 
         public int KasrJShowFormat
         {
-            get { return KasrJ.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(KasrJ); }
         }
 
         public int DelayToNullShowFormat
         {
-            get { return DelayToNull.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DelayToNull); }
         }
 
         public int HurryToNullShowFormat
         {
-            get { return HurryToNull.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HurryToNull); }
         }
 
         public int AbsenceToNullShowFormat
         {
-            get { return AbsenceToNull.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(AbsenceToNull); }
         }
 
         public int KasrToNullShowFormat
         {
-            get { return KasrToNull.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(KasrToNull); }
         }
 
         public int DelayToMilkShowFormat
         {
-            get { return DelayToMilk.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DelayToMilk); }
         }
 
         public int HurryToMilkShowFormat
         {
-            get { return HurryToMilk.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HurryToMilk); }
         }
 
         public int AbsenceToMilkShowFormat
         {
-            get { return AbsenceToMilk.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(AbsenceToMilk); }
         }
 
         public int KasrToMilkShowFormat
         {
-            get { return KasrToMilk.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(KasrToMilk); }
         }
 
         public int DelayToHourlyShShowFormat
         {
-            get { return DelayToHourlySh.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DelayToHourlySh); }
         }
 
         public int HurryToHourlyShShowFormat
         {
-            get { return HurryToHourlySh.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HurryToHourlySh); }
         }
 
         public int AbsenceToHourlyShShowFormat
         {
-            get { return AbsenceToHourlySh.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(AbsenceToHourlySh); }
         }
 
         public int KasrToHourlyShShowFormat
         {
-            get { return KasrToHourlySh.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(KasrToHourlySh); }
         }
 
         public int MorToKasrPShowFormat
         {
-            get { return MorToKasrP.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MorToKasrP); }
         }
 
         public int MorToKasrShowFormat
         {
-            get { return MorToKasr.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MorToKasr); }
         }
 
         public int MorShToKasrPShowFormat
         {
-            get { return MorShToKasrP.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MorShToKasrP); }
         }
 
         public int MorShToKasrShowFormat
         {
-            get { return MorShToKasr.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MorShToKasr); }
         }
 
         public int MamToKasrPShowFormat
         {
-            get { return MamToKasrP.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MamToKasrP); }
         }
 
         public int MamToKasrShowFormat
         {
-            get { return MamToKasr.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MamToKasr); }
         }
 
         public int MovajahDelayToKasrPShowFormat
         {
-            get { return MovajahDelayToKasrP.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MovajahDelayToKasrP); }
         }
 
         public int MovajahDelayToKasrShowFormat
         {
-            get { return MovajahDelayToKasr.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MovajahDelayToKasr); }
         }
 
         public int EzafeNpShowFormat
         {
-            get { return EzafeNp.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(EzafeNp); }
         }
 
         public int EzafePShowFormat
         {
-            get { return EzafeP.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(EzafeP); }
         }
 
         /// <summary>
@@ -1750,262 +1751,262 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         /// </summary>
         public int EzafePFalgShowFormat
         {
-            get { return EzafePFlag.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(EzafePFlag); }
         }
 
         public int PrevEzafePShowFormat
         {
-            get { return PrevEzafeP.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(PrevEzafeP); }
         }
 
         public int AfterEzafePShowFormat
         {
-            get { return AfterEzafeP.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(AfterEzafeP); }
         }
 
         public int BainEzafePShowFormat
         {
-            get { return BainEzafeP.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(BainEzafeP); }
         }
 
         public int PrevEzafeNpShowFormat
         {
-            get { return PrevEzafeNp.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(PrevEzafeNp); }
         }
 
         public int AfterEzafeNpShowFormat
         {
-            get { return AfterEzafeNp.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(AfterEzafeNp); }
         }
 
         public int BainEzafeNpShowFormat
         {
-            get { return BainEzafeNp.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(BainEzafeNp); }
         }
 
         public int PrevEzafePFlagShowFormat
         {
-            get { return PrevEzafePFlag.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(PrevEzafePFlag); }
         }
 
         public int AfterEzafePFlagShowFormat
         {
-            get { return AfterEzafePFlag.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(AfterEzafePFlag); }
         }
 
         public int BainEzafePFlagShowFormat
         {
-            get { return BainEzafePFlag.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(BainEzafePFlag); }
         }
 
         public int MamToEzafePShowFormat
         {
-            get { return MamToEzafeP.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MamToEzafeP); }
         }
 
         public int MamToEzafeNpShowFormat
         {
-            get { return MamToEzafeNp.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MamToEzafeNp); }
         }
 
         public int MovajahDelayToEzafePShowFormat
         {
-            get { return MovajahDelayToEzafeP.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MovajahDelayToEzafeP); }
         }
 
         public int MovajahDelayToEzafeNpShowFormat
         {
-            get { return MovajahDelayToEzafeNp.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MovajahDelayToEzafeNp); }
         }
 
         public int HourlyMam1ShowFormat
         {
-            get { return HourlyMam1.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyMam1); }
         }
 
         public int HourlyMam2ShowFormat
         {
-            get { return HourlyMam2.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyMam2); }
         }
 
         public int HourlyMam3ShowFormat
         {
-            get { return HourlyMam3.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyMam3); }
         }
 
         public int HourlyMam4ShowFormat
         {
-            get { return HourlyMam4.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyMam4); }
         }
 
         public int HourlyMam5ShowFormat
         {
-            get { return HourlyMam5.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyMam5); }
         }
 
         public int HourlyMam6ShowFormat
         {
-            get { return HourlyMam6.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyMam6); }
         }
 
         public int ValidHourlyMam1ShowFormat
         {
-            get { return ValidHourlyMam1.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyMam1); }
         }
 
         public int ValidHourlyMam2ShowFormat
         {
-            get { return ValidHourlyMam2.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyMam2); }
         }
 
         public int ValidHourlyMam3ShowFormat
         {
-            get { return ValidHourlyMam3.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyMam3); }
         }
 
         public int ValidHourlyMam4ShowFormat
         {
-            get { return ValidHourlyMam4.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyMam4); }
         }
 
         public int ValidHourlyMam5ShowFormat
         {
-            get { return ValidHourlyMam5.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyMam5); }
         }
 
         public int ValidHourlyMam6ShowFormat
         {
-            get { return ValidHourlyMam6.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyMam6); }
         }
 
         public int HourlyJanbaziShowFormat
         {
-            get { return HourlyJanbazi.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyJanbazi); }
         }
 
         public int HourlySportShowFormat
         {
-            get { return HourlySport.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlySport); }
         }
 
         public int HourlyWithSalary1ShowFormat
         {
-            get { return HourlyWithSalary1.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyWithSalary1); }
         }
 
         public int HourlyWithSalary2ShowFormat
         {
-            get { return HourlyWithSalary2.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyWithSalary2); }
         }
 
         public int HourlyBh1ShowFormat
         {
-            get { return HourlyBh1.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyBh1); }
         }
 
         public int HourlyBh2ShowFormat
         {
-            get { return HourlyBh2.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyBh2); }
         }
 
         public int HourlyBh3ShowFormat
         {
-            get { return HourlyBh3.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyBh3); }
         }
 
         public int HourlyEducationalShowFormat
         {
-            get { return HourlyEducational.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyEducational); }
         }
 
         public int HourlyShShowFormat
         {
-            get { return HourlySh.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlySh); }
         }
 
         public int ValidHourlyJanbaziShowFormat
         {
-            get { return ValidHourlyJanbazi.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyJanbazi); }
         }
 
         public int ValidHourlySportShowFormat
         {
-            get { return ValidHourlySport.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlySport); }
         }
 
         public int ValidHourlyWithSalary1ShowFormat
         {
-            get { return ValidHourlyWithSalary1.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyWithSalary1); }
         }
 
         public int ValidHourlyWithSalary2ShowFormat
         {
-            get { return ValidHourlyWithSalary2.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyWithSalary2); }
         }
 
         public int ValidHourlyBh1ShowFormat
         {
-            get { return ValidHourlyBh1.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyBh1); }
         }
 
         public int ValidHourlyBh2ShowFormat
         {
-            get { return ValidHourlyBh2.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyBh2); }
         }
 
         public int ValidHourlyBh3ShowFormat
         {
-            get { return ValidHourlyBh3.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyBh3); }
         }
 
         public int ValidHourlyEducationalShowFormat
         {
-            get { return ValidHourlyEducational.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyEducational); }
         }
 
         public int ValidHourlyShShowFormat
         {
-            get { return ValidHourlySh.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlySh); }
         }
 
         public int MorShToNullShowFormat
         {
-            get { return MorShToNull.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MorShToNull); }
         }
 
         public int JanbaziMorIncreamentShowFormat
         {
-            get { return JanbaziMorIncreament.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(JanbaziMorIncreament); }
         }
 
         public int HourlyServiceDelayShowFormat
         {
-            get { return HourlyServiceDelay.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyServiceDelay); }
         }
 
         public int HourlyMovajahDelayShowFormat
         {
-            get { return HourlyMovajahDelay.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyMovajahDelay); }
         }
 
         public int ValidHourlyServiceDelayShowFormat
         {
-            get { return ValidHourlyServiceDelay.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyServiceDelay); }
         }
 
         public int ValidHourlyMovajahDelayShowFormat
         {
-            get { return ValidHourlyMovajahDelay.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyMovajahDelay); }
         }
 
         public int DelayFloatingTimeShowFormat
         {
-            get { return DelayFloatingTime.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DelayFloatingTime); }
         }
 
         public int HurryFloatingTimeShowFormat
         {
-            get { return HurryFloatingTime.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HurryFloatingTime); }
         }
 
         /// <summary>
@@ -2014,117 +2015,117 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         /// </summary>
         public int FloatingTimeShowFormat
         {
-            get { return FloatingTime.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(FloatingTime); }
         }
 
         public int MorningWorkShowFormat
         {
-            get { return MorningWork.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MorningWork); }
         }
 
         public int NightWorkShowFormat
         {
-            get { return NightWork.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(NightWork); }
         }
 
         public int NightWorkPShowFormat
         {
-            get { return NightWorkP.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(NightWorkP); }
         }
 
         public int TotalWorkShowFormat
         {
-            get { return TotalWork.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(TotalWork); }
         }
 
         public int PhysicalShiftHozourShowFormat
         {
-            get { return PhysicalShiftHozour.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(PhysicalShiftHozour); }
         }
 
         public int PhysicalHozourShowFormat
         {
-            get { return PhysicalHozour.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(PhysicalHozour); }
         }
 
         public int PhysicalHozourInEzafeNpShowFormat
         {
-            get { return PhysicalHozourInEzafeNp.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(PhysicalHozourInEzafeNp); }
         }
 
         public int HolidayWorkShowFormat
         {
-            get { return HolidayWork.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HolidayWork); }
         }
 
         public int BreakfastHozourShowFormat
         {
-            get { return BreakfastHozour.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(BreakfastHozour); }
         }
 
         public int LunchHozourShowFormat
         {
-            get { return LunchHozour.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(LunchHozour); }
         }
 
         public int DinnerHozourShowFormat
         {
-            get { return DinnerHozour.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DinnerHozour); }
         }
 
         public int BreakfastTimeInEzafeShowFormat
         {
-            get { return BreakfastTimeInEzafe.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(BreakfastTimeInEzafe); }
         }
 
         public int LunchTimeInEzafeShowFormat
         {
-            get { return LunchTimeInEzafe.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(LunchTimeInEzafe); }
         }
 
         public int DinnerTimeInEzafeShowFormat
         {
-            get { return DinnerTimeInEzafe.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DinnerTimeInEzafe); }
         }
 
         public int BreakfastTimeInMorShShowFormat
         {
-            get { return BreakfastTimeInMorSh.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(BreakfastTimeInMorSh); }
         }
 
         public int LunchTimeInMorShShowFormat
         {
-            get { return LunchTimeInMorSh.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(LunchTimeInMorSh); }
         }
 
         public int DinnerTimeInMorShShowFormat
         {
-            get { return DinnerTimeInMorSh.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DinnerTimeInMorSh); }
         }
 
         public int BreakfastTimeInValidMorShShowFormat
         {
-            get { return BreakfastTimeInValidMorSh.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(BreakfastTimeInValidMorSh); }
         }
 
         public int LunchTimeInValidMorShShowFormat
         {
-            get { return LunchTimeInValidMorSh.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(LunchTimeInValidMorSh); }
         }
 
         public int DinnerTimeInValidMorShShowFormat
         {
-            get { return DinnerTimeInValidMorSh.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DinnerTimeInValidMorSh); }
         }
 
         public int MilkTimeShowFormat
         {
-            get { return MilkTime.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MilkTime); }
         }
 
         public int MilkTimeToEzafeShowFormat
         {
-            get { return MilkTimeToEzafe.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MilkTimeToEzafe); }
         }
 
         /// <summary>
@@ -2133,7 +2134,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         /// </summary>
         public int ValidHourlyMovajahDelayDurationmShowFormat
         {
-            get { return ValidHourlyMovajahDelayDuration.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyMovajahDelayDuration); }
         }
 
         /// <summary>
@@ -2142,7 +2143,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         /// </summary>
         public int ValidHoulyCetificationDurationShowFormat
         {
-            get { return ValidHoulyCetificationDuration.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHoulyCetificationDuration); }
         }
 
         /// <summary>
@@ -2151,22 +2152,22 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         /// </summary>
         public int SumOfValidAllHourlyMorShowFormat
         {
-            get { return SumOfValidHourlyMor.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumOfValidHourlyMor); }
         }
 
         public int SumOfValidAllHourlyMamShowFormat
         {
-            get { return SumOfValidHourlyMam.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumOfValidHourlyMam); }
         }
 
         public int SumOfValidAllWithSalaryHourlyMorShowFormat
         {
-            get { return SumOfValidWithSalaryHourlyMor.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumOfValidWithSalaryHourlyMor); }
         }
 
         public int SumOfValidAllBhHourlyMorShowFormat
         {
-            get { return SumOfValidBhHourlyMor.ConvertMinToTimeDurationShowFormat().TimeDurationToInt(); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumOfValidBhHourlyMor); }
         }
 
         #endregion

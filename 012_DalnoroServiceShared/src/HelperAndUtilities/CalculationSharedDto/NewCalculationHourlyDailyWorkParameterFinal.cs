@@ -1,3 +1,4 @@
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
 {
     public class NewCalculationHourlyDailyWorkParameterFinal
@@ -61,8 +62,8 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             this.ValidHourlyBh3 = valueForConvert.ValidHourlyBh3;
             this.ValidHourlyEducational = valueForConvert.ValidHourlyEducational;
             this.ValidHourlySh = valueForConvert.ValidHourlySh;
-            this.CountHourlyMovajahDelay = valueForConvert.CountHourlyMovajahDelay;
-            this.CountHourlyServiceDelay = valueForConvert.CountHourlyServiceDelay;
+            this.CountHourlyMovajahDelay = valueForConvert.CountMovajahDelay;
+            this.CountHourlyServiceDelay = valueForConvert.CountServiceDelay;
             this.HourlyMovajahDelay = valueForConvert.HourlyMovajahDelay;
             this.HourlyServiceDelay = valueForConvert.HourlyServiceDelay;
             this.PhysicalHozour = valueForConvert.PhysicalHozour;
@@ -278,7 +279,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.HourlyMam1);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyMam1);
             }
         }
 
@@ -286,7 +287,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.HourlyMam2);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyMam2);
             }
         }
 
@@ -294,7 +295,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.HourlyMam3);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyMam3);
             }
         }
 
@@ -302,7 +303,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.HourlyMam4);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyMam4);
             }
         }
 
@@ -310,7 +311,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.HourlyMam5);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyMam5);
             }
         }
 
@@ -318,7 +319,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.HourlyMam6);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyMam6);
             }
         }
 
@@ -326,7 +327,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.ValidHourlyMam1);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyMam1);
             }
         }
 
@@ -334,7 +335,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.ValidHourlyMam2);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyMam2);
             }
         }
 
@@ -342,7 +343,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.ValidHourlyMam3);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyMam3);
             }
         }
 
@@ -350,7 +351,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.ValidHourlyMam4);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyMam4);
             }
         }
 
@@ -358,7 +359,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.ValidHourlyMam5);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyMam5);
             }
         }
 
@@ -366,7 +367,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.ValidHourlyMam6);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyMam6);
             }
         }
 
@@ -374,7 +375,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.HourlyJanbazi);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyJanbazi);
             }
         }
 
@@ -382,7 +383,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.HourlySport);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlySport);
             }
         }
 
@@ -390,7 +391,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.HourlyWithSalary1);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyWithSalary1);
             }
         }
 
@@ -398,7 +399,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.HourlyWithSalary2);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyWithSalary2);
             }
         }
 
@@ -406,7 +407,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.HourlyBh1);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyBh1);
             }
         }
 
@@ -414,7 +415,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.HourlyBh2);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyBh2);
             }
         }
 
@@ -422,7 +423,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.HourlyBh3);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyBh3);
             }
         }
 
@@ -430,7 +431,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.HourlyEducational);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyEducational);
             }
         }
 
@@ -438,7 +439,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.HourlySh);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlySh);
             }
         }
 
@@ -446,7 +447,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.ValidHourlyJanbazi);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyJanbazi);
             }
         }
 
@@ -454,7 +455,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.ValidHourlySport);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlySport);
             }
         }
 
@@ -462,7 +463,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.ValidHourlyWithSalary1);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyWithSalary1);
             }
         }
 
@@ -470,7 +471,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.ValidHourlyWithSalary2);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyWithSalary2);
             }
         }
 
@@ -478,7 +479,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.ValidHourlyBh1);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyBh1);
             }
         }
 
@@ -486,7 +487,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.ValidHourlyBh2);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyBh2);
             }
         }
 
@@ -494,7 +495,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.ValidHourlyBh3);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyBh3);
             }
         }
 
@@ -502,7 +503,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.ValidHourlyEducational);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyEducational);
             }
         }
 
@@ -510,7 +511,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.ValidHourlySh);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlySh);
             }
         }
 
@@ -518,7 +519,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.HourlyMovajahDelay);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyMovajahDelay);
             }
         }
 
@@ -526,7 +527,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.HourlyServiceDelay);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyServiceDelay);
             }
         }
 
@@ -534,7 +535,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.PhysicalHozour);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.PhysicalHozour);
             }
         }
 
@@ -542,7 +543,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.TotalWork);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.TotalWork);
             }
         }
 
@@ -550,7 +551,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.BreakfastHozour);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.BreakfastHozour);
             }
         }
 
@@ -558,7 +559,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.LunchHozour);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.LunchHozour);
             }
         }
 
@@ -566,7 +567,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.DinnerHozour);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.DinnerHozour);
             }
         }
 
@@ -574,7 +575,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.BreakfastTimeInMorSh);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.BreakfastTimeInMorSh);
             }
         }
 
@@ -582,7 +583,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.LunchTimeInMorSh);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.LunchTimeInMorSh);
             }
         }
 
@@ -590,7 +591,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.DinnerTimeInMorSh);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.DinnerTimeInMorSh);
             }
         }
 
@@ -598,7 +599,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.BreakfastTimeInValidMorSh);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.BreakfastTimeInValidMorSh);
             }
         }
 
@@ -606,7 +607,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.LunchTimeInValidMorSh);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.LunchTimeInValidMorSh);
             }
         }
 
@@ -614,7 +615,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.DinnerTimeInValidMorSh);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.DinnerTimeInValidMorSh);
             }
         }
 
@@ -626,7 +627,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.ValidHoulyCetificationDuration);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHoulyCetificationDuration);
             }
         }
 
@@ -634,7 +635,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.SumOfValidHourlyMam);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.SumOfValidHourlyMam);
             }
         }
 
@@ -642,7 +643,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.SumOfValidHourlyBhMors);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.SumOfValidHourlyBhMors);
             }
         }
 
@@ -650,7 +651,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.SumOfValidHourlyWithSalaryMors);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.SumOfValidHourlyWithSalaryMors);
             }
         }
 
@@ -658,7 +659,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return NewCalculationHelperAndUtilities.FormatMinutesToHourMintue(this.SumOfHourlyMovajahDelay);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.SumOfHourlyMovajahDelay);
             }
         }
         #endregion *** 1399-11-10 ***

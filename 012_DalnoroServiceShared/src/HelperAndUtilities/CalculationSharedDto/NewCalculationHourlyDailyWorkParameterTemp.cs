@@ -740,6 +740,8 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
 			}
 		}
 
+		public bool HasService { get; set; }
+
 		public int HourlyMovajahDelay
 		{
 			get

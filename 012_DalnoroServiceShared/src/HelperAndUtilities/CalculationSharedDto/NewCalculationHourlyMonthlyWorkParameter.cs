@@ -1,3 +1,4 @@
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
 {
     /// <summary>
@@ -381,372 +382,372 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         /// </summary>
         public int HourlyMam1TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((HourlyMam1T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((HourlyMam1T))); }
         }
 
         public int HourlyMam2TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((HourlyMam2T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((HourlyMam2T))); }
         }
 
         public int HourlyMam3TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((HourlyMam3T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((HourlyMam3T))); }
         }
 
         public int HourlyMam4TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((HourlyMam4T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((HourlyMam4T))); }
         }
 
         public int HourlyMam5TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((HourlyMam5T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((HourlyMam5T))); }
         }
 
         public int HourlyMam6TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((HourlyMam6T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((HourlyMam6T))); }
         }
 
         public int ValidHourlyMam1TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((ValidHourlyMam1T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((ValidHourlyMam1T))); }
         }
 
         public int ValidHourlyMam2TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((ValidHourlyMam2T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((ValidHourlyMam2T))); }
         }
 
         public int ValidHourlyMam3TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((ValidHourlyMam3T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((ValidHourlyMam3T))); }
         }
 
         public int ValidHourlyMam4TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((ValidHourlyMam4T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((ValidHourlyMam4T))); }
         }
 
         public int ValidHourlyMam5TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((ValidHourlyMam5T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((ValidHourlyMam5T))); }
         }
 
         public int ValidHourlyMam6TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((ValidHourlyMam6T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((ValidHourlyMam6T))); }
         }
 
         public int DailyMam1TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((DailyMam1T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((DailyMam1T))); }
         }
 
         public int DailyMam2TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((DailyMam2T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((DailyMam2T))); }
         }
 
         public int DailyMam3TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((DailyMam3T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((DailyMam3T))); }
         }
 
         public int DailyMam4TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((DailyMam4T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((DailyMam4T))); }
         }
 
         public int DailyMam5TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((DailyMam5T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((DailyMam5T))); }
         }
 
         public int DailyMam6TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((DailyMam6T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((DailyMam6T))); }
         }
 
         public int HourlyJanbaziTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((HourlyJanbaziT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((HourlyJanbaziT))); }
         }
 
         public int HourlySportTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((HourlySportT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((HourlySportT))); }
         }
 
         public int HourlyWithSalary1TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((HourlyWithSalary1T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((HourlyWithSalary1T))); }
         }
 
         public int HourlyWithSalary2TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((HourlyWithSalary2T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((HourlyWithSalary2T))); }
         }
 
         public int HourlyBh1TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((HourlyBh1T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((HourlyBh1T))); }
         }
 
         public int HourlyBh2TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((HourlyBh2T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((HourlyBh2T))); }
         }
 
         public int HourlyBh3TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((HourlyBh3T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((HourlyBh3T))); }
         }
 
         public int HourlyEducationalTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((HourlyEducationalT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((HourlyEducationalT))); }
         }
 
         public int HourlyShTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((HourlyShT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((HourlyShT))); }
         }
 
         public int ValidHourlyJanbaziTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((ValidHourlyJanbaziT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((ValidHourlyJanbaziT))); }
         }
 
         public int ValidHourlySportTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((ValidHourlySportT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((ValidHourlySportT))); }
         }
 
         public int ValidHourlyWithSalary1TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((ValidHourlyWithSalary1T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((ValidHourlyWithSalary1T))); }
         }
 
         public int ValidHourlyWithSalary2TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((ValidHourlyWithSalary2T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((ValidHourlyWithSalary2T))); }
         }
 
         public int ValidHourlyBh1TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((ValidHourlyBh1T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((ValidHourlyBh1T))); }
         }
 
         public int ValidHourlyBh2TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((ValidHourlyBh2T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((ValidHourlyBh2T))); }
         }
 
         public int ValidHourlyBh3TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((ValidHourlyBh3T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((ValidHourlyBh3T))); }
         }
 
         public int ValidHourlyEducationalTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((ValidHourlyEducationalT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((ValidHourlyEducationalT))); }
         }
 
         public int ValidHourlyShTShowFormat
         {
-            get { return TimeFormatHelper.ToShowFormat((ValidHourlyShT)); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((ValidHourlyShT)); }
         }
 
         public int DailyShTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((DailyShT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((DailyShT))); }
         }
 
         public int DailyBh1TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((DailyBh1T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((DailyBh1T))); }
         }
 
         public int DailyBh2TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((DailyBh2T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((DailyBh2T))); }
         }
 
         public int DailyBh3TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((DailyBh3T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((DailyBh3T))); }
         }
 
         public int DailyBh4TShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((DailyBh4T))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((DailyBh4T))); }
         }
 
         public int DailyBimTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((DailyBimT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((DailyBimT))); }
         }
 
         public int DailyEstelajiTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat(DailyEstelajiT)); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyEstelajiT)); }
         }
 
         public int DailyHardWorkTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((DailyHardWorkT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((DailyHardWorkT))); }
         }
 
         public int DailyZayemanTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((DailyZayemanT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((DailyZayemanT))); }
         }
 
         public int DailyEducationalTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((DailyEducationalT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((DailyEducationalT))); }
         }
 
         public int DailySportTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((DailySportT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((DailySportT))); }
         }
 
         public int DailyMarriageTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((DailyMarriageT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((DailyMarriageT))); }
         }
 
         public int DailyDeathTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((DailyDeathT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((DailyDeathT))); }
         }
 
         public int DailyJanbaziTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((DailyJanbaziT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((DailyJanbaziT))); }
         }
 
         public int DailyEncouragementTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat(DailyEncouragementT)); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyEncouragementT)); }
         }
 
         public int DailyOfficialTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((DailyOfficialT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((DailyOfficialT))); }
         }
 
         public int DailyByContractTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((DailyByContractT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((DailyByContractT))); }
         }
 
         public int HourlyMovajahDelayTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((HourlyMovajahDelayT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((HourlyMovajahDelayT))); }
         }
 
         public int HourlyServiceDelayTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((HourlyServiceDelayT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((HourlyServiceDelayT))); }
         }
 
         public int BreakfastHozourTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((BreakfastHozourT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((BreakfastHozourT))); }
         }
 
         public int LunchHozourTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((LunchHozourT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((LunchHozourT))); }
         }
 
         public int DinnerHozourTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((DinnerHozourT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((DinnerHozourT))); }
         }
 
         public int BreakfastTimeInMorShTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((BreakfastTimeInMorShT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((BreakfastTimeInMorShT))); }
         }
 
         public int LunchTimeInMorShTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((LunchTimeInMorShT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((LunchTimeInMorShT))); }
         }
 
         public int DinnerTimeInMorShTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((DinnerTimeInMorShT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((DinnerTimeInMorShT))); }
         }
 
         public int BreakfastTimeInValidMorShTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((BreakfastTimeInValidMorShT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((BreakfastTimeInValidMorShT))); }
         }
 
         public int LunchTimeInValidMorShTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((LunchTimeInValidMorShT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((LunchTimeInValidMorShT))); }
         }
 
         public int DinnerTimeInValidMorShTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((DinnerTimeInValidMorShT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((DinnerTimeInValidMorShT))); }
         }
 
         public int Timer1ShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((Timer1))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((Timer1))); }
         }
 
         public int Timer2ShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((Timer2))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((Timer2))); }
         }
 
         public int Timer3ShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((Timer3))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((Timer3))); }
         }
 
         public int Timer4ShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((Timer4))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((Timer4))); }
         }
 
         public int Timer5ShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((Timer5))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((Timer5))); }
         }
 
         public int Timer6ShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((Timer6))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((Timer6))); }
         }
 
         public int Timer7ShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((Timer7))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((Timer7))); }
         }
 
         public int Timer8ShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((Timer8))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((Timer8))); }
         }
 
         public int Timer9ShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((Timer9))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((Timer9))); }
         }
 
         public int PhysicalHozourTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((PhysicalHozourT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((PhysicalHozourT))); }
         }
 
         /// <summary>
@@ -755,22 +756,22 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         /// </summary>
         public int NakhalesTimeShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((NakhalesTime))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((NakhalesTime))); }
         }
 
         public int TotalWorkTShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((TotalWorkT))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((TotalWorkT))); }
         }
 
         public int KasrMovazafShowFormat
         {
-            get { return TimeFormatHelper.ToShowFormat((KasrMovazaf)); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((KasrMovazaf)); }
         }
 
         public int MazadWorkShowFormat
         {
-            get { return TimeFormatHelper.ToShowFormat((MazadWork)); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((MazadWork)); }
         }
 
         /// <summary>
@@ -779,32 +780,32 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         /// </summary>
         public int SumDailyMorsShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((SumDailyMors))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((SumDailyMors))); }
         }
 
         public int SumDailyBhMorsShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((SumDailyBhMors))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((SumDailyBhMors))); }
         }
 
         public int SumDailyBhAndBimAndZayemanMorsShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((SumDailyBhAndBimAndZayemanMors))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((SumDailyBhAndBimAndZayemanMors))); }
         }
 
         public int SumDailyWithSalaryMorsShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((SumDailyWithSalaryMors))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((SumDailyWithSalaryMors))); }
         }
 
         public int SumValidHourlyMorsShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat(SumValidHourlyMors)); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumValidHourlyMors)); }
         }
 
         public int SumValidHourlyBhMorsShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat(SumValidHourlyBhMors)); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumValidHourlyBhMors)); }
         }
 
         /// <summary>
@@ -813,7 +814,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         /// </summary>
         public int SumValidHourlyWithSalaryMorsShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((SumValidHourlyWithSalaryMors))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((SumValidHourlyWithSalaryMors))); }
         }
 
         /// <summary>
@@ -824,7 +825,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return (TimeFormatHelper.ToShowFormat(SumDailyMams));
+                return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumDailyMams));
             }
         }
 
@@ -836,7 +837,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return (TimeFormatHelper.ToShowFormat(SumValidHourlyMams));
+                return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumValidHourlyMams));
             }
         }
 
@@ -845,7 +846,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         /// </summary>
         public int SumMovajahDelayShowFormat
         {
-            get { return (TimeFormatHelper.ToShowFormat((SumMovajahDelay))); }
+            get { return (DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((SumMovajahDelay))); }
         }
         #endregion
     }

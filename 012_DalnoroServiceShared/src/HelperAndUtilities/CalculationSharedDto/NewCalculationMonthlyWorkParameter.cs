@@ -1,3 +1,4 @@
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using System;
 using Dalnoro.SharedConcepts;
 
@@ -491,213 +492,213 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         /// ConvertMinutesToShowFormat on every read. Set the minute value, never the show format,
         /// which has no setter.
         /// </summary>
-        public int GhTimeTShowFormat => GhTimeT.ConvertMinutesToShowFormat();
-        public int DelayTShowFormat => DelayT.ConvertMinutesToShowFormat();
-        public int HurryTShowFormat => HurryT.ConvertMinutesToShowFormat();
-        public int AbsenceTShowFormat => AbsenceT.ConvertMinutesToShowFormat();
-        public int KasrTShowFormat => KasrT.ConvertMinutesToShowFormat();
+        public int GhTimeTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(GhTimeT);
+        public int DelayTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DelayT);
+        public int HurryTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HurryT);
+        public int AbsenceTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(AbsenceT);
+        public int KasrTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(KasrT);
 
-        public int DelayPtShowFormat => DelayPt.ConvertMinutesToShowFormat();
-        public int HurryPtShowFormat => HurryPt.ConvertMinutesToShowFormat();
-        public int AbsencePtShowFormat => AbsencePt.ConvertMinutesToShowFormat();
-        public int KasrPtShowFormat => KasrPt.ConvertMinutesToShowFormat();
+        public int DelayPtShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DelayPt);
+        public int HurryPtShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HurryPt);
+        public int AbsencePtShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(AbsencePt);
+        public int KasrPtShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(KasrPt);
 
-        public int DelayJtShowFormat => DelayJt.ConvertMinutesToShowFormat();
-        public int HurryJtShowFormat => HurryJt.ConvertMinutesToShowFormat();
-        public int AbsenceJtShowFormat => AbsenceJt.ConvertMinutesToShowFormat();
-        public int KasrJtShowFormat => KasrJt.ConvertMinutesToShowFormat();
+        public int DelayJtShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DelayJt);
+        public int HurryJtShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HurryJt);
+        public int AbsenceJtShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(AbsenceJt);
+        public int KasrJtShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(KasrJt);
 
-        public int DelayToNullTShowFormat => DelayToNullT.ConvertMinutesToShowFormat();
-        public int HurryToNullTShowFormat => HurryToNullT.ConvertMinutesToShowFormat();
-        public int AbsenceToNullTShowFormat => AbsenceToNullT.ConvertMinutesToShowFormat();
-        public int KasrToNullTShowFormat => KasrToNullT.ConvertMinutesToShowFormat();
+        public int DelayToNullTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DelayToNullT);
+        public int HurryToNullTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HurryToNullT);
+        public int AbsenceToNullTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(AbsenceToNullT);
+        public int KasrToNullTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(KasrToNullT);
 
-        public int DelayToMilkTShowFormat => DelayToMilkT.ConvertMinutesToShowFormat();
-        public int HurryToMilkTShowFormat => HurryToMilkT.ConvertMinutesToShowFormat();
-        public int AbsenceToMilkTShowFormat => AbsenceToMilkT.ConvertMinutesToShowFormat();
-        public int KasrToMilkTShowFormat => KasrToMilkT.ConvertMinutesToShowFormat();
+        public int DelayToMilkTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DelayToMilkT);
+        public int HurryToMilkTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HurryToMilkT);
+        public int AbsenceToMilkTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(AbsenceToMilkT);
+        public int KasrToMilkTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(KasrToMilkT);
 
-        public int MorToKasrPtShowFormat => MorToKasrPt.ConvertMinutesToShowFormat();
-        public int MorToKasrTShowFormat => MorToKasrT.ConvertMinutesToShowFormat();
+        public int MorToKasrPtShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MorToKasrPt);
+        public int MorToKasrTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MorToKasrT);
 
-        public int MorShToKasrPtShowFormat => MorShToKasrPt.ConvertMinutesToShowFormat();
-        public int MorShToKasrTShowFormat => MorShToKasrT.ConvertMinutesToShowFormat();
+        public int MorShToKasrPtShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MorShToKasrPt);
+        public int MorShToKasrTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MorShToKasrT);
 
-        public int MamToKasrPtShowFormat => MamToKasrPt.ConvertMinutesToShowFormat();
-        public int MamToKasrTShowFormat => MamToKasrT.ConvertMinutesToShowFormat();
+        public int MamToKasrPtShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MamToKasrPt);
+        public int MamToKasrTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MamToKasrT);
 
-        public int MovajahDelayToKasrPtShowFormat => MovajahDelayToKasrPt.ConvertMinutesToShowFormat();
-        public int MovajahDelayToKasrTShowFormat => MovajahDelayToKasrT.ConvertMinutesToShowFormat();
+        public int MovajahDelayToKasrPtShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MovajahDelayToKasrPt);
+        public int MovajahDelayToKasrTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MovajahDelayToKasrT);
 
-        public int KasrMazadShowFormat => KasrMazad.ConvertMinutesToShowFormat();
+        public int KasrMazadShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(KasrMazad);
 
-        public int SumEzafeShowFormat => SumEzafe.ConvertMinutesToShowFormat();
-        public int EzafePayShowFormat => EzafePay.ConvertMinutesToShowFormat();
-        public int EzafeMazadShowFormat => EzafeMazad.ConvertMinutesToShowFormat();
+        public int SumEzafeShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumEzafe);
+        public int EzafePayShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(EzafePay);
+        public int EzafeMazadShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(EzafeMazad);
 
-        public int EzafeNpTShowFormat => EzafeNpT.ConvertMinutesToShowFormat();
-        public int EzafePtShowFormat => EzafePt.ConvertMinutesToShowFormat();
-        public int EzafePFlagTShowFormat => EzafePFlagT.ConvertMinutesToShowFormat();
-        public int EzafeNpFlagTShowFormat => EzafeNpFlagT.ConvertMinutesToShowFormat();
-        public int PrevEzafePtShowFormat => PrevEzafePt.ConvertMinutesToShowFormat();
-        public int AfterEzafePtShowFormat => AfterEzafePt.ConvertMinutesToShowFormat();
-        public int BainEzafePtShowFormat => BainEzafePt.ConvertMinutesToShowFormat();
-        public int PrevEzafeNpTShowFormat => PrevEzafeNpT.ConvertMinutesToShowFormat();
-        public int AfterEzafeNpTShowFormat => AfterEzafeNpT.ConvertMinutesToShowFormat();
-        public int BainEzafeNpTShowFormat => BainEzafeNpT.ConvertMinutesToShowFormat();
-        public int PrevEzafePFlagTShowFormat => PrevEzafePFlagT.ConvertMinutesToShowFormat();
-        public int AfterEzafePFlagTShowFormat => AfterEzafePFlagT.ConvertMinutesToShowFormat();
-        public int BainEzafePFlagTShowFormat => BainEzafePFlagT.ConvertMinutesToShowFormat();
+        public int EzafeNpTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(EzafeNpT);
+        public int EzafePtShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(EzafePt);
+        public int EzafePFlagTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(EzafePFlagT);
+        public int EzafeNpFlagTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(EzafeNpFlagT);
+        public int PrevEzafePtShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(PrevEzafePt);
+        public int AfterEzafePtShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(AfterEzafePt);
+        public int BainEzafePtShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(BainEzafePt);
+        public int PrevEzafeNpTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(PrevEzafeNpT);
+        public int AfterEzafeNpTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(AfterEzafeNpT);
+        public int BainEzafeNpTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(BainEzafeNpT);
+        public int PrevEzafePFlagTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(PrevEzafePFlagT);
+        public int AfterEzafePFlagTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(AfterEzafePFlagT);
+        public int BainEzafePFlagTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(BainEzafePFlagT);
 
-        public int MamToEzafePtShowFormat => MamToEzafePt.ConvertMinutesToShowFormat();
-        public int MamToEzafeNpTShowFormat => MamToEzafeNpT.ConvertMinutesToShowFormat();
-        public int MovajahDelayToEzafePtShowFormat => MovajahDelayToEzafePt.ConvertMinutesToShowFormat();
-        public int MovajahDelayToEzafeNpTShowFormat => MovajahDelayToEzafeNpT.ConvertMinutesToShowFormat();
-        public int EzafeJanbaziTShowFormat => EzafeJanbaziT.ConvertMinutesToShowFormat();
-        public int EzToTermTShowFormat => EzToTermT.ConvertMinutesToShowFormat();
+        public int MamToEzafePtShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MamToEzafePt);
+        public int MamToEzafeNpTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MamToEzafeNpT);
+        public int MovajahDelayToEzafePtShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MovajahDelayToEzafePt);
+        public int MovajahDelayToEzafeNpTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MovajahDelayToEzafeNpT);
+        public int EzafeJanbaziTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(EzafeJanbaziT);
+        public int EzToTermTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(EzToTermT);
 
-        public int HourlyMam1TShowFormat => HourlyMam1T.ConvertMinutesToShowFormat();
-        public int HourlyMam2TShowFormat => HourlyMam2T.ConvertMinutesToShowFormat();
-        public int HourlyMam3TShowFormat => HourlyMam3T.ConvertMinutesToShowFormat();
-        public int HourlyMam4TShowFormat => HourlyMam4T.ConvertMinutesToShowFormat();
-        public int HourlyMam5TShowFormat => HourlyMam5T.ConvertMinutesToShowFormat();
-        public int HourlyMam6TShowFormat => HourlyMam6T.ConvertMinutesToShowFormat();
-        public int ValidHourlyMam1TShowFormat => ValidHourlyMam1T.ConvertMinutesToShowFormat();
-        public int ValidHourlyMam2TShowFormat => ValidHourlyMam2T.ConvertMinutesToShowFormat();
-        public int ValidHourlyMam3TShowFormat => ValidHourlyMam3T.ConvertMinutesToShowFormat();
-        public int ValidHourlyMam4TShowFormat => ValidHourlyMam4T.ConvertMinutesToShowFormat();
-        public int ValidHourlyMam5TShowFormat => ValidHourlyMam5T.ConvertMinutesToShowFormat();
-        public int ValidHourlyMam6TShowFormat => ValidHourlyMam6T.ConvertMinutesToShowFormat();
-        public int DailyMam1TShowFormat => DailyMam1T.ConvertMinutesToShowFormat();
-        public int DailyMam2TShowFormat => DailyMam2T.ConvertMinutesToShowFormat();
-        public int DailyMam3TShowFormat => DailyMam3T.ConvertMinutesToShowFormat();
-        public int DailyMam4TShowFormat => DailyMam4T.ConvertMinutesToShowFormat();
-        public int DailyMam5TShowFormat => DailyMam5T.ConvertMinutesToShowFormat();
-        public int DailyMam6TShowFormat => DailyMam6T.ConvertMinutesToShowFormat();
+        public int HourlyMam1TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyMam1T);
+        public int HourlyMam2TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyMam2T);
+        public int HourlyMam3TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyMam3T);
+        public int HourlyMam4TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyMam4T);
+        public int HourlyMam5TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyMam5T);
+        public int HourlyMam6TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyMam6T);
+        public int ValidHourlyMam1TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyMam1T);
+        public int ValidHourlyMam2TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyMam2T);
+        public int ValidHourlyMam3TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyMam3T);
+        public int ValidHourlyMam4TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyMam4T);
+        public int ValidHourlyMam5TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyMam5T);
+        public int ValidHourlyMam6TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyMam6T);
+        public int DailyMam1TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyMam1T);
+        public int DailyMam2TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyMam2T);
+        public int DailyMam3TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyMam3T);
+        public int DailyMam4TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyMam4T);
+        public int DailyMam5TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyMam5T);
+        public int DailyMam6TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyMam6T);
 
-        public int HourlyJanbaziTShowFormat => HourlyJanbaziT.ConvertMinutesToShowFormat();
-        public int HourlySportTShowFormat => HourlySportT.ConvertMinutesToShowFormat();
-        public int HourlyWithSalary1TShowFormat => HourlyWithSalary1T.ConvertMinutesToShowFormat();
-        public int HourlyWithSalary2TShowFormat => HourlyWithSalary2T.ConvertMinutesToShowFormat();
-        public int HourlyBh1TShowFormat => HourlyBh1T.ConvertMinutesToShowFormat();
-        public int HourlyBh2TShowFormat => HourlyBh2T.ConvertMinutesToShowFormat();
-        public int HourlyBh3TShowFormat => HourlyBh3T.ConvertMinutesToShowFormat();
-        public int HourlyEducationalTShowFormat => HourlyEducationalT.ConvertMinutesToShowFormat();
-        public int HourlyShTShowFormat => HourlyShT.ConvertMinutesToShowFormat();
+        public int HourlyJanbaziTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyJanbaziT);
+        public int HourlySportTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlySportT);
+        public int HourlyWithSalary1TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyWithSalary1T);
+        public int HourlyWithSalary2TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyWithSalary2T);
+        public int HourlyBh1TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyBh1T);
+        public int HourlyBh2TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyBh2T);
+        public int HourlyBh3TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyBh3T);
+        public int HourlyEducationalTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyEducationalT);
+        public int HourlyShTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyShT);
 
-        public int ValidHourlyJanbaziTShowFormat => ValidHourlyJanbaziT.ConvertMinutesToShowFormat();
-        public int ValidHourlySportTShowFormat => ValidHourlySportT.ConvertMinutesToShowFormat();
-        public int ValidHourlyWithSalary1TShowFormat => ValidHourlyWithSalary1T.ConvertMinutesToShowFormat();
-        public int ValidHourlyWithSalary2TShowFormat => ValidHourlyWithSalary2T.ConvertMinutesToShowFormat();
-        public int ValidHourlyBh1TShowFormat => ValidHourlyBh1T.ConvertMinutesToShowFormat();
-        public int ValidHourlyBh2TShowFormat => ValidHourlyBh2T.ConvertMinutesToShowFormat();
-        public int ValidHourlyBh3TShowFormat => ValidHourlyBh3T.ConvertMinutesToShowFormat();
-        public int ValidHourlyEducationalTShowFormat => ValidHourlyEducationalT.ConvertMinutesToShowFormat();
-        public int ValidHourlyShTShowFormat => ValidHourlyShT.ConvertMinutesToShowFormat();
+        public int ValidHourlyJanbaziTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyJanbaziT);
+        public int ValidHourlySportTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlySportT);
+        public int ValidHourlyWithSalary1TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyWithSalary1T);
+        public int ValidHourlyWithSalary2TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyWithSalary2T);
+        public int ValidHourlyBh1TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyBh1T);
+        public int ValidHourlyBh2TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyBh2T);
+        public int ValidHourlyBh3TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyBh3T);
+        public int ValidHourlyEducationalTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyEducationalT);
+        public int ValidHourlyShTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyShT);
 
-        public int DailyShTShowFormat => DailyShT.ConvertMinutesToShowFormat();
-        public int DailyBh1TShowFormat => DailyBh1T.ConvertMinutesToShowFormat();
-        public int DailyBh2TShowFormat => DailyBh2T.ConvertMinutesToShowFormat();
-        public int DailyBh3TShowFormat => DailyBh3T.ConvertMinutesToShowFormat();
-        public int DailyBh4TShowFormat => DailyBh4T.ConvertMinutesToShowFormat();
-        public int DailyEstelajiTShowFormat => DailyEstelajiT.ConvertMinutesToShowFormat();
-        public int DailyHardWorkTShowFormat => DailyHardWorkT.ConvertMinutesToShowFormat();
-        public int DailyEducationalTShowFormat => DailyEducationalT.ConvertMinutesToShowFormat();
-        public int DailySportTShowFormat => DailySportT.ConvertMinutesToShowFormat();
-        public int DailyMarriageTShowFormat => DailyMarriageT.ConvertMinutesToShowFormat();
-        public int DailyDeathTShowFormat => DailyDeathT.ConvertMinutesToShowFormat();
-        public int DailyJanbaziTShowFormat => DailyJanbaziT.ConvertMinutesToShowFormat();
-        public int DailyEncouragementTShowFormat => DailyEncouragementT.ConvertMinutesToShowFormat();
-        public int DailyOfficialTShowFormat => DailyOfficialT.ConvertMinutesToShowFormat();
-        public int DailyByContractTShowFormat => DailyByContractT.ConvertMinutesToShowFormat();
-        public int DailyBimTShowFormat => DailyBimT.ConvertMinutesToShowFormat();
-        public int DailyZayemanTShowFormat => DailyZayemanT.ConvertMinutesToShowFormat();
+        public int DailyShTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyShT);
+        public int DailyBh1TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyBh1T);
+        public int DailyBh2TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyBh2T);
+        public int DailyBh3TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyBh3T);
+        public int DailyBh4TShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyBh4T);
+        public int DailyEstelajiTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyEstelajiT);
+        public int DailyHardWorkTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyHardWorkT);
+        public int DailyEducationalTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyEducationalT);
+        public int DailySportTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailySportT);
+        public int DailyMarriageTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyMarriageT);
+        public int DailyDeathTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyDeathT);
+        public int DailyJanbaziTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyJanbaziT);
+        public int DailyEncouragementTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyEncouragementT);
+        public int DailyOfficialTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyOfficialT);
+        public int DailyByContractTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyByContractT);
+        public int DailyBimTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyBimT);
+        public int DailyZayemanTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyZayemanT);
 
-        public int MorShToNullTShowFormat => MorShToNullT.ConvertMinutesToShowFormat();
-        public int KasrToHourlyShTShowFormat => KasrToHourlyShT.ConvertMinutesToShowFormat();
-        public int HourlyShToBhShowFormat => HourlyShToBh.ConvertMinutesToShowFormat();
+        public int MorShToNullTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MorShToNullT);
+        public int KasrToHourlyShTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(KasrToHourlyShT);
+        public int HourlyShToBhShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyShToBh);
         /// <summary>
         /// The name differs from its source: this shows EzafeJWithNegativeSh.
         /// </summary>
-        public int NegativeHourlyShWithEzafeShowFormat => EzafeJWithNegativeSh.ConvertMinutesToShowFormat();
-        public int JanbaziMorIncreamentTShowFormat => JanbaziMorIncreamentT.ConvertMinutesToShowFormat();
-        public int ValidHourlyMovajahDelayTShowFormat => ValidHourlyMovajahDelayT.ConvertMinutesToShowFormat();
-        public int ValidHourlyServiceDelayTShowFormat => ValidHourlyServiceDelayT.ConvertMinutesToShowFormat();
-        public int HourlyMovajahDelayTShowFormat => HourlyMovajahDelayT.ConvertMinutesToShowFormat();
-        public int HourlyServiceDelayTShowFormat => HourlyServiceDelayT.ConvertMinutesToShowFormat();
+        public int NegativeHourlyShWithEzafeShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(EzafeJWithNegativeSh);
+        public int JanbaziMorIncreamentTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(JanbaziMorIncreamentT);
+        public int ValidHourlyMovajahDelayTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyMovajahDelayT);
+        public int ValidHourlyServiceDelayTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyServiceDelayT);
+        public int HourlyMovajahDelayTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyMovajahDelayT);
+        public int HourlyServiceDelayTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyServiceDelayT);
 
-        public int BreakfastHozourTShowFormat => BreakfastHozourT.ConvertMinutesToShowFormat();
-        public int LunchHozourTShowFormat => LunchHozourT.ConvertMinutesToShowFormat();
-        public int DinnerHozourTShowFormat => DinnerHozourT.ConvertMinutesToShowFormat();
-        public int BreakfastTimeInEzafeTShowFormat => BreakfastTimeInEzafeT.ConvertMinutesToShowFormat();
-        public int LunchTimeInEzafeTShowFormat => LunchTimeInEzafeT.ConvertMinutesToShowFormat();
-        public int DinnerTimeInEzafeTShowFormat => DinnerTimeInEzafeT.ConvertMinutesToShowFormat();
-        public int BreakfastTimeInMorShTShowFormat => BreakfastTimeInMorShT.ConvertMinutesToShowFormat();
-        public int LunchTimeInMorShTShowFormat => LunchTimeInMorShT.ConvertMinutesToShowFormat();
-        public int DinnerTimeInMorShTShowFormat => DinnerTimeInMorShT.ConvertMinutesToShowFormat();
-        public int BreakfastTimeInValidMorShTShowFormat => BreakfastTimeInValidMorShT.ConvertMinutesToShowFormat();
-        public int LunchTimeInValidMorShTShowFormat => LunchTimeInValidMorShT.ConvertMinutesToShowFormat();
-        public int DinnerTimeInValidMorShTShowFormat => DinnerTimeInValidMorShT.ConvertMinutesToShowFormat();
+        public int BreakfastHozourTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(BreakfastHozourT);
+        public int LunchHozourTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(LunchHozourT);
+        public int DinnerHozourTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DinnerHozourT);
+        public int BreakfastTimeInEzafeTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(BreakfastTimeInEzafeT);
+        public int LunchTimeInEzafeTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(LunchTimeInEzafeT);
+        public int DinnerTimeInEzafeTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DinnerTimeInEzafeT);
+        public int BreakfastTimeInMorShTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(BreakfastTimeInMorShT);
+        public int LunchTimeInMorShTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(LunchTimeInMorShT);
+        public int DinnerTimeInMorShTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DinnerTimeInMorShT);
+        public int BreakfastTimeInValidMorShTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(BreakfastTimeInValidMorShT);
+        public int LunchTimeInValidMorShTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(LunchTimeInValidMorShT);
+        public int DinnerTimeInValidMorShTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DinnerTimeInValidMorShT);
 
-        public int DelayFloatingTimeTShowFormat => DelayFloatingTimeT.ConvertMinutesToShowFormat();
-        public int HurryFloatingTimeTShowFormat => HurryFloatingTimeT.ConvertMinutesToShowFormat();
+        public int DelayFloatingTimeTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DelayFloatingTimeT);
+        public int HurryFloatingTimeTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HurryFloatingTimeT);
         /// <summary>
         /// The sum is formed in minutes first and then converted once. This may differ from adding
         /// DelayFloatingTimeTShowFormat and HurryFloatingTimeTShowFormat.
         /// </summary>
-        public int FloatingTimeTShowFormat => FloatingTimeT.ConvertMinutesToShowFormat();
+        public int FloatingTimeTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(FloatingTimeT);
 
         /// <summary>
         /// Converts the raw Nowbat minutes. For whole days use NowbatDayCount.
         /// </summary>
-        public int NowbatShowFormat => Nowbat.ConvertMinutesToShowFormat();
+        public int NowbatShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Nowbat);
 
-        public int MilkTimeTShowFormat => MilkTimeT.ConvertMinutesToShowFormat();
-        public int MilkTimeToEzafeTShowFormat => MilkTimeToEzafeT.ConvertMinutesToShowFormat();
+        public int MilkTimeTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MilkTimeT);
+        public int MilkTimeToEzafeTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MilkTimeToEzafeT);
 
-        public int PTimeTShowFormat => PTimeT.ConvertMinutesToShowFormat();
+        public int PTimeTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(PTimeT);
 
-        public int Timer1ShowFormat => Timer1.ConvertMinutesToShowFormat();
-        public int Timer2ShowFormat => Timer2.ConvertMinutesToShowFormat();
-        public int Timer3ShowFormat => Timer3.ConvertMinutesToShowFormat();
-        public int Timer4ShowFormat => Timer4.ConvertMinutesToShowFormat();
-        public int Timer5ShowFormat => Timer5.ConvertMinutesToShowFormat();
-        public int Timer6ShowFormat => Timer6.ConvertMinutesToShowFormat();
-        public int Timer7ShowFormat => Timer7.ConvertMinutesToShowFormat();
-        public int Timer8ShowFormat => Timer8.ConvertMinutesToShowFormat();
-        public int Timer9ShowFormat => Timer9.ConvertMinutesToShowFormat();
+        public int Timer1ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Timer1);
+        public int Timer2ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Timer2);
+        public int Timer3ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Timer3);
+        public int Timer4ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Timer4);
+        public int Timer5ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Timer5);
+        public int Timer6ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Timer6);
+        public int Timer7ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Timer7);
+        public int Timer8ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Timer8);
+        public int Timer9ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Timer9);
 
-        public int MorningWorkTShowFormat => MorningWorkT.ConvertMinutesToShowFormat();
-        public int NightWorkTShowFormat => NightWorkT.ConvertMinutesToShowFormat();
-        public int NightWorkInNightShiftTShowFormat => NightWorkInNightShiftT.ConvertMinutesToShowFormat();
-        public int TotalWorkTShowFormat => TotalWorkT.ConvertMinutesToShowFormat();
-        public int PhysicalShiftHozourTShowFormat => PhysicalShiftHozourT.ConvertMinutesToShowFormat();
-        public int HolidayWorkTShowFormat => HolidayWorkT.ConvertMinutesToShowFormat();
-        public int PhysicalHozourTShowFormat => PhysicalHozourT.ConvertMinutesToShowFormat();
-        public int PhysicalHozourInEzafeNpTShowFormat => PhysicalHozourInEzafeNpT.ConvertMinutesToShowFormat();
+        public int MorningWorkTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MorningWorkT);
+        public int NightWorkTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(NightWorkT);
+        public int NightWorkInNightShiftTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(NightWorkInNightShiftT);
+        public int TotalWorkTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(TotalWorkT);
+        public int PhysicalShiftHozourTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(PhysicalShiftHozourT);
+        public int HolidayWorkTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HolidayWorkT);
+        public int PhysicalHozourTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(PhysicalHozourT);
+        public int PhysicalHozourInEzafeNpTShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(PhysicalHozourInEzafeNpT);
 
-        public int NakhalesTimeShowFormat => NakhalesTime.ConvertMinutesToShowFormat();
-        public int AdiShowFormat => Adi.ConvertMinutesToShowFormat();
+        public int NakhalesTimeShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(NakhalesTime);
+        public int AdiShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Adi);
 
 
         /// <summary>
         /// Derived totals are converted after summing in minutes, not built from the per-item show
         /// formats.
         /// </summary>
-        public int SumDailyMorsShowFormat => SumDailyMors.ConvertMinutesToShowFormat();
-        public int SumDailyBhMorsShowFormat => SumDailyBhMors.ConvertMinutesToShowFormat();
-        public int SumDailyBhAndBimAndZayemanMorsShowFormat => SumDailyBhAndBimAndZayemanMors.ConvertMinutesToShowFormat();
-        public int SumDailyWithSalaryMorsShowFormat => SumDailyWithSalaryMors.ConvertMinutesToShowFormat();
+        public int SumDailyMorsShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumDailyMors);
+        public int SumDailyBhMorsShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumDailyBhMors);
+        public int SumDailyBhAndBimAndZayemanMorsShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumDailyBhAndBimAndZayemanMors);
+        public int SumDailyWithSalaryMorsShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumDailyWithSalaryMors);
 
-        public int SumValidHourlyMorsShowFormat => SumValidHourlyMors.ConvertMinutesToShowFormat();
-        public int SumValidHourlyBhMorsShowFormat => SumValidHourlyBhMors.ConvertMinutesToShowFormat();
-        public int SumValidHourlyWithSalaryMorsShowFormat => SumValidHourlyWithSalaryMors.ConvertMinutesToShowFormat();
+        public int SumValidHourlyMorsShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumValidHourlyMors);
+        public int SumValidHourlyBhMorsShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumValidHourlyBhMors);
+        public int SumValidHourlyWithSalaryMorsShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumValidHourlyWithSalaryMors);
 
-        public int SumDailyMamsShowFormat => SumDailyMams.ConvertMinutesToShowFormat();
+        public int SumDailyMamsShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumDailyMams);
 
-        public int SumValidHourlyMamsShowFormat => SumValidHourlyMams.ConvertMinutesToShowFormat();
+        public int SumValidHourlyMamsShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumValidHourlyMams);
 
-        public int SumValidHourlyMovajahDelaysShowFormat => SumValidHourlyMovajahDelays.ConvertMinutesToShowFormat();
+        public int SumValidHourlyMovajahDelaysShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumValidHourlyMovajahDelays);
 
         #endregion
     }
