@@ -44,6 +44,15 @@ namespace Dalnoro.Tests.DalnoroData
         }
 
         [Fact]
+        public void BranchSettingsReadTheirShortColumnNames()
+        {
+            var sql = TraceOf("DalnoroEntities", "SELECT b.Conv_C2P, b.Start_Day FROM DalnoroEntities.BranchConfigs AS b");
+
+            Assert.Contains("[K_CC2P]", sql);
+            Assert.Contains("[K_SD]", sql);
+        }
+
+        [Fact]
         public void UnknownSetIsRejectedByTheModel()
         {
             Assert.ThrowsAny<EntityException>(() => TraceOf("DalnoroEntities", "SELECT VALUE x FROM DalnoroEntities.NoSuchSet AS x"));
