@@ -44,12 +44,15 @@ namespace Dalnoro.Tests.DalnoroData
         }
 
         [Fact]
-        public void BranchSettingsReadTheirShortColumnNames()
+        public void PropertiesStoredUnderOtherColumnNamesReadThoseColumns()
         {
-            var sql = TraceOf("DalnoroEntities", "SELECT b.Conv_C2P, b.Start_Day FROM DalnoroEntities.BranchConfigs AS b");
+            var branch = TraceOf("DalnoroEntities", "SELECT b.Conv_C2P, b.Start_Day FROM DalnoroEntities.BranchConfigs AS b");
+            Assert.Contains("[K_CC2P]", branch);
+            Assert.Contains("[K_SD]", branch);
 
-            Assert.Contains("[K_CC2P]", sql);
-            Assert.Contains("[K_SD]", sql);
+            var userEmployee = TraceOf("DalnoroEntities", "SELECT u.Emp_No FROM DalnoroEntities.UserEmployees AS u");
+            Assert.Contains("[dbo].[EUDef]", userEmployee);
+            Assert.Contains("[F3]", userEmployee);
         }
 
         [Fact]
