@@ -217,7 +217,7 @@ namespace Dalnoro.Report
                 case ReportsOrderByItemEnum.FamilyName:
                     sort = new string[] { isAscending ? "ASC" : "DESC", "FamilyName" };
                     break;
-                case ReportsOrderByItemEnum.RemainingTotalDebitValue:
+                case ReportsOrderByItemEnum.RemainTime:
                     sort = new string[] { isAscending ? "ASC" : "DESC", "RemainCardexValue" };
                     break;
             }

@@ -102,8 +102,8 @@ namespace Dalnoro.Report
                 {
                     new ReportCell {DataBoundName = "Line", Width = WidthEnum.s99},
                     new ReportCell {DataBoundName = "Emp_No",Width = WidthEnum.s196},
-                    new ReportCell {DataBoundName = "NameFamily",Width = WidthEnum.s243, IsGroupByEntity = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.NameFamily), PageBreakAfterPerInfo = pageBreakAfterPerInfo, HorAlignment = StiTextHorAlignment.Right, NotShowInReport = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.NameFamily)},
-                    new ReportCell {DataBoundName = "EditDatePersian",Width = WidthEnum.s98, IsGroupByEntity = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.EditDatePersian), PageBreakAfterPerInfo = pageBreakAfterPerInfo, NotShowInReport=reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.EditDatePersian)},
+                    new ReportCell {DataBoundName = "NameFamily",Width = WidthEnum.s243, IsGroupByEntity = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Employee), PageBreakAfterPerInfo = pageBreakAfterPerInfo, HorAlignment = StiTextHorAlignment.Right, NotShowInReport = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Employee)},
+                    new ReportCell {DataBoundName = "EditDatePersian",Width = WidthEnum.s98, IsGroupByEntity = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Date), PageBreakAfterPerInfo = pageBreakAfterPerInfo, NotShowInReport=reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Date)},
                     new ReportCell {DataBoundName = "Username",Width = WidthEnum.s160},
                     new ReportCell {DataBoundName = "OldValue",Width = WidthEnum.s114},
                     new ReportCell {DataBoundName = "NewValue",Width = WidthEnum.s114},
@@ -114,7 +114,7 @@ namespace Dalnoro.Report
                 //این گزینه برای است که اگر در گروه بندی های مختلف گروهی انتخاب شده یک تیتر با نام گروهی انتخاب شده در گزارش نمایش داده شود
                 //مثلا فرض کنید گزارش بر اساس نام و نام خانوادگی کارمند گروه بندی میشود
                 //با فعال کردن این گزینه علاوه بر این که عنوان نام و نام خانوادگی مشخص میشود تکرار موردی نمایش داده میشود
-                if (reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.SectionName))
+                if (reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Section))
                     reportCells.Add(new ReportCell { DataBoundName = "SectionTitle", Width = WidthEnum.s178, DockStyle = StiDockStyle.Left, NotShowInReport = false, IsGroupByEntity = true, PageBreakAfterPerInfo = pageBreakAfterPerInfo });
 
                 // The sort comes from CreateSort. The ascending default here is false, while

@@ -56,8 +56,8 @@ namespace Dalnoro.Report
                 {
                     new ReportCell { DataBoundName = "Line", Width =10 },
                     new ReportCell { DataBoundName = "Emp_No" , Width = 30 },
-                    new ReportCell { DataBoundName = "NameFamily" , HorAlignment =  StiTextHorAlignment.Right , Width = 35 , IsGroupByEntity = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Name), NotShowInReport = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Name), PageBreakAfterPerInfo = pageBreakAfterPerInfo},
-                    new ReportCell { DataBoundName = "CardTitle" , HorAlignment =  StiTextHorAlignment.Right , Width = 80 , DockStyle = StiDockStyle.Top , IsGroupByEntity = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.CardTitle) , NotShowInReport = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.CardTitle) , PageBreakAfterPerInfo = pageBreakAfterPerInfo},
+                    new ReportCell { DataBoundName = "NameFamily" , HorAlignment =  StiTextHorAlignment.Right , Width = 35 , IsGroupByEntity = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Employee), NotShowInReport = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Employee), PageBreakAfterPerInfo = pageBreakAfterPerInfo},
+                    new ReportCell { DataBoundName = "CardTitle" , HorAlignment =  StiTextHorAlignment.Right , Width = 80 , DockStyle = StiDockStyle.Top , IsGroupByEntity = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Card) , NotShowInReport = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Card) , PageBreakAfterPerInfo = pageBreakAfterPerInfo},
                 };
                 // Section is not itself a grouping column here. Selecting it only adds a
                 // top-docked section title to each row.
@@ -107,10 +107,10 @@ namespace Dalnoro.Report
                 {
                     new ReportCell { DataBoundName = "Line", Width =10 },
                     new ReportCell { DataBoundName = "Emp_No" , Width = 30 },
-                    new ReportCell { DataBoundName = "NameFamily" , HorAlignment =  StiTextHorAlignment.Right , Width = 35 , IsGroupByEntity = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Name), NotShowInReport = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Name), PageBreakAfterPerInfo = pageBreakAfterPerInfo},
+                    new ReportCell { DataBoundName = "NameFamily" , HorAlignment =  StiTextHorAlignment.Right , Width = 35 , IsGroupByEntity = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Employee), NotShowInReport = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Employee), PageBreakAfterPerInfo = pageBreakAfterPerInfo},
                     new ReportCell { DataBoundName = "Date" , Width = 20},
                     new ReportCell { DataBoundName = "FirstDataFile" , Width = 25},
-                    new ReportCell { DataBoundName = "CardTitle" , HorAlignment =  StiTextHorAlignment.Right , Width = 80 , DockStyle = StiDockStyle.Top , IsGroupByEntity = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.CardTitle) , NotShowInReport = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.CardTitle) , PageBreakAfterPerInfo = pageBreakAfterPerInfo},
+                    new ReportCell { DataBoundName = "CardTitle" , HorAlignment =  StiTextHorAlignment.Right , Width = 80 , DockStyle = StiDockStyle.Top , IsGroupByEntity = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Card) , NotShowInReport = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Card) , PageBreakAfterPerInfo = pageBreakAfterPerInfo},
                 };
                 if (reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Section))
                 {

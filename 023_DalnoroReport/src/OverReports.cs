@@ -38,8 +38,8 @@ public class OverReports : BaseService
                     DataBoundName = "NameFamily",
                     HorAlignment = StiTextHorAlignment.Center,
                     Width = 5.5,
-                    IsGroupByEntity = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.EndGroup),
-                    NotShowInReport = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.EndGroup),
+                    IsGroupByEntity = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Employee),
+                    NotShowInReport = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Employee),
                     PageBreakAfterPerInfo = pageBreakAfterPerInfo
                 },
                 new ReportCell
