@@ -13,21 +13,20 @@ namespace Dalnoro.Tests
     public static class TestAppConfig
     {
         private static readonly object Sync = new object();
-        private static bool _installed;
 
         public static void Use()
         {
             lock (Sync)
             {
-                if (_installed) return;
                 var field = typeof(ConfigurationManager).GetFields(BindingFlags.NonPublic | BindingFlags.Static)
                     .First(f => f.FieldType == typeof(IInternalConfigSystem));
-                var map = new ExeConfigurationFileMap { ExeConfigFilename = typeof(TestAppConfig).Assembly.Location + ".config" };
-                var own = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
                 // Reading a section first lets the manager set up its own system before it is wrapped.
                 ConfigurationManager.GetSection("appSettings");
-                field.SetValue(null, new OwnFirst(own, (IInternalConfigSystem)field.GetValue(null)));
-                _installed = true;
+                var current = (IInternalConfigSystem)field.GetValue(null);
+                if (current is OwnFirst) return;
+                var map = new ExeConfigurationFileMap { ExeConfigFilename = typeof(TestAppConfig).Assembly.Location + ".config" };
+                var own = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
+                field.SetValue(null, new OwnFirst(own, current));
             }
         }
 
