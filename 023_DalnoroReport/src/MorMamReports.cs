@@ -1,15 +1,11 @@
 using Dalnoro.Common.Predicate;
 using Dalnoro.Report.Base;
 using Dalnoro.Report.DtoReports;
-using Dalnoro.ServiceProxy.DalnoroAccessServices;
 using Dalnoro.ServiceProxy.ResourceInformationService;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.SharedConcepts.Messages;
-using Dalnoro.SharedConcepts.PersonelDetailsModels;
-using Dalnoro.SharedConcepts.PersonelDetailsModels.EmployeeDetailModels;
 using Stimulsoft.Base.Drawing;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Components;
@@ -60,8 +56,8 @@ namespace Dalnoro.Report
                 {
                     new ReportCell { DataBoundName = "Line", Width =10 },
                     new ReportCell { DataBoundName = "Emp_No" , Width = 30 },
-                    new ReportCell { DataBoundName = "NameFamily" , HorAlignment =  StiTextHorAlignment.Right , Width = 35 , IsGroupByEntity = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Name), NotShowInReport = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Name), PageBreakAfterPerInfo = pageBreakAfterPerInfo},
-                    new ReportCell { DataBoundName = "CardTitle" , HorAlignment =  StiTextHorAlignment.Right , Width = 80 , DockStyle = StiDockStyle.Top , IsGroupByEntity = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.CardTitle) , NotShowInReport = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.CardTitle) , PageBreakAfterPerInfo = pageBreakAfterPerInfo},
+                    new ReportCell { DataBoundName = "NameFamily" , HorAlignment =  StiTextHorAlignment.Right , Width = 35 , IsGroupByEntity = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Employee), NotShowInReport = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Employee), PageBreakAfterPerInfo = pageBreakAfterPerInfo},
+                    new ReportCell { DataBoundName = "CardTitle" , HorAlignment =  StiTextHorAlignment.Right , Width = 80 , DockStyle = StiDockStyle.Top , IsGroupByEntity = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Card) , NotShowInReport = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Card) , PageBreakAfterPerInfo = pageBreakAfterPerInfo},
                 };
                 // Section is not itself a grouping column here. Selecting it only adds a
                 // top-docked section title to each row.
@@ -111,10 +107,10 @@ namespace Dalnoro.Report
                 {
                     new ReportCell { DataBoundName = "Line", Width =10 },
                     new ReportCell { DataBoundName = "Emp_No" , Width = 30 },
-                    new ReportCell { DataBoundName = "NameFamily" , HorAlignment =  StiTextHorAlignment.Right , Width = 35 , IsGroupByEntity = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Name), NotShowInReport = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Name), PageBreakAfterPerInfo = pageBreakAfterPerInfo},
+                    new ReportCell { DataBoundName = "NameFamily" , HorAlignment =  StiTextHorAlignment.Right , Width = 35 , IsGroupByEntity = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Employee), NotShowInReport = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Employee), PageBreakAfterPerInfo = pageBreakAfterPerInfo},
                     new ReportCell { DataBoundName = "Date" , Width = 20},
                     new ReportCell { DataBoundName = "FirstDataFile" , Width = 25},
-                    new ReportCell { DataBoundName = "CardTitle" , HorAlignment =  StiTextHorAlignment.Right , Width = 80 , DockStyle = StiDockStyle.Top , IsGroupByEntity = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.CardTitle) , NotShowInReport = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.CardTitle) , PageBreakAfterPerInfo = pageBreakAfterPerInfo},
+                    new ReportCell { DataBoundName = "CardTitle" , HorAlignment =  StiTextHorAlignment.Right , Width = 80 , DockStyle = StiDockStyle.Top , IsGroupByEntity = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Card) , NotShowInReport = reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Card) , PageBreakAfterPerInfo = pageBreakAfterPerInfo},
                 };
                 if (reportsGroupByItem.HasFlag(ReportsGroupByItemEnum.Section))
                 {
