@@ -68,11 +68,11 @@ namespace ServiceShared.ServiceLayerShared
 
             foreach (var orginalOperationResultStatus in objectValidationResult)
             {
-                newOrganizationResult.AddOperationResultStatus(orginalOperationResultStatus);
+                newOrganizationResult.AddError(orginalOperationResultStatus);
             }
 
-            newOrganizationResult.AdditionalDescription = errorMessage;
-            newOrganizationResult.ObjectName = objectTypeName;
+            newOrganizationResult.ErrorMessage = errorMessage;
+            newOrganizationResult.ObjectTypeName = objectTypeName;
 
             // The public constructor throws a second instance built through the private
             // constructor, so no public constructor ever completes; it exists to raise the
@@ -80,7 +80,7 @@ namespace ServiceShared.ServiceLayerShared
             var exc = new InputParameterValidationException(newOrganizationResult);
             // Debug.WriteLine(message, category) takes the category second, so "Error handler" is
             // the written text and the status message is the category.
-            System.Diagnostics.Debug.WriteLine("Error handler", newOrganizationResult.StatusMessage);
+            System.Diagnostics.Debug.WriteLine("Error handler", newOrganizationResult.GetStatusMessage());
             throw exc;
         }
 
@@ -96,7 +96,7 @@ namespace ServiceShared.ServiceLayerShared
         {
             // ErrorMessage is the text passed as errorMessage; the other message members all
             // return the status text.
-            get { return this.OperationResult.AdditionalDescription; }
+            get { return this.OperationResult.ErrorMessage; }
         }
 
         /// <summary>
@@ -104,7 +104,7 @@ namespace ServiceShared.ServiceLayerShared
         /// </summary>
         public string StatusMessage
         {
-            get { return this.OperationResult.StatusMessage; }
+            get { return this.OperationResult.GetStatusMessage(); }
         }
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace ServiceShared.ServiceLayerShared
         public string FullMessage
         {
             // FullMessage currently returns the same status text as StatusMessage and Message.
-            get { return this.OperationResult.StatusMessage; }
+            get { return this.OperationResult.GetStatusMessage(); }
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace ServiceShared.ServiceLayerShared
         /// </summary>
         public override string Message
         {
-            get { return this.OperationResult.StatusMessage; }
+            get { return this.OperationResult.GetStatusMessage(); }
         }
 
         /// <summary>
@@ -132,7 +132,7 @@ namespace ServiceShared.ServiceLayerShared
         /// </returns>
         public override string ToString()
         {
-            return this.OperationResult.StatusMessage;
+            return this.OperationResult.GetStatusMessage();
         }
     }
 }

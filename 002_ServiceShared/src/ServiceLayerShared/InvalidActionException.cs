@@ -60,9 +60,9 @@ namespace ServiceShared.ServiceLayerShared
             // A single status is wrapped in a fresh result carrying the message and the object
             // name, the same shape the validation exception builds from its array.
             var newOrganizationResult = new OperationResultInformation();
-            newOrganizationResult.AddOperationResultStatus(objectValidationResult);
-            newOrganizationResult.AdditionalDescription = errorMessage;
-            newOrganizationResult.ObjectName = objectTypeName;
+            newOrganizationResult.AddError(objectValidationResult);
+            newOrganizationResult.ErrorMessage = errorMessage;
+            newOrganizationResult.ObjectTypeName = objectTypeName;
 
             // The public constructor never completes: it always throws an instance made by the
             // private constructor, so callers get an exception whose OperationResult is already

@@ -2,7 +2,7 @@ using System;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Dispatcher;
-using Dalnoro.Common.Logging;
+using Dalnoro.Common;
 using ServiceShared.ServiceLayerShared;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
@@ -17,7 +17,7 @@ namespace ServiceShared.WcfCustomization
 
         public bool HandleError(Exception error)
         {
-            Logger.Instance.Log(error);
+            LoggingSystem.LogError(error);
             // Returning true tells WCF the error has been handled, so the session and instance
             // context are not aborted.
             return true;
@@ -30,7 +30,7 @@ namespace ServiceShared.WcfCustomization
             InputParameterValidationException inputValidationException = error as InputParameterValidationException;
             if (inputValidationException != null)
             {
-                FaultException<OperationResultInformation> exception = new FaultException<OperationResultInformation>(inputValidationException.OperationResultInformationInstance);
+                FaultException<OperationResultInformation> exception = new FaultException<OperationResultInformation>(inputValidationException.OperationResult);
                 MessageFault msgFault = exception.CreateMessageFault();
                 msg = Message.CreateMessage(ver, msgFault, "http://www.service.example/FaultInformation");
                 return;
@@ -40,7 +40,7 @@ namespace ServiceShared.WcfCustomization
             
             if (invalidActionException != null)
             {
-                FaultException<OperationResultInformation> exception = new FaultException<OperationResultInformation>(invalidActionException.OperationResultInformationInstance);
+                FaultException<OperationResultInformation> exception = new FaultException<OperationResultInformation>(invalidActionException.OperationResult);
                 MessageFault msgFault = exception.CreateMessageFault();
                 msg = Message.CreateMessage(ver, msgFault, "http://www.service.example/FaultInformation");
                 return;
@@ -48,11 +48,11 @@ namespace ServiceShared.WcfCustomization
 
             // Any other exception is logged a second time under this label, on top of the log
             // written in HandleError.
-            Logger.Instance.Log(error, @"Unknown Exception");
+            LoggingSystem.LogError(error, @"Unknown Exception");
             OperationResultInformation operation = new OperationResultInformation();
             // Only the exception message reaches the caller; the stack trace and inner exceptions
             // stay on the server.
-            operation.Message.Add(error.Message);
+            operation.ErrorMessage = error.Message;
             FaultException<OperationResultInformation> exe = new FaultException<OperationResultInformation>(operation);
             MessageFault msgFault2 = exe.CreateMessageFault();
             // All three branches use the same fault action, so clients can match on a single
