@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using WorkFlows.Tools.MyDatabase;
 
 namespace WorkFlows.SqlDal
 {

@@ -2,7 +2,6 @@ using System.Data.SqlClient;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.WorkflowDto;
-using WorkFlows.Tools.MyDatabase;
 
 namespace WorkFlows.SqlDal
 {

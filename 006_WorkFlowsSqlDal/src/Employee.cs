@@ -6,7 +6,6 @@ using Dalnoro.Common.Predicate;
 using Dalnoro.SharedConcepts.WorkflowDto;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using WorkFlows.Tools.MyDatabase;
 
 namespace WorkFlows.SqlDal
 {

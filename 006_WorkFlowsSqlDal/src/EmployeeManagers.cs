@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using WorkFlows.Tools.MyDatabase;
 
 namespace WorkFlows.SqlDal
 {

@@ -1,4 +1,3 @@
-using Dalnoro.Common.Utilities;
 using System.Data;
 using WorkFlows.Model;
 using WorkFlows.Tools;

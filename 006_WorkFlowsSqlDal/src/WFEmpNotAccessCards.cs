@@ -6,7 +6,6 @@ using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.WorkflowDefinitions;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using WorkFlows.Tools.MyDatabase;
 
 namespace WorkFlows.SqlDal
 {
