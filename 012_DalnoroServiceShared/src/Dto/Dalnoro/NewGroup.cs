@@ -1,3 +1,4 @@
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.SharedConcepts;
@@ -119,7 +120,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
                 // Computed once: after the first read, later changes to Mazad_Time are not
                 // reflected here, because the cache is never cleared when the raw property is set.
                 if ((!Mazad_TimeStandardTime_NULLABLE.HasValue))
-                    Mazad_TimeStandardTime_NULLABLE = CommonMethods.GetStandardTimeValue((int)this.Mazad_Time);
+                    Mazad_TimeStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.Mazad_Time);
                 return (int)Mazad_TimeStandardTime_NULLABLE;
             }
             // Assigning a value overrides the conversion entirely; the getter then returns it as
@@ -139,7 +140,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!Mazad_TimeRzStandardTime_NULLABLE.HasValue))
-                    Mazad_TimeRzStandardTime_NULLABLE = CommonMethods.GetStandardTimeValue((int)this.Mazad_TimeRz);
+                    Mazad_TimeRzStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.Mazad_TimeRz);
                 return (int)Mazad_TimeRzStandardTime_NULLABLE;
             }
             set
@@ -156,7 +157,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!Mazad_TimeRStandardTime_NULLABLE.HasValue))
-                    Mazad_TimeRStandardTime_NULLABLE = CommonMethods.GetStandardTimeValue((int)this.Mazad_TimeR);
+                    Mazad_TimeRStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.Mazad_TimeR);
                 return (int)Mazad_TimeRStandardTime_NULLABLE;
             }
             set
@@ -170,7 +171,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!MaxHolidayWStandardTime_NULLABLE.HasValue))
-                    MaxHolidayWStandardTime_NULLABLE = CommonMethods.GetStandardTimeValue((int)this.MaxHolidayW);
+                    MaxHolidayWStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.MaxHolidayW);
                 return (int)MaxHolidayWStandardTime_NULLABLE;
             }
             set
@@ -184,7 +185,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!MinHolidOverStandardTime_NULLABLE.HasValue))
-                    MinHolidOverStandardTime_NULLABLE = CommonMethods.GetStandardTimeValue((int)this.MinHolidOver);
+                    MinHolidOverStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.MinHolidOver);
                 return (int)MinHolidOverStandardTime_NULLABLE;
             }
             set
@@ -198,7 +199,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!MaxHolidOverStandardTime_NULLABLE.HasValue))
-                    MaxHolidOverStandardTime_NULLABLE = CommonMethods.GetStandardTimeValue((int)this.MaxHolidOver);
+                    MaxHolidOverStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.MaxHolidOver);
                 return (int)MaxHolidOverStandardTime_NULLABLE;
             }
             set
@@ -216,7 +217,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!H_S_TimeStandardTime_NULLABLE.HasValue))
-                    H_S_TimeStandardTime_NULLABLE = CommonMethods.GetStandardTimeValue((int)this.H_S_Time);
+                    H_S_TimeStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.H_S_Time);
                 return (int)H_S_TimeStandardTime_NULLABLE;
             }
             set
@@ -230,7 +231,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!H_E_TimeStandardTime_NULLABLE.HasValue))
-                    H_E_TimeStandardTime_NULLABLE = CommonMethods.GetStandardTimeValue((int)this.H_E_Time);
+                    H_E_TimeStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.H_E_Time);
                 return (int)H_E_TimeStandardTime_NULLABLE;
             }
             set
@@ -248,7 +249,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!H_S_TimeRzStandardTime_NULLABLE.HasValue))
-                    H_S_TimeRzStandardTime_NULLABLE = CommonMethods.GetStandardTimeValue((int)this.H_S_TimeRz);
+                    H_S_TimeRzStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.H_S_TimeRz);
                 return (int)H_S_TimeRzStandardTime_NULLABLE;
             }
             set
@@ -262,7 +263,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!H_E_TimeRzStandardTime_NULLABLE.HasValue))
-                    H_E_TimeRzStandardTime_NULLABLE = CommonMethods.GetStandardTimeValue((int)this.H_E_TimeRz);
+                    H_E_TimeRzStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.H_E_TimeRz);
                 return (int)H_E_TimeRzStandardTime_NULLABLE;
             }
             set
@@ -280,7 +281,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!Kasr_EsthStandardTime_NULLABLE.HasValue))
-                    Kasr_EsthStandardTime_NULLABLE = CommonMethods.GetStandardTimeValue((int)this.Kasr_Esth);
+                    Kasr_EsthStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.Kasr_Esth);
                 return (int)Kasr_EsthStandardTime_NULLABLE;
             }
             set
@@ -294,7 +295,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!Holiday_KasrEsthStandardTime_NULLABLE.HasValue))
-                    Holiday_KasrEsthStandardTime_NULLABLE = CommonMethods.GetStandardTimeValue((int)this.Holiday_KasrEsth);
+                    Holiday_KasrEsthStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.Holiday_KasrEsth);
                 return (int)Holiday_KasrEsthStandardTime_NULLABLE;
             }
             set
@@ -308,7 +309,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!Holiday_KasrBhStandardTime_NULLABLE.HasValue))
-                    Holiday_KasrBhStandardTime_NULLABLE = CommonMethods.GetStandardTimeValue((int)this.Holiday_KasrBh);
+                    Holiday_KasrBhStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.Holiday_KasrBh);
                 return (int)Holiday_KasrBhStandardTime_NULLABLE;
             }
             set
@@ -322,7 +323,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!HolidayMissionOvertimeStandardTime_NULLABLE.HasValue))
-                    HolidayMissionOvertimeStandardTime_NULLABLE = CommonMethods.GetStandardTimeValue((int)this.HolidayMissionOvertime);
+                    HolidayMissionOvertimeStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.HolidayMissionOvertime);
                 return (int)HolidayMissionOvertimeStandardTime_NULLABLE;
             }
             set
@@ -336,7 +337,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!RasmiMissionOvertimeStandardTime_NULLABLE.HasValue))
-                    RasmiMissionOvertimeStandardTime_NULLABLE = CommonMethods.GetStandardTimeValue((int)this.RasmiMissionOvertime);
+                    RasmiMissionOvertimeStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.RasmiMissionOvertime);
                 return (int)RasmiMissionOvertimeStandardTime_NULLABLE;
             }
             set
@@ -350,7 +351,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!HolidayOffOvertimeStandardTime_NULLABLE.HasValue))
-                    HolidayOffOvertimeStandardTime_NULLABLE = CommonMethods.GetStandardTimeValue((int)this.HolidayOffOvertime);
+                    HolidayOffOvertimeStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.HolidayOffOvertime);
                 return (int)HolidayOffOvertimeStandardTime_NULLABLE;
             }
             set
@@ -364,7 +365,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!HolidayOtherMorTimeStandardTime_NULLABLE.HasValue))
-                    HolidayOtherMorTimeStandardTime_NULLABLE = CommonMethods.GetStandardTimeValue((int)this.HolidayOtherMorTime);
+                    HolidayOtherMorTimeStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.HolidayOtherMorTime);
                 return (int)HolidayOtherMorTimeStandardTime_NULLABLE;
             }
             set
@@ -378,7 +379,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!HolidayMissionTimeStandardTime_NULLABLE.HasValue))
-                    HolidayMissionTimeStandardTime_NULLABLE = CommonMethods.GetStandardTimeValue((int)this.HolidayMissionTime);
+                    HolidayMissionTimeStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.HolidayMissionTime);
                 return (int)HolidayMissionTimeStandardTime_NULLABLE;
             }
             set

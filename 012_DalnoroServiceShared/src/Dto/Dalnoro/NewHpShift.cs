@@ -1,3 +1,4 @@
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 namespace Dalnoro.ServiceShared.Dto.Dalnoro
 {
     /// <summary>
@@ -108,7 +109,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
                 // property too.
                 if (!this.pStartTimeStandardTime.HasValue)
                 {
-                    this.pStartTimeStandardTime = global::Dalnoro.TimeManagement.TimeMappingStandardTime(this.pStartTime);
+                    this.pStartTimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.pStartTime);
                 }
                 return ((int)(this.pStartTimeStandardTime));
             }
@@ -124,7 +125,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             {
                 if (!this.pEndTimeStandardTime.HasValue)
                 {
-                    this.pEndTimeStandardTime = global::Dalnoro.TimeManagement.TimeMappingStandardTime(this.pEndTime);
+                    this.pEndTimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.pEndTime);
                 }
                 return ((int)(this.pEndTimeStandardTime));
             }
@@ -139,7 +140,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             {
                 if (!this.pShiftTimeStandardTime.HasValue)
                 {
-                    this.pShiftTimeStandardTime = global::Dalnoro.TimeManagement.TimeMappingStandardTime(this.pShiftTime);
+                    this.pShiftTimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.pShiftTime);
                 }
                 return ((int)(this.pShiftTimeStandardTime));
             }
@@ -154,7 +155,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             {
                 if (!this.pPTimeStandardTime.HasValue)
                 {
-                    this.pPTimeStandardTime = global::Dalnoro.TimeManagement.TimeMappingStandardTime(this.pPTime);
+                    this.pPTimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.pPTime);
                 }
                 return ((int)(this.pPTimeStandardTime));
             }
@@ -170,7 +171,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             {
                 if (!this.pGSTimeStandardTime.HasValue)
                 {
-                    this.pGSTimeStandardTime = global::Dalnoro.TimeManagement.TimeMappingStandardTime(this.pGSTime);
+                    this.pGSTimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.pGSTime);
                 }
                 return this.pGSTimeStandardTime;
             }
@@ -185,7 +186,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             {
                 if (!this.pGETimeStandardTime.HasValue)
                 {
-                    this.pGETimeStandardTime = global::Dalnoro.TimeManagement.TimeMappingStandardTime(this.pGETime);
+                    this.pGETimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.pGETime);
                 }
                 return this.pGETimeStandardTime;
             }

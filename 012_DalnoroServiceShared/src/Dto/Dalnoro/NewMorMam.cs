@@ -1,3 +1,4 @@
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using System;
 using System.Collections.Generic;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
@@ -66,7 +67,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
                 // Built once from S_Date and then cached, so later changes to S_Date are not
                 // reflected until a new value is assigned through the setter.
                 if (m_S_DateStandardDatePersian == null)
-                    m_S_DateStandardDatePersian = new PersianDateTime(Dalnoro_StandardConversion.PersianDateUInt32ToMiladyDateTime(HelperFunctions.IntToUInt32WithReinterpretCast(S_Date)));
+                    m_S_DateStandardDatePersian = S_Date.ToPersianDateTime();
                 return m_S_DateStandardDatePersian.Value;
             }
             set
@@ -85,7 +86,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
                     // With no E_Date the cache stays null and the getter returns null, so it is
                     // re-checked on every read rather than cached as empty.
                     if(E_Date != null)
-                        m_E_DateStandardDatePersian = new PersianDateTime(Dalnoro_StandardConversion.PersianDateUInt32ToMiladyDateTime(HelperFunctions.IntToUInt32WithReinterpretCast(E_Date.Value)));
+                        m_E_DateStandardDatePersian = E_Date.Value.ToPersianDateTime();
                 }
                 return m_E_DateStandardDatePersian;
             }
@@ -101,7 +102,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (m_Issue_DateStandardDatePersian == null)
-                    m_Issue_DateStandardDatePersian = new PersianDateTime(Dalnoro_StandardConversion.PersianDateUInt32ToMiladyDateTime(HelperFunctions.IntToUInt32WithReinterpretCast(Issue_Date)));
+                    m_Issue_DateStandardDatePersian = Issue_Date.ToPersianDateTime();
                 return m_Issue_DateStandardDatePersian.Value;
             }
             set

@@ -1,3 +1,4 @@
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using System;
 using Dalnoro.Common;
 using MD.PersianDateTime;
@@ -127,7 +128,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
                 // When OverTime is null this stays null and the conversion is retried on every
                 // read.
                 if (overTimeStandardTime == null)
-                    overTimeStandardTime = OverTime.IntToTimeSpan();
+                    overTimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(OverTime);
                 return overTimeStandardTime;
             }
             set { overTimeStandardTime = value; }
@@ -137,7 +138,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (prevTimeStandardTime == null)
-                    prevTimeStandardTime = PrevTime.IntToTimeSpan();
+                    prevTimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(PrevTime);
                 return prevTimeStandardTime;
             }
             set { prevTimeStandardTime = value; }
@@ -147,7 +148,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (afterTimeStandardTime == null)
-                    afterTimeStandardTime = AfterTime.IntToTimeSpan();
+                    afterTimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(AfterTime);
                 return afterTimeStandardTime;
             }
             set { afterTimeStandardTime = value; }
@@ -157,7 +158,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (bainTimeStandardTime == null)
-                    bainTimeStandardTime = BainTime.IntToTimeSpan();
+                    bainTimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(BainTime);
                 return bainTimeStandardTime;
             }
             set { bainTimeStandardTime = value; }
@@ -171,7 +172,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (outOfWorkStandardTime == null)
-                    outOfWorkStandardTime = OutOfWork.IntToTimeSpan();
+                    outOfWorkStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(OutOfWork);
                 return outOfWorkStandardTime.Value;
             }
             set { outOfWorkStandardTime = value; }

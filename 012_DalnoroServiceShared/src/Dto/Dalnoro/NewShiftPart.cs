@@ -1,3 +1,4 @@
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.SharedConcepts;
 using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
@@ -34,27 +35,27 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
         {
             // Computed from DelayTime on first read and cached; later changes to DelayTime are not
             // reflected unless this setter is used to overwrite the cache.
-            get { return _delayTimeStandardTime ?? (_delayTimeStandardTime = DelayTime.ToStandardTime()).Value; }
+            get { return _delayTimeStandardTime ?? (_delayTimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(DelayTime)).Value; }
             set { _delayTimeStandardTime = value; }
         }
         public int HurryTimeStandardTime
         {
             // Same caching rule as DelayTimeStandardTime, based on HurryTime.
-            get { return _hurryTimeStandardTime ?? (_hurryTimeStandardTime = HurryTime.ToStandardTime()).Value; }
+            get { return _hurryTimeStandardTime ?? (_hurryTimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(HurryTime)).Value; }
             set { _hurryTimeStandardTime = value; }
         }
         public int Start_TimeStandardTime
         {
-            get { return _startTimeStandardTime ?? (_startTimeStandardTime = Start_Time.ToStandardTime()).Value; }
+            get { return _startTimeStandardTime ?? (_startTimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(Start_Time)).Value; }
             set { _startTimeStandardTime = value; }
         }
         public int End_TimeStandardTime
         {
-            get { return _endTimeStandardTime ?? (_endTimeStandardTime = End_Time.ToStandardTime()).Value; }
+            get { return _endTimeStandardTime ?? (_endTimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(End_Time)).Value; }
             set { _endTimeStandardTime = value; }
         }
 
-        public int ShiftPartDuration { get { return End_Time.ToStandardTime(); } }
+        public int ShiftPartDuration { get { return DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(End_Time); } }
         public int ShiftPartDurationStandardTime
         {
             // Uses the cached getters, so values assigned through the Start_TimeStandardTime or

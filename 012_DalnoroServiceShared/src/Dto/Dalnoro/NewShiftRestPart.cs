@@ -1,3 +1,4 @@
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.ServiceShared.Dto.Dalnoro
@@ -63,7 +64,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
         /// Subtracts in standard form, then maps the difference back, so the duration stays in the
         /// same units as the raw times.
         /// </summary>
-        public int ShiftRestPartDuration => global::Dalnoro.TimeManagement.TimeMappingStandardTime(this.ShiftRestPartDurationStandardTime);
+        public int ShiftRestPartDuration => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ShiftRestPartDurationStandardTime);
 
         /// <summary>
         /// Becomes negative if the end maps earlier than the start. The end's added day is not
@@ -80,7 +81,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
                 // Cached on the first read. Later changes to Start_Time do not refresh it.
                 if (!this.pStart_TimeStandardTime.HasValue)
                 {
-                    this.pStart_TimeStandardTime = global::Dalnoro.TimeManagement.TimeMappingStandardTime(this.pStart_Time);
+                    this.pStart_TimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.pStart_Time);
                 }
                 return ((int)(this.pStart_TimeStandardTime));
             }
@@ -95,7 +96,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
                 // Cached on the first read. Later changes to End_Time do not refresh it.
                 if (!this.pEnd_TimeStandardTime.HasValue)
                 {
-                    this.pEnd_TimeStandardTime = global::Dalnoro.TimeManagement.TimeMappingStandardTime(this.pEnd_Time);
+                    this.pEnd_TimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.pEnd_Time);
                 }
                 return ((int)(this.pEnd_TimeStandardTime));
             }

@@ -1,3 +1,4 @@
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
 using System;
@@ -41,7 +42,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             {
                 // The (int) cast throws InvalidOperationException when OverTime is null, so read
                 // this only after OverTime is set.
-                return new ClockCardTimeManagment((int)OverTime).GetTimeByTypeOfShowFormating().TotalMin;
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((int)OverTime);
             }
         }
 
@@ -50,7 +51,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             get
             {
                 // Like OverTimeShowFormat, this throws when PrevTime is null.
-                return new ClockCardTimeManagment((int)PrevTime).GetTimeByTypeOfShowFormating().TotalMin;
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((int)PrevTime);
             }
         }
 
@@ -59,7 +60,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             get
             {
                 // Like OverTimeShowFormat, this throws when AfterTime is null.
-                return new ClockCardTimeManagment((int)AfterTime).GetTimeByTypeOfShowFormating().TotalMin;
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((int)AfterTime);
             }
         }
 
@@ -68,7 +69,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             get
             {
                 // Like OverTimeShowFormat, this throws when BainTime is null.
-                return new ClockCardTimeManagment((int)BainTime).GetTimeByTypeOfShowFormating().TotalMin;
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((int)BainTime);
             }
         }
     }

@@ -1,3 +1,4 @@
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using MD.PersianDateTime;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
@@ -90,7 +91,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 // Sabet_Ez is held in minutes, and this returns an int built by the
                 // MinuteToHourMinuteHourMinuteColonFormat extension for display, so it is not a
                 // minute count.
-                return Sabet_Ez.MinuteToHourMinuteHourMinuteColonFormat();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Sabet_Ez);
             }
         }
         public int? Karkerd3ShowFormat
@@ -99,7 +100,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             {
                 // A null Karkerd3 gives a null display value instead of zero, through the
                 // null-conditional call.
-                return Karkerd3?.MinuteToHourMinuteHourMinuteColonFormat();
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Karkerd3);
             }
         }
         #endregion Properties

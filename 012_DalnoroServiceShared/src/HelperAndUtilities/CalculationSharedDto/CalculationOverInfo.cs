@@ -1,3 +1,4 @@
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using MD.PersianDateTime;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
@@ -20,9 +21,9 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         /// extension does with null is what these return; nothing is cached and each read
         /// recomputes.
         /// </summary>
-        public int? OverTimeShowFormat => OverTime.MinToHour();
-        public int? PrevTimeShowFormat => PrevTime.MinToHour();
-        public int? AfterTimeShowFormat => AfterTime.MinToHour();
-        public int? BainTimeShowFormat => BainTime.MinToHour();
+        public int? OverTimeShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(OverTime);
+        public int? PrevTimeShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(PrevTime);
+        public int? AfterTimeShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(AfterTime);
+        public int? BainTimeShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(BainTime);
     }
 }
