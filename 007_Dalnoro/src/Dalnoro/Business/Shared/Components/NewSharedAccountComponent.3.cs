@@ -12,7 +12,7 @@ namespace Dalnoro.Business.Shared.Components
     using System.Collections.Generic;
     using System.Linq;
     using System.Transactions;
-    using ServiceDto = Dalnoro.ServiceShared.Dto.Shared;
+    using ServiceDto = global::Dalnoro.ServiceShared.Dto.Shared;
 
     #endregion
 

@@ -14,26 +14,26 @@ namespace Dalnoro.Business.Shared.Components
     using Dalnoro.Common.BusinessExceptions;
     using MD.PersianDateTime;
     using global::Dalnoro.Framework.BusinessBase.Shared;
-    using Dalnoro.Framework.BusinessBase.Utilities;
-    using Dalnoro.Framework.BusinessBase.Shared.PwBusinessObject;
+    using global::Dalnoro.Framework.BusinessBase.Utilities;
+    using global::Dalnoro.Framework.BusinessBase.Shared.PwBusinessObject;
     using global::Dalnoro.Framework.BusinessBase.Self.PwBusinessObject;
     using global::Dalnoro.Framework.BusinessBase.Self;
     using global::Dalnoro.Data;
     using global::Dalnoro.SharedConcepts.Dto;
     using Dalnoro.SharedConcepts.Enum;
 
-    using Dalnoro.SharedConcepts.Dto.BusinessRules.BR0001;
+    using global::Dalnoro.SharedConcepts.Dto.BusinessRules.BR0001;
 
-    using Dalnoro.SharedConcepts.Dto.BusinessRules.BR0024;
-    using Dalnoro.SharedConcepts.Dto.BusinessRules.BR0025;
-    using Dalnoro.SharedConcepts.Dto.BusinessRules.BR0033;
-    using Dalnoro.SharedConcepts.Dto.BusinessRules.BR0034;
-    using Dalnoro.SharedConcepts.Dto.BusinessRules.BR0035;
-    using Dalnoro.SharedConcepts.Dto.BusinessRules.BR0040;
-    using Dalnoro.SharedConcepts.Dto.BusinessRules.BR0042;
-    using Dalnoro.SharedConcepts.Dto.BusinessRules.BR0043;
-    using Dalnoro.SharedConcepts.Dto.BusinessRules.BR0044;
-    using Dalnoro.SharedConcepts.Dto.CortexController.Dalnoro.Serivces.Employee.Signals;
+    using global::Dalnoro.SharedConcepts.Dto.BusinessRules.BR0024;
+    using global::Dalnoro.SharedConcepts.Dto.BusinessRules.BR0025;
+    using global::Dalnoro.SharedConcepts.Dto.BusinessRules.BR0033;
+    using global::Dalnoro.SharedConcepts.Dto.BusinessRules.BR0034;
+    using global::Dalnoro.SharedConcepts.Dto.BusinessRules.BR0035;
+    using global::Dalnoro.SharedConcepts.Dto.BusinessRules.BR0040;
+    using global::Dalnoro.SharedConcepts.Dto.BusinessRules.BR0042;
+    using global::Dalnoro.SharedConcepts.Dto.BusinessRules.BR0043;
+    using global::Dalnoro.SharedConcepts.Dto.BusinessRules.BR0044;
+    using global::Dalnoro.SharedConcepts.Dto.CortexController.Dalnoro.Serivces.Employee.Signals;
 
     using global::Dalnoro.Business.Shared.Components;
 
@@ -45,7 +45,7 @@ namespace Dalnoro.Business.Shared.Components
         public SharedEmployeeComponent(global::ServiceShared.SharedParameters currentCallSharedParameter) : base(currentCallSharedParameter) { }
          public SharedEmployeeComponent() : base() { }
 
-        public List<Dalnoro.SharedConcepts.Dto.SharedEmployee> SearchEmployee(Dalnoro.SharedConcepts.GeneralDefinitions.PagingData<ServiceShared.FilterDefinition.EmployeeFilter, ServiceShared.FilterDefinition.EmployeeSortEnumeration> searchInfo)
+        public List<global::Dalnoro.SharedConcepts.Dto.SharedEmployee> SearchEmployee(global::Dalnoro.SharedConcepts.GeneralDefinitions.PagingData<ServiceShared.FilterDefinition.EmployeeFilter, ServiceShared.FilterDefinition.EmployeeSortEnumeration> searchInfo)
         {
 
             // The connection is disposed when the search returns, so the returned list must be
@@ -56,7 +56,7 @@ namespace Dalnoro.Business.Shared.Components
             }
         }
 
-        internal List<Dalnoro.SharedConcepts.Dto.SharedEmployee> GetEmployeesByIds(List<int> scannerNumbers)
+        internal List<global::Dalnoro.SharedConcepts.Dto.SharedEmployee> GetEmployeesByIds(List<int> scannerNumbers)
         {
             // Returns an empty list without opening a connection when there are no badge numbers,
             // so the search never runs with an empty badge filter.
@@ -81,7 +81,7 @@ namespace Dalnoro.Business.Shared.Components
             }
         }
 
-        internal Dalnoro.SharedConcepts.Dto.SharedEmployee GetEmployeeById(int scannerNumber)
+        internal global::Dalnoro.SharedConcepts.Dto.SharedEmployee GetEmployeeById(int scannerNumber)
         {
             var info = new Dalnoro.SharedConcepts.GeneralDefinitions.PagingData<ServiceShared.FilterDefinition.EmployeeFilter, ServiceShared.FilterDefinition.EmployeeSortEnumeration>();
             Dalnoro.SharedConcepts.GeneralDefinitions.PagingData<ServiceShared.FilterDefinition.EmployeeFilter, ServiceShared.FilterDefinition.EmployeeSortEnumeration> infoStep1 = info;

@@ -1157,7 +1157,7 @@ namespace Dalnoro.Business.Shared.Logic
 
         #region Des: Group and shift info
 
-        private static GroupInfo GetGroup(Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto.NewCalculationGroupDayRelatedInfo v)
+        private static GroupInfo GetGroup(global::Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto.NewCalculationGroupDayRelatedInfo v)
         {
             GroupInfo c = new GroupInfo();
             c.Fard_Absnt = v.Fard_Absnt;
@@ -1165,7 +1165,7 @@ namespace Dalnoro.Business.Shared.Logic
             return c;
         }
 
-        private static GroupInfo GetGroup(Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto.CalculationGroupDayRelatedInfo v)
+        private static GroupInfo GetGroup(global::Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto.CalculationGroupDayRelatedInfo v)
         {
             GroupInfo c = new GroupInfo();
             c.Fard_Absnt = v.Fard_Absnt;
@@ -1173,7 +1173,7 @@ namespace Dalnoro.Business.Shared.Logic
             return c;
         }
 
-        private static GroupInfo GetGroup(Dalnoro.Business.Self.Dto.SelfDataOrganizerGroup v)
+        private static GroupInfo GetGroup(global::Dalnoro.Business.Self.Dto.SelfDataOrganizerGroup v)
         {
             GroupInfo c = new GroupInfo();
             c.Fard_Absnt = v.Fard_Absnt;
@@ -1181,7 +1181,7 @@ namespace Dalnoro.Business.Shared.Logic
             return c;
         }
 
-        private static ShiftInfo GetShift(Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto.NewCalculationShiftDayRelatedInfo v)
+        private static ShiftInfo GetShift(global::Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto.NewCalculationShiftDayRelatedInfo v)
         {
             ShiftInfo c = new ShiftInfo();
             c.Start_Time = v.Start_Time;
@@ -1190,7 +1190,7 @@ namespace Dalnoro.Business.Shared.Logic
             return c;
         }
 
-        private static ShiftInfo GetShift(Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto.CalculationShiftDayRelatedInfo v)
+        private static ShiftInfo GetShift(global::Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto.CalculationShiftDayRelatedInfo v)
         {
             ShiftInfo c = new ShiftInfo();
             c.Start_Time = v.Start_Time;
@@ -1199,7 +1199,7 @@ namespace Dalnoro.Business.Shared.Logic
             return c;
         }
 
-        private static ShiftInfo GetShift(Dalnoro.Business.Self.Dto.SelfDataOrganizerShift v)
+        private static ShiftInfo GetShift(global::Dalnoro.Business.Self.Dto.SelfDataOrganizerShift v)
         {
             ShiftInfo c = new ShiftInfo();
             c.Start_Time = v.Start_Time;
