@@ -1,3 +1,5 @@
+using ServiceShared.DeviceConcepts;
+
 namespace Dalnoro.ServiceProxy.MonitoringServiceReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.vendor.example/IMonitoringService", ConfigurationName="MonitoringServiceReference.IMonitoringService")]
