@@ -24,8 +24,16 @@ namespace ServiceShared.ServiceLayerShared
         ///     ctor wrapper
         /// </summary>
         /// <param name="objectValidationResults">Operation result</param>
-        public InputParameterValidationException(OperationResultStatus[] objectValidationResults)
+        public InputParameterValidationException(params OperationResultStatus[] objectValidationResults)
             : this(objectValidationResults, string.Empty, string.Empty)
+        {
+        }
+
+        /// <summary>
+        ///     ctor wrapper for a single status and its message
+        /// </summary>
+        public InputParameterValidationException(OperationResultStatus objectValidationResult, string errorMessage)
+            : this(new[] { objectValidationResult }, errorMessage, string.Empty)
         {
         }
 
