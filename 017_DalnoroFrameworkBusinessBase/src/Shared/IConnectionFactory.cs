@@ -1,5 +1,4 @@
 using System.Data;
-using Dalnoro.Data.Model;
 using ServiceShared;
 namespace Dalnoro.Framework.BusinessBase.Shared
 {

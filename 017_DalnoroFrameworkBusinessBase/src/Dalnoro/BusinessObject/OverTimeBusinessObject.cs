@@ -3,12 +3,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Dalnoro.Common.Utilities;
 using System.Text;
 using Dapper;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.DefinitionClasses;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared;
 using ServiceShared.EntityFrameworkBase;
@@ -16,7 +14,6 @@ using ServiceShared.ServiceLayerShared;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using MD.PersianDateTime;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
-using Dalnoro.SharedConcepts.DefinitionClasses.DalnoroDefinitionClasses;
 
 #endregion using
 

@@ -1,5 +1,4 @@
 using Dalnoro.Common;
-using Dalnoro.Common.ExtraFunctions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Framework.BusinessBase.Dalnoro.Dto

@@ -1,6 +1,5 @@
 using System;
 using Dalnoro.Common;
-using Dalnoro.Common.ExtraFunctions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Framework.BusinessBase.Dalnoro.Dto

@@ -3,7 +3,6 @@ using System.Data.Entity;
 using ServiceShared.EntityFrameworkBase;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.Classes;
 using Dalnoro.SharedConcepts.Helpers;
 using Dapper;
 

@@ -7,7 +7,6 @@ using System.Linq;
 using Dapper;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.Classes;
 using Dalnoro.SharedConcepts.Helpers;
 using ServiceShared.EntityFrameworkBase;
 

@@ -1,4 +1,3 @@
-using Dalnoro.Framework.BusinessBase.Helper;
 
 namespace Dalnoro.Framework.BusinessBase.Self.Dto
 {

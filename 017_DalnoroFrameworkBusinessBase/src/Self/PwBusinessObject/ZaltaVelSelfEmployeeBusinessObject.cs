@@ -11,7 +11,6 @@ using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Self.Dto;
 using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Utilities.SharedExtentions;
 using MD.PersianDateTime;
 using ServiceShared.EntityFrameworkBase;
 

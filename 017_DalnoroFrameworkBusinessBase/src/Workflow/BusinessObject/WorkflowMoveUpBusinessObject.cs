@@ -1,11 +1,5 @@
 using Dapper;
-using Dalnoro.Framework.DataAccess;
-using Dalnoro.Framework.Common;
-using Dalnoro.Framework.BusinessBase.Workflow.Model;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
-using Dalnoro.SharedConcepts.Objects.WF.WF_Request;
-using Dalnoro.SharedConcepts.Objects.WF.Workflow;
-using Dalnoro.SharedConcepts.Request;
 using System.Data.SqlClient;
 using System.Data;
 using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
