@@ -6,7 +6,6 @@ using Dapper;
 using System.Data.SqlClient;
 using Dalnoro.SharedConcepts.WorkflowDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Common;
 
 namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
 {

@@ -11,7 +11,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
 {
     /// <summary>
     ///     Represents a business object for managing user access groups in the Dalnoro system.
-    ///     <para>Inherits from <see cref="BaseBusinessObject{TEntity, TIdentifier}" /> with <see cref="Dalnoro.Data.UserAccessGroup" /> entity type and int identifier.</para>
+    ///     <para>Inherits from <see cref="BaseBusinessObject{TEntity, TIdentifier}" /> with <see cref="global::Dalnoro.Data.UserAccessGroup" /> entity type and int identifier.</para>
     /// </summary>
     public class UserAccessGroupBusinessObject : BaseBusinessObject<UserAccessGroup, int>
     {

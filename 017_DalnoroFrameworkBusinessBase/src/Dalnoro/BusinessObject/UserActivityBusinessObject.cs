@@ -60,7 +60,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
         /// Called before deleting an instance of entity of type <typeparamref name="TEntity" /> (or <see cref="UserActivity" />).
         /// </summary>
         /// <param name="entity">The entity to remove.</param>
-        /// <exception cref="Dalnoro.Common.OperationException">entity is null.</exception>
+        /// <exception cref="global::Dalnoro.Common.OperationException">entity is null.</exception>
         protected override void BeforeRemoveOrDelete(UserActivity entity)
         {
             // A null entity is reported as ObjectNotFound rather than as an argument error.

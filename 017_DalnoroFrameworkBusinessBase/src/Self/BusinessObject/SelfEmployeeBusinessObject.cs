@@ -8,7 +8,7 @@ namespace Dalnoro.Framework.BusinessBase.Self.BusinessObject
     using global::ServiceShared.EntityFrameworkBase;
     using System.Linq;
 
-    public class SelfEmployeeBusinessObject : BaseBusinessObject<Dalnoro.Data.SelfEmployee, int>
+    public class SelfEmployeeBusinessObject : BaseBusinessObject<global::Dalnoro.Data.SelfEmployee, int>
     {
         #region constants
 
@@ -197,7 +197,7 @@ namespace Dalnoro.Framework.BusinessBase.Self.BusinessObject
         
         #region Update commands
 
-        public static string GetUpdateCommandForEmployeeSelfInfo(Dalnoro.Data.SelfEmployee entity)
+        public static string GetUpdateCommandForEmployeeSelfInfo(global::Dalnoro.Data.SelfEmployee entity)
         {
             var updateQuery = EmployeeUpdateQuery;
 
@@ -244,7 +244,7 @@ namespace Dalnoro.Framework.BusinessBase.Self.BusinessObject
             return updateQuery.FormatEx(parameters);
         }
 
-        public static string GetUpdateCommandForMehmanCards(Dalnoro.Data.SelfEmployee entity)
+        public static string GetUpdateCommandForMehmanCards(global::Dalnoro.Data.SelfEmployee entity)
         {
             var updateQuery = BazaryabUpdateQuery;
 

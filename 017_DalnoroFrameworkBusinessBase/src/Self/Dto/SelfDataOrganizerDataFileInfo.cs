@@ -21,11 +21,11 @@ namespace Dalnoro.Framework.BusinessBase.Self.Dto
 
         public short TimeP { get; set; }
 
-        public Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration StatusEnum
+        public global::Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration StatusEnum
         {
             get
             {
-                return (Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration)Status;
+                return (global::Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration)Status;
             }
         }
 

@@ -21,7 +21,7 @@ namespace Dalnoro.Framework.BusinessBase.Self.Dto
             get
             {
                 if (!_Emp_DateStandardDatePersian.HasValue)
-                    _Emp_DateStandardDatePersian = Dalnoro.Framework.BusinessBase.Helper.DalnoroConvertUtilities.ConvertMiladiDateToPersianDate(Emp_Date);
+                    _Emp_DateStandardDatePersian = global::Dalnoro.Framework.BusinessBase.Helper.DalnoroConvertUtilities.ConvertMiladiDateToPersianDate(Emp_Date);
                 return _Emp_DateStandardDatePersian.Value;
             }
             set { _Emp_DateStandardDatePersian = value; }
@@ -44,7 +44,7 @@ namespace Dalnoro.Framework.BusinessBase.Self.Dto
                     if (EndDate.HasValue)
                     {
                         EndDate = End_Date;
-                        this._End_DateStandardDatePersian = Dalnoro.Framework.BusinessBase.Helper.DalnoroConvertUtilities.ConvertMiladiDateToPersianDate(EndDate.Value);
+                        this._End_DateStandardDatePersian = global::Dalnoro.Framework.BusinessBase.Helper.DalnoroConvertUtilities.ConvertMiladiDateToPersianDate(EndDate.Value);
                     }
                 }
                 return this._End_DateStandardDatePersian;

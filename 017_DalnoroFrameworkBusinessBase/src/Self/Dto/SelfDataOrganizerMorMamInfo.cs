@@ -15,7 +15,7 @@ namespace Dalnoro.Framework.BusinessBase.Self.Dto
             get
             {
                 if (!this._S_DateStandardDatePersian.HasValue)
-                    this._S_DateStandardDatePersian = Dalnoro.Framework.BusinessBase.Helper.DalnoroConvertUtilities.ConvertMiladiDateToPersianDate(S_Date);
+                    this._S_DateStandardDatePersian = global::Dalnoro.Framework.BusinessBase.Helper.DalnoroConvertUtilities.ConvertMiladiDateToPersianDate(S_Date);
                 return this._S_DateStandardDatePersian.Value;
             }
             set { this._S_DateStandardDatePersian = value; }
@@ -29,7 +29,7 @@ namespace Dalnoro.Framework.BusinessBase.Self.Dto
             get
             {
                 if (!this._E_DateStandardDatePersian.HasValue)
-                    this._E_DateStandardDatePersian = Dalnoro.Framework.BusinessBase.Helper.DalnoroConvertUtilities.ConvertMiladiDateToPersianDate(E_Date);
+                    this._E_DateStandardDatePersian = global::Dalnoro.Framework.BusinessBase.Helper.DalnoroConvertUtilities.ConvertMiladiDateToPersianDate(E_Date);
                 return this._E_DateStandardDatePersian.Value;
             }
             set { this._E_DateStandardDatePersian = value; }
@@ -46,9 +46,9 @@ namespace Dalnoro.Framework.BusinessBase.Self.Dto
         /// Type is cast straight to the enum, so a value with no matching member still passes
         /// through.
         /// </summary>
-        public Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration MorMamTypeEnum
+        public global::Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration MorMamTypeEnum
         {
-            get { return (Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration)Type; }
+            get { return (global::Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration)Type; }
         }
     }
 }

@@ -6,7 +6,6 @@ namespace Dalnoro.Framework.BusinessBase.Self.PwBusinessObject
     using System.Data.Entity;
     using System.Data.SqlClient;
     using System.Linq;
-    using Common;
     using Dapper;
     using Dto;
     using MD.PersianDateTime;
@@ -76,7 +75,7 @@ namespace Dalnoro.Framework.BusinessBase.Self.PwBusinessObject
         /// empty list without opening a connection.
         /// </summary>
         public List<SelfDataOrganizerMorMamInfo> SearchInDailyMorMamWithDapper(List<int> employeeNumbers, PersianDateTime startDatePersian, PersianDateTime endDatePersian,
-            List<Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration> cards = null)
+            List<global::Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration> cards = null)
         {
             // An empty IN () is a SQL syntax error, so a call with no employees has to return
             // here.

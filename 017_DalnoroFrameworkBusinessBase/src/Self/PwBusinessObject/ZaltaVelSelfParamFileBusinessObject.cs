@@ -5,7 +5,6 @@ namespace Dalnoro.Framework.BusinessBase.Self.PwBusinessObject
     using System.Data.SqlClient;
     using System.Linq;
     using System.Collections.Generic;
-    using Common;
     using Dapper;
     using System.Data;
     using global::Dalnoro.SharedConcepts.SelfDto;

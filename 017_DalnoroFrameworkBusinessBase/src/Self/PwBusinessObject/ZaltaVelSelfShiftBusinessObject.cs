@@ -59,13 +59,13 @@ namespace Dalnoro.Framework.BusinessBase.Self.PwBusinessObject
         /// <summary>
         /// Returns only shifts whose ShiftNo is in shiftNos. An empty list gives an empty result.
         /// </summary>
-        public List<Dalnoro.Data.Shift> GetAllZaltaVelShifts(List<short> shiftNos)
+        public List<global::Dalnoro.Data.Shift> GetAllZaltaVelShifts(List<short> shiftNos)
         {
             using (var connection = new SqlConnection(Context.Database.Connection.ConnectionString))
             {
                 // Every row of self_shf_Shifts is loaded first, and the filtering happens in
                 // memory, so cost grows with table size, not with the number of requested shifts.
-                return connection.Query<Dalnoro.Data.Shift>(SelectAll, commandTimeout: Context.Database.CommandTimeout).ToList()
+                return connection.Query<global::Dalnoro.Data.Shift>(SelectAll, commandTimeout: Context.Database.CommandTimeout).ToList()
                     .FindAll(shift => shiftNos.Contains(shift.ShiftNo));
             }
         }

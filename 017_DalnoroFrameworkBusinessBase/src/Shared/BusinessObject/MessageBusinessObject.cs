@@ -1,10 +1,10 @@
 namespace Dalnoro.Framework.BusinessBase.Shared.BusinessObject
 {
 using System.Data.Entity;
-using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Data;
-using ServiceShared.EntityFrameworkBase;
-using ServiceShared.ServiceLayerShared;
+using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
+using global::Dalnoro.Data;
+using global::ServiceShared.EntityFrameworkBase;
+using global::ServiceShared.ServiceLayerShared;
 
 public class MessageBusinessObject:BaseBusinessObject<Message,int>
 {

@@ -6,12 +6,12 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
 using Dapper;
-using Dalnoro.Common;
-using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.Data;
+using global::Dalnoro.Common;
+using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
+using global::Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
+using global::Dalnoro.Data;
 using ServiceShared;
-using ServiceShared.ServiceLayerShared;
+using global::ServiceShared.ServiceLayerShared;
 		
 public class SharedLogChangeDataBusinessObject : SharedBaseBusinessObject
 {

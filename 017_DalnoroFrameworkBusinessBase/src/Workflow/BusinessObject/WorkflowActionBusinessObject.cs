@@ -1,6 +1,5 @@
 namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
 {
-    using Common;
 
     using Dapper;
 
