@@ -2,6 +2,7 @@ using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using MD.PersianDateTime;
 using Xunit;
 
 namespace Dalnoro.Tests.ServiceShared
@@ -49,6 +50,25 @@ namespace Dalnoro.Tests.ServiceShared
         {
             var group = new NewCalculationGroupDayRelatedInfo { Kasr_EsthType = (short)KasrEsthTypeEnumeration.EqualToAbsent };
             Assert.Equal(KasrEsthTypeEnumeration.EqualToAbsent, group.Kasr_EsthTypeEnum);
+        }
+    
+
+        [Fact]
+        public void OverShowFormatPacksMinutesAndKeepsNoValueEmpty()
+        {
+            Assert.Equal(1030, new CalculationOverInfo { OverTime = 90 }.OverTimeShowFormat);
+            Assert.Null(new CalculationOverInfo().OverTimeShowFormat);
+        }
+
+        [Fact]
+        public void DayErrorTextCarriesTheDateAndItsErrors()
+        {
+            var info = new CalculationDayErrorInfo
+            {
+                Date = new PersianDateTime(1402, 3, 15),
+                Errors = new[] { (OperationResultStatus)8001, (OperationResultStatus)8002 }
+            };
+            Assert.Equal("(1402/03/15%" + (OperationResultStatus)8001 + ":" + (OperationResultStatus)8002 + ")", info.ToString());
         }
     }
 }

@@ -27,7 +27,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             // Produces "(date%errors)": the date as yyyy/MM/dd, then each status's text joined
             // with colons. An empty Errors array gives "(date%)". A null Errors makes string.Join
             // throw.
-            return string.Format("({0}%{1})", Date.ToStringEn("yyyy/MM/dd"), string.Join(":", Errors));
+            return string.Format("({0}%{1})", Date.ToString("yyyy/MM/dd"), string.Join(":", Errors));
         }
 
         #endregion

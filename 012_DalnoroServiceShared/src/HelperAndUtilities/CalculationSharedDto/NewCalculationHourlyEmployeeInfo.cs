@@ -1,4 +1,5 @@
 using System;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
@@ -88,7 +89,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         /// </summary>
         public int Sabet_EzShowFormat
         {
-            get { return DateTimeExtensions.TimeToMinute(Sabet_Ez); }
+            get { return DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(Sabet_Ez); }
 
         }
 
@@ -98,7 +99,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         /// </summary>
         public int? Karkerd3ShowFormat
         {
-            get { return DateTimeExtensions.TimeToMinute(Karkerd3); }
+            get { return DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(Karkerd3); }
         }
         #endregion
 
