@@ -44,6 +44,18 @@ namespace Dalnoro.Tests.DalnoroData
         }
 
         [Fact]
+        public void PropertiesStoredUnderOtherColumnNamesReadThoseColumns()
+        {
+            var branch = TraceOf("DalnoroEntities", "SELECT b.Conv_C2P, b.Start_Day FROM DalnoroEntities.BranchConfigs AS b");
+            Assert.Contains("[K_CC2P]", branch);
+            Assert.Contains("[K_SD]", branch);
+
+            var userEmployee = TraceOf("DalnoroEntities", "SELECT u.Emp_No FROM DalnoroEntities.UserEmployees AS u");
+            Assert.Contains("[dbo].[EUDef]", userEmployee);
+            Assert.Contains("[F3]", userEmployee);
+        }
+
+        [Fact]
         public void UnknownSetIsRejectedByTheModel()
         {
             Assert.ThrowsAny<EntityException>(() => TraceOf("DalnoroEntities", "SELECT VALUE x FROM DalnoroEntities.NoSuchSet AS x"));
