@@ -1,10 +1,11 @@
 using System.Collections.Generic;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 
 namespace Dalnoro.ServiceShared.Dto.Dalnoro
 {
     /// <summary>
     /// Data object for one shift. Each raw time field has a matching ...StandardTime property that
-    /// converts it once through Utils.DpShiftParts_DayMinutStr2DayMinut and then keeps the result.
+    /// converts it once from the packed hour-minute form to minutes and then keeps the result.
     /// </summary>
     public class NewShift
     {
@@ -210,7 +211,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
                 // after the first read leaves this value unchanged. To refresh it, assign
                 // DelayTimeStandardTime directly or build a new object.
                 if (!_delayTimeStandardTime.HasValue)
-                    _delayTimeStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.DelayTime);
+                    _delayTimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.DelayTime);
                 return _delayTimeStandardTime.Value;
             }
             // A value set here is returned as is and never reconverted. Callers must pass a value
@@ -225,7 +226,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_hurryTimeStandardTime.HasValue)
-                    _hurryTimeStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.HurryTime);
+                    _hurryTimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.HurryTime);
                 return _hurryTimeStandardTime.Value;
             }
             set { _hurryTimeStandardTime = value; }
@@ -239,7 +240,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_maxShiftOverStandardTime.HasValue)
-                    _maxShiftOverStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.MaxShiftOver);
+                    _maxShiftOverStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.MaxShiftOver);
                 return _maxShiftOverStandardTime.Value;
             }
             set { _maxShiftOverStandardTime = value; }
@@ -252,7 +253,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_maxAbsSStandardTime.HasValue)
-                    _maxAbsSStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.MaxAbsS);
+                    _maxAbsSStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.MaxAbsS);
                 return _maxAbsSStandardTime.Value;
             }
             set { _maxAbsSStandardTime = value; }
@@ -265,7 +266,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_maxMorSStandardTime.HasValue)
-                    _maxMorSStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.MaxMorS);
+                    _maxMorSStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.MaxMorS);
                 return _maxMorSStandardTime.Value;
             }
             set { _maxMorSStandardTime = value; }
@@ -281,7 +282,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_start_TimeStandardTime.HasValue)
-                    _start_TimeStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.Start_Time);
+                    _start_TimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Start_Time);
                 return _start_TimeStandardTime.Value;
             }
             set { _start_TimeStandardTime = value; }
@@ -296,7 +297,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_start_Time5StandardTime.HasValue)
-                    _start_Time5StandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.Start_Time5);
+                    _start_Time5StandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Start_Time5);
                 return _start_Time5StandardTime.Value;
             }
             set { _start_Time5StandardTime = value; }
@@ -311,7 +312,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_start_TimeRzStandardTime.HasValue)
-                    _start_TimeRzStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.Start_TimeRz);
+                    _start_TimeRzStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Start_TimeRz);
                 return _start_TimeRzStandardTime.Value;
             }
             set { _start_TimeRzStandardTime = value; }
@@ -327,7 +328,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_start_Time5RzStandardTime.HasValue)
-                    _start_Time5RzStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.Start_Time5Rz);
+                    _start_Time5RzStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Start_Time5Rz);
                 return _start_Time5RzStandardTime.Value;
             }
             set { _start_Time5RzStandardTime = value; }
@@ -344,7 +345,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_end_TimeStandardTime.HasValue)
-                    _end_TimeStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.End_Time);
+                    _end_TimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.End_Time);
                 return _end_TimeStandardTime.Value;
             }
             set { _end_TimeStandardTime = value; }
@@ -356,7 +357,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_end_Time5StandardTime.HasValue)
-                    _end_Time5StandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.End_Time5);
+                    _end_Time5StandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.End_Time5);
                 return _end_Time5StandardTime.Value;
             }
             set { _end_Time5StandardTime = value; }
@@ -368,7 +369,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_end_Time5RzStandardTime.HasValue)
-                    _end_Time5RzStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.End_Time5Rz);
+                    _end_Time5RzStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.End_Time5Rz);
                 return _end_Time5RzStandardTime.Value;
             }
             set { _end_Time5RzStandardTime = value; }
@@ -380,7 +381,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_end_TimeRzStandardTime.HasValue)
-                    _end_TimeRzStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.End_TimeRz);
+                    _end_TimeRzStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.End_TimeRz);
                 return _end_TimeRzStandardTime.Value;
             }
             set { _end_TimeRzStandardTime = value; }
@@ -395,7 +396,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_shift_TimeStandardTime.HasValue)
-                    _shift_TimeStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.Shift_Time);
+                    _shift_TimeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Shift_Time);
                 return _shift_TimeStandardTime.Value;
             }
             set { _shift_TimeStandardTime = value; }
@@ -410,7 +411,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_shift_Time5StandardTime.HasValue)
-                    _shift_Time5StandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.Shift_Time5);
+                    _shift_Time5StandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Shift_Time5);
                 return _shift_Time5StandardTime.Value;
             }
             set { _shift_Time5StandardTime = value; }
@@ -425,7 +426,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_shift_Time5RzStandardTime.HasValue)
-                    _shift_Time5RzStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.Shift_Time5Rz);
+                    _shift_Time5RzStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Shift_Time5Rz);
                 return _shift_Time5RzStandardTime.Value;
             }
             set { _shift_Time5RzStandardTime = value; }
@@ -441,7 +442,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_shift_TimeRzStandardTime.HasValue)
-                    _shift_TimeRzStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.Shift_TimeRz);
+                    _shift_TimeRzStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Shift_TimeRz);
                 return _shift_TimeRzStandardTime.Value;
             }
             set { _shift_TimeRzStandardTime = value; }
@@ -456,7 +457,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_shift_LengthStandardTime.HasValue)
-                    _shift_LengthStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.Shift_Length);
+                    _shift_LengthStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Shift_Length);
                 return _shift_LengthStandardTime.Value;
             }
             set { _shift_LengthStandardTime = value; }
@@ -468,7 +469,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_shift_Length5StandardTime.HasValue)
-                    _shift_Length5StandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.Shift_Length5);
+                    _shift_Length5StandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Shift_Length5);
                 return _shift_Length5StandardTime.Value;
             }
             set { _shift_Length5StandardTime = value; }
@@ -480,7 +481,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_shift_Length5RzStandardTime.HasValue)
-                    _shift_Length5RzStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.Shift_Length5Rz);
+                    _shift_Length5RzStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Shift_Length5Rz);
                 return _shift_Length5RzStandardTime.Value;
             }
             set { _shift_Length5RzStandardTime = value; }
@@ -493,7 +494,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_shift_LengthRzStandardTime.HasValue)
-                    _shift_LengthRzStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.Shift_LengthRz);
+                    _shift_LengthRzStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Shift_LengthRz);
                 return _shift_LengthRzStandardTime.Value;
             }
             set { _shift_LengthRzStandardTime = value; }
@@ -510,7 +511,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_kasr_GhStandardTime.HasValue)
-                    _kasr_GhStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.Kasr_Gh);
+                    _kasr_GhStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Kasr_Gh);
                 return _kasr_GhStandardTime.Value;
             }
             set { _kasr_GhStandardTime = value; }
@@ -522,7 +523,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_kasr_Gh5StandardTime.HasValue)
-                    _kasr_Gh5StandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.Kasr_Gh5);
+                    _kasr_Gh5StandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Kasr_Gh5);
                 return _kasr_Gh5StandardTime.Value;
             }
             set { _kasr_Gh5StandardTime = value; }
@@ -534,7 +535,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_kasr_Gh5RzStandardTime.HasValue)
-                    _kasr_Gh5RzStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.Kasr_Gh5Rz);
+                    _kasr_Gh5RzStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Kasr_Gh5Rz);
                 return _kasr_Gh5RzStandardTime.Value;
             }
             set { _kasr_Gh5RzStandardTime = value; }
@@ -547,7 +548,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_kasr_GhRzStandardTime.HasValue)
-                    _kasr_GhRzStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.Kasr_GhRz);
+                    _kasr_GhRzStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Kasr_GhRz);
                 return _kasr_GhRzStandardTime.Value;
             }
             set { _kasr_GhRzStandardTime = value; }
@@ -560,7 +561,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_kasr_BhStandardTime.HasValue)
-                    _kasr_BhStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.Kasr_Bh);
+                    _kasr_BhStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Kasr_Bh);
                 return _kasr_BhStandardTime.Value;
             }
             set { _kasr_BhStandardTime = value; }
@@ -572,7 +573,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_kasr_Bh5StandardTime.HasValue)
-                    _kasr_Bh5StandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.Kasr_Bh5);
+                    _kasr_Bh5StandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Kasr_Bh5);
                 return _kasr_Bh5StandardTime.Value;
             }
             set { _kasr_Bh5StandardTime = value; }
@@ -584,7 +585,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_kasr_Bh5RzStandardTime.HasValue)
-                    _kasr_Bh5RzStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.Kasr_Bh5Rz);
+                    _kasr_Bh5RzStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Kasr_Bh5Rz);
                 return _kasr_Bh5RzStandardTime.Value;
             }
             set { _kasr_Bh5RzStandardTime = value; }
@@ -597,7 +598,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_kasr_BhRzStandardTime.HasValue)
-                    _kasr_BhRzStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.Kasr_BhRz);
+                    _kasr_BhRzStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Kasr_BhRz);
                 return _kasr_BhRzStandardTime.Value;
             }
             set { _kasr_BhRzStandardTime = value; }
@@ -610,7 +611,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_kasr_BimStandardTime.HasValue)
-                    _kasr_BimStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.Kasr_Bim);
+                    _kasr_BimStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Kasr_Bim);
                 return _kasr_BimStandardTime.Value;
             }
             set { _kasr_BimStandardTime = value; }
@@ -622,7 +623,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_kasr_Bim5StandardTime.HasValue)
-                    _kasr_Bim5StandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.Kasr_Bim5);
+                    _kasr_Bim5StandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Kasr_Bim5);
                 return _kasr_Bim5StandardTime.Value;
             }
             set { _kasr_Bim5StandardTime = value; }
@@ -634,7 +635,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_kasr_Bim5RzStandardTime.HasValue)
-                    _kasr_Bim5RzStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.Kasr_Bim5Rz);
+                    _kasr_Bim5RzStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Kasr_Bim5Rz);
                 return _kasr_Bim5RzStandardTime.Value;
             }
             set { _kasr_Bim5RzStandardTime = value; }
@@ -647,7 +648,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_kasr_BimRzStandardTime.HasValue)
-                    _kasr_BimRzStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.Kasr_BimRz);
+                    _kasr_BimRzStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Kasr_BimRz);
                 return _kasr_BimRzStandardTime.Value;
             }
             set { _kasr_BimRzStandardTime = value; }
@@ -663,7 +664,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_maxPrevOverStandardTime.HasValue)
-                    _maxPrevOverStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.MaxPrevOver);
+                    _maxPrevOverStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.MaxPrevOver);
                 return _maxPrevOverStandardTime.Value;
             }
             set { _maxPrevOverStandardTime = value; }
@@ -675,7 +676,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_maxBainOverStandardTime.HasValue)
-                    _maxBainOverStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.MaxBainOver);
+                    _maxBainOverStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.MaxBainOver);
                 return _maxBainOverStandardTime.Value;
             }
             set { _maxBainOverStandardTime = value; }
@@ -687,7 +688,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_maxAfterOverStandardTime.HasValue)
-                    _maxAfterOverStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.MaxAfterOver);
+                    _maxAfterOverStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.MaxAfterOver);
                 return _maxAfterOverStandardTime.Value;
             }
             set { _maxAfterOverStandardTime = value; }
@@ -702,7 +703,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_minPrevOverStandardTime.HasValue)
-                    _minPrevOverStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.MinPrevOver);
+                    _minPrevOverStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.MinPrevOver);
                 return _minPrevOverStandardTime.Value;
             }
             set { _minPrevOverStandardTime = value; }
@@ -714,7 +715,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_minBainOverStandardTime.HasValue)
-                    _minBainOverStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.MinBainOver);
+                    _minBainOverStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.MinBainOver);
                 return _minBainOverStandardTime.Value;
             }
             set { _minBainOverStandardTime = value; }
@@ -726,7 +727,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if (!_minAfterOverStandardTime.HasValue)
-                    _minAfterOverStandardTime = Utils.DpShiftParts_DayMinutStr2DayMinut(this.MinAfterOver);
+                    _minAfterOverStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.MinAfterOver);
                 return _minAfterOverStandardTime.Value;
             }
             set { _minAfterOverStandardTime = value; }
