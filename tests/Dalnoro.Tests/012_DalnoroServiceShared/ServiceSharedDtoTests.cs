@@ -70,5 +70,21 @@ namespace Dalnoro.Tests.ServiceShared
             };
             Assert.Equal("(1402/03/15%" + (OperationResultStatus)8001 + ":" + (OperationResultStatus)8002 + ")", info.ToString());
         }
+    
+
+        [Fact]
+        public void DayPositionsOrderByPlaceThenIndex()
+        {
+            NewCalculationDayPositionInfo At(CalculationDayPlaceEnumeration place, int index) =>
+                new NewCalculationDayPositionInfo { DayPlaceEnumeration = place, DayIndex = index };
+            var before = At(CalculationDayPlaceEnumeration.InBeforeIntervalData, 5);
+            var first = At(CalculationDayPlaceEnumeration.InIntervalData, 0);
+            var second = At(CalculationDayPlaceEnumeration.InIntervalData, 1);
+            var after = At(CalculationDayPlaceEnumeration.InAfterIntervalData, 0);
+            Assert.True(before < first && first < second && second < after);
+            Assert.True(after > before);
+            Assert.False(first > second);
+            Assert.True(first == At(CalculationDayPlaceEnumeration.InIntervalData, 0));
+        }
     }
 }

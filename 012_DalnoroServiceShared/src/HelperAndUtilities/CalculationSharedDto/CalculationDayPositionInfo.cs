@@ -21,7 +21,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         public CalculationDayPositionInfo()
         {
             _dayIndex = -1;
-            _dayPlace=CalculationDayPlaceEnumeration.AfterEndOfCalcRange;
+            _dayPlace=CalculationDayPlaceEnumeration.InAfterIntervalData;
         }
 
         /// <summary>
@@ -109,32 +109,32 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             {
                 switch (a._dayPlace)
                 {
-                    case CalculationDayPlaceEnumeration.AfterEndOfCalcRange:
-                        if(b._dayPlace==CalculationDayPlaceEnumeration.AfterEndOfCalcRange && a._dayIndex>b._dayIndex)
+                    case CalculationDayPlaceEnumeration.InAfterIntervalData:
+                        if(b._dayPlace==CalculationDayPlaceEnumeration.InAfterIntervalData && a._dayIndex>b._dayIndex)
                             result = true;
                         break;
-                    case CalculationDayPlaceEnumeration.InCalcRange:
+                    case CalculationDayPlaceEnumeration.InIntervalData:
                         switch (b._dayPlace)
                         {
-                            case CalculationDayPlaceEnumeration.AfterEndOfCalcRange:
+                            case CalculationDayPlaceEnumeration.InAfterIntervalData:
                                 result = true;
                                 break;
-                            case CalculationDayPlaceEnumeration.InCalcRange:
+                            case CalculationDayPlaceEnumeration.InIntervalData:
                                 if(a._dayIndex>b._dayIndex)
                                 result = true;
                                 break;
                         }
                         break;
-                    case CalculationDayPlaceEnumeration.BeforStartOfCalcRange:
+                    case CalculationDayPlaceEnumeration.InBeforeIntervalData:
                         switch (b._dayPlace)
                         {
-                            case CalculationDayPlaceEnumeration.AfterEndOfCalcRange:
+                            case CalculationDayPlaceEnumeration.InAfterIntervalData:
                                 result = true;
                                 break;
-                            case CalculationDayPlaceEnumeration.InCalcRange:
+                            case CalculationDayPlaceEnumeration.InIntervalData:
                                 result = true;
                                 break;
-                            case CalculationDayPlaceEnumeration.BeforStartOfCalcRange:
+                            case CalculationDayPlaceEnumeration.InBeforeIntervalData:
                                 if(a._dayIndex>b._dayIndex)
                                 result = true;
                                 break;
@@ -156,45 +156,45 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             {
                 switch (a._dayPlace)
                 {
-                    case CalculationDayPlaceEnumeration.AfterEndOfCalcRange:
+                    case CalculationDayPlaceEnumeration.InAfterIntervalData:
                         switch (b._dayPlace)
                         {
-                            case CalculationDayPlaceEnumeration.AfterEndOfCalcRange:
+                            case CalculationDayPlaceEnumeration.InAfterIntervalData:
                                 if (a._dayIndex < b._dayIndex)
                                     result = true;
                                 break;
-                            case CalculationDayPlaceEnumeration.InCalcRange:
+                            case CalculationDayPlaceEnumeration.InIntervalData:
                                 result = true;
                                 break;
-                            case CalculationDayPlaceEnumeration.BeforStartOfCalcRange:
+                            case CalculationDayPlaceEnumeration.InBeforeIntervalData:
                                 result = true;
                                 break;
                         }
                         break;
-                    case CalculationDayPlaceEnumeration.InCalcRange:
+                    case CalculationDayPlaceEnumeration.InIntervalData:
                         switch (b._dayPlace)
                         {
-                            case CalculationDayPlaceEnumeration.AfterEndOfCalcRange:
+                            case CalculationDayPlaceEnumeration.InAfterIntervalData:
                                 break;
-                            case CalculationDayPlaceEnumeration.InCalcRange:
+                            case CalculationDayPlaceEnumeration.InIntervalData:
                                 if (a._dayIndex < b._dayIndex)
                                     result = true;
                                 break;
-                            case CalculationDayPlaceEnumeration.BeforStartOfCalcRange:
+                            case CalculationDayPlaceEnumeration.InBeforeIntervalData:
                                 result = true;
                                 break;
                         }
                         break;
-                    case CalculationDayPlaceEnumeration.BeforStartOfCalcRange:
+                    case CalculationDayPlaceEnumeration.InBeforeIntervalData:
                         switch (b._dayPlace)
                         {
-                            case CalculationDayPlaceEnumeration.AfterEndOfCalcRange:
+                            case CalculationDayPlaceEnumeration.InAfterIntervalData:
                                 result = false;
                                 break;
-                            case CalculationDayPlaceEnumeration.InCalcRange:
+                            case CalculationDayPlaceEnumeration.InIntervalData:
                                 result = false;
                                 break;
-                            case CalculationDayPlaceEnumeration.BeforStartOfCalcRange:
+                            case CalculationDayPlaceEnumeration.InBeforeIntervalData:
                                 if (a._dayIndex < b._dayIndex)
                                     result = true;
                                 break;

@@ -14,7 +14,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             // A new instance points at index 0 of the current range, the day the calculation
             // starts from.
             DayIndex = (0);
-            DayPlaceEnumeration = CalculationDayPlaceEnumeration.Current;
+            DayPlaceEnumeration = CalculationDayPlaceEnumeration.InIntervalData;
         }
         #endregion
 
@@ -120,8 +120,8 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 {
                     // A Prev day can only be greater than another Prev day; against Current or
                     // Next it is always false.
-                    case CalculationDayPlaceEnumeration.Prev:
-                        if (b.DayPlaceEnumeration == CalculationDayPlaceEnumeration.Prev
+                    case CalculationDayPlaceEnumeration.InBeforeIntervalData:
+                        if (b.DayPlaceEnumeration == CalculationDayPlaceEnumeration.InBeforeIntervalData
                             && a.DayIndex > b.DayIndex)
                         {
                             comprationResult = true;
@@ -130,14 +130,14 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                         break;
 
                     // Current against Next falls through with no case and stays false.
-                    case CalculationDayPlaceEnumeration.Current:
+                    case CalculationDayPlaceEnumeration.InIntervalData:
                         switch (b.DayPlaceEnumeration)
                         {
-                            case CalculationDayPlaceEnumeration.Prev:
+                            case CalculationDayPlaceEnumeration.InBeforeIntervalData:
                                 comprationResult = true;
                                 break;
 
-                            case CalculationDayPlaceEnumeration.Current:
+                            case CalculationDayPlaceEnumeration.InIntervalData:
                                 if (a.DayIndex > b.DayIndex)
                                 {
                                     comprationResult = true;
@@ -149,19 +149,19 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                         break;
 
                     // Next is greater than every Prev or Current day whatever the indexes.
-                    case CalculationDayPlaceEnumeration.Next:
+                    case CalculationDayPlaceEnumeration.InAfterIntervalData:
 
                         switch (b.DayPlaceEnumeration)
                         {
-                            case CalculationDayPlaceEnumeration.Prev:
+                            case CalculationDayPlaceEnumeration.InBeforeIntervalData:
                                 comprationResult = true;
                                 break;
 
-                            case CalculationDayPlaceEnumeration.Current:
+                            case CalculationDayPlaceEnumeration.InIntervalData:
                                 comprationResult = true;
                                 break;
 
-                            case CalculationDayPlaceEnumeration.Next:
+                            case CalculationDayPlaceEnumeration.InAfterIntervalData:
 
                                 if (a.DayIndex > b.DayIndex)
                                 {
@@ -194,30 +194,30 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             {
                 switch (a.DayPlaceEnumeration)
                 {
-                    case CalculationDayPlaceEnumeration.Prev:
+                    case CalculationDayPlaceEnumeration.InBeforeIntervalData:
                         switch (b.DayPlaceEnumeration)
                         {
-                            case CalculationDayPlaceEnumeration.Prev:
+                            case CalculationDayPlaceEnumeration.InBeforeIntervalData:
                                 if (a.DayIndex < b.DayIndex)
                                 {
                                     comprationResult = true;
                                 }
                                 break;
 
-                            case CalculationDayPlaceEnumeration.Current:
+                            case CalculationDayPlaceEnumeration.InIntervalData:
                                 comprationResult = true;
                                 break;
 
-                            case CalculationDayPlaceEnumeration.Next:
+                            case CalculationDayPlaceEnumeration.InAfterIntervalData:
                                 comprationResult = true;
                                 break;
                         }
                         break;
 
-                    case CalculationDayPlaceEnumeration.Current:
+                    case CalculationDayPlaceEnumeration.InIntervalData:
                         switch (b.DayPlaceEnumeration)
                         {
-                            case CalculationDayPlaceEnumeration.Current:
+                            case CalculationDayPlaceEnumeration.InIntervalData:
                                 if (a.DayIndex < b.DayIndex)
                                 {
                                     comprationResult = true;
@@ -225,16 +225,16 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
 
                                 break;
 
-                            case CalculationDayPlaceEnumeration.Next:
+                            case CalculationDayPlaceEnumeration.InAfterIntervalData:
                                 comprationResult = true;
                                 break;
                         }
                         break;
 
                     // A Next day is never less than a Prev or Current day.
-                    case CalculationDayPlaceEnumeration.Next:
+                    case CalculationDayPlaceEnumeration.InAfterIntervalData:
 
-                        if (b.DayPlaceEnumeration == CalculationDayPlaceEnumeration.Next) // mean next vs next
+                        if (b.DayPlaceEnumeration == CalculationDayPlaceEnumeration.InAfterIntervalData) // mean next vs next
                         {
                             if (a.DayIndex < b.DayIndex)
                             {
