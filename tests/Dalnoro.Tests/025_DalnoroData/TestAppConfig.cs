@@ -2,6 +2,11 @@ using System.Configuration;
 using System.Configuration.Internal;
 using System.Linq;
 using System.Reflection;
+using Xunit;
+
+// The configuration system is process-wide and a test that loads System.Web replaces it, so the
+// tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Dalnoro.Tests
 {
