@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.FilterDefinition;
