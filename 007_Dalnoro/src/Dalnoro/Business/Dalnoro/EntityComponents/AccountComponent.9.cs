@@ -99,7 +99,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // Expands the caller's predicate but adds no portal check or standard user filter; use
             // BuildFilteredUserQuery for those.
-            return this.BuildQuery(this.GetUserBusinessObject(), LinqKit.Extensions.Expand(predicate), includes);
+            return this.BuildQuery(this.GetUserBusinessObject(), LinqKit.ExtensionsCore.Expand(predicate), includes);
         }
 
         internal IQueryable<User> BuildFilteredUserQuery(Expression<Func<User, bool>> predicate, List<string> includes = null)
@@ -116,7 +116,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             // Expand inlines invocations created by PredicateBuilder.And so Entity Framework can
             // translate the predicate to SQL.
-            return BuildQuery(businessObject, LinqKit.Extensions.Expand(tempPredicate), includes);
+            return BuildQuery(businessObject, LinqKit.ExtensionsCore.Expand(tempPredicate), includes);
         }
     }
 }

@@ -183,9 +183,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             Expression<Func<BranchCache, bool>> expression = q => true;
             expression = LinqKit.PredicateBuilder.And(
-                LinqKit.PredicateBuilder.And(expression, LinqKit.Extensions.Expand(predicate)),
+                LinqKit.PredicateBuilder.And(expression, LinqKit.ExtensionsCore.Expand(predicate)),
                 GetCachedBranchRestrictionForCurrentUser());
-            return SearchCachedBranches(LinqKit.Extensions.Expand(expression));
+            return SearchCachedBranches(LinqKit.ExtensionsCore.Expand(expression));
         }
 
         internal IQueryable<Branch> QueryBranches(Expression<Func<Branch, bool>> predicate, List<string> notLoadingAssociationsProperties = null)
@@ -207,7 +207,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             predicate = LinqKit.PredicateBuilder.And(
                 LinqKit.PredicateBuilder.And(expression, predicate),
                 GetBranchRestrictionForCurrentUser());
-            return branchBusinessObject.Search(LinqKit.Extensions.Expand(predicate), notLoadingAssociationsProperties);
+            return branchBusinessObject.Search(LinqKit.ExtensionsCore.Expand(predicate), notLoadingAssociationsProperties);
         }
 
         internal IQueryable<Branch> QueryBranches(ServicePredicateBuilder<Branch> predicate)

@@ -127,7 +127,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// </summary>
         internal IQueryable<EmployeeExtendedInfo> BuildExtendedInfoQuery(Expression<Func<EmployeeExtendedInfo, bool>> pPredicate)
         {
-            return GetSearchQuery(GetEmployeeExtendedInfoDbSet(), LinqKit.Extensions.Expand(pPredicate));
+            return GetSearchQuery(GetEmployeeExtendedInfoDbSet(), LinqKit.ExtensionsCore.Expand(pPredicate));
         }
 
         #endregion HailTemplate
@@ -234,7 +234,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// </summary>
         internal IQueryable<EmployeeTemplate> BuildTemplateQuery(Expression<Func<EmployeeTemplate, bool>> pPredicate)
         {
-            return GetSearchQuery(GetEmployeeTemplateDbSet(), LinqKit.Extensions.Expand(pPredicate)); 
+            return GetSearchQuery(GetEmployeeTemplateDbSet(), LinqKit.ExtensionsCore.Expand(pPredicate)); 
         }
 
         #endregion -> Queries

@@ -189,7 +189,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // Expand inlines LinqKit-composed sub-expressions so Entity Framework receives a plain
             // expression tree it can translate.
-            return _gateBO.GetQuery(LinqKit.Extensions.Expand(predicate), includes);
+            return _gateBO.GetQuery(LinqKit.ExtensionsCore.Expand(predicate), includes);
         }
 
         /// <summary>
@@ -213,7 +213,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 LinqKit.PredicateBuilder.And<Gate>(q => true, predicate),
                 GetCurrentUserGatePredicate());
 
-            return _gateBO.GetQuery(LinqKit.Extensions.Expand(predicate), includes);
+            return _gateBO.GetQuery(LinqKit.ExtensionsCore.Expand(predicate), includes);
         }
 
         /// <summary>

@@ -67,7 +67,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 				var boolExp = Expression.Equal(Expression.Property(p1, typeof(EmployeeCache).GetMethod("get_IsCut")), Expression.Constant(isCut));
 				// Expand inlines the invoked sub-lambdas so the three parameters ("q", the
 				// caller's, "row") collapse into one tree a LINQ provider can translate.
-				return LinqKit.Extensions.Expand(PredicateBuilder.And(res, Expression.Lambda<Func<EmployeeCache, bool>>(boolExp, p1)));
+				return LinqKit.ExtensionsCore.Expand(PredicateBuilder.And(res, Expression.Lambda<Func<EmployeeCache, bool>>(boolExp, p1)));
 			}
 			else
 				return null;
@@ -147,7 +147,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 				// same value FilterByEmpTypeIds puts in LeaveInterruptStatus. As with the cut
 				// predicate, a null exp returns null.
 				var boolExp = Expression.Equal(Expression.Property(p1, typeof(EmployeeCache).GetMethod("get_Emp_Type")), Expression.Constant((int)WorkStatusEnumeration.LeaveInterrupt));
-				return LinqKit.Extensions.Expand(PredicateBuilder.And(res, Expression.Lambda<Func<EmployeeCache, bool>>(boolExp, p1)));
+				return LinqKit.ExtensionsCore.Expand(PredicateBuilder.And(res, Expression.Lambda<Func<EmployeeCache, bool>>(boolExp, p1)));
 			}
 			else
 				return null;
@@ -195,7 +195,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 				// Same shape as EmpTypePredicate but matches LeaveWorkingInterrupt; Emp_Type is
 				// again read through its getter by name.
 				var boolExp = Expression.Equal(Expression.Property(p1, typeof(EmployeeCache).GetMethod("get_Emp_Type")), Expression.Constant((int)WorkStatusEnumeration.LeaveWorkingInterrupt));
-				return LinqKit.Extensions.Expand(PredicateBuilder.And(res, Expression.Lambda<Func<EmployeeCache, bool>>(boolExp, p1)));
+				return LinqKit.ExtensionsCore.Expand(PredicateBuilder.And(res, Expression.Lambda<Func<EmployeeCache, bool>>(boolExp, p1)));
 			}
 			else
 				return null;

@@ -129,6 +129,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         #region Dispose
 
+        private bool debugMode;
+
         protected override void Dispose(bool disposing)
         {
             // The flag is used as a disposed marker. A second call returns here, so base.Dispose

@@ -32,7 +32,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // Expand inlines the combined lambdas into one tree, so Entity Framework can
                 // translate the result to SQL instead of failing on the invocation nodes that And
                 // leaves behind.
-                return LinqKit.Extensions.Expand<Func<WorkflowEmployeeSummaryInformation, bool>>(
+                return LinqKit.ExtensionsCore.Expand<Func<WorkflowEmployeeSummaryInformation, bool>>(
                     mixed.And(row => row.Sys_Active));
             }
 
@@ -51,7 +51,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (expression != null)
             {
                 var mixed = sysExp.And(expression);
-                return LinqKit.Extensions.Expand<Func<ViewEmployee, bool>>(
+                return LinqKit.ExtensionsCore.Expand<Func<ViewEmployee, bool>>(
                     mixed.And(row => row.Sys_Active));
             }
 
@@ -70,7 +70,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (expression != null)
             {
                 var mixed = sysExp.And(expression);
-                return LinqKit.Extensions.Expand<Func<EmployeeCache, bool>>(
+                return LinqKit.ExtensionsCore.Expand<Func<EmployeeCache, bool>>(
                     mixed.And(row => row.Sys_Active));
             }
 
@@ -113,7 +113,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (expression != null)
             {
                 Expression<Func<SelfEmployee, bool>> mixed = sysExp.And(expression);
-                return LinqKit.Extensions.Expand<Func<SelfEmployee, bool>>(
+                return LinqKit.ExtensionsCore.Expand<Func<SelfEmployee, bool>>(
                     mixed.And(row => row.Sys_Active));
             }
 

@@ -29,7 +29,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 newExpression = LinqKit.PredicateBuilder.And(newExpression, expression);
                 // Expand inlines the nested lambdas so Entity Framework can translate the combined
                 // tree; without it the invoked sub-expressions may fail to translate.
-                return LinqKit.Extensions.Expand(LinqKit.PredicateBuilder.And(newExpression, (row) => !row.IsCut));
+                return LinqKit.ExtensionsCore.Expand(LinqKit.PredicateBuilder.And(newExpression, (row) => !row.IsCut));
             }
             // A null input expression gives null here, not a filter holding only the IsCut test,
             // so callers must check the result for null.
@@ -73,7 +73,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (expression != null)
             {
                 newExpression = LinqKit.PredicateBuilder.And(newExpression, expression);
-                return LinqKit.Extensions.Expand(LinqKit.PredicateBuilder.And(newExpression, (row) => row.Fix_Kar == ((short)1)));
+                return LinqKit.ExtensionsCore.Expand(LinqKit.PredicateBuilder.And(newExpression, (row) => row.Fix_Kar == ((short)1)));
             }
             // As with ApplyIsCut, a null expression returns null rather than a filter holding only
             // the Fix_Kar test.
@@ -85,7 +85,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (expression != null)
             {
                 newExpression = LinqKit.PredicateBuilder.And(newExpression, expression);
-                return LinqKit.Extensions.Expand(LinqKit.PredicateBuilder.And(newExpression, (row) => row.Fix_Kar == ((short)1)));
+                return LinqKit.ExtensionsCore.Expand(LinqKit.PredicateBuilder.And(newExpression, (row) => row.Fix_Kar == ((short)1)));
             }
             return null;
         }
