@@ -9,8 +9,6 @@ namespace SelleZo.Devices.Driver
     using SelleZo.ServiceShared;
     using global::ServiceShared.ServiceLayerShared;
     using global::ServiceShared.DeviceConcepts;
-    using global::ServiceShared.PalizTiaraConcepts;
-    using global::ServiceShared.ServiceConcepts;
 
     /// <summary>
     /// Represent the Zk device driver
