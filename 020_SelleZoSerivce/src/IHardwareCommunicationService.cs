@@ -2,7 +2,7 @@ namespace SelleZo.Serivce
 {
     using System;
     using System.Collections.Generic;
-    using ServiceShared.DeviceConcepts;
+    using global::ServiceShared.DeviceConcepts;
     using System.ServiceModel;
 
     using Dalnoro.SharedConcepts.DalnoroDefinitions;

@@ -4,7 +4,7 @@ namespace SelleZo.Serivce
 {
     using System.ServiceModel;
     using System;
-    using ServiceShared.DeviceConcepts;
+    using global::ServiceShared.DeviceConcepts;
 
     using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
