@@ -8,7 +8,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(ConfigurationName="ResourceInformationService.IResourceInformationService")]
-    public interface IResourceInformationService {
+    public partial interface IResourceInformationService {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetListForOversLimitation", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetListForOversLimitationRespo" +
             "nse")]
