@@ -6,20 +6,14 @@ using System.Linq;
 using System.ServiceModel;
 using System.ServiceProcess;
 using System.Text;
-using App.Singletons;
-using Dalnoro.Business.Configuration;
-using Dalnoro.Business.ServiceFactory;
-using Dalnoro.Business.Services.WorkFlowSrv;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Common;
 using Dalnoro.Service;
-using Dalnoro.Service.HardwareConnectivity;
+using Dalnoro.ServiceShared;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using DalnoroEventReporter.Service;
 using MD.PersianDateTime;
-using ResourceInformationService.Service;
-using SelfService.Service;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.ServiceInstaller
 {
@@ -64,11 +58,11 @@ namespace Dalnoro.ServiceInstaller
             SetProtection();
             // In connected mode only the self-service plus host may open. The return also skips
             // settings logging and the cache jobs, so OnStop finds the other hosts null.
-            if (DalnoroDefinitions.DalnoroConfiguration.IsZaltaVelConnected)
+            if (DalnoroSettingAndConfigurationManager.IsZaltaVelConnected)
             {
-                if (DalnoroDefinitions.DalnoroConfiguration.IsAdvanceProductActive)
+                if (DalnoroSettingAndConfigurationManager.IsAdvanceProductActive)
                 {
-                    _selfServiceHost = new ServiceHost(typeof(SelfServicePlusService));
+                    _selfServiceHost = new ServiceHost(typeof(ZaltaVelSelfService));
                     _selfServiceHost.Open();
                     DalnoroLogger.SystemLogger("Self Service Started Successfully", "Self Service Start");
                 }
@@ -77,11 +71,11 @@ namespace Dalnoro.ServiceInstaller
 
             // These hosts open in order, and a failure in one Open leaves the earlier ones running
             // while the later ones stay null.
-            _resourceInformationServiceHost = new ServiceHost(typeof(ResourceInformationService.Service.ResourceInformationService));
+            _resourceInformationServiceHost = new ServiceHost(typeof(ResourceInformationService));
             _resourceInformationServiceHost.Open();
             DalnoroLogger.SystemLogger("ResourceInformationService Started Successfully", "ResourceInformationService Start");
 
-            if (DalnoroDefinitions.DalnoroConfiguration.IsMultiBranch)
+            if (DalnoroSettingAndConfigurationManager.IsMultiBranch)
             {
                 _workFlowServiceHost = new ServiceHost(typeof(WorkFlowService));
                 _workFlowServiceHost.Open();
@@ -96,24 +90,24 @@ namespace Dalnoro.ServiceInstaller
             _karkardServiceHost.Open();
             DalnoroLogger.SystemLogger("KarkardService Started Successfully","KarkardService Start");
 
-            _eventReporterServiceHost = new ServiceHost(typeof(EventReporterService));
+            _eventReporterServiceHost = new ServiceHost(typeof(EventReporter));
             _eventReporterServiceHost.Open();
             DalnoroLogger.SystemLogger("EventReporter Started Successfully","EventReporter Start");
 
-            _sharedServiceHost = new ServiceHost(typeof(SharedBusinessService));
+            _sharedServiceHost = new ServiceHost(typeof(SharedService));
             _sharedServiceHost.Open();
             DalnoroLogger.SystemLogger("SharedService Started Successfully","SharedService Start");
 
-            _dalnoroServiceHost = new ServiceHost(typeof(DalnoroBusinessService));
+            _dalnoroServiceHost = new ServiceHost(typeof(DalnoroService));
             _dalnoroServiceHost.Open();
             DalnoroLogger.SystemLogger("DalnoroService Started Successfully","DalnoroService Start");
 
 
             // In standalone mode the plain SelfService type is hosted. The connected branch hosts
             // SelfServicePlusService instead.
-            if (DalnoroDefinitions.DalnoroConfiguration.IsAdvanceProductActive)
+            if (DalnoroSettingAndConfigurationManager.IsAdvanceProductActive)
             {
-                _selfServiceHost = new ServiceHost(typeof(SelfService.Service.SelfService));
+                _selfServiceHost = new ServiceHost(typeof(SelfService));
                 _selfServiceHost.Open();
                 DalnoroLogger.SystemLogger("Self Service Started Successfully", "Self Service Start");
             }
@@ -226,7 +220,7 @@ namespace Dalnoro.ServiceInstaller
             long a1 = EmbeddedResources.ReadInt32(152);
             // The lock value is present only for a Mac lock with a long enough length field.
             // Otherwise p does not move and a1 keeps its resource default.
-            if (u == DalnoroDefinitions.LockTypeEnumeration.Mac)
+            if (u == DalnoroDefinitions.LockTypeEnumeration.Software)
             {
                 if (n > EmbeddedResources.ReadInt32(160))
                 {
@@ -249,7 +243,7 @@ namespace Dalnoro.ServiceInstaller
             catch
             {
                 DalnoroLogger.DebugLogger("Error on read auto calc flag. Return to legacy way!!");
-                DalnoroDefinitions.DalnoroConfiguration.IsAutoCalcActive = Common.ConfigurationHelper.GetApplicationSettingValue<bool>("IsAutoCalcActive");
+                DalnoroSettingAndConfigurationManager.IsAutoCalcActive = Common.ConfigurationHelper.GetApplicationSettingValue<bool>("IsAutoCalcActive");
             }
 
             // fb is the width of the next field, fc, so the two must stay in this order.
@@ -268,23 +262,23 @@ namespace Dalnoro.ServiceInstaller
             // instead of being stored as an undefined enum value.
             var fg = Enum.IsDefined(typeof(DalnoroDefinitions.MobileUserCountEnumeration), y2);
 
-            DalnoroDefinitions.DalnoroConfiguration.SoftwareType = t;
-            DalnoroDefinitions.DalnoroConfiguration.IsMultiBranch = x;
-            DalnoroDefinitions.DalnoroConfiguration.LockType = u;
-            DalnoroDefinitions.DalnoroConfiguration.CustomerName = q;
-            DalnoroDefinitions.DalnoroConfiguration.CustomerNumber = r;
-            DalnoroDefinitions.DalnoroConfiguration.SerialNumber = s;
-            DalnoroDefinitions.DalnoroConfiguration.CodingDate = v;
-            DalnoroDefinitions.DalnoroConfiguration.MaxEmployeeCountForDalnoro = (DalnoroDefinitions.EmployeeCountEnumeration)y1;
-            DalnoroDefinitions.DalnoroConfiguration.IsAutoCalcActive = fa;
-            DalnoroDefinitions.DalnoroConfiguration.MaxMobileUserCount = (DalnoroDefinitions.MobileUserCountEnumeration)(fg ? y2 : EmbeddedResources.ReadInt32(196));
-            DalnoroDefinitions.DalnoroConfiguration.ValidApplication = (DalnoroDefinitions.ApplicationEnum)z;
-            DalnoroDefinitions.DalnoroConfiguration.SoftwareLockValue = a1;
-            DalnoroDefinitions.DalnoroConfiguration.AdditionalServicesActivated = (DalnoroDefinitions.AdditionalServiceEnumeration)fc;
+            DalnoroSettingAndConfigurationManager.TypeOfSoftware = t;
+            DalnoroSettingAndConfigurationManager.IsMultiBranch = x;
+            DalnoroSettingAndConfigurationManager.LockTypeEnum = u;
+            DalnoroSettingAndConfigurationManager.CustomerName = q;
+            DalnoroSettingAndConfigurationManager.CustomerNumber = r;
+            DalnoroSettingAndConfigurationManager.SerialNumber = s;
+            DalnoroSettingAndConfigurationManager.CodingDate = v;
+            DalnoroSettingAndConfigurationManager.MaxEmployeeCountForDalnoro = (DalnoroDefinitions.EmployeeCountEnumeration)y1;
+            DalnoroSettingAndConfigurationManager.IsAutoCalcActive = fa;
+            DalnoroSettingAndConfigurationManager.MaxMobileUserCount = (DalnoroDefinitions.MobileUserCountEnumeration)(fg ? y2 : EmbeddedResources.ReadInt32(196));
+            DalnoroSettingAndConfigurationManager.ValidApplication = (DalnoroDefinitions.ApplicationEnum)z;
+            DalnoroSettingAndConfigurationManager.SoftwareLockValue = a1;
+            DalnoroSettingAndConfigurationManager.AdditionalServiceActivated = (DalnoroDefinitions.AdditionalServiceEnumeration)fc;
             // ServiceVersion is the name of the largest ServiceVersion member, not a value from
             // the licence data.
-            DalnoroDefinitions.DalnoroConfiguration.ServiceVersion = Enum.GetValues(typeof(Dalnoro.Service.Version.ServiceVersion)).Cast<Dalnoro.Service.Version.ServiceVersion>().Max().ToString();
-            DalnoroDefinitions.DalnoroConfiguration.IsAdvanceProductActive = (fe == EmbeddedResources.ReadInt32(200));
+            DalnoroSettingAndConfigurationManager.ServiceVersion = Enum.GetValues(typeof(Dalnoro.Service.Version.ServiceVersion)).Cast<Dalnoro.Service.Version.ServiceVersion>().Max().ToString();
+            DalnoroSettingAndConfigurationManager.IsAdvanceProductActive = (fe == EmbeddedResources.ReadInt32(200));
         }
 
         /// <summary>
@@ -294,23 +288,23 @@ namespace Dalnoro.ServiceInstaller
         private static void InitializeStaticInfo()
         {
             DalnoroLogger.DebugLogger("Set static info called");
-            DalnoroDefinitions.DalnoroConfiguration.SoftwareType = DalnoroDefinitions.SoftwareTypeEnumeration.Basic;
-            DalnoroDefinitions.DalnoroConfiguration.IsMultiBranch = false;
-            DalnoroDefinitions.DalnoroConfiguration.LockType = DalnoroDefinitions.LockTypeEnumeration.Serial;
-            DalnoroDefinitions.DalnoroConfiguration.CustomerName = "شرکت نمونه";
-            DalnoroDefinitions.DalnoroConfiguration.CustomerNumber = NullEmptyZeroDefinations.ZeroInt;
-            DalnoroDefinitions.DalnoroConfiguration.SerialNumber = NullEmptyZeroDefinations.ZeroInt;
-            DalnoroDefinitions.DalnoroConfiguration.CodingDate = NullEmptyZeroDefinations.GetZero();
-            DalnoroDefinitions.DalnoroConfiguration.MaxEmployeeCountForDalnoro = DalnoroDefinitions.EmployeeCountEnumeration.Fifty;
-            DalnoroDefinitions.DalnoroConfiguration.MaxMobileUserCount = DalnoroDefinitions.MobileUserCountEnumeration.Zero;
-            DalnoroDefinitions.DalnoroConfiguration.ValidApplication = Common.DalnoroDefinitions.DalnoroConfiguration.ApplicationDefualtSetting();
-            DalnoroDefinitions.DalnoroConfiguration.SoftwareLockValue = NullEmptyZeroDefinations.ZeroInt;
-            DalnoroDefinitions.DalnoroConfiguration.IsAutoCalcActive = false;
-            DalnoroDefinitions.DalnoroConfiguration.AdditionalServicesActivated = (DalnoroDefinitions.AdditionalServiceEnumeration)DalnoroHelper.GetFullEnumValues<DalnoroDefinitions.AdditionalServiceEnumeration>();
-            DalnoroDefinitions.DalnoroConfiguration.ServiceVersion = Enum.GetValues(typeof(Dalnoro.Service.Version.ServiceVersion)).Cast<Dalnoro.Service.Version.ServiceVersion>().Max().ToString();
+            DalnoroSettingAndConfigurationManager.TypeOfSoftware = DalnoroDefinitions.SoftwareTypeEnumeration.Base;
+            DalnoroSettingAndConfigurationManager.IsMultiBranch = false;
+            DalnoroSettingAndConfigurationManager.LockTypeEnum = DalnoroDefinitions.LockTypeEnumeration.Serial;
+            DalnoroSettingAndConfigurationManager.CustomerName = "شرکت نمونه";
+            DalnoroSettingAndConfigurationManager.CustomerNumber = NullEmptyZeroDefinations.ZeroInt;
+            DalnoroSettingAndConfigurationManager.SerialNumber = NullEmptyZeroDefinations.ZeroInt;
+            DalnoroSettingAndConfigurationManager.CodingDate = NullEmptyZeroDefinations.GetZero();
+            DalnoroSettingAndConfigurationManager.MaxEmployeeCountForDalnoro = DalnoroDefinitions.EmployeeCountEnumeration.Fifty;
+            DalnoroSettingAndConfigurationManager.MaxMobileUserCount = DalnoroDefinitions.MobileUserCountEnumeration.Zero;
+            DalnoroSettingAndConfigurationManager.ValidApplication = DalnoroSettingAndConfigurationManager.ApplicationDefualtSetting();
+            DalnoroSettingAndConfigurationManager.SoftwareLockValue = NullEmptyZeroDefinations.ZeroInt;
+            DalnoroSettingAndConfigurationManager.IsAutoCalcActive = false;
+            DalnoroSettingAndConfigurationManager.AdditionalServiceActivated = (DalnoroDefinitions.AdditionalServiceEnumeration)DalnoroHelper.GetFullEnumValues<DalnoroDefinitions.AdditionalServiceEnumeration>();
+            DalnoroSettingAndConfigurationManager.ServiceVersion = Enum.GetValues(typeof(Dalnoro.Service.Version.ServiceVersion)).Cast<Dalnoro.Service.Version.ServiceVersion>().Max().ToString();
             // This compares two shared constants, so its result does not depend on any licence
             // data.
-            DalnoroDefinitions.DalnoroConfiguration.IsAdvanceProductActive = (NullEmptyZeroDefinations.ZeroValue == NullEmptyZeroDefinations.ZeroInt);
+            DalnoroSettingAndConfigurationManager.IsAdvanceProductActive = (NullEmptyZeroDefinations.ZeroValue == NullEmptyZeroDefinations.ZeroInt);
         }
 
         private void LogSystemInitData()
@@ -319,21 +313,21 @@ namespace Dalnoro.ServiceInstaller
             // duplicate key, so each key must appear once.
             if (!DalnoroLogger.CheckLoggingConfiguration()) return;
             var data = new Dictionary<string, string>();
-            data.Add("TypeOfSoftware", DalnoroDefinitions.DalnoroConfiguration.SoftwareType.ToString());
-            data.Add("IsMultiBranch", DalnoroDefinitions.DalnoroConfiguration.IsMultiBranch.ToString());
-            data.Add("LockTypeEnum", DalnoroDefinitions.DalnoroConfiguration.LockType.ToString());
-            data.Add("CustomerName", DalnoroDefinitions.DalnoroConfiguration.CustomerName);
-            data.Add("CustomerNumber", DalnoroDefinitions.DalnoroConfiguration.CustomerNumber.ToString());
-            data.Add("SerialNumber", DalnoroDefinitions.DalnoroConfiguration.SerialNumber.ToString());
-            data.Add("CodingDate", DalnoroDefinitions.DalnoroConfiguration.CodingDate.ToString());
-            data.Add("MaxEmployeeCountForDalnoro", DalnoroDefinitions.DalnoroConfiguration.MaxEmployeeCountForDalnoro.ToString());
-            data.Add("MaxMobileUserCount", DalnoroDefinitions.DalnoroConfiguration.MaxMobileUserCount.ToString());
-            data.Add("ValidApplication", DalnoroDefinitions.DalnoroConfiguration.ValidApplication.ToString());
-            data.Add("SoftwareLockValue", DalnoroDefinitions.DalnoroConfiguration.SoftwareLockValue.ToString());
-            data.Add("IsAutoCalcActive", DalnoroDefinitions.DalnoroConfiguration.IsAutoCalcActive.ToString());
-            data.Add("AdditionalServiceActivated", DalnoroDefinitions.DalnoroConfiguration.AdditionalServicesActivated.ToString());
-            data.Add("ServiceVersion", DalnoroDefinitions.DalnoroConfiguration.ServiceVersion);
-            data.Add("IsZaltaVelConnected", DalnoroDefinitions.DalnoroConfiguration.IsZaltaVelConnected.ToString());
+            data.Add("TypeOfSoftware", DalnoroSettingAndConfigurationManager.TypeOfSoftware.ToString());
+            data.Add("IsMultiBranch", DalnoroSettingAndConfigurationManager.IsMultiBranch.ToString());
+            data.Add("LockTypeEnum", DalnoroSettingAndConfigurationManager.LockTypeEnum.ToString());
+            data.Add("CustomerName", DalnoroSettingAndConfigurationManager.CustomerName);
+            data.Add("CustomerNumber", DalnoroSettingAndConfigurationManager.CustomerNumber.ToString());
+            data.Add("SerialNumber", DalnoroSettingAndConfigurationManager.SerialNumber.ToString());
+            data.Add("CodingDate", DalnoroSettingAndConfigurationManager.CodingDate.ToString());
+            data.Add("MaxEmployeeCountForDalnoro", DalnoroSettingAndConfigurationManager.MaxEmployeeCountForDalnoro.ToString());
+            data.Add("MaxMobileUserCount", DalnoroSettingAndConfigurationManager.MaxMobileUserCount.ToString());
+            data.Add("ValidApplication", DalnoroSettingAndConfigurationManager.ValidApplication.ToString());
+            data.Add("SoftwareLockValue", DalnoroSettingAndConfigurationManager.SoftwareLockValue.ToString());
+            data.Add("IsAutoCalcActive", DalnoroSettingAndConfigurationManager.IsAutoCalcActive.ToString());
+            data.Add("AdditionalServiceActivated", DalnoroSettingAndConfigurationManager.AdditionalServiceActivated.ToString());
+            data.Add("ServiceVersion", DalnoroSettingAndConfigurationManager.ServiceVersion);
+            data.Add("IsZaltaVelConnected", DalnoroSettingAndConfigurationManager.IsZaltaVelConnected.ToString());
             LoggingSystem.LogData("System Data", data);
             LoggingSystem.LogData("DalnoroConfigCache Data", ConfigCache.Instance.DalnoroConfiguration);
         }
