@@ -1,8 +1,4 @@
 using Dalnoro.Common;
-using Dalnoro.Common.CustomAttributes;
-using Dalnoro.SecurityManagement;
-using Dalnoro.SecurityManagement.SecurityContext;
-using Dalnoro.ServiceProxy.ApplicationCoreService;
 using Stimulsoft.Report.Mvc;
 using Support;
 using System;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using Dalnoro.Web.Models;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.SharedConcepts.Enums;
 using System.Threading;
 using System.Web;
 using System.Net;
@@ -17,8 +16,6 @@ using Dalnoro.SharedConcepts.DtoMobile;
 using Newtonsoft.Json;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using Dalnoro.SharedConcepts.DtoReports;
-using Dalnoro.Web.Areas.Ws.Controllers;
 
 namespace Dalnoro.Web
 {
@@ -496,7 +493,7 @@ namespace Dalnoro.Web
         {
             get
             {
-                return CurrentUser.UserFunctions.Where(e => e.AccessType == (int)FunctionAccessTypeEnum.Read)
+                return CurrentUser.UserFunctions.Where(e => e.AccessType == (int)UserFunctionAccessTypeEnumeration.View)
                     .Select(e => e.FunctionId)
                     .ToList();
             }

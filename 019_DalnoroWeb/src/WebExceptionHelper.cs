@@ -9,7 +9,6 @@ using System.Web;
 using Dalnoro.SharedConcepts;
 using Dalnoro.Web.Properties;
 using Dalnoro.ServiceProxy;
-using Dalnoro.SharedConcepts.DalnoroDataContracts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Newtonsoft.Json;
 using Exception = System.Exception;

@@ -1,15 +1,8 @@
 using System;
 using System.Web;
 using AutoMapper;
-using Dalnoro.SharedConcepts.ActionResults;
-using Dalnoro.SharedConcepts.Constants;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Dto.DtoHierarchy;
-using Dalnoro.SharedConcepts.Dto.DtoStatus;
-using Dalnoro.SharedConcepts.DalnoroEnumerations;
-using Dalnoro.Web.LocalBaseData;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.Models.EntityModelMapping;
 using MD.PersianDateTime;
 using DtoAttendanceMonitoring = Dalnoro.SharedConcepts.Dto.DtoAttendanceMonitoring;
 using DtoHClass = Dalnoro.SharedConcepts.Dto.DtoHierarchy.DtoHClass;
@@ -22,7 +15,6 @@ using DtoSubSector = Dalnoro.SharedConcepts.Dto.DtoHierarchy.DtoSubSector;
 using DtoSystemMessage = Dalnoro.SharedConcepts.Dto.DtoDailyRoll.DtoSystemMessage;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.Web.Models.ViewModels;
-using Dalnoro.Structure.Models.EntityModelMapping;
 using DtoDataFile = Dalnoro.SharedConcepts.Dto.DtoDataFile;
 using System.Linq.Expressions;
 

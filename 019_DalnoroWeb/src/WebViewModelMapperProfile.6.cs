@@ -1,13 +1,8 @@
 using AutoMapper;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.Models.Leave;
-using Dalnoro.Web.Models.Shift;
-using Dalnoro.Web.Models.User;
-using Dalnoro.Web.Utility.CommonPartialExtender;
 using MD.PersianDateTime;
 using System.Web.Mvc;
-using Dalnoro.Log;
 using Dalnoro.SharedConcepts;
 
 namespace Dalnoro.Web

@@ -2,10 +2,8 @@ using System.Collections.Generic;
 using System.Web.Mvc;
 using AutoMapper;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.Web.Common;
 using Dalnoro.Web.Models;
 using Dalnoro.SharedConcepts;
-using Dalnoro.Web.Models.ReportModels;
 using System.Data.Common;
 
 namespace Dalnoro.Web

@@ -2,18 +2,11 @@ using AutoMapper;
 using Dalnoro.Web.Models;
 
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.Common.Extensions;
 using Dalnoro.Common;
 using MD.PersianDateTime;
-using Dalnoro.SharedConcepts.Constants;
 using static Dalnoro.SharedConcepts.CoreConstants;
 using System.Web.Mvc;
-using Dalnoro.SharedConcepts.Common;
-using Dalnoro.Web.Helpers;
 using System.Web.UI.WebControls;
-using Dalnoro.SharedConcepts.Enums;
-using Dalnoro.SharedConcepts.Models;
-using Dalnoro.SharedConcepts.Request;
 
 namespace Dalnoro.Web
 {

@@ -3,11 +3,8 @@ using System.Globalization;
 using System.Web.Mvc;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DtoMobile;
-using Dalnoro.SharedConcepts.Exceptions;
-using Dalnoro.Web.ApiReceiver;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Models.WorkFlow;
-using Dalnoro.Web.Security;
 
 
 namespace Dalnoro.Web

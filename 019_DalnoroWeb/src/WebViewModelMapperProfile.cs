@@ -1,8 +1,5 @@
 using AutoMapper;
 using AutoMapper.Execution;
-using Dalnoro.Common.ClassExtension;
-using Dalnoro.Common.DataConvertor;
-using Dalnoro.DtoEnum;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DtoMobile;
 using Dalnoro.Web.Models;

@@ -4,26 +4,11 @@ using MD.PersianDateTime;
 using System.Web.Mvc;
 using System.Web.UI;
 using Dalnoro.Common;
-using Dalnoro.Common.Enums;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Report.Assets.SPs;
-using Dalnoro.Report.Enums;
-using Dalnoro.Report.Repository;
-using Dalnoro.ServiceProxy.Message;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Dto.TemporaryDto;
-using Dalnoro.SharedConcepts.Filters.Dto;
-using Dalnoro.SharedConcepts.Request;
 using Dalnoro.SharedConcepts.WorkflowDto;
-using Dalnoro.Web.Areas.Reports.Assets;
-using Dalnoro.Web.Areas.Reports.Models;
-using Dalnoro.Web.Assets.Attributes;
 using Dalnoro.Web.Filters;
-using Dalnoro.Web.Identity;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.Models.Shared.Dto;
-using Dalnoro.Web.Models.Shared.Filters.Dto;
-using Dalnoro.Web.Models.Shared.Filters.Search;
 
 namespace Dalnoro.Web.Controllers
 {

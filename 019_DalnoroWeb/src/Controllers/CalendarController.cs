@@ -7,27 +7,15 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Web.Enums;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Properties;
 using MD.PersianDateTime;
 using Newtonsoft.Json;
-using Dalnoro.Common.Deserializes;
-using Dalnoro.Common.HelperClasses;
-using Dalnoro.Common.Interface;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Web.Assets.ClientsServices;
-using Dalnoro.Web.Controllers.Secure;
 using Dalnoro.Web.Filters;
-using Dalnoro.Web.Utilities;
-using Dalnoro.Web.Utilities.Extensions;
-using Dalnoro.Web.Utilities.Helpers;
-using Dalnoro.Web.Utilities.Helpers.AutoMapper;
-using Dalnoro.Common.DynamicExpressionParser;
-using Dalnoro.Common.Enums;
-using Dalnoro.Common.Settings;
 
 #endregion
 

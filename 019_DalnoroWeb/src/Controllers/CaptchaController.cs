@@ -1,7 +1,6 @@
 using System.Web;
 using System.Web.Mvc;
 using System.Web.UI;
-using Dalnoro.Web.ViewModels;
 
 namespace Dalnoro.Web.Controllers
 {

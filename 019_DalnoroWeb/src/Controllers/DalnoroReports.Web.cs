@@ -5,7 +5,6 @@ using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.Web.Filters;
-using Dalnoro.Web.DalnoroFramework.Providers;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Properties;
 using MD.PersianDateTime;

@@ -1,11 +1,7 @@
-using Dalnoro.Common.Extension;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Report;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Enums;
-using Dalnoro.Web.Enums;
 using Dalnoro.Web.Filters;
-using Dalnoro.Web.Infrastructure.Helper;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Properties;
 using Stimulsoft.Report;

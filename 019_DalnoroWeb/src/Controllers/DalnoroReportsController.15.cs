@@ -4,12 +4,10 @@ using System.Data.Entity;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 using Dalnoro.Common;
-using Dalnoro.CyvatraMainData;
 using Dalnoro.Report;
 using Dalnoro.Report.Base;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.ServiceProxy;
-using Dalnoro.SharedConcepts.Dto.Enum;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
 using MD.PersianDateTime;
@@ -146,10 +144,10 @@ namespace Dalnoro.Web.Controllers
 
         }
 
-        private async Task<CyvatraKnockoutGridViewModel> GetGridDataAsync(int pageIndex = 1, string tableFilterSet = "",
+        private async Task<MdsKnockoutGridViewModel> GetGridDataAsync(int pageIndex = 1, string tableFilterSet = "",
             string tableSortSet = "")
         {
-            var model = new CyvatraKnockoutGridViewModel();
+            var model = new MdsKnockoutGridViewModel();
 
             // Zero means all rows, as the existing comment notes.
             const int rowCount = 0; //همه

@@ -4,31 +4,23 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
-using Dalnoro.ReportsBase;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.Security;
 using Dalnoro.ServiceProxy;
 using Dalnoro.Web.Models;
 using MD.PersianDateTime;
 using Newtonsoft.Json;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Mvc;
-using Dalnoro.ReportsBase.Models;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Assets.ClientsServices;
 using AutoMapper;
 using Stimulsoft.Report.Components;
-using Dalnoro.ReportsBase.Rpts;
-using Dalnoro.SharedConcepts.Enums;
 using Dalnoro.SharedConcepts.Dto;
 using System.Web.UI.WebControls;
-using Dalnoro.Web.Enumerations;
 using Dalnoro.Web.Properties;
 #if NewManagement
-using Acc.SharedConcepts;
 #else
-using Mey.SharedConcepts.Enums;
 #endif
 
 namespace Dalnoro.Web.Controllers

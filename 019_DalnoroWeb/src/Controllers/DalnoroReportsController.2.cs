@@ -1,11 +1,6 @@
 using Dalnoro.Common;
-using Dalnoro.Common.Enums;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Extentions.DataAccess;
-using Dalnoro.Report.Reports;
-using Dalnoro.Services.ReportService.CCPater;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.DAL;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Web.Filters;

@@ -1,17 +1,9 @@
 using AutoMapper;
 using Dalnoro.Common;
-using Dalnoro.Common.Helpers;
-using Dalnoro.Common.Helpers.FileHelpers.SavePath;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Log;
-using Dalnoro.Report.Models;
-using Dalnoro.Report.ReportShiftControllerTimeReport;
-using Dalnoro.ServiceProxy.BussinessModelClient;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.Report;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.Models.ModelUtility;
 using Dalnoro.Web.Properties;
 using MD.PersianDateTime;
 using Stimulsoft.Base.Export;

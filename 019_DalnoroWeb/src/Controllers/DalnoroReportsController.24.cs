@@ -11,7 +11,6 @@ using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 
 using Dalnoro.Web.Properties;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.Utilities;
 
 
 namespace Dalnoro.Web.Controllers

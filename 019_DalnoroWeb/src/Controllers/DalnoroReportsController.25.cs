@@ -2,17 +2,12 @@ using System;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
-using Dalnoro.ServiceProxy.WorkflowService;
-using Dalnoro.Common.Utility;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.CustomClasses;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.ViewModels;
 using AutoMapper;
 using Dalnoro.Report;
 using MD.PersianDateTime;
-using Dalnoro.SharedConcepts.DalnoroExceptions;
 using Dalnoro.Web.Properties;
 
 namespace Dalnoro.Web.Controllers

@@ -1,12 +1,6 @@
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.ApplicationConcepts;
-using Dalnoro.SharedConcepts.BusinessObject.DalnoroSupportiveObject;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Web.Api.Controllers;
-using Dalnoro.Web.Api.Models.A6PayrollModels;
-using Dalnoro.Web.CASOperation;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.Resources;
 using MD.PersianDateTime;
 using Newtonsoft.Json;
 using Stimulsoft.Base;
@@ -21,7 +15,6 @@ using System.Web.Script.Serialization;
 using System.Web.Mvc;
 using System.Net.Http;
 using System.Net.Http.Formatting;
-using Dalnoro.Web.Api.Controllers.Payroll;
 
 namespace Dalnoro.Web.Controllers
 {

@@ -1,14 +1,9 @@
 #region Usings
 
 using AutoMapper;
-using Dalnoro.Common.Utilities;
-using Dalnoro.ReportGenerator;
-using Dalnoro.ReportGenerator.Common.Models;
-using Dalnoro.ReportGenerator.Common.ReportModels;
 using Dalnoro.ServiceProxy;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.Web.Extends;
 using Dalnoro.Web.Models;
 using MD.PersianDateTime;
 using Stimulsoft.Report;

@@ -1,14 +1,10 @@
 using Autofac;
 using Dalnoro.Common;
-using Dalnoro.Common.Enumerations;
-using Dalnoro.Common.ExceptionHandlingService;
-using Dalnoro.Common.LogHandlingService;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Report;
 using Dalnoro.ServiceProxy;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Service;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Properties;

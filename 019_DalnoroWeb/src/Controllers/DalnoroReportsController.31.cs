@@ -4,7 +4,6 @@ using System.Web.Mvc;
 using Dalnoro.Web.Models;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.Web.Models.Base;
 using Dalnoro.Report;
 using Dalnoro.Report.Base;
 using Stimulsoft.Report;

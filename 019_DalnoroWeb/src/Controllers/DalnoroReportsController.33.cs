@@ -1,9 +1,7 @@
 using Dalnoro.Common.Predicate;
-using Dalnoro.ServiceProxy.DalnoroServiceClient;
 using Dalnoro.SharedConcepts.Dto;
 using System.Web.Mvc;
 using System;
-using Dalnoro.Web.Extensions;
 using Dalnoro.SharedConcepts;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Filters;
@@ -11,10 +9,8 @@ using MD.PersianDateTime;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Mvc;
-using Dalnoro.Context;
 using Dalnoro.Report;
 using System.Threading.Tasks;
-using Dalnoro.DalnoroSecurity;
 
 namespace Dalnoro.Web.Controllers
 {

@@ -1,7 +1,6 @@
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.Models.DalnoroReports;
 using Dalnoro.Web.Properties;
 using MD.PersianDateTime;
 using System.Threading.Tasks;

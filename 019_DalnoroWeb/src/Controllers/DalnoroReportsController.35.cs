@@ -4,28 +4,20 @@ using System.Data;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
-using Dalnoro.SharedConcepts.Constants;
 using System.Web.Mvc;
 using AutoMapper;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Logging.LogDto;
 using Dalnoro.Web.Models;
 using Newtonsoft.Json;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Web.Properties;
 using Dalnoro.ServiceProxy;
-using Dalnoro.SharedConcepts.SrcFileService.Services;
 using System.Web;
 using MD.PersianDateTime;
-using Dalnoro.Common.Extensions;
 using Dalnoro.Report;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Mvc;
-using Dalnoro.SharedConcepts.ReportConcept.ReportModel.EmployeeSummary;
-using Dalnoro.Web.Models.Report;
-using Dalnoro.SharedConcepts.Dto.SalaryPartsDefinitions;
-using Dalnoro.SharedConcepts.Enums;
 
 namespace Dalnoro.Web.Controllers
 {

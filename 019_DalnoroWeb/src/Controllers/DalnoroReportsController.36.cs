@@ -1,6 +1,5 @@
 using AutoMapper;
 using Dalnoro.Report.Base;
-using Dalnoro.Web.Infrastructure;
 using Dalnoro.Web.Models;
 using MD.PersianDateTime;
 using Newtonsoft.Json;

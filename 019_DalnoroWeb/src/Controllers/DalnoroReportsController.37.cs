@@ -1,11 +1,7 @@
 #region Usings
 
-using Common.Utility;
 using Dalnoro.Common;
-using Dalnoro.Common.Database.Context;
 using Dalnoro.ServiceProxy;
-using Dalnoro.Web.Common;
-using Dalnoro.Web.Extensions;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Properties;
 using Newtonsoft.Json;

@@ -1,9 +1,7 @@
 using Dalnoro.Common;
-using Dalnoro.ServiceProxy.Dalnoro.BackOffice;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.Web.Classes;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Properties;
 using MD.PersianDateTime;

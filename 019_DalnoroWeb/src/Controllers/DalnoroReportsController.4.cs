@@ -1,15 +1,9 @@
 using Dalnoro.Common.Predicate;
 using Dalnoro.Report;
 using Dalnoro.Report.Base;
-using Dalnoro.ServiceProxy.BackService;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Report;
-using Dalnoro.Web.ExceptionHandling;
 using Dalnoro.Web.Filters;
-using Dalnoro.Web.Helpers;
-using Dalnoro.Web.DalnoroException;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.Models.ViewModel;
 using Dalnoro.Web.Properties;
 using MD.PersianDateTime;
 using Stimulsoft.Report;

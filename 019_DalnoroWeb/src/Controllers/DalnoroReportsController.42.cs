@@ -5,12 +5,9 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.UI;
-using Dalnoro.SharedConcepts.Communications.Data.Reports;
-using Dalnoro.Web.Business;
 using Stimulsoft.Report;
 using MD.PersianDateTime;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Web.Utilities;
 
 namespace Dalnoro.Web.Controllers
 {

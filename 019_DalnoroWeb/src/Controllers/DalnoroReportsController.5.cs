@@ -9,7 +9,6 @@ using Dalnoro.Report;
 using Dalnoro.Report.Base;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.ReportModel;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Properties;

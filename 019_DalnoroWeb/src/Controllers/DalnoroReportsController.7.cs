@@ -3,23 +3,16 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Web.Mvc;
-using Dalnoro.Common.Predicate.Base;
 using Dalnoro.Report;
 using Dalnoro.Report.Base;
-using Dalnoro.Report.MorMamReportTypes;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.InputDto;
 using Dalnoro.Web.Filters;
-using Dalnoro.Web.Handler;
-using Dalnoro.Web.Handler.Enums;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.Models.Constants;
 using Dalnoro.Web.Properties;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Mvc;
 using MD.PersianDateTime;
-using Dalnoro.SharedConcepts.Enums;
 
 namespace Dalnoro.Web.Controllers
 {

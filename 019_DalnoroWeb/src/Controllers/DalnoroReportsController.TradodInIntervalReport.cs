@@ -5,11 +5,9 @@ using System.Net;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Result;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Properties;
-using Dalnoro.Web.Proxy;
 using MD.PersianDateTime;
 
 namespace Dalnoro.Web.Controllers

@@ -1,6 +1,5 @@
 using AutoMapper;
 
-using Dalnoro.Common.Dependency;
 using Dalnoro.Report;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;

@@ -2,7 +2,6 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.Web.Attributes;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Properties;

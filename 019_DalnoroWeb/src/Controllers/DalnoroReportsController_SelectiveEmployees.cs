@@ -3,12 +3,9 @@ using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Report;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.Web.Attributes;
 using Dalnoro.Web.Filters;
-using Dalnoro.Web.Helpers;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Properties;
-using Dalnoro.Web.Utilities;
 using MD.PersianDateTime;
 using Stimulsoft.Report.Mvc;
 

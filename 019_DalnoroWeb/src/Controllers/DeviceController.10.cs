@@ -5,55 +5,35 @@ using System.Linq.Expressions;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
-using Dalnoro.SharedConcepts.Concepts.FinTemp;
-using Dalnoro.SharedConcepts.Domains;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.Web.Helpers;
 using System.Net;
-using Dalnoro.SharedConcepts.Concepts.Temp;
-using Dalnoro.Web.Concepts.Application;
-using Dalnoro.Web.ExternalServices.TAService;
-using Dalnoro.Web.Infrastructure.Extensions;
-using Dalnoro.Web.Infrastructure.MiddleLayers.Execl;
-using Dalnoro.Web.Infrastructure.MiddleLayers.Rest;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Common.Constants;
-using Dalnoro.SharedConcepts.Concepts.Basic;
 using Dalnoro.Web.Properties;
-using Dalnoro.Web.Concepts.Services;
-using Dalnoro.Web.Helpers.ResourceHelpers;
 using log4net;
-using Dalnoro.Common.Logging;
-using Dalnoro.Common.Exceptions.BusinessExceptions;
 using Dalnoro.Web.Models;
 using AutoMapper;
-using Dalnoro.SharedConcepts.Infrastructure.Models;
-using Dalnoro.Web.Infrastructure.MiddleLayers.Handler;
 using Dalnoro.Common;
-using Dalnoro.Common.Predicate.Extensions;
-using Dalnoro.Web.Infrastructure.MiddleLayers.Gzip;
-using Dalnoro.Web.Models.Report;
 
 namespace Dalnoro.Web.Controllers
 {
     public partial class DeviceController : BaseController
     {
         #region Gateway - Produce API
-        private async Task<CyvatraKnockoutGridViewModel> GetGridViewModelAsync(string filteringString, string sortingString, int pageNumber)
+        private async Task<MdsKnockoutGridViewModel> GetGridViewModelAsync(string filteringString, string sortingString, int pageNumber)
         {
             // For Ajax calls the cookie values replace the passed-in filter, sort and page, so the
             // grid keeps its last state between requests.
             if (Request.IsAjaxRequest())
             {
                 #region Manage Cookie
-                var cookieData = CyvatraGridViewHelper.GetGridViewCookieData(CookiesKey.DeviceCookie);
+                var cookieData = MdsGridViewHelper.GetGridViewCookieData(CookiesKey.DeviceCookie);
 
                 filteringString = cookieData.FilteringString;
                 sortingString = cookieData.SortingString;
                 pageNumber = cookieData.PageNumber;
                 #endregion
             }
-            var searchCriteria = CyvatraGridViewHelper.CreateGridViewCriteria<DtoDevice>(
+            var searchCriteria = MdsGridViewHelper.CreateGridViewCriteria<DtoDevice>(
                 filteringString,
                 sortingString,
                 pageNumber,
@@ -97,7 +77,7 @@ namespace Dalnoro.Web.Controllers
                 rowsCount = await deviceService.DeviceGetCountAsync(searchCriteria);
             }
 
-            CyvatraKnockoutGridViewModel model = new CyvatraKnockoutGridViewModel()
+            MdsKnockoutGridViewModel model = new MdsKnockoutGridViewModel()
             {
                 Rows = new List<Dictionary<object, object>>()
             };
@@ -142,9 +122,9 @@ namespace Dalnoro.Web.Controllers
 
             model.FoundItems = rowsCount.ToMoneyFormat();
             model.CurrentPage = pageNumber;
-            model.TotalPages = CyvatraGridViewHelper.GetCountOfPage(rowsCount, (int)CachedParams.GridView.PageSize);
+            model.TotalPages = MdsGridViewHelper.GetCountOfPage(rowsCount, (int)CachedParams.GridView.PageSize);
             model.ItemsPerPage = (int)CachedParams.GridView.PageSize;
-            model.Paging = CyvatraGridViewHelper.GetPaging(rowsCount, pageNumber, model.TotalPages);
+            model.Paging = MdsGridViewHelper.GetPaging(rowsCount, pageNumber, model.TotalPages);
 
             return model;
         }

@@ -1,13 +1,8 @@
 using AutoMapper;
-using Dalnoro.Common.MiscHelpers;
 using Dalnoro.ServiceProxy;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.ServiceContracts;
-using Dalnoro.Web.ActionResults;
-using Dalnoro.Web.BlockedIp;
-using Dalnoro.Web.HelperClasses;
 using Dalnoro.Web.Models;
 using log4net;
 using MD.PersianDateTime;

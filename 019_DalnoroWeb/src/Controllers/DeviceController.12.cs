@@ -1,12 +1,7 @@
 using Dalnoro.Common;
-using Dalnoro.Common.Helper;
 using Dalnoro.ServiceProxy;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.DalnoroException;
-using Dalnoro.SharedConcepts.DalnoroParameters;
-using Dalnoro.Web.Infrastructure;
-using Dalnoro.Web.Infrastructure.Filters;
 using Dalnoro.Web.Models;
 using Newtonsoft.Json;
 using System;

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using System.Web.Mvc;
 using Dalnoro.Common.Predicate;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Enum;
 using Dalnoro.SharedConcepts.Resources;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Properties;

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Web.Mvc;
-using AS.Service.Boundary.Response;
-using Dalnoro.SharedConcepts.Constants;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 namespace Dalnoro.Web.Controllers

@@ -5,17 +5,12 @@ using System.Linq;
 using System.Threading.Tasks;
 using AutoMapper;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Contracts.ServiceContracts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.Resources;
-using Dalnoro.SharedConcepts.ValidationAttribute;
 using Dalnoro.Web.Models;
 using System.Web.Mvc;
-using Dalnoro.Web.Beans;
-using Dalnoro.Web.Concrete;
 using Dalnoro.Web.Properties;
-using Dalnoro.Web.Utilities;
 using EnumValidationAttribute = Dalnoro.Web.Attributes.EnumValidationAttribute;
 
 namespace Dalnoro.Web.Controllers

@@ -6,15 +6,10 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
 using Dalnoro.Report;
-using Dalnoro.Report.Models;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.SharedConceptLogics.Attendances;
-using Dalnoro.Web.AbstractClasses;
-using Dalnoro.Web.App_LocalResources;
 using Dalnoro.Web.Assets.ClientsServices;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.ModelsValidationRules;
 using MD.PersianDateTime;
 using Newtonsoft.Json;
 using Dalnoro.Common;
@@ -300,7 +295,7 @@ namespace Dalnoro.Web.Controllers
         //-------------------------------------------------------------------------------------------
 
         #region 2
-        private CyvatraKnockoutGridViewModel BuildCardNumberGrid(
+        private MdsKnockoutGridViewModel BuildCardNumberGrid(
             List<int> deviceNumbers = null)
         {
             var x = new List<DtoEmployeeSummaryInformation>();
@@ -310,7 +305,7 @@ namespace Dalnoro.Web.Controllers
                 x = deviceService.GetEmployeesCardNumberFromDevice(deviceNumber).EmployeeSummaryInfo;
             }
 
-            var m = new CyvatraKnockoutGridViewModel
+            var m = new MdsKnockoutGridViewModel
             {
                 Rows = new List<Dictionary<object, object>>()
             };
@@ -409,12 +404,12 @@ namespace Dalnoro.Web.Controllers
             await Task.Factory.StartNew(() => { deviceService.SaveEmployeeDeviceCardId(model); });
         }
 
-        private async Task<CyvatraKnockoutGridViewModel> GetGridViewDataAsync(int page = 1,
+        private async Task<MdsKnockoutGridViewModel> GetGridViewDataAsync(int page = 1,
             string searchCriteria = "", string sortingCriteria = "")
         {
             return await Task.Factory.StartNew(() =>
             {
-                var m = new CyvatraKnockoutGridViewModel
+                var m = new MdsKnockoutGridViewModel
                 {
                     Rows = new List<Dictionary<object, object>>()
                 };

@@ -1,8 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using System.Web.Mvc;
-using Dalnoro.Web.Helper;
-using Dalnoro.Web.Lib.Security;
 using Dalnoro.Web.Models;
 
 namespace Dalnoro.Web.Controllers

@@ -1,6 +1,5 @@
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
-using Dalnoro.SharedConcepts.FullClasses;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

@@ -2,15 +2,12 @@ using System;
 using System.Web;
 using System.Web.Mvc;
 
-using Dalnoro.Web.Helper;
 using Dalnoro.Web.Models;
 using Dalnoro.SharedConcepts;
 using Dalnoro.ServiceProxy;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Dto.DtoModel.DtoBase;
 using Dalnoro.Common;
 using Dalnoro.Web.Filters;
-using Dalnoro.ServiceProxy.FtServiceRefHttp;
 
 // For using resource files
 using System.Globalization;           // CultureInfo

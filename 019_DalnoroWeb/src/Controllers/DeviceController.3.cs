@@ -1,17 +1,7 @@
 using Autofac;
 using Autofac.Features.Indexed;
-using Dalnoro.Common.Logging;
-using Dalnoro.Common.Report;
-using Dalnoro.Common.Utilities;
-using Dalnoro.SharedConcepts.Constants.Raftar.Device;
-using Dalnoro.SharedConcepts.Constants.Security;
-using Dalnoro.SharedConcepts.Contracts;
-using Dalnoro.SharedConcepts.Contracts.Device;
-using Dalnoro.SharedConcepts.Contracts.Enum;
-using Dalnoro.SharedConcepts.Contracts.OuterContext;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.Models.Models;
 using System;
 using System.Collections.Generic;
 using System.Linq;

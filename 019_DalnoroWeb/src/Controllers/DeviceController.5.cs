@@ -7,29 +7,27 @@ using System.Web;
 using System.Web.Mvc;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Common.Stimul7Provider;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Enum;
 using Dalnoro.Web.Models;
 
 namespace Dalnoro.Web.Controllers
 {
     public partial class DeviceController : BaseController
     {
-        public async Task<CyvatraKnockoutGridViewModel> GetDevicesByConnectionType(int pageNumber, string filteringString, string sortingString)
+        public async Task<MdsKnockoutGridViewModel> GetDevicesByConnectionType(int pageNumber, string filteringString, string sortingString)
         {
             // On AJAX calls, the cookie's paging, filter and sort settings replace the method
             // arguments.
             if (Request.IsAjaxRequest())
             {
-                var cookieState = CyvatraGridViewHelper.GetGridViewCookieData("");
+                var cookieState = MdsGridViewHelper.GetGridViewCookieData("");
 
                 pageNumber = cookieState.PageNumber;
                 filteringString = cookieState.FilteringString;
                 sortingString = cookieState.SortingString;
             }
 
-            var predicate = CyvatraGridViewHelper.CreateGridViewCriteria<DtoDevice>(filteringString, sortingString, pageNumber,
+            var predicate = MdsGridViewHelper.CreateGridViewCriteria<DtoDevice>(filteringString, sortingString, pageNumber,
                 Constants.CyvatraGridViewRelatedPageSize, new List<string>());
 
 
@@ -65,7 +63,7 @@ namespace Dalnoro.Web.Controllers
                 itemsCount = await deviceService.DeviceGetCountAsync(predicate);
 
 
-            var viewdata = new CyvatraKnockoutGridViewModel { Rows = new List<Dictionary<Object, Object>>() };
+            var viewdata = new MdsKnockoutGridViewModel { Rows = new List<Dictionary<Object, Object>>() };
             foreach (var dtoDevice in data)
             {
                 // Producers and connection types missing from the lookup lists get the fallback
@@ -106,9 +104,9 @@ namespace Dalnoro.Web.Controllers
             viewdata.FoundItems = itemsCount.ToMoneyFormat();
             // This is the page actually returned, which may be page one after the fallback.
             viewdata.CurrentPage = pageNumber;
-            viewdata.TotalPages = CyvatraGridViewHelper.GetCountOfPage(itemsCount, Constants.CyvatraGridViewRelatedPageSize);
+            viewdata.TotalPages = MdsGridViewHelper.GetCountOfPage(itemsCount, Constants.CyvatraGridViewRelatedPageSize);
             viewdata.ItemsPerPage = Constants.CyvatraGridViewRelatedPageSize;
-            viewdata.Paging = CyvatraGridViewHelper.GetPaging(itemsCount, pageNumber, viewdata.TotalPages);
+            viewdata.Paging = MdsGridViewHelper.GetPaging(itemsCount, pageNumber, viewdata.TotalPages);
             return viewdata;
         }
     }

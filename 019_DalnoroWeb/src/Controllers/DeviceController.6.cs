@@ -77,7 +77,7 @@ namespace Dalnoro.Web.Controllers
             // Empty sort and filter, page start 0 and size 10 with no columns; only the criteria
             // added below narrow the count.
             var PredicateBuilder =
-                CyvatraGridViewHelper.CreateGridViewCriteria<DtoDevice>("", "", 0, 10, new List<string>());
+                MdsGridViewHelper.CreateGridViewCriteria<DtoDevice>("", "", 0, 10, new List<string>());
 
             // IP and port use Contains, so a value that is a substring of another device's value
             // also matches; only the number is compared exactly.

@@ -2,7 +2,6 @@ using Dalnoro.Common.Predicate;
 using Dalnoro.ServiceProxy;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;

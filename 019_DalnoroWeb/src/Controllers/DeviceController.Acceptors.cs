@@ -4,11 +4,9 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Contracts.ServiceContracts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.Resources;
-using Dalnoro.Web.Concrete;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Properties;
 #endregion

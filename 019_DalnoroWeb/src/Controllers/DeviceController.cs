@@ -1,8 +1,6 @@
 using AutoMapper;
-using Dalnoro.Common.Utilities;
 using Dalnoro.ServiceProxy;
 using Dalnoro.Web.Assets.ClientsServices;
-using Dalnoro.Web.Extensions;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
 using System;

@@ -36,13 +36,13 @@ namespace Dalnoro.Web.Controllers
         /// filter and sort arguments are ignored and taken from the grid cookie instead, so the
         /// grid keeps its last state after a partial refresh.
         /// </summary>
-        private async Task<CyvatraKnockoutGridViewModel> BuildEmployeeGridAsync(int pageNumber, string filteringString, string sortingString)
+        private async Task<MdsKnockoutGridViewModel> BuildEmployeeGridAsync(int pageNumber, string filteringString, string sortingString)
         {
             #region Setup ServicePredicate
 
             if (Request.IsAjaxRequest())
             {
-                var gridViewCookie = CyvatraGridViewHelper.GetGridViewCookieData(_gridViewId);
+                var gridViewCookie = MdsGridViewHelper.GetGridViewCookieData(_gridViewId);
                 pageNumber = gridViewCookie.PageNumber;
 
                 filteringString = gridViewCookie.FilteringString;
@@ -51,7 +51,7 @@ namespace Dalnoro.Web.Controllers
                 gridViewCookie = null;
             }
 
-            var servicePredicate = CyvatraGridViewHelper
+            var servicePredicate = MdsGridViewHelper
                 .CreateGridViewCriteria<DtoEmployee>(
                     filteringString, sortingString, pageNumber, _itemsPerPage, new List<string>());
 
@@ -94,14 +94,14 @@ namespace Dalnoro.Web.Controllers
 
 
 
-            var gridModel = new CyvatraKnockoutGridViewModel();
+            var gridModel = new MdsKnockoutGridViewModel();
 
             gridModel.Rows = new List<Dictionary<dynamic, dynamic>>();
             var modelData = mapper.Map<List<DtoEmployeeMazadAndKasrEsth>, List<EmployeeMazadAndKasrEsthModel>>(items);
 
             // This is the number before the first row on the page, since it is incremented before
             // use.
-            var rowNumber = CyvatraGridViewHelper.GetFirstRowNumber(pageNumber, _itemsPerPage);
+            var rowNumber = MdsGridViewHelper.GetFirstRowNumber(pageNumber, _itemsPerPage);
 
             foreach (var item in modelData)
             {
@@ -156,11 +156,11 @@ namespace Dalnoro.Web.Controllers
 
             gridModel.FoundItems = foundItems.ToMoneyFormat();
             gridModel.CurrentPage = pageNumber;
-            gridModel.TotalPages = CyvatraGridViewHelper.GetCountOfPage(foundItems, _itemsPerPage);
+            gridModel.TotalPages = MdsGridViewHelper.GetCountOfPage(foundItems, _itemsPerPage);
             gridModel.ItemsPerPage = _itemsPerPage;
 
             #endregion
-            gridModel.Paging = CyvatraGridViewHelper.GetPaging(foundItems, pageNumber, gridModel.TotalPages);
+            gridModel.Paging = MdsGridViewHelper.GetPaging(foundItems, pageNumber, gridModel.TotalPages);
             return gridModel;
         }
 

@@ -1,22 +1,16 @@
 using AutoMapper;
 using Dalnoro.Common;
-using Dalnoro.ServiceProxy.Proxy;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Web.Copier;
 using Dalnoro.Web.Filters;
-using Dalnoro.Web.Helpers;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.ViewModels;
 using System;
 using System.Linq;
 using System.Web.Mvc;
 using Dalnoro.Web.Properties;
-using Dalnoro.Web.Security;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Dalnoro.SharedConcepts.Common;
 
 namespace Dalnoro.Web.Controllers
 {

@@ -6,18 +6,11 @@ using System.Web.Hosting;
 using System.Web.Mvc;
 using System.Web.UI;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Utilities;
-using Dalnoro.SharedConcepts.View;
-using Dalnoro.SharedConcepts.View.Enum;
-using Dalnoro.SharedConcepts.Infrastructure;
-using Dalnoro.Web.Auth.Resources;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
-using Dalnoro.SharedConcepts.Converter.Mapper;
 using Newtonsoft.Json;
 using MD.PersianDateTime;
 using Dalnoro.Web.Models.ViewModels;
-using Dalnoro.Web.Reports;
 
 namespace Dalnoro.Web.Controllers
 {

@@ -4,26 +4,16 @@ using System.Linq;
 using System.Web.Mvc;
 using AutoMapper;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Entity;
 using log4net;
 using Dalnoro.Common;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Web.Common.Logging;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
 using MD.PersianDateTime;
-using Dalnoro.Common.SecurityManager;
-using Dalnoro.Web.Common.SecurityManager;
-using Dalnoro.Common.Enum;
 using System.Web;
-using Dalnoro.Common.UtilityTools;
-using Dalnoro.Web.CustomAttributes;
-using Dalnoro.WebCommon.UtilityTools;
-using Dalnoro.WebCommon.Security;
 using Newtonsoft.Json;
-using Dalnoro.Web.Configurations;
 
 namespace Dalnoro.Web.Controllers
 {

@@ -1,10 +1,7 @@
 using AutoMapper;
-using Dalnoro.Common.Ecoding;
 using Dalnoro.Common.Predicate;
 using Dalnoro.ServiceProxy;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Model;
-using Dalnoro.SharedConcepts.ServiceContract;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
 using MD.PersianDateTime;

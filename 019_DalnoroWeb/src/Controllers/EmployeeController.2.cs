@@ -1,13 +1,5 @@
 using Dalnoro.Common;
-using Dalnoro.Resources;
-using Dalnoro.Services;
-using Dalnoro.SharedConcepts.ComplexType;
-using Dalnoro.SharedConcepts.Entity.DataAccess;
-using Dalnoro.SharedConcepts.Entity.Service;
-using Dalnoro.SharedConcepts.IntegrationEntity;
-using Dalnoro.SharedConcepts.ReportFormat;
 using Dalnoro.Web.Filters;
-using Dalnoro.Web.Helpers;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Models.ViewModels;
 using Stimulsoft.Report.Mvc;

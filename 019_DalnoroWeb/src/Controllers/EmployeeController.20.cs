@@ -4,9 +4,7 @@ using System.Linq;
 using System.Web.Mvc;
 using System.Web.Mvc.Html;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.Helpers;
 using System.Threading.Tasks;
-using Dalnoro.Common.Controller;
 using Dalnoro.Common.Predicate;
 using Dalnoro.SharedConcepts.Dto;
 
@@ -19,14 +17,14 @@ namespace Dalnoro.Web.Controllers
         /// Returns one page of the compensatory-time grid. For AJAX requests the page, filter and
         /// sort arguments are ignored and replaced by the saved grid cookie values.
         /// </summary>
-        public async Task<CyvatraKnockoutGridViewModel> Index(int pageNumber, string filteringString, string sortingString)
+        public async Task<MdsKnockoutGridViewModel> Index(int pageNumber, string filteringString, string sortingString)
         {
             if (Request.IsAjaxRequest())
             {
 
                 #region Loading Cookie
 
-                var cookieData = CyvatraGridViewHelper.GetGridViewCookieData("");
+                var cookieData = MdsGridViewHelper.GetGridViewCookieData("");
                 pageNumber = cookieData.PageNumber;
                 filteringString = cookieData.FilteringString;
                 sortingString = cookieData.SortingString;
@@ -36,7 +34,7 @@ namespace Dalnoro.Web.Controllers
 
             // The empty list passed here adds no extra columns to the criteria; the filter and
             // sort strings and the page settings drive the query.
-            var predicate = CyvatraGridViewHelper.CreateGridViewCriteria<DtoEmployee>(filteringString, sortingString,
+            var predicate = MdsGridViewHelper.CreateGridViewCriteria<DtoEmployee>(filteringString, sortingString,
                 pageNumber, SysConstants.ItemsPerPage, new List<string>());
 
             // Without a sort from the grid, rows are ordered by family name and then by name, so
@@ -76,7 +74,7 @@ namespace Dalnoro.Web.Controllers
             }
 
 
-            var gridVm = new CyvatraKnockoutGridViewModel
+            var gridVm = new MdsKnockoutGridViewModel
             {
                 Rows = new List<Dictionary<object, object>>()
             };
@@ -85,7 +83,7 @@ namespace Dalnoro.Web.Controllers
 
             // The loop increments before each row is written, so numbering starts one after the
             // value returned here and runs on from earlier pages.
-            var rowNumber = CyvatraGridViewHelper.GetFirstRowNumber(pageNumber, SysConstants.ItemsPerPage);
+            var rowNumber = MdsGridViewHelper.GetFirstRowNumber(pageNumber, SysConstants.ItemsPerPage);
 
             foreach (var item in items)
             {
@@ -108,9 +106,9 @@ namespace Dalnoro.Web.Controllers
             // the raw integer.
             gridVm.FoundItems = foundItems.ToMoneyFormat();
             gridVm.CurrentPage = pageNumber;
-            gridVm.TotalPages = CyvatraGridViewHelper.GetCountOfPage(foundItems, SysConstants.ItemsPerPage);
+            gridVm.TotalPages = MdsGridViewHelper.GetCountOfPage(foundItems, SysConstants.ItemsPerPage);
             gridVm.ItemsPerPage = SysConstants.ItemsPerPage;
-            gridVm.Paging = CyvatraGridViewHelper.GetPaging(foundItems, pageNumber, gridVm.TotalPages);
+            gridVm.Paging = MdsGridViewHelper.GetPaging(foundItems, pageNumber, gridVm.TotalPages);
 
             return gridVm;
         }
@@ -118,14 +116,14 @@ namespace Dalnoro.Web.Controllers
         /// Uses the same paging, cookie and count rules as Index, applied to the payment and
         /// leave-balance grid.
         /// </summary>
-        public async Task<CyvatraKnockoutGridViewModel> IndexFloatingInformation(int pageNumber, string filteringString, string sortingString)
+        public async Task<MdsKnockoutGridViewModel> IndexFloatingInformation(int pageNumber, string filteringString, string sortingString)
         {
             if (Request.IsAjaxRequest())
             {
 
                 #region Loading Cookie
 
-                var cookieData = CyvatraGridViewHelper.GetGridViewCookieData("");
+                var cookieData = MdsGridViewHelper.GetGridViewCookieData("");
                 pageNumber = cookieData.PageNumber;
                 filteringString = cookieData.FilteringString;
                 sortingString = cookieData.SortingString;
@@ -133,7 +131,7 @@ namespace Dalnoro.Web.Controllers
                 #endregion
             }
 
-            var predicate = CyvatraGridViewHelper.CreateGridViewCriteria<DtoEmployee>(filteringString, sortingString,
+            var predicate = MdsGridViewHelper.CreateGridViewCriteria<DtoEmployee>(filteringString, sortingString,
                 pageNumber, SysConstants.ItemsPerPage, new List<string>());
 
             if (predicate.SortCondition == null)
@@ -165,14 +163,14 @@ namespace Dalnoro.Web.Controllers
             }
 
 
-            var gridVm = new CyvatraKnockoutGridViewModel
+            var gridVm = new MdsKnockoutGridViewModel
             {
                 Rows = new List<Dictionary<object, object>>()
             };
             var Html = MyHtmlHelpers.GetHtmlHelper(this);
             var items = mapper.Map<List<DtoEmployeeFloatingInformation>, List<EmployeeFloatingInformationModel>>(result);
 
-            var rowNumber = CyvatraGridViewHelper.GetFirstRowNumber(pageNumber, SysConstants.ItemsPerPage);
+            var rowNumber = MdsGridViewHelper.GetFirstRowNumber(pageNumber, SysConstants.ItemsPerPage);
 
             foreach (var item in items)
             {
@@ -191,9 +189,9 @@ namespace Dalnoro.Web.Controllers
 
             gridVm.FoundItems = foundItems.ToMoneyFormat();
             gridVm.CurrentPage = pageNumber;
-            gridVm.TotalPages = CyvatraGridViewHelper.GetCountOfPage(foundItems, SysConstants.ItemsPerPage);
+            gridVm.TotalPages = MdsGridViewHelper.GetCountOfPage(foundItems, SysConstants.ItemsPerPage);
             gridVm.ItemsPerPage = SysConstants.ItemsPerPage;
-            gridVm.Paging = CyvatraGridViewHelper.GetPaging(foundItems, pageNumber, gridVm.TotalPages);
+            gridVm.Paging = MdsGridViewHelper.GetPaging(foundItems, pageNumber, gridVm.TotalPages);
 
             return gridVm;
         }

@@ -4,12 +4,7 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Mvc.Html;
-using Dalnoro.Common.Exceptions;
-using Dalnoro.Common.Logger;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Resources;
-using Dalnoro.ServiceProxy.OrganizationService;
-using Dalnoro.ServiceProxy.PeopleAffairsService;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Web.Models;
 

@@ -1,16 +1,11 @@
 using AutoMapper;
 using Autofac.Integration.Mvc;
 using Dalnoro.Common;
-using Dalnoro.Common.Exceptions;
-using Dalnoro.Common.Extensions;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Report;
-using Dalnoro.ServiceProxy.Interfaces;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Exceptions;
 using Dalnoro.SharedConcepts.Resources;
 using Dalnoro.Web.Filters;
-using Dalnoro.Web.Helpers;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Properties;
 using MD.PersianDateTime;
@@ -40,7 +35,7 @@ namespace Dalnoro.Web.Controllers
             {
                 // The criteria come from the grid's current filter string, so the bulk save
                 // touches every matching employee, not just the rows on the visible page.
-                var PredicateBuilder = CyvatraGridViewHelper.CreateGridViewCriteria<DtoEmployee>(ManagementModel.GridViewFilteringString);
+                var PredicateBuilder = MdsGridViewHelper.CreateGridViewCriteria<DtoEmployee>(ManagementModel.GridViewFilteringString);
                 var PeldaviaPropertyName = GenericReflectionHelper<DtoEmployee>.GetPropertyName(q => q.Peldavia_Prsnt);
 
                 var PeldaviaPresent = ManagementModel.EmployeePeldaviaForAll.Peldavia_Prsnt;

@@ -8,15 +8,10 @@ using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
 using Dalnoro.SharedConcepts;
 using AutoMapper;
-using Dalnoro.SharedConcepts.CommonTypes;
 using System.Threading.Tasks;
-using Dalnoro.Web.Services;
-using Dalnoro.SharedConcepts.Business;
 using System.Transactions;
-using Dalnoro.SharedConcepts.BusinessProcess;
 using MD.PersianDateTime;
 using Dalnoro.Common;
-using Dalnoro.SharedConcepts.Business.Infos;
 using Support;
 
 namespace Dalnoro.Web.Controllers

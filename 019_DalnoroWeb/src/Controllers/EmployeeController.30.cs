@@ -7,8 +7,6 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Properties;
-using RLib.Mds.MVC;
-using RLib.Mds.MVC.UI;
 using System;
 using System.Threading.Tasks;
 using System.Web.Mvc;

@@ -3,7 +3,6 @@ using Dalnoro.Common.Predicate;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.Utility;
 using MD.PersianDateTime;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using Dalnoro.Common.Exception;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -10,7 +9,6 @@ using DalnoroModel = Dalnoro.Web.Models;
 using System.Threading.Tasks;
 using Dalnoro.Common.Predicate;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Enum;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Properties;

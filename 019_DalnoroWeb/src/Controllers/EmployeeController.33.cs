@@ -8,7 +8,6 @@ using System.Net.Http;
 
 using System.Threading.Tasks;
 using System.ServiceModel;
-using Dalnoro.SharedConcepts.Contracts;
 using Dalnoro.SharedConcepts.Dto;
 
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
@@ -22,15 +21,8 @@ using Dalnoro.ServiceProxy;
 using Newtonsoft.Json;
 
 using Dalnoro.SharedConcepts;
-using Dalnoro.Web.Utility;
-using Dalnoro.SharedConcepts.Exceptions;
 
 using log4net;
-using Dalnoro.Common.Utilities;
-using Dalnoro.SharedConcepts.HelperClasses;
-using Dalnoro.Common.FingerPrint;
-using Dalnoro.SharedConcepts.CoreServices;
-using Dalnoro.Web.HelperClasses;
 using System.Web.UI.WebControls;
 using SelectListItem = System.Web.Mvc.SelectListItem;
 

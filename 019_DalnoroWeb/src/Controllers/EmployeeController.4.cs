@@ -1,6 +1,5 @@
 using MD.PersianDateTime;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.Web.Helper;
 using Dalnoro.Web.Models;
 using System;
 using System.Linq;

@@ -1,8 +1,6 @@
 using AutoMapper;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
-using Dalnoro.ServiceProxy.ServiceContracts;
-using Dalnoro.SharedConcepts.BLLInterface;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Models.ViewModels;

@@ -1,8 +1,3 @@
-using Dalnoro.SharedConcepts.ISantadView;
-using Dalnoro.SharedConcepts.Models.Employee;
-using Dalnoro.SharedConcepts.ServiceContracts;
-using Dalnoro.SharedConcepts.ServiceContracts.ServiceContracts.Flexibility;
-using Dalnoro.Web.Common;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
 using System.Collections.Generic;

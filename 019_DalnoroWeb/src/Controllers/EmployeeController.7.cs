@@ -7,11 +7,8 @@ using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Web.Models;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Web.Helper;
 using MD.PersianDateTime;
-using Dalnoro.Common.Shared;
 using Dalnoro.Web.Properties;
-using Dalnoro.Web.Helpers;
 
 namespace Dalnoro.Web.Controllers
 {
@@ -22,11 +19,11 @@ namespace Dalnoro.Web.Controllers
         /// Builds one grid page of non-cut employees with device data; productNumber above zero
         /// limits the list to employees fitting that clock model.
         /// </summary>
-        private CyvatraKnockoutGridViewModel GetEmployeeGridViewModel(List<int> orginalSelectedRowsIds = null, bool isAddTimeSheetNoteByGridRow = false, bool isAddOvertimeCalculationByGridRow = false,
+        private MdsKnockoutGridViewModel GetEmployeeGridViewModel(List<int> orginalSelectedRowsIds = null, bool isAddTimeSheetNoteByGridRow = false, bool isAddOvertimeCalculationByGridRow = false,
             bool isAddShiftScheduleByGridRow = false, int defaultCurrentPage = 1, string defaultSearchCriteria = "", string defaultSortExpressionString = "",
             int productNumber = 0, bool includeRecentlyCutEmployees = false)
         {
-            var gridViewModelWillReturn = new CyvatraKnockoutGridViewModel();
+            var gridViewModelWillReturn = new MdsKnockoutGridViewModel();
 
             #region Apply Default Search Config if sent
 
@@ -50,7 +47,7 @@ namespace Dalnoro.Web.Controllers
                 ? ViewBag.PreviousSelectedRowsIds
                 : new List<int>();
 
-            var employeesPredicateBuilder = CyvatraGridViewHelper.CreateGridViewCriteria<DtoEmployeeSummaryInformation>(
+            var employeesPredicateBuilder = MdsGridViewHelper.CreateGridViewCriteria<DtoEmployeeSummaryInformation>(
                 searchCriteriaFromView, sortConditionFromView, defaultCurrentPage, ResultsPerPage.DefaultCount, new List<string>());
 
             if (isAddOvertimeCalculationByGridRow || isAddTimeSheetNoteByGridRow)
@@ -139,7 +136,7 @@ namespace Dalnoro.Web.Controllers
             gridViewModelWillReturn.Rows = new List<Dictionary<object, object>>();
             // The helper returns the number before the page's first row, because the loop
             // increments before each use.
-            var firstRowNumber = CyvatraGridViewHelper.GetFirstRowNumber(defaultCurrentPage, ResultsPerPage.DefaultCount);
+            var firstRowNumber = MdsGridViewHelper.GetFirstRowNumber(defaultCurrentPage, ResultsPerPage.DefaultCount);
             foreach (var item in allItems)
             {
                 firstRowNumber++;
@@ -180,9 +177,9 @@ namespace Dalnoro.Web.Controllers
 
             gridViewModelWillReturn.FoundItems = totalCount.ToMoneyFormat();
             gridViewModelWillReturn.CurrentPage = defaultCurrentPage;
-            gridViewModelWillReturn.TotalPages = CyvatraGridViewHelper.GetCountOfPage(totalCount, ResultsPerPage.DefaultCount);
+            gridViewModelWillReturn.TotalPages = MdsGridViewHelper.GetCountOfPage(totalCount, ResultsPerPage.DefaultCount);
             gridViewModelWillReturn.ItemsPerPage = ResultsPerPage.DefaultCount;
-            gridViewModelWillReturn.Paging = CyvatraGridViewHelper.GetPaging(totalCount, defaultCurrentPage, gridViewModelWillReturn.TotalPages);
+            gridViewModelWillReturn.Paging = MdsGridViewHelper.GetPaging(totalCount, defaultCurrentPage, gridViewModelWillReturn.TotalPages);
 
             gridViewModelWillReturn.SelectedRowsIds = new List<int>();
             #endregion Finally: Call Grid View Method

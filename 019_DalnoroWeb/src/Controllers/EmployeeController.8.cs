@@ -1,5 +1,4 @@
 using Dalnoro.Common.Predicate;
-using Dalnoro.MvcControls.MvcControls;
 using Dalnoro.SharedConcepts.Dto;
 using System;
 using System.Collections.Generic;
@@ -7,12 +6,11 @@ using System.Web.Mvc;
 using Dalnoro.Web.Assets.ClientsServices;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.Providers;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.UI;
-using ClsCASAuthentication;
+
 namespace Dalnoro.Web.Controllers
 {
     public partial class EmployeeController : BaseController

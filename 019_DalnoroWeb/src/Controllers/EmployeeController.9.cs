@@ -5,7 +5,6 @@ using AutoMapper;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Web.Constants;
 using Dalnoro.Web.Models;
 using System.Threading.Tasks;
 

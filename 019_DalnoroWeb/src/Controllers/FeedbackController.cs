@@ -1,5 +1,4 @@
 using Dalnoro.SharedConcepts.Dto.DtoCustomer;
-using Dalnoro.SharedConcepts.Enums;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
 

@@ -1,11 +1,9 @@
 using AutoMapper;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Common.Utilities;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Web.Assets.ClientsServices;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.Models.ViewModel;
 using Dalnoro.Web.Properties;
 using System;
 using System.Collections.Generic;

@@ -150,7 +150,7 @@ namespace Dalnoro.Web.Controllers
         #region "Methods"
 
 
-        private async Task<CyvatraKnockoutGridViewModel> GridViewDataAsync(int page = 1,
+        private async Task<MdsKnockoutGridViewModel> GridViewDataAsync(int page = 1,
             string filteringString = "", string sortingString = "")
         {
 
@@ -162,7 +162,7 @@ namespace Dalnoro.Web.Controllers
             // cookie.
             if (Request.IsAjaxRequest())
             {
-                var gridViewCookieData = CyvatraGridViewHelper.GetGridViewCookieData("");
+                var gridViewCookieData = MdsGridViewHelper.GetGridViewCookieData("");
                 selectedRowsIds = gridViewCookieData.SelectedRowsIds;
                 page = gridViewCookieData.PageNumber;
                 filteringString = gridViewCookieData.FilteringString;
@@ -172,7 +172,7 @@ namespace Dalnoro.Web.Controllers
 
             //-----  گرفتن تمامی لیست 
             //----- Get List Of Data
-            var criteria = CyvatraGridViewHelper.CreateGridViewCriteria<DtoGrade>(filteringString, sortingString, page);
+            var criteria = MdsGridViewHelper.CreateGridViewCriteria<DtoGrade>(filteringString, sortingString, page);
             // Without a requested sort the grid falls back to grade number order so paging stays
             // stable between requests.
             if (criteria.SortCondition == null)
@@ -195,10 +195,10 @@ namespace Dalnoro.Web.Controllers
             // The count query runs only when the first page is full or another page was asked for;
             // a short first page leaves totalItemsCount at zero, so FoundItems and TotalPages
             // reflect zero even though rows are shown.
-            if (dtos.Count >= CyvatraGridViewHelper.MaxItemPerPage || page != 1)
+            if (dtos.Count >= MdsGridViewHelper.MaxItemPerPage || page != 1)
                 totalItemsCount = await _gradeService.GradeGetCountAsync(criteria);
 
-            var gridViewModel = new CyvatraKnockoutGridViewModel()
+            var gridViewModel = new MdsKnockoutGridViewModel()
             {
                 Rows = new List<Dictionary<object, object>>()
             };
@@ -220,9 +220,9 @@ namespace Dalnoro.Web.Controllers
             //----- Page and Sorting Items And Send Them To Ajax
             gridViewModel.FoundItems = totalItemsCount.ToMoneyFormat();
             gridViewModel.CurrentPage = page;
-            gridViewModel.TotalPages = CyvatraGridViewHelper.GetCountOfPage(totalItemsCount);
-            gridViewModel.ItemsPerPage = CyvatraGridViewHelper.MaxItemPerPage;
-            gridViewModel.Paging = CyvatraGridViewHelper.GetPaging(totalItemsCount, page, gridViewModel.TotalPages);
+            gridViewModel.TotalPages = MdsGridViewHelper.GetCountOfPage(totalItemsCount);
+            gridViewModel.ItemsPerPage = MdsGridViewHelper.MaxItemPerPage;
+            gridViewModel.Paging = MdsGridViewHelper.GetPaging(totalItemsCount, page, gridViewModel.TotalPages);
             return gridViewModel;
         }
 

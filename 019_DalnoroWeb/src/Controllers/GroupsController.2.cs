@@ -5,16 +5,11 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
 using AutoMapper;
-using Dalnoro.Common.Enum.System;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Common.Tools.Extension;
 using Dalnoro.Web.Assets.ClientsServices;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
-using Dalnoro.Common.Configuration;
-using Dalnoro.Common.Tools;
-using Dalnoro.Web.Helpers;
 
 namespace Dalnoro.Web.Controllers
 {

@@ -4,11 +4,9 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Common.Utility;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Web.Api.SessionManagment;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
 

@@ -6,8 +6,6 @@ using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Properties;
-using Dalnoro.Web.Service;
-using Dalnoro.Web.Utilities;
 
 namespace Dalnoro.Web.Controllers
 {

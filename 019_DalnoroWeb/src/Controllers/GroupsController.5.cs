@@ -1,6 +1,4 @@
-using Dalnoro.SharedConcepts.Constants;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Enums;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Properties;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 using Dalnoro.Web.Filters;
-using Dalnoro.Web.Helpers;
 using Dalnoro.Web.Models;
 using Newtonsoft.Json;
 using MD.PersianDateTime;

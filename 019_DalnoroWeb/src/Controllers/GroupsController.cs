@@ -1,7 +1,6 @@
 using AutoMapper;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
-using Dalnoro.SharedConcepts.Convertor;
 using Dalnoro.Web.Assets.ClientsServices;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
@@ -11,7 +10,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
-using Dalnoro.SharedConcepts.Config;
 using Dalnoro.SharedConcepts.Dto;
 
 namespace Dalnoro.Web.Controllers

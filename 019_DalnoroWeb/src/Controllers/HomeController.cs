@@ -1,9 +1,7 @@
 using AutoMapper;
 using Dalnoro.Common;
-using Dalnoro.SharedConcepts.BaseDefinition.Grid;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
-using Dalnoro.SharedConcepts.Constants;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DtoMobile;
 using Dalnoro.Web.Assets.ClientsServices;

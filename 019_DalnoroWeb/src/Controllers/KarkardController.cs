@@ -1,7 +1,5 @@
 using AutoMapper;
-using Dalnoro.Common.DataConvertor;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Stimulsoft.Modules.Report;
 using Dalnoro.Web.Assets.ClientsServices;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
@@ -12,14 +10,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
-using Dalnoro.Web.Assets.ModuleBases;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Stimulsoft;
-using Dalnoro.Stimulsoft.Elements;
 using Dalnoro.Web.Assets;
-using Dalnoro.Web.Assets.Models;
 using System.Threading.Tasks;
 
 namespace Dalnoro.Web.Controllers

@@ -10,14 +10,9 @@ using Dalnoro.Common.Predicate;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
-using Dalnoro.SharedConcepts.Messages.Request;
 using Dalnoro.Web.Assets.ClientsServices;
-using Dalnoro.Web.Assets.MDSGridView;
-using Dalnoro.Web.Assets.Utilities;
-using Dalnoro.Web.Controllers.Messages;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.Models.DropDownsViewModel;
 using Support;
 
 namespace Dalnoro.Web.Controllers

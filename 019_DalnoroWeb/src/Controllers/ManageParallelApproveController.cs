@@ -2,7 +2,6 @@ using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.WorkflowDto;
-using Dalnoro.SharedConcepts.WorkflowDto.DtoValidations;
 using Dalnoro.Web.Assets.ClientsServices;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Properties;

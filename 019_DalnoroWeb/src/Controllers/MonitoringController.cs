@@ -3,23 +3,14 @@ using AutoMapper;
 using System.Linq;
 using MD.PersianDateTime;
 using Dalnoro.Common;
-using Dalnoro.Common.Log;
 using System.Web.Mvc;
 using Newtonsoft.Json;
-using Dalnoro.Common.SMS;
 using Dalnoro.Web.Models;
-using Dalnoro.Common.Zip;
 using Dalnoro.Web.Filters;
-using Dalnoro.Web.Helpers;
 using Newtonsoft.Json.Linq;
 using System.Threading.Tasks;
 using System.Collections.Generic;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.Common.EnumHelper;
-using Dalnoro.SharedConcepts.Enums;
-using Dalnoro.Web.AppUserModel.Users;
-using Dalnoro.Web.AppUserModel.Accounts;
-using Dalnoro.SharedConcepts.SignalRHub;
 
 namespace Dalnoro.Web.Controllers
 {

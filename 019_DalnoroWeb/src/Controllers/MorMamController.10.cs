@@ -6,10 +6,7 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Optimization;
-using Dalnoro.Web.Controllers.Helper;
 using log4net;
-using Dalnoro.Web.Controllers.ActionFilter;
-using Dalnoro.Web.Classes;
 using Dalnoro.Web.Properties;
 
 namespace Dalnoro.Web.Controllers
@@ -129,7 +126,7 @@ namespace Dalnoro.Web.Controllers
                 pEmp_No = SecurityContext.CurrentUser.Emp_No;
 
             // Page numbers of zero or below are clamped to 1.
-            CyvatraKnockoutGridViewModel gridViewModel = await LoadDailyMorMamGridAsync(
+            MdsKnockoutGridViewModel gridViewModel = await LoadDailyMorMamGridAsync(
                 pEmp_No,
                 pPage <= 1 ? 1 : pPage,
                 pSortingField,

@@ -7,13 +7,11 @@ using System.Threading.Tasks;
 using System.ServiceModel;
 using ZetaLongPaths;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.ServiceProxyWrappers;
 using Dalnoro.Web.Properties;
 using Dalnoro.Common;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
-using Dalnoro.Common.Helpers;
 using StNo = Dalnoro.Common.DalnoroConstantValues.SettingNames;
 
 namespace Dalnoro.Web.Controllers

@@ -1,6 +1,5 @@
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
-using Dalnoro.ServiceProxy.Proxy;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Web.Models;
 using System;

@@ -2,14 +2,8 @@ using System.Collections.Generic;
 using System.Security;
 using System.Threading.Tasks;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Common.StringMethods;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Entity;
-using Dalnoro.SharedConcepts.GeneralConceptSpecificType.EnumTypes;
-using Dalnoro.SharedConcepts.GeneralConceptSpecificType.ExtensionMethods;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.SharedConcepts.ModelEntities;
-using Dalnoro.Web.Controllers.BusinessLogics;
 using Dalnoro.Web.Models;
 using System;
 using System.Linq;
@@ -24,19 +18,19 @@ namespace Dalnoro.Web.Controllers
         /// Builds one page of the permanent-employee grid with compulsory overtime. Paging,
         /// filtering and sorting come from the arguments, except on Ajax requests.
         /// </summary>
-        public async Task<CyvatraKnockoutGridViewModel> MorSummaryGet(int pageNumber, string filteringString, string sortingString)
+        public async Task<MdsKnockoutGridViewModel> MorSummaryGet(int pageNumber, string filteringString, string sortingString)
         {
             // On Ajax requests the paging, filter and sort state is taken from the grid cookie
             // data, and the passed page number and sorting string are ignored.
             if (Request.IsAjaxRequest())
             {
-                var gridViewCookieData = CyvatraGridViewHelper.GetGridViewCookieData(filteringString);
+                var gridViewCookieData = MdsGridViewHelper.GetGridViewCookieData(filteringString);
                 pageNumber = gridViewCookieData.PageNumber;
                 filteringString = gridViewCookieData.FilteringString;
                 sortingString = gridViewCookieData.SortingString;
             }
 
-            var servicePredicateBuilder = CyvatraGridViewHelper.CreateGridViewCriteria<DtoEmployee>(filteringString, sortingString, pageNumber);
+            var servicePredicateBuilder = MdsGridViewHelper.CreateGridViewCriteria<DtoEmployee>(filteringString, sortingString, pageNumber);
 
             // Only permanent (Fix) employees are listed, whatever filter the grid sends.
             servicePredicateBuilder.Criteria = servicePredicateBuilder.Criteria.And(q => q.Emp_Type == (byte)FixOrContract.Fix);
@@ -66,9 +60,9 @@ namespace Dalnoro.Web.Controllers
                 rowCount = employeeService.GetEmployeeCount(servicePredicateBuilder);
             }
 
-            var employeeMazadMorModel = new CyvatraKnockoutGridViewModel { Rows = new List<Dictionary<object, object>>() };
+            var employeeMazadMorModel = new MdsKnockoutGridViewModel { Rows = new List<Dictionary<object, object>>() };
 
-            var firstRowNumber = CyvatraGridViewHelper.GetFirstRowNumber(pageNumber);
+            var firstRowNumber = MdsGridViewHelper.GetFirstRowNumber(pageNumber);
 
             foreach (var employee in employees)
             {
@@ -98,9 +92,9 @@ namespace Dalnoro.Web.Controllers
             employeeMazadMorModel.FoundItems = rowCount.ToMoneyFormat();
 
             employeeMazadMorModel.CurrentPage = pageNumber;
-            employeeMazadMorModel.TotalPages = CyvatraGridViewHelper.GetCountOfPage(rowCount);
+            employeeMazadMorModel.TotalPages = MdsGridViewHelper.GetCountOfPage(rowCount);
             employeeMazadMorModel.ItemsPerPage = Constants.ItemsPerGridPage;
-            employeeMazadMorModel.Paging = CyvatraGridViewHelper.GetPaging(rowCount, pageNumber, employeeMazadMorModel.TotalPages);
+            employeeMazadMorModel.Paging = MdsGridViewHelper.GetPaging(rowCount, pageNumber, employeeMazadMorModel.TotalPages);
 
             return employeeMazadMorModel;
         }

@@ -7,14 +7,8 @@ using System.Web.Mvc;
 
 using Dalnoro.Common.Predicate;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.DtoApiDisabled;
-using Dalnoro.SharedConcepts.DtoApiLicence;
-using Dalnoro.SharedConcepts.DtoApiLicence.Claimed;
-using Dalnoro.SharedConcepts.DtoLicence;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.ServiceContracts;
 using Dalnoro.Web.Filters;
-using Dalnoro.Web.Helpers;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Properties;
 

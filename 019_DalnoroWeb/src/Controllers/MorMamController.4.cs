@@ -1,18 +1,10 @@
 using AutoMapper;
-using Dalnoro.Common.Downloader;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Report.Repository;
-using Dalnoro.Service.Repository.Contract;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.SharedConcepts.DalnoroUtilities.Util;
-using Dalnoro.Web.Extensions;
-using Dalnoro.Web.Extensions.Authentication.Filters;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.PropertyBase;
 using log4net;
 using MD.PersianDateTime;
-using PaymentsService.Common.Mapper;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Mvc;
 using System;
@@ -22,7 +14,6 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Script.Serialization;
-using Dalnoro.Web.Extensions.Validation;
 
 namespace Dalnoro.Web.Controllers
 {

@@ -1,12 +1,7 @@
 using AutoMapper;
-using Dalnoro.Common.Exceptions;
-using Dalnoro.Common.Helpers;
 using Dalnoro.Common.Predicate;
-using Dalnoro.ServiceContracts;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Enumerations;
-using Dalnoro.SharedConcepts.Exceptions;
 using Dalnoro.Web.Models;
 using MD.PersianDateTime;
 using System;

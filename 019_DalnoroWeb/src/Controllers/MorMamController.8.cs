@@ -1,10 +1,6 @@
 using Dalnoro.Common.Predicate;
-using Dalnoro.ServiceProxy.Service;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.ServiceContract;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.Models.Report;
-using Dalnoro.Web.Models.Report.Stimulsoft;
 using log4net;
 using MD.PersianDateTime;
 using System;

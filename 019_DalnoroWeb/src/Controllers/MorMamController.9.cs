@@ -1,7 +1,5 @@
-using Dalnoro.SharedConcepts.Configuration;
 using Dalnoro.Common.Predicate;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.ServiceProxy;
 using Dalnoro.Web.Models;
 using MD.PersianDateTime;
 using System;

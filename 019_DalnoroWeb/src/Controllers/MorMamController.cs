@@ -8,11 +8,8 @@ using System.Web.Mvc;
 using System.Web.SessionState;
 using AutoMapper;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.Misc;
-using Dalnoro.SharedConcepts.Misc.EntityEnum;
 using Dalnoro.Web.Assets.ClientsServices;
 using Dalnoro.Web.Filters;
-using Dalnoro.Web.Infrastructure;
 using Dalnoro.Web.Models;
 using MD.PersianDateTime;
 

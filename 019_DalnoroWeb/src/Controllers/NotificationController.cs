@@ -46,17 +46,17 @@ namespace Dalnoro.Web.Controllers
             return empNolist.Select(c=> new DtoEmpNot() { Emp_No = c }).ToList();
         }
 
-        private async Task<CyvatraKnockoutGridViewModel> GetNotificationManagementListGridViewData(int page = 1, string searchCriteria = "", string sortingCriteria = "")
+        private async Task<MdsKnockoutGridViewModel> GetNotificationManagementListGridViewData(int page = 1, string searchCriteria = "", string sortingCriteria = "")
         {
             if (Request.IsAjaxRequest())
             {
-                var gridViewCookieModel = CyvatraGridViewHelper.GetGridViewCookieData();
+                var gridViewCookieModel = MdsGridViewHelper.GetGridViewCookieData();
                 page = gridViewCookieModel.PageNumber;
                 searchCriteria = gridViewCookieModel.FilteringString;
                 sortingCriteria = gridViewCookieModel.SortingString;
             }
 
-            var criteria = CyvatraGridViewHelper.CreateGridViewCriteria<DtoNotification>(searchCriteria, sortingCriteria, page);
+            var criteria = MdsGridViewHelper.CreateGridViewCriteria<DtoNotification>(searchCriteria, sortingCriteria, page);
 
             if (criteria.SortCondition == null)
                 criteria.SortCondition = SortCondition<DtoNotification>
@@ -73,16 +73,16 @@ namespace Dalnoro.Web.Controllers
             }
 
             int totalRowsCount = 0;
-            if (notificationList.Count >= CyvatraGridViewHelper.GetDefaultItemsPerPage() || page != 1)
+            if (notificationList.Count >= MdsGridViewHelper.GetDefaultItemsPerPage() || page != 1)
                 totalRowsCount = await this.notificationService.NotificationGetCountAsync(criteria);
 
-            var gridViewData = new CyvatraKnockoutGridViewModel()
+            var gridViewData = new MdsKnockoutGridViewModel()
             {
                 Rows = new List<Dictionary<object, object>>()
             };
 
             var mappedList = this.mapper.Map<List<DtoNotification>, List<NotificationModel>>(notificationList);
-            var rowNumber = CyvatraGridViewHelper.GetFirstRowNumber(page);
+            var rowNumber = MdsGridViewHelper.GetFirstRowNumber(page);
             foreach (var item in mappedList)
             {
                 gridViewData.Rows.Add(new Dictionary<object, object>
@@ -102,23 +102,23 @@ namespace Dalnoro.Web.Controllers
 
             gridViewData.FoundItems = totalRowsCount.ToMoneyFormat();
             gridViewData.CurrentPage = page;
-            gridViewData.TotalPages = CyvatraGridViewHelper.GetCountOfPage(totalRowsCount);
-            gridViewData.ItemsPerPage = CyvatraGridViewHelper.GetDefaultItemsPerPage();
-            gridViewData.Paging = CyvatraGridViewHelper.GetPaging(totalRowsCount, page, gridViewData.TotalPages);
+            gridViewData.TotalPages = MdsGridViewHelper.GetCountOfPage(totalRowsCount);
+            gridViewData.ItemsPerPage = MdsGridViewHelper.GetDefaultItemsPerPage();
+            gridViewData.Paging = MdsGridViewHelper.GetPaging(totalRowsCount, page, gridViewData.TotalPages);
             return gridViewData;
         }
 
-        private async Task<CyvatraKnockoutGridViewModel> GetEmployeesNotificationListGridViewData(int page = 1, string searchCriteria = "", string sortingCriteria = "")
+        private async Task<MdsKnockoutGridViewModel> GetEmployeesNotificationListGridViewData(int page = 1, string searchCriteria = "", string sortingCriteria = "")
         {
             if (Request.IsAjaxRequest())
             {
-                var gridViewCookieModel = CyvatraGridViewHelper.GetGridViewCookieData();
+                var gridViewCookieModel = MdsGridViewHelper.GetGridViewCookieData();
                 page = gridViewCookieModel.PageNumber;
                 searchCriteria = gridViewCookieModel.FilteringString;
                 sortingCriteria = gridViewCookieModel.SortingString;
             }
 
-            var criteria = CyvatraGridViewHelper.CreateGridViewCriteria<DtoNotification>(searchCriteria, sortingCriteria, page);
+            var criteria = MdsGridViewHelper.CreateGridViewCriteria<DtoNotification>(searchCriteria, sortingCriteria, page);
 
             if (criteria.SortCondition == null)
                 criteria.SortCondition = SortCondition<DtoNotification>
@@ -135,16 +135,16 @@ namespace Dalnoro.Web.Controllers
             }
 
             int totalRowsCount = 0;
-            if (notificationList.Count >= CyvatraGridViewHelper.GetDefaultItemsPerPage() || page > 1 || criteria.PaginationData.PageNumber > 1)
+            if (notificationList.Count >= MdsGridViewHelper.GetDefaultItemsPerPage() || page > 1 || criteria.PaginationData.PageNumber > 1)
                 totalRowsCount = await this.notificationService.NotificationGetCountForEmployeeInDateAsync(criteria, SecurityContext.CurrentUser.Emp_No, DateTime.Now);
 
-            var gridViewData = new CyvatraKnockoutGridViewModel()
+            var gridViewData = new MdsKnockoutGridViewModel()
             {
                 Rows = new List<Dictionary<object, object>>()
             };
 
             var mappedList = this.mapper.Map<List<DtoNotification>, List<NotificationModel>>(notificationList);
-            var rowNumber = CyvatraGridViewHelper.GetFirstRowNumber(page);
+            var rowNumber = MdsGridViewHelper.GetFirstRowNumber(page);
             foreach (var item in mappedList)
             {
                 gridViewData.Rows.Add(new Dictionary<object, object>
@@ -162,23 +162,23 @@ namespace Dalnoro.Web.Controllers
 
             gridViewData.FoundItems = totalRowsCount.ToMoneyFormat();
             gridViewData.CurrentPage = page;
-            gridViewData.TotalPages = CyvatraGridViewHelper.GetCountOfPage(totalRowsCount);
-            gridViewData.ItemsPerPage = CyvatraGridViewHelper.GetDefaultItemsPerPage();
-            gridViewData.Paging = CyvatraGridViewHelper.GetPaging(totalRowsCount, page, gridViewData.TotalPages);
+            gridViewData.TotalPages = MdsGridViewHelper.GetCountOfPage(totalRowsCount);
+            gridViewData.ItemsPerPage = MdsGridViewHelper.GetDefaultItemsPerPage();
+            gridViewData.Paging = MdsGridViewHelper.GetPaging(totalRowsCount, page, gridViewData.TotalPages);
             return gridViewData;
         }
 
-        private async Task<CyvatraKnockoutGridViewModel> GetNotificationListGridViewData(int page = 1, string searchCriteria = "", string sortingCriteria = "")
+        private async Task<MdsKnockoutGridViewModel> GetNotificationListGridViewData(int page = 1, string searchCriteria = "", string sortingCriteria = "")
         {
             if (Request.IsAjaxRequest())
             {
-                var gridViewCookieModel = CyvatraGridViewHelper.GetGridViewCookieData();
+                var gridViewCookieModel = MdsGridViewHelper.GetGridViewCookieData();
                 page = gridViewCookieModel.PageNumber;
                 searchCriteria = gridViewCookieModel.FilteringString;
                 sortingCriteria = gridViewCookieModel.SortingString;
             }
 
-            var criteria = CyvatraGridViewHelper.CreateGridViewCriteria<DtoNotification>(searchCriteria, sortingCriteria, page);
+            var criteria = MdsGridViewHelper.CreateGridViewCriteria<DtoNotification>(searchCriteria, sortingCriteria, page);
 
             if (criteria.SortCondition == null)
                 criteria.SortCondition = SortCondition<DtoNotification>
@@ -195,16 +195,16 @@ namespace Dalnoro.Web.Controllers
             }
 
             int totalRowsCount = 0;
-            if (notificationList.Count >= CyvatraGridViewHelper.GetDefaultItemsPerPage() || page > 1 || criteria.PaginationData.PageNumber > 1)
+            if (notificationList.Count >= MdsGridViewHelper.GetDefaultItemsPerPage() || page > 1 || criteria.PaginationData.PageNumber > 1)
                 totalRowsCount = await this.notificationService.NotificationGetCountAsync(criteria);
 
-            var gridViewData = new CyvatraKnockoutGridViewModel()
+            var gridViewData = new MdsKnockoutGridViewModel()
             {
                 Rows = new List<Dictionary<object, object>>()
             };
 
             var mappedList = this.mapper.Map<List<DtoNotification>, List<NotificationModel>>(notificationList);
-            var rowNumber = CyvatraGridViewHelper.GetFirstRowNumber(page);
+            var rowNumber = MdsGridViewHelper.GetFirstRowNumber(page);
             foreach (var item in mappedList)
             {
                 gridViewData.Rows.Add(new Dictionary<object, object>
@@ -222,9 +222,9 @@ namespace Dalnoro.Web.Controllers
 
             gridViewData.FoundItems = totalRowsCount.ToMoneyFormat();
             gridViewData.CurrentPage = page;
-            gridViewData.TotalPages = CyvatraGridViewHelper.GetCountOfPage(totalRowsCount);
-            gridViewData.ItemsPerPage = CyvatraGridViewHelper.GetDefaultItemsPerPage();
-            gridViewData.Paging = CyvatraGridViewHelper.GetPaging(totalRowsCount, page, gridViewData.TotalPages);
+            gridViewData.TotalPages = MdsGridViewHelper.GetCountOfPage(totalRowsCount);
+            gridViewData.ItemsPerPage = MdsGridViewHelper.GetDefaultItemsPerPage();
+            gridViewData.Paging = MdsGridViewHelper.GetPaging(totalRowsCount, page, gridViewData.TotalPages);
             return gridViewData;
         }
 

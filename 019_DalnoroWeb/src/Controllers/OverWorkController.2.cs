@@ -5,15 +5,10 @@ using System.Linq;
 using System.Web.Mvc;
 using Dalnoro.Web.Models;
 using System.Threading.Tasks;
-using Dalnoro.Common.SessionFacade;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Resource;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.Web.Helper;
-using Dalnoro.Web.Helper.ControlHelper;
 using MD.PersianDateTime;
-using Dalnoro.SharedConcepts.Enumerations;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Web;
 

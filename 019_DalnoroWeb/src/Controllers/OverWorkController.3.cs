@@ -2,16 +2,7 @@ using System;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 using AutoMapper;
-using Dalnoro.Common.Logging;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Enums;
-using Dalnoro.SharedConcepts.Services;
-using Dalnoro.Web.Helpers;
-using Dalnoro.Web.Infrastructure;
-using Dalnoro.Web.Infrastructure.HtmlHelperExtentions.Columns;
-using Dalnoro.Web.Infrastructure.HtmlHelperExtentions.Inputs;
-using Dalnoro.Web.Infrastructure.HtmlHelperExtentions.Misc;
-using Dalnoro.Web.Infrastructure.Mvc;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Properties;
 

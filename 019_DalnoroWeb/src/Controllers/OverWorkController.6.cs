@@ -7,7 +7,6 @@ using System.Web.Mvc;
 using Dalnoro.SharedConcepts.Dto;
 using System.Linq.Expressions;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Web.Infra;
 using Dalnoro.Web.Models;
 using MD.PersianDateTime;
 

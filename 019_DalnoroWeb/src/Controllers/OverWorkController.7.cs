@@ -2,12 +2,7 @@ using AutoMapper;
 using Dalnoro.Common;
 using Dalnoro.ServiceProxy;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Lookup;
-using Dalnoro.SharedConcepts.SearchModel;
-using Dalnoro.Web.Attributes;
-using Dalnoro.Web.Extensions;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.Models.Lookup;
 using Dalnoro.Web.Properties;
 using MD.PersianDateTime;
 using Newtonsoft.Json;
@@ -24,7 +19,6 @@ using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using System.Web.Configuration;
 using System.Web;
 using System.ServiceModel;
-using Dalnoro.SharedConcepts.Model;
 
 namespace Dalnoro.Web.Controllers
 {

@@ -7,12 +7,9 @@ using System.Threading.Tasks;
 using System.Web.Mvc;
 using AutoMapper;
 using Dalnoro.Common;
-using Dalnoro.Common.Extensions;
 using Dalnoro.Common.Predicate;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Resources.ValidationMessages;
 using Dalnoro.Web.Assets.ClientsServices;
-using Dalnoro.Web.Assets.Messages;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
 
@@ -35,7 +32,7 @@ namespace Dalnoro.Web.Controllers
             this.employeeService = employeeService;
         }
 
-        private async Task<CyvatraKnockoutGridViewModel> LoadGridData(int page = 1, string searchCriteria = "", string sortingCriteria = "")
+        private async Task<MdsKnockoutGridViewModel> LoadGridData(int page = 1, string searchCriteria = "", string sortingCriteria = "")
         {
             var persianDateTime = new MD.PersianDateTime.PersianDateTime(1389, 1, 1);
             var predicate = new ServicePredicateBuilder<DtoOver>()
@@ -54,10 +51,10 @@ namespace Dalnoro.Web.Controllers
                 item.ToTime = item.ToTime.PadLeftString(4, '0').Substring(0, 2) + ":" + item.ToTime.PadLeftString(4, '0').Substring(2, 2);
             }
             var pageCount = Math.Ceiling((await oversService.GetOversListCountAsync(predicate)).ToDouble() / GlobalObjects.RowsOfView);
-            CyvatraGridViewCookieModel gridViewCookieModel = new CyvatraGridViewCookieModel(Constants.CyvatraGridCookies.Overtimes.Overtimes);
-            GridViewCookie<CyvatraGridViewCookieModel> gridViewCookie = new GridViewCookie<CyvatraGridViewCookieModel>(Constants.CyvatraGridCookies.Overtimes.Overtimes);
+            MdsGridViewCookieModel gridViewCookieModel = new MdsGridViewCookieModel(Constants.CyvatraGridCookies.Overtimes.Overtimes);
+            GridViewCookie<MdsGridViewCookieModel> gridViewCookie = new GridViewCookie<MdsGridViewCookieModel>(Constants.CyvatraGridCookies.Overtimes.Overtimes);
             gridViewCookie.AddCookieValueIfNotNullOrDifferent(gridViewCookieModel);
-            CyvatraKnockoutGridViewModel knockoutGrid = new CyvatraKnockoutGridViewModel(grid, Convert.ToInt32(pageCount), page, gridViewCookieModel);
+            MdsKnockoutGridViewModel knockoutGrid = new MdsKnockoutGridViewModel(grid, Convert.ToInt32(pageCount), page, gridViewCookieModel);
             return knockoutGrid;
         }
 

@@ -1,5 +1,3 @@
-using Dalnoro.Web.Attributes;
-using Dalnoro.Web.Multilingual;
 using System.Web;
 using System.Web.Mvc;
 

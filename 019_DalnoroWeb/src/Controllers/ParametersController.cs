@@ -6,8 +6,6 @@ using System.Data.SqlClient;
 using Dalnoro.Web.Assets.ClientsServices;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.Utility;
-using Dalnoro.SharedConcepts.Builders;
 using Dalnoro.SharedConcepts.Dto;
 using MD.PersianDateTime;
 using Stimulsoft.Report;

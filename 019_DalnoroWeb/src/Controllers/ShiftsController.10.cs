@@ -7,7 +7,6 @@ using Dalnoro.Web.Models;
 using MD.PersianDateTime;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.SharedConcepts.BusinessConcepts.GeneralBusinessConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Web.Properties;
 

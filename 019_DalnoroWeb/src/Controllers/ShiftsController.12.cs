@@ -9,12 +9,10 @@ using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.Models.DtoModels;
 using Dalnoro.Web.Properties;
 using MD.PersianDateTime;
 using System.ComponentModel.Design;
 using System.Web.UI.HtmlControls;
-using Dalnoro.Web.Utilities;
 
 #endregion
 

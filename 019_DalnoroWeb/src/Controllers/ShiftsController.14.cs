@@ -3,19 +3,10 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
-using Dalnoro.Common.Helper.CustomException;
-using Dalnoro.Common.Helper.ExtensionsMethod;
-using Dalnoro.Common.Localization;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Enums;
-using Dalnoro.Web.FacadServices;
 using Dalnoro.Web.Filters;
-using Dalnoro.Web.Helper.ExtensionMethod;
-using Dalnoro.Web.Localization;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.HtmlHelperExtentions.TabStricHtmlHelperClasses;
 using Newtonsoft.Json;
-using Dalnoro.Common.Helper.Utility;
 using MD.PersianDateTime;
 
 

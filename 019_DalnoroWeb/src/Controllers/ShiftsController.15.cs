@@ -20,7 +20,6 @@ using MD.PersianDateTime;
 
 using Dalnoro.Web.Properties;
 
-using Dalnoro.Web.Helper;
 
 using Dalnoro.SharedConcepts.Dto;
 

@@ -5,28 +5,10 @@ using System.Threading.Tasks;
 using System.Web.Mvc;
 using System.Security.Claims;
 using AutoMapper;
-using Dalnoro.Notification.CXFEnableCompression;
-using Dalnoro.Web.Configs;
 using Dalnoro.Web.Filters;
-using Dalnoro.Web.Hubs;
-using Dalnoro.Web.Models.DtoModels;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.Plugins;
-using Dalnoro.Calendar.Contract;
-using Dalnoro.DateAndTime;
-using Dalnoro.Common.Enum;
-using Dalnoro.Common.Extentions;
-using Dalnoro.Common.Plugins;
-using Dalnoro.ServiceContracts;
-using Dalnoro.SharedConcepts.Contracts;
-using Dalnoro.SharedConcepts.Types.Enum;
-using Dalnoro.SharedConcepts.Types.Shift;
-using Dalnoro.SharedConcepts.Types.Utility;
-using Dalnoro.Web.Filters.Identity;
-using Dalnoro.Web.ViewModels;
 using MD.PersianDateTime;
 using Microsoft.AspNet.SignalR;
-using Dalnoro.SharedConcepts.Types.PersonnelTimeOutput;
 
 namespace Dalnoro.Web.Controllers
 {

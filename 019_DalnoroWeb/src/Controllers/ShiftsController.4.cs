@@ -1,7 +1,6 @@
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Web.Filters;
-using Dalnoro.Web.Helper;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Properties;
 using System;

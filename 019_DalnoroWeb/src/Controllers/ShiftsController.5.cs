@@ -1,5 +1,4 @@
 using Dalnoro.Common;
-using Dalnoro.Common.Exceptions;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Web.Models;

@@ -1,9 +1,5 @@
 using Autofac.Features.AttributeFilters;
-using Dalnoro.Common.Extensions;
-using Dalnoro.Common.Helpers;
-using Dalnoro.Common.RetryExecute;
 using Dalnoro.ServiceProxy;
-using Dalnoro.SharedConcepts.BaseInfo;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;

@@ -1,14 +1,7 @@
 using Autofac.Integration.Mvc;
 using Dalnoro.Common;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.CommandDto;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Services.EmpGroup;
-using Dalnoro.SharedConcepts.Services.Issues;
-using Dalnoro.SharedConcepts.Services.OrganizationUnit;
-using Dalnoro.SharedConcepts.Services.Shifts;
-using Dalnoro.SharedConcepts.Services.WorkCalendar;
-using Dalnoro.SharedConcepts.Services.WorkLog;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
 using MD.PersianDateTime;

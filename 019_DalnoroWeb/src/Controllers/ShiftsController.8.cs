@@ -1,7 +1,5 @@
 using AutoMapper;
-using Dalnoro.Common.Utility;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Enums;
 using Dalnoro.ServiceProxy;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;

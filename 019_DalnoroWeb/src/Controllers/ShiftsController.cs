@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
 using Dalnoro.Common;
-using Dalnoro.SharedConcepts.Predicate;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Web.Assets.ClientsServices;
 using Dalnoro.Web.Filters;

@@ -2,7 +2,6 @@
 
 using AutoMapper;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Common.Utils;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Web.Assets.ClientsServices;
 using Dalnoro.Web.Filters;
@@ -36,21 +35,21 @@ namespace Dalnoro.Web.Controllers
 
         #region Private Read Methods
 
-        private async Task<CyvatraKnockoutGridViewModel> PrepareSpecialGroupGridViewModel(int pageNumber = 1, string filteringString = "", string sortingString = "")
+        private async Task<MdsKnockoutGridViewModel> PrepareSpecialGroupGridViewModel(int pageNumber = 1, string filteringString = "", string sortingString = "")
         {
             // Grid callbacks come in through Ajax, and then the page, filter and sort stored in
             // the grid cookie replace the arguments, so the values passed by GridViewData are
             // overwritten.
             if (Request.IsAjaxRequest())
             {
-                CyvatraGridViewCookieModel cyvatraGridViewModel = CyvatraGridViewHelper.GetGridViewCookieData("");
+                MdsGridViewCookieModel cyvatraGridViewModel = MdsGridViewHelper.GetGridViewCookieData("");
 
                 pageNumber = cyvatraGridViewModel.PageNumber;
                 filteringString = cyvatraGridViewModel.FilteringString;
                 sortingString = cyvatraGridViewModel.SortingString;
             }
 
-            ServicePredicateBuilder<DtoSpecialGroup> servicePredicate = CyvatraGridViewHelper.CreateGridViewCriteria<DtoSpecialGroup>(filteringString, sortingString, pageNumber, BasePaginationData.RowsOfPage, new System.Collections.Generic.List<string>());
+            ServicePredicateBuilder<DtoSpecialGroup> servicePredicate = MdsGridViewHelper.CreateGridViewCriteria<DtoSpecialGroup>(filteringString, sortingString, pageNumber, BasePaginationData.RowsOfPage, new System.Collections.Generic.List<string>());
 
             // Paging needs a stable order; GroupCode is the default when the client sent no sort.
             if (servicePredicate.SortCondition == null)
@@ -77,7 +76,7 @@ namespace Dalnoro.Web.Controllers
             if (dtoSpecialGroups.Count >= BasePaginationData.RowsOfPage || (pageNumber != 1))
                 foundItems = -1;
 
-            CyvatraKnockoutGridViewModel cyvatraKnockoutGridViewModel = new CyvatraKnockoutGridViewModel
+            MdsKnockoutGridViewModel cyvatraKnockoutGridViewModel = new MdsKnockoutGridViewModel
             {
                 Rows = new System.Collections.Generic.List<System.Collections.Generic.Dictionary<object, object>>()
             };
@@ -95,9 +94,9 @@ namespace Dalnoro.Web.Controllers
 
             cyvatraKnockoutGridViewModel.FoundItems = foundItems.ToMoneyFormat();
             cyvatraKnockoutGridViewModel.CurrentPage = pageNumber;
-            cyvatraKnockoutGridViewModel.TotalPages = CyvatraGridViewHelper.GetCountOfPage(foundItems, BasePaginationData.RowsOfPage);
+            cyvatraKnockoutGridViewModel.TotalPages = MdsGridViewHelper.GetCountOfPage(foundItems, BasePaginationData.RowsOfPage);
             cyvatraKnockoutGridViewModel.ItemsPerPage = BasePaginationData.RowsOfPage;
-            cyvatraKnockoutGridViewModel.Paging = CyvatraGridViewHelper.GetPaging(foundItems, pageNumber, cyvatraKnockoutGridViewModel.TotalPages);
+            cyvatraKnockoutGridViewModel.Paging = MdsGridViewHelper.GetPaging(foundItems, pageNumber, cyvatraKnockoutGridViewModel.TotalPages);
 
             return cyvatraKnockoutGridViewModel;
         }
@@ -165,7 +164,7 @@ namespace Dalnoro.Web.Controllers
         public async Task<JsonResult> GridViewData(int page, string searchCriteria, string sortingCriteria)
         {
             // A page of zero or less is turned into 1 before the query.
-            CyvatraKnockoutGridViewModel cyvatraKnockoutGridViewModel = await PrepareSpecialGroupGridViewModel(page <= 0 ? 1 : page, searchCriteria, sortingCriteria);
+            MdsKnockoutGridViewModel cyvatraKnockoutGridViewModel = await PrepareSpecialGroupGridViewModel(page <= 0 ? 1 : page, searchCriteria, sortingCriteria);
             return Json(cyvatraKnockoutGridViewModel);
         }
 
@@ -184,18 +183,18 @@ namespace Dalnoro.Web.Controllers
             return Json(ViewModelMapper.Map<DtoSpecialGroup, SpecialGroupModel>(dto));
         }
 
-        private async Task<CyvatraKnockoutGridViewModel> PrepareSpecialGroupValueGridViewModel(int id, int pageNumber = 1, string filteringString = "", string sortingString = "")
+        private async Task<MdsKnockoutGridViewModel> PrepareSpecialGroupValueGridViewModel(int id, int pageNumber = 1, string filteringString = "", string sortingString = "")
         {
             if (Request.IsAjaxRequest())
             {
-                CyvatraGridViewCookieModel cyvatraGridViewModel = CyvatraGridViewHelper.GetGridViewCookieData("");
+                MdsGridViewCookieModel cyvatraGridViewModel = MdsGridViewHelper.GetGridViewCookieData("");
 
                 pageNumber = cyvatraGridViewModel.PageNumber;
                 filteringString = cyvatraGridViewModel.FilteringString;
                 sortingString = cyvatraGridViewModel.SortingString;
             }
 
-            ServicePredicateBuilder<DtoSpecialGroupValue> servicePredicate = CyvatraGridViewHelper.CreateGridViewCriteria<DtoSpecialGroupValue>(filteringString, sortingString, pageNumber, BasePaginationData.RowsOfPage, new System.Collections.Generic.List<string>());
+            ServicePredicateBuilder<DtoSpecialGroupValue> servicePredicate = MdsGridViewHelper.CreateGridViewCriteria<DtoSpecialGroupValue>(filteringString, sortingString, pageNumber, BasePaginationData.RowsOfPage, new System.Collections.Generic.List<string>());
 
             if (servicePredicate.SortCondition == null)
             {
@@ -219,7 +218,7 @@ namespace Dalnoro.Web.Controllers
             if (dtoSpecialGroupValues.Count >= BasePaginationData.RowsOfPage || (pageNumber != 1))
                 foundItems = -1;
 
-            CyvatraKnockoutGridViewModel cyvatraKnockoutGridViewModel = new CyvatraKnockoutGridViewModel
+            MdsKnockoutGridViewModel cyvatraKnockoutGridViewModel = new MdsKnockoutGridViewModel
             {
                 Rows = new System.Collections.Generic.List<System.Collections.Generic.Dictionary<object, object>>()
             };
@@ -237,9 +236,9 @@ namespace Dalnoro.Web.Controllers
 
             cyvatraKnockoutGridViewModel.FoundItems = foundItems.ToMoneyFormat();
             cyvatraKnockoutGridViewModel.CurrentPage = pageNumber;
-            cyvatraKnockoutGridViewModel.TotalPages = CyvatraGridViewHelper.GetCountOfPage(foundItems, BasePaginationData.RowsOfPage);
+            cyvatraKnockoutGridViewModel.TotalPages = MdsGridViewHelper.GetCountOfPage(foundItems, BasePaginationData.RowsOfPage);
             cyvatraKnockoutGridViewModel.ItemsPerPage = BasePaginationData.RowsOfPage;
-            cyvatraKnockoutGridViewModel.Paging = CyvatraGridViewHelper.GetPaging(foundItems, pageNumber, cyvatraKnockoutGridViewModel.TotalPages);
+            cyvatraKnockoutGridViewModel.Paging = MdsGridViewHelper.GetPaging(foundItems, pageNumber, cyvatraKnockoutGridViewModel.TotalPages);
 
             return cyvatraKnockoutGridViewModel;
         }
@@ -327,7 +326,7 @@ namespace Dalnoro.Web.Controllers
         [HttpPost]
         public async Task<JsonResult> ValuesGridViewData(int id, int page, string searchCriteria, string sortingCriteria)
         {
-            CyvatraKnockoutGridViewModel cyvatraKnockoutGridViewModel = await PrepareSpecialGroupValueGridViewModel(id, page <= 0 ? 1 : page, searchCriteria, sortingCriteria);
+            MdsKnockoutGridViewModel cyvatraKnockoutGridViewModel = await PrepareSpecialGroupValueGridViewModel(id, page <= 0 ? 1 : page, searchCriteria, sortingCriteria);
             return Json(cyvatraKnockoutGridViewModel);
         }
 

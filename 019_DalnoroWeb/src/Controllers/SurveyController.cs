@@ -35,20 +35,20 @@ namespace Dalnoro.Web.Controllers
             _surveyService = surveyService;
         }
 
-        private async Task<CyvatraKnockoutGridViewModel>
+        private async Task<MdsKnockoutGridViewModel>
             FetchList(string filterString)
         {
-            var cookieDataSurveyList = new CyvatraGridViewCookieModel();
+            var cookieDataSurveyList = new MdsGridViewCookieModel();
             // On AJAX calls a non-empty filter saved in the grid cookie replaces the passed filter
             // string, so a stored filter wins over the caller's.
             if (Request.IsAjaxRequest())
             {
-                cookieDataSurveyList = CyvatraGridViewHelper.GetGridViewCookieData("gridViewEmployeeServiceConfiguration");
+                cookieDataSurveyList = MdsGridViewHelper.GetGridViewCookieData("gridViewEmployeeServiceConfiguration");
                 filterString = cookieDataSurveyList.FilteringString.IsNotNullOrEmpty() ? cookieDataSurveyList.FilteringString : filterString;
             }
 
             var sIsActive =
-                CyvatraGridViewHelper.GetPropertyValueFromFilterString(filterString, "isActive");
+                MdsGridViewHelper.GetPropertyValueFromFilterString(filterString, "isActive");
             // Only the exact value "1" selects active surveys; a missing or different value yields
             // false.
             var isActive =
@@ -61,7 +61,7 @@ namespace Dalnoro.Web.Controllers
 
             var foundItems = result.Count;
 
-            var resultGridViewModel = new CyvatraKnockoutGridViewModel
+            var resultGridViewModel = new MdsKnockoutGridViewModel
             {
                 Rows = new List<Dictionary<object, object>>()
             };
@@ -94,7 +94,7 @@ namespace Dalnoro.Web.Controllers
             resultGridViewModel.CurrentPage = 1;
             resultGridViewModel.TotalPages = 1;
             resultGridViewModel.ItemsPerPage = foundItems;
-            resultGridViewModel.Paging = CyvatraGridViewHelper.GetPaging(foundItems, 1, resultGridViewModel.TotalPages);
+            resultGridViewModel.Paging = MdsGridViewHelper.GetPaging(foundItems, 1, resultGridViewModel.TotalPages);
             // خروجی موردنظر
 
             return resultGridViewModel;

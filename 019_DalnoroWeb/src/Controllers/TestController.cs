@@ -1,12 +1,7 @@
 using System;
 using System.Threading;
 using System.Web.Mvc;
-using Dalnoro.Web.Utilities;
-using Dalnoro.Web.Model.Product;
-using Dalnoro.Web.Model.Bank;
 using Dalnoro.Common;
-using Dalnoro.Web.Model.RequestManagement;
-using Dalnoro.Web.Model.Bank.Depo;
 using Dalnoro.ServiceProxy;
 
 namespace Dalnoro.Web.Controllers

@@ -8,24 +8,13 @@ using System.Web.Mvc;
 using AutoMapper;
 using HtmlAgilityPack;
 using Dalnoro.Common;
-using Dalnoro.Common.Extensions;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Core;
-using Dalnoro.Report.Controllers;
-using Dalnoro.SharedConcepts.Constants;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.ReportObject;
-using Dalnoro.Web.Constants;
-using Dalnoro.Web.CustomAttributes;
-using Dalnoro.Web.CustomModels.Traffic;
 using Dalnoro.Web.Models;
 using MD.PersianDateTime;
 using Microsoft.AspNet.SignalR;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Dictionary;
-using Dalnoro.Common.Exceptions.DalnoroExceptions;
-using Dalnoro.Web.Helper;
-using Dalnoro.ServiceProxy.Contracts.System;
 
 namespace Dalnoro.Web.Controllers
 {
@@ -47,7 +36,7 @@ namespace Dalnoro.Web.Controllers
                 var monthDates = GetMonthBoundaryDates(year, month);
                 // Page size int.MaxValue means every employee matching the grid filter is fetched
                 // in one call, with no paging.
-                var employeePredicate = CyvatraGridViewHelper.CreateGridViewCriteria<DtoEmployeeSummaryInformation>(gridFilter, "", 0, int.MaxValue, new List<string>());
+                var employeePredicate = MdsGridViewHelper.CreateGridViewCriteria<DtoEmployeeSummaryInformation>(gridFilter, "", 0, int.MaxValue, new List<string>());
                 // Replaces any sort from the grid filter with ordering by employee number.
                 employeePredicate.SortCondition = SortCondition<DtoEmployeeSummaryInformation>.OrderBy(q => q.Emp_No);
                 // monthDates[0] and monthDates[1] bound the chosen Persian month and are turned

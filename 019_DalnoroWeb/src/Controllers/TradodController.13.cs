@@ -1,16 +1,10 @@
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Common.YadakAttendant.EmvReader.AttendantTerminal.OperatorLayer;
-using Dalnoro.Reporting;
 using Dalnoro.ServiceProxy;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.Attributes;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Indicies;
-using Dalnoro.SharedConcepts.Interface.ServiceInterface;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.Web.ExtensionMethods;
 using Dalnoro.Web.Models;
 using MD.PersianDateTime;
 using Newtonsoft.Json;

@@ -1,22 +1,10 @@
 using Autofac;
 using Dalnoro.Report;
-using Dalnoro.Report.DataSets;
-using Dalnoro.ServiceProxy.ClsRestService;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.EnumerationTypes;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.Web.Controllers.Util;
-using Dalnoro.Web.Extension;
 using Dalnoro.Web.Filters;
-using Dalnoro.Web.Frameworks;
-using Dalnoro.Web.Jobs.Common;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.Persistance;
-using Dalnoro.Web.ReportOperations.EmailMethods;
-using Dalnoro.Web.ReportOperations.DalnoroStimulsoftReportMethods;
-using Dalnoro.Web.SignalRHubs;
-using Dalnoro.Web.Util;
 using MD.PersianDateTime;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -28,8 +16,6 @@ using System.Threading.Tasks;
 using System.Transactions;
 using System.Web;
 using System.Web.Mvc;
-using DalnoroWeb.Services.Common;
-using TimeDevelopment.WebServices;
 using ZetaLongPaths;
 
 namespace Dalnoro.Web.Controllers

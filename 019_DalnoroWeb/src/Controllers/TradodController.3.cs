@@ -1,7 +1,4 @@
-using ClosedXML.Excel;
-using Dalnoro.SharedConcepts.Constants;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Enums;
 using Dalnoro.Web.Assets.ClientsServices;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;

@@ -7,10 +7,8 @@ using System.Web;
 using System.Web.Mvc;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
-using Dalnoro.SharedConcepts.DataTransferObjectExtensionMethods;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.ViewModels;
 using MD.PersianDateTime;
 
 namespace Dalnoro.Web.Controllers

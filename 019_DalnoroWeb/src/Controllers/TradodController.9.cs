@@ -13,16 +13,11 @@ using Dalnoro.Common.Predicate;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.SharedConcepts.Members;
-using Dalnoro.SharedConcepts.Ticket;
-using Dalnoro.SharedConcepts.ViewModel;
 using Dalnoro.Web.Models;
 using MD.PersianDateTime;
 using Microsoft.AspNet.SignalR;
 using Newtonsoft.Json;
 using Stimulsoft.Report;
-using Dalnoro.Report.HtmlHelpers;
-using Dalnoro.Web.StimulsftActionResult;
 
 namespace Dalnoro.Web.Controllers
 {

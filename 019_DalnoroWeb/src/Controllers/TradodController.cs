@@ -1,14 +1,6 @@
 using AutoMapper;
-using Dalnoro.Common.Helpers;
-using Dalnoro.Enum;
-using Dalnoro.ExceptionHandling.Resource;
-using Dalnoro.Helpers;
-using Dalnoro.Processes.Interfaces;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.ViewModel;
-using Dalnoro.Web.Assets.Clients;
 using Dalnoro.Web.Assets.ClientsServices;
-using Dalnoro.Web.Assets.Resource;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
 using MD.PersianDateTime.Standard;

@@ -11,15 +11,10 @@ using Dalnoro.Web.Filters;
 using Dalnoro.ServiceProxy;
 using System.ServiceModel;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Resources;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.SharedConcepts.Exceptions;
 using System.Linq.Expressions;
 using System.Security.Cryptography;
-using Dalnoro.Common.Exceptions;
 using Dalnoro.Web.Models;
-using ClsCASAuthentication;
-using Dalnoro.Resources.Resources.General;
 
 namespace Dalnoro.Web.Controllers
 {

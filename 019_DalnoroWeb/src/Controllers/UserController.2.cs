@@ -11,7 +11,6 @@ using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Properties;
 using MD.PersianDateTime;
-using TopHubDataContracts;
 
 namespace Dalnoro.Web.Controllers
 {

@@ -1,7 +1,4 @@
-using ClsCASAuthentication;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Report.Log4Net;
-using Dalnoro.ServiceProxy.Authentication;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Web.Filters;

@@ -6,12 +6,8 @@ using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Web.Models;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Common.Utilities;
-using Dalnoro.SharedConcepts.SecurityConcept.AccessControl;
 using Dalnoro.Web.Filters;
 using AutoMapper;
-using Dalnoro.SharedConcepts.Exceptions;
-using Dalnoro.Web.Controllers.SharedComponents;
 using MD.PersianDateTime;
 using System.Threading.Tasks;
 

@@ -3,8 +3,6 @@ using System.Threading.Tasks;
 using System.Web.Mvc;
 using Dalnoro.Common;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Web.Extensions;
-using Dalnoro.Web.Helpers;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Properties;
 

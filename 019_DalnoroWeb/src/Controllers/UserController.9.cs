@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using AutoMapper;
 using Dalnoro.Common;
 using Dalnoro.ServiceProxy;
-using Dalnoro.SharedConcepts.Contracts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.Web.Controllers;
@@ -18,8 +17,6 @@ using Newtonsoft.Json;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Properties;
 using MD.PersianDateTime;
-using Dalnoro.Common.Constants;
-using Dalnoro.SharedConcepts.GeneralDefinitions.Enums;
 
 namespace Dalnoro.Web.Controllers
 {

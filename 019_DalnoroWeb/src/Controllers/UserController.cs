@@ -1,9 +1,7 @@
 using AutoMapper;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.SearchCriteria;
 using Dalnoro.Web.Assets.ClientsServices;
-using Dalnoro.Web.Assets.Common;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
 using System;

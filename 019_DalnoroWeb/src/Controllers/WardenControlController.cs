@@ -1,18 +1,9 @@
 using AutoMapper;
-using Dalnoro.Client.DataContract.Enums;
-using Dalnoro.Common.Views;
-using Dalnoro.SharedConcepts.TempModels;
 using Dalnoro.Web.Assets;
 using Dalnoro.Web.Assets.ClientsServices;
-using Dalnoro.Web.Infrastructure;
-using Dalnoro.Web.Infrastructure.Workflow;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.Models.Users;
-using Dalnoro.Web.ViewModels.Users;
-using Dalnoro.WorkFlow;
 using Newtonsoft.Json;
 using UAParser;
-using Obdenia.Framework.Controls;
 
 namespace Dalnoro.Web.Controllers
 {

@@ -4,22 +4,12 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
-using Dalnoro.Dfss.Services.Trigger.Contract;
 using Newtonsoft.Json;
-using Dalnoro.SharedConcepts.Definitions;
-using Dalnoro.SharedConcepts.Definitions.Mds.ViewModel;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DtoMobile;
-using Dalnoro.SharedConcepts.Exceptions;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.Utilities;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
 using Dalnoro.SharedConcepts.WorkflowDto;
-using Dalnoro.SharedConcepts.WorkflowDto.ServiceXmlBuilder;
-using Dalnoro.SharedConcepts.WorkflowService;
-using Dalnoro.Web.CustomAttributes;
-using Dalnoro.Web.Helpers;
 using Dalnoro.Web.Models;
-using Dalnoro.Work.WorkflowLogic;
 
 namespace Dalnoro.Web.Controllers
 {

@@ -9,12 +9,9 @@ using Dalnoro.SharedConcepts.DtoMobile;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
 using Dalnoro.SharedConcepts.WorkflowDefinitions;
-using Dalnoro.Web.Code;
 using Dalnoro.Web.Models;
 using Dalnoro.ServiceProxy;
-using Dalnoro.Web.Models.Transfer;
 using Dalnoro.Web.Models.WorkFlow;
-using Dalnoro.Web.Models.Shared;
 
 namespace Dalnoro.Web.Controllers
 {

@@ -7,7 +7,6 @@ using Dalnoro.Report;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DtoMobile;
-using Dalnoro.SharedConcepts.DalnoroEnums;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.Web.Assets.ClientsServices;
 using Dalnoro.Web.Filters;

@@ -9,16 +9,12 @@ using System.Web;
 using System.Web.Mvc;
 using Dalnoro.Report;
 using Dalnoro.SharedConcepts.DtoMobile;
-using Dalnoro.SharedConcepts.DTO.TimeProgram;
-using Dalnoro.SharedConcepts.EntityModel;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
-using Dalnoro.SharedConcepts.ValueObject.WorkFlow;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Models.WorkFlow;
 using Dalnoro.Web.Properties;
-using Dalnoro.Web.Reports;
 using static Dalnoro.SharedConcepts.DalnoroDefinitions.WF.ActionEnum;
 
 namespace Dalnoro.Web.Controllers

@@ -1,12 +1,9 @@
 using AutoMapper;
-using Dalnoro.Common.Service;
 using Dalnoro.ServiceProxy;
 using Dalnoro.SharedConcepts.DtoMobile;
 using Dalnoro.SharedConcepts.DtoMobile.Param;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.SharedConcepts.MCommon.Service;
-using Dalnoro.Web.Extensions;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Properties;
 using MD.PersianDateTime;

@@ -1,13 +1,6 @@
-using Dalnoro.Common.Extesions;
-using Dalnoro.Common.Utility;
 using Dalnoro.ServiceProxy;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DtoMobile;
-using Dalnoro.SharedConcepts.FilterModels;
-using Dalnoro.SharedConcepts.MessageManagerConcepts;
-using Dalnoro.SharedConcepts.WorkFlow;
-using Dalnoro.Web.Extensions;
-using Dalnoro.Web.HelperClasses;
 using Dalnoro.Web.Models;
 using log4net;
 using MD.PersianDateTime;

@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Web.Mvc;
-using Dalnoro.Common.Utility;
 using Dalnoro.SharedConcepts.DtoMobile;
 using Dalnoro.Web.Models;
 using System.Threading.Tasks;
-using Dalnoro.Common.Web;
-using Dalnoro.Web.Extensions;
-using Dalnoro.Web.Infrastructure;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.Web.Properties;
 

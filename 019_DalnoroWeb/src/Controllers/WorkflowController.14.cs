@@ -5,9 +5,7 @@ using System.Web.Mvc;
 using Dalnoro.Common;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.WorkflowDto;
-using Dalnoro.Web.Assets.Attributes;
 using Dalnoro.Web.Filters;
-using Dalnoro.Web.Identity;
 using Dalnoro.Web.Models;
 using MD.PersianDateTime;
 

@@ -1,5 +1,3 @@
-using Dalnoro.ServiceProxy.Concrete;
-using Dalnoro.Web.Helpers;
 using System.Web;
 
 namespace Dalnoro.Web.Models

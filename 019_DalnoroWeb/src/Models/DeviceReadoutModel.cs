@@ -1,4 +1,3 @@
-using ProxyWebService;
 using System.Web.Mvc;
 using Support;
 

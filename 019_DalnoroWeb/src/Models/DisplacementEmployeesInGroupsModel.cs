@@ -1,11 +1,7 @@
-using ClassLibrary;
 using System.Collections.Generic;
-using Dalnoro.SharedConcepts.SharedOperationResult;
-using Dalnoro.SharedConcepts.SharedObjects;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using System.Data.OleDb;
-using ClassLibrary_Backup.ADO.Entity;
 
 namespace Dalnoro.Web.Models
 {

@@ -1,5 +1,3 @@
-using Dalnoro.SharedConcepts.Enums;
-using Dalnoro.SharedConcepts.SharedTypes;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Web;

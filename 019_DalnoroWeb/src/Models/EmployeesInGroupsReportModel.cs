@@ -1,4 +1,3 @@
-using Dalnoro.Report.Utilities;
 using System.Web;
 
 namespace Dalnoro.Web.Models

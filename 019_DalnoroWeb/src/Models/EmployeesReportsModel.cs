@@ -1,4 +1,3 @@
-using Dalnoro.SharedConcepts.SharedTools.ReportService;
 using Support;
 
 namespace Dalnoro.Web.Models

@@ -1,4 +1,3 @@
-using Dalnoro.SharedConcepts.Data;
 
 namespace Dalnoro.Web.Models {
     public class EndDateModel {

@@ -1,4 +1,3 @@
-using Dalnoro.Common.Resources;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
 using Support;

@@ -1,4 +1,3 @@
-using Dalnoro.SharedConcepts.Data;
 using System;
 
 namespace Dalnoro.Web.Models {

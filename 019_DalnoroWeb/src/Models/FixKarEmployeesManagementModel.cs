@@ -21,6 +21,6 @@ namespace Dalnoro.Web.Models
         [ColumnName("Fix_Kar")]
         public short FixKarForAll { get; set; }
 
-        public CyvatraKnockoutGridViewModel GridViewModel { get; set; }
+        public MdsKnockoutGridViewModel GridViewModel { get; set; }
     }
 }

@@ -1,4 +1,3 @@
-using Dalnoro.Web.Utilities;
 using Support;
 using System.Collections.Generic;
 

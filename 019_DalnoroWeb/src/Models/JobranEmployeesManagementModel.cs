@@ -1,4 +1,3 @@
-using Dalnoro.SharedConcepts.Models;
 using Support;
 
 namespace Dalnoro.Web.Models

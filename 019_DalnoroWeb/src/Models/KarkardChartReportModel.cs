@@ -1,6 +1,4 @@
 using Dalnoro.Report.Base;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.Chart;
-using Dalnoro.Web.Types;
 using System.Diagnostics;
 
 namespace Dalnoro.Web.Models

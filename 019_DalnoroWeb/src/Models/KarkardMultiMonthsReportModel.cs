@@ -1,8 +1,6 @@
 #region
 
 using Dalnoro.Common;
-using Dalnoro.Common.Enums;
-using Dalnoro.ServiceProxy.Base;
 using MD.PersianDateTime;
 using Support;
 

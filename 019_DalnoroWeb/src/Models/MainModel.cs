@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Web.Mvc;
-using Dalnoro.Web.Common;
 using Dalnoro.SharedConcepts.Dto;
 using Support;
 

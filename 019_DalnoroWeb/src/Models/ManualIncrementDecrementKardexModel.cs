@@ -1,6 +1,5 @@
 using Support;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.Entities.Concepts.Salary;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using System;
 using AutoMapper;
 using Dalnoro.Common;
-using Dalnoro.ServiceProxy.Concretes;
 using Dalnoro.SharedConcepts.DtoMobile;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;

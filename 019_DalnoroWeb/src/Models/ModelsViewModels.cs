@@ -1,10 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Dto.MonthlyPlansManagement;
-using Dalnoro.SharedConcepts.Model;
-using Dalnoro.SharedConcepts.Model.TimerManagement;
-using Dalnoro.SharedConcepts.Model.ShitPattern;
 using Support;
 
 namespace Dalnoro.Web.Models

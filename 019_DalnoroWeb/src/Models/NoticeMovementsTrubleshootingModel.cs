@@ -1,4 +1,3 @@
-using ProxyWebService;
 using System.Collections.Generic;
 using System.Web.Mvc;
 

@@ -1,4 +1,3 @@
-using Dalnoro.SharedConcepts.Dto.NotificationDto;
 
 namespace Dalnoro.Web.Models
 {

@@ -1,6 +1,5 @@
 using Support;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.Entities;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;

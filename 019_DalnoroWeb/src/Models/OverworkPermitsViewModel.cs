@@ -1,7 +1,5 @@
 using Support;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.Entities;
-using Dalnoro.SharedConcepts.Entities.Concepts.Submission;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;

@@ -1,4 +1,3 @@
-using Dalnoro.Web.Helpers;
 using System;
 
 namespace Dalnoro.Web.Models

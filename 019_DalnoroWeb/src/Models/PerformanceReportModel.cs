@@ -4,14 +4,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Diagnostics.CodeAnalysis;
 using AutoMapper;
 using Dalnoro.Common;
-using Dalnoro.Common.Utility.Extensions.Attribute;
-using Dalnoro.Report.Contracts;
-using Dalnoro.Report.DependencyInjection.Extensions;
-using Dalnoro.Resources;
-using Dalnoro.ServiceProxy.Utility;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.Web.Models.BindingModels;
-using Dalnoro.Web.Utility.Extensions;
 using Support;
 
 namespace Dalnoro.Web.Models

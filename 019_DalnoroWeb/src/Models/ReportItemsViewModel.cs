@@ -1,4 +1,3 @@
-using Dalnoro.Common.Resources;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

@@ -40,6 +40,6 @@ namespace Dalnoro.Web.Models
 
         public bool? IsVicarious { get; set; }
 
-        public CyvatraKnockoutGridViewModel GridViewModel { get; set; }
+        public MdsKnockoutGridViewModel GridViewModel { get; set; }
     }
 }

@@ -1,4 +1,3 @@
-using Dalnoro.Web.Types;
 using System.Diagnostics;
 
 namespace Dalnoro.Web.Models

@@ -1,5 +1,3 @@
-using Dalnoro.Web.Areas.Reports.Models;
-using Dalnoro.Web.Helpers;
 
 namespace Dalnoro.Web.Models
 {

@@ -1,4 +1,3 @@
-using Dalnoro.SharedConcepts.Dto.Payroll;
 using Support;
 using System;
 using System.Web;

@@ -1,4 +1,3 @@
-using Dalnoro.SharedConcepts.Dto.Card;
 using System.Collections.Generic;
 
 namespace Dalnoro.Web.Models

@@ -1,4 +1,3 @@
-using Dalnoro.SharedConcepts.Dto.NotificationDto;
 using System.Collections.Generic;
 
 namespace Dalnoro.Web.Models

@@ -1,7 +1,4 @@
-using Dalnoro.ReportOutput.Core.Keys;
-using Dalnoro.Report.Services;
 using Dalnoro.Report.Base;
-using ReportOutput.Services;
 using System.Collections.Generic;
 using System.Web;
 
@@ -16,7 +13,7 @@ namespace Dalnoro.Web.Models
         /// <summary>
         /// Null after construction, like every other reference here.
         /// </summary>
-        public CyvatraKnockoutGridViewModel GridViewModel { set; get; }
+        public MdsKnockoutGridViewModel GridViewModel { set; get; }
 
         public List<SelectiveEmployeesColumnsReportModel> Columns { set; get; }
         public List<ReportCell> SelectedColumns { set; get; }

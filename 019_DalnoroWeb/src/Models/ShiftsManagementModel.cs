@@ -1,9 +1,6 @@
 using Support;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.Entities;
-using Dalnoro.SharedConcepts.Entities.Concepts.Salary;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Web.ServiceAddress;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;

@@ -1,4 +1,3 @@
-using Dalnoro.Resources;
 using Support;
 using System;
 using System.Collections.Generic;

@@ -10,6 +10,6 @@ namespace Dalnoro.Web.Models
 
         }
 
-        public CyvatraKnockoutGridViewModel GridViewModel { get; set; }
+        public MdsKnockoutGridViewModel GridViewModel { get; set; }
     }
 }

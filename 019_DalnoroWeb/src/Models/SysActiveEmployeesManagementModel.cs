@@ -9,7 +9,7 @@ namespace Dalnoro.Web.Models
     {
         public string ChangedDataInJsonFormat { get; set; }
 
-        public CyvatraKnockoutGridViewModel GridViewModel { get; set; }
+        public MdsKnockoutGridViewModel GridViewModel { get; set; }
 
         public int InactiveWorkingCount { get; set; }
 

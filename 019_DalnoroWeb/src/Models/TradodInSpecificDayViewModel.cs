@@ -1,5 +1,3 @@
-using Dalnoro.SharedConcepts.CustomAttributes;
-using Dalnoro.SharedConcepts.CustomProperties;
 using System.Collections.Generic;
 
 namespace Dalnoro.Web.Models

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Dalnoro.SharedConcepts.DbEntity.Generated;
-using Dalnoro.Common.Common;
 
 namespace Dalnoro.Web.Models
 {

@@ -1,9 +1,5 @@
 using System.Collections.Generic;
-using Dalnoro.Common.ToolKits;
-using Dalnoro.SharedConcepts.Data;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Enums;
-using Dalnoro.Web.Resources;
 using Newtonsoft.Json;
 using Support;
 

@@ -1,6 +1,5 @@
 using MD.PersianDateTime;
 using System.Collections.Generic;
-using Dalnoro.SharedConcepts.SharedTools.ReportService;
 using System.Web.Mvc;
 using Support;
 

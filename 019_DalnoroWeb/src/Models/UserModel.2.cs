@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using Dalnoro.Web.Models.Attributes;
 using Dalnoro.Web.Properties;
 using Support;
 

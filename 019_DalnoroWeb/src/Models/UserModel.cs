@@ -2,8 +2,6 @@
 
 using System;
 using System.ComponentModel.DataAnnotations;
-using Dalnoro.Web.ViewModels.CommotionViewModels;
-using Dalnoro.SharedConcepts.Enums;
 using Dalnoro.SharedConcepts.Dto;
 using System.Web.Mvc;
 using System.Collections.Generic;

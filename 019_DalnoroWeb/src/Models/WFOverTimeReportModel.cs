@@ -1,7 +1,4 @@
-using Dalnoro.ReportOutput.Core.Keys;
-using Dalnoro.Report.Services;
 using Dalnoro.Report.Base;
-using ReportOutput.Services;
 using System;
 using System.Collections.Generic;
 using System.Web;

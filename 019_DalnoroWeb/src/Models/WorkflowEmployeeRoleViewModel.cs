@@ -1,4 +1,3 @@
-using Dalnoro.Common.MiladiToHejryshamsi;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.WorkflowDto;
 using Support;

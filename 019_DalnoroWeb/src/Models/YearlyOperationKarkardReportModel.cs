@@ -1,4 +1,3 @@
-using Dalnoro.Report.Utilities;
 using Support;
 using System.Web;
 

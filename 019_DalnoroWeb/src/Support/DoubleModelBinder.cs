@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.Web.Mvc;
-using Dalnoro.SharedConcepts.Infrastructure;
 
 namespace Support
 {

@@ -14,7 +14,7 @@ using System.ServiceModel;
 using System.Threading.Tasks;
 using System.Web;
 using System.Xml.Serialization;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.InputDalnoroModel;
+
 namespace Dalnoro.Web.Assets.ClientsServices
 {
     /// <summary>

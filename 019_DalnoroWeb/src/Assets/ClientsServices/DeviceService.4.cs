@@ -5,7 +5,6 @@ using System.ServiceModel;
 using System.Threading.Tasks;
 using System.Web;
 using Dalnoro.Common;
-using Dalnoro.ServiceProxy.DeviceService;
 using Dalnoro.SharedConcepts.Dto;
 using Support;
 

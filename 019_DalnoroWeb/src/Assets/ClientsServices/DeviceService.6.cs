@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Threading.Tasks;
-using Dalnoro.SharedConcepts.Definitions;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.ReportDefinitions;
-using Dalnoro.ServiceProxy.Clients;
 
 namespace Dalnoro.Web.Assets.ClientsServices
 {

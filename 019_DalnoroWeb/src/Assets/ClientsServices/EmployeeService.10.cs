@@ -5,7 +5,6 @@ using System.Net.Http.Headers;
 using System.Threading.Tasks;
 using Dalnoro.Common.Predicate;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Filters;
 
 namespace Dalnoro.Web.Assets.ClientsServices
 {

@@ -4,11 +4,7 @@ using System.ServiceModel;
 using System.Threading.Tasks;
 using AutoMapper;
 using Dalnoro.Common.Predicate;
-using Dalnoro.DataContract;
-using Dalnoro.DataContract.ConstValue;
-using Dalnoro.Resources;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.ViewModel;
 
 namespace Dalnoro.Web.Assets.ClientsServices
 {

@@ -2,8 +2,6 @@ using AutoMapper;
 using Dalnoro.Common.Predicate;
 using Dalnoro.ServiceProxy;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Enums;
-using Dalnoro.Web.Infrastructure;
 using Dalnoro.Web.Models;
 using System;
 using System.Collections.Generic;

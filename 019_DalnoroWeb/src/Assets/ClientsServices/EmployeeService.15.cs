@@ -1,6 +1,5 @@
 using AutoMapper;
 using Dalnoro.Common;
-using Dalnoro.ServiceProxy.ProxyVelmera;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Web.Properties;
 using Dalnoro.Web.Models;

@@ -1,8 +1,6 @@
 using AutoMapper;
 using Dalnoro.Common.Predicate;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Dto.Request;
-using Dalnoro.SharedConcepts.Enumerations;
 using Dalnoro.Web.Models;
 using System;
 using System.Collections.Generic;

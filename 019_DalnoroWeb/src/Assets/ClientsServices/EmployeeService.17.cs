@@ -1,13 +1,9 @@
-using Dalnoro.Web.Code;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Interface.Services;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Web.Models.Admin.BaseInformation;
-using Dalnoro.Web.Models.Secretariat;
 
 namespace Dalnoro.Web.Assets.ClientsServices
 {

@@ -1,14 +1,6 @@
 using Dalnoro.Common.Predicate;
-using Dalnoro.Common.Utility;
-using Dalnoro.Common.Utility.ExtensionMethods;
-using Dalnoro.Common.Utility.Services.Model;
-using Dalnoro.ReportGenerator;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Exceptions.InvalidInputs;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.ReportGenerator;
-using Dalnoro.Web.Helper.ExportUtility.HeaderDemand;
-using Dalnoro.Web.Helper.ExportUtility.Port;
 using Dalnoro.Web.Models;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using Dalnoro.Common.Extension;
 using Dalnoro.Common.Predicate;
 using Dalnoro.ServiceProxy;
 using Dalnoro.SharedConcepts.Dto;

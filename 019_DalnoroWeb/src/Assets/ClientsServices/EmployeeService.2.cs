@@ -1,8 +1,6 @@
 using Dalnoro.Common.Predicate;
-using Dalnoro.Common.Utilities;
 using Dalnoro.ServiceProxy;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Utilities;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading.Tasks;

@@ -2,9 +2,6 @@ using System;
 using System.ServiceModel;
 using Dalnoro.SharedConcepts.Dto;
 using System.Threading.Tasks;
-using Dalnoro.Web.Helpers;
-using Dalnoro.Web.Model;
-using Dalnoro.ServiceProxy.ServiceProxy;
 
 namespace Dalnoro.Web.Assets.ClientsServices
 {

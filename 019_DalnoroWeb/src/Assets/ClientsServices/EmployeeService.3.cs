@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using ClsCASAuthentication;
 using Dalnoro.Common.Predicate;
-using Dalnoro.ServiceProxy.EmployeeService;
 using Dalnoro.SharedConcepts.Dto;
 
 namespace Dalnoro.Web.Assets.ClientsServices {

@@ -4,9 +4,7 @@ using System.Threading.Tasks;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.ServiceProxy;
 using Dalnoro.Common;
-using Dalnoro.Report.ReportViewModel;
 using System.Linq.Expressions;
-using Dalnoro.Report.ReportHelper;
 using Dalnoro.Common.Predicate;
 
 namespace Dalnoro.Web.Assets.ClientsServices

@@ -3,14 +3,11 @@ using Dalnoro.Common.Predicate;
 using Dalnoro.ServiceProxy.ResourceInformationService;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.Web.Models.ActionResultModels;
-using Dalnoro.Web.Models.CommandModels;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Dalnoro.Web.Assets.Extensions;
 using Newtonsoft.Json.Linq;
 
 namespace Dalnoro.Web.Assets.ClientsServices

@@ -1,6 +1,5 @@
 using System;
 using Dalnoro.SharedConcepts.Dto.DtoCustomer;
-using Dalnoro.Web.Common;
 
 namespace Dalnoro.Web.Assets.ClientsServices
 {

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using Dalnoro.Common.Predicate;
 using Dalnoro.ServiceProxy.HardwareServiceReference;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.Common.Resources;
 
 namespace Dalnoro.Web.Assets.ClientsServices
 {

@@ -1,7 +1,5 @@
 using Dalnoro.ServiceProxy.ResourceInformationService;
-using Dalnoro.Services;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Enums;
 using MD.PersianDateTime;
 using System;
 using System.Collections.Generic;

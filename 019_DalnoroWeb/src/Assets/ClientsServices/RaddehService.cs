@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Dalnoro.Common.Predicate;
-using Dalnoro.ServiceProxy.CategoryService;
-using Dalnoro.ServiceProxy.CustomerCategoryService;
 using Dalnoro.ServiceProxy.ResourceInformationService;
 using Dalnoro.SharedConcepts.Dto;
 

@@ -1,7 +1,6 @@
 using Dalnoro.Common.Predicate;
 using Dalnoro.ServiceProxy.ResourceInformationService;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Enum;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Properties;
 using System;

@@ -1,7 +1,6 @@
 using Dalnoro.ServiceProxy.ResourceInformationService;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.ResultDefinitions;
 
 namespace Dalnoro.Web.Assets.ClientsServices
 {

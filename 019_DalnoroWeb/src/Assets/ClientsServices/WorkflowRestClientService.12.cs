@@ -5,7 +5,6 @@ using Dalnoro.SharedConcepts.WorkflowDto;
 using Dalnoro.SharedConcepts.DtoMobile;
 using System.Net.Http;
 using System.Net;
-using Dalnoro.SharedConcepts.WorkflowAutomationDto;
 using System.Net.Http.Headers;
 
 namespace Dalnoro.Web.Assets.ClientsServices

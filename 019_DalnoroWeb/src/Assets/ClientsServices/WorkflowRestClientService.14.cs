@@ -6,8 +6,6 @@ using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
 using Dalnoro.Web.Models.WorkFlow;
-using Dalnoro.SharedConcepts.Constant;
-using Dalnoro.SharedConcepts.Utilities;
 using Dalnoro.SharedConcepts.Dto;
 
 namespace Dalnoro.Web.Assets.ClientsServices

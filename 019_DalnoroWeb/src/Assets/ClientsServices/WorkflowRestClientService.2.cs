@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.Models.BaseList;
 using System.Net.Http;
 using System.Threading.Tasks;
-using Dalnoro.Utility;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using log4net;

@@ -3,8 +3,6 @@ using System;
 using System.Net.Http;
 using System.Threading.Tasks;
 using Dalnoro.Web.Models;
-using Dalnoro.Web.Utils.Helper;
-using Dalnoro.SharedConcepts.Request;
 using Dalnoro.SharedConcepts.DtoMobile;
 
 namespace Dalnoro.Web.Assets.ClientsServices

@@ -1,6 +1,3 @@
-using Dalnoro.Common.Log;
-using Dalnoro.Common.Utility;
-using Dalnoro.Common.WebConfig;
 using Dalnoro.SharedConcepts.DtoMobile;
 using Dalnoro.SharedConcepts.DtoMobile.Param;
 using System;

@@ -1,6 +1,5 @@
 using Dalnoro.SharedConcepts.DtoMobile;
 using Dalnoro.SharedConcepts.DtoMobile.Param;
-using Dalnoro.Web.Common;
 using Dalnoro.Web.Models;
 using log4net;
 using Newtonsoft.Json;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Net.Http;
 using Dalnoro.SharedConcepts.SelfDto;
-using Dalnoro.SharedConcepts.SelfEnums;
 
 namespace Dalnoro.Web.Assets.Helpers.HttpClientService.Requests;
 
