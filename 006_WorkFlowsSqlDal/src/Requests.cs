@@ -6,7 +6,7 @@ using System.Linq;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.DtoMobile;
+using AccessToApprove = Dalnoro.SharedConcepts.DtoMobile.AccessToApprove;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
