@@ -86,5 +86,16 @@ namespace Dalnoro.Tests.ServiceShared
             Assert.False(first > second);
             Assert.True(first == At(CalculationDayPlaceEnumeration.InIntervalData, 0));
         }
+    
+
+        [Fact]
+        public void RestPartDurationIsTheGapBackInPackedForm()
+        {
+            var rest = new NewShiftRestPart { Start_Time = 12030, End_Time = 13015 };
+            Assert.Equal(45, rest.ShiftRestPartDurationStandardTime);
+            Assert.Equal(45, rest.ShiftRestPartDuration);
+            var hourLong = new NewShiftRestPart { Start_Time = 12000, End_Time = 13030 };
+            Assert.Equal(1030, hourLong.ShiftRestPartDuration);
+        }
     }
 }
