@@ -39,3 +39,20 @@ public static partial class CalculationHelpers
         }
     }
 }
+
+namespace Singletons
+{
+    /// <summary>A second reader of the same hidden constants; it refuses every read too.</summary>
+    public static class EmbeddedBlobReader
+    {
+        public static int ReadInt32At(int offset)
+        {
+            return global::EmbeddedDataReader.ReadInt32(offset);
+        }
+
+        public static double ReadDoubleAt(int offset)
+        {
+            return global::EmbeddedDataReader.ReadDouble(offset);
+        }
+    }
+}
