@@ -9,7 +9,7 @@ namespace Dalnoro.ExternalServices.Assets.AutoMapper
     /// with the same name on both sides are matched by convention, so only renamed members need
     /// ForMember; a destination member with no match keeps its default value.
     /// </summary>
-    public class ModelMapperConfiguration : Profile
+    public partial class ModelMapperConfiguration : Profile
     {
         /// <summary>
         /// Each direction is a separate CreateMap, so renaming a property means updating both the

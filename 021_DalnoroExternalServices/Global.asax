@@ -1,0 +1,1 @@
+<%@ Application Inherits="Dalnoro.ExternalServices.WebApiApplication" Language="C#" %>
