@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using MD.PersianDateTime;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.ServiceShared;
 
 namespace Dalnoro.Business.Dalnoro.Dto
 {
@@ -124,7 +125,7 @@ namespace Dalnoro.Business.Dalnoro.Dto
         /// </summary>
         public void AddError(DataOrganizerProcessStatus processError)
         {
-            errors.AddIfNotNullAndNotExist(processError);
+            errors.AddOnce(processError);
         }
 
         /// <summary>
@@ -154,7 +155,7 @@ namespace Dalnoro.Business.Dalnoro.Dto
                 var result = new List<OperationResultStatus>();
                 foreach (var error in errors)
                 {
-                    result.AddIfNotNullAndNotExist(error);
+                    result.AddOnce((OperationResultStatus)error);
                 }
                 return result.ToArray();
             }
@@ -166,7 +167,7 @@ namespace Dalnoro.Business.Dalnoro.Dto
         /// </summary>
         public bool HasError(DataOrganizerProcessStatus error)
         {
-            return errors.ContainNotNull(error);
+            return errors.Contains(error);
         }
 
         #endregion

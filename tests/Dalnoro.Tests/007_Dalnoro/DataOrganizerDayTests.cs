@@ -1,0 +1,22 @@
+using Dalnoro.Business.Dalnoro.Dto;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Xunit;
+
+namespace Dalnoro.Tests.Dalnoro007
+{
+    public class DataOrganizerDayTests
+    {
+        [Fact]
+        public void DayKeepsEachErrorOnceAndReportsItAsTheSameResultCode()
+        {
+            var day = new WorkDataGroupDayWrokProgram();
+            day.AddError(DataOrganizerProcessStatus.DataOrganizerStatusGroupHasNoCalendarInDay);
+            day.AddError(DataOrganizerProcessStatus.DataOrganizerStatusGroupHasNoCalendarInDay);
+
+            Assert.Single(day.GetCurrentDayError());
+            Assert.True(day.HasError(DataOrganizerProcessStatus.DataOrganizerStatusGroupHasNoCalendarInDay));
+            Assert.False(day.HasError(DataOrganizerProcessStatus.DataOrganizerStatusWithEmployeeHasNoGroupInDay));
+            Assert.Equal(OperationResultStatus.DataOrganizerStatusGroupHasNoCalendarInDay, Assert.Single(day.SystemLevelErrors));
+        }
+    }
+}
