@@ -2,6 +2,7 @@ using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using MD.PersianDateTime;
 using Xunit;
 
 namespace Dalnoro.Tests.ServiceShared
@@ -49,6 +50,52 @@ namespace Dalnoro.Tests.ServiceShared
         {
             var group = new NewCalculationGroupDayRelatedInfo { Kasr_EsthType = (short)KasrEsthTypeEnumeration.EqualToAbsent };
             Assert.Equal(KasrEsthTypeEnumeration.EqualToAbsent, group.Kasr_EsthTypeEnum);
+        }
+    
+
+        [Fact]
+        public void OverShowFormatPacksMinutesAndKeepsNoValueEmpty()
+        {
+            Assert.Equal(1030, new CalculationOverInfo { OverTime = 90 }.OverTimeShowFormat);
+            Assert.Null(new CalculationOverInfo().OverTimeShowFormat);
+        }
+
+        [Fact]
+        public void DayErrorTextCarriesTheDateAndItsErrors()
+        {
+            var info = new CalculationDayErrorInfo
+            {
+                Date = new PersianDateTime(1402, 3, 15),
+                Errors = new[] { (OperationResultStatus)8001, (OperationResultStatus)8002 }
+            };
+            Assert.Equal("(1402/03/15%" + (OperationResultStatus)8001 + ":" + (OperationResultStatus)8002 + ")", info.ToString());
+        }
+    
+
+        [Fact]
+        public void DayPositionsOrderByPlaceThenIndex()
+        {
+            NewCalculationDayPositionInfo At(CalculationDayPlaceEnumeration place, int index) =>
+                new NewCalculationDayPositionInfo { DayPlaceEnumeration = place, DayIndex = index };
+            var before = At(CalculationDayPlaceEnumeration.InBeforeIntervalData, 5);
+            var first = At(CalculationDayPlaceEnumeration.InIntervalData, 0);
+            var second = At(CalculationDayPlaceEnumeration.InIntervalData, 1);
+            var after = At(CalculationDayPlaceEnumeration.InAfterIntervalData, 0);
+            Assert.True(before < first && first < second && second < after);
+            Assert.True(after > before);
+            Assert.False(first > second);
+            Assert.True(first == At(CalculationDayPlaceEnumeration.InIntervalData, 0));
+        }
+    
+
+        [Fact]
+        public void RestPartDurationIsTheGapBackInPackedForm()
+        {
+            var rest = new NewShiftRestPart { Start_Time = 12030, End_Time = 13015 };
+            Assert.Equal(45, rest.ShiftRestPartDurationStandardTime);
+            Assert.Equal(45, rest.ShiftRestPartDuration);
+            var hourLong = new NewShiftRestPart { Start_Time = 12000, End_Time = 13030 };
+            Assert.Equal(1030, hourLong.ShiftRestPartDuration);
         }
     }
 }
