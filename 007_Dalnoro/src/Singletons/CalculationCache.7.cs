@@ -12,6 +12,7 @@ using MD.PersianDateTime;
 using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.Common.GeneralServices;
+using Dalnoro.Business.Dalnoro.SharedMethod;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
 using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;

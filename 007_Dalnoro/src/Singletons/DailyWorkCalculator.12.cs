@@ -1,4 +1,5 @@
 using System;
+using Dalnoro.Business.Facilities.Common.Calculations.Utilities;
 using Dalnoro.Common;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.ServiceShared.ServicesEnums.Calculation.Dalnoro;

@@ -1,4 +1,6 @@
 using System;
+using Dalnoro.Business.SystemProcedures;
+using Dalnoro.Business.SystemProcedures._فرآیندهای_نرم_افزاری;
 using Dalnoro.Data.LinqToSql._هسته.هسته___عمومی.مدیریت_تقویم;
 using Dalnoro.Data.LinqToSql;
 using Dalnoro.Data.LinqToSql._هسته.هسته___عمومی.مدیریت_تقویم._تعیین_واحد_زمانی_مبنا;
@@ -17,6 +19,7 @@ using Dalnoro.Data.LinqToSql._هسته._دیده__بان;
 using Dalnoro.Data.LinqToSql._هسته.هسته___عمومی.جدول_محاسبات_ساعت_اضافه_کاری_وویژه_وغیر_کاری_کاربرگ_زمانی_انسانی_کوتاه_مدت;
 using Dalnoro.Data.LinqToSql._هسته.هسته___عمومی.جدول_ارتباط_ساعت_اضافه_کاری_کوتاه_مدت_با_متغیر_دیده_بان;
 using Dalnoro.Data.LinqToSql._هسته.هسته___عمومی.جدول_کاربرگ_زمانی_انسانی_کوتاه_مدت;
+using Dalnoro.Business._هسته;
 using Newtonsoft.Json;
 using Dalnoro.Data.LinqToSql.هسته.هسته___عمومی.جدول_محاسبات_کارکرد_روزانه_کارمندی;
 using Dalnoro.Data.LinqToSql._هسته.هسته___عمومی.جدول_خوداظهاری_اطلاعات_طرح_ها_و_مزایا;
@@ -64,6 +67,7 @@ using Dalnoro.Data.LinqToSql._هسته._مدیریت_کاربرگ_زمانی_ا�
 using Dalnoro.Data.LinqToSql._هسته._مدیریت_کاربرگ_زمانی_انسانی_کارمندی___امر_اداری;
 using Dalnoro.Data.Concretes._هسته._مدیریت_کاربرگ_زمانی_انسانی;
 using Dalnoro.Data._مدیریت_نیروی_کار;
+using Dalnoro.ExternalResouces;
 using Dalnoro.Data.Concretes._هسته.هسته___عمومی;
 using Dalnoro.Data.Concretes._هسته.حقوق_و_دستمزد;
 using Dalnoro.Data.LinqToSql._هسته._مدیریت_نیروی_کار._تاریخچه_تغییرات_دستمزد_و_مزایا;
@@ -90,6 +94,7 @@ using Dalnoro.Data.LinqToSql._هسته._حساب_های_مدیران___محل_ج
 using DalnoroWFServicesWebService;
 using Dalnoro.Data.LinqToSql._هسته._هسته____عمومی__نمایش___نمودارهای_ساده_زیربنایی;
 using Dalnoro.Data.LinqToSql._هسته._هسته____عمومی__نمایش___نمودارهای_ساده_زیربنایی.نگهداشت_ساختار_تازه_نمودارهای_سفارشی_ساختار_بندی_شده;
+using Dalnoro.Business._هسته._هسته____عمومی__نمایش___نمودارهای_ساده_زیربنایی.نگهداشت_ساختار_تازه_نمودارهای_سفارشی_ساختار_بندی_شده;
 using Dalnoro.Data.LinqToSql._هسته._هسته____عمومی__نمایش___نمودارهای_ساده_زیربنایی.فرآیندهای_مربوط_به_تنظیم_چهره_نمودارها;
 using Dalnoro.Data.LinqToSql._هسته.هسته___عمومی.محاسبات_بن_کارگری__خط___داخلی__پرداخت___را_شکست_می_دهند_____سایر_پرداخت_ها;
 using Dalnoro.Data.LinqToSql._هسته.هسته___عمومی.جدول_تخصیص_الگوی_محاسباتی_به_ملاک_های_پرداخت;

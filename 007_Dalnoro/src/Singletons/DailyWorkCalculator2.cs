@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using Dalnoro.Common.TypeTools;
 using Dalnoro.Data;
+using Dalnoro.ExternalResouces;
+using Dalnoro.ExternalResouces.CommonConstants.Charting;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.Framework.Extensions;
 using Dalnoro.Framework.Validation.CommonUsePublicRules;

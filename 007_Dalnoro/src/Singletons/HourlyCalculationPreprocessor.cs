@@ -19,12 +19,17 @@ using NewCalculationWorker;
 using NewCalculationRoutines;
 using NewCalculationOptimization;
 
+using Dalnoro.Business.HelperAndUtilities.NewCalculation.Engine.Optimizations;
 
 using ServiceShared.HelperAndUtilities.Enumerations.ListItems;
 using Dalnoro.SharedConcepts.HelperStructures;
 using MD.PersianDateTime;
 using Dalnoro.ServiceShared.Pagination.Core;
+using Dalnoro.Business.Security;
+using Dalnoro.Business.HelperAndUtilities.NewCalculation.Engine.Routines;
 using static Dalnoro.Common.UtilitoryMethods.RoutineAndHelpers;
+using Dalnoro.Business.Hrm.Applications.Databank;
+using Dalnoro.Business.Hrm.Applications.Databank.Employee;
 using Dalnoro.Common;
 using static Dalnoro.Common.UtilitoryMethods.UserAccessibilityRelatedMetods;
 using Dalnoro.Common.Contexts;

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dalnoro.Business.Managers.BusinessServices.CalculationManagement.CoreImplementation.Calculation;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Common;

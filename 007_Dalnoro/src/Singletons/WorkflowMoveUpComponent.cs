@@ -1,5 +1,7 @@
 using System.Data.SqlClient;
 using Dalnoro.Business.Dalnoro.EntityComponents;
+using Dalnoro.Business.Shared.Helper;
+using Dalnoro.Business.Shared.Security;
 using Dalnoro.Business.Workflow.EntityComponents;
 using Dalnoro.SharedConcepts.WorkflowDefinitions;
 using Dalnoro.SharedConcepts.WorkflowDto;

@@ -1,3 +1,4 @@
+using Dalnoro.Business.Dalnoro.EmployeeEvents;
 using Dalnoro.Data;
 
 namespace Dalnoro.Business.Dalnoro.Dto

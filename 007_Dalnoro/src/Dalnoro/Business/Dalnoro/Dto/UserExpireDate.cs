@@ -1,4 +1,5 @@
 using System;
+using Dalnoro.Business.Dalnoro.Userpanel;
 using System.Runtime.Serialization;
 using Dalnoro.Data;
 

@@ -3,6 +3,7 @@ using System.Linq;
 using MD.PersianDateTime;
 using System.Collections.Generic;
 using Dalnoro.Common.CustomConstants;
+using Dalnoro.Business.Dalnoro.Managers;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.ServiceShared.EmootorWebInterface.ReadModels;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;

@@ -1,5 +1,6 @@
 using System;
 using ServiceShared;
+using Dalnoro.Business.Self.Services;
 using Dalnoro.Data;
 using System.Data.Entity.Core.Objects;
 using System.Data.Entity.Infrastructure;

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.Business.Dalnoro.EntityComponents;
+using Dalnoro.Business.SelfService.EntityComponent;
+using Dalnoro.Business.Self.Infrastructures.EntityComponent.ProtocolManager;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;

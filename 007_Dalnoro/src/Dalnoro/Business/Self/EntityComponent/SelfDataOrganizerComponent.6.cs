@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Dalnoro.Business.Define.DefineEntities;
+using Dalnoro.Business.Order.EntityComponent;
 using Dalnoro.Business.Self.Dto;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Dto;
+using Dalnoro.Business.WorkProgram.EntityComponent;
 using Dalnoro.Common;
 using Dalnoro.Common.DalnoroException;
 using Dalnoro.Common.SystemConcepts;

@@ -1,4 +1,5 @@
 using System.Data.Entity;
+using Dalnoro.Business.Dalnoro.BusinessRules.EmployeeRules;
 using Dalnoro.Business.Self.Dto;
 using Dalnoro.Common;
 using Dalnoro.Common.Compression;
@@ -16,6 +17,7 @@ using Dalnoro.Common.Predicate;
 using Dalnoro.Common.Resource;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using System.Data;
+using Dalnoro.Business.Extension;
 using Dalnoro.Common.Population.Enum;
 using System.Reflection.Emit;
 using Dalnoro.Common.Dynamic;

@@ -7,6 +7,7 @@ using Dalnoro.Common;
 using Dalnoro.Common.MtProvider;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
+using Dalnoro.Business.CommonDtoes;
 
 namespace Dalnoro.Business.Self.EntityComponent
 {

@@ -14,6 +14,7 @@ using System.Linq.Expressions;
 using LinqKit;
 using Dalnoro.Common.Enum;
 using Dalnoro.Business.Shared.Dto;
+using Dalnoro.Business.Shared.Cache.Employee.ComplexCache;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Business.Self.Dto;
 namespace Dalnoro.Business.Self.EntityComponent

@@ -6,6 +6,7 @@ using Dalnoro.Common;
 using Dalnoro.Common.CustomTypes.Concrete;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
+using Dalnoro.ExternalResouces.DalnoroTransactions;
 using Dalnoro.Framework.BusinessBase.Contracts.Mapper;
 using Dalnoro.Framework.BusinessBase.Exceptions;
 using Dalnoro.Framework.BusinessBase.Transaction;

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Common.CustomClasses;
+using Dalnoro.Business.Shift;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
@@ -7,6 +8,7 @@ using Dalnoro.Framework.BusinessBase.DependencyInjection;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.Common.CustomTypes.Concrete;
 using Dalnoro.Data.Utils;
+using Dalnoro.ExternalResouces.DalnoroTransactions;
 using Dalnoro.Info;
 using Dalnoro.Info.ServiceConsumer.Common;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;

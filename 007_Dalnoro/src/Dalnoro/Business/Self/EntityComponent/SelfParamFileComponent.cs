@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.Business.Self.Dto;
+using Dalnoro.Business.Self.Mapping;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Common;
 using Dalnoro.Common.Helpers;

@@ -23,13 +23,22 @@ using Newtonsoft.Json;
 using System.Linq;
 using Dalnoro.Business.Shared.Dto;
 using Dalnoro.ExternalResourcesAccess.FileEmployeeService;
+using Dalnoro.Business.Self.Component;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.Business.Shared.Component;
 using Dalnoro.Framework.BusinessBase.Self.Component;
+using Dalnoro.Business.Self.ZaltaVelEntityComponent.Helper;
+using Dalnoro.Business.Shared.IService;
+using Dalnoro.Business.ComplexSearch.DtoQuery;
+using Dalnoro.Business.Shared.Component.EmployeePhoto;
 using Dalnoro.SharedConcepts.ExceptionManagement;
+using Dalnoro.Business.Shared.Component.EmployeeFingerVein;
 using DalnoroDataAccessAdaptor = Dalnoro.Data.DalnoroDataAccessAdaptor;
 using EmployeeComponent = Dalnoro.Business.Self.EntityComponent.EmployeeComponent;
 using GroupComponent = Dalnoro.Business.Self.EntityComponent.GroupComponent;
 using CompanyComponent = Dalnoro.Business.Self.EntityComponent.CompanyComponent;
+using Dalnoro.Business.FileEmployeeService.Component;
+using Dalnoro.Business.FileEmployeeService.Dto;
 using Dalnoro.SharedConcepts.Dto.Extend;
 
 

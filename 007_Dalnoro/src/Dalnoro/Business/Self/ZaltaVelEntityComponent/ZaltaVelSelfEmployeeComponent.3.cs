@@ -7,6 +7,7 @@ namespace Dalnoro.Business.Self.ZaltaVelEntityComponent
     using global::Dalnoro.Business.Dalnoro.EntityComponents;
     using global::Dalnoro.Business.Self.EntityComponent;
     using global::Dalnoro.Business.Self.Dto;
+    using Dalnoro.Business.Self.Mapper;
     using global::Dalnoro.Common;
     using Dalnoro.Common.Exception;
     using global::Dalnoro.Common.Predicate;

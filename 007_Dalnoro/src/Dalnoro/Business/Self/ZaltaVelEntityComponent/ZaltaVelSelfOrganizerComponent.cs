@@ -11,6 +11,7 @@ using Dalnoro.SharedConcepts.SelfDefinitions;
 using Dalnoro.SharedConcepts.SelfDto;
 using Dalnoro.Business.Self.Dto;
 using Dalnoro.Business.Dalnoro.EntityComponents;
+using Dalnoro.Business.Dalnoro.EntityComponents.Card.Dto;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.Common.Predicate;
 using System.Linq.Expressions;

@@ -1,3 +1,4 @@
+using Dalnoro.Business.Shared.ForeignService.ET;
 using Dalnoro.Common.BaseTypes;
 using Dalnoro.Common.Exceptions;
 using ServiceShared.CacheManagment;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Dalnoro.Business.BusinessBase;
 using Dalnoro.Common.CustomRoutine;
 using Dalnoro.Data;
 using Dalnoro.Data.Shared;

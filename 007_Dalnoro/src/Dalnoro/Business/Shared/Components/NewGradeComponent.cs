@@ -1,3 +1,4 @@
+using Dalnoro.Business.Shared.SharedUtility;
 using Dalnoro.Common.ContextUtility;
 using Dalnoro.Common.Core;
 using Dalnoro.Data.Shared;

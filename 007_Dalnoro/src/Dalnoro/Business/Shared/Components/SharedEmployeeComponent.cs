@@ -23,6 +23,7 @@ namespace Dalnoro.Business.Shared.Components
     using Dalnoro.SharedConcepts.Enum;
 
     using global::Dalnoro.SharedConcepts.Dto.BusinessRules.BR0001;
+    using Dalnoro.Business.Shared.BusinessRules;
 
     using global::Dalnoro.SharedConcepts.Dto.BusinessRules.BR0024;
     using global::Dalnoro.SharedConcepts.Dto.BusinessRules.BR0025;
@@ -37,6 +38,7 @@ namespace Dalnoro.Business.Shared.Components
 
     using global::Dalnoro.Business.Shared.Components;
 
+    using Dalnoro.Business.Shared.BusinessRules;
 
 
 

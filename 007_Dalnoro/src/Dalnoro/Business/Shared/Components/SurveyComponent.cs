@@ -16,6 +16,7 @@ namespace Dalnoro.Business.Shared.Components
     using global::Dalnoro.Business.Shared.Cache;
     using Dalnoro.SharedConcepts.Survey;
     using global::Dalnoro.Data.Shared;
+    using Dalnoro.ExternalResouces.Transparency;
     using global::Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
     using global::Dalnoro.Common;
 

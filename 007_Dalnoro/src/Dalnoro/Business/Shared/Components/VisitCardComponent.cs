@@ -11,6 +11,7 @@ using Dalnoro.Common;
 using Dalnoro.Data.Dalnoro;
 using Dalnoro.Data.Shared;
 using System.Transactions;
+using Dalnoro.Business.Shared.Metadata;
 using Dalnoro.SharedConcepts;
 
 namespace Dalnoro.Business.Shared.Components

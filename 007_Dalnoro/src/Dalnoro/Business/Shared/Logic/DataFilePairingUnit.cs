@@ -13,6 +13,7 @@ using Dalnoro.ServiceShared.HelperAndUtilities;
 using CalculationSharedDto = Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.BusinessBase;
+using Dalnoro.Business.Shared.EventLog;
 using Dalnoro.CustomRoutine;
 using Singletons;
 

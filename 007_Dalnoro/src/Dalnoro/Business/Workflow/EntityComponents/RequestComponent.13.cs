@@ -11,6 +11,7 @@ using Dalnoro.Common.Host;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Common.Predicate;
 using Dalnoro.SharedConcepts.WorkflowDto;
+using Dalnoro.Business.Dalnoro.DependencyDalnoro;
 using Dalnoro.Business.Dalnoro.Dto;
 using System.ServiceModel;
 

@@ -14,6 +14,7 @@ using Dalnoro.Common.ExtentionsAndUtilities;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DtoMobile;
 using Dalnoro.Business.Dalnoro;
+using Dalnoro.Business.Personel.EntityComponents;
 
 namespace Dalnoro.Business.Workflow.EntityComponents
 {

@@ -23,6 +23,7 @@ using RequestEmployment;
 using static System.Transactions.TransactionScopeOption;
 using Dalnoro.Common.Extentions;
 using System.Data.Entity;
+using Dalnoro.Business.Anbar.EntityComponents;
 using Dalnoro.CustomRoutineRefrences;
 using Dalnoro.CustomRoutines.Extentions;
 using Dalnoro.CustomRoutines.TypedEvent;

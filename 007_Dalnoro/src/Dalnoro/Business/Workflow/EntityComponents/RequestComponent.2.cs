@@ -1,4 +1,5 @@
 using Dalnoro.Business.Dalnoro.EntityComponents;
+using Dalnoro.Business.DalnoroCommands.WorkflowCommands.RequestCommands;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Common;
 using Dalnoro.Framework.BusinessBase.Repository;

@@ -15,6 +15,7 @@ using Dalnoro.Common.Extensions;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using PersianDate;
 using Dalnoro.SharedConcepts.Dto;
+using Dalnoro.Business.Shared.EntityComponents;
 using Dalnoro.Data.Common.EntityFramework;
 using Dalnoro.Data.Workflow.EntityFramework;
 using Dalnoro.SharedConcepts.DtoMobile;

@@ -1,4 +1,5 @@
 using Dalnoro.Business.Dalnoro.EntityComponents;
+using Dalnoro.Business.Workflow.Logic.Validation;
 using Dalnoro.Data.EntityClasses;
 using Dalnoro.Data.HelperClasses;
 using ServiceShared.Exceptions;
@@ -9,9 +10,11 @@ using Dalnoro.SharedConcepts.DtoMobile;
 using Dalnoro.SharedConcepts.DtoWeb;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System;
+using Dalnoro.Business.Logging;
 using Dalnoro.Data.DaoClasses;
 using Dalnoro.Business.Shared.Logic;
 using Dalnoro.Business.Shared.Cache;
+using Dalnoro.Business.Workflow.Logic;
 using Dalnoro.SharedConcepts;
 using Dalnoro.ServiceShared.Exceptions;
 

@@ -1,9 +1,13 @@
 using Dalnoro.Business.Dalnoro;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Business.Shared.Cache;
+using Dalnoro.Business.Workflow.Rules;
+using Dalnoro.Business.Workflow.StateMachine.RecordStates;
+using Dalnoro.Business.Workflow.StateMachine.RecordStates.InitialState;
 using Dalnoro.Common.Logger;
 using Dalnoro.Common.Presentation.PersianDatePicker;
 using Dalnoro.Data;
+using Dalnoro.ExternalResouces;
 using Dalnoro.Framework.BusinessBase.DataObject;
 using Dalnoro.Framework.BusinessBase.DataObject.ResultObject;
 using Dalnoro.Framework.BusinessBase.Exception;

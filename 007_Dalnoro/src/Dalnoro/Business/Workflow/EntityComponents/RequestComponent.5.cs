@@ -4,6 +4,7 @@ using System.Linq;
 using MD.PersianDateTime;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Business.Dalnoro.Dto;
+using Dalnoro.Business.Payroll.EntityComponents;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;

@@ -1,3 +1,4 @@
+using Dalnoro.Business.EssentialWorkshop.ConvertMan.BaseSample;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Workflow.BusinessObject;
 using Dalnoro.SharedConcepts.HumanResourcesDto;
@@ -5,6 +6,7 @@ using Dalnoro.SharedConcepts.HumanResourcesManagement;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Dalnoro.Business.Framework.BaseEntity;
 using Dalnoro.Framework.BusinessBase.BoDtoSample;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.SharedConcepts.WorkflowDefinitions;

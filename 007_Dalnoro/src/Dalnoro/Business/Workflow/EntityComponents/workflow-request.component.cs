@@ -7,6 +7,7 @@ using Dalnoro.Common.Tools;
 using Dalnoro.Data;
 using Dalnoro.Data.Custom_Entities;
 using Dalnoro.Data.GeneratedModels.Dalnoro;
+using Dalnoro.ExternalResouces;
 using Dalnoro.Framework.ApplicationService;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.SharedConcepts;
