@@ -87,7 +87,7 @@ namespace Dalnoro.Report.DtoReports
             get
             {
                 // A missing end date prints as an empty cell instead of failing the conversion.
-                return End_Date != null ? ((DateTime) End_Date).ToPersianDateFormat() : string.Empty;
+                return End_Date != null ? ((int) End_Date).ToPersianDateFormat() : string.Empty;
             }
         }
 
