@@ -12,7 +12,7 @@ namespace Dalnoro.Service.HelperClasses
     /// clients. Every list mapper returns a new list, never null, and silently drops null items, so
     /// the output can be shorter than the input and indexes do not line up.
     /// </summary>
-    public static class DtoConvertor
+    public static partial class DtoConvertor
     {
         public static List<DtoWorkDataShiftDayRelatedInfo> MapWorkDataDayInfoToDtoWorkDataDayInfo(List<NewWorkDataShiftDayRelatedInfo> entities)
         {

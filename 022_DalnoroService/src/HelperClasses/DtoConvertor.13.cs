@@ -11,7 +11,7 @@ namespace Dalnoro.Service.HelperClasses
     /// Static converters between the service's New* records and the Dto* objects exchanged with
     /// clients; every list overload returns a new list, never null, and drops null elements.
     /// </summary>
-    public static class DtoConvertor
+    public static partial class DtoConvertor
     {
         #region BranchCard
 

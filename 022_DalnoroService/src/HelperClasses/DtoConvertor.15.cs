@@ -19,7 +19,7 @@ namespace Dalnoro.Service.HelperClasses
     /// new top-level objects but assigns member values directly, so any reference-type members end
     /// up shared between source and result.
     /// </summary>
-    public static class DtoConvertor
+    public static partial class DtoConvertor
     {
 
   

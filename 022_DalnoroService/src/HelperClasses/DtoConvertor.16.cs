@@ -10,7 +10,7 @@ namespace Dalnoro.Service.HelperClasses
     /// Static, stateless mappers between the service's internal records and the shared transfer
     /// objects; every method returns a new object and never modifies its input.
     /// </summary>
-    public static class DtoConvertor
+    public static partial class DtoConvertor
     {
         /// <summary>
         /// Copies Title, CommentCount, Administrator and Date; any field added to either summary

@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace Dalnoro.Service.HelperClasses
 {
-	public static class DtoConvertor
+	public static partial class DtoConvertor
 	{
 		/// <summary>
 		/// دلایل استثنا   فایل مالیات

@@ -12,7 +12,7 @@ namespace Dalnoro.Service.HelperClasses
     /// Hand-written conversions between internal records and shared transfer objects. Each result
     /// is a newly created object, so changing it does not alter the source record's own properties.
     /// </summary>
-    public static class DtoConvertor
+    public static partial class DtoConvertor
     {
         public static List<DtoUagWeekTime> MapUagWeekTimeToDtoUagWeekTime(List<NewUagWeekTime> entities)
         {

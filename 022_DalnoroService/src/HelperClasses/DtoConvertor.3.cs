@@ -6,7 +6,7 @@ using Dalnoro.SharedConcepts.Dto;
 
 namespace Dalnoro.Service.HelperClasses
 {
-    public static class DtoConvertor
+    public static partial class DtoConvertor
     {
         /// <summary>
         /// Maps service access records to shared ones in input order, one new object per non-null

@@ -9,7 +9,7 @@ namespace Dalnoro.Service.HelperClasses
     /// <summary>
     /// Converts types to other types
     /// </summary>
-    public static class DtoConvertor
+    public static partial class DtoConvertor
     {
         #region User
         /// <summary>

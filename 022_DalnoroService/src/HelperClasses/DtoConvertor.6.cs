@@ -12,7 +12,7 @@ namespace Dalnoro.Service.HelperClasses
     /// returns a new list and never null, and it skips null elements, so the output may hold fewer
     /// items than the input.
     /// </summary>
-    public static class DtoConvertor
+    public static partial class DtoConvertor
     {
         public static List<DtoNewUserEmployee> MapUserEmployeeToDtoNewUserEmployee(List<NewUserEmployee> entities)
         {

@@ -14,7 +14,7 @@ using Singletons;
 
 namespace Dalnoro.Service.HelperClasses
 {
-    public static class DtoConvertor
+    public static partial class DtoConvertor
     {
         #region GroupSummary
 

@@ -13,7 +13,7 @@ namespace Dalnoro.Service.HelperClasses
     /// of new objects and leaves the input untouched. Each single-item overload returns null for
     /// null input.
     /// </summary>
-    public static class DtoConvertor
+    public static partial class DtoConvertor
     {
         #region UserProfile
         public static List<DtoUserProfile> MapUserProfileToDtoUserProfile(List<NewUserProfile> entities)
