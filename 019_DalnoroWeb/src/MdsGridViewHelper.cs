@@ -8,7 +8,7 @@ using System.Web;
 
 namespace Dalnoro.Web
 {
-    public static class MdsGridViewHelper
+    public static partial class MdsGridViewHelper
     {
         public static int GetTotalPages(long totalItems, int itemsPerPage)
         {
