@@ -11,6 +11,7 @@ using Stimulsoft.Report.Mvc;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using Support;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Web.Controllers
 {

@@ -7,8 +7,9 @@ namespace Dalnoro.Web.Filters
 {
     /// <summary>
     /// Lets an action run only for a signed-in user. When Permissions are given the user must hold
-    /// one of those functions (an admin holds all); a function held for viewing only allows GET
-    /// requests unless ViewAndEditAreEquals is set. SkipAuthorizeValidation checks sign-in alone.
+    /// one of those functions (an admin holds all). A function held for viewing only allows GET
+    /// requests unless ViewAndEditAreEquals is set, and never a script request when
+    /// NeedAjaxWrittenPermission is set. SkipAuthorizeValidation checks sign-in alone.
     /// </summary>
     public class AuthorizeUserAttribute : AuthorizeAttribute
     {
@@ -17,6 +18,8 @@ namespace Dalnoro.Web.Filters
         public bool ViewAndEditAreEquals { get; set; }
 
         public bool SkipAuthorizeValidation { get; set; }
+
+        public bool NeedAjaxWrittenPermission { get; set; }
 
         protected override bool AuthorizeCore(HttpContextBase httpContext)
         {
@@ -30,7 +33,9 @@ namespace Dalnoro.Web.Filters
                 .ToList();
             if (!functions.Any())
                 return false;
-            if (ViewAndEditAreEquals || httpContext.Request.HttpMethod == "GET")
+            bool needsEdit = (NeedAjaxWrittenPermission && httpContext.Request.IsAjaxRequest())
+                || (!ViewAndEditAreEquals && httpContext.Request.HttpMethod != "GET");
+            if (!needsEdit)
                 return true;
             return functions.Any(f => f.AccessType == (int)UserFunctionAccessTypeEnumeration.Edit);
         }

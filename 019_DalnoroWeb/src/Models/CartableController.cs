@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Dalnoro.SharedConcepts;
 using System;
 using Support;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 
 namespace Dalnoro.Web.Models

@@ -8,6 +8,7 @@ using Dalnoro.ServiceProxy.ResourceInformationService;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Web.Models;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Web.Assets.ClientsServices
 {

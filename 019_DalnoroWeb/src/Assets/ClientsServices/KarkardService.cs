@@ -10,6 +10,7 @@ using Dalnoro.ServiceProxy.KarkardServiceReference;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using MD.PersianDateTime;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Web.Assets.ClientsServices
 {
