@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Support;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using WF = Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
 
 namespace Dalnoro.Web.Models
 {
