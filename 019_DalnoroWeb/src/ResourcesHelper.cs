@@ -26,7 +26,7 @@ namespace Dalnoro.Web
                     return Properties.Resources.Emp_No;
             }
 
-            var _value = ResourceLookup.GetString(resourceId, StaticAssets.CurrentCultureInfo);
+            var _value = Properties.Resources.ResourceManager.GetString(resourceId, StaticAssets.CurrentCultureInfo);
 
             // An unknown key falls back to the key itself, so callers never receive null.
             if (string.IsNullOrEmpty(_value))

@@ -29,7 +29,7 @@ namespace Dalnoro.Web.Models
         /// negative number is turned away before posting. Because it is a short, a value above
         /// 32767 cannot bind at all.
         /// </summary>
-        [ColumnName(nameof(ModelStrings.Code))]
+        [ColumnName(nameof(Properties.Resources.Code))]
         [RequiredValidation("")]
         [ClientRange(1, short.MaxValue)]
         [ClientInteger]
@@ -40,14 +40,14 @@ namespace Dalnoro.Web.Models
         /// </summary>
         public short NextShiftNo { get; set; }
 
-        [ColumnName(nameof(ModelStrings.Title))]
+        [ColumnName(nameof(Properties.Resources.Title))]
         [RequiredValidation("")]
         public string Title { get; set; }
 
-        [ColumnName(nameof(ModelStrings.Id))]
+        [ColumnName(nameof(Properties.Resources.Id))]
         public string Shift_Id { get; set; }
 
-        [ColumnName(nameof(ModelStrings.Type))]
+        [ColumnName(nameof(Properties.Resources.Type))]
         [RequiredValidation("")]
         public short Shift_Type { get; set; }
         public int? HpShiftId { get; set; }
@@ -58,7 +58,7 @@ namespace Dalnoro.Web.Models
         /// and Ramadan Thursdays (5Rz). All four start and end pairs are required and default to
         /// "00:00".
         /// </summary>
-        [ColumnName(nameof(ModelStrings.StartHour))]
+        [ColumnName(nameof(Properties.Resources.StartHour))]
         [TimeValidation(SourcePropertyName = nameof(Start_Time))]
         [RequiredValidation("")]
         [SettingMetadata(DefaultValue = "00:00")]
@@ -69,21 +69,21 @@ namespace Dalnoro.Web.Models
         /// </summary>
         public int Start_Time { get; set; }
 
-        [ColumnName(nameof(ModelStrings.ShiftStartTimeInThursday))]
+        [ColumnName(nameof(Properties.Resources.ShiftStartTimeInThursday))]
         [TimeValidation(SourcePropertyName = nameof(Start_Time5))]
         [RequiredValidation("")]
         [SettingMetadata(DefaultValue = "00:00")]
         public string StartTime5Formatted { get; set; }
         public int Start_Time5 { get; set; }
 
-        [ColumnName(nameof(ModelStrings.ShiftStartTimeInRamadanNormalDays))]
+        [ColumnName(nameof(Properties.Resources.ShiftStartTimeInRamadanNormalDays))]
         [TimeValidation(SourcePropertyName = nameof(Start_TimeRz))]
         [RequiredValidation("")]
         [SettingMetadata(DefaultValue = "00:00")]
         public string StartTimeRzFormatted { get; set; }
         public int Start_TimeRz { get; set; }
 
-        [ColumnName(nameof(ModelStrings.ShiftStartTimeInRamadanThursdays))]
+        [ColumnName(nameof(Properties.Resources.ShiftStartTimeInRamadanThursdays))]
         [TimeValidation(SourcePropertyName = nameof(Start_Time5Rz))]
         [RequiredValidation("")]
         [SettingMetadata(DefaultValue = "00:00")]
@@ -94,28 +94,28 @@ namespace Dalnoro.Web.Models
         /// The shift end can be earlier than the start, which lets a shift run past midnight.
         /// AddedDay and its variants, limited to 0–9, give the day offset for such a shift.
         /// </summary>
-        [ColumnName(nameof(ModelStrings.EndHour))]
+        [ColumnName(nameof(Properties.Resources.EndHour))]
         [TimeValidation(SourcePropertyName = nameof(End_Time))]
         [RequiredValidation("")]
         [SettingMetadata(DefaultValue = "00:00")]
         public string EndTimeFormatted { get; set; }
         public int End_Time { get; set; }
 
-        [ColumnName(nameof(ModelStrings.ShiftEndTimeInThursdays))]
+        [ColumnName(nameof(Properties.Resources.ShiftEndTimeInThursdays))]
         [TimeValidation(SourcePropertyName = nameof(End_Time5))]
         [RequiredValidation("")]
         [SettingMetadata(DefaultValue = "00:00")]
         public string EndTime5Formatted { get; set; }
         public int End_Time5 { get; set; }
 
-        [ColumnName(nameof(ModelStrings.ShiftEndTimeInRamadanNormalDays))]
+        [ColumnName(nameof(Properties.Resources.ShiftEndTimeInRamadanNormalDays))]
         [TimeValidation(SourcePropertyName = nameof(End_TimeRz))]
         [RequiredValidation("")]
         [SettingMetadata(DefaultValue = "00:00")]
         public string EndTimeRzFormatted { get; set; }
         public int End_TimeRz { get; set; }
 
-        [ColumnName(nameof(ModelStrings.ShiftEndTimeInRamadanThursdays))]
+        [ColumnName(nameof(Properties.Resources.ShiftEndTimeInRamadanThursdays))]
         [TimeValidation(SourcePropertyName = nameof(End_Time5Rz))]
         [RequiredValidation("")]
         [SettingMetadata(DefaultValue = "00:00")]
@@ -127,7 +127,7 @@ namespace Dalnoro.Web.Models
         /// amount of time, not a time of day. None of the four dissociation durations is required;
         /// an empty field falls back to the "00:00" default.
         /// </summary>
-        [ColumnName(nameof(ModelStrings.DissociationDuration))]
+        [ColumnName(nameof(Properties.Resources.DissociationDuration))]
         [TimeSpanValidation(SourcePropertyName = nameof(Shift_Time), DigitNumber = 2)]
         [SettingMetadata(DefaultValue = "00:00")]
         public string ShiftTimeFormatted { get; set; }
@@ -138,43 +138,43 @@ namespace Dalnoro.Web.Models
         /// </summary>
         public int ShiftTimeTotalMinutes { get; set; }
 
-        [ColumnName(nameof(ModelStrings.DissociationDurationInThursday))]
+        [ColumnName(nameof(Properties.Resources.DissociationDurationInThursday))]
         [TimeSpanValidation(SourcePropertyName = nameof(Shift_Time5), DigitNumber = 2)]
         [SettingMetadata(DefaultValue = "00:00")]
         public string ShiftTime5Formatted { get; set; }
         public int Shift_Time5 { get; set; }
 
-        [ColumnName(nameof(ModelStrings.DissociationDurationInRamadanNormalDays))]
+        [ColumnName(nameof(Properties.Resources.DissociationDurationInRamadanNormalDays))]
         [TimeSpanValidation(SourcePropertyName = nameof(Shift_TimeRz), DigitNumber = 2)]
         [SettingMetadata(DefaultValue = "00:00")]
         public string ShiftTimeRzFormatted { get; set; }
         public int Shift_TimeRz { get; set; }
 
-        [ColumnName(nameof(ModelStrings.DissociationDurationInRamadanThursday))]
+        [ColumnName(nameof(Properties.Resources.DissociationDurationInRamadanThursday))]
         [TimeSpanValidation(SourcePropertyName = nameof(Shift_Time5Rz), DigitNumber = 2)]
         [SettingMetadata(DefaultValue = "00:00")]
         public string ShiftTime5RzFormatted { get; set; }
         public int Shift_Time5Rz { get; set; }
 
-        [ColumnName(nameof(ModelStrings.ShiftLength))]
+        [ColumnName(nameof(Properties.Resources.ShiftLength))]
         [TimeSpanValidation(SourcePropertyName = nameof(Shift_Length), DigitNumber = 2)]
         [SettingMetadata(DefaultValue = "00:00")]
         public string ShiftLengthFormatted { get; set; }
         public int Shift_Length { get; set; }
 
-        [ColumnName(nameof(ModelStrings.ShiftLengthInThursday))]
+        [ColumnName(nameof(Properties.Resources.ShiftLengthInThursday))]
         [TimeSpanValidation(SourcePropertyName = nameof(Shift_Length5), DigitNumber = 2)]
         [SettingMetadata(DefaultValue = "00:00")]
         public string ShiftLength5Formatted { get; set; }
         public int Shift_Length5 { get; set; }
 
-        [ColumnName(nameof(ModelStrings.ShiftLengthRz))]
+        [ColumnName(nameof(Properties.Resources.ShiftLengthRz))]
         [TimeSpanValidation(SourcePropertyName = nameof(Shift_LengthRz), DigitNumber = 2)]
         [SettingMetadata(DefaultValue = "00:00")]
         public string ShiftLengthRzFormatted { get; set; }
         public int Shift_LengthRz { get; set; }
 
-        [ColumnName(nameof(ModelStrings.ShiftLength5Rz))]
+        [ColumnName(nameof(Properties.Resources.ShiftLength5Rz))]
         [TimeSpanValidation(SourcePropertyName = nameof(Shift_Length5Rz), DigitNumber = 2)]
         [SettingMetadata(DefaultValue = "00:00")]
         public string ShiftLength5RzFormatted { get; set; }
@@ -185,63 +185,63 @@ namespace Dalnoro.Web.Models
         /// Thursdays to "04:00". The Bim pair is the exception: its Thursday defaults are "07:20"
         /// as well.
         /// </summary>
-        [ColumnName(nameof(ModelStrings.KasrGhInADay))]
+        [ColumnName(nameof(Properties.Resources.KasrGhInADay))]
         [TimeSpanValidation(SourcePropertyName = nameof(Kasr_Gh), DigitNumber = 2)]
         [RequiredValidation("")]
         [SettingMetadata(DefaultValue = "07:20")]
         public string KasrGhFormatted { get; set; }
         public int Kasr_Gh { get; set; }
 
-        [ColumnName(nameof(ModelStrings.KasrGhInThursday))]
+        [ColumnName(nameof(Properties.Resources.KasrGhInThursday))]
         [TimeSpanValidation(SourcePropertyName = nameof(Kasr_Gh5), DigitNumber = 2)]
         [RequiredValidation("")]
         [SettingMetadata(DefaultValue = "04:00")]
         public string KasrGh5Formatted { get; set; }
         public int Kasr_Gh5 { get; set; }
 
-        [ColumnName(nameof(ModelStrings.KasrGhInRamadanNormalDays))]
+        [ColumnName(nameof(Properties.Resources.KasrGhInRamadanNormalDays))]
         [TimeSpanValidation(SourcePropertyName = nameof(Kasr_GhRz), DigitNumber = 2)]
         [RequiredValidation("")]
         [SettingMetadata(DefaultValue = "07:20")]
         public string KasrGhRzFormatted { get; set; }
         public int Kasr_GhRz { get; set; }
 
-        [ColumnName(nameof(ModelStrings.KasrGhInRamadanThursday))]
+        [ColumnName(nameof(Properties.Resources.KasrGhInRamadanThursday))]
         [TimeSpanValidation(SourcePropertyName = nameof(Kasr_Gh5Rz), DigitNumber = 2)]
         [RequiredValidation("")]
         [SettingMetadata(DefaultValue = "04:00")]
         public string KasrGh5RzFormatted { get; set; }
         public int Kasr_Gh5Rz { get; set; }
 
-        [ColumnName(nameof(ModelStrings.KasrBh))]
+        [ColumnName(nameof(Properties.Resources.KasrBh))]
         [TimeSpanValidation(SourcePropertyName = nameof(Kasr_Bh), DigitNumber = 2)]
         [RequiredValidation("")]
         [SettingMetadata(DefaultValue = "07:20")]
         public string KasrBhFormatted { get; set; }
         public int Kasr_Bh { get; set; }
 
-        [ColumnName(nameof(ModelStrings.KasrBhInThursday))]
+        [ColumnName(nameof(Properties.Resources.KasrBhInThursday))]
         [TimeSpanValidation(SourcePropertyName = nameof(Kasr_Bh5), DigitNumber = 2)]
         [RequiredValidation("")]
         [SettingMetadata(DefaultValue = "04:00")]
         public string KasrBh5Formatted { get; set; }
         public int Kasr_Bh5 { get; set; }
 
-        [ColumnName(nameof(ModelStrings.KasrBhRzInRamadanNormalDays))]
+        [ColumnName(nameof(Properties.Resources.KasrBhRzInRamadanNormalDays))]
         [TimeSpanValidation(SourcePropertyName = nameof(Kasr_BhRz), DigitNumber = 2)]
         [RequiredValidation("")]
         [SettingMetadata(DefaultValue = "07:20")]
         public string KasrBhRzFormatted { get; set; }
         public int Kasr_BhRz { get; set; }
 
-        [ColumnName(nameof(ModelStrings.KasrBh5RzInRamadanThursdays))]
+        [ColumnName(nameof(Properties.Resources.KasrBh5RzInRamadanThursdays))]
         [TimeSpanValidation(SourcePropertyName = nameof(Kasr_Bh5Rz), DigitNumber = 2)]
         [RequiredValidation("")]
         [SettingMetadata(DefaultValue = "04:00")]
         public string KasrBh5RzFormatted { get; set; }
         public int Kasr_Bh5Rz { get; set; }
 
-        [ColumnName(nameof(ModelStrings.KasrBimInADay))]
+        [ColumnName(nameof(Properties.Resources.KasrBimInADay))]
         [TimeSpanValidation(SourcePropertyName = nameof(Kasr_Bim), DigitNumber = 2)]
         [RequiredValidation("")]
         [SettingMetadata(DefaultValue = "07:20")]
@@ -251,21 +251,21 @@ namespace Dalnoro.Web.Models
         /// <summary>
         /// Unlike the Gh and Bh Thursday fields, this default is "07:20", not "04:00".
         /// </summary>
-        [ColumnName(nameof(ModelStrings.KasrBim5InThursday))]
+        [ColumnName(nameof(Properties.Resources.KasrBim5InThursday))]
         [TimeSpanValidation(SourcePropertyName = nameof(Kasr_Bim5), DigitNumber = 2)]
         [RequiredValidation("")]
         [SettingMetadata(DefaultValue = "07:20")]
         public string KasrBim5Formatted { get; set; }
         public int Kasr_Bim5 { get; set; }
 
-        [ColumnName(nameof(ModelStrings.KasrBimRzInRamadanNormalDays))]
+        [ColumnName(nameof(Properties.Resources.KasrBimRzInRamadanNormalDays))]
         [TimeSpanValidation(SourcePropertyName = nameof(Kasr_BimRz), DigitNumber = 2)]
         [RequiredValidation("")]
         [SettingMetadata(DefaultValue = "07:20")]
         public string KasrBimRzFormatted { get; set; }
         public int Kasr_BimRz { get; set; }
 
-        [ColumnName(nameof(ModelStrings.KasrBim5RzInRamadanThursdays))]
+        [ColumnName(nameof(Properties.Resources.KasrBim5RzInRamadanThursdays))]
         [TimeSpanValidation(SourcePropertyName = nameof(Kasr_Bim5Rz), DigitNumber = 2)]
         [RequiredValidation("")]
         [SettingMetadata(DefaultValue = "07:20")]
@@ -277,20 +277,20 @@ namespace Dalnoro.Web.Models
         /// warning rather than an error. MaxBainOver, unlike the before and after caps, is not
         /// required.
         /// </summary>
-        [ColumnName(nameof(ModelStrings.MaxPrevOver))]
+        [ColumnName(nameof(Properties.Resources.MaxPrevOver))]
         [TimeSpanValidation(SourcePropertyName = nameof(MaxPrevOver), DigitNumber = 2)]
         [RequiredValidation("")]
         [SettingMetadata(DefaultValue = "08:00", ValueWarning = 0)]
         public string MaxPrevOverFormatted { get; set; }
         public int MaxPrevOver { get; set; }
 
-        [ColumnName(nameof(ModelStrings.MaxBainOver))]
+        [ColumnName(nameof(Properties.Resources.MaxBainOver))]
         [TimeSpanValidation(SourcePropertyName = nameof(MaxBainOver), DigitNumber = 2)]
         [SettingMetadata(DefaultValue = "08:00", ValueWarning = 0)]
         public string MaxBainOverFormatted { get; set; }
         public int MaxBainOver { get; set; }
 
-        [ColumnName(nameof(ModelStrings.MaxAfterOver))]
+        [ColumnName(nameof(Properties.Resources.MaxAfterOver))]
         [TimeSpanValidation(SourcePropertyName = nameof(MaxAfterOver), DigitNumber = 2)]
         [RequiredValidation("")]
         [SettingMetadata(DefaultValue = "08:00", ValueWarning = 0)]
@@ -302,20 +302,20 @@ namespace Dalnoro.Web.Models
         /// validation. Only MinPrevOver carries MinValueWarning = 0.
         /// </summary>
         [TimeValidation(SourcePropertyName = nameof(MinPrevOver))]
-        [ColumnName(nameof(ModelStrings.MinPrevOver))]
+        [ColumnName(nameof(Properties.Resources.MinPrevOver))]
         [RequiredValidation("")]
         [SettingMetadata(DefaultValue = "00:00", MinValueWarning = 0)]
         public string MinPrevOverFormatted { get; set; }
         public int MinPrevOver { get; set; }
 
         [TimeValidation(SourcePropertyName = nameof(MinBainOver))]
-        [ColumnName(nameof(ModelStrings.MinBainOver))]
+        [ColumnName(nameof(Properties.Resources.MinBainOver))]
         [SettingMetadata(DefaultValue = "00:00")]
         public string MinBainOverFormatted { get; set; }
         public int MinBainOver { get; set; }
 
         [TimeValidation(SourcePropertyName = nameof(MinAfterOver))]
-        [ColumnName(nameof(ModelStrings.MinAfterOver))]
+        [ColumnName(nameof(Properties.Resources.MinAfterOver))]
         [RequiredValidation("")]
         [SettingMetadata(DefaultValue = "00:00")]
         public string MinAfterOverFormatted { get; set; }
@@ -326,7 +326,7 @@ namespace Dalnoro.Web.Models
         /// which a clock-time field could not.
         /// </summary>
         [TimeSpanValidation(SourcePropertyName = nameof(MaxShiftOver), DigitNumber = 2)]
-        [ColumnName(nameof(ModelStrings.MaxShiftOver))]
+        [ColumnName(nameof(Properties.Resources.MaxShiftOver))]
         [RequiredValidation("")]
         [SettingMetadata(DefaultValue = "24:00")]
         public string MaxShiftOverFormatted { get; set; }
@@ -339,13 +339,13 @@ namespace Dalnoro.Web.Models
         /// are required and default to "00:00".
         /// </summary>
         [TimeValidation(SourcePropertyName = nameof(DelayTime))]
-        [ColumnName(nameof(ModelStrings.AllowedDelay))]
+        [ColumnName(nameof(Properties.Resources.AllowedDelay))]
         [RequiredValidation("")]
         [SettingMetadata(DefaultValue = "00:00")]
         public string DelayTimeFormatted { get; set; }
         public int DelayTime { get; set; }
 
-        [ColumnName(nameof(ModelStrings.AllowedHurry))]
+        [ColumnName(nameof(Properties.Resources.AllowedHurry))]
         [TimeValidation(SourcePropertyName = nameof(HurryTime))]
         [RequiredValidation("")]
         [SettingMetadata(DefaultValue = "00:00")]
@@ -356,14 +356,14 @@ namespace Dalnoro.Web.Models
         /// MinValueWarning = 400 flags values at or under a threshold whose unit is set by the
         /// metadata handler, against the "08:00" default.
         /// </summary>
-        [ColumnName(nameof(ModelStrings.KasrkarMoreThanXConvertToAbsent))]
+        [ColumnName(nameof(Properties.Resources.KasrkarMoreThanXConvertToAbsent))]
         [TimeSpanValidation(SourcePropertyName = nameof(MaxAbsS), DigitNumber = 2)]
         [RequiredValidation("")]
         [SettingMetadata(DefaultValue = "08:00", MinValueWarning = 400)]
         public string MaxAbsSFormatted { get; set; }
         public int MaxAbsS { get; set; }
 
-        [ColumnName(nameof(ModelStrings.MaxMorS))]
+        [ColumnName(nameof(Properties.Resources.MaxMorS))]
         [TimeSpanValidation(SourcePropertyName = nameof(MaxMorS), DigitNumber = 2)]
         [RequiredValidation("")]
         [SettingMetadata(DefaultValue = "08:00", MinValueWarning = 400)]
@@ -374,31 +374,31 @@ namespace Dalnoro.Web.Models
         /// All four day-count fields share the DayCount label. They are nullable with an empty
         /// default, so leaving one blank stores null, not 0.
         /// </summary>
-        [ColumnName(nameof(ModelStrings.DayCount))]
+        [ColumnName(nameof(Properties.Resources.DayCount))]
         [ClientRange(0, 9)]
         [SettingMetadata(DefaultValue = "")]
         [ClientInteger]
         public int? AddedDay { get; set; }
 
-        [ColumnName(nameof(ModelStrings.DayCount))]
+        [ColumnName(nameof(Properties.Resources.DayCount))]
         [ClientRange(0, 9)]
         [SettingMetadata(DefaultValue = "")]
         [ClientInteger]
         public int? AddedDay5 { get; set; }
 
-        [ColumnName(nameof(ModelStrings.DayCount))]
+        [ColumnName(nameof(Properties.Resources.DayCount))]
         [ClientRange(0, 9)]
         [SettingMetadata(DefaultValue = "")]
         [ClientInteger]
         public int? AddedDayRz { get; set; }
 
-        [ColumnName(nameof(ModelStrings.DayCount))]
+        [ColumnName(nameof(Properties.Resources.DayCount))]
         [ClientRange(0, 9)]
         [SettingMetadata(DefaultValue = "")]
         [ClientInteger]
         public int? AddedDay5Rz { get; set; }
 
-        [ColumnName(nameof(ModelStrings.Active))]
+        [ColumnName(nameof(Properties.Resources.Active))]
         public bool SysActive { get; set; }
 
         /// <summary>
@@ -455,12 +455,12 @@ namespace Dalnoro.Web.Models
         public short Shift_No { get; set; }
         public short DayType { get; set; }
 
-        [ColumnName(nameof(ModelStrings.StartHour))]
+        [ColumnName(nameof(Properties.Resources.StartHour))]
         [TimeSpanValidation(SourcePropertyName = nameof(Start_Time), DigitNumber = 2)]
         public string StartTimeFormatted { get; set; }
         public int Start_Time { get; set; }
 
-        [ColumnName(nameof(ModelStrings.EndHour))]
+        [ColumnName(nameof(Properties.Resources.EndHour))]
         [TimeSpanValidation(SourcePropertyName = nameof(End_Time), DigitNumber = 2)]
         public string EndTimeFormatted { get; set; }
         public int End_Time { get; set; }
@@ -470,13 +470,13 @@ namespace Dalnoro.Web.Models
         /// </summary>
         public string ShiftPartTime { get; set; }
 
-        [ColumnName(nameof(ModelStrings.AllowedDelay))]
+        [ColumnName(nameof(Properties.Resources.AllowedDelay))]
         [TimeValidation(SourcePropertyName = nameof(DelayTime))]
         public string DelayTimeFormatted { get; set; }
         public int DelayTime { get; set; }
 
 
-        [ColumnName(nameof(ModelStrings.AllowedHurry))]
+        [ColumnName(nameof(Properties.Resources.AllowedHurry))]
         [TimeValidation(SourcePropertyName = nameof(HurryTime))]
         public string HurryTimeFormatted { get; set; }
         public int HurryTime { get; set; }
@@ -504,12 +504,12 @@ namespace Dalnoro.Web.Models
         public short DayType { get; set; }
         public short Shift_No { get; set; }
 
-        [ColumnName(nameof(ModelStrings.StartHour))]
+        [ColumnName(nameof(Properties.Resources.StartHour))]
         [TimeSpanValidation(SourcePropertyName = nameof(Start_Time), DigitNumber = 2)]
         public string StartTimeFormatted { get; set; }
         public int Start_Time { get; set; }
 
-        [ColumnName(nameof(ModelStrings.EndHour))]
+        [ColumnName(nameof(Properties.Resources.EndHour))]
         [TimeSpanValidation(SourcePropertyName = nameof(End_Time), DigitNumber = 2)]
         public string EndTimeFormatted { get; set; }
         public int End_Time { get; set; }

@@ -15,10 +15,10 @@ namespace Dalnoro.Web.Models
     {
         public int GroupCode { get; set; }
 
-        [ColumnName(nameof(ModelStrings.Title))]
+        [ColumnName(nameof(Properties.Resources.Title))]
         public string Title { get; set; }
 
-        [ColumnName(nameof(ModelStrings.Active))]
+        [ColumnName(nameof(Properties.Resources.Active))]
         public bool SysActive { get; set; }
 
         public List<SelectListItem> SpecialGroupValueSelectListItems { get; set; }
@@ -36,7 +36,7 @@ namespace Dalnoro.Web.Models
     {
         public int Id { get; set; }
 
-        [ColumnName(nameof(ModelStrings.Title))]
+        [ColumnName(nameof(Properties.Resources.Title))]
         [RequiredValidation("")]
         public string Value { get; set; }
         public int SpecialGroupsCode { get; set; }

@@ -1,0 +1,15 @@
+using System;
+
+namespace Dalnoro.Web.Models
+{
+    /// <summary>
+    /// The web side of DtoSampleStandardFormat: the same fields by name, so the mapping profiles copy them both ways.
+    /// </summary>
+    [Serializable]
+    public class SampleModel
+    {
+        public int Code { get; set; }
+        public string Title { get; set; }
+        public short SampleType { get; set; }
+    }
+}
