@@ -13,10 +13,10 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Web.Mvc;
-using static Dalnoro.Common.ExtensionMethods;
+
 using static Dalnoro.Common.ReflectionHelper;
 using static Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities.DalnoroDateAndTimeMethods;
-using static Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities.DalnoroListExtenstions;
+
 
 namespace Dalnoro.Web
 {

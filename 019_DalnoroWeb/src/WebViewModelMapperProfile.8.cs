@@ -4,7 +4,7 @@ using Dalnoro.Web.Models;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Common;
 using MD.PersianDateTime;
-using static Dalnoro.SharedConcepts.CoreConstants;
+
 using System.Web.Mvc;
 using System.Web.UI.WebControls;
 

@@ -16,7 +16,7 @@ using System.Net;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 
-using static Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Web.Controllers
 {

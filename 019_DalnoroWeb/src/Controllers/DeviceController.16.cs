@@ -8,10 +8,10 @@ using AutoMapper;
 using Dalnoro.Common.Predicate;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Web.Models;
-using static Dalnoro.Web.Common.DateTimeConvertor;
+
 using DateTime = System.DateTime;
 using Role = Dalnoro.Web.Common.AuthorizationData.Role;
-using static Dalnoro.Web.Common.AuthorizationData.UserDefinedRoles;
+
 
 
 namespace Dalnoro.Web.Controllers

@@ -10,7 +10,7 @@ using System.Web;
 using Dalnoro.ServiceProxy;
 using System.Linq.Expressions;
 using Dalnoro.SharedConcepts.Dto;
-using static Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Web.Controllers
 {

@@ -10,7 +10,7 @@ using Dalnoro.Common.Predicate;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
 using UAParser;
-using static Dalnoro.Web.Classes.UserLogHelper;
+
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Web.Controllers

@@ -14,7 +14,7 @@ using System;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 using static  Dalnoro.SharedConcepts.GeneralDefinitions;
-using static Dalnoro.SharedConcepts.WorkflowDefinitions;
+
 
 namespace Dalnoro.Web.Controllers
 {

@@ -4,7 +4,7 @@ using Support;
 namespace Dalnoro.Web.Models
 {
     [Serializable]
-    public class KardexRecordModel : Models.Dalnoro.MorMamModel
+    public class KardexRecordModel : MorMamModel
     {
         /// <summary>
         /// Formatted as total minutes taken from RemainTime, allowing negatives, up to four digits

@@ -5,7 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using static Dalnoro.Web.Assets.CommonConcepts.Enumerations;
+
 
 namespace Dalnoro.Web.Assets.ClientsServices
 {

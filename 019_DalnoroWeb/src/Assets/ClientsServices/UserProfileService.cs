@@ -24,7 +24,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
             _employeeService = employeeService;
             _resourceInformationServiceClient = resourceInformationServiceClient;
         }
-        public T GetSettingValue<T>(WebUserProfileSettingCodesEnumeration webUserProfileSettingCodesEnumeration, ApplicationEnum applicationId = ApplicationEnum.Web)
+        public T GetSettingValue<T>(WebUserProfileSettingCodesEnumeration webUserProfileSettingCodesEnumeration, ApplicationEnum applicationId = ApplicationEnum.WebDalnoro)
         {
             try
             {
@@ -58,7 +58,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
             }
         }
 
-        public async Task<T> GetSettingValueAsync<T>(WebUserProfileSettingCodesEnumeration webUserProfileSettingCodesEnumeration, ApplicationEnum applicationId = ApplicationEnum.Web)
+        public async Task<T> GetSettingValueAsync<T>(WebUserProfileSettingCodesEnumeration webUserProfileSettingCodesEnumeration, ApplicationEnum applicationId = ApplicationEnum.WebDalnoro)
         {
             try
             {
@@ -84,7 +84,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
             }
         }
 
-        public async Task SaveUserSettingAsync<T>(T settingObject, WebUserProfileSettingCodesEnumeration settingCode, ApplicationEnum applicationEnum = ApplicationEnum.Web)
+        public async Task SaveUserSettingAsync<T>(T settingObject, WebUserProfileSettingCodesEnumeration settingCode, ApplicationEnum applicationEnum = ApplicationEnum.WebDalnoro)
         {
             try
             {
@@ -105,7 +105,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
                 TranslateFault(exc);
             }
         }
-        public void SaveUserSetting<T>(T settingObject, WebUserProfileSettingCodesEnumeration settingCode, ApplicationEnum applicationEnum = ApplicationEnum.Web)
+        public void SaveUserSetting<T>(T settingObject, WebUserProfileSettingCodesEnumeration settingCode, ApplicationEnum applicationEnum = ApplicationEnum.WebDalnoro)
         {
             try
             {
@@ -154,7 +154,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
                 if (availableEmployeeCount > 1) return availableEmployeeCount;
                 model.EmployeeFilteringString = employeeFilteringString;
                 model.SelectedEmpNo = selectedEmployees;
-                await SaveUserSettingAsync(model, WebUserProfileSettingCodesEnumeration.SelectedEmployee, ApplicationEnum.Web);
+                await SaveUserSettingAsync(model, WebUserProfileSettingCodesEnumeration.SelectedEmployee, ApplicationEnum.WebDalnoro);
                 return availableEmployeeCount;
             }
             catch (Exception exc)
@@ -169,7 +169,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
         {
             // The stored page is requested before the employee count so both calls run at once; it
             // is only awaited when the user can see more than one employee.
-            var lastPageSettingTask = GetSettingValueAsync<LastPageDataModel>(WebUserProfileSettingCodesEnumeration.LastPageInformation, ApplicationEnum.Web);
+            var lastPageSettingTask = GetSettingValueAsync<LastPageDataModel>(WebUserProfileSettingCodesEnumeration.LastPageInformation, ApplicationEnum.WebDalnoro);
             var sispc = new ServicePredicateBuilder<DtoEmployeeSummaryInformation>
             {
                 Criteria = Criteria<DtoEmployeeSummaryInformation>.True()
@@ -189,7 +189,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
                 if (SecurityContext.CurrentUser==null) return;
                 var userProfile = new DtoUserProfile
                 {
-                    ApplicationId = (int)ApplicationEnum.Web,
+                    ApplicationId = (int)ApplicationEnum.WebDalnoro,
                     SettingCode = (short)settingCode,
                     SettingValue = "",
                     UserId = SecurityContext.CurrentUser.UserId
