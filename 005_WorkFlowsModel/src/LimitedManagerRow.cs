@@ -28,77 +28,77 @@ namespace WorkFlows.Model
                 // type, the later row overwrites the earlier one.
                 switch ((WFCardTypeEnum)Convert.ToInt32(dr["WF_CardType"]))
                 {
-                    case WFCardTypeEnum.Esteh:
+                    case WFCardTypeEnum.REsteh:
                         LimitREsteh = CastIntNullable(dr["LimitDuration"]);
                         LimitREstehPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ReqAdamBH:
+                    case WFCardTypeEnum.DailyUnpaidLeave:
                         LimitRBH = CastIntNullable(dr["LimitDuration"]);
                         LimitRBHPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ReqAdamEsteh:
+                    case WFCardTypeEnum.REste:
                         LimitREste = CastIntNullable(dr["LimitDuration"]);
                         LimitREstePerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ReqAdamBim:
+                    case WFCardTypeEnum.SickLeave:
                         LimitRBim = CastIntNullable(dr["LimitDuration"]);
                         LimitRBimPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ReqAdamZa:
+                    case WFCardTypeEnum.MaternityLeave:
                         LimitRZa = CastIntNullable(dr["LimitDuration"]);
                         LimitRZaPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ReqAdamMas1:
+                    case WFCardTypeEnum.DailyDomesticMission:
                         LimitRMa1 = CastIntNullable(dr["LimitDuration"]);
                         LimitRMa1PerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ReqAdamMa2:
+                    case WFCardTypeEnum.DailyForeignMission:
                         LimitRMa2 = CastIntNullable(dr["LimitDuration"]);
                         LimitRMa2PerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ReqAdamMa3:
+                    case WFCardTypeEnum.DailyCityMission:
                         LimitRMa3 = CastIntNullable(dr["LimitDuration"]);
                         LimitRMa3PerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ShakhsEsteh:
+                    case WFCardTypeEnum.SEsteh:
                         LimitSEsteh = CastIntNullable(dr["LimitDuration"]);
                         LimitSEstehPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ReqAdamH_P:
+                    case WFCardTypeEnum.RSIncDec:
                         LimitRSIncDec = CastIntNullable(dr["LimitDuration"]);
                         LimitRSIncDecPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ShakhsBardasht:
+                    case WFCardTypeEnum.HourlyPaidLeave:
                         LimitSBa = CastIntNullable(dr["LimitDuration"]);
                         LimitSBaPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ShakhsBargasht:
+                    case WFCardTypeEnum.HourlyUnpaidLeave:
                         LimitSBh = CastIntNullable(dr["LimitDuration"]);
                         LimitSBhPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ShakhsMamoriat:
+                    case WFCardTypeEnum.HourlyMission:
                         LimitSMa = CastIntNullable(dr["LimitDuration"]);
                         LimitSMaPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ShakhsEzdevaj:
+                    case WFCardTypeEnum.Overtime:
                         LimitSEz = CastIntNullable(dr["LimitDuration"]);
                         LimitSEzPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ShakhsIO:
+                    case WFCardTypeEnum.HourlyInOut:
                         // For ShakhsIO the LimitDuration column is read as a nullable bool, not an
                         // int, so this card type stores a yes/no flag instead of an amount.
                         LimitSIO = CastBoolNullable(dr["LimitDuration"]);
                         LimitSIOPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ReqAdamBA:
+                    case WFCardTypeEnum.DailyPaidLeave:
                         LimitRBA = CastIntNullable(dr["LimitDuration"]);
                         LimitRBAPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.Ma_Ba:
+                    case WFCardTypeEnum.InOut:
                         LimitInOut = CastIntNullable(dr["LimitDuration"]);
                         LimitInOutPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ShakhsHamrah:
+                    case WFCardTypeEnum.DepartmentTransfer:
                         // ShakhsHamrah, like ShakhsIO, reads LimitDuration as a nullable bool.
                         LimitSHR = CastBoolNullable(dr["LimitDuration"]);
                         LimitSHRPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
@@ -122,43 +122,43 @@ namespace WorkFlows.Model
                 var wfCardType = (WFCardTypeEnum) Convert.ToInt32(dr["WF_CardType"]);
                 switch (wfCardType)
                 {
-                    case WFCardTypeEnum.Esteh:
+                    case WFCardTypeEnum.REsteh:
                         LimitREsteh = CastIntNullable(dr["LimitDuration"]);
                         LimitREstehPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ReqAdamBH:
+                    case WFCardTypeEnum.DailyUnpaidLeave:
                         LimitRBH = CastIntNullable(dr["LimitDuration"]);
                         LimitRBHPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ReqAdamEsteh:
+                    case WFCardTypeEnum.REste:
                         LimitREste = CastIntNullable(dr["LimitDuration"]);
                         LimitREstePerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ReqAdamBim:
+                    case WFCardTypeEnum.SickLeave:
                         LimitRBim = CastIntNullable(dr["LimitDuration"]);
                         LimitRBimPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ReqAdamZa:
+                    case WFCardTypeEnum.MaternityLeave:
                         LimitRZa = CastIntNullable(dr["LimitDuration"]);
                         LimitRZaPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ReqAdamMas1:
+                    case WFCardTypeEnum.DailyDomesticMission:
                         LimitRMa1 = CastIntNullable(dr["LimitDuration"]);
                         LimitRMa1PerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ReqAdamMa2:
+                    case WFCardTypeEnum.DailyForeignMission:
                         LimitRMa2 = CastIntNullable(dr["LimitDuration"]);
                         LimitRMa2PerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ReqAdamMa3:
+                    case WFCardTypeEnum.DailyCityMission:
                         LimitRMa3 = CastIntNullable(dr["LimitDuration"]);
                         LimitRMa3PerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ShakhsEsteh:
+                    case WFCardTypeEnum.SEsteh:
                         LimitSEsteh = CastIntNullable(dr["LimitDuration"]);
                         LimitSEstehPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ReqAdamH_P:
+                    case WFCardTypeEnum.RSIncDec:
                         // The total for ReqAdamH_P is stored as LimitDuration times 100, for
                         // example 5 becomes 500; a null value stays null because lifted int?
                         // arithmetic propagates null. The per-month value is not scaled, and the
@@ -166,41 +166,41 @@ namespace WorkFlows.Model
                         LimitRSIncDec = CastIntNullable(dr["LimitDuration"]) * 100;
                         LimitRSIncDecPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.KKT:
+                    case WFCardTypeEnum.SEzOut:
                         // KKT fills the LimitSEzOut pair, and only this constructor handles it;
                         // with the DataTable constructor these two properties stay null.
                         LimitSEzOut = CastIntNullable(dr["LimitDuration"]);
                         LimitSEzOutPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ShakhsBardasht:
+                    case WFCardTypeEnum.HourlyPaidLeave:
                         LimitSBa = CastIntNullable(dr["LimitDuration"]);
                         LimitSBaPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ShakhsBargasht:
+                    case WFCardTypeEnum.HourlyUnpaidLeave:
                         LimitSBh = CastIntNullable(dr["LimitDuration"]);
                         LimitSBhPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ShakhsMamoriat:
+                    case WFCardTypeEnum.HourlyMission:
                         LimitSMa = CastIntNullable(dr["LimitDuration"]);
                         LimitSMaPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ShakhsEzdevaj:
+                    case WFCardTypeEnum.Overtime:
                         LimitSEz = CastIntNullable(dr["LimitDuration"]);
                         LimitSEzPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ShakhsIO:
+                    case WFCardTypeEnum.HourlyInOut:
                         LimitSIO = CastBoolNullable(dr["LimitDuration"]);
                         LimitSIOPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ReqAdamBA:
+                    case WFCardTypeEnum.DailyPaidLeave:
                         LimitRBA = CastIntNullable(dr["LimitDuration"]);
                         LimitRBAPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.Ma_Ba:
+                    case WFCardTypeEnum.InOut:
                         LimitInOut = CastIntNullable(dr["LimitDuration"]);
                         LimitInOutPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
-                    case WFCardTypeEnum.ShakhsHamrah:
+                    case WFCardTypeEnum.DepartmentTransfer:
                         LimitSHR = CastBoolNullable(dr["LimitDuration"]);
                         LimitSHRPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;

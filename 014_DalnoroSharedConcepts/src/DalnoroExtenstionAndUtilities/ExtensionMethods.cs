@@ -172,6 +172,12 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
                 : Convert.ToBoolean(argBool.ToString());
         }
 
+        /// <summary>Null, DBNull and empty text give false; other text is parsed as a bool.</summary>
+        public static bool CastBool(this Object argBool)
+        {
+            return argBool.CastBoolNullable() ?? false;
+        }
+
         public static int? CastIntNullable(this Object arg)
         {
             return (arg is DBNull || Convert.ToString(arg) == "")
