@@ -1,0 +1,4 @@
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="WorkFlows.Web.UC.LeftLogo" %>
+<div>
+
+</div>
