@@ -1,0 +1,70 @@
+using System;
+using System.Web;
+using System.Web.UI.WebControls;
+using WorkFlows.Web.UC;
+using Xunit;
+using static WorkFlows.Web.Tests.WebTestSupport;
+
+namespace WorkFlows.Web.Tests
+{
+    public class PageTests
+    {
+        [Fact]
+        public void NotAccessShowsTheMessageItWasSentEncoded()
+        {
+            HttpContext.Current = null;
+            var page = new NotAccess();
+            Request("NotAccess.aspx", "MSG=a%26b");
+            Bind(page);
+            var label = Field<Label>(page, "lblMSG");
+            Call(page, "Page_Load", page, EventArgs.Empty);
+            Assert.Equal("a&amp;b", label.Text);
+
+            HttpContext.Current = null;
+            page = new NotAccess();
+            Request("NotAccess.aspx");
+            Bind(page);
+            label = Field<Label>(page, "lblMSG");
+            Call(page, "Page_Load", page, EventArgs.Empty);
+            Assert.Equal("شما به این صفحه دسترسی ندارید", label.Text);
+        }
+
+        [Fact]
+        public void PagerListsThePagesAndReportsTheChosenOne()
+        {
+            var pager = new Pager();
+            var size = Field<DropDownList>(pager, "ddlPageSize");
+            var number = Field<DropDownList>(pager, "ddlPageNumber");
+            Field<Label>(pager, "lblShowRecords");
+            size.Items.Add("10");
+            size.Items.Add("20");
+            pager.CurrentPageSize = 20;
+            pager.TotalPages = 3;
+            Assert.Equal(3, number.Items.Count);
+
+            CustomPageChangeArgs args = null;
+            pager.PageChanged += (s, e) => args = e;
+            number.SelectedIndex = 1;
+            Call(pager, "ddlPageNumber_SelectedIndexChanged", number, EventArgs.Empty);
+            Assert.Equal(2, args.CurrentPageNumber);
+            Assert.Equal(20, args.CurrentPageSize);
+            Assert.Equal(3, args.TotalPages);
+
+            // Going back to four pages keeps the page last chosen selected.
+            pager.TotalPages = 4;
+            Assert.Equal("2", number.SelectedItem.Text);
+        }
+
+        [Fact]
+        public void DatePickerReadsItsShamsiTextAndRejectsBadText()
+        {
+            var picker = new DatePicker();
+            Field<TextBox>(picker, "AnotherDate2");
+            picker.DateSelect = "1400/01/01";
+            Assert.True(picker.IsValid);
+            Assert.Equal(new DateTime(2021, 3, 21), picker.Date);
+            picker.DateSelect = "1400/13/40";
+            Assert.False(picker.IsValid);
+        }
+    }
+}
