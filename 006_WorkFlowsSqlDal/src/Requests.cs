@@ -768,7 +768,7 @@ namespace WorkFlows.SqlDal
             {
                 if (startDate < StartDate.Value)
                 {
-                    return Convert.ToInt32(RequestSaveErrorEnum.OutOfStartDate);
+                    return Convert.ToInt32(RequestSaveErrorEnum.ExpireDate);
                 }
             }
 
@@ -930,7 +930,7 @@ namespace WorkFlows.SqlDal
             {
                 if (startDate < StartDate.Value)
                 {
-                    return Convert.ToInt32(RequestSaveErrorEnum.OutOfStartDate);
+                    return Convert.ToInt32(RequestSaveErrorEnum.ExpireDate);
                 }
             }
 
@@ -1184,7 +1184,7 @@ namespace WorkFlows.SqlDal
         /// </summary>
         public RequestSaveErrorEnum EnoughLimitValue(int empNo, DateTime sdate, short cardNo, string duration)
         {
-            var retVal = RequestSaveErrorEnum.Ok;
+            var retVal = RequestSaveErrorEnum.Seccess;
             var dr1 = WorkFlowsDatabase.Instance.Cards.GetDataByCardNo(cardNo);
             var isDay = Convert.ToBoolean(dr1["IsDay"]);
             var limitValue = Convert.ToInt32(dr1["WF_LimitValue"]);
@@ -1199,7 +1199,7 @@ namespace WorkFlows.SqlDal
                 var totalValue = drReq["TotalValues"].CastInt() + iDuration;
                 if (totalValue > limitValue)
                 {
-                    retVal = RequestSaveErrorEnum.Day;
+                    retVal = RequestSaveErrorEnum.LimitDuration;
                 }
             }
 
@@ -1213,7 +1213,7 @@ namespace WorkFlows.SqlDal
                 // not added.
                 if (time.TotalHours > limitValue)
                 {
-                    retVal = RequestSaveErrorEnum.Day;
+                    retVal = RequestSaveErrorEnum.LimitDuration;
                 }
             }
 

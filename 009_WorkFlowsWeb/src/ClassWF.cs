@@ -173,21 +173,21 @@ namespace WorkFlows.Web
             RequestSaveErrorEnum result = (RequestSaveErrorEnum)errorCode;
             switch (result)
             {
-                case RequestSaveErrorEnum.DuplicateRequestInTimePeriod:
+                case RequestSaveErrorEnum.Duplicate:
                     return "درخواست شما تکراری می باشد";
                 case RequestSaveErrorEnum.DayIsBlocked:
                     return "صدور درخواست در این تاریخ مسدود شده است";
-                case RequestSaveErrorEnum.OverflowRequestList:
+                case RequestSaveErrorEnum.LimitCountDay:
                     return "تعداد درخواستهای شما از سقف مجاز بیشتر می باشد.";
-                case RequestSaveErrorEnum.OverflowRequestDuration:
+                case RequestSaveErrorEnum.LimitDuration:
                     return "مدت مجوز درخواستی مجاز نمی باشد";
-                case RequestSaveErrorEnum.RequestExpired:
+                case RequestSaveErrorEnum.ExpireDate:
                     // Shows the request's age in whole days; a request dated 3.5 days before now
                     // shows 3.
                     return "درخواستهای " + (DateTime.Now - requestDate).Days + " روز قبل را نمی توانید ثبت کنید";
-                case RequestSaveErrorEnum.ManagerNotFound:
+                case RequestSaveErrorEnum.NotExistManager:
                     return "اطلاعات ثبت نشد\n مدیری برای شما وجود ندارد";
-                case RequestSaveErrorEnum.Err:
+                case RequestSaveErrorEnum.UnSeccess:
                     return "اطلاعات ثبت نشد";
                 default:
                     return string.Empty;
