@@ -6,6 +6,14 @@ using System.Globalization;
 
 namespace Dalnoro.Web {
     public static class ExtensionMethods {
+        /// <summary>
+        /// The text as an int, as Convert.ToInt32 reads it: null gives 0, other text that is not
+        /// a number throws FormatException.
+        /// </summary>
+        public static int ToInt32(this string input) {
+            return Convert.ToInt32(input);
+        }
+
 
         /// <summary>
         /// The format groups thousands and keeps up to four decimals with no trailing zeros, so

@@ -50,7 +50,7 @@ namespace Dalnoro.Web
         /// Reading this property triggers the lazy load of SoftwareInformation through the
         /// dependency resolver.
         /// </summary>
-        public static bool IsSoftwareHospitalVersion => SoftwareInformation == SoftwareTypeEnumeration.Hospital;
+        public static bool IsSoftwareHospitalVersion => SoftwareInformation == SoftwareTypeEnumeration.Hostpital;
 
         public static bool IsUOTCas => IsCasLogin && CasType == 1;
 

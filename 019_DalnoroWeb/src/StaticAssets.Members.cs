@@ -1,0 +1,26 @@
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Web.Mvc;
+
+namespace Dalnoro.Web
+{
+    public static partial class StaticAssets
+    {
+        /// <summary>
+        /// Culture of the site's resource strings; null uses the thread's UI culture.
+        /// </summary>
+        public static CultureInfo CurrentCultureInfo { get; set; }
+
+        /// <summary>Days 1 to 31 of a month; Value is the day number, Text the day in the current culture's digits.</summary>
+        private static List<SelectListItem> MonthDaysSelectListItems
+        {
+            get
+            {
+                return Enumerable.Range(1, 31)
+                    .Select(day => new SelectListItem { Value = day.ToString(), Text = day.ToCurrentCultureNumber() })
+                    .ToList();
+            }
+        }
+    }
+}
