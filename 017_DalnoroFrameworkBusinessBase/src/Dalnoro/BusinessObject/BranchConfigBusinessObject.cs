@@ -9,6 +9,7 @@ using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using ServiceShared;
 using Dapper;
 using System.Data.SqlClient;
+using App.Holders;
 
 namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
 {

@@ -7,6 +7,7 @@ using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared.EntityFrameworkBase;
+using ServiceShared.ExternalInterfaceShared;
 
 namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
 {

@@ -4,6 +4,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
     using System.Data.Entity;
     using global::ServiceShared.EntityFrameworkBase;
     using global::Dalnoro.Data;
+    using global::Dalnoro.SharedConcepts.DalnoroDefinitions.ErrorHandlingDefinitions;
     using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
     using Dapper;
     using System.Data.SqlClient;

@@ -8,6 +8,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
     using global::Dalnoro.Data;
     using System.Data.SqlClient;
     using Dapper;
+    using global::Dalnoro.SharedConcepts.DalnoroDefinitions.ErrorHandlingDefinitions;
     using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
 
     /// <summary>

@@ -1,5 +1,6 @@
 using Dapper;
 using Dalnoro.Common;
+using Dalnoro.Common.BusinessBase;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;

@@ -2,10 +2,13 @@ using System.Collections.Generic;
 using ServiceShared.EntityFrameworkBase;
 using Dalnoro.Data;
 using System.Linq;
+using Dalnoro.Resources;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Data.SqlClient;
 using Dapper;
+using Dalnoro.Framework.BusinessBase.DtoClasses;
+using Dalnoro.Framework.BusinessBase.Controllers;
 using Dalnoro.Common;
 
 namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject

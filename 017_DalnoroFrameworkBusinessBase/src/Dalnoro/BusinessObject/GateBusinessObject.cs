@@ -1,5 +1,7 @@
+using Dalnoro.Common.Validation;
 using System.Data.Entity;
 using Dapper;
+using Dalnoro.SharedConcepts.DataAccess.Filtering;
 using ServiceShared;
 using ServiceShared.EntityFrameworkBase;
 using ServiceShared.ServiceLayerShared;

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using Dapper;
 using Dalnoro.Common;
+using Dalnoro.Framework.BusinessBase.Dalnoro.Data.Helper;
 using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.FilterDefinition;

@@ -1,5 +1,6 @@
 using Dalnoro.Common;
 using Dalnoro.Data;
+using Dalnoro.Framework.BusinessBase.Controllers;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared.EntityFrameworkBase;

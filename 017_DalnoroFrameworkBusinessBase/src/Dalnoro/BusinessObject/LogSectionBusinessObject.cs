@@ -1,4 +1,5 @@
 using System.Data.Entity;
+using Dalnoro.Common.Extensions;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;

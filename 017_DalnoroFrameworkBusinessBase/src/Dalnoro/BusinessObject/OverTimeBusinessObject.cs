@@ -3,10 +3,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Dalnoro.Common.Utilities;
 using System.Text;
 using Dapper;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts;
+using Dalnoro.SharedConcepts.DefinitionClasses;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared;
 using ServiceShared.EntityFrameworkBase;
@@ -14,6 +16,7 @@ using ServiceShared.ServiceLayerShared;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using MD.PersianDateTime;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
+using Dalnoro.SharedConcepts.DefinitionClasses.DalnoroDefinitionClasses;
 
 #endregion using
 

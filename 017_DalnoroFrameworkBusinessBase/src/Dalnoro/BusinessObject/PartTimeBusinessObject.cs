@@ -4,6 +4,8 @@ using Dapper;
 using System.Linq;
 using Dalnoro.Common;
 using Dalnoro.Data;
+using Dalnoro.Framework.BusinessBase.Dapper;
+using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject.Base;
 using ServiceShared.EntityFrameworkBase;
 using System.Data.SqlClient;
 using ServiceShared;

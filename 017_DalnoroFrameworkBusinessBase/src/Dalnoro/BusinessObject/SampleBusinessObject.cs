@@ -3,6 +3,7 @@ using System.Data.Entity;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared.EntityFrameworkBase;
+using ServiceShared.Utilities;
 
 namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
 {

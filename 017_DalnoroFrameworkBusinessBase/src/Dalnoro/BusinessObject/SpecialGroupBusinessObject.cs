@@ -6,6 +6,7 @@ using Dapper;
 using System.Data.SqlClient;
 using Dalnoro.SharedConcepts.WorkflowDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Common;
 
 namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
 {

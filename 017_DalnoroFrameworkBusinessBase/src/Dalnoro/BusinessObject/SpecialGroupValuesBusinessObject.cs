@@ -7,6 +7,7 @@ using System.Data.SqlClient;
 using System.Data;
 using Dalnoro.SharedConcepts.WorkflowDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Common;
 
 namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
 {

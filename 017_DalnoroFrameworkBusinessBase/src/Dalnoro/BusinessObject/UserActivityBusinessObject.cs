@@ -8,6 +8,7 @@ using Dalnoro.Common;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.SharedConcepts.Model;
 using ServiceShared.EntityFrameworkBase;
 
 namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject

@@ -2,6 +2,7 @@ using System;
 using System.Data.Entity;
 using System.Data.SqlClient;
 using System.Linq.Expressions;
+using Common;
 using Dapper;
 using ServiceShared.EntityFrameworkBase;
 using Dalnoro.Data;

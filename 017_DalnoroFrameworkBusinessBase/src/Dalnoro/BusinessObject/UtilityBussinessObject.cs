@@ -1,6 +1,7 @@
 using System.Data.SqlClient;
 using Dapper;
 using JetBrains.Annotations;
+using Dalnoro.Common.Extensions;
 using Dalnoro.Data;
 using ServiceShared.EntityFrameworkBase;
 

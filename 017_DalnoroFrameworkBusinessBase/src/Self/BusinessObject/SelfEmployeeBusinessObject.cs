@@ -2,6 +2,8 @@ namespace Dalnoro.Framework.BusinessBase.Self.BusinessObject
 {
     using System.Collections.Generic;
     using Dapper;
+    using Data.Enums;
+    using Data.Models;
     using Dto;
     using global::Dalnoro.Common;
     using global::Dalnoro.Data;

@@ -7,6 +7,7 @@ using System.Linq;
 using Dapper;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.SharedConcepts.Classes;
 using Dalnoro.SharedConcepts.Helpers;
 using ServiceShared.EntityFrameworkBase;
 

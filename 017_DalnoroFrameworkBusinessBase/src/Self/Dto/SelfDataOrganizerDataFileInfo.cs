@@ -1,3 +1,4 @@
+using Dalnoro.Framework.BusinessBase.Helper;
 
 namespace Dalnoro.Framework.BusinessBase.Self.Dto
 {

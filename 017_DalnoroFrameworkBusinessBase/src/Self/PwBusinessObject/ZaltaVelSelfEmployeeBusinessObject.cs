@@ -11,6 +11,7 @@ using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Self.Dto;
 using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;
 using Dalnoro.SharedConcepts.Dto;
+using Dalnoro.SharedConcepts.Utilities.SharedExtentions;
 using MD.PersianDateTime;
 using ServiceShared.EntityFrameworkBase;
 

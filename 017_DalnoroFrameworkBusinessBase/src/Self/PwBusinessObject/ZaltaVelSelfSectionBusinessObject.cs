@@ -4,6 +4,7 @@ namespace Dalnoro.Framework.BusinessBase.Self.PwBusinessObject
     using global::Dalnoro.Common.Predicate;
     using global::Dalnoro.Data;
     using global::ServiceShared.EntityFrameworkBase;
+    using global::ServiceShared.Helper.StringSecurity;
     using System.Collections.Generic;
     using System.Data;
     using System.Data.SqlClient;

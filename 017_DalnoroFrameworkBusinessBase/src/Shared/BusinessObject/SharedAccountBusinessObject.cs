@@ -2,6 +2,7 @@ using Dalnoro.Common;
 using Dalnoro.ServiceShared.FilterDefinition;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Framework.BusinessBase.Shared.Dto;
+using Dalnoro.SharedConcepts.BusinessObject;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dapper;
 using MD.PersianDateTime;

@@ -3,6 +3,7 @@ namespace Dalnoro.Framework.BusinessBase.Shared.BusinessObject
     using Dapper;
     using global::Dalnoro.Common;
     using global::Dalnoro.Data;
+    using global::Dalnoro.Framework.BusinessBase.Core.Authentication;
     using global::Dalnoro.Framework.BusinessBase.Shared.Dto;
     using System.Collections.Generic;
     using System.Data;

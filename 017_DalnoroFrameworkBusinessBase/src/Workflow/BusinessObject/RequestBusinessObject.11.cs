@@ -4,9 +4,16 @@ using System;
 using System.Data;
 using System.Linq;
 using Dalnoro.Common;
+using Dalnoro.Common.Util.PersianDateTime;
 using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
+using Dalnoro.Framework.BusinessBase.Workflow.StateMachine.StateMachineRepository;
+using Dalnoro.Framework.BusinessBase.Workflow.StateMachine.StateMachineRepository.Dto;
+using Dalnoro.SharedConcepts.DalnoroDefinitions.Base;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
+using Dalnoro.SharedConcepts.List;
 using Dalnoro.SharedConcepts.WorkflowDefinitions;
+using Dalnoro.Data.Dao;
+using Dalnoro.Data.Entity;
 using CollectionHelper = Dalnoro.Common.CollectionHelper;
 using RequestEntity = Dalnoro.Framework.BusinessBase.Workflow.BusinessObject.RequestEntity.RequestEntity;
 

@@ -1,7 +1,11 @@
 using Dapper;
 using Dalnoro.Common.Conversion;
 using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
+using Dalnoro.Framework.BusinessBase.Shared.Date;
+using Dalnoro.Framework.BusinessBase.Workflow.BusinessObject.BaseBusinessObject;
+using Dalnoro.Model.Repository.Workflow;
 using Dalnoro.SharedConcepts;
+using Dalnoro.SharedConcepts.DataAnnotation;
 using Dalnoro.SharedConcepts.DtoMobile;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;

@@ -2,10 +2,12 @@ using System;
 using System.Data;
 using System.Linq;
 using Dapper;
+using Dalnoro.Data.CompanyClient;
 using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DtoMobile;
 using Dalnoro.ServiceShared;
+using Dalnoro.SharedConcepts.Model;
 
 namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
 {

@@ -2,6 +2,10 @@ using System;
 using System.Data;
 using System.Linq;
 using Dapper;
+using Dalnoro.Common.Resources;
+using Dalnoro.SharedConcepts.Constants;
+using Dalnoro.SharedConcepts.CustomAttribute;
+using Dalnoro.Data.Extension;
 using Dalnoro.SharedConcepts.DtoMobile;
 using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
 
