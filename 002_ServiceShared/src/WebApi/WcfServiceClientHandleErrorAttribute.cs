@@ -26,9 +26,9 @@ namespace ServiceShared.WebApi
                 var operationResultInformation = wcfServiceClientException.Detail;
 
                 var errorDescripts = new List<ErrorDesciption>();
-                foreach (OperationResultStatus item in operationResultInformation.ReturnStatus)
+                foreach (OperationResultStatus item in operationResultInformation.Errors)
                 {
-                    errorDescripts.Add(new ErrorDesciption(){ Code=(int)item, Description= item.ToString(), Message = operationResultInformation.ReturnMessage});
+                    errorDescripts.Add(new ErrorDesciption(){ ErrorCode=(int)item, AdditionalInfo= item.ToString(), ErrorMessage = operationResultInformation.ErrorMessage});
                 }
                 var respError = new HttpResponseMessage(HttpStatusCode.BadRequest);
                 respError.Content = new StringContent(JsonConvert.SerializeObject(errorDescripts));
@@ -38,9 +38,9 @@ namespace ServiceShared.WebApi
             var statusOfAnyKindOfException = exception.ToOperationResultStatus();
             var errorDescriptAnyKindOfException = new ErrorDesciption()
             {
-                Code = (int)statusOfAnyKindOfException,
-                Description = statusOfAnyKindOfException.ToString(),
-                Message = exception.Message
+                ErrorCode = (int)statusOfAnyKindOfException,
+                AdditionalInfo = statusOfAnyKindOfException.ToString(),
+                ErrorMessage = exception.Message
             };
 
             var respErrorAnyKindOfException = new HttpResponseMessage(HttpStatusCode.BadRequest);
