@@ -1,4 +1,5 @@
 using Dalnoro.Business.Shared.Cache;
+using Dalnoro.CustomRoutine.TasksInterface;
 using Dalnoro.Data;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;

@@ -4,6 +4,7 @@ using System.Linq;
 
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Common;
+using Dalnoro.Common.Exceptions;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;

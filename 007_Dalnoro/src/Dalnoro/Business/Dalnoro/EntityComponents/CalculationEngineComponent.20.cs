@@ -7,6 +7,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using CalculationProcessFlags = Dalnoro.SharedConcepts.DalnoroDefinitions.CalculationProcessFlags;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
+using Dalnoro.Common.Utilities;
 using MD.PersianDateTime;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

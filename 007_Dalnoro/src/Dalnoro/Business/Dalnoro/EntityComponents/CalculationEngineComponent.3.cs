@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.Common;
 using Dalnoro.Data;
+using Dalnoro.Business.Common;
 using Dalnoro.CustomRoutine;
 using MD.PersianDateTime;
 using Dalnoro.Common.Predicate;

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Text;
 using System.ServiceModel;
+using Dalnoro.SharedConcepts.DataStoreClasses;
 using System.Data.Entity;
 using System.Transactions;
 using LinqKit;
@@ -13,6 +14,9 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.SharedConcepts.Helpers;
 using Dalnoro.Common;
+using Dalnoro.Common.Extentions;
+using Dalnoro.ExternalResouces;
+using Dalnoro.Framework.BusinessBase.DataTypes;
 using MD.PersianDateTime;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -1,3 +1,4 @@
+using Dalnoro.Business.Dalnoro.Component;
 using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Common;
 using Dalnoro.Data;

@@ -9,6 +9,8 @@ using Dalnoro.Data;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using LinqKit;
+using Dalnoro.Business.Shared.Base;
+using EF.Extensions;
 using ServiceShared;
 using Dalnoro.Business.Shared.Cache;
 

@@ -4,6 +4,7 @@ using System.Data.Entity;
 using System.Linq;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
+using Dalnoro.ExternalResouces;
 using System.Linq.Expressions;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

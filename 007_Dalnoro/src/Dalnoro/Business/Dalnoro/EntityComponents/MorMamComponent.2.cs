@@ -4,6 +4,7 @@ using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using LP = Dalnoro.Common.LinqPredicateBuilder.PredicateBuilder;
 using Dalnoro.SharedConcepts;
 using Dalnoro.Business.Shared.Cache;
 using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;

@@ -7,6 +7,7 @@ using System.Transactions;
 using System.Linq.Expressions;
 using LinqKit;
 using System.ServiceModel;
+using Dalnoro.Common.Utilities;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

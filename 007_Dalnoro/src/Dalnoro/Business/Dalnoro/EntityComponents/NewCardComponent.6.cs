@@ -10,6 +10,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Data.Entity;
 using System.Linq.Expressions;
 using LinqKit;
+using  Dalnoro.Business.Common;
 using Dalnoro.Business.Shared.Cache;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

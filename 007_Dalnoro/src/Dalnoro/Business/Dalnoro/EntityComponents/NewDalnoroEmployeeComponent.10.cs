@@ -14,6 +14,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     using System.Linq.Expressions;
     using System.Transactions;
     using Shared.Components;
+    using ExternalResouces.Localization;
     public partial class NewDalnoroEmployeeComponent : NewBaseComponent
     {
         /// <summary>

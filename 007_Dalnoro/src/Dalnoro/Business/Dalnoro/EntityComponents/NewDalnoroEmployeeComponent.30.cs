@@ -14,6 +14,8 @@ using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.DalnoroErrorHandling;
+using Dalnoro.SharedConcepts.ExceptionDefinition;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

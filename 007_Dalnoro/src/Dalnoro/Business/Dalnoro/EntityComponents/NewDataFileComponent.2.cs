@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.Business.Shared.Components;
+using Dalnoro.Business.Shared.DbConverter;
 using Dalnoro.Common;
 using Dalnoro.Data;
 using Dalnoro.Data.Repositories;
@@ -10,7 +11,10 @@ using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.SharedConcepts.DalnoroEntityConcepts;
 using MD.PersianDateTime;
+using Dalnoro.CustomRoutine.CommonHelper;
+using Dalnoro.Business.Dalnoro.EntityComponents.CalculationEngineComponentUtilitie;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

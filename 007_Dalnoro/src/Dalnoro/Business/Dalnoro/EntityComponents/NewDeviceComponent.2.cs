@@ -1,3 +1,4 @@
+using Dalnoro.ExternalResouces.HardwareService;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
@@ -6,6 +7,7 @@ using Singletons;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using static Dalnoro.SharedConcepts.DalnoroMessage;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

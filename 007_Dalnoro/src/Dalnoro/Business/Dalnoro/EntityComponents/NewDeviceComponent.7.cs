@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using Dalnoro.Business.Shared.Components;
+using Dalnoro.ExternalResouces.HardwareService;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.ServiceShared.Dto.Shared;
@@ -11,6 +12,8 @@ using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
+using Dalnoro.Business.Task;
+using Dalnoro.Business.Component.General;
 using Singletons;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

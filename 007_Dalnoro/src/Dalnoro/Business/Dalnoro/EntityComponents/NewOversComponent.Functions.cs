@@ -8,6 +8,7 @@ using MD.PersianDateTime;
 using Dalnoro.Business.Dalnoro.HelperAndUtilities;
 using Dalnoro.CustomRoutine;
 using Dalnoro.SharedConcepts.FilterDefinition;
+using Dalnoro.Common.Utilities;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

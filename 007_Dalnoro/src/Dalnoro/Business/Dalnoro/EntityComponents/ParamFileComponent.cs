@@ -1,3 +1,4 @@
+using Dalnoro.Business.Dalnoro.BusinessObject;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;

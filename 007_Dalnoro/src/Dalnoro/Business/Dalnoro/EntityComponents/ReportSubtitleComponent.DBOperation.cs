@@ -1,4 +1,5 @@
 using Dalnoro.Data;
+using Dalnoro.ExternalResouces.ActionMessage;
 using System;
 using System.Collections.Generic;
 using System.Linq;
