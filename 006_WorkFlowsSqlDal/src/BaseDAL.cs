@@ -149,10 +149,10 @@ namespace WorkFlows.SqlDal
 
             switch ((AcceptCodeEnum)acceptCode)
             {
-                case AcceptCodeEnum.Cansel:
+                case AcceptCodeEnum.Revoke:
                     accessInfoStatus = "ابطال گردید";
                     break;
-                case AcceptCodeEnum.Ok:
+                case AcceptCodeEnum.Accept:
                     if (isFinalApproved != null)
                     {
                         if (isFinalApproved.Value)
@@ -173,7 +173,7 @@ namespace WorkFlows.SqlDal
                     }
 
                     break;
-                case AcceptCodeEnum.CanselRejected:
+                case AcceptCodeEnum.RejectRevoke:
                     accessInfoStatus = "ابطال نگردید";
                     isForbiddenAccess = true;
                     break;
@@ -255,11 +255,11 @@ namespace WorkFlows.SqlDal
 
             switch ((AcceptCodeEnum)acceptCode)
             {
-                case AcceptCodeEnum.Cansel:
+                case AcceptCodeEnum.Revoke:
                     smsStatus = "ابطال گردید";
                     subject = "ابطال " + request.Title;
                     break;
-                case AcceptCodeEnum.Ok:
+                case AcceptCodeEnum.Accept:
                     if (isFinalApproved != null)
                     {
                         if (isFinalApproved.Value)
@@ -280,7 +280,7 @@ namespace WorkFlows.SqlDal
                     }
 
                     break;
-                case AcceptCodeEnum.CanselRejected:
+                case AcceptCodeEnum.RejectRevoke:
                     smsStatus = "ابطال نگردید";
                     subject = "عدم ابطال " + request.Title;
                     break;

@@ -1036,7 +1036,7 @@ namespace WorkFlows.SqlDal
         /// </summary>
         public int UpdateAcceptCode(int requestId, AcceptCodeEnum acceptCode, int empNo)
         {
-            if (acceptCode == AcceptCodeEnum.NotExecute)
+            if (acceptCode == AcceptCodeEnum.OnRevoking)
             {
                 var empRow = WorkFlowsDatabase.Instance.Employee.GetSummaryInfoByEmpNo(empNo);
                 if (empRow == null)
@@ -1682,11 +1682,11 @@ namespace WorkFlows.SqlDal
 
             // A request in NotExecute state is reversed instead of posted. The result is true only
             // when RevokeRequest reports zero failed steps.
-            if (reqInc.AcceptCode == (short)AcceptCodeEnum.NotExecute)
+            if (reqInc.AcceptCode == (short)AcceptCodeEnum.OnRevoking)
             {
                 // The state row is written before the revoke, so it is recorded even if the revoke
                 // then fails.
-                WorkFlowsDatabase.Instance.RequestState.Insert(reqInc.RequestId, AcceptCodeEnum.ExecutedExceptRevoked,
+                WorkFlowsDatabase.Instance.RequestState.Insert(reqInc.RequestId, AcceptCodeEnum.Revoke,
                     reqInc.CurEmpNo);
 
                 return WorkFlowsDatabase.Instance.Requests.RevokeRequest(reqInc, isDay, ref dtoDataFile,
@@ -1697,7 +1697,7 @@ namespace WorkFlows.SqlDal
             // ParallelApproved and an empty duration, so the approver can supply the amount later.
             if (WorkFlowsDatabase.Instance.ParallelApprove.IsNeedParallelApproved(reqInc.RequestId))
             {
-                acceptCode = AcceptCodeEnum.ParallelApproved;
+                acceptCode = AcceptCodeEnum.ParallelApproval;
                 msg = reqInc.RequestId + "#" + "نیاز به تایید کارشناس دارد";
             }
             else
@@ -1957,7 +1957,7 @@ namespace WorkFlows.SqlDal
             // Parallel-approved requests are accepted with an empty duration so no amount is
             // recorded before the second approval.
             var reqduration = reqInc.Duration;
-            if (acceptCode == AcceptCodeEnum.ParallelApproved)
+            if (acceptCode == AcceptCodeEnum.ParallelApproval)
             {
                 reqduration = string.Empty;
             }
@@ -2121,7 +2121,7 @@ namespace WorkFlows.SqlDal
             {
                 if (
                     !WorkFlowsDatabase.Instance.Requests.AcceptRequest(true, reqInc.CurEmpNo, reqInc.RequestId, "",
-                        (short)AcceptCodeEnum.ExecutedExceptRevoked,
+                        (short)AcceptCodeEnum.Revoke,
                         reqInc))
                 {
                     actionCount++;
@@ -2145,7 +2145,7 @@ namespace WorkFlows.SqlDal
                 LimitedSection = -1,
                 UsedSection = -1
             };
-            if (reqRow.AcceptCode == (int)AcceptCodeEnum.NotExecute)
+            if (reqRow.AcceptCode == (int)AcceptCodeEnum.OnRevoking)
             {
                 return ap;
             }
@@ -2242,7 +2242,7 @@ namespace WorkFlows.SqlDal
             var requestType = (WFCardTypeEnum)reqRow.WfCardType;
             switch (requestType)
             {
-                case WFCardTypeEnum.MamooriyatRooz:
+                case WFCardTypeEnum.DailyDomesticMission:
                     if (lmRow.LimitRMa1PerMonth == null)
                     {
                         return ap;
@@ -2267,7 +2267,7 @@ namespace WorkFlows.SqlDal
                     }
 
                     break;
-                case WFCardTypeEnum.MorkhasiEstelagi:
+                case WFCardTypeEnum.REsteh:
                     if (lmRow.LimitREstehPerMonth == null)
                     {
                         return ap;
@@ -2290,7 +2290,7 @@ namespace WorkFlows.SqlDal
                     }
 
                     break;
-                case WFCardTypeEnum.MamooriyatSaati:
+                case WFCardTypeEnum.HourlyMission:
                     if (lmRow.LimitSMaPerMonth == null)
                     {
                         return ap;
@@ -2314,7 +2314,7 @@ namespace WorkFlows.SqlDal
                     }
 
                     break;
-                case WFCardTypeEnum.MorkhasiSaati:
+                case WFCardTypeEnum.SEsteh:
                     if (lmRow.LimitSEstehPerMonth == null)
                     {
                         return ap;
@@ -2337,7 +2337,7 @@ namespace WorkFlows.SqlDal
                     }
 
                     break;
-                case WFCardTypeEnum.IncDecLeaveHour:
+                case WFCardTypeEnum.RSIncDec:
                     if (lmRow.LimitRSIncDecPerMonth == null)
                     {
                         return ap;
@@ -2360,7 +2360,7 @@ namespace WorkFlows.SqlDal
                     }
 
                     break;
-                case WFCardTypeEnum.OverTime:
+                case WFCardTypeEnum.Overtime:
                     if (lmRow.LimitSEzPerMonth == null)
                     {
                         return ap;
@@ -2383,7 +2383,7 @@ namespace WorkFlows.SqlDal
                     ap.IsUnLimited = true;
 
                     break;
-                case WFCardTypeEnum.OutWork:
+                case WFCardTypeEnum.SEzOut:
                     if (lmRow.LimitSEzOutPerMonth == null)
                     {
                         return ap;
@@ -2406,7 +2406,7 @@ namespace WorkFlows.SqlDal
                     }
 
                     break;
-                case WFCardTypeEnum.OdMachine:
+                case WFCardTypeEnum.HourlyInOut:
                     if (lmRow.LimitSIOPerMonth == null)
                     {
                         return ap;
@@ -2440,7 +2440,7 @@ namespace WorkFlows.SqlDal
                     }
 
                     break;
-                case WFCardTypeEnum.Manse:
+                case WFCardTypeEnum.DepartmentTransfer:
                     if (lmRow.LimitSHRPerMonth == null)
                     {
                         return ap;
@@ -2473,7 +2473,7 @@ namespace WorkFlows.SqlDal
                     }
 
                     break;
-                case WFCardTypeEnum.BasooteRooz:
+                case WFCardTypeEnum.DailyUnpaidLeave:
                     if (lmRow.LimitRBHPerMonth == null)
                     {
                         return ap;
@@ -2496,7 +2496,7 @@ namespace WorkFlows.SqlDal
                     }
 
                     break;
-                case WFCardTypeEnum.BasooteSaati:
+                case WFCardTypeEnum.HourlyPaidLeave:
                     if (lmRow.LimitSBaPerMonth == null)
                     {
                         return ap;
@@ -2519,7 +2519,7 @@ namespace WorkFlows.SqlDal
                     }
 
                     break;
-                case WFCardTypeEnum.BasooteBahre:
+                case WFCardTypeEnum.HourlyUnpaidLeave:
                     if (lmRow.LimitSBhPerMonth == null)
                     {
                         return ap;
@@ -2542,7 +2542,7 @@ namespace WorkFlows.SqlDal
                     }
 
                     break;
-                case WFCardTypeEnum.BonKarForush:
+                case WFCardTypeEnum.DailyPaidLeave:
                     if (lmRow.LimitRBAPerMonth == null)
                     {
                         return ap;
@@ -2565,7 +2565,7 @@ namespace WorkFlows.SqlDal
                     }
 
                     break;
-                case WFCardTypeEnum.AbsentWork:
+                case WFCardTypeEnum.REste:
                     if (lmRow.LimitREstePerMonth == null)
                     {
                         return ap;
@@ -2588,7 +2588,7 @@ namespace WorkFlows.SqlDal
                     }
 
                     break;
-                case WFCardTypeEnum.BimarVagozariEzafeKari:
+                case WFCardTypeEnum.SickLeave:
                     if (lmRow.LimitRBimPerMonth == null)
                     {
                         return ap;
@@ -2611,7 +2611,7 @@ namespace WorkFlows.SqlDal
                     }
 
                     break;
-                case WFCardTypeEnum.ArzeshyabiKari:
+                case WFCardTypeEnum.MaternityLeave:
                     if (lmRow.LimitRZaPerMonth == null)
                     {
                         return ap;
@@ -2634,7 +2634,7 @@ namespace WorkFlows.SqlDal
                     }
 
                     break;
-                case WFCardTypeEnum.MamooriyatTaftMa:
+                case WFCardTypeEnum.DailyForeignMission:
                     if (lmRow.LimitRMa2PerMonth == null)
                     {
                         return ap;
@@ -2657,7 +2657,7 @@ namespace WorkFlows.SqlDal
                     }
 
                     break;
-                case WFCardTypeEnum.MamooriyatShabeMa:
+                case WFCardTypeEnum.DailyCityMission:
                     if (lmRow.LimitRMa3PerMonth == null)
                     {
                         return ap;
@@ -2738,7 +2738,7 @@ namespace WorkFlows.SqlDal
             ap.Limited = lmRow.LimitSIOPerMonth.Value;
             if (lmRow.LimitSIOPerMonth.Value < 999)
             {
-                ap.Used = GetAcceptCount(reqRow.EmpNo, (int)WFCardTypeEnum.OdMachine, startDate, endDate);
+                ap.Used = GetAcceptCount(reqRow.EmpNo, (int)WFCardTypeEnum.HourlyInOut, startDate, endDate);
                 ap.ErrorMessage = ap.ErrorMessage + GetErroAccess("دوره جاری", ap.Used.ToString()) + Environment.NewLine;
                 if (ap.Used > ap.Limited)
                 {
@@ -2955,27 +2955,27 @@ namespace WorkFlows.SqlDal
 
             switch (requestType)
             {
-                case WFCardTypeEnum.OverTime:
+                case WFCardTypeEnum.Overtime:
                     ap.HaveAccessPerManager = lmRow.LimitSEz > 0 && lmRow.LimitSEz.Time2Min() >= duration;
                     ap.LimitedManager = lmRow.LimitSEz ?? 0;
                     break;
-                case WFCardTypeEnum.MorkhasiSaati:
+                case WFCardTypeEnum.SEsteh:
                     ap.HaveAccessPerManager = lmRow.LimitSEsteh > 0 && lmRow.LimitSEsteh.Time2Min() >= duration;
                     ap.LimitedManager = lmRow.LimitSEsteh ?? 0;
                     break;
-                case WFCardTypeEnum.IncDecLeaveHour:
+                case WFCardTypeEnum.RSIncDec:
                     ap.HaveAccessPerManager = lmRow.LimitRSIncDec > 0 && lmRow.LimitRSIncDec >= duration;
                     ap.LimitedManager = lmRow.LimitRSIncDec ?? 0;
                     break;
-                case WFCardTypeEnum.BasooteSaati:
+                case WFCardTypeEnum.HourlyPaidLeave:
                     ap.HaveAccessPerManager = lmRow.LimitSBa > 0 && lmRow.LimitSBa.Time2Min() >= duration;
                     ap.LimitedManager = lmRow.LimitSBa ?? 0;
                     break;
-                case WFCardTypeEnum.BasooteBahre:
+                case WFCardTypeEnum.HourlyUnpaidLeave:
                     ap.HaveAccessPerManager = lmRow.LimitSBh > 0 && lmRow.LimitSBh.Time2Min() >= duration;
                     ap.LimitedManager = lmRow.LimitSBh ?? 0;
                     break;
-                case WFCardTypeEnum.MamooriyatSaati:
+                case WFCardTypeEnum.HourlyMission:
                     ap.HaveAccessPerManager = lmRow.LimitSMa > 0 && lmRow.LimitSMa.Time2Min() >= duration;
                     ap.LimitedManager = lmRow.LimitSMa ?? 0;
                     break;
@@ -2983,7 +2983,7 @@ namespace WorkFlows.SqlDal
                     ap.HaveAccessPerManager = lmRow.LimitInOut > 0 && lmRow.LimitInOut.Time2Min() >= duration;
                     ap.LimitedManager = lmRow.LimitInOut ?? 0;
                     break;
-                case WFCardTypeEnum.OdMachine:
+                case WFCardTypeEnum.HourlyInOut:
                     // For clock-entry requests, a null flag allows; false denies.
                     if (lmRow.LimitSIO == null)
                     {
@@ -3004,64 +3004,64 @@ namespace WorkFlows.SqlDal
                         case CardNumberEnumeration.Gaip:
                         case CardNumberEnumeration.GaibMamooriyatMoavagh:
                         case CardNumberEnumeration.GaipMamooriyatMoavagh:
-                            return HaveAccessLimitManagerPerRequest(lmRow, (int)WFCardTypeEnum.MamooriyatSaati,
+                            return HaveAccessLimitManagerPerRequest(lmRow, (int)WFCardTypeEnum.HourlyMission,
                                 cardNo, duration);
                         case CardNumberEnumeration.GaipBasooteHamrah:
-                            return HaveAccessLimitManagerPerRequest(lmRow, (int)WFCardTypeEnum.MorkhasiSaati, cardNo,
+                            return HaveAccessLimitManagerPerRequest(lmRow, (int)WFCardTypeEnum.SEsteh, cardNo,
                                 duration);
                         case CardNumberEnumeration.GaipMorkhasiStelagi:
                         case CardNumberEnumeration.GaipMorkhasiTashvighi:
                         case CardNumberEnumeration.GaipMorkhasiEzterari:
-                            return HaveAccessLimitManagerPerRequest(lmRow, (int)WFCardTypeEnum.BasooteBahre,
+                            return HaveAccessLimitManagerPerRequest(lmRow, (int)WFCardTypeEnum.HourlyUnpaidLeave,
                                 cardNo, duration);
                         case CardNumberEnumeration.GaipBasooteBahre:
                         case CardNumberEnumeration.GaipBasooteKari:
                         case CardNumberEnumeration.GaipBasooteKasri:
                         case CardNumberEnumeration.GaipBasootePadash:
                         case CardNumberEnumeration.GaipBasooteZaat:
-                            return HaveAccessLimitManagerPerRequest(lmRow, (int)WFCardTypeEnum.BasooteSaati, cardNo,
+                            return HaveAccessLimitManagerPerRequest(lmRow, (int)WFCardTypeEnum.HourlyPaidLeave, cardNo,
                                 duration);
                         default:
                             return ap;
                     }
-                case WFCardTypeEnum.MamooriyatRooz:
+                case WFCardTypeEnum.DailyDomesticMission:
                     ap.HaveAccessPerManager = lmRow.LimitRMa1 > 0 && lmRow.LimitRMa1 >= duration;
                     ap.LimitedManager = lmRow.LimitRMa1 ?? 0;
                     break;
-                case WFCardTypeEnum.MamooriyatTaftMa:
+                case WFCardTypeEnum.DailyForeignMission:
                     ap.HaveAccessPerManager = lmRow.LimitRMa2 > 0 && lmRow.LimitRMa2 >= duration;
                     ap.LimitedManager = lmRow.LimitRMa2 ?? 0;
                     break;
-                case WFCardTypeEnum.MamooriyatShabeMa:
+                case WFCardTypeEnum.DailyCityMission:
                     ap.HaveAccessPerManager = lmRow.LimitRMa3 > 0 && lmRow.LimitRMa3 >= duration;
                     ap.LimitedManager = lmRow.LimitRMa3 ?? 0;
                     break;
-                case WFCardTypeEnum.MorkhasiEstelagi:
+                case WFCardTypeEnum.REsteh:
                     ap.HaveAccessPerManager = lmRow.LimitREsteh > 0 && lmRow.LimitREsteh >= duration;
                     ap.LimitedManager = lmRow.LimitREsteh ?? 0;
                     break;
-                case WFCardTypeEnum.BasooteRooz:
+                case WFCardTypeEnum.DailyUnpaidLeave:
                     ap.HaveAccessPerManager = lmRow.LimitRBH > 0 && lmRow.LimitRBH >= duration;
                     ap.LimitedManager = lmRow.LimitRBH ?? 0;
                     break;
-                case WFCardTypeEnum.BonKarForush:
+                case WFCardTypeEnum.DailyPaidLeave:
                     ap.HaveAccessPerManager = lmRow.LimitRBA > 0 && lmRow.LimitRBA >= duration;
                     ap.LimitedManager = lmRow.LimitRBA ?? 0;
                     break;
-                case WFCardTypeEnum.AbsentWork:
+                case WFCardTypeEnum.REste:
                     ap.HaveAccessPerManager = lmRow.LimitREste > 0 && lmRow.LimitREste >= duration;
                     ap.LimitedManager = lmRow.LimitREste ?? 0;
                     break;
-                case WFCardTypeEnum.ArzeshyabiKari:
+                case WFCardTypeEnum.MaternityLeave:
                     ap.HaveAccessPerManager = lmRow.LimitRZa > 0 && lmRow.LimitRZa >= duration;
                     ap.LimitedManager = lmRow.LimitRZa ?? 0;
                     break;
-                case WFCardTypeEnum.BimarVagozariEzafeKari:
+                case WFCardTypeEnum.SickLeave:
                     ap.HaveAccessPerManager = lmRow.LimitRBim > 0 && lmRow.LimitRBim >= duration;
                     ap.LimitedManager = lmRow.LimitRBim ?? 0;
                     break;
                 // Manse is governed only by its flag; duration is ignored.
-                case WFCardTypeEnum.Manse:
+                case WFCardTypeEnum.DepartmentTransfer:
                     if (lmRow.LimitSHR == null)
                     {
                         return ap;

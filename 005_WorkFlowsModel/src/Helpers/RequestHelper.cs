@@ -216,12 +216,12 @@ namespace WorkFlows.Model.Helpers
 
                 switch (ae)
                 {
-                    case AcceptCodeEnum.Debatable:
+                    case AcceptCodeEnum.OnRevoking:
                     {
                         cardTitle = "ابطال " + cardTitle;
                         break;
                     }
-                    case AcceptCodeEnum.Revoked:
+                    case AcceptCodeEnum.Revoke:
                     {
                         cardTitle += " - ابطال شده ";
                         break;

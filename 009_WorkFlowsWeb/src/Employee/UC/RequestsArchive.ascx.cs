@@ -495,12 +495,12 @@ namespace WorkFlows.Web.Employee.UC
                         btnRevoke.CommandName = "CancleRevoke";
                         lblRevoke.Visible = false;
                     }
-                    else if (acceptCode == (int)DalnoroDefinitions.WF.AcceptCodeEnum.Revoked)
+                    else if (acceptCode == (int)DalnoroDefinitions.WF.AcceptCodeEnum.Revoke)
                     {
                         btnRevoke.Visible = false;
                         lblRevoke.Text = "ابطال شده";
                     }
-                    else if (acceptCode == (int)DalnoroDefinitions.WF.AcceptCodeEnum.RevokedNotConfirmed)
+                    else if (acceptCode == (int)DalnoroDefinitions.WF.AcceptCodeEnum.RejectRevoke)
                     {
                         lblRevoke.Text = "درخواست ابطال تایید نشد";
                         btnRevoke.Text = "درخواست مجدد ابطال";
@@ -588,7 +588,7 @@ namespace WorkFlows.Web.Employee.UC
                 {
                     result = WorkFlowsDatabase.Instance.Requests.UpdateAcceptCode(RequestId, DalnoroDefinitions.WF.AcceptCodeEnum.NothingDetermined, CurrentRequest.EmpNo);
                     if ( result > 0)
-                        WorkFlowsDatabase.Instance.RequestState.Insert(RequestId, DalnoroDefinitions.WF.AcceptCodeEnum.CanceledRevoking, CurrentRequest.EmpNo);
+                        WorkFlowsDatabase.Instance.RequestState.Insert(RequestId, DalnoroDefinitions.WF.AcceptCodeEnum.CancleRevoke, CurrentRequest.EmpNo);
                 }
                 else if (tb.CommandName.Contains ("OnRevoking"))
                 {
