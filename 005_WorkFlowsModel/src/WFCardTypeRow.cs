@@ -25,6 +25,7 @@ namespace WorkFlows.Model
             LimitCount = Convert.ToInt32(Value(row, "LimitCount") ?? 0);
             PrintAccess = Convert.ToBoolean(Value(row, "PrintAccess") ?? false);
             SendEmail = Convert.ToBoolean(Value(row, "SendEmail") ?? false);
+            SendSms = Convert.ToBoolean(Value(row, "SendSms") ?? false);
             NeedDesc = Convert.ToBoolean(Value(row, "NeedDesc") ?? false);
             NeedTaker = Convert.ToBoolean(Value(row, "NeedTaker") ?? false);
             SE2M = Convert.ToBoolean(Value(row, "SE2M") ?? false);
@@ -39,6 +40,7 @@ namespace WorkFlows.Model
         public int LimitCount { get; set; }
         public bool PrintAccess { get; set; }
         public bool SendEmail { get; set; }
+        public bool SendSms { get; set; }
         public bool NeedDesc { get; set; }
         public bool NeedTaker { get; set; }
         public bool SE2M { get; set; }
