@@ -124,7 +124,7 @@ namespace WorkFlows.SqlDal
                         requestInfo += " به مدت " + request.Duration.ToTimeFormat() + " ";
                     }
                     break;
-                case ActionEnum.Overtime:
+                case ActionEnum.OverTime:
                     // Overtime replaces the whole base sentence and leaves the title out. The
                     // status is still appended after the switch.
                     requestInfo = string.Format("درخواست اضافه کار به شماره {0} توسط {1} در تاریخ {2} به مدت {3} ساعت ",
@@ -321,7 +321,7 @@ namespace WorkFlows.SqlDal
                     if (request.EndDate != null)
                         messageBody.Append("از تاریخ " + request.StartDate.ToPersianDate().ReverseDate() + " الی " + request.EndDate.Value.ToPersianDate().ReverseDate() + " " + smsStatus);
                     break;
-                case ActionEnum.Overtime:
+                case ActionEnum.OverTime:
                     messageBody.Append("برای تاریخ " + request.StartDate.ToPersianDate().ReverseDate() + " به مدت ساعت " + request.Duration + " " + smsStatus);
                     break;
                 default:

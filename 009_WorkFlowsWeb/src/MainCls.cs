@@ -409,35 +409,35 @@ namespace WorkFlows.Web
                     break;
 
                 case "inoutcorrectionrequest":
-                    if (GetWCTByAction(ActionEnum.InOutCorrectionRequest).IsPermission == false)
+                    if (GetWCTByAction(ActionEnum.InOutCorrection).IsPermission == false)
                     {
                         basePage.Response.Redirect("~/NotAccess.aspx");
                     }
                     break;
 
                 case "overtimerequest":
-                    if (GetWCTByAction(ActionEnum.OverTimeRequest).IsPermission == false)
+                    if (GetWCTByAction(ActionEnum.OverTime).IsPermission == false)
                     {
                         basePage.Response.Redirect("~/NotAccess.aspx");
                     }
                     break;
 
                 case "shiftreplacerequest":
-                    if (GetWCTByAction(ActionEnum.ShiftReplaceRequest).IsPermission == false)
+                    if (GetWCTByAction(ActionEnum.ShiftReplace).IsPermission == false)
                     {
                         basePage.Response.Redirect("~/NotAccess.aspx");
                     }
                     break;
 
                 case "leaveadditionrequest":
-                    if (GetWCTByAction(ActionEnum.LeaveAdd).IsPermission == false)
+                    if (GetWCTByAction(ActionEnum.LeaveAddition).IsPermission == false)
                     {
                         basePage.Response.Redirect("~/NotAccess.aspx");
                     }
                     break;
 
                 case "forgotteninoutrequest":
-                    if (GetWCTByAction(ActionEnum.ForgotteninoutRequest).IsPermission == false)
+                    if (GetWCTByAction(ActionEnum.ForgottenInOut).IsPermission == false)
                     {
                         basePage.Response.Redirect("~/NotAccess.aspx");
                     }
@@ -451,14 +451,14 @@ namespace WorkFlows.Web
                     break;
 
                 case "inoutrequest":
-                    if (GetWCTByAction(ActionEnum.InOutrequest).IsPermission == false)
+                    if (GetWCTByAction(ActionEnum.InOutRequest).IsPermission == false)
                     {
                         basePage.Response.Redirect("~/NotAccess.aspx");
                     }
                     break;
 
                 case "overtimeoutofcardrequest":
-                    if (GetWCTByAction(ActionEnum.OverTimeOutOfCardRequest).IsPermission == false)
+                    if (GetWCTByAction(ActionEnum.OverTimeOutOfCard).IsPermission == false)
                     {
                         basePage.Response.Redirect("~/NotAccess.aspx");
                     }
@@ -487,7 +487,7 @@ namespace WorkFlows.Web
                         break;
                     }
                 case "visitorrequest":
-                    if (GetWCTByAction(ActionEnum.VisitorRequest).IsPermission == false)
+                    if (GetWCTByAction(ActionEnum.Visitor).IsPermission == false)
                     {
                         basePage.Response.Redirect("~/NotAccess.aspx");
                     }

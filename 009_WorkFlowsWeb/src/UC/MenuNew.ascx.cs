@@ -348,46 +348,46 @@ namespace WorkFlows.Web.UC
                     {
                         switch ((ActionEnum)Convert.ToInt16(((System.Data.DataRow)row)["WF_ActionID"]))
                         {
-                            case ActionEnum.DailyLeaveRequest:
+                            case ActionEnum.DailyLeave:
                                 Menu_DailyRequest.Visible = true;
                                 break;
                             case ActionEnum.DailyDuty:
                                 Menu_DailyDuty.Visible = true;
                                 break;
-                            case ActionEnum.TimeLeaveRequest:
+                            case ActionEnum.TimeLeave:
                                 Menu_TimeLeave.Visible = true;
                                 break;
-                            case ActionEnum.VisitorRequest:
+                            case ActionEnum.InOutRequest:
                                 Menu_InOutRequest.Visible = true;
                                 break;
-                            case ActionEnum.Correct_InOut:
+                            case ActionEnum.InOutCorrection:
                                 Menu_InOutCorrectionRequest.Visible = true;
                                 break;
                             case ActionEnum.Correct_InOutType:
                                 Menu_InOutTypeCorrectionRequest.Visible = true;
                                 break;
-                            case ActionEnum.OverTimeRequest:
+                            case ActionEnum.OverTime:
                                 Menu_OvertimeRequest.Visible = true;
                                 break;
-                            case ActionEnum.OverTimeRequestOutOfCard:
+                            case ActionEnum.OverTimeOutOfCard:
                                 Menu_OvertimeOutOfCardRequest.Visible = true;
                                 break;
-                            case ActionEnum.ReplaceShift:
+                            case ActionEnum.ShiftReplace:
                                 Menu_ShiftReplaceRequest.Visible = true;
                                 break;
-                            case ActionEnum.VisitorRequestInCard:
+                            case ActionEnum.Visitor:
                                 Menu_VisitorRequest.Visible = true;
                                 break;
-                            case ActionEnum.IncDec:
+                            case ActionEnum.LeaveAddition:
                                 Menu_LeaveAdditionRequest.Visible = true;
                                 break;
-                            case ActionEnum.ForgetInOut:
+                            case ActionEnum.ForgottenInOut:
                                 Menu_ForgottenInOutRequest.Visible = true;
                                 break;
                             case ActionEnum.TimeDuty:
                                 Menu_TimeDuty.Visible = true;
                                 break;
-                            case ActionEnum.ShowPrintWorkFlow:
+                            case ActionEnum.ShowDailyWork:
                                 MenuPub_ShowDateFile.Visible = true;
                                 break;
                         }
@@ -401,46 +401,46 @@ namespace WorkFlows.Web.UC
                     {
                         switch ((ActionEnum)Convert.ToInt16(((System.Data.DataRow)row)["ActionId"]))
                         {
-                            case ActionEnum.DailyLeaveRequest:
+                            case ActionEnum.DailyLeave:
                                 Menu_DailyRequest.Visible = true;
                                 break;
                             case ActionEnum.DailyDuty:
                                 Menu_DailyDuty.Visible = true;
                                 break;
-                            case ActionEnum.TimeLeaveRequest:
+                            case ActionEnum.TimeLeave:
                                 Menu_TimeLeave.Visible = true;
                                 break;
-                            case ActionEnum.VisitorRequest:
+                            case ActionEnum.InOutRequest:
                                 Menu_InOutRequest.Visible = true;
                                 break;
-                            case ActionEnum.Correct_InOut:
+                            case ActionEnum.InOutCorrection:
                                 Menu_InOutCorrectionRequest.Visible = true;
                                 break;
                             case ActionEnum.Correct_InOutType:
                                 Menu_InOutTypeCorrectionRequest.Visible = true;
                                 break;
-                            case ActionEnum.OverTimeRequest:
+                            case ActionEnum.OverTime:
                                 Menu_OvertimeRequest.Visible = true;
                                 break;
-                            case ActionEnum.OverTimeRequestOutOfCard:
+                            case ActionEnum.OverTimeOutOfCard:
                                 Menu_OvertimeOutOfCardRequest.Visible = true;
                                 break;
-                            case ActionEnum.ReplaceShift:
+                            case ActionEnum.ShiftReplace:
                                 Menu_ShiftReplaceRequest.Visible = true;
                                 break;
-                            case ActionEnum.VisitorRequestInCard:
+                            case ActionEnum.Visitor:
                                 Menu_VisitorRequest.Visible = true;
                                 break;
-                            case ActionEnum.IncDec:
+                            case ActionEnum.LeaveAddition:
                                 Menu_LeaveAdditionRequest.Visible = true;
                                 break;
-                            case ActionEnum.ForgetInOut:
+                            case ActionEnum.ForgottenInOut:
                                 Menu_ForgottenInOutRequest.Visible = true;
                                 break;
                             case ActionEnum.TimeDuty:
                                 Menu_TimeDuty.Visible = true;
                                 break;
-                            case ActionEnum.ShowPrintWorkFlow:
+                            case ActionEnum.ShowDailyWork:
                                 MenuPub_ShowDateFile.Visible = true;
                                 break;
                         }

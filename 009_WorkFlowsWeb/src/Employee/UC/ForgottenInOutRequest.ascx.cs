@@ -58,12 +58,12 @@ namespace WorkFlows.Web.Employee.UC
                 int error = 0;
                 if (PageMode == PageModeEnum.Insert)
                 {
-                    error = MC.RequestInsert(CurrentEmpNo, cardNo, ActionEnum.ForgottenInOutRequest, EditForgetDate.Date, MC.UserData.EmpNo, 2, durationTime.ToString(),
+                    error = MC.RequestInsert(CurrentEmpNo, cardNo, ActionEnum.ForgottenInOut, EditForgetDate.Date, MC.UserData.EmpNo, 2, durationTime.ToString(),
                        null, Edit_Description.Text, startHour, endTime, StatusEnum.None, IoStatusEnum.None);
                 }
                 else if (PageMode == PageModeEnum.Modify)
                 {
-                    error = WorkFlowsDatabase.Instance.Requests.Update(RequestId, CurrentEmpNo, cardNo, ActionEnum.ForgottenInOutRequest, EditForgetDate.Date,
+                    error = WorkFlowsDatabase.Instance.Requests.Update(RequestId, CurrentEmpNo, cardNo, ActionEnum.ForgottenInOut, EditForgetDate.Date,
                         MC.UserData.EmpNo,2, Edit_Description.Text, startHour, endTime, durationTime.ToString(),null, StatusEnum.None, IoStatusEnum.None);
                 }
                 // An empty message means the save succeeded. Any other text is shown and the
@@ -160,7 +160,7 @@ namespace WorkFlows.Web.Employee.UC
                 showModalPopup.Visible = true;
             }
             else if (MC.UserData.IsClerical &&
-                WorkFlowsDatabase.Instance.WFEmployeeRole.IsAccess(MC.UserData.EmpNo, WorkflowDefinitions.RoleEnumeration.Bayegani, ActionEnum.ForgottenInOutRequest))
+                WorkFlowsDatabase.Instance.WFEmployeeRole.IsAccess(MC.UserData.EmpNo, WorkflowDefinitions.RoleEnumeration.Bayegani, ActionEnum.ForgottenInOut))
             {
                 lblEmpNo.Visible = true;
                 EditEmpNo.Visible = true; LoadEditEmpNo();
@@ -366,7 +366,7 @@ namespace WorkFlows.Web.Employee.UC
                 errMSG = "تاریخ درخواست نمی تواند از تاریخ جاری بزرگتر باشد!!";
                 return ValidationResult.Undone;
             }
-            if (string.IsNullOrEmpty(Edit_Description.Text) && MC.GetWCTByAction(ActionEnum.ForgottenInOutRequest).NeedDesc)
+            if (string.IsNullOrEmpty(Edit_Description.Text) && MC.GetWCTByAction(ActionEnum.ForgottenInOut).NeedDesc)
             {
                 errMSG = "توضیحات درخواست را وارد نمایید";
                 return ValidationResult.Undone;
@@ -428,7 +428,7 @@ namespace WorkFlows.Web.Employee.UC
             sumRequest = string.Empty;
             // RequestId is passed so that, when modifying, the request being edited is not counted
             // as overlapping itself.
-            if (WorkFlowsDatabase.Instance.Requests.RequestsIsExistByAction(EditForgetDate.Date, empNo, (int)ActionEnum.ForgottenInOutRequest, startTime, endTime, RequestId).NullCount > 0)
+            if (WorkFlowsDatabase.Instance.Requests.RequestsIsExistByAction(EditForgetDate.Date, empNo, (int)ActionEnum.ForgottenInOut, startTime, endTime, RequestId).NullCount > 0)
             {
                 errMSG = "در بازه انتخابی ، درخواست مجوز فراموشی دیگری از جانب شما در حال بررسی می باشد ";
                 return ValidationResult.Undone;
@@ -557,7 +557,7 @@ namespace WorkFlows.Web.Employee.UC
                         //********************* Insert Request ***********************
                         string saveErrMSG = Common.GetErrorSaveRequest(
                                     MC.RequestInsert(empNo, Convert.ToInt16(EditCards.SelectedValue),
-                                        ActionEnum.ForgottenInOutRequest,
+                                        ActionEnum.ForgottenInOut,
                                         EditForgetDate.Date, MC.UserData.EmpNo, 2, durationTime.ToString(), null, Edit_Description.Text, startHour, endTime,
                                         StatusEnum.None, IoStatusEnum.None)
                                     , EditForgetDate.Date);

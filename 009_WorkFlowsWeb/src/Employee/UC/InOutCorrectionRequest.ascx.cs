@@ -65,12 +65,12 @@ namespace WorkFlows.Web.Employee.UC
                 int ret = 0;
                 if (PageMode == PageModeEnum.EditNew)
                 {
-                    ret = MC.RequestInsert(CurrentEmpNo, 301, ActionEnum.Correction_InOrOut_Request, EditRequestDate.Date, MC.UserData.EmpNo,
+                    ret = MC.RequestInsert(CurrentEmpNo, 301, ActionEnum.InOutCorrection, EditRequestDate.Date, MC.UserData.EmpNo,
                       2, null, null, Edit_Description.Text, startHour, endhour, 0, 0, null, null, null, null);
                 }
                 else if (PageMode == PageModeEnum.Edit)
                 {
-                    ret = WorkFlowsDatabase.Instance.Requests.Update(RequestId, CurrentEmpNo, 301, ActionEnum.Correction_InOrOut_Request, EditRequestDate.Date, MC.UserData.EmpNo,
+                    ret = WorkFlowsDatabase.Instance.Requests.Update(RequestId, CurrentEmpNo, 301, ActionEnum.InOutCorrection, EditRequestDate.Date, MC.UserData.EmpNo,
                       2, Edit_Description.Text, startHour, endhour);
                 }
                 string err = Common.GetErrorSaveRequest(ret, EditRequestDate.Date);
@@ -153,7 +153,7 @@ namespace WorkFlows.Web.Employee.UC
                 EditEmpNo.Visible = true;
                 LoadEditEmpNo();
             }
-            else if (MC.UserData.IsClerical && WorkFlowsDatabase.Instance.WFEmployeeRole.IsAccess(MC.UserData.EmpNo, RoleEnumeration.OperatorRole_Employee, ActionEnum.Correction_InOrOut_Request))
+            else if (MC.UserData.IsClerical && WorkFlowsDatabase.Instance.WFEmployeeRole.IsAccess(MC.UserData.EmpNo, RoleEnumeration.OperatorRole_Employee, ActionEnum.InOutCorrection))
             {
                 lblEmpNo.Visible = true;
                 EditEmpNo.Visible = true;
@@ -322,7 +322,7 @@ namespace WorkFlows.Web.Employee.UC
                 errMSG = "ساعت جدید را صحیح وارد نمایید.";
                 ret = false;
             }
-            else if (string.IsNullOrEmpty(Edit_Description.Text) && MC.GetWCTByAction(ActionEnum.Correction_InOrOut_Request).NeedDesc)
+            else if (string.IsNullOrEmpty(Edit_Description.Text) && MC.GetWCTByAction(ActionEnum.InOutCorrection).NeedDesc)
             {
                 errMSG = "توضیحات درخواست را وارد نمایید";
                 ret = false;

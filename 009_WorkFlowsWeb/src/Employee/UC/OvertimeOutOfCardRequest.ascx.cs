@@ -219,7 +219,7 @@ namespace WorkFlows.Web.Employee.UC
                 // the end date is found to be before the start date.
                 return false;
             }
-            else if (string.IsNullOrEmpty(EditDescription.Text) && MC.GetWCTByAction(ActionEnum.OvertimeOutOfCard).NeedDesc)
+            else if (string.IsNullOrEmpty(EditDescription.Text) && MC.GetWCTByAction(ActionEnum.OverTimeOutOfCard).NeedDesc)
             {
                 lblErr.Text = "توضیحات درخواست را وارد نمایید";
                 result = false;
@@ -288,7 +288,7 @@ namespace WorkFlows.Web.Employee.UC
                 LoadEditEmpNo();
                 showModalPopup.Visible = true;
             }
-            else if (MC.UserData.IsClerical && WorkFlowsDatabase.Instance.WFEmployeeRole.IsAccess(MC.UserData.EmpNo, WorkflowDefinitions.RoleEnumeration.SystemAdmin, ActionEnum.OvertimeOutOfCard))
+            else if (MC.UserData.IsClerical && WorkFlowsDatabase.Instance.WFEmployeeRole.IsAccess(MC.UserData.EmpNo, WorkflowDefinitions.RoleEnumeration.SystemAdmin, ActionEnum.OverTimeOutOfCard))
             {
                 lblEmpNo.Visible = true;
                 EditEmpNo.Visible = true;
@@ -351,13 +351,13 @@ namespace WorkFlows.Web.Employee.UC
                 var countDay = difDay.ToString(CultureInfo.InvariantCulture);
                 var rId = 0;
                 if (PageMode == PageModeEnum.Insert)
-                    rId = MC.RequestInsert(CurrentEmpNo, (int)FlowType.OvertimeOutOfCard, ActionEnum.OvertimeOutOfCard,
+                    rId = MC.RequestInsert(CurrentEmpNo, (int)FlowType.OvertimeOutOfCard, ActionEnum.OverTimeOutOfCard,
                         EditStartDate.Date, MC.UserData.EmpNo, 1, countDay.ToString(), EditEndDate.Date,
                         EditDescription.Text, overTime, null, 0, 0, null,
                         null, null, null, null, null, null, false, "", "", EzReasonId, null, null, null);
                 else if (PageMode == PageModeEnum.Edit)
                     rId = WorkFlowsDatabase.Instance.Requests.Update(RequestId, CurrentEmpNo, (int)FlowType.OvertimeOutOfCard,
-                        ActionEnum.OvertimeOutOfCard, EditStartDate.Date, MC.UserData.EmpNo, 1, EditDescription.Text,
+                        ActionEnum.OverTimeOutOfCard, EditStartDate.Date, MC.UserData.EmpNo, 1, EditDescription.Text,
                         overTime, null, countDay.ToString(), EditEndDate.Date, 0, 0, "", "", null, null, null, null, null, false, "", "", EzReasonId, null, null, null);
                 var err = Common.GetErrorSaveRequest(rId, EditStartDate.Date);
                 if (string.IsNullOrEmpty(err))
@@ -447,7 +447,7 @@ namespace WorkFlows.Web.Employee.UC
                     foreach (ListItem li in MC.SelectEmp)
                     {
                         var empNo = Convert.ToInt32(li.Value);
-                        var rId = MC.RequestInsert(empNo, (int)FlowType.OvertimeOutOfCard, ActionEnum.OvertimeOutOfCard,
+                        var rId = MC.RequestInsert(empNo, (int)FlowType.OvertimeOutOfCard, ActionEnum.OverTimeOutOfCard,
                             EditStartDate.Date, MC.UserData.EmpNo, 1, countDay.ToString(), EditEndDate.Date,
                             EditDescription.Text, overTime, null, 0, 0, null,
                             null, null, null, null, null, null, false, "", "", EzReasonId, null, null, null);

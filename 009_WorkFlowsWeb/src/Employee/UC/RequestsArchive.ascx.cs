@@ -195,7 +195,7 @@ namespace WorkFlows.Web.Employee.UC
                 {
                     #region ActionEnum
 
-                    case DalnoroDefinitions.WF.ActionEnum.InOutCorrectionRequest:
+                    case DalnoroDefinitions.WF.ActionEnum.InOutCorrection:
                         var ucInOutCorrectionRequest = (InOutCorrectionRequest)LoadControl("~/Employee/UC/InOutCorrectionRequest.ascx");
                         ucInOutCorrectionRequest.ID = "ucInOutCorrectionRequest" + RequestId;
                         ucInOutCorrectionRequest.CurrentRequest = CurrentRequest;
@@ -217,7 +217,7 @@ namespace WorkFlows.Web.Employee.UC
                         PH_Container.Controls.Add(ucInOutTypeCorrectionRequest);
                         break;
 
-                    case DalnoroDefinitions.WF.ActionEnum.LeaveAdditionRequest:
+                    case DalnoroDefinitions.WF.ActionEnum.LeaveAddition:
                         var ucLeaveAdditionRequest = (LeaveAdditionRequest)LoadControl("~/Employee/UC/LeaveAdditionRequest.ascx");
                         ucLeaveAdditionRequest.ID = "ucLeaveAdditionRequest" + RequestId;
                         ucLeaveAdditionRequest.CurrentRequest = CurrentRequest;
@@ -228,7 +228,7 @@ namespace WorkFlows.Web.Employee.UC
                         PH_Container.Controls.Add(ucLeaveAdditionRequest);
                         break;
 
-                    case DalnoroDefinitions.WF.ActionEnum.OvertimeRequest:
+                    case DalnoroDefinitions.WF.ActionEnum.OverTime:
                         var ucOvertimeRequest = (OvertimeRequest)LoadControl("~/Employee/UC/OvertimeRequest.ascx");
                         ucOvertimeRequest.ID = "ucOvertimeRequest" + RequestId;
                         ucOvertimeRequest.CurrentRequest = CurrentRequest;
@@ -239,7 +239,7 @@ namespace WorkFlows.Web.Employee.UC
                         PH_Container.Controls.Add(ucOvertimeRequest);
                         break;
 
-                    case DalnoroDefinitions.WF.ActionEnum.ShiftReplaceRequest:
+                    case DalnoroDefinitions.WF.ActionEnum.ShiftReplace:
                         var ucShiftReplaceRequest = (ShiftReplaceRequest)LoadControl("~/Employee/UC/ShiftReplaceRequest.ascx");
                         ucShiftReplaceRequest.ID = "ucShiftReplaceRequest" + RequestId;
                         ucShiftReplaceRequest.CurrentRequest = CurrentRequest;
@@ -250,7 +250,7 @@ namespace WorkFlows.Web.Employee.UC
                         PH_Container.Controls.Add(ucShiftReplaceRequest);
                         break;
 
-                    case DalnoroDefinitions.WF.ActionEnum.ForgottenInOutRequest:
+                    case DalnoroDefinitions.WF.ActionEnum.ForgottenInOut:
                         var ucForgottenInOutRequest = (ForgottenInOutRequest)LoadControl("~/Employee/UC/ForgottenInOutRequest.ascx");
                         ucForgottenInOutRequest.ID = "ucForgottenInOutRequest" + RequestId;
                         ucForgottenInOutRequest.CurrentRequest = CurrentRequest;
@@ -294,7 +294,7 @@ namespace WorkFlows.Web.Employee.UC
                         PH_Container.Controls.Add(ucTimeDuty);
                         break;
 
-                    case DalnoroDefinitions.WF.ActionEnum.TimeLeaveRequest:
+                    case DalnoroDefinitions.WF.ActionEnum.TimeLeave:
                         var ucTimeLeave = (TimeLeave)LoadControl("~/Employee/UC/TimeLeave.ascx");
                         ucTimeLeave.ID = "ucTimeLeave" + RequestId;
                         ucTimeLeave.CurrentRequest = CurrentRequest;
@@ -316,7 +316,7 @@ namespace WorkFlows.Web.Employee.UC
                         PH_Container.Controls.Add(ucInOutRequest);
                         break;
 
-                    case DalnoroDefinitions.WF.ActionEnum.VisitorRequest:
+                    case DalnoroDefinitions.WF.ActionEnum.Visitor:
                         var ucVisitorRequest = (VisitorRequest)LoadControl("~/Employee/UC/VisitorRequest.ascx");
                         ucVisitorRequest.ID = "ucVisitorRequest" + RequestId;
                         ucVisitorRequest.CurrentRequest = CurrentRequest;

@@ -215,7 +215,7 @@ namespace WorkFlows.Web.Employee.UC
                         ucLeaveAdditionRequest.SettingPage(PageMode);
                         PH_Container.Controls.Add(ucLeaveAdditionRequest);
                         break;
-                    case ActionEnum.Overtime:
+                    case ActionEnum.OverTime:
                         // The overtime edit panel appears only for a user who passes the approval
                         // checks. It was hidden above, so other users see the request read-only.
                         if (IsNotAccessApprove())
@@ -250,7 +250,7 @@ namespace WorkFlows.Web.Employee.UC
                         ucOvertimeRequest.SettingPage(PageMode);
                         PH_Container.Controls.Add(ucOvertimeRequest);
                         break;
-                    case ActionEnum.OvertimeOutOfCard:
+                    case ActionEnum.OverTimeOutOfCard:
                         var ucOvertimeOutOfCardRequest = (OvertimeOutOfCardRequest)LoadControl("~/Employee/UC/OvertimeOutOfCardRequest.ascx");
                         ucOvertimeOutOfCardRequest.ID = "OvertimeOutOfCardRequest" + RequestId.ToString();
                         ucOvertimeOutOfCardRequest.CurrentRequest = CurrentRequest;
