@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Web.Mvc;
-using ExtensionMethods = Dalnoro.Web.Models.ExtensionMethods;
+using ExtensionMethods = Dalnoro.Web.ExtensionMethods;
 
 namespace Dalnoro.Web.Controllers
 {

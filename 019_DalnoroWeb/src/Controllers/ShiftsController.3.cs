@@ -7,7 +7,7 @@ namespace Dalnoro.Web.Controllers {
     using Dalnoro.Web.Models;
     using Dalnoro.Web.Properties;
     using Support;
-    using ExtensionMethods = Dalnoro.Web.Models.ExtensionMethods;
+    using ExtensionMethods = Dalnoro.Web.ExtensionMethods;
 
     public partial class ShiftsController : BaseController {
         [HttpPost]

@@ -13,7 +13,7 @@ using MD.PersianDateTime;
 using System;
 using System.Threading.Tasks;
 using System.Web.Mvc;
-using static  Dalnoro.SharedConcepts.GeneralDefinitions;
+using Dalnoro.SharedConcepts.GeneralDefinitions;
 
 
 namespace Dalnoro.Web.Controllers
