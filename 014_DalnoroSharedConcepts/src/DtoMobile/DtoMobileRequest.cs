@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
+using WorkFlows.Model;
 
 namespace Dalnoro.SharedConcepts.DtoMobile {
    public class DtoMobileRequest : BaseCls {

@@ -1,6 +1,7 @@
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
 using System;
 using System.ComponentModel.DataAnnotations;
+using WorkFlows.Model;
 
 namespace Dalnoro.SharedConcepts.DtoMobile
 {

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using Dalnoro.SharedConcepts.DtoMobile;
+using WorkFlows.Model;
 
 namespace Dalnoro.SharedConcepts.DtoMobile
 {

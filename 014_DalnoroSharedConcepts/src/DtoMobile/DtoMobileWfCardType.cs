@@ -1,4 +1,5 @@
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
+using WorkFlows.Model;
 
 namespace Dalnoro.SharedConcepts.DtoMobile {
     /// <summary>

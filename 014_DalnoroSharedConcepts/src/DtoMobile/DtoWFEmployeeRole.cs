@@ -50,5 +50,7 @@ namespace Dalnoro.SharedConcepts.DtoMobile
         public bool SetConferment { get; set; }
         [DataMember]
         public bool SetSubstitute { get; set; }
+
+        public int Menus => RoleId;
     }
 }

@@ -2,6 +2,7 @@ using Dalnoro.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using WF_B = Dalnoro.SharedConcepts.WorkflowDefinitions.RoleEnumeration;
 namespace Dalnoro.SharedConcepts.DtoMobile
 {
     /// <summary>
@@ -70,7 +71,7 @@ namespace Dalnoro.SharedConcepts.DtoMobile
         public DtoWFEmployeeRole ParallelSectionKartabl { get { return (EmployeeRoles == null ? null : _parallelSectionKartabl ?? (_parallelSectionKartabl = this.EmployeeRoles.FirstOrDefault(c => c.Menus.Equals((int)WF_B.ParallelSectionKartabl)))); } }
         public DtoWFEmployeeRole SentencePrinter { get { return (EmployeeRoles == null ? null : _sentencePrinter ?? (_sentencePrinter = this.EmployeeRoles.FirstOrDefault(c => c.Menus.Equals((int)WF_B.SentencePrinter)))); } }
         public DtoWFEmployeeRole Conferment { get { return (EmployeeRoles == null ? null : _conferment ?? (_conferment = this.EmployeeRoles.FirstOrDefault(c => c.Menus.Equals((int)WF_B.Conferment)))); } }
-        public DtoWFEmployeeRole SpecialKrtabl { get { return (EmployeeRoles == null ? null : _specialKrtabl ?? (_specialKrtabl = this.EmployeeRoles.FirstOrDefault(c => c.Menus.Equals((int)WF_B.SpecialKrtabl)))); } }
+        public DtoWFEmployeeRole SpecialKrtabl { get { return (EmployeeRoles == null ? null : _specialKrtabl ?? (_specialKrtabl = this.EmployeeRoles.FirstOrDefault(c => c.Menus.Equals((int)WF_B.SpecialKartabl)))); } }
         public DtoWFEmployeeRole Warden { get { return (EmployeeRoles == null ? null : _warden ?? (_warden = this.EmployeeRoles.FirstOrDefault(c => c.Menus.Equals((int)WF_B.Warden)))); } }
         /// <summary>
         /// The role properties read this list; assign it before reading them, since a role kept

@@ -35,7 +35,7 @@ namespace Dalnoro.SharedConcepts.DtoMobile.Param
         /// Defaults to sorting by request date.
         /// </summary>
         [DataMember]
-        public RequestSortEnum Sort { get; set; } = RequestSortEnum.RequestDate;
+        public RequestSortEnum Sort { get; set; } = RequestSortEnum.SubmittingDate;
         [DataMember]
         public bool Ascending { get; set; }
     }
