@@ -304,6 +304,14 @@ namespace Dalnoro.Report
             }
         }
 
+        /// <summary>
+        /// The rows of a report as a table (see ReportTableExtensions.ToDataTable).
+        /// </summary>
+        public static DataTable ToDataTable<T>(IEnumerable<T> list)
+        {
+            return list.ToDataTable();
+        }
+
         public static bool FillEmployeeData(DataRow dr, ReportsGroupByItemEnum reportsGroupByItem, DtoEmployeeSummaryInformation dtoEs, string firstErrorMessage)
         {
             // firstErrorMessage must not be null, because it is trimmed before any check. A

@@ -14,7 +14,7 @@ namespace Dalnoro.Report
     public partial class KarkerdReports : BaseService
     {
         public KarkerdReports(DtoUser currentUser, bool usePrinter, bool printReportHeaderTitleOnlyOnce = false, bool showTitleInFirstPage = true, string footerSummary = "", string dataGroupFooterSummaryTitle = "", bool printReportColumnTitleInAllPage = true, bool printReportGroupHeaderInAllPage = true, string groupFooterSummaryTitle = "") :
-            base(currentUser, usePrinter, printReportHeaderTitleOnlyOnce, showTitleInFirstPage, footerSummary: footerSummary, dataGroupFooterSummaryTitle: dataGroupFooterSummaryTitle, printReportColumnTitleInAllPage: printReportColumnTitleInAllPage, printReportGroupHeaderInAllPage: printReportGroupHeaderInAllPage, groupFooterSummaryTitle: groupFooterSummaryTitle)
+            base(currentUser, usePrinter, printReportHeaderTitleOnlyOnce, showTitleInFirstPage, footerSummary: footerSummary, dataBoundGroupFooterSummaryTitle: dataGroupFooterSummaryTitle, printReportColumnTitleInAllPage: printReportColumnTitleInAllPage, printReportGroupHeaderInAllPage: printReportGroupHeaderInAllPage, groupFooterSummaryTitle: groupFooterSummaryTitle)
         {
         }
 

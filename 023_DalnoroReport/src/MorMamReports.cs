@@ -178,7 +178,7 @@ namespace Dalnoro.Report
                 // why both are passed by reference before the report is built.
                 CreateGroupCell(ref reportColumnList, ref source, reportsGroupByItem, pageBreakAfterPerInfo);
                 var sorting = CreateSort(reportsOrderByItem, ascending);
-                return CreateReport.GetReportWithDataTable(source, reportColumnList, reportTitle, reportSubTitle, sorting, printReportColumnTitleInAllPage, printReportGroupHeaderInAllPage, printReportHeaderTitleOnlyOnce);
+                return CreateReport.GetReportWithDataTable(source, reportColumnList, reportTitle, reportSubTitle, sorting, PrintReportColumnTitleInAllPage, PrintReportGroupHeaderInAllPage, !PrintReportHeaderTitleInAllPage);
 
             }
             catch (Exception ex)
@@ -341,7 +341,7 @@ namespace Dalnoro.Report
                     row["MandatoryVacationTime"] = DalnoroDateAndTimeMethods.ConvertHourAndMinuteToTime(eh[1], eh[2]);
                     source.Rows.Add(row);
                 }
-                return CreateReport.GetReportWithDataTable(source, reportColumnList, reportTitle, reportSubTitle, CreateSort(reportsOrderByItem, ascending), printReportColumnTitleInAllPage, printReportGroupHeaderInAllPage, printReportHeaderTitleOnlyOnce);
+                return CreateReport.GetReportWithDataTable(source, reportColumnList, reportTitle, reportSubTitle, CreateSort(reportsOrderByItem, ascending), PrintReportColumnTitleInAllPage, PrintReportGroupHeaderInAllPage, !PrintReportHeaderTitleInAllPage);
             }
             catch (Exception ex)
             {

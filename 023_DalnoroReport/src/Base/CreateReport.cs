@@ -401,13 +401,7 @@ namespace Dalnoro.Report.Base
         public static StiReport GetReportWithDynamic<T>(IEnumerable<T> list, List<ReportCell> reportCells, string reportTitle, string reportSubTitle,
             string[] sortColumnDirection = null)
         {
-            var table = new DataTable(typeof(T).Name);
-            var properties = typeof(T).GetProperties().Where(p => p.GetIndexParameters().Length == 0).ToList();
-            foreach (var property in properties)
-                table.Columns.Add(property.Name, Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType);
-            foreach (T item in list)
-                table.Rows.Add(properties.Select(p => p.GetValue(item, null) ?? DBNull.Value).ToArray());
-            return GetReportWithDataTable(table, reportCells, reportTitle, reportSubTitle, sortColumnDirection);
+            return GetReportWithDataTable(list.ToDataTable(), reportCells, reportTitle, reportSubTitle, sortColumnDirection);
         }
 
         /// <summary>

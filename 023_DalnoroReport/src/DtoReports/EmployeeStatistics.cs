@@ -10,5 +10,5 @@ public class EmployeeStatistics : DtoEmployeeStatistics
     /// Only the code "2" maps to the female title; any other value, including null or empty, yields
     /// the male title.
     /// </summary>
-    public string SexTitle => Gender == "2" ? "زن" : "مرد";
+    public string SexTitle => Gender == 2 ? "زن" : "مرد";
 }
