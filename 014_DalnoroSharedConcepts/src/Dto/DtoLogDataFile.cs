@@ -80,12 +80,12 @@ namespace Dalnoro.SharedConcepts.Dto
                 List<ReportLogDataFileTypeEnumeration> lstType = new List<ReportLogDataFileTypeEnumeration>();
                 if(this.OldDuration == null && this.NewDuration != null)
                 {
-                    lstType.Add(ReportLogDataFileTypeEnumeration.InsertTime);
+                    lstType.Add(ReportLogDataFileTypeEnumeration.Insert);
                 }
 
                 if (this.OldTime == null && this.NewTime != null)
                 {
-                    lstType.Add(ReportLogDataFileTypeEnumeration.InsertLeave);
+                    lstType.Add(ReportLogDataFileTypeEnumeration.Insert);
                 }
 
                 if (this.OldTime != null && this.NewTime == null)
@@ -94,7 +94,7 @@ namespace Dalnoro.SharedConcepts.Dto
                     // counted only when the other pair is unchanged.
                     if (this.OldDuration == this.NewDuration)
                     {
-                        lstType.Add(ReportLogDataFileTypeEnumeration.DeleteTime);
+                        lstType.Add(ReportLogDataFileTypeEnumeration.Delete);
                     }
                 }
 
@@ -102,7 +102,7 @@ namespace Dalnoro.SharedConcepts.Dto
                 {
                     if (this.OldTime == this.NewTime)
                     {
-                        lstType.Add(ReportLogDataFileTypeEnumeration.DeleteLeave);
+                        lstType.Add(ReportLogDataFileTypeEnumeration.Delete);
                     }
                 }
 
@@ -110,12 +110,12 @@ namespace Dalnoro.SharedConcepts.Dto
                 // difference here.
                 if (this.OldStatus != this.NewStatus)
                 {
-                    lstType.Add(ReportLogDataFileTypeEnumeration.UpdateStatus);
+                    lstType.Add(ReportLogDataFileTypeEnumeration.ChangeStatus);
                 }
 
                 if (this.OldPrevDay != this.NewPrevDay)
                 {
-                    lstType.Add(ReportLogDataFileTypeEnumeration.UpdatePrevDay);
+                    lstType.Add(ReportLogDataFileTypeEnumeration.ChangePrevDay);
                 }
 
                 return lstType;

@@ -65,13 +65,13 @@ namespace Dalnoro.SharedConcepts.Dto
         /// it and Json.NET still writes it.
         /// </summary>
         [JsonProperty]
-        public string StartTimeFormatted => _startTimeFormatted ?? (_startTimeFormatted = Start_TimeInDay.ToStandardTime());
+        public string StartTimeFormatted => _startTimeFormatted ?? (_startTimeFormatted = DalnoroExtenstionAndUtilities.DalnoroDateAndTimeMethods.ConvertMinutesToTime(Start_TimeInDay));
         /// <summary>
         /// Same lazy cache as StartTimeFormatted. It goes stale if End_TimeInDay changes after the
         /// first read.
         /// </summary>
         [JsonProperty]
-        public string EndTimeFormatted => _endTimeFormatted ?? (_endTimeFormatted = End_TimeInDay.ToStandardTime());
+        public string EndTimeFormatted => _endTimeFormatted ?? (_endTimeFormatted = DalnoroExtenstionAndUtilities.DalnoroDateAndTimeMethods.ConvertMinutesToTime(End_TimeInDay));
         [DataMember]
         public int Shift_TimeInDay { get; set; }
         [DataMember]
