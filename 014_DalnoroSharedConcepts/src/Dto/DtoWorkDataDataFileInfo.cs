@@ -97,7 +97,7 @@ namespace Dalnoro.SharedConcepts.Dto
                     return _timeFormatted;
 
                 // The cache is written only for a nonzero Time, so the zero case is never stored.
-                _timeFormatted = ConstantOperation.ConvertMinuteToTime(Time);
+                _timeFormatted = DalnoroExtenstionAndUtilities.DalnoroDateAndTimeMethods.ConvertMinutesToTime(Time);
 
                 return _timeFormatted;
             }
@@ -110,12 +110,12 @@ namespace Dalnoro.SharedConcepts.Dto
             {
                 // Same rules as TimeFormatted: a zero duration shows empty, and the first result
                 // is cached even if DurationTime changes later.
-                if (DurationTime == 0) return string.Empty;
+                if (Duration == 0) return string.Empty;
 
                 if (_durationTimeFormatted != "")
                     return _durationTimeFormatted;
 
-                _durationTimeFormatted = ConstantOperation.ConvertMinuteToTime(DurationTime);
+                _durationTimeFormatted = DalnoroExtenstionAndUtilities.DalnoroDateAndTimeMethods.ConvertMinutesToTime(Duration);
 
                 return _durationTimeFormatted;
             }
@@ -142,8 +142,8 @@ namespace Dalnoro.SharedConcepts.Dto
                 var ret = string.Empty;
                 // Enum.IsDefined needs CardNo to have the enum's underlying type. Otherwise it
                 // throws instead of returning false.
-                if (!Enum.IsDefined(typeof(CardNumberEnumeration), CardNo)) return ret;
-                var cardNo = (CardNumberEnumeration) CardNo;
+                if (!Enum.IsDefined(typeof(CardNumberEnumeration), Status)) return ret;
+                var cardNo = (CardNumberEnumeration) Status;
 
                 switch (cardNo)
                 {
@@ -185,7 +185,7 @@ namespace Dalnoro.SharedConcepts.Dto
 
                 // Appended after the switch, so it combines with any card class. With an empty
                 // class the result starts with a space, for example " datafile-prevday".
-                if (IsPreviousPairing)
+                if (PrevDay)
                 {
                     ret = $"{ret} datafile-prevday";
                 }

@@ -3,6 +3,7 @@ using System.Runtime.Serialization;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
 using Newtonsoft.Json;
+using Utility = Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities.DalnoroDateAndTimeMethods;
 
 namespace Dalnoro.SharedConcepts.Dto
 {
@@ -85,7 +86,7 @@ namespace Dalnoro.SharedConcepts.Dto
 	            if (Shift == null)
 	                return 0;
 	            // Narrowing cast; an Id outside the short range wraps silently. No shift gives 0.
-	            return (short)Shift.Id;
+	            return (short)Shift.Shift_No;
 	        }
 	    }
 
@@ -96,11 +97,11 @@ namespace Dalnoro.SharedConcepts.Dto
             {
                 // Empty when there is no certificate or it has no time; once a non-empty string is
                 // cached it is returned even if the certificate later changes.
-                if (OutOfCardCertification == null || OutOfCardCertification.ToTimeFormatted() == null)
+                if (OutOfCardCertification == null || OutOfCardCertification.DurationTime == null)
                     return string.Empty;
                 if (!String.IsNullOrEmpty(_outOfCardTimeFormatted))
                     return _outOfCardTimeFormatted;
-	            return _outOfCardTimeFormatted = Utility.ConvertTimeToString(OutOfCardCertification.ToTimeFormatted());
+	            return _outOfCardTimeFormatted = Utility.ConvertTimeToString(OutOfCardCertification.DurationTime.Value);
             }
         }
 
@@ -111,11 +112,11 @@ namespace Dalnoro.SharedConcepts.Dto
             {
                 // Same caching rule as the out-of-card time: the first non-empty result is kept
                 // for the object's lifetime.
-                if (OverCertification == null || OverCertification.ToTimeFormatted() == null)
+                if (OverCertification == null || OverCertification.OverTime == null)
                     return string.Empty;
                 if (!string.IsNullOrEmpty(_overTimeFormatted))
                     return _overTimeFormatted;
-                return _overTimeFormatted = Utility.ConvertTimeToString(OverCertification.ToTimeFormatted());
+                return _overTimeFormatted = Utility.ConvertTimeToString(OverCertification.OverTime.Value);
             }
         }
 
@@ -130,7 +131,7 @@ namespace Dalnoro.SharedConcepts.Dto
                     return string.Empty;
                 if (!string.IsNullOrEmpty(_afterTimeFormatted))
                     return _afterTimeFormatted;
-                return _afterTimeFormatted = Utility.ConvertTimeToString(OverCertification.AfterTime);
+                return _afterTimeFormatted = Utility.ConvertTimeToString(OverCertification.AfterTime.Value);
             }
         }
 
@@ -143,7 +144,7 @@ namespace Dalnoro.SharedConcepts.Dto
                     return string.Empty;
                 if (!string.IsNullOrEmpty(_prevTimeFormatted))
                     return _prevTimeFormatted;
-                return _prevTimeFormatted = Utility.ConvertTimeToString(OverCertification.PrevTime);
+                return _prevTimeFormatted = Utility.ConvertTimeToString(OverCertification.PrevTime.Value);
             }
         }
 
@@ -215,7 +216,7 @@ namespace Dalnoro.SharedConcepts.Dto
                 // Zero stands in for both "no shift" and a real zero start time.
                 if (Shift == null)
                     return 0;
-                return Shift.StartTime;
+                return Shift.Start_TimeInDay;
             }
         }
 
@@ -226,7 +227,7 @@ namespace Dalnoro.SharedConcepts.Dto
             {
                 if (Shift == null)
                     return 0;
-                return Shift.EndTime;
+                return Shift.End_TimeInDay;
             }
         }
 
@@ -237,7 +238,7 @@ namespace Dalnoro.SharedConcepts.Dto
 	        {
                 var groupDayRelatedInfo = Group;
 				// Narrowing cast as for ShiftNo; no group gives 0.
-				if (groupDayRelatedInfo != null) return (short)groupDayRelatedInfo.GroupNo;
+				if (groupDayRelatedInfo != null) return (short)groupDayRelatedInfo.Grp_No;
 	            return 0;
 	        }
 	    }
