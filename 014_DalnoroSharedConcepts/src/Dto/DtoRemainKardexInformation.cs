@@ -82,7 +82,7 @@ namespace Dalnoro.SharedConcepts.Dto
                 // The value is treated as total minutes, and the result holds hours at index 0 and
                 // minutes at index 1.
                 var convertedMin = Convert.ToInt32(RemainCardexValue);//Convert Remain To Total Minute
-                return convertedMin.GetHourAndMinute();
+                return DalnoroExtenstionAndUtilities.DalnoroDateAndTimeMethods.ExtractHourAndMinuteFromMinutes(convertedMin);
             }
         }
 
@@ -113,7 +113,7 @@ namespace Dalnoro.SharedConcepts.Dto
 
                 if (day != 0)
                 {
-                    result = $"{day} {Properties.Resources.DayTitle} {hour:00}:{minute:00}";
+                    result = $"{day} {Localization.TimeDurationLocalize.CardexDay} {hour:00}:{minute:00}";
                 }
                 else
                 {
@@ -126,7 +126,7 @@ namespace Dalnoro.SharedConcepts.Dto
                     {
                         // Day, hour and minute each carry the sign of a negative balance. Their
                         // absolute values are shown with a single leading minus.
-                        result = $"-{Math.Abs(day)} {Properties.Resources.DayTitle} {Math.Abs(hour):00}:{Math.Abs(minute):00}";
+                        result = $"-{Math.Abs(day)} {Localization.TimeDurationLocalize.CardexDay} {Math.Abs(hour):00}:{Math.Abs(minute):00}";
                     }
                     else
                     {
