@@ -1,3 +1,5 @@
+using WorkFlows.Model;
+
 namespace Dalnoro.SharedConcepts.DtoMobile
 {
     /// <summary>
