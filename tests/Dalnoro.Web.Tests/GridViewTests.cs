@@ -23,19 +23,18 @@ namespace Dalnoro.Web.Tests
         {
             // Name is ali or reza (Equal = 0), and Age >= 35 (GreaterThanOrEqual = 3); Age descending.
             var criteria = MdsGridViewHelper.CreateGridViewCriteria<Row>("µName=ali¤0¶Name=reza¤0µAge=35¤3", "Age¶1", 1, 1);
-            var page = criteria.Apply(Rows.AsQueryable()).ToList();
-
-            Assert.Single(page);
-            Assert.Equal(50, page[0].Age);
-            criteria.PaginationData = null;
-            Assert.Equal(new[] { 50, 40 }, criteria.Apply(Rows.AsQueryable()).Select(r => r.Age));
+            Assert.Equal(new[] { 40, 50 }, Rows.AsQueryable().Where(criteria.Criteria.ToExpression()).Select(r => r.Age).OrderBy(a => a));
+            Assert.Equal("Age", criteria.SortCondition.Items.Single().PropertySelector);
+            Assert.Equal(Dalnoro.Common.Predicate.SortDirection.Descending, criteria.SortCondition.Items.Single().SortDirection);
+            Assert.Equal(1, criteria.PaginationData.PageNumber);
+            Assert.Equal(1, criteria.PaginationData.ItemsPerPage);
         }
 
         [Fact]
         public void ColumnsTheRowDoesNotHaveOrTheCallerFiltersItselfAreLeftOut()
         {
             var criteria = MdsGridViewHelper.CreateGridViewCriteria<Row>("µNoSuchColumn=1¤0µName=sara¤0", "", 0, 0, new List<string> { "Name" });
-            Assert.Equal(4, criteria.Apply(Rows.AsQueryable()).Count());
+            Assert.Equal(4, Rows.AsQueryable().Where(criteria.Criteria.ToExpression()).Count());
         }
 
         [Fact]

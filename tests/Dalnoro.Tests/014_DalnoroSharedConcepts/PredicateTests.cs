@@ -38,17 +38,23 @@ namespace Dalnoro.Tests.SharedConcepts
             };
         }
 
+        private static int[] Matching<T>(ServicePredicateBuilder<T> search, IEnumerable<T> rows, Func<T, int> key)
+        {
+            return rows.AsQueryable().Where(search.Criteria.ToExpression()).Select(key).OrderBy(k => k).ToArray();
+        }
+
         [Fact]
-        public void SearchFiltersSortsAndPages()
+        public void SearchFiltersAndCarriesItsSortAndPage()
         {
             var search = SearchFor("Ali");
-            Assert.Equal(new[] { 10 }, search.Apply(Employees.AsQueryable()).Select(e => e.Emp_No));
-            search.PaginationData = null;
-            Assert.Equal(new[] { 50, 10 }, search.Apply(Employees.AsQueryable()).Select(e => e.Emp_No));
+            Assert.Equal(new[] { 10, 50 }, Matching(search, Employees, e => e.Emp_No));
+            Assert.Equal(new[] { "Emp_No" }, search.SortCondition.Items.Select(i => i.PropertySelector));
+            Assert.Equal(Dalnoro.Common.Predicate.SortDirection.Descending, search.SortCondition.Items[0].SortDirection);
 
             search.Criteria = Criteria<DtoEmployeeSummaryInformation>.Create(e => e.Emp_No, OperatorEnum.In, new List<short> { 20, 40 });
             search.SortCondition = SortCondition<DtoEmployeeSummaryInformation>.OrderBy(e => e.Sys_Active).ThenByDescending(e => e.Name);
-            Assert.Equal(new[] { 40, 20 }, search.Apply(Employees.AsQueryable()).Select(e => e.Emp_No));
+            Assert.Equal(new[] { 20, 40 }, Matching(search, Employees, e => e.Emp_No));
+            Assert.Equal(new[] { Dalnoro.Common.Predicate.SortDirection.Ascending, Dalnoro.Common.Predicate.SortDirection.Descending }, search.SortCondition.Items.Select(i => i.SortDirection).ToArray());
         }
 
         [Fact]
@@ -62,19 +68,18 @@ namespace Dalnoro.Tests.SharedConcepts
                 stream.Position = 0;
                 received = (ServicePredicateBuilder<DtoEmployeeSummaryInformation>)serializer.ReadObject(stream);
             }
-            received.PaginationData = null;
-            Assert.Equal(new[] { 50, 10 }, received.Apply(Employees.AsQueryable()).Select(e => e.Emp_No));
+            Assert.Equal(new[] { 10, 50 }, Matching(received, Employees, e => e.Emp_No));
+            Assert.Equal(2, received.PaginationData.PageNumber);
 
             var workflowEmployees = Employees.Select(e => new DtoWorkflowEmployeeSummaryInformation
                 { Emp_No = e.Emp_No, Name = e.Name, Family = e.Family, Sys_Active = e.Sys_Active, IsCut = e.IsCut });
-            Assert.Equal(new[] { 50, 10 }, received.Cast<DtoWorkflowEmployeeSummaryInformation>()
-                .Apply(workflowEmployees.AsQueryable()).Select(e => e.Emp_No));
+            Assert.Equal(new[] { 10, 50 }, Matching(received.Cast<DtoWorkflowEmployeeSummaryInformation>(), workflowEmployees, e => e.Emp_No));
 
             // A lambda added on the server names its own type and cannot be recast.
             var local = new ServicePredicateBuilder<DtoEmployeeSummaryInformation>();
             local.AddCriteria(Criteria<DtoEmployeeSummaryInformation>.True().And(e => e.Emp_No > 15));
-            Assert.Equal(4, local.Apply(Employees.AsQueryable()).Count());
-            Assert.Throws<NotSupportedException>(() => local.Cast<DtoWorkflowEmployeeSummaryInformation>().Apply(workflowEmployees.AsQueryable()));
+            Assert.Equal(4, Matching(local, Employees, e => e.Emp_No).Length);
+            Assert.Throws<NotSupportedException>(() => Matching(local.Cast<DtoWorkflowEmployeeSummaryInformation>(), workflowEmployees, e => e.Emp_No));
         }
 
         [Fact]

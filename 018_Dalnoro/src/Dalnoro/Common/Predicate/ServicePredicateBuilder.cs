@@ -42,18 +42,6 @@ namespace Dalnoro.Common.Predicate
                 PaginationData = PaginationData
             };
         }
-
-        /// <summary>Filters, sorts and pages the query (PageNumber counts from 1).</summary>
-        public IQueryable<T> Apply(IQueryable<T> query)
-        {
-            if (Criteria != null)
-                query = query.Where(Criteria.ToExpression());
-            if (SortCondition != null)
-                query = SortCondition.Apply(query);
-            if (PaginationData != null && PaginationData.ItemsPerPage > 0)
-                query = query.Skip((Math.Max(PaginationData.PageNumber, 1) - 1) * PaginationData.ItemsPerPage).Take(PaginationData.ItemsPerPage);
-            return query;
-        }
     }
 
     [Serializable]

@@ -50,21 +50,5 @@ namespace Dalnoro.Common.Predicate
         {
             return new SortCondition<TOther> { Items = Items };
         }
-
-        /// <summary>Orders the query by the items in turn; items with SortDirection.None are skipped.</summary>
-        public IQueryable<T> Apply(IQueryable<T> query)
-        {
-            var first = true;
-            foreach (var item in Items.Where(i => i.SortDirection != SortDirection.None))
-            {
-                var parameter = Expression.Parameter(typeof(T), "row");
-                var key = item.PropertySelector.Split('.').Aggregate((Expression)parameter, Expression.PropertyOrField);
-                var method = (first ? "OrderBy" : "ThenBy") + (item.SortDirection == SortDirection.Descending ? "Descending" : "");
-                query = query.Provider.CreateQuery<T>(Expression.Call(typeof(Queryable), method, new[] { typeof(T), key.Type },
-                    query.Expression, Expression.Quote(Expression.Lambda(key, parameter))));
-                first = false;
-            }
-            return query;
-        }
     }
 }
