@@ -3354,5 +3354,3478 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         VisitorStatusVisitorNotFoundInDatabase=31505,
 
         #endregion
+
+        #region Codes the services, lock checkers and validators return
+
+        /// <summary>
+        /// Success_0 is the zero code under the name the lock checkers use; the other codes take
+        /// numbers from 300000 up so that none of them repeats a code above.
+        /// </summary>
+        [EnumMember]
+        ACCESS_SETTING_INVALID_THEM = 300000,
+        [EnumMember]
+        ACCESS_SETTING_INVALID_UDA = 300001,
+        [EnumMember]
+        ARING_NobatIsGreaterthanBAYAD_Nobat = 300002,
+        [EnumMember]
+        AUTH_020_IncompatibleCallSecurityContext = 300003,
+        [EnumMember]
+        AbsenceDaysInvalidValue = 300004,
+        [EnumMember]
+        AbsenceRoundingStep = 300005,
+        [EnumMember]
+        AbsenceRoundingType = 300006,
+        [EnumMember]
+        AccessDenied = 300007,
+        [EnumMember]
+        AccessDenied_YouAreNotAllowToAddDataForInputEmployee = 300008,
+        [EnumMember]
+        AccessSettingError = 300009,
+        [EnumMember]
+        AccessToBranchDeny = 300010,
+        [EnumMember]
+        AccessToTheStoreManagementIsNotPossibleProfileOrDateIssueMessage = 300011,
+        [EnumMember]
+        Access_Denied = 300012,
+        [EnumMember]
+        AccessingDeviceFailed = 300013,
+        [EnumMember]
+        ActiveDirectoryUsernameCouldNotBeNull = 300014,
+        [EnumMember]
+        ActiveDirectoryUsernameNotExist = 300015,
+        [EnumMember]
+        AddDalnoroEntityError = 300016,
+        [EnumMember]
+        AddError = 300017,
+        [EnumMember]
+        AddNewEntityToAnotherDbFailed = 300018,
+        [EnumMember]
+        AddSuccessed = 300019,
+        [EnumMember]
+        AddingDefaultRecordIsNotAllowed = 300020,
+        [EnumMember]
+        AfterPulatIsNotValid = 300021,
+        [EnumMember]
+        After_BNOverNotValid = 300022,
+        [EnumMember]
+        After_BNOverRangeIsNotValid = 300023,
+        [EnumMember]
+        AllExtraWorkingHoursInvalidValue = 300024,
+        [EnumMember]
+        AlreadyExist = 300025,
+        [EnumMember]
+        AlreadyExists = 300026,
+        [EnumMember]
+        AmlakProceduresHadError = 300027,
+        [EnumMember]
+        AmountsAreNotValid = 300028,
+        [EnumMember]
+        AnotherConfermentExist = 300029,
+        [EnumMember]
+        ApplicationIdIsNull = 300030,
+        [EnumMember]
+        ApplicationIdNotSpecified = 300031,
+        [EnumMember]
+        ApplicationInternalError = 300032,
+        [EnumMember]
+        ApplicationIsNotSupported = 300033,
+        [EnumMember]
+        ApplicationProblemNoApplication = 300034,
+        [EnumMember]
+        ApplicationProblemParameters = 300035,
+        [EnumMember]
+        ApplicationProblemUserExpire = 300036,
+        [EnumMember]
+        ApplicationTypeIsNotDefined = 300037,
+        [EnumMember]
+        ApplicationZeroFoult = 300038,
+        [EnumMember]
+        ArgumentCannotBeNullException_Update = 300039,
+        [EnumMember]
+        ArgumentCannotBeNullException_ValidateDeviceDeactiveTimeForCreate = 300040,
+        [EnumMember]
+        ArgumentIsNull = 300041,
+        [EnumMember]
+        ArgumentIsNullOrEmpty = 300042,
+        [EnumMember]
+        ArgumentNotValid = 300043,
+        [EnumMember]
+        ArgumentNull = 300044,
+        [EnumMember]
+        ArgumentNullError = 300045,
+        [EnumMember]
+        ArgumentNullException = 300046,
+        [EnumMember]
+        ArgumentNullParameter = 300047,
+        [EnumMember]
+        ArgumentOutOfRangeException = 300048,
+        [EnumMember]
+        AtLeastOneBoundaryDontInWorkTime = 300049,
+        [EnumMember]
+        AttachmentIsInvalid = 300050,
+        [EnumMember]
+        AttemptToSetNonPositiveId = 300051,
+        [EnumMember]
+        AttemptToUseExistedCode = 300052,
+        [EnumMember]
+        AttemptToWorkWitNullEntity = 300053,
+        [EnumMember]
+        AttendWorkingDaysInvalidValue = 300054,
+        [EnumMember]
+        AttendanceDownloadListIsNull = 300055,
+        [EnumMember]
+        AttendanceDownloaded = 300056,
+        [EnumMember]
+        AttendanceServiceIsOffline = 300057,
+        [EnumMember]
+        BadAffType = 300058,
+        [EnumMember]
+        BadEntityData = 300059,
+        [EnumMember]
+        BadEzTypeGroup = 300060,
+        [EnumMember]
+        BadInputRequest = 300061,
+        [EnumMember]
+        BadKasrEsthType = 300062,
+        [EnumMember]
+        BadMazadType = 300063,
+        [EnumMember]
+        BadRequest = 300064,
+        [EnumMember]
+        BadStartEndTime = 300065,
+        [EnumMember]
+        Bain_BNOverRangeIsNotValid = 300066,
+        [EnumMember]
+        BedsCountFromPersonnelIsLessThanZero = 300067,
+        [EnumMember]
+        BeforePulatIsNotValid = 300068,
+        [EnumMember]
+        BenefitsIntegratedWorkingDaysInvalidValue = 300069,
+        [EnumMember]
+        BranchCardPredicateCannotBeNull = 300070,
+        [EnumMember]
+        BranchCodeCouldnotEmpty = 300071,
+        [EnumMember]
+        BranchCodeIsInvalid = 300072,
+        [EnumMember]
+        BranchCodeIsNotValid = 300073,
+        [EnumMember]
+        BranchCodeListContainsCodesWhichBranchesOfThemAreNotExist = 300074,
+        [EnumMember]
+        BranchCodeNotFound = 300075,
+        [EnumMember]
+        BranchCodeNotValid = 300076,
+        [EnumMember]
+        BranchCodesDoesNotExisist = 300077,
+        [EnumMember]
+        BranchConfigForRequestedBranchWasNotDefined = 300078,
+        [EnumMember]
+        BranchConfigNotFoundInParameterFiles = 300079,
+        [EnumMember]
+        BranchConfigTableIsEmpty = 300080,
+        [EnumMember]
+        BranchDataNotFound = 300081,
+        [EnumMember]
+        BranchDefenitionDoesNotExistInDB = 300082,
+        [EnumMember]
+        BranchIdIsRequired = 300083,
+        [EnumMember]
+        BranchNotAccessible = 300084,
+        [EnumMember]
+        BranchNotFound = 300085,
+        [EnumMember]
+        BranchUserPasswordInvalid = 300086,
+        [EnumMember]
+        BranchUsernameExistence = 300087,
+        [EnumMember]
+        BranchUsernameInvalid = 300088,
+        [EnumMember]
+        BulkShiftChange_MaximumAvailableBoundCount = 300089,
+        [EnumMember]
+        BusinessError = 300090,
+        [EnumMember]
+        BusinessProblemFormatData = 300091,
+        [EnumMember]
+        BusinessRuleConflicted_InvalidDateInterval = 300092,
+        [EnumMember]
+        BusinessRuleValidation = 300093,
+        [EnumMember]
+        BusinessRuleValidationFailed = 300094,
+        [EnumMember]
+        BusinessRulesNotMet = 300095,
+        [EnumMember]
+        CAN_NOT_FETCH_PROJECT_INFO = 300096,
+        [EnumMember]
+        CAN_NOT_READ_EMPLOYEE_BRANCH = 300097,
+        [EnumMember]
+        CAN_NOT_READ_SERVICE_YEAR = 300098,
+        [EnumMember]
+        CAN_NOT_READ_USER_EMPLOYEE = 300099,
+        [EnumMember]
+        CFCardCode = 300100,
+        [EnumMember]
+        COR = 300101,
+        [EnumMember]
+        CachUpdateError = 300102,
+        [EnumMember]
+        CacheExceptionOccured = 300103,
+        [EnumMember]
+        CacheNotWork = 300104,
+        [EnumMember]
+        CacheUpdateFailed = 300105,
+        [EnumMember]
+        CalculatedMonthlyCostInvalidValue = 300106,
+        [EnumMember]
+        CalculationConfigurationException = 300107,
+        [EnumMember]
+        CalenInfoIsNotValid = 300108,
+        [EnumMember]
+        CalenIsNull = 300109,
+        [EnumMember]
+        CalenTypeIsNotSupportedInThisSituation = 300110,
+        [EnumMember]
+        CalendarNotCompelete = 300111,
+        [EnumMember]
+        CalendarNotFound = 300112,
+        [EnumMember]
+        CalendarParameterForBranchAndDayDoesNotDefined = 300113,
+        [EnumMember]
+        CalendarStandardFormatNotFound = 300114,
+        [EnumMember]
+        CalengencyTimeMustBeDaysNotDateTime = 300115,
+        [EnumMember]
+        CallerIdNotFound = 300116,
+        [EnumMember]
+        CanNotAccessStoreManagement = 300117,
+        [EnumMember]
+        CanNotBeCalculateProductivity = 300118,
+        [EnumMember]
+        CanNotBeSame = 300119,
+        [EnumMember]
+        CanNotDeleteIsnullObject = 300120,
+        [EnumMember]
+        CanNotDetermind = 300121,
+        [EnumMember]
+        CanNotDoContinuesProcess = 300122,
+        [EnumMember]
+        CanNotDoTask = 300123,
+        [EnumMember]
+        CanNotFindAnyBranchCode = 300124,
+        [EnumMember]
+        CanNotFindNeedDataInDbTable = 300125,
+        [EnumMember]
+        CannotAcquireAccessInformationForViewingData = 300126,
+        [EnumMember]
+        CannotConvertValueOfCurrentDalnoroGroup = 300127,
+        [EnumMember]
+        CantFindTheRelatedRecordForGivenParameters = 300128,
+        [EnumMember]
+        CantInsertZeroKeyToTable = 300129,
+        [EnumMember]
+        CantLoadInformationForCurrentBranch = 300130,
+        [EnumMember]
+        CantReCalculateBecauseMskNotConfigured_DF = 300131,
+        [EnumMember]
+        CardCountInMonthHardayIsNotWithRange = 300132,
+        [EnumMember]
+        CardCountInMonthIsNotWithRange = 300133,
+        [EnumMember]
+        CardData_Card_No_LessThan_InRange = 300134,
+        [EnumMember]
+        CardData_Card_No_LessThan_IsRange = 300135,
+        [EnumMember]
+        CardData_Card_No_NullOrEmpty = 300136,
+        [EnumMember]
+        CardData_ExportUsed_IsRange = 300137,
+        [EnumMember]
+        CardData_ImportUsed_IsRange = 300138,
+        [EnumMember]
+        CardInputEntityIsinvalid = 300139,
+        [EnumMember]
+        CardMatchingFailed = 300140,
+        [EnumMember]
+        CardNotRecognizingOrNull = 300141,
+        [EnumMember]
+        CardTypeIsNotValid = 300142,
+        [EnumMember]
+        CardTypePermissionError = 300143,
+        [EnumMember]
+        CardType_CardTypeInfo_NullOrEmpty = 300144,
+        [EnumMember]
+        CardType_OPR_PredictNullValue = 300145,
+        [EnumMember]
+        Card_OPR_BranchCode_NotDefine = 300146,
+        [EnumMember]
+        Card_OPR_Card_No_NotDefine = 300147,
+        [EnumMember]
+        Card_OPR_PredictNullValue = 300148,
+        [EnumMember]
+        Card_OPR_UnDefineHeadOffice = 300149,
+        [EnumMember]
+        Card_OPR_UserIdNotExist = 300150,
+        [EnumMember]
+        CardexAutoIncIsWrong = 300151,
+        [EnumMember]
+        CardexAutoIncPerDayTimeIsWrong = 300152,
+        [EnumMember]
+        CardexAutoIncPerMonthDayIsWrong = 300153,
+        [EnumMember]
+        CardexAutoIncPerYearDayIsWrong = 300154,
+        [EnumMember]
+        CaseTypeIsInvalid = 300155,
+        [EnumMember]
+        CaseValueIsRequired = 300156,
+        [EnumMember]
+        ChangeMorTBecauseOfAdmin = 300157,
+        [EnumMember]
+        ChangeMorTBecauseOfFinger = 300158,
+        [EnumMember]
+        ChangeOptionOutOfRange = 300159,
+        [EnumMember]
+        ChangePasswordOperationResult_Failed_AccountIsEmpty = 300160,
+        [EnumMember]
+        ChangeShift_ChangeInDifferentEmployeesWithTheSameGroups = 300161,
+        [EnumMember]
+        ChangeShift_DayCountValueUnderMinimumAllowedValue = 300162,
+        [EnumMember]
+        ChangeShift_NotEqualIsUniqueEnumeration = 300163,
+        [EnumMember]
+        ChangeShift_NotTheSameDayCountWithGetEmployeeShiftsStandardResult = 300164,
+        [EnumMember]
+        ChangeTypeIsNotValid = 300165,
+        [EnumMember]
+        ChangeTypeNotDefined = 300166,
+        [EnumMember]
+        ChangingPasswordIsNotSupported = 300167,
+        [EnumMember]
+        ChildrenCountIsNotValid = 300168,
+        [EnumMember]
+        CircuitLocationIsNotValid = 300169,
+        [EnumMember]
+        CityDivisionNotDefined = 300170,
+        [EnumMember]
+        ClockPrivilegeEnumerationIsNotVlid = 300171,
+        [EnumMember]
+        ClockPrivilegeIsNotDefined = 300172,
+        [EnumMember]
+        CodeNotFoundForWork = 300173,
+        [EnumMember]
+        CollectionPropertyIsNull = 300174,
+        [EnumMember]
+        CommentWasEmpty = 300175,
+        [EnumMember]
+        CommissionPercentMustBeMultipleOfZeroPointTwoFive = 300176,
+        [EnumMember]
+        CommunicationFailed = 300177,
+        [EnumMember]
+        CommunicationFaults = 300178,
+        [EnumMember]
+        CommunicationServiceException = 300179,
+        [EnumMember]
+        ConcurrentUsersModificationError = 300180,
+        [EnumMember]
+        ConnectionFailError = 300181,
+        [EnumMember]
+        ContractDateRangeIsNotValid = 300182,
+        [EnumMember]
+        ContractTypeDivisionNotDefined = 300183,
+        [EnumMember]
+        CoreAccountIdInvalidId = 300184,
+        [EnumMember]
+        CorrectOldKey = 300185,
+        [EnumMember]
+        CouldFindEmployee = 300186,
+        [EnumMember]
+        CouldNotFind = 300187,
+        [EnumMember]
+        CouldNotFindPathOrFile = 300188,
+        [EnumMember]
+        CouldNotFindSpecifiedNationalId = 300189,
+        [EnumMember]
+        CouldNotFindSpecifiedUsername = 300190,
+        [EnumMember]
+        CouldNotSavedEmployeeOfOverTimeNotExists = 300191,
+        [EnumMember]
+        Could_Not_Locate_Entity = 300192,
+        [EnumMember]
+        CountersIsOutOfRange = 300193,
+        [EnumMember]
+        CreateSectionInCarException = 300194,
+        [EnumMember]
+        Create_Failed = 300195,
+        [EnumMember]
+        CriticalError = 300196,
+        [EnumMember]
+        CurrentPersonnelIdOrBranchParameterNotSet = 300197,
+        [EnumMember]
+        CurrentSectionDoesNotExist = 300198,
+        [EnumMember]
+        CurrentUserIdIsNull = 300199,
+        [EnumMember]
+        CustomBusinessRuleValidationFailed = 300200,
+        [EnumMember]
+        Custom_Unexpected_Issue = 300201,
+        [EnumMember]
+        CutDateIsBeforeEmploymentDate = 300202,
+        [EnumMember]
+        CutDateIsNotValid = 300203,
+        [EnumMember]
+        CutDateIsRequired = 300204,
+        [EnumMember]
+        CycleIsNotDifferedForEmployee = 300205,
+        [EnumMember]
+        CycleIsNotDifferedForGroup = 300206,
+        [EnumMember]
+        DIGITAL_FAX_USER_NOT_DELIEVER_FAX = 300207,
+        [EnumMember]
+        DOCUMENT_CLASS_WAS_NOT_FOUND = 300208,
+        [EnumMember]
+        DSRE = 300209,
+        [EnumMember]
+        DT = 300210,
+        [EnumMember]
+        DTONotFound = 300211,
+        [EnumMember]
+        DailyAbsJobranType = 300212,
+        [EnumMember]
+        DailyAbsenceRoundingType = 300213,
+        [EnumMember]
+        DailyMissionRoundingType = 300214,
+        [EnumMember]
+        DailyMorkhasiRoundingType = 300215,
+        [EnumMember]
+        DailyOverShow = 300216,
+        [EnumMember]
+        DailyOvertimeRoundingType = 300217,
+        [EnumMember]
+        DailyShortageRoundingType = 300218,
+        [EnumMember]
+        DalnoroCardCountNoMealInputIsNotWithRange = 300219,
+        [EnumMember]
+        DalnoroCardCountNoWorkInputIsNotWithRange = 300220,
+        [EnumMember]
+        DalnoroCoefficientFavatEzterariIsNotWithRange = 300221,
+        [EnumMember]
+        DalnoroCoefficientInputChefIsNotWithRange = 300222,
+        [EnumMember]
+        DalnoroCoefficientMamoriyatInputIsNotWithRange = 300223,
+        [EnumMember]
+        DalnoroCoefficientTaghirBarghInputIsNotWithRange = 300224,
+        [EnumMember]
+        DalnoroCoefficientTasviehSanadInputIsNotWithRange = 300225,
+        [EnumMember]
+        DalnoroCoefficientTatilKariInputIsNotWithRange = 300226,
+        [EnumMember]
+        DalnoroCurrentUserIdIsNotValid = 300227,
+        [EnumMember]
+        DalnoroDayInMonthLenghtIsLessThanOrEqualToZero = 300228,
+        [EnumMember]
+        DalnoroDeviceIsNotFound = 300229,
+        [EnumMember]
+        DalnoroEmployeeCodeOrNameNotFilled = 300230,
+        [EnumMember]
+        DalnoroError = 300231,
+        [EnumMember]
+        DalnoroErrorInProcedure = 300232,
+        [EnumMember]
+        DalnoroErrorOperation = 300233,
+        [EnumMember]
+        DalnoroFailedReadingDevicesDataOperationFailed = 300234,
+        [EnumMember]
+        DalnoroHardwareDeviceOperationFailedIncompleteData = 300235,
+        [EnumMember]
+        DalnoroInvalidTargetData = 300236,
+        [EnumMember]
+        DalnoroNoCapableToDeleteOrModify = 300237,
+        [EnumMember]
+        DalnoroPredicateIsNull = 300238,
+        [EnumMember]
+        DalnoroSetToBackwardOrForwardClockOperationFailed = 300239,
+        [EnumMember]
+        DalnoroUserNotFound = 300240,
+        [EnumMember]
+        DataAccessProblemNoSpecialPermission = 300241,
+        [EnumMember]
+        DataAlreadyChanged = 300242,
+        [EnumMember]
+        DataCannotBeFound = 300243,
+        [EnumMember]
+        DataCouldNotBeRetreved = 300244,
+        [EnumMember]
+        DataFileCantReCalculateBecauseFinger = 300245,
+        [EnumMember]
+        DataFileErrorInSaveToDatabase = 300246,
+        [EnumMember]
+        DataFileIsNotSavable = 300247,
+        [EnumMember]
+        DataIsNotLatest = 300248,
+        [EnumMember]
+        DataIsNotReachable = 300249,
+        [EnumMember]
+        DataIsNull = 300250,
+        [EnumMember]
+        DataNotExist = 300251,
+        [EnumMember]
+        DataNotFound = 300252,
+        [EnumMember]
+        DataNotFoundForUpdate = 300253,
+        [EnumMember]
+        DataRemoveFailed = 300254,
+        [EnumMember]
+        DataRepositoryUniqueConstraintViolated = 300255,
+        [EnumMember]
+        DataUnknown = 300256,
+        [EnumMember]
+        Data_Not_Found = 300257,
+        [EnumMember]
+        DatabaseAccessFailed = 300258,
+        [EnumMember]
+        DatabaseNoRecordFound = 300259,
+        [EnumMember]
+        DatabaseRecordHasNotFound = 300260,
+        [EnumMember]
+        DateEndIsNotValid = 300261,
+        [EnumMember]
+        DateIsNotFromCurrentMonth = 300262,
+        [EnumMember]
+        DateIsNotValid = 300263,
+        [EnumMember]
+        DateRangeHasAlreadyBeenRegistered = 300264,
+        [EnumMember]
+        DateRangeHasArealyBeenRegistered = 300265,
+        [EnumMember]
+        DateToShouldBeGreaterThanDateFrom = 300266,
+        [EnumMember]
+        DateValidationFailed = 300267,
+        [EnumMember]
+        Day_Bread = 300268,
+        [EnumMember]
+        Day_Daily = 300269,
+        [EnumMember]
+        Day_Drive = 300270,
+        [EnumMember]
+        Day_Friday = 300271,
+        [EnumMember]
+        Day_Holiday = 300272,
+        [EnumMember]
+        Day_Hourly = 300273,
+        [EnumMember]
+        Day_Morn = 300274,
+        [EnumMember]
+        Day_Night = 300275,
+        [EnumMember]
+        Day_Overtime = 300276,
+        [EnumMember]
+        Day_Prayer = 300277,
+        [EnumMember]
+        Day_Seventh = 300278,
+        [EnumMember]
+        Day_Sport = 300279,
+        [EnumMember]
+        Day_Toilet = 300280,
+        [EnumMember]
+        Day_Vip = 300281,
+        [EnumMember]
+        DaysOfMonthIsNotValid = 300282,
+        [EnumMember]
+        DecermentIsInvalid = 300283,
+        [EnumMember]
+        DeductionPrioritiesAreDuplicate = 300284,
+        [EnumMember]
+        DelayFloatingTimeRangeIsNotValid = 300285,
+        [EnumMember]
+        DelayHoursInvalidValue = 300286,
+        [EnumMember]
+        DelayTimeRangeIsNotValid = 300287,
+        [EnumMember]
+        DeletableItemNotFound = 300288,
+        [EnumMember]
+        DeleteRecordNotFound = 300289,
+        [EnumMember]
+        DependentRecordNotFound = 300290,
+        [EnumMember]
+        DescriptionIsEmpty = 300291,
+        [EnumMember]
+        DestinationBranchActivityNotificationError = 300292,
+        [EnumMember]
+        DestinationCardNuberMustBeGreatherThanZero = 300293,
+        [EnumMember]
+        DestinationCardNuberMustBeLowerThanInt16 = 300294,
+        [EnumMember]
+        DestinationSectionAlreadyExistInTheChild = 300295,
+        [EnumMember]
+        DestinationSectionDoesNotExist = 300296,
+        [EnumMember]
+        DestinationSectionNumberIsWrong = 300297,
+        [EnumMember]
+        DeveloperKey = 300298,
+        [EnumMember]
+        DeviceChangeCommunicationKeyPasswordFormatError = 300299,
+        [EnumMember]
+        DeviceConnectionEstablished = 300300,
+        [EnumMember]
+        DeviceConnectionFailed = 300301,
+        [EnumMember]
+        DeviceConnectionStatusFail = 300302,
+        [EnumMember]
+        DeviceDoesntHavePingAccessibility = 300303,
+        [EnumMember]
+        DeviceFailedResponse = 300304,
+        [EnumMember]
+        DeviceInitializationError = 300305,
+        [EnumMember]
+        DeviceInvalidProductNumber = 300306,
+        [EnumMember]
+        DeviceIpIsNotSet = 300307,
+        [EnumMember]
+        DeviceIsDisabled = 300308,
+        [EnumMember]
+        DeviceMachineNumberIsNotSet = 300309,
+        [EnumMember]
+        DeviceMeasureInEditMode_Update = 300310,
+        [EnumMember]
+        DeviceNotAvailable = 300311,
+        [EnumMember]
+        DeviceNotConnected = 300312,
+        [EnumMember]
+        DeviceNotExist = 300313,
+        [EnumMember]
+        DeviceNotFound = 300314,
+        [EnumMember]
+        DeviceNotStarted = 300315,
+        [EnumMember]
+        DevicePasswordIsNotSupported = 300316,
+        [EnumMember]
+        DevicePhotoNotSupported = 300317,
+        [EnumMember]
+        DevicePortNumberIsNotSet = 300318,
+        [EnumMember]
+        DeviceSendPhotoFailed = 300319,
+        [EnumMember]
+        DeviceStartDateIsBiggerThanEndDate = 300320,
+        [EnumMember]
+        DeviceTryEnableUnknownDevice = 300321,
+        [EnumMember]
+        DeviceTryGetInvalidDateRangeData = 300322,
+        [EnumMember]
+        Device_ComportRequired = 300323,
+        [EnumMember]
+        Device_IdRequired = 300324,
+        [EnumMember]
+        Device_InvalidDeviceIp = 300325,
+        [EnumMember]
+        Device_IpRequired = 300326,
+        [EnumMember]
+        Device_NameRequired = 300327,
+        [EnumMember]
+        Disable = 300328,
+        [EnumMember]
+        DivisionLessThanEight = 300329,
+        [EnumMember]
+        DoNotSave = 300330,
+        [EnumMember]
+        Done = 300331,
+        [EnumMember]
+        DontFindEmployeeOnDevice = 300332,
+        [EnumMember]
+        DriverDateRangeNotCorrect = 300333,
+        [EnumMember]
+        DriverDeviceIsNotOpened = 300334,
+        [EnumMember]
+        DriverMachineNumberNotInitialized = 300335,
+        [EnumMember]
+        DriverPersonnelInfoIsNull = 300336,
+        [EnumMember]
+        Duplicate = 300337,
+        [EnumMember]
+        DuplicateAssegmentOfOverTimeType = 300338,
+        [EnumMember]
+        DuplicateDataFind = 300339,
+        [EnumMember]
+        DuplicateData_You_Cannot_Save_Or_Change_It = 300340,
+        [EnumMember]
+        DuplicateEntry = 300341,
+        [EnumMember]
+        DuplicateHandwork = 300342,
+        [EnumMember]
+        DuplicateInputDay = 300343,
+        [EnumMember]
+        DuplicateKey = 300344,
+        [EnumMember]
+        DuplicateMorMam = 300345,
+        [EnumMember]
+        DuplicateObjectFound = 300346,
+        [EnumMember]
+        DuplicateOverTime = 300347,
+        [EnumMember]
+        DuplicateRecipient = 300348,
+        [EnumMember]
+        DuplicateRecord = 300349,
+        [EnumMember]
+        DuplicateServiceNumber = 300350,
+        [EnumMember]
+        DuplicateShift = 300351,
+        [EnumMember]
+        DuplicatedRequest = 300352,
+        [EnumMember]
+        DuplicationOfInformation = 300353,
+        [EnumMember]
+        ENTITY_TO_UPDATE_NOT_FOUND = 300354,
+        [EnumMember]
+        ENUM_DAILY_DELAY_JOBRAN_TYPE = 300355,
+        [EnumMember]
+        ENUM_DAILY_OVER_SHOW_TYPE = 300356,
+        [EnumMember]
+        ENUM_DAY_ABS_ROUNDING = 300357,
+        [EnumMember]
+        ENUM_DAY_DELAY_ROUNDING = 300358,
+        [EnumMember]
+        ENUM_DAY_EZ_ROUNDING = 300359,
+        [EnumMember]
+        ENUM_DAY_HOLIDAY_WORKING_ROUNDING = 300360,
+        [EnumMember]
+        ENUM_DAY_MAM_ROUNDING = 300361,
+        [EnumMember]
+        ENUM_DAY_MOR_ROUNDING = 300362,
+        [EnumMember]
+        ENUM_DAY_SHABKARI_ROUNDING = 300363,
+        [EnumMember]
+        ENUM_HOLIDAYW_TYPE = 300364,
+        [EnumMember]
+        ENUM_HOSPITAL_PRODUCTIVITY = 300365,
+        [EnumMember]
+        ENUM_KARKERD_ROUNDING = 300366,
+        [EnumMember]
+        ENUM_MISSION_WORK_TYPE = 300367,
+        [EnumMember]
+        ENUM_MONTH_ABS_JOBRAN_TYPE = 300368,
+        [EnumMember]
+        ENUM_MONTH_ABS_ROUNDING = 300369,
+        [EnumMember]
+        ENUM_MONTH_DELAY_ROUNDING = 300370,
+        [EnumMember]
+        ENUM_MONTH_EZ_ROUNDING = 300371,
+        [EnumMember]
+        ENUM_MONTH_HOLIDAY_WORKING_ROUNDING = 300372,
+        [EnumMember]
+        ENUM_MONTH_MAM_ROUNDING = 300373,
+        [EnumMember]
+        ENUM_MONTH_MOR_ROUNDING = 300374,
+        [EnumMember]
+        ENUM_MONTH_SHABKARI_ROUNDING = 300375,
+        [EnumMember]
+        ENUM_NEGATIVE_MORKHASI = 300376,
+        [EnumMember]
+        ENUM_NOWBAT_ROUNDING = 300377,
+        [EnumMember]
+        ENUM_ONE_CARD_ABS_TYPE = 300378,
+        [EnumMember]
+        ENUM_SERVICE_ASSIANMENT = 300379,
+        [EnumMember]
+        ERR_111000_FORBIDDEN_ACCESS = 300380,
+        [EnumMember]
+        ERR_111300_INCONSISTENT_DATA = 300381,
+        [EnumMember]
+        ERR_200050_INPUT_IS_NULL = 300382,
+        [EnumMember]
+        ERR_200060_LOOKUP_NOT_FOUND = 300383,
+        [EnumMember]
+        ERR_200102_INVALID_APPLICATION_TYPE = 300384,
+        [EnumMember]
+        ERR_200110_INVALID_RANGE = 300385,
+        [EnumMember]
+        ERR_200130_DUPLICATE_EXIST = 300386,
+        [EnumMember]
+        ERR_201000_RECORD_NOT_FOUND = 300387,
+        [EnumMember]
+        EarlyDepartureRoundingStep = 300388,
+        [EnumMember]
+        EarlyDepartureRoundingType = 300389,
+        [EnumMember]
+        EarlyDepartureTolerance = 300390,
+        [EnumMember]
+        EarlyLeaveHoursInvalidValue = 300391,
+        [EnumMember]
+        EditSectionInCarException = 300392,
+        [EnumMember]
+        EffectTimeGreaterThanNineDaysComparedToCreationTime = 300393,
+        [EnumMember]
+        EffectTimeMaximumSevenDaysComparedToCreationTime = 300394,
+        [EnumMember]
+        EmailFormatIsWrong = 300395,
+        [EnumMember]
+        EmpGrp_DataDoesNotExist_Error = 300396,
+        [EnumMember]
+        EmpTypeNumberIsWrong = 300397,
+        [EnumMember]
+        EmpTypeTitleIsNull = 300398,
+        [EnumMember]
+        EmployeeAlreadyHasGroup = 300399,
+        [EnumMember]
+        EmployeeCannotHaveSpecificFlexibleValue = 300400,
+        [EnumMember]
+        EmployeeCodeIsNotValid = 300401,
+        [EnumMember]
+        EmployeeEmpNoExist = 300402,
+        [EnumMember]
+        EmployeeEnrollsEmpty = 300403,
+        [EnumMember]
+        EmployeeFromDiffrentBranch = 300404,
+        [EnumMember]
+        EmployeeGroupIsNotValid = 300405,
+        [EnumMember]
+        EmployeeGroupIsNull = 300406,
+        [EnumMember]
+        EmployeeGrpNoNotExist = 300407,
+        [EnumMember]
+        EmployeeHasNoWorkData = 300408,
+        [EnumMember]
+        EmployeeIdIsLessThanZero = 300409,
+        [EnumMember]
+        EmployeeInformationNotFound = 300410,
+        [EnumMember]
+        EmployeeInvalidDate = 300411,
+        [EnumMember]
+        EmployeeInvalidEmpCurrVer = 300412,
+        [EnumMember]
+        EmployeeInvalidEmpVersions = 300413,
+        [EnumMember]
+        EmployeeMinCodeCheck = 300414,
+        [EnumMember]
+        EmployeeNationalCodeIsNotNumeric = 300415,
+        [EnumMember]
+        EmployeeNoNotExist = 300416,
+        [EnumMember]
+        EmployeeNotExist = 300417,
+        [EnumMember]
+        EmployeeNotExistsOrIsNotValid = 300418,
+        [EnumMember]
+        EmployeeNotFound = 300419,
+        [EnumMember]
+        EmployeeNotFoundWithGivenIdentifier = 300420,
+        [EnumMember]
+        EmployeeNumberDoesNotFind = 300421,
+        [EnumMember]
+        EmployeeRelatedToTheSpecifiedRemainKardexRecordCanNotBeFind = 300422,
+        [EnumMember]
+        EmployeeTemplateNotExist = 300423,
+        [EnumMember]
+        EmployeeVisitCardAlreadyExists = 300424,
+        [EnumMember]
+        EmployeeWithNationalCodeAlreadyExists = 300425,
+        [EnumMember]
+        EmployeeWithPersonnelCodeAlreadyExists = 300426,
+        [EnumMember]
+        Employee_DataNotFound = 300427,
+        [EnumMember]
+        Employee_EmpNoNotExists = 300428,
+        [EnumMember]
+        Employee_RepetetiveSave = 300429,
+        [EnumMember]
+        Employee_UndefinedViewSave = 300430,
+        [EnumMember]
+        EmploymentDateIsNotValid = 300431,
+        [EnumMember]
+        EmploymentStatusCodeOfEmployeeNumberIsNotValid = 300432,
+        [EnumMember]
+        EmptyDateInterval = 300433,
+        [EnumMember]
+        EmptyInputForInsert = 300434,
+        [EnumMember]
+        EmptyInputForUpdate = 300435,
+        [EnumMember]
+        EmptyRequestParameterMessage = 300436,
+        [EnumMember]
+        EmptyWaitLength = 300437,
+        [EnumMember]
+        Enable = 300438,
+        [EnumMember]
+        EnableNuSupport = 300439,
+        [EnumMember]
+        EndCodeLessThanStartCode = 300440,
+        [EnumMember]
+        EndLocationIsNotValid = 300441,
+        [EnumMember]
+        EndShiftEndTypeIsNotValid = 300442,
+        [EnumMember]
+        EndShiftEndTypeNotDefined = 300443,
+        [EnumMember]
+        EndTimeIsLessThanZero = 300444,
+        [EnumMember]
+        EndTimeIsNotFilled = 300445,
+        [EnumMember]
+        EndTimeIsNotValid = 300446,
+        [EnumMember]
+        EnrollStandardEnumeration_EnumIsNotDefined = 300447,
+        [EnumMember]
+        EnrollStandardIsNotDefined = 300448,
+        [EnumMember]
+        EnrollTypeIsNotDefined = 300449,
+        [EnumMember]
+        EnrollType_EnumIsNotDefined = 300450,
+        [EnumMember]
+        EnteredFailed = 300451,
+        [EnumMember]
+        EnteredKeyProblematic = 300452,
+        [EnumMember]
+        EnteredRecordAlreadyExist = 300453,
+        [EnumMember]
+        EntityAlreadyExist = 300454,
+        [EnumMember]
+        EntityAlreadyExistsInDB = 300455,
+        [EnumMember]
+        EntityCanNotBeNull = 300456,
+        [EnumMember]
+        EntityDuplication = 300457,
+        [EnumMember]
+        EntityExpireProblem = 300458,
+        [EnumMember]
+        EntityIdNotExist = 300459,
+        [EnumMember]
+        EntityIsNoValidForOperation = 300460,
+        [EnumMember]
+        EntityIsNotFound = 300461,
+        [EnumMember]
+        EntityIsNull = 300462,
+        [EnumMember]
+        EntityIsNullOrEmpty = 300463,
+        [EnumMember]
+        EntityIsProtected = 300464,
+        [EnumMember]
+        EntityIsProtectedAgainstDeletion = 300465,
+        [EnumMember]
+        EntityNonValid = 300466,
+        [EnumMember]
+        EntityNotExist = 300467,
+        [EnumMember]
+        EntityNotFound = 300468,
+        [EnumMember]
+        EntityNotFoundException_Update = 300469,
+        [EnumMember]
+        EntityNotFoundInDB = 300470,
+        [EnumMember]
+        EntityPrimaryKeyIsInvalide = 300471,
+        [EnumMember]
+        EntityRelatException = 300472,
+        [EnumMember]
+        EntityTitleIsNullError = 300473,
+        [EnumMember]
+        EntityToUpdateIsNotFound = 300474,
+        [EnumMember]
+        EntityWithSpecifiedArgumentsCannotBeFound = 300475,
+        [EnumMember]
+        Entity_Null = 300476,
+        [EnumMember]
+        EntryTypeIsNotInEntryModeSetOnShift = 300477,
+        [EnumMember]
+        Err_ConfigNotFound = 300478,
+        [EnumMember]
+        Err_PasswordNotFound = 300479,
+        [EnumMember]
+        Err_UserNameNotFound = 300480,
+        [EnumMember]
+        Err_UserNotFound = 300481,
+        [EnumMember]
+        Err_WrongPassword = 300482,
+        [EnumMember]
+        Error = 300483,
+        [EnumMember]
+        Error009 = 300484,
+        [EnumMember]
+        ErrorFound = 300485,
+        [EnumMember]
+        ErrorInAddOrUpdateParamFile = 300486,
+        [EnumMember]
+        ErrorInConnectingToDevice = 300487,
+        [EnumMember]
+        ErrorInInputValidation = 300488,
+        [EnumMember]
+        ErrorInResetDevice = 300489,
+        [EnumMember]
+        ErrorInputParameter = 300490,
+        [EnumMember]
+        ErrorInvalidPredicateBuilder = 300491,
+        [EnumMember]
+        ErrorOccurred = 300492,
+        [EnumMember]
+        ErrorOccurredInTheOperation = 300493,
+        [EnumMember]
+        ErrorOnCsvFileHeader = 300494,
+        [EnumMember]
+        ErrorOperationFailure = 300495,
+        [EnumMember]
+        ErrorPositionNumberWasNotValid = 300496,
+        [EnumMember]
+        ErrorProcessFailed = 300497,
+        [EnumMember]
+        ErrorWhileDatabaseOperation = 300498,
+        [EnumMember]
+        ErrorWithAdditionalServiceAccess = 300499,
+        [EnumMember]
+        Exception = 300500,
+        [EnumMember]
+        ExceptionOccurred = 300501,
+        [EnumMember]
+        ExceptionThrown = 300502,
+        [EnumMember]
+        ExceptionToBeIgnore = 300503,
+        [EnumMember]
+        ExcpectedMonthlyBasicSalaryInvalidValue = 300504,
+        [EnumMember]
+        ExcpectedMonthlyBasicSalaryOutOfLegalRange = 300505,
+        [EnumMember]
+        ExcpectedMonthlyCostInvalidValue = 300506,
+        [EnumMember]
+        ExecuteDayCountInvalid = 300507,
+        [EnumMember]
+        ExecuteDayCountOutOfRange = 300508,
+        [EnumMember]
+        ExecuteTimeGreaterThanNineDaysComparedToCreationTime = 300509,
+        [EnumMember]
+        ExecuteTimeGreaterThanNineDaysComparedToEffectTime = 300510,
+        [EnumMember]
+        ExecuteTimeGreaterThanNineDaysComparedToLetterTime = 300511,
+        [EnumMember]
+        ExecuteTimeMaximumSevenDaysComparedToCreationTime = 300512,
+        [EnumMember]
+        ExecuteTimeMaximumSevenDaysComparedToEffectTime = 300513,
+        [EnumMember]
+        ExecuteTimeMaximumSevenDaysComparedToLetterTime = 300514,
+        [EnumMember]
+        ExecuteTimeNotMultipleOfFifteen = 300515,
+        [EnumMember]
+        ExecuteTimeZero = 300516,
+        [EnumMember]
+        ExistentPrimaryKey = 300517,
+        [EnumMember]
+        ExistingGapsBetweenShifts = 300518,
+        [EnumMember]
+        ExitFloatingTimeRangeIsNotValid = 300519,
+        [EnumMember]
+        ExpenceSaveTimeExpired = 300520,
+        [EnumMember]
+        ExpenceSaveWeightExpired = 300521,
+        [EnumMember]
+        ExpiredPassword = 300522,
+        [EnumMember]
+        ExpressionIsNull = 300523,
+        [EnumMember]
+        ExtraDailyMealsNumberForManagersInvalidValue = 300524,
+        [EnumMember]
+        EzReasonNotExist = 300525,
+        [EnumMember]
+        EzTypeForEmployeeEnumerationIsNotVlid = 300526,
+        [EnumMember]
+        EzTypeGroupOutOfRange = 300527,
+        [EnumMember]
+        FAILED_IS_CURRENT_USER_NULL = 300528,
+        [EnumMember]
+        FAIL_OPERATION_STAT_GLOBAL_CALENDARFILE_ISINVALID = 300529,
+        [EnumMember]
+        FAIL_OPERATION_STAT_REALATIVE_OVERALL_PARAM_FILE_MONTHLY = 300530,
+        [EnumMember]
+        FAIL_OPERATION_STAT_REALATIVE_OVERALL_PARAM_FILE_YEARLY = 300531,
+        [EnumMember]
+        FUEDT = 300532,
+        [EnumMember]
+        Fail = 300533,
+        [EnumMember]
+        FailDueToOtherUserChange = 300534,
+        [EnumMember]
+        FailInCacheRefresh = 300535,
+        [EnumMember]
+        FailWithouthExceptionDuplicateData = 300536,
+        [EnumMember]
+        FailWithouthExceptionRecordAlreadyExists = 300537,
+        [EnumMember]
+        Fail_MayDeviceAttendanceLogIsNotUnicode = 300538,
+        [EnumMember]
+        Fail_general = 300539,
+        [EnumMember]
+        Faild = 300540,
+        [EnumMember]
+        Failed = 300541,
+        [EnumMember]
+        FailedAccessDenied = 300542,
+        [EnumMember]
+        FailedBecauseNoDataForUpdateIsSent = 300543,
+        [EnumMember]
+        FailedDeviceOperation = 300544,
+        [EnumMember]
+        FailedDueToDataConcurrencyConflict = 300545,
+        [EnumMember]
+        FailedEmptyPairedData = 300546,
+        [EnumMember]
+        FailedExceptionRised = 300547,
+        [EnumMember]
+        FailedNewMorMamComponentDateNotHasDeclare = 300548,
+        [EnumMember]
+        FailedNewMorMamComponentRemainKardexDisplayParametersNotFound = 300549,
+        [EnumMember]
+        FailedOnDeviceNumnuberNotExist = 300550,
+        [EnumMember]
+        FailedSave = 300551,
+        [EnumMember]
+        FailedSaveEmptyBranch = 300552,
+        [EnumMember]
+        FailedSaveForNoBranchRoleDefined = 300553,
+        [EnumMember]
+        FailedServiceFilterInvalid = 300554,
+        [EnumMember]
+        FailedSystemError = 300555,
+        [EnumMember]
+        FailedUserNotAuthenticated = 300556,
+        [EnumMember]
+        Failed_1 = 300557,
+        [EnumMember]
+        Failed_OrganizationLocked = 300558,
+        [EnumMember]
+        Failed_Other = 300559,
+        [EnumMember]
+        Failure = 300560,
+        [EnumMember]
+        FalseOverTime = 300561,
+        [EnumMember]
+        FamilyMembersNumberInvalidValue = 300562,
+        [EnumMember]
+        FatherSectionIsNotValid = 300563,
+        [EnumMember]
+        FeatureHandworkCantNotHaveFuture = 300564,
+        [EnumMember]
+        FeatureHandworkCostConformityCoefficienttInvalidValue = 300565,
+        [EnumMember]
+        FeatureHandworkWorkingDaysInvalidValue = 300566,
+        [EnumMember]
+        FieldAndValueForUpdateIsNull = 300567,
+        [EnumMember]
+        FieldDoesnotHasValue = 300568,
+        [EnumMember]
+        FileAmend_IOError = 300569,
+        [EnumMember]
+        FileNotFound = 300570,
+        [EnumMember]
+        FilePathNotFound = 300571,
+        [EnumMember]
+        FileSystemFailed = 300572,
+        [EnumMember]
+        FirstDeductionPriority = 300573,
+        [EnumMember]
+        FiscalYearLessThanCurrentYear = 300574,
+        [EnumMember]
+        FixKarEnumerationIsNotVlid = 300575,
+        [EnumMember]
+        FloatingTypeEnumerationIsNotVlid = 300576,
+        [EnumMember]
+        FmIWLE = 300577,
+        [EnumMember]
+        ForOverTimeEmployeeNumberMustBeGreaterThanZero = 300578,
+        [EnumMember]
+        ForOverTimeEndDayOffsetIsNotValid = 300579,
+        [EnumMember]
+        ForOverTimeEndTimeFormatIsNotValid = 300580,
+        [EnumMember]
+        ForOverTimeEndTimeIsNotValid = 300581,
+        [EnumMember]
+        ForOverTimeEndTimeMustBeGreaterThanStartTime = 300582,
+        [EnumMember]
+        ForOverTimeOvtDateFormatIsNotValid = 300583,
+        [EnumMember]
+        ForOverTimeStartTimeFormatIsNotValid = 300584,
+        [EnumMember]
+        ForOverTimeStartTimeIsNotValid = 300585,
+        [EnumMember]
+        ForThisIdYouCanNotDeleteOverTimeBecauseOverTimeSearchTermEncountersWithProblem = 300586,
+        [EnumMember]
+        ForThisIdYoucanNotEditOverTimeBecauseOverTimeSearchTermEncountersWithProblem = 300587,
+        [EnumMember]
+        ForThisStateCardShouldBeOne = 300588,
+        [EnumMember]
+        Forbidden = 300589,
+        [EnumMember]
+        FreeMobileUserProfileIsFull = 300590,
+        [EnumMember]
+        FromDateIsGreaterThanENDDate = 300591,
+        [EnumMember]
+        FromDateIsGreaterThanToDate = 300592,
+        [EnumMember]
+        FunctionalitySuccessful = 300593,
+        [EnumMember]
+        FurtherReferenceNotFound = 300594,
+        [EnumMember]
+        GROUP_NUMBER_IS_REQUIRED = 300595,
+        [EnumMember]
+        G_CommOut = 300596,
+        [EnumMember]
+        G_EnutallType = 300597,
+        [EnumMember]
+        G_EzTypeGroup = 300598,
+        [EnumMember]
+        G_Ezt = 300599,
+        [EnumMember]
+        G_KasrEsthType = 300600,
+        [EnumMember]
+        GateIdCouldnotEmpty = 300601,
+        [EnumMember]
+        GateNotFoundError = 300602,
+        [EnumMember]
+        GenderEnumerationIsNotValid = 300603,
+        [EnumMember]
+        GenderIsNotDefined = 300604,
+        [EnumMember]
+        GeneralEmpTypeCanNotDelete = 300605,
+        [EnumMember]
+        GeneralFailed = 300606,
+        [EnumMember]
+        GeneralFailure = 300607,
+        [EnumMember]
+        General_WrongValues = 300608,
+        [EnumMember]
+        GenericBadInputData = 300609,
+        [EnumMember]
+        GetGrpShift = 300610,
+        [EnumMember]
+        GetObjectPredicateNotSet = 300611,
+        [EnumMember]
+        Get_NoItemFound = 300612,
+        [EnumMember]
+        GlobalUsernameIsNotValid = 300613,
+        [EnumMember]
+        GradeActivated = 300614,
+        [EnumMember]
+        GradeTitleIsNRR = 300615,
+        [EnumMember]
+        GroupNotFound = 300616,
+        [EnumMember]
+        GrpShiftStructureObj_Null = 300617,
+        [EnumMember]
+        GrpShiftStructureObj_ShiftEndUTCTime_Null = 300618,
+        [EnumMember]
+        GrpShiftStructureObj_ShiftStartUTCTime_Null = 300619,
+        [EnumMember]
+        Grp_Overlap = 300620,
+        [EnumMember]
+        Grp_Wrong_GrpIds = 300621,
+        [EnumMember]
+        Grp_Wrong_ShiftId = 300622,
+        [EnumMember]
+        HEAD_ID_MATCHES_LENGTH_ZERO = 300623,
+        [EnumMember]
+        HardWorkPercentRangeIsNotValid = 300624,
+        [EnumMember]
+        HasDependency = 300625,
+        [EnumMember]
+        HireRelDateOfEmployeeNumberIsGreateThanNow = 300626,
+        [EnumMember]
+        HistoryFromOrHistoryToIsInvalid = 300627,
+        [EnumMember]
+        HolidayWType = 300628,
+        [EnumMember]
+        HolidayWorkHoursInvalidValue = 300629,
+        [EnumMember]
+        HolidayWorkRoundingStep = 300630,
+        [EnumMember]
+        HolidayWorkRoundingType = 300631,
+        [EnumMember]
+        HolidayWorkingDaysInvalidValue = 300632,
+        [EnumMember]
+        Holiday_BNOverRangeIsNotValid = 300633,
+        [EnumMember]
+        Holiday_KasrBhRangeIsNotValid = 300634,
+        [EnumMember]
+        Holiday_KasrEsthRangeIsNotValid = 300635,
+        [EnumMember]
+        HospitalProductivity = 300636,
+        [EnumMember]
+        HospitalProductivity_DefaultGTimeMustBeIn400To900 = 300637,
+        [EnumMember]
+        HospitalProductivity_GTimeMustBeIn400To900 = 300638,
+        [EnumMember]
+        HourlyAbsJobranType = 300639,
+        [EnumMember]
+        HurryFloatingTimeRangeIsNotValid = 300640,
+        [EnumMember]
+        HurryTimeRangeIsNotValid = 300641,
+        [EnumMember]
+        IDT = 300642,
+        [EnumMember]
+        INPUT_ERROR_STAT_DATE_MORE_THAN_END_DATE = 300643,
+        [EnumMember]
+        INVALID_INPUT_GROUP = 300644,
+        [EnumMember]
+        INVALID_USERACTIVITY_ACTIVITYCODE_LENGTH = 300645,
+        [EnumMember]
+        INVALID_USERACTIVITY_EXECUTIONTIME_NULL = 300646,
+        [EnumMember]
+        INVALID_USERACTIVITY_NAME_NULL = 300647,
+        [EnumMember]
+        INVALID_USERACTIVITY_TRYORDER_LESSTHANONE = 300648,
+        [EnumMember]
+        INVALID_USERPROFILE_APPLICATIONENUM_NOTDEFINED = 300649,
+        [EnumMember]
+        INVALID_USERPROFILE_SALECODE_LESSTHANSEVENDIGITS = 300650,
+        [EnumMember]
+        INVALID_USERPROFILE_USERID_ISEMPTY = 300651,
+        [EnumMember]
+        INVALID_VALUE = 300652,
+        [EnumMember]
+        IPCannotBePinged = 300653,
+        [EnumMember]
+        IS_POINTER_NULL = 300654,
+        [EnumMember]
+        IdCanotBeZero = 300655,
+        [EnumMember]
+        IdIsRequired = 300656,
+        [EnumMember]
+        IdNotInitializeToZero = 300657,
+        [EnumMember]
+        IdNotValid = 300658,
+        [EnumMember]
+        IdentifierNotFound = 300659,
+        [EnumMember]
+        IdentifierNotUnique = 300660,
+        [EnumMember]
+        IllegalNull = 300661,
+        [EnumMember]
+        IllegalRequest = 300662,
+        [EnumMember]
+        IllegalValueWasGivenToOperationMethod = 300663,
+        [EnumMember]
+        ImpremastLocationIsNotValid = 300664,
+        [EnumMember]
+        InInvalidOperationException = 300665,
+        [EnumMember]
+        InMoreThanOneShiftPartTimeHasBeenUsedTogetherForAnInPointInAllocatingShiftDurations = 300666,
+        [EnumMember]
+        InMoreThanOneShiftRestPartTimeHasBeenUsedTogetherForAnInPointInAllocatingShiftRestDurations = 300667,
+        [EnumMember]
+        InShiftExist = 300668,
+        [EnumMember]
+        InValidInput = 300669,
+        [EnumMember]
+        IncorrectContractEmpShift = 300670,
+        [EnumMember]
+        IncorrectDataPassed = 300671,
+        [EnumMember]
+        IncorrectFileName = 300672,
+        [EnumMember]
+        IncorrectOperationWithMessage = 300673,
+        [EnumMember]
+        IncorrectPassword = 300674,
+        [EnumMember]
+        IncorrectSharedParametersEntered = 300675,
+        [EnumMember]
+        InformWayEnumerationIsNotVlid = 300676,
+        [EnumMember]
+        InformWayTypeIsNotDefined = 300677,
+        [EnumMember]
+        InformationIsNotComplete = 300678,
+        [EnumMember]
+        InformationNotFoundInSystem = 300679,
+        [EnumMember]
+        InformationNullOrEmpty = 300680,
+        [EnumMember]
+        InputDataForPutStatusMustBeGraterThanFive = 300681,
+        [EnumMember]
+        InputDataInvalid = 300682,
+        [EnumMember]
+        InputDataInvalid_EzReasonIsNull = 300683,
+        [EnumMember]
+        InputDataInvalid_PredicateIsNull = 300684,
+        [EnumMember]
+        InputDayValueIsNotValid = 300685,
+        [EnumMember]
+        InputEntityIsNull = 300686,
+        [EnumMember]
+        InputIsNull = 300687,
+        [EnumMember]
+        InputItemIsNull = 300688,
+        [EnumMember]
+        InputLenStrDoOutOfRange = 300689,
+        [EnumMember]
+        InputLenStrYekOutOfRange = 300690,
+        [EnumMember]
+        InputListIsNull = 300691,
+        [EnumMember]
+        InputNullArgument = 300692,
+        [EnumMember]
+        InputParameterIsNotValid = 300693,
+        [EnumMember]
+        InputParameterIsNull = 300694,
+        [EnumMember]
+        InputParameterOverTimeIsNull = 300695,
+        [EnumMember]
+        InputParameterSharedParametersIsNull = 300696,
+        [EnumMember]
+        InputParameterValidationError = 300697,
+        [EnumMember]
+        InputParameterValidationFailed = 300698,
+        [EnumMember]
+        InputParameterWasNull = 300699,
+        [EnumMember]
+        InputParametersNull = 300700,
+        [EnumMember]
+        InputParametersValidationError = 300701,
+        [EnumMember]
+        InputStringValueLessThanMinimumLength = 300702,
+        [EnumMember]
+        InputStringValueMoreThanMaximumLength = 300703,
+        [EnumMember]
+        InputValueLessThanOrEqualZero = 300704,
+        [EnumMember]
+        Input_Value_Mandatory = 300705,
+        [EnumMember]
+        InsertDatabaseIssueFaildbShiftOrderNumberIsOutOfRange = 300706,
+        [EnumMember]
+        InsufficientInformation = 300707,
+        [EnumMember]
+        InsufficientParameter = 300708,
+        [EnumMember]
+        Insufficient_input_Data = 300709,
+        [EnumMember]
+        InsuranceCodeIsNotValid = 300710,
+        [EnumMember]
+        InsuranceDaysInvalidValue = 300711,
+        [EnumMember]
+        InsuranceOrTaxTypeIsRequired = 300712,
+        [EnumMember]
+        InterestRateisNull = 300713,
+        [EnumMember]
+        InternalError = 300714,
+        [EnumMember]
+        InternalErrorWhenCreatingDefaultParamFileMonthly = 300715,
+        [EnumMember]
+        InternalException = 300716,
+        [EnumMember]
+        InternelException = 300717,
+        [EnumMember]
+        InvalidApplicationCode = 300718,
+        [EnumMember]
+        InvalidArgument = 300719,
+        [EnumMember]
+        InvalidArgumentSupplied = 300720,
+        [EnumMember]
+        InvalidAttachmentFileLengthEntered = 300721,
+        [EnumMember]
+        InvalidBackTime = 300722,
+        [EnumMember]
+        InvalidBaseOperationOnExistDataForDelete = 300723,
+        [EnumMember]
+        InvalidBaseOperationOnExistDataForUpdate = 300724,
+        [EnumMember]
+        InvalidBranchCode = 300725,
+        [EnumMember]
+        InvalidBranchId = 300726,
+        [EnumMember]
+        InvalidCyWeight = 300727,
+        [EnumMember]
+        InvalidData = 300728,
+        [EnumMember]
+        InvalidDataForRequestedOperation = 300729,
+        [EnumMember]
+        InvalidDate = 300730,
+        [EnumMember]
+        InvalidDateRange = 300731,
+        [EnumMember]
+        InvalidDayNumber = 300732,
+        [EnumMember]
+        InvalidDayStatus = 300733,
+        [EnumMember]
+        InvalidDescriptionLength = 300734,
+        [EnumMember]
+        InvalidEmpNo = 300735,
+        [EnumMember]
+        InvalidEmployeeId = 300736,
+        [EnumMember]
+        InvalidEmployeeInformationCode = 300737,
+        [EnumMember]
+        InvalidEmployeeNationalId = 300738,
+        [EnumMember]
+        InvalidEmployeeNo = 300739,
+        [EnumMember]
+        InvalidEntity = 300740,
+        [EnumMember]
+        InvalidEntityId = 300741,
+        [EnumMember]
+        InvalidFilter = 300742,
+        [EnumMember]
+        InvalidFilteringParameters = 300743,
+        [EnumMember]
+        InvalidFromDateFilter = 300744,
+        [EnumMember]
+        InvalidGrossWeight = 300745,
+        [EnumMember]
+        InvalidGroup = 300746,
+        [EnumMember]
+        InvalidGroupNo = 300747,
+        [EnumMember]
+        InvalidGroupStartDate = 300748,
+        [EnumMember]
+        InvalidINI = 300749,
+        [EnumMember]
+        InvalidIdentifier = 300750,
+        [EnumMember]
+        InvalidIdentityValue = 300751,
+        [EnumMember]
+        InvalidInformation = 300752,
+        [EnumMember]
+        InvalidInput = 300753,
+        [EnumMember]
+        InvalidInputData = 300754,
+        [EnumMember]
+        InvalidInputParamMissingTypeInformation = 300755,
+        [EnumMember]
+        InvalidInputValueForProcess = 300756,
+        [EnumMember]
+        InvalidInput_StartDateAndEndDateMustEqual = 300757,
+        [EnumMember]
+        InvalidInput_YouAreNotAllowToAddDataForActiveEmployees = 300758,
+        [EnumMember]
+        InvalidInput_YouAreNotAllowToAddDataForExitedEmployees = 300759,
+        [EnumMember]
+        InvalidInput_YouAreNotAllowToAddDataForNotExitedEmployees = 300760,
+        [EnumMember]
+        InvalidInventoryIdentifier = 300761,
+        [EnumMember]
+        InvalidKarat = 300762,
+        [EnumMember]
+        InvalidKarkerdFieldInfo = 300763,
+        [EnumMember]
+        InvalidListCheckCounter = 300764,
+        [EnumMember]
+        InvalidMonthNumber = 300765,
+        [EnumMember]
+        InvalidNetWeight = 300766,
+        [EnumMember]
+        InvalidNewPartTimeForAdd = 300767,
+        [EnumMember]
+        InvalidNewPartTimeForUpdate = 300768,
+        [EnumMember]
+        InvalidOnAddEmployeePartTimeCantHaveStep = 300769,
+        [EnumMember]
+        InvalidOnAddKarkardFixedBuffer = 300770,
+        [EnumMember]
+        InvalidOnAddKarkardPercentOfFixedBuffer = 300771,
+        [EnumMember]
+        InvalidOnAddKarkardPercentOfTotalBuffer = 300772,
+        [EnumMember]
+        InvalidOnAddMaxKarkardFixedMinute = 300773,
+        [EnumMember]
+        InvalidOnAddMaxKarkardPercentOfFixedMinute = 300774,
+        [EnumMember]
+        InvalidOnAddMaxKarkardPercentOfTotalMinute = 300775,
+        [EnumMember]
+        InvalidOnAddOverTimePercent = 300776,
+        [EnumMember]
+        InvalidOnAddPartTimeExistInThisMonth = 300777,
+        [EnumMember]
+        InvalidOnAddPersianMonth = 300778,
+        [EnumMember]
+        InvalidOnAddPersianYear = 300779,
+        [EnumMember]
+        InvalidOnAddRequiredKarkardFixedMinute = 300780,
+        [EnumMember]
+        InvalidOnAddRequiredKarkardPercentOfFixedMinute = 300781,
+        [EnumMember]
+        InvalidOnAddRequiredKarkardPercentOfTotalMinute = 300782,
+        [EnumMember]
+        InvalidOperation = 300783,
+        [EnumMember]
+        InvalidOperationOverCard = 300784,
+        [EnumMember]
+        InvalidOperation_28 = 300785,
+        [EnumMember]
+        InvalidOverTimeConfiguration = 300786,
+        [EnumMember]
+        InvalidOverTimeDate = 300787,
+        [EnumMember]
+        InvalidOverTimeFormat = 300788,
+        [EnumMember]
+        InvalidOwnerMessage = 300789,
+        [EnumMember]
+        InvalidParam = 300790,
+        [EnumMember]
+        InvalidParameter = 300791,
+        [EnumMember]
+        InvalidParameterGiven = 300792,
+        [EnumMember]
+        InvalidParameterPassed = 300793,
+        [EnumMember]
+        InvalidParameterTimeInterval = 300794,
+        [EnumMember]
+        InvalidParameterValueSpecified = 300795,
+        [EnumMember]
+        InvalidParameters = 300796,
+        [EnumMember]
+        InvalidPassedValueForMethodParameters = 300797,
+        [EnumMember]
+        InvalidPayrollStructure = 300798,
+        [EnumMember]
+        InvalidPlatinumWeight = 300799,
+        [EnumMember]
+        InvalidRequestParameters = 300800,
+        [EnumMember]
+        InvalidSafeNetLockConnectionError_6505 = 300801,
+        [EnumMember]
+        InvalidSec = 300802,
+        [EnumMember]
+        InvalidSelectStringForKarkerdCalculation = 300803,
+        [EnumMember]
+        InvalidServiceLayerMessage = 300804,
+        [EnumMember]
+        InvalidSessionInformationOnDBContext = 300805,
+        [EnumMember]
+        InvalidSharedParameters = 300806,
+        [EnumMember]
+        InvalidSoftwareLockConnection_6512 = 300807,
+        [EnumMember]
+        InvalidStartDateOrEndDate = 300808,
+        [EnumMember]
+        InvalidStateForOperation = 300809,
+        [EnumMember]
+        InvalidTimeInterval = 300810,
+        [EnumMember]
+        InvalidTinyLockConnection_6516 = 300811,
+        [EnumMember]
+        InvalidTinyLockConnection_6521 = 300812,
+        [EnumMember]
+        InvalidUserId = 300813,
+        [EnumMember]
+        InvalidValue = 300814,
+        [EnumMember]
+        InvalidValueForDeviceType = 300815,
+        [EnumMember]
+        InvalidValueList = 300816,
+        [EnumMember]
+        InvalidWorkshopName = 300817,
+        [EnumMember]
+        InvalidYearNumber = 300818,
+        [EnumMember]
+        Invalidated = 300819,
+        [EnumMember]
+        IpAddressIsUsed = 300820,
+        [EnumMember]
+        IpNotValid = 300821,
+        [EnumMember]
+        IsKarmandEnumerationIsNotVlid = 300822,
+        [EnumMember]
+        IsKarmandIsNotDefined = 300823,
+        [EnumMember]
+        IsMahianeOutOfRange = 300824,
+        [EnumMember]
+        IsParentDayPaymentCoversWrkngHrsIsWrong = 300825,
+        [EnumMember]
+        IsParentDayPaymentNotAffectWrong = 300826,
+        [EnumMember]
+        IsParentTransAndRightSuspendedIsWrong = 300827,
+        [EnumMember]
+        IsRadifActiveOutOfRange = 300828,
+        [EnumMember]
+        IsUnable_To_Delete = 300829,
+        [EnumMember]
+        IsUniqueEnumerationIsNotValid = 300830,
+        [EnumMember]
+        IsUniqueIsNotDefined = 300831,
+        [EnumMember]
+        ItemCantBeaddDuplicate = 300832,
+        [EnumMember]
+        ItemNotFound = 300833,
+        [EnumMember]
+        ItemNotFoundInDatabase = 300834,
+        [EnumMember]
+        ItemWithThisIdIsExistBefore = 300835,
+        [EnumMember]
+        JanbazEtEnumerationIsNotVlid = 300836,
+        [EnumMember]
+        JanbazEtIsNotDefined = 300837,
+        [EnumMember]
+        Janbaz_TimRangeIsNotValid = 300838,
+        [EnumMember]
+        JobIsNotValid = 300839,
+        [EnumMember]
+        JobranRoundingType = 300840,
+        [EnumMember]
+        JustOperationWithMainGroupIsPossible = 300841,
+        [EnumMember]
+        K_ObjectNotFound = 300842,
+        [EnumMember]
+        K_Report_NullParameterError = 300843,
+        [EnumMember]
+        K_Report_Null_Predicate_Error = 300844,
+        [EnumMember]
+        KarkerdRangeIsNotValid = 300845,
+        [EnumMember]
+        KasrEsthTypeEnumerationIsNotVlid = 300846,
+        [EnumMember]
+        KasrEsthTypeOutOfRange = 300847,
+        [EnumMember]
+        Kasr_EsthRangeIsNotValid = 300848,
+        [EnumMember]
+        LastModifyTimeCanNotBeGreaterThanCurrentTime = 300849,
+        [EnumMember]
+        LateArrivalRoundingStep = 300850,
+        [EnumMember]
+        LateArrivalRoundingType = 300851,
+        [EnumMember]
+        LateArrivalTolerance = 300852,
+        [EnumMember]
+        LeftFromNormalIntervalInAssignedShift = 300853,
+        [EnumMember]
+        LenOutOfRange = 300854,
+        [EnumMember]
+        LockConnectionFailed = 300855,
+        [EnumMember]
+        LockFailed = 300856,
+        [EnumMember]
+        LockFeatureIsNotSupported = 300857,
+        [EnumMember]
+        LockVerificationFailed = 300858,
+        [EnumMember]
+        LogEmployeeNotFoundWithStartDate = 300859,
+        [EnumMember]
+        LpgEmailIsNotValid = 300860,
+        [EnumMember]
+        MIN_MAX_ABSHOURLY_MIN = 300861,
+        [EnumMember]
+        MIN_MAX_AFTERNON_TIME = 300862,
+        [EnumMember]
+        MIN_MAX_BFAST_END = 300863,
+        [EnumMember]
+        MIN_MAX_BFAST_START = 300864,
+        [EnumMember]
+        MIN_MAX_BFAST_TIME = 300865,
+        [EnumMember]
+        MIN_MAX_DAILYDELAY_JOBRAN = 300866,
+        [EnumMember]
+        MIN_MAX_DINER_END = 300867,
+        [EnumMember]
+        MIN_MAX_DINER_START = 300868,
+        [EnumMember]
+        MIN_MAX_DINER_TIME = 300869,
+        [EnumMember]
+        MIN_MAX_HOLIDAYMISSION_OVERTIME = 300870,
+        [EnumMember]
+        MIN_MAX_HOLIDAYOFF_OVERTIME = 300871,
+        [EnumMember]
+        MIN_MAX_H_E_TIME = 300872,
+        [EnumMember]
+        MIN_MAX_H_E_TIMERZ = 300873,
+        [EnumMember]
+        MIN_MAX_H_S_TIME = 300874,
+        [EnumMember]
+        MIN_MAX_H_S_TIMERZ = 300875,
+        [EnumMember]
+        MIN_MAX_LUNCH_END = 300876,
+        [EnumMember]
+        MIN_MAX_LUNCH_START = 300877,
+        [EnumMember]
+        MIN_MAX_LUNCH_TIME = 300878,
+        [EnumMember]
+        MIN_MAX_MAX_EZAFE_1 = 300879,
+        [EnumMember]
+        MIN_MAX_MAX_HOLIDAY_W = 300880,
+        [EnumMember]
+        MIN_MAX_MAX_HOLID_OVER = 300881,
+        [EnumMember]
+        MIN_MAX_MAX_MO_SHA = 300882,
+        [EnumMember]
+        MIN_MAX_MAX_SHABKAR = 300883,
+        [EnumMember]
+        MIN_MAX_MIN_EZAFE_1 = 300884,
+        [EnumMember]
+        MIN_MAX_MIN_HOLID_OVER = 300885,
+        [EnumMember]
+        MIN_MAX_MIN_SHABKAR = 300886,
+        [EnumMember]
+        MIN_MAX_MONTH = 300887,
+        [EnumMember]
+        MIN_MAX_MORHOURLY_MIN = 300888,
+        [EnumMember]
+        MIN_MAX_MORKASR_VIAABS = 300889,
+        [EnumMember]
+        MIN_MAX_MORKHASI = 300890,
+        [EnumMember]
+        MIN_MAX_MORNING_TIME = 300891,
+        [EnumMember]
+        MIN_MAX_NIGHT_TIME = 300892,
+        [EnumMember]
+        MIN_MAX_PREV_MIN_EZ = 300893,
+        [EnumMember]
+        MIN_MAX_RASMIMISSION_OVERTIME = 300894,
+        [EnumMember]
+        MIN_MAX_SERVICE_TIME = 300895,
+        [EnumMember]
+        MJobranRangeIsNotValid = 300896,
+        [EnumMember]
+        MablaghMarjaOutOfRange = 300897,
+        [EnumMember]
+        MablaghSenfOutOfRange = 300898,
+        [EnumMember]
+        MablaghTypeOutOfRange = 300899,
+        [EnumMember]
+        Mail_SendFailed_MailServerAddressIsEmpty = 300900,
+        [EnumMember]
+        Mail_SendFailed_MailServerIpIsEmpty = 300901,
+        [EnumMember]
+        Mail_SendFailed_MailServerPasswordIsEmpty = 300902,
+        [EnumMember]
+        Mail_SendFailed_ToAddressIsEmpty = 300903,
+        [EnumMember]
+        MamCountIsRequired = 300904,
+        [EnumMember]
+        MamRadifIsRequired = 300905,
+        [EnumMember]
+        MandatoryInputNotFound = 300906,
+        [EnumMember]
+        MasterOfFestivalSetNightCountMonthValidationNotFill = 300907,
+        [EnumMember]
+        MaxDailyEarlyDeparture = 300908,
+        [EnumMember]
+        MaxDailyLateArrival = 300909,
+        [EnumMember]
+        MaxDailyMission = 300910,
+        [EnumMember]
+        MaxDailyMorkhasi = 300911,
+        [EnumMember]
+        MaxDailyOvertime = 300912,
+        [EnumMember]
+        MaxDailyShortage = 300913,
+        [EnumMember]
+        MaxDayOverRangeIsNotValid = 300914,
+        [EnumMember]
+        MaxFloatingCountRangeIsNotValid = 300915,
+        [EnumMember]
+        MaxFloatingTimeRangeIsNotValid = 300916,
+        [EnumMember]
+        MaxHardWorkMorsRangeIsNotValid = 300917,
+        [EnumMember]
+        MaxHolidOverRangeIsNotValid = 300918,
+        [EnumMember]
+        MaxHolidayWork = 300919,
+        [EnumMember]
+        MaxMonthlyAbsence = 300920,
+        [EnumMember]
+        MaxMonthlyEarlyDeparture = 300921,
+        [EnumMember]
+        MaxMonthlyJobran = 300922,
+        [EnumMember]
+        MaxMonthlyLateArrival = 300923,
+        [EnumMember]
+        MaxMonthlyMission = 300924,
+        [EnumMember]
+        MaxMonthlyMorkhasi = 300925,
+        [EnumMember]
+        MaxMonthlyOvertime = 300926,
+        [EnumMember]
+        MaxMonthlyShortage = 300927,
+        [EnumMember]
+        MaxNightWork = 300928,
+        [EnumMember]
+        MaxShiftWork = 300929,
+        [EnumMember]
+        MaximumAuthenticationCountReached = 300930,
+        [EnumMember]
+        MaximumRequestCountExceed = 300931,
+        [EnumMember]
+        MazadDay = 300932,
+        [EnumMember]
+        MazadEndTimeOutOfRange = 300933,
+        [EnumMember]
+        MazadStartTimeOutOfRange = 300934,
+        [EnumMember]
+        Mazad_TimeRangeIsNotValid = 300935,
+        [EnumMember]
+        MemberIsNotValid = 300936,
+        [EnumMember]
+        MessageApplicationIsNotValid = 300937,
+        [EnumMember]
+        MessageBodyIsNotEnter = 300938,
+        [EnumMember]
+        MessageDefined = 300939,
+        [EnumMember]
+        MessageSubjectIsNotEnter = 300940,
+        [EnumMember]
+        MethodParametersNotEntered = 300941,
+        [EnumMember]
+        MethodUsageInvalid = 300942,
+        [EnumMember]
+        MilkFeedingTimeRangeIsNotValid = 300943,
+        [EnumMember]
+        MinAfterOverRangeIsNotValid = 300944,
+        [EnumMember]
+        MinBainOverRangeIsNotValid = 300945,
+        [EnumMember]
+        MinHolidOverRangeIsNotValid = 300946,
+        [EnumMember]
+        MinMissionDuration = 300947,
+        [EnumMember]
+        MinMorkhasiDuration = 300948,
+        [EnumMember]
+        MinOvertimeDuration = 300949,
+        [EnumMember]
+        MinPrevOverRangeIsNotValid = 300950,
+        [EnumMember]
+        Min_ShabRangeIsNotValid = 300951,
+        [EnumMember]
+        MinimumWorkHoursIsGreaterThanMaximum = 300952,
+        [EnumMember]
+        MissingEntityData = 300953,
+        [EnumMember]
+        MissingOrNullParameter = 300954,
+        [EnumMember]
+        MissingPredicateData = 300955,
+        [EnumMember]
+        MissionDaysInvalidValue = 300956,
+        [EnumMember]
+        MissionRoundingStep = 300957,
+        [EnumMember]
+        MissionRoundingType = 300958,
+        [EnumMember]
+        MissionWorkType = 300959,
+        [EnumMember]
+        ModelCanotBeNull = 300960,
+        [EnumMember]
+        ModifiableItemNotFound = 300961,
+        [EnumMember]
+        MonthEndDay = 300962,
+        [EnumMember]
+        MonthIsNotValid = 300963,
+        [EnumMember]
+        MonthMustBeBetweenOneToTweleve = 300964,
+        [EnumMember]
+        MonthOfKhedmatRangeIsNotValid = 300965,
+        [EnumMember]
+        MonthSpecOrYearValue_IspmoValueIsNotValid = 300966,
+        [EnumMember]
+        MonthSpecOrYearValue_SOFPmoValueIsNotValid = 300967,
+        [EnumMember]
+        MonthSpecTitleFieldNameIsEmpty = 300968,
+        [EnumMember]
+        MonthSpecTitleOutofCardCounterBaseValueMustBeinRange = 300969,
+        [EnumMember]
+        MonthStartDay = 300970,
+        [EnumMember]
+        MonthValueIsOutOfRange = 300971,
+        [EnumMember]
+        MorMamCouldNotBeNull = 300972,
+        [EnumMember]
+        MorMamCountMoreThanFileInfoInMonth = 300973,
+        [EnumMember]
+        MorMamDuplicateTime = 300974,
+        [EnumMember]
+        MorMamIncTypeCannotBeNull = 300975,
+        [EnumMember]
+        MorMamMamNumCannotBeNull = 300976,
+        [EnumMember]
+        MorMamNotInTheSameYear = 300977,
+        [EnumMember]
+        MorMamRegTypeCannotBeNull = 300978,
+        [EnumMember]
+        MorMamTimeCannotBeNull = 300979,
+        [EnumMember]
+        MorMamValueMoreThanDeternminedInParamFile = 300980,
+        [EnumMember]
+        MorMamVtsServSTimeDCannotBeNull = 300981,
+        [EnumMember]
+        MorMam_CardNumberEnumeration_Is_Not_Valid = 300982,
+        [EnumMember]
+        MorMam_HasLeaveCapacityByParam_NoConflict = 300983,
+        [EnumMember]
+        MorMam_HasLeaveCapacityByParam_YearRangeExceeded = 300984,
+        [EnumMember]
+        MorMam_HasLeaveCapacityByParam_YearlyMahamoriatRasmi_MothlyHourExceeded = 300985,
+        [EnumMember]
+        MorMam_HasLeaveCapacityByParam_YearlyMahamoriatRasmi_YearlyHourExceeded = 300986,
+        [EnumMember]
+        MorMam_HasLeaveCapacityByParam_YearlyRowNotHaveRecords = 300987,
+        [EnumMember]
+        MorWorkType = 300988,
+        [EnumMember]
+        Mor_Mam_BranchConfigCache_IsNull = 300989,
+        [EnumMember]
+        Mor_Mam_CardNumberEnumeration_Can_Not_Be_None = 300990,
+        [EnumMember]
+        Mor_Mam_Count_CanNotBeNull = 300991,
+        [EnumMember]
+        Mor_Mam_Count_MustBeLessThanMaxRow = 300992,
+        [EnumMember]
+        Mor_Mam_IncUnit_Is_Not_Valid = 300993,
+        [EnumMember]
+        Mor_Mam_ShiftRowNumber_Must_Be_Negative = 300994,
+        [EnumMember]
+        Mor_Mam_ShiftRowNumber_Must_No_Be_Negative = 300995,
+        [EnumMember]
+        Mor_Mam_Time_LessThanBranchMinimumDailyWorkTime = 300996,
+        [EnumMember]
+        MorkhasiRoundingStep = 300997,
+        [EnumMember]
+        MorkhasiRoundingType = 300998,
+        [EnumMember]
+        MultipleShiftPartsOfTheGivenTypeHaveBeenDefinedForThisShift = 300999,
+        [EnumMember]
+        MultipleShiftRestPartsOfTheGivenTypeHaveBeenDefinedForThisShift = 301000,
+        [EnumMember]
+        MustCallGetEmployees = 301001,
+        [EnumMember]
+        MustFirstRegisteredYearRamezan = 301002,
+        [EnumMember]
+        NEW = 301003,
+        [EnumMember]
+        NaftKhPlaceEnumerationIsNotVlid = 301004,
+        [EnumMember]
+        NaftKhPlaceIsNotDefined = 301005,
+        [EnumMember]
+        NameCantBeNull = 301006,
+        [EnumMember]
+        NameCouldnotEmpty = 301007,
+        [EnumMember]
+        NameOfBulkOperationFieldsAreNotValid = 301008,
+        [EnumMember]
+        Napazirofteie_For_This_Card = 301009,
+        [EnumMember]
+        NationalCodeIsNotValid = 301010,
+        [EnumMember]
+        NationalIdNullOrEmpty = 301011,
+        [EnumMember]
+        NecessaryErrorsExistInNewEzReason = 301012,
+        [EnumMember]
+        NecessaryErrorsExistInNewOver = 301013,
+        [EnumMember]
+        NeedActivationKey = 301014,
+        [EnumMember]
+        NeedAdditionalDataByUser = 301015,
+        [EnumMember]
+        NeedUpdatingLicense = 301016,
+        [EnumMember]
+        NegativeMorkhasi = 301017,
+        [EnumMember]
+        NetInvalidPortNumberException = 301018,
+        [EnumMember]
+        NetSetAddressFailedException = 301019,
+        [EnumMember]
+        NetWorldAddressNotSetException = 301020,
+        [EnumMember]
+        NewDalnoroUserIsNotValid = 301021,
+        [EnumMember]
+        NewEntityHasIvalidShift = 301022,
+        [EnumMember]
+        NewEntityHasNewArticle = 301023,
+        [EnumMember]
+        NewEntityInvalidId = 301024,
+        [EnumMember]
+        NewEntityInvalidName = 301025,
+        [EnumMember]
+        NewEntityIsNull = 301026,
+        [EnumMember]
+        NewError = 301027,
+        [EnumMember]
+        NewGradeNumberCanNotBeLessThanThree = 301028,
+        [EnumMember]
+        NewPassWordIsInvalidItShouldBeBetweenSixAndNineteenCharactor = 301029,
+        [EnumMember]
+        NewUserCreationProblem_DuplicateUsernameFoundCreationProblem = 301030,
+        [EnumMember]
+        NewUserCreationProblem_ExclusiveParentUserGlobalUnitExistsProblem = 301031,
+        [EnumMember]
+        NewUtilityComponent_CheckLock_UnsuccessfulLockCheck = 301032,
+        [EnumMember]
+        NightWorkHoursInvalidValue = 301033,
+        [EnumMember]
+        NightWorkRoundingStep = 301034,
+        [EnumMember]
+        NightWorkRoundingType = 301035,
+        [EnumMember]
+        NoAccessForGetFile = 301036,
+        [EnumMember]
+        NoAccessToHours = 301037,
+        [EnumMember]
+        NoAccessToNetworkAddress = 301038,
+        [EnumMember]
+        NoBranchHasBeenDefinedForSelectionProcess = 301039,
+        [EnumMember]
+        NoCardIsNotValid = 301040,
+        [EnumMember]
+        NoCriteriaDefined = 301041,
+        [EnumMember]
+        NoData = 301042,
+        [EnumMember]
+        NoDeviceFound = 301043,
+        [EnumMember]
+        NoEntityFound = 301044,
+        [EnumMember]
+        NoError = 301045,
+        [EnumMember]
+        NoRelatedDataFound = 301046,
+        [EnumMember]
+        NoRelatedRecordFound = 301047,
+        [EnumMember]
+        NoResultFound = 301048,
+        [EnumMember]
+        NoTimeSpentInformationIsNotAvailable = 301049,
+        [EnumMember]
+        NoUserLogedIn = 301050,
+        [EnumMember]
+        NobranchselectedbyuserEror = 301051,
+        [EnumMember]
+        NonAccess = 301052,
+        [EnumMember]
+        NonSpecified = 301053,
+        [EnumMember]
+        None = 301054,
+        [EnumMember]
+        NotAllowNullValue = 301055,
+        [EnumMember]
+        NotAllowPayBad = 301056,
+        [EnumMember]
+        NotAllowedToModifyData = 301057,
+        [EnumMember]
+        NotAllowed_To_LogIn = 301058,
+        [EnumMember]
+        NotAuthorized_NotAccessToOtherEmployeeShift = 301059,
+        [EnumMember]
+        NotEnoughPermission = 301060,
+        [EnumMember]
+        NotExisitsEmployeeId = 301061,
+        [EnumMember]
+        NotExistedRecord = 301062,
+        [EnumMember]
+        NotFound = 301063,
+        [EnumMember]
+        NotFoundForDelete = 301064,
+        [EnumMember]
+        NotFoundForUpdate = 301065,
+        [EnumMember]
+        NotFoundMorMamMinDate = 301066,
+        [EnumMember]
+        NotFoundParamFileYearly = 301067,
+        [EnumMember]
+        NotFoundRelatedData = 301068,
+        [EnumMember]
+        NotImplementException = 301069,
+        [EnumMember]
+        NotImplemented = 301070,
+        [EnumMember]
+        NotPermittedOperationOnDeletedEmployee = 301071,
+        [EnumMember]
+        NotPermittedOperationOnNotActiveEmployee = 301072,
+        [EnumMember]
+        NotPermittedOperationOnPPEmployee = 301073,
+        [EnumMember]
+        NotSet = 301074,
+        [EnumMember]
+        NotSpreaded = 301075,
+        [EnumMember]
+        NotSupported = 301076,
+        [EnumMember]
+        NotSupportedLockType_6504 = 301077,
+        [EnumMember]
+        NotValid = 301078,
+        [EnumMember]
+        NotValidBranch = 301079,
+        [EnumMember]
+        Not_Enough_Visit_Card_In_Visit_Cards_For_Delivery = 301080,
+        [EnumMember]
+        Not_Found_Visit_Card_With_This_Number = 301081,
+        [EnumMember]
+        Not_Found_Visitor_For_This_VisitCard = 301082,
+        [EnumMember]
+        NotificationNumberIsRequired = 301083,
+        [EnumMember]
+        NotificationTitleIsRequired = 301084,
+        [EnumMember]
+        Null = 301085,
+        [EnumMember]
+        NullArgumentException = 301086,
+        [EnumMember]
+        NullArguments = 301087,
+        [EnumMember]
+        NullEntity = 301088,
+        [EnumMember]
+        NullEntryIsNotValid = 301089,
+        [EnumMember]
+        NullInputParameter = 301090,
+        [EnumMember]
+        NullObjectFound = 301091,
+        [EnumMember]
+        NullOrEmptyParameter = 301092,
+        [EnumMember]
+        NullOrEmptyParameterSent = 301093,
+        [EnumMember]
+        NullParameter = 301094,
+        [EnumMember]
+        NullParameterNotAcceptable = 301095,
+        [EnumMember]
+        NullParameterPassed = 301096,
+        [EnumMember]
+        NullParameterPassedToMethod = 301097,
+        [EnumMember]
+        NullParameterValue = 301098,
+        [EnumMember]
+        NullPropertyFound = 301099,
+        [EnumMember]
+        NullReference = 301100,
+        [EnumMember]
+        NullReferenceException = 301101,
+        [EnumMember]
+        NullValue = 301102,
+        [EnumMember]
+        Null_DeviceNumber = 301103,
+        [EnumMember]
+        NumberNotValid = 301104,
+        [EnumMember]
+        NumberOfDaysOverflowsTheAllowedLimit = 301105,
+        [EnumMember]
+        NumberOfMinutesOverflowsTheAllowedLimit = 301106,
+        [EnumMember]
+        OK = 301107,
+        [EnumMember]
+        ONE_OCURENCE_OF_UNIT_EXPECTED_IN_CURRENT_PERSONNEL_GROUP = 301108,
+        [EnumMember]
+        ObjectCanNotBeNull = 301109,
+        [EnumMember]
+        ObjectIdentificationIsNotGiven = 301110,
+        [EnumMember]
+        ObjectIsNull = 301111,
+        [EnumMember]
+        ObjectNotFound = 301112,
+        [EnumMember]
+        ObjectValidationNULL = 301113,
+        [EnumMember]
+        Ok = 301114,
+        [EnumMember]
+        OldEntityNotFound = 301115,
+        [EnumMember]
+        OldPasswordMustNotBeEmpty = 301116,
+        [EnumMember]
+        OnCallWorkDayLenghtIsLessThanOrEqualToZero = 301117,
+        [EnumMember]
+        OneCardAbsType = 301118,
+        [EnumMember]
+        OnlyUserCanChangeMessageSender = 301119,
+        [EnumMember]
+        OperationAdditionalValidationFail = 301120,
+        [EnumMember]
+        OperationAtThisModeIsNotAllowed = 301121,
+        [EnumMember]
+        OperationCanNotBePerformedForDifferentDeviceProviders = 301122,
+        [EnumMember]
+        OperationCompleteSuccessfully = 301123,
+        [EnumMember]
+        OperationFailed = 301124,
+        [EnumMember]
+        OperationFailedDueToInvalidEntity = 301125,
+        [EnumMember]
+        OperationFinishedWithOutputNull = 301126,
+        [EnumMember]
+        OperationInternalError = 301127,
+        [EnumMember]
+        OperationSuccessfull = 301128,
+        [EnumMember]
+        OperationWithErrors = 301129,
+        [EnumMember]
+        Operation_Completed_Successfully = 301130,
+        [EnumMember]
+        OrganizationForeignEmployeesNumberInvalidValue = 301131,
+        [EnumMember]
+        OtherCause = 301132,
+        [EnumMember]
+        OtherDependency = 301133,
+        [EnumMember]
+        OverAmountCanNotBeLessThanZero = 301134,
+        [EnumMember]
+        OverDurationShouldBeGreaterThanZero = 301135,
+        [EnumMember]
+        OverStatusTypeIsNotValid = 301136,
+        [EnumMember]
+        OverStatusTypeNotDefined = 301137,
+        [EnumMember]
+        OverTimeOutDuty1 = 301138,
+        [EnumMember]
+        OverTimeYearOutOfRange = 301139,
+        [EnumMember]
+        OverTimringTimeBiggerThanShiftWorkingRegularTime = 301140,
+        [EnumMember]
+        OversTotalDateIsMore = 301141,
+        [EnumMember]
+        Oversize = 301142,
+        [EnumMember]
+        OvertimeHoursInvalidValue = 301143,
+        [EnumMember]
+        OvertimeRoundingStep = 301144,
+        [EnumMember]
+        OvertimeRoundingType = 301145,
+        [EnumMember]
+        OvertimeTitleCanNotBeNu = 301146,
+        [EnumMember]
+        OvertimeTitleComputerTimerCounterIDmustSetAreadyInDetailMode = 301147,
+        [EnumMember]
+        OvertimeTitleMaxValueMustBeGreaterOrEqualThanMinValue = 301148,
+        [EnumMember]
+        PARAM_IS_NULL = 301149,
+        [EnumMember]
+        PARTNER_ACCESS_INVALID = 301150,
+        [EnumMember]
+        PDMaleMustGreaterThanZero = 301151,
+        [EnumMember]
+        PLEASE_LOGIN_AGAIN = 301152,
+        [EnumMember]
+        PREDICATE_DID_NOT_FOUND = 301153,
+        [EnumMember]
+        PROC_SPARSPECIALGROUPUPDATE_NOTFOUND_INPUTID = 301154,
+        [EnumMember]
+        PROC_SPARSPECIALGROUPUPDATE_NULLREFRENCE_ENTITY = 301155,
+        [EnumMember]
+        PROC_SPARSPECIALGROUPVALUEADD_NULLREFRENCE_ENTITY = 301156,
+        [EnumMember]
+        PROC_SPARSPECIALGROUPVALUEDELETE_NOTFOUND_INPUTID = 301157,
+        [EnumMember]
+        PROC_SPARSPECIALGROUPVALUEMERGE_DIFFERENTGROUPID_DESTINATION = 301158,
+        [EnumMember]
+        PROC_SPARSPECIALGROUPVALUEMERGE_INPUTCOUNT_ERROR = 301159,
+        [EnumMember]
+        PROC_SPARSPECIALGROUPVALUEMERGE_SOURCE_DESTINATION_DUPLICATED = 301160,
+        [EnumMember]
+        PROC_SPARSPECIALGROUPVALUEUPDATE_INVALID_INPUTNAME = 301161,
+        [EnumMember]
+        PROC_SPARSPECIALGROUPVALUEUPDATE_NOTFOUND_INPUTID = 301162,
+        [EnumMember]
+        PROC_SPARSPECIALGROUPVALUEUPDATE_NULLREFRENCE_ENTITY = 301163,
+        [EnumMember]
+        PROC_SPECIALGROUPVALUEUPDATED_ISNULLORWHITESPACE = 301164,
+        [EnumMember]
+        PROC_SPECIALGROUPVALUEUPDATED_ISWRONG = 301165,
+        [EnumMember]
+        P_CodeIsTakenBefore = 301166,
+        [EnumMember]
+        P_InputEntityWasNull = 301167,
+        [EnumMember]
+        PaidLeaveDaysInvalidValue = 301168,
+        [EnumMember]
+        ParamFileMonthlyForBranchAndMonthDoesNotDefined = 301169,
+        [EnumMember]
+        ParamFileMonthlyForSelectedTimeRangeAppliedForSelectedBranchesDidNotExist = 301170,
+        [EnumMember]
+        ParamFileMonthlyNotFound = 301171,
+        [EnumMember]
+        ParamFileNotFound = 301172,
+        [EnumMember]
+        ParamFileYearlyForBranchAndYearDoesNotDefined = 301173,
+        [EnumMember]
+        ParamFileYearlyNotFound = 301174,
+        [EnumMember]
+        ParamFileYearly_MaxMonthlyEste_IsNotValid = 301175,
+        [EnumMember]
+        ParamFileYearly_MaxYearlyEste_IsNotValid = 301176,
+        [EnumMember]
+        ParamFile_UndefinedParamFile = 301177,
+        [EnumMember]
+        ParamNullOrEmpty = 301178,
+        [EnumMember]
+        ParameterCanNotBeNull = 301179,
+        [EnumMember]
+        ParameterException = 301180,
+        [EnumMember]
+        ParameterIsNull = 301181,
+        [EnumMember]
+        ParameterIsRequired = 301182,
+        [EnumMember]
+        ParameterLengthIsNotValid = 301183,
+        [EnumMember]
+        ParameterMailAddressIsNotValid = 301184,
+        [EnumMember]
+        ParameterToBeLoggedCannotBeNull = 301185,
+        [EnumMember]
+        ParameterTypeMismatched = 301186,
+        [EnumMember]
+        ParameterValidationError = 301187,
+        [EnumMember]
+        ParameterValueIsNull = 301188,
+        [EnumMember]
+        ParameterValuesAreNotValid = 301189,
+        [EnumMember]
+        ParametersAreNotSet = 301190,
+        [EnumMember]
+        ParentEntityForeignKeyNotFound = 301191,
+        [EnumMember]
+        ParkingTimeOver = 301192,
+        [EnumMember]
+        PartTimeBreakfast_IsNotValid = 301193,
+        [EnumMember]
+        PartTimeDiner_IsNotValid = 301194,
+        [EnumMember]
+        PartTimeEzafe_T_IsNotValid = 301195,
+        [EnumMember]
+        PartTimeHozoor_IsNotValid = 301196,
+        [EnumMember]
+        PartTimeKarkard_IsNotValid = 301197,
+        [EnumMember]
+        PartTimeLunch_IsNotValid = 301198,
+        [EnumMember]
+        PartTimeMonth_IsNotValid = 301199,
+        [EnumMember]
+        PartTimeMovazaf_IsNotValid = 301200,
+        [EnumMember]
+        PartTimeR2T_Mam_IsNotValid = 301201,
+        [EnumMember]
+        PartTimeR2T_Mor_IsNotValid = 301202,
+        [EnumMember]
+        PartTimeSabet_IsNotValid = 301203,
+        [EnumMember]
+        PassNullArg = 301204,
+        [EnumMember]
+        PasswordCouldNotBeNullOrEmpty = 301205,
+        [EnumMember]
+        PasswordInvalid = 301206,
+        [EnumMember]
+        Pattern_Mismatch = 301207,
+        [EnumMember]
+        PayFieldDelimiterNotDefined = 301208,
+        [EnumMember]
+        PayStructureInUse = 301209,
+        [EnumMember]
+        PayStructure_PayFormat_InvalidType = 301210,
+        [EnumMember]
+        PayStructure_PayFormat_MustNotBeNull = 301211,
+        [EnumMember]
+        PayStructure_PayFormat_NotDefined = 301212,
+        [EnumMember]
+        PayStructure_StructureType_InvalidType = 301213,
+        [EnumMember]
+        PayStructure_StructureType_NotDefined = 301214,
+        [EnumMember]
+        PayWorthlessZeroNotDefined = 301215,
+        [EnumMember]
+        PersianMonthInvalidValue = 301216,
+        [EnumMember]
+        PersianYearMustBeBetweenMinvalueAndMaxValueInCalendar = 301217,
+        [EnumMember]
+        PersonNotExist = 301218,
+        [EnumMember]
+        Person_Person_InvalidData = 301219,
+        [EnumMember]
+        Person_Person_NotFound = 301220,
+        [EnumMember]
+        Person_Person_UsernamePasswordCanNotBeEmpty = 301221,
+        [EnumMember]
+        PersonnelIsNotFound = 301222,
+        [EnumMember]
+        PersonnelListIsEmpty = 301223,
+        [EnumMember]
+        PersonnelNumberIsNotValid = 301224,
+        [EnumMember]
+        PhoneNotValid = 301225,
+        [EnumMember]
+        PictureSettingFaield = 301226,
+        [EnumMember]
+        PleaseEnterAtLeastOneCard = 301227,
+        [EnumMember]
+        PositionNumberInvalidError = 301228,
+        [EnumMember]
+        PostIsNotValid = 301229,
+        [EnumMember]
+        PracticalAttendAccept_BusinessMapIsFailed = 301230,
+        [EnumMember]
+        PracticalOffAccept_BusinessMapIsFailed = 301231,
+        [EnumMember]
+        PreMethodFailedToSaveInFile = 301232,
+        [EnumMember]
+        PreMethodRiseException = 301233,
+        [EnumMember]
+        PreRequiredInformationNeeded = 301234,
+        [EnumMember]
+        PredicateCanNotBeNull = 301235,
+        [EnumMember]
+        PredicateCantBeNull = 301236,
+        [EnumMember]
+        PredicateCriteriaIsNull = 301237,
+        [EnumMember]
+        PredicateCriteriaIsNullOrEmpty = 301238,
+        [EnumMember]
+        PredicateIsNull = 301239,
+        [EnumMember]
+        PredicateIsRequiredMessage = 301240,
+        [EnumMember]
+        PredicateShouldHaveValue = 301241,
+        [EnumMember]
+        PreparationHandworkCostConformityCoefficientInvalidValue = 301242,
+        [EnumMember]
+        PreparationWorkingDaysInvalidValue = 301243,
+        [EnumMember]
+        Prev_BNOverNotValid = 301244,
+        [EnumMember]
+        Prev_BNOverRangeIsNotValid = 301245,
+        [EnumMember]
+        PriceCantBeLowerThanOrEqualZero = 301246,
+        [EnumMember]
+        ProblemOccurred = 301247,
+        [EnumMember]
+        ProducerEnumeration_EnumIsNotDefined = 301248,
+        [EnumMember]
+        ProducerNoIsNotDefined = 301249,
+        [EnumMember]
+        ProductionKey = 301250,
+        [EnumMember]
+        ProductivityGroupIsRequired = 301251,
+        [EnumMember]
+        ProductivityScoreIsNotValid = 301252,
+        [EnumMember]
+        ProperDataNotFound = 301253,
+        [EnumMember]
+        ProperPredicateMuseBeentry = 301254,
+        [EnumMember]
+        PropertyMinRangeIsOut = 301255,
+        [EnumMember]
+        PropertyRangeIsNotValid = 301256,
+        [EnumMember]
+        PropertyUpdateDesignOrServiceHasError = 301257,
+        [EnumMember]
+        Property_ShiftType_must_be_defined = 301258,
+        [EnumMember]
+        ProvisionalPassword = 301259,
+        [EnumMember]
+        PurOptionOutOfRange = 301260,
+        [EnumMember]
+        QueryIsInvalid = 301261,
+        [EnumMember]
+        QueueJobFailed = 301262,
+        [EnumMember]
+        RDNE = 301263,
+        [EnumMember]
+        RECORD_EXISTED = 301264,
+        [EnumMember]
+        RECORD_NOT_FOUND = 301265,
+        [EnumMember]
+        RJobranRangeIsNotValid = 301266,
+        [EnumMember]
+        RadehDescriptionIsRequired = 301267,
+        [EnumMember]
+        RadehDoesntBelongToThisBranchCode = 301268,
+        [EnumMember]
+        RadehIdAlreadyExists = 301269,
+        [EnumMember]
+        RadehIdIsRequired = 301270,
+        [EnumMember]
+        RamezanIsNotFromGivenYear = 301271,
+        [EnumMember]
+        RamezanIsNotValid = 301272,
+        [EnumMember]
+        RamezanRangeMustBe25_33Days = 301273,
+        [EnumMember]
+        RecieveEmptyMessage = 301274,
+        [EnumMember]
+        RecipientsAreRequired = 301275,
+        [EnumMember]
+        RecivedEntityIsNull = 301276,
+        [EnumMember]
+        RecivedPredicateIsNull = 301277,
+        [EnumMember]
+        RecordCanNotBeAdded = 301278,
+        [EnumMember]
+        RecordDoesNotExist = 301279,
+        [EnumMember]
+        RecordIsDuplicated = 301280,
+        [EnumMember]
+        RecordNotFound = 301281,
+        [EnumMember]
+        RecordNotFoundException = 301282,
+        [EnumMember]
+        RecordNotFoundInDatabase = 301283,
+        [EnumMember]
+        RecordPhysicallyDeletedBefore = 301284,
+        [EnumMember]
+        RecordRelatedButDeleteFailed = 301285,
+        [EnumMember]
+        RecordRelatedButUpdateFailed = 301286,
+        [EnumMember]
+        RecordWithPassedIdNotFound = 301287,
+        [EnumMember]
+        RedundantOvertimesError = 301288,
+        [EnumMember]
+        ReferenceObjectNotFoundInDataBase = 301289,
+        [EnumMember]
+        ReferenceParameterNull = 301290,
+        [EnumMember]
+        RegularWorkingTimeNotBiggerThanRegularOvertime = 301291,
+        [EnumMember]
+        ReinforcementCodeNotGreatTnanZero = 301292,
+        [EnumMember]
+        Rejected = 301293,
+        [EnumMember]
+        RejectionSuccessSaveData = 301294,
+        [EnumMember]
+        RelatedCalendarRecordNotFoundInCache = 301295,
+        [EnumMember]
+        RepetetiveRecord = 301296,
+        [EnumMember]
+        RequestIsInProgress = 301297,
+        [EnumMember]
+        RequestIsOld = 301298,
+        [EnumMember]
+        RequestNotFound = 301299,
+        [EnumMember]
+        RequiredCodeFieldIsNull = 301300,
+        [EnumMember]
+        RequiredFieldIsEmpty = 301301,
+        [EnumMember]
+        RequiredFilterNotSet = 301302,
+        [EnumMember]
+        RequiredInputParameterApplicationIdIsNull = 301303,
+        [EnumMember]
+        RequiredInputParameterCurrentUserSerialIsNull = 301304,
+        [EnumMember]
+        RequiredInputParameterIsNull = 301305,
+        [EnumMember]
+        RequiredParametersAreWrong = 301306,
+        [EnumMember]
+        Rns_AlarmPanelSafeKey1MalFunction_6518 = 301307,
+        [EnumMember]
+        Rns_AlarmPanelSafeKey2MalFunction_6519 = 301308,
+        [EnumMember]
+        Rns_AlarmPanelUserKeyMalFunction_6517 = 301309,
+        [EnumMember]
+        Rns_ClientIdNotValid_6514 = 301310,
+        [EnumMember]
+        Rns_CreditNotEnough_6515 = 301311,
+        [EnumMember]
+        Rns_InvalidParameterForLock_6500 = 301312,
+        [EnumMember]
+        Rns_ProgramIdNotValid_6513 = 301313,
+        [EnumMember]
+        Rns_ServerNotBroadcastingErrorMode_6505 = 301314,
+        [EnumMember]
+        Rns_SoftwareLockAccessDeniedNotValid_6508 = 301315,
+        [EnumMember]
+        Rns_SoftwareLockCategoryIdNotValid_6510 = 301316,
+        [EnumMember]
+        Rns_SoftwareLockClientIDExistsNotValid_6507 = 301317,
+        [EnumMember]
+        Rns_SoftwareLockGroupIdNotValid_6511 = 301318,
+        [EnumMember]
+        Rns_SoftwareLockProgramExistsNotValid_6506 = 301319,
+        [EnumMember]
+        Rns_SoftwareLockUserIdNotValid_6509 = 301320,
+        [EnumMember]
+        RootCallerNotDefined = 301321,
+        [EnumMember]
+        SAVE_FAILED_DUPLICATE_UID = 301322,
+        [EnumMember]
+        SUMMARY_STATUS_INVALID_CARDS_COMBOBOX = 301323,
+        [EnumMember]
+        SYSTEM_ERROR = 301324,
+        [EnumMember]
+        Sabet_EzRangeIsNotValid = 301325,
+        [EnumMember]
+        SafeNetCommunication = 301326,
+        [EnumMember]
+        SalaryCalculationDay = 301327,
+        [EnumMember]
+        SampleCodeExist = 301328,
+        [EnumMember]
+        SampleCodeNotExist = 301329,
+        [EnumMember]
+        SampleTypeEnumeration_EnumIsNotDefined = 301330,
+        [EnumMember]
+        SavedMorTypeIsWrong = 301331,
+        [EnumMember]
+        SchemaCodesIsOutOfRange = 301332,
+        [EnumMember]
+        SearchParametersAreInvalid = 301333,
+        [EnumMember]
+        SearchPredicateIsNul = 301334,
+        [EnumMember]
+        SearchResultIsNull = 301335,
+        [EnumMember]
+        SearchWithHpShiftPagingErrorText = 301336,
+        [EnumMember]
+        SecLevelOfTwoSectionAreNotEqual = 301337,
+        [EnumMember]
+        SecondDeductionPriority = 301338,
+        [EnumMember]
+        SecondRamezanDatesCanNotConflictWithCurrentMonthHoydayyDates = 301339,
+        [EnumMember]
+        SecondRamezanDatesCanNotConflictWithPreviousMonthHoydayDates = 301340,
+        [EnumMember]
+        SecondRamezanRangeMustBeWithinTheRamezan50DaysRange = 301341,
+        [EnumMember]
+        SectionInputEntityIsinvalid = 301342,
+        [EnumMember]
+        SectionIsNotInUse = 301343,
+        [EnumMember]
+        SectionNumberIsDuplicate = 301344,
+        [EnumMember]
+        Section_UndefinedSave = 301345,
+        [EnumMember]
+        SecurityArgumentIsInValid = 301346,
+        [EnumMember]
+        SecurityUserSerialIsNotNull = 301347,
+        [EnumMember]
+        SecurityUsernameIsNull = 301348,
+        [EnumMember]
+        SelfEmployeeNotFound = 301349,
+        [EnumMember]
+        SelfOrganizerBrkDtLowHigher = 301350,
+        [EnumMember]
+        SendToAllWithRecipients = 301351,
+        [EnumMember]
+        SendingFailed = 301352,
+        [EnumMember]
+        SenfOptionOutOfRange = 301353,
+        [EnumMember]
+        SequenceContainsNoElements = 301354,
+        [EnumMember]
+        ServerError = 301355,
+        [EnumMember]
+        ServerErrorInTransaction = 301356,
+        [EnumMember]
+        ServiceAssignment = 301357,
+        [EnumMember]
+        ServiceCallPermissionCanNotBeCheckedMessage = 301358,
+        [EnumMember]
+        ServiceConfailed = 301359,
+        [EnumMember]
+        ServiceErrorCustomMessage = 301360,
+        [EnumMember]
+        ServiceNameIsEmpty = 301361,
+        [EnumMember]
+        ServicePredicateBuilderIsRequiredMessage = 301362,
+        [EnumMember]
+        ServicePredicateIsNull = 301363,
+        [EnumMember]
+        SessionUserIdNotDefined = 301364,
+        [EnumMember]
+        SharedBusinessMethod_AddNewEntity_DalnoroUserPropertyName_InValidMessage = 301365,
+        [EnumMember]
+        SharedBusinessMethod_AddNewEntity_EntityNameNotFound = 301366,
+        [EnumMember]
+        SharedBusinessMethod_NewEntity_Failed_To_Get_New_Object_ID = 301367,
+        [EnumMember]
+        SharedParameterCouldNotBeNull = 301368,
+        [EnumMember]
+        SharedParameterIsInvalid = 301369,
+        [EnumMember]
+        SharedParametersHasToBeSupplied = 301370,
+        [EnumMember]
+        SharedParametersIsNull = 301371,
+        [EnumMember]
+        SharedParametersOnLogChangeDataNotSpecified = 301372,
+        [EnumMember]
+        SharedParametersViolated = 301373,
+        [EnumMember]
+        ShiftAddEntityIsNull = 301374,
+        [EnumMember]
+        ShiftAlreadyExistsInRepository = 301375,
+        [EnumMember]
+        ShiftCodeDataLengthIsNotValid = 301376,
+        [EnumMember]
+        ShiftCodeIsReservedForDayStatus = 301377,
+        [EnumMember]
+        ShiftCodeIsReservedForEmployeeProgram = 301378,
+        [EnumMember]
+        ShiftEditEntityIsNull = 301379,
+        [EnumMember]
+        ShiftGetCountPredicateIsNull = 301380,
+        [EnumMember]
+        ShiftGetListForShiftNumberPredicateIsNull = 301381,
+        [EnumMember]
+        ShiftIsNotDeterminedInDataBase = 301382,
+        [EnumMember]
+        ShiftIsNotValid = 301383,
+        [EnumMember]
+        ShiftManagement_InsufficientOrOutOfBoundShiftPrescription = 301384,
+        [EnumMember]
+        ShiftPartDoesNotExist = 301385,
+        [EnumMember]
+        ShiftPartInTimetableZeroFlowError = 301386,
+        [EnumMember]
+        ShiftPartTypeNotCompatibleWithEnteryType = 301387,
+        [EnumMember]
+        ShiftPart_DayType_EnumIsNotDefined = 301388,
+        [EnumMember]
+        ShiftPlanHasBeenRegistered = 301389,
+        [EnumMember]
+        ShiftRestPart_DayType_EnumIsNotDefined = 301390,
+        [EnumMember]
+        ShiftRestPart_ShiftRestPartDurationStandardTime_IsNotValid = 301391,
+        [EnumMember]
+        ShiftTypeIsNotValid = 301392,
+        [EnumMember]
+        ShiftTypeNotDefined = 301393,
+        [EnumMember]
+        ShiftWorkHoursInvalidValue = 301394,
+        [EnumMember]
+        ShiftWorkRoundingType = 301395,
+        [EnumMember]
+        ShiftWorkingDaysInvalidValue = 301396,
+        [EnumMember]
+        Shift_CountOfDayOfFullRestIsMoreThanTwo = 301397,
+        [EnumMember]
+        Shift_CountOfDayOfPaidRestIsMoreThanTwo = 301398,
+        [EnumMember]
+        Shift_CountOfDayOfUnPaidRestIsMoreThanTwo = 301399,
+        [EnumMember]
+        Shift_MaximumWakeupAndSleepIsMoreThanTwo = 301400,
+        [EnumMember]
+        Shift_Notfound_ShiftList = 301401,
+        [EnumMember]
+        Shift_TheSameDateForFullRestAndRest = 301402,
+        [EnumMember]
+        Shift_TheSameDateForPaidRestAndRest = 301403,
+        [EnumMember]
+        Shift_TheSameDateForUnPaidRestAndRest = 301404,
+        [EnumMember]
+        Shift_TheSameDateForWakeupAndSleepAndRest = 301405,
+        [EnumMember]
+        Shift_property_AddedDay5Rz_is_out_of_range = 301406,
+        [EnumMember]
+        Shift_property_AddedDay5_is_out_of_range = 301407,
+        [EnumMember]
+        Shift_property_AddedDay_is_out_of_range = 301408,
+        [EnumMember]
+        Shift_property_AdedDayRz_is_out_of_range = 301409,
+        [EnumMember]
+        Shift_property_End_T5_Rz_is_out_of_range = 301410,
+        [EnumMember]
+        Shift_property_End_T5_is_out_of_range = 301411,
+        [EnumMember]
+        Shift_property_End_T_Rz_is_out_of_range = 301412,
+        [EnumMember]
+        Shift_property_End_T_is_out_of_range = 301413,
+        [EnumMember]
+        Shift_property_Kasr_Bh5_Rz_is_out_of_range = 301414,
+        [EnumMember]
+        Shift_property_Kasr_Bh5_is_out_of_range = 301415,
+        [EnumMember]
+        Shift_property_Kasr_Bh_Rz_is_out_of_range = 301416,
+        [EnumMember]
+        Shift_property_Kasr_Bh_is_out_of_range = 301417,
+        [EnumMember]
+        Shift_property_Kasr_Bim5_Rz_is_out_of_range = 301418,
+        [EnumMember]
+        Shift_property_Kasr_Bim5_is_out_of_range = 301419,
+        [EnumMember]
+        Shift_property_Kasr_Bim_Rz_is_out_of_range = 301420,
+        [EnumMember]
+        Shift_property_Kasr_Bim_is_out_of_range = 301421,
+        [EnumMember]
+        Shift_property_Kasr_Gh5_Rz_is_out_of_range = 301422,
+        [EnumMember]
+        Shift_property_Kasr_Gh5_is_out_of_range = 301423,
+        [EnumMember]
+        Shift_property_Kasr_Gh_Rz_is_out_of_range = 301424,
+        [EnumMember]
+        Shift_property_Kasr_Gh_is_out_of_range = 301425,
+        [EnumMember]
+        Shift_property_MaxAbsS_is_out_of_range = 301426,
+        [EnumMember]
+        Shift_property_MaxAfterOver_is_out_of_range = 301427,
+        [EnumMember]
+        Shift_property_MaxBainOver_is_out_of_range = 301428,
+        [EnumMember]
+        Shift_property_MaxMorS_is_out_of_range = 301429,
+        [EnumMember]
+        Shift_property_MaxPrevOver_is_out_of_range = 301430,
+        [EnumMember]
+        Shift_property_MaxShiftOver_is_out_of_range = 301431,
+        [EnumMember]
+        Shift_property_MinAfterOver_is_out_of_range = 301432,
+        [EnumMember]
+        Shift_property_MinBainOver_is_out_of_range = 301433,
+        [EnumMember]
+        Shift_property_MinPrevOver_is_out_of_range = 301434,
+        [EnumMember]
+        Shift_property_Shif_Length5_Rz_is_out_of_range = 301435,
+        [EnumMember]
+        Shift_property_Shif_Length5_is_out_of_range = 301436,
+        [EnumMember]
+        Shift_property_Shif_Length_Rz_is_out_of_range = 301437,
+        [EnumMember]
+        Shift_property_Shif_Length_is_out_of_range = 301438,
+        [EnumMember]
+        Shift_property_ShiftTime5_Rz_is_out_of_range = 301439,
+        [EnumMember]
+        Shift_property_ShiftTime5_is_out_of_range = 301440,
+        [EnumMember]
+        Shift_property_ShiftTime_Rz_is_out_of_range = 301441,
+        [EnumMember]
+        Shift_property_ShiftTime_is_out_of_range = 301442,
+        [EnumMember]
+        Shift_property_Start_T5_Rz_is_out_of_range = 301443,
+        [EnumMember]
+        Shift_property_Start_T5_is_out_of_range = 301444,
+        [EnumMember]
+        Shift_property_Start_T_Rz_is_out_of_range = 301445,
+        [EnumMember]
+        Shift_property_Start_T_is_out_of_range = 301446,
+        [EnumMember]
+        ShortageRoundingType = 301447,
+        [EnumMember]
+        ShouldBeImplemented = 301448,
+        [EnumMember]
+        SickLeaveDaysInvalidValue = 301449,
+        [EnumMember]
+        SimCardCostForAnonymousNotDefined = 301450,
+        [EnumMember]
+        SimCardCostForDalnoroNotDefined = 301451,
+        [EnumMember]
+        SoapError = 301452,
+        [EnumMember]
+        SourceCardNuberMustBeGreatherThanZero = 301453,
+        [EnumMember]
+        SourceCardNuberMustBeLowerThanInt16 = 301454,
+        [EnumMember]
+        SourceSectionNumberIsWrong = 301455,
+        [EnumMember]
+        SpecYearDate_BusinessMapIsFailed = 301456,
+        [EnumMember]
+        SpecialGroupIdOutOfRange = 301457,
+        [EnumMember]
+        SpecialGroupIsNotEmpty = 301458,
+        [EnumMember]
+        SpecialGroupIsNotPublic = 301459,
+        [EnumMember]
+        SpecialGroupValueIdOutOfRange = 301460,
+        [EnumMember]
+        SpecialGroupValuesAreNotValid = 301461,
+        [EnumMember]
+        StageNameDataLengthIsNotValid = 301462,
+        [EnumMember]
+        StartDateIsAfterEndDate = 301463,
+        [EnumMember]
+        StartDateIsBiggerThanEndDateException_ValidateDeviceDeactiveTimeForCreate = 301464,
+        [EnumMember]
+        StartDateShouldBeLessThanEndDate = 301465,
+        [EnumMember]
+        StartEndDateMismatch = 301466,
+        [EnumMember]
+        StartLocationIsNotValid = 301467,
+        [EnumMember]
+        StartPriceOutOfRange = 301468,
+        [EnumMember]
+        StartShiftEndTypeIsNotValid = 301469,
+        [EnumMember]
+        StartShiftEndTypeNotDefined = 301470,
+        [EnumMember]
+        StartTimeIsGreaterThanEndTime = 301471,
+        [EnumMember]
+        StartTimeIsLessThanZero = 301472,
+        [EnumMember]
+        StartTimeIsNotValid = 301473,
+        [EnumMember]
+        StartedEndedAtMustDiffers = 301474,
+        [EnumMember]
+        Status1OutOfRange = 301475,
+        [EnumMember]
+        StorageEntityHasNotAnyValue = 301476,
+        [EnumMember]
+        StructureInformationAlreadyDeleted = 301477,
+        [EnumMember]
+        StructureInformationAlreadyEdited = 301478,
+        [EnumMember]
+        StructureInformationAlreadyHierarchicalEdited = 301479,
+        [EnumMember]
+        Succeed = 301480,
+        [EnumMember]
+        SucceedOperation = 301481,
+        [EnumMember]
+        Succeeded = 301482,
+        [EnumMember]
+        Success = 301483,
+        [EnumMember]
+        Success_0 = 0,
+        [EnumMember]
+        SuccessfulOperation = 301484,
+        [EnumMember]
+        SuccessfulProcess = 301485,
+        [EnumMember]
+        SuccessfulWithMessage = 301486,
+        [EnumMember]
+        Successfull = 301487,
+        [EnumMember]
+        SuccessfullOperation = 301488,
+        [EnumMember]
+        Successfull_ButEditData = 301489,
+        [EnumMember]
+        Successfull_ButItemAlreadyExists = 301490,
+        [EnumMember]
+        Successfull_ButItemOutOfRow = 301491,
+        [EnumMember]
+        SumOfDaysMoreThanMonthDays = 301492,
+        [EnumMember]
+        SummaryException = 301493,
+        [EnumMember]
+        SupervisorCodeNotFound = 301494,
+        [EnumMember]
+        SystemError = 301495,
+        [EnumMember]
+        SystemException2 = 301496,
+        [EnumMember]
+        SystemExceptionMonthSpecTitle = 301497,
+        [EnumMember]
+        System_ConcurrencyIssue = 301498,
+        [EnumMember]
+        SystematicNameNotExist = 301499,
+        [EnumMember]
+        T_BranchCode = 301500,
+        [EnumMember]
+        T_GroupCode = 301501,
+        [EnumMember]
+        T_P_ParentGroupCode = 301502,
+        [EnumMember]
+        T_P_SDate = 301503,
+        [EnumMember]
+        T_P_Tat = 301504,
+        [EnumMember]
+        T_ParentRecordIsNeeded = 301505,
+        [EnumMember]
+        TableDataIsNull = 301506,
+        [EnumMember]
+        TableIsEmpty = 301507,
+        [EnumMember]
+        TakhammoratBimarestanHardPaymentStrIsNotInitial = 301508,
+        [EnumMember]
+        TargetBranchIsNotFound = 301509,
+        [EnumMember]
+        TargetBranchNotFound = 301510,
+        [EnumMember]
+        TargetEmployeeOfMessageIsNotChoosen = 301511,
+        [EnumMember]
+        TargetNotProvided = 301512,
+        [EnumMember]
+        TestConnectionFailDevice = 301513,
+        [EnumMember]
+        TestConnectionNotSupport = 301514,
+        [EnumMember]
+        TheEnteredValueFroPmOtherTablesIsInvalid = 301515,
+        [EnumMember]
+        TheMessageDoesNotExist = 301516,
+        [EnumMember]
+        TheRecordTimeMayHaveBeenExpired = 301517,
+        [EnumMember]
+        TheShiftHasBeenDefinedIncorrectlyBecauseItsIndexCalculatedCorrectly = 301518,
+        [EnumMember]
+        ThereIsError = 301519,
+        [EnumMember]
+        ThereIsNoApplicationIdInSharedParameter = 301520,
+        [EnumMember]
+        ThereIsNoDataForThisAction = 301521,
+        [EnumMember]
+        ThereIsNoSectionAssociatedWithThisEmployeeNumber = 301522,
+        [EnumMember]
+        ThereIsNoUsernameOrUserIIDInSharedPArameter = 301523,
+        [EnumMember]
+        ThirdDeductionPriority = 301524,
+        [EnumMember]
+        TimeOfTotalAndNonFloatingTimeAreRepeated = 301525,
+        [EnumMember]
+        TimetableStartIndexWrongNumber = 301526,
+        [EnumMember]
+        TinyArmCommandResultCommunicationtoDongleFailed = 301527,
+        [EnumMember]
+        TinyArmCommandResultError = 301528,
+        [EnumMember]
+        TinyArmCommandResultExceededArraySize = 301529,
+        [EnumMember]
+        TinyArmCommandResultExceededMaxSize = 301530,
+        [EnumMember]
+        TinyArmCommandResultGeneralFailure = 301531,
+        [EnumMember]
+        TinyArmCommandResultIncorrectBaseAddress = 301532,
+        [EnumMember]
+        TinyArmCommandResultIncorrectHandle = 301533,
+        [EnumMember]
+        TinyArmCommandResultIncorrectValue = 301534,
+        [EnumMember]
+        TinyArmCommandResultInterfaceNotAvailable = 301535,
+        [EnumMember]
+        TinyArmCommandResultLpUsbLibraryFailure = 301536,
+        [EnumMember]
+        TinyArmCommandResultMemoryDataInputInvalid = 301537,
+        [EnumMember]
+        TinyArmCommandResultMessageBufferTooSmall = 301538,
+        [EnumMember]
+        TinyArmCommandResultTimerProblem = 301539,
+        [EnumMember]
+        TinyArmCommandResultUnableToAllocateMemory = 301540,
+        [EnumMember]
+        TinyArmGeneralLockFailure = 301541,
+        [EnumMember]
+        TinyArmLockFatalError = 301542,
+        [EnumMember]
+        TinyArmLockFoundButCommunicationFailed = 301543,
+        [EnumMember]
+        TinyArmLockNoCommunication = 301544,
+        [EnumMember]
+        TinyArmLockNotFound = 301545,
+        [EnumMember]
+        TinyArmNullParametersPassed = 301546,
+        [EnumMember]
+        TitleIsNullOrEmpty = 301547,
+        [EnumMember]
+        TitleIsRequired = 301548,
+        [EnumMember]
+        TotalOvertimeIsDuplicateLoading = 301549,
+        [EnumMember]
+        TransactionFailed = 301550,
+        [EnumMember]
+        TransportDaysInvalidValue = 301551,
+        [EnumMember]
+        USPID_EZAFE_Id_NotValid = 301552,
+        [EnumMember]
+        UagWeekTimeCanNotBeNull = 301553,
+        [EnumMember]
+        UagWeekTimeErrorAtMinimumHasNot7Exception = 301554,
+        [EnumMember]
+        UagWeekTimeInvalidEntity = 301555,
+        [EnumMember]
+        UagWeekTimeInvalidWeekDay = 301556,
+        [EnumMember]
+        UagWeekTimeInvalidWeekDayCollection = 301557,
+        [EnumMember]
+        UagWeekTime_BasicDayTypeIdIsNotValid = 301558,
+        [EnumMember]
+        Uknown = 301559,
+        [EnumMember]
+        UnAuthorizeOperationResult = 301560,
+        [EnumMember]
+        UnAuthorizedAccessException = 301561,
+        [EnumMember]
+        UnAuthorizedUsageOfCurrentApplication = 301562,
+        [EnumMember]
+        UnConfirmedDependency = 301563,
+        [EnumMember]
+        UnExpectedError = 301564,
+        [EnumMember]
+        UnExpectedException = 301565,
+        [EnumMember]
+        UnKnown = 301566,
+        [EnumMember]
+        UnKnownCallerGuid = 301567,
+        [EnumMember]
+        UnSpecified = 301568,
+        [EnumMember]
+        UnSuccessfulProcess = 301569,
+        [EnumMember]
+        Undefined = 301570,
+        [EnumMember]
+        UndefinedObjectGiven = 301571,
+        [EnumMember]
+        UnexpectedCondition = 301572,
+        [EnumMember]
+        UnexpectedNullValueFromPersistentStorage = 301573,
+        [EnumMember]
+        Unexpected_Error_On_MethodWithoutLocalizedMessage = 301574,
+        [EnumMember]
+        UnhandledError = 301575,
+        [EnumMember]
+        UnhandledException = 301576,
+        [EnumMember]
+        UniqueFieldViolation = 301577,
+        [EnumMember]
+        UnitOfWorkBranchCodeMustBeNotNull = 301578,
+        [EnumMember]
+        Unknown = 301579,
+        [EnumMember]
+        UnknownDevice = 301580,
+        [EnumMember]
+        UnknownException = 301581,
+        [EnumMember]
+        UnknownFailedResult = 301582,
+        [EnumMember]
+        UnknownFault = 301583,
+        [EnumMember]
+        UnknownMasterBranch = 301584,
+        [EnumMember]
+        UnknownSection = 301585,
+        [EnumMember]
+        UnknownServerError = 301586,
+        [EnumMember]
+        UnknownServiceError_12006 = 301587,
+        [EnumMember]
+        UnpaidLeaveDaysInvalidValue = 301588,
+        [EnumMember]
+        Unsuccessful = 301589,
+        [EnumMember]
+        UpdateEntityPreMethodContainsNoDataInContainerForTheGivenIdForUpdateCallMethod = 301590,
+        [EnumMember]
+        UpdateEntityPreMethodEmptyContainerUpdateForFunctionKeyMethod = 301591,
+        [EnumMember]
+        UpdateEntityPreMethodFromDayCanNotBeBiggerThanToDayMethod = 301592,
+        [EnumMember]
+        UpdateEntityPreMethodNullContainerForTheGivenIdForUpdateCallMethod = 301593,
+        [EnumMember]
+        UpdateEntityToAnotherDbFailed = 301594,
+        [EnumMember]
+        UpdateFailed = 301595,
+        [EnumMember]
+        UpdateFailedNoEntityForUpdateReceived = 301596,
+        [EnumMember]
+        UpdateGrpShift_RecordNotFound = 301597,
+        [EnumMember]
+        UpdateIsDoneButErrorInCachingInformation = 301598,
+        [EnumMember]
+        UpdateOperationIncludeIdsThatIsNotExists = 301599,
+        [EnumMember]
+        UpdateOutOfUserAccess = 301600,
+        [EnumMember]
+        UpdateSucceeded = 301601,
+        [EnumMember]
+        UpdateSuccessed = 301602,
+        [EnumMember]
+        UpdatedRecordNotFound = 301603,
+        [EnumMember]
+        UploadFileError = 301604,
+        [EnumMember]
+        UsedInSubSystem = 301605,
+        [EnumMember]
+        UsedNoGreaterThanMamCount = 301606,
+        [EnumMember]
+        UselessCode = 301607,
+        [EnumMember]
+        UserAccessDenied = 301608,
+        [EnumMember]
+        UserAccessGroupCreationTimeIsNull = 301609,
+        [EnumMember]
+        UserAccessGroupErrorNameUserAccessGroupValidation = 301610,
+        [EnumMember]
+        UserAccessGroupNotFound = 301611,
+        [EnumMember]
+        UserAccessSettingUserUnvalid = 301612,
+        [EnumMember]
+        UserActivity_ActionType_EnumIsNotDefined = 301613,
+        [EnumMember]
+        UserActivity_ApplicationId_EnumIsNotDefined = 301614,
+        [EnumMember]
+        UserActivity_EntityType_EnumIsNotDefined = 301615,
+        [EnumMember]
+        UserAndUpUserFkIsNotEqual = 301616,
+        [EnumMember]
+        UserAreadyRegistered = 301617,
+        [EnumMember]
+        UserBelongToNoBranch = 301618,
+        [EnumMember]
+        UserCurrentUserIdIsNull = 301619,
+        [EnumMember]
+        UserDepartmentIdNullOrEmpty = 301620,
+        [EnumMember]
+        UserFaultSituation = 301621,
+        [EnumMember]
+        UserHandlerCurrentSkinID = 301622,
+        [EnumMember]
+        UserHasNotAccessToDevice = 301623,
+        [EnumMember]
+        UserHasNotAccessToProduct = 301624,
+        [EnumMember]
+        UserHasNotPrimaryDepartment = 301625,
+        [EnumMember]
+        UserIdIsNull = 301626,
+        [EnumMember]
+        UserIdIsNullOrEmpty = 301627,
+        [EnumMember]
+        UserIdNotFoundInCookie = 301628,
+        [EnumMember]
+        UserIsDisabled = 301629,
+        [EnumMember]
+        UserIsNotActive = 301630,
+        [EnumMember]
+        UserIsNotAuthenticated = 301631,
+        [EnumMember]
+        UserIsNotLicensed = 301632,
+        [EnumMember]
+        UserIsOnLeave = 301633,
+        [EnumMember]
+        UserLoginExpiredDataContinueProcessFailed = 301634,
+        [EnumMember]
+        UserMessage_Invalid = 301635,
+        [EnumMember]
+        UserMultipleDataExists = 301636,
+        [EnumMember]
+        UserNameExists = 301637,
+        [EnumMember]
+        UserNotAuthenticated = 301638,
+        [EnumMember]
+        UserNotExist = 301639,
+        [EnumMember]
+        UserNotFound = 301640,
+        [EnumMember]
+        UserNotFoundInControlDataBase = 301641,
+        [EnumMember]
+        UserNotFoundInDevice = 301642,
+        [EnumMember]
+        UserNotLoggedInToThisSession = 301643,
+        [EnumMember]
+        UserNotSelected = 301644,
+        [EnumMember]
+        UserRoleHasNoAccessForPerformedOperation = 301645,
+        [EnumMember]
+        UserSchedule = 301646,
+        [EnumMember]
+        UserShouldHaveValue = 301647,
+        [EnumMember]
+        UserStateCannotBeValidated = 301648,
+        [EnumMember]
+        User_AccessDomain_EnumIsNotDefined = 301649,
+        [EnumMember]
+        User_AccessLevel_IsNotInRange = 301650,
+        [EnumMember]
+        User_AccessTime_EnumIsNotDefined = 301651,
+        [EnumMember]
+        User_Arg_InvalidArg_OutOfRangeException_Message = 301652,
+        [EnumMember]
+        User_FreeEndTime_IsNotInRange = 301653,
+        [EnumMember]
+        User_FreeStartTime_IsNotInRange = 301654,
+        [EnumMember]
+        User_PastDataAccessMounth_IsNotInRange = 301655,
+        [EnumMember]
+        User_ShiftEndTolerance_IsNotInRange = 301656,
+        [EnumMember]
+        User_ShiftStartTolerance_IsNotInRange = 301657,
+        [EnumMember]
+        User_WF_AccessDomain_EnumIsNotDefined = 301658,
+        [EnumMember]
+        UsernameCouldNotBeNull = 301659,
+        [EnumMember]
+        UsernameNullOrEmpty = 301660,
+        [EnumMember]
+        UsernameOrPasswordIsIncorrect = 301661,
+        [EnumMember]
+        UsersAreNotValidForSave = 301662,
+        [EnumMember]
+        VAL_001_UnExpectedInputContract = 301663,
+        [EnumMember]
+        VMoaforiatLengthIsLessThanOrEqualToZero = 301664,
+        [EnumMember]
+        VOtaghEzafeOrgLenghtIsLessThanOrEqualToZero = 301665,
+        [EnumMember]
+        VSistemKarLenghtIsLessThanOrEqualToZero = 301666,
+        [EnumMember]
+        VahedOutOfRange = 301667,
+        [EnumMember]
+        ValidFromDateLessThan1900 = 301668,
+        [EnumMember]
+        ValidToDateLessThan1900 = 301669,
+        [EnumMember]
+        ValidationAttributeNotApplicable = 301670,
+        [EnumMember]
+        ValidationError = 301671,
+        [EnumMember]
+        ValidationError_MorMam_Add_IncrementalMamAmountIsMoreThanBranchConfigValue = 301672,
+        [EnumMember]
+        ValidationError_MorMam_Add_MorMamBranchCode_FK_BranchConfig_NotExist = 301673,
+        [EnumMember]
+        ValidationError_MorMam_Add_MorMamCardNumber_Required = 301674,
+        [EnumMember]
+        ValidationError_MorMam_Add_MorMamIncType_MustAssigned = 301675,
+        [EnumMember]
+        ValidationError_MorMam_Add_MorMamMamAmount_MustAssigned = 301676,
+        [EnumMember]
+        ValidationError_MorMam_Add_MorMamMamStatus_MustAssigned = 301677,
+        [EnumMember]
+        ValidationError_MorMam_Add_MorMamMaterialNum_MustAssigned = 301678,
+        [EnumMember]
+        ValidationError_MorMam_Merge_ConflictsWithExistingMorMam = 301679,
+        [EnumMember]
+        ValidationError_MorMam_Merge_NewCardNumbersNotAcceptable = 301680,
+        [EnumMember]
+        ValidationError_MorMam_Split_ConflictsWithExistingMorMam = 301681,
+        [EnumMember]
+        ValidationError_MorMam_Split_NewCardNumbersNotAcceptable = 301682,
+        [EnumMember]
+        ValidationStateExceptionEmploymentCustomSortFieldsIsNullOrEmpty = 301683,
+        [EnumMember]
+        ValidationStateExceptionInvalidCustomSortFieldValue = 301684,
+        [EnumMember]
+        ValidationStateExceptionInvalidEmployeeType = 301685,
+        [EnumMember]
+        ValueLengthIsInNotValidRangeOrIsEmpty = 301686,
+        [EnumMember]
+        ValueParameterIsNull = 301687,
+        [EnumMember]
+        VeldemexLockNotFound = 301688,
+        [EnumMember]
+        VisitCard_CategoryID_Null_Or_Empty_Or_Invalid = 301689,
+        [EnumMember]
+        VisitCard_DeliveryDateTime_Null_Or_Empty_Or_Invalid = 301690,
+        [EnumMember]
+        VisitCard_GuildID_Null_Or_Empty_Or_Invalid = 301691,
+        [EnumMember]
+        VisitCard_NamayandegiID_Null_Or_Empty_Or_Invalid = 301692,
+        [EnumMember]
+        VisitCard_NationalCode_Null_Or_Empty_Or_Invalid = 301693,
+        [EnumMember]
+        VisitCard_VisitCardNumber_Null_Or_Empty_Or_Invalid = 301694,
+        [EnumMember]
+        Warning = 301695,
+        [EnumMember]
+        WebServiceApplicationException = 301696,
+        [EnumMember]
+        WebServiceEntityNotFound = 301697,
+        [EnumMember]
+        WebServiceNullParameter = 301698,
+        [EnumMember]
+        WebserviceReturnNull = 301699,
+        [EnumMember]
+        WeightInvlaid = 301700,
+        [EnumMember]
+        WorkCountInMonthIsNotWithRange = 301701,
+        [EnumMember]
+        WorkTypeIsNotValid = 301702,
+        [EnumMember]
+        WrongBranchCodeNumber = 301703,
+        [EnumMember]
+        WrongCycleStartDate = 301704,
+        [EnumMember]
+        WrongInputData = 301705,
+        [EnumMember]
+        WrongKeyWasSent = 301706,
+        [EnumMember]
+        WrongOldPassword = 301707,
+        [EnumMember]
+        WrongPassword = 301708,
+        [EnumMember]
+        WrongServiceNumber = 301709,
+        [EnumMember]
+        WrongSpecification = 301710,
+        [EnumMember]
+        WrongUsernameOrPassword = 301711,
+        [EnumMember]
+        Wrong_Parameter_For_CancelFood = 301712,
+        [EnumMember]
+        Wrong_Password = 301713,
+        [EnumMember]
+        Wrong_Username = 301714,
+        [EnumMember]
+        XDataIsNotAvailableInDb = 301715,
+        [EnumMember]
+        XInvalidDateRange = 301716,
+        [EnumMember]
+        YearIsNotValid = 301717,
+        [EnumMember]
+        YearMonthIsInvalid = 301718,
+        [EnumMember]
+        YearMonthIsNotValid = 301719,
+        [EnumMember]
+        YearMustBeGreaterThanToYearNow = 301720,
+        [EnumMember]
+        YearlyParmasRecordNotFound = 301721,
+        [EnumMember]
+        YouAreNotAuthorizedToAccessToEmployeeInformation = 301722,
+        [EnumMember]
+        YouHaveNotAnyBranch = 301723,
+        [EnumMember]
+        YouReachedMaximumAccountRight = 301724,
+        [EnumMember]
+        ZamaniPriceOptionOutOfRange = 301725,
+        [EnumMember]
+        ZamaniPriceTypeOutOfRange = 301726,
+        [EnumMember]
+        ZeroError = 301727,
+        [EnumMember]
+        mazadTimeRIsNotValid = 301728,
+        [EnumMember]
+        mazadTimeRzIsNotValid = 301729,
+        [EnumMember]
+        userAndApp_must_be_same = 301730,
+
+        #endregion
     }
 }
