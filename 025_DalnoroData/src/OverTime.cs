@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using Zalvelix.UiExtenders;
 
 namespace Dalnoro.Data
 {
