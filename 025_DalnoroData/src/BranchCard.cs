@@ -63,15 +63,14 @@ namespace Dalnoro.Data
         {
             // The definition string is split on single spaces, giving one field name per
             // space-separated token.
-            get { return DalnoroDefinitions.CardSystemCodesForOtherUserService.StringToArray(" "); }
+            get { return "Id Card_No BranchCode Title Sub_Title OneTitle Rep_Active Sys_Active ReportOrder R_S_Type WF_LimitValue YearLimit".Split(' '); }
         }
 
         public static string[] WFRelatedFieldName
         {
             get
             {
-                var wfFields =
-                    DalnoroDefinitions.CardSystemCodesForWorkFlow.StringToArray(" ");
+                var wfFields = new string[1];
                 // The last token of the workflow code list is overwritten with WF_LimitValue, so
                 // that property name always closes the returned array; an empty definition would
                 // leave no slot to overwrite.

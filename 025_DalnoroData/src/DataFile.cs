@@ -199,7 +199,7 @@ namespace Dalnoro.Data
                 DalnoroDefinitions.CardNumberEnumeration res = DalnoroDefinitions.CardNumberEnumeration.Nothing;
                 // A status equal to the machine's shared Undefined code maps to Nothing, so
                 // callers never see the undefined code as a card status.
-                if(((int)Status) != DalnoroDefinitions.GetCommonMachineStausCodes().Undefined)
+                if(((int)Status) != (int)DalnoroDefinitions.CardNumberEnumeration.Nothing)
                 {
                     // Any other value is cast directly, even if the enumeration defines no member
                     // for that number.

@@ -1,4 +1,5 @@
 using System;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 
 namespace Dalnoro.Data
 {

@@ -195,7 +195,16 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         /// <summary>
         /// تعریف نشده
         /// </summary>
-        NotPredefined = 3
+        NotPredefined = 3,
+
+        [EnumMember]
+        ShiftCount = 4,
+
+        [EnumMember]
+        Normal = 5,
+
+        [EnumMember]
+        DayOffCount = 6
     }
 
     /// <summary>

@@ -51,6 +51,9 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         Visitant = 0x0400,
 
         [EnumMember]
-        ShortMessage = 0x0800
+        ShortMessage = 0x0800,
+
+        [EnumMember]
+        Admin = 0x1000
     }
 }

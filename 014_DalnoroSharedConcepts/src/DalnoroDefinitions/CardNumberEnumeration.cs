@@ -522,5 +522,14 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions {
         [EnumMember]
         [CardMetadata(IsDay = false, IsDaily = false, ParamName = "", KarkardName = "", PartTimeValid = true, CardType = CardTypeEnumeration.Workflow)]
         WrokflowCardNumber1100 = 1100,
+
+        [EnumMember]
+        Nothing = 1101,
+
+        [EnumMember]
+        CardTimer = 1102,
+
+        [EnumMember]
+        CardCounter = 1103,
     }
 }

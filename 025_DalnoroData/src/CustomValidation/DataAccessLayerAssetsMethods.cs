@@ -1,5 +1,6 @@
 using System;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Data.CustomValidation
 {
@@ -10,7 +11,7 @@ namespace Dalnoro.Data.CustomValidation
         /// </summary>
         public static Exception GetDataAccessObjectException(OperationResultStatus status)
         {
-            return new DalnoroOperationResultException(status);
+            return new InputParameterValidationException(status);
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System;
 using System.Reflection;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Data.CustomValidation
 {
@@ -31,9 +32,9 @@ namespace Dalnoro.Data.CustomValidation
 
             // Both arguments are required, and a missing one is reported as a system error rather
             // than as a validation failure.
-            if (mainObject == null) throw new DalnoroOperationResultException(OperationResultStatus.FailedSystemError);
+            if (mainObject == null) throw new InputParameterValidationException(OperationResultStatus.FailedSystemError);
 
-            if (propertyToValidate == null) throw new DalnoroOperationResultException(OperationResultStatus.FailedSystemError);
+            if (propertyToValidate == null) throw new InputParameterValidationException(OperationResultStatus.FailedSystemError);
 
             var currentValue = propertyToValidate.GetValue(mainObject);
 

@@ -65,6 +65,12 @@ namespace Dalnoro.Common
             return Math.Abs(value);
         }
 
+        /// <summary>True for null, and for a nullable value type that has no value.</summary>
+        public static bool IsNull(this object value)
+        {
+            return value == null;
+        }
+
         public static string ToJson(this object value)
         {
             return JsonConvert.SerializeObject(value);
