@@ -12,7 +12,7 @@ namespace Dalnoro.Data
 		public Card() 
         {
                 this.BranchCards = new List<BranchCard>();
-				this.Mor_Mam = new List<CardIssueRequest>();
+				this.Mor_Mam = new List<Mor_Mam>();
 				this.UserCards = new List<UserCard>();
         }
 		public Int16 Card_No { get; set; }
@@ -60,7 +60,7 @@ namespace Dalnoro.Data
 		public Nullable<Int16> WF_CardType { get; set; }
 		public Nullable<Int32> WF_ActionID { get; set; }
 		public virtual List<BranchCard> BranchCards { get; set; }
-		public virtual List<CardIssueRequest> Mor_Mam { get; set; }
+		public virtual List<Mor_Mam> Mor_Mam { get; set; }
 		public virtual CardType CardTypeInfo { get; set; }
 		public virtual List<UserCard> UserCards { get; set; }
     }

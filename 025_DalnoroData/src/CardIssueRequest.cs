@@ -9,9 +9,9 @@ namespace Dalnoro.Data
     /// Stores each date both as an integer and as a DateTime; the Persian-date properties below
     /// read only one of the two.
     /// </summary>
-    public class CardIssueRequest : EntityBaseType
+    public class Mor_Mam : EntityBaseType
     {
-        public CardIssueRequest()
+        public Mor_Mam()
         {
         }
         public long RefNumber { get; set; }

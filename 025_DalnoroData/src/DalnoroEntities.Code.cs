@@ -80,11 +80,11 @@ namespace Dalnoro.Data
         public virtual DbSet<Data.EmpGrp> EmpGrps { get; set; }
         public virtual DbSet<Data.LogChangeShift> LogChangeShifts { get; set; }
         /// <summary>
-        /// The property name Mor_Mam does not match its entity type CardIssueRequest; queries and
+        /// The set of the Mor_Mam entity (class in CardIssueRequest.cs), named as its table; queries and
         /// LINQ in callers use this name, so renaming it here breaks them even though the entity
         /// type stays the same.
         /// </summary>
-        public virtual DbSet<Data.CardIssueRequest> Mor_Mam { get; set; }
+        public virtual DbSet<Data.Mor_Mam> Mor_Mam { get; set; }
         public virtual DbSet<Data.MonthSpecTitle> MonthSpecTitles { get; set; }
         public virtual DbSet<Data.LogGroup> LogGroups { get; set; }
         public virtual DbSet<Data.ParamFileYearly> ParamFileYearlies { get; set; }

@@ -185,10 +185,10 @@ namespace Dalnoro.Data
         public virtual EmployeeExtendedInfo EmployeeExtendedInfo { get; set; }
 
         /// <summary>
-        /// The property name differs from its element type, CardIssueRequest; queries and mappings
-        /// must use the property name as written.
+        /// The rows of the Mor_Mam table (leave and mission cards, class in CardIssueRequest.cs);
+        /// queries and mappings must use the property name as written.
         /// </summary>
-        public virtual List<CardIssueRequest> Mor_Mam { get; set; }
+        public virtual List<Mor_Mam> Mor_Mam { get; set; }
 
         public virtual List<Over> Overs { get; set; }
 
@@ -217,7 +217,7 @@ namespace Dalnoro.Data
             this.EmpYearSpecs = new List<EmpYearSpec>();
             this.UserEmployees = new List<UserEmployee>();
             this.Users = new List<User>();
-            this.Mor_Mam = new List<CardIssueRequest>();
+            this.Mor_Mam = new List<Mor_Mam>();
             this.Overs = new List<Over>();
             this.ManagerSections = new List<Section>();
             this.SubstituteSections = new List<Section>();

@@ -38,7 +38,7 @@ namespace Dalnoro.Tests.DalnoroData
         [Fact]
         public void EntitySetNamedOtherThanItsTypeReadsItsOwnTable()
         {
-            // Mor_Mam holds CardIssueRequest rows; UserCards1 holds UserCard rows.
+            // Mor_Mam holds Mor_Mam rows under the table name; UserCards1 holds UserCard rows.
             Assert.Contains("[dbo].[Mor_Mam]", TraceOf("DalnoroEntities", "SELECT VALUE m FROM DalnoroEntities.Mor_Mam AS m"));
             Assert.Contains("[dbo].[SelfEmployeeTemplates]", TraceOf("SelfEntities", "SELECT VALUE t FROM SelfEntities.SelfEmployeeTemplates AS t"));
         }
