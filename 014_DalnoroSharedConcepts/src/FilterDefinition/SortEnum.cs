@@ -587,7 +587,11 @@ namespace Dalnoro.SharedConcepts.FilterDefinition
         [EnumMember]
         Id,
         [EnumMember]
-        ShiftId
+        ShiftId,
+        [EnumMember]
+        ShiftIdAsc,
+        [EnumMember]
+        ShiftIdDesc
     }
 
     [DataContract]

@@ -7,7 +7,6 @@ using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.Common;
 using MD.PersianDateTime;
 using System.Linq;
-using Dalnoro.SharedConcepts.Definitionss;
 using System.Text;
 
 namespace Dalnoro.Data.Repositories

@@ -7,7 +7,6 @@ using Dalnoro.SharedConcepts.GeneralDefinitions;
 using System.Data;
 using Dalnoro.Common;
 using System.Linq;
-using Dalnoro.ServiceShared.Dto.Generic;
 
 namespace Dalnoro.Data.Repositories
 {

@@ -1,22 +1,8 @@
 using MD.PersianDateTime;
 using System.Linq.Expressions;
-using Dalnoro.Data.Base;
 using Dalnoro.Common;
-using Dalnoro.Entities;
-using Dalnoro.ServiceShared.BusinessParameter;
-using Dalnoro.ServiceShared.Contracts;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.ServiceShared.HierarchyDTO;
-using Dalnoro.ServiceShared.HierarchyDTO.DailyWork;
-using Dalnoro.ServiceShared.HierarchyDTO.DailyWork.Request;
-using Dalnoro.ServiceShared.HierarchyDTO.Holiday;
-using Dalnoro.ServiceShared.HierarchyDTO.Interval;
-using Dalnoro.ServiceShared.HierarchyDTO.MonthlyWorkLog;
-using Dalnoro.ServiceShared.HierarchyDTO.Shift;
-using Dalnoro.ServiceShared.HierarchyDTO.WorkGroup;
-using Dalnoro.Entities.Shared.WorkLogValueInfo;
-using Dalnoro.Common.HelperMethodAndClass;
 
 namespace Dalnoro.Data.Repositories
 {

@@ -1,5 +1,4 @@
 using Holders;
-using Dalnoro.Data.EntityModel;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using MD.PersianDateTime;
 

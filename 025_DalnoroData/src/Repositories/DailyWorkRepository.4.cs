@@ -1,6 +1,5 @@
 using System;
 using Dapper;
-using Dalnoro.Data.Concrete.Repositories;
 using Dalnoro.Data.Repositories;
 using Dalnoro.ServiceShared;
 using Dalnoro.ServiceShared.HelperAndUtilities;
@@ -9,9 +8,6 @@ using MD.PersianDateTime;
 using OvertimeHourlySetting = Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto.OvertimeHourlySetting;
 using System.Collections.Concurrent;
 using System.Linq.Expressions;
-using Dalnoro.Data.Concrete.CalculationShared;
-using Dalnoro.Data.Repositories.SecurityRepositories;
-using Dalnoro.ServiceShared.HelperAndUtilities.ServiceDto;
 
 namespace Dalnoro.Data.Repositories
 {

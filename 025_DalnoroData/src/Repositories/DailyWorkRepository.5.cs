@@ -6,7 +6,6 @@ namespace Dalnoro.Data.Repositories
     using System.Linq;
     using System.Text;
     using Dapper;
-    using Dalnoro.Common.Utility;
     using Dalnoro.ServiceShared.Dto.Dalnoro;
     using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
     using Dalnoro.SharedConcepts.DalnoroDefinitions;

@@ -1,5 +1,4 @@
 using Dalnoro.Data.Assets;
-using Dalnoro.Service.Model.Dto;
 
 namespace Dalnoro.Data.Repositories
 {

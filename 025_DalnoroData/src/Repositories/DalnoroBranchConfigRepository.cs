@@ -5,7 +5,6 @@ using Dapper;
 using Dalnoro.Data.Assets; 
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using MD.PersianDateTime;
-using ServiceShared.Exceptions;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 

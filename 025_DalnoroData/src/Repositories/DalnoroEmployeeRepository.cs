@@ -10,7 +10,6 @@ namespace Dalnoro.Data.Repositories
 	using Dalnoro.SharedConcepts.FilterDefinition;
 	using Dalnoro.ServiceShared.Dto.Dalnoro;
 	using Dalnoro.SharedConcepts.WorkflowDefinitions;
-	using ServiceShared.Repositories.Dalnoro;
 	using ServiceShared.Dto.Dalnoro;
 
 	public class DalnoroEmployeeRepository : DalnoroEmployeeBaseRepository, IDalnoroEmployeeRepository

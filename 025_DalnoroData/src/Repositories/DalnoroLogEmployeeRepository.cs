@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Dalnoro.Data.Assets;
-using Dalnoro.Data.ForDapper;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 
 using Dalnoro.SharedConcepts.FilterDefinition;

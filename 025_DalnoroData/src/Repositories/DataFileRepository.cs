@@ -4,8 +4,6 @@ using System.Linq;
 using System.Text;
 using Dapper;
 using Dalnoro.Common;
-using Dalnoro.Common.Helpers;
-using Dalnoro.Common.Logging;
 using Dalnoro.Data.Assets;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.FilterDefinition;

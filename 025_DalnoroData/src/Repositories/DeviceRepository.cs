@@ -5,7 +5,6 @@ using Dalnoro.Common;
 using Dalnoro.Data.Assets;
 using Dalnoro.ServiceShared.Dto;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.ServiceShared.Exceptions;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using System.Collections.Generic;

@@ -7,7 +7,6 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using Dapper;
-using Dalnoro.Common.DataMapper;
 namespace Dalnoro.Data.Repositories
 {
     /// <summary>

@@ -7,7 +7,6 @@ using Dalnoro.Data.Assets;
 using Dalnoro.Common;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.FilterDefinition;
-using Dalnoro.SharedConcepts.ClientModel;
 
 namespace Dalnoro.Data.Repositories
 {

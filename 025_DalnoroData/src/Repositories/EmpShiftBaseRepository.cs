@@ -5,6 +5,7 @@ using System.Text;
 using Dalnoro.Common;
 using Dalnoro.Data.Assets;
 using Dalnoro.SharedConcepts;
+using FilterDefinition = Dalnoro.SharedConcepts.FilterDefinition;
 using MD.PersianDateTime;
 
 namespace Dalnoro.Data.Repositories

@@ -84,7 +84,7 @@ namespace Dalnoro.Data.Repositories
             if (model != null)
             {
                 // Cleaning runs before the emptiness check, so the check sees the cleaned title.
-                model.Title = model.Title.PrepareForSqlInjection();
+                model.Title = model.Title.PersianCharsToUnicode();
 
                 // List Properties
                 if (CollectionHelper.IsCollectionNotNullOrEmpty(model.GateIds)) sb.AppendFormat(" AND {0}.[GateId] IN  @GateIds", tableAlias);
@@ -98,7 +98,7 @@ namespace Dalnoro.Data.Repositories
                     // Mutates the caller's filter: the stored title gains a leading % so the LIKE
                     // matches titles ending with the given text, and that value is what gets bound
                     // as @Title.
-                    model.Title = model.Title.EnsureStartWith("%");
+                    model.Title = model.Title.StartsWith("%") ? model.Title : "%" + model.Title;
                     sb.AppendFormat(" AND {0}.[Title] LIKE  @Title", tableAlias);
                 }
             }
@@ -111,7 +111,7 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         internal static void ValidateGate(NewGate entity)
         {
-            entity.Title = entity.Title.PrepareForSqlInjection();
+            entity.Title = entity.Title.PersianCharsToUnicode();
         }
     }
 }

@@ -24,17 +24,17 @@ namespace Dalnoro.Data.Repositories
                 {
                     // The alias must be gt, matching the table alias in the SQL templates.
                     var whereClause = BuildFilterClause(searchInfo.Filter, "gt");
-                    var sortClause = searchInfo.GenerateSortStatement(GateSortNames, "");
-                    var orderClause = searchInfo.GenerateRowNumberStatement("tmp", " RowNumber  ");
+                    var sortClause = searchInfo.GetSortStatement(GateSortNames, "");
+                    var orderClause = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
                     // Paging is used unless PagingNotNeeded is exactly true, so a null value still
                     // pages.
-                    string sql = (searchInfo.PagingNotNeeded != true) ?
+                    string sql = searchInfo.IsPaged() ?
                                     string.Format(CommandSelectWithPaging, whereClause, sortClause, orderClause) :
                                     string.Format(CommandSelect, whereClause, sortClause);
                     // The filter object doubles as the parameter source, so its property names
                     // must match @GateIds, @BranchCodes and @Title.
-                    return open.Query<NewGate>(sql, searchInfo.Filter, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
+                    return open.Query<NewGate>(sql, searchInfo.GetParameters(), null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
                 }
                 else
                 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using Dapper;
 using Dalnoro.Data.Assets;
-using Dalnoro.Data.Mappers.Interfaces;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;

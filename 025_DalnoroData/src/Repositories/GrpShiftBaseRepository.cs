@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Text;
 using Dalnoro.Data.Assets;
 using Dalnoro.SharedConcepts.FilterDefinition;
-using Dalnoro.Common.AdditionalData.EnumDefinition;
 using Dalnoro.Common;
 using MD.PersianDateTime;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
-using Dalnoro.Common.Expression.FilterDefinition;
 
 namespace Dalnoro.Data.Repositories
 {

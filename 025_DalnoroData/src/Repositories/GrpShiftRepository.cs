@@ -6,7 +6,6 @@ using Dalnoro.Data.Assets;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.Common.Extensions.BasicExtensions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
 

@@ -26,7 +26,7 @@ namespace Dalnoro.Data.Repositories
             {
                 string whereClause = BuildFilterClause(searchInfo.Filter, "hs");
                 // Sort columns are looked up in SortColumnNames.
-                string orderByClause = searchInfo.Sortings.ConvertSqlSortClause(SortColumnNames);
+                string orderByClause = searchInfo.GetSortStatement(SortColumnNames, "");
                 using (IDbConnection cn = _connectionFactory.GetOpenConnection())
                 {
                     var query = string.Format(CommandSelect, whereClause, orderByClause);

@@ -1,13 +1,7 @@
 using System;
-using Dalnoro.ServiceShared.Contracts.Dalnoro.DataLayer;
 using Dalnoro.ServiceShared;
 using System.Data.Entity;
-using Dalnoro.Common.PersianDateTime;
-using Dalnoro.ServiceShared.StringUtilities;
-using Dalnoro.Common.Exceptions;
-using Dalnoro.Data.Entities;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.ServiceShared.Contracts.Common;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using Dapper;
 using Dalnoro.Common;
-using Dalnoro.Data.Infrastructure;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 

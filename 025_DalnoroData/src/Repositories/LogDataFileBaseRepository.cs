@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
-using static Dalnoro.SharedConcepts.FilterDefinition;
+using Dalnoro.SharedConcepts.FilterDefinition;
 
 namespace Dalnoro.Data.Repositories
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using Dapper;
-using Dalnoro.Common.Tools;
 using Dalnoro.Data.Assets;
 using Dalnoro.ServiceShared.Dto;
 using Dalnoro.ServiceShared.Dto.Dalnoro;

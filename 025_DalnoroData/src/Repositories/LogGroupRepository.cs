@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Dapper;
-using Dalnoro.Common.Messaging.InterApplicationMessaging;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared;

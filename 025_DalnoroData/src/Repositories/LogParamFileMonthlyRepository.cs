@@ -8,11 +8,8 @@ using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Data.Assets;
-using Dalnoro.SharedConcepts.Paging;
 using System.Collections.Generic;
 using Dapper;
-using Dalnoro.Data.Dapper.Common;
-using PagingHelper = Dalnoro.SharedConcepts.Paging.PagingHelper;
 using ServiceShared;
 
 namespace Dalnoro.Data.Repositories

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Dalnoro.Data.Assets;
-using Dalnoro.Data.DapperAssets;
 using System.Data;
 using System;
 using Dapper;
@@ -10,7 +9,6 @@ using Dalnoro.Common.Predicate;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.FilterDefinition;
-using Dalnoro.SharedConcepts.EnumerationDefinitions;
 
 namespace Dalnoro.Data.Repositories
 {

@@ -140,14 +140,14 @@ WHERE [BranchCode]= @BranchCode
 				}
  				// Calendar dates are reduced to their Persian year, because the Year column holds
  				// Persian years. For example, 2024-03-25 becomes 1403.
- 				if (filter.CalculationYearFrom != null)
+ 				if (filter.DateFrom != null)
 				{
-					var persianFrom = new PersianDateTime(filter.CalculationYearFrom.Value);
+					var persianFrom = new PersianDateTime(filter.DateFrom.Value);
 					sb.Append(@" AND " + alias + ".[Year] >= " + persianFrom.Year);
 				}
- 				if (filter.CalculationYearTo != null)
+ 				if (filter.DateTo != null)
 				{
-					var persianTo = new PersianDateTime(filter.CalculationYearTo.Value);
+					var persianTo = new PersianDateTime(filter.DateTo.Value);
 					sb.Append(@" AND " + alias + ".[Year] <= " + persianTo.Year);
 				}
  				if (filter.YearFrom != null)

@@ -25,7 +25,7 @@ namespace Dalnoro.Data.Repositories
             PrepareForInsert(entity);
             using (var con = _connectionFactory.GetConnection())
             {
-                con.Execute(CommandInsert, entity, null, _connectionFactory.GetCommandTimeout(), CommandType.StoredProcedure);
+                con.Execute(CommandInsert, entity, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
             }
         }
         public void Update(NewParamFileYearly entity)
@@ -35,7 +35,7 @@ namespace Dalnoro.Data.Repositories
             PrepareForInsert(entity);
             using (var con = _connectionFactory.GetConnection())
             {
-                con.Execute(CommandUpdate, entity, null, _connectionFactory.GetCommandTimeout(), CommandType.StoredProcedure);
+                con.Execute(CommandUpdate, entity, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
             }
         }
         public List<NewParamFileYearly> Search(PagingData<ParamFileYearlyFilter, ParamFileYearlySortEnumeration> searchInfo)
@@ -45,17 +45,17 @@ namespace Dalnoro.Data.Repositories
             if (searchInfo != null)
             {
                 string sqlWhere = BuildWhereClause(searchInfo.Filter, "pfy");
-                string sqlOrderBy = GetSqlOrderBy(searchInfo, SortColumns, "");
+                string sqlOrderBy = searchInfo.GetSortStatement(SortColumns, "");
                 using (var con = _connectionFactory.GetConnection())
                 {
                     // The filter object is passed as the parameter source, so the placeholders in
                     // the generated where clause must match its property names.
-                    return con.Query<NewParamFileYearly>(string.Format(CommandSelect,sqlWhere,sqlOrderBy), searchInfo.Filter, buffered: true, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.StoredProcedure).ToList();
+                    return con.Query<NewParamFileYearly>(string.Format(CommandSelect,sqlWhere,sqlOrderBy), searchInfo.Filter, buffered: true, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
             }
             using (var con = _connectionFactory.GetConnection())
             {
-                return con.Query<NewParamFileYearly>(string.Format(CommandSelect, string.Empty,string.Empty), null, buffered: true, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.StoredProcedure).ToList();
+                return con.Query<NewParamFileYearly>(string.Format(CommandSelect, string.Empty,string.Empty), null, buffered: true, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
             }
         }
 
@@ -67,7 +67,7 @@ namespace Dalnoro.Data.Repositories
         {
             using (var con = _connectionFactory.GetConnection())
             {
-                return con.QueryFirstOrDefault<NewParamFileYearly>(CommandSelectWithNearest, new{branchCode, year}, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.StoredProcedure);
+                return con.QueryFirstOrDefault<NewParamFileYearly>(CommandSelectWithNearest, new{branchCode, year}, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
         }
     }

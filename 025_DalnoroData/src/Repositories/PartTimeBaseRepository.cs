@@ -11,7 +11,6 @@ namespace Dalnoro.Data.Repositories
 	using SharedConcepts;
 	using FilterDefinition = SharedConcepts.FilterDefinition;
 	using System.ComponentModel.DataAnnotations;
-	using ResponseDefinition = SharedConcepts.ResponseDefinition;
 	using MD.PersianDateTime;
 
 	public abstract class PartTimeBaseRepository

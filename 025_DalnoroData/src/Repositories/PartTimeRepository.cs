@@ -4,13 +4,11 @@ using System.Linq;
 using System.Text;
 using Dapper;
 using System.Data;
-using Dalnoro.COM.Helpers;
 using Dalnoro.Common;
 using Dalnoro.Data.Assets;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
-using Dalnoro.SharedConcepts.GeneralDefinitions.ServiceResults;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Data.Repositories

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Text;
 using Dalnoro.Common;
-using Dalnoro.Common.Utilities;
 using Dalnoro.Data.Assets;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.FilterDefinition;

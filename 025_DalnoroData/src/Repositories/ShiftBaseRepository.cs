@@ -7,8 +7,6 @@ using Dapper;
 using Dalnoro.Common;
 using Dalnoro.Data.Assets;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.Base;
-using Dalnoro.SharedConcepts.Base.PagingSortedResult;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 

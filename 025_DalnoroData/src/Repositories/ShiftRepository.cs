@@ -8,7 +8,6 @@ using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.Common;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
-using Dalnoro.SharedConcepts.SortDefinition;
 using ServiceShared;
 
 namespace Dalnoro.Data.Repositories

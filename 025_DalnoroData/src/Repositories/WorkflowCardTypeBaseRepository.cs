@@ -6,13 +6,10 @@ using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Data.Assets;
-using Dalnoro.SharedConcepts.Paging;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Dapper;
-using Dalnoro.Data.Dapper.Common;
-using PagingHelper = Dalnoro.SharedConcepts.Paging.PagingHelper;
 using ServiceShared;
 
 namespace Dalnoro.Data.Repositories

@@ -1,6 +1,5 @@
 using Dapper;
 using Dalnoro.Data.Assets;
-using Dalnoro.Data.Assets.Interfaces;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;

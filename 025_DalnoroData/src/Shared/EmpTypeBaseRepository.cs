@@ -5,7 +5,6 @@ using Dapper;
 using Dalnoro.Common;
 using Dalnoro.Data.Assets;
 using Dalnoro.ServiceShared.Dto.Shared;
-using Dalnoro.SharedConcepts.Assets;
 using Dalnoro.SharedConcepts.FilterDefinition;
 
 namespace Dalnoro.Data.Shared

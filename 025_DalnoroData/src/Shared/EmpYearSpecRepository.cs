@@ -6,18 +6,11 @@ using System.Text;
 using Dapper;
 using ServiceShared;
 using Dalnoro.Data.Assets;
-using Dalnoro.Data.Shared.Commons;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
-using Dalnoro.SharedConcepts.LogDefinitions;
 using Dalnoro.Common;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Common.Performance;
-using Dalnoro.Common.Trace;
-using Dalnoro.Common.Utility;
-using Dalnoro.Data.Shared.Abstraction;
-using Dalnoro.Data.Shared.Assets;
 
 namespace Dalnoro.Data.Shared
 {

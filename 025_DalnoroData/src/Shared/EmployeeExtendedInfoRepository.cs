@@ -1,5 +1,4 @@
 using Dalnoro.Data.Assets;
-using Dalnoro.Data.Sql;
 using Dapper;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.GeneralDefinitions;

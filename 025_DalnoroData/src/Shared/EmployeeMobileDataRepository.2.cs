@@ -7,11 +7,8 @@ namespace Dalnoro.Data.Shared
 
     using Dalnoro.Common;
     using Dalnoro.Data.Assets;
-    using Dalnoro.Services.Shared;
     using Dalnoro.ServiceShared.Dto.Shared;
     using Dalnoro.SharedConcepts;
-    using Dalnoro.SharedConcepts.Exceptions;
-    using Dalnoro.Services;
     using Dalnoro.SharedConcepts.GeneralDefinitions;
     using Dalnoro.SharedConcepts.FilterDefinition;
 

@@ -4,9 +4,7 @@ using System.Linq;
 using System.Text;
 
 using Dapper;
-using Dalnoro.Common.Extensions;
 using Dalnoro.Data.Assets;
-using Dalnoro.ServiceShared.Contracts.Shared;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;

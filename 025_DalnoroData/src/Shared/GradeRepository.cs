@@ -9,7 +9,6 @@ using Dalnoro.Data.Assets;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.FilterDefinition;
-using Dalnoro.Common.CommonExtensionMethods;
 
 namespace Dalnoro.Data.Shared
 {

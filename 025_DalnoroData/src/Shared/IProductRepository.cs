@@ -1,4 +1,8 @@
 
+using Dalnoro.ServiceShared.Dto.Shared;
+using Dalnoro.SharedConcepts.FilterDefinition;
+using Dalnoro.SharedConcepts.GeneralDefinitions;
+
 namespace Dalnoro.Data.Shared
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dapper;
-using Dalnoro.Common.Extension;
 using Dalnoro.Data.Assets;
 using System.Collections.Generic;
 using Dalnoro.SharedConcepts.FilterDefinition;

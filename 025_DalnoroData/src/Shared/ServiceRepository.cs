@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
-using Dalnoro.Common.Attributes;
 using Dalnoro.Common;
 using Dalnoro.Data.Assets;
 using Dalnoro.ServiceShared.Dto.Shared;

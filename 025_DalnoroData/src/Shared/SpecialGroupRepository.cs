@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using Dapper;
 using Dalnoro.Common;
-using Dalnoro.Common.Database;
 using Dalnoro.Data.Assets;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.FilterDefinition;

@@ -1,7 +1,6 @@
 using Dalnoro.Common;
 using Dalnoro.Data.Assets;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.ServiceShared.Enumerations;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -9,7 +9,6 @@ using Dapper;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Text;
 using Dalnoro.Data.Shared;
-using Dalnoro.SharedConcepts.Definition;
 
 
 namespace Dalnoro.Data.Shared

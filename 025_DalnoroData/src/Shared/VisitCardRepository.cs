@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using Common.Utility;
-using Common.Utility.FilterData;
 using Dapper;
 using Dalnoro.Common;
 using Dalnoro.Data.Assets;

@@ -8,13 +8,9 @@ namespace Dalnoro.Data.Shared
     using Dapper;
     using Dalnoro.Common;
     using Dalnoro.Data.Assets;
-    using Dalnoro.Data.BaseRepositories;
     using Dalnoro.ServiceShared.Dto.Dalnoro;
     using Dalnoro.SharedConcepts.FilterDefinition;
     using Dalnoro.SharedConcepts.GeneralDefinitions;
-    using ServiceShared.Dto.Dalnoro.CustomeDto;
-    using Dalnoro.SharedConcepts.CustomeDto;
-    using ServiceShared.Dto.CustomeDto;
 
     #endregion
 
