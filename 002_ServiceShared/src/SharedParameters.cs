@@ -81,7 +81,7 @@ namespace ServiceShared
         public bool IsCurrentRequestFromMobile
             => (ApplicationType ?? throw new WelraLorServiceFaultCustomException(
                     OperationResultStatus.ApplicationTypeIsNotDefined)) ==
-               ApplicationEnum.Mobile;
+               ApplicationEnum.MobileApps;
 
         /// <summary>
         /// Gets or sets the type of the application.

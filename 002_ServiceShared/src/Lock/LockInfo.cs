@@ -119,8 +119,8 @@ namespace ServiceShared.Lock
         {
             // The text lists type, address, SafeNet id and both serial numbers regardless of lock
             // type; timer settings and LogInfo are left out.
-            return "LockType: {0}--- LockIp: {1}---- AppId: {2}----".Fill(this.LockType, this.LockIp, this.SafeNetApplicationId) +
-                "SetupRegistedSerialNumber:{0}----ApplicationSerialNumber:{1}".Fill(
+            return string.Format("LockType: {0}--- LockIp: {1}---- AppId: {2}----", this.LockType, this.LockIp, this.SafeNetApplicationId) +
+                string.Format("SetupRegistedSerialNumber:{0}----ApplicationSerialNumber:{1}",
                     this.SetupRegistedSerialNumber, 
                     this.ApplicationSerialNumber);
         }

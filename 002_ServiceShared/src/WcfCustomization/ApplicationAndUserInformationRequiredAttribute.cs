@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
@@ -7,9 +8,9 @@ namespace ServiceShared.WcfCustomization
 {
     /// <summary>
     /// Marks an operation whose request must carry the calling application and user headers
-    /// (ApplicationType, UserSerial, Username, ClientIp). Only the mark is here: the readers of
-    /// those headers are ApplicationMessageInspector (for ApplicationRequired operations) and
-    /// UserMessageInspector (for every operation not marked anonymous).
+    /// (ApplicationType, UserSerial, Username, ClientIp). The readers of those headers are
+    /// ApplicationMessageInspector (for ApplicationRequired operations) and UserMessageInspector
+    /// (for every operation not marked anonymous), which this mark adds to the dispatcher.
     /// </summary>
     [AttributeUsage(AttributeTargets.Method)]
     public class ApplicationAndUserInformationRequiredAttribute : Attribute, IOperationBehavior
@@ -25,6 +26,9 @@ namespace ServiceShared.WcfCustomization
 
         public void ApplyDispatchBehavior(OperationDescription operationDescription, DispatchOperation dispatchOperation)
         {
+            var inspectors = dispatchOperation.Parent.MessageInspectors;
+            if (!inspectors.OfType<UserMessageInspector>().Any())
+                inspectors.Add(new UserMessageInspector());
         }
 
         public void Validate(OperationDescription operationDescription)

@@ -26,6 +26,25 @@ namespace ServiceShared.WcfCustomization
         }
 
         /// <summary>
+        /// Gets the context of the current WCF call, attaching a new one to the call on first use
+        /// </summary>
+        public static CustomeOperationContext Current
+        {
+            get
+            {
+                var operationContext = OperationContext.Current;
+                var context = operationContext.Extensions.Find<CustomeOperationContext>();
+                if (context == null)
+                {
+                    context = new CustomeOperationContext();
+                    operationContext.Extensions.Add(context);
+                }
+
+                return context;
+            }
+        }
+
+        /// <summary>
         /// Gets the Items
         /// </summary>
         public IDictionary<string, object> Items
@@ -40,18 +59,18 @@ namespace ServiceShared.WcfCustomization
         public SharedParameters GetCurrentCallSharedParameter()
         {
 
-            var retVal = new SharedParameters();
+            var retVal = new SharedParameters { RequestDate = System.DateTime.Now };
 
             var items = CustomeOperationContext.Current.Items;
 
             if (items.ContainsKey("UserSerial"))
-                retVal.UserSerial = (long)items["UserSerial"];
+                retVal.UserSerial = (System.Guid?)items["UserSerial"];
 
             if (items.ContainsKey("Username"))
                 retVal.Username = (string)items["Username"];
 
             if (items.ContainsKey("ApplicationType"))
-                retVal.Application = (Dalnoro.SharedConcepts.DalnoroDefinitions.ApplicationEnum)items["ApplicationType"];
+                retVal.ApplicationType = (Dalnoro.SharedConcepts.DalnoroDefinitions.ApplicationEnum)items["ApplicationType"];
 
             if (items.ContainsKey("ClientIp"))
                 retVal.ClientIp = (string)items["ClientIp"];

@@ -4,8 +4,7 @@ using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
 using System.Xml;
-using Dalnoro.Common.Logging;
-using Dalnoro.SharedConcepts.ReferenceClasses;
+using Dalnoro.Common;
 using Newtonsoft.Json;
 
 namespace ServiceShared.WcfCustomization
@@ -37,10 +36,17 @@ namespace ServiceShared.WcfCustomization
             }
             catch (Exception ex)
             {
-                Logger.Instance.Log(ex, "Occur error after receive request in logging");
+                LoggingSystem.LogError(ex, "Occur error after receive request in logging");
             }
 
             return null;
+        }
+
+        /// <summary>
+        /// The request side passes no correlation state, so the reply is sent on unchanged.
+        /// </summary>
+        public void BeforeSendReply(ref Message reply, object correlationState)
+        {
         }
 
         /// <summary>
@@ -63,7 +69,7 @@ namespace ServiceShared.WcfCustomization
             }
             catch (Exception ex)
             {
-                Logger.Instance.Log(ex, "Occur error while parse xml to json in logging");
+                LoggingSystem.LogError(ex, "Occur error while parse xml to json in logging");
             }
 
             return string.Empty;

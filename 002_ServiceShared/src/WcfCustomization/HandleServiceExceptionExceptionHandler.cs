@@ -46,6 +46,14 @@ namespace ServiceShared.WcfCustomization
                 return;
             }
 
+            // A service fault already carries its result object too.
+            FaultException<OperationResultInformation> serviceFault = error as FaultException<OperationResultInformation>;
+            if (serviceFault != null)
+            {
+                msg = Message.CreateMessage(ver, serviceFault.CreateMessageFault(), "http://www.service.example/FaultInformation");
+                return;
+            }
+
             // Any other exception is logged a second time under this label, on top of the log
             // written in HandleError.
             LoggingSystem.LogError(error, @"Unknown Exception");

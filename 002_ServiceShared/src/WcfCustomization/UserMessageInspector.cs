@@ -26,21 +26,21 @@ namespace ServiceShared.WcfCustomization
                     if (indexExtUserSerial < 0) throw new WcfServiceException(OperationResultStatus.SecurityUserSerialIsNotNull, "Action address: " + operation.DeclaringType.Name + "/" + operation.Name);
                     var extUserSerial = request.Headers.GetHeader<Nullable<Guid>>(indexExtUserSerial);
                     if (!extUserSerial.HasValue) throw new WcfServiceException(OperationResultStatus.SecurityUserSerialIsNotNull, "Action address: " + operation.DeclaringType.Name + "/" + operation.Name);
-                    OperationContext.Current.IncomingMessageProperties["UserSerial"] = extUserSerial;
+                    CustomeOperationContext.Current.Items["UserSerial"] = extUserSerial;
 
                     int indexExtUsername = request.Headers.FindHeader("Username", "http://www.soapheaders.example/");
                     if (indexExtUsername < 0) throw new WcfServiceException(OperationResultStatus.SecurityUsernameIsNull, "Action address: " + operation.DeclaringType.Name + "/" + operation.Name);
                     username = request.Headers.GetHeader<string>(indexExtUsername);
                     if (string.IsNullOrEmpty(username)) throw new WcfServiceException(OperationResultStatus.SecurityUsernameIsNull, "Action address: " + operation.DeclaringType.Name + "/" + operation.Name);
-                    OperationContext.Current.IncomingMessageProperties["Username"] = username;
+                    CustomeOperationContext.Current.Items["Username"] = username;
 
                     int indexExtClientIp = request.Headers.FindHeader("ClientIp", "http://www.soapheaders.example/");
                     if (indexExtClientIp < 0) return null;
                     string clientIp = request.Headers.GetHeader<string>(indexExtClientIp);
                     if (string.IsNullOrEmpty(clientIp)) return null;
 
-                    if ((OperationContext.Current.IncomingMessageProperties.ContainsKey("ClientIp")) == false)
-                        OperationContext.Current.IncomingMessageProperties["ClientIp"] = clientIp;
+                    if ((CustomeOperationContext.Current.Items.ContainsKey("ClientIp")) == false)
+                        CustomeOperationContext.Current.Items["ClientIp"] = clientIp;
                 }
             }
             return null;

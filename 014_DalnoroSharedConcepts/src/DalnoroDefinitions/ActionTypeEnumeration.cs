@@ -40,6 +40,8 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
 
         [EnumMember]
         [WebExpositor(ResourceId = "FailToLogin")]
-        FailToLogin = 8
+        FailToLogin = 8,
+        [EnumMember]
+        Unspecified = 9
     }
 }

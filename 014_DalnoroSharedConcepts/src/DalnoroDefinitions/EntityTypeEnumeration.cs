@@ -50,6 +50,8 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
 
         [EnumMember]
         [WebExpositor(ResourceId = "Session")]
-        Session = 11
+        Session = 11,
+        [EnumMember]
+        Unspecified = 12
     }
 }
