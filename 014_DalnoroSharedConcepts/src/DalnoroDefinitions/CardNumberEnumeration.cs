@@ -522,5 +522,11 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions {
         [EnumMember]
         [CardMetadata(IsDay = false, IsDaily = false, ParamName = "", KarkardName = "", PartTimeValid = true, CardType = CardTypeEnumeration.Workflow)]
         WrokflowCardNumber1100 = 1100,
+
+        [EnumMember]
+        OWNCard = 1101,
+
+        [EnumMember]
+        Cnt = 1102,
     }
 }

@@ -11,6 +11,8 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         Timer = 0,
         [EnumMember]
-        Counter=1
+        Counter=1,
+        [EnumMember]
+        Both = 2
     }
 }

@@ -1,4 +1,5 @@
 using Dalnoro.Common;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using MD.PersianDateTime;
 using System;
 
@@ -63,7 +64,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
                 // Cached like the date: a later change to Time is not reflected unless this setter
                 // is also used.
                 if (!timeStandardTime.HasValue)
-                    timeStandardTime = TimeHelper.ToStandardTime(Time);
+                    timeStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(Time);
 
                 return timeStandardTime.Value;
             }
@@ -79,7 +80,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             {
                 // Cached on first read; a later change to Duration leaves this value unchanged.
                 if (!durationStandardTime.HasValue)
-                    durationStandardTime = TimeHelper.ToStandardTime(Duration);
+                    durationStandardTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(Duration);
 
                 return durationStandardTime.Value;
             }

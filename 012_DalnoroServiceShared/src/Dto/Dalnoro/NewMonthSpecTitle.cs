@@ -18,15 +18,15 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
         public int MaxValue { get; set; }
 
         /// <summary>
-        /// False maps to TIMER_ENUM and true to COUNTER_ENUM, so the kind is stored only in
+        /// False maps to Timer and true to Counter, so the kind is stored only in
         /// SpecType.
         /// </summary>
         public CardTimerCounterEnumeration SpecTypeEnum
         {
             get
             {
-                return !this.SpecType ? CardTimerCounterEnumeration.TIMER_ENUM 
-                                      : CardTimerCounterEnumeration.COUNTER_ENUM;
+                return !this.SpecType ? CardTimerCounterEnumeration.Timer 
+                                      : CardTimerCounterEnumeration.Counter;
             }
         }
     }
