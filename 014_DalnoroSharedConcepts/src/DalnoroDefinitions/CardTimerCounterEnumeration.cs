@@ -13,6 +13,8 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         Counter=1,
         [EnumMember]
-        None = 2
+        None = 2,
+        [EnumMember]
+        Both = 3
     }
 }
