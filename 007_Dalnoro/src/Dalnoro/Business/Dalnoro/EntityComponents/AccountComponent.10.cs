@@ -3,7 +3,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     using global::Dalnoro.Business.Shared;
     using global::Dalnoro.Business.Shared.Cache;
     using global::Dalnoro.Business.Shared.Dto;
-    using global::Dalnoro.Business.Shared.MapperService;
     using global::Dalnoro.Common;
     using global::Dalnoro.Common.Predicate;
     using global::Dalnoro.Data;

@@ -1,44 +1,12 @@
 using Dalnoro.Business.Shared;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Business.Shared.Common;
-using Dalnoro.Business.Shared.Components.BaseComponents;
-using Dalnoro.Common.Caching.Utilities.Cacheable;
-using Dalnoro.Common.Caching.Utilities.CacheManagement;
-using Dalnoro.Common.Services;
-using Dalnoro.Common.Services.Exception;
-using Dalnoro.Common.Services.HelperClasses.File;
-using Dalnoro.Common.Services.HelperClasses.Logging;
-using Dalnoro.Common.Services.LogModel;
-using Dalnoro.Common.Services.Transaction;
-using Dalnoro.Common.Services.WorkflowException;
-using Dalnoro.Common.Services.WorkflowException.Base;
-using Dalnoro.Common.Services.WorkflowException.Exceptions;
 using Dalnoro.Data;
-using Dalnoro.Data.CustomModel;
-using Dalnoro.Data.UI_Model;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.BasicDefinitions;
-using Dalnoro.SharedConcepts.DalnoroEnums;
-using Dalnoro.SharedConcepts.Model;
-using Dalnoro.SharedConcepts.WorkflowInfo;
 using System;
 using System.Linq;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.Utility.Model;
 
-using Dalnoro.SecondaryInformationComponent;
-using Dalnoro.BankCoreComponent;
 using System.Data.Entity.Core.Objects;
-using Dalnoro.Data.SP_Model;
 using Dalnoro.Common;
-using Dalnoro.Business.Shared.Clause;
-using Dalnoro.Data.CustomAttributes;
-using Dalnoro.SharedConcepts.CoreManagement.OperationInfo;
-using Dalnoro.SharedConcepts.CoreManagement.ProductInfo;
-using Dalnoro.Business.Shared.EntryInfo;
-using Dalnoro.Data.CustomModel.Customer;
-using Dalnoro.Data.CustomModel.Common;
-using Dalnoro.Data.CustomModel.LawSuitModel;
-using Dalnoro.Data.CustomModel.Account;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

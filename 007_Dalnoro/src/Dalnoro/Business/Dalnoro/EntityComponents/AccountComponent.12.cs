@@ -7,14 +7,7 @@ using System.Transactions;
 using Dalnoro.Common;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.Framework.CustomException;
-using Dalnoro.Resources;
-using Dalnoro.Framework.TransactionHelpers;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.Models;
-using Dalnoro.SharedConcepts.Models.Business;
-using Dalnoro.Cache.CacheComponents;
-using Dalnoro.Data.ExtendedModels;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

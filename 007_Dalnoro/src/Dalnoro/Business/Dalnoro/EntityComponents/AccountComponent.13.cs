@@ -8,10 +8,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     using global::Dalnoro.Common.Predicate;
     using global::Dalnoro.Data;
     using global::Dalnoro.Framework.BusinessBase.Workflow.BusinessObject;
-    using global::Dalnoro.Framework.BusinessBase.Workflow.Component.Context;
     using global::Dalnoro.SharedConcepts.Dto;
     using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
-    using global::Dalnoro.SharedConcepts.DalnoroDefinitions.DalnoroSecurityAndAccounting;
     using global::Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
     using global::Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 

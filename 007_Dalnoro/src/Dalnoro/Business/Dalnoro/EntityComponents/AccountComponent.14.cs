@@ -2,7 +2,6 @@ using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
-using Dalnoro.Resources;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using LinqKit;

@@ -7,13 +7,8 @@ using Dalnoro.Framework.BusinessBase;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using LinqKit;
-using ServiceShared.DataTable;
-using ServiceShared.Account;
-using Dalnoro.ExternalResouces;
-using Dalnoro.Business.Dalnoro.SearchPredicate;
 using System.Data.Entity;
 using Dalnoro.Business.Dalnoro.Dto;
-using Dalnoro.Common.Services;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

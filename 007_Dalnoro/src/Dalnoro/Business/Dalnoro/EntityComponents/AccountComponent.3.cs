@@ -6,8 +6,6 @@ using System.Data.Entity;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.Business.Dalnoro.Dto;
-using Dalnoro.Common.EnumStore;
-using Dalnoro.Framework.BusinessBase.ExceptionHandler;
 using Dalnoro.Common;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

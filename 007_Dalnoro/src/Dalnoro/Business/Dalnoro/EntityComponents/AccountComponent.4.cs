@@ -1,13 +1,11 @@
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
-using Dalnoro.SharedConcepts.ConstantDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System;
 using System.Transactions;
 using System.Linq;
 using Dalnoro.Data;
-using Dalnoro.SharedConcepts.PersianTranslators;
 using System.Collections.Generic;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -5,7 +5,6 @@ using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Workflow.BusinessObject;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.WorkflowDefinitions;
-using Dalnoro.SharedConcepts.Cache;
 using Dalnoro.SharedConcepts.DtoMobile;
 using System;
 using DalnoroDefinitions = global::Dalnoro.SharedConcepts.DalnoroDefinitions;

@@ -7,7 +7,6 @@ using System.ServiceModel;
 using Dalnoro.Data;
 using Dalnoro.Common;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.Framework.DataAccess.EntityFramework;
 using Dalnoro.ServiceShared;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using Dalnoro.Business.Shared.Cache;

@@ -18,9 +18,6 @@ using Dalnoro.Data.CustomValidation;
 using MD.PersianDateTime;
 using System.Data.Entity.Core.Objects;
 using System.Data.Entity;
-using Dalnoro.Common.Utilities;
-using Dalnoro.ExternalResouces;
-using Dalnoro.Common.Resources;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 
 

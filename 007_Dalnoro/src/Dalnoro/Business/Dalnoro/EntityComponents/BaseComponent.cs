@@ -2,17 +2,14 @@ using System;
 using Dalnoro.Data;
 using ServiceShared;
 using Dalnoro.SharedConcepts;
-using Dalnoro.DataAccess;
 using Dalnoro.ServiceShared;
 using System.Data.Entity.Core.Objects;
 using System.Transactions;
 using System.Data.Entity.Validation;
 using System.Data.Entity.Core;
-using Dalnoro.File;
 using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
 using System.Security.Principal;
-using Dalnoro.Common.Security;
 
 
 

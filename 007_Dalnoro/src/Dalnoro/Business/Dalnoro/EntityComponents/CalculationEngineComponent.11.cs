@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Dalnoro.Framework.BaseClasses;
 using Dalnoro.Data;
 using ServiceShared;
 using Dalnoro.SharedConcepts;

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using Dalnoro.Common;
-using Dalnoro.Common.BaseConcepts;
-using Dalnoro.Common.BaseConcepts.ServiceAndComponentBase;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
@@ -11,16 +9,10 @@ using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
-using Dalnoro.Common.Pager;
-using Dalnoro.Common.PersianDateandTime;
 using System;
 using System.Data.Common;
 using System.Data.Entity;
-using Dalnoro.Common.Resources;
 using System.Linq.Expressions;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.OLAP_Analysis;
-using Dalnoro.ExternalResouces.DataProviderAccess;
-using Dalnoro.Data.OLAP_And_DWH_Entities;
 using Singletons;
 
 

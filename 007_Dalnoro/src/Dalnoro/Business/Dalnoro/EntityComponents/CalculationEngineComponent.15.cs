@@ -1,5 +1,4 @@
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.CustomRoutine.TasksInterface;
 using Dalnoro.Data;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;

@@ -1,12 +1,9 @@
-using Dalnoro.Business.Exceptions;
-using Dalnoro.Business.HozourCalculator;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Dto;
 using Dalnoro.Common;
 using Dalnoro.Data;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Enums;
 using MD.PersianDateTime;
 using Singletons;
 using System;

@@ -2,25 +2,17 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Dalnoro.Data;
-using Dalnoro.Data.Repository;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Framework.BusinessBase.LogSystem;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.SharedConcepts;
 using Dalnoro.Common;
 using System.Data.Entity;
-using Dalnoro.ExternalResouces;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.BaseInformation;
-using Dalnoro.ServiceShared.ServiceContract.EntityServiceContracts;
-using Dalnoro.ServiceShared.Dto.EntityDtos;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.WorkProgram;
 using MD.PersianDateTime;
 
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;
-using Dalnoro.SharedConcepts.SecurityHelpers.HelperObjects;
 
 using Newtonsoft.Json;
 

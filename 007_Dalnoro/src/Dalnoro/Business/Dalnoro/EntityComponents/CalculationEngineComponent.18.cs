@@ -1,15 +1,6 @@
 using System.Linq;
-using Dalnoro.Business.Shared.EntityComponents.DtoConvertor;
 using Dalnoro.Common;
 using Dalnoro.Data;
-using Dalnoro.Data.Repositories.Query;
-using Dalnoro.Data.Repositories.UnitOfWork;
-using Dalnoro.ExternalResouces;
-using Dalnoro.Framework.BusinessBase.Validation;
-using Dalnoro.Framework.BusinessBase.Validation.ResultMessages;
-using Dalnoro.Framework.DataAccess.Transaction;
-using Dalnoro.Framework.DataAccess.Uow;
-using Dalnoro.Framework.Definitions;
 using Dalnoro.ServiceShared;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.SharedConcepts;

@@ -1,13 +1,5 @@
-using Dalnoro.Business.Dalnoro.BusinessCalculation;
-using Dalnoro.Common.DalnoroSettingReader;
-using Dalnoro.Common.Library.ExcelExpImp;
 using Dalnoro.Data;
-using Dalnoro.Data.Core.Model.Dalnoro;
 using Dalnoro.Framework;
-using Dalnoro.Framework.ExceptionManagement;
-using Dalnoro.Framework.SearchGeneric;
-using Dalnoro.Operational.Dalnoro;
-using Dalnoro.ServiceShared.EntityDto.Dalnoro;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;

@@ -4,7 +4,6 @@ using System.Linq;
 
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Common;
-using Dalnoro.Common.Exceptions;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;

@@ -7,7 +7,6 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using CalculationProcessFlags = Dalnoro.SharedConcepts.DalnoroDefinitions.CalculationProcessFlags;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Common.Utilities;
 using MD.PersianDateTime;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -1,19 +1,13 @@
 using Dalnoro.Data;
-using Dalnoro.Data.Query;
-using Dalnoro.Business.Dalnoro.Lib;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.DtoParam;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.SearchQueryObject;
 using MD.PersianDateTime;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using Dalnoro.Data.Dalnoro.Models;
-using Dalnoro.CustomRoutine.WorkProcess;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

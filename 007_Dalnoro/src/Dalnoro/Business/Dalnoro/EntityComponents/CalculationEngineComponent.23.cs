@@ -1,6 +1,5 @@
 using Dalnoro.Common;
 using Dalnoro.Data;
-using Dalnoro.SharedConcepts.DataObjects;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System;
@@ -9,9 +8,6 @@ using System.Data;
 using System.Linq;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.SharedConcepts;
-using Dalnoro.ServiceShared.DataConnection;
-using Dalnoro.SharedConcepts.DalnoroExceptions;
-using Dalnoro.Common.Utility;
 using System.Data.SqlClient;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

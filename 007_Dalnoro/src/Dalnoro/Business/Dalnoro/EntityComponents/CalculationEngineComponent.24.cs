@@ -5,18 +5,8 @@ using Dalnoro.Common;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.SharedConcepts.Enums.EntityEnums;
-using Dalnoro.SharedConcepts.Params.EntityParams;
 using MD.PersianDateTime;
-using CoreShared.Services.HelperServices.CalculationHelper;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Dto.BaseInfoDto;
-using Dalnoro.SharedConcepts.Dto.ComplexModelFastCallDataContract;
-using Dalnoro.SharedConcepts.Dto.ComplexModelFastCallDataContract.CalculationEngine;
-using Dalnoro.SharedConcepts.Enums;
-using Dalnoro.SharedConcepts.Params.BaseInfoParams.EmploymentStatuses;
-using Dalnoro.SharedConcepts.Params.ComplexModelFastCallParams;
-using Dalnoro.SharedConcepts.Params.ComplexModelFastCallParams.CalculationEngine;
 
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -1,7 +1,5 @@
-using Dalnoro.Common.DalnoroFramework;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.Framework.ContextInitializer;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;

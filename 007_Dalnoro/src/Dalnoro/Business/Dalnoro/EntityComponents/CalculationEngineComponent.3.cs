@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.Common;
 using Dalnoro.Data;
-using Dalnoro.Business.Common;
 using Dalnoro.CustomRoutine;
 using MD.PersianDateTime;
 using Dalnoro.Common.Predicate;

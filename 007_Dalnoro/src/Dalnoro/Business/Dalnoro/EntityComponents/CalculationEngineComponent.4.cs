@@ -1,19 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Dalnoro.Business.Dalnoro.EntityComponents.Calculation;
 using Dalnoro.Common;
 using Dalnoro.Data;
-using Dalnoro.Data.EF;
-using Dalnoro.Exceptions;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
 using Singletons;
-using Utilities;
-using EzafeType = Dalnoro.Common.DtoWorkClient.EzafeType;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -1,20 +1,15 @@
 using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.Common;
-using Dalnoro.Common.BusinessBase;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.ExternalResouces.ResourceManager;
-using Dalnoro.ResourceForScreens;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.DalnoroIncludePaths;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.ServiceShared.HelperAndUtilities.DtoFileConvertion;
 using MD.PersianDateTime;
 using Singletons;
 

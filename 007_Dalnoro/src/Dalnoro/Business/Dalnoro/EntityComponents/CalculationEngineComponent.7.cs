@@ -5,27 +5,14 @@ using System.Runtime.CompilerServices;
 using System.Data.SqlClient;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Common.WCF.Security;
 using Dalnoro.Data;
-using Dalnoro.Data.AdditionalContracts;
-using Dalnoro.Data.CustomeDatabaseContext;
-using Dalnoro.Data.CustomEntityObject;
-using Dalnoro.Data.ModelConfigurations;
-using Dalnoro.Data.SqlHelpers;
-using Dalnoro.Facilities;
 
 using MD.PersianDateTime;
-using MD.PersianDateTime.Standard;
-using Dalnoro.Common.SimpleCoreHelpers;
-using Dalnoro.Framework.Utilities;
 using System.Reflection;
 using Dalnoro.SharedConcepts.Dto;
 
-using Dalnoro.ServiceShared.CoreSecurity.FrameworkSecurityService;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
-using Dalnoro.ExternalResouces.Services;
-using Dalnoro.ExternalResouces.Communication;
 
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;

@@ -4,14 +4,10 @@ using System.Data;
 using System.Linq;
 using MD.PersianDateTime;
 using Dalnoro.Common;
-using Dalnoro.Common.DotNetExtensions;
-using Dalnoro.Common.ExcelUtilities;
 using Dalnoro.Data;
-using Dalnoro.Resouces.ErrorMessages_Resources;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.DalnoroModels;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

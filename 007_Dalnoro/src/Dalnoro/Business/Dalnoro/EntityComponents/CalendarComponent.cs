@@ -11,7 +11,6 @@ using Dalnoro.Data.CustomValidation;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Linq.Expressions;
-using Dalnoro.SharedConcepts.ExchangeFormat;
 using System.Linq;
 using ServiceShared;
 using System.Text;

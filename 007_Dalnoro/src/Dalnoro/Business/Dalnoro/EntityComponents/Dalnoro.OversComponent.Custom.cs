@@ -3,15 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Data;
-using Dalnoro.Common.CustomException;
 using Dalnoro.Business.Shared.Cache;
 using System.Data.Entity;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Business.Shared;
-using Dalnoro.Common.Extension;
-using ExternalResourcesLib.Message;
 using MD.PersianDateTime;
-using ExternalResourcesLib;
 using System.Transactions;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
 

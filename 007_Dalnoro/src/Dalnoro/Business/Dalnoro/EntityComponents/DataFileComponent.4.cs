@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Dalnoro.Common.Routines;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Text;
 using System.ServiceModel;
-using Dalnoro.SharedConcepts.DataStoreClasses;
 using System.Data.Entity;
 using System.Transactions;
 using LinqKit;
@@ -14,9 +13,6 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.SharedConcepts.Helpers;
 using Dalnoro.Common;
-using Dalnoro.Common.Extentions;
-using Dalnoro.ExternalResouces;
-using Dalnoro.Framework.BusinessBase.DataTypes;
 using MD.PersianDateTime;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

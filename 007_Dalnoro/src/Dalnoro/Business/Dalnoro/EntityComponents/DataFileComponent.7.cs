@@ -7,7 +7,6 @@ using System.Linq.Expressions;
 using Dalnoro.Common;
 using Dalnoro.SharedConcepts;
 using Dalnoro.Data;
-using Dalnoro.Data.CustomDto;
 using MD.PersianDateTime;
 using Dalnoro.Business.Dalnoro.Dto;
 using System.IO.Compression;

@@ -3,35 +3,17 @@ using System.Data.Entity;
 using System.Linq;
 using MD.PersianDateTime;
 using Dalnoro.Business.Dalnoro.Dto;
-using Dalnoro.Business.Dalnoro.EntityComponents.Contracts;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Business.Shared.Shared;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.Framework.BusinessBase.ExceptionManager;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
-using Dalnoro.Framework.BusinessBase.Mapping;
 using Dalnoro.Framework.BusinessBase.Shared;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.ServiceShared.Validation;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.Dalnoro.SharedEnumerations;
-using Dalnoro.Business.Dalnoro.EntityValidators;
-using Dalnoro.Common.Utilities;
-using Dalnoro.Data.DatabaseProcedures;
-using Dalnoro.Framework.BusinessBase.Dalnoro.Authorization.Permissions;
-using Dalnoro.Framework.BusinessBase.Dalnoro.Dto.Wrappers;
-using Dalnoro.Framework.BusinessBase.Dalnoro.EntityComponents.Contracts;
-using Dalnoro.Framework.BusinessBase.Shared.Cache;
 using Dalnoro.ServiceShared;
-using Dalnoro.ServiceShared.Contracts;
 using Dalnoro.ServiceShared.HelperAndUtilities;
-using Dalnoro.ServiceShared.Processors;
-using Dalnoro.ServiceShared.ViewsDto.Dalnoro;
-using Dalnoro.SharedConcepts.HelperFunc;
 using OfficeOpenXml;
-using Dalnoro.ServiceShared.Dto.CustomRoutine;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -1,9 +1,5 @@
 using Dalnoro.Framework.BusinessBase;
 using System.Data.Entity;
-using Dalnoro.Framework.Repositories;
-using Dalnoro.Common.CommonRoutines;
-using Dalnoro.Common.CommonDefinitions;
-using Dalnoro.Common.CommonHelperFunctions;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts;
@@ -11,8 +7,6 @@ using System.Linq.Expressions;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Dalnoro.Dto;
 using AttendanceInformation = Dalnoro.Business.Dalnoro.Dto.AttendanceInformation;
-using ApplicationLog = Dalnoro.Common.CommonDefinitions.ApplicationLog;
-using ErrorMessages = Dalnoro.Common.ErrorMessages;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using System.ServiceModel;
 using LinqKit;

@@ -8,9 +8,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     using System.Collections.Generic;
     using System.Linq;
     using global::Dalnoro.Common;
-    using global::Dalnoro.SharedConcepts.TdbFileTransfer;
-    using ExternalResouces = global::Dalnoro.ExternalResouces.Resouces.Localization.English.ExceptionMessages;
-    using ExternalResoucesSuccess = global::Dalnoro.ExternalResouces.Resouces.Localization.English.SuccessMessages;
 
     public partial class DataFileComponent : BaseComponent
     {

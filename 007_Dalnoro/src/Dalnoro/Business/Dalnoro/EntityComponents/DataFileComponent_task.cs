@@ -1,4 +1,3 @@
-using Dalnoro.Business.Dalnoro.Component;
 using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Common;
 using Dalnoro.Data;

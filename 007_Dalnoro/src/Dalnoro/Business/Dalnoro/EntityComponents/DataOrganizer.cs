@@ -14,7 +14,6 @@ using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using ServiceShared.ServiceLayerShared;
-using Dalnoro.ServiceShared.HelperAndUtilities.SharedUtil;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -14,9 +14,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     using LinqKit;
     using global::Dalnoro.Data;
     using global::Dalnoro.Data.CustomValidation;
-    using global::Dalnoro.Service.ServiceResult;
     using global::Dalnoro.Business.Shared.Cache;
-    using global::Dalnoro.Business.Shared.WebServiceConsumers;
     public partial class DeviceComponent : BaseComponent          
 
     {

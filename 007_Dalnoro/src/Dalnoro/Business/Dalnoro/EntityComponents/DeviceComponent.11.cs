@@ -11,16 +11,8 @@ using System.Net.NetworkInformation;
 using System.Text;
 using System.Transactions;
 using MD.PersianDateTime;
-using Dalnoro.Business.Shared.Caches.Common;
-using Dalnoro.Business.Shared.Data.Converter;
-using Dalnoro.Business.Shared.DeviceBaseCobinet;
 using Dalnoro.Data;
-using Dalnoro.ExternalResouces.HardwareService;
-using Dalnoro.Framework.BusinessBase.Server.Entities;
 using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
-using Dalnoro.Framework.BusinessBase.Utility;
-using Dalnoro.Framework.Common.Logging;
-using Dalnoro.Framework.Common.Tools;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
@@ -29,7 +21,6 @@ using EntityState = System.Data.Entity.EntityState;
 using Dalnoro.Business.Shared.Cache;
 using System.ServiceModel;
 using LinqKit;
-using DeviceLimit = ServiceShared.ServiceBase.DeviceLimit;
 using ChangeTypesForLog = Dalnoro.SharedConcepts.DalnoroDefinitions.ChangeTypesForLog;
 
 #endregion

@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using Dalnoro.Business.Dalnoro.Dto;
-using Dalnoro.Common.Utilities;
 using Dalnoro.Data;
-using Dalnoro.ExternalResouces.HardwareService;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.Framework.BusinessBase.Interface;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared.DeviceConcepts;
 

@@ -8,7 +8,6 @@ using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
-using Dalnoro.ExternalResouces.HardwareService;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared.DeviceConcepts;
 

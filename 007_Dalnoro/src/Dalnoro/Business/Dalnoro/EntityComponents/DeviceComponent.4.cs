@@ -1,21 +1,16 @@
 using Dalnoro.Data;
-using Dalnoro.Utilities;
 using ServiceShared;
 using ServiceShared.DeviceConcepts;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Dalnoro.ExternalResouces.HardwareService;
-using Dalnoro.ExternalResouces.HardwareService.Shapes;
 using System.ServiceModel;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.CustomRoutine;
 using Dalnoro.Business.Dalnoro.Dto;
-using Dalnoro.Business.Dalnoro.DalnoroServices;
 using System.Data.Entity;
 using Dalnoro.SharedConcepts;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -5,7 +5,6 @@ using System.ServiceModel;
 using System.Transactions;
 using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Common;
-using Dalnoro.Common.Logger;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts;
 using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;

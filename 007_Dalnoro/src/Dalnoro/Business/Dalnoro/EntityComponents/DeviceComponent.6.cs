@@ -1,12 +1,9 @@
 using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Data;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.ServiceShared.HelperModels;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
-using Dalnoro.ExternalResouces.HardwareService;
 using Dalnoro.ServiceShared;
-using Dalnoro.SharedConcepts.HelperConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Business.Shared.Components;
@@ -14,10 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
-using Dalnoro.Business.Properties;
 using ServiceShared.DeviceConcepts;
-using Dalnoro.ServiceShared.ReportingConcepts;
-using Dalnoro.SharedConcepts.HelperConcepts.MainBaseDefinitions;
 using LinqKit;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

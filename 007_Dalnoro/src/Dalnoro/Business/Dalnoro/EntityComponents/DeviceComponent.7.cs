@@ -6,7 +6,6 @@ using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.ErrorManagement;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using LinqKit;
 

@@ -10,8 +10,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     using global::Dalnoro.Common;
     using global::Dalnoro.Data;
     using global::Dalnoro.Data.CustomValidation;
-    using global::Dalnoro.Framework.BusinessServices;
-    using global::Dalnoro.Framework.LocalizationAndResourceManager;
     using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
     using global::Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 

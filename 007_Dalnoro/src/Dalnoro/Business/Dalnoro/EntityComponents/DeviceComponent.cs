@@ -1,14 +1,7 @@
-using Dalnoro.Business.Dalnoro.Commands.Generate;
 using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Common.Predicate.Convert;
-using Dalnoro.Common.Predicate.Helpers.Infix.Sql;
-using Dalnoro.Common.Predicate.Helpers.Postfix;
-using Dalnoro.Common.Predicate.StringHelpers;
 using Dalnoro.Data;
-using Dalnoro.ExternalResouces.HardwareService;
-using Dalnoro.ExternalResouces.SelfService;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using Dalnoro.SharedConcepts.Dto;

@@ -7,7 +7,6 @@ using System.Transactions;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Common.Utilities;
 using Dalnoro.Data;
 using Dalnoro.Data.CustomValidation;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;

@@ -2,15 +2,8 @@ using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase;
 using System;
 using System.Linq;
-using System.Linq.Dynamic;
 using System.Transactions;
-using Dalnoro.SharedConcepts.Exceptions;
 using MD.PersianDateTime;
-using Dalnoro.Framework.BusinessBase.Exceptions;
-using Dalnoro.Framework.BusinessBase.Action;
-using UnitOfWorkScope = Dalnoro.Data.UnitOfWorkScope;
-using Dalnoro.Common.DalnoroMethod;
-using Dalnoro.Business.DalnoroMethod;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

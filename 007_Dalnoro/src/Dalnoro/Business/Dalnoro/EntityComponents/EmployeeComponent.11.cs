@@ -4,14 +4,9 @@ using System.Linq;
 using MD.PersianDateTime;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.Framework.BusinessBase.DataControllers;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.DalnoroAttributes;
-using Dalnoro.SharedConcepts.DalnoroEntitiFilters;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.Framework.BusinessBase.CoreTypesExtenstions;
-using Dalnoro.Framework.FrameworkManagers;
 using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -8,16 +8,8 @@ using Dalnoro.Common.Predicate;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.Common;
 using System.Linq.Expressions;
-using Dalnoro.Common.EntityFramework;
 using System.Transactions;
-using Dalnoro.Business.Shared.Aspect;
-using Dalnoro.Framework.LogHelpers;
-using Dalnoro.Framework.LogHelpers.Model;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Business.Shared.Model.Employee;
-using Dalnoro.Business.Shared.Model;
-using Dalnoro.Framework.Cache;
-using Dalnoro.Common.Extensions;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -9,8 +9,6 @@ using Dalnoro.Data;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using LinqKit;
-using Dalnoro.Business.Shared.Base;
-using EF.Extensions;
 using ServiceShared;
 using Dalnoro.Business.Shared.Cache;
 

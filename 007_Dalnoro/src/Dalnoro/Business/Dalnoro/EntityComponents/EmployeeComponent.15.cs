@@ -3,17 +3,10 @@ using System.Linq;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using System.Data.SqlClient;
-using Dalnoro.Common.Utility;
-using Dalnoro.Common.Services;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.Message.DalnoroMessages;
-using Dalnoro.SharedConcepts.Message;
-using Dalnoro.Business.Dalnoro.ViewComponents;
-using Dalnoro.CustomRoutine.Reports.Shared.Accounting;
 using System.Linq.Expressions;
 using System.Data.Entity.SqlServer;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Business.Dalnoro.CacheComponents;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -1,14 +1,11 @@
 using System;
 using System.Data.Entity;
 using System.Linq;
-using Dalnoro.Business.Exceptions;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.DynamicQueryConcepts;
-using Dalnoro.SharedConcepts.CalculationSharedConcepts;
 using Singletons;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -1,30 +1,15 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
-using Dalnoro.Business.Dalnoro.QueryableConfigurations;
 using Dalnoro.Business.Shared;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.EntityConfigurations;
 using Dalnoro.Common;
-using Dalnoro.Common.List;
 using Dalnoro.Data;
-using Dalnoro.Data.Repository.Generic.UnitOfWork.Sync;
-using Dalnoro.ExternalResouces;
-using Dalnoro.Framework.Business;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.BO.Dalnoro;
-using Dalnoro.SharedConcepts.ConfigSections;
-using Dalnoro.SharedConcepts.Contract;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.Dalnoro;
-using Dalnoro.Utilities;
 using LinqKit;
-using Dalnoro.ServiceShared.Dto.ExternalSystems.GozareshStars;
-using Dalnoro.SharedConcepts.CenteralSystems.Segam;
-using Dalnoro.SharedConcepts.ExternalSystems;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using System.Data.Objects;
 
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -13,7 +13,6 @@ using System.ServiceModel;
 
 using Dalnoro.Common;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.ServiceModelContracts;
 using Dalnoro.Data;
 using Dalnoro.Data.CustomValidation;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;

@@ -3,20 +3,12 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using System.Transactions;
-using Dalnoro.Business.GenericStructure.Dalnoro.Shift.FormulaComponents;
 using Dalnoro.Business.Dalnoro.Dto;
-using Dalnoro.Business.Dalnoro.EntityComponents.DataContract;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Business.Shared.Dalnoro;
-using Dalnoro.Common.Metadata.SecuritySetting;
 using Dalnoro.Data;
-using Dalnoro.Framework.BusinessBase.Common.Base;
 using Dalnoro.ServiceShared;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.Dalnoro;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Core = Dalnoro.Business.Dalnoro.CustomCoreExtensions;
-using Dalnoro.SharedConcepts.PublicConsts.Dalnoro.CustomConsts;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -1,13 +1,8 @@
 using System.Reflection;
-using Dalnoro.Business.Dalnoro.EntityComponents.Reports;
-using Dalnoro.Business.Dalnoro.EntityComponents.Reports.PersonnelReports.PersonnelMovementStatContructors;
-using Dalnoro.Business.Dalnoro.EntityComponents.Reports.SalaryReports.SalaryReportConstructors;
 using Dalnoro.Business.Shared;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Common.ListExtension;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.Resources;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using MD.PersianDateTime;

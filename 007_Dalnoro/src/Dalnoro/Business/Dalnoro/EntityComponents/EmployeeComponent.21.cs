@@ -8,13 +8,9 @@ using Dalnoro.Common;
 using System.Linq.Expressions;
 using System;
 using System.Reflection;
-using Dalnoro.Business.Extornal.ParMan;
-using Dalnoro.Business.Services.Manage;
 using System.IO;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.Business.Dalnoro.Dto;
-using Dalnoro.Business.Services.Facade.Manage.Operator;
-using Dalnoro.SharedConcepts.ModelsDto;
 using Dalnoro.Business.Shared.Cache;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -4,7 +4,6 @@ using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.CustomRoutine;
 using Dalnoro.Data;
-using Dalnoro.Data.BaseModel;
 using Dalnoro.Data.CustomValidation;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;

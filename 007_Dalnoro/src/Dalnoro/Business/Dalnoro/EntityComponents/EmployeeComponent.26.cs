@@ -5,12 +5,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using MD.PersianDateTime;
-using Dalnoro.Business.AMPModels;
 using Dalnoro.Business.Shared.Dto;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Common;
-using Dalnoro.Framework.BusinessBase.Dalnoro.Dto.ReportModel;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using System.Data.Entity;
 

@@ -11,8 +11,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     using Data;
     using Data.CustomValidation;
     using Dto;
-    using Framework.BusinessBase.Dalnoro.EntityComponents;
-    using Framework.BusinessBase.Dalnoro.Utilities;
     using ServiceShared.HelperAndUtilities.SharedDto;
     using LinqKit;
     using MD.PersianDateTime;

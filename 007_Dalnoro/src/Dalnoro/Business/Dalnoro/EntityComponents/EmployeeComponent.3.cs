@@ -9,15 +9,9 @@ using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Data;
-using Dalnoro.SharedConcepts.Business;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Common.Utility;
-using Dalnoro.Common.Utility.ElectronicMonitoring;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
-using Dalnoro.Framework.BusinessBase.Utilities;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.Framework.BusinessBase.Utilities.ServiceToComponentInteractions;
-using Dalnoro.SharedConcepts.Predicate.Criteria;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

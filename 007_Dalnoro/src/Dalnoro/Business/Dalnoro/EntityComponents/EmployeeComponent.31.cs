@@ -4,17 +4,9 @@ using System.Linq;
 using System.Linq.Expressions;
 using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Common;
-using Dalnoro.Common.Utility;
 using Dalnoro.Data;
-using Dalnoro.Data.Repository;
-using Dalnoro.Data.Repository.Repositories;
-using Dalnoro.Data.Repository.RepositoriesRead;
-using Dalnoro.Framework.Business;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.Any;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.ValidationResultCodes;
-using Dalnoro.SharedConcepts.Wordings;
 using MD.PersianDateTime;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -3,31 +3,16 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Data.Entity;
-using Dalnoro.Business.Shared.Classes;
-using Dalnoro.Framework.EntityFramework;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Common;
-using Dalnoro.Common.Priority;
-using PersianUtilities = Dalnoro.Common.PersianUtilities;
 using Dalnoro.Data;
-using Dalnoro.Common.Entity;
-using Dalnoro.Business.ExternalResouces;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.BaseClasses;
 
-using Dalnoro.SharedConcepts.BaseClasses.Components;
-using Dalnoro.Common.GenericCriteria;
-using Dalnoro.Business.MyTranslations;
-using Dalnoro.GeneralResults.Dalnoro.Serialization;
-using Dalnoro.GeneralResults.Serialization;
 using Dalnoro.Business.Shared;
-using GeneralResults;
-using Dalnoro.SharedConcepts.OperationResults;
 using Dalnoro.Business.Shared.Cache;
 using LinqKit;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
-using Dalnoro.GeneralResults.Dalnoro;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -1,18 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
-using Dalnoro.Framework.DalOperation;
-using Dalnoro.Data.QueryFiltering;
-using Dalnoro.Business.Dalnoro.Orchestrators;
-using Dalnoro.SharedConcepts.CommunicationDtos;
-using Dalnoro.Framework.BusinessEnums;
 using Dalnoro.Data;
-using Dalnoro.Data.Dalnoro.Entity;
 using System.Transactions;
-using Dalnoro.Framework.CoreServices.Caching;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.SharedConcepts.BusinessEnums;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.SharedConcepts.LocalizedEnums;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -7,25 +7,11 @@ using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.ServiceShared;
 using Dalnoro.SharedConcepts.Helpers;
-using Dalnoro.SharedConcepts.Dalnoro.ViewContract;
-using Dalnoro.SharedConcepts.Dalnoro.Resources;
 using Dalnoro.CustomRoutine;
 using System.Collections.Generic;
-using Dalnoro.SharedConcepts.Dalnoro.DTO;
-using Dalnoro.PageTemplateObjects.Library.EmployeeMgt;
-using Dalnoro.SharedConcepts.Dalnoro.SearchDefinition;
-using Dalnoro.ExternalResouces.Dalnoro.WebConstantsCommon;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
 using System.Transactions;
-using Dalnoro.Framework.BusinessBase.Dalnoro.Entity;
-using Dalnoro.Framework.BusinessBase.Dalnoro.EntityContract.Intelligence;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
-using Dalnoro.SharedConcepts.Dalnoro.ComplexEntityContract.Intelligence;
-using Dalnoro.Common.Services;
-using Dalnoro.Framework.BusinessBase.Dalnoro.Qualification;
-using Dalnoro.Common.Compression;
-using Dalnoro.Common.Batch;
-using Dalnoro.EntityComponents.Compression;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -4,14 +4,12 @@ using System.Linq;
 using Dalnoro.Data;
 using Dalnoro.Business.Shared.Dto;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Framework.Constants;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Common;
 using MD.PersianDateTime;
 using System.Data.Entity;
 using System.Data;
-using Dalnoro.Business.Shared.Dto.Grouping;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -1,18 +1,4 @@
-using Dalnoro.Common.Attributes;
-using Dalnoro.Common.AuthorizationManager;
-using Dalnoro.Common.DataTypes;
-using Dalnoro.Common.DependencyManager;
-using Dalnoro.Common.Exceptions;
-using Dalnoro.Common.Helper;
-using Dalnoro.Common.Mehvar;
-using Dalnoro.Common.SharedConcepts;
-using Dalnoro.DataModel;
-using Dalnoro.Data.DataAccess.Hospit;
-using Dalnoro.DataModel.Helper;
-using Dalnoro.Resources;
-using Dalnoro.SharedConcepts.Enums;
 using Dalnoro.Business.CustomRoutine;
-using Dalnoro.SharedConcepts.Authorize;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

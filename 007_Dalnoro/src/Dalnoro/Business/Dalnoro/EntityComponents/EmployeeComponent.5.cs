@@ -4,7 +4,6 @@ using System.Linq;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
-using Dalnoro.Data.Context;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

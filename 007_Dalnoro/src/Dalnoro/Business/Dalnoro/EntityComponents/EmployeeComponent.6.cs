@@ -4,7 +4,6 @@ using System.Data.Entity;
 using System.Linq;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
-using Dalnoro.ExternalResouces;
 using System.Linq.Expressions;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -1,16 +1,8 @@
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Common.ServiceResponses;
 using Dalnoro.Data;
-using Dalnoro.EntityComponents;
-using Dalnoro.Framework.Service.BusinessBase;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.FlatModels;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.Reports;
-using Dalnoro.SharedConcepts.ServiceRequests;
-using Dalnoro.SharedConcepts.ServiceResponses;
-using DalnoroServerSideEF;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity.Core.Objects;

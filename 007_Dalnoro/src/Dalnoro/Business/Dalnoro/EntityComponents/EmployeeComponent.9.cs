@@ -6,7 +6,6 @@ using Dalnoro.ServiceShared;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.DalnoroEnumerations.InvoiceFlow;
 using System;
 using System.Collections.Generic;
 using System.Linq;

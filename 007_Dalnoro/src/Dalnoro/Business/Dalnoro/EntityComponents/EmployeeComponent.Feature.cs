@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Common;
-using Dalnoro.Common.ErrorHandling;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;

@@ -9,13 +9,9 @@ using Dalnoro.Common;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Data;
 using Dalnoro.Data.CustomValidation;
-using Dalnoro.Data.CustomValidation.CustomValidationRules;
-using Dalnoro.Data.CustomValidation.CustomValidationRules.EmployeeValidationRules;
-using Dalnoro.Business.DalnoroConcepts;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Business.Shared.Dto;
-using Dalnoro.SharedConcepts.Exceptions;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -12,14 +12,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     using global::Dalnoro.Business.Shared.Cache;
     using global::Dalnoro.Business.Shared.Components;
     using global::Dalnoro.Common.Predicate;
-    using global::Dalnoro.Consumer.Business.Shared.Component;
     using global::Dalnoro.Data;
-    using global::Dalnoro.Framework.Business.Shared;
     using global::Dalnoro.Framework.BusinessBase.Dalnoro;
     using global::Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
     using global::Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
     using global::Dalnoro.Framework.BusinessBase.Shared;
-    using global::Dalnoro.ServiceShared.HelperAndUtilities.Dto;
     using global::Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;
     using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
     using MD.PersianDateTime;

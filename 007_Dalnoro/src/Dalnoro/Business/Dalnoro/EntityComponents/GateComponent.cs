@@ -15,8 +15,6 @@ using System.ServiceModel;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data.CustomValidation;
-using Dalnoro.Framework.BusinessBase.BusinessExceptions;
-using Dalnoro.Data.CustomValidation.ValidationTemplates;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     //----------------------------------------- GateComponent

@@ -1,11 +1,8 @@
 using Dalnoro.Common;
 using Dalnoro.Data.CustomValidation;
-using Dalnoro.Data.RDModels.GroupRDModels;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.ServiceInterfaces;
-using Dalnoro.SharedConcepts.ServiceOutputModels;
 using System;
 using System.Collections.Generic;
 using System.Linq;

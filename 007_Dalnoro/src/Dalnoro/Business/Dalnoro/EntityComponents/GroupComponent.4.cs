@@ -2,7 +2,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     #region
 
-    using Dalnoro.SharedConcepts.BrandingDefinitions;
     using global::Dalnoro.Business.Dalnoro.Dto;
     using global::Dalnoro.Common;
     using global::Dalnoro.Data;

@@ -9,7 +9,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     using global::Dalnoro.Common;
     using global::Dalnoro.Data;
     using global::Dalnoro.Business.Dalnoro.Dto;
-    using Dalnoro.HelperComponent.DalnoroHelpers;
     using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
 
     public partial class GroupComponent : BaseComponent

@@ -9,10 +9,6 @@ using Dalnoro.Data;
 using Dalnoro.ServiceShared;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.SharedConcepts.Enums;
-using Dalnoro.SharedConcepts.Enums.BaseInformation;
-using Dalnoro.Framework.Repository.Interface;
-using Dalnoro.SharedConcepts.Enums.Device;
 using Singletons;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -4,18 +4,12 @@ using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Common;
-using Dalnoro.DataCommon;
-using Dalnoro.SharedConcepts.SharedConcepts;
 using Dalnoro.CustomRoutine;
-using Dalnoro.Framework.Back.Day;
 using MD.PersianDateTime;
 using System.Linq.Expressions;
-using Dalnoro.BusinessBase;
-using ServiceLayer;
 using System.ServiceModel.Channels;
 using System.Diagnostics.Contracts;
 using Dalnoro.ServiceShared;
-using Dalnoro.ExternalResouces;
 using Singletons;
 
 

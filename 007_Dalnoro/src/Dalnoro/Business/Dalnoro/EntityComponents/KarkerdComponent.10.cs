@@ -1,18 +1,13 @@
 using System;
-using Enum = Dalnoro.Business.Utilities.Enum;
-using Dalnoro.Business.DataTransferObjects;
 using System.ServiceModel;
 using System.Data.Entity;
 using Dalnoro.SharedConcepts;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.Data;
 using Dalnoro.CustomRoutine;
-using Dalnoro.ServiceShared.CustomClasses;
-using Dalnoro.Business.Dalnoro.EntityComponentServices;
 using Dalnoro.Common;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using MD.PersianDateTime;
-using Dalnoro.Common.CalculationCommon.InputOutputClasses;
 using Singletons;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

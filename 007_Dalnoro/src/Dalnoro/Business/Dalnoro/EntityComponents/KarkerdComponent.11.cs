@@ -1,14 +1,7 @@
-using Dalnoro.Business.InitialDataComponent;
 using Dalnoro.Business.Dalnoro.Dto;
-using Dalnoro.Business.Dalnoro.EntityComponentInterfaces;
-using Dalnoro.Business.DalnoroAlgorithms;
-using Dalnoro.Business.DalnoroAlgorithms.Algorithms;
 using Dalnoro.Business.Shared;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Data.Dalnoro.Infrastructure.Repositories;
-using Dalnoro.SharedConcepts.Dalnoro.BusinessEntityModels;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.DalnoroEngine.DataContracts.CalculationEngine;
 
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -1,9 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using Dalnoro.Common.Dalnoro.Data;
-using Dalnoro.Common.Dalnoro.DataAccess;
-using Dalnoro.Data.DalnoroModel;
-using Dalnoro.Business.Dalnoro.EntityComponents.Log;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -1,22 +1,8 @@
 using System;
 using System.Data.Entity;
-using Dalnoro.Business.Dalnoro.Filters;
-using Dalnoro.Business.Model.Internals.FilterModel;
-using Dalnoro.Business.Types;
-using Dalnoro.Business.Types.PersonnelTypes.EmployeeTypes;
-using Dalnoro.Business.Types.Types.EntityType;
-using Dalnoro.Data.Dalnoro;
-using Dalnoro.Data.Types;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.Framework.DataAccess.ResultTypes;
-using Dalnoro.Framework.Encoders;
-using Dalnoro.Framework.Mapper;
-using Dalnoro.Service.EntityService.Dalnoro.Filters;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.ServiceShared.Dto.Dalnoro.HelperSharedDto;
-using Dalnoro.ServiceShared.Dto.Dalnoro.KarkerdDto;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.ServiceShared.HelperAndUtilities.Exceptions;
 using MD.PersianDateTime;
 using EntityState = System.Data.Entity.EntityState;
 

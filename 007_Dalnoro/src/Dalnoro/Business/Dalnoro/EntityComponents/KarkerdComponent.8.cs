@@ -2,26 +2,6 @@ using Dalnoro.Data ;
 using Dalnoro.SharedConcepts ;
 using Dalnoro.ServiceShared ;
 using Dalnoro.ServiceShared.HelperAndUtilities ;
-using Dalnoro.ServiceShared.MessageHandling ;
-using Dalnoro.ServiceShared.Exceptions ;
-using Dalnoro.ServiceShared.Utility ;
-using Dalnoro.ServiceShared.EntityLinkDTO ;
-using Dalnoro.ServiceShared.EntityLinkDTO.EntityDataDTO ;
-using Dalnoro.Framework.BusinessBase.EntityFormSupport.DetailDTO ;
-using Dalnoro.ServiceShared.EntityLinkDTO.EntityDataDTO.ConcreteEntityDataDTO ;
-using Dalnoro.ServiceShared.EntityLinkDTO.EntityDataDTO.ConcreteEntityDataDTO.KarkerdFamily ;
-using Dalnoro.ServiceShared.EntityLinkDTO.EntityDataDTO.ConcreteEntityDataDTO.MorajeFamily ;
-using Dalnoro.ServiceShared.EntityLinkDTO.EntityDataDTO.ConcreteEntityDataDTO.SarparastFamily ;
-using Dalnoro.ServiceShared.EntityLinkDTO.EntityDataDTO.ConcreteEntityDataDTO.EzafeKariFamily ;
-using Dalnoro.ServiceShared.EntityLinkDTO.EntityDataDTO.ConcreteEntityDataDTO.PersonalInfoFamily ;
-using Dalnoro.ServiceShared.EntityLinkDTO.NewYearHolidayRelatedDtos ;
-using Dalnoro.ExternalResouces ;
-using Dalnoro.Business.Dalnoro.BusinessLogic ;
-using Dalnoro.ServiceShared.EntityLinkDTO.KarkerdRelatedDtos ;
-using Dalnoro.ServiceShared.EntityLinkDTO.RuleAtomicFormulaRelatedDtos ;
-using Dalnoro.ServiceShared.EntityLinkDTO.ListOfValueDelegateMethodDtos ;
-using Dalnoro.ServiceShared.EntityLinkDTO.SharedTypeFormRelatedDtos ;
-using Dalnoro.ServiceShared.EntityLinkDTO.DesignHappeningDelegateMethodDtos ;
 using CalculationSharedDto = Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 
 using System ;
@@ -29,7 +9,6 @@ using System.Data.Common ;
 using System.Data.SqlClient ;
 #region using region
 
-using Dalnoro.Data.EntityDTO.Basic ;
 
 #endregion
 

@@ -1,42 +1,17 @@
 using LinqKit;
-using LogSystem;
-using Dalnoro.Business.BusinessKernel.Serialize;
-using Dalnoro.Business.DistributedComponentSynchronization;
-using Dalnoro.Business.DistributedComponentSynchronization.DictionaryTypes.ModeDictionary;
-using Dalnoro.Business.Dalnoro.CalculationComponents;
 using Dalnoro.Data;
-using Dalnoro.Repositories;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.AutomationSaveEntity;
-using Dalnoro.Framework.SecurityToken;
-using Dalnoro.Business.ServiceDtoConverters;
-using Dalnoro.ServiceShared.Characters;
-using Dalnoro.Business.DalnoroBuildCore;
 using System;
 using System.Transactions;
-using Dalnoro.Common.DalnoroAttributes;
-using Dalnoro.ExternalResouces;
-using Dalnoro.ExternalResouces.Exporter;
-using Dalnoro.ExternalResouces.Importer;
 using Dalnoro.ServiceShared;
-using Dalnoro.ServiceShared.CalculationComponents;
 using Dalnoro.ServiceShared.Dto;
-using Dalnoro.ServiceShared.EntityComponents;
-using Dalnoro.ServiceShared.General;
 using Dalnoro.CustomRoutine;
 using Dalnoro.Common;
-using Dalnoro.Repositories.Retrieval.V2;
-using Dalnoro.SharedConcepts.DataRelatedSharedConcepts;
-using Dalnoro.ServiceShared.BusinessServiceSharedService;
-using Dalnoro.SharedConcepts.Enum.EnumUtility;
-using Dalnoro.ServiceShared.Dto.IntermediateDto;
-using Dalnoro.ServiceShared.EntityComponents.ValidatorsDto;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using CalculationSharedDto = Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using MD.PersianDateTime;
 using Constant = Dalnoro.ServiceShared.Constant;
-using Common = Dalnoro.Common.DalnoroAttributes.Common;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

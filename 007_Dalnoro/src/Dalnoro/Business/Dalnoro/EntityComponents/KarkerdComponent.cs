@@ -1,13 +1,6 @@
 using Dalnoro.Data;
 using System.Data.SqlClient;
-using Voyage.Framework.KernelCommonClasses;
-using Dalnoro.Business.Dalnoro.SharedConcepts;
-using Voyage.Services.Shared.FilterClasses;
 using System.Text.RegularExpressions;
-using Dalnoro.Framework.Core;
-using Dalnoro.ExternalResouces;
-using Dalnoro.ExternalResouces.Class;
-using Dalnoro.EntityComponents.Duties;
 
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

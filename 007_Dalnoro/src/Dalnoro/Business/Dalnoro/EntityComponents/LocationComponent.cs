@@ -6,7 +6,6 @@ using Dalnoro.Common;
 using Dalnoro.Common.ExtentionsAndUtilities;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
-using Dalnoro.Service.Shared.ConstantValue;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;

@@ -3,14 +3,12 @@ using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using Dalnoro.Data;
 using ServiceShared;
 using Dalnoro.Data.CustomValidation;
-using Dalnoro.CustomRoutine.EnumerationConvertor;
 using System.Collections.Generic;
 using System.Data.Entity;
 using LinqKit;
 using Dalnoro.Common.Predicate;
 using System.Linq;
 using System.Linq.Expressions;
-using Dalnoro.Resources;
 using System.Text;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 

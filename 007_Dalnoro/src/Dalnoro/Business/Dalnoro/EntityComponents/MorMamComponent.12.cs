@@ -3,16 +3,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     using System.Collections.Generic;
     using System.Linq;
     using System.Text;
-    using SharedContract.Dalnoro.DataContracts;
-    using SharedContract.Dalnoro.ServiceContracts;
     using global::Dalnoro.Business.Shared.Cache;
     using global::Dalnoro.Common;
     using global::Dalnoro.Data;
     using global::Dalnoro.Data.CustomValidation;
     using global::Dalnoro.Framework.BusinessBase;
     using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
-    using global::Dalnoro.Resources;
-    using global::Dalnoro.Security.User;
 
     /// <summary>
     /// Entity component class for DalnoroMorMamEntity.

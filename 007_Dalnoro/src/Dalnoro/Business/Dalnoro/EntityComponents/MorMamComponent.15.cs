@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.Data;
-using Dalnoro.Service.Interface.Dalnoro;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.Business;
 using System.Transactions;
@@ -11,19 +10,10 @@ using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.Business.Dalnoro.Dto;
 using global::Dalnoro.SharedConcepts;
 using global::Dalnoro.ServiceShared.HelperAndUtilities;
-using global::Dalnoro.ServiceShared.HelperAndUtilities.DalnoroUtilitySharedDto;
 using global::Dalnoro.Business.Shared.Cache;
 using global::Dalnoro.Business.Shared;
 using global::Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
-using global::Dalnoro.Framework.BusinessBase.Dalnoro.Dto.MorMam;
-using global::Dalnoro.Common.Business;
-using global::Dalnoro.Common.Exceptions;
-using global::Dalnoro.Common.Data.BaseDataType;
-using global::Dalnoro.Data.Default;
 using MD.PersianDateTime;
-using global::Dalnoro.ExternalResouces;
-using global::Dalnoro.ServiceShared.HelperAndUtilities.ExtensionMethodes.HelperExtensionMethods;
-using global::Dalnoro.ServiceShared.HelperAndUtilities.ExtensionMethodes.Persian;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
 	public partial class MorMamComponent : BaseComponent

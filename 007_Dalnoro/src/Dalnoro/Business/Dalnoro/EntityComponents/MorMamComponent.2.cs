@@ -4,7 +4,6 @@ using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using LP = Dalnoro.Common.LinqPredicateBuilder.PredicateBuilder;
 using Dalnoro.SharedConcepts;
 using Dalnoro.Business.Shared.Cache;
 using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;

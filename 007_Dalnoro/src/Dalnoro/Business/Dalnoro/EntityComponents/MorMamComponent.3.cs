@@ -7,7 +7,6 @@ using System.Transactions;
 using System.Linq.Expressions;
 using LinqKit;
 using System.ServiceModel;
-using Dalnoro.Common.Utilities;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

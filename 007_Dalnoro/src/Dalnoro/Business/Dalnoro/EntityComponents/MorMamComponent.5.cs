@@ -3,23 +3,17 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using Dalnoro.Business.Dalnoro.BusinessComponents;
 using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Business.Shared.Utilities;
 using Dalnoro.Common.Predicate;
-using Dalnoro.ExternalResouces;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DtoMobile;
 using Dalnoro.ServiceShared;
-using Dalnoro.ServiceShared.Services;
 using Dalnoro.Data;
-using Dalnoro.Data.DBContext;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.CustomRoutine;
 using MD.PersianDateTime;
 using Dalnoro.Common;
-using Dalnoro.Common.Tools;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

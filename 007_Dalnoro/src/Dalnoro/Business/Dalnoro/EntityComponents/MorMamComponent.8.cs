@@ -1,26 +1,10 @@
-using Dalnoro.Common.Extensions;
 using Dalnoro.Framework;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.Framework.PaginationModels;
-using Dalnoro.ServiceShared.EntitiesDto;
-using Dalnoro.ServiceShared.SeoDtos;
-using Dalnoro.Business.Dalnoro.SeoComponents;
 using System.Linq.Expressions;
-using Dalnoro.ServiceShared.Contract;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.ServiceShared.HelperAndUtilities.GlobalConstValues;
-using Dalnoro.Common.Exceptions;
-using Dalnoro.Common.Extensions;
-using Dalnoro.Common.Encryption;
 using MD.PersianDateTime;
-using Dalnoro.ServiceShared.Contract.HelperDtos;
 using Dalnoro.ServiceShared.HelperAndUtilities;
-using Dalnoro.ServiceShared.HelperAndUtilities.Enums;
-using Dalnoro.Data.LanvirexDistributedModel;
 using Dalnoro.Business.Dalnoro.EntityComponents;
-using Dalnoro.Business.Dalnoro.EntityComponents.Base;
-using Dalnoro.Business.Dalnoro.ModelComponents;
-using Dalnoro.SeoComponents;
 using Newtonsoft.Json;
 using Singletons;
 

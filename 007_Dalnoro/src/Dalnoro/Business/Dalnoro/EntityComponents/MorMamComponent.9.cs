@@ -1,13 +1,7 @@
-using Dalnoro.Business.Dalnoro.BusinessLogic.Dalnoro;
 using Dalnoro.Business.Dalnoro.Dto;
-using Dalnoro.Business.Dalnoro.Infrastructure;
-using Dalnoro.Business.Dalnoro.Message;
 using Dalnoro.Common;
-using Dalnoro.Common.DalnoroDefinitions;
 using Dalnoro.Data;
-using Dalnoro.Framework.BusinessBase.Exceptions;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
-using Dalnoro.SharedConcepts.COP.DalnoroDefenitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
 using System;

@@ -9,7 +9,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     using global::Dalnoro.Common;
     using global::Dalnoro.Data;
     using MD.PersianDateTime;
-    using Dalnoro.SharedConcepts.Filtering;
     using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
 
     public partial class MorMamComponent

@@ -2,10 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.IRealm;
-using Dalnoro.Common.ApplicationExceptions;
-using Dalnoro.ServiceShared.HelperAndUtilities.ApplicationExceptions;
-using Dalnoro.ServiceShared.HelperAndUtilities.DtoHandlers;
 using Dalnoro.Data.Repositories;
 using Dalnoro.Data.Shared;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
@@ -14,14 +10,9 @@ using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared;
 using Dalnoro.Business.Dalnoro.Dto;
-using Dalnoro.Business.Dalnoro.WorkSpecs.Calculation.Calculators;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.Business.Dalnoro.WorkSpecs.Calculation.CalculationFoldersCore;
-using Dalnoro.ServiceShared.HelperAndUtilities.General;
-using Dalnoro.ServiceShared.HelperAndUtilities.Dalnoro;
 using MD.PersianDateTime;
-using Dalnoro.SharedConcepts.Concepts.BusinessBaseConcepts;
 using Singletons;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

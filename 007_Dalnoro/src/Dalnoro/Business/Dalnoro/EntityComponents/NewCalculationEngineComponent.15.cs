@@ -4,7 +4,6 @@ using Dalnoro.Business.Shared.Components;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.Clock;
 using MD.PersianDateTime;
 using System;
 using System.Collections.Generic;

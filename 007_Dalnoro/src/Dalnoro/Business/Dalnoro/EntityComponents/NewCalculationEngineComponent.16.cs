@@ -5,8 +5,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     using global::Dalnoro.Business.Shared.Dto;
     using global::Dalnoro.Common;
     using global::Dalnoro.Data;
-    using global::Dalnoro.Data.Dalnoro.Employee;
-    using global::Dalnoro.Framework.Business;
     using global::Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
     using global::Dalnoro.SharedConcepts.Dto;
     using LinqKit;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.Components.Helper;
 using Dalnoro.Data;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;

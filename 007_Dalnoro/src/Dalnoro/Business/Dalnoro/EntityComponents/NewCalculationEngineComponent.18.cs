@@ -3,20 +3,12 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
 using System.Linq;
 using Dalnoro.Data;
-using Dalnoro.Framework.DataBase;
-using Dalnoro.Common.Utilities;
-using Dalnoro.Data.ObjectMapping;
 using Dalnoro.Framework;
 using Dalnoro.SharedConcepts;
-using Dalnoro.Framework.GeneralHelpers;
-using Dalnoro.SharedConcepts.CalculationTypeProperty;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.ExternalResouces;
 using System.Collections.Concurrent;
-using Dalnoro.Business.Shared.Repository;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.EntityPropertyHandler.EntityPropertyHandlerContract;
 using Dalnoro.SharedConcepts.Dto;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents 

@@ -5,7 +5,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
     using System;
     using System.Linq;
-    using Dalnoro.Business.Dalnoro.HelpClasses;
     using global::Dalnoro.Data;
     using global::Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
     using global::Dalnoro.Business.Shared;

@@ -12,8 +12,6 @@ using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using System.Transactions;
 using Dalnoro.ServiceShared;
 using Dalnoro.Business.Dalnoro.Dto;
-using Dalnoro.Business.Shared.Components.DalnoroParamFile;
-using Dalnoro.Business.Dalnoro.DtoHelper;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.Common;
 using Singletons;

@@ -8,16 +8,10 @@ using System.IO;
 using Dalnoro.Business.Dalnoro.Dto;
 
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Common.StringUtility;
 using Dalnoro.CustomRoutine;
-using Dalnoro.Data.CartableDatabase.DataModels.Base;
-using Dalnoro.Data.CartableDatabase.DataModels.Dalnoro;
-using Dalnoro.ServiceShared.Dto.Base;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.ServiceShared.Service.Dalnoro.CalculationService;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.EntityConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

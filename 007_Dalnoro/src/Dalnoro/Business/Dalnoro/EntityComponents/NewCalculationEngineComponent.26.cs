@@ -1,29 +1,16 @@
 using MD.PersianDateTime;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Dalnoro.ServiceAgents;
-using Dalnoro.Business.Dalnoro.ExpressionElements;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Business.Dalnoro.SchedulesExpressions;
-using Dalnoro.Common.Helpers;
-using Dalnoro.Common.Utils.Exceptions;
-using Dalnoro.ExternalResouces.Dalnoro;
-using Dalnoro.Framework.Base.ExceptionHandling;
-using Dalnoro.Framework.Base.UnitOfWork;
-using Dalnoro.ServiceShared.Contracts.MethodResults;
-using Dalnoro.ServiceShared.DataTransferObject;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.ServiceShared.Dto.MetaData;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Newtonsoft.Json;
-using Dalnoro.SharedConcepts.Extensions;
 using System;
 using System.Collections.Generic;
 using System.IO.Compression;
 using System.Linq;
 using System.Transactions;
-using RuleDataElement = Dalnoro.Business.Dalnoro.ExpressionElements.RuleDataElement;
 using System.Data;
 
 

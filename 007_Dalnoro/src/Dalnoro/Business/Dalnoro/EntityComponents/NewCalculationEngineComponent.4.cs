@@ -3,15 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using Dalnoro.Data;
-using Dalnoro.Data.Query;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
-using Dalnoro.SharedConcepts.Dalnoro.StructuralDefinitions.Base;
-using Dalnoro.Common.HelperAndUtility;
-using Dalnoro.ServiceShared.ViewModel;
-using Dalnoro.Domain;
-using Dalnoro.SharedConcepts.ListDictioanries;
 using MD.PersianDateTime;
 
 

@@ -1,10 +1,8 @@
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.ServiceShared.Filters.Dalnoro;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Dalnoro.SharedConcepts.Identity;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.ServiceShared.Dto.Dalnoro;

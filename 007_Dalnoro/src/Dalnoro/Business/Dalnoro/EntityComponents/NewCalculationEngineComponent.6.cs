@@ -6,11 +6,8 @@ using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using MD.PersianDateTime;
-using Dalnoro.ServiceShared.Dto.ZenithCore;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.GeneralDefinitions.Exceptions;
 using Dalnoro.ServiceShared.HelperAndUtilities;
-using Dalnoro.SharedConcepts.Dto.ExtensionMethods;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.Business.Shared.Components;
 

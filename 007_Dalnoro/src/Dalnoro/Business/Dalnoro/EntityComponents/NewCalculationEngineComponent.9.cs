@@ -7,7 +7,6 @@ using MD.PersianDateTime;
 using Dalnoro.SharedConcepts.Resources;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Business.Dalnoro.ConceptComponents;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 

@@ -10,13 +10,10 @@ using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.Builders;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Business.Shared.Helpers;
 using MD.PersianDateTime;
-using Dalnoro.ServiceShared.HelperAndUtilities.BusinessSharedDto;
 using Singletons;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -8,7 +8,6 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Business.Shared.Logic;
 using MD.PersianDateTime;
 using System.Transactions;
-using Dalnoro.Data.Dalnoro.OConRun;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

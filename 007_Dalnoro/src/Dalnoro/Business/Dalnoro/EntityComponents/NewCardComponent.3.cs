@@ -6,10 +6,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     using System.Collections.Generic;
     using System.Linq;
 
-    using Dalnoro.Business.HumanResource;
-    using Dalnoro.Business.Dalnoro.Cards;
-    using Dalnoro.Data.HumanResource;
-    using Dalnoro.Data.Dalnoro;
     using global::Dalnoro.Business.Shared.Cache;
     using global::Dalnoro.Business.Shared.Components;
     using global::Dalnoro.SharedConcepts.DalnoroDefinitions;

@@ -10,7 +10,6 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Data.Entity;
 using System.Linq.Expressions;
 using LinqKit;
-using  Dalnoro.Business.Common;
 using Dalnoro.Business.Shared.Cache;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

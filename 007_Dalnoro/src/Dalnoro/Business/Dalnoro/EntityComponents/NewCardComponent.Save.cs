@@ -1,6 +1,5 @@
 using Dalnoro.Business.Dalnoro.SearchParameters;
 using Dalnoro.SharedConcepts.FilterDefinition;
-using Dalnoro.ServiceShared.DataContracts;
 using Dalnoro.Business.Shared.Logic;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using System;

@@ -9,8 +9,6 @@ using System.Linq.Expressions;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
-using Dalnoro.Common.Enumerations;
-using Dalnoro.Business.Shared.Extensions;
 using Dalnoro.Business.Shared.Components;
 using Singletons;
 

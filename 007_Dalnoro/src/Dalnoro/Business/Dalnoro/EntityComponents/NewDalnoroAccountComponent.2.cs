@@ -1,12 +1,8 @@
-using Dalnoro.Business.Dalnoro.Cache;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Data.DataModel;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.SharedDefinitions;
-using ServiceShared.Functions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -9,7 +9,6 @@ using Dalnoro.Common;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.TransferItems;
 using     Dalnoro.ServiceShared.Dto.Dalnoro;      
 using Dalnoro.ServiceShared.Dto.Shared;
 

@@ -5,16 +5,12 @@ using System.Linq.Expressions;
 using LinqKit;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Common;
-using Dalnoro.ExternalResouces;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.ServiceShared.DtoConversion.Dalnoro;
-using Dalnoro.ServiceShared.DtoConversion.Shared;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.SharedConcepts.UserPreference;
 using Dalnoro.Business.Shared.Logic;
 using static Dalnoro.Business.Shared.Logic.SharedBusinessMethod;
 

@@ -7,21 +7,14 @@ using System.Text;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Business.Shared.Logic;
 using Dalnoro.Common;
-using Dalnoro.Common.Logging;
-using Dalnoro.Common.ReportingServiceRef;
-using Dalnoro.Common.UserContext;
 using Dalnoro.Data;
-using Dalnoro.Data.Model.Dalnoro;
-using Dalnoro.Resources;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.SharedConcepts.ReportDefinition;
 using MD.PersianDateTime;
-using Dalnoro.ServiceShared.LinqToEntity;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -3,25 +3,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Dalnoro.Business.Admin.Components;
 using Dalnoro.Business.Shared;
-using Dalnoro.Business.Shared.CacheManager;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.Core;
 using Dalnoro.Common;
-using Dalnoro.Common.Service;
 using Dalnoro.Data;
-using Dalnoro.Framework.BusinessBase.Error;
-using Dalnoro.Resources.Message;
-using Dalnoro.Resources.Properties;
 using Dalnoro.ServiceShared;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
-using Dalnoro.SharedConcepts.ResKeyDefinition.ExceptionMessageKey;
-using Dalnoro.SharedConcepts.ResKeyDefinition.PageTitleKey;
-using StringExtension = Dalnoro.Common.StringExtension;
 
 #endregion
 namespace Dalnoro.Business.Dalnoro.EntityComponents

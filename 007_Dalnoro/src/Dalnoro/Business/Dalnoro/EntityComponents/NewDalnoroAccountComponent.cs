@@ -3,25 +3,18 @@ using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.Business.Shared.Logic;
 using Dalnoro.Common;
-using Dalnoro.Common.Threags;
 using Dalnoro.Data.Repositories;
 using Dalnoro.Data.Shared;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.SharedDefinitions;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.SharedConcepts.VmDefinition;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using System.Transactions;
 using MD.PersianDateTime;
-using Dalnoro.ExternalResouces;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using ServiceShared;
 using Newtonsoft.Json;
-using Dalnoro.Framework.BusinessBase.BaseComponent;
-using Dalnoro.ServiceShared.Dto.Common;
-using EnumManager = Dalnoro.SharedConcepts.SharedDefinitions.EnumManager;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

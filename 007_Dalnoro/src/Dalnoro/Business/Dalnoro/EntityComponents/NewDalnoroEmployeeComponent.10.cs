@@ -14,7 +14,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     using System.Linq.Expressions;
     using System.Transactions;
     using Shared.Components;
-    using ExternalResouces.Localization;
     public partial class NewDalnoroEmployeeComponent : NewBaseComponent
     {
         /// <summary>

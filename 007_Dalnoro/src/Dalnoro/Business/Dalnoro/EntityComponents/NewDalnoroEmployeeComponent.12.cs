@@ -3,26 +3,12 @@ using System.Collections.Generic;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Data.DalnoroModel;
-using Dalnoro.SharedConcepts.ModuleViewModel;
-using Dalnoro.SharedConcepts.UserAction;
-using Dalnoro.SharedConcepts.DalnoroAction;
-using Dalnoro.SharedConcepts.MessagingDefinition;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.SharedConcepts.UserInterfaceInstruction;
-using Dalnoro.Business.Dalnoro.AddAction;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.SharedConcepts.AdminDBModel;
 using System.Linq.Expressions;
-using Dalnoro.Business.Dalnoro.Actions;
 using LinqKit;
-using Dalnoro.ServiceShared.UserInterfaceComponent;
-using Dalnoro.ExternalResources;
-using DataAccessUtility = Dalnoro.SharedConcepts.GeneralDefinitions.DataAccessUtility;
 using Dalnoro.Data;
-using Dalnoro.Data.Utils;
 using MD.PersianDateTime;
-using WorkflowCoreEvents = Dalnoro.Data.Dalnoro.WorkflowCoreModel.EventsProjection;
 using Common = Dalnoro.Common;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

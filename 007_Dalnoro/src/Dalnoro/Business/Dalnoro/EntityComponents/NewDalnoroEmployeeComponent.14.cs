@@ -5,7 +5,6 @@ using System.Transactions;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Common;
-using Dalnoro.Common.DalnoroCache;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.FilterDefinition;

@@ -1,18 +1,12 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Transactions;
-using Dalnoro.Business.Calculations;
-using Dalnoro.Business.Dalnoro.EntityClasses;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Common;
-using Dalnoro.Common.Serialization;
-using Dalnoro.Common.Serialization.JSON;
-using Dalnoro.Data.EntityClasses;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
-using DalnoroSoft.Framework.Business.BusinessBase;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
 

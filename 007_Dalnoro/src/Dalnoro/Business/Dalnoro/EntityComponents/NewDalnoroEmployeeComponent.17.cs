@@ -2,7 +2,6 @@ using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Common;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.Common;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using LinqKit;

@@ -1,30 +1,10 @@
 using System.Collections.Generic;
 using Dalnoro.Common;
-using Dalnoro.Common.DataBaseExtensions.DatabaseQueryExtensions;
-using Dalnoro.Common.DataBaseExtensions.DatabaseQueryExtensions.Specification;
-using Dalnoro.Data.Context;
-using Dalnoro.Data.Entity.Middle;
-using Dalnoro.Data.Repository;
-using Dalnoro.Data.Specifications.MiddleSpecifications;
-using Dalnoro.Framework.InversionOfControl;
-using Dalnoro.Framework.Validation;
-using Dalnoro.Framework.Validation.ValidationRules;
-using Dalnoro.Business.Dalnoro.DomainServices;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.ExternalResouces.Message;
-using Dalnoro.ExternalResouces.Model;
 using Dalnoro.ServiceShared;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.ServiceShared.Dto.Person;
-using Dalnoro.SharedConcepts.CommandPatter;
-using Dalnoro.SharedConcepts.Enumerations.Dalnoro;
-using Dalnoro.SharedConcepts.Enumerations.Person;
-using Dalnoro.SharedConcepts.ErrorEnumeration;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
-using Dalnoro.SharedConcepts.MessageConstants;
-using Dalnoro.SharedConcepts.Models.Employee;
-using Dalnoro.SharedConcepts.ValidatonRegularExpression;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.Data;
-using Dalnoro.Data.DalnoroModel;
 using Dalnoro.Business.Shared;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Framework;

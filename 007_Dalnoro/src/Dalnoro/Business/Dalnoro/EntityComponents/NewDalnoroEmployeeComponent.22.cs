@@ -5,7 +5,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Common;
-using Dalnoro.ExternalResouces;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 

@@ -1,28 +1,13 @@
 using System.Collections.Generic;
 using Dalnoro.Data;
-using Dalnoro.Framework.DataBase;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.Framework.DataManager;
-using Dalnoro.Framework.EntitiesVersion;
 using Dalnoro.Common;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.Convention;
 using System.Linq.Expressions;
-using Dalnoro.Entities;
-using Dalnoro.Entities.EntityRelations;
 using System.Data.Common;
-using Dalnoro.SharedConcepts.DalnoroDefinitions._2PrimaryDefinitions;
-using Dalnoro.SharedConcepts.DalnoroDefinitions._3SecondaryDefinitions;
-using Dalnoro.SharedConcepts.DalnoroDefinitions._4PublicDefinitions;
-using Dalnoro.SharedConcepts.DalnoroDefinitions._8CVDefinitions;
-using Dalnoro.Business.Dalnoro.Controllers;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.ServiceShared.Dto;
-using Dalnoro.SharedConcepts.DalnoroDefinitions._7AccountingDefinitions;
-using Dalnoro.Business.DalnoroCustomRoutine;
-using Dalnoro.SharedConcepts.DalnoroDefinitions._10ManufacturingDefinitions;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.Controllers;
 using Singletons;
 
 

@@ -1,26 +1,14 @@
 using System;
 using System.Data.Entity;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.Metadata.Business;
 using Dalnoro.Common;
-using Dalnoro.Data.Core.Dalnoro;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.Framework.BusinessBase.Messages;
-using Dalnoro.Framework.BusinessBase.Search;
-using Dalnoro.Framework.Data.DataAccess;
-using Dalnoro.Routines;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.ServiceShared.Dto.Xrm;
 
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.Business.Xrm.EntityComponents;
-using Dalnoro.ServiceShared.SearchGroups.Dalnoro;
-using Dalnoro.Linq.Extentions;
-using Dalnoro.SharedConcepts.Globalization;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Routines.Caches;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

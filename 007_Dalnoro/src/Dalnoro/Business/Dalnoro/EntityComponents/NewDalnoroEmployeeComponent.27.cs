@@ -5,13 +5,10 @@ using System.Reflection;
 using Dalnoro.Common;
 using Dalnoro.Data;
 using Dalnoro.ServiceShared;
-using Dalnoro.ServiceShared.Dto.Employee;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.ContactDefinition;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
-using Dalnoro.SharedConcepts.HRDefinition;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
 

@@ -5,27 +5,15 @@ using Dalnoro.Business.Shared.Components;
 using Dalnoro.Common;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
-using Dalnoro.Data.UnitOfWork;
-using Dalnoro.Framework.BusinessBase.Common.Validation;
 using System.Data.Entity;
 using System.Transactions;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.SharedConcepts.BaseDefinitions;
-using Dalnoro.SharedConcepts.StaticData;
-using Dalnoro.ServiceShared.Dto.Sections;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.SharedConcepts.EntityEnum;
 using System.IO.Compression;
 using Newtonsoft.Json;
 using MD.PersianDateTime;
-using Dalnoro.Business.Shared.Core;
-using Dalnoro.Framework.BusinessBase.Core.Managers;
 using System.Data.Entity.Validation;
-using Dalnoro.ServiceShared.DtoShared.Sections;
-using Dalnoro.ServiceShared.DtoShared.Dalnoro;
-using Dalnoro.Data.IUnitOfWork;
-using Dalnoro.Context;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -1,7 +1,6 @@
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Common;
-using Dalnoro.ExternalResouces;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;

@@ -14,8 +14,6 @@ using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.DalnoroErrorHandling;
-using Dalnoro.SharedConcepts.ExceptionDefinition;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -7,7 +7,6 @@ using Dalnoro.Common;
 using Dalnoro.Data.Repositories;
 using Dalnoro.Data.Shared;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.Framework.Common.Exceptions;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;

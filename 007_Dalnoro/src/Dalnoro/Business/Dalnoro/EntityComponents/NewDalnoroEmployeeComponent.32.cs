@@ -1,32 +1,12 @@
-using EPPlus.FileDownload;
-using Dalnoro.Business.Dalnoro.BKEntityComponents;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Common;
-using Dalnoro.Common.Sql;
-using Dalnoro.Data.BKCommon;
-using Dalnoro.Data.CommonTableManagement;
-using Dalnoro.Data.Concles.EntityManagements;
-using Dalnoro.Data.Concrete.EntityManagements;
-using Dalnoro.Data.Dalnoro;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.ServiceShared.Dto.Shared;
-using Dalnoro.ServiceShared.DtoBK.Dalnoro.ExcelFiles;
-using Dalnoro.ServiceShared.DtoBK.Shared;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.Enumerations;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.Filters;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.DalnoroExcelFileTemplateDefinitions;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.DalnoroKarpardakhtDefinitions;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.Dalnoro_KasrKosoratDefinitions;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.ShaparakDefinitions;
-using Dalnoro.SharedConcepts.OrganizationDefinitions;
-using Dalnoro.SharedConcepts.OrganizationDefinitions.Contract;
-using Dalnoro.SharedConcepts.ScheduleDefinitions;
-using Dalnoro.SharedConcepts.Status;
 using LinqKit;
 using MD.PersianDateTime;
 using Newtonsoft.Json;
@@ -41,7 +21,6 @@ using System.Linq;
 using System.Linq.Expressions;
 
 using System.Text;
-using static Dalnoro.SharedConcepts.FilterDefinition.EmployeeFilter;
 
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -2,22 +2,15 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using System.Transactions;
-using Dalnoro.Business.Dalnoro.Cache;
 using Dalnoro.Business.Shared;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Data.Shared;
-using Dalnoro.Framework.IOCInterface;
-using Dalnoro.ServiceShared.CacheEntityForSignalR;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.ServiceShared.Dto.Shared;
-using Dalnoro.ServiceShared.IDCStore;
-using Dalnoro.SharedConcepts.Client.SignalR;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
-using Dalnoro.SharedConcepts.GeneralDefinitions.Domain;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.ConstValue;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -4,30 +4,14 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Transactions;
-using Dalnoro.Framework.BusinessBase.Logging;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.Business.Exceptional;
-using Dalnoro.Business.RuleData;
-using Dalnoro.Business.Security;
-using Dalnoro.Business.Service.Base;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Common.IO.Serialization;
-using Dalnoro.Common.Reflection;
-using Dalnoro.Data.Dalnoro;
 using Dalnoro.Data.Shared;
-using Dalnoro.ExternalResouces;
-using Dalnoro.ServiceShared.Dto.Person;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.Enumerations;
-using Dalnoro.SharedConcepts.Filters;
-using Dalnoro.SharedConcepts.Filters.BasicFilters;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
-using Dalnoro.SharedConcepts.Settings;
-using Dalnoro.SharedConcepts.ValidationDefinitions;
 using MD.PersianDateTime;
 
-using ObjectMapper = Dalnoro.Business.References.ObjectMapper;
 using Dalnoro.SharedConcepts.FilterDefinition;
 
 #endregion

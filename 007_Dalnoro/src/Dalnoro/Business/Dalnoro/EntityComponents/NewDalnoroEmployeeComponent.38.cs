@@ -1,9 +1,7 @@
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Common;
 using Dalnoro.Data;
-using Dalnoro.Data.Dalnoro;
 using Dalnoro.Data.Shared;
-using Dalnoro.ExternalResouces;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;

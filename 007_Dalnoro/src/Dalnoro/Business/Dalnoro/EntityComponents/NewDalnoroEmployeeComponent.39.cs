@@ -2,25 +2,15 @@ using System.Data.Entity;
 using System.Data.Entity.Validation;
 using System.Linq.Expressions;
 using System.Transactions;
-using Dalnoro.Business.Dalnoro.EntityComponents.Internals;
 using Dalnoro.Business.Shared;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.EntityComponents;
-using Dalnoro.Business.Shared.EntityComponents.Internals;
-using Dalnoro.Business.Shared.Exceptions;
 using Dalnoro.Data;
-using Dalnoro.Framework.BusinessBase.Criteria;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts;
 using Shared = Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Common.Utilities;
 using Dalnoro.CustomRoutine;
-using Dalnoro.Data.Helpers;
-using Dalnoro.Framework.BusinessBase.Utilities;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.ServiceShared.Dto.Sales.Branch;
-using Dalnoro.ServiceShared.Dto.Shared.Criteria;
 using Singletons;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

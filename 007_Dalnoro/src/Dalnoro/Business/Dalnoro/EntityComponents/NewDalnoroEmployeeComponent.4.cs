@@ -10,12 +10,7 @@ using Dalnoro.SharedConcepts.GeneralDefinitions;
 
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Framework.Repositories.CustomExceptions;
 using Dalnoro.ServiceShared.Dto;
-using Dalnoro.Data.SecurityModelDbContext;
-using Dalnoro.Data.DalnoroBaseDbContext;
-using Dalnoro.Data.BaseDbContext;
-using Dalnoro.Business.DalnoroCenterShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -6,7 +6,6 @@ using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.SharedConcepts.Enumerations;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

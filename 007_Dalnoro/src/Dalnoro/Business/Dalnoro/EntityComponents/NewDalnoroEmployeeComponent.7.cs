@@ -1,21 +1,13 @@
 using System.Collections.Generic;
 using System.Linq;
-using Dalnoro.Business.Dalnoro.DataBasicComponents;
 using Dalnoro.Business.Shared;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.Implementations;
 using Dalnoro.Common;
-using Dalnoro.Common.Data;
-using Dalnoro.Constant;
-using Dalnoro.Data.DtoModel.Dalnoro;
-using Dalnoro.Data.Entity;
-using Dalnoro.Data.Dalnoro.EntityData;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.ServiceShared.Dto;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
-using Dalnoro.SharedConcepts.ReportExport;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

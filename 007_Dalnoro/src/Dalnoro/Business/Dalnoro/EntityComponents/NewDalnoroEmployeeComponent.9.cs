@@ -2,35 +2,19 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Transactions;
-using Dalnoro.Business.Civil.EntityComponents;
 using Dalnoro.Common;
 using Dalnoro.Data;
 using Dalnoro.Data.Repositories;
-using Dalnoro.HumanResource.ServiceDalnoro;
-using Dalnoro.SharedConcepts.CommonDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.OperationModeDefinitions;
 using System.Linq.Expressions;
-using Dalnoro.SharedConcepts.SystemManagementDefinition;
 using Dalnoro.SharedConcepts.FilterDefinition;
-using Dalnoro.SharedConcepts.Exceptions;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.Extensions;
-using Dalnoro.Business.Shared.Routines;
-using Dalnoro.Data.ReportItems;
-using Dalnoro.SharedConcepts.QueryGeneratorDef;
 using Dalnoro.SharedConcepts.WorkflowDefinitions;
 using MD.PersianDateTime;
-using Dalnoro.FENREBEX.Models;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.ServiceShared.Dto.SMT;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.Common.FeatureExtensions;
-using Dalnoro.Data.Repositories.Projections;
-using Dalnoro.Utility;
-using Dalnoro.Utility.LogicalSpecification;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -7,10 +7,8 @@ using System.Transactions;
 using MD.PersianDateTime;
 
 using Dalnoro.Common;
-using Dalnoro.Business.DalnoroData;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.Extentions;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 
 using Dalnoro.SharedConcepts.GeneralDefinitions;

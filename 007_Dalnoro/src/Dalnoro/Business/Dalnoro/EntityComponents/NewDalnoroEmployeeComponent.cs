@@ -15,14 +15,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     using System.Transactions;
     using Common;
     using global::Dalnoro.Business.Shared.Components;
-    using global::Dalnoro.Common.ExceptionHandling.Exceptions;
-    using global::Dalnoro.Common.ExceptionHandling.Exceptions.DalnoroException;
-    using global::Dalnoro.Common.ExceptionHandling.Exceptions.SharedException;
-    using global::Dalnoro.Common.Log;
     using global::Dalnoro.Data.Repositories;
     using global::Dalnoro.Data.Shared;
     using global::Dalnoro.ServiceShared.Dto.Dalnoro;
-    using global::Dalnoro.SharedConcepts.ExternalEnumsDefinitions.Dalnoro;
     using global::Dalnoro.SharedConcepts.FilterDefinition;
     using global::Dalnoro.SharedConcepts.GeneralDefinitions;
     using global::ServiceShared;

@@ -2,22 +2,12 @@ using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using System.Collections.Generic;
 using System.Linq;
-using Dalnoro.Common.QueryRepository;
-using Dalnoro.Common.ExceptionHandle;
-using Dalnoro.Business.Dalnoro.QueryComponets;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.Enumerations.Core;
 using Dalnoro.Data;
-using Dalnoro.Business.Dalnoro.Utility;
-using Dalnoro.SharedConcepts.Enumerations.Dalnoro;
-using Dalnoro.Business.QueryComponets;
-using Dalnoro.Data.Query.Dalnoro;
 using Dalnoro.Common;
-using Dalnoro.SharedConcepts.CustomQueryModels;
 using System.Data.Entity.Spatial;
-using Dalnoro.SharedConcepts.Definitions.Models.Excel;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

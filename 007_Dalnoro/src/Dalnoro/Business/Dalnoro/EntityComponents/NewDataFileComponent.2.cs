@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.DbConverter;
 using Dalnoro.Common;
 using Dalnoro.Data;
 using Dalnoro.Data.Repositories;
@@ -11,10 +10,7 @@ using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.DalnoroEntityConcepts;
 using MD.PersianDateTime;
-using Dalnoro.CustomRoutine.CommonHelper;
-using Dalnoro.Business.Dalnoro.EntityComponents.CalculationEngineComponentUtilitie;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

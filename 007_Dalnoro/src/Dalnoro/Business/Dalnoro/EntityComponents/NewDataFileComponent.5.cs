@@ -7,8 +7,6 @@ using System.Globalization;
 using System.Linq;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Common;
-using Dalnoro.Data.DataAccess.DalnoroEntities;
-using Dalnoro.Framework.BusinessBase.Utility.NewExceptions;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
@@ -16,8 +14,6 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using LinqKit;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
-using PersianDateTime;
-using PersianDateTime.Converter;
 using CardNumberEnumeration = Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration;
 
 #endregion

@@ -8,7 +8,6 @@ using System.Linq;
 using MD.PersianDateTime;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.Helpers;
 using Dalnoro.Common;
 using Dalnoro.Data;
 using Dalnoro.ServiceShared;
@@ -16,7 +15,6 @@ using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.MainDefinitions;
 
 #endregion
 

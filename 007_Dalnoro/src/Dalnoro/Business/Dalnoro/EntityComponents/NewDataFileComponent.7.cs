@@ -1,17 +1,14 @@
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Data.Models;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using Dalnoro.ServiceShared.Dto;
 using System.Data.Entity;
-using Dalnoro.Data.Models.Views;
 using System.IO.Compression;
 using System.Linq;
 using WebModel = Dalnoro.ServiceShared.Dto.Dalnoro;
 using KModels = Dalnoro.SharedConcepts.DalnoroDefinitions;
 using KShared = Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.Constants;
 using Newtonsoft.Json;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.Data;
@@ -19,7 +16,6 @@ using Dalnoro.Common;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
-using ExpenceDataFile = Dalnoro.ServiceShared.Dto.Dalnoro.ExpenceDataFile;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

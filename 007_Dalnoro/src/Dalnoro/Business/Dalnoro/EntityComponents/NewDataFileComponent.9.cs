@@ -3,14 +3,8 @@ using System.Data.Entity;
 using MD.PersianDateTime;
 using Dalnoro.Common;
 using Dalnoro.Data;
-using Dalnoro.Log;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.ServiceShared.ParameterClasses;
-using Dalnoro.SharedConcepts.ConceptualInformations;
-using Dalnoro.SharedConcepts.CustomClasses;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.ParameterClasses;
-using Shared.General.Description.Overrides;
 using Singletons;
 // ReSharper disable RedundantCast
 // ReSharper disable CollectionNeverQueried.Local

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.Security;
 using Dalnoro.Data.Repositories;
 using Dalnoro.Data.Shared;
 using Dalnoro.Framework.BusinessBase;
@@ -12,7 +11,6 @@ using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
 using ServiceShared;
-using Dalnoro.Business.Shared.ObjectBuilders.Contracts;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

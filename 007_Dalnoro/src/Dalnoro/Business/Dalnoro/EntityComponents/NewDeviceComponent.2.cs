@@ -1,4 +1,3 @@
-using Dalnoro.ExternalResouces.HardwareService;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
@@ -7,7 +6,6 @@ using Singletons;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static Dalnoro.SharedConcepts.DalnoroMessage;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

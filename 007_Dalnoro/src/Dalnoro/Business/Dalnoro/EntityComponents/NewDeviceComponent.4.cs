@@ -2,18 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.Components.Foundation;
-using Dalnoro.Business.Shared.Helper;
-using Dalnoro.Common.Exceptions.DeviceConcepts;
-using Dalnoro.Common.ExtensionMethods.BaseTypes;
-using Dalnoro.Common.ExtensionMethods.PersianDateTimeImplementation;
 using Dalnoro.Data;
-using Dalnoro.ExternalResouces.HardwareService;
-using Dalnoro.Framework.BusinessBase.Components;
-using Dalnoro.Framework.BusinessBase.Components.ExtensionMethods;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.ServiceShared.Dto.Dalnoro.ExtensionMethods.Convertions;
-using Dalnoro.SharedConcepts.DeviceConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared.DeviceConcepts;
 

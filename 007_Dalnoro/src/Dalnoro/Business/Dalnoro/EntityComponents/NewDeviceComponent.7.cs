@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.ExternalResouces.HardwareService;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.ServiceShared.Dto.Shared;
@@ -12,8 +11,6 @@ using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
-using Dalnoro.Business.Task;
-using Dalnoro.Business.Component.General;
 using Singletons;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -4,17 +4,11 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Common.DalnoroEntitesCode.NewDalnoroServiceResultTypes;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.ServiceShared.SharedDataAccess;
-using Dalnoro.ServiceShared.DalnoroEntityServices;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.ServiceShared.Dto.Shared;
-using Dalnoro.SharedConcepts.DalnoroDataServiceHelpers;
-using Dalnoro.Business.Shared.Messages;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.CustomRoutine.ServerSide.MoshApp;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

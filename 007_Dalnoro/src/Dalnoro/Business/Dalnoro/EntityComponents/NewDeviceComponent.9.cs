@@ -5,10 +5,8 @@ using System.Linq;
 using System.Text;
 using Dalnoro.Data;
 using Dalnoro.Data.CustomValidation;
-using Dalnoro.Data.Models;
 using Dalnoro.Data.Repositories;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.ServiceShared.Dto.Dalnoro.DeviceServiceChartModels;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
@@ -18,8 +16,6 @@ using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using System.Linq.Expressions;
 using System.Transactions;
 using Dalnoro.Common;
-using Dalnoro.Data.Work_Flow_Models;
-using Dalnoro.Business.ComplimentaryOperations.DateConvertor;
 // ReSharper disable once CheckNamespace
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -1,16 +1,12 @@
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Common;
 using Dalnoro.Data;
-using Dalnoro.Data.Entities.Logs;
 using Dalnoro.Data.Repositories;
 using Dalnoro.Data.Shared;
-using Dalnoro.Data.Stimulsoft.Entities.shared;
-using Dalnoro.ExternalResouces.HardwareService;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.SharedDefinitions;
 using ServiceShared;
 using ServiceShared.DeviceConcepts;
 using Dalnoro.ServiceShared.Dto.Dalnoro;

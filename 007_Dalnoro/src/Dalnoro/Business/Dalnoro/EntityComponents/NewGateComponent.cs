@@ -10,7 +10,6 @@ using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.SharedConcepts.Log.ExceptionHandling;
 using ServiceShared;
 using Dalnoro.Data.Shared;
 using System.Collections.Generic;

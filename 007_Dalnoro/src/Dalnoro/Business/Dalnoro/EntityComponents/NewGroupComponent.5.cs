@@ -1,10 +1,8 @@
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Common.Dalnoro;
 using Dalnoro.ServiceShared;
 using Dalnoro.ServiceShared.Dto;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.ServiceShared.Dto.Shared;
-using Dalnoro.SharedConcepts.ExceptionDefinition;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;

@@ -9,7 +9,6 @@ using Dalnoro.Data.Repositories;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Data;
-using Dalnoro.Framework.EntityFrameWork;
 using Dalnoro.ServiceShared;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.ServiceShared.Dto.Shared;

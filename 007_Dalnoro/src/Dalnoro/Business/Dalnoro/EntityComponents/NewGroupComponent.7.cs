@@ -7,7 +7,6 @@ using Dalnoro.Business.Shared.Logic;
 using Dalnoro.Common;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.FilterDefinition;
-using Dalnoro.SharedConcepts.FilterDefinition.SortedEnumeration;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;

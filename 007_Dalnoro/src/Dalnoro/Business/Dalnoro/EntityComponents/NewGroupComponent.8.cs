@@ -3,16 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Transactions;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.Routines;
 using Dalnoro.Common;
-using Dalnoro.Common.ValidationApi;
 using Dalnoro.Data.Repositories;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.SharedDefinitions;
 using MD.PersianDateTime;
 
 

@@ -14,11 +14,8 @@ using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Data.CustomValidation;
 using System.Linq.Expressions;
-using Dalnoro.Data.Entity;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.SharedConcepts.DalnoroExtenstions;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.Data.Dalnoro;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Singletons;
 

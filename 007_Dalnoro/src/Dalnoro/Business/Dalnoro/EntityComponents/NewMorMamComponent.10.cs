@@ -3,17 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.SharedConcepts.BusinessBase;
-using Dalnoro.Business.ServiceShared.EntityComponentServices;
-using Dalnoro.Business.ServiceShared.HelperAndUtilities;
-using Dalnoro.Common.Helpers;
-using Dalnoro.Data.Context;
-using Dalnoro.Data.Entities;
 using Dalnoro.Data.Repositories;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.ServiceShared.HelperAndUtilities.SchematoDto;
 using MD.PersianDateTime;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -5,22 +5,13 @@ using System.Data.Entity;
 using System.Data.SqlClient;
 using System.Transactions;
 
-using Dalnoro.DbQuery;
 using Dalnoro.Data;
-using Dalnoro.Data.Concrete;
 using Dalnoro.Business.Shared;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Common;
-using Dalnoro.Common.BaseClasses;
-using Dalnoro.Common.Exceptions;
-using Dalnoro.Common.Utility;
-using Dalnoro.Common.Configuration;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.Business.Shared.Global;
-using Dalnoro.Business.Shared.Entities;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.SharedConcepts.DataBaseDefinitions.Dalnoro;
 
 
 

@@ -1,22 +1,15 @@
 using System;
 using System.Linq;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.SharedConcepts.Exceptions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Common;
 using Dalnoro.Data.Repositories;
-using Dalnoro.ServiceShared.Dto.Dalnoro.Definition;
-using Dalnoro.SharedConcepts.ErrorDefinition;
 using Dalnoro.SharedConcepts.FilterDefinition;
-using Dalnoro.SharedConcepts.KardexConcepts.KardexDefinition;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.MorMam;
-using Dalnoro.Lib;
 using MD.PersianDateTime;
 using System.Collections.Generic;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.ShiftWork.Param;
 
 // ReSharper disable once CheckNamespace
 namespace Dalnoro.Business.Dalnoro.EntityComponents

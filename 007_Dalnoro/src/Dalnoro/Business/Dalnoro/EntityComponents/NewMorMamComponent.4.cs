@@ -5,33 +5,21 @@ using System.Text;
 using System.Transactions;
 using System.Data;
 using System.Data.SqlClient;
-using Dalnoro.ServiceShared.SearchForm;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.ServiceShared.Requester;
-using Dalnoro.Data.EntityCommand;
 using Dalnoro.Data.Shared;
-using Dalnoro.ServiceShared.ServiceAndOperationInterface;
-using Dalnoro.Business.EntityComponent;
 using Dalnoro.Common;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.PublicMethods;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;
-using Dalnoro.ServiceShared.Security;
 using MD.PersianDateTime;
 using Dalnoro.Business.Shared;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Business.Shared.Components.Calculation;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.Log;
 using System.ServiceModel;
 using LinqKit;
 using Newtonsoft.Json;
-using DalnoroDefinitionsLocale = Dalnoro.ServiceShared.Locale.DalnoroDefinitionsLocale;
-using Dalnoro.Business.ServiceImplementation;
-using Dalnoro.ServiceShared.WebService;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using System.Transactions;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.Framework;
 using Dalnoro.Data;
 using Dalnoro.Data.Repositories;
 using Dalnoro.ServiceShared.Dto.Dalnoro;

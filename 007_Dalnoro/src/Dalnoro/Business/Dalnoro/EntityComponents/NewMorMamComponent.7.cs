@@ -1,19 +1,13 @@
 using MD.PersianDateTime;
 using Dalnoro.Data.Repositories;
-using Dalnoro.ExternalResouces.Base;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.NewCalcDefinitions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Dalnoro.ExternalResouces;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.ServiceShared.HelperAndUtilities.DateHelper;
-using Dalnoro.ServiceShared.Repositories;
 using System.Text;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.ServiceShared.Service;
 using Singletons;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -1,7 +1,5 @@
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Common;
-using Dalnoro.Common.LogUtility;
-using Dalnoro.Data.Helpers;
 using Dalnoro.Data.Repositories;
 using Dalnoro.ServiceShared;
 using Dalnoro.ServiceShared.Dto.Dalnoro;

@@ -10,7 +10,6 @@ using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
-using MD.PersianDateTime.Standard;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

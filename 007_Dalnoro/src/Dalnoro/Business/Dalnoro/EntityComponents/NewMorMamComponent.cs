@@ -8,15 +8,11 @@ using Dalnoro.Data.Repositories;
 using Dalnoro.Data.Shared;
 using ServiceShared;
 using Dalnoro.Business.Shared.Logic;
-using Dalnoro.ServiceShared.WCFService;
-using Dalnoro.Data.Models;
 using MD.PersianDateTime;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;
-using Dalnoro.CustomRoutine.TimeCalculation;
 using Dalnoro.ServiceShared.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.ServiceShared.Exceptions;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 namespace Dalnoro.Business.Dalnoro.EntityComponents

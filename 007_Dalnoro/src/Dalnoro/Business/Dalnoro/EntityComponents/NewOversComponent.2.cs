@@ -1,11 +1,7 @@
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.Index;
-using Dalnoro.Business.Shared.IotDto;
 using Dalnoro.Common;
 using Dalnoro.Data.Repositories;
-using Dalnoro.ExternalResouces.Services.Common;
-using Dalnoro.ExternalResouces.Services.CustomRoutine;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
@@ -15,9 +11,6 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using System.Text;
-using Dalnoro.Business.Dalnoro.EntityComponents.CalcEngine.Events;
-using Dalnoro.Data.Repositories.Dalnoro;
-using Dalnoro.ExternalResouces.Services.Location;
 using LinqKit;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -3,22 +3,16 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Dalnoro.Common;
-using Dalnoro.ExternalResouces;
 using Dalnoro.ServiceShared.Dto;
 using MD.PersianDateTime;
 using Dalnoro.SharedConcepts;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.Business.Shared.BusinessModel.Dalnoro;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.BusinessModel;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Data.Repositories;
-using Dalnoro.Business.Shared.Packages;
 using System.Data.Entity.Core.Objects;
 using System.Transactions;
-using Dalnoro.Framework.BusinessBase.Services;
 using System.Data.Entity;
-using Dalnoro.CustomRoutine.CommonMethods;
 using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -12,10 +12,8 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Common.Exceptions;
 using System.Data.SqlClient;
 using System.Data;
-using Dalnoro.Framework.SharedUtilities.DatabaseUtility;
 using Globals = Dalnoro.ServiceShared.Constants.Globals;
 using Dalnoro.Business.Dalnoro.HelperAndUtilities;
 

@@ -5,16 +5,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     using System.Linq;
     using Data.Repositories;
     using MD.PersianDateTime;
-    using Shared.Extensions;
     using Common;
-    using Extensions;
-    using Mapper;
     using Shared.Components;
-    using Shared.Components.Base;
-    using Shared.Models;
-    using SharedConcepts.Exceptions;
     using SharedConcepts.GeneralDefinitions;
-    using SharedConcepts.Dalnoro;
     using SharedConcepts.DalnoroDefinitions;
     using SharedConcepts.FilterDefinition;
     using ServiceShared.Dto.Dalnoro;

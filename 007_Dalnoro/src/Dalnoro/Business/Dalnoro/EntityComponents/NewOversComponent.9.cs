@@ -4,23 +4,15 @@ using System.Linq;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.FilterDefinition;
-using LORREREL.Framework.BusinessBase;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Common;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Business.Dalnoro.DalnoroRetroServices.Helpers;
 using System.Data.SqlClient;
 using System.Data;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.SharedConcepts.DtoDefinition;
 using System.Data.Common;
-using LORREREL.Framework.BusinessBase.Helper;
-using Dalnoro.Business.Shared.DalnoroRetroServices.Helpers;
-using Dalnoro.SharedConcepts.GeneralDefinitions.WpfFramework;
 using MD.PersianDateTime;
-using Dalnoro.ServiceShared.Interface.Dalnoro;
-using Dalnoro.SharedConcepts.Properties;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -8,7 +8,6 @@ using MD.PersianDateTime;
 using Dalnoro.Business.Dalnoro.HelperAndUtilities;
 using Dalnoro.CustomRoutine;
 using Dalnoro.SharedConcepts.FilterDefinition;
-using Dalnoro.Common.Utilities;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

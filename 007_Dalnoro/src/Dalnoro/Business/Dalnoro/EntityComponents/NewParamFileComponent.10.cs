@@ -6,10 +6,8 @@ using System.Linq;
 using System.Transactions;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Common.Utilities.AppContextToken;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.ServiceShared.Dto.Shared;
-using Dalnoro.ServiceShared.HelperAndUtilities.BizHelperEnums;
 using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;
 using MD.PersianDateTime;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Data;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.SharedConcepts.Resource;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 

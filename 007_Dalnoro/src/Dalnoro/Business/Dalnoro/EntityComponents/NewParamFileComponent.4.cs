@@ -2,19 +2,15 @@ using System;
 using System.Linq;
 using System.Transactions;
 using System.Collections.Generic;
-using Dalnoro.Data.Dalnoro;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.SharedConcepts.MessageDefenition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Business.Shared.Cache;
 using System.Linq.Expressions;
-using Dalnoro.SharedConcepts.StatisticsDefinition;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.FilterDefinition;
-using Dalnoro.SharedConcepts.CombinedDefinition;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

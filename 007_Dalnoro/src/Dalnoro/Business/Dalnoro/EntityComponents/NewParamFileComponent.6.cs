@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Dalnoro.Entities;
 using System.Linq.Expressions;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
@@ -11,13 +10,9 @@ using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.Business.Shared.Cache;
 using DalnoroDefinition = Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using EntityFramework.Extensions;
 using MD.PersianDateTime;
 using Dalnoro.CustomRoutine;
 using Dalnoro.SharedConcepts;
-using Dalnoro.Common.ShareMethods;
-using Dalnoro.SharedConcepts.DalnoroSharedMethodsCollection;
-using MasterDataForm = Dalnoro.Data.Dalnoro.MasterDataForm;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

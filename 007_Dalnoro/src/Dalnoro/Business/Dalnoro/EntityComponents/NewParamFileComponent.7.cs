@@ -4,27 +4,14 @@ using System.Linq;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Common;
-using Dalnoro.Data.PayrollDataSet;
-using Dalnoro.Framework.DbQuery;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.AttendanceRelatedConcepts;
 using Dalnoro.SharedConcepts.FilterDefinition;
-using Dalnoro.SharedConcepts.FixedConcepts;
 using System.Linq.Expressions;
 using LinqKit;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.SharedConcepts.PayrollConcepts;
-using Dalnoro.SharedConcepts.RoleCentric;
-using Dalnoro.SharedConcepts.UserCentric;
-using Dalnoro.SharedConcepts.UserCentric.Authorization;
-using Dalnoro.SharedConcepts.UserCentric.Authorization.OpmPermissions;
-using Dalnoro.SharedConcepts.UserCentric.Authorization.Permissions;
-using Dalnoro.SharedConcepts.UserCentric.Authorization.Tools;
-using Dalnoro.SharedConcepts.UserCentric.UserInfo;
-using DalnoroDao;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

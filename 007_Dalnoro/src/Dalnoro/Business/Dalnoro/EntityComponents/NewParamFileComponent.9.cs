@@ -1,18 +1,7 @@
 using System.Collections.Generic;
-using Dalnoro.CustomRoutine.Common;
-using Dalnoro.CustomRoutine.Persianism;
-using Dalnoro.Data.Entity.Dalnoro.FactoryContent;
-using Dalnoro.Data.Dalnoro.Factory_Content.ParamTxt;
-using Dalnoro.Framework.ExceptionHandler;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.Services;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.ExternalResouces.Dalnoro;
-using Dalnoro.Data.Entity.Dalnoro.EntityContent;
-using Dalnoro.Data.Entity.Dalnoro.SharedContent;
-using Dalnoro.SharedConcepts.Dalnoro.DalnoroConstTypes;
-using Dalnoro.Business.Utils;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

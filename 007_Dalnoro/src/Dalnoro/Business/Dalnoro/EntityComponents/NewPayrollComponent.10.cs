@@ -1,36 +1,17 @@
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.Services;
-using Dalnoro.Common.Exceptions;
-using Dalnoro.Common.HelperCommonUtilities;
 using Dalnoro.Data;
-using Dalnoro.ExternalResouces;
-using Dalnoro.ServiceShared.CommonUtilities;
-using Dalnoro.ServiceShared.Utilities;
 using MD.PersianDateTime;
 using ServiceShared.HelperAndUtilities;
-using Dalnoro.Data.Common.FormsManagement;
-using Dalnoro.Data.Utility;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Common.Logging;
-using Dalnoro.Common.ProjectsGeneralUtilities.Logging.Actors;
-using ServiceShared.Enumerations;
 
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Common.ProjectsGeneralUtilities;
 using Dalnoro.ServiceShared;
-using Dalnoro.Common.ProjectsGeneralUtilities.Logging;
 using System.IO.Compression;
 using System.Text;
-using Dalnoro.Data.Db;
-using Dalnoro.Common.HelperCommonUtilities.Data;
-using Dalnoro.Data.Common.QueryWorker;
-using Dalnoro.Common.ProjectsGeneralUtilities.QueryEngine;
 using System.Data.SqlClient;
 using LinqKit;
 using System.Net.Mail;
-using Dalnoro.Common.ViewModels.Base;
-using Dalnoro.CustomRoutine.Repository.Dalnoro;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -3,15 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using Dalnoro.Business.Dalnoro.EntityComponents;
-using Dalnoro.Common.Attributes;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.SharedConcepts.Convertor;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.ServiceShared.Dto.CustomRoutine;
 using Dalnoro.Data;
-using Dalnoro.ServiceShared.Dto.NewBio;
-using Dalnoro.SharedConcepts.MyPersianDateTime;
 using OfficeOpenXml;
 using System.Data;
 using System.Data.SqlClient;
@@ -19,7 +14,6 @@ using Dalnoro.Business.Shared.Components;
 using LinqKit;
 using Dalnoro.CustomRoutine;
 using System.Data.Entity.Core.Objects;
-using Dalnoro.Business.ServiceSharedModifier;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -7,26 +7,15 @@ using System.Text;
 
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Data;
-using Dalnoro.Business.Dalnoro.EntityModels;
-using Dalnoro.Framework.WebConfig;
 using System.Data.SqlClient;
-using Dalnoro.Framework.ExceptionHandler;
-using Dalnoro.Resources;
 using Dalnoro.SharedConcepts;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using MD.PersianDateTime;
-using Dalnoro.Business.Shared.Services;
 using System.ServiceModel;
-using Dalnoro.CustomRoutine.Dalnoro;
-using Dalnoro.Framework.Config;
-using Dalnoro.Security.Service2;
 using System.Linq.Expressions;
-using Dalnoro.ExternalResouces.Repository;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.IO;
 using Newtonsoft.Json;
-using Dalnoro.SharedConcepts.Dalnoro;
-using Dalnoro.Common.ExtensionMethods;
 using Dalnoro.CustomRoutine;
 
 

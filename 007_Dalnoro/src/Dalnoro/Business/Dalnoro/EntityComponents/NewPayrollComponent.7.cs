@@ -9,22 +9,13 @@ using Dalnoro.Business.Shared.Components;
 using Dalnoro.Business;
 using Dalnoro.Data;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.Business.Dalnoro.EntityComponents.NewPayrollComponents;
 using System.Data.Common;
 using Newtonsoft.Json;
 using Dalnoro.SharedConcepts;
 using Dalnoro.Common;
-using Dalnoro.Common.Shared.CustomEnterprise;
-using Dalnoro.ServiceShared.Dto.Common;
-using Dalnoro.CustomRoutine.CustomMethod;
 using System.ServiceModel;
 using System.Transactions;
-using Dalnoro.Data.DalnoroInternal;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Framework.DbEngine;
-using Dalnoro.Business.Dalnoro.Request;
-using Dalnoro.ServiceShared.Dto.Common.EntityRelated;
-using Dalnoro.SharedConcepts.CustomEnterprise;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -7,18 +7,10 @@ using System.IO;
 using System.Data.Entity;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Common;
-using Dalnoro.Data.Dalnoro;
-using Dalnoro.ServiceShared.Contracts.Dalnoro;
-using Dalnoro.ServiceShared.Dto.Common;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Data;
 using CommonFunc = Dalnoro.Common.CommonFunctions;
-using Dalnoro.Common.RoutineResults;
-using Dalnoro.Common.Tools;
-using Dalnoro.Common.Definitions;
-using Dalnoro.ServiceShared.Dto.Application;
-using Dalnoro.Data.Application;
 using System.Collections.Concurrent;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

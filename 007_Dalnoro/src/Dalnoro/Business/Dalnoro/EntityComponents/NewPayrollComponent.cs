@@ -2,7 +2,6 @@ using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Common;
-using Dalnoro.Data.Dalnoro;
 using Dalnoro.Data.Repositories;
 using Dalnoro.Data.Shared;
 using Dalnoro.ServiceShared.Dto.Dalnoro;

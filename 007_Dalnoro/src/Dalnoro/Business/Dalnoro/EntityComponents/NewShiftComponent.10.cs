@@ -1,26 +1,15 @@
-using Dalnoro.Business.Shared.EntityFramework;
 using System;
 using System.Linq;
 using System.Text;
 using System.Reflection;
 using Dalnoro.Common;
-using Dalnoro.Common.IOCContainer;
-using Dalnoro.Data.ORM;
-using Dalnoro.SharedConcepts.UserIdentityInfo;
-using Dalnoro.Data.ORM.CostumeModel.Dalnoro;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.DependencyResolverComponents;
 using Dalnoro.SharedConcepts;
 using MD.PersianDateTime;
 using Dalnoro.Business.Dalnoro;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Collections.Generic;
-using Dalnoro.Business.Dalnoro.DependencyResolverComponents;
-using Dalnoro.Business.Dalnoro.Core.DependencyResolver;
-using Dalnoro.Business.Shared.Model;
-using Dalnoro.ServiceShared.Dto.Administration;
-using Dalnoro.SharedConcepts.FinanceDefinitions;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

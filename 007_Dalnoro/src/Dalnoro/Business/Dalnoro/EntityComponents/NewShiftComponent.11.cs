@@ -2,20 +2,13 @@ using System.Collections.Generic;
 using Dalnoro.Business.Dalnoro;
 using System.Data.Entity;
 
-using Dalnoro.ServiceShared.DataLayer;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.ServiceShared.LogicalFilters;
-using Dalnoro.ServiceShared.Logics.Dalnoro;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using System.Linq.Expressions;
-using Dalnoro.ExternalResouces.ExtenstionMethods;
-using Dalnoro.SharedConcepts.DalnoroCommonDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities.LogicalExpressionBuilder;
 
 using System.Data.SqlClient;
-using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities.DalnoroGenericHibleType;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

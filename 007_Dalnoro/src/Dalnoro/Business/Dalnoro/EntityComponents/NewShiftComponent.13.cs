@@ -6,37 +6,16 @@ using System.Linq.Expressions;
 
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.Common.ExceptionHandling;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.ServiceShared.Dto;
-using Dalnoro.SharedConcepts.Dalnoro.MessageDefinition;
-using Dalnoro.SharedConcepts.Dalnoro.DtoConversionDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.Dalnoro.WorkingStatusDefinition;
-using Dalnoro.SharedConcepts.Dalnoro.URS.RuleEnforcementDefinition;
-using Dalnoro.SharedConcepts.Dalnoro.PerformanceResultDefinition;
-using Dalnoro.SharedConcepts.Dalnoro.URS.WorkLogResultDefinitions;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.SharedConcepts.Dalnoro.URS.CalculateShiftWorkTimeDefinition;
-using Dalnoro.ServiceShared.Dto.Dalnoro.Base;
 using Dalnoro.SharedConcepts.FilterDefinition;
-using Dalnoro.SharedConcepts.FilterDefinition.DefinitionDataInPersianFormat;
 using Dalnoro.ServiceShared.Dto;
-using Dalnoro.SharedConcepts.Dalnoro.DtoConversionDefinition;
-using Dalnoro.SharedConcepts.FilterDefinition.DefinitionDataInPersianFormat;
-using Dalnoro.ServiceShared.Dto.Base;
-using Dalnoro.ServiceShared.Dto.Dalnoro.ExpandedConcepts;
 using Dalnoro.SharedConcepts.FilterDefinition;
-using Dalnoro.SharedConcepts.FilterDefinition.DefinitionDataInPersianFormat;
-using Dalnoro.SharedConcepts.DataToolsDefinition;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.SharedConcepts.Dalnoro.LoadDataDefinitions.LoadDataForWorkTimeReportDefinition;
-using Dalnoro.SharedConcepts.Dalnoro.LoadDataDefinitions.LoadDataForDailyPerformanceDefinition;
-using Dalnoro.SharedConcepts.Dalnoro.URS.PerformanceCalculationMethodDefinition;
-using Dalnoro.SharedConcepts.Dalnoro.OperationDataDefinition;
-using Dalnoro.SharedConcepts.DataToolsDefinition.Sample;
 #endregion
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -7,12 +7,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     using System.Linq;
     using System.Transactions;
 
-    using Dalnoro.Business.Shared.ComponentTemplates;
-    using Dalnoro.CustomRotuine.Utilities;
-    using Dalnoro.Framework.Mapper;
-    using Dalnoro.Resources;
-    using Dalnoro.ServiceShared.Dto.Utility;
-    using Dalnoro.SharedConcepts.Validations;
     using global::Dalnoro.Business.Shared.Components;
     using global::Dalnoro.Data.Repositories;
     using global::Dalnoro.ServiceShared.Dto.Dalnoro;

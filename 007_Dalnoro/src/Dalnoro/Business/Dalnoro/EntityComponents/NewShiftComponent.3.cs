@@ -2,13 +2,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     using Business.Shared.Components;
     using Data.Repositories;
-    using Framework.CustomExceptions;
-    using Framework.WcfConfig;
     using MD.PersianDateTime;
     using ServiceShared.Dto.Dalnoro;
     using SharedConcepts;
     using SharedConcepts.DalnoroDefinitions;
-    using SharedConcepts.DalnoroDefinitions.PersonalShiftNewDefinition;
     using System;
     using System.Collections.Generic;
     using System.Linq;

@@ -3,30 +3,19 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Common.Logging;
 using Dalnoro.Data;
 using Dalnoro.Data.Shared;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using System.Linq.Expressions;
-using Dalnoro.Data.Dalnoro;
 using System.Data.Entity;
 using System.Reflection;
-using Dalnoro.Business.Shared.Business;
 using System.ServiceModel;
-using Dalnoro.Common.Extensions;
-using Dalnoro.Common.ErrorHandling;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.ServiceShared.Dto.Online;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.ServiceShared.Dto.Shared.Common_Dtos;
 using Dalnoro.Common;
-using Dalnoro.SharedConcepts.Extensions;
 using System.Collections.Concurrent;
 using MD.PersianDateTime;
-using Dalnoro.ExternalResources;
-using Dalnoro.ServiceShared.Dto.Authentication;
-using Dalnoro.Business.Shared.DataBus;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -1,13 +1,5 @@
-using Dalnoro.Business.Dalnoro.Mapper.Rest;
-using Dalnoro.Business.Dalnoro.ServiceRepositories.Dalnoro.Extensions;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.CustomRoutine.Dalnoro.Converters;
-using Dalnoro.Data.EF.BusinessServiceRepositorys;
-using Dalnoro.Data.EF.UnitOfWork;
-using Dalnoro.ServiceShared.Contracts.Dalnoro.Rest;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.ServiceShared.Proj.Dalnoro.Partial;
-using Dalnoro.ServiceShared.Proj.Dalnoro.Rest;
 using MD.PersianDateTime;
 using Newtonsoft.Json;
 using System.ServiceModel;
@@ -15,33 +7,14 @@ using System;
 using System.Linq;
 using System.Transactions;
 using Dalnoro.Common;
-using Dalnoro.ExternalResouces;
-using Dalnoro.Business.Dalnoro.ServiceRepositories.Dalnoro.Rest.Replication;
-using Dalnoro.Business.Dalnoro.ServiceRepositories.Dalnoro.Rest;
-using Dalnoro.Business.Dalnoro.ExternalServices.Service.Calendar;
-using Dalnoro.Business.Dalnoro.ExternalServices.Service.HttpConnector;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.SharedConcepts.VeriableCenter;
-using Dalnoro.Common.WCF;
 using System.Data.Entity;
-using Dalnoro.Business.Ef;
-using Dalnoro.Data.EF;
-using Dalnoro.Business.Dalnoro.ServiceRepositories.Dalnoro.Extensions.Help;
-using Dalnoro.Business.Dalnoro.BusinessFacades.Helper;
-using Dalnoro.Business.Dalnoro.Mapper;
-using Dalnoro.ExternalResouces.ApplicationEventLog;
 using Dalnoro.Framework;
-using Dalnoro.Business.Ef.BusinessServiceRepositorys;
-using Dalnoro.ServiceShared.Dto.Dalnoro.Addons;
 using LinqKit;
 using System.Linq.Expressions;
-using Dalnoro.Business.Dalnoro.BusinessServicesCache;
-using Dalnoro.Common.Helper;
-using Dalnoro.Business.Dalnoro.ServiceWorks;
-using Dalnoro.Business.Dalnoro.ServiceRepositories.Internal;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

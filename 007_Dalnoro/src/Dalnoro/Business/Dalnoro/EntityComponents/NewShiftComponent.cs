@@ -1,6 +1,4 @@
-using Dalnoro.Business.Karas.Projection;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.DalnoroExceptions;
 using Dalnoro.Common;
 using Dalnoro.Data.Repositories;
 using Dalnoro.Data.Shared;
@@ -18,7 +16,6 @@ using ServiceShared;
 using Dalnoro.Business.Dalnoro.SearchParameters;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Data.EntityFrameWork.Framework;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
       public partial class NewShiftComponent:NewBaseComponent

@@ -8,19 +8,15 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     using System.Linq;
     using System.Text;
     using Framework;
-    using Dalnoro.SharedConcepts.Dalnoro;
     using global::Dalnoro.Business.Dalnoro.Dto;
     using global::Dalnoro.Business.Shared.Cache;
     using global::Dalnoro.Common;
     using global::Dalnoro.Data;
     using Common;
-    using Dalnoro.Data.Resources;
     using DalnoroDefinitions;
     using MD.PersianDateTime;
     using Newtonsoft.Json;
-    using ServiceShared.Business.Dalnoro.DataServices;
     using ServiceShared.Dto.Dalnoro;
-    using ServiceShared.External.AttendanceServer;
 
     public partial class OversComponent : BaseComponent
     {

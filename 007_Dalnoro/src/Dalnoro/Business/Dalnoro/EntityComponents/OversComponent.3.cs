@@ -7,7 +7,6 @@ using System.Text;
 using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Common;
 using Dalnoro.Data;
-using Dalnoro.Data.DataLayerCode;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts;

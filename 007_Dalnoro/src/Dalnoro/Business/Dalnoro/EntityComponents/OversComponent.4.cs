@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.Data;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Common.Paging;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
 using Dalnoro.Business.Dalnoro.Dto;

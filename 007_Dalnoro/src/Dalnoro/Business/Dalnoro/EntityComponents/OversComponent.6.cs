@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
-using Dalnoro.Provider;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;

@@ -5,8 +5,6 @@ using ServiceShared;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.Framework.BusinessBase.Dalnoro.Cache.ApplicationCache;
-using Dalnoro.Common.Log;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

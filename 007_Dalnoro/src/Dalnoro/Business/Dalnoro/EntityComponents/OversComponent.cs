@@ -9,12 +9,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
     using System.Data.SqlClient;
     using System.Data;
-    using global::Dalnoro.Data.Dto;
     using global::Dalnoro.Business.Dalnoro.HelperAndUtilities;
     using System.Transactions;
-    using global::Dalnoro.Business.Dto;
     using MD.PersianDateTime;
-    using global::Dalnoro.CustomRoutine.ExtensionsMethod.Shared;
     using global::Dalnoro.Business.Dalnoro.Dto;
     using System.Data.Entity;
     using LinqKit;

@@ -7,18 +7,9 @@ using Dalnoro.SharedConcepts;
 using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Common;
 using MD.PersianDateTime;
-using Dalnoro.Common.DalnoroTypeExtensions;
-using Dalnoro.Common.Dto;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.StaticRepository;
-using Dalnoro.SharedConcepts.DataStructuresExtended;
-using Dalnoro.Data.Dto;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
-using Dalnoro.StaticData.CustomRoutine;
-using Dalnoro.StaticData;
 
-using DalnoroResources = Dalnoro.StaticData.CustomRoutine.Resources;
-using SCAE = Dalnoro.SharedConcepts.Audience.Employee;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

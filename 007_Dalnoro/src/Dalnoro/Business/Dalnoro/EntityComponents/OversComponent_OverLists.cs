@@ -1,25 +1,18 @@
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     using global::Dalnoro.Business.Dalnoro.Dto;
-    using global::Dalnoro.Business.Dalnoro.ExternalResources.Localization.Controller;
-    using global::Dalnoro.Business.Dalnoro.ExternalResources.Localization.Model._Enums;
     using global::Dalnoro.Business.Dalnoro.HelperAndUtilities;
     using global::Dalnoro.Common;
     using global::Dalnoro.Common.Predicate;
-    using global::Dalnoro.CustomRoutine.SharedConcepts;
     using global::Dalnoro.Data;
-    using global::Dalnoro.Reporting.OfficeDocumentToolkit.OpenXmlWordHandler.FormFilling;
     using global::Dalnoro.SharedConcepts;
     using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
-    using global::Dalnoro.SharedConcepts.ReportingClasses.Models;
-    using global::Dalnoro.SharedConcepts.ServicePredicate;
     using LinqKit;
     using MD.PersianDateTime;
     using System;
     using System.Collections.Generic;
     using System.Data.Entity;
     using System.Linq;
-    using Utils.Extensions;
 
     public partial class OversComponent : BaseComponent
     {

@@ -8,22 +8,17 @@ using System.Linq.Expressions;
 using System.Text;
 
 using Dalnoro.Data;
-using Dalnoro.Data.Crud;
 using Dalnoro.Common;
-using Dalnoro.Common.PersianDateTime;
 
 using Dalnoro.SharedConcepts;
 
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 
-using Dalnoro.SharedConcepts.BusinessBase.DtoConverter;
 using System.ServiceModel;
 using Dalnoro.Data.CustomValidation;
-using Dalnoro.ExternalResouces.HardwareService;
 
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.Framework.BusinessBase.BaseComponent;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

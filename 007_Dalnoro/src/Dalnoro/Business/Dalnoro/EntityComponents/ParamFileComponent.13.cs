@@ -3,7 +3,6 @@ using System.Linq;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.Common;
-using Dalnoro.RepositoryOperation;
 using System.Transactions;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.CustomRoutine;

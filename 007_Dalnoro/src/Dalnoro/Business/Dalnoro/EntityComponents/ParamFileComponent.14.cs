@@ -4,7 +4,6 @@ using Dalnoro.Data;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.SharedConcepts.DalnoroGateways;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,10 +1,5 @@
 using Dalnoro.Business.Shared;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Business.Shared.Cache.QueryViewModel.FileManagement;
-using Dalnoro.Business.Shared.UICommon;
-using Dalnoro.Business.Shared.UIInterface;
-using Dalnoro.Business.Shared.ViewModel.FileManagement;
-using Dalnoro.Common.Enum.FileManagement;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using MD.PersianDateTime;

@@ -8,8 +8,6 @@ using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using System.Data.SqlClient;
 using MD.PersianDateTime;
-using Dalnoro.Business.Core.Auth;
-using Dalnoro.Business.Dalnoro.BusinessObject.Service;
 using Dalnoro.SharedConcepts;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

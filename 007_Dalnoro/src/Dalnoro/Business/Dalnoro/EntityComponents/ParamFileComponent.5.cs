@@ -6,16 +6,12 @@ using KData = Dalnoro.Data;
 using KShared = Dalnoro.Business.Shared;
 using KBussShared = Dalnoro.Business.Shared;
 using KCache = Dalnoro.Business.Shared.Cache;
-using CommonServiceMessasges = Dalnoro.Service.Shared.ServiceMessages.CommonServiceMessages;
-using SharedPagingData = Dalnoro.Service.Shared.ComplexTypes.PagingData;
-using Dalnoro.SharedConcepts.ValidationAttributes;
 using Dalnoro.Data;
 using Dalnoro.Business.Shared.Cache;
 using System.Runtime.CompilerServices;
 using LinqKit;
 using MD.PersianDateTime;
 using ComonDefinition = Dalnoro.SharedConcepts.DalnoroDefinitions;
-using QuanebexKernel = Dalnoro.SharedConcepts.Common;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

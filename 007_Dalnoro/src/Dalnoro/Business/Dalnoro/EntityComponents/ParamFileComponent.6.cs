@@ -3,22 +3,9 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Text;
 using Dalnoro.Common;
-using Dalnoro.Common.ComponentBase;
-using Dalnoro.Common.Infra;
 using Dalnoro.Data;
 using Dalnoro.Data.CustomValidation;
-using Dalnoro.Data.Dalnoro.DbConfig;
-using Dalnoro.Data.BaseModels;
-using Dalnoro.Data.Dalnoro.EntityComponents.CustomRoutine;
-using Dalnoro.Data.Dalnoro.EntityComponents.ServiceHub;
-using Dalnoro.Data.Dalnoro.EntityComponents.Validation;
 using Dalnoro.SharedConcepts;
-using DalnoroResources.SharedConcepts.TextResources;
-using DalnoroResources.ExternalResouces.ModelOperationResults;
-using DalnoroResources;
-using DalnoroResources.CustomMessages;
-using DataTable = Dalnoro.Common.Basic.DataTable;
-using DalnoroServices.DataInterchangeService.DataContracts;
 using OperationResultStatus = Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -1,18 +1,8 @@
-using EntityFramework.Extensions;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
-using Dalnoro.External.Resources.Constants;
-using Dalnoro.External.Resources.ResourceManagerClasses;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using Dalnoro.Framework.BusinessBase.Shared.Dto;
-using Dalnoro.Framework.BusinessBase.Shared.Dto.Master_Files.Base_Information;
-using Dalnoro.Framework.BusinessBase.Web.Models.BaseValues;
-using Dalnoro.Framework.BusinessBase.Web.Models.MasterFiles.BaseInformation;
-using Dalnoro.Framework.BusinessBase.Web.Models.MasterFiles.PayRoll;
-using Dalnoro.Framework.BusinessBase.Web.ViewModels.MasterFiles.BaseInformation;
-using Dalnoro.Framework.BusinessBase.Web.ViewModels.MasterFiles.PayRoll;
-using Dalnoro.Framework.Caching.Ef.Resolvers;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Newtonsoft.Json.Linq;
 using System;
@@ -22,11 +12,9 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Transactions;
 using DalnoroBusinessObject = Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
-using Dalnoro.SharedConcepts.DalnoroDataTypes;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Data.SqlTypes;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.CustomMinistryRoutines;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

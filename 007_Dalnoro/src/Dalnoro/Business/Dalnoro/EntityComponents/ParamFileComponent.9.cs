@@ -5,13 +5,8 @@ using System.Linq.Expressions;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
-using Dalnoro.SharedConcepts.DalnoroEventLogLocalization;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.DalnoroModelObjects;
 using System.Transactions;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.ExceptionDefinitions;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.StartupDefinitions;
-using Dalnoro.Business.Dalnoro.Helpers;
 using LinqKit;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -1,4 +1,3 @@
-using Dalnoro.Business.Dalnoro.BusinessObject;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;

@@ -12,7 +12,6 @@ using Dalnoro.Data;
 using Dalnoro.Data.CustomValidation;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
-using Dalnoro.Framework.BusinessBase.Dalnoro.ServerEnhanceMethods;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;

@@ -11,27 +11,17 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Text;
-using Dalnoro.Business.Properties;
-using Dalnoro.Business.Review;
-using Dalnoro.Business.Review.Shared;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Business.Shared.CloneRoutine;
 using Dalnoro.Common;
 using Dalnoro.Data;
-using Dalnoro.ExternalResouces;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.SharedConcepts;
 using MD.PersianDateTime;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
 using System.Transactions;
-using Dalnoro.Business.Dalnoro.ComplementComponents;
-using Dalnoro.Business.Payroll;
 using Dalnoro.Business.Shared;
-using Dalnoro.Data.StoredProceduresAccess;
-using Dalnoro.Data.StoredProceduresAccess.Content;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.CustomRoutine.General;
 using Singletons;
 
 #endregion

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using Dalnoro.Data.Dalnoro.SPResults;
 using Dalnoro.SharedConcepts;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
@@ -15,20 +14,6 @@ using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Common;
 using Dalnoro.Data;
-using Dalnoro.Data.Dalnoro;
-using Dalnoro.Data.Dalnoro.SPParams;
-using Dalnoro.Model;
-using Dalnoro.Resources;
-using Dalnoro.Framework.Filter;
-using Dalnoro.Service.EntityLastState;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.EntityStateElements.Enums;
-using Dalnoro.Business.Dalnoro.Dto.SallRequests;
-using Dalnoro.Business.Dalnoro.EntityComponents.Personnel.CommandComponents;
-using Dalnoro.Business.Dalnoro.EntityComponents.SharedComponents;
-using Dalnoro.Data.Dalnoro.SharedClasses;
-using Dalnoro.ExternalResouces;
-using Dalnoro.Framework.Context;
-using Dalnoro.Framework.Linq;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

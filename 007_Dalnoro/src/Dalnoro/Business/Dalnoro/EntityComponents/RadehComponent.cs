@@ -4,7 +4,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Text;
 using System.Transactions;
-using Dalnoro.Business.Exceptions;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using LinqKit;
@@ -15,11 +14,7 @@ using ServiceShared;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.Business.Shared;
 using Dalnoro.Data.CustomValidation;
-using Dalnoro.Data.Exceptions;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.ExternalResouces.ExternalResourcesEnum;
-using Dalnoro.ExternalResouces.Resource;
-using Dalnoro.Data.DynamicASPQuery;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -8,10 +8,7 @@ using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.FilterDefinition;
-using Dalnoro.Business.Dalnoro.BusinessExceptions;
-using Dalnoro.Business.Dalnoro.EntityComponents.Transform;
 using Dalnoro.Common;
-using Dalnoro.SharedConcepts.Enumeration.Dalnoro;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using ServiceShared;
 

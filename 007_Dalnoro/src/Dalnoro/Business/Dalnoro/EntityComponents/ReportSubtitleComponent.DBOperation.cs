@@ -1,5 +1,4 @@
 using Dalnoro.Data;
-using Dalnoro.ExternalResouces.ActionMessage;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -9,8 +9,6 @@ using System.Transactions;
 using ServiceShared;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.Framework.BusinessBase.Dalnoro.Cache.ApplicationCache;
-using Dalnoro.Common.Log;
 using Dalnoro.ServiceShared;
 using LinqKit;
 using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;

@@ -13,15 +13,9 @@ using MD.PersianDateTime;
 
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.DalnoroTypeConverter;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.SharedConcepts.HumanResourceDefinitions;
 using Dalnoro.SharedConcepts.WorkflowDefinitions;
 using Dalnoro.SharedConcepts.WorkflowDto;
-using Dalnoro.SharedConcepts.AttendanceDefinitions;
-using Dalnoro.SharedConcepts.PropertyDefinitions;
-using Dalnoro.SharedConcepts.SystemLogDto;
-using Dalnoro.SharedConcepts.PersonnelDefinitions;
 
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
@@ -29,12 +23,8 @@ using Dalnoro.Framework.BusinessBase;
 using System.Data.Entity.Infrastructure;
 using LinqKit;
 using Dalnoro.Business.Workflow.EntityComponents;
-using Dalnoro.SharedConcepts.CommonEntityDefinitions;
 
 using Dalnoro.SharedConcepts.DtoMobile;
-using Dalnoro.ExternalResouces.Workflow;
-using Dalnoro.SharedConcepts.HumanResoucesDefinitions;
-using Dalnoro.SharedConcepts.PersonnelEntityDefinitions;
 
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

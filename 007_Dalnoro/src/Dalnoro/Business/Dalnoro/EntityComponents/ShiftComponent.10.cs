@@ -5,16 +5,11 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using System.Linq.Expressions;
-using Dalnoro.Business.Dalnoro.Resources;
-using Dalnoro.ExternalInterface;
-using Dalnoro.Business.Dalnoro.Common;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Framework.BusinessBase;
-using MD.PersianDateTime.Standard;
 using System.Transactions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.Data.DalnoroDomain;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -1,24 +1,13 @@
 using System.Linq;
 using System.ServiceModel;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Common.Strings;
 using Dalnoro.Data;
-using Dalnoro.Data.Validator;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
-using Dalnoro.Framework.DataPaging;
-using Dalnoro.Framework.ExceptionHandling.BusinessBase;
-using Dalnoro.Framework.ExceptionHandling.DataAccess;
-using Dalnoro.SharedConcepts.Attributes;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Business.Dalnoro.DataComponents;
-using Dalnoro.Business.Dalnoro.DomainComponents;
 using Dalnoro.Business.Dalnoro.HelperAndUtilities;
-using Dalnoro.Data.Dto;
-using Dalnoro.CustomRoutine.Common;
-using Dalnoro.SharedConcepts.ReflectionUtilities;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     public partial class ShiftComponent : BaseComponent

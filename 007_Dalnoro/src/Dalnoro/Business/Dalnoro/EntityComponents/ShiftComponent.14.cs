@@ -4,13 +4,9 @@ using System.Xml.Serialization;
 using System.ServiceModel;
 
 using LinqKit;
-using Ext = LinqKit.Extensions;
 
 using Model = Dalnoro.Data;
-using Dalnoro.Business.Framework;
-using Dalnoro.Business.Entity;
 using Dalnoro.Business.Shared;
-using Dalnoro.Business.Common;
 using Dalnoro.Business.Shared.Cache;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Dalnoro.Data;
-using Dalnoro.SharedConcepts.DalnoroExceptions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.ExternalResouces;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.ServiceShared.Dalnoro.EntityMessages;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using System.Transactions;
 

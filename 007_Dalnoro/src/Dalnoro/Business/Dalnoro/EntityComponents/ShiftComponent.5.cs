@@ -2,18 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using Dalnoro.SharedConcepts.Config;
-using Dalnoro.SharedConcepts.Const;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.ServiceDefinitions;
 using MD.PersianDateTime;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
 using Dalnoro.Common;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.SharedConcepts.Dto.DtoEquationFormula;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

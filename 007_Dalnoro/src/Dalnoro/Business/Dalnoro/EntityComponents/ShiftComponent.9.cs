@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
-using Dalnoro.Framework.Component;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Common;

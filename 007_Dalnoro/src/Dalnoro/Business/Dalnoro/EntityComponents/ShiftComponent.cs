@@ -9,17 +9,11 @@ using System.Transactions;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Security;
-using Dalnoro.SharedConcepts.Dalnoro.Dto;
-using ServiceShared.Filters;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared;
 using Dalnoro.Business.Shared;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Common.Classifier;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
-using Dalnoro.Common.Define;
-using Dalnoro.Common.Resources;
 #endregion
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -7,7 +7,6 @@ using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.Data.CustomValidation;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
-using Dalnoro.ServiceShared.Common;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using LinqKit;

@@ -1,13 +1,8 @@
 using System;
 using System.Linq;
 using System.Linq.Expressions;
-using Dalnoro.Business.ServiceContracts;
-using Dalnoro.Common.DataConfiguration;
-using Dalnoro.Common.Exceptions;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Common.Utility;
 using Dalnoro.Data;
-using Dalnoro.Data.Enums;
 using LinqKit;
 using System.Security.Cryptography;
 

@@ -1,17 +1,13 @@
 using System;
 using System.Text;
-using Dalnoro.Common.ExtensionMethods;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Business.DalnoroCustomRoutinesScope;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Common.WebRelatedServices;
 using LinqKit;
 using System.Linq.Expressions;
 using Dalnoro.Data;
 using Dalnoro.Common;
-using DalnoroOperationResult = Dalnoro.SharedConcepts.DalnoroInfoModel.DalnoroOperationResult;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

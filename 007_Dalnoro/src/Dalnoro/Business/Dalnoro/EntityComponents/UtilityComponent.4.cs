@@ -4,15 +4,8 @@ using System.Reflection;
 using System.Linq.Expressions;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Common.Enum;
-using Dalnoro.Service;
 using Dalnoro.Data;
-using Dalnoro.Common.DataProvider;
-using Dalnoro.Common.Service;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.EmployeeSummaryInformation;
-using Dalnoro.SharedConcepts.EmployeeSummaryInformation.MessageObject;
-using Dalnoro.Framework.ServiceBase.ServiceUtility;
 using LinqKit;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

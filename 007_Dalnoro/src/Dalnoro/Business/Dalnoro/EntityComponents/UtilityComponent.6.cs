@@ -1,6 +1,5 @@
 using System;
 using System.Linq.Expressions;
-using Dalnoro.Business.Restfull.Dalnoro.EntityComponents;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using LinqKit;

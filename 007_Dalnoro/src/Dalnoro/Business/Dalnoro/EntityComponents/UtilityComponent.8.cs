@@ -1,9 +1,5 @@
-using Dalnoro.Common.Dto;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Dto;
-using Dalnoro.Common.Enum.BizEnum;
-using Dalnoro.Common.Helper;
-using Dalnoro.Common.Interface;
 using Dalnoro.Data;
 using System;
 using System.Data.Entity.SqlServer;
@@ -15,15 +11,10 @@ using System.Data.SqlClient;
 using System.Data.Entity.Validation;
 using System.ServiceModel;
 using System.Reflection;
-using Dalnoro.SharedConcepts.Core;
 using System.Transactions;
 using Dalnoro.SharedConcepts;
 using System.Data.Entity;
-using Dalnoro.Framework.Base.ChangeHandler.Core;
-using Dalnoro.Business.Shared.Enum;
 using LinqKit;
-using Dalnoro.Common.Enum;
-using Dalnoro.ExternalResouces.Enum;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     public partial class UtilityComponent : BaseComponent
