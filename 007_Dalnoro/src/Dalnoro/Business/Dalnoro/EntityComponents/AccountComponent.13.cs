@@ -222,7 +222,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         public List<DtoLoggingStatistics> GetLoggingStatistics()
         {
-            return Context.GetLoggingStatistics().ToList();
+            return Database.GetLoggingStatistics().ToList();
         }
     }
 }

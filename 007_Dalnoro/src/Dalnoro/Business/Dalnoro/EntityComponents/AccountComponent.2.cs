@@ -25,7 +25,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // Expand inlines the LinqKit expression so Entity Framework can translate it; the
             // whole filtered set is loaded into memory.
-            return Context.UserAccessGroups.Where(predicate.Expand(),accessKeys).ToList();
+            return Database.UserAccessGroups.Where(predicate.Expand(),accessKeys).ToList();
         }
 
         /// <summary>

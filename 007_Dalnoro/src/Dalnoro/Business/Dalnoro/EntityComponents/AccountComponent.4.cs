@@ -21,9 +21,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (entity == null)
                 throw new DalnoroServiceProblem(OperationResultStatus.ObjectIdentificationIsNotGiven);
 
-            var entityBusinessObject = new UserBusinessObject(UnitOfWork);
-            var entityFunctionBusinessObject = new UserFunctionBusinessObject(UnitOfWork);
-            var logBusinessObejct = new LogChangeDataBusinessObject(UnitOfWork, User);
+            var entityBusinessObject = new UserBusinessObject(Database);
+            var entityFunctionBusinessObject = new UserFunctionBusinessObject(Database);
+            var logBusinessObejct = new LogChangeDataBusinessObject(Database, User);
 
             Guid userId = entity.Id;
             List<string> includes = new List<string>();
@@ -167,8 +167,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (user == null)
                 throw new DalnoroServiceProblem(OperationResultStatus.EntityToUpdateIsNotFound, EntityTranslator.GetPersianNameOfEntity(typeof(User)), userId);
 
-            var entityBusinessObject = new UserBusinessObject(UnitOfWork);
-            var logBusinessObejct = new LogChangeDataBusinessObject(UnitOfWork, User);
+            var entityBusinessObject = new UserBusinessObject(Database);
+            var logBusinessObejct = new LogChangeDataBusinessObject(Database, User);
 
             using (var tranScope = new TransactionScope(TransactionScopeOption.Required, AccessPolicies.TransactionOptions))
             {

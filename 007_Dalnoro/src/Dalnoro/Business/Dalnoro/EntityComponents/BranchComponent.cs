@@ -44,12 +44,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             ExceptionIfObjectIsNull(entity);
             CheckForNewBranchRestriction(entity, username, password);
-            var branchBusinessObject = NewFramework.BranchBusinessObject(DatabaseOfComponent);
-            using (var paramFileBusinessObject = NewFramework.ParamFileComponent(DatabaseOfComponent, SharedParameter))
-            using (var cardBusinessObject = NewFramework.CardComponent(DatabaseOfComponent, SharedParameter))
-            using (var userBusinesObject = NewFramework.AccountComponent(DatabaseOfComponent, SharedParameter))
+            var branchBusinessObject = NewFramework.BranchBusinessObject(Database);
+            using (var paramFileBusinessObject = NewFramework.ParamFileComponent(Database, SharedParameter))
+            using (var cardBusinessObject = NewFramework.CardComponent(Database, SharedParameter))
+            using (var userBusinesObject = NewFramework.AccountComponent(Database, SharedParameter))
             {
-                var logChangeDataBusinessObject = NewFramework.LogChangeDataBusinessObject(DatabaseOfComponent, SharedParameter);
+                var logChangeDataBusinessObject = NewFramework.LogChangeDataBusinessObject(Database, SharedParameter);
                 int? defaultValueFormat = null;
                 Guid? companyId = null;
                 var newUser = new User
@@ -106,8 +106,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             DalnoroReflectionHelper.OverWriteValuesWithExceptionList<Branch, Branch>(entity, branchInDb, new List<string>() { "IsHeadOffice" });
 
-            var branchBusinessObject = NewFramework.BranchBusinessObject(DatabaseOfComponent);
-            var logChangeDataBusinessObject = NewFramework.LogChangeDataBusinessObject(DatabaseOfComponent, SharedParameter);
+            var branchBusinessObject = NewFramework.BranchBusinessObject(Database);
+            var logChangeDataBusinessObject = NewFramework.LogChangeDataBusinessObject(Database, SharedParameter);
             Branch result;
             using (var transactionScope = new TransactionScope(TransactionScopeOptionOfComponent))
             {
@@ -190,7 +190,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal IQueryable<Branch> QueryBranches(Expression<Func<Branch, bool>> predicate, List<string> notLoadingAssociationsProperties = null)
         {
-            return NewFramework.BranchBusinessObject(DatabaseOfComponent).Search(predicate, notLoadingAssociationsProperties);
+            return NewFramework.BranchBusinessObject(Database).Search(predicate, notLoadingAssociationsProperties);
         }
 
         internal IQueryable<Branch> QueryCurrentUserBranches(Expression<Func<Branch, bool>> predicate, List<string> notLoadingAssociationsProperties = null)
@@ -202,7 +202,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (!userId.HasValue)
                 throw new DalnoroFaultException(OperationResultStatus.UserNotFound);
 
-            var branchBusinessObject = NewFramework.BranchBusinessObject(DatabaseOfComponent);
+            var branchBusinessObject = NewFramework.BranchBusinessObject(Database);
             Expression<Func<Branch, bool>> expression = q => true;
             predicate = LinqKit.PredicateBuilder.And(
                 LinqKit.PredicateBuilder.And(expression, predicate),
@@ -212,12 +212,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal IQueryable<Branch> QueryBranches(ServicePredicateBuilder<Branch> predicate)
         {
-            return NewFramework.BranchBusinessObject(DatabaseOfComponent).Search(predicate);
+            return NewFramework.BranchBusinessObject(Database).Search(predicate);
         }
 
         internal IQueryable<Branch> QueryCurrentUserBranches(ServicePredicateBuilder<Branch> predicate)
         {
-            var branchBusinessObject = NewFramework.BranchBusinessObject(DatabaseOfComponent);
+            var branchBusinessObject = NewFramework.BranchBusinessObject(Database);
             Criteria<Branch> criteria = predicate == null ? null : predicate.Criteria;
             if (criteria == null)
                 throw new DalnoroFaultException(OperationResultStatus.IllegalRequest);
@@ -235,7 +235,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         internal List<int> GetCurrentUserBranchCodes()
         {
             List<int> result = new List<int>();
-            using (AccountComponent flag = NewFramework.AccountComponent(DatabaseOfComponent, SharedParameter))
+            using (AccountComponent flag = NewFramework.AccountComponent(Database, SharedParameter))
             {
                 UserCache currentUserCache = flag.GetUserCache();
                 BranchCache currentBranch = FindCachedBranchByCode(currentUserCache.BranchCode);
@@ -289,7 +289,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (string.IsNullOrWhiteSpace(password))
                 throw new DalnoroFaultException(OperationResultStatus.BranchUserPasswordInvalid);
 
-            using (var accountBusinessObject = NewFramework.AccountComponent(DatabaseOfComponent, SharedParameter))
+            using (var accountBusinessObject = NewFramework.AccountComponent(Database, SharedParameter))
             {
                 var existingUsers = accountBusinessObject.SelectUserCaches(row => string.Equals(row.Username, username, StringComparison.Ordinal));
                 if (CollectionHelper.IsCollectionNotNullOrEmpty(existingUsers))

@@ -33,7 +33,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             PersianDateTime startDatePersian, PersianDateTime endDatePersian)
         {
             var returnValue = new DtoCalculationOneEmployeeKarkard();
-            EmployeeComponent employeeComponent = new EmployeeComponent(DbConnection, SharedParameters);
+            EmployeeComponent employeeComponent = new EmployeeComponent(DbConnection, SharedParameter);
             using (employeeComponent)
             {
                 List<int> employeeNumberList = new List<int>();
@@ -57,7 +57,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     throw SystemHelper.CreateFaultException(OperationResultStatus.EmployeeInformationNotFound, string.Format("شماره پرسنلی {0}", employeeNumber));
                 var employeeSummaryInformation = viewLogEmployeeSummaryInformation;
 
-                CardComponent kaleeCardComponent = new CardComponent(DbConnection, SharedParameters);
+                CardComponent kaleeCardComponent = new CardComponent(DbConnection, SharedParameter);
                 using (kaleeCardComponent)
                 {
                     // The branch cards are fetched once, using the employee number taken from the
@@ -97,7 +97,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         //#محاسبه عملکرد کارکردی کارمند فقط با دسترسی پایگاه داده
                         CalculationWorker employeeWorkDataDbApproach = new CalculationWorker(
                               DbConnection,
-                              SharedParameters,
+                              SharedParameter,
                               new List<int>() { employeeSummaryInformation.CCLNUM },
                               startDatePersian,
                               endDatePersian,
@@ -316,7 +316,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                         HourlyCalculationProcessor2 calculationHourlyEmployeeWorkDataDbApproach =
                             new HourlyCalculationProcessor2(DbConnection,
-                                SharedParameters,
+                                SharedParameter,
                                 new List<int>(){employeeSummaryInformation.CCLNUM},
                                 startDatePersian,
                                 endDatePersian,

@@ -109,9 +109,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             // The three components are disposed once the enrichment loop ends, so every lookup
             // must happen inside this block.
-            using (var empComp = new EmployeeComponent(Context, UserInfo))
-            using (var secComp = new SectionComponent(Context, UserInfo))
-            using (var cardComp = new CardComponent(Context, UserInfo))
+            using (var empComp = new EmployeeComponent(Database, SharedParameter))
+            using (var secComp = new SectionComponent(Database, SharedParameter))
+            using (var cardComp = new CardComponent(Database, SharedParameter))
             {
                 foreach (var r in returns)
                 {

@@ -56,7 +56,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // The worker is disposed when this block ends, so the results must all be consumed
             // inside it. Rows keep only values copied out of it, plus the EmployeeInformation
             // reference and the converted data files.
-            using (CalculationWorker calculationWorker = new CalculationWorker(DataContext, SessionInfo, employeeIds, fromDate, toDate, config))
+            using (CalculationWorker calculationWorker = new CalculationWorker(Database, SharedParameter, employeeIds, fromDate, toDate, config))
             {
                 // The worker yields one result per employee, whether or not that employee's
                 // calculation succeeded.

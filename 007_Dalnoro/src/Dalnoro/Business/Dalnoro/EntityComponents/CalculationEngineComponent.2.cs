@@ -33,7 +33,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public DtoCalculationHourlyResult[] HourlyKarkard(ServicePredicateBuilder<EmployeeSummaryInformation> predicate, PersianDateTime startDatePersian, PersianDateTime endDatePersian, bool isView, bool isSummaryReportOnly, bool reduceFoodTime)
         {
             // Creating component
-            using (UtilityComponent utilityComponent = new UtilityComponent(this.Context, this.CurrentUser))
+            using (UtilityComponent utilityComponent = new UtilityComponent(this.Database, this.SharedParameter))
             {
                 // The access check runs before any validation or data access. The utility
                 // component is disposed right away, because the check is its only job here.
@@ -52,7 +52,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             #endregion
 
             // Creating Component
-            using (EmployeeComponent employeeComponent = new EmployeeComponent(this.Context, this.CurrentUser))
+            using (EmployeeComponent employeeComponent = new EmployeeComponent(this.Database, this.SharedParameter))
             {
                 // Filter the Employee records
                 var filteredRecords = employeeComponent.QuerySummaries(predicate);
@@ -94,7 +94,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // The processor receives only the employee numbers that the predicate selected,
                 // along with the given date range. Disposing it when the block ends releases what
                 // it holds before the employee component is disposed.
-                using (HourlyCalculationProcessor2 processor = new HourlyCalculationProcessor2(this.Context, this.CurrentUser, payNoList, startDatePersian, endDatePersian, calculationSettings))
+                using (HourlyCalculationProcessor2 processor = new HourlyCalculationProcessor2(this.Database, this.SharedParameter, payNoList, startDatePersian, endDatePersian, calculationSettings))
                 {
                     // The work data is built once and passed straight on. isSummaryReportOnly
                     // decides whether the caller gets full results or only summaries.
@@ -112,7 +112,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public void HourlyKarkardSaveOnly(ServicePredicateBuilder<EmployeeSummaryInformation> predicate, PersianDateTime startDatePersian, PersianDateTime endDatePersian, bool isSummaryReportOnly, bool reduceFoodTime)
         {
             // Creating component
-            using (UtilityComponent utilityComponent = new UtilityComponent(this.Context, this.CurrentUser))
+            using (UtilityComponent utilityComponent = new UtilityComponent(this.Database, this.SharedParameter))
             {
                 // As in HourlyKarkard, access is checked before anything else is read or written.
                 utilityComponent.CheckCalculationAccess();
@@ -129,7 +129,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             #endregion
 
             // Creating component
-            using (EmployeeComponent employeeComponent = new EmployeeComponent(this.Context, this.CurrentUser))
+            using (EmployeeComponent employeeComponent = new EmployeeComponent(this.Database, this.SharedParameter))
             {
                 // Filter the Employee records
                 var filteredRecords = employeeComponent.QuerySummaries(predicate);
@@ -159,7 +159,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                 // MinLoad is used here instead of Custom. Only what saving needs is loaded, since
                 // nothing is returned.
-                using (HourlyCalculationProcessor2 processor = new HourlyCalculationProcessor2(this.Context, this.CurrentUser, payNoList, startDatePersian, endDatePersian, calculationSettings))
+                using (HourlyCalculationProcessor2 processor = new HourlyCalculationProcessor2(this.Database, this.SharedParameter, payNoList, startDatePersian, endDatePersian, calculationSettings))
                 {
                     // The return value is discarded. This method exists only for the save side
                     // effects set by SaveOnly in the configuration above.
@@ -183,7 +183,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public DataSet GetDailyWork(ServicePredicateBuilder<EmployeeSummaryInformation> predicate, PersianDateTime startDatePersian, PersianDateTime endDatePersian, List<CardNumberEnumeration> fieldsDailyWork, int dataFileCount, bool isView, bool reportMonthlyParams, bool excludeEmptyDataFiles)
         {
             // Creating component
-            using (UtilityComponent utilityComponent = new UtilityComponent(this.Context, this.CurrentUser))
+            using (UtilityComponent utilityComponent = new UtilityComponent(this.Database, this.SharedParameter))
             {
                 // The access check comes first. Unlike the hourly methods, this one validates only
                 // that the predicate is not null, not its date range or period.
@@ -207,8 +207,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
 
             // Creating component
-            using (EmployeeComponent employeeComponent = new EmployeeComponent(this.Context, this.CurrentUser))
-            using (AccountComponent accountComponent = new AccountComponent(this.Context, this.CurrentUser))
+            using (EmployeeComponent employeeComponent = new EmployeeComponent(this.Database, this.SharedParameter))
+            using (AccountComponent accountComponent = new AccountComponent(this.Database, this.SharedParameter))
             {
                 // Filter the Employee records
                 var filteredRecords = employeeComponent.QuerySummaries(predicate);
@@ -231,7 +231,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     true, true, true, true, true, true, null, true, CalculationLoadTypeEumeration.Custom, false);
 
                 // Gathering result
-                using (CalculationWorker calculationWorker = new CalculationWorker(this.Context, this.CurrentUser, payNoList, startDatePersian, endDatePersian, calculationSettings))
+                using (CalculationWorker calculationWorker = new CalculationWorker(this.Database, this.SharedParameter, payNoList, startDatePersian, endDatePersian, calculationSettings))
                 {
                     // The dataset is created before this point. If no employee matches, the method
                     // returns null, not an empty dataset, and callers must handle that.
@@ -249,7 +249,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // Both card lookups use the current user's branch. Passing null as the field
                     // list returns the branch defaults, while passing fieldsDailyWork limits the
                     // table to the requested cards.
-                    using (CardComponent cardComponent = new CardComponent(this.Context, this.CurrentUser))
+                    using (CardComponent cardComponent = new CardComponent(this.Database, this.SharedParameter))
                     {
                         // Creating
                         UserCache userCache = accountComponent.GetUserCache();

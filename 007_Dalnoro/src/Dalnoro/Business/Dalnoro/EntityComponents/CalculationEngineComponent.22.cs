@@ -56,7 +56,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 var allEmp = calculationEmployeeData.Select(n => n.EmployeeId).ToList();
                 const int allEmployee = (int)Employee.EmployeeEnumeration.All;
-                using (var emp = new EmployeeComponent(SessionInfo))
+                using (var emp = new EmployeeComponent(SharedParameter))
                 {
                     // Employee details are loaded for a window from five months back to one month
                     // ahead of the current date.

@@ -32,7 +32,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Mutates the caller's predicate, so a reused builder keeps the IsEnable filter on
             // later queries.
             predicate.AndUser(p => p.IsEnable);
-            using (var employeeComponent = RepositoryComponentFactory.CreateEmployeeComponent(CurrentUser, TransactionProvider))
+            using (var employeeComponent = RepositoryComponentFactory.CreateEmployeeComponent(SharedParameter, TransactionProvider))
             {
                 var employees = employeeComponent.QuerySummaries(predicate).ToList();
 
@@ -51,9 +51,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // branch inside the day loop.
                 var singleTime = startTime == endTime;
                 var branchBranchId = ConfigCalculation.SpecialBranchNumber;
-                using (var accComp = RepositoryComponentFactory.CreateAccountComponent(CurrentUser, TransactionProvider))
+                using (var accComp = RepositoryComponentFactory.CreateAccountComponent(SharedParameter, TransactionProvider))
                 {
-                    using (var paramComp = RepositoryComponentFactory.CreateParamFileComponent(CurrentUser, TransactionProvider))
+                    using (var paramComp = RepositoryComponentFactory.CreateParamFileComponent(SharedParameter, TransactionProvider))
                     {
                         var userCache = accComp.GetUserCache();
                         // Without a branch config for the user's first branch there is nothing to
@@ -73,7 +73,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 
                 var hozourIntervalInfos = new List<DtoCalculationEmployeeHozourIntervalInfo>();
                 var hozourIntervalInfosWithAtLeastOneFileExists = new List<DtoCalculationEmployeeHozourIntervalInfo>();
-                using (var engineProcess = new CalculationWorker(CurrentUser, TransactionProvider, employeeIds, persianOff, dayFileArgDateTime,
+                using (var engineProcess = new CalculationWorker(SharedParameter, TransactionProvider, employeeIds, persianOff, dayFileArgDateTime,
                                                                    calculationEngineConfiguration))
                 {
                     var employeeWorkDatas = engineProcess.RunCalculation();

@@ -29,7 +29,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // employees the current user may calculate reach the engine.
             predicate.WithMinDataCalculationPermission();
 
-            using (var employeeComponent = new EmployeeComponent(Context, currentUserInfo))
+            using (var employeeComponent = new EmployeeComponent(Database, SharedParameter))
             {
                 var employeeQueryResult = employeeComponent.QuerySummaries(predicate);
                 var employeeIdInPredicate = employeeQueryResult.Select(row => row.Emp_No).ToList();
@@ -54,7 +54,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // The engine yields one data object per employee, and its disposal bounds the
                 // whole loop. Results must be copied into DTOs inside the loop, never kept as
                 // references.
-                using (var calculationEngine = new CalculationWorker(Context, currentUserInfo, employeeIdInPredicate, startDatePersian, endDatePersian, calculationConfig))
+                using (var calculationEngine = new CalculationWorker(Database, SharedParameter, employeeIdInPredicate, startDatePersian, endDatePersian, calculationConfig))
                 foreach (var calculationEmployeeData in calculationEngine.RunCalculation())
                 {
                     if (calculationEmployeeData.EmployeeNotFounded)
@@ -161,7 +161,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // before the employee query.
             predicate.WithMinDataCalculationPermission();
 
-            using (var employeeComponent = new EmployeeComponent(Context, currentUserInfo))
+            using (var employeeComponent = new EmployeeComponent(Database, SharedParameter))
             {
                 var employeeQueryResult = employeeComponent.QuerySummaries(predicate);
                 var employeeIdInPredicate = employeeQueryResult.Select(row => row.Emp_No).ToList();
@@ -174,7 +174,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     wageProcess: false, hozourInDayProcess: false, totalAbsenceDayCalcProcess: false, holidayWorkCalcProcess: false, passedAbsenceCodeProcess: false,
                     saveProcessFlag: 0, postCalcDataProcess: false, siftTanzim: false, loadTypeMode: 0, reCalcOvertimeDailyFromBarnamehafteh: false);
 
-                using (var calculationEngine = new CalculationWorker(Context, currentUserInfo, employeeIdInPredicate, startDatePersian, endDatePersian, calculationConfig))
+                using (var calculationEngine = new CalculationWorker(Database, SharedParameter, employeeIdInPredicate, startDatePersian, endDatePersian, calculationConfig))
                 foreach (var calculationEmployeeData in calculationEngine.RunCalculation())
                 {
                     // A row that is not found has only its input id and errors set, and every

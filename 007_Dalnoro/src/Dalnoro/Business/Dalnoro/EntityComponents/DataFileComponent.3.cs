@@ -26,10 +26,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (predicate == null)
                 throw new BLException(OperationResultStatus.ServicePredicateIsNull);
-            var userId = CurrentUser();
+            var userId = SharedParameter();
             if (userId == null)
                 throw new BLException(OperationResultStatus.CurrentUserIdIsNull);
-            using (var employeeCmp = new EmployeeComponent(DbComponent, userId))
+            using (var employeeCmp = new EmployeeComponent(Database, userId))
             {
                 #region CalculatekScope
                 // The scope holds the Ids of every active cached employee the current user's
@@ -64,9 +64,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
             catch (Exception ex)
             {
-                if (DbComponent.GetResult(ex) == OperationResultStatus.DataFileCantReCalculateBecauseFinger)
+                if (Database.GetResult(ex) == OperationResultStatus.DataFileCantReCalculateBecauseFinger)
                     return OperationResultStatus.ChangeMorTBecauseOfFinger;
-                DbComponent.RecordLogError(ex);
+                Database.RecordLogError(ex);
                 return OperationResultStatus.Failed;
             }
         }
@@ -83,7 +83,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var id = dataFile.DeviceId;
             if (id != null)
             {
-                var deviceCmp = new DeviceComponent(DbComponent, CurrentUser());
+                var deviceCmp = new DeviceComponent(Database, SharedParameter());
                 id = dataFile.DeviceId;
                 var device = deviceCmp.FindDeviceByNumber(id.Value);
 
@@ -93,7 +93,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // device matches the number, the record keeps its current branch.
                     dataFile.BranchConfigId = device.BranchConfigId;
 
-                    var branchConfig = new BranchConfigComponent(DbComponent, CurrentUser()).GetByIdOrDefault(device.BranchConfigId);
+                    var branchConfig = new BranchConfigComponent(Database, SharedParameter()).GetByIdOrDefault(device.BranchConfigId);
                     if (branchConfig != null)
                     {
                         if (!branchConfig.AmountCheckingIsNotConfigured_DF)
@@ -103,7 +103,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             // the caller's value stays.
                             if (branchConfig.IsCheckingBecausePictureByEng_DF)
                             {
-                                var employeeServiceHs = new EmployeeComponent(DbComponent, CurrentUser());
+                                var employeeServiceHs = new EmployeeComponent(Database, SharedParameter());
                                 EmployeeCache personelById1 =
                                     employeeServiceHs.ToCacheList(row => row.Pers_No == dataFile.Emp_No).FirstOrDefault();
                                 if (personelById1 != null)
@@ -117,7 +117,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
             else
             {
-                using (var accountCmp = new AccountComponent(DbComponent, CurrentUser()))
+                using (var accountCmp = new AccountComponent(Database, SharedParameter()))
                 {
                     // With no device, the branch comes from the current user's cached account.
                     dataFile.BranchConfigId = accountCmp.GetUserCache().BranchConfigId;
@@ -151,7 +151,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 return SaveDataFileWithStatus(dataFile, isUpdate == true, result);
             }
 
-            var deviceCmpNew = new DeviceComponent(DbComponent, CurrentUser());
+            var deviceCmpNew = new DeviceComponent(Database, SharedParameter());
             try
             {
                 if (checkAdmin)
@@ -180,14 +180,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // An empty SQL string from Save is treated as success with nothing to execute.
                     if (!string.IsNullOrEmpty(sql))
                     {
-                        DbComponent.CurrentDb.ExecuteSqlCommand(sql);
+                        Database.CurrentDb.ExecuteSqlCommand(sql);
                     }
 
                     return OperationResultStatus.Succeed;
                 }
                 catch (Exception sae)
                 {
-                    var status = DbComponent.GetResult(sae);
+                    var status = Database.GetResult(sae);
                     switch (status)
                     {
                         // This finger failure during the save is passed to the recalculation
@@ -201,7 +201,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             return OperationResultStatus
                                 .CantReCalculateBeculseThereIsExtraFingerOr2FingerOr_Picture33_OrFreeSettingInBranchFunction;
                         default:
-                            DbComponent.RecordLogError(sae);
+                            Database.RecordLogError(sae);
                             return OperationResultStatus.Failed;
                     }
                 }
@@ -217,12 +217,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         internal IQueryable<DataFile> QueryDataFiles(Expression<Func<DataFile, bool>> expressionWhere, List<string> includesList = null)
         {
             // Expand inlines LinqKit invocations so Entity Framework can translate the expression.
-            return QueryDataFile(DbComponent, expressionWhere.Expand(), includesList);
+            return QueryDataFile(Database, expressionWhere.Expand(), includesList);
         }
 
         internal List<DataFile> SelectDataFilesForEmployees(List<DataFileSelectionDataForEmployeeAndDate> source)
         {
-            return NoQueries.GetDataFileListBy(DbComponent, source).ToList();
+            return NoQueries.GetDataFileListBy(Database, source).ToList();
         }
 
         internal DataFileInsertFromUnknownResult InsertDataFilesFromUnknown(List<int> personnelnelist)

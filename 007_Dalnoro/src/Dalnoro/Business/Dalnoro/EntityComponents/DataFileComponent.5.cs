@@ -109,7 +109,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 throw new DalnoroException(OperationResultStatus.InvalidParameters);
             }
-            return this._context.LogDataFile.Where(predicate.Expand()).ToList();
+            return this.Database.LogDataFile.Where(predicate.Expand()).ToList();
         }
 
         /// <summary>

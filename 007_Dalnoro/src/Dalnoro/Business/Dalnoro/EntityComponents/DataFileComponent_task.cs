@@ -93,7 +93,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 return res;
             }
 
-            ComposerComponent head = new ComposerComponent(Context, Session);
+            ComposerComponent head = new ComposerComponent(Database, Session);
             List<DataFile> dataFileList = new List<DataFile>();
             byte[] singleRecordData;
 

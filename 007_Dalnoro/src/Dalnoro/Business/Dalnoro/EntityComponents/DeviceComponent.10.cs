@@ -52,12 +52,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal IQueryable<DeviceDeactiveTime> QueryDeviceDeactiveTimes(ServicePredicateBuilder<DeviceDeactiveTime> predicate)
         {
-            return this.DataModel.DeviceDeactiveTimes.SearchForCurrentUser(predicate);
+            return this.Database.DeviceDeactiveTimes.SearchForCurrentUser(predicate);
         }
 
         internal IQueryable<DeviceDeactiveTime> QueryDeviceDeactiveTimes(Expression<Func<DeviceDeactiveTime, bool>> exp)
         {
-            return this.DataModel.DeviceDeactiveTimes.SearchForCurrentUser(exp);
+            return this.Database.DeviceDeactiveTimes.SearchForCurrentUser(exp);
         }
 
         static void ValidateDeviceDeactiveTime(DeviceDeactiveTime entity)
@@ -118,7 +118,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal IQueryable<DeviceSpecialCard> QueryDeviceSpecialCardsForCurrentUser(ServicePredicateBuilder<DeviceSpecialCard> predicate)
         {
-            using (var ec = new EmployeeComponent(this.DataModel, this.CurrentUser))
+            using (var ec = new EmployeeComponent(this.Database, this.SharedParameter))
             {
                 // Employee ids are materialized into a list before being used in the In filter; an
                 // empty list yields no cards.
@@ -131,7 +131,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 predicate.Criteria = predicate.Criteria.
                 And(row => row.DeviceNumber, OperatorEnum.In, deviceIds).
                 And(row => row.Emp_No, OperatorEnum.In, employeeIds);
-                return this.DataModel.DeviceSpecialCards.SearchForCurrentUser(predicate);
+                return this.Database.DeviceSpecialCards.SearchForCurrentUser(predicate);
             }
         }
 
@@ -139,12 +139,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal IQueryable<DeviceSpecialCard> QueryDeviceSpecialCards(ServicePredicateBuilder<DeviceSpecialCard> predicate)
         {
-            return this.DataModel.DeviceSpecialCards.SearchForCurrentUser(predicate);
+            return this.Database.DeviceSpecialCards.SearchForCurrentUser(predicate);
         }
 
         internal IQueryable<DeviceSpecialCard> QueryDeviceSpecialCards(Expression<Func<DeviceSpecialCard, bool>> exp)
         {
-            return this.DataModel.DeviceSpecialCards.SearchForCurrentUser(exp);
+            return this.Database.DeviceSpecialCards.SearchForCurrentUser(exp);
         }
         #endregion
         #endregion

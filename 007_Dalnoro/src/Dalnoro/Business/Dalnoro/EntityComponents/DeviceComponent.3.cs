@@ -72,7 +72,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         public ClockEmployeeOperationResult CommunicationEnrollUser(int deviceNumber, int employeeNumber)
         {
-            using (var employeeComponent = new EmployeeComponent(DbContext, CurrentUser))
+            using (var employeeComponent = new EmployeeComponent(Database, SharedParameter))
             {
                 var employee = employeeComponent.QueryEmployeeSummaries(row => row.Emp_No == employeeNumber).FirstOrDefault();
                 // An unknown employee number is reported as EmployeeNotFound with the number

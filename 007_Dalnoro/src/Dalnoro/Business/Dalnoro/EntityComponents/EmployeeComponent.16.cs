@@ -23,7 +23,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // Administrators and system users are not limited by branch, section or hierarchy, so
             // they get an always-true criteria and no adapters are opened.
-            if (this.Context.IsAdministrator || this.Context.IsSystemUser)
+            if (this.Database.IsAdministrator || this.Database.IsSystemUser)
                 return Criteria<EmployeeSummaryInformation>.True();
 
             using (var accountComponent = this.AdapterManager.AccountAdapter)

@@ -30,7 +30,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Despite the method name, this returns the staff photo folder path, not JSON.
             string picPath;
 
-            if (UserInfo.IsBranch)
+            if (SharedParameter.IsBranch)
             {
                 var branchNos = new List<int>();
                 branchNos.Add(branchNo);

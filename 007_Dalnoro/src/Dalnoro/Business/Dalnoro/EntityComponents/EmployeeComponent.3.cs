@@ -105,7 +105,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             List<EmployeeCache> cachedEmployees = GetEmployeesFromCacheV2(employeeNumbers);
             // The history component shares this component's UnitOfWork and CurrentUser, so it runs
             // in the same unit of work and under the same user.
-            return new EmployeePeldaviaHistoryComponent(UnitOfWork, CurrentUser).GetPeldaviaHistory(employeeNumber);
+            return new EmployeePeldaviaHistoryComponent(Database, SharedParameter).GetPeldaviaHistory(employeeNumber);
         }
 
         #endregion

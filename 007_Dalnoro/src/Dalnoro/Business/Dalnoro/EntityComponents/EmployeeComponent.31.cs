@@ -98,7 +98,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 throw new ChangesValidationException(OperationResultStatus.InvalidFromDateFilter);
 
             var empShiftsDaily = this.GetShiftsForPeriod(employeeIds, fromDate, toDate);
-            var context = this.UnitOfWork;
+            var context = this.Database;
             // The expansion runs inside the using block, so it finishes before the shift component
             // is disposed.
             using (var shiftComponent = new ShiftComponent(context.RepsitoryContext, context.RepsitoryReadContext))
@@ -152,7 +152,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // EmpShiftComponent or touching the repository.
             if (CollectionHelper.IsCollectionNullOrEmpty(employeeIds))
                 return new List<EmpShiftStandardFormat>();
-            List<EmpShift> empShifts = new EmpShiftComponent(this.UnitOfWork.RepsitoryContext, this.UnitOfWork.RepsitoryReadContext)
+            List<EmpShift> empShifts = new EmpShiftComponent(this.Database.RepsitoryContext, this.Database.RepsitoryReadContext)
               .ReadEmpShiftsByDateRange(employeeIds, fromDate, toDate);
             return ExpandToStandardFormat(empShifts, fromDate, toDate, null);
         }
@@ -165,7 +165,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // This short-circuits on no employees the same way GetStandardFormatShifts does.
             if (CollectionHelper.IsCollectionNullOrEmpty(employeeIds))
                 return new List<EmpShiftStandardFormat>();
-            List<EmpShift> empShifts = new EmpShiftComponent(this.UnitOfWork.RepsitoryContext, this.UnitOfWork.RepsitoryReadContext)
+            List<EmpShift> empShifts = new EmpShiftComponent(this.Database.RepsitoryContext, this.Database.RepsitoryReadContext)
               .ReadEmpShiftsByDateRange(employeeIds, fromDate, toDate);
             return ExpandToStandardFormat(empShifts, fromDate, toDate, null);
         }
@@ -174,7 +174,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // This returns how many of the given employees have the requested day status on that
             // single day.
-            return new EmpShiftComponent(this.UnitOfWork.RepsitoryContext, this.UnitOfWork.RepsitoryReadContext).ReadCountDayStatus(employeeIds, day, dayStatus);
+            return new EmpShiftComponent(this.Database.RepsitoryContext, this.Database.RepsitoryReadContext).ReadCountDayStatus(employeeIds, day, dayStatus);
         }
         #endregion
     }

@@ -35,7 +35,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 throw new OperationResultException((ushort)OperationResultStatus.ParameterCanNotBeNull);
             }
 
-            var businessObject = new EmpGrpBusinessObject((UnitOfWork)this.UnitOfWork);
+            var businessObject = new EmpGrpBusinessObject((UnitOfWork)this.Database);
             // Both search methods require a current user and throw before any access lookup when
             // it is missing.
             Guid? currentUserId = (Guid?)this.CurrentUserId;
@@ -83,7 +83,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var getDat = predicate.ServicePredicateSerializerContract;
 
 
-            var businessObject = new EmpGrpBusinessObject((UnitOfWork)this.UnitOfWork);
+            var businessObject = new EmpGrpBusinessObject((UnitOfWork)this.Database);
             Guid? currentUserId = (Guid?)this.CurrentUserId;
             if (currentUserId == null)
                 throw new OperationResultException((ushort)OperationResultStatus.InvalidParameterValueSpecified);
@@ -139,7 +139,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// <returns></returns>
         internal List<EmpGrp> SearchEmpGrps(Expression<Func<EmpGrp, bool>> predicate, List<string> includes = null)
         {
-            var businessObject = new EmpGrpBusinessObject((UnitOfWork)this.UnitOfWork);
+            var businessObject = new EmpGrpBusinessObject((UnitOfWork)this.Database);
             // Expand inlines LinqKit sub-expressions so Entity Framework can translate the
             // predicate to SQL.
             return businessObject.SearchInDatabase(predicate.Expand(), includes).ToList();
@@ -149,7 +149,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal List<EmployeeGroupsInIntervalResult> GetEmployeeGroupsInInterval(List<int> filterEmpNos, int startDate, int endDate)
         {
-            var businessObject = new EmpGrpBusinessObject((UnitOfWork)this.UnitOfWork);
+            var businessObject = new EmpGrpBusinessObject((UnitOfWork)this.Database);
             return businessObject.GetEmployeeGroupsInInterval(filterEmpNos, startDate, endDate);
         }
         #endregion

@@ -26,7 +26,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 databaseIds = ToCacheList(row => true).Select(x => x.DatabaseId).ToList();
             }
             var result = new List<EmployeeBranchAndCalcDateInfo>();
-            using (var paramFileComponent = new ParamFileComponent(Db, TransactionState))
+            using (var paramFileComponent = new ParamFileComponent(Database, TransactionState))
             using (var sharedEmployee = SharedEmployeeComponent.CreateInstance())
             {
                 var empBranchInfoList = sharedEmployee.GetEmployeeBranches(databaseIds, dateOfShamsiAdjustDate);
@@ -92,14 +92,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
             // The employee number is passed as a query parameter through the {0} placeholder, not
             // concatenated into the SQL text.
-            var employee = Db.Database.SqlQuery<Employee>("Select * from employee where Emp_No = {0}", empNo).FirstOrDefault();
+            var employee = Database.Database.SqlQuery<Employee>("Select * from employee where Emp_No = {0}", empNo).FirstOrDefault();
             // An unknown employee or an invalid place value yields an empty title instead of an
             // error.
             if(employee == null || employee.Dalnoro_Place.HasInvalidValue())
             {
                 return string.Empty;
             }
-            using (var branchComponent = new BranchComponent(Db, TransactionState))
+            using (var branchComponent = new BranchComponent(Database, TransactionState))
             {
                 var branch = branchComponent.SearchBranches(x => x.BranchCode == employee.BranchCode, PropertyConstants.Inocr2Is).FirstOrDefault();
                 // An empty string is returned both when no branch matches and when the matched

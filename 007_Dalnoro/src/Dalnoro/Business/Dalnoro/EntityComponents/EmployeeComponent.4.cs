@@ -32,7 +32,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (EnumHelper.HasAllFlags(CurrentOperationAppName, ApplicationEnum.Workflow))
             {
                 Nullable<RoleEnumeration> currentRole =
-            Context.CurrentPrincipalComponent.CurrentRoleType(entity.Emp_No);
+            Database.CurrentPrincipalComponent.CurrentRoleType(entity.Emp_No);
                 if (currentRole.HasValue)
                     throw new BusinessException(OperationResultStatus.FailedSaveForNoBranchRoleDefined);
             }
@@ -108,7 +108,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
             else
             {
-                sb.Append(GetDataEmployeeSummaryInformation(new EmployeeSummaryInformationComponent(Context, CurrentUser), employee.Emp_No, string.Empty, year, month));
+                sb.Append(GetDataEmployeeSummaryInformation(new EmployeeSummaryInformationComponent(Database, SharedParameter), employee.Emp_No, string.Empty, year, month));
             }
 
             sb.AppendLine(InformationMessage(employee.Emp_No, year, month));

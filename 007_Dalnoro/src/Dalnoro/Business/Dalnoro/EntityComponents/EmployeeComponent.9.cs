@@ -20,11 +20,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// </summary>
         public List<DtoEmployeeSummaryInformation> EmployeeGetEmployeesWithTemplateInfo(ServicePredicateBuilder<EmployeeSummaryInformation> predicate, int producerNo)
         {
-            var list = DataContext.EmployeeGetEmployeesWithTemplateInfo(predicate);
+            var list = Database.EmployeeGetEmployeesWithTemplateInfo(predicate);
             var eids = list.Select(e => e.Emp_No).ToList();
             // Only images for the listed employees are loaded. With no employees, eids is empty
             // and no images are returned.
-            var eimplist = DataContext.EmployeeExtendedInfoes.Select(e => new EmployeeExtPortraitImage { Emp_No = e.Emp_No, Img = e.Img }).Where(e => eids.Contains(e.Emp_No)).ToList();
+            var eimplist = Database.EmployeeExtendedInfoes.Select(e => new EmployeeExtPortraitImage { Emp_No = e.Emp_No, Img = e.Img }).Where(e => eids.Contains(e.Emp_No)).ToList();
             var templates = GetEmployeesTemplates(eids, new List<string> { "MobileMonitoringTemplate", "MobileProducerTemplate" });
             foreach (var item in list)
             {

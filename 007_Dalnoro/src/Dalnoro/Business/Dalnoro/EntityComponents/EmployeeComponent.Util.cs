@@ -72,8 +72,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
 
             //  ذخیره شیفت های کاری جدید
-            var businessObject = new LogChangeDataBusinessObject(unitOfWork, CurrentOperation);
-            var empShiftBO = new EmpShiftBusinessObject(unitOfWork);
+            var businessObject = new LogChangeDataBusinessObject(Database, CurrentOperation);
+            var empShiftBO = new EmpShiftBusinessObject(Database);
             // RequiresNew opens a transaction of its own, apart from any ambient one. If Save
             // throws, Complete is never reached and every add and log in the scope is rolled back.
             using (TransactionScope trans = new TransactionScope(TransactionScopeOption.RequiresNew))
@@ -86,7 +86,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     businessObject.AddNewLog(item, ChangeTypesForLog.Edit);
                 }
 
-                int count = unitOfWork.Save();
+                int count = Database.Save();
                 trans.Complete();
             }
             return listImport;
@@ -110,7 +110,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal List<EmpShift> QueryShifts(Expression<Func<EmpShift, bool>> predicate, List<string> includes = null)
         {
-            return new EmpShiftBusinessObject(unitOfWork).GetAll(predicate.Expand(), includes).ToList();
+            return new EmpShiftBusinessObject(Database).GetAll(predicate.Expand(), includes).ToList();
         }
 
         internal List<EmpShift> QueryShiftsForTenant(Expression<Func<EmpShift, bool>> predicate, bool lockObj, List<string> includes = null, bool useCache = true)

@@ -54,7 +54,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var record = _gateBO.AddNew(entity);
                 // Log is written inside the same transaction as the insert. Without tran.Complete
                 // the gate and its log are both rolled back.
-                NewLogFactory.NewGateLog(this.CurrentEntityFactory, this.CurrentSharedParameters).InsertNewLog(record, DalnoroDefinitions.ChangeTypesForLog.Gate_AddGate);
+                NewLogFactory.NewGateLog(this.CurrentEntityFactory, this.SharedParameter).InsertNewLog(record, DalnoroDefinitions.ChangeTypesForLog.Gate_AddGate);
                 tran.Complete();
                 return record;
             }
@@ -86,7 +86,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             using (var tran = Database.GetNewTransactionScope())
             {
                 var record = _gateBO.Modify(item);
-                NewLogFactory.NewGateLog(this.CurrentEntityFactory, this.CurrentSharedParameters).InsertNewLog(record, DalnoroDefinitions.ChangeTypesForLog.Gate_UpdateGate);
+                NewLogFactory.NewGateLog(this.CurrentEntityFactory, this.SharedParameter).InsertNewLog(record, DalnoroDefinitions.ChangeTypesForLog.Gate_UpdateGate);
                 tran.Complete();
                 return record;
             }
@@ -113,7 +113,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             using (var tran = Database.GetNewTransactionScope())
             {
-                NewLogFactory.NewGateLog(this.CurrentEntityFactory, this.CurrentSharedParameters).InsertNewLog(entity, DalnoroDefinitions.ChangeTypesForLog.Gate_DeleteGate);
+                NewLogFactory.NewGateLog(this.CurrentEntityFactory, this.SharedParameter).InsertNewLog(entity, DalnoroDefinitions.ChangeTypesForLog.Gate_DeleteGate);
                 _gateBO.Delete(item);
                 tran.Complete();
             }
@@ -202,7 +202,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (predicate == null)
                 throw new OperationException(DalnoroDefinitions.OperationResultStatus.ExpressionIsNull);
-            Guid? userId = this.CurrentSharedParameters.CurrentUserId;
+            Guid? userId = this.SharedParameter.CurrentUserId;
             if (userId == null)
                 throw new OperationException(DalnoroDefinitions.OperationResultStatus.CurrentUserIdIsNull);
 
@@ -235,7 +235,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (predicate == null)
                 throw new OperationException(DalnoroDefinitions.OperationResultStatus.ExpressionIsNull);
-            Guid? userId = this.CurrentSharedParameters.CurrentUserId;
+            Guid? userId = this.SharedParameter.CurrentUserId;
             if (userId == null)
                 throw new OperationException(DalnoroDefinitions.OperationResultStatus.CurrentUserIdIsNull);
 
@@ -299,7 +299,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             }
             
-            BranchComponent branchComponent = new BranchComponent(CurrentEntityFactory,CurrentSharedParameters);
+            BranchComponent branchComponent = new BranchComponent(CurrentEntityFactory,SharedParameter);
             try
             {
                 // Branch must be visible to the current user through the cached branch lookup.
@@ -320,10 +320,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         private Criteria<Gate> getRowLevelSecurityExpression()
         {
-            AccountComponent accountComponent = new AccountComponent(CurrentEntityFactory, CurrentSharedParameters);
+            AccountComponent accountComponent = new AccountComponent(CurrentEntityFactory, SharedParameter);
             try
             {
-                BranchComponent branchComponent = new BranchComponent(this.CurrentEntityFactory, this.CurrentSharedParameters);
+                BranchComponent branchComponent = new BranchComponent(this.CurrentEntityFactory, this.SharedParameter);
                 using (branchComponent)
                 {
                     UserCache currentUser = accountComponent.GetUserCache();

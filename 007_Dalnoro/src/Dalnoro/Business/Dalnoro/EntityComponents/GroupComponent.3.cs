@@ -45,14 +45,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             using (var transactionScope = new TransactionScope(DefaultTransactionScopeOption))
             {
-                var logChangeBusinessObject = new LogChangeDataBusinessObject(DataContext, CurrentUser);
-                var grpShiftBusinessObject = new GrpShiftBusinessObject(DataContext);
+                var logChangeBusinessObject = new LogChangeDataBusinessObject(Database, SharedParameter);
+                var grpShiftBusinessObject = new GrpShiftBusinessObject(Database);
                 foreach (var grpshift in allFoundGrpShiftInDb)
                 {
                     grpShiftBusinessObject.InsertOrAttachNeededNavigationalProperties(grpshift);
                     logChangeBusinessObject.AddNewLog<GrpShift>(grpshift, ChangeTypesForLog.Insert);
                 }
-                var affectedRows = DataContext.SaveChanges();
+                var affectedRows = Database.SaveChanges();
                 transactionScope.Complete();
             }
         }
@@ -89,7 +89,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var nextPersianYear = persianBaseYear + 1;
             var allNeedUpdatedGroupCode = new List<int>();
             allNeedUpdatedGroupCode.Add(sampleGroup.BranchCode);
-            using (var calendarComponent = new CalendarComponent(DataContext, CurrentUser))
+            using (var calendarComponent = new CalendarComponent(Database, SharedParameter))
             {
                 var allFoundCalendar = calendarComponent.GetStandardFormatForDayCode(allNeedUpdatedGroupCode, nextPersianYear);
 
@@ -106,9 +106,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var nextPersianYear = persianBaseYear + 1;
             var standardFailedGroupCodes = new List<short>();
             var branchCodePar = branchCode;
-            using (var paramFileComponent = new ParamFileComponent(DataContext, CurrentUser))
+            using (var paramFileComponent = new ParamFileComponent(Database, SharedParameter))
             {
-                using (var calendarComponent = new CalendarComponent(DataContext, CurrentUser))
+                using (var calendarComponent = new CalendarComponent(Database, SharedParameter))
                 {
                     var branchConfig = paramFileComponent.GetBranchConfigs(row => row.BranchCode == branchCodePar, new List<string>()).FirstOrDefault();
                     if (branchConfig == null)

@@ -206,7 +206,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (!CollectionHelper.IsCollectionNullOrEmpty(grps))
             {
                 return
-                    this.UnitOfWork.GrpShiftRepository.CountByDayStatus(grps, fromDate, dayStatusEmployeeWorkProgram);
+                    this.Database.GrpShiftRepository.CountByDayStatus(grps, fromDate, dayStatusEmployeeWorkProgram);
             }
 
             return 0;

@@ -75,7 +75,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal IQueryable<GrpShift> QueryShifts(Expression<Func<GrpShift, bool>> predicate, List<string> includes = null)
         {
-            return Context.GrpShifts.GetQuery(predicate.Expand(), includes);
+            return Database.GrpShifts.GetQuery(predicate.Expand(), includes);
         }
 
         internal List<GrpShiftStandardFormat> GetStandardFormatShifts(List<short> groupIds, PersianDateTime startDate, PersianDateTime endDate)
@@ -85,7 +85,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 return new List<GrpShiftStandardFormat>();
             }
-            var query = Context.GrpShifts.GetGroupShifts(groupIds, startDate, endDate);
+            var query = Database.GrpShifts.GetGroupShifts(groupIds, startDate, endDate);
             return BuildStandardShiftFormats(query, startDate, endDate);
         }
 
@@ -95,13 +95,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 return new List<GrpShiftStandardFormat>();
             }
-            var query = Context.GrpShifts.GetFilteredGroupShifts(groupIds, startDate, endDate);
+            var query = Database.GrpShifts.GetFilteredGroupShifts(groupIds, startDate, endDate);
             return BuildStandardShiftFormats(query, startDate, endDate);
         }
 
         internal List<Group> GetGroups()
         {
-            return Context.Groups.ToList();
+            return Database.Groups.ToList();
         }
     }
 }

@@ -129,7 +129,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // value overall is used instead.
             var min = js.Any() ? js.Min() : days.Min();
             var from = destRow.ValidateFromDate.Value;
-            using (var d = new CalendarComponent(Context, LoggingService))
+            using (var d = new CalendarComponent(Database, LoggingService))
             {
                 // Only the calendar year of the start date is rebuilt, so the plan ends at that
                 // year's last calendar day.
@@ -184,8 +184,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                 using (var transaction = new TransactionScope(ScopeOption))
                 {
-                    entity = Context.Groups.Attach(destRow);
-                    new LogGroupQueries(Context, LoggingService).QueueForAdd(entity, ChangeTypesForLog.UpdateCycle);
+                    entity = Database.Groups.Attach(destRow);
+                    new LogGroupQueries(Database, LoggingService).QueueForAdd(entity, ChangeTypesForLog.UpdateCycle);
 
                     // Shift rows are saved only when validation and queueing left no errors. The
                     // scope completes either way, so the group row and log entry are still
@@ -243,7 +243,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         public List<LogGroup> GetGroupLogs(ServicePredicateBuilder<LogGroup> predicate)
         {
-            return new LogGroupQueries(Context, LoggingService).GetAllEntities(predicate).ToList();
+            return new LogGroupQueries(Database, LoggingService).GetAllEntities(predicate).ToList();
         }
 
         protected override void Dispose(bool disposing)

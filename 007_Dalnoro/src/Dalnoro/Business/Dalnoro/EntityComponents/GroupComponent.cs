@@ -37,7 +37,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
          {
             throw new DalnoroOperationException(OperationResultStatus.UserLoginExpiredDataContinueProcessFailed);
          }
-         bizObj = this.Context.GroupBusinessObject;
+         bizObj = this.Database.GroupBusinessObject;
          ParameterExpression pe = Expression.Parameter(typeof(Group), "q");
          Expression exp = Expression.Constant(true);
          ParameterExpression[] paramerters = new ParameterExpression[1];
@@ -108,10 +108,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
          {
             // Both components are disposed in nested finally blocks, so they are released even
             // when the no-access exception is thrown.
-            AccountComponent ac = new AccountComponent(this.Context, this.UserId);
+            AccountComponent ac = new AccountComponent(this.Database, this.UserId);
             try
             {
-               BranchComponent bc = new BranchComponent(this.Context, this.UserId);
+               BranchComponent bc = new BranchComponent(this.Database, this.UserId);
                try
                {
                   Shared.Cache.UserCache userCache = ac.GetUserCache();
@@ -153,10 +153,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
       {
          if (IsAdmin)
          {
-            AccountComponent ac = new AccountComponent(this.Context, this.UserId);
+            AccountComponent ac = new AccountComponent(this.Database, this.UserId);
             try
             {
-               BranchComponent bc = new BranchComponent(this.Context, this.UserId);
+               BranchComponent bc = new BranchComponent(this.Database, this.UserId);
                try
                {
                   Shared.Cache.UserCache userCache = ac.GetUserCache();

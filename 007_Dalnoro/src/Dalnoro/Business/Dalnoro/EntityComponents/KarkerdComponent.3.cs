@@ -36,7 +36,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (idsBuilder.Length > 1)
             {
                 idsBuilder.Remove(0, 1);
-                var dataResult = DataContext.Karkerds.SelectByIds(idsBuilder.ToString());
+                var dataResult = Database.Karkerds.SelectByIds(idsBuilder.ToString());
 
                 foreach (KarkerdSelectByKeyResult data in dataResult)
                 {
@@ -143,7 +143,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 idsBuilder.Remove(0, 1);
 
-                var dataResult = DataContext.DailyWorks.SelectByIds(idsBuilder.ToString());
+                var dataResult = Database.DailyWorks.SelectByIds(idsBuilder.ToString());
 
                 foreach (DailyWorkSelectByKeyResult data in dataResult)
                 {

@@ -54,7 +54,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var queryString = outputData.ToString();
 
 
-                var queryData = DataContext.Procedures.DailyWorkSelectByKey(queryString);
+                var queryData = Database.Procedures.DailyWorkSelectByKey(queryString);
 
                 foreach (var item in queryData)
                 {
@@ -97,12 +97,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal PaymentNamadResult GetPaymentResult(long workerRecordId, int fromYearPeriodStartDate, int toYearPeriodEndDate)
         {
-            return UnitOfWork.KarkerdRepository.GetNamadData(workerRecordId, fromYearPeriodStartDate, toYearPeriodEndDate);
+            return Database.KarkerdRepository.GetNamadData(workerRecordId, fromYearPeriodStartDate, toYearPeriodEndDate);
         }
 
         internal System.Data.DataTable LoadDataTable(string year)
         {
-            return UnitOfWork.KarkerdRepository.CalculateSalaryMeasuringBase(year);
+            return Database.KarkerdRepository.CalculateSalaryMeasuringBase(year);
         }
     }
 }

@@ -82,7 +82,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (!userIdCookie.HasValue)
                 throw new DalnoroException(OperationResultStatus.UserIdNotFoundInCookie);
 
-            var employeeComponent = EmployeeComponent.Instance(UnitOfWork, ProcessContext);
+            var employeeComponent = EmployeeComponent.Instance(Database, ProcessContext);
             try
             {
                 // The visible ids are read into memory before the component is disposed in
@@ -115,7 +115,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (!userIdCookie.HasValue)
                 throw new DalnoroException(OperationResultStatus.UserIdNotFoundInCookie);
 
-            var employeeComponent = EmployeeComponent.Instance(UnitOfWork, ProcessContext);
+            var employeeComponent = EmployeeComponent.Instance(Database, ProcessContext);
             try
             {
                 // This differs from FilterMorMamsByEmployee only in taking active cached employees

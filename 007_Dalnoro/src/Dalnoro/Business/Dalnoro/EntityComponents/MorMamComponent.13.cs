@@ -18,7 +18,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     {
         private DalnoroDefinitions.OperationResultStatus ValidateMorMam(Mor_Mam mam, int param)
         {
-            using (var workingProgramComponent = new ParamFileComponent(CurrentFinancialYear, UserContext))
+            using (var workingProgramComponent = new ParamFileComponent(CurrentFinancialYear, SharedParameter))
             {
                 PersianDateTime start = GetYearStartDate(mam.Date.Year);
                 PersianDateTime end = GetYearEndDate(mam.Date.Year);

@@ -20,7 +20,7 @@ public partial class MorMamComponent : BaseComponent
     public  List<RemainKardexDisplyParamaters>GetCurrentUserAuthorizedEmployeeEstehDayTime(ServicePredicateBuilder<ViewEmployee> predicate)
     {
       // Instantiate required component
-      var empComp = new EmployeeComponent(this.Context, this.CallerInfo);
+      var empComp = new EmployeeComponent(this.Database, this.CallerInfo);
 
       try {
 

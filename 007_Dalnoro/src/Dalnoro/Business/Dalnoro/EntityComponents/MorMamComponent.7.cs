@@ -25,10 +25,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // it is built; otherwise all queries are sent in one command after the loop.
             var executePerItem = morMamList.Any(i => !i.OWPec3Id.HasValue);
 
-            using (var ced = new EmployeeComponent(UnitOfWork, LoggedUser))
-            using (var cardComponent = new CardComponent(UnitOfWork, LoggedUser))
-            using (var paramFileComponent = new ParamFileComponent(UnitOfWork, LoggedUser))
-            using (var accountComponent = new AccountComponent(UnitOfWork, LoggedUser))
+            using (var ced = new EmployeeComponent(Database, SharedParameter))
+            using (var cardComponent = new CardComponent(Database, SharedParameter))
+            using (var paramFileComponent = new ParamFileComponent(Database, SharedParameter))
+            using (var accountComponent = new AccountComponent(Database, SharedParameter))
             {
                 var employeeCache = ced.GetEmployeeCache(
                     morMamList.Select(i => i.EmployeeId).Distinct().ToList());
@@ -45,7 +45,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     var minShiftDate = new PersianDateTime(morMamList.Min(i => i.StartDate));
                     var maxShiftDate = new PersianDateTime(morMamList.Max(i => i.EndDate.Value));
                     var orgWorkData = new DataOrganizer(rtmShiftEmployeeIds, minShiftDate, maxShiftDate,
-                        LoggedUser, FileParameterComponent.GetUseEmployeeProfileFlag(FileParameterState));
+                        SharedParameter, FileParameterComponent.GetUseEmployeeProfileFlag(FileParameterState));
                     using (orgWorkData)
                     {
                         orgWorkData.LoadWorkData();
@@ -168,7 +168,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         ActionType = morMam.ActionType,
                         Text = morMam.Text,
                         FromBbToMinute = morMam.FromBbToMinute,
-                        CreatorUserId = LoggedUser.UserId.Value,
+                        CreatorUserId = SharedParameter.UserId.Value,
                         LogInDate = currentDate,
                         BranchId = userCache.BranchId
                     };
@@ -178,10 +178,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                     var logMorMam = new LogMorMam
                     {
-                        CreatorUserId = LoggedUser.UserId.Value,
-                        ApplicationId = (short)(StaticComponent.GetApplicationType(LoggedUser) ??
+                        CreatorUserId = SharedParameter.UserId.Value,
+                        ApplicationId = (short)(StaticComponent.GetApplicationType(SharedParameter) ??
                             ApplicationEnum.Dalnoro),
-                        LogicalKey = LoggedUser.UserLoggingInformation.LogicalKey,
+                        LogicalKey = SharedParameter.UserLoggingInformation.LogicalKey,
                         HostName = string.Empty,
                         LogInDate = currentDate,
                         OperationTypeId = (short)OperationTypeEnumeration.Save,
@@ -205,7 +205,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     {
                         var query = insertQueries.ToString();
                         if (query.IsStringNotNullOrEmpty())
-                            DataContext.Database.ExecuteSqlCommand(query);
+                            Database.Database.ExecuteSqlCommand(query);
                         // The buffer is cleared after each run so a record's queries are never
                         // sent twice.
                         insertQueries.Clear();
@@ -218,7 +218,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     var query = insertQueries.ToString();
                     if (query.IsStringNotNullOrEmpty())
-                        DataContext.Database.ExecuteSqlCommand(query);
+                        Database.Database.ExecuteSqlCommand(query);
                 }
 
                 // When nothing was saved, no recalculation is queued.

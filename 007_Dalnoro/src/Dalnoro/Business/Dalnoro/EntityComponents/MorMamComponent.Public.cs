@@ -38,7 +38,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public List<Mor_Mam> PublicSearchForCurrentUserMorMamsOverlappedWithInterval(ServicePredicateBuilder<EmployeeSummaryInformation> predicate, 
             PersianDateTime startDatePersian, PersianDateTime endDatePersian, List<CardNumberEnumeration> cardNumberForFilter)
         {
-            using (var employeeComponent = new EmployeeComponent(unitOfWork, UserInfo))
+            using (var employeeComponent = new EmployeeComponent(Database, SharedParameter))
             {
                 var employees = employeeComponent.QuerySummaries(predicate);
                 var employeeNumbers = employees.Select(row => row.Emp_No).ToList();
@@ -77,7 +77,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public List<RemainKardexExtendedInformation> GetCurrentUserAuthorizedEmployeeRemainKardexExtendedInfoAtDate(
             ServicePredicateBuilder<EmployeeSummaryInformation> predicate, PersianDateTime datePersian)
         {
-            using (var employeeComponent = new EmployeeComponent(unitOfWork, UserInfo))
+            using (var employeeComponent = new EmployeeComponent(Database, SharedParameter))
             {
                 predicate.ThrowExceptionIfNull("predicate");
                 datePersian.ThrowExceptionIfNull("datePersian");
@@ -92,7 +92,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             (ServicePredicateBuilder<EmployeeSummaryInformation> predicate, PersianDateTime startDatePersian, 
             PersianDateTime endDatePersian)
         {
-            using (var employeeComponent = new EmployeeComponent(unitOfWork, UserInfo))
+            using (var employeeComponent = new EmployeeComponent(Database, SharedParameter))
             {
                 predicate.ThrowExceptionIfNull("predicate");
                 predicate.ThrowExceptionIfNull("predicate");
@@ -106,7 +106,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public List<PersonelInMorMam> GetCurrentUserAuthorizedEmployeeInMorMam(ServicePredicateBuilder<EmployeeSummaryInformation> predicate, 
             PersianDateTime startDatePersian, PersianDateTime endDatePersian, List<CardNumberEnumeration> cards)
         {
-            using (var employeeComponent = new EmployeeComponent(unitOfWork, UserInfo))
+            using (var employeeComponent = new EmployeeComponent(Database, SharedParameter))
             {
                 predicate.ThrowExceptionIfNull("predicate");
 
@@ -124,12 +124,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var employeeNumbers = new List<int>();
             employeeNumbers.Add(employeeNumber);
 
-            using (var employeeComponent = new EmployeeComponent(unitOfWork, UserInfo))
+            using (var employeeComponent = new EmployeeComponent(Database, SharedParameter))
             {
                 var employeeCaches = employeeComponent.RetrieveEmployeeCaches(employeeNumbers);
                 // The organizer is created for one employee over the given date range and is
                 // disposed before the enclosing employee component.
-                using (var workDataProducer = new DataOrganizer(employeeNumbers, startDatePersian, endDatePersian, UserInfo, true))
+                using (var workDataProducer = new DataOrganizer(employeeNumbers, startDatePersian, endDatePersian, SharedParameter, true))
                 {
                     // The card number is turned into a count of minutes that the total-time
                     // calculation subtracts.
@@ -157,7 +157,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public List<Kardex> GetCurrentUserAuthorizedEmployeeKardex(ServicePredicateBuilder<EmployeeSummaryInformation> predicate, 
             PersianDateTime? startDatePersian, PersianDateTime? endDatePersian)
         {
-            using (var employeeComponent = new EmployeeComponent(unitOfWork, UserInfo))
+            using (var employeeComponent = new EmployeeComponent(Database, SharedParameter))
             {
                 predicate.ThrowExceptionIfNull("predicate");
                 predicate.ThrowExceptionIfNull("predicate");
@@ -171,7 +171,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public List<MorMamWithAttendance>GetCurrentUserAuthorizedEmployeeMorMamWithAttendance(ServicePredicateBuilder<EmployeeSummaryInformation> predicate, 
             PersianDateTime startDatePersian, PersianDateTime endDatePersian, List<CardNumberEnumeration> cards)
         {
-            using (var employeeComponent = new EmployeeComponent(unitOfWork, UserInfo))
+            using (var employeeComponent = new EmployeeComponent(Database, SharedParameter))
             {
                 predicate.ThrowExceptionIfNull("predicate");
 
@@ -187,7 +187,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// </summary>
         public void SaveMazadMor(ServicePredicateBuilder<ViewEmployee> predicate)
         {
-            using (var employeeComponent = new EmployeeComponent(unitOfWork, UserInfo))
+            using (var employeeComponent = new EmployeeComponent(Database, SharedParameter))
             {
                 predicate.ThrowExceptionIfNull("predicate");
                 predicate.ThrowExceptionIfNull("predicate");

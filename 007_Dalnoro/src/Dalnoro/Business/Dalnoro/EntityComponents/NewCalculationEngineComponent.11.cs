@@ -38,7 +38,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public DtoNewCalculationOneEmployeeTrubleshooting SingleEmployeeAbsentAndIncompleteState(long employeeNumber ,PersianDateTime startDatePersian , PersianDateTime endDatePersian)
         {
             DtoNewCalculationOneEmployeeTrubleshooting result = new DtoNewCalculationOneEmployeeTrubleshooting();
-            NewDalnoroEmployeeComponent employeeComponent = new NewDalnoroEmployeeComponent(CurrentDalnoroRepositoryFactory, CurrentSharedRepositoryFactory, CurrentSharedParameters);
+            NewDalnoroEmployeeComponent employeeComponent = new NewDalnoroEmployeeComponent(CurrentDalnoroRepositoryFactory, SharedRepoFactory, CurrentSharedParameters);
             List<long> internalCompanyCodeList = new List<long>() { employeeNumber };
 
             NewDalnoroEmployeeSummary employee = employeeComponent.GetSingleEmployeeSummaryInformation(internalCompanyCodeList, HelperHumandResouce.IsAttendanceProceDure, HelperHumandResouce.NeedOrganizationNodeValue, HelperHumandResouce.NeedOrganizationBaseTemporaryNetworking).FirstOrDefault();
@@ -68,7 +68,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // The employee's InternalCompanyCode from the summary is passed, not the number
                 // the caller gave.
                 NewCalculationHourlyEmployeeWorkData result2 =  new HourlyCalculationProcessor(CurrentDalnoroRepositoryFactory ,
-                CurrentSharedRepositoryFactory , CurrentSharedParameters , new List<long>() { employee.InternalCompanyCode }, startDatePersian,endDatePersian,
+                SharedRepoFactory , CurrentSharedParameters , new List<long>() { employee.InternalCompanyCode }, startDatePersian,endDatePersian,
                     engineConfiguration).CalculateHourlyWorkData().FirstOrDefault();
 
                 if (result2 != null) 
@@ -133,7 +133,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 HelperCalculation.ConfigParameters.IsConfigPossibilityFlexibilityInHomeworkRequirement, CalculationLoadTypeEumeration.OneEmployeeForTheTroubleshootingOfCalculations);
 
                 NewCalculationEmployeeWorkData result2 = new EmployeeCalculationProcessor(CurrentDalnoroRepositoryFactory ,
-                    CurrentSharedRepositoryFactory, CurrentSharedParameters, new List<long>() { employee.InternalCompanyCode }, startDatePersian, endDatePersian,
+                    SharedRepoFactory, CurrentSharedParameters, new List<long>() { employee.InternalCompanyCode }, startDatePersian, endDatePersian,
                     engineConfiguration).ProcessCalculation().FirstOrDefault();
 
                 if (result2 != null)

@@ -31,12 +31,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             PersianDateTime endDatePersian)
         {
             DtoNewCalculationOneEmployeeKarkard returnValue = null;
-            NewDalnoroEmployeeComponent dbKarEmployee = new NewDalnoroEmployeeComponent(this.DalnoroRepositoryFactory(),
-                this.SharedRepositoryFactory(),
-                this.SharedParameters());
-            NewCardComponent dbCard = new NewCardComponent(this.DalnoroRepositoryFactory(),
-                this.SharedRepositoryFactory(),
-                this.SharedParameters());
+            NewDalnoroEmployeeComponent dbKarEmployee = new NewDalnoroEmployeeComponent(this.DalnoroRepoFactory(),
+                this.SharedRepoFactory(),
+                this.SharedParameter());
+            NewCardComponent dbCard = new NewCardComponent(this.DalnoroRepoFactory(),
+                this.SharedRepoFactory(),
+                this.SharedParameter());
             List<long> details = new List<long>();
             details.Add(employeeNumber);
             // The employee summary is looked up as of the end of the range, so the branch and the
@@ -92,9 +92,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     CalculationLoadTypeEumeration.Normal,
                     false);
 
-                IDalnoroRepositoryFactory fDalnoroR = this.DalnoroRepositoryFactory();
-                ISharedRepositoryFactory fSharedR = this.SharedRepositoryFactory();
-                SharedParameters fSharedPr = this.SharedParameters();
+                IDalnoroRepositoryFactory fDalnoroR = this.DalnoroRepoFactory();
+                ISharedRepositoryFactory fSharedR = this.SharedRepoFactory();
+                SharedParameters fSharedPr = this.SharedParameter();
                 var karkardEmployees = new List<long>();
                 karkardEmployees.Add(dbEmployee.NumberOfEmployee);
 
@@ -291,9 +291,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                        CalculationLoadTypeEumeration.Normal,
                        false);
 
-                IDalnoroRepositoryFactory fDalnoroR1 = this.DalnoroRepositoryFactory();
-                ISharedRepositoryFactory fSharedR1 = this.SharedRepositoryFactory();
-                SharedParameters fSharedPr1 = this.SharedParameters();
+                IDalnoroRepositoryFactory fDalnoroR1 = this.DalnoroRepoFactory();
+                ISharedRepositoryFactory fSharedR1 = this.SharedRepoFactory();
+                SharedParameters fSharedPr1 = this.SharedParameter();
                 var karkardEmployees1 = new List<long>();
                 karkardEmployees1.Add(dbEmployee.NumberOfEmployee);
 

@@ -43,9 +43,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // joint-branch option on.
             var reportIsByJointCutPersonel = ApplicationKeysHelper.AppJobReminderPosibility(DalnoroApplicationsKeys.ReportIsByJointCutPersonel) != 0;
 
-            if (CurrentCallSharedParameter.IsNotNull())
+            if (SharedParameter.IsNotNull())
             {
-                if (this.CurrentCallSharedParameter.CurrentOrganType.IsNotNull())
+                if (this.SharedParameter.CurrentOrganType.IsNotNull())
                 {
                     // When an organ type is set on the call, this flag comes from the
                     // ReportIsCutPersonel key instead, and the joint-branch key above no longer
@@ -111,7 +111,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             // The processor gets the same factories, call parameters, date range and ids as this
             // component, so the calculation covers exactly the employees listed above.
-            var instance = new EmployeeCalculationProcessor(DalnoroRepositoryFactory, SharedRepositoryFactory, CurrentCallSharedParameter, employeeIds, startDatePersian, endDatePersian, config);
+            var instance = new EmployeeCalculationProcessor(DalnoroRepoFactory, SharedRepoFactory, SharedParameter, employeeIds, startDatePersian, endDatePersian, config);
 
             var cardDatas = instance.ProcessCalculation();
             

@@ -44,9 +44,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             SharedBusinessMethod.CheckValidityOfCurrentListWithValidList(IdList,
                 validEntities.Select(c => c.CardTypeCode).ToList(), OperationResultStatus.UpdateOperationIncludeIdsThatIsNotExists);
 
-            var logChangeRepository = _sharedRepositoryFactory.GetLogChangeDataRepository(this.GetType().Name);
+            var logChangeRepository = SharedRepoFactory.GetLogChangeDataRepository(this.GetType().Name);
 
-            var commandRunner = _sharedRepositoryFactory.GetCommandRunnerRepository(this.GetType().Name);
+            var commandRunner = SharedRepoFactory.GetCommandRunnerRepository(this.GetType().Name);
 
             // All merging and validation happens before the transaction opens, so a validation
             // failure leaves the database untouched.
@@ -158,7 +158,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (param == null)
                 param = new CardSearchInformation();
 
-            var result = _dalnoroRepositoryFactory.GetNewCardDataRepository(this.GetType().Name).SearchInCurrentUserCard(param.CardSearchCriteria);
+            var result = DalnoroRepoFactory.GetNewCardDataRepository(this.GetType().Name).SearchInCurrentUserCard(param.CardSearchCriteria);
 
             if (param.LoadCardType)
             {

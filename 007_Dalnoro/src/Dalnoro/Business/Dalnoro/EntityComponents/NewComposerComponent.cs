@@ -43,8 +43,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (dataForSave == null || dataForSave.NewPayrollStructureData == null)
                 return;
 
-            var _payrollComp = new NewPayrollComponent(DalnoroRepositoryFactory, SharedRepositoryFactory, CurrentCallSharedParameter);
-            var _paramComp = new NewParamFileComponent(DalnoroRepositoryFactory, SharedRepositoryFactory, CurrentCallSharedParameter);
+            var _payrollComp = new NewPayrollComponent(DalnoroRepoFactory, SharedRepoFactory, SharedParameter);
+            var _paramComp = new NewParamFileComponent(DalnoroRepoFactory, SharedRepoFactory, SharedParameter);
 
          
             // Everything inside this scope commits together; if any step throws before Complete,
@@ -75,7 +75,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// <param name="datePersian"></param>
         public void ChangeKardexStartDateForAllBranches(MD.PersianDateTime.PersianDateTime datePersian)
         {
-            var _branchComponent = new NewBranchComponent(SharedRepositoryFactory, CurrentCallSharedParameter);
+            var _branchComponent = new NewBranchComponent(SharedRepoFactory, SharedParameter);
 
             // The filter body is a constant, so every branch either passes or fails together
             // depending on the configured flag; no per-row field is tested.
@@ -98,7 +98,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// <returns></returns>
         public List<NewPersonelMazadMorInformation> ProcessMazadMor(PagingData<NewEmployeeFilter, NewEmployeeSortEnumeration> searchInfo, int persianYear, bool applyInDatabase)
         {
-            var _empComp = new NewDalnoroEmployeeComponent(DalnoroRepositoryFactory, SharedRepositoryFactory, CurrentCallSharedParameter);
+            var _empComp = new NewDalnoroEmployeeComponent(DalnoroRepoFactory, SharedRepoFactory, SharedParameter);
             // The employee type filter is applied before resolving personnel numbers, so the
             // yearly figures cover only the filtered staff.
             searchInfo = NewDalnoroEmployeeComponent.ApplyEmpTypeFilterToPagingAlt(searchInfo);
@@ -109,9 +109,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal long ResolveEmployeeId(int deviceNumber, long personnelNumber)
         {
-            var _deviceComponent = new NewDeviceComponent(DalnoroRepositoryFactory, SharedRepositoryFactory, CurrentCallSharedParameter);
-            var _sharedEmpComponent = new NewSharedEmployeeComponent(SharedRepositoryFactory, CurrentCallSharedParameter);
-            var _sharedParamComponent = new NewSharedParamFileComponent(SharedRepositoryFactory, CurrentCallSharedParameter);
+            var _deviceComponent = new NewDeviceComponent(DalnoroRepoFactory, SharedRepoFactory, SharedParameter);
+            var _sharedEmpComponent = new NewSharedEmployeeComponent(SharedRepoFactory, SharedParameter);
+            var _sharedParamComponent = new NewSharedParamFileComponent(SharedRepoFactory, SharedParameter);
 
             // A device number with no cached device falls through and the reported number is
             // returned unchanged.

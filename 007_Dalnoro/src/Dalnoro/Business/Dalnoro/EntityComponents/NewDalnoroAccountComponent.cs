@@ -80,11 +80,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 newDalnoroList.Add(temp);
                 dalnoroUserRepository.Update(newDalnoroList);
 
-                var logRepository = CurrentSharedRepositoryFactory.CreateLogChangeDataRepository();
+                var logRepository = SharedRepoFactory.CreateLogChangeDataRepository();
                 var logEntity = new List<NewDalnoroUser>();
                 logEntity.Add(temp);
 
-                logRepository.InsertNewLog(logEntity, ChangeTypesForLog.NewDalnoroUser, this.CurrentCallSharedParameter);
+                logRepository.InsertNewLog(logEntity, ChangeTypesForLog.NewDalnoroUser, this.SharedParameter);
 
                 transactionOption.Complete();
             }
@@ -124,7 +124,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
 
 
-            var dalnoroRepo = this.CurrentDalnoroRepositoryFacroty.CreateDalnoroUserRepository(this.CurrentCallSharedParameter);
+            var dalnoroRepo = this.CurrentDalnoroRepositoryFacroty.CreateDalnoroUserRepository(this.SharedParameter);
             dalnoroRepo.Delete(userId);
 
         }
@@ -171,7 +171,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
 
 
-            var dalnoroUserRepo = this.CurrentDalnoroRepositoryFacroty.CreateNewDalnoroUserRepository(this.CurrentCallSharedParameter);
+            var dalnoroUserRepo = this.CurrentDalnoroRepositoryFacroty.CreateNewDalnoroUserRepository(this.SharedParameter);
             var done = dalnoroUserRepo.UpdateIsUserActive(activeList);
 
 

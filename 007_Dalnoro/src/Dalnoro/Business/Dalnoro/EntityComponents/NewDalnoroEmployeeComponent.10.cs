@@ -26,8 +26,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             PersianDateTime empDate = default(PersianDateTime);
             if (entity == null) { return false; }
             CheckEmployeePagingLimit();
-            var repEmp = RepositoryFactory.MakeRepository<IDalnoroEmployeeRepository>(GetUnitOfWork());
-            var repLogEmp = RepositoryFactory.MakeRepository<IDalnoroLogEmployeeRepository>(GetUnitOfWork());
+            var repEmp = DalnoroRepoFactory.MakeRepository<IDalnoroEmployeeRepository>(GetUnitOfWork());
+            var repLogEmp = DalnoroRepoFactory.MakeRepository<IDalnoroLogEmployeeRepository>(GetUnitOfWork());
             var arrearEmpIds = new List<long>();
             arrearEmpIds.Add(entity.ProvinceSecondaryServiceId);
 

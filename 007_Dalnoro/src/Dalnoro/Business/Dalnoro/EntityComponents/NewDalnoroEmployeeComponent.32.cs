@@ -89,7 +89,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             grpNos.AddIfNotExists(employeeGroup.Grp_No);
             f.Grp_NoList = grpNos;
             pg.FilterByTypedExpression = f;
-            var mainGrps = new GroupComponent(RepositoryFactory, CurrentUser, DataContext).Fetch(pg);
+            var mainGrps = new GroupComponent(DalnoroRepoFactory, CurrentUser, DataContext).Fetch(pg);
             if (mainGrps.Any() == false)
             {
                 errs.Add(OperationResultStatus.GroupNotFound);
@@ -115,7 +115,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 return new List<NewEmployeeBranchAndCalcDateInfo>();
             List<NewEmployeeBranchAndCalcDateInfo> result = new List<NewEmployeeBranchAndCalcDateInfo>();
 
-            var parameterComponent = new NewParamFileComponent(RepositoryFactory, CurrentUser, DataContext);
+            var parameterComponent = new NewParamFileComponent(DalnoroRepoFactory, CurrentUser, DataContext);
             var employeeBranchInfos = new CurrentUserDataComponent(CurrentUser, DataContext).GetLoogedInUserBranchClosingDatePolicyByEmployeeIDs(employeeIDs, fromDate);
             // Branch configs are fetched once per distinct branch rather than once per employee.
             // With five employees in two branches, that is two lookups.

@@ -38,7 +38,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             CheckSyntacticRulesForNewDalnoroSection(entity);
             CheckBusinessInputForInsertNewDalnoroSection(entity);
 
-            var newParamFileComponent = new NewParamFileComponent(DalnoroRepositoryFactory, SharedRepositoryFactory, CurrentCallSharedParameter);
+            var newParamFileComponent = new NewParamFileComponent(DalnoroRepoFactory, SharedRepoFactory, SharedParameter);
             BranchConfigCache branchConfigCache = newParamFileComponent.FindCachedBranchConfigs(row => row.BranchCode == entity.BranchCode).FirstOrDefault();
             if (branchConfigCache == null)
             {
@@ -55,15 +55,15 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 DalnoroRepositoryFactory.SectionRepository.Add(entity);
 
-                DalnoroRepositoryFactory.LogRepository.InsertNewLog(entity, ChangeTypesForLog.Insert, CurrentCallSharedParameter);
+                DalnoroRepositoryFactory.LogRepository.InsertNewLog(entity, ChangeTypesForLog.Insert, SharedParameter);
 
-                NewSharedSectionComponent sectionComponent = new NewSharedSectionComponent(SharedRepositoryFactory, CurrentCallSharedParameter);
+                NewSharedSectionComponent sectionComponent = new NewSharedSectionComponent(SharedRepoFactory, SharedParameter);
                 int sectionNumber = entity.Sec_No;
                 // A new section has no previous manager, so the history row records a change from
                 // nothing to the initial manager.
                 long? oldManagerNumber = null;
                 sectionComponent.InsertNewSectionLog(sectionNumber, oldManagerNumber,
-                    entity.ManagerEmp_No, serverDateTimePersian, CurrentCallSharedParameter.UserName,
+                    entity.ManagerEmp_No, serverDateTimePersian, SharedParameter.UserName,
                     entity.WF_Date, entity.WF_Time, entity.RadehId);
 
                 transactionScope.Complete();
@@ -110,7 +110,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // here.
             SetImportantFieldValuesForEditNewDalnoroSection(oldEntity, entity);
 
-            var newParamFileComponent = new NewParamFileComponent(DalnoroRepositoryFactory, SharedRepositoryFactory, CurrentCallSharedParameter);
+            var newParamFileComponent = new NewParamFileComponent(DalnoroRepoFactory, SharedRepoFactory, SharedParameter);
             // The branch is looked up from the incoming entity's BranchCode, but the stored
             // BranchCode is the one kept.
             BranchConfigCache branchConfigCache = newParamFileComponent.FindCachedBranchConfigs(row => row.BranchCode == entity.BranchCode).FirstOrDefault();
@@ -127,15 +127,15 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 DalnoroRepositoryFactory.SectionRepository.Update(oldEntity);
 
-                DalnoroRepositoryFactory.LogRepository.InsertNewLog(oldEntity, ChangeTypesForLog.Update, CurrentCallSharedParameter);
+                DalnoroRepositoryFactory.LogRepository.InsertNewLog(oldEntity, ChangeTypesForLog.Update, SharedParameter);
 
                 // The manager history gets a row only when the manager number actually changes.
                 // Two null values count as equal, so they log nothing.
                 if (newManagerNumber != oldManagerNumber)
                 {
-                    NewSharedSectionComponent sectionComponent = new NewSharedSectionComponent(SharedRepositoryFactory, CurrentCallSharedParameter);
+                    NewSharedSectionComponent sectionComponent = new NewSharedSectionComponent(SharedRepoFactory, SharedParameter);
                     sectionComponent.InsertNewSectionLog(entity.Sec_No, oldManagerNumber,
-                        newManagerNumber, serverDateTimePersian, CurrentCallSharedParameter.UserName,
+                        newManagerNumber, serverDateTimePersian, SharedParameter.UserName,
                         entity.WF_Date, entity.WF_Time, entity.RadehId);
                 }
 
@@ -165,7 +165,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             NewDalnoroSection oldEntity = SearchInCurrentUserSection(new List<int>() { entity.Sec_No }).FirstOrDefault();
             if (oldEntity == null)
                 throw new CustomOperationException(OperationResultStatus.EntityNotFound, string.Format(CarAttendanceConstantValues.SectionNumberMessageFormat, entity.Sec_No));
-            var radehComponent = new NewRadehComponent(SharedRepositoryFactory, CurrentCallSharedParameter);
+            var radehComponent = new NewRadehComponent(SharedRepoFactory, SharedParameter);
             // A missing Radeh is reported as EntityNotFound, using the section-number message.
             NewRadeh newRadeh = radehComponent.GetRadehsByIds(new List<int>() { entity.RadehId }).FirstOrDefault();
             if (newRadeh == null)
@@ -184,7 +184,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 DalnoroRepositoryFactory.SectionRepository.Update(oldEntity);
 
-                DalnoroRepositoryFactory.LogRepository.InsertNewLog(oldEntity, ChangeTypesForLog.Update, CurrentCallSharedParameter);
+                DalnoroRepositoryFactory.LogRepository.InsertNewLog(oldEntity, ChangeTypesForLog.Update, SharedParameter);
 
                 transactionScope.Complete();
             }
@@ -212,7 +212,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// <returns></returns>
         public NewDalnoroSection SearchInEmployeeSectionHistory(long employeeNumber, PersianDateTime datePersian)
         {
-            var dalnoroEmployeeComponent = new NewDalnoroEmployeeComponent(DalnoroRepositoryFactory, SharedRepositoryFactory, CurrentCallSharedParameter);
+            var dalnoroEmployeeComponent = new NewDalnoroEmployeeComponent(DalnoroRepoFactory, SharedRepoFactory, SharedParameter);
 
             List<long> employeeNumberAsList = new List<long>();
             employeeNumberAsList.Add(employeeNumber);
@@ -247,7 +247,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 throw new CustomOperationException(OperationResultStatus.DestinationSectionNumberIsWrong, string.Format(CarAttendanceConstantValues.SectionNumberMessageFormat, destinationSectionNumber));
             }
-            new NewSharedSectionComponent(SharedRepositoryFactory, CurrentCallSharedParameter).MergeSection(sourceSectionNumber, destinationSectionNumber);
+            new NewSharedSectionComponent(SharedRepoFactory, SharedParameter).MergeSection(sourceSectionNumber, destinationSectionNumber);
         }
         #endregion
 
@@ -320,7 +320,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// <returns></returns>
         public List<NewSectionSummary> SearchInCurrentUserSectionSummary(PagingData<SectionFilter, SectionSortEnumeration> searchInfo)
         {
-            return new NewSharedSectionComponent(SharedRepositoryFactory, CurrentCallSharedParameter).GetSectionListWithParentByPagingData(searchInfo);
+            return new NewSharedSectionComponent(SharedRepoFactory, SharedParameter).GetSectionListWithParentByPagingData(searchInfo);
         }
 
         /// <summary>
@@ -347,7 +347,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// <returns></returns>
         public List<NewSectionManagerAndParent> SearchInCurrentUserSectionManagerAndParent(PagingData<SectionFilter, SectionSortEnumeration> searchInfo)
         {
-            return new NewSharedSectionComponent(SharedRepositoryFactory, CurrentCallSharedParameter).GetSectionManagerAndParent(searchInfo);
+            return new NewSharedSectionComponent(SharedRepoFactory, SharedParameter).GetSectionManagerAndParent(searchInfo);
         }
 
         /// <summary>
@@ -402,7 +402,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal List<SectionCache> QueryBranchSectionCache(Expression<Func<SectionCache, bool>> expression)
         {
-            Guid? currentCallerGuid = CurrentCallSharedParameter.CallerGuid;
+            Guid? currentCallerGuid = SharedParameter.CallerGuid;
             // A scoped cache query needs a caller identity. Without one it fails before any cache
             // lookup runs.
             if (!currentCallerGuid.HasValue) throw new CustomOperationException(OperationResultStatus.UnKnownCallerGuid);
@@ -451,7 +451,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 }
             }
 
-            var radehComponent = new NewRadehComponent(SharedRepositoryFactory, CurrentCallSharedParameter);
+            var radehComponent = new NewRadehComponent(SharedRepoFactory, SharedParameter);
             if (radehComponent.GetRadehsByIds(new List<int>() { entity.RadehId }).FirstOrDefault() == null)
             {
                 throw new CustomOperationException(OperationResultStatus.EntityNotFound, string.Format(CarAttendanceConstantValues.SectionNumberMessageFormat, entity.Sec_No));
@@ -538,7 +538,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             entity.WF_ParallelApproveEmp_No = null;
             entity.WF_ParallelApproveStartDate = null;
 
-            var radehComponent = new NewRadehComponent(SharedRepositoryFactory, CurrentCallSharedParameter);
+            var radehComponent = new NewRadehComponent(SharedRepoFactory, SharedParameter);
             PagingData<RadehFilter, RadehSortEnumeration> radehPagingData = new PagingData<RadehFilter, RadehSortEnumeration>();
             RadehFilter radehFilter = new RadehFilter();
             radehFilter.BranchCodes = new List<int>() { entity.BranchCode };
@@ -581,7 +581,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // section takes the section's branch code. Only the in-memory cache entries change
             // here.
             SectionCacheManager.Instance.RefreshSection(entity.Sec_No);
-            var dalnoroEmployeeComponent = new NewDalnoroEmployeeComponent(DalnoroRepositoryFactory, SharedRepositoryFactory, CurrentCallSharedParameter);
+            var dalnoroEmployeeComponent = new NewDalnoroEmployeeComponent(DalnoroRepoFactory, SharedRepoFactory, SharedParameter);
             foreach (EmployeeCache employeeCache in dalnoroEmployeeComponent.ListEmployeeCaches(row => row.Sec_No == entity.Sec_No))
             {
                 employeeCache.BranchCode = entity.BranchCode;
@@ -631,7 +631,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // them.
             if (shiftNumbers.IsCollectionNotNullOrEmpty())
             {
-                List<ShiftCache> shiftCaches = new NewDalnoroShiftComponent(DalnoroRepositoryFactory, SharedRepositoryFactory, CurrentCallSharedParameter).GetShiftCacheListByShiftNoList(shiftNumbers);
+                List<ShiftCache> shiftCaches = new NewDalnoroShiftComponent(DalnoroRepoFactory, SharedRepoFactory, SharedParameter).GetShiftCacheListByShiftNoList(shiftNumbers);
                 DalnoroRepositoryFactory.SectionShiftRepository.UpdateShifts(sectionNumber, shiftNumbers);
             }
         }

@@ -27,8 +27,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             int endTime, CardNumberEnumeration currentStatus,
             CardNumberEnumeration newStatus, int duration)
         {
-            NewDalnoroEmployeeComponent empManager = new NewDalnoroEmployeeComponent(RepositoryFactory, EntityFactory, UnitOfWork);
-            NewCardComponent cardManager = new NewCardComponent(RepositoryFactory, EntityFactory, UnitOfWork);
+            NewDalnoroEmployeeComponent empManager = new NewDalnoroEmployeeComponent(DalnoroRepoFactory, EntityFactory, UnitOfWork);
+            NewCardComponent cardManager = new NewCardComponent(DalnoroRepoFactory, EntityFactory, UnitOfWork);
             // Duration must be at least 5 and also pass IsValidTimeInput; it is stored later in
             // DeviceNumber of each new record.
             if (duration < 5 || !IsValidTimeInput(duration))
@@ -191,7 +191,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public List<NewDataFile> SearchForEmployeeNumbersBetweenDates(List<long> employeeNumbers, PersianDateTime startDatePersian,
 PersianDateTime endDatePersian)
         {
-            NewDalnoroEmployeeComponent empManager = new NewDalnoroEmployeeComponent(RepositoryFactory, EntityFactory, UnitOfWork);
+            NewDalnoroEmployeeComponent empManager = new NewDalnoroEmployeeComponent(DalnoroRepoFactory, EntityFactory, UnitOfWork);
             // The result is not used in this method, but the call still runs before the search.
             var employees = empManager.GetEmployeeCachesByEmployeeNumbers(employeeNumbers);
 

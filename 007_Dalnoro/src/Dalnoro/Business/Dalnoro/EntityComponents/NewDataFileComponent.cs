@@ -41,12 +41,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
 			// The caller must be signed in and the request application known, since both go into
 			// every audit entry.
-			Guid? loguserGuid = this.CurrentCallSharedParameter.CurrentUserGuid;
+			Guid? loguserGuid = this.SharedParameter.CurrentUserGuid;
 			if(!loguserGuid.HasValue)
 			{
 				throw new ValidationException(OperationResultStatus.UserIsNotAuthenticated);
 			}
-			ApplicationEnum? logabortedByApplicationEnum = this.CurrentCallSharedParameter.LastRequestApplication;
+			ApplicationEnum? logabortedByApplicationEnum = this.SharedParameter.LastRequestApplication;
 			if(!logabortedByApplicationEnum.HasValue)
 			{
 				throw new ValidationException(OperationResultStatus.ApplicationIsNotSupported);
@@ -56,9 +56,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 			List<long> employeeIds = records.Select(r => r.LongNumericEmployeeId).Distinct().ToList();
 			var employees =
 				new EmployeeSecurityComponentCreator(
-					this.DalnoroRepositoryFactory,
-					this.SharedRepositoryFactory,
-					this.CurrentCallSharedParameter).Create()
+					this.DalnoroRepoFactory,
+					this.SharedRepoFactory,
+					this.SharedParameter).Create()
 					.GetEmployeeCache(employeeIds);
 
 			// Only records that exist in storage are deleted, logged and returned; keys with no
@@ -73,9 +73,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 				var logDataFile =
 					new NewLogDataFile
 					{
-						LogUserGuid = this.CurrentCallSharedParameter.CurrentUserGuid.Value,
-						LogApplication = (short)this.CurrentCallSharedParameter.LastRequestApplication.Value,
-						LogUserName = this.CurrentCallSharedParameter.CurrentUserName,
+						LogUserGuid = this.SharedParameter.CurrentUserGuid.Value,
+						LogApplication = (short)this.SharedParameter.LastRequestApplication.Value,
+						LogUserName = this.SharedParameter.CurrentUserName,
 						LogDescription = string.Empty,
 						LogDate = PersianDateTime.Now.ToShortDateInt,
 						LogDateTime = (DateTime)PersianDateTime.Now,
@@ -102,7 +102,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 			// stored record matched the keys.
 			if(sb.Length > 0)
 			{
-				this.DalnoroRepositoryFactory.GetQueryRepository().ExecuteCommand(sb.ToString());
+				this.DalnoroRepoFactory.GetQueryRepository().ExecuteCommand(sb.ToString());
 			}
 
 			return records1;

@@ -51,7 +51,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 throw CreateOperationResultException(OperationResultStatus.EntityIsNullOrEmpty);
             }
 
-            var newProductComponent = new NewProductComponent(SharedRepositoryFactory, CurrentCallSharedParameter);
+            var newProductComponent = new NewProductComponent(SharedRepoFactory, SharedParameter);
             List<int> filterProductNumber = new List<int>();
             filterProductNumber.Add(entity.ProductNumber);
             //معلوم شود که این کاربر به پروداکت نامبر انتخابی دسترسی دارد یا خیر
@@ -80,7 +80,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 // The log row is written before the insert and in the same scope, so either both
                 // are stored or neither is when Complete is not reached.
-                DalnoroRepositoryFactory.DeviceRepository.InsertNewLog(entity, ChangeTypesForLog.New, CurrentCallSharedParameter);
+                DalnoroRepositoryFactory.DeviceRepository.InsertNewLog(entity, ChangeTypesForLog.New, SharedParameter);
                 DalnoroRepositoryFactory.DeviceRepository.InsertNoLog(entity);
                 tsTransaction.Complete();
             }
@@ -112,7 +112,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 throw CreateOperationResultException(OperationResultStatus.EntityIsNullOrEmpty);
             }
 
-            var newProductComponent = new NewProductComponent(SharedRepositoryFactory, CurrentCallSharedParameter);
+            var newProductComponent = new NewProductComponent(SharedRepoFactory, SharedParameter);
             List<int> filterProductNumber = new List<int>();
             filterProductNumber.Add(entity.ProductNumber);
 
@@ -157,7 +157,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 // Logs the merged entityOld, not the incoming entity, so the log shows the values
                 // that are actually saved.
-                DalnoroRepositoryFactory.DeviceRepository.InsertNewLog(entityOld, ChangeTypesForLog.Edit, CurrentCallSharedParameter);
+                DalnoroRepositoryFactory.DeviceRepository.InsertNewLog(entityOld, ChangeTypesForLog.Edit, SharedParameter);
                 DalnoroRepositoryFactory.DeviceRepository.UpdateNoLog(entityOld);
                 tsTransaction.Complete();
             }
@@ -202,7 +202,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             using (TransactionScope tsTransaction = new TransactionScope())
             {
-                DalnoroRepositoryFactory.DeviceRepository.InsertNewLog(destinationDevice, ChangeTypesForLog.Delete, CurrentCallSharedParameter);
+                DalnoroRepositoryFactory.DeviceRepository.InsertNewLog(destinationDevice, ChangeTypesForLog.Delete, SharedParameter);
                 DalnoroRepositoryFactory.DeviceRepository.Delete(destinationDevice.DeviceNumber);
                 tsTransaction.Complete();
             }

@@ -36,7 +36,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             Validate_DetailsBeforeAdd(entity);
             using (var transaction = CustomTransaction.CreateCustomTransaction())
             {
-                CurrentContext(this).NewGateRepository.InsertNewLog(entity, ChangeTypesForLog.Add, WorkingSharedParameters);
+                CurrentContext(this).NewGateRepository.InsertNewLog(entity, ChangeTypesForLog.Add, SharedParameter);
                 CurrentContext(this).NewGates.Add(entity);
                 transaction.Complete();
             }
@@ -63,7 +63,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 // The log entry and the change share one transaction, so neither is kept if the
                 // scope is left without Complete.
-                CurrentContext(this).NewGateRepository.InsertNewLog(dbEntity, ChangeTypesForLog.Update, WorkingSharedParameters);
+                CurrentContext(this).NewGateRepository.InsertNewLog(dbEntity, ChangeTypesForLog.Update, SharedParameter);
                 CurrentContext(this).NewGates.Update(dbEntity);
                 transaction.Complete();
             }
@@ -84,7 +84,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 // The log is written from the loaded entity before the delete, while its values
                 // are still available.
-                CurrentContext(this).NewGateRepository.InsertNewLog(entity, ChangeTypesForLog.DeleteInTemporalTables, WorkingSharedParameters);
+                CurrentContext(this).NewGateRepository.InsertNewLog(entity, ChangeTypesForLog.DeleteInTemporalTables, SharedParameter);
                 CurrentContext(this).NewGates.Delete(gateId);
                 transaction.Complete();
             }
@@ -161,7 +161,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 message.Append("Id" + entity.Id);
                 throw new DalnoroBaseException(errors.ToArray(), message.ToString());
             }
-            var branchComponent = new NewBranchComponent(this, WorkingSharedParameters);
+            var branchComponent = new NewBranchComponent(this, SharedParameter);
             var branchIds = new List<int>();
             branchIds.Add(entity.BranchId);
             // The branch must resolve through the branch component; otherwise the save stops with
@@ -209,8 +209,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
            // applied.
            if(DalnoroConfigurations.IsSearchCurrentUserGatesAreEnable)
            {
-           var accountComponent = new NewSharedAccountComponent(this, WorkingSharedParameters);
-           var branchComponent = new NewBranchComponent(this, WorkingSharedParameters);
+           var accountComponent = new NewSharedAccountComponent(this, SharedParameter);
+           var branchComponent = new NewBranchComponent(this, SharedParameter);
             var userCache = accountComponent.GetUserFromCache();
             var branch = branchComponent.ToBranchCacheList(row => row.BranchCode == userCache.BranchCode).FirstOrDefault();
             // A user whose branch code matches no cached branch cannot be scoped, so the search

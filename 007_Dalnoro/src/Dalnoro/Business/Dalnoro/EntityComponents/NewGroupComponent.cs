@@ -34,7 +34,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             ISharedRepositoryFactory sharedRepositoryFactory,
             SharedParameters currentCallSharedParameter) : base(repositoryFactory, sharedRepositoryFactory, currentCallSharedParameter)
         {
-            groupRepository = RepositoryFactory.CreateGroupRepository();
+            groupRepository = DalnoroRepoFactory.CreateGroupRepository();
         }
 
         #endregion
@@ -117,7 +117,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Validate business Rule
             EnsureUniqueBranchCode(entity);
 
-            var logRepository = RepositoryFactory.CreateLogGroupRepository();
+            var logRepository = DalnoroRepoFactory.CreateLogGroupRepository();
             // The group row and its audit log entry are written in one transaction scope, so both
             // commit or neither does. Complete must stay the last statement inside the using
             // block, or the work is rolled back on dispose.
@@ -176,7 +176,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Validate business Rule
             OnBeforeSave(existingEntity);
 
-            var logRepository = RepositoryFactory.CreateLogGroupRepository();
+            var logRepository = DalnoroRepoFactory.CreateLogGroupRepository();
             using (var transactionScope = new TransactionScope())
             {
                 groupRepository.Update(existingEntity);
@@ -211,7 +211,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 throw new BusinessComponentException(ServiceOperationResultStatus.NoItemFound, MessageHelper.MessageFactory(ServicesOperationCodes.StepOperationCodesType.CallFetchAsAttachedForUpdate, groupNumber));
             }
 
-            var logRepository = RepositoryFactory.CreateLogGroupRepository();
+            var logRepository = DalnoroRepoFactory.CreateLogGroupRepository();
             using (var transactionScope = new TransactionScope())
             {
                 // Inside this scope the log entry is written before the delete, and both share one
@@ -243,7 +243,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// <returns></returns>
         public List<NewGroupSummaryInfo> GetCurrentUserEmployeesGroup()
         {
-            var employeeComponent = new NewDalnoroEmployeeComponent(RepositoryFactory, SharedRepositoryFactory, CallSharedParameter);
+            var employeeComponent = new NewDalnoroEmployeeComponent(DalnoroRepoFactory, SharedRepoFactory, CallSharedParameter);
             var searchResult = new PagingData<NewEmployeeFilter, NewEmployeeSortEnumeration>();
             var employeeFilter = new NewEmployeeFilter();
             employeeFilter.OnlyCurrentUserData = true;

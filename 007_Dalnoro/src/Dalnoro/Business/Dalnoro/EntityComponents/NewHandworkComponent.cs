@@ -43,8 +43,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
 		public NewHandwork SaveHandwork(NewHandwork entity)
 		{
-			NewDalnoroEmployeeComponent newDalnoroEmployeeComponent = new NewDalnoroEmployeeComponent(this.DalnoroRepositoryFactory, 
-				this.SharedRepositoryFactory, this.CurrentCallSharedParameter);
+			NewDalnoroEmployeeComponent newDalnoroEmployeeComponent = new NewDalnoroEmployeeComponent(this.DalnoroRepoFactory, 
+				this.SharedRepoFactory, this.SharedParameter);
 			List<long> relatedEmployeeUserIds = new List<long>();
 			relatedEmployeeUserIds.Add(entity.EmployeeUserId);
 			// The employee must be found by the employee component for the current organization
@@ -75,7 +75,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 			using (TransactionScope transactionScope = new TransactionScope())
 			{
 				//#### این قابلیت و لاگ مربوط به آن حتما باید در فناوری بعد از ذخیره نهایی باشد و نباید درون متد ذخیره موقت جدید مورد استفاده قرار بگیرد
-				this.SharedRepositoryFactory.GetNewLogCreatorInstance().InsertNewLog<NewHandwork>(handworkForLog, ChangeTypesForLog.Delete, this.CurrentCallSharedParameter);
+				this.SharedRepoFactory.GetNewLogCreatorInstance().InsertNewLog<NewHandwork>(handworkForLog, ChangeTypesForLog.Delete, this.SharedParameter);
 
 				this._handworkRepository.Delete(handworkForLog);
 				transactionScope.Complete();
@@ -96,8 +96,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 			// Each employee appears once, however many monthly records were found for them.
 			List<long> foundHandworkEmployeeUserIds = foundHandworks.Select(hw => hw.EmployeeUserId).Distinct().ToList();
 
-			NewDalnoroEmployeeComponent newDalnoroEmployeeComponent = new NewDalnoroEmployeeComponent(this.DalnoroRepositoryFactory,
-				this.SharedRepositoryFactory, this.CurrentCallSharedParameter);
+			NewDalnoroEmployeeComponent newDalnoroEmployeeComponent = new NewDalnoroEmployeeComponent(this.DalnoroRepoFactory,
+				this.SharedRepoFactory, this.SharedParameter);
 
 			return newDalnoroEmployeeComponent.SpecificGetSummaryList(foundHandworkEmployeeUserIds, EnvironmentContants.IsMultiOrganization);
 		}
@@ -120,8 +120,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 			// Duplicates are not removed. Repeated ids only repeat an exclusion.
 			List<long> foundTimeScalableEmployeeIds = foundTimeScalableEntities.Select(hw => hw.EmployeeUserId).ToList();
 
-			NewDalnoroEmployeeComponent employeeComponent = new NewDalnoroEmployeeComponent(this.DalnoroRepositoryFactory,
-				this.SharedRepositoryFactory, this.CurrentCallSharedParameter);
+			NewDalnoroEmployeeComponent employeeComponent = new NewDalnoroEmployeeComponent(this.DalnoroRepoFactory,
+				this.SharedRepoFactory, this.SharedParameter);
 			PagingData<NewEmployeeFilter, NewEmployeeSortEnumeration> employeeClassicSearchInfo = new PagingData<NewEmployeeFilter, NewEmployeeSortEnumeration>()
 			{
 				BasicFilter = new NewEmployeeFilter()
@@ -165,7 +165,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 				this.BusinessRulesValidationCheck(entity);
 				this._handworkRepository.Save(entity);
 				//#### این قابلیت و لاگ مربوط به آن حتما باید در فناوری بعد از ذخیره نهایی باشد و نباید درون متد ذخیره موقت جدید مورد استفاده قرار بگیرد
-				this.DalnoroRepositoryFactory.GetNewLogCreatorInstance().InsertNewLog<NewHandwork>(entity, ChangeTypesForLog.Insert, this.CurrentCallSharedParameter);
+				this.DalnoroRepoFactory.GetNewLogCreatorInstance().InsertNewLog<NewHandwork>(entity, ChangeTypesForLog.Insert, this.SharedParameter);
 			}
 			else if (isMultiOrganization)
 			{
@@ -175,7 +175,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 				UpdateBusinessRulesValidationCheck(existedEntity);
 				this._handworkRepository.Save(existedEntity);
 				//#### این قابلیت و لاگ مربوط به آن حتما باید در فناوری بعد از ذخیره نهایی باشد و نباید درون متد ذخیره موقت جدید مورد استفاده قرار بگیرد
-				this.DalnoroRepositoryFactory.GetNewLogCreatorInstance().InsertNewLog<NewHandwork>(existedEntity, ChangeTypesForLog.Update, this.CurrentCallSharedParameter);
+				this.DalnoroRepoFactory.GetNewLogCreatorInstance().InsertNewLog<NewHandwork>(existedEntity, ChangeTypesForLog.Update, this.SharedParameter);
 			}
 
 			// Day 1 of the record's Persian month is converted to a DateTime, so the recalculation
@@ -224,8 +224,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 			else
 				filter = maybeNullFilter;
 
-			NewDalnoroEmployeeComponent newDalnoroEmployeeComponent = new NewDalnoroEmployeeComponent(this.DalnoroRepositoryFactory,
-				this.SharedRepositoryFactory, this.CurrentCallSharedParameter);
+			NewDalnoroEmployeeComponent newDalnoroEmployeeComponent = new NewDalnoroEmployeeComponent(this.DalnoroRepoFactory,
+				this.SharedRepoFactory, this.SharedParameter);
 			// The predicate accepts every cached employee, so the limit comes only from what
 			// ListCurrentUserEmployeeCaches returns for the current user.
 			List<long> authorizedRelatedUserId = newDalnoroEmployeeComponent.ListCurrentUserEmployeeCaches(row => true)
@@ -246,11 +246,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
 		private void FillCommonFields(NewHandwork entity)
 		{
-			Guid? currentOrganizationId = this.CurrentCallSharedParameter.CurrentOrganizationId;
+			Guid? currentOrganizationId = this.SharedParameter.CurrentOrganizationId;
 			// .Value throws InvalidOperationException when the current call has no organization or
 			// application, so saving requires both.
 			entity.OrganizationId = currentOrganizationId.Value;
-			ApplicationEnum? currentApplication = this.CurrentCallSharedParameter.CurrentApplication;
+			ApplicationEnum? currentApplication = this.SharedParameter.CurrentApplication;
 			entity.ApplicationId = (int)currentApplication.Value;
 			entity.CreatingTime = DateTime.Now;
 			// MonthDaysCount depends on both year and month, because Persian months differ in

@@ -96,7 +96,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 ValidateEntityForRemoveOperation(row);
             }
 
-            var logChangeDataRepository = _sharedRepositoryFactory.GetLogChangeDataRepository();
+            var logChangeDataRepository = SharedRepoFactory.GetLogChangeDataRepository();
 
             // All updates share one transaction scope. If any update throws, Complete is never
             // reached and every update in this call is rolled back together.
@@ -129,8 +129,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         public List<NewYearlyHospitalProductivity> CaculateYearHospitalProductvity(int yearPersian, int branchCode)
         {
-            var calendarComponent = new NewCalendarComponent(_dalnoroRepositoryFactory, _sharedRepositoryFactory, Parameter);
-            var branchComponent = new NewBranchComponent(_dalnoroRepositoryFactory, _sharedRepositoryFactory, Parameter);
+            var calendarComponent = new NewCalendarComponent(DalnoroRepoFactory, SharedRepoFactory, Parameter);
+            var branchComponent = new NewBranchComponent(DalnoroRepoFactory, SharedRepoFactory, Parameter);
             var branchId = Parameter.CurrentBranchId;
 
             if (branchId == null)
@@ -180,8 +180,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
           string.Format(NewYearlyHospitalTargetComponentResourceForMessage.YearOfLogIsNotAllowed(), yearPersian));
             }
 
-            var calendarComponent = new NewCalendarComponent(_dalnoroRepositoryFactory, _sharedRepositoryFactory, Parameter);
-            var branchComponent = new NewBranchComponent(_dalnoroRepositoryFactory, _sharedRepositoryFactory, Parameter);
+            var calendarComponent = new NewCalendarComponent(DalnoroRepoFactory, SharedRepoFactory, Parameter);
+            var branchComponent = new NewBranchComponent(DalnoroRepoFactory, SharedRepoFactory, Parameter);
 
             var selectableBranch = SearchInHospitalProductivities(new PagingData<HospitalProductivityFilter, HospitalProductivitySortEnumeration>());
 

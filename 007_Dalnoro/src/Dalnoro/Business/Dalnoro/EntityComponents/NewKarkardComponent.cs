@@ -213,7 +213,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 case KarkerdGroupingFieldEnumeration.EmployeeNumber:
                     {
-                        NewDalnoroEmployeeComponent employeeComponent = new NewDalnoroEmployeeComponent(DalnoroRepositoryFactory, SharedRepositoryFactory, CurrentCallSharedParameter);
+                        NewDalnoroEmployeeComponent employeeComponent = new NewDalnoroEmployeeComponent(DalnoroRepoFactory, SharedRepoFactory, SharedParameter);
                         var validListEmpNo = employeeComponent.GetEmployeeSummaryInformation(listForFilter, null, null, false).Select(p => p.EmployeeNumber).ToList();
                         SharedBusinessMethod.CheckValidityOfCurrentListWithValidList(listForFilter, validListEmpNo, OperationResultStatus.InvalidEmpNo);
                         karKerdGroupingFieldName = "Emp_No";
@@ -225,7 +225,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         // Section ids are narrowed to int here to match the section component's
                         // key type. Group ids are narrowed to short in the same way further down.
                         var listForFilterSec = listForFilter.ConvertAll(p => (int)p);
-                        var sections = new NewDalnoroSectionComponent(DalnoroRepositoryFactory, SharedRepositoryFactory, CurrentCallSharedParameter).GetSectionSummaryInformation(listForFilterSec);
+                        var sections = new NewDalnoroSectionComponent(DalnoroRepoFactory, SharedRepoFactory, SharedParameter).GetSectionSummaryInformation(listForFilterSec);
                         SharedBusinessMethod.CheckValidityOfCurrentListWithValidList(listForFilterSec, sections.Select(p => p.SectionNo).ToList(), OperationResultStatus.InvalidSec);
                         karKerdGroupingFieldName = "Sec_No";
                         break;
@@ -234,7 +234,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 case KarkerdGroupingFieldEnumeration.GroupNumber:
                     {
                         var listForFilterGroup = listForFilter.ConvertAll(p => (short)p);
-                        var validListGroupNo = new NewGroupComponent(DalnoroRepositoryFactory, SharedRepositoryFactory, CurrentCallSharedParameter).GetGroupSummaryInformation(listForFilterGroup).Select(p => p.GroupNo).ToList();
+                        var validListGroupNo = new NewGroupComponent(DalnoroRepoFactory, SharedRepoFactory, SharedParameter).GetGroupSummaryInformation(listForFilterGroup).Select(p => p.GroupNo).ToList();
                         SharedBusinessMethod.CheckValidityOfCurrentListWithValidList(listForFilterGroup, validListGroupNo, OperationResultStatus.InvalidGroup);
                         karKerdGroupingFieldName = "Grp_No";
                         break;
@@ -249,7 +249,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             #region کارتهای مورد نظر
 
-			NewCardComponent cardComponent = new NewCardComponent(DalnoroRepositoryFactory, SharedRepositoryFactory, CurrentCallSharedParameter);
+			NewCardComponent cardComponent = new NewCardComponent(DalnoroRepoFactory, SharedRepoFactory, SharedParameter);
 
 			var cardNumberSelect = fields.Select(c => (short)c).ToList();
 
@@ -453,7 +453,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             int endYear,
             int endMonth)
         {
-            NewDalnoroEmployeeComponent employeeComponent = new NewDalnoroEmployeeComponent(DalnoroRepositoryFactory, SharedRepositoryFactory, CurrentCallSharedParameter);
+            NewDalnoroEmployeeComponent employeeComponent = new NewDalnoroEmployeeComponent(DalnoroRepoFactory, SharedRepoFactory, SharedParameter);
             // The employee-type filter is applied before the search, so only employees that pass
             // it contribute numbers to the day-status query.
             searchInfo = NewDalnoroEmployeeComponent.ApplyEmpTypeFilterToPagingAlt(searchInfo);
@@ -500,7 +500,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             #region چک کردن کار کن های معتبر و  کارتهای مورد استفاده
 
-            NewDalnoroEmployeeComponent employeeComponent = new NewDalnoroEmployeeComponent(DalnoroRepositoryFactory, SharedRepositoryFactory, CurrentCallSharedParameter);
+            NewDalnoroEmployeeComponent employeeComponent = new NewDalnoroEmployeeComponent(DalnoroRepoFactory, SharedRepoFactory, SharedParameter);
             searchInfo = NewDalnoroEmployeeComponent.ApplyEmpTypeFilterToPagingAlt(searchInfo);
             var empNoSearchInformationList = employeeComponent.Search(searchInfo, true).Select(emp => emp.EmployeeNumber).ToList();
             if (!empNoSearchInformationList.Any())
@@ -508,7 +508,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 return null;
             }
 
-            NewCardComponent cardComponent = new NewCardComponent(DalnoroRepositoryFactory, SharedRepositoryFactory, CurrentCallSharedParameter);
+            NewCardComponent cardComponent = new NewCardComponent(DalnoroRepoFactory, SharedRepoFactory, SharedParameter);
             var cardNumberSelect = fields.Select(c => (short)c).ToList();
             // The condition card is added to the requested fields so its column is always
             // selected. The filter and sort below refer to that column even when the caller did
@@ -928,7 +928,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // A null filter starts empty and receives only the employee restriction.
             var searchFilter = filter ?? new KarkardFilter();
-            var employeeComponent = new NewDalnoroEmployeeComponent(DalnoroRepositoryFactory, SharedRepositoryFactory, CurrentCallSharedParameter);
+            var employeeComponent = new NewDalnoroEmployeeComponent(DalnoroRepoFactory, SharedRepoFactory, SharedParameter);
             List<long> empNoList;
             // Chooses between every cached employee and only the current user's employees. Search
             // callers in this class pass false.

@@ -81,7 +81,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents{
                 // The update and its log entry share one transaction scope. If either call throws,
                 // Complete is skipped and Dispose rolls both back.
                 DalnoroRepositoryFactory.GetRepository<INewMonthSpecTitleRepository>().AttachUpdateMulti(oldEntities);
-                DalnoroRepositoryFactory.GetRepository<INewMonthSpecTitleRepository>().InsertNewLog(oldEntities, (ChangeTypesForLog)EmbeddedDataReader.ReadInt32(31600), CurrentCallSharedParameter);
+                DalnoroRepositoryFactory.GetRepository<INewMonthSpecTitleRepository>().InsertNewLog(oldEntities, (ChangeTypesForLog)EmbeddedDataReader.ReadInt32(31600), SharedParameter);
                 ts.Complete();
             }
             finally
@@ -117,7 +117,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents{
 
         internal List<NewMonthSpecTitle> LoadTitles(PagingData<MonthSpecTitleFilter, MonthSpecTitleSortEnumeration> pagingInfo)
         {
-            return this.DalnoroRepositoryFactory.GetRepository<INewMonthSpecTitleRepository>().Select(pagingInfo);
+            return this.DalnoroRepoFactory.GetRepository<INewMonthSpecTitleRepository>().Select(pagingInfo);
         }
 
 

@@ -78,7 +78,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // The entity is normalized before its employee, dates and type are read below.
             NormalizeMorMam(entity);
 
-            var employeeRepository = new NewDalnoroEmployeeComponent(DalnoroRepositoryFactory, SharedRepositoryFactory, CurrentCallSharedParameter);
+            var employeeRepository = new NewDalnoroEmployeeComponent(DalnoroRepoFactory, SharedRepoFactory, SharedParameter);
 
             var employeeIds = new List<long>();
             employeeIds.Add(entity.CardJoinCardReadLogPerson_JoinEmp.EmployeeId);
@@ -119,8 +119,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 throw new OperationResultException(OperationResultStatus.MessageDefined, string.Format("ترددی یافت نشد برای شماره سریال {0}",entity.CardJoinCardReadLogPerson_JoinEmp.EmployeeId));
             }
             //=========دریافت وضعیت کارت ویژه و نوع آن
-            var cardComponent = new NewCardComponent(DalnoroRepositoryFactory, SharedRepositoryFactory, CurrentCallSharedParameter);
-            var newParamFileComponent = new NewParamFileComponent(DalnoroRepositoryFactory, SharedRepositoryFactory, CurrentCallSharedParameter);
+            var cardComponent = new NewCardComponent(DalnoroRepoFactory, SharedRepoFactory, SharedParameter);
+            var newParamFileComponent = new NewParamFileComponent(DalnoroRepoFactory, SharedRepoFactory, SharedParameter);
 
             var speCardNumbers = cardComponent.GetPermittedCardNumbers();
 
@@ -138,7 +138,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 //=========محاسبه تاریخ مقطع حرکت
                 var newDalnoroWorkData = (from t in new NewDataOrganizer(new List<long> {newkaraEmployeeSummary.EmployeeId},
-                    entity.RegDate, entity.PersianDates.TimeToPersianDateTime(), this.CurrentCallSharedParameter, false, DalnoroRepositoryFactory, SharedRepositoryFactory).GetTimeModuleAndWorkData() select t).First();
+                    entity.RegDate, entity.PersianDates.TimeToPersianDateTime(), this.SharedParameter, false, DalnoroRepoFactory, SharedRepoFactory).GetTimeModuleAndWorkData() select t).First();
 
 
                 newDalnoroMorMamResult.HourlyCardNumber =
@@ -162,7 +162,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             using (var ts = new TransactionScope())
             {
                 morMamRepository.Save(new List<NewMorMam> { newDalnoroMorMamResult });
-                logMorMamRepository.AddLog(newDalnoroMorMamResult, this.CurrentCallSharedParameter, ChangeTypesForLog.Edit);
+                logMorMamRepository.AddLog(newDalnoroMorMamResult, this.SharedParameter, ChangeTypesForLog.Edit);
                 ts.Complete();
             }
 

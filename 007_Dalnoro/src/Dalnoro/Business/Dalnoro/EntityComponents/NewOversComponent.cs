@@ -47,8 +47,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // so it limits both the counts and the deletion.
             searchInfo = NewDalnoroEmployeeComponent.ApplyEmpTypeFilterToPagingAlt(searchInfo);
 
-            var empList = new NewDalnoroEmployeeComponent(this.RepositoryFactory, this.SharedRepositoryFactory,
-                this.SharedParameters).GetDalnoroEmployeesByPredicate(searchInfo, true, true, false).ToList();
+            var empList = new NewDalnoroEmployeeComponent(this.DalnoroRepoFactory, this.SharedRepoFactory,
+                this.SharedParameter).GetDalnoroEmployeesByPredicate(searchInfo, true, true, false).ToList();
             var empNumbersList = empList.Select(emp => emp.EmployeeNumber).ToList();
             // Only the id and employee number are kept, because the statistics need only those two
             // fields.
@@ -140,8 +140,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 throw new DalnoroComponentException(OperationResultStatus.DateToShouldBeGreaterThanDateFrom);
             }
 
-            var empComponent = new NewDalnoroEmployeeComponent(this.RepositoryFactory, this.SharedRepositoryFactory,
-                this.SharedParameters);
+            var empComponent = new NewDalnoroEmployeeComponent(this.DalnoroRepoFactory, this.SharedRepoFactory,
+                this.SharedParameter);
             var empNumbersList = new List<Int64>();
             empNumbersList.Add(employeeNumber);
             // Null is passed for both flags, so the lookup finds the employee whatever their
@@ -216,8 +216,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 throw new DalnoroComponentException(OperationResultStatus.DateToShouldBeGreaterThanDateFrom);
             }
 
-            var empComponent = new NewDalnoroEmployeeComponent(this.RepositoryFactory, this.SharedRepositoryFactory,
-                this.SharedParameters);
+            var empComponent = new NewDalnoroEmployeeComponent(this.DalnoroRepoFactory, this.SharedRepoFactory,
+                this.SharedParameter);
             var empNumbersList = new List<Int64>();
             empNumbersList.Add(employeeNumber);
             var empUnit = empComponent.GetDalnoroEmployeesByPredicate(empNumbersList,

@@ -48,11 +48,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             var lstChecking = lstBranchCode;
 
-            var newBranchComponenet = new NewBranchComponent(SharedRepositoryFactory, CurrentCallSharedParameter);
+            var newBranchComponenet = new NewBranchComponent(SharedRepoFactory, SharedParameter);
 
             // Runs before the branch validity check, so it executes even when the branch turns out
             // not to exist.
-            new BranchRepository(DalnoroRepositoryFactory, SharedRepositoryFactory, CurrentCallSharedParameter).Update_SetParam_File_RegisterDate();
+            new BranchRepository(DalnoroRepoFactory, SharedRepoFactory, SharedParameter).Update_SetParam_File_RegisterDate();
 
             var lstValid = newBranchComponenet.Get(lstChecking).Select(a => a.BranchCode).ToList();
 
@@ -109,9 +109,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // never reached and both roll back.
             using (TransactionScope transaction = new TransactionScope(TransactionScopeOption.Required))
             {
-                new ParamFileMonthlyRepository(DalnoroRepositoryFactory).Add(entity);
-                new ParamFileMonthlyLogRepository(DalnoroRepositoryFactory).AddChangeLog(entity.BranchCode, entity.Year, entity.Month,
-                    CurrentCallSharedParameter,
+                new ParamFileMonthlyRepository(DalnoroRepoFactory).Add(entity);
+                new ParamFileMonthlyLogRepository(DalnoroRepoFactory).AddChangeLog(entity.BranchCode, entity.Year, entity.Month,
+                    SharedParameter,
                     ChangeTypesForLog.AddNewParamFileMonthlyWithDalnoroRelvantInformationIntoChangeLog);
                 transaction.Complete();
             }
@@ -150,9 +150,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // without the other.
             using (TransactionScope transaction = new TransactionScope(TransactionScopeOption.Required))
             {
-                new ParamFileMonthlyRepository(DalnoroRepositoryFactory).Update(entity);
-                new ParamFileMonthlyLogRepository(DalnoroRepositoryFactory).AddChangeLog(entity.BranchCode, entity.Year, entity.Month,
-                    CurrentCallSharedParameter,
+                new ParamFileMonthlyRepository(DalnoroRepoFactory).Update(entity);
+                new ParamFileMonthlyLogRepository(DalnoroRepoFactory).AddChangeLog(entity.BranchCode, entity.Year, entity.Month,
+                    SharedParameter,
                     ChangeTypesForLog.UpdateParamFileMonthlyWithDalnoroRelvantInformationOnChangeLog);
                 transaction.Complete();
             }
@@ -169,7 +169,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 return result;
             }
 
-            var newBranchComponenet = new NewBranchComponent(SharedRepositoryFactory, CurrentCallSharedParameter);
+            var newBranchComponenet = new NewBranchComponent(SharedRepoFactory, SharedParameter);
             var branchList = newBranchComponenet.GetAllBranchListInCache(branchCodes);
 
             return GetParamFileMonthlyWithNearestReplace(branchCodes, yearFrom, monthFrom, yearTo, monthTo);
@@ -177,7 +177,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         public List<NewParamFileMonthly> SearchInCurrentUserParamFileMonthly(PagingData<ParamFileMonthlyFilter, ParamFileMonthlySortEnumeration> searchInfo)
         {
-            var repository = new ParamFileMonthlyRepository(DalnoroRepositoryFactory);
+            var repository = new ParamFileMonthlyRepository(DalnoroRepoFactory);
 
             // Completes the caller's paging data before searching, which the unrestricted
             // SearchInParamFileMonthly overload does not do.
@@ -269,7 +269,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         // this branch and month. The result is treated as the nearest earlier
                         // record, and the year/month check below tells a real match from a
                         // substitute.
-                        var earliersParamFile = new ParamFileMonthlyRepository(DalnoroRepositoryFactory).GetParamFileMonthly(branchCode, yearInt, monthInt);
+                        var earliersParamFile = new ParamFileMonthlyRepository(DalnoroRepoFactory).GetParamFileMonthly(branchCode, yearInt, monthInt);
 
                         if (earliersParamFile == null)
                         {
@@ -301,7 +301,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         public List<NewParamFileMonthly> SearchInParamFileMonthly(PagingData<ParamFileMonthlyFilter, ParamFileMonthlySortEnumeration> searchInfo)
         {
-            var repository = new ParamFileMonthlyRepository(DalnoroRepositoryFactory);
+            var repository = new ParamFileMonthlyRepository(DalnoroRepoFactory);
 
             return repository.Search(searchInfo);
         }

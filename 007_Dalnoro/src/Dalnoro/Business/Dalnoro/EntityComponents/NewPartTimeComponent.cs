@@ -41,7 +41,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             #region Write Code Target: Validate Exist Entity
 
-            var employeeComponent = new NewDalnoroEmployeeComponent(_dalnoroRepositoryFactory, _sharedRepositoryFactory, _currentCallSharedParameter);
+            var employeeComponent = new NewDalnoroEmployeeComponent(DalnoroRepoFactory, SharedRepoFactory, SharedParameter);
 
             var currentUserEmployeeIds = new List<long>();
 
@@ -82,7 +82,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 #region Write Code Target: Add Log Change
 
                 // The log is written after the save so it records the entity as persisted.
-                _logChangeDataRepository.InsertNewLog(entity, ChangeTypesForLog.Insert, _currentCallSharedParameter);
+                _logChangeDataRepository.InsertNewLog(entity, ChangeTypesForLog.Insert, SharedParameter);
                 #endregion
 
                 #region Write Code Target: Commit Transaction
@@ -155,7 +155,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                 #region Write Code Target: Add Log Change
 
-                _logChangeDataRepository.InsertNewLog(oldBaseEntity, ChangeTypesForLog.Update, _currentCallSharedParameter);
+                _logChangeDataRepository.InsertNewLog(oldBaseEntity, ChangeTypesForLog.Update, SharedParameter);
                 #endregion
 
                 #region Write Code Target: Commit Transaction
@@ -199,7 +199,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                 #region Write Code Target: Add Log Change
 
-                _logChangeDataRepository.InsertNewLog(oldBaseEntity, ChangeTypesForLog.Delete, _currentCallSharedParameter);
+                _logChangeDataRepository.InsertNewLog(oldBaseEntity, ChangeTypesForLog.Delete, SharedParameter);
                 #endregion
 
                 #region Write Code Target: Commit Transaction
@@ -235,7 +235,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             searchInfo = NewDalnoroEmployeeComponent.ApplyEmpTypeFilterToPagingAlt(searchInfo);
 
             var employeeIds =
-                new NewDalnoroEmployeeComponent(_dalnoroRepositoryFactory, _sharedRepositoryFactory, _currentCallSharedParameter)
+                new NewDalnoroEmployeeComponent(DalnoroRepoFactory, SharedRepoFactory, SharedParameter)
                     .GetSecuredEmployeesOfCurrentUser(searchInfo, true);
 
             return GetPartTimeKarkardsForEmployees(employeeIds, persianYear, persianMonth);
@@ -246,7 +246,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             searchInfo = NewDalnoroEmployeeComponent.ApplyEmpTypeFilterToPagingAlt(searchInfo);
 
             var employeeIds =
-                new NewDalnoroEmployeeComponent(_dalnoroRepositoryFactory, _sharedRepositoryFactory, _currentCallSharedParameter)
+                new NewDalnoroEmployeeComponent(DalnoroRepoFactory, SharedRepoFactory, SharedParameter)
                     .GetSecuredEmployeesOfCurrentUser(searchInfo, true);
 
             // An empty set of allowed employees returns an empty list without calling the
@@ -287,7 +287,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             #region Write Code Target: Add Employee Info
 
-            var employees = new NewDalnoroEmployeeComponent(_dalnoroRepositoryFactory, _sharedRepositoryFactory, _currentCallSharedParameter)
+            var employees = new NewDalnoroEmployeeComponent(DalnoroRepoFactory, SharedRepoFactory, SharedParameter)
                 .SearchEmployeeDtos(currentUserEmployeeIds, false);
 
             #endregion 
@@ -352,7 +352,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // A repository is requested from the factory on each call rather than using the cached
             // _partTimeRepository.
-            return _dalnoroRepositoryFactory.PartTimeRepository().GetEntitiesGreather3000(searchInfo);
+            return DalnoroRepoFactory.PartTimeRepository().GetEntitiesGreather3000(searchInfo);
         }
 
 
@@ -568,7 +568,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // filter limited to the user's scope.
             var actionResult = filter ?? new PartTimeFilter();
 
-            var employeeComponent = new NewDalnoroEmployeeComponent(_dalnoroRepositoryFactory, _sharedRepositoryFactory, _currentCallSharedParameter);
+            var employeeComponent = new NewDalnoroEmployeeComponent(DalnoroRepoFactory, SharedRepoFactory, SharedParameter);
 
             var employeeIds =
                 employeeComponent.ListCurrentUserEmployeeCaches(row => true).Select(row => row.Id).ToList();
@@ -605,7 +605,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             var actionResult = filter ?? new PartTimeFilter();
 
-            var employeeComponent = new NewDalnoroEmployeeComponent(_dalnoroRepositoryFactory, _sharedRepositoryFactory, _currentCallSharedParameter);
+            var employeeComponent = new NewDalnoroEmployeeComponent(DalnoroRepoFactory, SharedRepoFactory, SharedParameter);
 
             var employeeIds =
                 employeeComponent.ListCurrentUserActiveEmployeeCaches(row => row.IsHourlyContract).Select(row => row.Id).ToList();
@@ -640,7 +640,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             var actionResult = filter ?? new PartTimeFilter();
 
-            var employeeComponent = new NewDalnoroEmployeeComponent(_dalnoroRepositoryFactory, _sharedRepositoryFactory, _currentCallSharedParameter);
+            var employeeComponent = new NewDalnoroEmployeeComponent(DalnoroRepoFactory, SharedRepoFactory, SharedParameter);
 
             var employeeIds =
                 employeeComponent.ListCurrentUserActiveEmployeeCaches(row => true).Select(row => row.Id).ToList();

@@ -91,7 +91,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             collection.PayStructureTypes.Add(new PayrollFieldInfo { Title = "R_Not_Emp", FieldName = "R_Not_Emp" });
 
 
-            var branchComponent = new NewBranchComponent(DalnoroRepositoryFactory, CurrentCallSharedParameter);
+            var branchComponent = new NewBranchComponent(DalnoroRepoFactory, SharedParameter);
             // The branch is looked up in the cache, and BranchNotFound is thrown before any cards
             // are read.
             if (branchComponent.FindCachedBranches(row => row.BranchCode == branchCode) == null)
@@ -99,7 +99,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 throw new DalnoroException(OperationResultStatus.BranchNotFound);
             }
 
-            var items = new NewBranchCardComponent(SharedRepositoryFactory, DalnoroRepositoryFactory, CurrentCallSharedParameter)
+            var items = new NewBranchCardComponent(SharedRepoFactory, DalnoroRepoFactory, SharedParameter)
                     .GetBranchCards(branchCode, CardNumberListHolder.CardNumbers);
 
             if (items.Any())
@@ -149,7 +149,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 payStructures = new List<NewPayStructure>();
             }
 
-            var branchComponent = new NewBranchComponent(DalnoroRepositoryFactory, CurrentCallSharedParameter);
+            var branchComponent = new NewBranchComponent(DalnoroRepoFactory, SharedParameter);
             List<int> branchCodes = new List<int>();
             branchCodes.Add(branchCode);
             List<BranchCache> branches = branchComponent.GetCacheBranches(branchCodes);
@@ -195,14 +195,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // than merging into it.
                     payStructureRepository.Delete(keepValuesData.Select(DelegateCache.Instance.SelectPayStructureCode).ToList());
 
-                    logChangeDataRepository.InsertNewLog(keepValuesData, ChangeTypesForLog.DeleteRecordFromTable, CurrentCallSharedParameter);
+                    logChangeDataRepository.InsertNewLog(keepValuesData, ChangeTypesForLog.DeleteRecordFromTable, SharedParameter);
                 }
                 //اضافه کردن رکوردهای جدید در ساختار حقوق و دستمزد
                 if (payStructures.IsCollectionNotNullOrEmpty())
                 {
                     payStructureRepository.BulkInsert(payStructures);
 
-                    logChangeDataRepository.InsertNewLog(payStructures, ChangeTypesForLog.AddNewDataToTable, CurrentCallSharedParameter);
+                    logChangeDataRepository.InsertNewLog(payStructures, ChangeTypesForLog.AddNewDataToTable, SharedParameter);
                 }
 
                 // Reached only when every delete, insert and log call succeeds. On any exception

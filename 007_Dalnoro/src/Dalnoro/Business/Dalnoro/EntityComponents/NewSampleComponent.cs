@@ -60,7 +60,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // reached and both roll back.
             using (TransactionScope ts = new TransactionScope())
             {
-                this.CurrentRepositoryFactory.SysLogRepository.InsertNewLog(entity, ChangeTypesForLog.Insert, this.CurrentCallSharedParameter);
+                this.CurrentRepositoryFactory.SysLogRepository.InsertNewLog(entity, ChangeTypesForLog.Insert, this.SharedParameter);
                 _sampleRepository.Save(entity);
                 ts.Complete();
             }
@@ -107,7 +107,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // the comparison works only if the enum's underlying type converts cleanly to short.
             nullValue.RemoveAll(z => z.HasValue && allowedCodes.Contains(z.Value));
 
-            NewShiftComponent shiftComponent = new NewShiftComponent(this.CurrentRepositoryFactory, this.CurrentSharedRepositoryFactory, this.CurrentCallSharedParameter);
+            NewShiftComponent shiftComponent = new NewShiftComponent(this.CurrentRepositoryFactory, this.SharedRepoFactory, this.SharedParameter);
             var pagingData = new PagingData<ShiftFilter, ShiftSortEnumeration>();
             var filter = new ShiftFilter();
             filter.ArticleCodes = (nullValue.Where(z => z != null).Select(z => (short)z)).ToList();
@@ -197,7 +197,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             using (TransactionScope ts = new TransactionScope())
             {
-                this.CurrentRepositoryFactory.SysLogRepository.InsertNewLog(originalEntity, ChangeTypesForLog.Update, this.CurrentCallSharedParameter);
+                this.CurrentRepositoryFactory.SysLogRepository.InsertNewLog(originalEntity, ChangeTypesForLog.Update, this.SharedParameter);
                 _sampleRepository.Save(originalEntity);
                 ts.Complete();
             }
@@ -233,7 +233,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 // The log records the entity as loaded before deletion, inside the same
                 // transaction as the delete.
-                this.CurrentRepositoryFactory.SysLogRepository.InsertNewLog(entity, ChangeTypesForLog.Delete, this.CurrentCallSharedParameter);
+                this.CurrentRepositoryFactory.SysLogRepository.InsertNewLog(entity, ChangeTypesForLog.Delete, this.SharedParameter);
                 _sampleRepository.Delete(sampleCode);
                 ts.Complete();
             }   

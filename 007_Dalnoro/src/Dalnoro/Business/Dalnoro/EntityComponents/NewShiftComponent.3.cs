@@ -108,7 +108,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
 
 
-            ILogShiftRepository logShiftRepository = RepositoryFactory.GetLogShiftRepository();
+            ILogShiftRepository logShiftRepository = DalnoroRepoFactory.GetLogShiftRepository();
 
             // The log entry and the delete commit together; if either throws, Complete is never
             // reached and neither is kept.

@@ -36,7 +36,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             /// <param name="sectionNumber">شماره انبار جاری در کار ورود/خروج</param>
             public List<NewShift> SearchInCurrentUserShift(ShiftSearchInformation param, int sectionNumber)
             {
-                  var dalnoroSectionComponent = new NewDalnoroSectionComponent(DalnoroRepositoryFactory, SharedRepositoryFactory, currentCallSharedParameter);
+                  var dalnoroSectionComponent = new NewDalnoroSectionComponent(DalnoroRepoFactory, SharedRepoFactory, currentCallSharedParameter);
                   var currentSection = dalnoroSectionComponent.GetCacheData(new List<int> { sectionNumber });
                   // Only a shared section restricts the search to its own shift numbers; for other
                   // sections the search covers all shifts visible to the current user. First()
@@ -78,7 +78,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             /// <param name="sectionNumber">شماره انبار جاری در کار ورود/خروج</param>
             public List<NewShiftSummaryInfo> SearchInCurrentUserShiftSummaryInfo(ShiftSearchInformation param, int sectionNumber)
             {
-                  var dalnoroSectionComponent = new NewDalnoroSectionComponent(DalnoroRepositoryFactory, SharedRepositoryFactory, currentCallSharedParameter);
+                  var dalnoroSectionComponent = new NewDalnoroSectionComponent(DalnoroRepoFactory, SharedRepoFactory, currentCallSharedParameter);
                   var currentSection = dalnoroSectionComponent.GetCacheData(new List<int> { sectionNumber });
                   if (currentSection.First().IsSharedSection)
                   {

@@ -31,7 +31,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var overLogInfo = new Dictionary<string, Over>();
             List<EmployeeCache> allEmployees;
             using (var employeeComponent =
-                new EmployeeComponent(UnitOfWork.Context, OperationInfo))
+                new EmployeeComponent(Database.Context, OperationInfo))
             {
                 allEmployees =
                     employeeComponent.GetEmployeeCache(
@@ -68,7 +68,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 }
             }
 
-            var existingOvers = new OverDataService(UnitOfWork, OperationInfo)
+            var existingOvers = new OverDataService(Database, OperationInfo)
                 .GetOversByKeys(string.Join(",", overLogInfo.Keys));
 
             var bulkSaveOvers = overLogInfo.Values.ToList();
@@ -94,7 +94,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             var currentUserId = GetCurrentUserId();
             var sbLog = new StringBuilder();
-            UnitOfWork.Context.Connection.Open();
+            Database.Context.Connection.Open();
             foreach (var overs2D in overs2DArray)
             {
                 sbLog.Clear();
@@ -190,7 +190,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     var sql = sbLog.ToString();
                     if (sql.IsNotNullOrEmpty())
                     {
-                        var resultCount = UnitOfWork.Context.ExecuteStoreCommand(sql, new object[0]);
+                        var resultCount = Database.Context.ExecuteStoreCommand(sql, new object[0]);
                     }
                 }
                 catch (Exception execp)
@@ -200,7 +200,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 }
             }
 
-            UnitOfWork.Context.Connection.Close();
+            Database.Context.Connection.Close();
             var events = result.Where(item => item.ErrorList.IsCollectionNullOrEmpty())
                 .Select(@overSaveResult => (new AutoCalcEventData() { EmployeeId = @overSaveResult.EmployeeId })).ToList();
 

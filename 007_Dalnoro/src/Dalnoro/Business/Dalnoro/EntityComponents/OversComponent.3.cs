@@ -25,7 +25,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 return result;
             }
-            using (var employeeComponent = new EmployeeComponent(UnitOfWork, UserContext))
+            using (var employeeComponent = new EmployeeComponent(Database, SharedParameter))
             {
                 employeeComponent.GetEmployeeCache(entity.Select(p => p.EmployeeId)
                     .Distinct()
@@ -58,7 +58,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     result.Add(BuildSaveResult(originalEntity, status));
                 }
             }
-            var existingOvers = new OverRepository(DbContext, UserContext)
+            var existingOvers = new OverRepository(Database, SharedParameter)
                 .GetOversByKeys(string.Join(",", aggregatedResultsDictionary.Keys));
 
             var overToBeSaved = aggregatedResultsDictionary.Values.ToList();
@@ -108,16 +108,16 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             newOver.SecondConfirmerId = null;
                             newOver.FinalConfirmerId = null;
                             newOver.RegisterPersianDate = currentPersianDate;
-                            newOver.UserId = UserContext.UserId.GetValueOrDefault();
+                            newOver.UserId = SharedParameter.UserId.GetValueOrDefault();
                             newOver.RegisterDateTime = currentGeorgianDateTime;
                             newOver.Minutes = synOver.Minutes;
                             newOver.RegistererId = currentUserId;
                             auditInfo.Append(SqlScriptHelper.GetInsertScript(newOver));
 
                             var insertLog = new LogOver();
-                            insertLog.UserId = UserContext.UserId.GetValueOrDefault();
-                            insertLog.ApplicationId = (int)UserContext.Application.GetValueOrDefault();
-                            insertLog.ClientIp = Convert.ToString(UserContext.ClientIp);
+                            insertLog.UserId = SharedParameter.UserId.GetValueOrDefault();
+                            insertLog.ApplicationId = (int)SharedParameter.Application.GetValueOrDefault();
+                            insertLog.ClientIp = Convert.ToString(SharedParameter.ClientIp);
                             insertLog.ActionType = (short)1;
                             insertLog.LogDateTime = currentGeorgianDateTime;
                             insertLog.FileName = insertFileName;
@@ -156,13 +156,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         updatedOver.FinalConfirmerId = originalOver.FinalConfirmerId;
                         updatedOver.Minutes = synOver.Minutes;
                         updatedOver.RegisterDateTime = currentGeorgianDateTime;
-                        updatedOver.UserId = UserContext.UserId.GetValueOrDefault();
+                        updatedOver.UserId = SharedParameter.UserId.GetValueOrDefault();
                         auditInfo.Append(SqlScriptHelper.GetUpdateScript(updatedOver));
 
                         var updateLog = new LogOver();
-                        updateLog.UserId = UserContext.UserId.GetValueOrDefault();
-                        updateLog.ApplicationId = (int)UserContext.Application.GetValueOrDefault();
-                        updateLog.ClientIp = Convert.ToString(UserContext.ClientIp);
+                        updateLog.UserId = SharedParameter.UserId.GetValueOrDefault();
+                        updateLog.ApplicationId = (int)SharedParameter.Application.GetValueOrDefault();
+                        updateLog.ClientIp = Convert.ToString(SharedParameter.ClientIp);
                         updateLog.ActionType = (short)2;
                         updateLog.LogDateTime = currentGeorgianDateTime;
                         updateLog.FileName = updateFileName;

@@ -57,18 +57,18 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         }
         internal IQueryable<Over> QueryOversForEmployees(ServicePredicateBuilder<Over> predicateBuilderAllowedEmp)
         {
-            EmployeeComponent employeeComponent = new EmployeeComponent(this.RequestContext);//نمونه مدیریت خدمات مربوط به پرسنل
+            EmployeeComponent employeeComponent = new EmployeeComponent(this.SharedParameter);//نمونه مدیریت خدمات مربوط به پرسنل
             // The always-true predicate takes every cached employee, so the allowed list is the
             // whole employee cache.
             Expression<Func<EmployeeCache, bool>> predicate = q => true;
             List<int> allowedEmpNos = employeeComponent.FindCachedEmployees(predicate).Select(x => x.Row).ToList();
             ServicePredicateBuilder<Over> ss = predicateBuilderAllowedEmp.And<int>(row => row.Emp_No, OperatorEnum.In, allowedEmpNos);
-            return ApplyReadPolicy(this.RequestContext, predicateBuilderAllowedEmp);
+            return ApplyReadPolicy(this.SharedParameter, predicateBuilderAllowedEmp);
         }
         internal IQueryable<Over> GetOvers(Expression<Func<Over, bool>> cond, List<string> include = null)
         {
             if (cond == null) { throw ExceptionHandler.GetException(OperationResultStatus.PredicateShouldHaveValue); }
-            Nullable<Guid> guid = this.RequestContext.UserID;
+            Nullable<Guid> guid = this.SharedParameter.UserID;
             if (!guid.HasValue) { throw ExceptionHandler.GetException(OperationResultStatus.UserShouldHaveValue); }
             // The q => true seed gives the chain a starting expression. The caller's condition is
             // then combined with the accessibility rule, so both must hold for a record to be
@@ -81,7 +81,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         internal IQueryable<Over> GetOvers(ServicePredicateBuilder<Over> predicateBuilder)
         {
             if (predicateBuilder == null) { throw ExceptionHandler.GetException(OperationResultStatus.PredicateShouldHaveValue); }
-            Nullable<Guid> guid = this.RequestContext.UserID;
+            Nullable<Guid> guid = this.SharedParameter.UserID;
             if (!guid.HasValue) { throw ExceptionHandler.GetException(OperationResultStatus.UserShouldHaveValue); }
             // This limits the result to employees found in the accessible set. It is added to the
             // caller's builder before the query is built.
@@ -92,16 +92,16 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         internal IQueryable<Over> QueryOvers(Expression<Func<Over, bool>> cond, List<string> include = null)
         {
             // Expand is applied here because callers pass expressions combined with LinqKit.
-            return ApplyReadPolicy(this.RequestContext, cond.Expand(), include);
+            return ApplyReadPolicy(this.SharedParameter, cond.Expand(), include);
         }
         internal IQueryable<Over> QueryOvers(ServicePredicateBuilder<Over> predicateBuilder)
         {
-            return ApplyReadPolicy(this.RequestContext, predicateBuilder);
+            return ApplyReadPolicy(this.SharedParameter, predicateBuilder);
         }
         internal IQueryable<Over> QueryScopedOvers(Expression<Func<Over, bool>> cond, List<string> include = null)
         {
             if (cond == null) { throw ExceptionHandler.GetException(OperationResultStatus.PredicateShouldHaveValue); }
-            if (!this.RequestContext.UserID.HasValue) { throw ExceptionHandler.GetException(OperationResultStatus.UserShouldHaveValue); }
+            if (!this.SharedParameter.UserID.HasValue) { throw ExceptionHandler.GetException(OperationResultStatus.UserShouldHaveValue); }
             // Both parts are expanded before they are combined, then expanded again, so the query
             // keeps no nested invocations.
             Expression<Func<Over, bool>> scopedPredicate = PredicateBuilder.And<Over>(PredicateBuilder.And<Over>(q => true, cond.Expand()), AccessibleOverAmongIsarExInfo().Expand());
@@ -110,7 +110,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         internal IQueryable<Over> QueryScopedOvers(ServicePredicateBuilder<Over> predicateBuilder)
         {
             if (predicateBuilder == null) { throw ExceptionHandler.GetException(OperationResultStatus.PredicateShouldHaveValue); }
-            if (!this.RequestContext.UserID.HasValue) { throw ExceptionHandler.GetException(OperationResultStatus.UserShouldHaveValue); }
+            if (!this.SharedParameter.UserID.HasValue) { throw ExceptionHandler.GetException(OperationResultStatus.UserShouldHaveValue); }
             // This applies the same accessible-employee filter as GetOvers, but the query goes
             // through QueryOvers.
             predicateBuilder.And<int>(row => row.Emp_No, OperatorEnum.In, QueryableExtensions.RowField(AccessibleOverAmongIsarExInfo(), row => row.Emp_No));
@@ -118,7 +118,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         }
         internal List<Over> GetOversList(List<int> empNos, PersianDateTime fromDate, PersianDateTime toDate)
         {
-            return GetOversByEmployeesAndDate(this.RequestContext, empNos, fromDate, toDate);
+            return GetOversByEmployeesAndDate(this.SharedParameter, empNos, fromDate, toDate);
         }
         private OverSaveResult BuildSaveResult(Over item, OperationResultStatus status)
         {
@@ -133,7 +133,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         }
         private string FormatOver(Over item, bool log)
         {
-            return ApplyReadPolicyWithWriteLogBeforeSaveChanges(this.RequestContext, item, log);
+            return ApplyReadPolicyWithWriteLogBeforeSaveChanges(this.SharedParameter, item, log);
         }
     }
 }

@@ -73,19 +73,19 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal IQueryable<OverTime> BuildOverTimeQuery(Expression<Func<OverTime, bool>> predicate, List<string> includeForEntity = null)
         {
-            return (GetOverTimeQuery(Helper, UnitOfWork)).Where(predicate.Expand(), includeForEntity);
+            return (GetOverTimeQuery(Helper, Database)).Where(predicate.Expand(), includeForEntity);
         }
 
         internal IQueryable<OverTime> BuildOverTimeQuery(ServicePredicateBuilder<OverTime> predicate)
         {
-            return ((GetOverTimeQuery(Helper, UnitOfWork)).Where(predicate));
+            return ((GetOverTimeQuery(Helper, Database)).Where(predicate));
         }
 
         internal IQueryable<OverTime> BuildCurrentUserOverTimeQuery(Expression<Func<OverTime, bool>> predicate, List<string> includeForEntity = null)
         {
             if (predicate == null)
                 throw MainBuilder.CreateResult(OperationResultStatus.TargetNotProvided);
-            Guid? unitOfWorkBranchCode = UnitOfWork.BranchCode;
+            Guid? unitOfWorkBranchCode = Database.BranchCode;
             if (!unitOfWorkBranchCode.HasValue)
                 throw MainBuilder.CreateResult(OperationResultStatus.UnitOfWorkBranchCodeMustBeNotNull);
             Expression<Func<OverTime, bool>> expression = LinqKit.PredicateBuilder.And<OverTime>(LinqKit.PredicateBuilder.And<OverTime>(q => true, predicate.Expand()), GetSecurityFilter().Expand());
@@ -97,7 +97,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (predicate == null)
                 throw MainBuilder.CreateResult(OperationResultStatus.TargetNotProvided);
-            Guid? unitOfWorkBranchCode = UnitOfWork.BranchCode;
+            Guid? unitOfWorkBranchCode = Database.BranchCode;
             if (!unitOfWorkBranchCode.HasValue)
                 throw MainBuilder.CreateResult(OperationResultStatus.UnitOfWorkBranchCodeMustBeNotNull);
             predicate.Criteria = predicate.Criteria.And(BuildActiveHourlyEmployeeCriteria());
@@ -109,14 +109,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                             PersianDateTime endDate)
         {
 
-            return (GetOverTimeQuery(Helper, UnitOfWork)).GetOverTimeAlgorithm(employeeId,
+            return (GetOverTimeQuery(Helper, Database)).GetOverTimeAlgorithm(employeeId,
                                                             startDate,
                                                                 endDate);
         }
 
         internal List<OverTimeSummary> SearchOverTimeSummariesByDateRange(List<int> employeeId, PersianDateTime startDate, PersianDateTime endDate)
         {
-            return (GetOverTimeQuery(Helper, UnitOfWork)).GetOverTimeSummaryAlgorithm(employeeId, startDate, endDate);
+            return (GetOverTimeQuery(Helper, Database)).GetOverTimeSummaryAlgorithm(employeeId, startDate, endDate);
 
         }
 
@@ -128,7 +128,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
             SetOverTimeAuditFields(entity);
 
-            EmployeeComponent employeeComponent = new EmployeeComponent(Helper, UnitOfWork);
+            EmployeeComponent employeeComponent = new EmployeeComponent(Helper, Database);
             try
             {
                 var employes = employeeComponent.GetEmployee(new List<int>() { entity.EmployeeId });
@@ -148,7 +148,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             List<OperationResultStatus> validationResults = ValidateOverTime(entity, true);
             ValidateOverlappingOverTimes(entity);
             entity.UserId = GetCurrentUserId();
-            var overtimes = (GetOverTimeQuery(Helper, UnitOfWork)).InsertOverTimeAlgorithm(entity);
+            var overtimes = (GetOverTimeQuery(Helper, Database)).InsertOverTimeAlgorithm(entity);
             NewLiveMadule newLiveMadule = new NewLiveMadule();
             AutoCalcEventData autoCalcEventData = new AutoCalcEventData();
             autoCalcEventData.EmployeeId = entity.EmployeeId;
@@ -168,7 +168,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             CopyOverTimeFields(existing, entity);
             List<OperationResultStatus> validationResults = ValidateOverTime(existing, false);
             ValidateOverlappingOverTimes(existing);
-            var overtimes = (GetOverTimeQuery(Helper, UnitOfWork)).UpdateOverTimeAlgorithm(existing);
+            var overtimes = (GetOverTimeQuery(Helper, Database)).UpdateOverTimeAlgorithm(existing);
             NewLiveMadule newLiveMadule = new NewLiveMadule();
             AutoCalcEventData autoCalcEventData = new AutoCalcEventData();
             autoCalcEventData.EmployeeId = existing.EmployeeId;
@@ -183,7 +183,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             entity.Status = 0;
             entity.PersianDate = new PersianDateTime(entity.Date);
             entity.ModifiedDate = DateTime.Now;
-            Guid? unitOfWorkBranchCode = UnitOfWork.BranchCode;
+            Guid? unitOfWorkBranchCode = Database.BranchCode;
             entity.BranchCode = unitOfWorkBranchCode.Value;
         }
     }

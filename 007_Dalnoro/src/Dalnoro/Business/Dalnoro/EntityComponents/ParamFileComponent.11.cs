@@ -16,7 +16,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     {
         private BranchConfig GetBranchConfig()
         {
-            var Branc = new BranchComponent(Data, CurrentUser);
+            var Branc = new BranchComponent(Data, SharedParameter);
             try
             {
                 // Takes the first cached branch flagged as head office; if several are flagged,
@@ -51,11 +51,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (!AccessNationalLevel())
                 return query;
 
-            var User = new AccountComponent(Data, CurrentUser);
+            var User = new AccountComponent(Data, SharedParameter);
 
             try
             {
-                var NowBranch = new BranchComponent(Data, CurrentUser);
+                var NowBranch = new BranchComponent(Data, SharedParameter);
                 try
                 {
                     var CurUser = User.GetUserCache();
@@ -105,11 +105,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (!AccessNationalLevel())
                 return query;
 
-            var User = new AccountComponent(Data, CurrentUser);
+            var User = new AccountComponent(Data, SharedParameter);
 
             try
             {
-                var NowBranch = new BranchComponent(Data, CurrentUser);
+                var NowBranch = new BranchComponent(Data, SharedParameter);
                 try
                 {
                     var CurUser = User.GetUserCache();

@@ -54,7 +54,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 // Pending changes in the data context are discarded before the error is raised, so
                 // later work in this component starts without them.
-                DataContext.RollBackChanges();
+                Database.RollBackChanges();
                 throw new BusinessException(OperationResultStatus.OperationFailed, string.Format(Messages.BranchTableCreationFailed, "BranchConfig", exp.Message, branchConfig.BranchConfigId));
             }
         }

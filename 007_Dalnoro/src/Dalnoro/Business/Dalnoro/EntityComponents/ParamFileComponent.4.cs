@@ -126,7 +126,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal ParamFileYearly GetYearly(int yearFrom, int yearTo)
         {
-            return new ParamFileYearlyBusinessObject(UnitOfWork).GetParamFileYearly(yearFrom, yearTo);
+            return new ParamFileYearlyBusinessObject(Database).GetParamFileYearly(yearFrom, yearTo);
         }
 
         /// <summary>
@@ -139,7 +139,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             var resultList = new List<ParamFileYearly>();
 
-            var paramFileYearlyBusinessObject = new ParamFileYearlyBusinessObject(UnitOfWork);
+            var paramFileYearlyBusinessObject = new ParamFileYearlyBusinessObject(Database);
 
             var paramFileRepositoryDbSetAsList = paramFileYearlyBusinessObject.GetParamFileYearlyList(yearFrom, yearOrder, yearTo);
 

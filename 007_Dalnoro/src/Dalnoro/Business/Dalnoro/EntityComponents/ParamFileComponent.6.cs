@@ -39,7 +39,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         private void ValidateParamFile(ParamFileYearly model)
         {
-            using (var branchComponent = new BranchComponent(Context))
+            using (var branchComponent = new BranchComponent(Database))
             {
                 List<OperationResultStatus> results = new List<OperationResultStatus>();
                 // An unknown branch is recorded as WrongSpecification but does not stop

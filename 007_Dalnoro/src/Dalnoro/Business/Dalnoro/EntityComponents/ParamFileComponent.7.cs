@@ -82,7 +82,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         private void SetRamezanDateFields(ParamFileYearly item)
         {
-            var account = new AccountComponent(Context, CurrentUser);
+            var account = new AccountComponent(Database, SharedParameter);
             try
             {
                 var cacheData = account.GetUserCache();

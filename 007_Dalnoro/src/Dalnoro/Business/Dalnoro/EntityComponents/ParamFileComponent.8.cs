@@ -129,7 +129,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal void SaveBranchConfigTable(BranchConfig config)
         {
-            var businessObject = new BranchConfigTableBusinessObject(UnitOfWork);
+            var businessObject = new BranchConfigTableBusinessObject(Database);
 
             var row = businessObject.GetQuery(item => item.BranchCode == config.BranchCode, ParamFileReturnQueriesComponent.DefaultExpandForBranchConfig)
                 .FirstOrDefault();
@@ -142,7 +142,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     DalnoroReflectionHelper.OverWriteAllValues<BranchConfig, BranchConfigTable>(config, row);
                     businessObject.Update(row);
-                    new ChangeLogComponent(UnitOfWork, CurrentSession).LogChange(row, ChangeTypesForLog.Update);
+                    new ChangeLogComponent(Database, CurrentSession).LogChange(row, ChangeTypesForLog.Update);
                     scope.Complete();
                 }
             }
@@ -175,7 +175,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (!CurrentSession.UserId.HasValue)
                 throw new DalnoroBaseException(OperationResultStatus.UserIsNotAuthenticated);
 
-            var businessObject = new ParamFileYearlyBusinessObject(UnitOfWork);
+            var businessObject = new ParamFileYearlyBusinessObject(Database);
 
             // With caching off, the caller's criteria are used unchanged.
             if (!CacheSettings.IsCacheEnabled())

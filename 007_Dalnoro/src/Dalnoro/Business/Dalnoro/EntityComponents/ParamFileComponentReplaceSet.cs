@@ -52,8 +52,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Validation runs on the updated values before anything is written.
             this.ValidateYearlyRamezanDates(paramFileYearlyUpdateDb);
 
-            var businness = new ParamFileYearlyBusinessObject(this.Context);
-            var logBusinness = new LogParamFileYearlyBusinessObject(this.Context, this.DataContractToStore);
+            var businness = new ParamFileYearlyBusinessObject(this.Database);
+            var logBusinness = new LogParamFileYearlyBusinessObject(this.Database, this.DataContractToStore);
 
             // The update and its log row share one transaction scope, so if either call throws
             // before Complete, neither change is kept.
@@ -125,7 +125,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal List<ParamFileYearly> SearchNearestParamFilesInBranches(List<int> branchCodes, PersianDateTime startDateOfRamezanPersian, PersianDateTime endDateOfRamezanPersian)
         {
-            var branchComponent = new BranchComponent(this.Context, this.DataContractToStore);
+            var branchComponent = new BranchComponent(this.Database, this.DataContractToStore);
             try
             {
                 var current = branchComponent.GetCurrentUserBranchCodes();
@@ -146,7 +146,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal List<ParamFileYearly> SearchNearestParamFilesForCurrentBranch(PersianDateTime startDateOfRamezanPersian, PersianDateTime endDateOfRamezanPersian)
         {
-            var branchComponent = new BranchComponent(this.Context, this.DataContractToStore);
+            var branchComponent = new BranchComponent(this.Database, this.DataContractToStore);
             try
             {
                 return this.SearchNearestParamFilesInBranches(branchComponent.GetCurrentUserBranchCodes(), startDateOfRamezanPersian,endDateOfRamezanPersian);
@@ -233,7 +233,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         internal List<ParamFileYearly> QueryParamFiles(Expression<Func<ParamFileYearly, bool>> expressionPredicateWithValue, List<string> selectedFields = null)
         {
             // Expand inlines LinqKit invocations so Entity Framework can translate the predicate.
-            return new ParamFileYearlyBusinessObject(this.Context).Get(expressionPredicateWithValue.Expand(), selectedFields).ToList();
+            return new ParamFileYearlyBusinessObject(this.Database).Get(expressionPredicateWithValue.Expand(), selectedFields).ToList();
         }
     }
 }

@@ -60,7 +60,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             #endregion
 
-            var empComponent = new EmployeeComponent(_database, _sharedParameter);
+            var empComponent = new EmployeeComponent(Database, SharedParameter);
             try
             {
                 #region Check Emp_No
@@ -89,8 +89,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // back too.
                 using (var _scope = new TransactionScope())
                 {
-                    newEntity = _database.GetPartTimeComponent().Insert(entity);
-                    _database.GetLoggerComponent(_sharedParameter).InsertNewLog(newEntity, ChangeTypesForLog.Insert);
+                    newEntity = Database.GetPartTimeComponent().Insert(entity);
+                    Database.GetLoggerComponent(SharedParameter).InsertNewLog(newEntity, ChangeTypesForLog.Insert);
                     _scope.Complete();
                 }
 
@@ -113,7 +113,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (entity == null)
                 throw OperationResultFault.CreateOperationResultFaultException(OperationResultStatus.EmptyInputForUpdate);
 
-            var empComponent = new EmployeeComponent(_database, _sharedParameter);
+            var empComponent = new EmployeeComponent(Database, SharedParameter);
             try
             {
                 #region Check Emp_No
@@ -148,8 +148,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // Update and log are committed together or not at all.
                 using (TransactionScope Scope = new TransactionScope())
                 {
-                    currentEntity = _database.GetPartTimeComponent().UpdateApply(existingPartTimeForThisEmp);
-                    _database.GetLoggerComponent(_sharedParameter).InsertNewLog(currentEntity, ChangeTypesForLog.Update);
+                    currentEntity = Database.GetPartTimeComponent().UpdateApply(existingPartTimeForThisEmp);
+                    Database.GetLoggerComponent(SharedParameter).InsertNewLog(currentEntity, ChangeTypesForLog.Update);
                     Scope.Complete();
                 }
                 #endregion
@@ -185,9 +185,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 #region Insert Log
                 // Logged before deleting, while the entity is still loaded. Both steps share the
                 // transaction.
-                _database.GetLoggerComponent(_sharedParameter).InsertNewLog(deletedPartTime, ChangeTypesForLog.Delete);
+                Database.GetLoggerComponent(SharedParameter).InsertNewLog(deletedPartTime, ChangeTypesForLog.Delete);
                 #endregion
-                _database.GetPartTimeComponent().Delete(deletedPartTime);
+                Database.GetPartTimeComponent().Delete(deletedPartTime);
                 Scope.Complete();
             }
         }
@@ -209,7 +209,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public List<PartTimeKarkard> GetCurrentUserPartTimeKarkard(ServicePredicateBuilder<ViewEmployee> predicate, int persianYear, int persianMonth)
         {
             predicate.CheckNotNullPredicate();
-            var empComponent = new EmployeeComponent(_database, _sharedParameter);
+            var empComponent = new EmployeeComponent(Database, SharedParameter);
             try
             {
                 IQueryable<ViewEmployee> _workingQuery = empComponent.QueryViewEmployees2(predicate);
@@ -228,13 +228,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public List<PartTimeKarkardItem> GetPartTimeKarkardSummaryInfo(ServicePredicateBuilder<EmployeeSummaryInformation> predicate, int startYearPersian, int startMonthPersian, int endYearPersian, int endMonthPersian, PartTimeKarkerdGroupingFieldEnumeration groupingType)
         {
             predicate.CheckNotNullPredicate();
-            var empComponent = new EmployeeComponent(_database, _sharedParameter);
+            var empComponent = new EmployeeComponent(Database, SharedParameter);
             try
             {
                 IQueryable<EmployeeSummaryInformation> _workingQuery = empComponent.QuerySummaries(predicate);
                 // Only employees visible through QuerySummaries are passed on for the summary.
                 List<int> empNoList = _workingQuery.Select(row => row.Emp_No).ToList();
-                return _database.GetPartTimeComponent().GetPartTimeKarkardSummaryInfo(empNoList, startYearPersian, startMonthPersian, endYearPersian, endMonthPersian, groupingType);
+                return Database.GetPartTimeComponent().GetPartTimeKarkardSummaryInfo(empNoList, startYearPersian, startMonthPersian, endYearPersian, endMonthPersian, groupingType);
             }
             finally
             {
@@ -248,7 +248,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal IQueryable<PartTime> QueryPartTimes(Expression<Func<PartTime, bool>> predicate, List<string> include = null)
         {
-            return _database.GetPartTimeComponent().GetPartTimeBy(predicate.Expand(), include);
+            return Database.GetPartTimeComponent().GetPartTimeBy(predicate.Expand(), include);
         }
 
         #region GetPartTimeForCurrentUserBy
@@ -259,7 +259,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         internal IQueryable<PartTime> QueryPartTimesForCurrentUser(Expression<Func<PartTime, bool>> predicate, List<string> include = null)
         {
             // Se Securits
-            Guid? currentUser = _database.GetCurrentUserId();
+            Guid? currentUser = Database.GetCurrentUserId();
             if (currentUser == null)
                 throw OperationResultFault.CreateOperationResultFaultException(OperationResultStatus.UserNotAuthenticated);
 
@@ -279,7 +279,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         internal IQueryable<PartTime> QueryPartTimesForCurrentUserByPredicate(Expression<Func<PartTime, bool>> predicate, List<string> include = null)
         {
             // Se Securits
-            Guid? currentUser = _database.GetCurrentUserId();
+            Guid? currentUser = Database.GetCurrentUserId();
             if (currentUser == null)
                 throw OperationResultFault.CreateOperationResultFaultException(OperationResultStatus.UserNotAuthenticated);
 
@@ -295,7 +295,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// </summary>
         internal IQueryable<PartTime> ApplyEmployeeScopeFilter(ServicePredicateBuilder<PartTime> predicate)
         {
-            using (EmployeeComponent empComponent = new EmployeeComponent(_database, _sharedParameter))
+            using (EmployeeComponent empComponent = new EmployeeComponent(Database, SharedParameter))
             {
                 Expression<Func<EmployeeCache, bool>> cachePredicate = q => true;
                 cachePredicate = EmployeeCacheSecurity.Apply(cachePredicate);
@@ -307,14 +307,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 Criteria<PartTime> criteria = new Criteria<PartTime>().And(predicate.Criteria);
                 predicate.Criteria = criteria.And<int>(row => row.Emp_No, OperatorEnum.In, empNoList);
 
-                return _database.GetPartTimeComponent().GetPartTimeBy(predicate);
+                return Database.GetPartTimeComponent().GetPartTimeBy(predicate);
             }
         }
 
         internal IQueryable<PartTime> QueryPartTimesForCurrentUserByBuilder(ServicePredicateBuilder<PartTime> predicate)
         {
             // Se Securits
-            Guid? currentUser = _database.GetCurrentUserId();
+            Guid? currentUser = Database.GetCurrentUserId();
             if (currentUser == null)
                 throw OperationResultFault.CreateOperationResultFaultException(OperationResultStatus.UserNotAuthenticated);
 
@@ -332,7 +332,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// </summary>
         private Criteria<PartTime> GetSecurityPredicate()
         {
-            EmployeeComponent empComponent = new EmployeeComponent(_database, _sharedParameter);
+            EmployeeComponent empComponent = new EmployeeComponent(Database, SharedParameter);
             try
             {
                 var empCache = empComponent.GetEmployeeCaches(row => true).Select(row => row.Emp_No).ToList();
@@ -374,7 +374,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 // Strips the leading comma so the list reads "k1,k2".
                 keys.Remove(0, 1);
-                List<PartTimeSelectByKeyResult> selectedPartTimes = _database.GetPartTimeComponent().SelectByKey(keys.ToString());
+                List<PartTimeSelectByKeyResult> selectedPartTimes = Database.GetPartTimeComponent().SelectByKey(keys.ToString());
                 foreach (PartTimeSelectByKeyResult selectedPartTime in selectedPartTimes)
                 {
                     // Dictionary.Add throws if SelectByKey returns two rows with the same
@@ -409,7 +409,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         private int GetFinalBranchCode()
         {
             int branchCode = 0;
-            using (AccountComponent accountComponent = new AccountComponent(_database, _sharedParameter))
+            using (AccountComponent accountComponent = new AccountComponent(Database, SharedParameter))
             {
                 branchCode = accountComponent.GetUserCache().BranchCode;
             }

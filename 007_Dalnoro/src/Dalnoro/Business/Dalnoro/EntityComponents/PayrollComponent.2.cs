@@ -33,7 +33,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     payStructures = new List<PayStructure>();
                 }
                 List<PayStructure> existing;
-                using (BranchComponent c = new BranchComponent(this._context, this.UserInfo))
+                using (BranchComponent c = new BranchComponent(this.Database, this.SharedParameter))
                 {
                     // The branch must be among the current user's branches; otherwise nothing is
                     // deleted or saved.
@@ -62,8 +62,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 //-------------------ذخیره حکم کارگزینی------------------
                 using (var tr = new TransactionScope(this.TransactionScopeOption))
                 {
-                    var q = new PayStructureBusinessObject(this._context);
-                    var log = new LogChangeDataBusinessObject(this._context, this.UserInfo);
+                    var q = new PayStructureBusinessObject(this.Database);
+                    var log = new LogChangeDataBusinessObject(this.Database, this.SharedParameter);
                     #region ذخیره اطلاعات لاگ
                     if (existing != null)
                     {
@@ -77,7 +77,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     }
                     // Deletes are saved before the new rows are added, so the old records leave
                     // the store before the new ones go in.
-                    this._context.SaveChanges();
+                    this.Database.SaveChanges();
                     if (payStructures != null)
                     {
                         foreach (var item in payStructures)
@@ -88,7 +88,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             log.AddNewLog(item, global::Dalnoro.SharedConcepts.DalnoroDefinitions.ChangeTypesForLog.ثبت);
                         }
                     }
-                    this._context.SaveChanges();
+                    this.Database.SaveChanges();
                     // Both SaveChanges calls run inside this scope, so without Complete the
                     // deletes and inserts of this call are undone together.
                     tr.Complete();
@@ -101,7 +101,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// </summary>
         internal global::System.Linq.IQueryable<global::Dalnoro.Data.PayStructure> GetPayStructures(global::Dalnoro.Common.Predicate.ServicePredicateBuilder<global::Dalnoro.Data.PayStructure> builder)
         {
-                var q = new PayStructureBusinessObject(this._context);
+                var q = new PayStructureBusinessObject(this.Database);
                 return q.GetByCondition(builder);
         }
         internal IQueryable<PayStructure> QueryPayStructures(ServicePredicateBuilder<PayStructure> builder)
@@ -111,7 +111,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 throw new flaw(OperationResultStatus.ArgumentNull);
             }
             // A user with no selected branch is refused before any query is built.
-            Guid? branchid = this.UserInfo.BranchId;
+            Guid? branchid = this.SharedParameter.BranchId;
             if (!branchid.HasValue)
             {
                 throw new flaw(OperationResultStatus.NobranchselectedbyuserEror);
@@ -119,7 +119,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // The branch criteria are joined with And, so the caller's predicate can only narrow
             // the results, never widen them past the branch.
             builder.Predicate = builder.Predicate.And(BuildBranchCriteria());
-            var q = new PayStructureBusinessObject(this._context);
+            var q = new PayStructureBusinessObject(this.Database);
             return q.GetByCondition(builder);
         }
         /// <summary>
@@ -127,7 +127,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// </summary>
         internal global::System.Linq.IQueryable<global::Dalnoro.Data.PayStructure> GetPayStructuresByPredicate(global::System.Linq.Expressions.Expression<System.Func<global::Dalnoro.Data.PayStructure, bool>> predicate)
         {
-                var q = new PayStructureBusinessObject(this._context);
+                var q = new PayStructureBusinessObject(this.Database);
                 return q.GetByCondition(predicate, new List<string>());
         }
         internal global::System.Linq.IQueryable<global::Dalnoro.Data.PayStructure> QueryPayStructuresByPredicate(global::System.Linq.Expressions.Expression<System.Func<global::Dalnoro.Data.PayStructure, bool>> predicate)
@@ -136,7 +136,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     throw new flaw(OperationResultStatus.ObjectIsNull);
                 }
-                Guid? branchid = this.UserInfo.BranchId;
+                Guid? branchid = this.SharedParameter.BranchId;
                 if (!branchid.HasValue)
                 {
                     throw new flaw(OperationResultStatus.YouHaveNotAnyBranch);
@@ -144,7 +144,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // Starting from an always-true expression gives the And chain a base to build on.
                 Expression<Func<PayStructure, bool>> all = q => true;
                 predicate = all.And(predicate).And(BuildBranchPredicate());
-                var pay = new PayStructureBusinessObject(this._context);
+                var pay = new PayStructureBusinessObject(this.Database);
                 // Expand inlines the combined expressions so the query provider can translate the
                 // predicate.
                 return pay.GetByCondition(predicate.Expand(), new List<string>());

@@ -49,9 +49,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             ValidateReception(reception);
 
-            var attendanceComponent = new AttendanceComponent(Database, SharedParameters);
-            var includedItemComponent = new IncludedItemComponent(Database, SharedParameters);
-            var guestCarComponent = new GuestCarComponent(Database, SharedParameters);
+            var attendanceComponent = new AttendanceComponent(Database, SharedParameter);
+            var includedItemComponent = new IncludedItemComponent(Database, SharedParameter);
+            var guestCarComponent = new GuestCarComponent(Database, SharedParameter);
 
             AvoidInsertDuplicateGuestCarOrIncludedItemOrAttendance(reception,
                 attendanceComponent, includedItemComponent, guestCarComponent);
@@ -119,9 +119,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             ValidateReception(reception);
 
-            var attendanceComponent = new AttendanceComponent(Database, SharedParameters);
-            var includedItemComponent = new IncludedItemComponent(Database, SharedParameters);
-            var guestCarComponent = new GuestCarComponent(Database, SharedParameters);
+            var attendanceComponent = new AttendanceComponent(Database, SharedParameter);
+            var includedItemComponent = new IncludedItemComponent(Database, SharedParameter);
+            var guestCarComponent = new GuestCarComponent(Database, SharedParameter);
 
             AvoidInsertDuplicateGuestCarOrIncludedItemOrAttendance(reception,
                 attendanceComponent, includedItemComponent, guestCarComponent);
@@ -178,7 +178,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// </summary>
         private void ValidateReception(DtoReception reception)
         {
-            var personComponent = new PersonComponent(Database, SharedParameters);
+            var personComponent = new PersonComponent(Database, SharedParameter);
 
             // Loads every attendee's person in one query instead of one query per attendee.
             // Duplicate codes in the list only repeat a filter value.

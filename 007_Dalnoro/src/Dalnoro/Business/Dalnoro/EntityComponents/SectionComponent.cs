@@ -57,10 +57,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             ValidateSection(entity);
             CheckSectionCanBeAdded(entity);
 
-            var sectionBobj = UnitOfWork.SectionBusinessObject;
+            var sectionBobj = Database.SectionBusinessObject;
             var logSectionBobj = LogUnitOfWork.LogSectionBusinessObject;
 
-            using (var parameterFileComponent = new ParamFileComponent(UnitOfWork, LogUnitOfWork))
+            using (var parameterFileComponent = new ParamFileComponent(Database, LogUnitOfWork))
             {
                 var branchNumber = entity.BranchCode;
 
@@ -115,10 +115,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.ArgumentIsNull);
 
 
-            var sectionBobj = UnitOfWork.SectionBusinessObject;
+            var sectionBobj = Database.SectionBusinessObject;
             var logSectionBobj = LogUnitOfWork.LogSectionBusinessObject;
 
-            using (var parameterFileComponent = new ParamFileComponent(UnitOfWork, LogUnitOfWork))
+            using (var parameterFileComponent = new ParamFileComponent(Database, LogUnitOfWork))
             {
                 var sectionNumber = entity.Sec_No;
                 var includesField = new List<string>();
@@ -210,7 +210,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         public int GetManagerNotExecuteRequestCount(int secNo)
         {
-            using (var requestComponent = new RequestComponent(UnitOfWork, LogUnitOfWork))
+            using (var requestComponent = new RequestComponent(Database, LogUnitOfWork))
             {
                 RequestFilter requestFilter = new RequestFilter();
                 List<int> reqNo = new List<int>();
@@ -230,7 +230,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (entity == null)
                 throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.ArgumentIsNull);
 
-            var sectionBobj = UnitOfWork.SectionBusinessObject;
+            var sectionBobj = Database.SectionBusinessObject;
             var logSectionBobj = LogUnitOfWork.LogSectionBusinessObject;
 
             var beforeStandardSectionData = FindCurrentUserSectionByNumber(entity.Sec_No, null);
@@ -239,7 +239,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     OperationResultArgument.WrongSectionNumber(entity.Sec_No));
 
 
-            using (var radehComponent = new RadehComponent(UnitOfWork, LogUnitOfWork))
+            using (var radehComponent = new RadehComponent(Database, LogUnitOfWork))
             {
                 var radeh = radehComponent.GetBranchRadehQuery(row => row.Id == entity.RadehId, null).FirstOrDefault();
 
@@ -297,7 +297,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             // The merge is not wrapped in a TransactionScope here, and no section log row is
             // written for it.
-            UnitOfWork.SectionBusinessObject.MergeSection(sourceSectionNumber, destinationSectionNumber);
+            Database.SectionBusinessObject.MergeSection(sourceSectionNumber, destinationSectionNumber);
 
             // A merge moves users and employees as well as sections. If updating the caches fails,
             // all three caches are fully reloaded.
@@ -401,7 +401,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal IQueryable<Section> QuerySections(Expression<Func<Section, bool>> predicate, List<string> includes = null)
         {
-            return UnitOfWork.SectionBusinessObject.BeginQuery(predicate, includes);
+            return Database.SectionBusinessObject.BeginQuery(predicate, includes);
         }
 
         internal IQueryable<Section> QueryCurrentUserSections(Expression<Func<Section, bool>> predicate, List<string> includes = null)
@@ -418,7 +418,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.UserNotLoggedInToThisSession);
             }
 
-            var sectionBobj = UnitOfWork.SectionBusinessObject;
+            var sectionBobj = Database.SectionBusinessObject;
 
             Expression<Func<Section, bool>> filter = q => true;
             predicate = LinqKit.PredicateBuilder.And(LinqKit.PredicateBuilder.And(filter, predicate), GetCurrentUserSectionPredicate());
@@ -430,7 +430,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal IQueryable<Section> QuerySections(ServicePredicateBuilder<Section> predicate)
         {
-            return UnitOfWork.SectionBusinessObject.BeginQuery(predicate);
+            return Database.SectionBusinessObject.BeginQuery(predicate);
         }
 
         internal IQueryable<Section> QueryCurrentUserSections(ServicePredicateBuilder<Section> predicate)
@@ -447,7 +447,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.UserNotLoggedInToThisSession);
             }
 
-            var sectionBobj = UnitOfWork.SectionBusinessObject;
+            var sectionBobj = Database.SectionBusinessObject;
 
             predicate.Criteria = predicate.Criteria.And(GetCurrentUserSectionCriteria());
 
@@ -471,7 +471,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.BusinessRuleValidationFailed, OperationResultArgument.WrongSectionNumber(section.Sec_No));
             }
 
-            using (var radehComponent = new RadehComponent(UnitOfWork, LogUnitOfWork))
+            using (var radehComponent = new RadehComponent(Database, LogUnitOfWork))
             {
                 if (CollectionHelper.IsCollectionNullOrEmpty(radehComponent.GetBranchRadehQuery(row => row.Id == section.RadehId, null)))
                     throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.BusinessRuleValidationFailed, OperationResultArgument.WrongSectionNumber(section.Sec_No));
@@ -546,7 +546,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             section.WF_ParallelApproveEmp_No = null;
             section.WF_ParallelApproveStartDate = null;
 
-            using (var radehComponent = new RadehComponent(UnitOfWork, LogUnitOfWork))
+            using (var radehComponent = new RadehComponent(Database, LogUnitOfWork))
             {
                 // The radeh with the highest RadehNumber in the section's branch becomes the
                 // default. If the branch has none, any RadehId sent by the caller is kept, and
@@ -571,7 +571,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         private void RefreshSectionCache(Section section)
         {
             CacheManager.Instance.ReloadSection(section.Sec_No);
-            using (var employeeComponent = new EmployeeComponent(UnitOfWork, LogUnitOfWork))
+            using (var employeeComponent = new EmployeeComponent(Database, LogUnitOfWork))
             {
                 // Cached employees of this section take over the section's BranchCode, so they
                 // stay in step after an update.
@@ -629,7 +629,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         public List<SectionEmployeeCount> SectionEmployeeCount(ServicePredicateBuilder<Section> predicateSection, ServicePredicateBuilder<ViewEmployee> predicateEmployee)
         {
-            using (var employeeComponent = new EmployeeComponent(UnitOfWork, LogUnitOfWork))
+            using (var employeeComponent = new EmployeeComponent(Database, LogUnitOfWork))
             {
                 var emp1 = employeeComponent.GetViewEmployees(predicateEmployee);
 
@@ -637,32 +637,32 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // count.
                 var empNos = emp1.Select(i => i.Emp_No).ToList();
 
-                var sec1 = UnitOfWork.SectionBusinessObject.GetSectionEmployeeCount(predicateSection, empNos);
+                var sec1 = Database.SectionBusinessObject.GetSectionEmployeeCount(predicateSection, empNos);
                 return sec1;
             }
         }
         public DtoMobileSection GetManagerOfSection(int empNo, int secNo)
         {
-            return UnitOfWork.SectionBusinessObject.GetManagerOfSection(empNo, secNo);
+            return Database.SectionBusinessObject.GetManagerOfSection(empNo, secNo);
         }
 
         public DtoMobileSection GetManagerOfParentSection(int empNo, int secNo)
         {
-            return UnitOfWork.SectionBusinessObject.GetManagerOfParentSection(empNo, secNo);
+            return Database.SectionBusinessObject.GetManagerOfParentSection(empNo, secNo);
         }
 
         public int SetSectionSubstitute(int sectionManagerEmpNo, int? sectionSubstituteEmpNo)
         {
-            return UnitOfWork.SectionBusinessObject.SetSectionSubstitute(sectionManagerEmpNo, sectionSubstituteEmpNo);
+            return Database.SectionBusinessObject.SetSectionSubstitute(sectionManagerEmpNo, sectionSubstituteEmpNo);
         }
 
         public List<Section> GetSectionsForEmployeeRole(int empRoleId)
         {
-            using (var accountComponent = new AccountComponent(UnitOfWork, LogUnitOfWork))
+            using (var accountComponent = new AccountComponent(Database, LogUnitOfWork))
             {
                 var currentUser = accountComponent.GetUserCache();
                 var currentEmpRole =
-                      new WorkflowEmployeeRoleComponent(UnitOfWork, LogUnitOfWork)
+                      new WorkflowEmployeeRoleComponent(Database, LogUnitOfWork)
                      .ToDtoWorkflowEmployeeRole(
                             new WorkflowEmployeeRoleFilter
                             {
@@ -677,13 +677,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     return new List<Section>();
 
 
-                return UnitOfWork.SectionBusinessObject.GetSectionsEqualTo(empRoleId);
+                return Database.SectionBusinessObject.GetSectionsEqualTo(empRoleId);
             }
         }
 
         internal List<SectionShift> GetSectionShifts(List<int> sectionNumbers)
         {
-            return UnitOfWork.SectionBusinessObject.GetSectionShift(sectionNumbers);
+            return Database.SectionBusinessObject.GetSectionShift(sectionNumbers);
         }
 
         public List<LogSection> GetSectionLogs(ServicePredicateBuilder<LogSection> predicate)

@@ -123,7 +123,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 actionText.Append(shiftBusinessObject.GetChanges(deleteFrom.ShiftNo)); 
                 string  objectsText = actionText.ToString(); 
 
-                int   logID= Context.Logger.LogFormAction(objectsText);
+                int   logID= Database.Logger.LogFormAction(objectsText);
                 trs.Complete();
             }
 

@@ -113,13 +113,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // The filter is applied in the query, so Entity Framework translates it to SQL. The
             // predicate must therefore use only translatable expressions.
-            IQueryable<HpShift> query = DataContext.Instance.HpShift;
+            IQueryable<HpShift> query = Database.Instance.HpShift;
             query = query.Where(predicate);
             return query.ToList();
         }
         public int PublicSearchForHpShiftCount(ServicePredicateBuilder<HpShift> predicate)
         {
-            IQueryable<HpShift> query = DataContext.Instance.HpShift;
+            IQueryable<HpShift> query = Database.Instance.HpShift;
             // Count runs the filter in the database without loading any rows.
             return query.Count(predicate);
         }
