@@ -7,13 +7,8 @@ using Dalnoro.Framework.BusinessBase;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using LinqKit;
-using ServiceShared.DataTable;
-using ServiceShared.Account;
-using Dalnoro.ExternalResouces;
-using Dalnoro.Business.Dalnoro.SearchPredicate;
 using System.Data.Entity;
 using Dalnoro.Business.Dalnoro.Dto;
-using Dalnoro.Common.Services;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -30,7 +25,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // Expand inlines the LinqKit expression so Entity Framework can translate it; the
             // whole filtered set is loaded into memory.
-            return Context.UserAccessGroups.Where(predicate.Expand(),accessKeys).ToList();
+            return Database.UserAccessGroups.Where(predicate.Expand(),accessKeys).ToList();
         }
 
         /// <summary>

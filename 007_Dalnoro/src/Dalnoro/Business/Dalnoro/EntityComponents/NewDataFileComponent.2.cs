@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.DbConverter;
 using Dalnoro.Common;
 using Dalnoro.Data;
 using Dalnoro.Data.Repositories;
@@ -11,10 +10,7 @@ using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.DalnoroEntityConcepts;
 using MD.PersianDateTime;
-using Dalnoro.CustomRoutine.CommonHelper;
-using Dalnoro.Business.Dalnoro.EntityComponents.CalculationEngineComponentUtilitie;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -31,8 +27,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             int endTime, CardNumberEnumeration currentStatus,
             CardNumberEnumeration newStatus, int duration)
         {
-            NewDalnoroEmployeeComponent empManager = new NewDalnoroEmployeeComponent(RepositoryFactory, EntityFactory, UnitOfWork);
-            NewCardComponent cardManager = new NewCardComponent(RepositoryFactory, EntityFactory, UnitOfWork);
+            NewDalnoroEmployeeComponent empManager = new NewDalnoroEmployeeComponent(DalnoroRepoFactory, EntityFactory, UnitOfWork);
+            NewCardComponent cardManager = new NewCardComponent(DalnoroRepoFactory, EntityFactory, UnitOfWork);
             // Duration must be at least 5 and also pass IsValidTimeInput; it is stored later in
             // DeviceNumber of each new record.
             if (duration < 5 || !IsValidTimeInput(duration))
@@ -195,7 +191,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public List<NewDataFile> SearchForEmployeeNumbersBetweenDates(List<long> employeeNumbers, PersianDateTime startDatePersian,
 PersianDateTime endDatePersian)
         {
-            NewDalnoroEmployeeComponent empManager = new NewDalnoroEmployeeComponent(RepositoryFactory, EntityFactory, UnitOfWork);
+            NewDalnoroEmployeeComponent empManager = new NewDalnoroEmployeeComponent(DalnoroRepoFactory, EntityFactory, UnitOfWork);
             // The result is not used in this method, but the call still runs before the search.
             var employees = empManager.GetEmployeeCachesByEmployeeNumbers(employeeNumbers);
 

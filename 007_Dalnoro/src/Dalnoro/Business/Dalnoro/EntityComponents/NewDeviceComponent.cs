@@ -1,16 +1,12 @@
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Common;
 using Dalnoro.Data;
-using Dalnoro.Data.Entities.Logs;
 using Dalnoro.Data.Repositories;
 using Dalnoro.Data.Shared;
-using Dalnoro.Data.Stimulsoft.Entities.shared;
-using Dalnoro.ExternalResouces.HardwareService;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.SharedDefinitions;
 using ServiceShared;
 using ServiceShared.DeviceConcepts;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
@@ -55,7 +51,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 throw CreateOperationResultException(OperationResultStatus.EntityIsNullOrEmpty);
             }
 
-            var newProductComponent = new NewProductComponent(SharedRepositoryFactory, CurrentCallSharedParameter);
+            var newProductComponent = new NewProductComponent(SharedRepoFactory, SharedParameter);
             List<int> filterProductNumber = new List<int>();
             filterProductNumber.Add(entity.ProductNumber);
             //معلوم شود که این کاربر به پروداکت نامبر انتخابی دسترسی دارد یا خیر
@@ -84,7 +80,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 // The log row is written before the insert and in the same scope, so either both
                 // are stored or neither is when Complete is not reached.
-                DalnoroRepositoryFactory.DeviceRepository.InsertNewLog(entity, ChangeTypesForLog.New, CurrentCallSharedParameter);
+                DalnoroRepositoryFactory.DeviceRepository.InsertNewLog(entity, ChangeTypesForLog.New, SharedParameter);
                 DalnoroRepositoryFactory.DeviceRepository.InsertNoLog(entity);
                 tsTransaction.Complete();
             }
@@ -116,7 +112,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 throw CreateOperationResultException(OperationResultStatus.EntityIsNullOrEmpty);
             }
 
-            var newProductComponent = new NewProductComponent(SharedRepositoryFactory, CurrentCallSharedParameter);
+            var newProductComponent = new NewProductComponent(SharedRepoFactory, SharedParameter);
             List<int> filterProductNumber = new List<int>();
             filterProductNumber.Add(entity.ProductNumber);
 
@@ -161,7 +157,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 // Logs the merged entityOld, not the incoming entity, so the log shows the values
                 // that are actually saved.
-                DalnoroRepositoryFactory.DeviceRepository.InsertNewLog(entityOld, ChangeTypesForLog.Edit, CurrentCallSharedParameter);
+                DalnoroRepositoryFactory.DeviceRepository.InsertNewLog(entityOld, ChangeTypesForLog.Edit, SharedParameter);
                 DalnoroRepositoryFactory.DeviceRepository.UpdateNoLog(entityOld);
                 tsTransaction.Complete();
             }
@@ -206,7 +202,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             using (TransactionScope tsTransaction = new TransactionScope())
             {
-                DalnoroRepositoryFactory.DeviceRepository.InsertNewLog(destinationDevice, ChangeTypesForLog.Delete, CurrentCallSharedParameter);
+                DalnoroRepositoryFactory.DeviceRepository.InsertNewLog(destinationDevice, ChangeTypesForLog.Delete, SharedParameter);
                 DalnoroRepositoryFactory.DeviceRepository.Delete(destinationDevice.DeviceNumber);
                 tsTransaction.Complete();
             }

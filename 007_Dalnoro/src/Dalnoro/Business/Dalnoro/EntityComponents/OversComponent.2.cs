@@ -8,19 +8,15 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     using System.Linq;
     using System.Text;
     using Framework;
-    using Dalnoro.SharedConcepts.Dalnoro;
     using global::Dalnoro.Business.Dalnoro.Dto;
     using global::Dalnoro.Business.Shared.Cache;
     using global::Dalnoro.Common;
     using global::Dalnoro.Data;
     using Common;
-    using Dalnoro.Data.Resources;
     using DalnoroDefinitions;
     using MD.PersianDateTime;
     using Newtonsoft.Json;
-    using ServiceShared.Business.Dalnoro.DataServices;
     using ServiceShared.Dto.Dalnoro;
-    using ServiceShared.External.AttendanceServer;
 
     public partial class OversComponent : BaseComponent
     {
@@ -35,7 +31,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var overLogInfo = new Dictionary<string, Over>();
             List<EmployeeCache> allEmployees;
             using (var employeeComponent =
-                new EmployeeComponent(UnitOfWork.Context, OperationInfo))
+                new EmployeeComponent(Database.Context, OperationInfo))
             {
                 allEmployees =
                     employeeComponent.GetEmployeeCache(
@@ -72,7 +68,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 }
             }
 
-            var existingOvers = new OverDataService(UnitOfWork, OperationInfo)
+            var existingOvers = new OverDataService(Database, OperationInfo)
                 .GetOversByKeys(string.Join(",", overLogInfo.Keys));
 
             var bulkSaveOvers = overLogInfo.Values.ToList();
@@ -98,7 +94,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             var currentUserId = GetCurrentUserId();
             var sbLog = new StringBuilder();
-            UnitOfWork.Context.Connection.Open();
+            Database.Context.Connection.Open();
             foreach (var overs2D in overs2DArray)
             {
                 sbLog.Clear();
@@ -194,7 +190,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     var sql = sbLog.ToString();
                     if (sql.IsNotNullOrEmpty())
                     {
-                        var resultCount = UnitOfWork.Context.ExecuteStoreCommand(sql, new object[0]);
+                        var resultCount = Database.Context.ExecuteStoreCommand(sql, new object[0]);
                     }
                 }
                 catch (Exception execp)
@@ -204,7 +200,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 }
             }
 
-            UnitOfWork.Context.Connection.Close();
+            Database.Context.Connection.Close();
             var events = result.Where(item => item.ErrorList.IsCollectionNullOrEmpty())
                 .Select(@overSaveResult => (new AutoCalcEventData() { EmployeeId = @overSaveResult.EmployeeId })).ToList();
 
