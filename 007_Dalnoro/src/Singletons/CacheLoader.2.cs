@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using Dalnoro.Business;
-using Dalnoro.Framework.BusinessBase.Configuration;
 
 namespace Singletons
 {

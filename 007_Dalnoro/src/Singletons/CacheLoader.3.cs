@@ -5,7 +5,6 @@ using Dalnoro.SharedConcepts;
 using Dalnoro.Business.Shared.Cache;
 using ServiceShared.CacheManagment;
 using Dalnoro.Data;
-using Dalnoro.Data.Shared.BusinessEntity;
 using Dalnoro.Framework.BusinessBase;
 
 namespace Singletons

@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Common;
-using Dalnoro.DataAccess;
 using ServiceShared.CacheManagment;
 
 namespace Singletons

@@ -4,9 +4,7 @@ using System;
 using System.Data.SqlClient;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Data;
-using Dalnoro.Data.Entity;
 using ServiceShared.CacheManagment;
-using static Configuration.SystemConstants;
 using LinqKit;
 
 #endregion

@@ -8,11 +8,8 @@ using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Data.HumanResources;
-using Dalnoro.Business.DalnoroBusinessLayer.HumanResources;
 using Dalnoro.SharedConcepts;
 using MD.PersianDateTime;
-using Dalnoro.Business.Dalnoro.BusinessComponents;
 
 namespace Singletons
 {

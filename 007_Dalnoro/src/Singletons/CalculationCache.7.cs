@@ -4,15 +4,9 @@
 
 using System;
 using System.Runtime.CompilerServices;
-using Dalnoro.Framework.BusinessBase.Framework;
-using Dalnoro.Framework.BusinessBase.Dalnoro.Business;
-using Dalnoro.Framework.BusinessBase.Dalnoro.Interface;
-using Dalnoro.Framework.Shared.Model;
 using MD.PersianDateTime;
 using System.Collections.Generic;
 using System.Linq;
-using Dalnoro.Common.GeneralServices;
-using Dalnoro.Business.Dalnoro.SharedMethod;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
 using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;

@@ -1,8 +1,6 @@
 using System;
-using Dalnoro.Business.Facilities.Common.Calculations.Utilities;
 using Dalnoro.Common;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.ServiceShared.ServicesEnums.Calculation.Dalnoro;
 
 namespace Singletons
 {

@@ -4,19 +4,11 @@ using Dalnoro.Common;
 using Dalnoro.Data;
 using Dalnoro.Business;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.DalnoroCommonTableDefinitions;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.Business.HelperAndUtilities.Utility;
-using Dalnoro.Business.HelperAndUtilities.Calculation;
 using System.Transactions;
-using Dalnoro.ServiceShared.HelperAndUtilities.Calculation;
-using Dalnoro.Business.HelperAndUtilities.Import;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.DalnoroLogTableDefinitions.DalnoroCalculationLogTableDefinitions;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.DalnoroCommonTableDefinitions.DalnoroCalculationCommonTableDefinitions;
 using System.IO.Compression;
 using Newtonsoft.Json;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.DalnoroCommonTableDefinitions.DalnoroDutyWorkTableDefinitions;
 
 
 namespace Singletons

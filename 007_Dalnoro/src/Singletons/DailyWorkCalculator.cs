@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Common.Utilities;
-using Dalnoro.Framework.BusinessBase.DalnoroCommandBase;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 
 namespace Singletons

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.ServiceShared.HelperAndUtilities;
-using Dalnoro.ServiceShared.HelperAndUtilities.CalculationCommonMethods;
 
 namespace Singletons
 {

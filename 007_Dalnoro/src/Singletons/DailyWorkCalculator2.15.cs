@@ -1,5 +1,4 @@
 using System;
-using Dalnoro.ServiceShared.HelperAndUtilities.CalculationHelpers;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 
 namespace Singletons

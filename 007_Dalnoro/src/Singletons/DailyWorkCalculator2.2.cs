@@ -1,31 +1,12 @@
 using System;
 using System.Linq;
 using System.Linq.Expressions;
-using Dalnoro.Business.ScriptInterpreter;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.Common.Cryptography;
-using Dalnoro.Common.DataAccess;
-using Dalnoro.Common.Utilities;
-using Dalnoro.Common.DateAndTime;
-using Dalnoro.Common.MailUtility;
 
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.CommonUtilities;
-using Dalnoro.Data.LinqExtension;
-using Dalnoro.Business.DataTransferObjects.GeneralDTO;
-using Dalnoro.Business.DataTransferObjects.DTO;
-using Dalnoro.Business.GlobalSettingSection;
-using Dalnoro.ExternalResouces;
-using Dalnoro.Business.ReportCreator;
-using Dalnoro.Data.Query;
-using Dalnoro.Common.ValueSetUtility;
 using System.Net.Mail;
-using Dalnoro.Common.PersianCalendar;
-using Dalnoro.Common.EmployeeToOrganization;
-using Dalnoro.Data.Domain;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.Business.CalculationServer;
 
 namespace Singletons
 {

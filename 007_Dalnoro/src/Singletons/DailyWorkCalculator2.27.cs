@@ -1,10 +1,7 @@
 using System;
 using System.Data.Entity;
 using ServiceShared;
-using Dalnoro.ServiceShared.SharedDtos.EmployeeSharedDtos;
 using System.Linq.Expressions;
-using Dalnoro.Business.SystemSettingsBusinessLogic;
-using Dalnoro.Common.Utilities;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 
 namespace Singletons

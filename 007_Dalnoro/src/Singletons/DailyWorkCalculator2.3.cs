@@ -1,11 +1,9 @@
 using System;
 using System.Linq;
 using Dalnoro.Common;
-using Dalnoro.ServiceShared.HelperAndUtilities.BasicConcepts;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.SharedClasses;
 
 namespace Singletons
 {

@@ -1,15 +1,8 @@
 using System;
 using System.Linq;
-using Dalnoro.Common.TypeTools;
 using Dalnoro.Data;
-using Dalnoro.ExternalResouces;
-using Dalnoro.ExternalResouces.CommonConstants.Charting;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.Framework.Extensions;
-using Dalnoro.Framework.Validation.CommonUsePublicRules;
-using Dalnoro.Framework.BusinessBase.DataAccess;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.DalnoroAssertions;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 
 

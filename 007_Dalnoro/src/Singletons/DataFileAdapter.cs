@@ -1,7 +1,6 @@
 using Dalnoro.Business.Shared.Dto;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.Framework.BusinessBase.Self.Dto;
-using Dalnoro.Common.Extensions;
 
 namespace Singletons
 {

@@ -1,12 +1,5 @@
 using System.Data.Entity;
-using Dalnoro.Localization;
-using Dalnoro.ServiceShared.SharedDtos.EmployeeSharedDtos;
 using System.Linq.Expressions;
-using Dalnoro.Business.SystemSettingsBusinessLogic;
-using Dalnoro.Business.BaseDataBusinessLogic;
-using Dalnoro.ServiceShared.View;
-using Dalnoro.ExternalResources;
-using Dalnoro.Common.Utilities;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 
 namespace Singletons

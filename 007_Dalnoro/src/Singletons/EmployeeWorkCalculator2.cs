@@ -2,7 +2,6 @@
 
 using System;
 using System.Collections.Generic;
-using Dalnoro.Business.Calculation.CalculationCommonCode;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using System.Linq;
 using Dalnoro.Common;

@@ -3,36 +3,16 @@ using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 using System;
-using Dalnoro.Common.Contexts.CompanyBusinessContext;
-using Dalnoro.Common.Exceptions;
-using Dalnoro.ServiceShared.Pagination;
 
 using System.Linq;
 using System.Collections.Generic;
 
 using Dalnoro.Data;
-using Dalnoro.ExternalResources.TahesinProgram;
-using Dalnoro.Data.Concrete.Repositories.Module.Base.Calculation.Repositories;
-using Dalnoro.Data.DataObjects.Company.Module.Calculation;
 
-using NewCalculationWorker;
-using NewCalculationRoutines;
-using NewCalculationOptimization;
 
-using Dalnoro.Business.HelperAndUtilities.NewCalculation.Engine.Optimizations;
 
-using ServiceShared.HelperAndUtilities.Enumerations.ListItems;
-using Dalnoro.SharedConcepts.HelperStructures;
 using MD.PersianDateTime;
-using Dalnoro.ServiceShared.Pagination.Core;
-using Dalnoro.Business.Security;
-using Dalnoro.Business.HelperAndUtilities.NewCalculation.Engine.Routines;
-using static Dalnoro.Common.UtilitoryMethods.RoutineAndHelpers;
-using Dalnoro.Business.Hrm.Applications.Databank;
-using Dalnoro.Business.Hrm.Applications.Databank.Employee;
 using Dalnoro.Common;
-using static Dalnoro.Common.UtilitoryMethods.UserAccessibilityRelatedMetods;
-using Dalnoro.Common.Contexts;
 
 internal sealed class HourlyCalculationPreprocessor
 {

@@ -2,7 +2,6 @@
 
 using System;
 using System.Linq;
-using Dalnoro.Common.Utility;
 using Dalnoro.CustomRoutine;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;

@@ -10,7 +10,6 @@ using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.Business.Self.ZaltaVelEntityComponent;
 using Dalnoro.Framework.BusinessBase.Self.Dto;
 using Dalnoro.Business.Self.Dto;
-using Dalnoro.Framework.BusinessBase.General.Entities;
 using ServiceShared;
 using ServiceShared.ServiceLayerShared;
 using Dalnoro.Business.Shared.Cache;

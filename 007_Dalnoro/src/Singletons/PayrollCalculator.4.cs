@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.Business.Dalnoro.EntityComponents;
-using Dalnoro.Business.Dalnoro.MultipleComponent;
 using Dalnoro.Business.Shared;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Utilities;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;

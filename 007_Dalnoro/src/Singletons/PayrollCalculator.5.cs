@@ -1,21 +1,13 @@
 using System.Collections.Generic;
 using System.Linq;
-using Dalnoro.Business.Managers.BusinessServices.CalculationManagement.CoreImplementation.Calculation;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Common;
-using Dalnoro.Common.Constants;
 using Dalnoro.Data;
-using Dalnoro.Data.CustomRoutins;
-using Dalnoro.Data.Repository.Logging;
-using Dalnoro.Data.Repository.SystemFramework;
-using Dalnoro.Framework.BusinessBase.ResultManagement;
-using Dalnoro.ServiceShared.CalculationServiceShared.NewInfrastructures;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.SharedConcepts.CoreBusinessDefinition;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
 

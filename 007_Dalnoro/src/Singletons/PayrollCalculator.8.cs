@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Common.Utils;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.ServiceShared.Dto.Shared;
-using Dalnoro.ServiceShared.Dto.Shared.BasicDataShared;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 

@@ -3,24 +3,17 @@ using System.Collections.Generic;
 using Dalnoro.Common;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared;
-using ServiceShared.Dic;
-using ServiceShared.Dto;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.Data;
-using Dalnoro.Data.Data_Entities;
 using Dalnoro.Data.Repositories;
 using Dalnoro.Data.Shared;
 using MD.PersianDateTime;
 using Dalnoro.ServiceShared;
-using Dalnoro.ServiceShared.IServices;
-using Dalnoro.ServiceShared.RequestResults;
-using Dalnoro.ServiceShared.Requests;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;
-using Dalnoro.ServiceShared.ServicesModels;
 
 namespace Singletons
 {

@@ -2,7 +2,6 @@ using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Business.Self.Dto;
 using Dalnoro.Business.Self.EntityComponent;
-using Dalnoro.Business.Self.Exceptions;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Dto;
 using Dalnoro.Data;

@@ -6,7 +6,6 @@ using MD.PersianDateTime;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Common;
-using Dalnoro.Business.ServiceResource;
 using Dalnoro.Business.Shared;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Dto;

@@ -1,20 +1,14 @@
 using System.Data.SqlClient;
 using Dalnoro.Business.Dalnoro.EntityComponents;
-using Dalnoro.Business.Shared.Helper;
-using Dalnoro.Business.Shared.Security;
 using Dalnoro.Business.Workflow.EntityComponents;
 using Dalnoro.SharedConcepts.WorkflowDefinitions;
 using Dalnoro.SharedConcepts.WorkflowDto;
 
 using Dalnoro.Framework.BusinessBase.Workflow.BusinessObject;
-using Dalnoro.SharedConcepts.Workflow.Dto;
 
 using Dalnoro.Common;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.WorkflowDefinitions.Helper;
-using Dalnoro.Utility.Utilities.GUtility;
-using Dalnoro.ConfigurationManager;
 
 namespace Singletons
 {

@@ -1,5 +1,4 @@
 using Dalnoro.Common;
-using Dalnoro.Common.UIData;
 using Dalnoro.Data;
 
 

@@ -1,4 +1,3 @@
-using Dalnoro.Business.Dalnoro.EmployeeEvents;
 using Dalnoro.Data;
 
 namespace Dalnoro.Business.Dalnoro.Dto

@@ -1,4 +1,3 @@
-using Dalnoro.Common.Helpers;
 using Dalnoro.Data;
 
 namespace Dalnoro.Business.Dalnoro.Dto

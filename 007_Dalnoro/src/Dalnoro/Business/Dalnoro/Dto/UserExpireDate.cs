@@ -1,5 +1,4 @@
 using System;
-using Dalnoro.Business.Dalnoro.Userpanel;
 using System.Runtime.Serialization;
 using Dalnoro.Data;
 

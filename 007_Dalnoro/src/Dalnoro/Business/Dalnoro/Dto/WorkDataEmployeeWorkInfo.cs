@@ -2,13 +2,8 @@ using System;
 using System.Linq;
 using MD.PersianDateTime;
 using System.Collections.Generic;
-using Dalnoro.Common.CustomConstants;
-using Dalnoro.Business.Dalnoro.Managers;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.ServiceShared.EmootorWebInterface.ReadModels;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Common.HelpersAndUtilities;
-using Dalnoro.Common.CustomExceptions;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;
 

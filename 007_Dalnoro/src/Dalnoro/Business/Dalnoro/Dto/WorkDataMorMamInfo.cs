@@ -1,10 +1,6 @@
 using Dalnoro.Common;
 using Dalnoro.Data;
-using Dalnoro.SharedConcepts.KarExceptions;
 using System.Linq.Expressions;
-using Dalnoro.Data.Customized;
-using Dalnoro.Data.Dalnoro_Views;
-using Dalnoro.SharedConcepts.Remote.FilteringServices;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Business.Dalnoro.Dto

@@ -1,5 +1,4 @@
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.CacheManager;
 using LinqKit;
 using System;
 using System.Collections.Generic;

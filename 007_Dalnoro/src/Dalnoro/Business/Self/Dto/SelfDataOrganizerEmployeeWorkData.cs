@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Dalnoro.Common.CalendarHelper;
 using Dalnoro.Framework.BusinessBase.Self.Dto;
-using Dalnoro.SharedConcepts.CoreConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Common;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;

@@ -12,7 +12,6 @@ using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.Framework.BusinessBase.Self.BusinessObject;
-using Dalnoro.Framework.BusinessBase.Self.DtoObject;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using LinqKit;
 using ServiceShared;

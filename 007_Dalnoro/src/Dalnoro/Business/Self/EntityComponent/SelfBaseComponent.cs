@@ -1,6 +1,5 @@
 using System;
 using ServiceShared;
-using Dalnoro.Business.Self.Services;
 using Dalnoro.Data;
 using System.Data.Entity.Core.Objects;
 using System.Data.Entity.Infrastructure;

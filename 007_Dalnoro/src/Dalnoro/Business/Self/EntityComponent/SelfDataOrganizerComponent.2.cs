@@ -2,17 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.Business.Dalnoro.EntityComponents;
-using Dalnoro.Business.SelfService.EntityComponent;
-using Dalnoro.Business.Self.Infrastructures.EntityComponent.ProtocolManager;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
-using Dalnoro.SharedConcepts.Definitions.EnterPriceDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.SelfDataDefinitions;
 using Dalnoro.SharedConcepts.SelfDto;
-using Dalnoro.SharedConcepts.ServiceArgument.SelfArgs.EntityComponents;
-using Dalnoro.SharedConcepts.ServiceMessage.SelfMessage.EntityComponents;
 
 namespace Dalnoro.Business.Self.EntityComponent
 {

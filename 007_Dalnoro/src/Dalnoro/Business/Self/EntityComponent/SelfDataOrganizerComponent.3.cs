@@ -7,7 +7,6 @@ using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.HelperDto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.SelfDto;
 using MD.PersianDateTime;

@@ -9,9 +9,6 @@ using Dalnoro.Business.Shared.Cache;
 using MD.PersianDateTime;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.SelfDto;
-using Dalnoro.SharedConcepts.SelfAssign;
-using Dalnoro.SharedConcepts.SelfDailyTimeKeep;
-using Dalnoro.SharedConcepts.SelfShiftReplacement;
 using System.Data.Entity;
 using System.Linq.Expressions;
 

@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
-using Dalnoro.Framework.Component;
 using MD.PersianDateTime;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Common;
-using Dalnoro.Common.LogHelper;
 using Dalnoro.SharedConcepts.SelfDefinitions;
 using Dalnoro.Framework;
 using LinqKit;

@@ -1,24 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Dalnoro.Business.Define.DefineEntities;
-using Dalnoro.Business.Order.EntityComponent;
 using Dalnoro.Business.Self.Dto;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Dto;
-using Dalnoro.Business.WorkProgram.EntityComponent;
 using Dalnoro.Common;
-using Dalnoro.Common.DalnoroException;
-using Dalnoro.Common.SystemConcepts;
 using Dalnoro.CustomRoutine;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Self.Dto;
-using Dalnoro.ServiceShared.ExcelHandler;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto.DalnoroEnvironmentInfos;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.DalnoroSynonyms;
 using MD.PersianDateTime;
 using Singletons;
 

@@ -5,15 +5,10 @@ using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Self.Dto;
 using Dalnoro.Common;
 using Dalnoro.Framework.BusinessBase.Self.Dto;
-using Dalnoro.SharedConcepts.HelperAndUtilities;
-using Dalnoro.SharedConcepts.HelperAndUtilities.RoutineSharedDto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.StandardInterfaceProvider;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.Persistable;
 using Dalnoro.SharedConcepts.SelfDto;
 using Dalnoro.Data;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.DalnoroComponentConceptCustomServiceClasses;
 
 namespace Dalnoro.Business.Self.EntityComponent
 {

@@ -1,11 +1,7 @@
 using System.Collections.Generic;
 using MD.PersianDateTime;
 using Dalnoro.Common;
-using Dalnoro.Data.CardableEntities;
-using Dalnoro.Data.ShiftSchedule.Concrete;
-using Dalnoro.Data.WorkSchedule.Concrete;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.ServiceShared.Self.Schedule.Concrete;
 using System.Linq;
 using System;
 using Dalnoro.Business.Shared.Cache;

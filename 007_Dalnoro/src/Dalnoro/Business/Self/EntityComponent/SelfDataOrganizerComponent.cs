@@ -4,18 +4,10 @@ using System.Linq;
 using Dalnoro.Data;
 using ServiceShared;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.SharedConcepts.SelfEnum;
 using MD.PersianDateTime;
-using Dalnoro.Business.Self.ExtensionMethod;
 using Dalnoro.SharedConcepts.SelfDto;
-using Dalnoro.SharedConcepts.CustomEnum;
-using Dalnoro.SharedConcepts.SelfMessage;
 using Dalnoro.Common;
-using Dalnoro.Business.Self.Common;
-using Dalnoro.Business.Self.LogSelf;
-using Dalnoro.Framework.BusinessBase.Self.ActionResultRequests.TablesViewModel;
 using Dalnoro.Framework.BusinessBase.Self.Dto;
-using Dalnoro.Framework.BusinessBase.CommonResult;
 namespace Dalnoro.Business.Self.EntityComponent
 {
     public partial class SelfDataOrganizerComponent : SelfBaseComponent

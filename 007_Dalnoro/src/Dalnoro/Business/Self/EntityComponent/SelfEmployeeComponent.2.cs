@@ -1,12 +1,6 @@
 using System.Data.Entity;
-using Dalnoro.Business.Dalnoro.BusinessRules.EmployeeRules;
 using Dalnoro.Business.Self.Dto;
 using Dalnoro.Common;
-using Dalnoro.Common.Compression;
-using Dalnoro.Common.IO;
-using Dalnoro.Common.Linq;
-using Dalnoro.Common.Serialization;
-using Dalnoro.Create.Reporting.Statistic.FaceToFaceAudit;
 using Dalnoro.Data;
 
 using System;
@@ -14,16 +8,9 @@ using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Common.Resource;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using System.Data;
-using Dalnoro.Business.Extension;
-using Dalnoro.Common.Population.Enum;
 using System.Reflection.Emit;
-using Dalnoro.Common.Dynamic;
-using Dalnoro.Common.Population;
-using Dalnoro.Data.Entity.Context;
-using Common;
 
 namespace Dalnoro.Business.Self.EntityComponent
 {

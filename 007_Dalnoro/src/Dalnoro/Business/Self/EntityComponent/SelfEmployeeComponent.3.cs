@@ -4,10 +4,8 @@ using System.Linq;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Business.Self.Dto;
 using Dalnoro.Common;
-using Dalnoro.Common.MtProvider;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
-using Dalnoro.Business.CommonDtoes;
 
 namespace Dalnoro.Business.Self.EntityComponent
 {

@@ -5,16 +5,12 @@ using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using MD.PersianDateTime;
 using Dalnoro.Common;
-using Dalnoro.Data.Repository;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
 using Dalnoro.Framework.BusinessBase.Self.Dto;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Framework.ServiceResultRouting;
 using System.Linq.Expressions;
 using LinqKit;
-using Dalnoro.Common.Enum;
 using Dalnoro.Business.Shared.Dto;
-using Dalnoro.Business.Shared.Cache.Employee.ComplexCache;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Business.Self.Dto;
 namespace Dalnoro.Business.Self.EntityComponent

@@ -3,14 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.Business.Self.Dto;
 using Dalnoro.Common;
-using Dalnoro.Common.CustomTypes.Concrete;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
-using Dalnoro.ExternalResouces.DalnoroTransactions;
-using Dalnoro.Framework.BusinessBase.Contracts.Mapper;
-using Dalnoro.Framework.BusinessBase.Exceptions;
-using Dalnoro.Framework.BusinessBase.Transaction;
-using Dalnoro.Framework.EntityFramework.Infrastructure.Exceptions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 

@@ -1,21 +1,9 @@
 using System.Collections.Generic;
-using Common.CustomClasses;
-using Dalnoro.Business.Shift;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
-using Dalnoro.Framework.BusinessBase.DependencyInjection;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.Common.CustomTypes.Concrete;
-using Dalnoro.Data.Utils;
-using Dalnoro.ExternalResouces.DalnoroTransactions;
-using Dalnoro.Info;
-using Dalnoro.Info.ServiceConsumer.Common;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Framework.BusinessBase.Contracts.Mapper;
-using Dalnoro.Framework.BusinessBase.Exceptions;
-using Dalnoro.Framework.BusinessBase.Transaction;
-using Dalnoro.Framework.EntityFramework.Infrastructure.Exceptions;
 
 namespace Dalnoro.Business.Self.EntityComponent
 {

@@ -6,7 +6,6 @@ using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.Framework.BusinessBase.Exceptions;
 
 namespace Dalnoro.Business.Self.EntityComponent
 {

@@ -10,8 +10,6 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.Common;
 using ServiceShared;
-using Dalnoro.Business.Shared.DalnoroReportFormulaOrStrategies.SelfReport;
-using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities.JsonConverterAbstracts;
 
 namespace Dalnoro.Business.Self.EntityComponent
 {

@@ -4,7 +4,6 @@ using Dalnoro.Business.Self.EntityComponent;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Self.Dto;
 using Dalnoro.Framework.BusinessBase.Self.PwBusinessObject;
-using Dalnoro.SharedConcepts.ExceptionHandling.Consts;
 using MD.PersianDateTime;
 using ServiceShared;
 using Singletons;

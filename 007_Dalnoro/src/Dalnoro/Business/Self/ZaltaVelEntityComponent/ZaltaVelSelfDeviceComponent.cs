@@ -1,8 +1,6 @@
 using Dalnoro.Business.Self.EntityComponent;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Self.PwBusinessObject;
-using Dalnoro.SharedConcepts.ExceptionHandling.DalnoroException;
-using Dalnoro.SharedConcepts.ResultClasses;
 using ServiceShared;
 
 namespace Dalnoro.Business.Self.ZaltaVelEntityComponent

@@ -2,11 +2,9 @@ namespace Dalnoro.Business.Self.ZaltaVelEntityComponent
 {
     using global::Dalnoro.Business.Self.EntityComponent;
     using global::Dalnoro.Business.Self.Dto;
-    using Dalnoro.Common.ExceptionHandlerHelper;
     using global::Dalnoro.Common.Predicate;
     using global::Dalnoro.Data;
     using global::Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-    using Dalnoro.SharedConcepts.Language.ExceptionHandling;
     using System;
     using System.Collections.Generic;
     using System.Linq;

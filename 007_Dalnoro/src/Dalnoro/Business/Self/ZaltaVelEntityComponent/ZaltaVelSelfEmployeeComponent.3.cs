@@ -7,13 +7,9 @@ namespace Dalnoro.Business.Self.ZaltaVelEntityComponent
     using global::Dalnoro.Business.Dalnoro.EntityComponents;
     using global::Dalnoro.Business.Self.EntityComponent;
     using global::Dalnoro.Business.Self.Dto;
-    using Dalnoro.Business.Self.Mapper;
     using global::Dalnoro.Common;
-    using Dalnoro.Common.Exception;
     using global::Dalnoro.Common.Predicate;
-    using Dalnoro.Common.Util;
     using global::Dalnoro.Data;
-    using Dalnoro.ServiceShared.Data;
 
     public partial class ZaltaVelSelfEmployeeComponent : SelfBaseComponent
     {

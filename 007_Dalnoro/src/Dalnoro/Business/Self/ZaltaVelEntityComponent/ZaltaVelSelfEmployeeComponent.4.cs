@@ -11,9 +11,7 @@ using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;
 using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
-using Dalnoro.Framework.BusinessBase.HelperAndUtilities;
 using System.Data.Entity;
-using Dalnoro.Data.Dalnoro.Dto;
 using MD.PersianDateTime;
 
 namespace Dalnoro.Business.Self.ZaltaVelEntityComponent

@@ -4,7 +4,6 @@ using Dalnoro.Business.Self.EntityComponent;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
-using Dalnoro.ExternalResouces;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Transactions;
 using System.Linq;

@@ -4,24 +4,15 @@ using System.Data.Entity;
 using System.Linq;
 using System.Linq.Expressions;
 using Dalnoro.Business.Self.Dto;
-using Dalnoro.Business.Self.DtoEntity;
 using Dalnoro.Business.Self.EntityComponent;
 using Dalnoro.Business.Shared.Dto;
 using Dalnoro.Common;
-using Dalnoro.Common.DataFlowControl;
-using Dalnoro.Common.MessageAndNotificationHandler;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
-using Dalnoro.ExternalResouces;
 using Dalnoro.Framework.BusinessBase.Self.Dto;
-using Dalnoro.Framework.BusinessBase.Self.ErrosAndProcessLogger;
-using Dalnoro.Framework.BusinessBase.Self.ErrosAndProcessLogger.Dalnoro.Business.Common.ErrosAndProcessLogger;
-using Dalnoro.Framework.BusinessBase.Self.StandardBaseClass;
-using Dalnoro.Framework.Data.Self.DbManager;
 using Dalnoro.ServiceShared;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using LinqKit;
-using MD.PersianDateTime.Standard;
 
 // ReSharper disable ConvertIfStatementToConditionalTernaryExpression
 // ReSharper disable InconsistentNaming

@@ -5,7 +5,6 @@ using Dalnoro.Business.Shared.Components;
 using Dalnoro.Common;
 using Dalnoro.Data;
 using Dalnoro.Data.Assets;
-using Dalnoro.ServiceShared.Dto.Hr;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 

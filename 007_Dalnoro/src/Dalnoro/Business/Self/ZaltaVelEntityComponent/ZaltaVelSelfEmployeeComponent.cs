@@ -2,19 +2,16 @@ using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Business.Self.EntityComponent;
 using Dalnoro.Business.Self.Dto;
 using Dalnoro.Common;
-using Dalnoro.Common.CustomException;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
-using Dalnoro.Common.Mongo;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared;
-using Dalnoro.Common.Log;
 using Singletons;
 
 namespace Dalnoro.Business.Self.ZaltaVelEntityComponent

@@ -5,7 +5,6 @@ using System.Linq.Expressions;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
-using Dalnoro.Framework.BusinessBase.Base.Navigator;
 using Dalnoro.Framework.BusinessBase.Self.Dto;
 using Dalnoro.Framework.BusinessBase.Self.PwBusinessObject;
 using Dalnoro.SharedConcepts.SelfDto;

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
-using Dalnoro.Framework.BusinessBase.Base.Navigator;
 using Dalnoro.Framework.BusinessBase.Self.PwBusinessObject;
 using Dalnoro.Business.Self.EntityComponent;
 using ServiceShared;

@@ -1,8 +1,4 @@
-using Dalnoro.Business.Shared.ForeignService.ET;
-using Dalnoro.Common.BaseTypes;
-using Dalnoro.Common.Exceptions;
 using ServiceShared.CacheManagment;
-using ServiceShared.DAL;
 
 namespace Dalnoro.Business.Shared.Cache
 {

@@ -1,6 +1,4 @@
 using System;
-using Dalnoro.Common.Extensions;
-using Dalnoro.ExternalResouces.CustomerService;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto.DtoCustomer;
 using Dalnoro.Business.Shared.Cache;

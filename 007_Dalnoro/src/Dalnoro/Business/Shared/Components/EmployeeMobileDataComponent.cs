@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Dalnoro.Business.BusinessBase;
-using Dalnoro.Common.CustomRoutine;
 using Dalnoro.Data;
 using Dalnoro.Data.Shared;
 using Dalnoro.ServiceShared.Dto.Shared;

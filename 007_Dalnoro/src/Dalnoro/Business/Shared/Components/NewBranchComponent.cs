@@ -1,9 +1,5 @@
-using Dalnoro.Business.Attributes;
-using Dalnoro.Business.BaseComponent;
 using Dalnoro.Common;
-using Dalnoro.Common.Exception;
 using Dalnoro.Data.Shared;
-using Dalnoro.ExternalResouces;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.FilterDefinition;

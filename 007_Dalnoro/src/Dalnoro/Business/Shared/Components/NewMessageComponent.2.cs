@@ -8,11 +8,8 @@
     using Dalnoro.Business.Shared.Cache;
     using Dalnoro.Data.Shared;
     using Dalnoro.Common;
-    using Dalnoro.ServiceShared.Interfaces.Report;
-    using Dalnoro.ServiceShared.Interfaces.Shared;
     using Dalnoro.SharedConcepts.DalnoroDefinitions;
     using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-    using Dalnoro.SharedConcepts.DalnoroExtentions;
 
     namespace Dalnoro.Business.Shared.Components
     {

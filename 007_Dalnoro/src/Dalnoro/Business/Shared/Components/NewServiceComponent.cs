@@ -1,6 +1,5 @@
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Common;
-using Dalnoro.Data.CustomExpression;
 using Dalnoro.Data.Shared;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts;

@@ -7,9 +7,7 @@ using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.SharedConcepts.Utility;
 using System.Transactions;
-using System.Data.Objects;
 using MD.PersianDateTime;
 
 namespace Dalnoro.Business.Shared.Components

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Transactions;
 using Dalnoro.Common;
 using Dalnoro.Data.Shared;
-using Dalnoro.Framework.BusinessBase.BusinessBase;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Transactions;
 using Dalnoro.Common;
 using Dalnoro.Data.Shared;
-using Dalnoro.ServiceShared.CustomEventArgs;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 

@@ -9,7 +9,6 @@ using ServiceShared;
 using System.Net.Mail;
 using System.Net.Mime;
 using Dalnoro.Common;
-using Dalnoro.SharedConcepts.DalnoroResources;
 using EntityState = Dalnoro.SharedConcepts.DalnoroDefinitions.EntityState;
 using System.Transactions;
 using NewSharedBranchConfig = Dalnoro.ServiceShared.Dto.Shared.NewSharedBranchConfig;

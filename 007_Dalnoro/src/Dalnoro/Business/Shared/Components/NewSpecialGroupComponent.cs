@@ -1,6 +1,5 @@
 #region Using
 
-using Dalnoro.Business.Shared.Components.Interfaces;
 using Dalnoro.Common;
 using Dalnoro.Data.Shared;
 using Dalnoro.ServiceShared.Dto.Shared;

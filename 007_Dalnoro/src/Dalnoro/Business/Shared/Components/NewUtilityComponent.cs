@@ -9,11 +9,9 @@ using System.Net;
 using System.Net.Mail;
 using System.Net.Mime;
 using ServiceShared;
-using ServiceShared.Authorization;
 using ServiceShared.Lock;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.ServiceShared.Dto.Shared;
-using Dalnoro.CustomRoutines;
 
 namespace Dalnoro.Business.Shared.Components
 {

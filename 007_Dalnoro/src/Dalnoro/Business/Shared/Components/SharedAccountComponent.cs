@@ -1,9 +1,7 @@
 using Dalnoro.Business.Shared.Dto;
 using Dalnoro.Common;
-using Dalnoro.ExternalResouces.ResourceString;
 using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
 using Dalnoro.Framework.BusinessBase.Shared.Dto;
-using Dalnoro.Framework.Data;
 using Dalnoro.ServiceShared.FilterDefinition;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.GeneralDefinitions;

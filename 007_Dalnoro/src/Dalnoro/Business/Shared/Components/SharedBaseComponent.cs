@@ -5,7 +5,6 @@ using ServiceShared.ServiceLayerShared;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Common.Utilities;
 
 namespace Dalnoro.Business.Shared.Components
 {

@@ -11,7 +11,6 @@ namespace Dalnoro.Business.Shared.Components
     using global::Dalnoro.Business.Shared.Cache;
     using global::Dalnoro.Business.Shared.Dto;
     using global::Dalnoro.Common;
-    using Dalnoro.Common.BusinessExceptions;
     using MD.PersianDateTime;
     using global::Dalnoro.Framework.BusinessBase.Shared;
     using global::Dalnoro.Framework.BusinessBase.Utilities;
@@ -20,10 +19,8 @@ namespace Dalnoro.Business.Shared.Components
     using global::Dalnoro.Framework.BusinessBase.Self;
     using global::Dalnoro.Data;
     using global::Dalnoro.SharedConcepts.Dto;
-    using Dalnoro.SharedConcepts.Enum;
 
     using global::Dalnoro.SharedConcepts.Dto.BusinessRules.BR0001;
-    using Dalnoro.Business.Shared.BusinessRules;
 
     using global::Dalnoro.SharedConcepts.Dto.BusinessRules.BR0024;
     using global::Dalnoro.SharedConcepts.Dto.BusinessRules.BR0025;
@@ -38,7 +35,6 @@ namespace Dalnoro.Business.Shared.Components
 
     using global::Dalnoro.Business.Shared.Components;
 
-    using Dalnoro.Business.Shared.BusinessRules;
 
 
 

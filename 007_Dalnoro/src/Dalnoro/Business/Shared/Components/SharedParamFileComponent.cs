@@ -1,5 +1,4 @@
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Data.EntityFramework;
 using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
 using Dalnoro.Framework.BusinessBase.Shared.Dto;
 using ServiceShared;

@@ -3,15 +3,8 @@ using ServiceShared;
 using ServiceShared.ServiceLayerShared;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.SharedConcepts.Tables;
 using Dalnoro.Data;
-using Dalnoro.Common.Utilities.PersianDataTime;
 using Dalnoro.CustomRoutine;
-using Dalnoro.Business.CommonReturnClasses;
-using Dalnoro.Business.ExternalComponents;
-using Dalnoro.Common.Utilities;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.DalnoroReturnResults;
-using Dalnoro.ExternalResouces;
 using System.Collections.Generic;
 
 namespace Dalnoro.Business.Shared.Components

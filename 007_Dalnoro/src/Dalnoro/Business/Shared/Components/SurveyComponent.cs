@@ -14,15 +14,12 @@ namespace Dalnoro.Business.Shared.Components
     using global::Dalnoro.SharedConcepts.GeneralDefinitions;
     using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
     using global::Dalnoro.Business.Shared.Cache;
-    using Dalnoro.SharedConcepts.Survey;
     using global::Dalnoro.Data.Shared;
-    using Dalnoro.ExternalResouces.Transparency;
     using global::Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
     using global::Dalnoro.Common;
 
     using ServiceShared;
     using Framework.BusinessBase;
-    using Framework.BusinessBase.DAL.BaseDAL;
 
 	/// <summary>
 	/// Business rules for service surveys and the opinions employees give on them. Every add, edit

@@ -8,10 +8,8 @@ using System.Linq;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using System.Linq.Expressions;
 using Dalnoro.Common;
-using Dalnoro.Data.Dalnoro;
 using Dalnoro.Data.Shared;
 using System.Transactions;
-using Dalnoro.Business.Shared.Metadata;
 using Dalnoro.SharedConcepts;
 
 namespace Dalnoro.Business.Shared.Components

@@ -5,15 +5,12 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts;
 using Dalnoro.Common;
 using ServiceShared.HelperAndUtilities;
-using Dalnoro.Data.Model.DataManagement;
 using Dalnoro.Framework.BusinessBase.Self.Dto;
 using Dalnoro.Business.Self.Dto;
 using MD.PersianDateTime;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using CalculationSharedDto = Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.BusinessBase;
-using Dalnoro.Business.Shared.EventLog;
 using Dalnoro.CustomRoutine;
 using Singletons;
 

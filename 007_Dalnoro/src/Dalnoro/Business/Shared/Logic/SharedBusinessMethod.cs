@@ -10,7 +10,6 @@ using MD.PersianDateTime;
 using Dalnoro.Framework.BusinessBase.Self.Dto;
 using Dalnoro.Business.Self.Dto;
 using Dalnoro.ServiceShared;
-using Dalnoro.Framework.ExceptionManagement;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared;
 

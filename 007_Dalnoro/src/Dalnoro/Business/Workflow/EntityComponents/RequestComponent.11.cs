@@ -1,13 +1,9 @@
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Data;
-using Dalnoro.Framework.Log;
 using Dalnoro.SharedConcepts.DtoMobile;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
-using Dalnoro.SharedConcepts.LogHelper;
-using Dalnoro.SharedConcepts.Mobile.WorkFlow;
-using Dalnoro.SharedConcepts.Utility.Filter;
 using System;
 using System.Collections.Generic;
 using System.Linq;

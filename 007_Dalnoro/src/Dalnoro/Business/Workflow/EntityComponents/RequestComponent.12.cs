@@ -8,7 +8,6 @@ using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.SharedConcepts.DtoMobile;
-using Dalnoro.Common.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.Dto;
 using Singletons;

@@ -7,11 +7,9 @@ using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Common;
 using Dalnoro.Common.ExtentionsAndUtilities;
-using Dalnoro.Common.Host;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Common.Predicate;
 using Dalnoro.SharedConcepts.WorkflowDto;
-using Dalnoro.Business.Dalnoro.DependencyDalnoro;
 using Dalnoro.Business.Dalnoro.Dto;
 using System.ServiceModel;
 

@@ -3,18 +3,15 @@ using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Data;
 using Dalnoro.Common;
 using Dalnoro.Framework;
-using Dalnoro.SharedConcepts.DalnoroException;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Linq.Expressions;
-using Dalnoro.Common.DalnoroConfiguration;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
 using Microsoft.CSharp.RuntimeBinder;
 using Dalnoro.Common.ExtentionsAndUtilities;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DtoMobile;
 using Dalnoro.Business.Dalnoro;
-using Dalnoro.Business.Personel.EntityComponents;
 
 namespace Dalnoro.Business.Workflow.EntityComponents
 {

@@ -1,33 +1,14 @@
 using System;
 using System.Linq;
-using EntityFramework.Extensions;
 using Dalnoro.Business.Dalnoro.EntityComponents;
-using Dalnoro.Common.Utility.DalnoroTools;
 using Dalnoro.Data;
-using Dalnoro.ExternalResources;
-using Dalnoro.ExternalResources.Extentions;
-using Dalnoro.ExternalResources.ServiceRefrencesResource.InOutAppServiceReferenceResources;
-using Dalnoro.ExternalResources.ServiceRefrencesResource.DalnoroPaymentAppServiceReferenceResources;
-using Dalnoro.ExternalResources.ServiceRefrencesResource.Services_SMS;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Dto.Anbar;
-using Dalnoro.SharedConcepts.Dto.SalaryBonus;
-using Dalnoro.SharedConcepts.Dto.WF;
 using Dalnoro.SharedConcepts.DtoMobile;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
-using Dalnoro.SharedConcepts.DalnoroExceptions;
-using Dalnoro.SharedConcepts.VMs.FlowRequests;
 using Newtonsoft.Json;
-using RequestEmployment;
 using static System.Transactions.TransactionScopeOption;
-using Dalnoro.Common.Extentions;
 using System.Data.Entity;
-using Dalnoro.Business.Anbar.EntityComponents;
-using Dalnoro.CustomRoutineRefrences;
-using Dalnoro.CustomRoutines.Extentions;
-using Dalnoro.CustomRoutines.TypedEvent;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.Anbar;
 
 namespace Dalnoro.Business.Workflow.EntityComponents
 {

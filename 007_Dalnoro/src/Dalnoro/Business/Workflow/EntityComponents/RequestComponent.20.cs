@@ -4,20 +4,13 @@ using System.Linq.Expressions;
 using Dalnoro.Business.Dalnoro;
 using Dalnoro.Business.Shared;
 using Dalnoro.Data;
-using Dalnoro.Data.DTOs;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.Range;
 using Dalnoro.SharedConcepts;
 using MD.PersianDateTime;
 using System.Data.SqlClient;
 using Dalnoro.Common;
-using Dalnoro.Common.Extensions;
 using Dalnoro.Business.Dalnoro.EntityComponents;
-using PersianDate;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.Business.Shared.EntityComponents;
-using Dalnoro.Data.Common.EntityFramework;
-using Dalnoro.Data.Workflow.EntityFramework;
 using Dalnoro.SharedConcepts.DtoMobile;
 
 namespace Dalnoro.Business.Workflow.EntityComponents

@@ -1,22 +1,10 @@
 using Dalnoro.Business.Dalnoro.EntityComponents;
-using Dalnoro.Business.Workflow.Logic.Validation;
-using Dalnoro.Data.EntityClasses;
-using Dalnoro.Data.HelperClasses;
-using ServiceShared.Exceptions;
-using Dalnoro.SharedConcepts.CustomExceptions;
-using Dalnoro.SharedConcepts.DataTransfer;
-using Dalnoro.SharedConcepts.DataTransfer.Workflow;
 using Dalnoro.SharedConcepts.DtoMobile;
-using Dalnoro.SharedConcepts.DtoWeb;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System;
-using Dalnoro.Business.Logging;
-using Dalnoro.Data.DaoClasses;
 using Dalnoro.Business.Shared.Logic;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Business.Workflow.Logic;
 using Dalnoro.SharedConcepts;
-using Dalnoro.ServiceShared.Exceptions;
 
 namespace Dalnoro.Business.Workflow.EntityComponents
 {

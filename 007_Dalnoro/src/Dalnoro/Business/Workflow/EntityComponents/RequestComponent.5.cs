@@ -4,17 +4,11 @@ using System.Linq;
 using MD.PersianDateTime;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Business.Dalnoro.Dto;
-using Dalnoro.Business.Payroll.EntityComponents;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
-using Dalnoro.Framework.BusinessBase.Biz;
-using Dalnoro.Framework.BusinessBase.Dto;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.PayrollDefinitions;
-using Dalnoro.SharedConcepts.SharedDefinitions;
-using static Dalnoro.Common.DalnoroExpression;
 
 namespace Dalnoro.Business.Workflow.EntityComponents
 {

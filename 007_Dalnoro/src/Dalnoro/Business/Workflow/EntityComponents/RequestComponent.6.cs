@@ -5,7 +5,6 @@ using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Framework.BusinessBase.Workflow.BusinessObject;
-using Dalnoro.SharedConcepts.BindingModel;
 using Dalnoro.SharedConcepts.DtoMobile;
 using Dalnoro.Data;
 

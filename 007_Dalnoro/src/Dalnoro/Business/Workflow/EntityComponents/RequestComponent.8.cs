@@ -5,22 +5,15 @@ using System.Linq.Expressions;
 using System.Collections.Generic;
 using LinqKit;
 using System.Transactions;
-using Dalnoro.Common.Utility;
-using Dalnoro.Common.Validator;
 using Dalnoro.SharedConcepts;
 using Dalnoro.Data;
-using Dalnoro.Data.Utility;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Data.ConfigObject;
 using Dalnoro.SharedConcepts.DtoMobile;
 using Dalnoro.SharedConcepts.DtoMobile.Param;
-using Dalnoro.Framework.BusinessBase.ExtensionMethod;
-using Dalnoro.Framework.BusinessBase.Utility;
 using Dalnoro.Framework.BusinessBase.Workflow;
 using Dalnoro.SharedConcepts.DtoMobile.Result;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Business.Dalnoro.EntityComponents;
-using Dalnoro.Data.ExtraObject;
 using Dalnoro.Framework.BusinessBase.Workflow.BusinessObject;
 
 namespace Dalnoro.Business.Workflow.EntityComponents

@@ -2,7 +2,6 @@ using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Workflow.BusinessObject;
 using Dalnoro.SharedConcepts.DtoMobile;
-using Dalnoro.Utility.Utilities.GUtility;
 using System.Collections.Generic;
 
 namespace Dalnoro.Business.Workflow.EntityComponents

@@ -1,28 +1,15 @@
-using Dalnoro.Business.ChartOfAccountsPackage.EntityComponents;
-using DalnoroChartOfAccounts.Data;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Common.Predicate.Minimal;
-using Dalnoro.Common.Propertys;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
-using Dalnoro.Framework.DataBase;
 using ServiceShared;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
-using Dalnoro.Business.DalnoroUserManager.GeneralBusiness;
 using Dalnoro.Business.Shared.Cache;
-using ServiceShared.EmployeeOrgan.PositionDesk;
 using LinqKit;
-using Dalnoro.Common.Predicate.Escapist;
-using ServiceShared.EmployeeOrgan;
-using ServiceShared.Worklfow;
-using Dalnoro.Business.DalnoroUserManager.AuthenticationComponent;
-using Dalnoro.Business.Dalnoro.EntityComponents.EmployeeOrgan.PositionDesk;
-using Dalnoro.Business.Dalnoro.EntityComponents.EmployeeOrgan.WorkflowComponents;
 
 namespace Dalnoro.Business.Workflow.EntityComponents
 {

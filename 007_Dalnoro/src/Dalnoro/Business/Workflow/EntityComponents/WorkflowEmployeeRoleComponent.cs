@@ -13,7 +13,6 @@ namespace Dalnoro.Business.Workflow.EntityComponents
     using global::Dalnoro.SharedConcepts.GeneralDefinitions;
     using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
     using global::Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
-    using Dalnoro.SharedConcepts.Structure;
     using global::Dalnoro.SharedConcepts.WorkflowDefinitions;
     using global::Dalnoro.SharedConcepts.WorkflowDto;
     using ServiceShared;

@@ -3,7 +3,6 @@ using Dalnoro.Common;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Workflow.BusinessObject;
 using Dalnoro.SharedConcepts.WorkflowDto;
-using Dalnoro.Utility.Utilities.GUtility;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;

@@ -1,13 +1,8 @@
-using Dalnoro.Business.EssentialWorkshop.ConvertMan.BaseSample;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Workflow.BusinessObject;
-using Dalnoro.SharedConcepts.HumanResourcesDto;
-using Dalnoro.SharedConcepts.HumanResourcesManagement;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Dalnoro.Business.Framework.BaseEntity;
-using Dalnoro.Framework.BusinessBase.BoDtoSample;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.SharedConcepts.WorkflowDefinitions;
 using ServiceShared;
@@ -16,11 +11,6 @@ using DtoWorkflowEmployeeRole = Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEm
 using DtoParallelApprove = Dalnoro.SharedConcepts.WorkflowDto.DtoParallelApprove;
 using DtoWorkflowCardDetail = Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowCardDetail;
 using HrFaultExceptionFaultDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus;
-using Dalnoro.SharedConcepts.CentralManager;
-using Dalnoro.SharedConcepts.EhsConfigurationManagement;
-using Dalnoro.SharedConcepts.EhsConfigurationManagementDto;
-using Dalnoro.SharedConcepts.SecurityManagement;
-using Dalnoro.SharedConcepts.WorkflowManagement;
 
 namespace Dalnoro.Business.Workflow.EntityComponents
 {
