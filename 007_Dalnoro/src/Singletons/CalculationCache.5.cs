@@ -9,6 +9,7 @@ using Dalnoro.Data;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Business.Dalnoro.Dto;
+using Dalnoro.ExternalResouces;
 using MD.PersianDateTime;
 using OfficeOpenXml;
 using Dalnoro.ServiceShared.HelperAndUtilities;

@@ -5,6 +5,7 @@ using System;
 using System.Data.SqlClient;
 using System.Transactions;
 using Dalnoro.Common;
+using Dalnoro.Data.DataAccessHelper.ExternalResourceAccess;
 
 namespace Singletons
 {

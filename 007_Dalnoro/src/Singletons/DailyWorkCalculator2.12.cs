@@ -4,6 +4,7 @@ using Dalnoro.Common;
 using Newtonsoft.Json;
 using System.Linq.Expressions;
 using System.Transactions;
+using Dalnoro.ExternalResouces;
 using System.Collections.Concurrent;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 

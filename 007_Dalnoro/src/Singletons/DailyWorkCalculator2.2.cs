@@ -5,6 +5,7 @@ using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase;
 
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.ExternalResouces;
 using System.Net.Mail;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 

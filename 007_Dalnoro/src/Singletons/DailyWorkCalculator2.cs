@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
 using Dalnoro.Data;
+using Dalnoro.ExternalResouces;
+using Dalnoro.ExternalResouces.CommonConstants.Charting;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;

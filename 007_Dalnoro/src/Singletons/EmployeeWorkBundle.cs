@@ -1,5 +1,6 @@
 using System.Data.Entity;
 using System.Linq.Expressions;
+using Dalnoro.ExternalResources;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 
 namespace Singletons

@@ -8,6 +8,7 @@ using System.Linq;
 using System.Collections.Generic;
 
 using Dalnoro.Data;
+using Dalnoro.ExternalResources.TahesinProgram;
 
 
 

@@ -9,6 +9,7 @@ using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.SharedConcepts;
 using Dalnoro.Data;
 using Dalnoro.Common;
+using Dalnoro.ExternalResouces;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 

@@ -5,6 +5,7 @@ using Dalnoro.Business.Self.Dto;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
+using Dalnoro.ExternalResouces.DalnoroTransactions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 

@@ -3,6 +3,7 @@ using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
+using Dalnoro.ExternalResouces.DalnoroTransactions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Business.Self.EntityComponent

@@ -4,6 +4,7 @@ using Dalnoro.Business.Self.EntityComponent;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
+using Dalnoro.ExternalResouces;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Transactions;
 using System.Linq;

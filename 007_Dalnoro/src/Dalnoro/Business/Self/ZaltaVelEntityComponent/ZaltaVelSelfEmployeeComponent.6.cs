@@ -9,6 +9,7 @@ using Dalnoro.Business.Shared.Dto;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
+using Dalnoro.ExternalResouces;
 using Dalnoro.Framework.BusinessBase.Self.Dto;
 using Dalnoro.ServiceShared;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;

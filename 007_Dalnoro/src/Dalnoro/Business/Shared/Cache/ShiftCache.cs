@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dalnoro.ExternalResources.Language.Messages;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared.CacheManagment;
 

@@ -1,4 +1,5 @@
 using System;
+using Dalnoro.ExternalResouces.CustomerService;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto.DtoCustomer;
 using Dalnoro.Business.Shared.Cache;

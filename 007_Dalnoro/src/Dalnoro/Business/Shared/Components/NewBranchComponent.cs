@@ -1,5 +1,6 @@
 using Dalnoro.Common;
 using Dalnoro.Data.Shared;
+using Dalnoro.ExternalResouces;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.FilterDefinition;

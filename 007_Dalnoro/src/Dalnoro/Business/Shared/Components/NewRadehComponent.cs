@@ -13,6 +13,7 @@ using System.Transactions;
 using Dalnoro.Common;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Linq.Expressions;
+using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Shared.Components
 {

@@ -8,6 +8,7 @@ using System.Transactions;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Common;
 using Dalnoro.Data.Shared;
+using Dalnoro.ExternalResouces;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.FilterDefinition;

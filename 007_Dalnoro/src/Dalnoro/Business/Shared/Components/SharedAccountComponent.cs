@@ -1,5 +1,6 @@
 using Dalnoro.Business.Shared.Dto;
 using Dalnoro.Common;
+using Dalnoro.ExternalResouces.ResourceString;
 using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
 using Dalnoro.Framework.BusinessBase.Shared.Dto;
 using Dalnoro.ServiceShared.FilterDefinition;

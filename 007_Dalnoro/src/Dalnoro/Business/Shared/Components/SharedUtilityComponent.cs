@@ -5,6 +5,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Data;
 using Dalnoro.CustomRoutine;
+using Dalnoro.ExternalResouces;
 using System.Collections.Generic;
 
 namespace Dalnoro.Business.Shared.Components

@@ -2,6 +2,7 @@ using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Common;
 using Dalnoro.Data;
+using Dalnoro.ExternalResouces.ShortMessage;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using LinqKit;

@@ -15,6 +15,7 @@ namespace Dalnoro.Business.Shared.Components
     using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
     using global::Dalnoro.Business.Shared.Cache;
     using global::Dalnoro.Data.Shared;
+    using Dalnoro.ExternalResouces.Transparency;
     using global::Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
     using global::Dalnoro.Common;
 

@@ -6,6 +6,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Framework.BusinessBase;
 using System.Data.SqlClient;
 using Dalnoro.Data;
+using Dalnoro.ExternalResouces;
 using System.ServiceModel;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
 using Dalnoro.Common;

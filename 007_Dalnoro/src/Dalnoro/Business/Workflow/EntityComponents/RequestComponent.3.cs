@@ -2,6 +2,7 @@ using Dalnoro.Business.Dalnoro;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Data;
+using Dalnoro.ExternalResouces;
 using Dalnoro.Framework.BusinessBase.Workflow.BusinessObject;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DtoMobile;

@@ -5,6 +5,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DtoMobile;
 using Dalnoro.Common;
 using System.Data.Entity;
+using ExternalResouces;
 using System.Linq.Expressions;
 using LinqKit;
 using Dalnoro.SharedConcepts;

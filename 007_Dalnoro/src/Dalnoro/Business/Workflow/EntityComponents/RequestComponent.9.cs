@@ -6,6 +6,7 @@ using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Business.Shared;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Data;
+using Dalnoro.ExternalResouces;
 using Dalnoro.Framework.BusinessBase.Workflow.BusinessObject;
 using Dalnoro.SharedConcepts.DtoMobile;
 using Dalnoro.SharedConcepts.DtoMobile.Param;

@@ -1,5 +1,6 @@
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Data;
+using Dalnoro.ExternalResouces;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DtoMobile;
