@@ -13,25 +13,12 @@ namespace Dalnoro.Business.Shared.Components
     using global::Dalnoro.Common;
     using MD.PersianDateTime;
     using global::Dalnoro.Framework.BusinessBase.Shared;
-    using global::Dalnoro.Framework.BusinessBase.Utilities;
-    using global::Dalnoro.Framework.BusinessBase.Shared.PwBusinessObject;
     using global::Dalnoro.Framework.BusinessBase.Self.PwBusinessObject;
     using global::Dalnoro.Framework.BusinessBase.Self;
     using global::Dalnoro.Data;
     using global::Dalnoro.SharedConcepts.Dto;
 
-    using global::Dalnoro.SharedConcepts.Dto.BusinessRules.BR0001;
 
-    using global::Dalnoro.SharedConcepts.Dto.BusinessRules.BR0024;
-    using global::Dalnoro.SharedConcepts.Dto.BusinessRules.BR0025;
-    using global::Dalnoro.SharedConcepts.Dto.BusinessRules.BR0033;
-    using global::Dalnoro.SharedConcepts.Dto.BusinessRules.BR0034;
-    using global::Dalnoro.SharedConcepts.Dto.BusinessRules.BR0035;
-    using global::Dalnoro.SharedConcepts.Dto.BusinessRules.BR0040;
-    using global::Dalnoro.SharedConcepts.Dto.BusinessRules.BR0042;
-    using global::Dalnoro.SharedConcepts.Dto.BusinessRules.BR0043;
-    using global::Dalnoro.SharedConcepts.Dto.BusinessRules.BR0044;
-    using global::Dalnoro.SharedConcepts.Dto.CortexController.Dalnoro.Serivces.Employee.Signals;
 
     using global::Dalnoro.Business.Shared.Components;
 

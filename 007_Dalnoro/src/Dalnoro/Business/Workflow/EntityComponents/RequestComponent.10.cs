@@ -8,21 +8,9 @@ namespace Dalnoro.Business.Workflow.EntityComponents
     using global::Dalnoro.SharedConcepts.GeneralDefinitions;
     using global::Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
     using MD.PersianDateTime;
-    using global::Dalnoro.SharedConcepts.WF.Dto;
-    using global::Dalnoro.Business.Security.EntityComponents;
-    using global::Dalnoro.SharedConcepts.WorkflowBase.Dto;
-    using global::Dalnoro.SharedConcepts.DalnoroDefinitions.Org;
     using System.Linq;
     using System.Text;
-    using global::Dalnoro.SharedConcepts.BaseEntities.Base;
-    using global::Dalnoro.SharedConcepts.Integration.Dto;
-    using global::Dalnoro.Business.Common.EntityComponents;
-    using global::Dalnoro.Business.Monitoring.EntityComponents;
-    using global::Dalnoro.SharedConcepts.Monitoring.Dto;
-    using global::Dalnoro.Business.MonthlyMonitoring.EntityComponents;
-    using global::Dalnoro.SharedConcepts.MonthlyMonitoring.Dto;
     using global::Dalnoro.SharedConcepts.ExternalResources;
-    using global::Dalnoro.SharedConcepts.DalnoroDefinitions.DalnoroData;
     using Newtonsoft.Json;
     #endregion Using References
 
