@@ -6,7 +6,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(ConfigurationName="WorkFlowServiceReference.IWorkFlowService")]
-    public interface IWorkFlowService
+    public partial interface IWorkFlowService
     {
 
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IWorkFlowService/MessageGetCount", ReplyAction="http://tempuri.org/IWorkFlowService/MessageGetCountResponse")]
@@ -1065,12 +1065,6 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IWorkFlowService/EmployeeDeleteFile", ReplyAction="http://tempuri.org/IWorkFlowService/EmployeeDeleteFileResponse")]
         System.Threading.Tasks.Task EmployeeDeleteFileAsync(string fileName);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IWorkFlowService/MorMamGetKardex", ReplyAction="http://tempuri.org/IWorkFlowService/MorMamGetKardexResponse")]
-        System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoKardex> MorMamGetKardex(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.Nullable<System.DateTime> startDate, System.Nullable<System.DateTime> endDate);
-
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IWorkFlowService/MorMamGetKardex", ReplyAction="http://tempuri.org/IWorkFlowService/MorMamGetKardexResponse")]
-        System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoKardex>> MorMamGetKardexAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.Nullable<System.DateTime> startDate, System.Nullable<System.DateTime> endDate);
-
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IWorkFlowService/MorMamCheckOverlap", ReplyAction="http://tempuri.org/IWorkFlowService/MorMamCheckOverlapResponse")]
         System.Nullable<long> MorMamCheckOverlap(int employeeNumber, System.DateTime startDate, System.DateTime endDate, long refNumber);
 
@@ -1089,18 +1083,6 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IWorkFlowService/MorMamCalculateUsedTimeByCardNo", ReplyAction="http://tempuri.org/IWorkFlowService/MorMamCalculateUsedTimeByCardNoResponse")]
         System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation>> MorMamCalculateUsedTimeByCardNoAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> employeePredicate, int persianStartDate, int persianEndDate, Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration card);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IWorkFlowService/MorMamGetRemainKardexAtSpecificDate", ReplyAction="http://tempuri.org/IWorkFlowService/MorMamGetRemainKardexAtSpecificDateResponse")]
-        System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation> MorMamGetRemainKardexAtSpecificDate(System.Collections.Generic.List<int> employeeNumbers, System.DateTime date);
-
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IWorkFlowService/MorMamGetRemainKardexAtSpecificDate", ReplyAction="http://tempuri.org/IWorkFlowService/MorMamGetRemainKardexAtSpecificDateResponse")]
-        System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation>> MorMamGetRemainKardexAtSpecificDateAsync(System.Collections.Generic.List<int> employeeNumbers, System.DateTime date);
-
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IWorkFlowService/MorMamGetRemainKardexAtSpecificDateForPredicate", ReplyAction="http://tempuri.org/IWorkFlowService/MorMamGetRemainKardexAtSpecificDateForPredicateResponse")]
-        System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation> MorMamGetRemainKardexAtSpecificDateForPredicate(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime date);
-
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IWorkFlowService/MorMamGetRemainKardexAtSpecificDateForPredicate", ReplyAction="http://tempuri.org/IWorkFlowService/MorMamGetRemainKardexAtSpecificDateForPredicateResponse")]
-        System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation>> MorMamGetRemainKardexAtSpecificDateForPredicateAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime date);
-
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IWorkFlowService/MorMamSave", ReplyAction="http://tempuri.org/IWorkFlowService/MorMamSaveResponse")]
         Dalnoro.SharedConcepts.Dto.DtoMor_Mam MorMamSave(Dalnoro.SharedConcepts.Dto.DtoMor_Mam entity);
 
@@ -1118,12 +1100,6 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IWorkFlowService/MorMamGetPersonelMazadMor", ReplyAction="http://tempuri.org/IWorkFlowService/MorMamGetPersonelMazadMorResponse")]
         System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoPersonelMazadMorInformation>> MorMamGetPersonelMazadMorAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, int persianYear);
-
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IWorkFlowService/MorMamGetRemainKardex", ReplyAction="http://tempuri.org/IWorkFlowService/MorMamGetRemainKardexResponse")]
-        System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation> MorMamGetRemainKardex(System.Collections.Generic.List<int> employeeNumbers);
-
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IWorkFlowService/MorMamGetRemainKardex", ReplyAction="http://tempuri.org/IWorkFlowService/MorMamGetRemainKardexResponse")]
-        System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation>> MorMamGetRemainKardexAsync(System.Collections.Generic.List<int> employeeNumbers);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IWorkFlowService/MorMamGetRemainKardexByEmpNo", ReplyAction="http://tempuri.org/IWorkFlowService/MorMamGetRemainKardexByEmpNoResponse")]
         Dalnoro.SharedConcepts.DtoMobile.DtoMobileRemainKardexInformation MorMamGetRemainKardexByEmpNo(int persianDateTimeInt, int empNo);

@@ -6,7 +6,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
     /// </summary>
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    public class WorkFlowServiceClient : System.ServiceModel.ClientBase<IWorkFlowService>, IWorkFlowService
+    public partial class WorkFlowServiceClient : System.ServiceModel.ClientBase<IWorkFlowService>, IWorkFlowService
     {
         /// <summary>
         /// This reads the one client endpoint configured for IWorkFlowService in the application
@@ -1875,16 +1875,6 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
             return base.Channel.EmployeeDeleteFileAsync(fileName);
         }
 
-        public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoKardex> MorMamGetKardex(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.Nullable<System.DateTime> startDate, System.Nullable<System.DateTime> endDate)
-        {
-            return base.Channel.MorMamGetKardex(predicate, startDate, endDate);
-        }
-
-        public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoKardex>> MorMamGetKardexAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.Nullable<System.DateTime> startDate, System.Nullable<System.DateTime> endDate)
-        {
-            return base.Channel.MorMamGetKardexAsync(predicate, startDate, endDate);
-        }
-
         /// <summary>
         /// A nullable long comes back. Null and a value are distinct results, so do not read null
         /// as zero.
@@ -1923,26 +1913,6 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
             return base.Channel.MorMamCalculateUsedTimeByCardNoAsync(employeePredicate, persianStartDate, persianEndDate, card);
         }
 
-        public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation> MorMamGetRemainKardexAtSpecificDate(System.Collections.Generic.List<int> employeeNumbers, System.DateTime date)
-        {
-            return base.Channel.MorMamGetRemainKardexAtSpecificDate(employeeNumbers, date);
-        }
-
-        public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation>> MorMamGetRemainKardexAtSpecificDateAsync(System.Collections.Generic.List<int> employeeNumbers, System.DateTime date)
-        {
-            return base.Channel.MorMamGetRemainKardexAtSpecificDateAsync(employeeNumbers, date);
-        }
-
-        public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation> MorMamGetRemainKardexAtSpecificDateForPredicate(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime date)
-        {
-            return base.Channel.MorMamGetRemainKardexAtSpecificDateForPredicate(predicate, date);
-        }
-
-        public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation>> MorMamGetRemainKardexAtSpecificDateForPredicateAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime date)
-        {
-            return base.Channel.MorMamGetRemainKardexAtSpecificDateForPredicateAsync(predicate, date);
-        }
-
         public Dalnoro.SharedConcepts.Dto.DtoMor_Mam MorMamSave(Dalnoro.SharedConcepts.Dto.DtoMor_Mam entity)
         {
             return base.Channel.MorMamSave(entity);
@@ -1971,16 +1941,6 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoPersonelMazadMorInformation>> MorMamGetPersonelMazadMorAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, int persianYear)
         {
             return base.Channel.MorMamGetPersonelMazadMorAsync(predicate, persianYear);
-        }
-
-        public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation> MorMamGetRemainKardex(System.Collections.Generic.List<int> employeeNumbers)
-        {
-            return base.Channel.MorMamGetRemainKardex(employeeNumbers);
-        }
-
-        public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation>> MorMamGetRemainKardexAsync(System.Collections.Generic.List<int> employeeNumbers)
-        {
-            return base.Channel.MorMamGetRemainKardexAsync(employeeNumbers);
         }
 
         /// <summary>

@@ -19,5 +19,8 @@ namespace Dalnoro.SharedConcepts.DtoMobile
         public int? LimitedManager { get; set; }
     
         public bool HaveAccessForMoveUp { get; set; }
+        public bool IsUnLimited { get; set; }
+        public bool IsMultiType { get; set; }
+        public string ErrorMessage { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using WorkFlows.Model;
 
 namespace Dalnoro.SharedConcepts.DtoMobile
 {

@@ -1,4 +1,5 @@
 using System;
+using WorkFlows.Model;
 using System.Collections.Generic;
 
 namespace Dalnoro.SharedConcepts.DtoMobile

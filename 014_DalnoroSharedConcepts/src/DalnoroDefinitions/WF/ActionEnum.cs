@@ -100,6 +100,9 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         /// ویزیتور
         /// </summary>
         [EnumMember]
-        Visitor = 16
+        Visitor = 16,
+
+        [EnumMember]
+        Cancel = 17
     }
 }
