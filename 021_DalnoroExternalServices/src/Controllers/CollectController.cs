@@ -10,9 +10,7 @@ using System.Linq;
 using System.Net;
 using System.Web.Http;
 using AutoMapper;
-using DataFileEmployeeQueryModel = Dalnoro.ExternalServices.Models.DataFileEmployeeQueryModel;
 using ErrorModel = ServiceShared.WebApi.ErrorModel;
-using ResultDataFileEmployeeQueryModel = Dalnoro.ExternalServices.Models.ResultDataFileEmployeeQueryModel;
 
 using ServiceShared.WebApi;
 

@@ -52,7 +52,7 @@ namespace Dalnoro.ExternalServices.Controllers
         {
             // GlobalResources is taken from the per-request dependency scope, so the branch code
             // follows whatever that scope registers for this request.
-            var setting = (GlobalResources)HttpRequestMessageExtensions.GetDependencyScope(ActionContext.Request).GetService(typeof(GlobalResources));
+            var setting = (GlobalResources)ActionContext.Request.GetDependencyScope().GetService(typeof(GlobalResources));
             // The empty list is passed as the first argument, so no per-employee filter is applied
             // in this call; the branch code comes from the request's GlobalResources, not from the
             // caller's model.

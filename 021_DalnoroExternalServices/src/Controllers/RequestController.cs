@@ -15,20 +15,14 @@ using Dalnoro.ExternalServices.Assets.Filters;
 using ServiceShared.WebApi;
 using Dalnoro.ExternalServices.Models;
 using Dalnoro.ExternalServices.Assets.Definitions;
-using Dalnoro.ServiceProxy.PersonnelService;
 using Dalnoro.ServiceProxy.ResourceInformationService;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Common.Logging;
 using Dalnoro.ExternalServices.Assets;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.ServiceProxy.ApplicationService;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.ServiceProxy.PayrollService;
-using Dalnoro.Common.GlobalExceptionHandling.Strategies;
-using Dalnoro.Common.ExceptionHandling;
 using MD.PersianDateTime;
 
 namespace Dalnoro.ExternalServices.Controllers

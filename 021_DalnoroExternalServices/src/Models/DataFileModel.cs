@@ -7,5 +7,6 @@ namespace Dalnoro.ExternalServices.Models
     {
         public short Status { get; set; }
         public int Duration { get; set; }
+        public int ApplicationId { get; set; }
     }
 }

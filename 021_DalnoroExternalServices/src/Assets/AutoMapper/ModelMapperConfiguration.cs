@@ -74,7 +74,7 @@ namespace Dalnoro.ExternalServices.Assets.AutoMapper
             // CardModel is produced only from the Dto side; no reverse map exists, so mapping a
             // CardModel to DtoBranchCard fails at run time.
             CreateMap<DtoBranchCard, CardModel>()
-                .ForMember(dest => dest.CardType, opt=>opt.MapFrom(x=>x.CardType));
+                .ForMember(dest => dest.CardType, opt=>opt.MapFrom(x=>x.Card.CardType));
             
             CreateMap<DtoBranch, BranchModel>();
 
@@ -105,10 +105,10 @@ namespace Dalnoro.ExternalServices.Assets.AutoMapper
             // These members have the same names on both sides and would map by convention anyway;
             // keep the names unchanged on both classes.
             CreateMap<DtoRemainKardexInformation, RemainKardexModel>()
-                .ForMember(dest => dest.EmployeeNumber, opt => opt.MapFrom(c => c.EmployeeNumber))
-                .ForMember(dest => dest.RemainKardex, opt => opt.MapFrom(c => c.RemainKardex))
-                .ForMember(dest => dest.ReaminKardexHourMinuteString, opt => opt.MapFrom(c => c.ReaminKardexHourMinuteString))
-                .ForMember(dest => dest.ReaminKardexDayHourMinuteString, opt => opt.MapFrom(c => c.ReaminKardexDayHourMinuteString));
+                .ForMember(dest => dest.EmployeeNumber, opt => opt.MapFrom(c => c.Emp_No))
+                .ForMember(dest => dest.RemainKardex, opt => opt.MapFrom(c => c.RemainCardexValue))
+                .ForMember(dest => dest.ReaminKardexHourMinuteString, opt => opt.MapFrom(c => c.RemainCardexTimeValueFormatted))
+                .ForMember(dest => dest.ReaminKardexDayHourMinuteString, opt => opt.MapFrom(c => c.RemainCardexValueFormatted));
 
             #endregion
 
@@ -121,18 +121,18 @@ namespace Dalnoro.ExternalServices.Assets.AutoMapper
                 .ForMember(dest => dest.StartDate, opt => opt.MapFrom(c => c.S_Date))
                 .ForMember(dest => dest.EndDate, opt => opt.MapFrom(c => c.E_Date))
                 .ForMember(dest => dest.IncType, opt => opt.MapFrom(c => c.Inc_Type))
-                .ForMember(dest => dest.Description, opt => opt.MapFrom(c => c.description));
+                .ForMember(dest => dest.Description, opt => opt.MapFrom(c => c.Babat));
 
             CreateMap<MorMamModel, DtoMor_Mam>()
                 .ForMember(dest => dest.Emp_No, opt => opt.MapFrom(c => c.EmployeeNumber))
                 .ForMember(dest => dest.S_Date, opt => opt.MapFrom(c => c.StartDate))
                 .ForMember(dest => dest.E_Date, opt => opt.MapFrom(c => c.EndDate))
                 .ForMember(dest => dest.Inc_Type, opt => opt.MapFrom(c => c.IncType))
-                .ForMember(dest => dest.Babat, opt => opt.MapFrom(c => c.Babat));
+                .ForMember(dest => dest.Babat, opt => opt.MapFrom(c => c.Description));
             #endregion
 
             CreateMap<DtoKardexSummaryInformation, KardexSummaryInfoModel>()
-                .ForMember(dest => dest.EmployeeNumber, opt => opt.MapFrom(c => c.EmployeeNumber));
+                .ForMember(dest => dest.EmployeeNumber, opt => opt.MapFrom(c => c.Emp_No));
 
             #region Over
 
