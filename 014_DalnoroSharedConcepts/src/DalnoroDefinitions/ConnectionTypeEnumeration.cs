@@ -23,6 +23,9 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         Gprs = 6,
 
         [EnumMember]
-        WiFi = 7
+        WiFi = 7,
+
+        [EnumMember]
+        TrustonUniUbi = 8
     }
 }
