@@ -531,5 +531,11 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions {
 
         [EnumMember]
         CardCounter = 1103,
+
+        [EnumMember]
+        OWNCard = 1104,
+
+        [EnumMember]
+        Cnt = 1105,
     }
 }

@@ -6,25 +6,17 @@ using Dalnoro.Common;
 using MD.PersianDateTime;
 
 using Dalnoro.Data;
-using Dalnoro.Data.Exceptions;
 using Dalnoro.Data.Repositories;
 using Dalnoro.Data.Shared;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.Framework.DataBase;
-using Dalnoro.Business.Authentication;
-using Dalnoro.Business.Settings;
 using Dalnoro.Business.Shared;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Business.Shared.CacheManager;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.ServiceAssembler;
-using Dalnoro.Common.QueryHelper;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.SharedConcepts.Resources;
-using Dalnoro.ExternalResouces;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.ServiceShared.Dto.Shared;
 using System.Transactions;
@@ -104,7 +96,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 ValidateEntityForRemoveOperation(row);
             }
 
-            var logChangeDataRepository = _sharedRepositoryFactory.GetLogChangeDataRepository();
+            var logChangeDataRepository = SharedRepoFactory.GetLogChangeDataRepository();
 
             // All updates share one transaction scope. If any update throws, Complete is never
             // reached and every update in this call is rolled back together.
@@ -137,8 +129,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         public List<NewYearlyHospitalProductivity> CaculateYearHospitalProductvity(int yearPersian, int branchCode)
         {
-            var calendarComponent = new NewCalendarComponent(_dalnoroRepositoryFactory, _sharedRepositoryFactory, Parameter);
-            var branchComponent = new NewBranchComponent(_dalnoroRepositoryFactory, _sharedRepositoryFactory, Parameter);
+            var calendarComponent = new NewCalendarComponent(DalnoroRepoFactory, SharedRepoFactory, Parameter);
+            var branchComponent = new NewBranchComponent(DalnoroRepoFactory, SharedRepoFactory, Parameter);
             var branchId = Parameter.CurrentBranchId;
 
             if (branchId == null)
@@ -188,8 +180,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
           string.Format(NewYearlyHospitalTargetComponentResourceForMessage.YearOfLogIsNotAllowed(), yearPersian));
             }
 
-            var calendarComponent = new NewCalendarComponent(_dalnoroRepositoryFactory, _sharedRepositoryFactory, Parameter);
-            var branchComponent = new NewBranchComponent(_dalnoroRepositoryFactory, _sharedRepositoryFactory, Parameter);
+            var calendarComponent = new NewCalendarComponent(DalnoroRepoFactory, SharedRepoFactory, Parameter);
+            var branchComponent = new NewBranchComponent(DalnoroRepoFactory, SharedRepoFactory, Parameter);
 
             var selectableBranch = SearchInHospitalProductivities(new PagingData<HospitalProductivityFilter, HospitalProductivitySortEnumeration>());
 

@@ -9,7 +9,6 @@ using Dalnoro.Business.Dalnoro.HelperAndUtilities;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Common.WebServiceHelper;
 using Dalnoro.Data;
 using Dalnoro.ExternalResouces.CustomerService;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
