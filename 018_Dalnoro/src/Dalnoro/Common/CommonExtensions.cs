@@ -21,6 +21,17 @@ namespace Dalnoro.Common
             return !string.IsNullOrEmpty(value);
         }
 
+        public static bool IsNotEmpty(this string value)
+        {
+            return !string.IsNullOrEmpty(value);
+        }
+
+        /// <summary>True when the value holds something other than white space.</summary>
+        public static bool HasText(this string value)
+        {
+            return !string.IsNullOrWhiteSpace(value);
+        }
+
         public static bool IsNullOrWhiteSpace(this string value)
         {
             return string.IsNullOrWhiteSpace(value);
