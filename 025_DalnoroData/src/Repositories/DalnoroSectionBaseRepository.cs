@@ -146,7 +146,7 @@ namespace Dalnoro.Data.Repositories
                
                     // Rows with NonCorp set are hidden unless ViewcorpSection has a value. Any
                     // value counts, even false.
-                    if (!section.ViewcorpSection.HasValue)
+                    if (!section.NonCorp.HasValue)
                         sql.Append(" AND " + mainTableInQuery + ".[NonCorp] = 0");
 
                     // "IN @SectionNumbers" relies on Dapper expanding a list parameter. The
@@ -155,9 +155,9 @@ namespace Dalnoro.Data.Repositories
                     if (section.SectionNumbers.IsCollectionNotNullOrEmpty())
                         sql.Append(" AND " + mainTableInQuery + ".[Sec_No] IN  @SectionNumbers");
                  
-                if (section.SectionNumber.HasValue)
+                if (section.SectionNumberLike.HasValue)
                     sql.Append(" AND " + mainTableInQuery + ".[Sec_No] LIKE  " +
-                               string.Concat("", section.SectionNumber.Value, ""));
+                               string.Concat("", section.SectionNumberLike.Value, ""));
 
                 if (section.RadehIds.IsCollectionNotNullOrEmpty())
                     sql.Append(" AND " + mainTableInQuery + ".[RadehId] IN  @RadehIds");
@@ -176,8 +176,8 @@ namespace Dalnoro.Data.Repositories
                     sql.Append(" AND " + mainTableInQuery + ".[Title] LIKE  " + ToLikeLiteral(section.Title));
                 if (!string.IsNullOrEmpty(section.ParentTitle))
                     sql.Append(" AND " + bossTableInQuery + ".[Title] LIKE  " + ToLikeLiteral(section.ParentTitle));
-                if (!string.IsNullOrEmpty(section.BossName))
-                    sql.Append(" AND ( e.[Name] + ' ' + e.[Family] ) LIKE  " + ToLikeLiteral(section.BossName));
+                if (!string.IsNullOrEmpty(section.ManagerEmployeeFullName))
+                    sql.Append(" AND ( e.[Name] + ' ' + e.[Family] ) LIKE  " + ToLikeLiteral(section.ManagerEmployeeFullName));
 
             }
             return sql.ToString();
@@ -202,7 +202,7 @@ namespace Dalnoro.Data.Repositories
             var sql = new StringBuilder();
             if (section != null)
             {
-                if (!string.IsNullOrEmpty(section.BossName))
+                if (!string.IsNullOrEmpty(section.ManagerEmployeeFullName))
                     sql.Append(CommandJoinEmployee);
                 if (!string.IsNullOrEmpty(section.ParentTitle))
                     sql.Append(CommandJoinParentSection);
@@ -221,8 +221,8 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         internal static void BindNewSectionParameters(NewDalnoroSection entity)
         {
-            entity.WF_SetManager = entity.WF_SetManager.IfNullThenAssign(0);
-            entity.WF_SetConferment = entity.WF_SetConferment.IfNullThenAssign(0);
+            entity.WF_SetManager = entity.WF_SetManager ?? false;
+            entity.WF_SetConferment = entity.WF_SetConferment ?? false;
 
 
         }

@@ -31,15 +31,15 @@ namespace Dalnoro.Data.Repositories
                     string searchOrderByClause = BuildSearchClause(searchInfo.Filter, "s", "sp", "e");
                     // The two variable names are swapped against their contents: this one holds
                     // the sort clause, the one above the search clause.
-                    string searchClause = GetSortClause(searchInfo, DalnoroSectionRepository.SortExpressions, "");
-                    string orderByClause = GetOrderByClause(searchInfo, "tmp", " RowNumber  ");
+                    string searchClause = searchInfo.GetSortStatement(DalnoroSectionRepository.SortExpressions, "");
+                    string orderByClause = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
                     // A nonzero ItemId selects the paged command, which takes a fourth placeholder
                     // for the join; otherwise the plain select receives search, sort and join.
-                    commandText = (searchInfo.ItemId != 0) ? string.Format(DalnoroSectionRepository.CommandSelectWithPaging, searchOrderByClause, searchClause, orderByClause, BuildJoinClause(searchInfo.Filter))
+                    commandText = searchInfo.IsPaged() ? string.Format(DalnoroSectionRepository.CommandSelectWithPaging, searchOrderByClause, searchClause, orderByClause, BuildJoinClause(searchInfo.Filter))
                         : string.Format(DalnoroSectionRepository.CommandSelect, searchOrderByClause, searchClause, BuildJoinClause(searchInfo.Filter));
                     // The whole filter object is the parameter source, so every @name in the built
                     // clauses must match a filter property.
-                    return conn.Query<NewDalnoroSection>(commandText, searchInfo.Filter, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
+                    return conn.Query<NewDalnoroSection>(commandText, searchInfo.GetParameters(), null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
                 }
                 // With no paging data, search and sort placeholders are blanked and all rows are
                 // returned unordered.

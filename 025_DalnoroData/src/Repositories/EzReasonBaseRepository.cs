@@ -86,7 +86,7 @@ namespace Dalnoro.Data.Repositories
             {
                 // Normalises the title before it is bound as @Title; this changes the caller's
                 // filter object.
-                filterObj.Title = filterObj.Title.ApplyCorrectYeKe();
+                filterObj.Title = filterObj.Title.PersianCharsToUnicode();
 
                 if (CollectionHelper.IsCollectionNotNullOrEmpty(filterObj.Ids))
                 {
@@ -101,7 +101,7 @@ namespace Dalnoro.Data.Repositories
                 }
 
                 if (filterObj.ReasonCodeLike.HasValue)
-                    whereClause.Append(" AND " + aliasName + ".[ReasonCode] LIKE  " + filterObj.ReasonCodeLike.Value.ToLikeParam());
+                    whereClause.Append(" AND " + aliasName + ".[ReasonCode] LIKE  N'%' + CAST(@ReasonCodeLike AS NVARCHAR(20)) + N'%'");
 
                 if ((string.IsNullOrWhiteSpace(filterObj.Title) == false))
                 {
@@ -116,7 +116,7 @@ namespace Dalnoro.Data.Repositories
 
         internal static void AddInsertParameters(NewEzReason entity)
         {
-            entity.Title = entity.Title.ApplyCorrectYeKe();
+            entity.Title = entity.Title.PersianCharsToUnicode();
         }
     }
 }

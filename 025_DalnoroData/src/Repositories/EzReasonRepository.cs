@@ -37,21 +37,21 @@ namespace Dalnoro.Data.Repositories
                 {
                     // The clause built for the "ezr" alias is spliced into the SQL text, while its
                     // values are bound from the same filter object passed below as parameters.
-                    string searchFilter = BuildSearchClause(searchInfo.SearchFilter, "ezr");
+                    string searchFilter = BuildSearchClause(searchInfo.Filter, "ezr");
                     // The same sort expression is rendered twice: once against the column map for
                     // the inner query, and once against the "tmp" alias for the paged outer query,
                     // falling back to " RowNumber  " when no sort is given.
-                    string filter = To<EzReasonSortEnumeration>(searchInfo.SortExpression, SortColumns, string.Empty);
-                    string sortExpression = To<EzReasonSortEnumeration>(searchInfo.SortExpression, "tmp", " RowNumber  ");
+                    string filter = searchInfo.GetSortStatement(SortColumns, string.Empty);
+                    string sortExpression = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
                     // A page size of int.MaxValue means "all rows", so the plain select is used
                     // and the paging template is skipped.
-                    command = (searchInfo.PageSize == int.MaxValue) ?
+                    command = !searchInfo.IsPaged() ?
                                     string.Format(CommandSelect, searchFilter, filter) :
-                                    string.Format(CommandSelectWithPaging, string.Empty, string.Empty, searchFilter, filter, sortExpression);
+                                    string.Format(CommandSelectWithPaging, searchFilter, filter, sortExpression);
 
                     // The filter object itself is the parameter source, so parameter names in the
                     // built clause must match its property names.
-                    return connection.Query<NewEzReason>(command, searchInfo.SearchFilter,
+                    return connection.Query<NewEzReason>(command, searchInfo.GetParameters(),
                         null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
                 }
                 // Both format slots are emptied so the plain select runs with no filter and no
@@ -74,12 +74,12 @@ namespace Dalnoro.Data.Repositories
             // the rows returned.
             if (searchInfo != null)
             {
-                string searchFilter = BuildSearchClause(searchInfo.SearchFilter, "ezr");
+                string searchFilter = BuildSearchClause(searchInfo.Filter, "ezr");
 
                 using (var connection = _connectionFactory.GetConnection())
                 {
                     #region GetCountCommand
-                    return connection.ExecuteScalar<int>(string.Format(CommandSelectCount, searchFilter), searchInfo.SearchFilter,
+                    return connection.ExecuteScalar<int>(string.Format(CommandSelectCount, searchFilter), searchInfo.Filter,
                         null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                     #endregion GetCountCommand
                 }

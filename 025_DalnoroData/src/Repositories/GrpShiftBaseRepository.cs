@@ -24,7 +24,7 @@ namespace Dalnoro.Data.Repositories
         static GrpShiftBaseRepository()
         {
             var gSort = new Dictionary<GrpShiftSortEnumeration, string>();
-            gSort.Add(GrpShiftSortEnumeration.GrpNo, "[Grp_No]");
+            gSort.Add(GrpShiftSortEnumeration.Grp_No, "[Grp_No]");
             gSort.Add(GrpShiftSortEnumeration.Year, "[Year]");
             gSort.Add(GrpShiftSortEnumeration.Month, "[Month]");
             SortColumnNames = gSort;
@@ -458,10 +458,10 @@ namespace Dalnoro.Data.Repositories
             {
 				if (CollectionHelper.IsCollectionNotNullOrEmpty(searchInfo.GroupNumbers))
                     _ = sb.Append($" AND {tableAlias}" + ".[Grp_No] IN  @GroupNumbers");
-                if (searchInfo.StartDate != null)
+                if (searchInfo.DateFrom != null)
                 {
-                    var StartDate = (DateTime)searchInfo.StartDate;
-                    PersianDateTime pStartDate = DateConvertor.C2P(StartDate);
+                    var StartDate = (DateTime)searchInfo.DateFrom;
+                    PersianDateTime pStartDate = new PersianDateTime(StartDate);
                     // Joins year and month into one sortable number, e.g. Persian 1402 month 7
                     // gives 140207. Comparing this one number keeps month ranges correct across a
                     // year boundary.
@@ -471,10 +471,10 @@ namespace Dalnoro.Data.Repositories
                     _ = sb.Append($" AND {tableAlias}" + $".[Year] * 100 + {tableAlias}" + $".[Month] >= {startkey}");
                 }
 
-                if (searchInfo.EndDate != null)
+                if (searchInfo.DateTo != null)
                 {
-                    var EndDate = (DateTime)searchInfo.EndDate;
-                    PersianDateTime pEndDate = DateConvertor.C2P(EndDate);
+                    var EndDate = (DateTime)searchInfo.DateTo;
+                    PersianDateTime pEndDate = new PersianDateTime(EndDate);
                     // As with the start date, the day is dropped, so the whole ending month is
                     // included.
                     var endkey = (pEndDate.Year * 100) + pEndDate.Month;

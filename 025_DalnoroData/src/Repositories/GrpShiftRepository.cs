@@ -60,9 +60,9 @@ namespace Dalnoro.Data.Repositories
             if (searchInfo != null)
             {
                 string condition = BuildSearchCondition(
-                searchInfo.SearchInfo, "gs");
+                searchInfo.Filter, "gs");
 
-                string order = CommandHelper.ConstructSortExpression(searchInfo, SortColumnNames, string.Empty);
+                string order = searchInfo.GetSortStatement(SortColumnNames, string.Empty);
 
                 sqlQuery = string.Format(
                     CommandSelect,
@@ -76,7 +76,7 @@ namespace Dalnoro.Data.Repositories
                     // fragment, such as @GroupNumbers, resolve.
                     return conn.Query<NewGrpShift>(
                         sql: sqlQuery,
-                        param: searchInfo.SearchInfo,
+                        param: searchInfo.Filter,
                         transaction: null,
                         buffered: true,
                         commandTimeout: _connectionFactory.GetCommandTimeout(),

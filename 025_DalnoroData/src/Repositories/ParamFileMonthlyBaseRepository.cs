@@ -337,7 +337,7 @@ namespace Dalnoro.Data.Repositories
                 // Ids. Dapper expands "IN @Ids" into a parenthesised list of values. An empty or
                 // null collection adds no condition at all, so it does not produce an empty IN
                 // list.
-                if (filter.Id.IsCollectionNotNullOrEmpty())
+                if (filter.Ids.IsCollectionNotNullOrEmpty())
                     sb.Append(" AND " + preFix + ".[Id] IN  @Ids");
                 // The BranchCodes collection must be passed to the query as the parameter
                 // BranchCodes. Dapper expands it into the IN list in the same way as the Ids.
@@ -349,10 +349,10 @@ namespace Dalnoro.Data.Repositories
                 // taken to be Persian. For example, a FromDate whose Persian date is 1402/07/15
                 // becomes 140207. That bound keeps 1402/07 and every later month. The day of the
                 // month is ignored, so any day in a month includes that whole month.
-                DateTime? startDate = filter.FromDate;
+                DateTime? startDate = filter.DateFrom;
                 if (startDate.HasValue)
                 {
-                    startDate = filter.FromDate;
+                    startDate = filter.DateFrom;
                     var sd = new PersianDateTime(startDate.Value);
                     var fdint = sd.Year * 100 + sd.Month;
                     sb.Append(" AND " + preFix + ".[Year] * 100 + " + preFix + ".[Month] >= " + fdint.ToString());
@@ -361,10 +361,10 @@ namespace Dalnoro.Data.Repositories
                 // compared with <=. For example, a Persian date of 1402/12/29 gives 140212, which
                 // keeps rows up to and including 1402/12. If FromDate falls in a later month than
                 // ToDate, no row can match and the query returns an empty result.
-                startDate = filter.ToDate;
+                startDate = filter.DateTo;
                 if (startDate.HasValue)
                 {
-                    startDate = filter.ToDate;
+                    startDate = filter.DateTo;
                     var sd = new PersianDateTime(startDate.Value);
                     var fdint = sd.Year * 100 + sd.Month;
                     sb.Append(" AND " + preFix + ".[Year] * 100 + " + preFix + ".[Month] <= " + fdint.ToString());
@@ -373,13 +373,13 @@ namespace Dalnoro.Data.Repositories
                 // multiplied by 100 here. To bound by month, it must already be in the packed
                 // form, for example 140201. A plain year such as 1402 would be smaller than every
                 // packed value, so the lower bound would keep every row.
-                var fy = filter.FromYear;
+                var fy = filter.YearMonthFrom;
                 if (fy != null)
                     sb.Append(" AND " + preFix + ".[Year] * 100 + " + preFix + ".[Month] >= " + fy.Value.ToString());
                 // ToYear is compared in the same way. A plain year such as 1402 would be below
                 // every packed value, so this upper bound would remove every row. A value such as
                 // 140212 keeps rows up to the end of 1402.
-                var ty = filter.ToYear;
+                var ty = filter.YearMonthTo;
                 if (ty != null)
                     sb.Append(" AND " + preFix + ".[Year] * 100 + " + preFix + ".[Month] <= " + ty.Value.ToString());
             }
@@ -396,10 +396,9 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         internal static void AddInsertParameters(NewParamFileMonthly model)
         {
-            model.Pw_Path = StringHelper.NormalizeString(model.Pw_Path);
-            model.ComputerName = StringHelper.NormalizeString(model.ComputerName);
-            model.ComputerConnectToDevice = StringHelper.NormalizeString(model.ComputerConnectToDevice);
-            model.RelationDataBase = StringHelper.NormalizeString(model.RelationDataBase);
+            model.Pw_Path = CommonExtensions.PersianCharsToUnicode(model.Pw_Path);
+            model.ComputerName = CommonExtensions.PersianCharsToUnicode(model.ComputerName);
+            model.ComputerConnectToDevice = CommonExtensions.PersianCharsToUnicode(model.ComputerConnectToDevice);
         }
         #endregion
 

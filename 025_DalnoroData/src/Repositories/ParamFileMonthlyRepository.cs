@@ -61,12 +61,12 @@ namespace Dalnoro.Data.Repositories
             {
                 // The filter object itself is passed as the parameter source below, so every
                 // parameter the condition names must be a property of the filter.
-                commandWhere = BuildFilterCondition(searchInfo.Filters, "pfm");
-                commandSort = GetSortExpression(searchInfo, SortColumnMap, "");
+                commandWhere = BuildFilterCondition(searchInfo.Filter, "pfm");
+                commandSort = searchInfo.GetSortStatement(SortColumnMap, "");
 
                 using (var connection = _connectionFactory.GetConnection())
                 {
-                    result = connection.Query<NewParamFileMonthly>(string.Format(CommandSelect, commandWhere, commandSort), searchInfo.Filters, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
+                    result = connection.Query<NewParamFileMonthly>(string.Format(CommandSelect, commandWhere, commandSort), searchInfo.Filter, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
             }
             else

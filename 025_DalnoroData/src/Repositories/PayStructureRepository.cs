@@ -26,16 +26,16 @@ namespace Dalnoro.Data.Repositories
                 if (searchInfo != null)
                 {
                     filterStr = PayStructureRepository.PrepareDynamicWhereClause(searchInfo.Filter, "msgs");
-                    orderStr = searchInfo.PrepareSortDefinitionStatement<PayStructureSortEnumeration>(PayStructureRepository.SortDescriptions, "");
-                    rowNumber = searchInfo.ConcatToOrderByStatement("tmp", " RowNumber  ");
+                    orderStr = searchInfo.GetSortStatement(PayStructureRepository.SortDescriptions, "");
+                    rowNumber = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
                     // A PageSize of 0 means no paging, so every matching row is returned in sort
                     // order.
-                    resultCommand = (searchInfo.PageSize != 0)
+                    resultCommand = searchInfo.IsPaged()
                         ? string.Format(PayStructureRepository.CommandSelectWithPaging, filterStr, orderStr, rowNumber)
                         : string.Format(PayStructureRepository.CommandSelect, filterStr, orderStr);
                     // The filter object is passed as the parameter source, so the @BranchCodes,
                     // @PayFormats and @Ids names in the WHERE text bind to its properties.
-                    return connection.Query<NewPayStructure>(resultCommand, searchInfo.Filter, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
+                    return connection.Query<NewPayStructure>(resultCommand, searchInfo.GetParameters(), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
                 }
 
                 // With no search info, all rows are returned unfiltered and unsorted.

@@ -47,7 +47,7 @@ namespace Dalnoro.Data.Repositories
                 // Title is normalised with the same conversion that ConvertToPersian applies to
                 // stored titles, so the prefix match compares the same characters. This changes
                 // the caller's filter object.
-                filter.Title = StringHelper.ToPersianCharacters(filter.Title);
+                filter.Title = CommonExtensions.PersianCharsToUnicode(filter.Title);
 
                 if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.CardTypeCodes))
                 {
@@ -56,9 +56,9 @@ namespace Dalnoro.Data.Repositories
                     sbCondition.Append(" AND " + tableAlias + ".[CardTypeCode] IN  @CardTypeCodes");
                 }
 
-                if (filter.CardTypeCode != null)
+                if (filter.CardTypeCodesLike != null)
                 {
-                    sbCondition.Append(" AND " + tableAlias + ".[CardTypeCode] LIKE  " + filter.CardTypeCode.Value.ToString());
+                    sbCondition.Append(" AND " + tableAlias + ".[CardTypeCode] LIKE  " + filter.CardTypeCodesLike.Value.ToString());
                 }
 
                 if (filter.IsPermission != null)
@@ -66,7 +66,7 @@ namespace Dalnoro.Data.Repositories
                     sbCondition.Append(" AND " + tableAlias + ".[CardTypeCode] =  @IsPermission");
                 }
 
-                if (string.IsNullOrEmpty(filter.Title).IsNotTrue())
+                if (!string.IsNullOrEmpty(filter.Title))
                 {
                     // This is a prefix match: a title of "ab" finds "abc" but not "xab".
                     sbCondition.Append(" AND " + tableAlias + ".[Title] LIKE  @Title + '%'");
@@ -82,7 +82,7 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         protected static void ConvertToPersian(Dalnoro.ServiceShared.Dto.Dalnoro.NewWorkflowCardType entity)
         {
-            entity.Title = StringHelper.ToPersianCharacters(entity.Title);
+            entity.Title = CommonExtensions.PersianCharsToUnicode(entity.Title);
         }
 
         private const string CardTypeCode = "CardTypeCode";

@@ -36,7 +36,7 @@ namespace Dalnoro.Data.Repositories
                 }
 
                 var filters = BuildFilterWhereClause(searchInfo.Filter, "wfct");
-                var orderBy = CreateOrder(searchInfo, SortExpressions, "");
+                var orderBy = searchInfo.GetSortStatement(SortExpressions, "");
 
                 string sql = string.Format(SelectCardTypesQuery, filters, orderBy);
 

@@ -82,7 +82,7 @@ namespace Dalnoro.Data.Shared
 
             StringBuilder appFilter = new StringBuilder();
             appFilter.Append(" AND ( ");
-            var values = EnumHelper.GetValues(applicationId);
+            var values = EnumHelper.GetTrueFlags(applicationId);
             List<string> statementsList = new List<string>();
             foreach (ApplicationEnum value in values)
             {
