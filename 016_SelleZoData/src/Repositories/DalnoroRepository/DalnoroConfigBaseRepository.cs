@@ -112,7 +112,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
                  }
                  // LIKE compares against the filter text unchanged, so the caller must include any
                  // % or _ wildcards; without them it behaves as an exact match.
-                 if (filter.MonitoringUrl.IsNotEmpty())
+                 if (filter.MonitoringUrl.IsNotNullOrEmpty())
                  {
                      cmdString.Append(" AND " + dalnoroConfigAccName + ".[MonitoringUrl] LIKE @MonitoringUrl");
                  }
@@ -144,13 +144,13 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
                  {
                      cmdString.Append(" AND " + dalnoroConfigAccName + ".[SecPay] = @SecPay");
                  }
-                 if (filter.TaWebService.IsNotEmpty())
+                 if (filter.TaWebService.IsNotNullOrEmpty())
                  {
                      cmdString.Append(" AND " + dalnoroConfigAccName + ".[TAWebService] LIKE @TaWebService");
                  }
                  // SelfApiUrl is selected but has no condition here, so it cannot narrow the
                  // search.
-                 if (filter.Awsp.IsNotEmpty())
+                 if (filter.Awsp.IsNotNullOrEmpty())
                  {
                      cmdString.Append(" AND " + dalnoroConfigAccName + ".[AWSP] LIKE @Awsp");
                  }

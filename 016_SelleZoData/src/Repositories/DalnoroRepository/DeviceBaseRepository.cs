@@ -196,7 +196,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
             // Text filters are substring matches. The wildcards are concatenated in SQL around the
             // parameter, so the value stays parameterised, but any % or _ it contains still acts
             // as a wildcard.
-            if (filter.DevicePassword.HasText())
+            if (filter.DevicePassword.IsNotNullOrEmpty())
             {
                 commandSearch.Append(" AND " + deviceAccName + ".[DevicePassword] LIKE " + "N'%' + @DevicePassword + N'%'");
             }
@@ -204,7 +204,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
             {
                 commandSearch.Append(" AND " + deviceAccName + ".[ConnectionType] IN @ConnectionType");
             }
-            if (filter.DeviceIp.HasText())
+            if (filter.DeviceIp.IsNotNullOrEmpty())
             {
                 commandSearch.Append(" AND " + deviceAccName + ".[DeviceIp] LIKE " + "N'%' + @DeviceIp + N'%'");
             }
@@ -240,7 +240,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
             }
 
             //     gates
-            if (filter.GateTitle.HasText())
+            if (filter.GateTitle.IsNotNullOrEmpty())
             {
                 commandSearch.Append(" AND " + gatesAccName + ".[Title] LIKE " + "N'%' + @GateTitle + N'%'");
             }

@@ -116,19 +116,19 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
                 searchClause.Append(" AND " + employeeAccName + ".[Pers_No] IN @PersonnelNo");
 
             // A substring match: "ali" matches "Khalil". A % or _ in the value acts as a wildcard.
-            if (filter.Name.IsNotEmpty())
+            if (filter.Name.IsNotNullOrEmpty())
                 searchClause.Append(" AND " + employeeAccName + ".[Name] LIKE N'%' + @Name + N'%'");
 
-            if (filter.Family.IsNotEmpty())
+            if (filter.Family.IsNotNullOrEmpty())
                 searchClause.Append(" AND " + employeeAccName + ".[Family] LIKE N'%' + @Family + N'%'");
 
             if (filter.SecNo.IsCollectionNotNullOrEmpty())
                 searchClause.Append(" AND " + employeeAccName + ".[Sec_No] IN @SecNo");
 
-            if (filter.SectionTitle.IsNotEmpty())
+            if (filter.SectionTitle.IsNotNullOrEmpty())
                 searchClause.Append(" AND " + sectionAccName + ".[Title] LIKE N'%' + @SectionTitle + N'%'");
 
-            if (filter.UserDevicePassword.IsNotEmpty())
+            if (filter.UserDevicePassword.IsNotNullOrEmpty())
                 searchClause.Append(" AND " + employeeAccName + ".[UserDevicePassword] LIKE N'%' + @UserDevicePassword + N'%'");
 
             if (filter.UserDevicePrivilege.IsCollectionNotNullOrEmpty())
