@@ -3,31 +3,19 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Transactions;
-using FrameworkBusinessBase;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.DynamicDalnoroEntities;
 using MD.PersianDateTime;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Data.Entity;
-using CalculationProcessExecuter;
-using CalculationProcess.CalculationHelpers.DalnoroConcepts;
 using ServiceShared;
-using BusinessLogicalLayerFramework;
-using Dalnoro.Framework.BusinessBase.BusinessHelper.CrudInterfaces;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.Business.Shared;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Common.HelperFunction;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.Dto.Operational;
 using System.ServiceModel;
-using Dalnoro.Business.Basic.ControlPercentageComponent;
-using Dalnoro.Business.Basic.SystemTablesComponents;
 using Dalnoro.Common;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.Business.Dapper_Concepts;
-using Dalnoro.CustomRoutine.Classes;
 using Newtonsoft.Json;
 using Singletons;
 
@@ -45,7 +33,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             PersianDateTime startDatePersian, PersianDateTime endDatePersian)
         {
             var returnValue = new DtoCalculationOneEmployeeKarkard();
-            EmployeeComponent employeeComponent = new EmployeeComponent(DbConnection, SharedParameters);
+            EmployeeComponent employeeComponent = new EmployeeComponent(DbConnection, SharedParameter);
             using (employeeComponent)
             {
                 List<int> employeeNumberList = new List<int>();
@@ -69,7 +57,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     throw SystemHelper.CreateFaultException(OperationResultStatus.EmployeeInformationNotFound, string.Format("شماره پرسنلی {0}", employeeNumber));
                 var employeeSummaryInformation = viewLogEmployeeSummaryInformation;
 
-                CardComponent kaleeCardComponent = new CardComponent(DbConnection, SharedParameters);
+                CardComponent kaleeCardComponent = new CardComponent(DbConnection, SharedParameter);
                 using (kaleeCardComponent)
                 {
                     // The branch cards are fetched once, using the employee number taken from the
@@ -109,7 +97,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         //#محاسبه عملکرد کارکردی کارمند فقط با دسترسی پایگاه داده
                         CalculationWorker employeeWorkDataDbApproach = new CalculationWorker(
                               DbConnection,
-                              SharedParameters,
+                              SharedParameter,
                               new List<int>() { employeeSummaryInformation.CCLNUM },
                               startDatePersian,
                               endDatePersian,
@@ -328,7 +316,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                         HourlyCalculationProcessor2 calculationHourlyEmployeeWorkDataDbApproach =
                             new HourlyCalculationProcessor2(DbConnection,
-                                SharedParameters,
+                                SharedParameter,
                                 new List<int>(){employeeSummaryInformation.CCLNUM},
                                 startDatePersian,
                                 endDatePersian,

@@ -1,13 +1,5 @@
-using Dalnoro.Business.Dalnoro.BusinessCalculation;
-using Dalnoro.Common.DalnoroSettingReader;
-using Dalnoro.Common.Library.ExcelExpImp;
 using Dalnoro.Data;
-using Dalnoro.Data.Core.Model.Dalnoro;
 using Dalnoro.Framework;
-using Dalnoro.Framework.ExceptionManagement;
-using Dalnoro.Framework.SearchGeneric;
-using Dalnoro.Operational.Dalnoro;
-using Dalnoro.ServiceShared.EntityDto.Dalnoro;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
@@ -64,7 +56,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // The worker is disposed when this block ends, so the results must all be consumed
             // inside it. Rows keep only values copied out of it, plus the EmployeeInformation
             // reference and the converted data files.
-            using (CalculationWorker calculationWorker = new CalculationWorker(DataContext, SessionInfo, employeeIds, fromDate, toDate, config))
+            using (CalculationWorker calculationWorker = new CalculationWorker(Database, SharedParameter, employeeIds, fromDate, toDate, config))
             {
                 // The worker yields one result per employee, whether or not that employee's
                 // calculation succeeded.

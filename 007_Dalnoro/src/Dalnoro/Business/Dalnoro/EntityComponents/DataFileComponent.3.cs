@@ -4,21 +4,12 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using System.Linq.Expressions;
-using Dalnoro.Business.Dalnoro.QueryComponents;
 using Dalnoro.Common;
-using Dalnoro.Common.Exception;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Data.Dto;
-using Dalnoro.Data.Dto.Dalnoro;
-using Dalnoro.Data.DynamicPivotTable;
-using Dalnoro.Data.Entity;
-using Dalnoro.Data.Linq;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
-using Dalnoro.Framework.BusinessBase.Linq;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.Extension;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
 using Newtonsoft.Json.Linq;
@@ -35,10 +26,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (predicate == null)
                 throw new BLException(OperationResultStatus.ServicePredicateIsNull);
-            var userId = CurrentUser();
+            var userId = SharedParameter();
             if (userId == null)
                 throw new BLException(OperationResultStatus.CurrentUserIdIsNull);
-            using (var employeeCmp = new EmployeeComponent(DbComponent, userId))
+            using (var employeeCmp = new EmployeeComponent(Database, userId))
             {
                 #region CalculatekScope
                 // The scope holds the Ids of every active cached employee the current user's
@@ -73,9 +64,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
             catch (Exception ex)
             {
-                if (DbComponent.GetResult(ex) == OperationResultStatus.DataFileCantReCalculateBecauseFinger)
+                if (Database.GetResult(ex) == OperationResultStatus.DataFileCantReCalculateBecauseFinger)
                     return OperationResultStatus.ChangeMorTBecauseOfFinger;
-                DbComponent.RecordLogError(ex);
+                Database.RecordLogError(ex);
                 return OperationResultStatus.Failed;
             }
         }
@@ -92,7 +83,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var id = dataFile.DeviceId;
             if (id != null)
             {
-                var deviceCmp = new DeviceComponent(DbComponent, CurrentUser());
+                var deviceCmp = new DeviceComponent(Database, SharedParameter());
                 id = dataFile.DeviceId;
                 var device = deviceCmp.FindDeviceByNumber(id.Value);
 
@@ -102,7 +93,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // device matches the number, the record keeps its current branch.
                     dataFile.BranchConfigId = device.BranchConfigId;
 
-                    var branchConfig = new BranchConfigComponent(DbComponent, CurrentUser()).GetByIdOrDefault(device.BranchConfigId);
+                    var branchConfig = new BranchConfigComponent(Database, SharedParameter()).GetByIdOrDefault(device.BranchConfigId);
                     if (branchConfig != null)
                     {
                         if (!branchConfig.AmountCheckingIsNotConfigured_DF)
@@ -112,7 +103,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             // the caller's value stays.
                             if (branchConfig.IsCheckingBecausePictureByEng_DF)
                             {
-                                var employeeServiceHs = new EmployeeComponent(DbComponent, CurrentUser());
+                                var employeeServiceHs = new EmployeeComponent(Database, SharedParameter());
                                 EmployeeCache personelById1 =
                                     employeeServiceHs.ToCacheList(row => row.Pers_No == dataFile.Emp_No).FirstOrDefault();
                                 if (personelById1 != null)
@@ -126,7 +117,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
             else
             {
-                using (var accountCmp = new AccountComponent(DbComponent, CurrentUser()))
+                using (var accountCmp = new AccountComponent(Database, SharedParameter()))
                 {
                     // With no device, the branch comes from the current user's cached account.
                     dataFile.BranchConfigId = accountCmp.GetUserCache().BranchConfigId;
@@ -160,7 +151,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 return SaveDataFileWithStatus(dataFile, isUpdate == true, result);
             }
 
-            var deviceCmpNew = new DeviceComponent(DbComponent, CurrentUser());
+            var deviceCmpNew = new DeviceComponent(Database, SharedParameter());
             try
             {
                 if (checkAdmin)
@@ -189,14 +180,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // An empty SQL string from Save is treated as success with nothing to execute.
                     if (!string.IsNullOrEmpty(sql))
                     {
-                        DbComponent.CurrentDb.ExecuteSqlCommand(sql);
+                        Database.CurrentDb.ExecuteSqlCommand(sql);
                     }
 
                     return OperationResultStatus.Succeed;
                 }
                 catch (Exception sae)
                 {
-                    var status = DbComponent.GetResult(sae);
+                    var status = Database.GetResult(sae);
                     switch (status)
                     {
                         // This finger failure during the save is passed to the recalculation
@@ -210,7 +201,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             return OperationResultStatus
                                 .CantReCalculateBeculseThereIsExtraFingerOr2FingerOr_Picture33_OrFreeSettingInBranchFunction;
                         default:
-                            DbComponent.RecordLogError(sae);
+                            Database.RecordLogError(sae);
                             return OperationResultStatus.Failed;
                     }
                 }
@@ -226,12 +217,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         internal IQueryable<DataFile> QueryDataFiles(Expression<Func<DataFile, bool>> expressionWhere, List<string> includesList = null)
         {
             // Expand inlines LinqKit invocations so Entity Framework can translate the expression.
-            return QueryDataFile(DbComponent, expressionWhere.Expand(), includesList);
+            return QueryDataFile(Database, expressionWhere.Expand(), includesList);
         }
 
         internal List<DataFile> SelectDataFilesForEmployees(List<DataFileSelectionDataForEmployeeAndDate> source)
         {
-            return NoQueries.GetDataFileListBy(DbComponent, source).ToList();
+            return NoQueries.GetDataFileListBy(Database, source).ToList();
         }
 
         internal DataFileInsertFromUnknownResult InsertDataFilesFromUnknown(List<int> personnelnelist)

@@ -8,7 +8,6 @@ using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
-using Dalnoro.ExternalResouces.HardwareService;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared.DeviceConcepts;
 
@@ -73,7 +72,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         public ClockEmployeeOperationResult CommunicationEnrollUser(int deviceNumber, int employeeNumber)
         {
-            using (var employeeComponent = new EmployeeComponent(DbContext, CurrentUser))
+            using (var employeeComponent = new EmployeeComponent(Database, SharedParameter))
             {
                 var employee = employeeComponent.QueryEmployeeSummaries(row => row.Emp_No == employeeNumber).FirstOrDefault();
                 // An unknown employee number is reported as EmployeeNotFound with the number

@@ -1,14 +1,11 @@
 using System;
 using System.Data.Entity;
 using System.Linq;
-using Dalnoro.Business.Exceptions;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.DynamicQueryConcepts;
-using Dalnoro.SharedConcepts.CalculationSharedConcepts;
 using Singletons;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
@@ -26,7 +23,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // Administrators and system users are not limited by branch, section or hierarchy, so
             // they get an always-true criteria and no adapters are opened.
-            if (this.Context.IsAdministrator || this.Context.IsSystemUser)
+            if (this.Database.IsAdministrator || this.Database.IsSystemUser)
                 return Criteria<EmployeeSummaryInformation>.True();
 
             using (var accountComponent = this.AdapterManager.AccountAdapter)

@@ -1,25 +1,13 @@
 using Dalnoro.Business.Shared.Dto;
 using Dalnoro.Common;
-using Dalnoro.Common.Enums.SalaryPay;
-using Dalnoro.Common.Enums.Tasks;
-using Dalnoro.Common.Messenger;
 using Dalnoro.Data;
-using Dalnoro.Data.Engine.QueryBuilder;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.Framework.ExceptionManagment;
-using Dalnoro.Framework.Reporting.RDLIntegration.Types;
-using Dalnoro.Resources;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using DalnoroExternalResouces;
 using LinqKit;
 using MD.PersianDateTime;
 using Newtonsoft.Json.Linq;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
-using OfflinePersonelCommunication;
-using ServiceShared.Dtos;
-using ServiceShared.OfflinePersonelCommunication;
-using ServiceShared.Utility;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -42,7 +30,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Despite the method name, this returns the staff photo folder path, not JSON.
             string picPath;
 
-            if (UserInfo.IsBranch)
+            if (SharedParameter.IsBranch)
             {
                 var branchNos = new List<int>();
                 branchNos.Add(branchNo);

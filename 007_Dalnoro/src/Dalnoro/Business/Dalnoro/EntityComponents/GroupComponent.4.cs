@@ -2,7 +2,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     #region
 
-    using Dalnoro.SharedConcepts.BrandingDefinitions;
     using global::Dalnoro.Business.Dalnoro.Dto;
     using global::Dalnoro.Common;
     using global::Dalnoro.Data;
@@ -207,7 +206,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (!CollectionHelper.IsCollectionNullOrEmpty(grps))
             {
                 return
-                    this.UnitOfWork.GrpShiftRepository.CountByDayStatus(grps, fromDate, dayStatusEmployeeWorkProgram);
+                    this.Database.GrpShiftRepository.CountByDayStatus(grps, fromDate, dayStatusEmployeeWorkProgram);
             }
 
             return 0;

@@ -5,63 +5,23 @@ using Dalnoro.Business.Shared.Components;
 using Dalnoro.Data.Repositories;
 using Dalnoro.Data.Shared;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.ServiceShared.Dto.Calculation;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using ServiceShared;
-using Dis.Framework.Util;
-using Dalnoro.ServiceShared.RestrictCriteria;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using MD.PersianDateTime;
-using Dalnoro.Common.ErrorManagement;
-using Dalnoro.Common.DalnoroMessageManagement;
-using Dalnoro.Common.MessageManagement;
 using Dalnoro.Common;
-using Dalnoro.SharedConcepts.ErrorManagement;
 using Dalnoro.ServiceShared.Dto.Shared;
-using Dalnoro.ServiceShared.HelperAndUtilities.Calculation;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.ServiceShared.Dto.Calculation.Salary;
-using Dalnoro.Common.Attributes.ErrorManagement;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Data.Shared.Model;
-using CalculationConfigParameters = Dalnoro.ServiceShared.Dto.Calculation.CalculationConfigParameters;
-using Dis.WebApisticEssential.Helper;
-using Dis.WebApisticEssential.Services;
-using ServiceShared.SalaryCalculator;
-using Dalnoro.Data.Datagate.Model;
-using Dalnoro.ServiceShared.DbCommandContracts.Calculation.Salary;
-using Dalnoro.ServiceShared.HelperAndUtilities.Contracting;
-using Dalnoro.ServiceShared.Dto.Calculation.Shared;
 using LinqKit;
 using Dalnoro.Data;
-using Dalnoro.ServiceShared.HelperAndUtilities.EmployeeProperty;
 using System.IO.Compression;
-using Dalnoro.Data.Repositories.DbViewModel;
-using Dalnoro.Data.Repositories.Datagate;
-using Dalnoro.ServiceShared.DbCommandContracts.Calculation.Shared;
-using Dalnoro.Data.Repositories.MasterBasicRepository;
-using Dalnoro.Data.Repositories.DbViewModel.Interface;
 using Dalnoro.CustomRoutine;
-using Dalnoro.Data.EFCustomFunctions;
-using Dalnoro.Business.Dalnoro.CalculationAcceptQuerySpecInterface;
-using Dalnoro.Data.DatagateSettingConfig;
-using Dalnoro.Data.SharedSpecInterfaces;
-using ServiceShared.Calculation;
-using Dalnoro.Data.DalnoroSpecInterfaces;
-using Dalnoro.ServiceShared.Enums.Calculation;
-using Dalnoro.SharedConcepts.BaseDataStorageStructure;
-using Dalnoro.ServiceShared.Dto.Calculation.CustomDate;
-using Dalnoro.ServiceShared.Dto.Attendance;
-using Dalnoro.Common.DateTimeUtility;
 using Dalnoro.Business.Shared;
-using Dalnoro.ServiceShared.HelperAndUtilities.Ftp;
 using Dalnoro.ServiceShared.Dto;
 using Dalnoro.Framework;
-using Dalnoro.ForeignCommon;
-using Dalnoro.Common.SharedHelpers;
-using Dalnoro.ServiceShared.Enums.Shared;
 using Dalnoro.ServiceShared;
 using Singletons;
 
@@ -78,7 +38,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public DtoNewCalculationOneEmployeeTrubleshooting SingleEmployeeAbsentAndIncompleteState(long employeeNumber ,PersianDateTime startDatePersian , PersianDateTime endDatePersian)
         {
             DtoNewCalculationOneEmployeeTrubleshooting result = new DtoNewCalculationOneEmployeeTrubleshooting();
-            NewDalnoroEmployeeComponent employeeComponent = new NewDalnoroEmployeeComponent(CurrentDalnoroRepositoryFactory, CurrentSharedRepositoryFactory, CurrentSharedParameters);
+            NewDalnoroEmployeeComponent employeeComponent = new NewDalnoroEmployeeComponent(CurrentDalnoroRepositoryFactory, SharedRepoFactory, CurrentSharedParameters);
             List<long> internalCompanyCodeList = new List<long>() { employeeNumber };
 
             NewDalnoroEmployeeSummary employee = employeeComponent.GetSingleEmployeeSummaryInformation(internalCompanyCodeList, HelperHumandResouce.IsAttendanceProceDure, HelperHumandResouce.NeedOrganizationNodeValue, HelperHumandResouce.NeedOrganizationBaseTemporaryNetworking).FirstOrDefault();
@@ -108,7 +68,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // The employee's InternalCompanyCode from the summary is passed, not the number
                 // the caller gave.
                 NewCalculationHourlyEmployeeWorkData result2 =  new HourlyCalculationProcessor(CurrentDalnoroRepositoryFactory ,
-                CurrentSharedRepositoryFactory , CurrentSharedParameters , new List<long>() { employee.InternalCompanyCode }, startDatePersian,endDatePersian,
+                SharedRepoFactory , CurrentSharedParameters , new List<long>() { employee.InternalCompanyCode }, startDatePersian,endDatePersian,
                     engineConfiguration).CalculateHourlyWorkData().FirstOrDefault();
 
                 if (result2 != null) 
@@ -173,7 +133,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 HelperCalculation.ConfigParameters.IsConfigPossibilityFlexibilityInHomeworkRequirement, CalculationLoadTypeEumeration.OneEmployeeForTheTroubleshootingOfCalculations);
 
                 NewCalculationEmployeeWorkData result2 = new EmployeeCalculationProcessor(CurrentDalnoroRepositoryFactory ,
-                    CurrentSharedRepositoryFactory, CurrentSharedParameters, new List<long>() { employee.InternalCompanyCode }, startDatePersian, endDatePersian,
+                    SharedRepoFactory, CurrentSharedParameters, new List<long>() { employee.InternalCompanyCode }, startDatePersian, endDatePersian,
                     engineConfiguration).ProcessCalculation().FirstOrDefault();
 
                 if (result2 != null)

@@ -2,10 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.IRealm;
-using Dalnoro.Common.ApplicationExceptions;
-using Dalnoro.ServiceShared.HelperAndUtilities.ApplicationExceptions;
-using Dalnoro.ServiceShared.HelperAndUtilities.DtoHandlers;
 using Dalnoro.Data.Repositories;
 using Dalnoro.Data.Shared;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
@@ -14,14 +10,9 @@ using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared;
 using Dalnoro.Business.Dalnoro.Dto;
-using Dalnoro.Business.Dalnoro.WorkSpecs.Calculation.Calculators;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
-using Dalnoro.Business.Dalnoro.WorkSpecs.Calculation.CalculationFoldersCore;
-using Dalnoro.ServiceShared.HelperAndUtilities.General;
-using Dalnoro.ServiceShared.HelperAndUtilities.Dalnoro;
 using MD.PersianDateTime;
-using Dalnoro.SharedConcepts.Concepts.BusinessBaseConcepts;
 using Singletons;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
@@ -40,12 +31,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             PersianDateTime endDatePersian)
         {
             DtoNewCalculationOneEmployeeKarkard returnValue = null;
-            NewDalnoroEmployeeComponent dbKarEmployee = new NewDalnoroEmployeeComponent(this.DalnoroRepositoryFactory(),
-                this.SharedRepositoryFactory(),
-                this.SharedParameters());
-            NewCardComponent dbCard = new NewCardComponent(this.DalnoroRepositoryFactory(),
-                this.SharedRepositoryFactory(),
-                this.SharedParameters());
+            NewDalnoroEmployeeComponent dbKarEmployee = new NewDalnoroEmployeeComponent(this.DalnoroRepoFactory(),
+                this.SharedRepoFactory(),
+                this.SharedParameter());
+            NewCardComponent dbCard = new NewCardComponent(this.DalnoroRepoFactory(),
+                this.SharedRepoFactory(),
+                this.SharedParameter());
             List<long> details = new List<long>();
             details.Add(employeeNumber);
             // The employee summary is looked up as of the end of the range, so the branch and the
@@ -101,9 +92,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     CalculationLoadTypeEumeration.Normal,
                     false);
 
-                IDalnoroRepositoryFactory fDalnoroR = this.DalnoroRepositoryFactory();
-                ISharedRepositoryFactory fSharedR = this.SharedRepositoryFactory();
-                SharedParameters fSharedPr = this.SharedParameters();
+                IDalnoroRepositoryFactory fDalnoroR = this.DalnoroRepoFactory();
+                ISharedRepositoryFactory fSharedR = this.SharedRepoFactory();
+                SharedParameters fSharedPr = this.SharedParameter();
                 var karkardEmployees = new List<long>();
                 karkardEmployees.Add(dbEmployee.NumberOfEmployee);
 
@@ -300,9 +291,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                        CalculationLoadTypeEumeration.Normal,
                        false);
 
-                IDalnoroRepositoryFactory fDalnoroR1 = this.DalnoroRepositoryFactory();
-                ISharedRepositoryFactory fSharedR1 = this.SharedRepositoryFactory();
-                SharedParameters fSharedPr1 = this.SharedParameters();
+                IDalnoroRepositoryFactory fDalnoroR1 = this.DalnoroRepoFactory();
+                ISharedRepositoryFactory fSharedR1 = this.SharedRepoFactory();
+                SharedParameters fSharedPr1 = this.SharedParameter();
                 var karkardEmployees1 = new List<long>();
                 karkardEmployees1.Add(dbEmployee.NumberOfEmployee);
 

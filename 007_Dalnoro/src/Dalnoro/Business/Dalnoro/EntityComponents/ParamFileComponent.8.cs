@@ -1,18 +1,8 @@
-using EntityFramework.Extensions;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
-using Dalnoro.External.Resources.Constants;
-using Dalnoro.External.Resources.ResourceManagerClasses;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using Dalnoro.Framework.BusinessBase.Shared.Dto;
-using Dalnoro.Framework.BusinessBase.Shared.Dto.Master_Files.Base_Information;
-using Dalnoro.Framework.BusinessBase.Web.Models.BaseValues;
-using Dalnoro.Framework.BusinessBase.Web.Models.MasterFiles.BaseInformation;
-using Dalnoro.Framework.BusinessBase.Web.Models.MasterFiles.PayRoll;
-using Dalnoro.Framework.BusinessBase.Web.ViewModels.MasterFiles.BaseInformation;
-using Dalnoro.Framework.BusinessBase.Web.ViewModels.MasterFiles.PayRoll;
-using Dalnoro.Framework.Caching.Ef.Resolvers;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Newtonsoft.Json.Linq;
 using System;
@@ -22,11 +12,9 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Transactions;
 using DalnoroBusinessObject = Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
-using Dalnoro.SharedConcepts.DalnoroDataTypes;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Data.SqlTypes;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.CustomMinistryRoutines;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -141,7 +129,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal void SaveBranchConfigTable(BranchConfig config)
         {
-            var businessObject = new BranchConfigTableBusinessObject(UnitOfWork);
+            var businessObject = new BranchConfigTableBusinessObject(Database);
 
             var row = businessObject.GetQuery(item => item.BranchCode == config.BranchCode, ParamFileReturnQueriesComponent.DefaultExpandForBranchConfig)
                 .FirstOrDefault();
@@ -154,7 +142,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     DalnoroReflectionHelper.OverWriteAllValues<BranchConfig, BranchConfigTable>(config, row);
                     businessObject.Update(row);
-                    new ChangeLogComponent(UnitOfWork, CurrentSession).LogChange(row, ChangeTypesForLog.Update);
+                    new ChangeLogComponent(Database, CurrentSession).LogChange(row, ChangeTypesForLog.Update);
                     scope.Complete();
                 }
             }
@@ -187,7 +175,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (!CurrentSession.UserId.HasValue)
                 throw new DalnoroBaseException(OperationResultStatus.UserIsNotAuthenticated);
 
-            var businessObject = new ParamFileYearlyBusinessObject(UnitOfWork);
+            var businessObject = new ParamFileYearlyBusinessObject(Database);
 
             // With caching off, the caller's criteria are used unchanged.
             if (!CacheSettings.IsCacheEnabled())
