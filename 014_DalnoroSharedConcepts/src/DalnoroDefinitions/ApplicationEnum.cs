@@ -54,6 +54,9 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         ShortMessage = 0x0800,
 
         [EnumMember]
-        Admin = 0x1000
+        Admin = 0x1000,
+
+        [EnumMember]
+        PpmWeb = 0x2000
     }
 }

@@ -578,7 +578,9 @@ namespace Dalnoro.SharedConcepts.FilterDefinition
         [EnumMember]
         Id,
         [EnumMember]
-        Grade
+        Grade,
+        [EnumMember]
+        GTime
     }
 
     [DataContract]

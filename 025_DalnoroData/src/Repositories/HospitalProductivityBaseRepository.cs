@@ -113,7 +113,7 @@ namespace Dalnoro.Data.Repositories
             {
                 // Rewrites the filter's Grade in place, so the caller's object and the @Grade
                 // parameter both carry the normalized text.
-                filter.Grade = Common.StringHelper.NormalizeText(filter.Grade);
+                filter.Grade = Common.CommonExtensions.PersianCharsToUnicode(filter.Grade);
                 if (Common.CollectionHelper.IsCollectionNotNullOrEmpty(filter.Ids))
                     sqlStringBuilder.Append(string.Concat(" AND ", tableAlias, ".[Id] IN  @Ids"));
                 if (!string.IsNullOrEmpty(filter.Grade))
@@ -125,7 +125,7 @@ namespace Dalnoro.Data.Repositories
 
         internal static void PrepareEntity(NewHospitalProductivity entity)
         {
-            entity.Grade = Common.StringHelper.NormalizeText(entity.Grade);
+            entity.Grade = Common.CommonExtensions.PersianCharsToUnicode(entity.Grade);
         }
 
 

@@ -26,13 +26,13 @@ namespace Dalnoro.Data.Repositories
 
                 if (searchInfo != null)
                 {
-                    var selectCommandWhereCls = BuildFilterClause(searchInfo.Value, "hprd");
-                    var selectCommandOrderByCls = searchInfo.SortExpression.DescribeSortExpression(SortColumnMap);
-                    var selectCommandPagingCls = searchInfo.DescribePagingExpression("tmp", $@" RowNumber  ");
+                    var selectCommandWhereCls = BuildFilterClause(searchInfo.Filter, "hprd");
+                    var selectCommandOrderByCls = searchInfo.GetSortStatement(SortColumnMap, "");
+                    var selectCommandPagingCls = searchInfo.GetRowNumberStatement("tmp", $@" RowNumber  ");
 
                     // Paging needs a ROW_NUMBER ordering, so the paged query is used only when a
                     // sort is given; with NoSort all matching rows are returned unpaged.
-                    commandText = searchInfo.SortExpression != HospitalProductivitySortEnumeration.NoSort
+                    commandText = searchInfo.IsPaged()
                                           ? string.Format(CommandSelectWithPaging, selectCommandWhereCls,
                                                           selectCommandOrderByCls, selectCommandPagingCls)
                                           : string.Format(CommandSelect, selectCommandWhereCls,
@@ -40,7 +40,7 @@ namespace Dalnoro.Data.Repositories
 
                    // The filter object supplies @Ids and @Grade, so it must be the same instance
                    // BuildFilterClause normalized.
-                   return conn.Query<NewHospitalProductivity>(commandText,searchInfo.Value, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
+                   return conn.Query<NewHospitalProductivity>(commandText,searchInfo.GetParameters(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
 
                 // With no search info, every row is returned with no filter or ordering.
@@ -55,11 +55,11 @@ namespace Dalnoro.Data.Repositories
             {
                 // Built with the same filter clause as Search, so the count matches the unpaged
                 // row set.
-                var selectCommandWhereCls = BuildFilterClause(searchInfo.Value, "hprd");
+                var selectCommandWhereCls = BuildFilterClause(searchInfo.Filter, "hprd");
                 using (var conn = _connectionFactory.GetConnection())
                 {
                     var commandText = string.Format(CountCommand, selectCommandWhereCls);
-                    return conn.ExecuteScalar<int>(commandText, searchInfo.Value, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
+                    return conn.ExecuteScalar<int>(commandText, searchInfo.Filter, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
                 }
             }
             // With no search info, every row in the table is counted.

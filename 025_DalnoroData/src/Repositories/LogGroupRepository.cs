@@ -26,10 +26,9 @@ namespace Dalnoro.Data.Repositories
                 // cast to short and AdditionalInformation is always empty here.
                 connection.Execute(CommandInsertGroup, new
                 {
-                    UserId = sharedParameters.UserId.GetValueOrDefault(Guid.Empty),
-                    ApplicationId = (int) sharedParameters.ApplicationId.GetValueOrDefault(
-                        ApplicationEnum.NonedirectoryApplication),
-                    ChangeDate = Machine.Now,
+                    UserId = sharedParameters.UserSerial.GetValueOrDefault(Guid.Empty),
+                    ApplicationId = (int) sharedParameters.ApplicationType.GetValueOrDefault(),
+                    ChangeDate = DateTime.Now,
                     Username = sharedParameters.Username,
                     ChangeType = (short) changeType,
                     AdditionalInformation = string.Empty,

@@ -351,8 +351,8 @@ namespace Dalnoro.Data.Repositories
                            sql: CommandInsert,
                            param: new
                            {
-                               UserId = sharedParameters.UserId ?? Guid.Empty,
-                               ApplicationId = (int)sharedParameters.ApplicationId.GetValueOrDefault(),
+                               UserId = sharedParameters.UserSerial ?? Guid.Empty,
+                               ApplicationId = (int)sharedParameters.ApplicationType.GetValueOrDefault(),
                                ChangeDate = System.DateTime.Now,
                                Username = sharedParameters.Username,
                                ChangeType = (short)changeType,

@@ -28,8 +28,8 @@ namespace Dalnoro.Data.Repositories
                 var conbinationSettingQueryParameters =
                     new
                     {
-                        UserId = sharedParameters?.UserId ?? Guid.Empty,
-                        ApplicationId = (int) (sharedParameters?.ApplicationId).GetValueOrDefault(),
+                        UserId = sharedParameters?.UserSerial ?? Guid.Empty,
+                        ApplicationId = (int) (sharedParameters?.ApplicationType).GetValueOrDefault(),
                         ChangeDate = DateTime.Now,
                         Username = sharedParameters?.Username,
                         ChangeType = (Int16) changeType,

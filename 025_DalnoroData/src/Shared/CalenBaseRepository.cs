@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using Dalnoro.Common;
+using MD.PersianDateTime;
 using Dalnoro.Data.Assets;
 using Dalnoro.SharedConcepts.FilterDefinition;
 
@@ -327,20 +328,20 @@ namespace Dalnoro.Data.Shared
 					whereClause.Append(" AND " + providedTableAlias + ".[Id] IN  @Ids");
 				if (filter.BranchCodes.IsCollectionNotNullOrEmpty())
 					whereClause.Append(" AND " + providedTableAlias + ".[BranchCode] IN  @BranchCodes");
-				if (filter.BeginPersianDateTime != null)
+				if (filter.DateFrom != null)
 				{
 					// Stored Year and Month are compared as Persian calendar values, so the
 					// Gregorian bound is converted first.
-					var beginPersianDateTime = ((DateTime)filter.BeginPersianDateTime).ToPersianDateTime();
+					var beginPersianDateTime = ((DateTime)filter.DateFrom).ToPersianDateTime();
 					// Year * 100 + Month gives one comparable number, e.g. year 1402, month 7
 					// gives 140207; the day is dropped, so the whole begin month matches.
 					int beginYearMonthPersian = beginPersianDateTime.Year * 100 + beginPersianDateTime.Month;
 					// The bound is an int, so only digits go into the SQL text.
 					whereClause.Append(" AND " + providedTableAlias + ".[Year] * 100 + " + providedTableAlias + ".[Month] >= " + beginYearMonthPersian);
 				}
-				if (filter.EndPersianDateTime != null)
+				if (filter.DateTo != null)
 				{
-					var endPersianDateTime = ((DateTime)filter.EndPersianDateTime).ToPersianDateTime();
+					var endPersianDateTime = ((DateTime)filter.DateTo).ToPersianDateTime();
 					int endYearMonthPersian = endPersianDateTime.Year * 100 + endPersianDateTime.Month;
 					// Inclusive, so the whole end month matches too.
 					whereClause.Append(" AND " + providedTableAlias + ".[Year] * 100 + " + providedTableAlias + ".[Month] <= " + endYearMonthPersian);

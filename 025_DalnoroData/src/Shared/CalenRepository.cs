@@ -40,13 +40,13 @@ namespace Dalnoro.Data.Shared
 		{
 			if (searchInfo != null)
 			{
-				var whereClause = BuildFilterClause(searchInfo.Filters, "cl");
-				var orderByClause = searchInfo.PrepareSortingCriteria(SortColumnMap, "");
+				var whereClause = BuildFilterClause(searchInfo.Filter, "cl");
+				var orderByClause = searchInfo.GetSortStatement(SortColumnMap, "");
 
 				var commandText = string.Format(CommandSelect, whereClause, orderByClause);
 
 				using (var conn = _connectionFactory.GetConnection())
-					return conn.Query<NewCalen>(commandText, searchInfo.Filters, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
+					return conn.Query<NewCalen>(commandText, searchInfo.Filter, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
 			}
 			else
 			{

@@ -117,7 +117,7 @@ namespace Dalnoro.Data.Shared
 			result.Add(EmpYearSpecSortEnumeration.Id, "[Id]");
 			result.Add(EmpYearSpecSortEnumeration.Year, "[Year]");
 			result.Add(EmpYearSpecSortEnumeration.SpecCode, "[SpecCode]");
-			result.Add(EmpYearSpecSortEnumeration.EmpNo, "[Emp_No]");
+			result.Add(EmpYearSpecSortEnumeration.EmployeeNumber, "[Emp_No]");
             SortColumns = result;
         }
 		
@@ -127,11 +127,11 @@ namespace Dalnoro.Data.Shared
 			var result = new StringBuilder(0);
 		    if (item != null)
 		    {
-                if (CollectionHelper.IsCollectionNotNullOrEmpty(item.EmpNos))
+                if (CollectionHelper.IsCollectionNotNullOrEmpty(item.EmployeeNumbers))
                 {
                     // Employee numbers are written into the SQL as text, not as parameters. For
                     // example, [3, 7] gives "IN  ( 3, 7 )".
-                    string EmpNosKey = string.Join(", ", item.EmpNos.Select(empNo => empNo.ToString()));
+                    string EmpNosKey = string.Join(", ", item.EmployeeNumbers.Select(empNo => empNo.ToString()));
                     result.Append(" AND " + tableName + ".[Emp_No] IN  ( " + EmpNosKey + " )");
                 }
                 if (CollectionHelper.IsCollectionNotNullOrEmpty(item.Ids))

@@ -143,9 +143,7 @@ namespace Dalnoro.Data.Shared
         /// </summary>
         internal static void FillDerivedFields (EmployeeMobileData valueObject)
 			{
-				valueObject.Date = valueObject.Date.SpecifyType ();
-
-				valueObject.UserRole = valueObject.UserRole.TrimIt ();
+				valueObject.Date = System.DateTime.SpecifyKind (valueObject.Date, System.DateTimeKind.Local);
 			}
 
         #endregion

@@ -38,7 +38,7 @@ namespace Dalnoro.Data.Shared
             SortColumnMap = new Dictionary<EmployeeTemplateSortEnumeration, string>
             {
                 { EmployeeTemplateSortEnumeration.Id, "[Id]" },
-                { EmployeeTemplateSortEnumeration.EmpNo, "[Emp_No]" },
+                { EmployeeTemplateSortEnumeration.EmployeeNumber, "[Emp_No]" },
                 { EmployeeTemplateSortEnumeration.EnrollType, "[EnrollType]" },
                 { EmployeeTemplateSortEnumeration.TemplateIndex, "[TemplateIndex]" },
                 { EmployeeTemplateSortEnumeration.ProducerNo, "[ProducerNo]" },
@@ -204,9 +204,9 @@ namespace Dalnoro.Data.Shared
                     sb.Append($" AND {tablePrefixName}.[Id] IN  ( {joinedIds} )");
                 }
                 // Emp_No values are joined the same way as Ids and are not passed as parameters.
-                if( filter.EmpNos.IsCollectionNotNullOrEmpty())
+                if( filter.EmployeeNumbers.IsCollectionNotNullOrEmpty())
                 {
-                    var joinedEmpNos = string.Join(", ", from item in filter.EmpNos select $"{item}");
+                    var joinedEmpNos = string.Join(", ", from item in filter.EmployeeNumbers select $"{item}");
                     // The double space before "(" has no effect in SQL.
                     sb.Append($" AND {tablePrefixName}.[Emp_No] IN  ( {joinedEmpNos} )");
                 }

@@ -199,10 +199,10 @@ SELECT
             {
                 connection.Execute(CommandInsertLogBranchConfig, new
                 {
-                    UserId = sharedParameters.GetUserId() ?? Guid.Empty,
-                    ApplicationId = (int)(sharedParameters.GetApplicationType() ?? default(ApplicationEnum)),
+                    UserId = sharedParameters.UserSerial ?? Guid.Empty,
+                    ApplicationId = (int)(sharedParameters.ApplicationType ?? default(ApplicationEnum)),
                     ChangeDate = DateTime.Now,
-                    Username = sharedParameters.GetUserName(),
+                    Username = sharedParameters.Username,
                     ChangeType = (short)changeType,
                     AdditionalInformation = string.Empty,
                     BranchCode = branchCode,

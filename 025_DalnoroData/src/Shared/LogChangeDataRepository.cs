@@ -47,9 +47,9 @@ namespace Dalnoro.Data.Shared
 				// are read with .Value, so a null in either throws InvalidOperationException.
 				// DateTime.Now is formatted with the current culture.
 				commands.Append(String.Format(InsertCommand,
-					 sharedParamteres.UserId.Value,
-					 (int)sharedParamteres.ApplicationId.Value,
-					 OtherUtilityMethods.Quote(sharedParamteres.UserName),
+					 sharedParamteres.UserSerial.Value,
+					 (int)sharedParamteres.ApplicationType.Value,
+					 OtherUtilityMethods.Quote(sharedParamteres.Username),
 					 (short)changeType,
 					 DateTime.Now,
 					 typeof(T).ToString(),
@@ -99,14 +99,14 @@ namespace Dalnoro.Data.Shared
 				var logChange = new LogChangeData
 				{
 					AdditionalInformation = OtherUtilityMethods.Quote(additionalInformation),
-					ApplicationId = (int)sharedParamteres.ApplicationId.Value,
+					ApplicationId = (int)sharedParamteres.ApplicationType.Value,
 					ContextDescription = OtherUtilityMethods.Quote(contextDescription),
 					CurrentData = OtherUtilityMethods.SerializeAsXml(entity),
 					ChangeType = (short)changeType,
-					UserId = sharedParamteres.UserId.Value,
+					UserId = sharedParamteres.UserSerial.Value,
 					TableName = typeof(T).ToString(),
 					ChangeDate = DateTime.Now,
-					Username = OtherUtilityMethods.Quote(sharedParamteres.UserName)
+					Username = OtherUtilityMethods.Quote(sharedParamteres.Username)
 				};
 				entitiesInLog.Add(logChange);
 			}

@@ -130,7 +130,7 @@ namespace Dalnoro.Data.Shared
 			{
 				// This changes the caller's filter in place: Value is trimmed before the
 				// whitespace check below.
-				filter.Value = filter.Value.TrimAndEnsureNotNullOrEmpty();
+				filter.Value = filter.Value?.Trim();
 
 
 				if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.Ids))
@@ -143,7 +143,7 @@ namespace Dalnoro.Data.Shared
 					filterQuery.AppendLine($" AND {schemaName}.[SpecialGroupsCode] IN  @SpecialGroupsCodes");
 				}
 
-				if ((filter.Value).IsNotNullOrWhiteSpace())
+				if (!(filter.Value).IsNullOrWhiteSpace())
 				{
 					// Value matches as a substring anywhere in the column. For example, "ab"
 					// matches "xaby".
@@ -159,7 +159,7 @@ namespace Dalnoro.Data.Shared
 		/// </summary>
 		internal static void ValidateEntity(NewSpecialGroupValue entity)
 		{
-			entity.Value = entity.Value.TrimAndEnsureNotNullOrEmpty();
+			entity.Value = entity.Value?.Trim();
 		}
 
 		#endregion

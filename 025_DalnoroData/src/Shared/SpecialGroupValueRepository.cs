@@ -31,12 +31,12 @@ namespace Dalnoro.Data.Shared
 					string filterQuery = BuildFilterClause(searchInfo.Filter, "spgv");
 
 
-					string orderByQuery = searchInfo.PrepareOrderBy(SortColumnNames, string.Empty);
-					string rowNumberPartition = searchInfo.PrepareOrderByForRowNumber("tmp", " RowNumber  ");
+					string orderByQuery = searchInfo.GetSortStatement(SortColumnNames, string.Empty);
+					string rowNumberPartition = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
 					// Export uses the unpaged query so that all matching rows come back. Otherwise
 					// only the page chosen by rowNumberPartition is returned.
-					if (searchInfo.IsForExportToFile)
+					if (!searchInfo.IsPaged())
 					{
 						commandSelectCount = string.Format(CommandSelect, filterQuery, orderByQuery);
 					}
@@ -50,7 +50,7 @@ namespace Dalnoro.Data.Shared
 					// connection is disposed.
 					return dbConnection.Query<NewSpecialGroupValue>(
 						   commandSelectCount,
-						   searchInfo.Filter,
+						   searchInfo.GetParameters(),
 						   commandType: CommandType.Text,
 						   buffered: false,
 						   commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
@@ -122,7 +122,7 @@ namespace Dalnoro.Data.Shared
 				// IDENT_CURRENT gives the last identity value generated for the table in any
 				// session. It is read on the same connection right after the insert.
 				int entityId = dbConnection.ExecuteScalar<int>($" SELECT IDENT_CURRENT( '{"[SpecialGroupValues]"}' );  ", null, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
-				entity.SetId(entityId);
+				entity.Id = entityId;
 			}
 
 

@@ -72,7 +72,7 @@ namespace Dalnoro.Data.Shared
                 {
                     filter.Append(" AND " + alias + ".[Id] IN  @Ids");
                 }
-                if (StringHelper.IsNotNullNorWhiteSpace(f.Title))
+                if (!StringHelper.IsNullOrWhiteSpace(f.Title))
                 {
                     // Matches a substring after trimming @Title on the server. A Title of " adm "
                     // finds "Admins".
@@ -88,7 +88,7 @@ namespace Dalnoro.Data.Shared
         /// </summary>
         internal static void BuildInsertParameters(NewUserAccessGroup entity)
         {
-            entity.Title = StringHelper.Trim(entity.Title);
+            entity.Title = entity.Title?.Trim();
         }
 
         /// <summary>

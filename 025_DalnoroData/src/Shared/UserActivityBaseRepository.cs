@@ -29,25 +29,25 @@ namespace Dalnoro.Data.Shared
             SortColumnNames = new Dictionary<UserActivitySortEnumeration, string>
             {
                 {
-                    UserActivitySortEnumeration.UserIdAcs,
+                    UserActivitySortEnumeration.UserId,
                     "[" +
                     nameof(NewUserActivity.UserId) + "]"
                 },
                 {
-                    UserActivitySortEnumeration.MenuCodeAcs,
+                    UserActivitySortEnumeration.ActionCode,
                     "[F1]"
                 },
                 {
-                    UserActivitySortEnumeration.OperationTypeAcs,
+                    UserActivitySortEnumeration.ActionType,
                     "[F5]"
                 },
                 {
-                    UserActivitySortEnumeration.ActivityDateAcs,
+                    UserActivitySortEnumeration.ActivityDate,
                     "[" +
                     nameof(NewUserActivity.ActivityDate) + "]"
                 },
                 {
-                    UserActivitySortEnumeration.ClientIpAcs,
+                    UserActivitySortEnumeration.ClientIp,
                     "[" +
                     nameof(NewUserActivity.ClientIp) + "]"
                 }
@@ -207,9 +207,9 @@ namespace Dalnoro.Data.Shared
                         string.Join(", ", filter.UserIds.Select(w => "'" + w.ToString() + "'")) +
                                           " )");
                 /* Application Id */
-                if (filter.ApplicationIds.IsCollectionNotNullOrEmpty())
+                if (filter.ApplicationEnums.IsCollectionNotNullOrEmpty())
                     result.Append(" AND " + alias + ".[ApplicationId] IN  ( " +
-                        string.Join(", ", filter.ApplicationIds.Select(w => ((int)w).ToString())) +
+                        string.Join(", ", filter.ApplicationEnums.Select(w => ((int)w).ToString())) +
                             " )");
 
                 /* Activity Date From */

@@ -38,15 +38,15 @@ namespace Dalnoro.Data.Shared
                     sqlWhere = BuildSearchCondition(searchInfo.Filter, "ua");
                     // Sort columns come from SortColumnNames, so only mapped sort options can
                     // reach the SQL text.
-                    sqlOrderBy = searchInfo.OrderBy(this.SortColumnNames, "");
-                    string rowNumber = searchInfo.AliasOrderBy("tmp", " RowNumber  ");
+                    sqlOrderBy = searchInfo.GetSortStatement(this.SortColumnNames, "");
+                    string rowNumber = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
                     // A page size of zero means no paging: the plain select with a direct ORDER BY
                     // returns every matching row.
-                    sqlCommand = searchInfo.PageSize != 0
+                    sqlCommand = searchInfo.IsPaged()
                         ? string.Format(CommandSelectWithPaging, sqlWhere, sqlOrderBy, rowNumber)
                         : string.Format(CommandSelect, sqlWhere, sqlOrderBy);
 
-                    return connection.Query<NewUserActivity>(sqlCommand, searchInfo.Filter, commandTimeout: this._connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
+                    return connection.Query<NewUserActivity>(sqlCommand, searchInfo.GetParameters(), commandTimeout: this._connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
 
 
