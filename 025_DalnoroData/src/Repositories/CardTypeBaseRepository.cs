@@ -112,22 +112,22 @@ namespace Dalnoro.Data.Repositories
             {
                 // Mutates the caller's filter so the normalised title is the value bound to @Title
                 // when the filter is passed as the parameter object.
-                filter.Title = filter.Title.ToPersianChars();
+                filter.CardTypeTitle = filter.CardTypeTitle.PersianCharsToUnicode();
                 if (filter.CardTypeCodes.IsCollectionNotNullOrEmpty())
                 {
                     // Dapper expands a list parameter after IN into one parameter per element.
                     condition.Append(" AND " + alias + ".[CardTypeCode] IN  @CardTypeCodes");
                 }
                 short? cardTypeCode;
-                if ((cardTypeCode = filter.CardTypeCode).HasValue)
+                if ((cardTypeCode = filter.CardTypeCodeLike).HasValue)
                 {
                     // The code is written into the text as a pattern, so code 12 becomes LIKE %12%
                     // and also matches 112 or 120.
-                    condition.Append(" AND " + alias + ".[CardTypeCode] LIKE  " + cardTypeCode.ToString().Wrap("%"));
+                    condition.Append(" AND " + alias + ".[CardTypeCode] LIKE  N'%' + CAST(@CardTypeCodeLike AS NVARCHAR(10)) + N'%'");
                 }
-                if (filter.Title.IsNotNullOrWhiteSpace())
+                if (!filter.CardTypeTitle.IsNullOrWhiteSpace())
                 {
-                    condition.Append(" AND " + alias + ".[Title] LIKE  '%' + @Title + '%'");
+                    condition.Append(" AND " + alias + ".[Title] LIKE  '%' + @CardTypeTitle + '%'");
                 }
             }
             return condition.ToString();
@@ -135,7 +135,7 @@ namespace Dalnoro.Data.Repositories
 
         protected static void ConvertToPersian(NewCardType entity)
         {
-            entity.Title = entity.Title.ToPersianChars();
+            entity.Title = entity.Title.PersianCharsToUnicode();
         }
         
     }

@@ -27,17 +27,17 @@ namespace Dalnoro.Data.Repositories
                 string command;
                if (searchInfo != null)
                 {
-                    var commandWhere = BuildSearchCondition(searchInfo.Filters, "ct");
-                    var commandSort = GetSortExpression(searchInfo, SortColumns, "");
+                    var commandWhere = BuildSearchCondition(searchInfo.Filter, "ct");
+                    var commandSort = searchInfo.GetSortStatement(SortColumns, "");
                     // Built even when no paging applies; it is used only in the paged command.
-                    var commandPagingRowNumber = searchInfo.CreatePagingRowNumber("tmp", " RowNumber  ");
+                    var commandPagingRowNumber = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
                     // The "All" take count skips the ROW_NUMBER wrapper and returns every matching
                     // row in sort order.
-                    command = searchInfo.TakeCount != (int) MetadataDefinition.TakeCountEnum.All
+                    command = searchInfo.IsPaged()
                         ? string.Format(CommandSelectWithPaging, commandWhere, commandSort, commandPagingRowNumber)
                         : string.Format(CommandSelect, commandWhere, commandSort);
                     
-                 return connection.Query<NewCardType>(command, searchInfo.Filters, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
+                 return connection.Query<NewCardType>(command, searchInfo.GetParameters(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
                
                 // Without search info there is no paging, no filter and no ordering.
@@ -56,9 +56,9 @@ namespace Dalnoro.Data.Repositories
             {
                 if (searchInfo != null)
                 {
-                    var commandWhere = BuildSearchCondition(searchInfo.Filters, "ct");
+                    var commandWhere = BuildSearchCondition(searchInfo.Filter, "ct");
                     var command = string.Format(CommandSelectCount, commandWhere);
-                    return connection.ExecuteScalar<int>(command, searchInfo.Filters, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
+                    return connection.ExecuteScalar<int>(command, searchInfo.Filter, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
                 }
                 return connection.ExecuteScalar<int>(string.Format(CommandSelectCount, string.Empty), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }

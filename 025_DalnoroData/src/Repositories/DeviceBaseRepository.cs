@@ -40,7 +40,7 @@ namespace Dalnoro.Data.Repositories
             StringBuilder strbilder = new StringBuilder();
             if (filter != null)
             {
-                filter.TitleOfTheDevice = filter.TitleOfTheDevice.NormalizeText();
+                filter.Title = filter.Title.PersianCharsToUnicode();
 
                 if (filter.DeviceNumbers.IsCollectionNotNullOrEmpty())
                     strbilder.Append(" AND " + tableName + ".[DeviceNumber] IN  @DeviceNumbers");
@@ -51,21 +51,21 @@ namespace Dalnoro.Data.Repositories
                 if (filter.ProductNumbers.IsCollectionNotNullOrEmpty())
                     strbilder.Append(" AND " + tableName + ".[ProductNumber] IN  @ProductNumbers");
 
-                if (filter.ConnectionTypeNumbers.IsCollectionNotNullOrEmpty())
+                if (filter.ConnectionTypes.IsCollectionNotNullOrEmpty())
                     strbilder.Append(" AND " + tableName + ".[ConnectionType] IN  @ConnectionTypes");
 
-                if (filter.AutoCollectStatusTypeNumbers.IsCollectionNotNullOrEmpty())
+                if (filter.AutoCollectStatuses.IsCollectionNotNullOrEmpty())
                     strbilder.Append(" AND " + tableName + ".[IsAutoCollectActive] IN  @AutoCollectStatuses");
 
-                if (!string.IsNullOrWhiteSpace(filter.TitleOfTheDevice))
-                    strbilder.Append(" AND " + tableName + ".[Title] LIKE  " + "N'%" + filter.TitleOfTheDevice.Replace("'", "''") + "%'");
+                if (!string.IsNullOrWhiteSpace(filter.Title))
+                    strbilder.Append(" AND " + tableName + ".[Title] LIKE  " + "N'%" + filter.Title.Replace("'", "''") + "%'");
 
 
-                var temp = filter.DeviceNumberType;
+                var temp = filter.DeviceNumberLike;
 
                 if (temp.HasValue)
                 {
-                    temp = filter.DeviceNumberType;
+                    temp = filter.DeviceNumberLike;
                     strbilder.Append(" AND " + tableName + ".[DeviceNumber] LIKE  " + "'%" + temp.ToString() + "%'");
                 }
 
@@ -452,7 +452,7 @@ namespace Dalnoro.Data.Repositories
 
         internal static void AddNewDeviceParameters(NewDevice device)
         {
-            device.Title = device.Title.NormalizeText();
+            device.Title = device.Title.PersianCharsToUnicode();
         }
     }
 }

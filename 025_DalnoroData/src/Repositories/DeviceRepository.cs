@@ -49,25 +49,25 @@ namespace Dalnoro.Data.Repositories
 
                     // The product join is added only when brand ids are given, so the brand
                     // condition in the where clause has a table to refer to.
-                    if (CollectionHelper.IsCollectionNotNullOrEmpty(searchInfo.Filter.ProductBrandIds))
+                    if (CollectionHelper.IsCollectionNotNullOrEmpty(searchInfo.Filter.ProducerNumbers))
                         extraJoinClause.Append(CommandJoinProduct);
 
                     // "dvc" and "spg" are the table aliases the where clause is written against,
                     // so they must match the aliases used in the select text.
                     var whereClause = BuildSearchCondition(searchInfo.Filter, "dvc", "spg");
-                    var orderByClause = searchInfo.GetOrderBy(SortDescriptions, "");
-                    var rowNumberClause = searchInfo.GetRowNumberOrderBy("tmp", " RowNumber  ");
+                    var orderByClause = searchInfo.GetSortStatement(SortDescriptions, "");
+                    var rowNumberClause = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
                     // A CurrentPage of -999 means no paging: the plain select is used and every
                     // match is returned.
-                    command = (searchInfo.CurrentPage != -999)
+                    command = searchInfo.IsPaged()
                         ? string.Format(CommandSelectWithPaging, whereClause, orderByClause, rowNumberClause,
                                         extraJoinClause.ToString())
                         : string.Format(CommandSelect, whereClause, orderByClause, extraJoinClause.ToString());
 
                     // The filter object is passed as the parameter source, so every parameter
                     // named in the where clause must exist as a filter property.
-                    return dbConnection.Query<NewDevice>(command, searchInfo.Filter,
+                    return dbConnection.Query<NewDevice>(command, searchInfo.GetParameters(),
                                                          buffered: true,
                                                          commandTimeout: _connectionFactory.GetCommandTimeout(),
                                                          commandType: CommandType.Text).ToList();
@@ -94,7 +94,7 @@ namespace Dalnoro.Data.Repositories
             {
                 var extraJoinClause = new StringBuilder();
 
-                if (CollectionHelper.IsCollectionNotNullOrEmpty(searchInfo.Filter.ProductBrandIds))
+                if (CollectionHelper.IsCollectionNotNullOrEmpty(searchInfo.Filter.ProducerNumbers))
                     extraJoinClause.Append(CommandJoinProduct);
 
                 var whereClause = BuildSearchCondition(searchInfo.Filter, "dvc", "spg");

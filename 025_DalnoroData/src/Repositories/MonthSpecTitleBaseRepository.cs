@@ -81,8 +81,8 @@ namespace Dalnoro.Data.Repositories
             {
                 // Mutates the caller's filter so the normalised text is also what Dapper binds to
                 // @Title and @Name.
-                filter.Title = StringHelper.ConvertToPersian(filter.Title);
-                filter.Name = StringHelper.ConvertToPersian(filter.Name);
+                filter.Title = CommonExtensions.PersianCharsToUnicode(filter.Title);
+                filter.Name = CommonExtensions.PersianCharsToUnicode(filter.Name);
                 if (CollectionHelper.IsCollectionNotNullOrEmpty<int>((IEnumerable<int>)filter.SpecCodes))
                 {
                     // Dapper expands the list parameter into one parameter per item for IN; the
@@ -90,13 +90,13 @@ namespace Dalnoro.Data.Repositories
                     // invalid SQL.
                     commandStdBuilder.Append($" AND {monthSpecTitleAccName}.[SpecCode] IN  @SpecCodes");
                 }
-                if (StringHelper.IsStringNotNullOrEmpty(filter.Title))
+                if (StringHelper.IsNotNullOrEmpty(filter.Title))
                 {
                     // Substring match; the user's value stays a parameter, only the wildcards are
                     // literal.
                     commandStdBuilder.Append($" AND {monthSpecTitleAccName}.[Title] LIKE N'%' + @Title + N'%'");
                 }
-                if (StringHelper.IsStringNotNullOrEmpty(filter.Name))
+                if (StringHelper.IsNotNullOrEmpty(filter.Name))
                 {
                     commandStdBuilder.Append($" AND {monthSpecTitleAccName}.[Name] LIKE N'%' + @Name + N'%'");
                 }
@@ -118,8 +118,8 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         protected static void ConvertToPersian(NewMonthSpecTitle entity)
         {
-            entity.Title = StringHelper.ConvertToPersian(entity.Title);
-            entity.Name = StringHelper.ConvertToPersian(entity.Name);
+            entity.Title = CommonExtensions.PersianCharsToUnicode(entity.Title);
+            entity.Name = CommonExtensions.PersianCharsToUnicode(entity.Name);
         }
     }
 }

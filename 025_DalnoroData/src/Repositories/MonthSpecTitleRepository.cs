@@ -33,15 +33,15 @@ namespace Dalnoro.Data.Repositories
                     // The where fragment uses the "mst" alias and named parameters, so
                     // searchInfo.Filter is passed below as the Dapper parameter object to bind
                     // them.
-                    var where = ExtractWhereClause(searchInfo.Filter, "mst");
-                    var orderBy = searchInfo.SortInfo.GetOrderBySection<MonthSpecTitleSortEnumeration>(SortColumns, string.Empty);
+                    var where = GetSearchClause(searchInfo.Filter, "mst");
+                    var orderBy = searchInfo.GetSortStatement(SortColumns, string.Empty);
                     // The alias "tmp" and the name RowNumber must match the derived table and
                     // ROW_NUMBER column in the paging command.
-                    var rowNumbering = searchInfo.GetRowNumberOrderBy<MonthSpecTitleSortEnumeration>("tmp", " RowNumber  ");
+                    var rowNumbering = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
                     // Comparing with true keeps the unpaged branch unless paging is explicitly
                     // requested.
-                    if (searchInfo.NeedPaging == true)
+                    if (searchInfo.IsPaged())
                     {
                         // Placeholder order is {0} where, {1} order by inside ROW_NUMBER, {2}
                         // paging clause.
@@ -54,7 +54,7 @@ namespace Dalnoro.Data.Repositories
 
                     // buffered: true reads every row before the connection is disposed at the end
                     // of the using block.
-                    return connection.Query<NewMonthSpecTitle>(commandSelectSearch, searchInfo.Filter, commandType: CommandType.Text, buffered: true, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
+                    return connection.Query<NewMonthSpecTitle>(commandSelectSearch, searchInfo.GetParameters(), commandType: CommandType.Text, buffered: true, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
                 }
                 else
                 {
@@ -70,7 +70,7 @@ namespace Dalnoro.Data.Repositories
         {
             if (searchInfo != null)
             {
-                var where = ExtractWhereClause(searchInfo.Filter, "mst");
+                var where = GetSearchClause(searchInfo.Filter, "mst");
                 using (var connection = _connectionFactory.GetConnection())
                 {
                     // Uses the same where clause as Search, so the count matches the rows Search
@@ -95,7 +95,7 @@ namespace Dalnoro.Data.Repositories
             // Each entity is prepared before saving; the list is changed in place.
             foreach (var entity in entities)
             {
-                UpdateEntity(entity);
+                ConvertToPersian(entity);
             }
 
             using (var connection = _connectionFactory.GetConnection())

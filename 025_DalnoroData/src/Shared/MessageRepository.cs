@@ -22,19 +22,19 @@ namespace Dalnoro.Data.Shared
                 if (searchInfo != null)
                 {
                     var condition = BuildSearchCondition(searchInfo.Filter, "msgs");
-                    var orderBy = searchInfo.GetOrderBy(SortColumnNames, "");
-                    var rowNumberOrderBy = searchInfo.GetRowNumberOrderBy("tmp", " RowNumber  ");
+                    var orderBy = searchInfo.GetSortStatement(SortColumnNames, "");
+                    var rowNumberOrderBy = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
                     // A page size of zero means no paging: the plain select is used and every
                     // matching row is returned.
-                    var command = searchInfo.PageSize != 0
+                    var command = searchInfo.IsPaged()
                         ? string.Format(CommandSelectWithPaging, condition, orderBy, rowNumberOrderBy)
                         : string.Format(CommandSelect, condition, orderBy);
 
                     // The filter object supplies the named parameters referenced by the built
                     // condition, so the parameter names in BuildSearchCondition must match its
                     // property names.
-                    return connection.Query<NewMessage>(command, searchInfo.Filter, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
+                    return connection.Query<NewMessage>(command, searchInfo.GetParameters(), null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
                 }
 
                 // With no search info there is no filter or sort, so every message is returned in
@@ -76,7 +76,7 @@ namespace Dalnoro.Data.Shared
                 // IDENT_CURRENT returns the last identity generated for the table by any session,
                 // so a concurrent insert on another connection can make this read another
                 // message's code. It also runs on the default command timeout, not the factory's.
-                entity.MessageCode = connection.ExecuteScalar<int>(" SELECT  IDENT_CURRENT('[dbo].[Messages]')");
+                entity.MessageId = connection.ExecuteScalar<int>(" SELECT  IDENT_CURRENT('[dbo].[Messages]')");
             }
         }
         public void Update(NewMessage entity)

@@ -90,8 +90,8 @@ namespace Dalnoro.Data.Shared
             // Sort options missing from this map have no column.
             var sortColumnName = new Dictionary<PositionSortEnumeration, string>
             {
-                {PositionSortEnumeration.PositionNo, "[Pos_No]"}, 
-                {PositionSortEnumeration.PositionTitle, "[Title]"}, 
+                {PositionSortEnumeration.PositionNumber, "[Pos_No]"}, 
+                {PositionSortEnumeration.Title, "[Title]"}, 
             };
             sortColumns = sortColumnName;
             _connectionFactory = connectionFactory;
@@ -105,7 +105,7 @@ namespace Dalnoro.Data.Shared
             {
                 // Normalizes the title inside the filter object itself, because that object is
                 // later bound as parameters.
-                filter.PositionTitle = filter.PositionTitle.ApplyCorrectYeKe();
+                filter.Title = filter.Title.PersianCharsToUnicode();
 
                 if (filter.PositionNumbers.IsCollectionNotNullOrEmpty())
                 {
@@ -114,17 +114,17 @@ namespace Dalnoro.Data.Shared
                     builder.Append(" AND " + tableAlias + ".[Pos_No] IN  @PositionNumbers");
                 }
 
-                if (filter.PositionNumberNumeric != null)
+                if (filter.PositionNumberLike != null)
                 {
                     // The number goes straight into the SQL text. For example, 12 gives LIKE
                     // '%12%', which matches any position number containing 12.
-                    builder.Append(" AND " + tableAlias + ".[Pos_No] LIKE  " + ("'%" + filter.PositionNumberNumeric.ToString() + "%'"));
+                    builder.Append(" AND " + tableAlias + ".[Pos_No] LIKE  " + ("'%" + filter.PositionNumberLike.ToString() + "%'"));
                 }
 
                 // Whitespace-only titles add no condition.
-                if (!string.IsNullOrWhiteSpace(filter.PositionTitle))
+                if (!string.IsNullOrWhiteSpace(filter.Title))
                 {
-                    builder.Append(" AND " + tableAlias + ".[Title] LIKE  '%' + @PositionTitle + '%'");
+                    builder.Append(" AND " + tableAlias + ".[Title] LIKE  '%' + @Title + '%'");
                 }
 
             }
@@ -138,7 +138,7 @@ namespace Dalnoro.Data.Shared
         /// </summary>
         internal static void NormalizeEntity(NewPosition model)
         {
-            model.Title = model.Title.ApplyCorrectYeKe();
+            model.Title = model.Title.PersianCharsToUnicode();
         }
         /******************************** Helper ********************************/
     }

@@ -50,13 +50,13 @@ namespace Dalnoro.Data.Shared
                     var searchClause = PositionBaseRepository.BuildSearchCriteria(searchInfo.Filter, prefix);
                     // An empty prefix is passed here. The ORDER BY text is used both at the end of
                     // the plain query and inside ROW_NUMBER() OVER (...) of the paged query.
-                    var order = GetOrderByCommand(searchInfo, sortColumns, "");
+                    var order = searchInfo.GetSortStatement(sortColumns, "");
                     // The paging clause filters the derived table "tmp" on the RowNumber column
                     // that the paged query produces.
-                    var paging = GetPagingCommand(searchInfo, "tmp", " RowNumber  ");
+                    var paging = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
                     // The NoPaging sentinel selects the plain query. Any other page number wraps
                     // the rows in the numbered subquery.
-                    commandText = (searchInfo.PageNo != (int)PagingEnumeration.NoPaging)
+                    commandText = searchInfo.IsPaged()
                                       ? String.Format(CommandSelectWithPaging, searchClause, order ,paging)
                                       : String.Format(CommandSelect, searchClause, order);
                 }
@@ -68,7 +68,7 @@ namespace Dalnoro.Data.Shared
                 // The filter object supplies the Dapper parameters, so names such as @Title in the
                 // clause must match its property names. With no searchInfo, no parameters are
                 // sent.
-                return conn.Query<NewPosition>(commandText, searchInfo != null ? searchInfo.Filter : null, commandType: System.Data.CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
+                return conn.Query<NewPosition>(commandText, searchInfo != null ? searchInfo.GetParameters() : null, commandType: System.Data.CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
             }
         }
 

@@ -97,7 +97,7 @@ namespace Dalnoro.Data.Shared
 
             // Normalises Title in place, changing the caller's filter object, so the bound @Title
             // matches stored text that was normalised the same way.
-            filter.Title = filter.Title.NormalizeText();
+            filter.Title = filter.Title.PersianCharsToUnicode();
 
             var ids = filter.Ids;
             // Empty lists add no condition, which avoids an IN over zero values.
@@ -112,9 +112,9 @@ namespace Dalnoro.Data.Shared
             if (branchCodes.IsCollectionNotNullOrEmpty())
                 builder.Append($" AND {parent}.[BranchCode] IN  @BranchCodes");
 
-            var RadehNumber = filter.RadehNumber;
+            var RadehNumber = filter.RadehNumberLike;
             if (RadehNumber.HasValue)
-                builder.Append($@" AND {parent}.[RadehNumber] LIKE  {filter.RadehNumber.Value.ToLikeStatement()}");
+                builder.Append($@" AND {parent}.[RadehNumber] LIKE  N'%' + CAST(@RadehNumberLike AS NVARCHAR(20)) + N'%'");
 
             // Checked after normalisation, so a title that normalises to empty adds no condition.
             if (!string.IsNullOrEmpty(filter.Title))
@@ -128,7 +128,7 @@ namespace Dalnoro.Data.Shared
         /// </summary>
         internal static void ValidateRadeh(NewRadeh entity)
         {
-            entity.Title = entity.Title.NormalizeText();
+            entity.Title = entity.Title.PersianCharsToUnicode();
         }
 
         #endregion private methods

@@ -28,17 +28,17 @@ namespace Dalnoro.Data.Shared
                 {
                     // The filter object is both the clause source and the parameter bag, so its
                     // normalised Title is what gets bound.
-                    var searchStatement = BuildFilterClause(searchInfo.GetData(), @"rd");
-                    var orderByStatement = searchInfo.GetOrderBy(OrderByStatements, string.Empty);
-                    var pagingStatement = searchInfo.GetPaging("tmp", " RowNumber  ");
+                    var searchStatement = BuildFilterClause(searchInfo.Filter, @"rd");
+                    var orderByStatement = searchInfo.GetSortStatement(OrderByStatements, string.Empty);
+                    var pagingStatement = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
-                    var commandText = searchInfo.GetPaging() == PagingDefinitions.All
+                    var commandText = !searchInfo.IsPaged()
                         ? string.Format(CommandSelect, searchStatement, orderByStatement)
                         : string.Format(CommandSelectWithPaging, searchStatement, orderByStatement, pagingStatement);
 
                     var result = connection.Query<NewRadeh>(
                         commandText
-                        , searchInfo.GetData()
+                        , searchInfo.GetParameters()
                         , commandType: CommandType.Text
                         , commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
                     return result;
@@ -63,13 +63,13 @@ namespace Dalnoro.Data.Shared
         {
             if (searchInfo != null)
             {
-                var searchStatement = BuildFilterClause(searchInfo.GetData(), @"rd");
+                var searchStatement = BuildFilterClause(searchInfo.Filter, @"rd");
                 using (var connection = _connectionFactory.GetConnection())
                 {
                     var commandText = string.Format(CountCommand, searchStatement);
                     var result = connection.ExecuteScalar<int>(
                         commandText
-                        , searchInfo.GetData()
+                        , searchInfo.Filter
                         , commandType: CommandType.Text
                         , commandTimeout: _connectionFactory.GetCommandTimeout());
                     return result;
