@@ -786,7 +786,7 @@ namespace Dalnoro.Data.Repositories
         static GroupBaseRepository()
         {
             Dictionary<GroupSort, string> sortDefinition = new Dictionary<GroupSort, string>();
-            sortDefinition.Add(GroupSort.GroupNumber, "[Grp_No]");
+            sortDefinition.Add(GroupSort.Grp_No, "[Grp_No]");
             sortDefinition.Add(GroupSort.Title, "[Title]");
             GroupSortColumnNames = sortDefinition;
         }
@@ -799,7 +799,7 @@ namespace Dalnoro.Data.Repositories
                 // Overwrites the caller's filter in place, so the @Title parameter bound later
                 // carries the corrected text. This must happen before the parameters are sent,
                 // otherwise the stored titles, normalised the same way on insert, would not match.
-                filter.Title = StringHelper.ApplyCorrectYeKe(filter.Title);
+                filter.GroupTitle = CommonExtensions.PersianCharsToUnicode(filter.GroupTitle);
 
                 if (filter.GroupNumbers.IsCollectionNotNullOrEmpty())
                 {
@@ -813,17 +813,17 @@ namespace Dalnoro.Data.Repositories
                 {
                     stringBuilder.Append($" AND {tableAlias}.[BranchCode] IN  @BranchCodes");
                 }
-                if (filter.GroupNumber != null)
+                if (filter.GroupNumberLike != null)
                 {
                     // LIKE is used with no wildcards added here, so it behaves like equality
                     // unless the caller puts % or _ into GroupNumber itself.
-                    stringBuilder.Append($" AND {tableAlias}.[Grp_No] LIKE  @GroupNumber");
+                    stringBuilder.Append($" AND {tableAlias}.[Grp_No] LIKE  @GroupNumberLike");
                 }
                 // Checked after normalisation, so a title made only of whitespace adds no
                 // condition. Any % wildcards must already be part of the value bound to @Title.
-                if (!string.IsNullOrWhiteSpace(filter.Title))
+                if (!string.IsNullOrWhiteSpace(filter.GroupTitle))
                 {
-                    stringBuilder.Append($" AND {tableAlias}.[Title] LIKE  @Title");
+                    stringBuilder.Append($" AND {tableAlias}.[Title] LIKE  @GroupTitle");
                 }
             }
 
@@ -837,7 +837,7 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         internal static void BuildInsertParameters(NewGroup newGroup)
         {
-            newGroup.Title = StringHelper.ApplyCorrectYeKe(newGroup.Title);
+            newGroup.Title = CommonExtensions.PersianCharsToUnicode(newGroup.Title);
         }
     }
 }

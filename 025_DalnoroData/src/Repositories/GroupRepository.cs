@@ -72,22 +72,22 @@ namespace Dalnoro.Data.Repositories
 
             if (searchInfo != null)
             {
-                where = BuildFilterClause(searchInfo.Filters, "g");
-                sortClause = searchInfo.ToOrderString(GroupSortColumnNames);
+                where = BuildFilterClause(searchInfo.Filter, "g");
+                sortClause = searchInfo.GetSortStatement(GroupSortColumnNames, "");
                 // "tmp" and "RowNumber" have to match the alias and column names used inside the
                 // paging templates, or the row-number filter will point at nothing.
-                whereStatementJoin = searchInfo.GetRowNumberString("tmp", " RowNumber  ");
+                whereStatementJoin = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
                 // The page size decides the template: int.MaxValue means no paging, so the
                 // template without the row-number filter is used. All templates take the filter,
                 // sort and row-number text as format slots 0, 1 and 2.
-                var command = string.Format(searchInfo.PageSize != int.MaxValue ? CommandSelectWithPaging : CommandSelect, where, sortClause,
+                var command = string.Format(searchInfo.IsPaged() ? CommandSelectWithPaging : CommandSelect, where, sortClause,
                     whereStatementJoin);
                 using (var conn = _connectionFactory.GetConnection())
                 {
                     // The filter object is passed as the parameter source, so any parameter names
                     // that BuildFilterClause writes into the SQL are bound from the matching
                     // filter properties.
-                    var result = conn.Query<NewGroup>(command, param: searchInfo.Filters, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
+                    var result = conn.Query<NewGroup>(command, param: searchInfo.GetParameters(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
 
                     return result.ToList();
                 }
@@ -115,16 +115,16 @@ namespace Dalnoro.Data.Repositories
 
             if (searchInfo != null)
             {
-                where = BuildFilterClause(searchInfo.Filters, "g");
-                sortClause = searchInfo.ToOrderString(GroupSortColumnNames);
-                whereStatementJoin = searchInfo.GetRowNumberString("tmp", " RowNumber  ");
+                where = BuildFilterClause(searchInfo.Filter, "g");
+                sortClause = searchInfo.GetSortStatement(GroupSortColumnNames, "");
+                whereStatementJoin = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
                 // The cycle program search follows the same rules as SearchGroup, but uses the
                 // cycle program templates.
-                var command = string.Format(searchInfo.PageSize != int.MaxValue ? CommandSelectCycleProgramWithPaging : CommandSelectCycleProgram, where, sortClause,
+                var command = string.Format(searchInfo.IsPaged() ? CommandSelectCycleProgramWithPaging : CommandSelectCycleProgram, where, sortClause,
                     whereStatementJoin);
                 using (var conn = _connectionFactory.GetConnection())
                 {
-                    var result = conn.Query<NewGroupCycleProgram>(command, param: searchInfo.Filters, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
+                    var result = conn.Query<NewGroupCycleProgram>(command, param: searchInfo.GetParameters(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
 
                     return result.ToList();
                 }
@@ -150,17 +150,17 @@ namespace Dalnoro.Data.Repositories
 
             if (searchInfo != null)
             {
-                where = BuildFilterClause(searchInfo.Filters, "g");
-                sortClause = searchInfo.ToOrderString(GroupSortColumnNames);
-                whereStatementJoin = searchInfo.GetRowNumberString("tmp", " RowNumber  ");
+                where = BuildFilterClause(searchInfo.Filter, "g");
+                sortClause = searchInfo.GetSortStatement(GroupSortColumnNames, "");
+                whereStatementJoin = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
                 // The summary search follows the same rules as SearchGroup, but uses the summary
                 // templates.
-                var command = string.Format(searchInfo.PageSize != int.MaxValue ? CommandSelectSummaryWithPaging : CommandSelectSummary, where, sortClause,
+                var command = string.Format(searchInfo.IsPaged() ? CommandSelectSummaryWithPaging : CommandSelectSummary, where, sortClause,
                     whereStatementJoin);
                 using (var conn = _connectionFactory.GetConnection())
                 {
-                    var result = conn.Query<NewGroupSummaryInfo>(command, param: searchInfo.Filters, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
+                    var result = conn.Query<NewGroupSummaryInfo>(command, param: searchInfo.GetParameters(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
 
                     return result.ToList();
                 }
@@ -184,7 +184,7 @@ namespace Dalnoro.Data.Repositories
 
             if (searchInfo != null)
             {
-                where = BuildFilterClause(searchInfo.Filters, "g");
+                where = BuildFilterClause(searchInfo.Filter, "g");
 
                 // The count template has only one format slot, the filter, because sorting and
                 // paging do not change how many rows match.
@@ -194,7 +194,7 @@ namespace Dalnoro.Data.Repositories
                     // Any filter parameters are bound from the filter object, the same way as in
                     // the searches, so the count agrees with the rows SearchGroup would return
                     // under the same filter.
-                    var result = conn.ExecuteScalar<int>(command, param: searchInfo.Filters, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
+                    var result = conn.ExecuteScalar<int>(command, param: searchInfo.Filter, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
 
                     return result;
                 }

@@ -559,10 +559,10 @@ namespace Dalnoro.Data.Repositories
         {
             var tmpMap = new Dictionary<HandworkSortEnumeration, string>();
 
-            tmpMap.Add(HandworkSortEnumeration.EmpNoAsc, "[Emp_No]");
-            tmpMap.Add(HandworkSortEnumeration.IdAsc, "[Id]");
-            tmpMap.Add(HandworkSortEnumeration.MonthAsc, "[Month]");
-            tmpMap.Add(HandworkSortEnumeration.YearAsc, "[Year]");
+            tmpMap.Add(HandworkSortEnumeration.EmployeeNumber, "[Emp_No]");
+            tmpMap.Add(HandworkSortEnumeration.Id, "[Id]");
+            tmpMap.Add(HandworkSortEnumeration.Month, "[Month]");
+            tmpMap.Add(HandworkSortEnumeration.Year, "[Year]");
 
             SortColumnMap = tmpMap;
         }
@@ -581,22 +581,22 @@ namespace Dalnoro.Data.Repositories
 
             if (filter != null)
             {
-                if (CollectionHelper.IsCollectionNotNullOrEmpty<long>(filter.EmpNos))
+                if (CollectionHelper.IsCollectionNotNullOrEmpty<long>(filter.EmployeeNumbers))
                 {
                     // Employee numbers are long values formatted into the SQL text itself, so only
                     // digits and an optional minus sign reach the statement. The IN list is built
                     // only when the collection has items, because an empty IN () is a syntax
                     // error.
-                    var empNos = string.Join(", ", filter.EmpNos.Select(empNo => empNo.ToString()));
+                    var empNos = string.Join(", ", filter.EmployeeNumbers.Select(empNo => empNo.ToString()));
                     builder.Append(string.Concat(" AND ", alias, ".[Emp_No] IN  ( ", empNos, " )"));
                 }
 
-                if (filter.EmpNo.HasValue)
+                if (filter.EmployeeNumberLike.HasValue)
                 {
                     // The number is compared with LIKE but has no wildcards, so it matches the
                     // same rows as an equality test on the text form of the value. It is ANDed
                     // with the IN list above, so when both are set a row must satisfy both.
-                    builder.Append(string.Concat(" AND ", alias, ".[Emp_No] LIKE  ", filter.EmpNo.Value.ToString()));
+                    builder.Append(string.Concat(" AND ", alias, ".[Emp_No] LIKE  ", filter.EmployeeNumberLike.Value.ToString()));
                 }
 
                 if (CollectionHelper.IsCollectionNotNullOrEmpty<int>(filter.Ids))
@@ -608,21 +608,21 @@ namespace Dalnoro.Data.Repositories
                     builder.Append(string.Concat(" AND ", alias, ".[Id] IN  @Ids"));
                 }
 
-                if (filter.FromYearMonth.HasValue)
+                if (filter.YearMonthFrom.HasValue)
                 {
                     // Packs year and month into one comparable integer: Year 1402, Month 7 gives
                     // 1402 * 100 + 7 = 140207. FromYearMonth must use the same YYYYMM shape, so
                     // from 140201 keeps rows from the first month of 1402 onward. Month must stay
                     // below 100 or the packed values overlap between years.
-                    builder.Append(string.Concat(" AND ", alias, ".[Year] * 100 + ", alias, ".[Month] >= ", filter.FromYearMonth.Value.ToString()));
+                    builder.Append(string.Concat(" AND ", alias, ".[Year] * 100 + ", alias, ".[Month] >= ", filter.YearMonthFrom.Value.ToString()));
                 }
 
-                if (filter.ToYearMonth.HasValue)
+                if (filter.YearMonthTo.HasValue)
                 {
                     // Upper bound of the same YYYYMM range and inclusive, so a FromYearMonth equal
                     // to ToYearMonth selects exactly one month. When only one bound is set, the
                     // range is open on the other side.
-                    builder.Append(string.Concat(" AND ", alias, ".[Year] * 100 + ", alias, ".[Month] <= ", filter.ToYearMonth.Value.ToString()));
+                    builder.Append(string.Concat(" AND ", alias, ".[Year] * 100 + ", alias, ".[Month] <= ", filter.YearMonthTo.Value.ToString()));
                 }
             }
 

@@ -32,18 +32,18 @@ namespace Dalnoro.Data.Repositories
                     // The filter clause and the filter object must agree. The clause is built
                     // against the "hdw" alias, and the same Filters object supplies the query
                     // parameters.
-                    var filteredList = BuildFilterClause(searchInfo.Filters, "hdw");
-                    var orderBy = searchInfo.CreateOrderByCommand(SortColumnMap, "");
-                    var rowNumberOrderBy = searchInfo.CreateRowNumberOrderByCommand("tmp", " RowNumber  ");
+                    var filteredList = BuildFilterClause(searchInfo.Filter, "hdw");
+                    var orderBy = searchInfo.GetSortStatement(SortColumnMap, "");
+                    var rowNumberOrderBy = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
                     // A page size of zero means no paging, so the plain select runs and returns
                     // every matching row.
-                    var commandToRun = searchInfo.PageSize != 0
+                    var commandToRun = searchInfo.IsPaged()
                         ? string.Format(CommandSelectWithPaging, filteredList, orderBy, rowNumberOrderBy)
                         : string.Format(CommandSelect, filteredList, orderBy);
 
                     return connection.Query<NewHandwork>(
                         commandToRun,
-                        searchInfo.Filters,
+                        searchInfo.GetParameters(),
                         commandType: CommandType.Text,
                         commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
                 }
@@ -65,11 +65,11 @@ namespace Dalnoro.Data.Repositories
             // makes it usable as the total for a paged search.
             if (searchInfo != null)
             {
-                var filteredList = BuildFilterClause(searchInfo.Filters, "hdw");
+                var filteredList = BuildFilterClause(searchInfo.Filter, "hdw");
                 using (var connection = _connectionFactory.GetOpenConnection())
                 {
                     return connection.ExecuteScalar<int>(string.Format(CommandSelectCount, filteredList), 
-                        searchInfo.Filters,
+                        searchInfo.Filter,
                         commandType: CommandType.Text,
                         commandTimeout: _connectionFactory.GetCommandTimeout());
                 }

@@ -192,7 +192,7 @@ namespace Dalnoro.Data.Shared
             Dictionary<EmpTypeSortEnumeration, string> temp;
             temp = new Dictionary<EmpTypeSortEnumeration, string>();
 
-            temp.Add(EmpTypeSortEnumeration.EmpType_No, "[EmpType_No]");
+            temp.Add(EmpTypeSortEnumeration.EmpTypeNumber, "[EmpType_No]");
             temp.Add(EmpTypeSortEnumeration.Title, "[Title]");
 
             SortColumnNames = temp;
@@ -209,7 +209,7 @@ namespace Dalnoro.Data.Shared
             {
                 // This overwrites filter.Title on the caller's object, so the normalized text is
                 // what gets bound to @Title and what the caller sees afterwards.
-                filter.Title = FarsiToArabic.ToArabic(filter.Title);
+                filter.Title = CommonExtensions.PersianCharsToUnicode(filter.Title);
 
                 #region EmpType_No
                 // A null or empty list adds no condition at all, so no IN clause is ever sent
@@ -218,11 +218,11 @@ namespace Dalnoro.Data.Shared
                 {
                     whereClause.Append(" AND " + aliasName + ".[EmpType_No] IN  @EmpTypeNumbers");
                 }
-                if (filter.EmpTypeNumber != null)
+                if (filter.EmpTypeNumberLike != null)
                 {
                     // This is a substring match on the number's text: a value of 1 matches 1, 10
                     // and 21, not just 1.
-                    whereClause.Append(" AND " + aliasName + ".[EmpType_No] LIKE  N'%' + CAST(@EmpTypeNumber AS NVARCHAR(MAX)) + N'%'");
+                    whereClause.Append(" AND " + aliasName + ".[EmpType_No] LIKE  N'%' + CAST(@EmpTypeNumberLike AS NVARCHAR(MAX)) + N'%'");
                 }
                 #endregion
                 #region Title
@@ -246,7 +246,7 @@ namespace Dalnoro.Data.Shared
         /// </summary>
         internal static void AddInsertParameters(NewEmpType newEmpType)
         {
-            newEmpType.KeywordLa = FarsiToArabic.ToArabic(newEmpType.Title);
+            newEmpType.KeywordLa = CommonExtensions.PersianCharsToUnicode(newEmpType.Title);
         }
     }
 }

@@ -30,12 +30,12 @@ namespace Dalnoro.Data.Shared
                     // The filter clause is built before the query is run, so any normalized filter
                     // values are what Dapper binds as parameters.
                     var cWhereClause = BuildFilterClause(searchInfo.Filter, "et");
-                    var sortExpression = SortColumnNames.GetValueOrEmptyString(searchInfo, "");
-                    var orderByExpression = searchInfo.Sorting.GetDescriptionOrEmptyString("tmp", " RowNumber  ");
+                    var sortExpression = searchInfo.GetSortStatement(SortColumnNames, "");
+                    var orderByExpression = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
                     // Paging is used only when a sort is set. With NotSet the plain select runs
                     // and the paging template is skipped.
-                    commandQuery = searchInfo.Sorting != EmpTypeSortEnumeration.NotSet ?
+                    commandQuery = searchInfo.IsPaged() ?
                         string.Format(CommandSelectWithPaging, cWhereClause, sortExpression, orderByExpression) : string.Format(CommandSelect, cWhereClause, sortExpression);
                 }
                 else
@@ -46,7 +46,7 @@ namespace Dalnoro.Data.Shared
                 // The filter object is the parameter source, so every @name in the filter clause
                 // must match a filter property.
                 return connection.Query<NewEmpType>(commandQuery,
-                    searchInfo != null ? searchInfo.Filter : null, buffered: true, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
+                    searchInfo != null ? searchInfo.GetParameters() : null, buffered: true, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
             }
         }
 
@@ -61,10 +61,10 @@ namespace Dalnoro.Data.Shared
                 if (searchInfo != null)
                 {
                     var cWhereClause = BuildFilterClause(searchInfo.Filter, "et");
-                    var sortExpression = SortColumnNames.GetValueOrEmptyString(searchInfo, "");
-                    var orderByExpression = searchInfo.Sorting.GetDescriptionOrEmptyString("tmp", " RowNumber  ");
+                    var sortExpression = searchInfo.GetSortStatement(SortColumnNames, "");
+                    var orderByExpression = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
-                    commandQuery = searchInfo.Sorting != EmpTypeSortEnumeration.NotSet ?
+                    commandQuery = searchInfo.IsPaged() ?
                         string.Format(CommandSelectSummaryWithPaging, cWhereClause, sortExpression, orderByExpression) : string.Format(CommandSelectSummary, cWhereClause, sortExpression);
                 }
                 else
@@ -73,7 +73,7 @@ namespace Dalnoro.Data.Shared
                 }
 
                 return connection.Query<NewEmpTypeSummary>(commandQuery,
-                    searchInfo != null ? searchInfo.Filter : null, buffered: true, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
+                    searchInfo != null ? searchInfo.GetParameters() : null, buffered: true, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
             }
         }
 
