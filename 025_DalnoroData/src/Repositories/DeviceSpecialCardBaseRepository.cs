@@ -44,7 +44,7 @@ namespace Dalnoro.Data.Repositories
                 new Dictionary<DeviceSpecialCardSortEnumeration, string>();
             sortDictionary.Add(DeviceSpecialCardSortEnumeration.Id, "[Id]");
             sortDictionary.Add(DeviceSpecialCardSortEnumeration.DeviceNumber, "[DeviceNumber]");
-            sortDictionary.Add(DeviceSpecialCardSortEnumeration.EmployeeId, "[Emp_No]");
+            sortDictionary.Add(DeviceSpecialCardSortEnumeration.EmployeeNumber, "[Emp_No]");
 
             SortColumnNames = sortDictionary;
         }
@@ -76,9 +76,9 @@ namespace Dalnoro.Data.Repositories
                     searchPart.Append(" AND " + tableAlias + ".[Id] IN  @Ids");
                 if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.DeviceNumbers))
                     searchPart.Append(" AND " + tableAlias + ".[DeviceNumber] IN  @DeviceNumbers");
-                if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.EmployeeIds))
+                if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.EmployeeNumbers))
                 {
-                    string empIds = string.Join(", ", filter.EmployeeIds.Select(id => id.ToString()));
+                    string empIds = string.Join(", ", filter.EmployeeNumbers.Select(id => id.ToString()));
                     // Employee ids are written into the SQL as literal text instead of a bound
                     // parameter, so this clause needs no EmployeeIds parameter. Each id is
                     // rendered with ToString; ids 3, 7 and 12 give "IN  ( 3, 7, 12 )". The list is
@@ -89,9 +89,9 @@ namespace Dalnoro.Data.Repositories
                 // These two flags are nullable, and null means "do not filter". A value of false
                 // still adds its clause and matches only rows whose column is false. The caller
                 // must supply @Unauthorized and @WithoutFp under those exact names.
-                if (filter.IsUnauthorized != null)
+                if (filter.Unauthorized != null)
                     searchPart.Append(" AND " + tableAlias + ".[Unauthorized] = @Unauthorized");
-                if (filter.IsWithoutFp != null)
+                if (filter.WithoutFp != null)
                     searchPart.Append(" AND " + tableAlias + ".[WithoutFP] = @WithoutFp");
             }
 

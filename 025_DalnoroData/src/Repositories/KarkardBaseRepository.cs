@@ -25,9 +25,9 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         internal static readonly Dictionary<KarkardSortEnumeration, String> SortNames = new Dictionary<KarkardSortEnumeration, string>
         {
-            { KarkardSortEnumeration.ById,       "[Id]" },
-            { KarkardSortEnumeration.ByYear,     "[Year]" },
-            { KarkardSortEnumeration.ByMonth,    "[Month]" },
+            { KarkardSortEnumeration.Id,       "[Id]" },
+            { KarkardSortEnumeration.Year,     "[Year]" },
+            { KarkardSortEnumeration.Month,    "[Month]" },
         };
 
         //#########################################################
@@ -3288,13 +3288,13 @@ namespace Dalnoro.Data.Repositories
                 // Employee numbers are handled differently from Ids. They are joined into the SQL
                 // text itself, so no matching parameter is needed for them. As with Ids, an empty
                 // or missing collection adds no condition and does not limit the result.
-                if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.Emp_Nos))
+                if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.EmployeeNumbers))
                 {
                     // Each employee number is turned into text with its default ToString and
                     // joined with ", ". For example, employee numbers 12, 7 and 30 give "12, 7,
                     // 30". Duplicates are kept as they are. That does not change the result of the
                     // IN test.
-                    String Ids = String.Join(", ", filter.Emp_Nos.Select(x => x.ToString()));
+                    String Ids = String.Join(", ", filter.EmployeeNumbers.Select(x => x.ToString()));
                     // The joined list goes between literal brackets, for example " AND kk.[Emp_No]
                     // IN  ( 12, 7, 30 )". Because the values are part of the text, each different
                     // set of employees produces a different SQL string.
@@ -3318,13 +3318,13 @@ namespace Dalnoro.Data.Repositories
 				// set alone, which gives an open-ended range on the other side. If the lower bound
 				// is greater than the upper bound, both conditions are still written, and no row
 				// can satisfy both.
-				if (filter.YearMonthUntil != null)
+				if (filter.YearMonthTo != null)
 				{
 					// The upper bound is also inclusive. For example, an upper bound of 140212
 					// keeps month 12 of 1402 and drops month 1 of 1403 (140301). The summary query
 					// uses the same year * 100 + month form for its range slots, so bounds built
 					// for one can be used for the other.
-					whereClause.Append(" AND " + Alias + ".[Year] * 100 + " + Alias + ".[Month] <= " + filter.YearMonthUntil);
+					whereClause.Append(" AND " + Alias + ".[Year] * 100 + " + Alias + ".[Month] <= " + filter.YearMonthTo);
 				}
             }
 

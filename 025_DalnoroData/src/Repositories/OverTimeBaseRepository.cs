@@ -27,10 +27,10 @@ namespace Dalnoro.Data.Repositories
         {
             var dic = new Dictionary<OverTimeSortEnumeration, string>();
             dic.Add(OverTimeSortEnumeration.Id, "[Id]");
-            dic.Add(OverTimeSortEnumeration.Empolyee, "[Emp_No]");
+            dic.Add(OverTimeSortEnumeration.EmployeeNumber, "[Emp_No]");
             dic.Add(OverTimeSortEnumeration.IssueDate, "[IssueDate]");
             // The StartDate option sorts by the overtime date column, not by StartTime.
-            dic.Add(OverTimeSortEnumeration.StartDate, "[OverDate]");
+            dic.Add(OverTimeSortEnumeration.OverDate, "[OverDate]");
             SortColumnMap = dic;
         }
 
@@ -312,9 +312,9 @@ namespace Dalnoro.Data.Repositories
                     builder.Append(String.Concat(" AND ", alias, ".[Id] IN  ( ", ids, " )"));
                 }
 
-                if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.Employee))
+                if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.EmployeeNumbers))
                 {
-                    var employees = String.Join(", ", (filter.Employee).Select(empNo => empNo.ToString()));
+                    var employees = String.Join(", ", (filter.EmployeeNumbers).Select(empNo => empNo.ToString()));
                     builder.Append(String.Concat(" AND ", alias, ".[Emp_No] IN  ( ", employees, " )"));
                 }
 
@@ -328,9 +328,9 @@ namespace Dalnoro.Data.Repositories
                     builder.Append(String.Concat(" AND ", alias, ".[IssueDate] >= @IssueDateFrom"));
                 if (filter.IssueDateTo != null)
                     builder.Append(String.Concat(" AND ", alias, ".[IssueDate] <= @IssueDateTo"));
-                if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.EzReason))
+                if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.EzReasonIds))
                 {
-                    var reasons = String.Join(", ", (filter.EzReason).Select(reasonId => reasonId.ToString()));
+                    var reasons = String.Join(", ", (filter.EzReasonIds).Select(reasonId => reasonId.ToString()));
                     builder.Append(String.Concat(" AND ", alias, ".[EzReasonId] IN  ( ", reasons, " )"));
                 }
             }

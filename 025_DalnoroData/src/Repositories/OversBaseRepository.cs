@@ -34,7 +34,7 @@ namespace Dalnoro.Data.Repositories
         {
             {OverSortEnumeration.Id, "[Id]"},
             {OverSortEnumeration.OverDate, "[OverDate]"},
-            {OverSortEnumeration.Emp_No, "[Emp_No]"},
+            {OverSortEnumeration.EmployeeNumber, "[Emp_No]"},
         };
 
         #endregion
@@ -247,22 +247,22 @@ namespace Dalnoro.Data.Repositories
                 {
                     // The values are written straight into the SQL text and are not sent as
                     // parameters. SafeString controls the exact text each value becomes.
-                    var ids = string.Join(", ", overFilter.Ids.Select(x => x.SafeString()));
+                    var ids = string.Join(", ", overFilter.Ids.Select(x => x.ToString()));
                     strBuilder.Append($" AND {tableAlias}.[Id] IN  ( {ids} )");
                 }
 
                 // If both Emp_Nos and Emp_No are set, both conditions are added and joined with
                 // AND, so a row must meet both.
-                if (overFilter.Emp_Nos.IsCollectionNotNullOrEmpty())
+                if (overFilter.EmployeeNumbers.IsCollectionNotNullOrEmpty())
                 {
-                    var emp_Nos = string.Join(", ", overFilter.Emp_Nos.Select(x => x.SafeString()));
+                    var emp_Nos = string.Join(", ", overFilter.EmployeeNumbers.Select(x => x.ToString()));
                     strBuilder.Append($" AND {tableAlias}.[Emp_No] IN  ( {emp_Nos} )");
                 }
 
                 // The number is inserted with no wildcard characters, so this LIKE only matches
                 // values whose text equals that number exactly.
-                if (overFilter.Emp_No.HasValue)
-                    strBuilder.Append($" AND {tableAlias}.[Emp_No] LIKE  {overFilter.Emp_No.Value.ToString()}");
+                if (overFilter.EmployeeNumberLike.HasValue)
+                    strBuilder.Append($" AND {tableAlias}.[Emp_No] LIKE  {overFilter.EmployeeNumberLike.Value.ToString()}");
 
                 // Only the parameter name is added to the SQL here. The caller must bind
                 // @OverDateFrom, and @OverDateTo for the next condition, with these exact names.

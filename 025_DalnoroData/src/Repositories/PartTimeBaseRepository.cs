@@ -159,28 +159,28 @@ namespace Dalnoro.Data.Repositories
 				}
 
 				// Emp_No
-				if (filter.EmpNos.IsCollectionNotNullOrEmpty())
+				if (filter.EmployeeNumbers.IsCollectionNotNullOrEmpty())
 				{
 					// Employee numbers are written into the SQL as literal text, not bound as a
 					// parameter. Any parameters object passed with this clause doesn't need to
 					// carry them.
-					sb.Append(" AND " + tableAlias + ".[Emp_No] IN  ( " + string.Join(", ", filter.EmpNos.Select(i => i.ToString())) + " )");
+					sb.Append(" AND " + tableAlias + ".[Emp_No] IN  ( " + string.Join(", ", filter.EmployeeNumbers.Select(i => i.ToString())) + " )");
 				}
 
 				// Year and month
-				if (filter.YearFrom != null)
+				if (filter.YearMonthFrom != null)
 				{
 					// YearFrom is compared with Year * 100 + Month, so it must be given in the
 					// same packed form: March 1402 is 1402 * 100 + 3 = 140203. A plain year such
 					// as 1402 would match every record.
-					sb.Append(" AND " + tableAlias + ".[Year] * 100 + " + tableAlias + ".[Month] >= " + filter.YearFrom.Value);
+					sb.Append(" AND " + tableAlias + ".[Year] * 100 + " + tableAlias + ".[Month] >= " + filter.YearMonthFrom.Value);
 				}
 
-				if (filter.YearTo != null)
+				if (filter.YearMonthTo != null)
 				{
 					// YearTo uses the same packed year-month form and the bound is inclusive, so
 					// 140212 keeps the records of month 12 of that year.
-					sb.Append(" AND " + tableAlias + ".[Year] * 100 + " + tableAlias + ".[Month] <= " + filter.YearTo.Value);
+					sb.Append(" AND " + tableAlias + ".[Year] * 100 + " + tableAlias + ".[Month] <= " + filter.YearMonthTo.Value);
 				}
 			}
 

@@ -69,15 +69,15 @@ namespace Dalnoro.Data.Shared
         /// </summary>
         internal static void PrepareForSave(NewSharedBranchConfig entity)
         {
-            entity.PersFilePath = entity.PersFilePath.ToUniformString();
+            entity.PersFilePath = entity.PersFilePath.PersianCharsToUnicode();
 
-            entity.SmtpAddress = entity.SmtpAddress.ToUniformString();
+            entity.SmtpAddress = entity.SmtpAddress.PersianCharsToUnicode();
 
-            entity.SmtpEmailPassword = entity.SmtpEmailPassword.ToUniformString();
+            entity.SmtpEmailPassword = entity.SmtpEmailPassword.PersianCharsToUnicode();
 
-            entity.EmailSignture = entity.EmailSignture.ToUniformString();
+            entity.EmailSignture = entity.EmailSignture.PersianCharsToUnicode();
 
-            entity.EmailSignture = entity.EmailSignture.ToUniformString();
+            entity.EmailSignture = entity.EmailSignture.PersianCharsToUnicode();
         }
 
         #region Shared Portion
@@ -283,7 +283,7 @@ namespace Dalnoro.Data.Shared
             if (searchInfo != null)
             {
                 strWhere = BuildSearchCondition(searchInfo.Filter, "bc");
-                orderBy = searchInfo.GetOrderByWithCustomAlias(SortColumns, "");
+                orderBy = searchInfo.GetSortStatement(SortColumns, "");
 
                 using (IDbConnection connection = _connectionFactory.GetConnection())
                 {
@@ -327,7 +327,7 @@ namespace Dalnoro.Data.Shared
             if (searchInfo != null)
             {
                 strWhere = BuildSearchCondition(searchInfo.Filter, "bc");
-                orderBy = searchInfo.GetOrderByWithCustomAlias(SortColumns, "");
+                orderBy = searchInfo.GetSortStatement(SortColumns, "");
 
                 using (IDbConnection connection = _connectionFactory.GetConnection())
                 {

@@ -16,7 +16,7 @@ namespace Dalnoro.Data.Shared
         /// </summary>
         internal readonly Dictionary<ServOpinionSortEnumeration, string> SortColumnMap = new Dictionary<ServOpinionSortEnumeration, string>
         {
-              { ServOpinionSortEnumeration.Emp_No, "[Emp_No]" } 
+              { ServOpinionSortEnumeration.EmployeeNumber, "[Emp_No]" } 
             , { ServOpinionSortEnumeration.Id, "[Id]" } 
             , { ServOpinionSortEnumeration.Points, "[Points]" } 
             , { ServOpinionSortEnumeration.RegisterDate, "[RegisterDate]" } 
@@ -83,19 +83,19 @@ namespace Dalnoro.Data.Shared
 
             if (filter != null)
             {                
-                if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.IdList))
+                if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.Ids))
                 {
                     // Ids are written into the text as literals, so an IdList of 3 and 7 gives "IN
                     // ( 3, 7 )".
-                    var inList = string.Join(", ", filter.IdList.Select(sltItem => sltItem.ToString()));
+                    var inList = string.Join(", ", filter.Ids.Select(sltItem => sltItem.ToString()));
                     result.Append(string.Concat(" AND ", contextPrefix, ".[Id] IN  ( ", inList, " )"));
                 }
-                if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.Emp_NoList))
+                if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.EmployeeNumbers))
                 {
-                    var inList = string.Join(", ", filter.Emp_NoList.Select(sltItem => sltItem.ToString()));
+                    var inList = string.Join(", ", filter.EmployeeNumbers.Select(sltItem => sltItem.ToString()));
                     result.Append(string.Concat(" AND ", contextPrefix, ".[Emp_No] IN  ( ", inList, " )"));
                 }
-                if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.ServIdList))
+                if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.ServIds))
                 {
                     // Unlike the lists above, this uses a parameter. The caller must pass the
                     // values as @ServIds, and Dapper expands the list for IN.
@@ -127,7 +127,7 @@ namespace Dalnoro.Data.Shared
         internal static void NormalizeOpinion(ServOpinion serviceOpinion)
         {
             // Overwrites Description with the _fa value, even when that value is null.
-            serviceOpinion.Description = serviceOpinion.Description_fa;
+            serviceOpinion.Description = serviceOpinion.Description.PersianCharsToUnicode();
         }
     }
 }

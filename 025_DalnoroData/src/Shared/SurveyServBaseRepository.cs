@@ -235,12 +235,12 @@ namespace Dalnoro.Data.Shared
             {
                 // This writes the normalized title back onto the filter, because that same object
                 // is later bound as the @Title parameter.
-                searchInfo.Title = StringHelper.NormalizeString(searchInfo.Title);
+                searchInfo.Title = CommonExtensions.PersianCharsToUnicode(searchInfo.Title);
                 // The id condition is added only for a non-empty list, and the list is bound as
                 // @Ids for Dapper to expand.
                 if (CollectionHelper.IsCollectionNotNullOrEmpty(searchInfo.Ids))
                     result.Append(" AND " + tableAlias + ".[Id] IN @Ids");
-                if (StringHelper.IsStringNotNullOrEmptyOrWhiteSpace(searchInfo.Title))
+                if (!StringHelper.IsNullOrWhiteSpace(searchInfo.Title))
                     result.Append(" AND " + tableAlias + ".[Title] LIKE N'%' + @Title + N'%'");
                 if (searchInfo.SType.HasValue)
                     result.Append(" AND " + tableAlias + ".[S_Type] = @SType");
@@ -248,7 +248,7 @@ namespace Dalnoro.Data.Shared
                 // A Status of false adds nothing, so it behaves like null rather than selecting
                 // inactive surveys. True keeps surveys whose start and end dates include today's
                 // date.
-                if (searchInfo.Status.HasValue && searchInfo.Status == true)
+                if (searchInfo.IsActive.HasValue && searchInfo.IsActive == true)
                     result.Append(" AND CAST(GETDATE() AS DATE) BETWEEN " + tableAlias + ".[S_Date] AND " + tableAlias + ".[E_Date]");
             }
 
@@ -263,7 +263,7 @@ namespace Dalnoro.Data.Shared
         {
             // Titles are normalized the same way as search input, so stored titles and LIKE
             // searches compare alike.
-            entity.Title = StringHelper.NormalizeString(entity.Title);
+            entity.Title = CommonExtensions.PersianCharsToUnicode(entity.Title);
         }
         #endregion
     }

@@ -35,8 +35,8 @@ namespace Dalnoro.Data.Shared
 			Dictionary<UserProfileSortEnumeration, string> fieldsMapForSorting = new Dictionary<UserProfileSortEnumeration, string>();
 
 			// Sort options without an entry here have no column to order by.
-			fieldsMapForSorting.Add(UserProfileSortEnumeration.By_SettingCode, "[SettingCode]");
-			fieldsMapForSorting.Add(UserProfileSortEnumeration.By_UserId, "[UserId]");
+			fieldsMapForSorting.Add(UserProfileSortEnumeration.SettingCode, "[SettingCode]");
+			fieldsMapForSorting.Add(UserProfileSortEnumeration.UserId, "[UserId]");
 
 			SortColumns = fieldsMapForSorting;
 
@@ -64,11 +64,11 @@ namespace Dalnoro.Data.Shared
 					var userIds = string.Join(", ", filter.UserIds.Select(t => "'" + t.ToString() + "'"));
 					searchCondition.Append(" AND " + tableAlias + ".[UserId] IN  ( " + userIds + " )");
 				}
-				if (filter.ApplicationIds.IsCollectionNotNullOrEmpty())
+				if (filter.ApplicationEnums.IsCollectionNotNullOrEmpty())
 				{
 					// Application ids are cast to int and inlined as numbers, so the enum values
 					// must match the stored ApplicationId values.
-					var applications = string.Join(", ", filter.ApplicationIds.Select(t => (int)t));
+					var applications = string.Join(", ", filter.ApplicationEnums.Select(t => (int)t));
 					searchCondition.Append(" AND " + tableAlias + ".[ApplicationId] IN  ( " + applications + " )");
 				}
 
@@ -85,7 +85,7 @@ namespace Dalnoro.Data.Shared
 		internal static void AddInsertParameters(NewUserProfile userProfile)
 		{
 			// The stored time is local time five minutes behind now, not the moment of the call.
-			userProfile.ModifyDate = DateTime.Now.AddMinutes(-5);
+			userProfile.ModifyDate = Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities.ExtensionMethods.ToPersianDateInt(DateTime.Now.AddMinutes(-5));
 		}
 
 		#endregion
