@@ -79,9 +79,9 @@ namespace Dalnoro.Data.Repositories
         static SampleBaseRepository()
         {
             var generalSorts = new Dictionary<SampleSortEnumeration, string>();
-            generalSorts.Add(SampleSortEnumeration.Code_Ascending, "[Code]");
-            generalSorts.Add(SampleSortEnumeration.Title_Ascending, "[Title]");
-            generalSorts.Add(SampleSortEnumeration.SampleType_Ascending, "[SampleType]");
+            generalSorts.Add(SampleSortEnumeration.Code, "[Code]");
+            generalSorts.Add(SampleSortEnumeration.Title, "[Title]");
+            generalSorts.Add(SampleSortEnumeration.SampleType, "[SampleType]");
 
             SortColumnMap = generalSorts;
         }
@@ -546,21 +546,19 @@ namespace Dalnoro.Data.Repositories
 
             if (filter != null)
             {
-                filter.Title = filter.Title.NormalizeText();
+                filter.Title = filter.Title.PersianCharsToUnicode();
 
                 if (filter.Codes.IsCollectionNotNullOrEmpty())
                     query.Append(" AND " + mainTableAlias + ".[Code] IN  @Codes");
 
-                if (filter.Code.HasValue)
+                if (filter.CodeLike.HasValue)
                 {
-                    query.Append(" AND " + mainTableAlias + ".[Code] LIKE  "
-                                 + filter.Code.Value.AddSingleQuotesForSqlLikeStatement());
+                    query.Append(" AND " + mainTableAlias + ".[Code] LIKE  N'%' + CAST(@CodeLike AS NVARCHAR(20)) + N'%'");
                 }
 
                 if (!string.IsNullOrWhiteSpace(filter.Title))
                 {
-                    query.Append(" AND " + mainTableAlias + ".[Title] LIKE  "
-                                 + filter.Title.AddSingleQuotesForSqlLikeStatement());
+                    query.Append(" AND " + mainTableAlias + ".[Title] LIKE  N'%' + @Title + N'%'");
                 }
             }
 
@@ -569,7 +567,7 @@ namespace Dalnoro.Data.Repositories
 
         internal static void Insert2(NewSample sample)
         {
-            sample.Title = sample.Title.NormalizeText();
+            sample.Title = sample.Title.PersianCharsToUnicode();
         }
     }
 }

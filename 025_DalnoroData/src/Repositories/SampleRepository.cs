@@ -26,17 +26,17 @@ namespace Dalnoro.Data.Repositories
                 string command;
                 if (searchInfo != null)
                 {
-                    var finalCommand = BuildWhereClause(searchInfo.Fi, "smp");
-                    var sortCmd = GenerateFinalSortEnumeration(searchInfo.Se);
-                    var rowNumber = searchInfo.GeneratePagingRowNumberCommand("tmp", " RowNumber  ");
+                    var finalCommand = BuildWhereClause(searchInfo.Filter, "smp");
+                    var sortCmd = searchInfo.GetSortStatement(SortColumnMap, "");
+                    var rowNumber = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
                     // A page value of zero means no paging: the plain select runs with the same
                     // filter and sort, returning every match.
-                    command = searchInfo.P != 0 ? //Pagination
-                        string.Format(CommandSelectWithPaging, rowNumber, finalCommand, sortCmd) :
+                    command = searchInfo.IsPaged() ? //Pagination
+                        string.Format(CommandSelectWithPaging, finalCommand, sortCmd, rowNumber) :
                         string.Format(CommandSelect, finalCommand, sortCmd);
                     // The filter object doubles as the parameter source, so the where clause built
                     // from it must use parameter names matching its properties.
-                    return conn.Query<NewSample>(command, searchInfo.Fi, null, true,
+                    return conn.Query<NewSample>(command, searchInfo.GetParameters(), null, true,
                         _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
                 // With no search info the command gets empty filter and sort parts and runs
@@ -55,10 +55,10 @@ namespace Dalnoro.Data.Repositories
             int count;
             if (searchInfo != null)
             {
-                var filterCommand = BuildWhereClause(searchInfo.Fi, "smp");
+                var filterCommand = BuildWhereClause(searchInfo.Filter, "smp");
                 using (IDbConnection conn = _connectionFactory.GetConnection())
                 {
-                    count = conn.ExecuteScalar<int>(string.Format(CommandSelectCount, filterCommand), searchInfo.Fi,
+                    count = conn.ExecuteScalar<int>(string.Format(CommandSelectCount, filterCommand), searchInfo.Filter,
                         commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                 }
             }

@@ -96,9 +96,9 @@ namespace Dalnoro.Data.Shared
 
         internal static readonly Dictionary<SpecialGroupSortEnumeration, string> SortColumnMap = new Dictionary<SpecialGroupSortEnumeration, string>
         {
-            {SpecialGroupSortEnumeration.TitleAsc, "[Title]"}, 
-            {SpecialGroupSortEnumeration.GroupCodeAsc, "[GroupCode]"}, 
-            {SpecialGroupSortEnumeration.SysActiveAsc, "[SysActive]"}, 
+            {SpecialGroupSortEnumeration.Title, "[Title]"}, 
+            {SpecialGroupSortEnumeration.GroupCode, "[GroupCode]"}, 
+            {SpecialGroupSortEnumeration.SysActive, "[SysActive]"}, 
         };
 
         /// <summary>
@@ -113,17 +113,17 @@ namespace Dalnoro.Data.Shared
 
             // Trims the filter in place, so the caller's object sees the trimmed value and the
             // LIKE below binds it.
-            if(filter.Title_Contains != null) filter.Title_Contains = filter.Title_Contains.Trim();
+            if(filter.SpecialGroupTitle != null) filter.SpecialGroupTitle = filter.SpecialGroupTitle.Trim();
 
             // Dapper expands "IN @GroupCodes" into one parameter per item; an empty list is
             // skipped here.
             if(filter.GroupCodes.IsCollectionNotNullOrEmpty()) sb.Append(" AND " + tableAlias + ".[GroupCode] IN  @GroupCodes"); 
 
             // Bound as given with no added wildcards, so the caller supplies any % pattern.
-            if(filter.GroupCode_Contains != null) sb.Append(" AND " + tableAlias + ".[GroupCode] LIKE  @GroupCode_Contains");
+            if(filter.GroupCodeLike != null) sb.Append(" AND " + tableAlias + ".[GroupCode] LIKE  @GroupCodeLike");
 
             // A whitespace-only title adds no condition, since the trim above left it empty.
-            if (filter.Title_Contains.IsNotNullAndNotEmptyAndNotWhiteSpace()) sb.Append(" AND " + tableAlias + ".[Title] LIKE  N'%' + @Title_Contains + N'%'");
+            if (!filter.SpecialGroupTitle.IsNullOrWhiteSpace()) sb.Append(" AND " + tableAlias + ".[Title] LIKE  N'%' + @SpecialGroupTitle + N'%'");
 
             if(filter.SysActive != null) sb.Append(" AND " + tableAlias + ".[SysActive] =   @SysActive");
         

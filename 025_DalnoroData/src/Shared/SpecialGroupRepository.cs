@@ -29,23 +29,23 @@ namespace Dalnoro.Data.Shared
                     var condition = BuildSearchClause(searchInfo.Filter, "spg");
                     // Sorts through SortColumnMap, so only the mapped columns can reach the SQL
                     // text.
-                    var orderBy = searchInfo.BuildOrderByQuery(SortColumnMap, "");
-                    var rowNumberOrderBy = searchInfo.BuildOrderByQuery("tmp", " RowNumber  ");
+                    var orderBy = searchInfo.GetSortStatement(SortColumnMap, "");
+                    var rowNumberOrderBy = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
                     
                     // A page size of zero or less returns every matching row without paging.
-                    var hasPaging = searchInfo.PageSize > 0;
+                    var hasPaging = searchInfo.IsPaged();
                     var commandText = hasPaging
-                                          ? CommandSelectWithPaging.FormatWith(condition, orderBy, rowNumberOrderBy)
-                                          : CommandSelect.FormatWith(condition, orderBy);
+                                          ? string.Format(CommandSelectWithPaging, condition, orderBy, rowNumberOrderBy)
+                                          : string.Format(CommandSelect, condition, orderBy);
 
                     // The filter object supplies the parameter values named in the search clause;
                     // a null Filter yields an empty clause with no parameters needed.
-                    return connection.Query<NewSpecialGroup>(commandText, searchInfo.Filter, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
+                    return connection.Query<NewSpecialGroup>(commandText, searchInfo.GetParameters(), commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
                 }
                 else
                 {
                     // With no search info, all groups are returned unfiltered and in no set order.
-                    var commandText = CommandSelect.FormatWith(string.Empty, string.Empty);
+                    var commandText = string.Format(CommandSelect, string.Empty, string.Empty);
 
                     return connection.Query<NewSpecialGroup>(commandText, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
                 }            
@@ -62,7 +62,7 @@ namespace Dalnoro.Data.Shared
                 var condition = BuildSearchClause(searchInfo.Filter, "spg");
                 using(var connection = _connectionFactory.GetConnection())
                 {
-                    var commandText = CommandSelectCount.FormatWith(condition);
+                    var commandText = string.Format(CommandSelectCount, condition);
 
                     return connection.ExecuteScalar<int>(commandText, searchInfo.Filter, commandTimeout: _connectionFactory.GetCommandTimeout());
                 }
@@ -71,7 +71,7 @@ namespace Dalnoro.Data.Shared
             {
                 using(var connection = _connectionFactory.GetConnection())
                 {
-                    var commandText = CommandSelectCount.FormatWith(string.Empty);
+                    var commandText = string.Format(CommandSelectCount, string.Empty);
 
                     return connection.ExecuteScalar<int>(commandText, commandTimeout: _connectionFactory.GetCommandTimeout());
                 }
