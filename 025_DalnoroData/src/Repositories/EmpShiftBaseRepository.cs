@@ -38,11 +38,11 @@ namespace Dalnoro.Data.Repositories
         static EmpShiftBaseRepository()
         {
             var dictionary = new Dictionary<FilterDefinition.EmpShiftSortEnumeration, string>();
-            dictionary.Add(FilterDefinition.EmpShiftSortEnumeration.EmpNoAscending, "[Emp_No]");
+            dictionary.Add(FilterDefinition.EmpShiftSortEnumeration.EmployeeNumber, "[Emp_No]");
 
-            dictionary.Add(FilterDefinition.EmpShiftSortEnumeration.YearAscending, "[Year]");
+            dictionary.Add(FilterDefinition.EmpShiftSortEnumeration.Year, "[Year]");
 
-            dictionary.Add(FilterDefinition.EmpShiftSortEnumeration.MonthAscending, "[Month]");
+            dictionary.Add(FilterDefinition.EmpShiftSortEnumeration.Month, "[Month]");
 
             SortColumnMap = dictionary;
         }
@@ -422,20 +422,20 @@ namespace Dalnoro.Data.Repositories
             var searchPredicateBuilder = new StringBuilder();
             if (filter != null)
             {
-                if (filter.EmpNos.IsCollectionNotNullOrEmpty())
+                if (filter.EmployeeNumbers.IsCollectionNotNullOrEmpty())
                 {
                     // The employee numbers are written into the SQL as text rather than as
                     // parameters. A null or empty list adds no condition, so every employee
                     // matches.
-                    var tmp = String.Join(", ", filter.EmpNos.Select(i => i.ToString()));
+                    var tmp = String.Join(", ", filter.EmployeeNumbers.Select(i => i.ToString()));
                     searchPredicateBuilder.Append(" AND " + alias + ".[Emp_No] IN  (" + tmp + ")");
                 }
-                if (filter.YearFrom.HasValue)
+                if (filter.DateFrom.HasValue)
                 {
                     // The bound is a DateTime that is converted to the Persian calendar. Only its
                     // year and month are used, so the day and time have no effect. The lower bound
                     // is inclusive of its whole month.
-                    var date = filter.YearFrom.Value;
+                    var date = filter.DateFrom.Value;
                     var shamsiDate = new PersianDateTime(date);
                     var convertedDate = (shamsiDate.Year * 100) + shamsiDate.Month;
                     // Year and month are folded into one sortable integer so a range can cross
@@ -444,11 +444,11 @@ namespace Dalnoro.Data.Repositories
                     // the comparison uses the same formula.
                     searchPredicateBuilder.Append(" AND " + alias + ".[Year] * 100 + " + alias + ".[Month] >= " + convertedDate);
                 }
-                if (filter.YearTo.HasValue)
+                if (filter.DateTo.HasValue)
                 {
                     // The upper bound is likewise inclusive of its whole month, for example "<=
                     // 140212".
-                    var date = filter.YearTo.Value;
+                    var date = filter.DateTo.Value;
                     var shamsiDate = new PersianDateTime(date);
                     var convertedDate = (shamsiDate.Year * 100) + shamsiDate.Month;
                     searchPredicateBuilder.Append(" AND " + alias + ".[Year] * 100 + " + alias + ".[Month] <= " + convertedDate);

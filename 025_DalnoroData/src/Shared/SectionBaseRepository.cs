@@ -245,8 +245,8 @@ namespace Dalnoro.Data.Shared
         {
 			var sortDictionary = new Dictionary<SectionSortEnumeration, string>();
 
-			sortDictionary.Add(SectionSortEnumeration.ByTitleUpward, "s.[Title]");
-			sortDictionary.Add(SectionSortEnumeration.BySectionNumberUpward, "s.[Sec_No]");
+			sortDictionary.Add(SectionSortEnumeration.Title, "s.[Title]");
+			sortDictionary.Add(SectionSortEnumeration.SectionNumber, "s.[Sec_No]");
 
 			SortExpressions = sortDictionary;
 		}
@@ -268,7 +268,7 @@ namespace Dalnoro.Data.Shared
 			{
 				// This writes the normalized title back into the caller's filter object, so the
 				// @Title parameter later bound from the same filter carries the normalized text.
-				filters.Title = filters.Title.NormalizeSearchText();
+				filters.Title = filters.Title.PersianCharsToUnicode();
 
                 if (filters.SectionNumbers.IsCollectionNotNullOrEmpty())
 				{
@@ -278,11 +278,11 @@ namespace Dalnoro.Data.Shared
 					command.Append(" AND " + ColumnTableAlias + ".[Sec_No] IN  @SectionNumbers");
 				}
 
-				if (filters.SectionNumber.HasValue)
+				if (filters.SectionNumberLike.HasValue)
 				{
 					// The section number is put straight into the SQL text rather than bound as a
 					// parameter, so this condition changes the command text for every value.
-					command.Append(" AND " + ColumnTableAlias + ".[Sec_No] LIKE  " + filters.SectionNumber.ToString().AppendPercentToStartAndEnd());
+					command.Append(" AND " + ColumnTableAlias + ".[Sec_No] LIKE  '%" + filters.SectionNumberLike.ToString() + "%'");
 				}
 
                 if (filters.RadehIds.IsCollectionNotNullOrEmpty())
@@ -310,17 +310,17 @@ namespace Dalnoro.Data.Shared
 					command.Append(" AND " + ColumnTableAlias + ".[Title] LIKE  '%' + @Title + '%'");
 				}
 
-				if (string.IsNullOrEmpty(filters.ParentSectionTitle) == false)
+				if (string.IsNullOrEmpty(filters.ParentTitle) == false)
 				{
-					command.Append(" AND " + ColumnSectionNumberTableAlias + ".[Title] LIKE  '%' + @ParentSectionTitle + '%'");
+					command.Append(" AND " + ColumnSectionNumberTableAlias + ".[Title] LIKE  '%' + @ParentTitle + '%'");
 				}
 
-				if (string.IsNullOrEmpty(filters.ManagerFullName) == false)
+				if (string.IsNullOrEmpty(filters.ManagerEmployeeFullName) == false)
 				{
 					// Alias e exists only when CommandJoinEmployee is joined (BuildJoins adds it
 					// for a non-empty ManagerFullName) or the template already joins Employee as
 					// e, as the manager-and-parent templates do.
-					command.Append(" AND ( e.[Name] + ' ' + e.[Family] ) LIKE  '%' + @ManagerFullName + '%'");
+					command.Append(" AND ( e.[Name] + ' ' + e.[Family] ) LIKE  '%' + @ManagerEmployeeFullName + '%'");
 				}
 
 
@@ -337,12 +337,12 @@ namespace Dalnoro.Data.Shared
 		{
 			StringBuilder command = new StringBuilder();
 
-			if (string.IsNullOrEmpty(filters.ManagerFullName) == false)
+			if (string.IsNullOrEmpty(filters.ManagerEmployeeFullName) == false)
 			{
 				command.Append(CommandJoinEmployee);
 			}
 
-			if (string.IsNullOrEmpty(filters.ParentSectionTitle) == false)
+			if (string.IsNullOrEmpty(filters.ParentTitle) == false)
 			{
 				// Adds alias sp, so ColumnSectionNumberTableAlias must be "sp" for the parent
 				// title condition to match this join. The manager-and-parent templates already

@@ -38,20 +38,20 @@ namespace Dalnoro.Data.Shared
                 // The aliases s, sp and e must match the aliases used in the command text this
                 // clause is formatted into.
                 var whereClause = BuildSearchCondition(searchInfo.Filter, "s", "sp", "e");
-                var groupByFields = GetGroupByFieldsExpression(searchInfo: searchInfo, defaultSortByFieldNames: SortExpressions, auxliaryFields: string.Empty);
+                var groupByFields = searchInfo.GetSortStatement(SortExpressions, string.Empty);
                 // Rows are ordered through a RowNumber column over the derived table tmp; the
                 // paged command relies on that column to pick a page.
-                var sortField = GetSortByFieldsExpression(searchInfo: searchInfo, groupByField: "tmp", rowNumber: " RowNumber  ");
+                var sortField = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
                 // The paged command takes four format slots: where clause, group-by fields, sort
                 // field and joins. The unpaged one takes three, with the joins moved into the sort
                 // field's place.
-                var command = searchInfo.ShouldGetPagedResult ?
+                var command = searchInfo.IsPaged() ?
                     string.Format(CommandSelectWithPaging, whereClause, groupByFields, sortField, BuildJoins(searchInfo.Filter))
                     : string.Format(CommandSelect, whereClause, groupByFields, BuildJoins(searchInfo.Filter));
                 // The filter object also supplies the values for the parameters that
                 // BuildSearchCondition writes into the where clause, so both must come from the
                 // same filter.
-                return connection.Query<NewSection>(command, searchInfo.Filter, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
+                return connection.Query<NewSection>(command, searchInfo.GetParameters(), null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
             }
         }
         public List<NewSectionSummary> SearchSummary(PagingData<SectionFilter, SectionSortEnumeration> searchInfo)
@@ -66,12 +66,12 @@ namespace Dalnoro.Data.Shared
                 }
 
                 var whereClause = BuildSearchCondition(searchInfo.Filter, "s", "sp", "e");
-                var groupByFields = GetGroupByFieldsExpression(searchInfo: searchInfo, defaultSortByFieldNames: SortExpressions, auxliaryFields: string.Empty);
-                var sortField = GetSortByFieldsExpression(searchInfo: searchInfo, groupByField: "tmp", rowNumber: " RowNumber  ");
-                var command = searchInfo.ShouldGetPagedResult ?
+                var groupByFields = searchInfo.GetSortStatement(SortExpressions, string.Empty);
+                var sortField = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
+                var command = searchInfo.IsPaged() ?
                     string.Format(CommandSelectSummaryWithPaging, whereClause, groupByFields, sortField, BuildJoins(searchInfo.Filter))
                     : string.Format(CommandSelectSummary, whereClause, groupByFields, BuildJoins(searchInfo.Filter));
-                return connection.Query<NewSectionSummary>(command, searchInfo.Filter, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
+                return connection.Query<NewSectionSummary>(command, searchInfo.GetParameters(), null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
             }
 
         }
@@ -86,14 +86,14 @@ namespace Dalnoro.Data.Shared
                 }
 
                 var whereClause = BuildSearchCondition(searchInfo.Filter, "s", "sp", "e");
-                var groupByFields = GetGroupByFieldsExpression(searchInfo: searchInfo, defaultSortByFieldNames: SortExpressions, auxliaryFields: string.Empty);
-                var sortField = GetSortByFieldsExpression(searchInfo: searchInfo, groupByField: "tmp", rowNumber: " RowNumber  ");
+                var groupByFields = searchInfo.GetSortStatement(SortExpressions, string.Empty);
+                var sortField = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
                 // This form takes only the where clause, group-by fields and sort field; no joins
                 // from BuildJoins are inserted, unlike the full and summary searches.
-                var command = searchInfo.ShouldGetPagedResult ?
+                var command = searchInfo.IsPaged() ?
                     string.Format(CommandSelectWithManagerAndParentSummaryWithPaging, whereClause, groupByFields, sortField)
                     : string.Format(CommandSelectWithManagerAndParentSummary, whereClause, groupByFields);
-                return connection.Query<NewSectionManagerAndParent>(command, searchInfo.Filter, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
+                return connection.Query<NewSectionManagerAndParent>(command, searchInfo.GetParameters(), null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
             }
         }
 
