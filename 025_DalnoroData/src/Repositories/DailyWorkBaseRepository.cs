@@ -53,9 +53,9 @@ namespace Dalnoro.Data.Repositories
             // Values are bracketed so they can be placed straight into an ORDER BY clause. Adding
             // the same enum key twice would throw during type initialisation and make the whole
             // class unusable.
-            sortMapper.Add(DailyWorkSortEnumeration.DailyWorkId, "[Id]");
-            sortMapper.Add(DailyWorkSortEnumeration.OnDateAscending, "[Date]");
-            sortMapper.Add(DailyWorkSortEnumeration.EmpoloyeeId, "[Emp_No]");
+            sortMapper.Add(DailyWorkSortEnumeration.Id, "[Id]");
+            sortMapper.Add(DailyWorkSortEnumeration.Date, "[Date]");
+            sortMapper.Add(DailyWorkSortEnumeration.EmployeeNumber, "[Emp_No]");
 
             // From here on the dictionary is only read. Concurrent lookups on a Dictionary that is
             // never modified do not conflict.
@@ -92,12 +92,12 @@ namespace Dalnoro.Data.Repositories
 
                 // As with Ids, an empty employee list adds no condition at all, so it does not
                 // match zero rows.
-                if (CollectionHelper.IsCollectionNotNullOrEmpty<long>(filter.EmployeeIds))
+                if (CollectionHelper.IsCollectionNotNullOrEmpty<long>(filter.EmployeeNumbers))
                 {
                     // Employee numbers are written into the SQL as literal digits and are not sent
                     // as parameters. For example, EmployeeIds {12, 40} gives "12, 40". Since the
                     // elements are long, each one renders as an optional minus sign and digits.
-                    string employeeIds = string.Join(", ", filter.EmployeeIds.Select(id => id.ToString()));
+                    string employeeIds = string.Join(", ", filter.EmployeeNumbers.Select(id => id.ToString()));
                     // Gives " AND dw.[Emp_No] IN  ( 12, 40 )" for the example above. Because the
                     // literals change with every call, each distinct list produces a different SQL
                     // text.
@@ -106,20 +106,20 @@ namespace Dalnoro.Data.Repositories
 
                 // The bounds are independent. Either one may be set alone, giving an open-ended
                 // range.
-                if (filter.FromDate.HasValue)
+                if (filter.DateFrom.HasValue)
                 {
                     // The lower bound is inclusive. The value is written with ToString() under the
                     // current culture with no quoting, so the text must already be a valid literal
                     // for the [Date] column. The insert template lists that column as int.
-                    builder.Append(" AND " + tableAlias + ".[Date] >= " + filter.FromDate.Value.ToString());
+                    builder.Append(" AND " + tableAlias + ".[Date] >= " + filter.DateFrom.Value.ToString());
                 }
 
                 // The upper bound is inclusive too, so equal FromDate and ToDate select a single
                 // day. If FromDate is after ToDate, no row matches, and no error is raised.
-                if (filter.ToDate.HasValue)
+                if (filter.DateTo.HasValue)
                 {
                     // The same literal rule applies as for FromDate.
-                    builder.Append(" AND " + tableAlias + ".[Date] <= " + filter.ToDate.Value.ToString());
+                    builder.Append(" AND " + tableAlias + ".[Date] <= " + filter.DateTo.Value.ToString());
                 }
             }
 

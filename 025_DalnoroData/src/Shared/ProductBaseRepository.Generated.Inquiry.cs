@@ -30,10 +30,10 @@ namespace Dalnoro.Data.Shared
         static ProductBaseRepository()
         {
             var orderingDictionary = new Dictionary<SharedConcepts.FilterDefinition.ProductSortEnumeration, string>();
-            orderingDictionary.Add(SharedConcepts.FilterDefinition.ProductSortEnumeration.SortByTitle, "[Title]");
-            orderingDictionary.Add(SharedConcepts.FilterDefinition.ProductSortEnumeration.SortByProducerNumber, "[ProducerNo]");
-            orderingDictionary.Add(SharedConcepts.FilterDefinition.ProductSortEnumeration.SortByProuctNumber, "[ProductNumber]");
-            orderingDictionary.Add(SharedConcepts.FilterDefinition.ProductSortEnumeration.SortByProuctType, "[ProductType]");
+            orderingDictionary.Add(SharedConcepts.FilterDefinition.ProductSortEnumeration.Title, "[Title]");
+            orderingDictionary.Add(SharedConcepts.FilterDefinition.ProductSortEnumeration.ProducerNo, "[ProducerNo]");
+            orderingDictionary.Add(SharedConcepts.FilterDefinition.ProductSortEnumeration.ProductNumber, "[ProductNumber]");
+            orderingDictionary.Add(SharedConcepts.FilterDefinition.ProductSortEnumeration.ProductType, "[ProductType]");
             SortColumnMap = orderingDictionary;
         }
 
@@ -187,7 +187,7 @@ namespace Dalnoro.Data.Shared
 
             if (filter != null)
             {
-                filter.SearchPhrase = filter.SearchPhrase.HandleSpecialCharForQueries();
+                filter.Title = filter.Title.PersianCharsToUnicode();
 
                 if (filter.EnrollStandards.IsCollectionNotNullOrEmpty())
                 {
@@ -214,9 +214,9 @@ namespace Dalnoro.Data.Shared
                     sb.Append(" AND " + alias + ".[ProductNumber] IN  @ProductNumbers");
                 }
 
-                if (filter.SearchPhrase.IsStringNotNullOrEmpty())
+                if (filter.Title.IsNotNullOrEmpty())
                 {
-                    sb.Append(" AND " + alias + ".[Title] LIKE  " + filter.SearchPhrase.PrepareSearchPhraseForBinaryStringAsSingleKey());
+                    sb.Append(" AND " + alias + ".[Title] LIKE  N'%' + @Title + N'%'");
                 }
 
                 if (filter.HasFace == true)
@@ -234,7 +234,7 @@ namespace Dalnoro.Data.Shared
                     sb.Append(" AND " + alias + ".[HasFingerPrint] = @HasFingerPrint");
                 }
 
-                if (filter.HasUsbBasedDevice == true)
+                if (filter.HasU == true)
                 {
                     sb.Append(" AND " + alias + ".[HasU] = @HasU");
                 }

@@ -36,24 +36,23 @@ namespace Dalnoro.Data.Shared
                 if (searchInfo != null)
                 {
                     condition = ProductBaseRepository.BuildFilterClause (
-                        searchInfo.DataContext,
+                        searchInfo.Filter,
                         "spg");
 
                     // The sort map from the base repository turns the sort enumeration into column
                     // text. An empty alias leaves the ordering unqualified for the inner numbered
                     // query.
-                    whereClause = searchInfo.DataContext.WhereClause (ProductBaseRepository.SortColumnMap, contextAlias: "");
+                    whereClause = searchInfo.GetSortStatement (ProductBaseRepository.SortColumnMap, "");
 
                     // The ordering is built with the direction flags reversed and the tmp alias on
                     // RowNumber, so the outer paging clause works on the row numbers from the
                     // inner query.
-                    pagingCondition = searchInfo.ReverseOrdering (ordering => !ordering.Descending, ordering => ordering.Descending)
-                        .OrderingClause ("tmp", tableALias: " RowNumber  ");
+                    pagingCondition = searchInfo.GetRowNumberStatement ("tmp", " RowNumber  ");
 
                     // A record value of int.MaxValue means "all rows", so the unpaged select is
                     // used. Any other value takes the paging template, which needs the ordering as
                     // its third argument.
-                    recordValue = (int) searchInfo.RecordValue != int.MaxValue
+                    recordValue = searchInfo.IsPaged ()
                         ? string.Format (CommandSelectWithPaging, condition, whereClause, pagingCondition)
                         : string.Format (CommandSelect, condition, whereClause);
                 }
@@ -67,7 +66,7 @@ namespace Dalnoro.Data.Shared
                 // The filter object is passed as the parameter source so the names in the filter
                 // clause bind to its properties. When searchInfo is null the parameters are null
                 // too, which only works because the unfiltered text has no parameters.
-                return connection.Query<NewProduct> (recordValue, searchInfo?.DataContext, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList ();
+                return connection.Query<NewProduct> (recordValue, searchInfo?.GetParameters (), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList ();
             }
         }
 
@@ -81,17 +80,16 @@ namespace Dalnoro.Data.Shared
                 if (searchInfo != null)
                 {
                     condition = ProductBaseRepository.BuildFilterClause (
-                        searchInfo.DataContext,
+                        searchInfo.Filter,
                         "spg");
 
-                    whereClause = searchInfo.DataContext.WhereClause (ProductBaseRepository.SortColumnMap, contextAlias: "");
+                    whereClause = searchInfo.GetSortStatement (ProductBaseRepository.SortColumnMap, "");
 
                     // This follows the same paging rules as Search, only against the summary
                     // templates.
-                    pagingCondition = searchInfo.ReverseOrdering (ordering => !ordering.Descending, ordering => ordering.Descending)
-                        .OrderingClause ("tmp", tableALias: " RowNumber  ");
+                    pagingCondition = searchInfo.GetRowNumberStatement ("tmp", " RowNumber  ");
 
-                    recordValue = (int) searchInfo.RecordValue != int.MaxValue
+                    recordValue = searchInfo.IsPaged ()
                         ? string.Format (CommandSelectSummaryWithPaging, condition, whereClause, pagingCondition)
                         : string.Format (CommandSelectSummary, condition, whereClause);
                 }
@@ -102,7 +100,7 @@ namespace Dalnoro.Data.Shared
 
                 // A null searchInfo gives a null parameter source, which matches the
                 // parameter-free text built above.
-                return connection.Query<NewProductSummaryInformation> (recordValue, searchInfo?.DataContext, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList ();
+                return connection.Query<NewProductSummaryInformation> (recordValue, searchInfo?.GetParameters (), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList ();
             }
         }
         #endregion
@@ -118,12 +116,12 @@ namespace Dalnoro.Data.Shared
                 // Only the filter clause goes into the count, so paging and ordering never change
                 // the total.
                 var condition = ProductBaseRepository.BuildFilterClause (
-                        searchInfo.DataContext,
+                        searchInfo.Filter,
                         "spg");
 
                 using (var connection = _connectionFactory.GetConnection())
                 {
-                    result = connection.ExecuteScalar<int> (string.Format (CommandCount, condition), searchInfo.DataContext, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
+                    result = connection.ExecuteScalar<int> (string.Format (CommandCount, condition), searchInfo.Filter, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                 }
             }
             else
