@@ -33,15 +33,15 @@ namespace Dalnoro.Data.Shared
                 {
                     // The filter object itself is passed as the query parameters below, so every
                     // @name that BuildWhereClause writes must match a property of
-                    // searchInfo.Filters.
-                    var searchString = BuildWhereClause(searchInfo.Filters, "ae");
-                    var sortString = searchInfo.GetSortDescription(SortColumnMap, "");
+                    // searchInfo.Filter.
+                    var searchString = BuildWhereClause(searchInfo.Filter, "ae");
+                    var sortString = searchInfo.GetSortStatement(SortColumnMap, "");
                     
-                    var rowString = searchInfo.GetRowNumberingString("tmp", " RowNumber  ");
+                    var rowString = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
                     // A PageNumber of zero means no paging, and the plain select is used with the
                     // sort as its ORDER BY.
-                    if (searchInfo.PageNumber != 0)
+                    if (searchInfo.IsPaged())
                     {
                         // The sort text goes into the ROW_NUMBER() OVER clause, and rowString then
                         // picks this page's RowNumber range from the tmp subquery.
@@ -52,7 +52,7 @@ namespace Dalnoro.Data.Shared
                         sqlCommand = String.Format(CommandSelect, searchString, sortString);
                     }
 
-                    return dbConnection.Query<EmployeeMobileData>(sqlCommand, searchInfo.Filters, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
+                    return dbConnection.Query<EmployeeMobileData>(sqlCommand, searchInfo.GetParameters(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
                 
                 // Both placeholders are filled with empty text, so only the always-true WHERE 1 =
@@ -72,17 +72,17 @@ namespace Dalnoro.Data.Shared
         {
             if (searchInfo != null)
             {
-                var searchString = BuildWhereClause(searchInfo.Filters, "ae");
+                var searchString = BuildWhereClause(searchInfo.Filter, "ae");
 
                 // The count command has no sort placeholder, so this sort text is built but never
                 // used.
-                var sortString = searchInfo.GetSortDescription(SortColumnMap, "");
+                var sortString = searchInfo.GetSortStatement(SortColumnMap, "");
 
                 using (IDbConnection dbConnection = _connectionFactory.GetConnection())
                 {
                     var sqlCommand = String.Format(EmployeeMobileDataBaseRepository.CommandCount, searchString);
 
-                    return dbConnection.ExecuteScalar<int>(sqlCommand, searchInfo.Filters, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
+                    return dbConnection.ExecuteScalar<int>(sqlCommand, searchInfo.Filter, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
                 }
             }
             else

@@ -39,20 +39,20 @@ namespace Dalnoro.Data.Shared
                 {
                     // The "vst" alias must match the alias used for the visitor table inside the
                     // command text, or the condition will refer to an unknown table.
-                    var where = BuildSearchCondition(searchInfo.Filters, "vst");
-                    var order = CreateOrderBy(searchInfo, SortExpressions, "");
-                    var groupBy = CreateGroupBy(searchInfo, "tmp", " RowNumber  ");
+                    var where = BuildSearchCondition(searchInfo.Filter, "vst");
+                    var order = searchInfo.GetSortStatement(SortExpressions, "");
+                    var groupBy = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
                     // A StatusIndicator of 5616 selects the paged command, which also takes the
                     // group-by fragment; any other value runs the plain select with only the
                     // filter and order applied.
-                    commandText = (int)searchInfo.StatusIndicator == 5616
+                    commandText = searchInfo.IsPaged()
                         ? string.Format(CommandSelectWithPaging, where, order, groupBy)
                         : string.Format(CommandSelect, where, order);
                     // Filters doubles as the Dapper parameter object, so every parameter named in
                     // the built condition must match a property of the filter.
                     return dbConnection
-                        .Query<Visitor>(commandText, searchInfo.Filters, commandType: CommandType.Text,
+                        .Query<Visitor>(commandText, searchInfo.GetParameters(), commandType: CommandType.Text,
                             commandTimeout: _connectionFactory.GetCommandTimeout())
                         .ToList();
                 }
@@ -72,11 +72,11 @@ namespace Dalnoro.Data.Shared
             {
                 // The condition is built before the connection opens, and with the same alias as
                 // Search, so the count covers the same rows the search would return.
-                var where = BuildSearchCondition(searchInfo.Filters, "vst");
+                var where = BuildSearchCondition(searchInfo.Filter, "vst");
                 using (var dbConnection = _connectionFactory.GetConnection())
                 {
                     return
-                        dbConnection.ExecuteScalar<int>(string.Format(CommandCount, where), searchInfo.Filters,
+                        dbConnection.ExecuteScalar<int>(string.Format(CommandCount, where), searchInfo.Filter,
                             commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                 }
             }
