@@ -34,19 +34,19 @@ namespace Dalnoro.Data.Shared
                     // The filter clause is built against the alias "rst", which the command
                     // templates must use for the subtitle table.
                     string filter = BuildFilterClause(searchInfo.Filter, "rst");
-                    string sort = searchInfo.GenerateDapperOrderBy(SortColumnMap, "");
-                    string columns = searchInfo.GenerateDapperColumns("tmp", " RowNumber  ");
+                    string sort = searchInfo.GetSortStatement(SortColumnMap, "");
+                    string columns = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
                     // Paging applies unless the requested count equals the infinite marker, in
                     // which case every matching row is returned in sort order without row
                     // numbering.
-                    sql = searchInfo.RequestedRecordCount != (int)FinanceRangeDefinition.InfiniteRequestRecordCount
+                    sql = searchInfo.IsPaged()
                         ? string.Format(CommandSelectWithPaging, filter, sort, columns)
                         : string.Format(CommandSelect, filter, sort);
 
                     // The filter object supplies the query parameters, so every parameter named in
                     // the filter clause must exist as a property on it.
-                    return connection.Query<NewReportSubtitle>(sql, searchInfo.Filter, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
+                    return connection.Query<NewReportSubtitle>(sql, searchInfo.GetParameters(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
 
                 // With no search info, both the filter and the sort slot are filled with empty

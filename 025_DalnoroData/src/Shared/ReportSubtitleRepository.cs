@@ -24,27 +24,27 @@ namespace Dalnoro.Data.Shared
                 // no filter, sort or paging.
                 if (searchInfo != null)
                 {
-                    var empNo = searchInfo.Filter.EmpNo;
+                    var empNo = searchInfo.Filter.EmployeeNumber;
                     // The employee number is written into the SQL text rather than bound as a
                     // parameter, and is compared on the srvop alias, so it only applies where that
                     // alias exists.
-                    var empNoOfficeCompound = empNo.HasValue ? $" AND {"srvop.[Emp_No]"} = {searchInfo.Filter.EmpNo}" : "";
+                    var empNoOfficeCompound = empNo.HasValue ? $" AND {"srvop.[Emp_No]"} = {searchInfo.Filter.EmployeeNumber}" : "";
                     var whereAnd = BuildSearchClause(searchInfo.Filter, "srv");
-                    var orderBy = searchInfo.BuildOrderBy(SortColumns, "");
+                    var orderBy = searchInfo.GetSortStatement(SortColumns, "");
                     // The outer paging clause sorts on RowNumber from the tmp derived table, which
                     // is numbered by the inner ORDER BY, so page order follows the chosen sort
                     // columns.
-                    var orderBySelectWithPaging = searchInfo.BuildOrderBy("tmp", " RowNumber  ");
+                    var orderBySelectWithPaging = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
                     // Emergency as the page number switches to the unpaged select, which also
                     // receives the employee-number condition; the paged query never gets that
                     // condition.
-                    var command = searchInfo.PageNumber != (int)Enums.ReportEnum.Emergency ? String.Format(CommandSelectWithPaging, whereAnd, orderBy, orderBySelectWithPaging) : String.Format(CommandSelect, whereAnd, orderBy, empNoOfficeCompound);
+                    var command = searchInfo.IsPaged() ? String.Format(CommandSelectWithPaging, whereAnd, orderBy, orderBySelectWithPaging) : String.Format(CommandSelect, whereAnd, orderBy, empNoOfficeCompound);
                     return connection.Query<Dalnoro.ServiceShared.Dto.Dalnoro.SurveyServ>(command,
-                        searchInfo.Filter,
+                        searchInfo.GetParameters(),
                         null,
                         true,
                         _connectionFactory.GetCommandTimeout())
-                        .DistinctBy(x => x.SrvCode)
+                        .GroupBy(x => x.Id).Select(g => g.First())
                         .ToList<ServiceShared.Dto.Dalnoro.SurveyServ>();
                 }
                 else
@@ -55,7 +55,7 @@ namespace Dalnoro.Data.Shared
                         null,
                         true,
                         _connectionFactory.GetCommandTimeout())
-                        .DistinctBy(x => x.SrvCode)
+                        .GroupBy(x => x.Id).Select(g => g.First())
                         .ToList<ServiceShared.Dto.Dalnoro.SurveyServ>();
                 }
             }
@@ -242,7 +242,7 @@ namespace Dalnoro.Data.Shared
             {
                 // The subtitle filter is normalized here, changing the caller's filter object, so
                 // the bound @Subtitle parameter matches normalized stored text.
-                filter.Subtitle = filter.Subtitle.NormalizePersian();
+                filter.Subtitle = filter.Subtitle.PersianCharsToUnicode();
 
                 if (filter.ReportCodes.IsCollectionNotNullOrEmpty())
                 {
@@ -251,11 +251,11 @@ namespace Dalnoro.Data.Shared
                     whereSb.Append($" AND {tableInAlias}.[ReportCode] IN  @ReportCodes");
                 }
 
-                if (filter.ReportCode != null)
+                if (filter.ReportCodeLike != null)
                 {
                     // This is a partial match on the code as text; for example, 12 matches 112 and
                     // 1203.
-                    whereSb.Append($" AND {tableInAlias}.[ReportCode] LIKE  '%' + CAST(@ReportCode AS NVARCHAR(20)) + '%'");
+                    whereSb.Append($" AND {tableInAlias}.[ReportCode] LIKE  '%' + CAST(@ReportCodeLike AS NVARCHAR(20)) + '%'");
                 }
 
                 // A subtitle that is blank or only whitespace adds no condition, rather than
@@ -272,7 +272,7 @@ namespace Dalnoro.Data.Shared
 
         internal static void NormalizeEntity(NewReportSubtitle entity)
         {
-            entity.Subtitle = entity.Subtitle.NormalizePersian();
+            entity.Subtitle = entity.Subtitle.PersianCharsToUnicode();
         }
     }
 }
