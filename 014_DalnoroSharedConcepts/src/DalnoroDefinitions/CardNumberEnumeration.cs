@@ -524,9 +524,18 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions {
         WrokflowCardNumber1100 = 1100,
 
         [EnumMember]
-        OWNCard = 1101,
+        Nothing = 1101,
 
         [EnumMember]
-        Cnt = 1102,
+        CardTimer = 1102,
+
+        [EnumMember]
+        CardCounter = 1103,
+
+        [EnumMember]
+        OWNCard = 1104,
+
+        [EnumMember]
+        Cnt = 1105,
     }
 }

@@ -13,6 +13,8 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         Counter=1,
         [EnumMember]
-        Both = 2
+        None = 2,
+        [EnumMember]
+        Both = 3
     }
 }

@@ -1,5 +1,4 @@
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.CustomRoutine.TasksInterface;
 using Dalnoro.Data;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
@@ -256,9 +255,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
 			// Names are filled in only after both lists are built, so hourly entries get them as
 			// well. The components are disposed when this block ends.
-			using (var empComponent = new EmployeeComponent(Context, this))
+			using (var empComponent = new EmployeeComponent(Database, this))
 			{
-				using (var sectionComponent = new SectionComponent(Context, this))
+				using (var sectionComponent = new SectionComponent(Database, this))
 				{
 					foreach (var item in ret)
 					{

@@ -10,12 +10,7 @@ using Dalnoro.Common;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.AccessLevelManagement;
-using Dalnoro.SharedConcepts.ClientAction;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.Pishkhan;
-using Dalnoro.ExternalResouces;
-using Dalnoro.ExternalResouces.Dalnoro;
 using MD.PersianDateTime;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
@@ -61,7 +56,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 var allEmp = calculationEmployeeData.Select(n => n.EmployeeId).ToList();
                 const int allEmployee = (int)Employee.EmployeeEnumeration.All;
-                using (var emp = new EmployeeComponent(SessionInfo))
+                using (var emp = new EmployeeComponent(SharedParameter))
                 {
                     // Employee details are loaded for a window from five months back to one month
                     // ahead of the current date.
