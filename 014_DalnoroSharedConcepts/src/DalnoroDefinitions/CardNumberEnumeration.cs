@@ -531,11 +531,5 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions {
 
         [EnumMember]
         CardCounter = 1103,
-
-        [EnumMember]
-        OWNCard = 1104,
-
-        [EnumMember]
-        Cnt = 1105,
     }
 }

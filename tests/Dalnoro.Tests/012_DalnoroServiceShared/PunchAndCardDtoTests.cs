@@ -7,12 +7,12 @@ namespace Dalnoro.Tests.ServiceShared
     public class PunchAndCardDtoTests
     {
         [Fact]
-        public void PunchTimeAndDurationAreMinutesAndAnUnknownStatusFallsBackToOwnCard()
+        public void PunchTimeAndDurationAreMinutesAndAnUnknownStatusFallsBackToNothing()
         {
             var punch = new NewDataFile { Time = 8030, Duration = 1015, Status = 999 };
             Assert.Equal(510, punch.TimeStandardTime);
             Assert.Equal(75, punch.DurationStandardTime);
-            Assert.Equal(CardNumberEnumeration.OWNCard, punch.ProcessedStatusEnum);
+            Assert.Equal(CardNumberEnumeration.Nothing, punch.ProcessedStatusEnum);
             Assert.Equal((CardNumberEnumeration)999, punch.RealStatusEnum);
 
             punch.Status = (short)CardNumberEnumeration.DailyMission2;

@@ -41,14 +41,14 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
         public int Duration { get; set; }
 
         /// <summary>
-        /// A status code with no matching CardNumberEnumeration member falls back to Cnt, so
+        /// A status code with no matching CardNumberEnumeration member falls back to Nothing, so
         /// processing always sees a defined value.
         /// </summary>
         public CardNumberEnumeration ProcessingStatusEnum
         {
             get
             {
-                CardNumberEnumeration value = CardNumberEnumeration.Cnt;
+                CardNumberEnumeration value = CardNumberEnumeration.Nothing;
                 if (Enum.IsDefined(typeof(CardNumberEnumeration), (CardNumberEnumeration)Status))
                     value = (CardNumberEnumeration)Status;
 

@@ -95,9 +95,9 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 global::Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration status =
-                    global::Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration.OWNCard;
+                    global::Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration.Nothing;
 
-                // Status values outside the enumeration fall back to OWNCard, so this never yields
+                // Status values outside the enumeration fall back to Nothing, so this never yields
                 // an undefined member.
                 if (Enum.IsDefined(typeof(global::Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration), (object)Status))
                     status = (global::Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration)Status;
