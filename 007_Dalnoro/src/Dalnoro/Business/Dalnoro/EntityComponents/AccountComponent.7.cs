@@ -160,7 +160,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 return false;
 
             // The using block disposes the shared component whether the save succeeds or fails.
-            using (var sharedAccountComponent = new SharedAccountComponent(this))
+            using (var sharedAccountComponent = new SharedAccountComponent(SharedParameter))
             {
                 if (!sharedAccountComponent.BulkSaveForUserAccessSettingWithEncapsulate(userIds, accessSettings))
                 {

@@ -51,7 +51,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (CollectionHelper.IsCollectionNullOrEmpty(userIds))
                 return true;
 
-            using (var accountComponent = new SharedAccountComponent(this))
+            using (var accountComponent = new SharedAccountComponent(SharedParameter))
             {
                 // Access settings are saved for every selected user in a single call.
                 var result = accountComponent.SaveUserApplicationAccessSettingUsingExpand(userIds, accessSettings);
@@ -67,7 +67,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal void InvalidateCache()
         {
-            new SharedAccountComponent(this).ValidateUserLimit();
+            new SharedAccountComponent(SharedParameter).ValidateUserLimit();
         }
 
         internal bool SaveUserAccessSettings(ServicePredicateBuilder<User> predicate

@@ -255,9 +255,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
 			// Names are filled in only after both lists are built, so hourly entries get them as
 			// well. The components are disposed when this block ends.
-			using (var empComponent = new EmployeeComponent(Database, this))
+			using (var empComponent = new EmployeeComponent(Database, SharedParameter))
 			{
-				using (var sectionComponent = new SectionComponent(Database, this))
+				using (var sectionComponent = new SectionComponent(Database, SharedParameter))
 				{
 					foreach (var item in ret)
 					{

@@ -25,7 +25,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // leaves stored calculations unchanged.
             CalculationEngineConfiguration calculationEngineConfiguration = new CalculationEngineConfiguration(0, 0, false, false, false, false, false, false, false, false, false, CalculationSaveProcessEumeration.NoSave, false, false, false, false, false, false, null, false, CalculationLoadTypeEumeration.NoHistory, false);
             var result = new List<DtoCalculationAttendance>();
-            using (var employeeComponent = new EmployeeComponent(SharedParameter, CurrentResource))
+            using (var employeeComponent = new EmployeeComponent(Database, CurrentResource))
             {
                 var query = employeeComponent.QuerySummaries(predicate);
                 listEmployeeId = query.Select(row => row.Emp_No).ToList();
@@ -34,7 +34,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 if (CollectionHelper.IsCollectionNullOrEmpty(listEmployeeId))
                     return new List<DtoCalculationAttendance>();
             }
-            using (CalculationWorker calculationWorker = new CalculationWorker(SharedParameter, CurrentResource, listEmployeeId, startDatePersian, endDatePersian, calculationEngineConfiguration))
+            using (CalculationWorker calculationWorker = new CalculationWorker(Database, CurrentResource, listEmployeeId, startDatePersian, endDatePersian, calculationEngineConfiguration))
             {
                 foreach (var employeeWorkData in calculationWorker.RunCalculation())
                 {

@@ -73,7 +73,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 
                 var hozourIntervalInfos = new List<DtoCalculationEmployeeHozourIntervalInfo>();
                 var hozourIntervalInfosWithAtLeastOneFileExists = new List<DtoCalculationEmployeeHozourIntervalInfo>();
-                using (var engineProcess = new CalculationWorker(SharedParameter, TransactionProvider, employeeIds, persianOff, dayFileArgDateTime,
+                using (var engineProcess = new CalculationWorker(Database, TransactionProvider, employeeIds, persianOff, dayFileArgDateTime,
                                                                    calculationEngineConfiguration))
                 {
                     var employeeWorkDatas = engineProcess.RunCalculation();

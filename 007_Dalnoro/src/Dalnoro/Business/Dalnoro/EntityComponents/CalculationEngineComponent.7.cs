@@ -34,7 +34,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             List<DtoCalculationEmployeeInEzafe> result = new List<DtoCalculationEmployeeInEzafe>();
 
-            EmployeeComponent employeeComponent = new EmployeeComponent(ModelSourceType, UserId);
+            EmployeeComponent employeeComponent = new EmployeeComponent(ModelSourceType, SharedParameter);
             List<int> employeeIds;
 
             CalculationEngineConfiguration calculationEngineConfiguration;
@@ -92,7 +92,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 startDateTime = datePersian.AddMinutes(minuteDevideTime * -1);
 
 
-                using (CalculationWorker calculatorEngine = new CalculationWorker(ModelSourceType, UserId, employeeIds, startDateTime, endDateTime, calculationEngineConfiguration))
+                using (CalculationWorker calculatorEngine = new CalculationWorker(ModelSourceType, SharedParameter, employeeIds, startDateTime, endDateTime, calculationEngineConfiguration))
                 {
                     foreach (CalculationEmployeeWorkData employeeWorkData in calculatorEngine.RunCalculation())
                     {

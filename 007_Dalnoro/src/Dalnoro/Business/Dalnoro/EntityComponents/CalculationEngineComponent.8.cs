@@ -22,7 +22,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public List<DtoCalculationEmployeeInShift> GetEmployeeInShift(ServicePredicateBuilder<Data.EmployeeSummaryInformation> predicate, PersianDateTime startDatePersian, PersianDateTime endDatePersian, short shiftNumber)
         {
             var finalCollection = new List<DtoCalculationEmployeeInShift>();
-            using (var employeeSummaryInformationComponent = new EmployeeComponent(DalnoroCacheProvider, Database))
+            using (var employeeSummaryInformationComponent = new EmployeeComponent(DalnoroCacheProvider, SharedParameter))
             {
                 predicate.AssertParameterIsNotNull("predicate");
 
@@ -61,7 +61,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                         CalculationLoadTypeEumeration.ZeroInitialized,
                                         false
                                     );
-                using (var calculationEngine = new CalculationWorker(DalnoroCacheProvider, Database, employeeNumbers, startDatePersian, endDatePersian, robotConfiguration))
+                using (var calculationEngine = new CalculationWorker(DalnoroCacheProvider, SharedParameter, employeeNumbers, startDatePersian, endDatePersian, robotConfiguration))
                 {
                     var employeeWorkData = calculationEngine.RunCalculation();
                     foreach (var employInterval in employeeWorkData)
@@ -155,7 +155,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// </summary>
         public List<DtoCalculationDailyTrubleshooting> DailyTroubleshooting(ServicePredicateBuilder<Data.EmployeeSummaryInformation> predicate, PersianDateTime startDatePersian, PersianDateTime endDatePersian, bool filterManualWork, bool filterCompleteWork, List<DtoCalculationDailyTrubleshootingCondition> conditions)
         {
-            using (var employeeSummaryInformationComponent = new EmployeeComponent(DalnoroCacheProvider, Database))
+            using (var employeeSummaryInformationComponent = new EmployeeComponent(DalnoroCacheProvider, SharedParameter))
             {
                 predicate.AssertParameterIsNotNull("predicate");
 
@@ -176,7 +176,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// </summary>
         public List<DtoCalculationDailyTrubleshooting> DailyTroubleshooting(ServicePredicateBuilder<Data.ViewEmployee> predicate, PersianDateTime startDatePersian, PersianDateTime endDatePersian, bool filterManualWork, bool filterCompleteWork, List<DtoCalculationDailyTrubleshootingCondition> conditions)
         {
-            using (var employeeSummaryInformationComponent = new EmployeeComponent(DalnoroCacheProvider, Database))
+            using (var employeeSummaryInformationComponent = new EmployeeComponent(DalnoroCacheProvider, SharedParameter))
             {
                 predicate.AssertParameterIsNotNull("predicate");
 

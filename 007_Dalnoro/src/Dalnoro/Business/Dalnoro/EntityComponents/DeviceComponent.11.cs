@@ -37,7 +37,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 			sb.Append(string.Format(InsertCardSql, ToSqlValue(deviceSpecialCardInfo.Emp_No), ToSqlValue(deviceSpecialCardInfo.DeviceNumber), ToSqlValue(deviceSpecialCardInfo.Password), ToSqlValue(deviceSpecialCardInfo.WithoutFP), ToSqlValue(deviceSpecialCardInfo.Unauthorized), ToSqlValue(deviceSpecialCardInfo.FingerPrint), ToSqlValue(deviceSpecialCardInfo.Face)));
 			// The log entry is appended to the same string, so the card statement and its change
 			// log go out as one batch.
-			sb.Append(SharedLogChangeDataBusinessObject.GetInsertCommand(deviceSpecialCardInfo, ChangeTypesForLog.Insert, this));
+			sb.Append(SharedLogChangeDataBusinessObject.GetInsertCommand(deviceSpecialCardInfo, ChangeTypesForLog.Insert, SharedParameter));
 			return sb.ToString();
 		}
 
@@ -47,7 +47,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 			// Arguments are positional, so this order must match the placeholders in
 			// UpdateCardSql: the five settings, then DeviceNumber, then Emp_No.
 			sb.Append(string.Format(UpdateCardSql, ToSqlValue(deviceSpecialCardInfo.Password), ToSqlValue(deviceSpecialCardInfo.WithoutFP), ToSqlValue(deviceSpecialCardInfo.Unauthorized), ToSqlValue(deviceSpecialCardInfo.FingerPrint), ToSqlValue(deviceSpecialCardInfo.Face), ToSqlValue(deviceSpecialCardInfo.DeviceNumber), ToSqlValue(deviceSpecialCardInfo.Emp_No)));
-			sb.Append(SharedLogChangeDataBusinessObject.GetInsertCommand(deviceSpecialCardInfo, ChangeTypesForLog.Update, this));
+			sb.Append(SharedLogChangeDataBusinessObject.GetInsertCommand(deviceSpecialCardInfo, ChangeTypesForLog.Update, SharedParameter));
 			return sb.ToString();
 		}
 
@@ -55,7 +55,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 		{
 			var sb = new StringBuilder();
 			sb.Append(string.Format(DeleteCardSql, ToSqlValue(deviceSpecialCardInfo.DeviceNumber), ToSqlValue(deviceSpecialCardInfo.Emp_No)));
-			sb.Append(SharedLogChangeDataBusinessObject.GetInsertCommand(deviceSpecialCardInfo, ChangeTypesForLog.Delete, this));
+			sb.Append(SharedLogChangeDataBusinessObject.GetInsertCommand(deviceSpecialCardInfo, ChangeTypesForLog.Delete, SharedParameter));
 			return sb.ToString();
 		}
 

@@ -108,10 +108,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
          {
             // Both components are disposed in nested finally blocks, so they are released even
             // when the no-access exception is thrown.
-            AccountComponent ac = new AccountComponent(this.Database, this.UserId);
+            AccountComponent ac = new AccountComponent(this.Database, SharedParameter);
             try
             {
-               BranchComponent bc = new BranchComponent(this.Database, this.UserId);
+               BranchComponent bc = new BranchComponent(this.Database, SharedParameter);
                try
                {
                   Shared.Cache.UserCache userCache = ac.GetUserCache();
@@ -153,10 +153,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
       {
          if (IsAdmin)
          {
-            AccountComponent ac = new AccountComponent(this.Database, this.UserId);
+            AccountComponent ac = new AccountComponent(this.Database, SharedParameter);
             try
             {
-               BranchComponent bc = new BranchComponent(this.Database, this.UserId);
+               BranchComponent bc = new BranchComponent(this.Database, SharedParameter);
                try
                {
                   Shared.Cache.UserCache userCache = ac.GetUserCache();

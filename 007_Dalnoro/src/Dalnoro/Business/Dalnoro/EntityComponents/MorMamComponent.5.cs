@@ -25,7 +25,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 using (DalnoroEntities dalnoro = new DalnoroEntities())
                 {
-                    using (AccountComponent comp = new AccountComponent(Provider.Dalnoro, this))
+                    using (AccountComponent comp = new AccountComponent(Provider.Dalnoro, SharedParameter))
                     {
                         UserCache userInfo = comp.GetUserCache();
 

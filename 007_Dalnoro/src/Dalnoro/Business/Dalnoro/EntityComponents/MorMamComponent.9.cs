@@ -39,8 +39,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             var groupedMorMamList = morMamList.GroupBy(t => t.EmpID).ToList();
 
-            using (var employeeGroupComponent = new EmployeeComponent(this.WorkingPerson, Database))
-            using (var groupComponent = new GroupComponent(this.WorkingPerson, Database))
+            using (var employeeGroupComponent = new EmployeeComponent(this.WorkingPerson, SharedParameter))
+            using (var groupComponent = new GroupComponent(this.WorkingPerson, SharedParameter))
             {
                 var logEmployeeList = new List<ViewLogEmployee>();
 

@@ -53,7 +53,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         private List<NewBranchCard> GetHeadOfficeBranchCards()
         {
             using (var context = new DalnoroEntities())
-            using (var branchComponent = new BranchComponent(context, this))
+            using (var branchComponent = new BranchComponent(context, SharedParameter))
             {
                 // The head office is chosen from cached branches. If none is flagged, nothing can
                 // be searched and the call fails.

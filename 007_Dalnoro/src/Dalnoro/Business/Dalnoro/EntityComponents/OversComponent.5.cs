@@ -128,7 +128,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
             SetOverTimeAuditFields(entity);
 
-            EmployeeComponent employeeComponent = new EmployeeComponent(Helper, Database);
+            EmployeeComponent employeeComponent = new EmployeeComponent(Helper, SharedParameter);
             try
             {
                 var employes = employeeComponent.GetEmployee(new List<int>() { entity.EmployeeId });

@@ -21,8 +21,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             System.Linq.Expressions.Expression<System.Func<global::Dalnoro.Data.ParamFileMonthly, bool>> predicateUserBranch = q => true;
             if (TamperProof.IsEnabled)
             {
-                using (AccountComponent accountComponent = new AccountComponent(this.SharedParameter, this.OperationKey))
-                using (BranchComponent branchDM = new BranchComponent(this.SharedParameter, this.OperationKey))
+                using (AccountComponent accountComponent = new AccountComponent(Database, this.OperationKey))
+                using (BranchComponent branchDM = new BranchComponent(Database, this.OperationKey))
                 {
                     var userGuid = accountComponent.GetUserCache();
 
@@ -51,8 +51,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             Criteria<global::Dalnoro.Data.ParamFileMonthly> predicateUserBranch = Criteria<global::Dalnoro.Data.ParamFileMonthly>.Create();
             if (TamperProof.IsEnabled)
             {
-                using (AccountComponent accountComponent = new AccountComponent(this.SharedParameter, this.OperationKey))
-                using (BranchComponent branchDM = new BranchComponent(this.SharedParameter, this.OperationKey))
+                using (AccountComponent accountComponent = new AccountComponent(Database, this.OperationKey))
+                using (BranchComponent branchDM = new BranchComponent(Database, this.OperationKey))
                 {
                     var userGuid = accountComponent.GetUserCache();
 
@@ -69,7 +69,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         private global::Dalnoro.Data.ParamFileMonthly GetLatestParamFile()
         {
-            using (var BranchDM = new EntityComponents.BranchComponent(this.SharedParameter, this.OperationKey))
+            using (var BranchDM = new EntityComponents.BranchComponent(Database, this.OperationKey))
             {
                 // The head office is taken as the first cached branch flagged IsHeadOffice.
                 BranchCache branch = BranchDM.

@@ -62,8 +62,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 return predicate;
             }
 
-            using (AccountComponent accountComponent = new AccountComponent(this.SharedParameter, this.Database))
-            using (BranchComponent branchComponent = new BranchComponent(this.SharedParameter, this.Database))
+            using (AccountComponent accountComponent = new AccountComponent(Database, SharedParameter))
+            using (BranchComponent branchComponent = new BranchComponent(Database, SharedParameter))
             {
                 UserCache cachedUser = accountComponent.GetUserCache();
                 BranchCache cachedBranch = branchComponent.SearchCachedBranches(row => row.BranchCode == cachedUser.BranchCode).FirstOrDefault();
@@ -92,8 +92,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 return new Criteria<PayStructure>();
             }
 
-            using (AccountComponent accountComponent = new AccountComponent(this.SharedParameter, this.Database))
-            using (BranchComponent branchComponent = new BranchComponent(this.SharedParameter, this.Database))
+            using (AccountComponent accountComponent = new AccountComponent(Database, SharedParameter))
+            using (BranchComponent branchComponent = new BranchComponent(Database, SharedParameter))
             {
                 UserCache cachedUser = accountComponent.GetUserCache();
                 BranchCache cachedBranch = branchComponent.SearchCachedBranches(row => row.BranchCode == cachedUser.BranchCode).FirstOrDefault();

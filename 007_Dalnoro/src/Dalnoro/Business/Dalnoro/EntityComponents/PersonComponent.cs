@@ -22,17 +22,17 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         public List<DtoPerson> Search(PagingData<PersonFilter, PersonSortEnumeration> pagingData)
         {
-            using (System.Data.SqlClient.SqlConnection sqlConnection = sharedParameter.GenerateSqlConnection())
+            using (System.Data.SqlClient.SqlConnection sqlConnection = SharedParameter.GenerateSqlConnection())
             {
-                return new PersonConductor(this.database.SetSqlConnection(sqlConnection), this.sharedParameter)._Search(pagingData);
+                return new PersonConductor(this.Database.SetSqlConnection(sqlConnection), this.SharedParameter)._Search(pagingData);
             }
         }
 
         public int GetCount(PersonFilter filter)
         {
-            using (System.Data.SqlClient.SqlConnection sqlConnection = sharedParameter.GenerateSqlConnection())
+            using (System.Data.SqlClient.SqlConnection sqlConnection = SharedParameter.GenerateSqlConnection())
             {
-                return new PersonConductor(this.database.SetSqlConnection(sqlConnection), this.sharedParameter)._GetCount(filter);
+                return new PersonConductor(this.Database.SetSqlConnection(sqlConnection), this.SharedParameter)._GetCount(filter);
             }
         }
 
@@ -41,27 +41,27 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Validation runs before the connection is opened, so invalid input never reaches the
             // database.
             CheckCommand(person);
-            using (System.Data.SqlClient.SqlConnection sqlConnection = sharedParameter.GenerateSqlConnection())
+            using (System.Data.SqlClient.SqlConnection sqlConnection = SharedParameter.GenerateSqlConnection())
             {
-                return new PersonConductor(this.database.SetSqlConnection(sqlConnection), this.sharedParameter)._Update(person);
+                return new PersonConductor(this.Database.SetSqlConnection(sqlConnection), this.SharedParameter)._Update(person);
             }
         }
 
         public bool Delete(string id)
         {
             CheckCommand(id);
-            using (System.Data.SqlClient.SqlConnection sqlConnection = sharedParameter.GenerateSqlConnection())
+            using (System.Data.SqlClient.SqlConnection sqlConnection = SharedParameter.GenerateSqlConnection())
             {
-                return new PersonConductor(this.database.SetSqlConnection(sqlConnection), this.sharedParameter)._Delete(id);
+                return new PersonConductor(this.Database.SetSqlConnection(sqlConnection), this.SharedParameter)._Delete(id);
             }
         }
 
         public DtoPerson Insert(DtoPerson person)
         {
             CheckCommand(person);
-            using (System.Data.SqlClient.SqlConnection sqlConnection = sharedParameter.GenerateSqlConnection())
+            using (System.Data.SqlClient.SqlConnection sqlConnection = SharedParameter.GenerateSqlConnection())
             {
-                return new PersonConductor(this.database.SetSqlConnection(sqlConnection), this.sharedParameter)._Insert(person);
+                return new PersonConductor(this.Database.SetSqlConnection(sqlConnection), this.SharedParameter)._Insert(person);
             }
         }
 

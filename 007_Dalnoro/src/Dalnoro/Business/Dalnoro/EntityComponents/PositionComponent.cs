@@ -47,8 +47,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             using (var transactionScope = new TransactionScope(TransactionScopeAsyncFlowOption.Enabled))
             {
-                var businessObject = new PositionBusinessObject(SharedParameter);
-                var logChangeDataBusinessObject = new LogChangeDataBusinessObject(SharedParameter, Database);
+                var businessObject = new PositionBusinessObject(Database);
+                var logChangeDataBusinessObject = new LogChangeDataBusinessObject(Database, SharedParameter);
 
                 var createdObj = businessObject.AddPosition(entity);
 
@@ -73,8 +73,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             CheckPositionValidation(entity);
             CheckForUpdating(entity);
 
-            var businessObject = new PositionBusinessObject(SharedParameter);
-            var logChangeDataBusinessObject = new LogChangeDataBusinessObject(SharedParameter, Database);
+            var businessObject = new PositionBusinessObject(Database);
+            var logChangeDataBusinessObject = new LogChangeDataBusinessObject(Database, SharedParameter);
             var obj = FindPosition(entity.Pos_No);
             if (obj == null)
                 throw new DalnoroBaseException(OperationResultStatus.EntityNotFound, DalnoroResources.EntityNotFound + entity.Pos_No);
@@ -98,8 +98,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public void DeletePosition(int positionNumber)
         {
 
-            var businessObject = new PositionBusinessObject(SharedParameter);
-            var logChangeDataBusinessObject = new LogChangeDataBusinessObject(SharedParameter, Database);
+            var businessObject = new PositionBusinessObject(Database);
+            var logChangeDataBusinessObject = new LogChangeDataBusinessObject(Database, SharedParameter);
             var obj = FindPosition(positionNumber);
             if (obj == null)
                 throw new DalnoroBaseException(OperationResultStatus.EntityNotFound, DalnoroResources.EntityNotFound + positionNumber);
@@ -126,7 +126,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// <returns>مجموعه اموجودیت هتی که با شرایط مورد نظر برنامه نویس یافت شده اند</returns>
         public List<Position> SearchPosition(ServicePredicateBuilder<Position> predicate)
         {
-            return new PositionBusinessObject(SharedParameter).GetPositionsBySpecification(predicate).ToList(); 
+            return new PositionBusinessObject(Database).GetPositionsBySpecification(predicate).ToList(); 
         }
 
         /// <summary>
@@ -137,13 +137,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// <returns></returns>
         public List<Position> SearchPositionWithNoSecurity(ServicePredicateBuilder<Position> predicate)
         {
-            return new PositionBusinessObject(SharedParameter).GetPositionsBySpecification(predicate).ToList(); 
+            return new PositionBusinessObject(Database).GetPositionsBySpecification(predicate).ToList(); 
         }
 
         public int SearchPositionCount(ServicePredicateBuilder<Position> predicate)
         {
             predicate.ThrowIfNull();
-            return new PositionBusinessObject(SharedParameter).GetPositionsBySpecification(predicate).Count();
+            return new PositionBusinessObject(Database).GetPositionsBySpecification(predicate).Count();
         }
 
         #endregion
@@ -230,7 +230,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal List<Position> QueryPositions(Expression<Func<Position, bool>> predicate, List<string> includingProperties = null)
         {
-           return new PositionBusinessObject(SharedParameter).GetPositionsBySpecification(predicate.Expand(), includingProperties).ToList();
+           return new PositionBusinessObject(Database).GetPositionsBySpecification(predicate.Expand(), includingProperties).ToList();
         }
 
         #endregion

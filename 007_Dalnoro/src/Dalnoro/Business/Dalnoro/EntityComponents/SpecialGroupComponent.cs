@@ -51,9 +51,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             using (var scope = new TransactionScope(this))
             {
-                var dbOperationHelper = new SpecialGroupBusinessObject(this);
+                var dbOperationHelper = new SpecialGroupBusinessObject(Database);
 
-                var logBo = new LogChangeDataBusinessObject(this, Database);
+                var logBo = new LogChangeDataBusinessObject(Database, SharedParameter);
                 var updatedEntity = dbOperationHelper.UpdateSpecialGroup(oldEntity);
                 // The log is written after the update so that it records the new state. scope.Done
                 // is reached only when both the update and the log succeed.
@@ -74,7 +74,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (predicate == null || predicate.Definitions.IsNullOrEmpty())
                 throw CreateException(OperationResultStatus.ParameterValuesAreNotValid, this.CreateMethodCallParameter(() => predicate));
 
-            return new SpecialGroupBusinessObject(this).GetSpecialGroupList(predicate).ToList();
+            return new SpecialGroupBusinessObject(Database).GetSpecialGroupList(predicate).ToList();
         }
         #endregion
 
@@ -88,7 +88,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (predicate == null || predicate.Definitions.IsNullOrEmpty())
                 throw CreateException(OperationResultStatus.ParameterValuesAreNotValid, this.CreateMethodCallParameter(() => predicate));
 
-            return new SpecialGroupBusinessObject(this).GetSpecialGroupCount(predicate);
+            return new SpecialGroupBusinessObject(Database).GetSpecialGroupCount(predicate);
         }
         #endregion
 
@@ -100,7 +100,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (predicate == null || predicate.Definitions.IsNullOrEmpty())
                 throw CreateException(OperationResultStatus.ParameterValuesAreNotValid, this.CreateMethodCallParameter(() => predicate));
 
-            return new SpecialGroupValuesBusinessObject(this).GetSpecialGroupValueList(predicate).ToList();
+            return new SpecialGroupValuesBusinessObject(Database).GetSpecialGroupValueList(predicate).ToList();
         }
         #endregion
 
@@ -114,7 +114,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (predicate == null || predicate.Definitions.IsNullOrEmpty())
                 throw CreateException(OperationResultStatus.ParameterValuesAreNotValid, this.CreateMethodCallParameter(() => predicate));
 
-            return new SpecialGroupValuesBusinessObject(this).GetSpecialGroupValueCount(predicate);
+            return new SpecialGroupValuesBusinessObject(Database).GetSpecialGroupValueCount(predicate);
         }
         #endregion
 
@@ -134,7 +134,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // LinqKit's Expand inlines any invoked sub-expressions so that Entity Framework can
             // translate the filter to SQL.
-            return new SpecialGroupBusinessObject(this).GetSpecialGroupList(filterExpression.Expand(), additionalEntities).ToList();
+            return new SpecialGroupBusinessObject(Database).GetSpecialGroupList(filterExpression.Expand(), additionalEntities).ToList();
         }
 
         #endregion
@@ -187,9 +187,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             using (var scope = new TransactionScope(this))
             {
-                var dbOperationHelper = new SpecialGroupValuesBusinessObject(this);
+                var dbOperationHelper = new SpecialGroupValuesBusinessObject(Database);
 
-                var logBo = new LogChangeDataBusinessObject(this, Database);
+                var logBo = new LogChangeDataBusinessObject(Database, SharedParameter);
                 // The insert and its log entry share one scope. scope.Done is reached only when
                 // both succeed.
                 var newEntity = dbOperationHelper.InsertSpecialGroupValue(entity);
@@ -220,9 +220,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             using (var scope = new TransactionScope(this))
             {
-                var dbOperationHelper = new SpecialGroupValuesBusinessObject(this);
+                var dbOperationHelper = new SpecialGroupValuesBusinessObject(Database);
 
-                var logBo = new LogChangeDataBusinessObject(this, Database);
+                var logBo = new LogChangeDataBusinessObject(Database, SharedParameter);
                 var updatedEntity = dbOperationHelper.UpdateSpecialGroupValue(oldEntity);
                 logBo.InsertNewLog(oldEntity, ChangeTypesForLog.Modified);
 
@@ -245,9 +245,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             using (var scope = new TransactionScope(this))
             {
-                var dbOperationHelper = new SpecialGroupValuesBusinessObject(this);
+                var dbOperationHelper = new SpecialGroupValuesBusinessObject(Database);
 
-                var logBo = new LogChangeDataBusinessObject(this, Database);
+                var logBo = new LogChangeDataBusinessObject(Database, SharedParameter);
                 // The log entry is written while the value row still exists and before the delete
                 // call, so it captures the values being removed.
                 logBo.InsertNewLog(entity, ChangeTypesForLog.Delete);
@@ -280,7 +280,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (sourceSpecialGroupValue.Single(row => row.Id == sourceSpecialGroupValueId).SpecialGroupId != sourceSpecialGroupValue.Single(row => row.Id == destinationSpecialGroupValueId).SpecialGroupId)
                 throw CreateException(OperationResultStatus.ParameterValuesAreNotValid);
 
-            new SpecialGroupValuesBusinessObject(this).MergeSpecialGroupValue(sourceSpecialGroupValueId, destinationSpecialGroupValueId, sourceSpecialGroupValue.Single(row => row.Id == sourceSpecialGroupValueId).SpecialGroupId);
+            new SpecialGroupValuesBusinessObject(Database).MergeSpecialGroupValue(sourceSpecialGroupValueId, destinationSpecialGroupValueId, sourceSpecialGroupValue.Single(row => row.Id == sourceSpecialGroupValueId).SpecialGroupId);
         }
         #endregion
 
@@ -288,7 +288,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal SpecialGroupValue FindSpecialGroupValueById(int id, List<string> additionalEntities = null)
         {
-            return new SpecialGroupValuesBusinessObject(this).GetSpecialGroupValueById(id, additionalEntities);
+            return new SpecialGroupValuesBusinessObject(Database).GetSpecialGroupValueById(id, additionalEntities);
         }
 
 
@@ -296,7 +296,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // LinqKit's Expand inlines any invoked sub-expressions so that Entity Framework can
             // translate the filter to SQL.
-            return new SpecialGroupValuesBusinessObject(this).GetSpecialGroupValueList(filterExpression.Expand(), additionalEntities).ToList();
+            return new SpecialGroupValuesBusinessObject(Database).GetSpecialGroupValueList(filterExpression.Expand(), additionalEntities).ToList();
         }
 
         #endregion
