@@ -90,7 +90,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             // Overwrites the caller's predicate in place, so the builder passed in carries the
             // user criteria after this call returns.
-            servicePredicate.Predicate = servicePredicate.Predicate.And(this.BuildUserCriteria());
+            servicePredicate.Criteria = servicePredicate.Criteria.And(this.BuildUserCriteria());
 
             return BuildQuery(businessObject, servicePredicate);
         }

@@ -229,9 +229,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             foreach (var _error in _errorsFromCustumValidator)
             {
-                _errors.Add(_error.OperationResultStatus);
+                _errors.Add(_error.Status);
                 string _insertError = "ErrorCode : {0} , PropertyName : {1}" + Environment.NewLine;
-                _stringBuilder.Append(string.Format(_insertError, _error.OperationResultStatus, _error.PropertyName));
+                _stringBuilder.Append(string.Format(_insertError, _error.Status, _error.PropertyName));
             }
             if (_errors.IsCollectionNotNullOrEmpty())
             {
@@ -281,9 +281,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             foreach (var _error in _errorsFromCustumValidator)
             {
-                _errors.Add(_error.OperationResultStatus);
+                _errors.Add(_error.Status);
                 string _insertError = "ErrorCode : {0} , PropertyName : {1}" + Environment.NewLine;
-                _stringBuilder.Append(string.Format(_insertError, _error.OperationResultStatus, _error.PropertyName));
+                _stringBuilder.Append(string.Format(_insertError, _error.Status, _error.PropertyName));
             }
             // Returns without throwing only when neither the day check nor the custom validator
             // produced an error.

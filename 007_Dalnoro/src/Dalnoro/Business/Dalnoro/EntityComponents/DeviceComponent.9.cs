@@ -209,12 +209,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // checks above carries an empty message.
                 foreach (var customValidationResult in CustomValidatorChecker.CheckValidity(device, null))
                 {
-                    resultStatus.Add(customValidationResult.ResultStatus);
+                    resultStatus.Add(customValidationResult.Status);
                     builder.AppendLine(
                         string.Format(
                             LocalizationStringManager.GetAValue(
                                 DalnoroResourceEnumeration.OperationResultStatus),
-                            customValidationResult.ValidationDalnoroOperationResultStatus,
+                            customValidationResult.Status,
                             customValidationResult.ValidationErrorDescription));
                 }
 

@@ -249,7 +249,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             foreach (var validationResult in CustomValidatorChecker.CheckValidity(entity, null))
             {
                 statuses.Add(validationResult.Status);
-                message.Append(string.Format("{0}: {1}. ", validationResult.PropertyName, validationResult.Message));
+                message.Append(string.Format("{0}: {1}. ", validationResult.PropertyName, validationResult.ErrorMessage));
             }
 
             if (statuses.IsCollectionNullOrEmpty())

@@ -253,10 +253,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             foreach (CustomValidationResult customValidatorResult in CustomValidatorResultList)
             {
-                exceptionList.Add(customValidatorResult.OperationResultStatus);
+                exceptionList.Add(customValidatorResult.Status);
                 // Only custom rule results add message text; built-in failures appear only as
                 // statuses in the exception.
-                CustomValidationMessageBuilder.AppendLine(string.Format(StringResource.CustomValidationMessageFormat, customValidatorResult.PropertyName, customValidatorResult.Message));
+                CustomValidationMessageBuilder.AppendLine(string.Format(StringResource.CustomValidationMessageFormat, customValidatorResult.PropertyName, customValidatorResult.ErrorMessage));
             }
 
             #endregion

@@ -268,8 +268,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             List<OperationResultStatus> statuses = new List<OperationResultStatus>();
             foreach (CustomValidationResult item in validationResults)
             {
-                statuses.Add(item.OperationResultStatus);
-                messageBuilder.Append($"PropertyInfo{item.PropertyInfo} OperationResultStatus{item.OperationResultStatus} ");
+                statuses.Add(item.Status);
+                messageBuilder.Append($"PropertyInfo{item.PropertyInfo} OperationResultStatus{item.Status} ");
             }
 
             if (statuses.IsCollectionNullOrEmpty())

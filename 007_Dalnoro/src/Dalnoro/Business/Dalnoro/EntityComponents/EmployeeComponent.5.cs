@@ -27,17 +27,17 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // same holds for isCut below.
             if (sysActive.HasValue)
             {
-                var newCriteria2 = predicate.By;
+                var newCriteria2 = predicate.Criteria;
                 // This reassigns By on the caller's builder, so the added filters stay on it after
                 // the call. Reusing the same builder for a second search applies them again.
-                predicate.By = newCriteria2.And<bool>(row => row.Sys_Active, OperatorEnum.Equal, sysActive.Value);
+                predicate.Criteria = newCriteria2.And<bool>(row => row.Sys_Active, OperatorEnum.Equal, sysActive.Value);
             }
             #endregion
             #region isCut
             if (isCut.HasValue)
             {
-                var newCriteria2 = predicate.By;
-                predicate.By = newCriteria2.And<bool>(row => row.IsCut, OperatorEnum.Equal, isCut.Value);
+                var newCriteria2 = predicate.Criteria;
+                predicate.Criteria = newCriteria2.And<bool>(row => row.IsCut, OperatorEnum.Equal, isCut.Value);
             }
             #endregion
 
@@ -62,15 +62,15 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             #region sysActive
             if (sysActive.HasValue)
             {
-                var newCriteria2 = predicate.By;
-                predicate.By = newCriteria2.And<bool>(row => row.Sys_Active, OperatorEnum.Equal, sysActive.Value);
+                var newCriteria2 = predicate.Criteria;
+                predicate.Criteria = newCriteria2.And<bool>(row => row.Sys_Active, OperatorEnum.Equal, sysActive.Value);
             }
             #endregion
             #region isCut
             if (isCut.HasValue)
             {
-                var newCriteria2 = predicate.By;
-                predicate.By = newCriteria2.And<bool>(row => row.IsCut, OperatorEnum.Equal, isCut.Value);
+                var newCriteria2 = predicate.Criteria;
+                predicate.Criteria = newCriteria2.And<bool>(row => row.IsCut, OperatorEnum.Equal, isCut.Value);
             }
             #endregion
 
@@ -91,15 +91,15 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             #region sysActive
             if (sysActive.HasValue)
             {
-                var newCriteria2 = predicate.By;
-                predicate.By = newCriteria2.And<bool>(row => row.Sys_Active, OperatorEnum.Equal, sysActive.Value);
+                var newCriteria2 = predicate.Criteria;
+                predicate.Criteria = newCriteria2.And<bool>(row => row.Sys_Active, OperatorEnum.Equal, sysActive.Value);
             }
             #endregion
             #region isCut
             if (isCut.HasValue)
             {
-                var newCriteria2 = predicate.By;
-                predicate.By = newCriteria2.And<bool>(row => row.IsCut, OperatorEnum.Equal, isCut.Value);
+                var newCriteria2 = predicate.Criteria;
+                predicate.Criteria = newCriteria2.And<bool>(row => row.IsCut, OperatorEnum.Equal, isCut.Value);
             }
             #endregion
 
@@ -117,15 +117,15 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             #region sysActive
             if (sysActive.HasValue)
             {
-                var newCriteria2 = predicate.By;
-                predicate.By = newCriteria2.And<bool>(row => row.Sys_Active, OperatorEnum.Equal, sysActive.Value);
+                var newCriteria2 = predicate.Criteria;
+                predicate.Criteria = newCriteria2.And<bool>(row => row.Sys_Active, OperatorEnum.Equal, sysActive.Value);
             }
             #endregion
             #region isCut
             if (isCut.HasValue)
             {
-                var newCriteria2 = predicate.By;
-                predicate.By = newCriteria2.And<bool>(row => row.IsCut, OperatorEnum.Equal, isCut.Value);
+                var newCriteria2 = predicate.Criteria;
+                predicate.Criteria = newCriteria2.And<bool>(row => row.IsCut, OperatorEnum.Equal, isCut.Value);
             }
             #endregion
 

@@ -70,9 +70,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 foreach ( CustomValidationResult validationResultObject in
                                                     CustomValidatorChecker.CheckValidity<EmpGrp>(updatedEmployeeSnapShotObject) )
                 {
-                    operationStatus.Add(validationResultObject.OperationStatusResult);
+                    operationStatus.Add(validationResultObject.Status);
 
-                    validationResultMessage.AppendFormat(ExceptionResource.ValidationResultMessageTemplate, validationResultObject.ValidationTitleMessage, validationResultObject.ValidationResultMessage);
+                    validationResultMessage.AppendFormat(ExceptionResource.ValidationResultMessageTemplate, validationResultObject.ValidationTitleMessage, validationResultObject.ErrorMessage);
                 }
 
                 // This throws only if at least one status was collected. The message is the rule

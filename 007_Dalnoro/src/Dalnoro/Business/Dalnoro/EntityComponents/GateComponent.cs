@@ -287,8 +287,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             foreach (CustomValidationResult customValidationMessageResult in
                 CustomValidatorChecker.CheckValidity(entity, null))
             {
-                returnMessage.Add(customValidationMessageResult.OperationResultStatus);
-                exceptionTotalMessages.AppendLine(string.Format("%{0}{1}", customValidationMessageResult.StatusCode, customValidationMessageResult.Message));
+                returnMessage.Add(customValidationMessageResult.Status);
+                exceptionTotalMessages.AppendLine(string.Format("%{0}{1}", customValidationMessageResult.Status, customValidationMessageResult.ErrorMessage));
             }
             // Branch lookup below runs only when all field checks passed, so a bad BranchCode such
             // as 0 never reaches the cache.

@@ -97,8 +97,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var stringResults = new StringBuilder();
             foreach (var item in x)
             {
-                results.Add(item.OperationResultStatus);
-                stringResults.AppendFormat("{0} is not valid. {1}" + Environment.NewLine, item.ErrorParameter, item.CustomValidationErrorText);
+                results.Add(item.Status);
+                stringResults.AppendFormat("{0} is not valid. {1}" + Environment.NewLine, item.ErrorParameter, item.ErrorMessage);
             }
 
             if (results.IsCollectionNotNullOrEmpty())

@@ -559,7 +559,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             StringBuilder sb = new StringBuilder();
             foreach (var item in customValidationResults)
             {
-                returnResult.Add(item.OperationResultStatus);
+                returnResult.Add(item.Status);
 
                 sb.Append(string.Format("{0}: {1}", item.ResourceKey, item.PatarmetrsObject));
             }

@@ -255,7 +255,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var errs = CustomValidatorChecker.CheckValidity(hospitalProductivity);
             foreach (var err in errs)
             {
-                errors.Add((OperationResultStatus) err.ErrorCode);
+                errors.Add((OperationResultStatus) err.Status);
                 Info.Append(string.Format(OperationResultDictionary.MessageKeyValue, err.ErrorMessage,
                     err.PropertyName));
             }

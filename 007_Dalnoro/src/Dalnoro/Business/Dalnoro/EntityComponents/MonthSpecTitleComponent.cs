@@ -159,7 +159,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents {
             var SystemCheckResults = CustomValidatorChecker.CheckValidity(item, null);
             foreach (var checkResult in SystemCheckResults) {
                 checkExceptions.Add(checkResult.ValidationErrorType);
-                checkingValidationErrorsMessageBuilder.Append(string.Format("\nTitleName: {0}, TitleValidationMessage: {1}", checkResult.ValidationErrorID, checkResult.ValidationErrorMessage));
+                checkingValidationErrorsMessageBuilder.Append(string.Format("\nTitleName: {0}, TitleValidationMessage: {1}", checkResult.ValidationErrorID, checkResult.ErrorMessage));
             }
 
             if (checkExceptions.Count > 0) {

@@ -212,7 +212,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // return more than one status.
                 operationResultStatuses.Add(Framework.BaseInterface.Misc.ShortCuts.OperationResultStatusCaster(error));
                 StringBuilder stringBuilder = errorMessageList;
-                object[] name = new object[] { error.FieldName, error.ErrorMessage };
+                object[] name = new object[] { error.PropertyName, error.ErrorMessage };
                 stringBuilder = stringBuilder.AppendLine(string.Format("PropertyName[### {0}] FieldName[### {1}]", name));
             }
             if (CollectionHelper.IsCollectionNullOrEmpty<OperationResultStatus>(operationResultStatuses))

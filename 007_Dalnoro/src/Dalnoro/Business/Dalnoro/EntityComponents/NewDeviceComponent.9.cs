@@ -42,8 +42,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var result = CustomValidatorChecker.CheckValidity(entity);
             foreach (var item in result)
             {
-                detailOfResultStatus.Add(item.ErrorCode);
-                sb.AppendLine((string.Format("errorCode: {0}, references: {1}", item.ErrorCode, item.PropertyName)));
+                detailOfResultStatus.Add(item.Status);
+                sb.AppendLine((string.Format("errorCode: {0}, references: {1}", item.Status, item.PropertyName)));
             }
             if (detailOfResultStatus.Count > 0)
             {

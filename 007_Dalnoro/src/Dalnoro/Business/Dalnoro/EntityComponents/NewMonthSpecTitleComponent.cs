@@ -300,7 +300,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents{
                 StringBuilder messageBuilder = stringBuilder;
                 string messageFormat = EntityNames.NewEmployeeSpecTitle;
                 object[] messageArgs = new object[EmbeddedDataReader.ReadInt32(31740)];
-                messageArgs[EmbeddedDataReader.ReadInt32(31744)] = customValidationResult.ParameterName;
+                messageArgs[EmbeddedDataReader.ReadInt32(31744)] = customValidationResult.PropertyName;
                 messageArgs[EmbeddedDataReader.ReadInt32(31748)] = customValidationResult.RightValue;
                 messageBuilder.AppendLine(string.Format(messageFormat, messageArgs));
             }

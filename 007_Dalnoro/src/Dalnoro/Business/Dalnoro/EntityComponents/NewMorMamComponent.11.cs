@@ -178,8 +178,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 			// list and described in the message.
 			foreach (var customValidationResult in CustomValidatorChecker.CheckValidity(entity, ValidationMode.StopOnFirstError))
 			{
-				result.Add(customValidationResult.ResultStatus);
-				sb.AppendFormat("Validation failed for {0}. message is {1}.", customValidationResult.OperationType, customValidationResult.ResultStatus);
+				result.Add(customValidationResult.Status);
+				sb.AppendFormat("Validation failed for {0}. message is {1}.", customValidationResult.OperationType, customValidationResult.Status);
 			}
 			// If the custom rules report nothing, a fresh empty list is returned. The message
 			// builder is then dropped.

@@ -135,7 +135,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // at the end.
             foreach (var item in CustomValidatorChecker.CheckValidity(newEntity, null))
             {
-                errors.Add(item.OperationResultStatus);
+                errors.Add(item.Status);
                 errorMessage.Append(string.Format("Propert:{0} - ErrorMessage:{1}", item.PropertyName, item.ErrorMessage));
             }
 

@@ -553,7 +553,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             StringBuilder builder = new StringBuilder();
             foreach (CustomValidationResult cresult in vresult)
             {
-                resultStatusList.Add(cresult.ResultStatus);
+                resultStatusList.Add(cresult.Status);
                 builder.AppendLine(string.Format(Messages.CustomValidationErrorFormat, cresult.PropertyName, cresult.ErrorMessage));
             }
 

@@ -85,7 +85,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             // With branch restriction enabled, the branch criteria are ANDed into the caller's
             // predicate, and this modifies the predicate object the caller passed in.
-            predicate.Predicate = predicate.Predicate.And(BuildBranchCriteria2());
+            predicate.Criteria = predicate.Criteria.And(BuildBranchCriteria2());
 
             return businessObject.GetQueryable(predicate);
         }

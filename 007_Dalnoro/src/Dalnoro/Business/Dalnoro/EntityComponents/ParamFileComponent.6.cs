@@ -52,7 +52,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 StringBuilder message=new StringBuilder();
                 foreach (CustomValidationResult fail in validationResults)
                 {
-                    results.Add(fail.ValidationStatus);
+                    results.Add(fail.Status);
                     message.Append(CustomMessageTextResources.PropertyInvalidMessage.InvariantFormatString(fail.Title.GetTextResourceValue(),fail.ShowablePersianValue ));
                 }
                 // Reaching here with an empty list means the branch was found and every custom

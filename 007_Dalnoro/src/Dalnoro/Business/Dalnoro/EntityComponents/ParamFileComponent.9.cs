@@ -101,14 +101,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // Both the builder and its inner predicate are required. Either one being null throws
             // instead of producing an unfiltered query.
-            if (ServicePredicateBuilder == null || ServicePredicateBuilder.PredicateBuilderObj == null)
+            if (ServicePredicateBuilder == null || ServicePredicateBuilder.Criteria == null)
             {
                 throw new DalnoroException(OperationResultStatus.ServicePredicateBuilderIsRequiredMessage);
             }
 
             // This reassigns the caller's builder object, so the branch criteria stay on it after
             // the call. Reusing the same builder ANDs the criteria in again.
-            ServicePredicateBuilder.PredicateBuilderObj = PredicateBuilder.And(ServicePredicateBuilder.PredicateBuilderObj, BuildBranchCriteria());
+            ServicePredicateBuilder.Criteria = PredicateBuilder.And(ServicePredicateBuilder.Criteria, BuildBranchCriteria());
 
             return DynamicOrderedQueryBuilder.GetDynamicOrderedQuery(_dalnoro.BranchConfig, ServicePredicateBuilder);
         }

@@ -118,7 +118,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
             // The branch criteria are joined with And, so the caller's predicate can only narrow
             // the results, never widen them past the branch.
-            builder.Predicate = builder.Predicate.And(BuildBranchCriteria());
+            builder.Criteria = builder.Criteria.And(BuildBranchCriteria());
             var q = new PayStructureBusinessObject(this.Database);
             return q.GetByCondition(builder);
         }

@@ -209,8 +209,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             StringBuilder validationErrorsStringBuilder = new StringBuilder();
             foreach (var validationError in customValidationErrors)
             {
-                errors.Add(validationError.OperationResultStatus);
-                validationErrorsStringBuilder.AppendFormat(" {0}{1} ", validationError.CriteriaName, validationError.ErrorMessages);
+                errors.Add(validationError.Status);
+                validationErrorsStringBuilder.AppendFormat(" {0}{1} ", validationError.CriteriaName, validationError.ErrorMessage);
             }
             if (errors.IsCollectionNotNullOrEmpty())
             {

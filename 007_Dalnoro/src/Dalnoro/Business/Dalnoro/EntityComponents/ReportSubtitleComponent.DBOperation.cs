@@ -209,7 +209,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var validationResults = CustomValidatorChecker.CheckValidity(entity);
             foreach (var result in validationResults)
             {
-                errors.Add(result.OperationResultStatus);
+                errors.Add(result.Status);
                 sb.AppendLine(result.MakeErrorTextToCommaString(entity , entity.ReportSubtitleNumber.ToString()));
             }
 

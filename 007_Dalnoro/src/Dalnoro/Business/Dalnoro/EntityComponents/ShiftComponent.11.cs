@@ -83,7 +83,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents {
             if (shiftPart.TimetableEndRowIndex > shiftPart.TimetableLastRowIndex)
                 errorReadOnlyCollection.Add(OperationResultStatus.ShiftPartInTimetableZeroFlowError);
             foreach (var data in CustomValidatorChecker.CheckValidity(shiftPart, null)) {
-                errorReadOnlyCollection.Add(data.OperationResultStatus);
+                errorReadOnlyCollection.Add(data.Status);
                 // Each validator failure adds its min and max bounds to the message, in the same
                 // order as the statuses.
                 sb.AppendFormat("{{Min : {0}, Max : {1}}}", data.MinValue, data.MaxValue);

@@ -131,7 +131,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 foreach (CustomValidationResult customValidationResult in customValidationResults)
                 {
                     errorCode.Add(customValidationResult.Status);
-                    sb.AppendFormat("{0},{1}", customValidationResult.Message, customValidationResult.Path);
+                    sb.AppendFormat("{0},{1}", customValidationResult.ErrorMessage, customValidationResult.Path);
                 }
                 // All field and custom-rule errors are gathered first and thrown together in one
                 // exception, so the caller sees every problem at once. The branch lookup below

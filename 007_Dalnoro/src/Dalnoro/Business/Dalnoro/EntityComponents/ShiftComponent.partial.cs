@@ -97,7 +97,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
             // The branch criteria are ANDed into the caller's builder in place, so the passed
             // ServicePredicateBuilder keeps the extra filter after this call.
-            predicate.Predicate = predicate.Predicate.And(BuildBranchShiftCriteria());
+            predicate.Criteria = predicate.Criteria.And(BuildBranchShiftCriteria());
 
             return shiftBo.GetShift(predicate);
         }

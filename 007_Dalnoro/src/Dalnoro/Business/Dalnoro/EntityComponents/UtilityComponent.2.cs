@@ -85,17 +85,17 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // A missing builder or one with no criteria yet is left untouched rather than given a
             // lone active filter.
-            if (predicate?.Predicate == null)
+            if (predicate?.Criteria == null)
             {
                 return;
             }
 
             var predicateBuilder = predicate;
-            Criteria<SelfEmployee> criteria = predicate.Predicate;
+            Criteria<SelfEmployee> criteria = predicate.Criteria;
 
             // The builder's Predicate is replaced by the extended criteria, so earlier conditions
             // stay and this one is added.
-            predicateBuilder.Predicate = criteria.And<bool>(
+            predicateBuilder.Criteria = criteria.And<bool>(
                 row => row.Sys_Active,
                 OperatorEnum.Equal,
                 true);
@@ -130,15 +130,15 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public static void ApplyIsCut(ServicePredicateBuilder<Employee> predicate)
         {
             // A null builder or null criteria is left as is.
-            if (predicate?.Predicate == null)
+            if (predicate?.Criteria == null)
             {
                 return;
             }
 
             var predicateBuilder = predicate;
-            Criteria<Employee> criteria = predicate.Predicate;
+            Criteria<Employee> criteria = predicate.Criteria;
 
-            predicateBuilder.Predicate = criteria.And<bool>(
+            predicateBuilder.Criteria = criteria.And<bool>(
                 row => row.IsCut,
                 OperatorEnum.Equal,
                 false);
@@ -150,15 +150,15 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// </summary>
         public static void ApplyIsCut(ServicePredicateBuilder<EmployeeSummaryInformation> predicate)
         {
-            if (predicate?.Predicate == null)
+            if (predicate?.Criteria == null)
             {
                 return;
             }
 
             var predicateBuilder = predicate;
-            Criteria<EmployeeSummaryInformation> criteria = predicate.Predicate;
+            Criteria<EmployeeSummaryInformation> criteria = predicate.Criteria;
 
-            predicateBuilder.Predicate = criteria.And<bool>(
+            predicateBuilder.Criteria = criteria.And<bool>(
                 row => row.IsCut,
                 OperatorEnum.Equal,
                 false);
@@ -174,15 +174,15 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// </summary>
         public static void ApplyIsCut(ServicePredicateBuilder<ViewEmployee> predicate)
         {
-            if (predicate?.Predicate == null)
+            if (predicate?.Criteria == null)
             {
                 return;
             }
 
             var predicateBuilder = predicate;
-            Criteria<ViewEmployee> criteria = predicate.Predicate;
+            Criteria<ViewEmployee> criteria = predicate.Criteria;
 
-            predicateBuilder.Predicate = criteria.And<bool>(
+            predicateBuilder.Criteria = criteria.And<bool>(
                 row => row.IsCut,
                 OperatorEnum.Equal,
                 false);

@@ -22,9 +22,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // Without a first criteria there is nothing to AND onto, so the builder is left
             // unchanged and hourly workers are not excluded.
-            if (predicate?.FirstCriteria == null) return;
+            if (predicate?.Criteria == null) return;
             var newPredicate = predicate;
-            var criteria = predicate.FirstCriteria;
+            var criteria = predicate.Criteria;
             var paramExpression = Expression.Parameter(typeof(Employee), "row");
             // The property is found by reflection, not checked by the compiler. If Emp_Type is
             // renamed or missing, GetProperty returns null and MakeMemberAccess throws.
@@ -46,9 +46,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// </summary>
         public static void ApplyNotHourlyWork(ServicePredicateBuilder<EmployeeSummaryInformation> predicate)
         {
-            if (predicate?.FirstCriteria == null) return;
+            if (predicate?.Criteria == null) return;
             var newPredicate = predicate;
-            var criteria = predicate.FirstCriteria;
+            var criteria = predicate.Criteria;
             var paramExpression = Expression.Parameter(typeof(EmployeeSummaryInformation), "row");
             var empTypeField = Expression.MakeMemberAccess(paramExpression,
                 typeof(EmployeeSummaryInformation).GetProperty(nameof(EmployeeSummaryInformation.Emp_Type)));
@@ -66,9 +66,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// </summary>
         public static void ApplyNotHourlyWork(ServicePredicateBuilder<WorkflowEmployeeSummaryInformation> predicate)
         {
-            if (predicate?.FirstCriteria == null) return;
+            if (predicate?.Criteria == null) return;
             var newPredicate = predicate;
-            var criteria = predicate.FirstCriteria;
+            var criteria = predicate.Criteria;
             var paramExpression = Expression.Parameter(typeof(WorkflowEmployeeSummaryInformation), "row");
             // The property name comes from EmployeeSummaryInformation.Emp_Type, but it is looked
             // up on WorkflowEmployeeSummaryInformation. This only works while both types keep a
@@ -89,9 +89,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// </summary>
         public static void ApplyNotHourlyWork(ServicePredicateBuilder<ViewEmployee> predicate)
         {
-            if (predicate?.FirstCriteria == null) return;
+            if (predicate?.Criteria == null) return;
             var newPredicate = predicate;
-            var criteria = predicate.FirstCriteria;
+            var criteria = predicate.Criteria;
             var paramExpression = Expression.Parameter(typeof(ViewEmployee), "row");
             // The property name comes from EmployeeSummaryInformation.Emp_Type, but it is looked
             // up on ViewEmployee. This only works while both types keep a property with that same
@@ -112,9 +112,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// </summary>
         public static void ApplyNotHourlyWork(ServicePredicateBuilder<SelfEmployee> predicate)
         {
-            if (predicate?.FirstCriteria == null) return;
+            if (predicate?.Criteria == null) return;
             var newPredicate = predicate;
-            var criteria = predicate.FirstCriteria;
+            var criteria = predicate.Criteria;
             var paramExpression = Expression.Parameter(typeof(SelfEmployee), "row");
             var empTypeField = Expression.MakeMemberAccess(paramExpression,
                 typeof(SelfEmployee).GetProperty(nameof(SelfEmployee.Emp_Type)));

@@ -117,7 +117,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // A null builder, or one with no inner PredicateBuilder, is left untouched with no
             // error.
-            if (predicate?.PredicateBuilder == null)
+            if (predicate?.Criteria == null)
                 return;
 
             predicate.SetExpression();
@@ -135,7 +135,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         public static void ApplyProductivity(ServicePredicateBuilder<Data.EmployeeSummaryInformation> predicate)
         {
-            if (predicate?.PredicateBuilder == null)
+            if (predicate?.Criteria == null)
                 return;
 
             predicate.SetExpression();
@@ -151,7 +151,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         public static void ApplyProductivity(ServicePredicateBuilder<Data.WorkflowEmployeeSummaryInformation> predicate)
         {
-            if (predicate?.PredicateBuilder == null)
+            if (predicate?.Criteria == null)
                 return;
 
             predicate.SetExpression();
@@ -167,7 +167,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         public static void ApplyProductivity(ServicePredicateBuilder<Data.ViewEmployee> predicate)
         {
-            if (predicate?.PredicateBuilder == null)
+            if (predicate?.Criteria == null)
                 return;
 
             predicate.SetExpression();

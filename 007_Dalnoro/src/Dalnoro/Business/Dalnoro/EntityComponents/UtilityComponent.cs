@@ -60,7 +60,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// </summary>
         public static void ApplyIsMehman(ServicePredicateBuilder<SelfEmployee> predicate)
         {
-            if (predicate == null || predicate.predicateBuilder == null)
+            if (predicate == null || predicate.Criteria == null)
                 return;
             ServicePredicateBuilder<SelfEmployee> newpr = predicate;
             Criteria<SelfEmployee> whereCriteria = predicate.Criteria;
@@ -109,7 +109,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// </summary>
         public static void ApplySysActive(ServicePredicateBuilder<Employee> predicate)
         {
-            if (predicate == null || predicate.predicateBuilder == null)
+            if (predicate == null || predicate.Criteria == null)
                 return;
             ServicePredicateBuilder<Employee> newpr = predicate;
             Criteria<Employee> whereCriteria = predicate.Criteria;
@@ -121,7 +121,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         public static void ApplySysActive(ServicePredicateBuilder<EmployeeSummaryInformation> predicate)
         {
-            if (predicate == null || predicate.predicateBuilder == null)
+            if (predicate == null || predicate.Criteria == null)
                 return;
             ServicePredicateBuilder<EmployeeSummaryInformation> newpr = predicate;
             Criteria<EmployeeSummaryInformation> whereCriteria = predicate.Criteria;
@@ -133,7 +133,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         public static void ApplySysActive(ServicePredicateBuilder<WorkflowEmployeeSummaryInformation> predicate)
         {
-            if (predicate == null || predicate.predicateBuilder == null)
+            if (predicate == null || predicate.Criteria == null)
                 return;
             ServicePredicateBuilder<WorkflowEmployeeSummaryInformation> newpr = predicate;
             Criteria<WorkflowEmployeeSummaryInformation> whereCriteria = predicate.Criteria;
@@ -145,7 +145,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         public static void ApplySysActive(ServicePredicateBuilder<ViewEmployee> predicate)
         {
-            if (predicate == null || predicate.predicateBuilder == null)
+            if (predicate == null || predicate.Criteria == null)
                 return;
             ServicePredicateBuilder<ViewEmployee> newpr = predicate;
             Criteria<ViewEmployee> whereCriteria = predicate.Criteria;
