@@ -103,7 +103,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             using (var tranScope = new TransactionScope(TransactionScopeOption.Required, AccessPolicies.TransactionOptions))
             {
                 entityBusinessObject.Update(userToUpdate);
-                logBusinessObejct.InsertNewLog<User>(userToUpdate, ChangeTypesForLog.Edited);
+                logBusinessObejct.InsertNewLog<User>(userToUpdate, ChangeTypesForLog.Update);
                 InvalidateCache();
 
                 foreach (var item in foundFunctionsInUserFunctionsToInsert)
@@ -111,19 +111,19 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     item.UserId = userToUpdate.Id;
                     item.SetFunctionNameToEntityForAddAndEdit((int)Values.DefaultLangIsPersian);
                     entityFunctionBusinessObject.Insert(item);
-                    logBusinessObejct.AddNewLog(item, ChangeTypesForLog.InsertedFunction);
+                    logBusinessObejct.AddNewLog(item, ChangeTypesForLog.Insert);
                 }
 
                 foreach (var item in foundFunctionsInUserFunctionsToUpdate)
                 {
                     entityFunctionBusinessObject.Update(item);
-                    logBusinessObejct.AddNewLog(item, ChangeTypesForLog.EditedFunction);
+                    logBusinessObejct.AddNewLog(item, ChangeTypesForLog.Update);
                 }
 
                 foreach (var item in foundFunctionsInUserFunctionsToDelete)
                 {
                     entityFunctionBusinessObject.Delete(item);
-                    logBusinessObejct.AddNewLog(item, ChangeTypesForLog.DeletedFunction);
+                    logBusinessObejct.AddNewLog(item, ChangeTypesForLog.Delete);
                 }
 
                 // The function changes are saved here, inside the transaction, after all three
@@ -174,26 +174,26 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 foreach (var item in user.UserFunctions)
                 {
-                    logBusinessObejct.AddNewLog(item, ChangeTypesForLog.DeletedFunction);
+                    logBusinessObejct.AddNewLog(item, ChangeTypesForLog.Delete);
                 }
                 foreach (var item in user.UserSections)
                 {
-                    logBusinessObejct.AddNewLog(item, ChangeTypesForLog.DeletedSection);
+                    logBusinessObejct.AddNewLog(item, ChangeTypesForLog.Delete);
                 }
                 foreach (var item in user.UserEmployees)
                 {
-                    logBusinessObejct.AddNewLog(item, ChangeTypesForLog.DeletedEmployee);
+                    logBusinessObejct.AddNewLog(item, ChangeTypesForLog.Delete);
                 }
                 foreach (var item in user.UserGates)
                 {
-                    logBusinessObejct.AddNewLog(item, ChangeTypesForLog.DeletedGate);
+                    logBusinessObejct.AddNewLog(item, ChangeTypesForLog.Delete);
                 }
                 foreach (var item in user.UserCards)
                 {
-                    logBusinessObejct.AddNewLog(item, ChangeTypesForLog.DeletedCard);
+                    logBusinessObejct.AddNewLog(item, ChangeTypesForLog.Delete);
                 }
 
-                logBusinessObejct.AddNewLog(user, ChangeTypesForLog.DeletedUser);
+                logBusinessObejct.AddNewLog(user, ChangeTypesForLog.Delete);
 
                 // The logs are saved before the delete, so the log rows are written while the
                 // linked data still exists. They commit or roll back together with the delete.

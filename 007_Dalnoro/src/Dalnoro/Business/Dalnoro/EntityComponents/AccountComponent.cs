@@ -58,12 +58,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // The group is inserted before its week times and everything is saved in one
                 // SaveChanges call.
                 _userAccessGroupBusinessObject.Insert(entity);
-                _logChangeDataBusinessObject.AddNewLog(entity, ChangeTypesForLog.AddUserAccessGroup);
+                _logChangeDataBusinessObject.AddNewLog(entity, ChangeTypesForLog.Insert);
 
                 foreach (Data.UagWeekTime _uagWeekTime in entity.UagWeekTimes)
                 {
                     _uagWeekTimeBusinessObject.Insert(_uagWeekTime);
-                    _logChangeDataBusinessObject.AddNewLog(_uagWeekTime, ChangeTypesForLog.AddUagWeekTime);
+                    _logChangeDataBusinessObject.AddNewLog(_uagWeekTime, ChangeTypesForLog.Insert);
                 }
                 int _result = Database.SaveChanges();
 
@@ -128,13 +128,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                 // The log records the caller's entity, while the update is made on the loaded
                 // copy.
-                _logChangeDataBusinessObject.AddNewLog(entity, ChangeTypesForLog.UpdateUserAccessGroup);
+                _logChangeDataBusinessObject.AddNewLog(entity, ChangeTypesForLog.Update);
                 // Iterates the loaded week times, so every existing week time is updated and
                 // logged, including ones the caller left unchanged.
                 foreach (Data.UagWeekTime _uagWeekTime in _userAccessGroup.UagWeekTimes)
                 {
                     Data.UagWeekTime _result_UagWeekTime = _uagWeekTimeBusinessObject.Update(_uagWeekTime);
-                    _logChangeDataBusinessObject.AddNewLog(_uagWeekTime, ChangeTypesForLog.UpdateUagWeekTime);
+                    _logChangeDataBusinessObject.AddNewLog(_uagWeekTime, ChangeTypesForLog.Update);
                 }
                 int _result = Database.SaveChanges();
 
@@ -175,12 +175,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // LogicalDelete.
                 foreach (Data.UagWeekTime _uagWeekTime in _entity.UagWeekTimes)
                 {
-                    _logChangeDataBusinessObject.AddNewLog(_uagWeekTime, ChangeTypesForLog.DeleteUagWeekTime);
+                    _logChangeDataBusinessObject.AddNewLog(_uagWeekTime, ChangeTypesForLog.Delete);
                 }
 
                 // Uses InsertNewLog here, unlike AddNewLog elsewhere, and there is no SaveChanges
                 // call in this method.
-                _logChangeDataBusinessObject.InsertNewLog(_entity, ChangeTypesForLog.DeleteUserAccessGroup);
+                _logChangeDataBusinessObject.InsertNewLog(_entity, ChangeTypesForLog.Delete);
                 // A logical delete keeps the row rather than removing it.
                 _entityBusinessObject.LogicalDelete(_entity);
                 _transaction.Complete();

@@ -72,7 +72,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     using (var transactionScope = new TransactionScope(TransactionScopeOptionOfComponent))
                     {
                         var entityClone = branchBusinessObject.Insert(entity);
-                        logChangeDataBusinessObject.InsertNewLog(entityClone, ChangeTypesForLog.NewRow);
+                        logChangeDataBusinessObject.InsertNewLog(entityClone, ChangeTypesForLog.Insert);
                         ResetCacheOfNewBranch(entityClone);
                         effectiveUserToSave.BranchCode = entityClone.BranchCode;
                         userBusinesObject.AddNewUserSubsidiary(effectiveUserToSave);
@@ -177,7 +177,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal List<BranchCache> SearchCurrentUserCachedBranches(Expression<Func<BranchCache, bool>> predicate)
         {
-            Guid? userId = SharedParameter.UserId;
+            Guid? userId = SharedParameter.UserSerial;
             if (!userId.HasValue)
                 throw new DalnoroFaultException(OperationResultStatus.UserNotFound);
 
@@ -198,7 +198,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (predicate == null)
                 throw new DalnoroFaultException(OperationResultStatus.IllegalRequest);
 
-            Guid? userId = SharedParameter.UserId;
+            Guid? userId = SharedParameter.UserSerial;
             if (!userId.HasValue)
                 throw new DalnoroFaultException(OperationResultStatus.UserNotFound);
 
@@ -222,7 +222,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (criteria == null)
                 throw new DalnoroFaultException(OperationResultStatus.IllegalRequest);
 
-            Guid? userId = SharedParameter.UserId;
+            Guid? userId = SharedParameter.UserSerial;
             if (!userId.HasValue)
                 throw new DalnoroFaultException(OperationResultStatus.UserNotFound);
 

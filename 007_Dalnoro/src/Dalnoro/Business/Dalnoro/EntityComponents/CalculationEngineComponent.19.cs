@@ -196,10 +196,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                     // min 60 and max 120, a value of 60, 90 or 120
                                                     // matches, while 59 and 121 do not. With only min
                                                     // 60, the value 500 matches.
-                                                    int? limit = condition.CompareNumberMinimumValue;
+                                                    int? limit = condition.IntergerMinValue;
                                                     if (limit.IsNotNull())
                                                     {
-                                                        limit = condition.CompareNumberMaximumValue;
+                                                        limit = condition.IntergerMaxValue;
                                                         // Both bounds are set. The breaks in this block
                                                         // leave the switch directly, so a value that fails
                                                         // the range is never re-tested below against the
@@ -207,7 +207,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                         if (limit.IsNotNull())
                                                         {
                                                             int rangeValue = novelCalculationDailyTrubleshooting.Rg1WorkValue;
-                                                            limit = condition.CompareNumberMinimumValue;
+                                                            limit = condition.IntergerMinValue;
                                                             // limit is known to be non-null here, so this lifted
                                                             // int? comparison is an ordinary integer comparison.
                                                             if (rangeValue < limit)
@@ -216,7 +216,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                             }
 
                                                             rangeValue = novelCalculationDailyTrubleshooting.Rg1WorkValue;
-                                                            limit = condition.CompareNumberMaximumValue;
+                                                            limit = condition.IntergerMaxValue;
                                                             if (rangeValue > limit)
                                                             {
                                                                 break;
@@ -230,11 +230,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                     // This point is reached only when at most one bound
                                                     // is set. If the minimum is set, the maximum must be
                                                     // null.
-                                                    limit = condition.CompareNumberMinimumValue;
+                                                    limit = condition.IntergerMinValue;
                                                     if (limit.IsNotNull())
                                                     {
                                                         int minimumValue = novelCalculationDailyTrubleshooting.Rg1WorkValue;
-                                                        limit = condition.CompareNumberMinimumValue;
+                                                        limit = condition.IntergerMinValue;
                                                         if (minimumValue < limit)
                                                         {
                                                             break;
@@ -246,14 +246,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                                                     // Only the maximum can be set here. If it is absent
                                                     // too, the condition is empty and never matches.
-                                                    limit = condition.CompareNumberMaximumValue;
+                                                    limit = condition.IntergerMaxValue;
                                                     if (!limit.IsNotNull())
                                                     {
                                                         break;
                                                     }
 
                                                     int maximumValue = novelCalculationDailyTrubleshooting.Rg1WorkValue;
-                                                    limit = condition.CompareNumberMaximumValue;
+                                                    limit = condition.IntergerMaxValue;
                                                     if (maximumValue > limit)
                                                     {
                                                         break;
@@ -267,21 +267,21 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                     // Same inclusive range, minimum-only and
                                                     // maximum-only rule as for Rg1WorkValue, applied to
                                                     // LgWorkValue.
-                                                    int? limit = condition.CompareNumberMinimumValue;
+                                                    int? limit = condition.IntergerMinValue;
                                                     if (limit.IsNotNull())
                                                     {
-                                                        limit = condition.CompareNumberMaximumValue;
+                                                        limit = condition.IntergerMaxValue;
                                                         if (limit.IsNotNull())
                                                         {
                                                             int rangeValue = novelCalculationDailyTrubleshooting.LgWorkValue;
-                                                            limit = condition.CompareNumberMinimumValue;
+                                                            limit = condition.IntergerMinValue;
                                                             if (rangeValue < limit)
                                                             {
                                                                 break;
                                                             }
 
                                                             rangeValue = novelCalculationDailyTrubleshooting.LgWorkValue;
-                                                            limit = condition.CompareNumberMaximumValue;
+                                                            limit = condition.IntergerMaxValue;
                                                             if (rangeValue > limit)
                                                             {
                                                                 break;
@@ -292,11 +292,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                         }
                                                     }
 
-                                                    limit = condition.CompareNumberMinimumValue;
+                                                    limit = condition.IntergerMinValue;
                                                     if (limit.IsNotNull())
                                                     {
                                                         int minimumValue = novelCalculationDailyTrubleshooting.LgWorkValue;
-                                                        limit = condition.CompareNumberMinimumValue;
+                                                        limit = condition.IntergerMinValue;
                                                         if (minimumValue < limit)
                                                         {
                                                             break;
@@ -306,14 +306,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                         break;
                                                     }
 
-                                                    limit = condition.CompareNumberMaximumValue;
+                                                    limit = condition.IntergerMaxValue;
                                                     if (!limit.IsNotNull())
                                                     {
                                                         break;
                                                     }
 
                                                     int maximumValue = novelCalculationDailyTrubleshooting.LgWorkValue;
-                                                    limit = condition.CompareNumberMaximumValue;
+                                                    limit = condition.IntergerMaxValue;
                                                     if (maximumValue > limit)
                                                     {
                                                         break;
@@ -326,21 +326,21 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                 {
                                                     // Same inclusive bound rule, applied to
                                                     // MissionWorkValue.
-                                                    int? limit = condition.CompareNumberMinimumValue;
+                                                    int? limit = condition.IntergerMinValue;
                                                     if (limit.IsNotNull())
                                                     {
-                                                        limit = condition.CompareNumberMaximumValue;
+                                                        limit = condition.IntergerMaxValue;
                                                         if (limit.IsNotNull())
                                                         {
                                                             int rangeValue = novelCalculationDailyTrubleshooting.MissionWorkValue;
-                                                            limit = condition.CompareNumberMinimumValue;
+                                                            limit = condition.IntergerMinValue;
                                                             if (rangeValue < limit)
                                                             {
                                                                 break;
                                                             }
 
                                                             rangeValue = novelCalculationDailyTrubleshooting.MissionWorkValue;
-                                                            limit = condition.CompareNumberMaximumValue;
+                                                            limit = condition.IntergerMaxValue;
                                                             if (rangeValue > limit)
                                                             {
                                                                 break;
@@ -351,11 +351,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                         }
                                                     }
 
-                                                    limit = condition.CompareNumberMinimumValue;
+                                                    limit = condition.IntergerMinValue;
                                                     if (limit.IsNotNull())
                                                     {
                                                         int minimumValue = novelCalculationDailyTrubleshooting.MissionWorkValue;
-                                                        limit = condition.CompareNumberMinimumValue;
+                                                        limit = condition.IntergerMinValue;
                                                         if (minimumValue < limit)
                                                         {
                                                             break;
@@ -365,14 +365,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                         break;
                                                     }
 
-                                                    limit = condition.CompareNumberMaximumValue;
+                                                    limit = condition.IntergerMaxValue;
                                                     if (!limit.IsNotNull())
                                                     {
                                                         break;
                                                     }
 
                                                     int maximumValue = novelCalculationDailyTrubleshooting.MissionWorkValue;
-                                                    limit = condition.CompareNumberMaximumValue;
+                                                    limit = condition.IntergerMaxValue;
                                                     if (maximumValue > limit)
                                                     {
                                                         break;
@@ -385,21 +385,21 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                 {
                                                     // Same inclusive bound rule, applied to
                                                     // NetAbsentValue.
-                                                    int? limit = condition.CompareNumberMinimumValue;
+                                                    int? limit = condition.IntergerMinValue;
                                                     if (limit.IsNotNull())
                                                     {
-                                                        limit = condition.CompareNumberMaximumValue;
+                                                        limit = condition.IntergerMaxValue;
                                                         if (limit.IsNotNull())
                                                         {
                                                             int rangeValue = novelCalculationDailyTrubleshooting.NetAbsentValue;
-                                                            limit = condition.CompareNumberMinimumValue;
+                                                            limit = condition.IntergerMinValue;
                                                             if (rangeValue < limit)
                                                             {
                                                                 break;
                                                             }
 
                                                             rangeValue = novelCalculationDailyTrubleshooting.NetAbsentValue;
-                                                            limit = condition.CompareNumberMaximumValue;
+                                                            limit = condition.IntergerMaxValue;
                                                             if (rangeValue > limit)
                                                             {
                                                                 break;
@@ -410,11 +410,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                         }
                                                     }
 
-                                                    limit = condition.CompareNumberMinimumValue;
+                                                    limit = condition.IntergerMinValue;
                                                     if (limit.IsNotNull())
                                                     {
                                                         int minimumValue = novelCalculationDailyTrubleshooting.NetAbsentValue;
-                                                        limit = condition.CompareNumberMinimumValue;
+                                                        limit = condition.IntergerMinValue;
                                                         if (minimumValue < limit)
                                                         {
                                                             break;
@@ -424,14 +424,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                         break;
                                                     }
 
-                                                    limit = condition.CompareNumberMaximumValue;
+                                                    limit = condition.IntergerMaxValue;
                                                     if (!limit.IsNotNull())
                                                     {
                                                         break;
                                                     }
 
                                                     int maximumValue = novelCalculationDailyTrubleshooting.NetAbsentValue;
-                                                    limit = condition.CompareNumberMaximumValue;
+                                                    limit = condition.IntergerMaxValue;
                                                     if (maximumValue > limit)
                                                     {
                                                         break;
@@ -444,21 +444,21 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                 {
                                                     // Same inclusive bound rule, applied to the net work
                                                     // value before correction.
-                                                    int? limit = condition.CompareNumberMinimumValue;
+                                                    int? limit = condition.IntergerMinValue;
                                                     if (limit.IsNotNull())
                                                     {
-                                                        limit = condition.CompareNumberMaximumValue;
+                                                        limit = condition.IntergerMaxValue;
                                                         if (limit.IsNotNull())
                                                         {
                                                             int rangeValue = novelCalculationDailyTrubleshooting.NetWorkWithoutCorrection;
-                                                            limit = condition.CompareNumberMinimumValue;
+                                                            limit = condition.IntergerMinValue;
                                                             if (rangeValue < limit)
                                                             {
                                                                 break;
                                                             }
 
                                                             rangeValue = novelCalculationDailyTrubleshooting.NetWorkWithoutCorrection;
-                                                            limit = condition.CompareNumberMaximumValue;
+                                                            limit = condition.IntergerMaxValue;
                                                             if (rangeValue > limit)
                                                             {
                                                                 break;
@@ -469,11 +469,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                         }
                                                     }
 
-                                                    limit = condition.CompareNumberMinimumValue;
+                                                    limit = condition.IntergerMinValue;
                                                     if (limit.IsNotNull())
                                                     {
                                                         int minimumValue = novelCalculationDailyTrubleshooting.NetWorkWithoutCorrection;
-                                                        limit = condition.CompareNumberMinimumValue;
+                                                        limit = condition.IntergerMinValue;
                                                         if (minimumValue < limit)
                                                         {
                                                             break;
@@ -483,14 +483,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                         break;
                                                     }
 
-                                                    limit = condition.CompareNumberMaximumValue;
+                                                    limit = condition.IntergerMaxValue;
                                                     if (!limit.IsNotNull())
                                                     {
                                                         break;
                                                     }
 
                                                     int maximumValue = novelCalculationDailyTrubleshooting.NetWorkWithoutCorrection;
-                                                    limit = condition.CompareNumberMaximumValue;
+                                                    limit = condition.IntergerMaxValue;
                                                     if (maximumValue > limit)
                                                     {
                                                         break;
@@ -503,21 +503,21 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                 {
                                                     // Same inclusive bound rule, applied to
                                                     // LeaveWorkValue.
-                                                    int? limit = condition.CompareNumberMinimumValue;
+                                                    int? limit = condition.IntergerMinValue;
                                                     if (limit.IsNotNull())
                                                     {
-                                                        limit = condition.CompareNumberMaximumValue;
+                                                        limit = condition.IntergerMaxValue;
                                                         if (limit.IsNotNull())
                                                         {
                                                             int rangeValue = novelCalculationDailyTrubleshooting.LeaveWorkValue;
-                                                            limit = condition.CompareNumberMinimumValue;
+                                                            limit = condition.IntergerMinValue;
                                                             if (rangeValue < limit)
                                                             {
                                                                 break;
                                                             }
 
                                                             rangeValue = novelCalculationDailyTrubleshooting.LeaveWorkValue;
-                                                            limit = condition.CompareNumberMaximumValue;
+                                                            limit = condition.IntergerMaxValue;
                                                             if (rangeValue > limit)
                                                             {
                                                                 break;
@@ -528,11 +528,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                         }
                                                     }
 
-                                                    limit = condition.CompareNumberMinimumValue;
+                                                    limit = condition.IntergerMinValue;
                                                     if (limit.IsNotNull())
                                                     {
                                                         int minimumValue = novelCalculationDailyTrubleshooting.LeaveWorkValue;
-                                                        limit = condition.CompareNumberMinimumValue;
+                                                        limit = condition.IntergerMinValue;
                                                         if (minimumValue < limit)
                                                         {
                                                             break;
@@ -542,14 +542,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                         break;
                                                     }
 
-                                                    limit = condition.CompareNumberMaximumValue;
+                                                    limit = condition.IntergerMaxValue;
                                                     if (!limit.IsNotNull())
                                                     {
                                                         break;
                                                     }
 
                                                     int maximumValue = novelCalculationDailyTrubleshooting.LeaveWorkValue;
-                                                    limit = condition.CompareNumberMaximumValue;
+                                                    limit = condition.IntergerMaxValue;
                                                     if (maximumValue > limit)
                                                     {
                                                         break;
@@ -587,21 +587,21 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                 {
                                                     // Same inclusive bound rule, applied to
                                                     // NightTimeWorkValue.
-                                                    int? limit = condition.CompareNumberMinimumValue;
+                                                    int? limit = condition.IntergerMinValue;
                                                     if (limit.IsNotNull())
                                                     {
-                                                        limit = condition.CompareNumberMaximumValue;
+                                                        limit = condition.IntergerMaxValue;
                                                         if (limit.IsNotNull())
                                                         {
                                                             int rangeValue = novelCalculationDailyTrubleshooting.NightTimeWorkValue;
-                                                            limit = condition.CompareNumberMinimumValue;
+                                                            limit = condition.IntergerMinValue;
                                                             if (rangeValue < limit)
                                                             {
                                                                 break;
                                                             }
 
                                                             rangeValue = novelCalculationDailyTrubleshooting.NightTimeWorkValue;
-                                                            limit = condition.CompareNumberMaximumValue;
+                                                            limit = condition.IntergerMaxValue;
                                                             if (rangeValue > limit)
                                                             {
                                                                 break;
@@ -612,11 +612,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                         }
                                                     }
 
-                                                    limit = condition.CompareNumberMinimumValue;
+                                                    limit = condition.IntergerMinValue;
                                                     if (limit.IsNotNull())
                                                     {
                                                         int minimumValue = novelCalculationDailyTrubleshooting.NightTimeWorkValue;
-                                                        limit = condition.CompareNumberMinimumValue;
+                                                        limit = condition.IntergerMinValue;
                                                         if (minimumValue < limit)
                                                         {
                                                             break;
@@ -626,14 +626,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                         break;
                                                     }
 
-                                                    limit = condition.CompareNumberMaximumValue;
+                                                    limit = condition.IntergerMaxValue;
                                                     if (!limit.IsNotNull())
                                                     {
                                                         break;
                                                     }
 
                                                     int maximumValue = novelCalculationDailyTrubleshooting.NightTimeWorkValue;
-                                                    limit = condition.CompareNumberMaximumValue;
+                                                    limit = condition.IntergerMaxValue;
                                                     if (maximumValue > limit)
                                                     {
                                                         break;
@@ -646,21 +646,21 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                 {
                                                     // Same inclusive bound rule, applied to
                                                     // Overtime1WorkValue.
-                                                    int? limit = condition.CompareNumberMinimumValue;
+                                                    int? limit = condition.IntergerMinValue;
                                                     if (limit.IsNotNull())
                                                     {
-                                                        limit = condition.CompareNumberMaximumValue;
+                                                        limit = condition.IntergerMaxValue;
                                                         if (limit.IsNotNull())
                                                         {
                                                             int rangeValue = novelCalculationDailyTrubleshooting.Overtime1WorkValue;
-                                                            limit = condition.CompareNumberMinimumValue;
+                                                            limit = condition.IntergerMinValue;
                                                             if (rangeValue < limit)
                                                             {
                                                                 break;
                                                             }
 
                                                             rangeValue = novelCalculationDailyTrubleshooting.Overtime1WorkValue;
-                                                            limit = condition.CompareNumberMaximumValue;
+                                                            limit = condition.IntergerMaxValue;
                                                             if (rangeValue > limit)
                                                             {
                                                                 break;
@@ -671,11 +671,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                         }
                                                     }
 
-                                                    limit = condition.CompareNumberMinimumValue;
+                                                    limit = condition.IntergerMinValue;
                                                     if (limit.IsNotNull())
                                                     {
                                                         int minimumValue = novelCalculationDailyTrubleshooting.Overtime1WorkValue;
-                                                        limit = condition.CompareNumberMinimumValue;
+                                                        limit = condition.IntergerMinValue;
                                                         if (minimumValue < limit)
                                                         {
                                                             break;
@@ -685,14 +685,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                         break;
                                                     }
 
-                                                    limit = condition.CompareNumberMaximumValue;
+                                                    limit = condition.IntergerMaxValue;
                                                     if (!limit.IsNotNull())
                                                     {
                                                         break;
                                                     }
 
                                                     int maximumValue = novelCalculationDailyTrubleshooting.Overtime1WorkValue;
-                                                    limit = condition.CompareNumberMaximumValue;
+                                                    limit = condition.IntergerMaxValue;
                                                     if (maximumValue > limit)
                                                     {
                                                         break;
@@ -705,21 +705,21 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                 {
                                                     // Same inclusive bound rule, applied to
                                                     // Overtime2WorkValue.
-                                                    int? limit = condition.CompareNumberMinimumValue;
+                                                    int? limit = condition.IntergerMinValue;
                                                     if (limit.IsNotNull())
                                                     {
-                                                        limit = condition.CompareNumberMaximumValue;
+                                                        limit = condition.IntergerMaxValue;
                                                         if (limit.IsNotNull())
                                                         {
                                                             int rangeValue = novelCalculationDailyTrubleshooting.Overtime2WorkValue;
-                                                            limit = condition.CompareNumberMinimumValue;
+                                                            limit = condition.IntergerMinValue;
                                                             if (rangeValue < limit)
                                                             {
                                                                 break;
                                                             }
 
                                                             rangeValue = novelCalculationDailyTrubleshooting.Overtime2WorkValue;
-                                                            limit = condition.CompareNumberMaximumValue;
+                                                            limit = condition.IntergerMaxValue;
                                                             if (rangeValue > limit)
                                                             {
                                                                 break;
@@ -730,11 +730,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                         }
                                                     }
 
-                                                    limit = condition.CompareNumberMinimumValue;
+                                                    limit = condition.IntergerMinValue;
                                                     if (limit.IsNotNull())
                                                     {
                                                         int minimumValue = novelCalculationDailyTrubleshooting.Overtime2WorkValue;
-                                                        limit = condition.CompareNumberMinimumValue;
+                                                        limit = condition.IntergerMinValue;
                                                         if (minimumValue < limit)
                                                         {
                                                             break;
@@ -744,14 +744,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                         break;
                                                     }
 
-                                                    limit = condition.CompareNumberMaximumValue;
+                                                    limit = condition.IntergerMaxValue;
                                                     if (!limit.IsNotNull())
                                                     {
                                                         break;
                                                     }
 
                                                     int maximumValue = novelCalculationDailyTrubleshooting.Overtime2WorkValue;
-                                                    limit = condition.CompareNumberMaximumValue;
+                                                    limit = condition.IntergerMaxValue;
                                                     if (maximumValue > limit)
                                                     {
                                                         break;
@@ -767,23 +767,23 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                     // field above, so both hold the same number. The
                                                     // negated forms give the same inclusive bounds as
                                                     // the other cases.
-                                                    int? limit = condition.CompareNumberMinimumValue;
+                                                    int? limit = condition.IntergerMinValue;
                                                     if (limit.IsNotNull())
                                                     {
-                                                        limit = condition.CompareNumberMaximumValue;
+                                                        limit = condition.IntergerMaxValue;
                                                         if (limit.IsNotNull())
                                                         {
                                                             // !(x >= limit) with a non-null limit is the same
                                                             // test as x < limit.
                                                             int rangeValue = calculatedInfo.Overtime3WorkValue;
-                                                            limit = condition.CompareNumberMinimumValue;
+                                                            limit = condition.IntergerMinValue;
                                                             if (!(rangeValue >= limit))
                                                             {
                                                                 break;
                                                             }
 
                                                             rangeValue = calculatedInfo.Overtime3WorkValue;
-                                                            limit = condition.CompareNumberMaximumValue;
+                                                            limit = condition.IntergerMaxValue;
                                                             if (!(rangeValue <= limit))
                                                             {
                                                                 break;
@@ -794,11 +794,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                         }
                                                     }
 
-                                                    limit = condition.CompareNumberMinimumValue;
+                                                    limit = condition.IntergerMinValue;
                                                     if (limit.IsNotNull())
                                                     {
                                                         int minimumValue = calculatedInfo.Overtime3WorkValue;
-                                                        limit = condition.CompareNumberMinimumValue;
+                                                        limit = condition.IntergerMinValue;
                                                         if (!(minimumValue >= limit))
                                                         {
                                                             break;
@@ -808,14 +808,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                         break;
                                                     }
 
-                                                    limit = condition.CompareNumberMaximumValue;
+                                                    limit = condition.IntergerMaxValue;
                                                     if (!limit.IsNotNull())
                                                     {
                                                         break;
                                                     }
 
                                                     int maximumValue = calculatedInfo.Overtime3WorkValue;
-                                                    limit = condition.CompareNumberMaximumValue;
+                                                    limit = condition.IntergerMaxValue;
                                                     if (!(maximumValue <= limit))
                                                     {
                                                         break;
@@ -830,21 +830,21 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                     // is also where the row's Overtime4WorkValue came
                                                     // from. The range part behaves like the other
                                                     // numeric cases.
-                                                    int? limit = condition.CompareNumberMinimumValue;
+                                                    int? limit = condition.IntergerMinValue;
                                                     if (limit.IsNotNull())
                                                     {
-                                                        limit = condition.CompareNumberMaximumValue;
+                                                        limit = condition.IntergerMaxValue;
                                                         if (limit.IsNotNull())
                                                         {
                                                             int rangeValue = calculatedInfo.Overtime4WorkValue;
-                                                            limit = condition.CompareNumberMinimumValue;
+                                                            limit = condition.IntergerMinValue;
                                                             if (!(rangeValue >= limit))
                                                             {
                                                                 break;
                                                             }
 
                                                             rangeValue = calculatedInfo.Overtime4WorkValue;
-                                                            limit = condition.CompareNumberMaximumValue;
+                                                            limit = condition.IntergerMaxValue;
                                                             if (!(rangeValue <= limit))
                                                             {
                                                                 break;
@@ -860,11 +860,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                     // alone matches at or above min. Otherwise a maximum
                                                     // alone matches at or below max. With no bounds set,
                                                     // nothing matches.
-                                                    limit = condition.CompareNumberMinimumValue;
+                                                    limit = condition.IntergerMinValue;
                                                     if (limit.IsNotNull())
                                                     {
                                                         int minimumValue = calculatedInfo.Overtime4WorkValue;
-                                                        limit = condition.CompareNumberMinimumValue;
+                                                        limit = condition.IntergerMinValue;
                                                         if (minimumValue >= limit)
                                                         {
                                                             isMatched = true;
@@ -872,11 +872,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                     }
                                                     else
                                                     {
-                                                        limit = condition.CompareNumberMaximumValue;
+                                                        limit = condition.IntergerMaxValue;
                                                         if (limit.IsNotNull())
                                                         {
                                                             int maximumValue = calculatedInfo.Overtime4WorkValue;
-                                                            limit = condition.CompareNumberMaximumValue;
+                                                            limit = condition.IntergerMaxValue;
                                                             if (maximumValue <= limit)
                                                             {
                                                                 isMatched = true;

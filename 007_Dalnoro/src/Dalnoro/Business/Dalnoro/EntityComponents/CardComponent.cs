@@ -100,7 +100,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             CardBusinessObject companyObject = new CardBusinessObject(this.Database);
             using (AccountComponent accountsController = new AccountComponent(this.Database, this.SharedParameter))
             {
-                var accountTypeList = accountsController.GetUserCardNumbers(this.SharedParameter.CurrentUserId.GetValueOrDefault());
+                var accountTypeList = accountsController.GetUserCardNumbers(this.SharedParameter.UserSerial.GetValueOrDefault());
                 // When the user has no card numbers, no card-number filter is added, so the search
                 // runs on the caller's predicate alone.
                 if (accountTypeList.IsCollectionNotNullOrEmpty())
@@ -132,7 +132,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
 
             // Permit filters depend on the current user. Without a user id, the query is refused.
-            if (!this.SharedParameter.CurrentUserId.HasValue)
+            if (!this.SharedParameter.UserSerial.HasValue)
             {
                 throw new DalnoroException(OperationResultStatus.Card_OPR_UserIdNotExist);
             }
@@ -214,7 +214,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         internal List<CardCache> QueryCurrentUserCardCaches(Expression<Func<CardCache, bool>> predicate)
         {
             // Cache lookups filtered by permits need a user id, just like the database queries.
-            if (!this.SharedParameter.CurrentUserId.HasValue)
+            if (!this.SharedParameter.UserSerial.HasValue)
             {
                 throw new DalnoroException(OperationResultStatus.Card_OPR_UserIdNotExist);
             }
@@ -231,7 +231,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 throw new DalnoroException(OperationResultStatus.Card_OPR_PredictNullValue);
             }
-            if (!this.SharedParameter.CurrentUserId.HasValue)
+            if (!this.SharedParameter.UserSerial.HasValue)
             {
                 throw new DalnoroException(OperationResultStatus.Card_OPR_UserIdNotExist);
             }
@@ -261,7 +261,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 throw new DalnoroException(OperationResultStatus.Card_OPR_PredictNullValue);
             }
-            if (!this.SharedParameter.CurrentUserId.HasValue)
+            if (!this.SharedParameter.UserSerial.HasValue)
             {
                 throw new DalnoroException(OperationResultStatus.Card_OPR_UserIdNotExist);
             }

@@ -135,7 +135,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     using (TransactionScope transaction = this.BeginTransaction())
                     {
                         current = deviceBusinessObject.Add(entity);
-                        logChangeDataBusinessObject.InsertNewLog(current, ChangeTypesForLog.InsertNewRecord);
+                        logChangeDataBusinessObject.InsertNewLog(current, ChangeTypesForLog.Insert);
                         transaction.Complete();
                     }
                     // Cache refresh runs after the transaction has committed, so a failure here
@@ -216,7 +216,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 using (TransactionScope transaction = this.BeginTransaction())
                 {
                     addedEntity = deviceBusinessObject.Update(deviceFromDB);
-                    logChangeDataBusinessObject.InsertNewLog(addedEntity, ChangeTypesForLog.UpdateRecord);
+                    logChangeDataBusinessObject.InsertNewLog(addedEntity, ChangeTypesForLog.Update);
                     transaction.Complete();
                 }
 
@@ -266,7 +266,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // The log row is written before the delete so it is built from the record while it
                 // still exists; both share one transaction, so either both persist or neither
                 // does.
-                logChangeDataBusinessObject.InsertNewLog(entity, ChangeTypesForLog.DeleteRecord);
+                logChangeDataBusinessObject.InsertNewLog(entity, ChangeTypesForLog.Delete);
                 deviceBusinessObject.Delete(entity);
                 transaction.Complete();
             }

@@ -120,7 +120,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 result = EmpTypeBusinessObject.UpdateEmpType(changedEntity);
 
                 //Write to ActionLog
-                new LogEntityChangeBatchComponent(Database, SharedParameter).InsertNewLog(result, ChangeTypesForLog.Edit);
+                new LogEntityChangeBatchComponent(Database, SharedParameter).InsertNewLog(result, ChangeTypesForLog.Update);
 
                 transaction.Complete();
             }

@@ -162,12 +162,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 foreach (EmpGrp addItem in newEmpGrps)
                 {
                     empGrpBusinessObject.SaveEmpGrp(addItem);
-                    logChangesDataBusinessObject.AddNewLog(addItem, ChangeTypesForLog.AddObject);
+                    logChangesDataBusinessObject.AddNewLog(addItem, ChangeTypesForLog.Insert);
                 }
                 foreach (EmpGrp updateItem in updatedEmpGrps)
                 {
                     empGrpBusinessObject.UpdateEmpGrp(updateItem);
-                    logChangesDataBusinessObject.AddNewLog(updateItem, ChangeTypesForLog.EditObject);
+                    logChangesDataBusinessObject.AddNewLog(updateItem, ChangeTypesForLog.Update);
                 }
 
                 // Rows queued by SaveEmpGrp and UpdateEmpGrp are written in this single call,

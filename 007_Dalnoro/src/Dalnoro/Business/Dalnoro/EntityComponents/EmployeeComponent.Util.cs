@@ -83,7 +83,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 foreach (EmpShift item in empShiftsOfDb)
                 {
                     empShiftBO.Add(item);
-                    businessObject.AddNewLog(item, ChangeTypesForLog.Edit);
+                    businessObject.AddNewLog(item, ChangeTypesForLog.Update);
                 }
 
                 int count = Database.Save();

@@ -54,7 +54,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var record = _gateBO.AddNew(entity);
                 // Log is written inside the same transaction as the insert. Without tran.Complete
                 // the gate and its log are both rolled back.
-                NewLogFactory.NewGateLog(this.CurrentEntityFactory, this.SharedParameter).InsertNewLog(record, DalnoroDefinitions.ChangeTypesForLog.Gate_AddGate);
+                NewLogFactory.NewGateLog(this.CurrentEntityFactory, this.SharedParameter).InsertNewLog(record, DalnoroDefinitions.ChangeTypesForLog.Insert);
                 tran.Complete();
                 return record;
             }
@@ -86,7 +86,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             using (var tran = Database.GetNewTransactionScope())
             {
                 var record = _gateBO.Modify(item);
-                NewLogFactory.NewGateLog(this.CurrentEntityFactory, this.SharedParameter).InsertNewLog(record, DalnoroDefinitions.ChangeTypesForLog.Gate_UpdateGate);
+                NewLogFactory.NewGateLog(this.CurrentEntityFactory, this.SharedParameter).InsertNewLog(record, DalnoroDefinitions.ChangeTypesForLog.Update);
                 tran.Complete();
                 return record;
             }
@@ -113,7 +113,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             using (var tran = Database.GetNewTransactionScope())
             {
-                NewLogFactory.NewGateLog(this.CurrentEntityFactory, this.SharedParameter).InsertNewLog(entity, DalnoroDefinitions.ChangeTypesForLog.Gate_DeleteGate);
+                NewLogFactory.NewGateLog(this.CurrentEntityFactory, this.SharedParameter).InsertNewLog(entity, DalnoroDefinitions.ChangeTypesForLog.Delete);
                 _gateBO.Delete(item);
                 tran.Complete();
             }
@@ -202,7 +202,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (predicate == null)
                 throw new OperationException(DalnoroDefinitions.OperationResultStatus.ExpressionIsNull);
-            Guid? userId = this.SharedParameter.CurrentUserId;
+            Guid? userId = this.SharedParameter.UserSerial;
             if (userId == null)
                 throw new OperationException(DalnoroDefinitions.OperationResultStatus.CurrentUserIdIsNull);
 
@@ -235,7 +235,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (predicate == null)
                 throw new OperationException(DalnoroDefinitions.OperationResultStatus.ExpressionIsNull);
-            Guid? userId = this.SharedParameter.CurrentUserId;
+            Guid? userId = this.SharedParameter.UserSerial;
             if (userId == null)
                 throw new OperationException(DalnoroDefinitions.OperationResultStatus.CurrentUserIdIsNull);
 

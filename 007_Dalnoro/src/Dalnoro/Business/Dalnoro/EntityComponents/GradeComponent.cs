@@ -40,7 +40,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var logChanges = new LogChangeDataBusinessObject(this.Database, SharedParameter);
                 var entityCreated = _gradeBO.Insert(entity);
                 // The log is written from the returned entity rather than the input one.
-                logChanges.InsertNewLog(entityCreated, ChangeTypesForLog.DataChange);
+                logChanges.InsertNewLog(entityCreated, ChangeTypesForLog.Update);
                 // If Insert or the log write throws, Complete is never reached and disposing the
                 // scope rolls both back.
                 trnScope.Complete();
@@ -69,7 +69,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             using (TransactionScope trnScope = new TransactionScope(TransactionScopeOption.RequiresNew))
             {
                 var updatedEntity = _gradeBO.Update(modifiedEntity);
-                logChanges.InsertNewLog(updatedEntity, ChangeTypesForLog.DataChange);
+                logChanges.InsertNewLog(updatedEntity, ChangeTypesForLog.Update);
                 trnScope.Complete();
                 return updatedEntity;
 
@@ -89,7 +89,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 _gradeBO.Delete(entity);
                 // The log entry is written from the entity after Delete has run, inside the same
                 // transaction.
-                logChanges.InsertNewLog(entity, ChangeTypesForLog.DataChange);
+                logChanges.InsertNewLog(entity, ChangeTypesForLog.Update);
                 trnScope.Complete();
             }
         }

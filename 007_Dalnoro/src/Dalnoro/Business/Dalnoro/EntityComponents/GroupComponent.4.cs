@@ -172,7 +172,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             try
             {
                 var grp = DalnoroEntityFrameworkDbContext.Instance().Groups.FirstOrDefault(a => a.Grp_No == group.Grp_No);
-                grp.Update(group, ChangeTypesForLog.UPDATE);
+                grp.Update(group, ChangeTypesForLog.Update);
 
                 DalnoroEntityFrameworkDbContext.Instance().GrpShifts.AddRange(grpShifs);
                 scope.Complete();

@@ -185,7 +185,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 using (var transaction = new TransactionScope(ScopeOption))
                 {
                     entity = Database.Groups.Attach(destRow);
-                    new LogGroupQueries(Database, LoggingService).QueueForAdd(entity, ChangeTypesForLog.UpdateCycle);
+                    new LogGroupQueries(Database, LoggingService).QueueForAdd(entity, ChangeTypesForLog.Update);
 
                     // Shift rows are saved only when validation and queueing left no errors. The
                     // scope completes either way, so the group row and log entry are still

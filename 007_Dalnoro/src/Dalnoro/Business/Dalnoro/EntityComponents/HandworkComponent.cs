@@ -255,7 +255,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // Check List Logic Code
                     CheckAllLogicForInsert(entity);
                     // ذخیره گزارش فعالیت های کاربر
-                    logData.Append(entity.RtoString() + SharedLogChangeDataBusinessObject.GetInsertCommand(entity, ChangeTypesForLog.InsertByConsole, SharedParameter));
+                    logData.Append(entity.RtoString() + SharedLogChangeDataBusinessObject.GetInsertCommand(entity, ChangeTypesForLog.Insert, SharedParameter));
                 }
                 else if (updateExistingRecord)
                 {
@@ -267,7 +267,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     DalnoroDateAndTimeMethods.WriteStandardDateTimeToOriginalFieldsWithException(record, null);
 
                     // ذخیره گزارش فعالیت های کاربر
-                    logData.Append(RecordChangeLog(entity) + SharedLogChangeDataBusinessObject.GetInsertCommand(entity, ChangeTypesForLog.UpdateByConsole, SharedParameter));
+                    logData.Append(RecordChangeLog(entity) + SharedLogChangeDataBusinessObject.GetInsertCommand(entity, ChangeTypesForLog.Update, SharedParameter));
                 }
 
                 // The recalculation start is always the first day of the record's Persian month,
@@ -603,10 +603,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 entity.Headquarter_Key = SharedParameter.HeadquarterKey.Value;
             }
 
-            ApplicationEnum? application = SharedParameter.Application;
+            ApplicationEnum? application = SharedParameter.ApplicationType;
             if (application.HasValue)
             {
-                entity.Source_Type_Id = (int)SharedParameter.Application.Value;
+                entity.Source_Type_Id = (int)SharedParameter.ApplicationType.Value;
             }
 
             // Month_Days is set here and used by the spent-time figure below.

@@ -55,7 +55,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         public List<YearlyHospitalProductivity> CalculateYearHospitalProductivity(int yearPersian, int branchCode)
         {
-            var userId = SharedParameter.UserId;
+            var userId = SharedParameter.UserSerial;
             if (!userId.HasValue)
             {
                 throw OperationResult(OperationResultStatus.UserIdIsNull);
@@ -110,7 +110,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             var result = new List<YearlyHospitalProductivity>();
 
-            var userId = SharedParameter.UserId;
+            var userId = SharedParameter.UserSerial;
             if (!userId.HasValue)
             {
                 throw OperationResult(OperationResultStatus.UserIdIsNull);

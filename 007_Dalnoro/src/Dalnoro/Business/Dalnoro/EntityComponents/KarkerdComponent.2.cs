@@ -104,7 +104,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // A null predicate is rejected rather than read as "no filter".
                 throw new DalnoroAppException(OperationResultStatus.QueryIsInvalid);
             }
-            var userId = this.SharedParameter.UserId;
+            var userId = this.SharedParameter.UserSerial;
             // Without a current user, access cannot be applied, so the call fails.
             if (userId == null)
             {

@@ -87,7 +87,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     item.User_ID = _user.ID;
                     businessObject.SetValuesForCreateEntityFromBaseTable(item);
 
-                    _logMorMamBusinessObject.AddLog(item, DalnoroDefinitions.ChangeTypesForLog.CreateNewManulIncrement);
+                    _logMorMamBusinessObject.AddLog(item, DalnoroDefinitions.ChangeTypesForLog.Insert);
                 }
 
                 // One save covers every update and creation in the loop, and its result is not

@@ -107,7 +107,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     using (TransactionScope scope = AppUtilities.NewTransactionScope())
                     {
                         var newMam = businessObject.Edit(row_FromDb);
-                        ParentBizContractComponent.CreateLog(ConnectionString, newMam, ChangeTypesForLog.EditManualIncrease);
+                        ParentBizContractComponent.CreateLog(ConnectionString, newMam, ChangeTypesForLog.Update);
 
 
                         scope.Complete();

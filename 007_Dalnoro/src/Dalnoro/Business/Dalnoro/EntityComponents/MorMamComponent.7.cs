@@ -168,7 +168,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         ActionType = morMam.ActionType,
                         Text = morMam.Text,
                         FromBbToMinute = morMam.FromBbToMinute,
-                        CreatorUserId = SharedParameter.UserId.Value,
+                        CreatorUserId = SharedParameter.UserSerial.Value,
                         LogInDate = currentDate,
                         BranchId = userCache.BranchId
                     };
@@ -178,7 +178,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                     var logMorMam = new LogMorMam
                     {
-                        CreatorUserId = SharedParameter.UserId.Value,
+                        CreatorUserId = SharedParameter.UserSerial.Value,
                         ApplicationId = (short)(StaticComponent.GetApplicationType(SharedParameter) ??
                             ApplicationEnum.Dalnoro),
                         LogicalKey = SharedParameter.UserLoggingInformation.LogicalKey,

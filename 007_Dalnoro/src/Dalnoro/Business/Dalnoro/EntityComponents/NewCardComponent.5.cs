@@ -187,7 +187,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             using (var scope = new TransactionScope())
             {
                 NewPackagingFactory.CreatePermissionCommand(PackaggingConfiguration).UpdateWorkflowCardType(prevEntries);
-                commandRunnerRepository.Run(originRepository.GetInsertCommand(prevEntries, ChangeTypesForLog.ReplacedWithUpdate, PackaggingConfiguration));
+                commandRunnerRepository.Run(originRepository.GetInsertCommand(prevEntries, ChangeTypesForLog.Update, PackaggingConfiguration));
                 scope.Complete();
             }
 

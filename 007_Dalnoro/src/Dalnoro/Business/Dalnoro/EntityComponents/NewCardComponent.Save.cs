@@ -95,7 +95,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             using (TransactionScope updatingTransaction = new TransactionScope())
             {
                 commandRunnerRepository.RunEntitySaveCommand(GetCurrentContainer().UnitOfWork, existingCards);
-                commandRunnerRepository.RunEntitySaveCommand(logChangeDataRepository.GetInsertCommand(existingCards, ChangeTypesForLog.UpdatingCardDalnoroRelatedInformation, GetCurrentContainer()));
+                commandRunnerRepository.RunEntitySaveCommand(logChangeDataRepository.GetInsertCommand(existingCards, ChangeTypesForLog.Update, GetCurrentContainer()));
                 updatingTransaction.Complete();
             }
 
@@ -196,7 +196,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             using (TransactionScope updatingTransaction = new TransactionScope())
             {
                 commandRunnerRepository.RunEntitySaveCommand(GetCurrentContainer().UnitOfWork, existingCards);
-                commandRunnerRepository.RunEntitySaveCommand(logChangeDataRepository.GetInsertCommand(existingCards, ChangeTypesForLog.UpdatingCardWorkflowRelatedInformation, GetCurrentContainer()));
+                commandRunnerRepository.RunEntitySaveCommand(logChangeDataRepository.GetInsertCommand(existingCards, ChangeTypesForLog.Update, GetCurrentContainer()));
                 updatingTransaction.Complete();
             }
 
@@ -285,7 +285,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 commandRunnerRepository.RunEntitySaveCommand(GetCurrentContainer().UnitOfWork, existingCards);
                 // This logs under the workflow change type, so active-flag changes share a log
                 // category with workflow updates.
-                commandRunnerRepository.RunEntitySaveCommand(logChangeDataRepository.GetInsertCommand(existingCards, ChangeTypesForLog.UpdatingCardWorkflowRelatedInformation, GetCurrentContainer()));
+                commandRunnerRepository.RunEntitySaveCommand(logChangeDataRepository.GetInsertCommand(existingCards, ChangeTypesForLog.Update, GetCurrentContainer()));
                 updatingTransaction.Complete();
             }
 

@@ -67,7 +67,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 NewCardTypeDataRepository.BulkUpdateNewCardType(this.CreateNewCardTypeDataRepository(), validEntities);
 
                 commandRunnerRepository.RunCommand(logChangeDataRepository.GetInsertCommand(validEntities,
-                    ChangeTypesForLog.UpdateByUserOperation, this.GetType().Name));
+                    ChangeTypesForLog.Update, this.GetType().Name));
 
                 trans.Complete();
             }

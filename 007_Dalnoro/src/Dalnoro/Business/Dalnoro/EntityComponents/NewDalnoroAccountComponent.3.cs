@@ -87,7 +87,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 returnResult = uow.NewDalnoroUserBusiness.InsertBulk(newDalnoroUsers);
                 // The log records the whole list of new users as one add operation, even when the
                 // list is empty.
-                CreateUnitOfWork().NewLogBusiness.InsertNewLog(newDalnoroUsers, "Bulk insert user", "", ChangeTypesForLog.Add);
+                CreateUnitOfWork().NewLogBusiness.InsertNewLog(newDalnoroUsers, "Bulk insert user", "", ChangeTypesForLog.Insert);
                 ts.Complete();
             }
 

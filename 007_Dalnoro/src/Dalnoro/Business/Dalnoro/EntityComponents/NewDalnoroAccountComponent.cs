@@ -84,7 +84,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var logEntity = new List<NewDalnoroUser>();
                 logEntity.Add(temp);
 
-                logRepository.InsertNewLog(logEntity, ChangeTypesForLog.NewDalnoroUser, this.SharedParameter);
+                logRepository.InsertNewLog(logEntity, ChangeTypesForLog.Insert, this.SharedParameter);
 
                 transactionOption.Complete();
             }

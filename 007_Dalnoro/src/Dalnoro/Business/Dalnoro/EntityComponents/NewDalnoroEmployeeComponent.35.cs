@@ -98,12 +98,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // uses the correction change type while updated rows use the plain one.
                 empYearSpecRepository.UpdateMultiEmpYearSpecList(yearSpecForCorrectioin);
                 logChangeDataRepository.InsertNewLog(yearSpecForCorrectioin,
-                    ChangeTypesForLog.InsertEmployeeMonthlyExecutionWithCorrection, this);
+                    ChangeTypesForLog.Insert, this);
 
                 empYearSpecRepository.UpdateMultiEmpYearSpecList(yearSpecForchange);
 
                 logChangeDataRepository.InsertNewLog(yearSpecForchange,
-                    ChangeTypesForLog.InsertEmployeeMonthlyExecution, this);
+                    ChangeTypesForLog.Insert, this);
 
                 transactionScope.Complete();
             }

@@ -156,7 +156,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 empYearSpecDataRepository.Insert(empYearSpecsForInsert); 
                 // The log is written after the insert, so it records the rows as they were stored.
-                logChangeDataRepository.InsertNewLog(empYearSpecsForInsert, ChangeTypesForLog.Create, GetEmployeeFromSession());
+                logChangeDataRepository.InsertNewLog(empYearSpecsForInsert, ChangeTypesForLog.Insert, GetEmployeeFromSession());
 
                 empYearSpecDataRepository.Update(empYearSpecsForUpdate);
                 logChangeDataRepository.InsertNewLog(empYearSpecsForUpdate, ChangeTypesForLog.Update, GetEmployeeFromSession());

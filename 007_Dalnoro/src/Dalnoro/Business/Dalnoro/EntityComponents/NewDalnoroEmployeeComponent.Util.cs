@@ -91,7 +91,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 foreach (var newEmpShift in newEmpShifts)
                 {
                     empShiftRepository.AddOrUpdate(newEmpShift);
-                    logChangeDataRepository.InsertNewLog(newEmpShift, ChangeTypesForLog.Edit, GetCurrentAuthenticationTicket(this));
+                    logChangeDataRepository.InsertNewLog(newEmpShift, ChangeTypesForLog.Update, GetCurrentAuthenticationTicket(this));
                 }
 
                 DTOExtension.SafeCommit(scope);

@@ -63,7 +63,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // nothing to the initial manager.
                 long? oldManagerNumber = null;
                 sectionComponent.InsertNewSectionLog(sectionNumber, oldManagerNumber,
-                    entity.ManagerEmp_No, serverDateTimePersian, SharedParameter.UserName,
+                    entity.ManagerEmp_No, serverDateTimePersian, SharedParameter.Username,
                     entity.WF_Date, entity.WF_Time, entity.RadehId);
 
                 transactionScope.Complete();
@@ -135,7 +135,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     NewSharedSectionComponent sectionComponent = new NewSharedSectionComponent(SharedRepoFactory, SharedParameter);
                     sectionComponent.InsertNewSectionLog(entity.Sec_No, oldManagerNumber,
-                        newManagerNumber, serverDateTimePersian, SharedParameter.UserName,
+                        newManagerNumber, serverDateTimePersian, SharedParameter.Username,
                         entity.WF_Date, entity.WF_Time, entity.RadehId);
                 }
 
@@ -402,7 +402,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal List<SectionCache> QueryBranchSectionCache(Expression<Func<SectionCache, bool>> expression)
         {
-            Guid? currentCallerGuid = SharedParameter.CallerGuid;
+            Guid? currentCallerGuid = SharedParameter.UserSerial;
             // A scoped cache query needs a caller identity. Without one it fails before any cache
             // lookup runs.
             if (!currentCallerGuid.HasValue) throw new CustomOperationException(OperationResultStatus.UnKnownCallerGuid);

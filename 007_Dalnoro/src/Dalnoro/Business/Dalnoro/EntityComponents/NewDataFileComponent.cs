@@ -41,12 +41,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
 			// The caller must be signed in and the request application known, since both go into
 			// every audit entry.
-			Guid? loguserGuid = this.SharedParameter.CurrentUserGuid;
+			Guid? loguserGuid = this.SharedParameter.UserSerial;
 			if(!loguserGuid.HasValue)
 			{
 				throw new ValidationException(OperationResultStatus.UserIsNotAuthenticated);
 			}
-			ApplicationEnum? logabortedByApplicationEnum = this.SharedParameter.LastRequestApplication;
+			ApplicationEnum? logabortedByApplicationEnum = this.SharedParameter.ApplicationType;
 			if(!logabortedByApplicationEnum.HasValue)
 			{
 				throw new ValidationException(OperationResultStatus.ApplicationIsNotSupported);
@@ -73,9 +73,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 				var logDataFile =
 					new NewLogDataFile
 					{
-						LogUserGuid = this.SharedParameter.CurrentUserGuid.Value,
-						LogApplication = (short)this.SharedParameter.LastRequestApplication.Value,
-						LogUserName = this.SharedParameter.CurrentUserName,
+						LogUserGuid = this.SharedParameter.UserSerial.Value,
+						LogApplication = (short)this.SharedParameter.ApplicationType.Value,
+						LogUserName = this.SharedParameter.Username,
 						LogDescription = string.Empty,
 						LogDate = PersianDateTime.Now.ToShortDateInt,
 						LogDateTime = (DateTime)PersianDateTime.Now,

@@ -96,7 +96,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // independent of any caller's scope.
             using (var transactionScope = new TransactionScope(TransactionScopeOption.RequiresNew, TransactionScopeAsyncFlowOption.Enabled))
             {
-                DatabaseContext.GetNewDeviceRepository().InsertNewLog(entity, ChangeTypesForLog.Edit, DataAccessController);
+                DatabaseContext.GetNewDeviceRepository().InsertNewLog(entity, ChangeTypesForLog.Update, DataAccessController);
                 DatabaseContext.GetNewDeviceRepository().UpdateEntity(entityForEdit, entity);
                 transactionScope.Complete();
             }

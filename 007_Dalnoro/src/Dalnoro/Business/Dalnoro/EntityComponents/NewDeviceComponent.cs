@@ -80,7 +80,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 // The log row is written before the insert and in the same scope, so either both
                 // are stored or neither is when Complete is not reached.
-                DalnoroRepositoryFactory.DeviceRepository.InsertNewLog(entity, ChangeTypesForLog.New, SharedParameter);
+                DalnoroRepositoryFactory.DeviceRepository.InsertNewLog(entity, ChangeTypesForLog.Insert, SharedParameter);
                 DalnoroRepositoryFactory.DeviceRepository.InsertNoLog(entity);
                 tsTransaction.Complete();
             }
@@ -157,7 +157,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 // Logs the merged entityOld, not the incoming entity, so the log shows the values
                 // that are actually saved.
-                DalnoroRepositoryFactory.DeviceRepository.InsertNewLog(entityOld, ChangeTypesForLog.Edit, SharedParameter);
+                DalnoroRepositoryFactory.DeviceRepository.InsertNewLog(entityOld, ChangeTypesForLog.Update, SharedParameter);
                 DalnoroRepositoryFactory.DeviceRepository.UpdateNoLog(entityOld);
                 tsTransaction.Complete();
             }

@@ -36,7 +36,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             Validate_DetailsBeforeAdd(entity);
             using (var transaction = CustomTransaction.CreateCustomTransaction())
             {
-                CurrentContext(this).NewGateRepository.InsertNewLog(entity, ChangeTypesForLog.Add, SharedParameter);
+                CurrentContext(this).NewGateRepository.InsertNewLog(entity, ChangeTypesForLog.Insert, SharedParameter);
                 CurrentContext(this).NewGates.Add(entity);
                 transaction.Complete();
             }
@@ -84,7 +84,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 // The log is written from the loaded entity before the delete, while its values
                 // are still available.
-                CurrentContext(this).NewGateRepository.InsertNewLog(entity, ChangeTypesForLog.DeleteInTemporalTables, SharedParameter);
+                CurrentContext(this).NewGateRepository.InsertNewLog(entity, ChangeTypesForLog.Delete, SharedParameter);
                 CurrentContext(this).NewGates.Delete(gateId);
                 transaction.Complete();
             }

@@ -124,7 +124,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             using (var transactionScope = new TransactionScope())
             {
                 groupRepository.Add(entity);
-                logRepository.Add(entity.GroupNumber, CallSharedParameter, ChangeTypesForLog.Added);
+                logRepository.Add(entity.GroupNumber, CallSharedParameter, ChangeTypesForLog.Insert);
                 transactionScope.Complete();
             }
             // This runs only after the transaction has committed. If refreshing the cache fails,
@@ -180,7 +180,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             using (var transactionScope = new TransactionScope())
             {
                 groupRepository.Update(existingEntity);
-                logRepository.Add(existingEntity.GroupNumber, CallSharedParameter, ChangeTypesForLog.Updated);
+                logRepository.Add(existingEntity.GroupNumber, CallSharedParameter, ChangeTypesForLog.Update);
                 transactionScope.Complete();
             }
             try
@@ -216,7 +216,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 // Inside this scope the log entry is written before the delete, and both share one
                 // transaction, so a failed delete also discards the log entry.
-                logRepository.Add(entity.GroupNumber, CallSharedParameter, ChangeTypesForLog.Deleted);
+                logRepository.Add(entity.GroupNumber, CallSharedParameter, ChangeTypesForLog.Delete);
                 groupRepository.Delete(entity.GroupNumber);
                 transactionScope.Complete();
             }

@@ -250,7 +250,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 			// .Value throws InvalidOperationException when the current call has no organization or
 			// application, so saving requires both.
 			entity.OrganizationId = currentOrganizationId.Value;
-			ApplicationEnum? currentApplication = this.SharedParameter.CurrentApplication;
+			ApplicationEnum? currentApplication = this.SharedParameter.ApplicationType;
 			entity.ApplicationId = (int)currentApplication.Value;
 			entity.CreatingTime = DateTime.Now;
 			// MonthDaysCount depends on both year and month, because Persian months differ in

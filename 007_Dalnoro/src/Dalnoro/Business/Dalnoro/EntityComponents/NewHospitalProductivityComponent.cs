@@ -106,7 +106,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     var hospitalProductivity = row;
                     _hospitalProductivityRepository.UpdateHospitalProductivity(hospitalProductivity);
-                    var queryOfLogInsert = logChangeDataRepository.GetInsertCommand(hospitalProductivity, ChangeTypesForLog.ChangeUpdateOperation, Parameter);
+                    var queryOfLogInsert = logChangeDataRepository.GetInsertCommand(hospitalProductivity, ChangeTypesForLog.Update, Parameter);
                 }
 
                 transctionOfComponentOperations.Complete();

@@ -116,7 +116,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // The entry is inserted and then logged as a manual addition; deleted entries
                     // get no log record from this method.
                     this.morMamRepository.Insert(new List<NewMorMam>() { morMam });
-                    this.logMorMamRepository.InsertLogMorMam(morMam, this.CurrentUser, ChangeTypesForLog.ManualAdd);
+                    this.logMorMamRepository.InsertLogMorMam(morMam, this.CurrentUser, ChangeTypesForLog.Insert);
                 }
             }
 

@@ -133,7 +133,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 morMamRepository.Update(new List<NewMorMam>() { exitedEntity });
 
-                logMorMamRepository.AddLog(exitedEntity, OpPersonInformationId, ChangeTypesForLog.Edited);
+                logMorMamRepository.AddLog(exitedEntity, OpPersonInformationId, ChangeTypesForLog.Update);
                 transaction.Complete();
             }
 

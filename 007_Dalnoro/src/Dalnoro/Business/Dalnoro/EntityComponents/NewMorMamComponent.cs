@@ -162,7 +162,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             using (var ts = new TransactionScope())
             {
                 morMamRepository.Save(new List<NewMorMam> { newDalnoroMorMamResult });
-                logMorMamRepository.AddLog(newDalnoroMorMamResult, this.SharedParameter, ChangeTypesForLog.Edit);
+                logMorMamRepository.AddLog(newDalnoroMorMamResult, this.SharedParameter, ChangeTypesForLog.Update);
                 ts.Complete();
             }
 

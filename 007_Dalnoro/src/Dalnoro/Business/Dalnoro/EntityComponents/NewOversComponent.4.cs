@@ -110,7 +110,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             newUpdatedLogInfo.CreatorUserId = this.CurrentUser.UserId.Value;
                             newUpdatedLogInfo.ActionBuild = (int)this.CurrentUser.ApplicationKind.Value;
                             newUpdatedLogInfo.PersonID = this.CurrentUser.Person.PersonID;
-                            newUpdatedLogInfo.ChangeType = (short)ChangeTypesForLog.Edit;
+                            newUpdatedLogInfo.ChangeType = (short)ChangeTypesForLog.Update;
                             newUpdatedLogInfo.CreatedDateTime = currentDate;
                             newUpdatedLogInfo.RunningIP = string.Empty;
                             newUpdatedLogInfo.OvmrEmployeeID = overInfo.EmployeeID;
@@ -152,7 +152,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                 if (DoLog == false)
                                     continue;
 
-                                sb.Append(logOversRepository.Insert(overInfo, this.CurrentUser, ChangeTypesForLog.Edit));
+                                sb.Append(logOversRepository.Insert(overInfo, this.CurrentUser, ChangeTypesForLog.Update));
 
                                 continue;
                             }
@@ -180,7 +180,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             newUpdatedLogInfo.CreatorUserId = this.CurrentUser.UserId.Value;
                             newUpdatedLogInfo.ActionBuild = (int)this.CurrentUser.ApplicationKind.Value;
                             newUpdatedLogInfo.PersonID = this.CurrentUser.Person.PersonID;
-                            newUpdatedLogInfo.ChangeType = (short)ChangeTypesForLog.Edit;
+                            newUpdatedLogInfo.ChangeType = (short)ChangeTypesForLog.Update;
                             newUpdatedLogInfo.CreatedDateTime = currentDate;
                             newUpdatedLogInfo.RunningIP = string.Empty;
                             newUpdatedLogInfo.OvmrEmployeeID = overInfo.EmployeeID;

@@ -211,7 +211,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             using (var transaction = new TransactionScope(TransactionHelper.DefaultScopeOption))
             {
                 EzReasonRepository.AddNewEzReason(entity);
-                HistoryLogsRepository.InsertNewLog(entity, ChangeTypesForLog.Create, CurrentUserDomainName);
+                HistoryLogsRepository.InsertNewLog(entity, ChangeTypesForLog.Insert, CurrentUserDomainName);
                 transaction.Complete();
             }
             return entity;
@@ -243,7 +243,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // The merged entity is saved through the same repository call that AddEzReason
                 // uses. It is logged as an Edit.
                 EzReasonRepository.AddNewEzReason(dbEzReasonEntity);
-                HistoryLogsRepository.InsertNewLog(dbEzReasonEntity, ChangeTypesForLog.Edit, CurrentUserDomainName);
+                HistoryLogsRepository.InsertNewLog(dbEzReasonEntity, ChangeTypesForLog.Update, CurrentUserDomainName);
                 transaction.Complete();
             }
             return dbEzReasonEntity;

@@ -142,7 +142,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             #endregion
             {
                 CreateItem(CreateQuery(), entity);
-                SubmitWithChangeLog(CreateQuery(), entity.CompanyCode, entity.BranchCode, CurrentLoginInfo, ChangeTypesForLog.INSERT);
+                SubmitWithChangeLog(CreateQuery(), entity.CompanyCode, entity.BranchCode, CurrentLoginInfo, ChangeTypesForLog.Insert);
                 CommitTransaction(transactionContext);
             }
 
@@ -200,7 +200,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             #endregion
             {
                 UpdateItem(CreateQuery(), entity);
-                SubmitWithChangeLog(CreateQuery(), entity.CompanyCode, entity.BranchCode, CurrentLoginInfo, ChangeTypesForLog.UPDATE);
+                SubmitWithChangeLog(CreateQuery(), entity.CompanyCode, entity.BranchCode, CurrentLoginInfo, ChangeTypesForLog.Update);
                 CommitTransaction(transactionContext);
             }
 

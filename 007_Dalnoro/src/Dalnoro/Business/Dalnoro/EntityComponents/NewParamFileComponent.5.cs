@@ -51,7 +51,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     LogManager.AddEntry(paramFileYearly.BranchCode,
                         paramFileYearly.Year,
                         Metadata,
-                        ChangeTypesForLog.Edit);
+                        ChangeTypesForLog.Update);
                 }
                 else
                 {
@@ -59,7 +59,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     LogManager.AddEntry(paramFileYearly.BranchCode,
                         paramFileYearly.Year,
                         Metadata,
-                        ChangeTypesForLog.Add);
+                        ChangeTypesForLog.Insert);
                 }
                 // Without Complete the scope rolls back on dispose, discarding both the save and
                 // the log entry.

@@ -112,7 +112,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 new ParamFileMonthlyRepository(DalnoroRepoFactory).Add(entity);
                 new ParamFileMonthlyLogRepository(DalnoroRepoFactory).AddChangeLog(entity.BranchCode, entity.Year, entity.Month,
                     SharedParameter,
-                    ChangeTypesForLog.AddNewParamFileMonthlyWithDalnoroRelvantInformationIntoChangeLog);
+                    ChangeTypesForLog.Insert);
                 transaction.Complete();
             }
 
@@ -153,7 +153,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 new ParamFileMonthlyRepository(DalnoroRepoFactory).Update(entity);
                 new ParamFileMonthlyLogRepository(DalnoroRepoFactory).AddChangeLog(entity.BranchCode, entity.Year, entity.Month,
                     SharedParameter,
-                    ChangeTypesForLog.UpdateParamFileMonthlyWithDalnoroRelvantInformationOnChangeLog);
+                    ChangeTypesForLog.Update);
                 transaction.Complete();
             }
 

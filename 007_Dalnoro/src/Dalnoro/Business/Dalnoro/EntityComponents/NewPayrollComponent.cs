@@ -195,14 +195,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // than merging into it.
                     payStructureRepository.Delete(keepValuesData.Select(DelegateCache.Instance.SelectPayStructureCode).ToList());
 
-                    logChangeDataRepository.InsertNewLog(keepValuesData, ChangeTypesForLog.DeleteRecordFromTable, SharedParameter);
+                    logChangeDataRepository.InsertNewLog(keepValuesData, ChangeTypesForLog.Delete, SharedParameter);
                 }
                 //اضافه کردن رکوردهای جدید در ساختار حقوق و دستمزد
                 if (payStructures.IsCollectionNotNullOrEmpty())
                 {
                     payStructureRepository.BulkInsert(payStructures);
 
-                    logChangeDataRepository.InsertNewLog(payStructures, ChangeTypesForLog.AddNewDataToTable, SharedParameter);
+                    logChangeDataRepository.InsertNewLog(payStructures, ChangeTypesForLog.Insert, SharedParameter);
                 }
 
                 // Reached only when every delete, insert and log call succeeds. On any exception

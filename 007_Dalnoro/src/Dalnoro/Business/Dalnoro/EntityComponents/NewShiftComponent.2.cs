@@ -278,7 +278,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 logShiftRepository.LogShiftState(
                     overlappingShift.Shift_No,
                     StaticMembers.GetCurrentUserName(this),
-                    ChangeTypesForLog.Updated);
+                    ChangeTypesForLog.Update);
 
 
                 // Without Complete, disposing the scope rolls everything back.

@@ -135,7 +135,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                   using (var scope = new TransactionScope(TransactionScopeOption.Required, TransactionManager.MaximumTimeout))
                   {
                         shiftRepository.Add(entity);
-                        logShiftRepository.AddRecord(entity.GetEntityCode(), currentCallSharedParameter, ChangeTypesForLog.Add);
+                        logShiftRepository.AddRecord(entity.GetEntityCode(), currentCallSharedParameter, ChangeTypesForLog.Insert);
                         scope.Complete();
                   }
                   // Status registration runs after the transaction has committed, so a failure

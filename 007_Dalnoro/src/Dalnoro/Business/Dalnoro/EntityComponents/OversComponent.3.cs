@@ -108,15 +108,15 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             newOver.SecondConfirmerId = null;
                             newOver.FinalConfirmerId = null;
                             newOver.RegisterPersianDate = currentPersianDate;
-                            newOver.UserId = SharedParameter.UserId.GetValueOrDefault();
+                            newOver.UserId = SharedParameter.UserSerial.GetValueOrDefault();
                             newOver.RegisterDateTime = currentGeorgianDateTime;
                             newOver.Minutes = synOver.Minutes;
                             newOver.RegistererId = currentUserId;
                             auditInfo.Append(SqlScriptHelper.GetInsertScript(newOver));
 
                             var insertLog = new LogOver();
-                            insertLog.UserId = SharedParameter.UserId.GetValueOrDefault();
-                            insertLog.ApplicationId = (int)SharedParameter.Application.GetValueOrDefault();
+                            insertLog.UserId = SharedParameter.UserSerial.GetValueOrDefault();
+                            insertLog.ApplicationId = (int)SharedParameter.ApplicationType.GetValueOrDefault();
                             insertLog.ClientIp = Convert.ToString(SharedParameter.ClientIp);
                             insertLog.ActionType = (short)1;
                             insertLog.LogDateTime = currentGeorgianDateTime;
@@ -156,12 +156,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         updatedOver.FinalConfirmerId = originalOver.FinalConfirmerId;
                         updatedOver.Minutes = synOver.Minutes;
                         updatedOver.RegisterDateTime = currentGeorgianDateTime;
-                        updatedOver.UserId = SharedParameter.UserId.GetValueOrDefault();
+                        updatedOver.UserId = SharedParameter.UserSerial.GetValueOrDefault();
                         auditInfo.Append(SqlScriptHelper.GetUpdateScript(updatedOver));
 
                         var updateLog = new LogOver();
-                        updateLog.UserId = SharedParameter.UserId.GetValueOrDefault();
-                        updateLog.ApplicationId = (int)SharedParameter.Application.GetValueOrDefault();
+                        updateLog.UserId = SharedParameter.UserSerial.GetValueOrDefault();
+                        updateLog.ApplicationId = (int)SharedParameter.ApplicationType.GetValueOrDefault();
                         updateLog.ClientIp = Convert.ToString(SharedParameter.ClientIp);
                         updateLog.ActionType = (short)2;
                         updateLog.LogDateTime = currentGeorgianDateTime;

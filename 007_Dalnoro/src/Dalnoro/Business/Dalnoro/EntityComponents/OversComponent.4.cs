@@ -68,7 +68,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         internal IQueryable<Over> GetOvers(Expression<Func<Over, bool>> cond, List<string> include = null)
         {
             if (cond == null) { throw ExceptionHandler.GetException(OperationResultStatus.PredicateShouldHaveValue); }
-            Nullable<Guid> guid = this.SharedParameter.UserID;
+            Nullable<Guid> guid = this.SharedParameter.UserSerial;
             if (!guid.HasValue) { throw ExceptionHandler.GetException(OperationResultStatus.UserShouldHaveValue); }
             // The q => true seed gives the chain a starting expression. The caller's condition is
             // then combined with the accessibility rule, so both must hold for a record to be
@@ -81,7 +81,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         internal IQueryable<Over> GetOvers(ServicePredicateBuilder<Over> predicateBuilder)
         {
             if (predicateBuilder == null) { throw ExceptionHandler.GetException(OperationResultStatus.PredicateShouldHaveValue); }
-            Nullable<Guid> guid = this.SharedParameter.UserID;
+            Nullable<Guid> guid = this.SharedParameter.UserSerial;
             if (!guid.HasValue) { throw ExceptionHandler.GetException(OperationResultStatus.UserShouldHaveValue); }
             // This limits the result to employees found in the accessible set. It is added to the
             // caller's builder before the query is built.
@@ -101,7 +101,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         internal IQueryable<Over> QueryScopedOvers(Expression<Func<Over, bool>> cond, List<string> include = null)
         {
             if (cond == null) { throw ExceptionHandler.GetException(OperationResultStatus.PredicateShouldHaveValue); }
-            if (!this.SharedParameter.UserID.HasValue) { throw ExceptionHandler.GetException(OperationResultStatus.UserShouldHaveValue); }
+            if (!this.SharedParameter.UserSerial.HasValue) { throw ExceptionHandler.GetException(OperationResultStatus.UserShouldHaveValue); }
             // Both parts are expanded before they are combined, then expanded again, so the query
             // keeps no nested invocations.
             Expression<Func<Over, bool>> scopedPredicate = PredicateBuilder.And<Over>(PredicateBuilder.And<Over>(q => true, cond.Expand()), AccessibleOverAmongIsarExInfo().Expand());
@@ -110,7 +110,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         internal IQueryable<Over> QueryScopedOvers(ServicePredicateBuilder<Over> predicateBuilder)
         {
             if (predicateBuilder == null) { throw ExceptionHandler.GetException(OperationResultStatus.PredicateShouldHaveValue); }
-            if (!this.SharedParameter.UserID.HasValue) { throw ExceptionHandler.GetException(OperationResultStatus.UserShouldHaveValue); }
+            if (!this.SharedParameter.UserSerial.HasValue) { throw ExceptionHandler.GetException(OperationResultStatus.UserShouldHaveValue); }
             // This applies the same accessible-employee filter as GetOvers, but the query goes
             // through QueryOvers.
             predicateBuilder.And<int>(row => row.Emp_No, OperatorEnum.In, QueryableExtensions.RowField(AccessibleOverAmongIsarExInfo(), row => row.Emp_No));

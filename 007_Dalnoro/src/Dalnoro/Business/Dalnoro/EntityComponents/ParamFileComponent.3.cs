@@ -144,7 +144,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 addedEntity = this.DalnoroUnitOfWork.DalnoroRepositories.ParamFileYearlyRepository.Insert(entity);
 
-                this.DalnoroComponents.GetLogComponent().RegiesterInsertedMainEntity(this.DalnoroUnitOfWork.GetDalnoroDbContext(),addedEntity, ChangeTypesForLog.Added);
+                this.DalnoroComponents.GetLogComponent().RegiesterInsertedMainEntity(this.DalnoroUnitOfWork.GetDalnoroDbContext(),addedEntity, ChangeTypesForLog.Insert);
                 scope.Complete();
             }
 
@@ -217,7 +217,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                 // The update is logged with the ChangedAfter change type, inside the same
                 // transaction as the update.
-                this.DalnoroComponents.GetLogComponent().RegiesterInsertedMainEntity(this.DalnoroUnitOfWork.GetDalnoroDbContext(),updatedEntity, ChangeTypesForLog.ChangedAfter);
+                this.DalnoroComponents.GetLogComponent().RegiesterInsertedMainEntity(this.DalnoroUnitOfWork.GetDalnoroDbContext(),updatedEntity, ChangeTypesForLog.Update);
                 scope.Complete();
             }
 

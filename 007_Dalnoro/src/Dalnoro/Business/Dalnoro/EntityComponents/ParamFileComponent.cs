@@ -33,7 +33,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             using (TransactionScope transactionScope = new TransactionScope(TransactionScopeOption.RequiresNew))
             {
                 finalEntity = new ParamFileMonthlyBusinessObject(this.Database).Add(entity);
-                new LogHelper(this.Database, this.SharedParameter).InsertAddChangesToLog(finalEntity, DalnoroDefinitions.ChangeTypesForLog.AddedNewEntity);
+                new LogHelper(this.Database, this.SharedParameter).InsertAddChangesToLog(finalEntity, DalnoroDefinitions.ChangeTypesForLog.Insert);
                 transactionScope.Complete();
             }
             return finalEntity;
@@ -53,7 +53,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             using (TransactionScope transactionScope = new TransactionScope(TransactionScopeOption.RequiresNew))
             {
                 finalEntity = new ParamFileMonthlyBusinessObject(this.Database).Update(currentEntity);
-                new LogHelper(this.Database, this.SharedParameter).InsertAddChangesToLog(finalEntity, DalnoroDefinitions.ChangeTypesForLog.EditedNewEntity);
+                new LogHelper(this.Database, this.SharedParameter).InsertAddChangesToLog(finalEntity, DalnoroDefinitions.ChangeTypesForLog.Update);
                 transactionScope.Complete();
             }
             return finalEntity;

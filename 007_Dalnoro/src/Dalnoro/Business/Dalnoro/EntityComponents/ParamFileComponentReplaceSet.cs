@@ -64,7 +64,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 if (paramFileYearlyUpdateDb.Id > 0)
                 {
                     paramFileYearly = businness.CreateUpdate(paramFileYearlyUpdateDb);
-                    logBusinness.CreateUpdate(paramFileYearly, ChangeTypesForLog.Updating);
+                    logBusinness.CreateUpdate(paramFileYearly, ChangeTypesForLog.Update);
                 }
                 else
                 {

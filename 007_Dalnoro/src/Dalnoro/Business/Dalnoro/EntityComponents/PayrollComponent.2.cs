@@ -72,7 +72,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             //---------------------حذف حکم قبلی-------------------
                             q.Delete(item);
                             //---------------------ذخریه اطلاعات لاگ حکم حقوقی-------------
-                            log.AddNewLog(item, global::Dalnoro.SharedConcepts.DalnoroDefinitions.ChangeTypesForLog.حذف);
+                            log.AddNewLog(item, global::Dalnoro.SharedConcepts.DalnoroDefinitions.ChangeTypesForLog.Delete);
                         }
                     }
                     // Deletes are saved before the new rows are added, so the old records leave
@@ -85,7 +85,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             //---------------------ذخیره اطلاعات اصلی حکم-------------------
                             q.AddNew(item);
                             //---------------------ذخریه اطلاعات لاگ حکم حقوقی-------------
-                            log.AddNewLog(item, global::Dalnoro.SharedConcepts.DalnoroDefinitions.ChangeTypesForLog.ثبت);
+                            log.AddNewLog(item, global::Dalnoro.SharedConcepts.DalnoroDefinitions.ChangeTypesForLog.Insert);
                         }
                     }
                     this.Database.SaveChanges();

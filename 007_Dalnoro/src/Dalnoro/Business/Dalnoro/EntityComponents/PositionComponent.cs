@@ -83,7 +83,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 var updatedItem = businessObject.UpdatePosition(obj);
 
-                logChangeDataBusinessObject.InsertNewLog(updatedItem, ChangeTypesForLog.Edit);
+                logChangeDataBusinessObject.InsertNewLog(updatedItem, ChangeTypesForLog.Update);
 
                 transactionScope.Complete();
 

@@ -74,7 +74,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             using (var trn = new TransactionScope(Database.RunTransaction()))
             {
                 tr = operationObject.Update(oldReportSubtitle);
-                logBusiness.InsertNewLog(tr, ChangeTypesForLog.Edit);
+                logBusiness.InsertNewLog(tr, ChangeTypesForLog.Update);
                 trn.Complete();
             }
             return tr;
@@ -99,7 +99,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 // The log is written before the delete, while the row still exists; both are
                 // undone together if either fails.
-                logBusiness.InsertNewLog(entity, ChangeTypesForLog.Deletion);
+                logBusiness.InsertNewLog(entity, ChangeTypesForLog.Delete);
                 operationObject.Delete(entity);
                 trn.Complete();
             }

@@ -62,7 +62,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var newData = businessObjectSample.AddSample(entity);
 
                 //NewData record
-                businessObjectLog.InsertNewLog(newData, DalnoroDefinitions.ChangeTypesForLog.Add);
+                businessObjectLog.InsertNewLog(newData, DalnoroDefinitions.ChangeTypesForLog.Insert);
 
                 // Without Complete, disposing the scope rolls back both the insert and the log.
                 scopeSample.Complete();
@@ -119,7 +119,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var newData = businessObjectSample.UpdateSample(dataBeforeChange);
 
                 //NewData record
-                businessObjectLog.InsertNewLog(newData, DalnoroDefinitions.ChangeTypesForLog.Edit);
+                businessObjectLog.InsertNewLog(newData, DalnoroDefinitions.ChangeTypesForLog.Update);
 
                 scopeSample.Complete();
 

@@ -212,7 +212,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     shiftRestPartsAdd,shiftRestPartsEdited,shiftRestParts,shiftOverTimesAdd,shiftOverTimesEdited,shiftOverTimes));
 
 
-                plainTextBuilder.AppendLine(businessObjectLogShift.LogShift(entity, ChangeTypesForLog.EditShift));
+                plainTextBuilder.AppendLine(businessObjectLogShift.LogShift(entity, ChangeTypesForLog.Update));
 
 
                 string plainText = plainTextBuilder.ToString();

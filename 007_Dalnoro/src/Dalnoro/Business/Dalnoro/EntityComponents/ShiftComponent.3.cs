@@ -117,7 +117,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 StringBuilder actionText = new StringBuilder(); 
 
-                actionText.Append(logBusinessObject.GetChanges(deleteFrom, action: ChangeTypesForLog.Deleted)); 
+                actionText.Append(logBusinessObject.GetChanges(deleteFrom, action: ChangeTypesForLog.Delete)); 
                 // Changes from the log object and the shift object are joined into one text, so a
                 // single log entry covers the whole deletion.
                 actionText.Append(shiftBusinessObject.GetChanges(deleteFrom.ShiftNo)); 

@@ -109,7 +109,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 StringBuilder logText = new StringBuilder();
                 logText.Append(shiftBuiseObj.GetDetails(entity));
 
-                logText.Append(logShiftBuiseObj.Add(entity, ChangeTypesForLog.EntityInitialAdd));
+                logText.Append(logShiftBuiseObj.Add(entity, ChangeTypesForLog.Insert));
 
                 string operationDetail = logText.ToString();
 

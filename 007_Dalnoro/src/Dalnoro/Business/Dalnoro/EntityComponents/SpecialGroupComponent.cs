@@ -57,7 +57,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var updatedEntity = dbOperationHelper.UpdateSpecialGroup(oldEntity);
                 // The log is written after the update so that it records the new state. scope.Done
                 // is reached only when both the update and the log succeed.
-                logBo.InsertNewLog(updatedEntity, ChangeTypesForLog.Modified);
+                logBo.InsertNewLog(updatedEntity, ChangeTypesForLog.Update);
 
                 scope.Done();
 
@@ -224,7 +224,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                 var logBo = new LogChangeDataBusinessObject(Database, SharedParameter);
                 var updatedEntity = dbOperationHelper.UpdateSpecialGroupValue(oldEntity);
-                logBo.InsertNewLog(oldEntity, ChangeTypesForLog.Modified);
+                logBo.InsertNewLog(oldEntity, ChangeTypesForLog.Update);
 
                 scope.Done();
             }
