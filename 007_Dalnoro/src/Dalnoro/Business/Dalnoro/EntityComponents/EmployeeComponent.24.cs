@@ -13,7 +13,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // The filter, projection and sort all run in one database query, and ToList runs it
             // right away.
-            var dataList = Set<ViewLogEmployee>().Where(row => row.Emp_No == employeeNumber)
+            var dataList = Database.Set<ViewLogEmployee>().Where(row => row.Emp_No == employeeNumber)
                  .Select(row => new LogEmployeeInfoForEdit
                  {
                      Id = row.Id,

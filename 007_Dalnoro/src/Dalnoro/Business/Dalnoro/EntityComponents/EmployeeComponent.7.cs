@@ -38,7 +38,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             // enrollType may combine several flags, so each flag is queried on its own and the
             // employee numbers from all matches are pooled.
-            foreach (Enum enrollTypeItem in Utility.EnumToList(enrollType))
+            foreach (Enum enrollTypeItem in EnumHelper.GetTrueFlags(enrollType))
             {
                 // The None member is skipped so it never becomes a template condition.
                 if (((EnrollTypeEnumeration)enrollTypeItem) != EnrollTypeEnumeration.None)
@@ -52,7 +52,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             #region set condition for emp_no
 
-            Criteria<EmployeeSummaryInformation> wheres = (Criteria<EmployeeSummaryInformation>)predicate;
+            Criteria<EmployeeSummaryInformation> wheres = predicate.Criteria;
 
             // Employee numbers are de-duplicated before being added as an equality condition on
             // Emp_No.
