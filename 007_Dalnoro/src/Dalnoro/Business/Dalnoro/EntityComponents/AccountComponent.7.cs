@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Sockets;
 using System.Security.Cryptography;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

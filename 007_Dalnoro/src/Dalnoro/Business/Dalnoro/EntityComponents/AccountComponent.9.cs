@@ -11,6 +11,7 @@ using Dalnoro.ServiceShared;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Common.Predicate;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 #endregion
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

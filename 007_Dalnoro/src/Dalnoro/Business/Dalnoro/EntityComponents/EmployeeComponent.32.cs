@@ -10,6 +10,7 @@ using Dalnoro.Business.Shared.Cache;
 using System.Transactions;
 using Dalnoro.Common;
 using MD.PersianDateTime;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 #pragma warning disable 1591
 

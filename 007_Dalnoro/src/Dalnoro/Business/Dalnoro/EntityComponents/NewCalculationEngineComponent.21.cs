@@ -11,6 +11,7 @@ using Dalnoro.Business.Shared.Components;
 using VM = Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

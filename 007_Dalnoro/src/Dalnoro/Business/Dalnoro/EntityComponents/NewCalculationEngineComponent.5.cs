@@ -7,6 +7,7 @@ using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.Dto;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -16,6 +16,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.CustomRoutine;
+using Dalnoro.ServiceShared.Dto.Dalnoro;
 
 
 #endregion

@@ -13,6 +13,7 @@ using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using LinqKit;
+using Dalnoro.Data;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -15,6 +15,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Transactions;
+using Dalnoro.ServiceProxy.HardwareServiceReference;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -19,6 +19,7 @@ using System.Data.SqlClient;
 using Dalnoro.CustomRoutine;
 using System.Text.RegularExpressions;
 using LinqKit;
+using Dalnoro.Data;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

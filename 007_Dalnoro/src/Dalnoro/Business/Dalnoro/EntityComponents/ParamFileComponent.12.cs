@@ -19,6 +19,7 @@ using System.ServiceModel;
 using Dalnoro.Data.CustomValidation;
 
 using Dalnoro.Framework.BusinessBase;
+using Dalnoro.ServiceProxy.HardwareServiceReference;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
