@@ -1,3 +1,4 @@
+using ServiceShared.ServiceLayerShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     using global::Dalnoro.Business.Shared;
@@ -94,7 +95,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var id = (OnlyUdaEnumeration)(int)Math.Pow(2, item.AccessId);
                 if (!uda.HasFlag(id))
                 {
-                    throw new OperationResultException(OperationResultStatus.ACCESS_SETTING_INVALID_UDA);
+                    throw new InputParameterValidationException(OperationResultStatus.ACCESS_SETTING_INVALID_UDA);
                 }
             }
         }
@@ -108,7 +109,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var id = (ApplicationEnum)(int)Math.Pow(2, item.AccessId);
                 if (!uda.HasFlag(id))
                 {
-                    throw new OperationResultException(OperationResultStatus.ACCESS_SETTING_INVALID_THEM);
+                    throw new InputParameterValidationException(OperationResultStatus.ACCESS_SETTING_INVALID_THEM);
                 }
             }
         }
@@ -156,7 +157,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // the first offending user.
                 if (iteam.UserGroups.Count() > 1)
                 {
-                    throw new OperationResultException(OperationResultStatus.DIGITAL_FAX_USER_NOT_DELIEVER_FAX);
+                    throw new InputParameterValidationException(OperationResultStatus.DIGITAL_FAX_USER_NOT_DELIEVER_FAX);
                 }
                 var id = iteam.GroupId;
                 // A null GroupId skips the default-group check, so users without a group pass as
@@ -165,7 +166,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     if (!GroupId.GetDefaultGroupId().Contains(id.Value))
                     {
-                        throw new OperationResultException(OperationResultStatus.DIGITAL_FAX_USER_NOT_DELIEVER_FAX);
+                        throw new InputParameterValidationException(OperationResultStatus.DIGITAL_FAX_USER_NOT_DELIEVER_FAX);
                     }
                 }
             }

@@ -7,6 +7,7 @@ using System.Linq;
 
 using System.Data.Entity.Core.Objects;
 using Dalnoro.Common;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -20,7 +21,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (UserCache.GetByUsername(model.Username).IsNotNull())
             {
-                throw new JsonResultException(OperationResultStatus.UserNameExists);
+                throw new InputParameterValidationException(OperationResultStatus.UserNameExists);
             }
 
             // Second username check ignores case under the current culture and treats a null
@@ -57,7 +58,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 (int)model.DalnoroAccessDomainEnum == (int)DalnoroDomain.Bank
                 && row.BranchCode == model.BranchCode)))
             {
-                throw new JsonResultException(OperationResultStatus.UserMultipleDataExists);
+                throw new InputParameterValidationException(OperationResultStatus.UserMultipleDataExists);
             }
         }
     }

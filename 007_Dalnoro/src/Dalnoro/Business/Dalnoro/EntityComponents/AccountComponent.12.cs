@@ -8,6 +8,7 @@ using Dalnoro.Common;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -24,7 +25,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // null Username is compared as a non-null string.
             if (SelectUserCaches(row => String.Equals(row.Username, StringMethods.ToNotNullString(accessArea.Username), StringComparison.Ordinal) && row.UserId != accessArea.UserId).Any())
             {
-                throw new DalnoroException(OperationResultStatus.Forbidden, MessageResources.NoAccessRight);
+                throw new InputParameterValidationException(OperationResultStatus.Forbidden, MessageResources.NoAccessRight);
             }
 
             // A blank directory login is not checked, so many users may leave it empty.
@@ -32,7 +33,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 if (SelectUserCaches(row => String.Equals(row.ActiveDirectoryUsername, StringMethods.ToNotNullString(accessArea.ActiveDirectoryUsername), StringComparison.Ordinal) && row.UserId != accessArea.UserId).Any())
                 {
-                    throw new DalnoroException(OperationResultStatus.Forbidden, MessageResources.NoAccessRight);
+                    throw new InputParameterValidationException(OperationResultStatus.Forbidden, MessageResources.NoAccessRight);
                 }
             }
             if (FindUserCacheByKey(accessArea.UserId) == null)
@@ -45,7 +46,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (CollectionHelper.IsCollectionNotNullOrEmpty(SelectUserCaches(row => (int)row.DalnoroAccessDomainEnum == (int)DalnoroAccessDomainEnum.Administration && row.BranchCode == accessArea.BranchCode && row.UserId != accessArea.UserId)))
             {
-                throw new DalnoroException(OperationResultStatus.Forbidden);
+                throw new InputParameterValidationException(OperationResultStatus.Forbidden);
             }
         }
     }

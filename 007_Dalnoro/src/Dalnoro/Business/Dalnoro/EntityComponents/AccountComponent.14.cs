@@ -11,6 +11,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Text;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -69,7 +70,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             Guid? currentUserID = Security.CurrentUserID;
             if (currentUserID == null)
             {
-                throw new BusinessException(OperationResultStatus.FAILED_IS_CURRENT_USER_NULL);
+                throw new InputParameterValidationException(OperationResultStatus.FAILED_IS_CURRENT_USER_NULL);
             }
 
             // Validate the caller's builder before its include list is replaced.
@@ -101,7 +102,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (userActivity == null)
             {
-                throw new BusinessException(OperationResultStatus.IS_POINTER_NULL);
+                throw new InputParameterValidationException(OperationResultStatus.IS_POINTER_NULL);
             }
             var bizExceptBuilder = new List<OperationResultStatus>();
 
@@ -160,7 +161,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             Guid? currentUserID = Security.CurrentUserID;
             if (currentUserID == null)
             {
-                throw new BusinessException(OperationResultStatus.FAILED_IS_CURRENT_USER_NULL);
+                throw new InputParameterValidationException(OperationResultStatus.FAILED_IS_CURRENT_USER_NULL);
             }
 
             var IDs = userProfiles.Select(q => q.UserProfileId).ToList();
@@ -173,7 +174,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // The message lists every rejected id, joined by commas, for example "id1,id2".
                 string duplicateIDs = string.Join(",", IDs.Where(q => !permittedUserIds.Contains(q)));
 
-                throw new BusinessException(OperationResultStatus.SAVE_FAILED_DUPLICATE_UID, string.Format(Resources.Resources.BIZVALIDATION_SHOW_RULENAME_FORMAT, duplicateIDs));
+                throw new InputParameterValidationException(OperationResultStatus.SAVE_FAILED_DUPLICATE_UID, string.Format(Resources.Resources.BIZVALIDATION_SHOW_RULENAME_FORMAT, duplicateIDs));
             }
 
             #region Fetch From Database
@@ -255,7 +256,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             Guid? currentUserID = Security.CurrentUserID;
             if (currentUserID == null)
             {
-                throw new BusinessException(OperationResultStatus.FAILED_IS_CURRENT_USER_NULL);
+                throw new InputParameterValidationException(OperationResultStatus.FAILED_IS_CURRENT_USER_NULL);
             }
 
             // Authorization is checked only after a current user is known.
@@ -293,7 +294,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (userProfile == null)
             {
-                throw new BusinessException(OperationResultStatus.IS_POINTER_NULL);
+                throw new InputParameterValidationException(OperationResultStatus.IS_POINTER_NULL);
             }
             var bizExceptBuilder = new List<OperationResultStatus>();
 

@@ -10,6 +10,7 @@ using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -27,12 +28,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         private IQueryable<UserProfile> GetUserProfilesQuery(ServicePredicateBuilder<UserProfile> spb)
         {
             if (spb == null)
-                throw new DalnoroException(OperationResultStatus.GetObjectPredicateNotSet);
+                throw new InputParameterValidationException(OperationResultStatus.GetObjectPredicateNotSet);
 
             var currentUserId = CurrentUserId;
 
             if (currentUserId == null)
-                throw new DalnoroException(OperationResultStatus.CurrentUserIdIsNull);
+                throw new InputParameterValidationException(OperationResultStatus.CurrentUserIdIsNull);
 
             var userBo = new UserProfileBusinessObject(Component);
 

@@ -7,6 +7,7 @@ using System.Transactions;
 using System.Linq;
 using Dalnoro.Data;
 using System.Collections.Generic;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -19,7 +20,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public User UpdateUserWorkFlowRelatedInformation(User entity)
         {
             if (entity == null)
-                throw new DalnoroServiceProblem(OperationResultStatus.ObjectIdentificationIsNotGiven);
+                throw new InputParameterValidationException(OperationResultStatus.ObjectIdentificationIsNotGiven);
 
             var entityBusinessObject = new UserBusinessObject(Database);
             var entityFunctionBusinessObject = new UserFunctionBusinessObject(Database);

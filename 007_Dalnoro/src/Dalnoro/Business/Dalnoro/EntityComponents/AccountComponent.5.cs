@@ -7,6 +7,7 @@ using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Business.Shared.Cache;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -16,7 +17,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (string.IsNullOrEmpty(username))
             {
-                throw new DalnoroException(OperationResultStatus.UsernameNullOrEmpty);
+                throw new InputParameterValidationException(OperationResultStatus.UsernameNullOrEmpty);
             }
 
             if (navigationProperties == null)
@@ -28,7 +29,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var user = SelectUsers(row => row.Username.ToLower() == username.ToLower(), navigationProperties).FirstOrDefault();
             if (user == null)
             {
-                throw new DalnoroException(OperationResultStatus.CouldNotFindSpecifiedUsername);
+                throw new InputParameterValidationException(OperationResultStatus.CouldNotFindSpecifiedUsername);
             }
 
             // Users whose Applications is exactly Other skip the check and are returned whatever
@@ -41,7 +42,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // InvalidOperationException here instead of a DalnoroException.
                 if (!user.Applications.HasFlag(app.Value))
                 {
-                    throw new DalnoroException(OperationResultStatus.userAndApp_must_be_same);
+                    throw new InputParameterValidationException(OperationResultStatus.userAndApp_must_be_same);
                 }
             }
 
@@ -52,7 +53,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (string.IsNullOrEmpty(username))
             {
-                throw new DalnoroException(OperationResultStatus.UsernameNullOrEmpty);
+                throw new InputParameterValidationException(OperationResultStatus.UsernameNullOrEmpty);
             }
 
             if (navigationProperties == null)
@@ -66,7 +67,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var user = SelectUsers(row => row.ActiveDirectoryUsername.ToLower() == username.ToLower(), navigationProperties).FirstOrDefault();
             if (user == null)
             {
-                throw new DalnoroException(OperationResultStatus.CouldNotFindSpecifiedUsername);
+                throw new InputParameterValidationException(OperationResultStatus.CouldNotFindSpecifiedUsername);
             }
 
             if (user.Applications != ApplicationEnum.Other)
@@ -74,7 +75,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 ApplicationEnum? app = GetUserInfo().AppId;
                 if (!user.Applications.HasFlag(app.Value))
                 {
-                    throw new DalnoroException(OperationResultStatus.userAndApp_must_be_same);
+                    throw new InputParameterValidationException(OperationResultStatus.userAndApp_must_be_same);
                 }
             }
 
@@ -85,7 +86,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (string.IsNullOrEmpty(nationalId))
             {
-                throw new DalnoroException(OperationResultStatus.NationalIdNullOrEmpty);
+                throw new InputParameterValidationException(OperationResultStatus.NationalIdNullOrEmpty);
             }
 
             if (navigationProperties == null)
@@ -99,7 +100,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var employee = employeeComponent.QueryEmployees2(row => row.NationalId == nationalId, new List<string>()).FirstOrDefault();
                 if (employee == null)
                 {
-                    throw new DalnoroException(OperationResultStatus.CouldNotFindSpecifiedNationalId);
+                    throw new InputParameterValidationException(OperationResultStatus.CouldNotFindSpecifiedNationalId);
                 }
 
                 empNo = employee.Emp_No;
@@ -111,7 +112,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var user = SelectUsers(row => row.Emp_No == empNo, navigationProperties).FirstOrDefault();
             if (user == null)
             {
-                throw new DalnoroException(OperationResultStatus.CouldNotFindSpecifiedNationalId);
+                throw new InputParameterValidationException(OperationResultStatus.CouldNotFindSpecifiedNationalId);
             }
 
             if (user.Applications != ApplicationEnum.Other)
@@ -119,7 +120,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 ApplicationEnum? app = GetUserInfo().AppId;
                 if (!user.Applications.HasFlag(app.Value))
                 {
-                    throw new DalnoroException(OperationResultStatus.userAndApp_must_be_same);
+                    throw new InputParameterValidationException(OperationResultStatus.userAndApp_must_be_same);
                 }
             }
 
@@ -134,7 +135,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // null and this branch does not run.
             if (myUser == null)
             {
-                throw new DalnoroException(OperationResultStatus.UsernameOrPasswordIsIncorrect);
+                throw new InputParameterValidationException(OperationResultStatus.UsernameOrPasswordIsIncorrect);
             }
 
             bool access = false;
@@ -161,7 +162,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (!access)
             {
-                throw new DalnoroException(OperationResultStatus.Access_Denied);
+                throw new InputParameterValidationException(OperationResultStatus.Access_Denied);
             }
 
             using (SharedAccountComponent sharedAccountComponent = new SharedAccountComponent(GetUserInfo()))

@@ -16,6 +16,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Transactions;
 using SharedAccountComponent = Dalnoro.Business.Shared.Components.SharedAccountComponent;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -80,7 +81,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 return true;
 
             if (predicate == null)
-                throw new BrokenBusinessRuleException(OperationResultStatus.UnExpectedError);
+                throw new InputParameterValidationException(OperationResultStatus.UnExpectedError);
 
             var addActions = new List<KeyValuePair<string, object>>();
 
@@ -89,11 +90,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             Guid? currentUserId = CurrentUserId;
             if (!currentUserId.HasValue)
-                throw new BrokenBusinessRuleException(OperationResultStatus.UnExpectedError);
+                throw new InputParameterValidationException(OperationResultStatus.UnExpectedError);
 
             ApplicationEnum? currentApplication = CurrentApplication;
             if (!currentApplication.HasValue)
-                throw new BrokenBusinessRuleException(OperationResultStatus.UnExpectedError);
+                throw new InputParameterValidationException(OperationResultStatus.UnExpectedError);
 
             // Keys are normalized before validation. OnlyUda is renamed to UserAccessSetting, and
             // every other key, ApplicationId included, passes through unchanged. A caller may
@@ -129,7 +130,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (applicationKeys.Count != extraKeys.Count)
             {
                 var resultValue = string.Join(delimiter, applicationKeys.Where(item => !extraKeys.Contains(item)));
-                throw new BrokenBusinessRuleException(OperationResultStatus.InvalidParameter
+                throw new InputParameterValidationException(OperationResultStatus.InvalidParameter
                     , string.Format(ResourceHelper.InvalidParameterFormat, resultValue)
                     );
             }
@@ -149,7 +150,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (applicationKeys.Count != userProperties.Count)
             {
                 var resultValue = string.Join(delimiter, applicationKeys.Where(item => userProperties.All(o => o.Name != item)));
-                throw new BrokenBusinessRuleException(OperationResultStatus.InvalidParameter
+                throw new InputParameterValidationException(OperationResultStatus.InvalidParameter
                     , string.Format(ResourceHelper.InvalidParameterFormat, resultValue)
                     );
             }
@@ -167,7 +168,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 PropertyInfo property = userProperties.FirstOrDefault(item => item.Name == action.Key);
                 if (property == null)
-                    throw new BrokenBusinessRuleException(OperationResultStatus.InvalidParameter
+                    throw new InputParameterValidationException(OperationResultStatus.InvalidParameter
                            , string.Format(ResourceHelper.InvalidParameterFormat, action.Key)
                            );
 
@@ -245,7 +246,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             catch (Exception e)
             {
                 CacheProvider.BusinessPermissionCache.Clear();
-                throw new BrokenBusinessRuleException(OperationResultStatus.UnExpectedError
+                throw new InputParameterValidationException(OperationResultStatus.UnExpectedError
                     , string.Format(ResourceHelper.ExceptionFormat, "User", e.Message, "User id can not detemined"));
             }
 
@@ -257,7 +258,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var currentUserId = CurrentUserId;
             if (!currentUserId.HasValue)
             {
-                throw new BrokenBusinessRuleException(OperationResultStatus.UnExpectedError);
+                throw new InputParameterValidationException(OperationResultStatus.UnExpectedError);
             }
 
             // CurrentUserId is read again here, and the lookup uses this second value.
@@ -268,7 +269,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // empty result.
             if (userCache == null)
             {
-                throw new BrokenBusinessRuleException(OperationResultStatus.UnExpectedError);
+                throw new InputParameterValidationException(OperationResultStatus.UnExpectedError);
             }
 
             return userCache;

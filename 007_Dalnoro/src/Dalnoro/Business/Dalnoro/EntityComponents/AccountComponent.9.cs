@@ -12,6 +12,7 @@ using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Common.Predicate;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using ServiceShared.ServiceLayerShared;
 #endregion
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
@@ -75,7 +76,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // A null builder is reported as SequenceContainsNoElements rather than an argument
             // error.
             if (servicePredicate == null)
-                throw new DalnoroException(OperationResultStatus.SequenceContainsNoElements);
+                throw new InputParameterValidationException(OperationResultStatus.SequenceContainsNoElements);
 
             return this.BuildQuery(this.GetUserBusinessObject(), servicePredicate);
         }
@@ -83,7 +84,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         internal IQueryable<User> BuildUserQuery(ServicePredicateBuilder<User> servicePredicate)
         {
             if (servicePredicate == null)
-                throw new DalnoroException(OperationResultStatus.SequenceContainsNoElements);
+                throw new InputParameterValidationException(OperationResultStatus.SequenceContainsNoElements);
 
             Guid portalId = this.ExecutionOptions.PortalId.GetValueOrThrowEx(OperationResultStatus.InvalidSessionInformationOnDBContext);
 
@@ -106,7 +107,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         internal IQueryable<User> BuildFilteredUserQuery(Expression<Func<User, bool>> predicate, List<string> includes = null)
         {
             if (predicate == null)
-                throw new DalnoroException(OperationResultStatus.SequenceContainsNoElements);
+                throw new InputParameterValidationException(OperationResultStatus.SequenceContainsNoElements);
 
             // Only validates the session's portal; a missing portal aborts the query with
             // InvalidSessionInformationOnDBContext.

@@ -13,6 +13,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using ServiceShared;
 using System.Linq.Expressions;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -179,7 +180,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             Guid? userId = SharedParameter.UserSerial;
             if (!userId.HasValue)
-                throw new DalnoroFaultException(OperationResultStatus.UserNotFound);
+                throw new InputParameterValidationException(OperationResultStatus.UserNotFound);
 
             Expression<Func<BranchCache, bool>> expression = q => true;
             expression = LinqKit.PredicateBuilder.And(
@@ -196,11 +197,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         internal IQueryable<Branch> QueryCurrentUserBranches(Expression<Func<Branch, bool>> predicate, List<string> notLoadingAssociationsProperties = null)
         {
             if (predicate == null)
-                throw new DalnoroFaultException(OperationResultStatus.IllegalRequest);
+                throw new InputParameterValidationException(OperationResultStatus.IllegalRequest);
 
             Guid? userId = SharedParameter.UserSerial;
             if (!userId.HasValue)
-                throw new DalnoroFaultException(OperationResultStatus.UserNotFound);
+                throw new InputParameterValidationException(OperationResultStatus.UserNotFound);
 
             var branchBusinessObject = NewFramework.BranchBusinessObject(Database);
             Expression<Func<Branch, bool>> expression = q => true;
@@ -220,11 +221,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var branchBusinessObject = NewFramework.BranchBusinessObject(Database);
             Criteria<Branch> criteria = predicate == null ? null : predicate.Criteria;
             if (criteria == null)
-                throw new DalnoroFaultException(OperationResultStatus.IllegalRequest);
+                throw new InputParameterValidationException(OperationResultStatus.IllegalRequest);
 
             Guid? userId = SharedParameter.UserSerial;
             if (!userId.HasValue)
-                throw new DalnoroFaultException(OperationResultStatus.UserNotFound);
+                throw new InputParameterValidationException(OperationResultStatus.UserNotFound);
 
             predicate.Criteria = predicate.Criteria.And(SetRestrictionForUser());
             return branchBusinessObject.Search(predicate);
@@ -280,28 +281,28 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             //we want to have true for account
             if (!AccountActivation.IsActive())
-                throw new DalnoroFaultException(OperationResultStatus.NeedActivationKey);
+                throw new InputParameterValidationException(OperationResultStatus.NeedActivationKey);
 
             if (entity.IsDeleted)
-                throw new DalnoroFaultException(OperationResultStatus.IllegalRequest);
+                throw new InputParameterValidationException(OperationResultStatus.IllegalRequest);
             if (string.IsNullOrWhiteSpace(username))
-                throw new DalnoroFaultException(OperationResultStatus.BranchUsernameInvalid);
+                throw new InputParameterValidationException(OperationResultStatus.BranchUsernameInvalid);
             if (string.IsNullOrWhiteSpace(password))
-                throw new DalnoroFaultException(OperationResultStatus.BranchUserPasswordInvalid);
+                throw new InputParameterValidationException(OperationResultStatus.BranchUserPasswordInvalid);
 
             using (var accountBusinessObject = NewFramework.AccountComponent(Database, SharedParameter))
             {
                 var existingUsers = accountBusinessObject.SelectUserCaches(row => string.Equals(row.Username, username, StringComparison.Ordinal));
                 if (CollectionHelper.IsCollectionNotNullOrEmpty(existingUsers))
                 {
-                    throw new DalnoroFaultException(OperationResultStatus.BranchUsernameExistence);
+                    throw new InputParameterValidationException(OperationResultStatus.BranchUsernameExistence);
                 }
             }
 
             var exist = FindCachedBranchByCode(entity.BranchCode);
             if (exist != null)
             {
-                throw new DalnoroFaultException(OperationResultStatus.EntityAlreadyExist);
+                throw new InputParameterValidationException(OperationResultStatus.EntityAlreadyExist);
             }
         }
 

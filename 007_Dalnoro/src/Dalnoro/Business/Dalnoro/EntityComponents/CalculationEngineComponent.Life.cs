@@ -10,6 +10,7 @@ using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
 using Singletons;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents {
     public partial class CalculationEngineComponent : BaseComponent {
@@ -46,7 +47,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents {
                 // before any employee query or calculation, so an empty selection fails without
                 // doing the expensive work.
                 if (excelInfo == null || excelInfo.Cards == null || !excelInfo.Cards.Any()) {
-                    throw new DalririxException(OperationResultStatus.SUMMARY_STATUS_INVALID_CARDS_COMBOBOX);
+                    throw new InputParameterValidationException(OperationResultStatus.SUMMARY_STATUS_INVALID_CARDS_COMBOBOX);
                 }
 
                 var metaInformationList = new List<CalculationEmployeeWorkData>();

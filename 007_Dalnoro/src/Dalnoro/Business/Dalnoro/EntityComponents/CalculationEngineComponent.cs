@@ -8,6 +8,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
 using ServiceShared;
 using Singletons;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -50,7 +51,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // already run.
                 if (fields == null)
                 {
-                    throw new DalnoroSystemException(OperationResultStatus.UnSpecified);
+                    throw new InputParameterValidationException(OperationResultStatus.UnSpecified);
                 }
 
                 var employeeNos = employeeComponent.GetEmployeeSummaries(predicate)

@@ -17,6 +17,7 @@ using System.Text;
 using System.Linq.Expressions;
 using System.Reflection;
 using MD.PersianDateTime;
+using ServiceShared.ServiceLayerShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
 	public partial class CalendarComponent : BaseComponent
@@ -58,7 +59,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 		public List<CalendarStandardFormat> ZaltaVelGetCalendarStandardFormat(PersianDateTime startDate, PersianDateTime endDate)
 		{
 			if (startDate.ToDateTime() > endDate.ToDateTime())
-				throw new DalnoroException(OperationResultStatus.StartedEndedAtMustDiffers);
+				throw new InputParameterValidationException(OperationResultStatus.StartedEndedAtMustDiffers);
 
 			return GetCalendarStandardFormat(Database.ZaltaVelCalendarSet.GetCalendarByDateRange(startDate, endDate), startDate, endDate);
 		}
@@ -82,7 +83,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 			// transaction starts.
 			if (!Enum.IsDefined(typeof(DayStatusEmployeeWorkProgramEnumeration), dayStatus) || dayStatus == DayStatusEmployeeWorkProgramEnumeration.None || dayStatus == DayStatusEmployeeWorkProgramEnumeration.Unknown)
 			{
-				throw new DalnoroException(OperationResultStatus.CalenTypeIsNotSupportedInThisSituation);
+				throw new InputParameterValidationException(OperationResultStatus.CalenTypeIsNotSupportedInThisSituation);
 			}
 
 			var groups = new List<short>();
@@ -139,7 +140,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 			if (endYear < startYear || (
 				(endYear == startYear) && (endMonth < startMonth)))
 			{
-				throw new DalnoroException(OperationResultStatus.StartedEndedAtMustDiffers);
+				throw new InputParameterValidationException(OperationResultStatus.StartedEndedAtMustDiffers);
 			}
 			var startDate = new PersianDateTime(startYear, startMonth, 1);
 			// The end date is the last day of the end month, so the whole month is included.
@@ -175,7 +176,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 			// day per record.
 			if (startDate.ToDateTime() > endDate.ToDateTime())
 			{
-				throw new DalnoroException(OperationResultStatus.CalengencyTimeMustBeDaysNotDateTime);
+				throw new InputParameterValidationException(OperationResultStatus.CalengencyTimeMustBeDaysNotDateTime);
 			}
 			return GetCalendarStandardFormat(GetCalendar(branchCodes, startDate, endDate), startDate, endDate);
 		}
@@ -189,7 +190,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 				// anything else throws. An empty result is returned as it is.
 				if (calendar.Count != 30 || calendar.Select(q => q.MonthNumber).Distinct().Count() != 1)
 				{
-					throw new DalnoroException(OperationResultStatus.CalendarNotCompelete);
+					throw new InputParameterValidationException(OperationResultStatus.CalendarNotCompelete);
 				}
 			}
 
@@ -217,7 +218,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 		{
 			var currentUserCode = SharedParameter.UserCode;
 			if (currentUserCode == null)
-				throw new DalnoroException(OperationResultStatus.NoUserLogedIn);
+				throw new InputParameterValidationException(OperationResultStatus.NoUserLogedIn);
 
 			// Starts from an always-true expression so the caller's filter and the branch filter
 			// can be combined with And. Expand inlines LinqKit invocations so Entity Framework can
@@ -274,7 +275,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 					var currentBranch = branchComponent.FindCachedBranchByCode(currentUser.UserAssignToPartyGroupCode);
 					if (currentBranch == null)
 					{
-						throw new DalnoroException(OperationResultStatus.TargetBranchNotFound);
+						throw new InputParameterValidationException(OperationResultStatus.TargetBranchNotFound);
 					}
 
 					// Only a general manager assigned to the central branch sees every branch.
@@ -343,7 +344,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 		{
 			if (calen == null)
 			{
-				throw new DalnoroException(OperationResultStatus.CalenIsNull);
+				throw new InputParameterValidationException(OperationResultStatus.CalenIsNull);
 			}
 			var errors = new List<OperationResultStatus>();
 			if (calen.MonthNumber < 1 || calen.MonthNumber > 12)

@@ -20,6 +20,7 @@ using Dalnoro.Data.CustomValidation;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using System.Transactions;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -128,13 +129,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 // A null predicate is rejected up front, so the permit combination never receives
                 // null.
-                throw new DalnoroException(OperationResultStatus.Card_OPR_PredictNullValue);
+                throw new InputParameterValidationException(OperationResultStatus.Card_OPR_PredictNullValue);
             }
 
             // Permit filters depend on the current user. Without a user id, the query is refused.
             if (!this.SharedParameter.UserSerial.HasValue)
             {
-                throw new DalnoroException(OperationResultStatus.Card_OPR_UserIdNotExist);
+                throw new InputParameterValidationException(OperationResultStatus.Card_OPR_UserIdNotExist);
             }
             CardBusinessObject companyObject = new CardBusinessObject(this.Database);
 
@@ -216,7 +217,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Cache lookups filtered by permits need a user id, just like the database queries.
             if (!this.SharedParameter.UserSerial.HasValue)
             {
-                throw new DalnoroException(OperationResultStatus.Card_OPR_UserIdNotExist);
+                throw new InputParameterValidationException(OperationResultStatus.Card_OPR_UserIdNotExist);
             }
             // The permit filter is applied on top of the caller's predicate. The cache is then
             // filtered in memory through QueryCardCaches.
@@ -229,11 +230,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (predicate == null)
             {
-                throw new DalnoroException(OperationResultStatus.Card_OPR_PredictNullValue);
+                throw new InputParameterValidationException(OperationResultStatus.Card_OPR_PredictNullValue);
             }
             if (!this.SharedParameter.UserSerial.HasValue)
             {
-                throw new DalnoroException(OperationResultStatus.Card_OPR_UserIdNotExist);
+                throw new InputParameterValidationException(OperationResultStatus.Card_OPR_UserIdNotExist);
             }
             BranchCardBusinessObject companyObject = new BranchCardBusinessObject(this.Database);
 
@@ -259,11 +260,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             BranchCardBusinessObject companyObject = new BranchCardBusinessObject(this.Database);
             if (predicate == null)
             {
-                throw new DalnoroException(OperationResultStatus.Card_OPR_PredictNullValue);
+                throw new InputParameterValidationException(OperationResultStatus.Card_OPR_PredictNullValue);
             }
             if (!this.SharedParameter.UserSerial.HasValue)
             {
-                throw new DalnoroException(OperationResultStatus.Card_OPR_UserIdNotExist);
+                throw new InputParameterValidationException(OperationResultStatus.Card_OPR_UserIdNotExist);
             }
 
             // Same rule as for cards: the permit filter is always combined using AND with the
@@ -335,7 +336,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var branchCache = branch.SearchCachedBranches(row => row.IsHeadOffice).FirstOrDefault();
                 if (branchCache == null)
                 {
-                    throw new DalnoroException(OperationResultStatus.Card_OPR_UnDefineHeadOffice);
+                    throw new InputParameterValidationException(OperationResultStatus.Card_OPR_UnDefineHeadOffice);
                 }
 
                 Expression<Func<BranchCard, bool>> predicate1 = (row => row.BranchCode == branchCache.BranchCode);
@@ -400,7 +401,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (branchCard == null)
             {
-                throw new DalnoroException(OperationResultStatus.Card_OPR_PredictNullValue);
+                throw new InputParameterValidationException(OperationResultStatus.Card_OPR_PredictNullValue);
             }
             List<OperationResultStatus> exceptionMessages = new List<OperationResultStatus>();
 
@@ -510,7 +511,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (cardType == null)
             {
-                throw new DalnoroException(OperationResultStatus.CardType_OPR_PredictNullValue);
+                throw new InputParameterValidationException(OperationResultStatus.CardType_OPR_PredictNullValue);
             }
             List<OperationResultStatus> exceptionMessages = new List<OperationResultStatus>();
 

@@ -10,6 +10,7 @@ using Dalnoro.Business.Shared;
 using MD.PersianDateTime;
 using System.Transactions;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -46,7 +47,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         private static List<OperationResultStatus> ValidateOver(Over over)
         {
             if (over == null)
-                throw new ServiceValidationException(OperationResultStatus.ErrorInputParameter);
+                throw new InputParameterValidationException(OperationResultStatus.ErrorInputParameter);
             var result = new List<OperationResultStatus>();
             // Every failed rule adds its own status instead of returning early, so the caller gets
             // all problems of the record at once; an empty list means the record passed.
@@ -203,7 +204,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public EzReason AddEzReason(EzReason entity)
         {
             if (entity == null)
-                throw new ServiceValidationException(OperationResultStatus.ErrorInputParameter);
+                throw new InputParameterValidationException(OperationResultStatus.ErrorInputParameter);
             ValidateReason(entity);
             EnsureReasonCodeUnique(entity);
             entity.CreatorUserId = GetCurrentUserId();

@@ -17,6 +17,7 @@ using DalnoroDbProcedureExecuter = Dalnoro.Data.DalnoroDbProcedureExecuter;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Logic;
 using LinqKit;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -25,10 +26,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public List<DataFile> PublicSearchForCurrentUserDataFile(ServicePredicateBuilder<DataFile> predicate)
         {
             if (predicate == null)
-                throw new BLException(OperationResultStatus.ServicePredicateIsNull);
+                throw new InputParameterValidationException(OperationResultStatus.ServicePredicateIsNull);
             var userId = SharedParameter();
             if (userId == null)
-                throw new BLException(OperationResultStatus.CurrentUserIdIsNull);
+                throw new InputParameterValidationException(OperationResultStatus.CurrentUserIdIsNull);
             using (var employeeCmp = new EmployeeComponent(Database, userId))
             {
                 #region CalculatekScope

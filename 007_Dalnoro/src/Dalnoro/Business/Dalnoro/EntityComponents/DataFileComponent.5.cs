@@ -14,6 +14,7 @@ using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.SharedConcepts.Helpers;
 using Dalnoro.Common;
 using MD.PersianDateTime;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -23,7 +24,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (attendanceInformation == null)
             {
-                throw new DalnoroException(OperationResultStatus.DataIsNotReachable);
+                throw new InputParameterValidationException(OperationResultStatus.DataIsNotReachable);
             }
             // Values above 3 are accepted only as 4 or 5, while 0 to 3 pass with no check here.
             if (attendanceInformation.InOutStatus > 3)
@@ -31,7 +32,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 if (!attendanceInformation.InOutStatus.In_(4, 5))
                 {
                     string strMsg = ExternalResourcesHelper.GetString("MsgMealStatusIsInProperly", EmployeeInformationComponent.StringsCulture);
-                    throw new DalnoroException(OperationResultStatus.InvalidParameters,
+                    throw new InputParameterValidationException(OperationResultStatus.InvalidParameters,
                         string.Format(CultureInfo.CurrentCulture, strMsg, "OldTime", 4
                         , 5, attendanceInformation.InOutStatus));
                 }
@@ -42,7 +43,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 return;
             }
             string strMsg2 = ExternalResourcesHelper.GetString("MsgMealStatusIsInProperly", EmployeeInformationComponent.StringsCulture);
-            throw new DalnoroException(OperationResultStatus.InvalidParameters,
+            throw new InputParameterValidationException(OperationResultStatus.InvalidParameters,
                         string.Format(CultureInfo.CurrentCulture, strMsg2, "Time", 1
                         , 2, attendanceInformation.MealStatus));
         }
@@ -53,7 +54,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (!attendanceInformation.InOutStatus.In_(4, 5))
             {
                 string strMsg = ExternalResourcesHelper.GetString("MsgMealStatusIsInProperly", EmployeeInformationComponent.StringsCulture);
-                throw new DalnoroException(OperationResultStatus.InvalidParameters,
+                throw new InputParameterValidationException(OperationResultStatus.InvalidParameters,
                             string.Format(CultureInfo.CurrentCulture, strMsg, "OldTime", 4
                             , 5, attendanceInformation.InOutStatus));
             }
@@ -71,7 +72,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // An empty cardNumbers array rejects every card that did not return above.
             if (cardNumbers.All(p => p != attendanceInformation.MealReserveTypeId))
             {
-                throw new DalnoroException(OperationResultStatus.InvalidParameter);
+                throw new InputParameterValidationException(OperationResultStatus.InvalidParameter);
             }
         }
 
@@ -80,7 +81,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (!attendanceInformation.InOutStatus.In_(4, 5))
             {
                 string strMsg = ExternalResourcesHelper.GetString("MsgMealStatusIsInProperly", EmployeeInformationComponent.StringsCulture);
-                throw new DalnoroException(OperationResultStatus.InvalidParameters,
+                throw new InputParameterValidationException(OperationResultStatus.InvalidParameters,
                             string.Format(CultureInfo.CurrentCulture, strMsg, "OldTime", 4
                             , 5, attendanceInformation.InOutStatus));
             }
@@ -95,7 +96,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (cardNumbers.All(p => p != attendanceInformation.MealReserveTypeId))
             {
-                throw new DalnoroException(OperationResultStatus.InvalidParameter);
+                throw new InputParameterValidationException(OperationResultStatus.InvalidParameter);
             }
         }
 
@@ -107,7 +108,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (predicate == null)
             {
-                throw new DalnoroException(OperationResultStatus.InvalidParameters);
+                throw new InputParameterValidationException(OperationResultStatus.InvalidParameters);
             }
             return this.Database.LogDataFile.Where(predicate.Expand()).ToList();
         }

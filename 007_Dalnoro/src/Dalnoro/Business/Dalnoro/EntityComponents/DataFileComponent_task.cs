@@ -6,6 +6,7 @@ using MD.PersianDateTime;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -53,12 +54,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (rowData.IsCollectionNullOrEmpty())
             {
-                throw new WarningException(OperationResultStatus.RDNE);
+                throw new InputParameterValidationException(OperationResultStatus.RDNE);
             }
 
             if (rowData.Length < 0x14)
             {
-                throw new WarningException(OperationResultStatus.FmIWLE);
+                throw new InputParameterValidationException(OperationResultStatus.FmIWLE);
             }
 
             short deviceId = BitConverter.ToInt16(rowData, 0x0);
@@ -66,7 +67,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (!typeof(DeviceTypes).IsEnumDefined(device))
             {
-                throw new WarningException(OperationResultStatus.IDT);
+                throw new InputParameterValidationException(OperationResultStatus.IDT);
             }
 
             DeviceTypes type = (DeviceTypes)device;
@@ -74,7 +75,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Files from this device type are refused outright, even though the type is defined.
             if (type == DeviceTypes.Phantom)
             {
-                throw new WarningException(OperationResultStatus.FUEDT);
+                throw new InputParameterValidationException(OperationResultStatus.FUEDT);
             }
 
             // Three device types write 6-byte records; all others write 8-byte records.

@@ -505,12 +505,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     if (!_paramFileYearlies.Any(c => c.BranchCode == brancCode && c.YearValue == currentDate.Year))
                     {
-                        throw new DataException(OperationResultStatus.FAIL_OPERATION_STAT_REALATIVE_OVERALL_PARAM_FILE_YEARLY,
+                        throw new InputParameterValidationException(OperationResultStatus.FAIL_OPERATION_STAT_REALATIVE_OVERALL_PARAM_FILE_YEARLY,
                             string.Format(OperationResultMessages.DataNotFoundFormat, string.Format("BranchCode = {0}, Year = {1}", brancCode, currentDate.Year)));
                     }
                     if (!_paramFileMonthlies.Any(c => c.BranchCode == brancCode && c.YearValue == currentDate.Year && c.MonthValue == currentDate.Month))
                     {
-                        throw new DataException(OperationResultStatus.FAIL_OPERATION_STAT_REALATIVE_OVERALL_PARAM_FILE_MONTHLY,
+                        throw new InputParameterValidationException(OperationResultStatus.FAIL_OPERATION_STAT_REALATIVE_OVERALL_PARAM_FILE_MONTHLY,
                             string.Format(OperationResultMessages.DataNotFoundFormat, string.Format("BranchCode = {0}, Year = {1}, Month = {2}", brancCode, currentDate.Year, currentDate.Month)));
                     }
                     currentDate = currentDate.AddMonths(1);
@@ -610,7 +610,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     var calendarStandardFormat = _temp.FirstOrDefault(c => c.BranchCode == item && c.SolarDate == tempDate);
                     if (calendarStandardFormat == null)
                     {
-                        throw new DataException(OperationResultStatus.FAIL_OPERATION_STAT_GLOBAL_CALENDARFILE_ISINVALID,
+                        throw new InputParameterValidationException(OperationResultStatus.FAIL_OPERATION_STAT_GLOBAL_CALENDARFILE_ISINVALID,
                             string.Format(OperationResultMessages.DataNotFoundFormat, string.Format("BranchCode = {0}, Date = {1}", item, tempDate.ToShortDateInt())));
                     }
                     // Add throws if the service returns two rows for the same branch and day.

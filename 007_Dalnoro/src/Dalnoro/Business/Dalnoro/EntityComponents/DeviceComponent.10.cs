@@ -1,3 +1,4 @@
+using ServiceShared.ServiceLayerShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     using System;
@@ -64,7 +65,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (entity == null)
             {
-                throw new BusinessException(OperationResultStatus.ArgumentCannotBeNullException_ValidateDeviceDeactiveTimeForCreate);
+                throw new InputParameterValidationException(OperationResultStatus.ArgumentCannotBeNullException_ValidateDeviceDeactiveTimeForCreate);
             }
 
             var errorStatus = new List<OperationResultStatus>();
@@ -160,7 +161,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (entity == null)
             {
-                throw new BusinessException(OperationResultStatus.ArgumentCannotBeNullException_Update);
+                throw new InputParameterValidationException(OperationResultStatus.ArgumentCannotBeNullException_Update);
             }
 
             // The lookup is filtered, so a device outside the current user's view is reported as
@@ -204,7 +205,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             catch (Exception ex)
             {
                 CacheUtility.ClearDalnoroCache();
-                throw new BusinessException(OperationResultStatus.DeviceMeasureInEditMode_Update, string.Format(EntityMassageHelper.ExceptionMassage, "Device", ex.CreateExceptionMessage(), entity.Id));
+                throw new InputParameterValidationException(OperationResultStatus.DeviceMeasureInEditMode_Update, string.Format(EntityMassageHelper.ExceptionMassage, "Device", ex.CreateExceptionMessage(), entity.Id));
             }
             return updateDevice;
         }

@@ -13,6 +13,7 @@ using System.Linq;
 using System.ServiceModel;
 using ServiceShared.DeviceConcepts;
 using LinqKit;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -267,7 +268,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // A null predicate is rejected with a status instead of building an unfiltered query.
             if (predicate == null)
             {
-                throw new DalnoroException(OperationResultStatus.DalnoroPredicateIsNull);
+                throw new InputParameterValidationException(OperationResultStatus.DalnoroPredicateIsNull);
             }
 
 
@@ -276,7 +277,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // user id.
             if (routineUserWiseResult.HasValue == false)
             {
-                throw new DalnoroException(OperationResultStatus.DalnoroCurrentUserIdIsNotValid);
+                throw new InputParameterValidationException(OperationResultStatus.DalnoroCurrentUserIdIsNotValid);
             }
 
 

@@ -8,6 +8,7 @@ using Dalnoro.Data;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using LinqKit;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -19,10 +20,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// </summary>
         internal IQueryable<Device> FilterDevices(Expression<Func<Device, bool>> filter, List<string> excludeList = null)
         {
-            if (filter == null) throw new ValidationException(OperationResultStatus.VAL_001_UnExpectedInputContract);
+            if (filter == null) throw new InputParameterValidationException(OperationResultStatus.VAL_001_UnExpectedInputContract);
             var currentUserId = CurrentUserManager.CurrentUserId;
             if (!currentUserId.HasValue)
-                throw new ValidationException(OperationResultStatus.AUTH_020_IncompatibleCallSecurityContext);
+                throw new InputParameterValidationException(OperationResultStatus.AUTH_020_IncompatibleCallSecurityContext);
 
             // The always-true seed gives PredicateBuilder.And a starting expression, so the result
             // is baseFilter AND filter AND the active-device filter.
@@ -51,7 +52,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (result != null)
                 return result;
 
-            throw new ValidationException(OperationResultStatus.VAL_001_UnExpectedInputContract,
+            throw new InputParameterValidationException(OperationResultStatus.VAL_001_UnExpectedInputContract,
                 $"ظرفیت پست با کد {deviceNumber} پیدا نشد.");
         }
         internal DeviceCache FindDeviceByNumber(int deviceNumber)
@@ -79,7 +80,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             var currentUserId = CurrentUserManager.CurrentUserId;
             if (!currentUserId.HasValue)
-                throw new ValidationException(OperationResultStatus.AUTH_020_IncompatibleCallSecurityContext);
+                throw new InputParameterValidationException(OperationResultStatus.AUTH_020_IncompatibleCallSecurityContext);
 
             Expression<Func<DeviceCache, bool>> baseFilter = q => true;
             var predicate = LinqKit.PredicateBuilder.And(LinqKit.PredicateBuilder.And(baseFilter, filter), GetActiveDeviceCacheFilter());

@@ -12,6 +12,7 @@ using Dalnoro.SharedConcepts;
 using ServiceShared.DeviceConcepts;
 using Dalnoro.Common;
 using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -190,7 +191,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     BranchCache branch = branchComponent.SearchCachedBranches(row => row.BranchCode == user.BranchCode).FirstOrDefault();
                     if (branch == null)
                     {
-                        throw new DalnoroException(DalnoroDefinitions.OperationResultStatus.NotValidBranch);
+                        throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.NotValidBranch);
                     }
                     List<int> branchGatesCode = GetBranchGateCode(user, branch);
                     // Both conditions are joined with And, so a device must match the branch and

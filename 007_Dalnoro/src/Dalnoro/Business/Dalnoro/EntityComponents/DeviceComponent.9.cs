@@ -1,3 +1,4 @@
+using ServiceShared.ServiceLayerShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     using System;
@@ -71,7 +72,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var resultStatus = new List<OperationResultStatus>();
             if (device == null)
             {
-                throw new OperationException(OperationResultStatus.EntityNotFound);
+                throw new InputParameterValidationException(OperationResultStatus.EntityNotFound);
             }
 
             if (device.Id < 1)
@@ -199,7 +200,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 if (toGet.GetGateById(device.GateId, null) == null)
                 {
-                    throw new OperationException(
+                    throw new InputParameterValidationException(
                         OperationResultStatus.ParentEntityForeignKeyNotFound,
                         $"{nameof(Gate.Id)}:{device.GateId}");
                 }
@@ -245,7 +246,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // that Id.
             if (this.FindDeviceByNumberFiltered(device.Id, null) != null)
             {
-                throw new OperationException(OperationResultStatus.DuplicateEntry, $"{nameof(device.Id)}:{device.Id}");
+                throw new InputParameterValidationException(OperationResultStatus.DuplicateEntry, $"{nameof(device.Id)}:{device.Id}");
             }
         }
 

@@ -15,6 +15,7 @@ using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using ServiceShared;
 using LinqKit;
 using Singletons;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -102,7 +103,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var prevEntity = FindEmpType(entity.EmpType_No);
             if (prevEntity == null)
             {
-                throw new DalnoroException(OperationResultStatus.UpdatedRecordNotFound, string.Format("EmpType {0} for update not found", entity.EmpType_No));
+                throw new InputParameterValidationException(OperationResultStatus.UpdatedRecordNotFound, string.Format("EmpType {0} for update not found", entity.EmpType_No));
             }
 
             // This is the same tracked instance as prevEntity, not a copy.
@@ -137,13 +138,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // even if no record with it exists.
             if (ConstEmpTypeNumbers.Contains(empTypeNumber))
             {
-                throw new DalnoroException(OperationResultStatus.EntityIsProtectedAgainstDeletion, string.Format("EmpType {0} is protected against deletion", empTypeNumber));
+                throw new InputParameterValidationException(OperationResultStatus.EntityIsProtectedAgainstDeletion, string.Format("EmpType {0} is protected against deletion", empTypeNumber));
             }
 
             var entity = FindEmpType(empTypeNumber);
             if (entity == null)
             {
-                throw new DalnoroException(OperationResultStatus.DeleteRecordNotFound, string.Format("EmpType {0} for delete not found", empTypeNumber));
+                throw new InputParameterValidationException(OperationResultStatus.DeleteRecordNotFound, string.Format("EmpType {0} for delete not found", empTypeNumber));
             }
         
 
@@ -229,7 +230,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (entity == null)
             {
-                throw new DalnoroException(OperationResultStatus.InputIsNull);
+                throw new InputParameterValidationException(OperationResultStatus.InputIsNull);
             }
 
             var statuses = new List<OperationResultStatus>();
@@ -266,12 +267,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Rejects both a number that already exists and any of the protected built-in numbers.
             if (FindEmpType(entity.EmpType_No) != null)
             {
-                throw new DalnoroException(OperationResultStatus.DuplicateRecord, string.Format("EmpType {0} already exists", entity.EmpType_No));
+                throw new InputParameterValidationException(OperationResultStatus.DuplicateRecord, string.Format("EmpType {0} already exists", entity.EmpType_No));
             }
 
             if (ConstEmpTypeNumbers.Contains(entity.EmpType_No))
             {
-                throw new DalnoroException(OperationResultStatus.EntityIsProtected, string.Format("EmpType {0} is protected", entity.EmpType_No));
+                throw new InputParameterValidationException(OperationResultStatus.EntityIsProtected, string.Format("EmpType {0} is protected", entity.EmpType_No));
             }
         }
 

@@ -8,6 +8,7 @@ using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -58,7 +59,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Strictly greater, so a count equal to the threshold passes.
             if (count > emcMaxCount * 1000 + 200)
             {
-                throw new DalnoroExceptionBase(DalnoroDefinitions.OperationResultStatus.NotEnoughPermission);
+                throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.NotEnoughPermission);
             }
         }
 

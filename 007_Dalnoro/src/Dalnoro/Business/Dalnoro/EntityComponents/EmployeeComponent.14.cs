@@ -7,6 +7,7 @@ using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Business.Shared.Cache;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -35,7 +36,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // A user whose branch code resolves to no cached branch cannot be scoped, so the
                 // lookup fails instead of widening access.
                 if (userBranch == null)
-                    throw new BusinessException(OperationResultStatus.CannotAcquireAccessInformationForViewingData);
+                    throw new InputParameterValidationException(OperationResultStatus.CannotAcquireAccessInformationForViewingData);
 
                 var access = lastUser.AccessDomain;
             #endregion
@@ -48,7 +49,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             // A restricted user without an employee code cannot be matched to any
                             // record, so access information is treated as unavailable.
                             if (!employeeCode.HasValue)
-                                throw new BusinessException(OperationResultStatus.CannotAcquireAccessInformationForViewingData);
+                                throw new InputParameterValidationException(OperationResultStatus.CannotAcquireAccessInformationForViewingData);
                             return Criteria<Employee>.Create(p => p.Emp_No, OperatorEnum.Eq, employeeCode.Value);
                         }
                     case AccessDomainEnumeration.Branch:

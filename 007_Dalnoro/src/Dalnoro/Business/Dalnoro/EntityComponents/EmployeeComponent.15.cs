@@ -7,6 +7,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Linq.Expressions;
 using System.Data.Entity.SqlServer;
 using Dalnoro.Business.Shared.Cache;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -32,7 +33,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var logOnBranch = branchC.FindCurrentUserCachedBranchByCode((int)userCache.BranchCode);
                 // Without the user's branch no filter can be built, so this is an internal error.
                 if (logOnBranch == null)
-                    throw new DalnoroException(OperationResultStatus.ApplicationInternalError);
+                    throw new InputParameterValidationException(OperationResultStatus.ApplicationInternalError);
                 var accessLevel = userCache.GetHighestAccessDomain();
 
                 switch (accessLevel)
@@ -52,7 +53,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         // An employee-level user without a reference number has no own record to
                         // show, so this fails rather than returning an empty result.
                         if (logonEmployeeNumber == null)
-                            throw new DalnoroException(OperationResultStatus.ApplicationInternalError);
+                            throw new InputParameterValidationException(OperationResultStatus.ApplicationInternalError);
                         return Criteria<ViewEmployee>.Equal(p => p.Emp_No, logonEmployeeNumber.Value);
 
                     case AccessDomainEnumeration.Sections:

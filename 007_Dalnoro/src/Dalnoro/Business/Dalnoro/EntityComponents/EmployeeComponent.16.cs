@@ -7,6 +7,7 @@ using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Singletons;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -36,7 +37,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var branch = branchComponent.FindCurrentUserCachedBranchByCode(
                     Convert.ToInt32(user.Branch_Code));
                 if (branch == null)
-                    throw new ApplicationExceptions(OperationResultStatus.CAN_NOT_READ_EMPLOYEE_BRANCH);
+                    throw new InputParameterValidationException(OperationResultStatus.CAN_NOT_READ_EMPLOYEE_BRANCH);
 
                 switch (user.AccessDomain)
                 {
@@ -58,7 +59,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             // empty result.
                             if (!user.Emp_No.HasValue)
                             {
-                                throw new ApplicationExceptions(OperationResultStatus.CAN_NOT_READ_USER_EMPLOYEE);
+                                throw new InputParameterValidationException(OperationResultStatus.CAN_NOT_READ_USER_EMPLOYEE);
                             }
                             return Criteria<EmployeeSummaryInformation>.True()
                                 .And<int>(row => row.Emp_No, OperatorEnum.Equal, user.Emp_No.Value);
@@ -130,7 +131,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     {
                         if (!employee.Group_No.HasValue)
                         {
-                            throw new ApplicationExceptions(OperationResultStatus.GROUP_NUMBER_IS_REQUIRED);
+                            throw new InputParameterValidationException(OperationResultStatus.GROUP_NUMBER_IS_REQUIRED);
                         }
                     }
                 }

@@ -17,6 +17,7 @@ using Dalnoro.Data;
 using Dalnoro.Data.CustomValidation;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using LinqKit;
+using ServiceShared.ServiceLayerShared;
 
 #endregion
 
@@ -35,7 +36,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (obj == null)
             {
-                throw new BusinessLogicException(OperationResultStatus.ArgumentNotValid);
+                throw new InputParameterValidationException(OperationResultStatus.ArgumentNotValid);
             }
 
             List<OperationResultStatus> exceptionList = new List<OperationResultStatus>();
@@ -152,14 +153,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // comparisons below only ever run on dates that passed this check.
             if (!DateHelper.IsValidPersianDate(obj.EmploymentDate))
             {
-                throw new BusinessLogicException(OperationResultStatus.EmploymentDateIsNotValid, string.Format(StringResource.EmployeeCodeMessageFormat, obj.Code));
+                throw new InputParameterValidationException(OperationResultStatus.EmploymentDateIsNotValid, string.Format(StringResource.EmployeeCodeMessageFormat, obj.Code));
             }
 
             if (obj.CutDate.HasValue)
             {
                 if (!DateHelper.IsValidPersianDate(obj.CutDate.Value))
                 {
-                    throw new BusinessLogicException(OperationResultStatus.CutDateIsNotValid, string.Format(StringResource.EmployeeCodeMessageFormat, obj.Code));
+                    throw new InputParameterValidationException(OperationResultStatus.CutDateIsNotValid, string.Format(StringResource.EmployeeCodeMessageFormat, obj.Code));
                 }
             }
 
@@ -201,7 +202,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         {
                             if (obj.ProductivityScore < Definition.MinProductivityScore)
                             {
-                                throw new BusinessLogicException(OperationResultStatus.ProductivityScoreIsNotValid);
+                                throw new InputParameterValidationException(OperationResultStatus.ProductivityScoreIsNotValid);
                             }
                         }
                     }

@@ -10,6 +10,7 @@ using Dalnoro.ServiceShared;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -30,13 +31,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 //------------------------------------چک کردن وجود پرسنل-----------------------
                 if (FindActiveCachedEmployees(row => row.Emp_No == firstEmployeeNumber).FirstOrDefault() == null)
                 {
-                    throw new DalnoroException(OperationResultStatus.EmployeeMinCodeCheck,
+                    throw new InputParameterValidationException(OperationResultStatus.EmployeeMinCodeCheck,
                         string.Format(StackTraceExtractor.GetStackTrace(), firstEmployeeNumber));                 
                 }
 
                 if (FindActiveCachedEmployees(row => row.Emp_No == secondEmployeeNumber).FirstOrDefault() == null)
                 {
-                    throw new DalnoroException(OperationResultStatus.EmployeeCannotHaveSpecificFlexibleValue,
+                    throw new InputParameterValidationException(OperationResultStatus.EmployeeCannotHaveSpecificFlexibleValue,
                         string.Format(StackTraceExtractor.GetStackTrace(), secondEmployeeNumber));                   
                 }
                 //------------------------------------------------------------------------------
@@ -67,7 +68,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                     if (currentEmployee == null)
                     {
-                        throw new DalnoroException(OperationResultStatus.EmployeeMinCodeCheck,
+                        throw new InputParameterValidationException(OperationResultStatus.EmployeeMinCodeCheck,
                             string.Format(StackTraceExtractor.GetStackTrace(), internalEmpNoCopy));
                     }
 
@@ -82,7 +83,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         .FirstOrDefault() ==
                         null)
                     {
-                        throw new DalnoroException(OperationResultStatus.EmployeeCannotHaveSpecificFlexibleValue,
+                        throw new InputParameterValidationException(OperationResultStatus.EmployeeCannotHaveSpecificFlexibleValue,
                             string.Format(StackTraceExtractor.GetStackTrace(), internalEmpNoCopy));
                     }
                 }
@@ -99,7 +100,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (firstEmployeeViewLog == null)
             {
-                throw new DalnoroException(
+                throw new InputParameterValidationException(
                     OperationResultStatus.LogEmployeeNotFoundWithStartDate, string.Format(StackTraceExtractor.GetStackTrace(), firstEmployeeNumber));
             }
 
@@ -107,7 +108,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (secondEmployeeViewLog == null)
             {
-                throw new DalnoroException(
+                throw new InputParameterValidationException(
                     OperationResultStatus.LogEmployeeNotFoundWithStartDate, string.Format(StackTraceExtractor.GetStackTrace(), secondEmployeeNumber));
             }
 
@@ -119,7 +120,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // scheduling mode.
             if (firstEmployeeViewLogIsUniqueEnumeration != secondEmployeeViewLogIsUniqueEnumeration)
             {
-                throw new DalnoroException(
+                throw new InputParameterValidationException(
                     OperationResultStatus.ChangeShift_NotEqualIsUniqueEnumeration);
             }
 
@@ -128,7 +129,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // rejected on every path.
             if (dayCount < 1)
             {
-                throw new DalnoroException(
+                throw new InputParameterValidationException(
                     OperationResultStatus.ChangeShift_DayCountValueUnderMinimumAllowedValue);
             }
 
@@ -176,7 +177,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // Swapping two equal groups would change nothing, so it is rejected.
                 if (firstEmployeeRowGroups.AttendGrpID == secondEmployeeRowGroups.AttendGrpID)
                 {
-                    throw new DalnoroException(
+                    throw new InputParameterValidationException(
                         OperationResultStatus.ChangeShift_ChangeInDifferentEmployeesWithTheSameGroups);
                 }
 
@@ -220,7 +221,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                 if (dayCount != firstEmployeeShiftList.Count())
                 {
-                    throw new DalnoroException(
+                    throw new InputParameterValidationException(
                         OperationResultStatus.ChangeShift_NotTheSameDayCountWithGetEmployeeShiftsStandardResult);
                 }
 
@@ -229,7 +230,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                 if (dayCount != secondEmployeeShiftList.Count())
                 {
-                    throw new DalnoroException(
+                    throw new InputParameterValidationException(
                         OperationResultStatus.ChangeShift_NotTheSameDayCountWithGetEmployeeShiftsStandardResult);
                 }
 

@@ -12,6 +12,7 @@ using System.IO;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Business.Shared.Cache;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -52,7 +53,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     if (!ParamFileMonthlyTypeValidation.IsValidEmployeeType((int)employee.Emp_Type))
                     {
-                        throw new DalnoroBusinessRuleException(OperationResultStatus.ValidationStateExceptionInvalidEmployeeType);
+                        throw new InputParameterValidationException(OperationResultStatus.ValidationStateExceptionInvalidEmployeeType);
                     }
                 }
                 // First throws InvalidOperationException when no cached entry has the employee's
@@ -188,7 +189,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Null and empty lists are both rejected, so callers must pass at least one sort pair.
             if (CollectionHelper.IsCollectionNullOrEmpty(customSorts))
             {
-                throw new DalnoroBusinessRuleException(OperationResultStatus.ValidationStateExceptionEmploymentCustomSortFieldsIsNullOrEmpty);
+                throw new InputParameterValidationException(OperationResultStatus.ValidationStateExceptionEmploymentCustomSortFieldsIsNullOrEmpty);
             }
 
             // Only public instance properties of T count; statics and non-public members are not
@@ -200,7 +201,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var anyProp = properties.Any(p => p.Equals(pair.Key));
                 if (!anyProp)
                 {
-                    throw new DalnoroBusinessRuleException(OperationResultStatus.ValidationStateExceptionInvalidCustomSortFieldValue);
+                    throw new InputParameterValidationException(OperationResultStatus.ValidationStateExceptionInvalidCustomSortFieldValue);
                 }
             }
         }

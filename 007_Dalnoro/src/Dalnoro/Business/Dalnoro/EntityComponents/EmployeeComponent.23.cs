@@ -18,6 +18,7 @@ using System.Linq.Expressions;
 using System.Reflection;
 using System.Text;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -92,13 +93,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (predicate?.Criteria == null)
             {
-                throw new XBaseException(OperationResultStatus.PredicateCriteriaIsNullOrEmpty);
+                throw new InputParameterValidationException(OperationResultStatus.PredicateCriteriaIsNullOrEmpty);
             }
 
             Guid? userIdN = UserId;
             if (!userIdN.HasValue)
             {
-                throw new XBaseException(OperationResultStatus.UserIdIsNullOrEmpty);
+                throw new InputParameterValidationException(OperationResultStatus.UserIdIsNullOrEmpty);
             }
 
             List<int> mainEmployeeNumbers = GetMainEmployeeNumber();
@@ -162,7 +163,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (predicate == null)
             {
-                throw new XBaseException( OperationResultStatus.PredicateCriteriaIsNull);
+                throw new InputParameterValidationException( OperationResultStatus.PredicateCriteriaIsNull);
             }
 
             return BuildTemplateQueryChecked(predicate).ToList();
@@ -202,13 +203,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (pPredicate?.Criteria == null)
             {
-                throw new XBaseException(OperationResultStatus.PredicateCriteriaIsNullOrEmpty);
+                throw new InputParameterValidationException(OperationResultStatus.PredicateCriteriaIsNullOrEmpty);
             }
 
             Guid? userIdN = UserId;
             if (!userIdN.HasValue)
             {
-                throw new XBaseException(OperationResultStatus.UserIdIsNullOrEmpty);
+                throw new InputParameterValidationException(OperationResultStatus.UserIdIsNullOrEmpty);
             }
 
             List<int> mainEmployeeNumbers = GetMainEmployeeNumber();
@@ -253,14 +254,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (pEntity == null)
             {
-                throw new XBaseException(OperationResultStatus.PassNullArg);
+                throw new InputParameterValidationException(OperationResultStatus.PassNullArg);
             }
 
             // The primary key is checked before the property rules are run, and it is added to the
             // error message.
             if (pEntity.ChartPrimaryKeyInstance() == null)
             {
-                throw new XBaseException(OperationResultStatus.EntityPrimaryKeyIsInvalide);
+                throw new InputParameterValidationException(OperationResultStatus.EntityPrimaryKeyIsInvalide);
             }
 
             List<CustomValidationResult> validationResults = CustomValidatorChecker.CheckValidity(pEntity);

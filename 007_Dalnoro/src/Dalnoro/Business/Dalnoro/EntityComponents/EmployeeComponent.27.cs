@@ -9,6 +9,7 @@ using Dalnoro.Common.Predicate;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using Dalnoro.Business.Shared.Cache;
+using ServiceShared.ServiceLayerShared;
 
 // ReSharper disable once CheckNamespace
 namespace Dalnoro.Business.Dalnoro.EntityComponents
@@ -25,7 +26,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (_CriteriaBuilder == null)
             {
-                throw new EppException(OperationResultStatus.FailedServiceFilterInvalid);
+                throw new InputParameterValidationException(OperationResultStatus.FailedServiceFilterInvalid);
             }
 
             // Anonymous calls are refused before any data object is created or employee numbers
@@ -33,7 +34,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var _UserId = this.ServiceBehavior.UserId;
             if (!_UserId.HasValue)
             {
-                throw new EppException(OperationResultStatus.FailedAccessDenied);
+                throw new InputParameterValidationException(OperationResultStatus.FailedAccessDenied);
             }
 
             var _EmployeeBusinessObject = new ViewLogEmployeeBusinessObject(this.GetDataObject(), this.ServiceBehavior);
@@ -68,7 +69,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // here.
             if (_CriteriaBuilder == null || _CriteriaBuilder.CreateFilter() == null)
             {
-                throw new EppException(OperationResultStatus.FailedServiceFilterInvalid);
+                throw new InputParameterValidationException(OperationResultStatus.FailedServiceFilterInvalid);
             }
 
             // The employee ids come from the last logged state on currentLogDate, and the
@@ -84,7 +85,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (_CriteriaBuilder == null || _CriteriaBuilder.CreateFilter() == null)
             {
-                throw new EppException(OperationResultStatus.FailedServiceFilterInvalid);
+                throw new InputParameterValidationException(OperationResultStatus.FailedServiceFilterInvalid);
             }
 
             var _EmpIds =
@@ -109,7 +110,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (builder == null)
             {
-                throw new EppException(OperationResultStatus.FailedServiceFilterInvalid);
+                throw new InputParameterValidationException(OperationResultStatus.FailedServiceFilterInvalid);
             }
 
             return new ViewLogEmployeeBusinessObject(this.GetDataObject(), this.ServiceBehavior)
@@ -121,7 +122,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (predicate == null)
             {
-                throw new EppException(OperationResultStatus.FailedServiceFilterInvalid);
+                throw new InputParameterValidationException(OperationResultStatus.FailedServiceFilterInvalid);
             }
 
             // Expand inlines LinqKit Invoke calls so Entity Framework receives a plain expression
@@ -146,13 +147,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (_CriteriaBuilder == null)
             {
-                throw new EppException(OperationResultStatus.FailedServiceFilterInvalid);
+                throw new InputParameterValidationException(OperationResultStatus.FailedServiceFilterInvalid);
             }
 
             var _UserId = this.ServiceBehavior.UserId;
             if (!_UserId.HasValue)
             {
-                throw new EppException(OperationResultStatus.FailedAccessDenied);
+                throw new InputParameterValidationException(OperationResultStatus.FailedAccessDenied);
             }
 
             var _EmployeeBusinessObject =
@@ -180,7 +181,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (_CriteriaBuilder == null || _CriteriaBuilder.CreateFilter() == null)
             {
-                throw new EppException(OperationResultStatus.FailedServiceFilterInvalid);
+                throw new InputParameterValidationException(OperationResultStatus.FailedServiceFilterInvalid);
             }
 
             var _EmpIds =

@@ -1,3 +1,4 @@
+using ServiceShared.ServiceLayerShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     using System;
@@ -107,7 +108,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // A null record is an unexpected condition rather than a validation failure, so it
             // throws immediately with no aggregated details.
             if (destination == null)
-                throw new DalnoroGeneralBusinessException(OperationResultStatus.UnexpectedCondition);
+                throw new InputParameterValidationException(OperationResultStatus.UnexpectedCondition);
 
             var listExceptionState = new List<OperationResultStatus>();
 

@@ -13,6 +13,7 @@ using Dalnoro.Business.Shared.Cache;
 using MD.PersianDateTime;
 using ServiceShared;
 using Singletons;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -57,7 +58,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // reading any shifts.
             if (FindActiveCachedEmployees(x => x.Emp_No == copyFilter.SourceEmployeeNumber && x.IsUniqueEnum == UniqueEnum.Unique).FirstOrDefault() == null)
             {
-                throw new DalnoroBusinessException(OperationResultStatus.XDataIsNotAvailableInDb,
+                throw new InputParameterValidationException(OperationResultStatus.XDataIsNotAvailableInDb,
                     global::Dalnoro.ExternalResouces.Resources.Report_EmpShift_NoEmployeeIsAvailableInDb +
                     copyFilter.SourceEmployeeNumber.ToString());
             }
@@ -81,7 +82,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (records.IsCollectionNullOrEmpty() || records.GroupBy(s => s.EmpNumber).ToList().Count < 1)
             {
-                throw new DalnoroBusinessException(OperationResultStatus.XDataIsNotAvailableInDb,
+                throw new InputParameterValidationException(OperationResultStatus.XDataIsNotAvailableInDb,
                     global::Dalnoro.ExternalResouces.Resources.Report_EmpShift_NoEmployeeIsAvailableInDb +
                     copyFilter.SourceEmployeeNumber.ToString());
             }
@@ -102,7 +103,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (lsResult.IsCollectionNullOrEmpty())
             {
-                throw new DalnoroBusinessException(OperationResultStatus.XDataIsNotAvailableInDb);
+                throw new InputParameterValidationException(OperationResultStatus.XDataIsNotAvailableInDb);
             }
 
 
@@ -138,7 +139,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // rejected.
             if (toYear < fromYear || toYear == fromYear && toMonth < fromMonth)
             {
-                throw new DalnoroBusinessException(OperationResultStatus.XInvalidDateRange);
+                throw new InputParameterValidationException(OperationResultStatus.XInvalidDateRange);
             }
             var fromDate = new PersianDateTime(fromYear, fromMonth, 1);
             // The range ends on the last day of toMonth. For example, month 12 of a leap Persian

@@ -8,6 +8,7 @@ using Dalnoro.Data;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -19,7 +20,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Equal dates are rejected along with a reversed range, so the range must span at
             // least two distinct points.
             if (fromDate.IsGreaterThan(toDate) || fromDate.EqualsTo(toDate))
-                throw new ChangesValidationException(OperationResultStatus.InvalidFromDateFilter);
+                throw new InputParameterValidationException(OperationResultStatus.InvalidFromDateFilter);
 
             var empShiftsDaily = this.GetShifts(employeeIds, validate, fromDate, toDate);
             return ExpandToStandardFormat(empShiftsDaily, fromDate, toDate, null);
@@ -55,7 +56,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // shift. An empty result skips this check and is returned as is.
                 if (rez.Count() != 31 || rez.Select(x => x.EmployeeId).Distinct().Count() != 1)
                 {
-                    throw new ChangesValidationException(OperationResultStatus.IncorrectContractEmpShift);
+                    throw new InputParameterValidationException(OperationResultStatus.IncorrectContractEmpShift);
                 }
             }
 
@@ -72,7 +73,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // This ordering check compares month first, then day within the same month. Equal
             // month and day pass, which is what the single-day overload below relies on.
             if (endPointMonth < startPointMonth || endPointMonth == startPointMonth && endDayInEndMonth < startDayInStartMonth)
-                throw new ChangesValidationException(OperationResultStatus.FromDateIsGreaterThanENDDate);
+                throw new InputParameterValidationException(OperationResultStatus.FromDateIsGreaterThanENDDate);
 
             PersianDateTime fromDate = new PersianDateTime(startPointMonth, startDayInStartMonth, 1);
             DateTime toDate = new PersianDateTime(endPointMonth, endDayInEndMonth, PersianDateTime.GetEndOfMonth(endPointMonth, endDayInEndMonth)).ToDateTime();
@@ -95,7 +96,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // This rejects a zero-length or reversed range before any repository read.
             if (fromDate.IsGreaterThan(toDate) || fromDate.EqualsTo(toDate))
-                throw new ChangesValidationException(OperationResultStatus.InvalidFromDateFilter);
+                throw new InputParameterValidationException(OperationResultStatus.InvalidFromDateFilter);
 
             var empShiftsDaily = this.GetShiftsForPeriod(employeeIds, fromDate, toDate);
             var context = this.Database;
@@ -136,7 +137,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // employee. An empty result is passed through unchecked.
                 if (rez.Count() != 31 || rez.Select(x => x.EmployeeId).Distinct().Count() != 1)
                 {
-                    throw new ChangesValidationException(OperationResultStatus.IncorrectContractEmpShift);
+                    throw new InputParameterValidationException(OperationResultStatus.IncorrectContractEmpShift);
                 }
             }
 

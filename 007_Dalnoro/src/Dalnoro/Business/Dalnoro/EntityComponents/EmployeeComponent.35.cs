@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
 using System.Transactions;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -53,14 +54,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // to overwrite it.
                 if (groups.First().Date == tmpEmpGrp.Date && !forceToOverWriteData)
                 {
-                    throw new DalnoroException(OperationResultStatus.HEAD_ID_MATCHES_LENGTH_ZERO);
+                    throw new InputParameterValidationException(OperationResultStatus.HEAD_ID_MATCHES_LENGTH_ZERO);
                 }
             }
             else if (headId > 0)
             {
                 // Head_Id above zero needs an earlier group to return to, so it fails when no
                 // group exists on the date.
-                throw new DalnoroException(OperationResultStatus.INVALID_INPUT_GROUP);
+                throw new InputParameterValidationException(OperationResultStatus.INVALID_INPUT_GROUP);
             }
             List<EmpGrp> resultEmpGrps = new List<EmpGrp>();
             List<EmpGrp> newEmpGrps = new List<EmpGrp>();
@@ -85,7 +86,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         && row.Date > tmpEmpGrp.Date, null).Count() > 0)
                     // در صورت وجود حد اکثر یک واحد
                     {
-                        throw new DalnoroException(OperationResultStatus.ONE_OCURENCE_OF_UNIT_EXPECTED_IN_CURRENT_PERSONNEL_GROUP);
+                        throw new InputParameterValidationException(OperationResultStatus.ONE_OCURENCE_OF_UNIT_EXPECTED_IN_CURRENT_PERSONNEL_GROUP);
                     }
                 }
                 else
@@ -97,7 +98,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         && row.Date >= tmpEmpGrp.Date, null).Count() > 0)
                     // در صورت وجود حد اکثر یک واحد
                     {
-                        throw new DalnoroException(OperationResultStatus.ONE_OCURENCE_OF_UNIT_EXPECTED_IN_CURRENT_PERSONNEL_GROUP);
+                        throw new InputParameterValidationException(OperationResultStatus.ONE_OCURENCE_OF_UNIT_EXPECTED_IN_CURRENT_PERSONNEL_GROUP);
                     }
                 }
 

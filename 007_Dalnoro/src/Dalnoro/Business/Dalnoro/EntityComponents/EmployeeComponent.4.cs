@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Transactions;
+using ServiceShared.ServiceLayerShared;
 
 #endregion
 
@@ -27,22 +28,22 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             Nullable<int> branchId = entity.BranchId;
             if (!branchId.HasValue)
-                throw new BusinessException(OperationResultStatus.FailedSaveEmptyBranch);
+                throw new InputParameterValidationException(OperationResultStatus.FailedSaveEmptyBranch);
 
             if (EnumHelper.HasAllFlags(CurrentOperationAppName, ApplicationEnum.Workflow))
             {
                 Nullable<RoleEnumeration> currentRole =
             Database.CurrentPrincipalComponent.CurrentRoleType(entity.Emp_No);
                 if (currentRole.HasValue)
-                    throw new BusinessException(OperationResultStatus.FailedSaveForNoBranchRoleDefined);
+                    throw new InputParameterValidationException(OperationResultStatus.FailedSaveForNoBranchRoleDefined);
             }
 
             var employee =
             GetEmployees(row => row.Emp_No == entity.Emp_No, new List<string>()).FirstOrDefault();
 
-            if (employee == null) throw new BusinessException(OperationResultStatus.FailedSave, string.Format(Messages.EmployeeNumberIsNotValid, entity.Emp_No));
+            if (employee == null) throw new InputParameterValidationException(OperationResultStatus.FailedSave, string.Format(Messages.EmployeeNumberIsNotValid, entity.Emp_No));
 
-            if (employee.IsCut) throw new BusinessException(OperationResultStatus.FailedSave, string.Format(Messages.EmployeeNumberIsNotValid, entity.Emp_No));
+            if (employee.IsCut) throw new InputParameterValidationException(OperationResultStatus.FailedSave, string.Format(Messages.EmployeeNumberIsNotValid, entity.Emp_No));
 
             employee.BranchId = entity.BranchId;
             employee.IsCut = true;
@@ -51,18 +52,18 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (!IsValidDate(employee.CutDate.GetValueOrDefault()))
             {
-            throw new BusinessException(OperationResultStatus.FailedSave, string.Format(Messages.EmployeeNumberIsNotValid, entity.Emp_No));
+            throw new InputParameterValidationException(OperationResultStatus.FailedSave, string.Format(Messages.EmployeeNumberIsNotValid, entity.Emp_No));
             }
 
             if (employee.CutDate.GetValueOrDefault() < 1)
             {
-            throw new BusinessException(OperationResultStatus.FailedSave, string.Format(Messages.EmployeeNumberIsNotValid, entity.Emp_No));
+            throw new InputParameterValidationException(OperationResultStatus.FailedSave, string.Format(Messages.EmployeeNumberIsNotValid, entity.Emp_No));
             }
 
             int startDate = employee.StartDate;
             if (startDate > employee.CutDate.GetValueOrDefault())
             {
-            throw new BusinessException(OperationResultStatus.FailedSave, string.Format(Messages.EmployeeNumberIsNotValid, entity.Emp_No));
+            throw new InputParameterValidationException(OperationResultStatus.FailedSave, string.Format(Messages.EmployeeNumberIsNotValid, entity.Emp_No));
             }
 
             #endregion
@@ -77,7 +78,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (periodInfo == null)
             {
-                throw new BusinessException(OperationResultStatus.FailedSave);
+                throw new InputParameterValidationException(OperationResultStatus.FailedSave);
             }
 
             var year = periodInfo.Year;
@@ -137,7 +138,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             catch (Exception ex)
             {
                 Business_Log_Error(DateTime.Now);
-                throw new BusinessException(OperationResultStatus.FailedSave, string.Format(Messages.SaveErrorFormat, "Employee", ex.Message, "Employee number can not deteRmined"));
+                throw new InputParameterValidationException(OperationResultStatus.FailedSave, string.Format(Messages.SaveErrorFormat, "Employee", ex.Message, "Employee number can not deteRmined"));
             }
 
             #endregion

@@ -16,6 +16,7 @@ using System.Transactions;
 using LinqKit;
 using ChangeTypesForLog = Dalnoro.SharedConcepts.DalnoroDefinitions.ChangeTypesForLog;
 using OperationResultStatus = Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -123,7 +124,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // before it is built.
             if (!userId.HasValue)
             {
-                throw new DalnoroException(OperationResultStatus.UserCurrentUserIdIsNull);
+                throw new InputParameterValidationException(OperationResultStatus.UserCurrentUserIdIsNull);
             }
 
             // The q => true seed gives the caller's predicate a base to be combined with the

@@ -1,3 +1,4 @@
+using ServiceShared.ServiceLayerShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     using System;
@@ -41,7 +42,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (entity == null)
             {
-                throw new DomainServiceException(OperationResultStatus.Uknown);
+                throw new InputParameterValidationException(OperationResultStatus.Uknown);
             }
 
             // The employee count limit is checked before any lookup or write, so an over-limit
@@ -58,7 +59,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                     if (sectionCache == null)
                     {
-                        throw new DomainServiceException(OperationResultStatus.UnknownSection, string.Format(Resources.EntityComponentsMessage.AddEmployee, entity.Fix_BranchEmp_No));
+                        throw new InputParameterValidationException(OperationResultStatus.UnknownSection, string.Format(Resources.EntityComponentsMessage.AddEmployee, entity.Fix_BranchEmp_No));
                     }
 
                     SectionCache CurrentSection = sectionCache;
@@ -78,7 +79,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                         if (paramFileMonthly == null)
                         {
-                            throw new DomainServiceException(OperationResultStatus.UnknownMasterBranch);
+                            throw new InputParameterValidationException(OperationResultStatus.UnknownMasterBranch);
                         }
 
                         ParamFileMonthly currentParamFileMonthly = paramFileMonthly;
@@ -88,7 +89,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         var branchConfigCache = paramFileComponent.FindCachedBranchConfigByCode(CurrentSection.Fix_Branch_Master);
                         if (branchConfigCache == null)
                         {
-                            throw new DomainServiceException(OperationResultStatus.UnknownSection);
+                            throw new InputParameterValidationException(OperationResultStatus.UnknownSection);
                         }
 
                         BranchConfigCache branchConfigCacheObject = branchConfigCache;
@@ -167,7 +168,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         {
                             ActivityNotificationView.CancelChanges();
 
-                            throw new DomainServiceException(
+                            throw new InputParameterValidationException(
                                 OperationResultStatus.DestinationBranchActivityNotificationError,
                                 string.Format(Resources.EntityComponentsMessage.DescOperationFailed, "Employee", DataHistoryRecordSave.GetErrorStringMessage(ex), entity.Emp_No));
                         }

@@ -15,6 +15,7 @@ using System.ServiceModel;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data.CustomValidation;
+using ServiceShared.ServiceLayerShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     //----------------------------------------- GateComponent
@@ -201,10 +202,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             List<string> includes = null)
         {
             if (predicate == null)
-                throw new OperationException(DalnoroDefinitions.OperationResultStatus.ExpressionIsNull);
+                throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.ExpressionIsNull);
             Guid? userId = this.SharedParameter.UserSerial;
             if (userId == null)
-                throw new OperationException(DalnoroDefinitions.OperationResultStatus.CurrentUserIdIsNull);
+                throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.CurrentUserIdIsNull);
 
             // Seeding with q => true gives the caller's predicate a starting point to And onto.
             // The user gate filter is then added, so callers can only narrow what the user may
@@ -234,10 +235,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         internal virtual IQueryable<Gate> SearchGatesForCurrentUser(ServicePredicateBuilder<Gate> predicate)
         {
             if (predicate == null)
-                throw new OperationException(DalnoroDefinitions.OperationResultStatus.ExpressionIsNull);
+                throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.ExpressionIsNull);
             Guid? userId = this.SharedParameter.UserSerial;
             if (userId == null)
-                throw new OperationException(DalnoroDefinitions.OperationResultStatus.CurrentUserIdIsNull);
+                throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.CurrentUserIdIsNull);
 
 
             // Row-level filter is ANDed onto the caller's criteria in place, so the passed-in
@@ -270,7 +271,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         private void ValidationCheck(Gate entity)
         {
             if (entity == null)
-                throw new OperationException(DalnoroDefinitions.OperationResultStatus.EntityIsNull);
+                throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.EntityIsNull);
             var returnMessage = new List<DalnoroDefinitions.OperationResultStatus>();
             if (string.IsNullOrEmpty(entity.Name))
                 returnMessage.Add(DalnoroDefinitions.OperationResultStatus.NameCouldnotEmpty);
@@ -331,7 +332,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // their user type.
                     var currentUserBranch = branchComponent.SearchCachedBranches(row => row.BranchCode == currentUser.BranchCode).FirstOrDefault();
                     if(currentUserBranch==null)
-                        throw new OperationException(DalnoroDefinitions.OperationResultStatus.NonAccess);
+                        throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.NonAccess);
 
                     // Administrators of a non-private branch see only gates of their own branch.
                     // Administrators of a private branch see all gates. Everyone else sees only

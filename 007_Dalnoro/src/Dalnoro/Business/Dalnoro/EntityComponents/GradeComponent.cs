@@ -13,6 +13,7 @@ using Dalnoro.Common.Predicate;
 using System.Transactions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
+using ServiceShared.ServiceLayerShared;
 
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
@@ -58,7 +59,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var currentValues = FindGradeByNumber(entity.Grade_No, null);
 
             if (currentValues == null)
-                throw new RequestValidationException(OperationResultStatus.EntityNotFound, string.Format("Grade with Grade_No :{0} is not found", entity.Grade_No));
+                throw new InputParameterValidationException(OperationResultStatus.EntityNotFound, string.Format("Grade with Grade_No :{0} is not found", entity.Grade_No));
 
             Grade modifiedEntity = currentValues;
 
@@ -82,7 +83,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var logChanges = new LogChangeDataBusinessObject(this.Database, SharedParameter);
             var currentGrade = FindGradeByNumber(gradeNumber, null);
             if (currentGrade == null)
-                throw new RequestValidationException(OperationResultStatus.EntityNotFound, string.Format("Grade with Grade_No :{0} is not found", gradeNumber));
+                throw new InputParameterValidationException(OperationResultStatus.EntityNotFound, string.Format("Grade with Grade_No :{0} is not found", gradeNumber));
             Grade entity = currentGrade;
             using (TransactionScope trnScope = new TransactionScope(TransactionScopeOption.RequiresNew))
             {
@@ -115,7 +116,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         private static void CheckExistenceOfEntity(Grade entity)
         {
             if (entity == null)
-                throw new RequestValidationException(OperationResultStatus.InputEntityIsNull);
+                throw new InputParameterValidationException(OperationResultStatus.InputEntityIsNull);
 
             List<OperationResultStatus> defaultMessages = new List<OperationResultStatus>();
 
@@ -162,7 +163,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // only once. This lookup runs before the transaction opens.
             if (FindGradeByNumber(entity.Grade_No, null) != null)
             {
-                throw new RequestValidationException(OperationResultStatus.GradeActivated,
+                throw new InputParameterValidationException(OperationResultStatus.GradeActivated,
                                                      string.Format(Languages.ChildGradeActivatedSubMsg(), entity.Grade_No));
             }
 

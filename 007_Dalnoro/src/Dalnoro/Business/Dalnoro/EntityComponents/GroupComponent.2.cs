@@ -10,6 +10,7 @@ using System.Reflection;
 using System.Text;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -22,7 +23,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         private void SimpleCheckForCreate(Data.Group entity)
         {
             // A null entity fails at once because every later check reads its fields.
-            if (entity == null) throw new SimpleException(OperationResultStatus.P_InputEntityWasNull);
+            if (entity == null) throw new InputParameterValidationException(OperationResultStatus.P_InputEntityWasNull);
 
             var results = new List<OperationResultStatus>();
             if (entity.GroupCode < 1)

@@ -1,3 +1,4 @@
+using ServiceShared.ServiceLayerShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     #region
@@ -194,7 +195,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             catch (Exception ex)
             {
                 NlogLogger.Instance().Error(new NLogMessage());
-                throw new DalnoroException(OperationResultStatus.InternalException, string.Format(System.Globalization.CultureInfo.CurrentCulture, "Group", ex.Message, group.Grp_No));
+                throw new InputParameterValidationException(OperationResultStatus.InternalException, string.Format(System.Globalization.CultureInfo.CurrentCulture, "Group", ex.Message, group.Grp_No));
             }
 
             return OperationResultStatus.Succeeded;
@@ -217,7 +218,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Equal start and end dates are rejected as an internal error.
             if (PersianDateTimeProvider.AreEqual(fromDate, toDate))
             {
-                throw new DalnoroException(OperationResultStatus.InternalException);
+                throw new InputParameterValidationException(OperationResultStatus.InternalException);
             }
 
             var shifts = GrpShiftsReadByGrpsAndDate(grps, fromDate, toDate).ToList();

@@ -1,3 +1,4 @@
+using ServiceShared.ServiceLayerShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     using LinqKit;
@@ -24,7 +25,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // an unbounded query.
             if (startDate.IsDblNullOrEmpty() || endDate.IsDblNullOrEmpty())
             {
-                throw new CustomException(OperationResultStatus.RequiredFilterNotSet);
+                throw new InputParameterValidationException(OperationResultStatus.RequiredFilterNotSet);
             }
 
             return BuildStandardShiftFormats(InternalGrpShiftQuery(groupIds, startDate, endDate).ToList(), startDate, endDate);
@@ -34,7 +35,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (startDate.IsDblNullOrEmpty() || endDate.IsDblNullOrEmpty())
             {
-                throw new CustomException(OperationResultStatus.RequiredFilterNotSet);
+                throw new InputParameterValidationException(OperationResultStatus.RequiredFilterNotSet);
             }
 
             return BuildStandardShiftFormats(GetShiftsInDateRange(startDate, endDate).ToList(), startDate, endDate);
@@ -60,7 +61,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (startDate.IsDblNullOrEmpty() || endDate.IsDblNullOrEmpty())
             {
-                throw new CustomException(OperationResultStatus.RequiredFilterNotSet);
+                throw new InputParameterValidationException(OperationResultStatus.RequiredFilterNotSet);
             }
             // This repeats the date check because the method is internal and can be called
             // directly, not only through the standard-format methods.

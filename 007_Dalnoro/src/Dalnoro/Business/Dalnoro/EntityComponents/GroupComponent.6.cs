@@ -10,6 +10,7 @@ using Dalnoro.ServiceShared;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Framework.BusinessBase;
 using Singletons;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -29,7 +30,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     // Any stored shift for this group in those months rejects the whole import,
                     // even if only one month overlaps.
-                    throw new DalnoroException(OperationResultStatus.ShiftIsNotDeterminedInDataBase);
+                    throw new InputParameterValidationException(OperationResultStatus.ShiftIsNotDeterminedInDataBase);
                 }
 
                 List<GrpShiftStandardFormat> sorted_shifts = shifts.Where(row => row.Emp_Code == emp).ToList();
@@ -51,7 +52,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         var findReal = sorted_grpShifts[daycount];
                         if (DateHelper.DateTimeToPersianDate(findReal) != DateHelper.DateTimeToPersianDate(dayInLoopV2))
                         {
-                            throw new DalnoroException(OperationResultStatus.ExistingGapsBetweenShifts);
+                            throw new InputParameterValidationException(OperationResultStatus.ExistingGapsBetweenShifts);
                         }
 
                         daycount += 1;

@@ -17,6 +17,7 @@ using DayTypeEnumeration = Dalnoro.SharedConcepts.DalnoroDefinitions.DayTypeEnum
 using ChangeTypesForLog = Dalnoro.SharedConcepts.DalnoroDefinitions.ChangeTypesForLog;
 using PTatEnumeration = Dalnoro.SharedConcepts.DalnoroDefinitions.PTatEnumeration;
 using HolidayStatusCycleEnumeration = Dalnoro.SharedConcepts.DalnoroDefinitions.HolidayStatusCycleProgramEnumeration;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -76,7 +77,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (entity == null)
             {
-                throw new DalnoroException(OperationResultStatus.InvalidEntity);
+                throw new InputParameterValidationException(OperationResultStatus.InvalidEntity);
             }
 
             ValidateEntity(entity);

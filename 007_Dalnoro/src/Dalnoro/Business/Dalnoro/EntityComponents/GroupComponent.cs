@@ -1,3 +1,4 @@
+using ServiceShared.ServiceLayerShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
    using Data;
@@ -28,14 +29,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
       internal IQueryable<Group> GetFilteredGroups(Expression<Func<Group, bool>> criteria)
       {
          if (criteria == null)
-            throw new DalnoroOperationException(OperationResultStatus.InvalidInputValueForProcess);
+            throw new InputParameterValidationException(OperationResultStatus.InvalidInputValueForProcess);
          GroupBusinessObject bizObj;
 
          Guid? userid = this.UserId;
          // A missing UserId counts as an expired login. No query is built in that case.
          if (!userid.HasValue)
          {
-            throw new DalnoroOperationException(OperationResultStatus.UserLoginExpiredDataContinueProcessFailed);
+            throw new InputParameterValidationException(OperationResultStatus.UserLoginExpiredDataContinueProcessFailed);
          }
          bizObj = this.Database.GroupBusinessObject;
          ParameterExpression pe = Expression.Parameter(typeof(Group), "q");
@@ -120,7 +121,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                   // entry, access is refused rather than falling back to all groups.
                   Shared.Cache.BranchCache bch = bc.SearchCachedBranches(row => row.BranchCode == userCache.BranchCode).FirstOrDefault();
                   if (bch == null)
-                     throw new DalnoroOperationException(OperationResultStatus.UserRoleHasNoAccessForPerformedOperation);
+                     throw new InputParameterValidationException(OperationResultStatus.UserRoleHasNoAccessForPerformedOperation);
 
                   // The returned predicate captures bch, so it filters on the cached branch's code
                   // and not on the user's stored code.
@@ -163,7 +164,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                   Shared.Cache.BranchCache bch = bc.SearchCachedBranches(row => row.BranchCode == userCache.BranchCode).FirstOrDefault();
                   if (bch == null)
-                     throw new DalnoroOperationException(OperationResultStatus.UserRoleHasNoAccessForPerformedOperation);
+                     throw new InputParameterValidationException(OperationResultStatus.UserRoleHasNoAccessForPerformedOperation);
 
                   // Here the filter value comes from userCache.BranchCode. The bch lookup only
                   // decides whether access is refused or the filter is dropped.

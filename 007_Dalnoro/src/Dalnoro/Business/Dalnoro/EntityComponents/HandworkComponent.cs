@@ -21,6 +21,7 @@ using MD.PersianDateTime;
 using ServiceShared;
 using Dalnoro.Business.Shared.Logic;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -71,7 +72,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (handworkForSave == null)
             {
-                throw new ApplicationLogicException(OperationResultStatus.Failed);
+                throw new InputParameterValidationException(OperationResultStatus.Failed);
             }
 
             #endregion Initialize
@@ -306,13 +307,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // query is built.
             if (predicate == null)
             {
-                throw new ApplicationLogicException(OperationResultStatus.ParameterIsNull);
+                throw new InputParameterValidationException(OperationResultStatus.ParameterIsNull);
             }
 
             Guid? headquarterKey = SharedParameter.HeadquarterKey;
             if (headquarterKey == null)
             {
-                throw new ApplicationLogicException(OperationResultStatus.UserHasNotPrimaryDepartment);
+                throw new InputParameterValidationException(OperationResultStatus.UserHasNotPrimaryDepartment);
             }
             #endregion Initialize
             // The employee-access criteria is always ANDed in, so callers only see Handwork rows
@@ -338,13 +339,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (predicate == null)
             {
-                throw new ApplicationLogicException(OperationResultStatus.ParameterIsNull);
+                throw new InputParameterValidationException(OperationResultStatus.ParameterIsNull);
             }
 
             Guid? headquarterKey = SharedParameter.HeadquarterKey;
             if (headquarterKey == null)
             {
-                throw new ApplicationLogicException(OperationResultStatus.UserHasNotPrimaryDepartment);
+                throw new InputParameterValidationException(OperationResultStatus.UserHasNotPrimaryDepartment);
             }
 
             #endregion Initialize
@@ -432,7 +433,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // A null entity is rejected before any field is read.
             if (entity == null)
             {
-                throw new ApplicationLogicException(OperationResultStatus.ParameterIsNull);
+                throw new InputParameterValidationException(OperationResultStatus.ParameterIsNull);
             }
 
             // These statuses are gathered instead of thrown, so the custom validation results can
@@ -469,78 +470,78 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // checks run.
             if (entity.Day_Daily < 0 || entity.Day_Daily > monthDays)
             {
-                throw new ApplicationLogicException(OperationResultStatus.Day_Daily);
+                throw new InputParameterValidationException(OperationResultStatus.Day_Daily);
             }
 
             if (entity.Day_Morn < 0 || entity.Day_Morn > monthDays)
             {
-                throw new ApplicationLogicException(OperationResultStatus.Day_Morn);
+                throw new InputParameterValidationException(OperationResultStatus.Day_Morn);
             }
 
             if (entity.Day_Night < 0 || entity.Day_Night > monthDays)
             {
-                throw new ApplicationLogicException(OperationResultStatus.Day_Night);
+                throw new InputParameterValidationException(OperationResultStatus.Day_Night);
             }
 
             if (entity.Day_Vip < 0 || entity.Day_Vip > monthDays)
             {
-                throw new ApplicationLogicException(OperationResultStatus.Day_Vip);
+                throw new InputParameterValidationException(OperationResultStatus.Day_Vip);
             }
 
             if (entity.Day_Friday < 0 || entity.Day_Friday > monthDays)
             {
-                throw new ApplicationLogicException(OperationResultStatus.Day_Friday);
+                throw new InputParameterValidationException(OperationResultStatus.Day_Friday);
             }
 
             if (entity.Day_Bread < 0 || entity.Day_Bread > monthDays)
             {
-                throw new ApplicationLogicException(OperationResultStatus.Day_Bread);
+                throw new InputParameterValidationException(OperationResultStatus.Day_Bread);
             }
 
             if (entity.Day_Prayer < 0 || entity.Day_Prayer > monthDays)
             {
-                throw new ApplicationLogicException(OperationResultStatus.Day_Prayer);
+                throw new InputParameterValidationException(OperationResultStatus.Day_Prayer);
             }
 
             if (entity.Day_Sport < 0 || entity.Day_Sport > monthDays)
             {
-                throw new ApplicationLogicException(OperationResultStatus.Day_Sport);
+                throw new InputParameterValidationException(OperationResultStatus.Day_Sport);
             }
 
             if (entity.Day_Drive < 0 || entity.Day_Drive > monthDays)
             {
-                throw new ApplicationLogicException(OperationResultStatus.Day_Drive);
+                throw new InputParameterValidationException(OperationResultStatus.Day_Drive);
             }
 
             if (entity.Day_Toilet < 0 || entity.Day_Toilet > monthDays)
             {
-                throw new ApplicationLogicException(OperationResultStatus.Day_Toilet);
+                throw new InputParameterValidationException(OperationResultStatus.Day_Toilet);
             }
 
             if (entity.Day_Holiday < 0 || entity.Day_Holiday > monthDays)
             {
-                throw new ApplicationLogicException(OperationResultStatus.Day_Holiday);
+                throw new InputParameterValidationException(OperationResultStatus.Day_Holiday);
             }
 
             if (entity.Day_Seventh < 0 || entity.Day_Seventh > monthDays)
             {
-                throw new ApplicationLogicException(OperationResultStatus.Day_Seventh);
+                throw new InputParameterValidationException(OperationResultStatus.Day_Seventh);
             }
 
             if (entity.Day_Hourly < 0 || entity.Day_Hourly > monthDays)
             {
-                throw new ApplicationLogicException(OperationResultStatus.Day_Hourly);
+                throw new InputParameterValidationException(OperationResultStatus.Day_Hourly);
             }
 
             if (entity.Day_Overtime < 0 || entity.Day_Overtime > monthDays)
             {
-                throw new ApplicationLogicException(OperationResultStatus.Day_Overtime);
+                throw new InputParameterValidationException(OperationResultStatus.Day_Overtime);
             }
 
             // مجموع روزها نباید از تعداد روزهای ماه بیشتر باشد
             if (entity.Day_Daily + entity.Day_Morn + entity.Day_Night + entity.Day_Vip + entity.Day_Friday + entity.Day_Bread + entity.Day_Prayer + entity.Day_Sport + entity.Day_Drive + entity.Day_Toilet > monthDays)
             {
-                throw new ApplicationLogicException(OperationResultStatus.NumberOfDaysOverflowsTheAllowedLimit);
+                throw new InputParameterValidationException(OperationResultStatus.NumberOfDaysOverflowsTheAllowedLimit);
             }
             decimal minutes = entity.Minute_Holiday + entity.Minute_Seventh + entity.Minute_Hourly;
             // The three minute fields together must stay below 360 and land on a whole multiple of
@@ -549,7 +550,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // passes.
             if (!(minutes < 360 && (minutes / 30) % 1 == 0))
             {
-                throw new ApplicationLogicException(OperationResultStatus.NumberOfMinutesOverflowsTheAllowedLimit);
+                throw new InputParameterValidationException(OperationResultStatus.NumberOfMinutesOverflowsTheAllowedLimit);
             }
 
             // بررسی اطاعای موجودیت با توجه به قوانین تعریف شده برای آن

@@ -10,6 +10,7 @@ using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared;
+using ServiceShared.ServiceLayerShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
 	public partial class KarkerdComponent : BaseComponent 
@@ -102,13 +103,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (predicate == null)
             {
                 // A null predicate is rejected rather than read as "no filter".
-                throw new DalnoroAppException(OperationResultStatus.QueryIsInvalid);
+                throw new InputParameterValidationException(OperationResultStatus.QueryIsInvalid);
             }
             var userId = this.SharedParameter.UserSerial;
             // Without a current user, access cannot be applied, so the call fails.
             if (userId == null)
             {
-                throw new DalnoroAppException(OperationResultStatus.UserNotSelected);
+                throw new InputParameterValidationException(OperationResultStatus.UserNotSelected);
             }
             using (var employeeComponent = new EmployeeComponent(this.Database, this.SharedParameter))
             {

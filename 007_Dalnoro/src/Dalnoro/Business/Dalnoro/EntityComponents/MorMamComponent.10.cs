@@ -10,6 +10,7 @@ using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Common.Predicate;
 using LinqKit;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -76,11 +77,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         internal IQueryable<Mor_Mam> FilterMorMamsByEmployee(ServicePredicateBuilder<Mor_Mam> servicePredicateBuilder)
         {
             if (servicePredicateBuilder == null)
-                throw new DalnoroException(OperationResultStatus.ParameterIsRequired);
+                throw new InputParameterValidationException(OperationResultStatus.ParameterIsRequired);
 
             var userIdCookie = ProcessContext.UserIdCookie;
             if (!userIdCookie.HasValue)
-                throw new DalnoroException(OperationResultStatus.UserIdNotFoundInCookie);
+                throw new InputParameterValidationException(OperationResultStatus.UserIdNotFoundInCookie);
 
             var employeeComponent = EmployeeComponent.Instance(Database, ProcessContext);
             try
@@ -109,11 +110,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         internal IQueryable<Mor_Mam> FilterMorMamsByEmployeeStatus(ServicePredicateBuilder<Mor_Mam> servicePredicateBuilder)
         {
             if (servicePredicateBuilder == null)
-                throw new DalnoroException(OperationResultStatus.ParameterIsRequired);
+                throw new InputParameterValidationException(OperationResultStatus.ParameterIsRequired);
 
             var userIdCookie = ProcessContext.UserIdCookie;
             if (!userIdCookie.HasValue)
-                throw new DalnoroException(OperationResultStatus.UserIdNotFoundInCookie);
+                throw new InputParameterValidationException(OperationResultStatus.UserIdNotFoundInCookie);
 
             var employeeComponent = EmployeeComponent.Instance(Database, ProcessContext);
             try

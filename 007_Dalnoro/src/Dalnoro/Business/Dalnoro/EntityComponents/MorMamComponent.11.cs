@@ -13,6 +13,7 @@ using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -87,7 +88,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 if (throwExceptionOnFailure)
                 {
-                    throw new OperationResultStatusException(OperationResultStatus.Mor_Mam_Count_CanNotBeNull);
+                    throw new InputParameterValidationException(OperationResultStatus.Mor_Mam_Count_CanNotBeNull);
                 }
                 List<OperationResultStatus> operationResultStatuses1 = new List<OperationResultStatus>();
                 operationResultStatuses1.Add(OperationResultStatus.Mor_Mam_Count_CanNotBeNull);
@@ -103,7 +104,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     if (throwExceptionOnFailure)
                     {
-                        throw new OperationResultStatusException(OperationResultStatus.Mor_Mam_ShiftRowNumber_Must_Be_Negative);
+                        throw new InputParameterValidationException(OperationResultStatus.Mor_Mam_ShiftRowNumber_Must_Be_Negative);
                     }
                     List<OperationResultStatus> operationResultStatuses2 = new List<OperationResultStatus>();
                     operationResultStatuses2.Add(OperationResultStatus.Mor_Mam_ShiftRowNumber_Must_Be_Negative);
@@ -117,7 +118,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     if (throwExceptionOnFailure)
                     {
-                        throw new OperationResultStatusException(OperationResultStatus.Mor_Mam_ShiftRowNumber_Must_No_Be_Negative);
+                        throw new InputParameterValidationException(OperationResultStatus.Mor_Mam_ShiftRowNumber_Must_No_Be_Negative);
                     }
                     List<OperationResultStatus> operationResultStatuses3 = new List<OperationResultStatus>();
                     operationResultStatuses3.Add(OperationResultStatus.Mor_Mam_ShiftRowNumber_Must_No_Be_Negative);
@@ -134,7 +135,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     if (throwExceptionOnFailure)
                     {
-                        throw new OperationResultStatusException(OperationResultStatus.Mor_Mam_IncUnit_Is_Not_Valid);
+                        throw new InputParameterValidationException(OperationResultStatus.Mor_Mam_IncUnit_Is_Not_Valid);
                     }
                     List<OperationResultStatus> operationResultStatuses4 = new List<OperationResultStatus>();
                     operationResultStatuses4.Add(OperationResultStatus.Mor_Mam_IncUnit_Is_Not_Valid);
@@ -149,7 +150,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 if (throwExceptionOnFailure)
                 {
-                    throw new OperationResultStatusException(OperationResultStatus.Mor_Mam_Count_MustBeLessThanMaxRow);
+                    throw new InputParameterValidationException(OperationResultStatus.Mor_Mam_Count_MustBeLessThanMaxRow);
                 }
                 List<OperationResultStatus> operationResultStatuses5 = new List<OperationResultStatus>();
                 operationResultStatuses5.Add(OperationResultStatus.Mor_Mam_Count_MustBeLessThanMaxRow);
@@ -163,7 +164,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 if (throwExceptionOnFailure)
                 {
-                    throw new OperationResultStatusException(OperationResultStatus.Mor_Mam_BranchConfigCache_IsNull);
+                    throw new InputParameterValidationException(OperationResultStatus.Mor_Mam_BranchConfigCache_IsNull);
                 }
                 List<OperationResultStatus> operationResultStatuses6 = new List<OperationResultStatus>();
                 operationResultStatuses6.Add(OperationResultStatus.Mor_Mam_BranchConfigCache_IsNull);
@@ -177,7 +178,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     if (throwExceptionOnFailure)
                     {
-                        throw new OperationResultStatusException(OperationResultStatus.Mor_Mam_Time_LessThanBranchMinimumDailyWorkTime);
+                        throw new InputParameterValidationException(OperationResultStatus.Mor_Mam_Time_LessThanBranchMinimumDailyWorkTime);
                     }
                     List<OperationResultStatus> operationResultStatuses7 = new List<OperationResultStatus>();
                     operationResultStatuses7.Add(OperationResultStatus.Mor_Mam_Time_LessThanBranchMinimumDailyWorkTime);
@@ -242,7 +243,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     if (throwExceptionOnFailure)
                     {
-                        throw new OperationResultStatusException(OperationResultStatus.Mor_Mam_CardNumberEnumeration_Can_Not_Be_None);
+                        throw new InputParameterValidationException(OperationResultStatus.Mor_Mam_CardNumberEnumeration_Can_Not_Be_None);
                     }
                     List<OperationResultStatus> operationResultStatuses1 = new List<OperationResultStatus>();
                     operationResultStatuses1.Add(OperationResultStatus.Mor_Mam_CardNumberEnumeration_Can_Not_Be_None);
@@ -281,7 +282,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     if (throwExceptionOnFailure)
                     {
-                        throw new OperationResultStatusException(OperationResultStatus.Mor_Mam_CardNumberEnumeration_Can_Not_Be_None);
+                        throw new InputParameterValidationException(OperationResultStatus.Mor_Mam_CardNumberEnumeration_Can_Not_Be_None);
                     }
                     List<OperationResultStatus> operationResultStatuses1 = new List<OperationResultStatus>();
                     operationResultStatuses1.Add(OperationResultStatus.Mor_Mam_CardNumberEnumeration_Can_Not_Be_None);

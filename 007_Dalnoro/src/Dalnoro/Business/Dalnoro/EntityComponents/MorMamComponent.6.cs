@@ -8,6 +8,7 @@ using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using LinqKit;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -32,7 +33,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (splitedPredicate == null)
             {
-                throw new DalnoroException(OperationResultStatus.SearchResultIsNull);
+                throw new InputParameterValidationException(OperationResultStatus.SearchResultIsNull);
             }
             var employeeComponent = new EmployeeComponent(RequesterSessionInfo, MessageQueue);
             try
@@ -47,7 +48,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     var employee = employeesSummary.FirstOrDefault(em => em.EmployeeCode == item.EmployeeCode);
                     // Fails the whole call when any row lacks a matching summary rather than
                     // returning a row without one.
-                    item.EmployeeSummaryInformation = employee ?? throw new DalnoroException(OperationResultStatus.SummaryException, string.Format("Summary information was not found for employee {0}.", item.EmployeeCode));
+                    item.EmployeeSummaryInformation = employee ?? throw new InputParameterValidationException(OperationResultStatus.SummaryException, string.Format("Summary information was not found for employee {0}.", item.EmployeeCode));
                 }
 
                 return result;

@@ -10,6 +10,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;
 using MD.PersianDateTime;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -103,7 +104,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         i.StartDate == morMam.StartDate))
                     {
                         if (doInTransaction)
-                            throw new OperationResultException(OperationResultStatus.OverTimeOutDuty1);
+                            throw new InputParameterValidationException(OperationResultStatus.OverTimeOutDuty1);
                         else 
                             result.UnsavedMorMamList.Add(morMam);
                         continue;
@@ -118,7 +119,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         if (wd == null)
                         {
                             if (doInTransaction)
-                                throw new OperationResultException(OperationResultStatus.NotFoundMorMamMinDate,
+                                throw new InputParameterValidationException(OperationResultStatus.NotFoundMorMamMinDate,
                                     "پرسنل " + morMam.EmployeeId + " فاقد سابقه فعالیت می باشد.");
                             else 
                                 result.UnsavedMorMamList.Add(morMam);

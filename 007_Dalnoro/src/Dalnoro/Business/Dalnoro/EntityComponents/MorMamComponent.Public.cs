@@ -1,3 +1,4 @@
+using ServiceShared.ServiceLayerShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents    
 {
     using System;
@@ -22,7 +23,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // callers can tell a stale selection from a successful delete.
             if (morMams.IsCollectionNullOrEmpty())
             {
-                throw new LocalException(OperationResultStatus.NoEntityFound);
+                throw new InputParameterValidationException(OperationResultStatus.NoEntityFound);
             }
 
             var morMamRefNumbers = morMams.Select(morMam => morMam.Ref_No).ToList();

@@ -14,6 +14,7 @@ using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using MD.PersianDateTime;
 using Singletons;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -49,7 +50,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // missing employee apart from an empty calculation result.
             if (dbEmployee == null)
             {
-                throw new RecordNotAvaliableException(OperationResultStatus.Failed,
+                throw new InputParameterValidationException(OperationResultStatus.Failed,
                     String.Format("", employeeNumber));
             }
             // Passing null for the card numbers loads every card of the branch. Each card is later

@@ -15,6 +15,7 @@ using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.Common;
 using Singletons;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -47,7 +48,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // data is loaded. A null request or an empty column map fails with Fail_general, so no
             // empty workbook is ever produced.
             if (excelInfo == null || CollectionHelper.IsCollectionNullOrEmpty(excelInfo.ColumnsInformation))
-                throw new DalnoroException(OperationResultStatus.Fail_general);
+                throw new InputParameterValidationException(OperationResultStatus.Fail_general);
 
             List<NewCalculationEmployeeWorkData> workData = new List<NewCalculationEmployeeWorkData>();
 

@@ -15,6 +15,7 @@ using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using ServiceShared.ServiceLayerShared;
 
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
@@ -60,7 +61,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var currentUserBranch = branchComponent.SearchCachedBranches(row => row.IsHeadOffice).FirstOrDefault();
                 if (currentUserBranch == null)
                 {
-                    throw new DalnoroException(OperationResultStatus.CurrentPersonnelIdOrBranchParameterNotSet);
+                    throw new InputParameterValidationException(OperationResultStatus.CurrentPersonnelIdOrBranchParameterNotSet);
                 }
 
                 // The filter is limited to the single head office branch id. BaseCompanyId is left

@@ -12,6 +12,7 @@ using Dalnoro.Business.Shared.Logic;
 using Dalnoro.Common;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -21,11 +22,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // A null entity or a null Card_No aborts with the ignorable status, before any field
             // checks are collected.
-            if (entity == null) throw new DalnoroBusinessException(OperationResultStatus.ExceptionToBeIgnore);
+            if (entity == null) throw new InputParameterValidationException(OperationResultStatus.ExceptionToBeIgnore);
             var errors = new StringBuilder();
             var validityStatuses = new List<OperationResultStatus>();
 
-            if (entity.Card_No == null) throw new DalnoroBusinessException(OperationResultStatus.ExceptionToBeIgnore);
+            if (entity.Card_No == null) throw new InputParameterValidationException(OperationResultStatus.ExceptionToBeIgnore);
 
             if (entity.Card_No.Length > 16)
             {
@@ -156,7 +157,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         public List<NewWorkflowCardType> UpdatWorkflowCardType(List<NewWorkflowCardType> entities)
         {
-            if (entities == null) throw new DalnoroBusinessException(OperationResultStatus.ExceptionToBeIgnore);
+            if (entities == null) throw new InputParameterValidationException(OperationResultStatus.ExceptionToBeIgnore);
 
             // Ids are de-duplicated for the lookup only. If the same id appears twice in the
             // input, both entries are applied in order to one stored record, so the later entry's

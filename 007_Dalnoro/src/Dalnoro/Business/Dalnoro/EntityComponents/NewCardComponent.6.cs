@@ -11,6 +11,7 @@ using System.Data.Entity;
 using System.Linq.Expressions;
 using LinqKit;
 using Dalnoro.Business.Shared.Cache;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -24,7 +25,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // A missing entry fails at once, before any field is read.
             if (model == null)            
-                throw new BusinessLogicException(OperationResultStatus.ModelCanotBeNull);
+                throw new InputParameterValidationException(OperationResultStatus.ModelCanotBeNull);
 
             List<OperationResultStatus> operationResultStatus = new List<OperationResultStatus>();
             StringBuilder stringBuilder = new StringBuilder();

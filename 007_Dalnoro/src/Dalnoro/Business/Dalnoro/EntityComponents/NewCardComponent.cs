@@ -16,6 +16,7 @@ using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using ServiceShared;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -31,7 +32,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public List<NewCardType> UpdatCardType(List<NewCardType> entities)
         {
             if (entities == null)
-                throw new BusinessException(OperationResultStatus.InputParameterWasNull);
+                throw new InputParameterValidationException(OperationResultStatus.InputParameterWasNull);
 
             // Duplicate codes collapse here, but every entry in entities is still applied below.
             // When a code appears twice, its fields are overwritten in list order and the last
@@ -118,13 +119,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         private static void ValidateCardType(NewCardType cardTypeForUpdate)
         {
             if (cardTypeForUpdate == null)
-                throw new BusinessException(OperationResultStatus.InputParameterWasNull);
+                throw new InputParameterValidationException(OperationResultStatus.InputParameterWasNull);
 
             var returnedValue = new StringBuilder();
             var validationResults = new List<OperationResultStatus>();
 
             if (cardTypeForUpdate == null)
-                throw new BusinessException(OperationResultStatus.InputParameterWasNull);
+                throw new InputParameterValidationException(OperationResultStatus.InputParameterWasNull);
             //validate For Update
 
             if (DalnoroDateAndTime.GetStandardDateTimeFromDateAndTime(cardTypeForUpdate.LastModifiedOnDayDate, cardTypeForUpdate.LastModifiedOnTime).CompareTo(DateTime.Now) > 0)

@@ -6,6 +6,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ServiceShared.ServiceLayerShared;
 
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
@@ -23,7 +24,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (nationalId.IsNullOrEmpty()) 
             {
-                throw new DalnoroServiceException(OperationResultStatus.InvalidInput);
+                throw new InputParameterValidationException(OperationResultStatus.InvalidInput);
             }
             var employeeComponent = new NewDalnoroEmployeeComponent(ApplicationEnum, Context, ApplicationScopeData);
             var dataPager = new PagingData<NewEmployeeFilter, NewEmployeeSortEnumeration>();
@@ -35,7 +36,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var employees = employeeComponent.SearchEmployeeDtos(dataPager, true).FirstOrDefault();
             if (employees == null) 
             {
-                throw new DalnoroServiceException(OperationResultStatus.InvalidEmployeeNationalId);
+                throw new InputParameterValidationException(OperationResultStatus.InvalidEmployeeNationalId);
             }
             var employeeId = employees.Id;
             var userSearchParam = new UserSearchParams();
@@ -57,7 +58,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
        
             if (result == null) 
             {
-                throw new DalnoroServiceException(OperationResultStatus.DalnoroUserNotFound);
+                throw new InputParameterValidationException(OperationResultStatus.DalnoroUserNotFound);
             }
             else if (result.AccessDomain != WfAccessDomainEnumeration.NamelessUser)
             {
@@ -66,7 +67,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // calling application type.
                 if (!applicationType.Equals(result.ApplicationType))
                 {
-                    throw new DalnoroServiceException(OperationResultStatus.UserAccessDenied);
+                    throw new InputParameterValidationException(OperationResultStatus.UserAccessDenied);
                 }
             }
             return result;
@@ -88,7 +89,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Looking the target up through GetAccessibleUsers means the caller must be able to
             // see it before access is even considered.
             var user = GetAccessibleUsers(userParams).FirstOrDefault();
-            if (user == null) throw new DalnoroServiceException(OperationResultStatus.DalnoroUserNotFound);
+            if (user == null) throw new InputParameterValidationException(OperationResultStatus.DalnoroUserNotFound);
             var modifyAccess = false;
             // In the SaaS portal only a caller whose cached domain is MidanoCustomerUser may
             // change passwords; a null domain leaves access denied.
@@ -114,7 +115,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
             if (!modifyAccess)
             {
-                throw new DalnoroServiceException(OperationResultStatus.UserAccessDenied);
+                throw new InputParameterValidationException(OperationResultStatus.UserAccessDenied);
             }
             // Reached only after modifyAccess was set; any path that leaves it false has already
             // thrown UserAccessDenied.

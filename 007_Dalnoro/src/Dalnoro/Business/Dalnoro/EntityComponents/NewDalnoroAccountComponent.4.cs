@@ -13,6 +13,7 @@ using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Logic;
 using static Dalnoro.Business.Shared.Logic.SharedBusinessMethod;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -191,7 +192,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // A missing current group id fails the call with a validation exception instead of
             // returning an empty list.
             if (currentGroupID == null)
-                throw new DalnoroCoreValidationException(OperationResultStatus.CannotConvertValueOfCurrentDalnoroGroup);
+                throw new InputParameterValidationException(OperationResultStatus.CannotConvertValueOfCurrentDalnoroGroup);
 
             // Seeds the predicate with a constant-true lambda so the caller's filter and the
             // active role-group filter can be ANDed onto one starting expression.

@@ -8,6 +8,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts;
 using Dalnoro.Common;
 using Dalnoro.Business.Shared.Cache;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -25,7 +26,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 // A null username is compared as empty text, ignoring case, so "Admin" and "admin"
                 // count as duplicates.
-                throw new DalnoroException(OperationResultStatus.BusinessRulesNotMet, string.Format(SharedTranslations.ce_DuplicateEntry,
+                throw new InputParameterValidationException(OperationResultStatus.BusinessRulesNotMet, string.Format(SharedTranslations.ce_DuplicateEntry,
                     SharedMethods.GetPrimaryKeyValues( dalnoroUser.Username)));
             }
 
@@ -36,14 +37,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // leave it empty.
                 if (GetUserCaches(row => string.Equals(row.ActiveDirectoryUsername, StringMethods.ToNotNullString(dalnoroUser.ActiveDirectoryUsername), StringComparison.OrdinalIgnoreCase) && row.UserId != dalnoroUser.UserId).Any())
                 {
-                    throw new DalnoroException(OperationResultStatus.BusinessRulesNotMet, string.Format(SharedTranslations.ce_DuplicateEntry,
+                    throw new InputParameterValidationException(OperationResultStatus.BusinessRulesNotMet, string.Format(SharedTranslations.ce_DuplicateEntry,
                         SharedMethods.GetPrimaryKeyValues(dalnoroUser.ActiveDirectoryUsername)));
                 }
             }
 
             if (GetUserCaches(row => row.UserId == dalnoroUser.UserId) == null)
             {
-                throw new DalnoroException(OperationResultStatus.BusinessRulesNotMet, string.Format(SharedTranslations.ce_DuplicateEntry,
+                throw new InputParameterValidationException(OperationResultStatus.BusinessRulesNotMet, string.Format(SharedTranslations.ce_DuplicateEntry,
                     (object)dalnoroUser.UserId));
             }
 
@@ -55,7 +56,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 if (GetUserCaches(row => (int)row.DalnoroAccessDomainEnum == (int)DalnoroAccessDomainEnum.Branch && row.BranchCode == dalnoroUser.BranchCode && row.UserId != dalnoroUser.UserId).Any())
                 {
                     // Thrown with no message text, unlike the duplicate-login errors.
-                    throw new DalnoroException(OperationResultStatus.OperationFailed);
+                    throw new InputParameterValidationException(OperationResultStatus.OperationFailed);
                 }
             }
         }

@@ -15,6 +15,7 @@ using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using MD.PersianDateTime;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -33,7 +34,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             //خالی مشخصات ورودی مدیریت
             if (newDalnoroUserEntity == null)
             {
-                throw new DalnoroObjectMessageException(OperationResultStatus.EmptyRequestParameterMessage);
+                throw new InputParameterValidationException(OperationResultStatus.EmptyRequestParameterMessage);
             }
 
             var coreAccountIdParam = newDalnoroUserEntity.ParentUserId;
@@ -259,7 +260,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // caller cannot access.
             if (!entity.UserID.HasValue || !userIds.Contains(entity.UserID.Value))
             {
-                throw new DalnoroObjectMessageException(OperationResultStatus.InvalidOwnerMessage);
+                throw new InputParameterValidationException(OperationResultStatus.InvalidOwnerMessage);
             }
 
             ClusterServiceLayer.CreateUserActivity(entity);

@@ -15,6 +15,7 @@ using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using ServiceShared;
 using Newtonsoft.Json;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -32,7 +33,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (entity == null)
             {
-                throw new BusinessRuleException(OperationResultStatus.BusinessError);
+                throw new InputParameterValidationException(OperationResultStatus.BusinessError);
             }
 
             // The user is loaded through the accessible-users query with every related collection
@@ -98,7 +99,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             catch (Exception ex)
             {
                 logger.Fatal(LogHelper.GetExceptionI18NErrorMessage() + "New Karauser", ex, entity);
-                throw new BusinessRuleException(OperationResultStatus.GeneralFailure, EntityLogHelper.CreateEntityChangeMessageFor(LogHelper.GetI18NLogMessage(), "NewDalnoroUser", LogHelper.GetException(ex), entity.UserId));
+                throw new InputParameterValidationException(OperationResultStatus.GeneralFailure, EntityLogHelper.CreateEntityChangeMessageFor(LogHelper.GetI18NLogMessage(), "NewDalnoroUser", LogHelper.GetException(ex), entity.UserId));
             }
 
             // The merged user is returned, not the entity that was passed in.
@@ -185,7 +186,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // A null, empty or whitespace-only name is rejected before any query is run.
             if (username.IsStringNullOrWhiteSpace())
             {
-                throw new BusinessRuleException(OperationResultStatus.GeneralFailure);
+                throw new InputParameterValidationException(OperationResultStatus.GeneralFailure);
             }
 
             UserSearchParams userSearchParams = new UserSearchParams();
@@ -206,7 +207,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (user == null)
             {
-                throw new BusinessRuleException(OperationResultStatus.GlobalUsernameIsNotValid);
+                throw new InputParameterValidationException(OperationResultStatus.GlobalUsernameIsNotValid);
             }
 
 
@@ -219,7 +220,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
 
                     //means that the requested user is not valid in current application
-                    throw new BusinessRuleException(OperationResultStatus.UnAuthorizedUsageOfCurrentApplication);
+                    throw new InputParameterValidationException(OperationResultStatus.UnAuthorizedUsageOfCurrentApplication);
                 }
 
             }
@@ -240,7 +241,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (username.IsStringNullOrWhiteSpace())
             {
-                throw new BusinessRuleException(OperationResultStatus.GeneralFailure);
+                throw new InputParameterValidationException(OperationResultStatus.GeneralFailure);
             }
 
             // The name is lowered before it is matched against LoweredUserNameForActiveDirectory,
@@ -262,7 +263,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (user == null)
             {
-                throw new BusinessRuleException(OperationResultStatus.NewDalnoroUserIsNotValid);
+                throw new InputParameterValidationException(OperationResultStatus.NewDalnoroUserIsNotValid);
             }
 
 
@@ -273,7 +274,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
 
                     //means that the requested user is not valid in current application
-                    throw new BusinessRuleException(OperationResultStatus.UnAuthorizedUsageOfCurrentApplication);
+                    throw new InputParameterValidationException(OperationResultStatus.UnAuthorizedUsageOfCurrentApplication);
                 }
 
             }

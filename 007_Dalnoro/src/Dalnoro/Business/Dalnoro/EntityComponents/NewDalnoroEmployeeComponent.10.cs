@@ -1,3 +1,4 @@
+using ServiceShared.ServiceLayerShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     using Business.Shared.Cache;
@@ -40,7 +41,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             { throw new OperationalException(OperationResultStatus.Failed, Messages.MsgInvalidProvinceEmployeeNumber + entity.ProvinceSecondaryServiceId); }
             // The re-hire date may not come before the employee's existing EmpDate.
             if (arrearEmpInfo.EmpDate == null || arrearEmpInfo.EmpDate.Value > entity.StartDate)
-            { throw new OperationalException(OperationResultStatus.Failed); }
+            { throw new InputParameterValidationException(OperationResultStatus.Failed); }
 
             PersianDateTime calcDate = new PersianDateTime(entity.StartDate);
             var requestedEmployees = new List<long>();
@@ -86,7 +87,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // An employee with no history entries at all cannot be re-hired.
             if (!lastEmployee.Any())
             {
-                throw new OperationalException(OperationResultStatus.Failed);
+                throw new InputParameterValidationException(OperationResultStatus.Failed);
             }
 
             using (var scope = new TransactionScope(TransactionScopeOption.Required))
@@ -201,7 +202,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             catch (Exception ex)
             {
                 Logger.Error(LogHelper.CreateStackTrace());
-                throw new OperationalException(OperationResultStatus.Failed, string.Format(Messages.MsgOperationErrorFormat, "Employee", ex.Message, "Employee number can not detemined"));
+                throw new InputParameterValidationException(OperationResultStatus.Failed, string.Format(Messages.MsgOperationErrorFormat, "Employee", ex.Message, "Employee number can not detemined"));
             }
             return true;
         }

@@ -10,6 +10,7 @@ using Dalnoro.ServiceShared.Dto.Dalnoro;
 using LinqKit;
 using Dalnoro.Business.Shared.Cache;
 using Singletons;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -140,7 +141,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var personnelId = GetCurrentLoginPersonnelId();
             if (personnelId == null)
             {
-                throw new DalnoroBaseException(OperationResultStatus.MemberIsNotValid);
+                throw new InputParameterValidationException(OperationResultStatus.MemberIsNotValid);
             }
 
             var q = System.Linq.Expressions.Expression.Parameter(
@@ -182,7 +183,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var personnelId = GetCurrentLoginPersonnelId();
             if (personnelId == null)
             {
-                throw new DalnoroBaseException(OperationResultStatus.MemberIsNotValid);
+                throw new InputParameterValidationException(OperationResultStatus.MemberIsNotValid);
             }
 
             var q = System.Linq.Expressions.Expression.Parameter(

@@ -8,6 +8,7 @@ using Dalnoro.Data.Repositories;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -40,7 +41,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // is refused instead of running unrestricted.
             if (branchIdSearch == null)
             {
-                throw new DalnoroOperationResultStatusException(OperationResultStatus.User_Arg_InvalidArg_OutOfRangeException_Message);
+                throw new InputParameterValidationException(OperationResultStatus.User_Arg_InvalidArg_OutOfRangeException_Message);
             }
 
             if ((userCache.BranchProviderConditionSearchFilterFlagDefinitionEnum == BranchProviderConditionSearchFilterFlagDefinitionEnum.HriEmployeeNotCheckClient) ||
@@ -60,7 +61,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 if (!userCache.ProdviderId.HasValue)
                 {
-                    throw new DalnoroOperationResultStatusException(OperationResultStatus.User_Arg_InvalidArg_OutOfRangeException_Message);
+                    throw new InputParameterValidationException(OperationResultStatus.User_Arg_InvalidArg_OutOfRangeException_Message);
                 }
                 // The provider id goes into the employee id list, not the section list, so the
                 // search is limited to that id.

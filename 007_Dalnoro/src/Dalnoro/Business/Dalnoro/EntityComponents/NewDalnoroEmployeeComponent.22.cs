@@ -7,6 +7,7 @@ using Dalnoro.Business.Shared.Components;
 using Dalnoro.Common;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -24,7 +25,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var resultList = new List<OperationResultStatus>();
 
             if (newEmployee == null)
-                throw new NotFoundException(OperationResultStatus.DTONotFound);
+                throw new InputParameterValidationException(OperationResultStatus.DTONotFound);
 
             //schemaCode
             if (newEmployee.SchemaCode <= 0)
@@ -112,14 +113,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // checks below, so a record whose start time fails IsValidTime never reports those
             // later failures.
             if (!newEmployee.StartTime.IsValidTime())
-                throw new NotFoundException(OperationResultStatus.StartTimeIsNotValid,
+                throw new InputParameterValidationException(OperationResultStatus.StartTimeIsNotValid,
                     string.Format(Messages.KarDarsadAkharinWarningString, newEmployee.SchemaCode));
 
             lengthVMoaforiat = newEmployee.EndTime;
             if (lengthVMoaforiat.HasValue)
             {
                 if (!lengthVMoaforiat.Value.IsValidTime())
-                    throw new NotFoundException(OperationResultStatus.EndTimeIsNotValid,
+                    throw new InputParameterValidationException(OperationResultStatus.EndTimeIsNotValid,
                         string.Format(Messages.KarDarsadAkharinWarningString, newEmployee.SchemaCode));
             }
 
@@ -158,7 +159,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         if (productivityResult == HospitalProductivityEnumeration.ShiftWork)
                         {
                             if (newEmployee.ShiftWorkCount < 1)
-                                throw new NotFoundException(OperationResultStatus.InputValueLessThanOrEqualZero);
+                                throw new InputParameterValidationException(OperationResultStatus.InputValueLessThanOrEqualZero);
                         }
                     }
                     else

@@ -11,6 +11,7 @@ using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
+using ServiceShared.ServiceLayerShared;
 
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
@@ -188,7 +189,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // must pass at least one pair.
             if (CollectionHelper.IsCollectionNullOrEmpty(propertyFilter))
             {
-                throw new DalnoroBusinessLayerException(OperationResultStatus.UserMessage_Invalid);
+                throw new InputParameterValidationException(OperationResultStatus.UserMessage_Invalid);
             }
             var properties = typeof(T).GetProperties(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public).Select(t => t.Name).ToList();
             
@@ -198,7 +199,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // this method does not remove them.
                 if (!properties.Any(n => n == item.Key))
                 {
-                    throw new DalnoroBusinessLayerException(OperationResultStatus.UserMessage_Invalid);
+                    throw new InputParameterValidationException(OperationResultStatus.UserMessage_Invalid);
                 }
             }
         }

@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Transactions;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -65,7 +66,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // Every day of the period must already be covered by some group; a gap rejects the
                 // whole batch before anything is written.
                 if (lastEmpGrpRow == null)
-                    throw new BusinessException(OperationResultStatus.ValidationError);
+                    throw new InputParameterValidationException(OperationResultStatus.ValidationError);
 
                 if (lastEmpGrpRow.EmpGrp != oldEmpGroupsValue)
                 {
@@ -104,7 +105,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         .LastOrDefault(fa => fa.FromDate <= currentDate && (fa.ToDate == null || fa.ToDate >= currentDate));
 
                     if (lastEmpGrpRow == null)
-                        throw new BusinessException(OperationResultStatus.ValidationError);
+                        throw new InputParameterValidationException(OperationResultStatus.ValidationError);
 
                     empGroupId = lastEmpGrpRow.EmpGrp;
                 }

@@ -21,6 +21,7 @@ using System.Linq;
 using System.Linq.Expressions;
 
 using System.Text;
+using ServiceShared.ServiceLayerShared;
 
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
@@ -42,7 +43,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // A null group throws at once, because every later check reads its fields. All other
             // checks only collect codes so they can run together.
             if (employeeGroup == null)
-                throw new DalnoroServiceException(OperationResultStatus.EmployeeGroupIsNull);
+                throw new InputParameterValidationException(OperationResultStatus.EmployeeGroupIsNull);
             if (employeeGroup.Emp_No <= 0)
             {
                 errs.Add(OperationResultStatus.InvalidEmployeeNo);

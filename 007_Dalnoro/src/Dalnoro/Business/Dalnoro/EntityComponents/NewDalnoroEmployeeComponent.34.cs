@@ -18,6 +18,7 @@ using System.Collections.Concurrent;
 using OfficeOpenXml.FormulaParsing.Utilities;
 using System.Globalization;
 using MD.PersianDateTime;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -33,7 +34,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 var isNotAccessToEmp = resultList.Any(x => !x.IsEmpInBoundLevel);
                 if (isNotAccessToEmp)
-                    throw new MiddleException(OperationResultStatus.NotAuthorized_NotAccessToOtherEmployeeShift);
+                    throw new InputParameterValidationException(OperationResultStatus.NotAuthorized_NotAccessToOtherEmployeeShift);
             }
 
             List<short> shiftIds = listEmpShiftSTD.Select(x => x.ShiftID).ToList();
@@ -41,7 +42,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // removed only from positive IDs.
             if (shiftIds.Any(x => x <= 0))
             {
-                throw new MiddleException(OperationResultStatus.InvalidInputData);
+                throw new InputParameterValidationException(OperationResultStatus.InvalidInputData);
             }
 
             var allowedShiftCodes = new List<short>();
@@ -90,7 +91,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // only once.
                     if (monthEndDate.GetMonthDays != dises.Count)
                     {
-                        throw new MiddleException(OperationResultStatus.ShiftManagement_InsufficientOrOutOfBoundShiftPrescription);
+                        throw new InputParameterValidationException(OperationResultStatus.ShiftManagement_InsufficientOrOutOfBoundShiftPrescription);
                     }
 
                     List<long> empIds = new List<long>();
@@ -100,7 +101,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // row in the month's date range.
                     if (GetShiftsInRange(empIds, GetMonthStartDate(yearMonth), GetMonthEndDate(yearMonth)).ToList().Count > 1)
                     {
-                        throw new MiddleException(OperationResultStatus.BulkShiftChange_MaximumAvailableBoundCount);
+                        throw new InputParameterValidationException(OperationResultStatus.BulkShiftChange_MaximumAvailableBoundCount);
                     }
                 }
             }
@@ -193,7 +194,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (spec == null)
             {
-                throw new MiddleException(OperationResultStatus.NewError);
+                throw new InputParameterValidationException(OperationResultStatus.NewError);
             }
             // The value is checked against the chosen spec before any employee is changed.
             ValidateMonthValue(spec, value);

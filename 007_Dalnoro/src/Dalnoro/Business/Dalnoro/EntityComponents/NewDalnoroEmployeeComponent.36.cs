@@ -17,6 +17,7 @@ using Dalnoro.Business.Shared.Components;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.CustomRoutine;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
+using ServiceShared.ServiceLayerShared;
 
 
 #endregion
@@ -38,13 +39,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // for both the source and the target month.
             if (oldMonth < 2 || oldMonth > 12)
             {
-                throw new SharedException(OperationResultStatus.Failed, 
+                throw new InputParameterValidationException(OperationResultStatus.Failed, 
                     String.Format("فیلد ماه باید عددی بین 2 تا 12 باشد. مقدار وارد شده {0} است.", oldMonth));
             }
 
             if (newMonth < 2 || newMonth > 12)
             {
-                throw new SharedException(OperationResultStatus.Failed, 
+                throw new InputParameterValidationException(OperationResultStatus.Failed, 
                     String.Format("فیلد ماه باید عددی بین 2 تا 12 باشد. مقدار وارد شده {0} است.", newMonth));
             }
 
@@ -56,7 +57,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 .FirstOrDefault(title => title.Code == specCode);
             if (fromSpecTitle == null)
             {
-                throw new SharedException(OperationResultStatus.Failed_OrganizationLocked);
+                throw new InputParameterValidationException(OperationResultStatus.Failed_OrganizationLocked);
             }
             // The property is picked by name, "M" plus the month number. The range check above
             // guarantees that M2..M12 exist, so GetProperty cannot return null here.

@@ -14,6 +14,7 @@ using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.FilterDefinition;
+using ServiceShared.ServiceLayerShared;
 
 #endregion
 
@@ -142,7 +143,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
      catch (Exception ex)
      {
        Transaction.Current.Rollback();
-       throw new DalnoroException(OperationResultStatus.Failed,
+       throw new InputParameterValidationException(OperationResultStatus.Failed,
          string.Format(Messages.OperationError, "Employee", ex.Message, "Employee number can not detemined"));
      }
      return true;

@@ -18,6 +18,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -30,7 +31,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public NewDalnoroSection AddSectionForDalnoro(NewDalnoroSection entity)
         {
             if (entity == null)
-                throw new CustomOperationException(OperationResultStatus.CollectionPropertyIsNull);
+                throw new InputParameterValidationException(OperationResultStatus.CollectionPropertyIsNull);
 
             // Defaults must be filled in before validation, because the Radeh check uses the
             // RadehId chosen here.
@@ -42,7 +43,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             BranchConfigCache branchConfigCache = newParamFileComponent.FindCachedBranchConfigs(row => row.BranchCode == entity.BranchCode).FirstOrDefault();
             if (branchConfigCache == null)
             {
-                throw new CustomOperationException(OperationResultStatus.BranchCodeIsNotValid);
+                throw new InputParameterValidationException(OperationResultStatus.BranchCodeIsNotValid);
             }
 
             // The manager log time uses the server's clock in the branch's time zone, so an
@@ -79,7 +80,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             catch (Exception ex)
             {
                 SectionCacheManager.Instance.TryRefreshSectionCache();
-                throw new CustomOperationException(OperationResultStatus.CreateSectionInCarException, string.Format(CarAttendanceConstantValues.SectionExceptionMessageFormat, "Section", ExceptionHandling.GetCustomMessage(ex), entity.Sec_No));
+                throw new InputParameterValidationException(OperationResultStatus.CreateSectionInCarException, string.Format(CarAttendanceConstantValues.SectionExceptionMessageFormat, "Section", ExceptionHandling.GetCustomMessage(ex), entity.Sec_No));
             }
 
             return entity;
@@ -88,14 +89,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public NewDalnoroSection UpdateSectionForDalnoro(NewDalnoroSection entity)
         {
             if (entity == null)
-                throw new CustomOperationException(OperationResultStatus.CollectionPropertyIsNull);
+                throw new InputParameterValidationException(OperationResultStatus.CollectionPropertyIsNull);
 
             CheckSyntacticRulesForEditNewDalnoroSection(entity);
             // Loading through the user's scope means a section the caller can't see is reported as
             // not found.
             NewDalnoroSection oldEntity = SearchInCurrentUserSection(new List<int>() { entity.Sec_No }).FirstOrDefault();
             if (oldEntity == null)
-                throw new CustomOperationException(OperationResultStatus.EntityNotFound, string.Format(CarAttendanceConstantValues.SectionNumberMessageFormat, entity.Sec_No));
+                throw new InputParameterValidationException(OperationResultStatus.EntityNotFound, string.Format(CarAttendanceConstantValues.SectionNumberMessageFormat, entity.Sec_No));
             long? newManagerNumber = entity.ManagerEmp_No;
             // The previous manager is read before the overwrite below, because once the overwrite
             // runs, oldEntity holds the new values.
@@ -116,7 +117,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             BranchConfigCache branchConfigCache = newParamFileComponent.FindCachedBranchConfigs(row => row.BranchCode == entity.BranchCode).FirstOrDefault();
             if (branchConfigCache == null)
             {
-                throw new CustomOperationException(OperationResultStatus.BranchCodeIsNotValid);
+                throw new InputParameterValidationException(OperationResultStatus.BranchCodeIsNotValid);
             }
 
             // The timestamp for the manager log is the server's current time, converted to the
@@ -151,7 +152,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             catch (Exception ex)
             {
                 SectionCacheManager.Instance.TryRefreshSectionCache();
-                throw new CustomOperationException(OperationResultStatus.EditSectionInCarException, string.Format(CarAttendanceConstantValues.SectionExceptionMessageFormat, "Section", ExceptionHandling.GetCustomMessage(ex), entity.Sec_No));
+                throw new InputParameterValidationException(OperationResultStatus.EditSectionInCarException, string.Format(CarAttendanceConstantValues.SectionExceptionMessageFormat, "Section", ExceptionHandling.GetCustomMessage(ex), entity.Sec_No));
             }
 
             return oldEntity;
@@ -160,22 +161,22 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public NewDalnoroSection UpdateSectionForWorkFlow(NewDalnoroSection entity)
         {
             if (entity == null)
-                throw new CustomOperationException(OperationResultStatus.CollectionPropertyIsNull);
+                throw new InputParameterValidationException(OperationResultStatus.CollectionPropertyIsNull);
 
             NewDalnoroSection oldEntity = SearchInCurrentUserSection(new List<int>() { entity.Sec_No }).FirstOrDefault();
             if (oldEntity == null)
-                throw new CustomOperationException(OperationResultStatus.EntityNotFound, string.Format(CarAttendanceConstantValues.SectionNumberMessageFormat, entity.Sec_No));
+                throw new InputParameterValidationException(OperationResultStatus.EntityNotFound, string.Format(CarAttendanceConstantValues.SectionNumberMessageFormat, entity.Sec_No));
             var radehComponent = new NewRadehComponent(SharedRepoFactory, SharedParameter);
             // A missing Radeh is reported as EntityNotFound, using the section-number message.
             NewRadeh newRadeh = radehComponent.GetRadehsByIds(new List<int>() { entity.RadehId }).FirstOrDefault();
             if (newRadeh == null)
-                throw new CustomOperationException(OperationResultStatus.EntityNotFound, string.Format(CarAttendanceConstantValues.SectionNumberMessageFormat, entity.Sec_No));
+                throw new InputParameterValidationException(OperationResultStatus.EntityNotFound, string.Format(CarAttendanceConstantValues.SectionNumberMessageFormat, entity.Sec_No));
 
             // The new Radeh must belong to the same branch as the stored section, because this
             // path never changes BranchCode.
             if (oldEntity.BranchCode != newRadeh.BranchCode)
             {
-                throw new CustomOperationException(OperationResultStatus.RadehDoesntBelongToThisBranchCode, string.Format(CarAttendanceConstantValues.SectionNumberMessageFormat, entity.Sec_No));
+                throw new InputParameterValidationException(OperationResultStatus.RadehDoesntBelongToThisBranchCode, string.Format(CarAttendanceConstantValues.SectionNumberMessageFormat, entity.Sec_No));
             }
 
             UpdateBusinessInputSectionForWorkFlow(oldEntity, entity);
@@ -198,7 +199,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // This path rebuilds the cache with RefreshSectionCache rather than
                 // TryRefreshSectionCache.
                 SectionCacheManager.Instance.RefreshSectionCache();
-                throw new CustomOperationException(OperationResultStatus.EditSectionInCarException, string.Format(CarAttendanceConstantValues.SectionExceptionMessageFormat, "Section", ExceptionHandling.GetCustomMessage(ex), entity.Sec_No));
+                throw new InputParameterValidationException(OperationResultStatus.EditSectionInCarException, string.Format(CarAttendanceConstantValues.SectionExceptionMessageFormat, "Section", ExceptionHandling.GetCustomMessage(ex), entity.Sec_No));
             }
 
             return oldEntity;
@@ -241,11 +242,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // The source is checked first, so its error wins when both are wrong.
             if (QueryBranchSectionCache(row => row.Sec_No == sourceSectionNumber).FirstOrDefault() == null)
             {
-                throw new CustomOperationException(OperationResultStatus.SourceSectionNumberIsWrong, string.Format(CarAttendanceConstantValues.SectionNumberMessageFormat, sourceSectionNumber));
+                throw new InputParameterValidationException(OperationResultStatus.SourceSectionNumberIsWrong, string.Format(CarAttendanceConstantValues.SectionNumberMessageFormat, sourceSectionNumber));
             }
             if (QueryBranchSectionCache(row => row.Sec_No == destinationSectionNumber).FirstOrDefault() == null)
             {
-                throw new CustomOperationException(OperationResultStatus.DestinationSectionNumberIsWrong, string.Format(CarAttendanceConstantValues.SectionNumberMessageFormat, destinationSectionNumber));
+                throw new InputParameterValidationException(OperationResultStatus.DestinationSectionNumberIsWrong, string.Format(CarAttendanceConstantValues.SectionNumberMessageFormat, destinationSectionNumber));
             }
             new NewSharedSectionComponent(SharedRepoFactory, SharedParameter).MergeSection(sourceSectionNumber, destinationSectionNumber);
         }
@@ -405,7 +406,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             Guid? currentCallerGuid = SharedParameter.UserSerial;
             // A scoped cache query needs a caller identity. Without one it fails before any cache
             // lookup runs.
-            if (!currentCallerGuid.HasValue) throw new CustomOperationException(OperationResultStatus.UnKnownCallerGuid);
+            if (!currentCallerGuid.HasValue) throw new InputParameterValidationException(OperationResultStatus.UnKnownCallerGuid);
             // The expression starts from a constant true so the caller's predicate and the
             // access-limit predicate can both be joined with LinqKit's And.
             Expression<Func<SectionCache, bool>> resultExpression = q => true;
@@ -440,21 +441,21 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // at the repository.
             if (QueryBranchSectionCache(row => row.Sec_No == entity.Sec_No).FirstOrDefault() != null)
             {
-                throw new CustomOperationException(OperationResultStatus.SectionNumberIsDuplicate, string.Format(CarAttendanceConstantValues.SectionNumberMessageFormat, entity.Sec_No));
+                throw new InputParameterValidationException(OperationResultStatus.SectionNumberIsDuplicate, string.Format(CarAttendanceConstantValues.SectionNumberMessageFormat, entity.Sec_No));
             }
 
             if (entity.TFather.HasValue)
             {
                 if (entity.TFather.Value == entity.Sec_No)
                 {
-                    throw new CustomOperationException(OperationResultStatus.FatherSectionIsNotValid, string.Format(CarAttendanceConstantValues.SectionNumberMessageFormat, entity.Sec_No));
+                    throw new InputParameterValidationException(OperationResultStatus.FatherSectionIsNotValid, string.Format(CarAttendanceConstantValues.SectionNumberMessageFormat, entity.Sec_No));
                 }
             }
 
             var radehComponent = new NewRadehComponent(SharedRepoFactory, SharedParameter);
             if (radehComponent.GetRadehsByIds(new List<int>() { entity.RadehId }).FirstOrDefault() == null)
             {
-                throw new CustomOperationException(OperationResultStatus.EntityNotFound, string.Format(CarAttendanceConstantValues.SectionNumberMessageFormat, entity.Sec_No));
+                throw new InputParameterValidationException(OperationResultStatus.EntityNotFound, string.Format(CarAttendanceConstantValues.SectionNumberMessageFormat, entity.Sec_No));
             }
         }
 
@@ -462,7 +463,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (QueryBranchSectionCache(row => row.Sec_No == entity.Sec_No).FirstOrDefault() == null)
             {
-                throw new CustomOperationException(OperationResultStatus.EntityNotFound, string.Format(CarAttendanceConstantValues.SectionNumberMessageFormat, entity.Sec_No));
+                throw new InputParameterValidationException(OperationResultStatus.EntityNotFound, string.Format(CarAttendanceConstantValues.SectionNumberMessageFormat, entity.Sec_No));
             }
 
             if (entity.TFather.HasValue)
@@ -475,7 +476,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // of 8, setting 5's parent to 8 is rejected.
                 if (entity.TFather.Value == entity.Sec_No || childSections.Any(row => row.Sec_No == entity.TFather.Value))
                 {
-                    throw new CustomOperationException(OperationResultStatus.FatherSectionIsNotValid, string.Format(CarAttendanceConstantValues.SectionNumberMessageFormat, entity.Sec_No));
+                    throw new InputParameterValidationException(OperationResultStatus.FatherSectionIsNotValid, string.Format(CarAttendanceConstantValues.SectionNumberMessageFormat, entity.Sec_No));
                 }
             }
         }
@@ -624,7 +625,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // for a section that is in use.
             if (!GetSectionCachesByNumbers(sectionNumbers).First().IsInUsing)
             {
-                throw new CustomOperationException(OperationResultStatus.SectionIsNotInUse);
+                throw new InputParameterValidationException(OperationResultStatus.SectionIsNotInUse);
             }
 
             // A null or empty shift list leaves the stored shifts untouched rather than clearing

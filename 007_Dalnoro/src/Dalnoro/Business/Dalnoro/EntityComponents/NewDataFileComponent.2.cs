@@ -11,6 +11,7 @@ using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -33,7 +34,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // DeviceNumber of each new record.
             if (duration < 5 || !IsValidTimeInput(duration))
             {
-                throw new DalnoroException(OperationResultStatus.InputDataForPutStatusMustBeGraterThanFive);
+                throw new InputParameterValidationException(OperationResultStatus.InputDataForPutStatusMustBeGraterThanFive);
             }
             // The engine is created before the try block so the finally clause can dispose it on
             // every path, including the validation throws and the early return for an empty
@@ -46,7 +47,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 if (newStatus != CardNumberEnumeration.CustomOrFromMissionTable)
                 {
                     if (GlobalRouting.ClaimGroupPtr.GetCardNumbersForPuttingStatusFromCurrentStatus().All(c => c != newStatus))
-                        throw new DalnoroException(OperationResultStatus.ForThisStateCardShouldBeOne);
+                        throw new InputParameterValidationException(OperationResultStatus.ForThisStateCardShouldBeOne);
                 }
 
                 var allCardNumberEnumerations = cardManager.GetCardNumbers();
@@ -70,7 +71,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // Equal start and end times are allowed, selecting records at exactly that time.
                 // The bounds are inclusive on both ends.
                 if (startTime > endTime)
-                    throw new DalnoroException(OperationResultStatus.InvalidTimeInterval
+                    throw new InputParameterValidationException(OperationResultStatus.InvalidTimeInterval
                     );
                 var dataFileToSaveByEmployee = new List<NewDataFile>();
 

@@ -15,6 +15,7 @@ using LinqKit;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
 using CardNumberEnumeration = Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration;
+using ServiceShared.ServiceLayerShared;
 
 #endregion
 
@@ -34,7 +35,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             /***Not Null***/
             if (info == null)
-                throw new BaseApplicationException(OperationResultStatus.Failure);
+                throw new InputParameterValidationException(OperationResultStatus.Failure);
 
             /***End Not Null***/
 
@@ -85,7 +86,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // here, because All is true for no elements.
             if (cardRecogPriority.All(priority => priority == CardNumberEnumeration.EmergencyCard))
             {
-                throw new BaseApplicationException(OperationResultStatus.InvalidParam);
+                throw new InputParameterValidationException(OperationResultStatus.InvalidParam);
             }
         }
 
@@ -106,7 +107,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // As with check-in, an all-emergency or empty priority list is refused.
             if (cardRecogPriority.All(priority => priority == CardNumberEnumeration.EmergencyCard))
             {
-                throw new BaseApplicationException(OperationResultStatus.InvalidParam);
+                throw new InputParameterValidationException(OperationResultStatus.InvalidParam);
             }
         }
 

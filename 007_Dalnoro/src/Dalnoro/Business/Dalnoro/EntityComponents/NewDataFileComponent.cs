@@ -11,6 +11,7 @@ using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
 using ServiceShared;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -44,12 +45,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 			Guid? loguserGuid = this.SharedParameter.UserSerial;
 			if(!loguserGuid.HasValue)
 			{
-				throw new ValidationException(OperationResultStatus.UserIsNotAuthenticated);
+				throw new InputParameterValidationException(OperationResultStatus.UserIsNotAuthenticated);
 			}
 			ApplicationEnum? logabortedByApplicationEnum = this.SharedParameter.ApplicationType;
 			if(!logabortedByApplicationEnum.HasValue)
 			{
-				throw new ValidationException(OperationResultStatus.ApplicationIsNotSupported);
+				throw new InputParameterValidationException(OperationResultStatus.ApplicationIsNotSupported);
 			}
 			// Requesting the employee cache for the distinct ids checks access to them before
 			// anything is deleted.

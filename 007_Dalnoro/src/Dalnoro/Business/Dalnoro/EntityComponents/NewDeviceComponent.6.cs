@@ -13,6 +13,7 @@ using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using LinqKit;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -118,7 +119,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // data is read.
             if (accountId == null)
             {
-                throw new BusinessRuleException(OperationResultStatus.UnAuthorizedAccessException);    
+                throw new InputParameterValidationException(OperationResultStatus.UnAuthorizedAccessException);    
             }
                 
             // Seed predicate that is always true, so the caller's condition and the fixed

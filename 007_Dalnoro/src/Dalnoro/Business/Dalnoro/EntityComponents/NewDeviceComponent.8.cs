@@ -9,6 +9,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.Framework.BusinessBase;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -32,7 +33,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (deviceToValidate == null)
             {
-                throw new DalnoroServiceBusinessException(OperationResultStatus.OperationAdditionalValidationFail);
+                throw new InputParameterValidationException(OperationResultStatus.OperationAdditionalValidationFail);
             }
 
             // Id is Necessary

@@ -16,6 +16,7 @@ using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using System.Linq.Expressions;
 using System.Transactions;
 using Dalnoro.Common;
+using ServiceShared.ServiceLayerShared;
 // ReSharper disable once CheckNamespace
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -30,7 +31,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var detailOfResultStatus = new List<OperationResultStatus>();
             if (entity == null)
             {
-                throw new SaloonsBaseException(OperationResultStatus.UpdateEntityPreMethodEmptyContainerUpdateForFunctionKeyMethod);
+                throw new InputParameterValidationException(OperationResultStatus.UpdateEntityPreMethodEmptyContainerUpdateForFunctionKeyMethod);
             }
             // Equal from and to times are accepted. Only a start later than the end is rejected.
             if (entity.FromDateTime > entity.ToDateTime)
@@ -76,7 +77,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (entity == null)
             {
-                throw new SaloonsBaseException(OperationResultStatus.UpdateEntityPreMethodNullContainerForTheGivenIdForUpdateCallMethod);
+                throw new InputParameterValidationException(OperationResultStatus.UpdateEntityPreMethodNullContainerForTheGivenIdForUpdateCallMethod);
             }
             var parents = new List<int>();
             parents.Add(entity.ParentForIntervalFunctionId);
@@ -86,7 +87,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
            
             if (entityForEdit == null)
             {
-                throw new SaloonsBaseException(OperationResultStatus.UpdateEntityPreMethodContainsNoDataInContainerForTheGivenIdForUpdateCallMethod, string.Format("Id: {0}", entity.ParentForIntervalFunctionId));
+                throw new InputParameterValidationException(OperationResultStatus.UpdateEntityPreMethodContainsNoDataInContainerForTheGivenIdForUpdateCallMethod, string.Format("Id: {0}", entity.ParentForIntervalFunctionId));
             }
 
             // The copy happens before the transaction opens, so entityForEdit already holds the
@@ -109,7 +110,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             catch (Exception e)
             {
                 LogSavedDataUpdateFunctionKeyFail();
-                throw new SaloonsBaseException(OperationResultStatus.PreMethodFailedToSaveInFile, string.Format(OperationResultStatus.PreMethodRiseException.ToString(),"NewDevice",e.ParsHierarchyExceptionDetails(),entity.ParentForIntervalFunctionId));
+                throw new InputParameterValidationException(OperationResultStatus.PreMethodFailedToSaveInFile, string.Format(OperationResultStatus.PreMethodRiseException.ToString(),"NewDevice",e.ParsHierarchyExceptionDetails(),entity.ParentForIntervalFunctionId));
             }
             // The method returns the loaded entity that received the copied values, not the
             // argument that was passed in.

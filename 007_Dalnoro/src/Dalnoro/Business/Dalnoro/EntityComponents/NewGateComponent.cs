@@ -14,6 +14,7 @@ using ServiceShared;
 using Dalnoro.Data.Shared;
 using System.Collections.Generic;
 using System.Transactions;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -54,7 +55,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // not come back leads to the not found error below.
             var dbEntity = me.QueryGatesByIds(ids).FirstOrDefault();
             if (dbEntity == null)
-                throw new DalnoroBaseException(OperationResultStatus.InformationNotFoundInSystem, "Id" + entity.Id);
+                throw new InputParameterValidationException(OperationResultStatus.InformationNotFoundInSystem, "Id" + entity.Id);
             // Values from the incoming entity are copied onto the loaded row, except BranchCode,
             // which keeps its stored value. The loaded row is what gets logged, saved and
             // returned.
@@ -78,7 +79,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var entity = me.QueryGatesByIds(ids).FirstOrDefault();
             if (entity == null)
             {
-                throw new DalnoroBaseException(OperationResultStatus.InformationNotFoundInSystem, "GateId"+ gateId);
+                throw new InputParameterValidationException(OperationResultStatus.InformationNotFoundInSystem, "GateId"+ gateId);
             }
             using (var transaction = CustomTransaction.CreateCustomTransaction())
             {
@@ -147,7 +148,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var errors = new List<OperationResultStatus>();
             // A null entity is rejected before any field is read.
             if (entity == null)
-                throw new DalnoroBaseException(OperationResultStatus.EntityIsNull);
+                throw new InputParameterValidationException(OperationResultStatus.EntityIsNull);
             if (string.IsNullOrEmpty(entity.Title))
                 errors.Add(OperationResultStatus.TitleIsRequired);
             if (entity.BranchId <= 0)
@@ -167,7 +168,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // The branch must resolve through the branch component; otherwise the save stops with
             // not found for that branch id.
             if (branchComponent.FormInBranches(branchIds).FirstOrDefault() == null)
-                throw new DalnoroBaseException(OperationResultStatus.InformationNotFoundInSystem, "BranchId" + entity.BranchId);
+                throw new InputParameterValidationException(OperationResultStatus.InformationNotFoundInSystem, "BranchId" + entity.BranchId);
         }
 
         private void Validate_DetailsBeforeAdd(NewGate entity)
@@ -176,7 +177,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var ids = new List<int>();
             ids.Add(entity.Id);
             if (me.QueryGatesByIds(ids).FirstOrDefault() == null)
-                throw new DalnoroBaseException(OperationResultStatus.InformationNotFoundInSystem, "Id" + entity.Id);
+                throw new InputParameterValidationException(OperationResultStatus.InformationNotFoundInSystem, "Id" + entity.Id);
         }
 
         private static void Validate_BeforeUpdate(NewGate entity)
@@ -216,7 +217,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // A user whose branch code matches no cached branch cannot be scoped, so the search
             // fails instead of returning unrestricted results.
             if (branch == null)
-                            throw new DalnoroBaseException(OperationResultStatus.UserNotExist);
+                            throw new InputParameterValidationException(OperationResultStatus.UserNotExist);
             // A system manager of the central branch gets the filter back unchanged and so sees
             // all branches; a system manager of any other branch is limited to his own branch id,
             // replacing any branch ids the caller supplied.

@@ -5,6 +5,7 @@ using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Collections.Generic;
 using System.Linq;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -52,7 +53,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 				var CurrentBranch = branchComponent.ToBranchCacheList(row => row.BranchCode == CurrentUserCache.BranchCode).FirstOrDefault();
 				if (CurrentBranch == null)
 				{
-					throw new DalnoroGeneralException(OperationResultStatus.BranchNotFound);
+					throw new InputParameterValidationException(OperationResultStatus.BranchNotFound);
 				}
 
 				// Only this combination skips the restriction and keeps the filter as given.

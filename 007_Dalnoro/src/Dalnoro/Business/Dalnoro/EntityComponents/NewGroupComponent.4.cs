@@ -12,6 +12,7 @@ using MD.PersianDateTime;
 using Transaction = System.Transactions.Transaction;
 using TransactionScope = System.Transactions.TransactionScope;
 using TransactionScopeOption = System.Transactions.TransactionScopeOption;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -207,7 +208,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                 if (giPick == null)
                 {
-                    throw new OperationException(
+                    throw new InputParameterValidationException(
                         OperationResultStatus.UpdateGrpShift_RecordNotFound);
                 }
 

@@ -8,6 +8,7 @@ using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Collections.Generic;
 using System.Linq;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -30,7 +31,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var groupDto = GetGroupCycleProgram(grpPagingData).FirstOrDefault();
             if (groupDto == null)
             {
-                throw new LogicLayerException(OperationResultStatus.ItemNotFound, Resources.GroupNotFound.FormatEx(groupNumber));
+                throw new InputParameterValidationException(OperationResultStatus.ItemNotFound, Resources.GroupNotFound.FormatEx(groupNumber));
             }
 
             var currentYear = persianBaseYear + 1;
@@ -65,7 +66,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (branchPrmFileDto == null)
             {
-                throw new LogicLayerException(OperationResultStatus.ItemNotFound);
+                throw new InputParameterValidationException(OperationResultStatus.ItemNotFound);
             }
 
 

@@ -15,6 +15,7 @@ using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
+using ServiceShared.ServiceLayerShared;
 
 #endregion
 
@@ -263,7 +264,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             catch (Exception ex)
             {
                 AppLogHandle.LogError();
-                throw new BlException(OperationResultStatus.ExceptionOccurred, ExceptionUtils.FormatTechnicalExceptionMessage(LogModuleTitle.GroupComponent, "Group", ex.Message, newGroupCycleProgram.GroupId));
+                throw new InputParameterValidationException(OperationResultStatus.ExceptionOccurred, ExceptionUtils.FormatTechnicalExceptionMessage(LogModuleTitle.GroupComponent, "Group", ex.Message, newGroupCycleProgram.GroupId));
             }
 
             return OperationResultStatus.Successful;

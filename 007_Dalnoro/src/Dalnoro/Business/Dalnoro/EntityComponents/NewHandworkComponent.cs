@@ -21,6 +21,7 @@ using Dalnoro.CustomRoutine;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.ServiceShared;
 using System.Transactions;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -52,7 +53,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 			var employeesWithCurrentOrganization = newDalnoroEmployeeComponent.SpecificGetSummaryList(relatedEmployeeUserIds,
 				EnvironmentContants.IsMultiOrganization);
 			if (employeesWithCurrentOrganization.FirstOrDefault() == null)
-				throw new DalnoroException(OperationResultStatus.InvalidEmployeeId);
+				throw new InputParameterValidationException(OperationResultStatus.InvalidEmployeeId);
 
 
 			NewHandwork savedEntity = this.UpsertHandwork(entity, EnvironmentContants.IsMultiOrganization);
@@ -292,7 +293,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 			List<OperationResultStatus> statuses = new List<OperationResultStatus>();
 
 			if (entity == null)
-				throw new DalnoroException(OperationResultStatus.ObjectCanNotBeNull);
+				throw new InputParameterValidationException(OperationResultStatus.ObjectCanNotBeNull);
 
 			int entityPersianYear = entity.PersianYear;
 			PersianDateTime persianDateTimeNow = PersianDateTime.Now;
@@ -315,117 +316,117 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
 			//
 			if (!DataValueCompareCheck.IsBetween(entity.AttendWorkingDays, CommonEnvironmentValue.MinDaysNumber, monthDaysCount))
-				throw new DalnoroException(OperationResultStatus.AttendWorkingDaysInvalidValue);
+				throw new InputParameterValidationException(OperationResultStatus.AttendWorkingDaysInvalidValue);
 			//
 			if (!DataValueCompareCheck.IsBetween(entity.PreparationWorkingDays, CommonEnvironmentValue.MinDaysNumber, monthDaysCount))
-				throw new DalnoroException(OperationResultStatus.PreparationWorkingDaysInvalidValue);
+				throw new InputParameterValidationException(OperationResultStatus.PreparationWorkingDaysInvalidValue);
 			//
 			if (!DataValueCompareCheck.IsBetween(entity.FeatureHandworkWorkingDays, CommonEnvironmentValue.MinDaysNumber, monthDaysCount))
-				throw new DalnoroException(OperationResultStatus.FeatureHandworkWorkingDaysInvalidValue);
+				throw new InputParameterValidationException(OperationResultStatus.FeatureHandworkWorkingDaysInvalidValue);
 			//
 			if (!DataValueCompareCheck.IsBetween(entity.PaidLeaveDays, CommonEnvironmentValue.MinDaysNumber, monthDaysCount))
-				throw new DalnoroException(OperationResultStatus.PaidLeaveDaysInvalidValue);
+				throw new InputParameterValidationException(OperationResultStatus.PaidLeaveDaysInvalidValue);
 			//
 			if (!DataValueCompareCheck.IsBetween(entity.SickLeaveDays, CommonEnvironmentValue.MinDaysNumber, monthDaysCount))
-				throw new DalnoroException(OperationResultStatus.SickLeaveDaysInvalidValue);
+				throw new InputParameterValidationException(OperationResultStatus.SickLeaveDaysInvalidValue);
 			//
 			if (!DataValueCompareCheck.IsBetween(entity.UnpaidLeaveDays, CommonEnvironmentValue.MinDaysNumber, monthDaysCount))
-				throw new DalnoroException(OperationResultStatus.UnpaidLeaveDaysInvalidValue);
+				throw new InputParameterValidationException(OperationResultStatus.UnpaidLeaveDaysInvalidValue);
 			//
 			if (!DataValueCompareCheck.IsBetween(entity.MissionDays, CommonEnvironmentValue.MinDaysNumber, monthDaysCount))
-				throw new DalnoroException(OperationResultStatus.MissionDaysInvalidValue);
+				throw new InputParameterValidationException(OperationResultStatus.MissionDaysInvalidValue);
 			//
 			if (!DataValueCompareCheck.IsBetween(entity.AbsenceDays, CommonEnvironmentValue.MinDaysNumber, monthDaysCount))
-				throw new DalnoroException(OperationResultStatus.AbsenceDaysInvalidValue);
+				throw new InputParameterValidationException(OperationResultStatus.AbsenceDaysInvalidValue);
 			//
 			if (!DataValueCompareCheck.IsBetween(entity.HolidayWorkingDays, CommonEnvironmentValue.MinDaysNumber, monthDaysCount))
-				throw new DalnoroException(OperationResultStatus.HolidayWorkingDaysInvalidValue);
+				throw new InputParameterValidationException(OperationResultStatus.HolidayWorkingDaysInvalidValue);
 			//
 			if (!DataValueCompareCheck.IsBetween(entity.ShiftWorkingDays, CommonEnvironmentValue.MinDaysNumber, monthDaysCount))
-				throw new DalnoroException(OperationResultStatus.ShiftWorkingDaysInvalidValue);
+				throw new InputParameterValidationException(OperationResultStatus.ShiftWorkingDaysInvalidValue);
 			//
 			if (DataValueCompareCheck.IsBetween(entity.BenefitsIntegratedWorkingDays, CommonEnvironmentValue.MinBenefitsIntegratedWorkingDays, monthDaysCount))
-				throw new DalnoroException(OperationResultStatus.BenefitsIntegratedWorkingDaysInvalidValue);
+				throw new InputParameterValidationException(OperationResultStatus.BenefitsIntegratedWorkingDaysInvalidValue);
 			//
 			if (!DataValueCompareCheck.IsBetween(entity.InsuranceDays, CommonEnvironmentValue.MinDaysNumber, monthDaysCount))
-				throw new DalnoroException(OperationResultStatus.InsuranceDaysInvalidValue);
+				throw new InputParameterValidationException(OperationResultStatus.InsuranceDaysInvalidValue);
 			//
 			if (!DataValueCompareCheck.IsBetween(entity.ExtraDailyMealsNumberForManagers,
 				CommonEnvironmentValue.MinExtraDailyMealsNumberForManagers, monthDaysCount))
-				throw new DalnoroException(OperationResultStatus.ExtraDailyMealsNumberForManagersInvalidValue);
+				throw new InputParameterValidationException(OperationResultStatus.ExtraDailyMealsNumberForManagersInvalidValue);
 			//
 			if (!DataValueCompareCheck.IsBetween(entity.TransportDays, CommonEnvironmentValue.MinDaysNumber, monthDaysCount))
-				throw new DalnoroException(OperationResultStatus.TransportDaysInvalidValue);
+				throw new InputParameterValidationException(OperationResultStatus.TransportDaysInvalidValue);
 			//
 			if (!DataValueCompareCheck.IsBetween(entity.PersianMonth,
 				PersianCalendarConstants.PersianCalendarMinMonth, PersianCalendarConstants.PersianCalendarMaxMonth))
-				throw new DalnoroException(OperationResultStatus.PersianMonthInvalidValue);
+				throw new InputParameterValidationException(OperationResultStatus.PersianMonthInvalidValue);
 			//
 			if (!DataValueCompareCheck.IsBetween(entity.ExcpectedMonthlyBasicSalary,
 				CommonEnvironmentValue.MinExcpectedMonthlyBasicSalary, CommonEnvironmentValue.MaxExcpectedMonthlyBasicSalary))
-				throw new DalnoroException(OperationResultStatus.ExcpectedMonthlyBasicSalaryInvalidValue);
+				throw new InputParameterValidationException(OperationResultStatus.ExcpectedMonthlyBasicSalaryInvalidValue);
 			//
 			if (!DataValueCompareCheck.IsBetween(entity.ExcpectedMonthlyBasicSalary,
 				CommonEnvironmentValue.MinLegalMonthlyBasicSalary, CommonEnvironmentValue.MaxLegalMonthlyBasicSalary))
-				throw new DalnoroException(OperationResultStatus.ExcpectedMonthlyBasicSalaryOutOfLegalRange);
+				throw new InputParameterValidationException(OperationResultStatus.ExcpectedMonthlyBasicSalaryOutOfLegalRange);
 			//
 			if (!DataValueCompareCheck.IsBetween(entity.ExcpectedMonthlyCost,
 				CommonEnvironmentValue.MinExcpectedMonthlyCost, CommonEnvironmentValue.MaxExcpectedMonthlyCost))
-				throw new DalnoroException(OperationResultStatus.ExcpectedMonthlyCostInvalidValue);
+				throw new InputParameterValidationException(OperationResultStatus.ExcpectedMonthlyCostInvalidValue);
 			//
 			if (!DataValueCompareCheck.IsBetween(entity.CalculatedMonthlyCost,
 				CommonEnvironmentValue.MinCalculatedMonthlyCost, CommonEnvironmentValue.MaxCalculatedMonthlyCost))
-				throw new DalnoroException(OperationResultStatus.CalculatedMonthlyCostInvalidValue);
+				throw new InputParameterValidationException(OperationResultStatus.CalculatedMonthlyCostInvalidValue);
 			//
 			if (!DataValueCompareCheck.IsBetween(entity.FeatureHandworkCostConformityCoefficient,
 				CommonEnvironmentValue.MinFeatureHandworkCostConformityCoefficient, CommonEnvironmentValue.MaxFeatureHandworkCostConformityCoefficient))
-				throw new DalnoroException(OperationResultStatus.FeatureHandworkCostConformityCoefficienttInvalidValue);
+				throw new InputParameterValidationException(OperationResultStatus.FeatureHandworkCostConformityCoefficienttInvalidValue);
 			//
 			if (!DataValueCompareCheck.IsBetween(entity.PreparationHandworkCostConformityCoefficient,
 				CommonEnvironmentValue.MinPreparationHandworkCostConformityCoefficient,
 				CommonEnvironmentValue.MaxPreparationHandworkCostConformityCoefficient))
-				throw new DalnoroException(OperationResultStatus.PreparationHandworkCostConformityCoefficientInvalidValue);
+				throw new InputParameterValidationException(OperationResultStatus.PreparationHandworkCostConformityCoefficientInvalidValue);
 			//
 			if (!DataValueCompareCheck.IsBetween(entity.OvertimeHours,
 				CommonEnvironmentValue.MinOvertimeHours, CommonEnvironmentValue.MaxOvertimeHours))
-				throw new DalnoroException(OperationResultStatus.OvertimeHoursInvalidValue);
+				throw new InputParameterValidationException(OperationResultStatus.OvertimeHoursInvalidValue);
 			//
 			if (!DataValueCompareCheck.IsBetween(entity.NightWorkHours,
 				CommonEnvironmentValue.MinNightWorkHours, CommonEnvironmentValue.MaxNightWorkHours))
-				throw new DalnoroException(OperationResultStatus.NightWorkHoursInvalidValue);
+				throw new InputParameterValidationException(OperationResultStatus.NightWorkHoursInvalidValue);
 			//
 			if (!DataValueCompareCheck.IsBetween(entity.HolidayWorkHours,
 				CommonEnvironmentValue.MinHolidayWorkHours, CommonEnvironmentValue.MaxHolidayWorkHours))
-				throw new DalnoroException(OperationResultStatus.HolidayWorkHoursInvalidValue);
+				throw new InputParameterValidationException(OperationResultStatus.HolidayWorkHoursInvalidValue);
 			//
 			if (!DataValueCompareCheck.IsBetween(entity.ShiftWorkHours,
 				CommonEnvironmentValue.MinShiftWorkHours, CommonEnvironmentValue.MaxShiftWorkHours))
-				throw new DalnoroException(OperationResultStatus.ShiftWorkHoursInvalidValue);
+				throw new InputParameterValidationException(OperationResultStatus.ShiftWorkHoursInvalidValue);
 			//
 			if (!DataValueCompareCheck.IsBetween(entity.DelayHours,
 				CommonEnvironmentValue.MinDelayHours, CommonEnvironmentValue.MaxDelayHours))
-				throw new DalnoroException(OperationResultStatus.DelayHoursInvalidValue);
+				throw new InputParameterValidationException(OperationResultStatus.DelayHoursInvalidValue);
 			//
 			if (!DataValueCompareCheck.IsBetween(entity.EarlyLeaveHours,
 				CommonEnvironmentValue.MinEarlyLeaveHours, CommonEnvironmentValue.MaxEarlyLeaveHours))
-				throw new DalnoroException(OperationResultStatus.EarlyLeaveHoursInvalidValue);
+				throw new InputParameterValidationException(OperationResultStatus.EarlyLeaveHoursInvalidValue);
 			//
 			if (!DataValueCompareCheck.IsBetween(entity.OrganizationForeignEmployeesNumber,
 				CommonEnvironmentValue.MinOrganizationForeignEmployeesNumber, CommonEnvironmentValue.MaxOrganizationForeignEmployeesNumber))
-				throw new DalnoroException(OperationResultStatus.OrganizationForeignEmployeesNumberInvalidValue);
+				throw new InputParameterValidationException(OperationResultStatus.OrganizationForeignEmployeesNumberInvalidValue);
 			//
 			if (!DataValueCompareCheck.IsBetween(entity.FamilyMembersNumber,
 				CommonEnvironmentValue.MinFamilyMembersNumber, CommonEnvironmentValue.MaxFamilyMembersNumber))
-				throw new DalnoroException(OperationResultStatus.FamilyMembersNumberInvalidValue);
+				throw new InputParameterValidationException(OperationResultStatus.FamilyMembersNumberInvalidValue);
 			//
 			if (entity.AttendWorkingDays + entity.PreparationWorkingDays + entity.FeatureHandworkWorkingDays +
 				entity.PaidLeaveDays + entity.SickLeaveDays + entity.UnpaidLeaveDays + entity.MissionDays +
 				entity.AbsenceDays + entity.HolidayWorkingDays + entity.ShiftWorkingDays > monthDaysCount)
-				throw new DalnoroException(OperationResultStatus.SumOfDaysMoreThanMonthDays);
+				throw new InputParameterValidationException(OperationResultStatus.SumOfDaysMoreThanMonthDays);
 			//
 			if (!DataValueCompareCheck.IsBetween((decimal)(entity.ExtraWorkingHours + entity.HolidayExtraWorkingHours + entity.NightExtraWorkingHours),
 				CommonEnvironmentValue.MinAllExtraWorkingHours, CommonEnvironmentValue.MaxAllExtraWorkingHours))
-				throw new DalnoroException(OperationResultStatus.AllExtraWorkingHoursInvalidValue);
+				throw new InputParameterValidationException(OperationResultStatus.AllExtraWorkingHoursInvalidValue);
 
 			if (statuses.Count > 0)
 			{
@@ -450,7 +451,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 			// the message.
 			if (this.SearchHandworks(classicSearchInfo).FirstOrDefault() != null)
 			{
-				throw new DalnoroException(OperationResultStatus.DuplicateHandwork, 
+				throw new InputParameterValidationException(OperationResultStatus.DuplicateHandwork, 
 					string.Format(Messages.HandworkEmployeeMessageFormat, entity.EmployeeFullName));
 			}
 		}

@@ -1,3 +1,4 @@
+using ServiceShared.ServiceLayerShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     using System;
@@ -242,7 +243,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                 // Only employee, section and group grouping are supported. Any other value is
                 // rejected before SQL is built.
-                default: throw new BusinessException(OperationResultStatus.InvalidKarkerdFieldInfo);
+                default: throw new InputParameterValidationException(OperationResultStatus.InvalidKarkerdFieldInfo);
             }
 
             #endregion
@@ -258,7 +259,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // The card search returned nothing for the requested card numbers.
             if (!cards.Any())
             {
-                throw new BusinessException(OperationResultStatus.PleaseEnterAtLeastOneCard);
+                throw new InputParameterValidationException(OperationResultStatus.PleaseEnterAtLeastOneCard);
             }
 
 			#region جمع و تفریق محاسبه میشوند
@@ -344,7 +345,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // If none remain, the SELECT would be empty, so this stops before any SQL is built.
             if (!fieldsSelectItem.Any())
             {
-                throw new BusinessException(OperationResultStatus.InvalidSelectStringForKarkerdCalculation);
+                throw new InputParameterValidationException(OperationResultStatus.InvalidSelectStringForKarkerdCalculation);
             }
 
             var karkerdInformationSelectSqlPart = string.Join(",", fieldsSelectItem);
@@ -526,7 +527,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 }).ToList();
             if (!cards.Any())
             {
-                throw new BusinessException(OperationResultStatus.PleaseEnterAtLeastOneCard);
+                throw new InputParameterValidationException(OperationResultStatus.PleaseEnterAtLeastOneCard);
             }
 
             // The condition card must be among the cards found. Otherwise, neither the filter nor
@@ -534,7 +535,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var cardComparisonItem = cards.FirstOrDefault(p => p.CardNumber == (int)condition.CardNumber);
             if (cardComparisonItem == null)
             {
-                throw new BusinessException(OperationResultStatus.PleaseEnterAtLeastOneCard);
+                throw new InputParameterValidationException(OperationResultStatus.PleaseEnterAtLeastOneCard);
             }
 
             #endregion

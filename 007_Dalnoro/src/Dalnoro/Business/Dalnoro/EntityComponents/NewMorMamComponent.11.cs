@@ -11,6 +11,7 @@ using Dalnoro.Data.CustomValidation;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents 
 {
@@ -35,7 +36,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 if (doThrow)
                 {
-                    throw new OperationException(OperationResultStatus.ValidationError_MorMam_Add_MorMamMamStatus_MustAssigned);
+                    throw new InputParameterValidationException(OperationResultStatus.ValidationError_MorMam_Add_MorMamMamStatus_MustAssigned);
                 }
                 var returnValue = new List<OperationResultStatus>();
                 returnValue.Add(OperationResultStatus.ValidationError_MorMam_Add_MorMamMamStatus_MustAssigned);
@@ -49,7 +50,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     if (doThrow)
                     {
-                        throw new OperationException(OperationResultStatus.ValidationError_MorMam_Add_MorMamMaterialNum_MustAssigned);
+                        throw new InputParameterValidationException(OperationResultStatus.ValidationError_MorMam_Add_MorMamMaterialNum_MustAssigned);
                     }
                     var returnValue = new List<OperationResultStatus>();
                     returnValue.Add(OperationResultStatus.ValidationError_MorMam_Add_MorMamMaterialNum_MustAssigned);
@@ -64,7 +65,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     if (doThrow)
                     {
-                        throw new OperationException(OperationResultStatus.ValidationError_MorMam_Add_MorMamMamAmount_MustAssigned);
+                        throw new InputParameterValidationException(OperationResultStatus.ValidationError_MorMam_Add_MorMamMamAmount_MustAssigned);
                     }
                     var returnValue = new List<OperationResultStatus>();
                     returnValue.Add(OperationResultStatus.ValidationError_MorMam_Add_MorMamMamAmount_MustAssigned);
@@ -79,7 +80,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     if (doThrow)
                     {
-                        throw new OperationException(OperationResultStatus.ValidationError_MorMam_Add_MorMamIncType_MustAssigned);
+                        throw new InputParameterValidationException(OperationResultStatus.ValidationError_MorMam_Add_MorMamIncType_MustAssigned);
                     }
                     var returnValue = new List<OperationResultStatus>();
                     returnValue.Add(OperationResultStatus.ValidationError_MorMam_Add_MorMamIncType_MustAssigned);
@@ -99,7 +100,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 if (doThrow)
                 {
-                    throw new OperationException(OperationResultStatus.ValidationError_MorMam_Add_MorMamCardNumber_Required);
+                    throw new InputParameterValidationException(OperationResultStatus.ValidationError_MorMam_Add_MorMamCardNumber_Required);
                 }
                 var returnValue = new List<OperationResultStatus>();
                 returnValue.Add(OperationResultStatus.ValidationError_MorMam_Add_MorMamCardNumber_Required);
@@ -120,7 +121,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 			{
 				if (doThrow)
 				{
-					throw new OperationException(OperationResultStatus.ValidationError_MorMam_Add_MorMamBranchCode_FK_BranchConfig_NotExist);
+					throw new InputParameterValidationException(OperationResultStatus.ValidationError_MorMam_Add_MorMamBranchCode_FK_BranchConfig_NotExist);
 				}
 				var returnValue = new List<OperationResultStatus>();
 				returnValue.Add(OperationResultStatus.ValidationError_MorMam_Add_MorMamBranchCode_FK_BranchConfig_NotExist);
@@ -138,7 +139,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 			{
 				if (doThrow)
 				{
-					throw new OperationException(OperationResultStatus.ValidationError_MorMam_Add_IncrementalMamAmountIsMoreThanBranchConfigValue);
+					throw new InputParameterValidationException(OperationResultStatus.ValidationError_MorMam_Add_IncrementalMamAmountIsMoreThanBranchConfigValue);
 				}
 				var returnValue = new List<OperationResultStatus>();
 				returnValue.Add(OperationResultStatus.ValidationError_MorMam_Add_IncrementalMamAmountIsMoreThanBranchConfigValue);
@@ -209,7 +210,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 				{
 					if (doThrow)
 					{
-						throw new OperationException(OperationResultStatus.ValidationError_MorMam_Split_NewCardNumbersNotAcceptable);
+						throw new InputParameterValidationException(OperationResultStatus.ValidationError_MorMam_Split_NewCardNumbersNotAcceptable);
 					}
 					var returnValue = new List<OperationResultStatus>();
 					returnValue.Add(OperationResultStatus.ValidationError_MorMam_Split_NewCardNumbersNotAcceptable);
@@ -229,7 +230,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 				{
 					if (doThrow)
 					{
-						throw new OperationException(OperationResultStatus.ValidationError_MorMam_Split_ConflictsWithExistingMorMam,
+						throw new InputParameterValidationException(OperationResultStatus.ValidationError_MorMam_Split_ConflictsWithExistingMorMam,
 							string.Format(" Entity: {0}", existingMorMamId.Value));
 					}
 					var returnValue = new List<OperationResultStatus>();
@@ -255,7 +256,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 				{
 					if (doThrow)
 					{
-						throw new OperationException(OperationResultStatus.ValidationError_MorMam_Merge_NewCardNumbersNotAcceptable);
+						throw new InputParameterValidationException(OperationResultStatus.ValidationError_MorMam_Merge_NewCardNumbersNotAcceptable);
 					}
 					var returnValue = new List<OperationResultStatus>();
 					returnValue.Add(OperationResultStatus.ValidationError_MorMam_Merge_NewCardNumbersNotAcceptable);
@@ -271,7 +272,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 				{
 					if (doThrow)
 					{
-						throw new OperationException(OperationResultStatus.ValidationError_MorMam_Merge_ConflictsWithExistingMorMam,
+						throw new InputParameterValidationException(OperationResultStatus.ValidationError_MorMam_Merge_ConflictsWithExistingMorMam,
 							string.Format(" Entity: {0}", existingMorMamId.Value));
 					}
 					var returnValue = new List<OperationResultStatus>();

@@ -20,6 +20,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.ServiceModel;
 using LinqKit;
 using Newtonsoft.Json;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -94,7 +95,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     && p.EmployeeMorMamID == newMorMam.EmployeeMorMamID && p.FromDate == newMorMam.FromDate))
                 {
                     if (returnExceptionOnError)
-                        throw new DalnoroFaultException(OperationResultStatus.DuplicateMorMam);
+                        throw new InputParameterValidationException(OperationResultStatus.DuplicateMorMam);
                     result.GetFailItems().Add(newMorMam);
                     continue;
                 }
@@ -106,7 +107,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         if (suspendedWorkInfo == null)
                         {
                             if (returnExceptionOnError)
-                                throw new DalnoroFaultException(OperationResultStatus.EmployeeHasNoWorkData, String.Format(Resource.EmployeeHasNoWorkData, newMorMam.EmployeeID));
+                                throw new InputParameterValidationException(OperationResultStatus.EmployeeHasNoWorkData, String.Format(Resource.EmployeeHasNoWorkData, newMorMam.EmployeeID));
                             result.GetFailItems().Add(newMorMam);
                             continue;
                         }

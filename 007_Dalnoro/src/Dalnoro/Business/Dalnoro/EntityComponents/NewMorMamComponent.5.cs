@@ -10,6 +10,7 @@ using Dalnoro.Framework.BusinessBase;
 using Newtonsoft.Json;
 using MD.PersianDateTime;
 using Dalnoro.ServiceShared;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -26,7 +27,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var personelInMorMams = new List<NewPersonelInMorMam>();
 
             if (dereferAzTarikh.IsNull() || dereferTaTarikh.IsNull()){
-                throw new DalnoroServiceException(OperationResultStatus.FailedNewMorMamComponentDateNotHasDeclare);
+                throw new InputParameterValidationException(OperationResultStatus.FailedNewMorMamComponentDateNotHasDeclare);
             }
             if (personeleIds.IsCollectionNullOrEmpty() ){
                 return personelInMorMams;
@@ -112,7 +113,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // One employee without display parameters fails the whole call, not just that row.
                 if (displayParameter == null)
                 {
-                    throw new DalnoroServiceException(OperationResultStatus.FailedNewMorMamComponentRemainKardexDisplayParametersNotFound,
+                    throw new InputParameterValidationException(OperationResultStatus.FailedNewMorMamComponentRemainKardexDisplayParametersNotFound,
                         string.Format("Remain kardex display parameters were not found for personel {0}", personeleId));
                 }
 

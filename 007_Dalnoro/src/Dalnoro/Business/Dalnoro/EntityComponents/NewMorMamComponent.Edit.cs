@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Transactions;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -21,7 +22,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             bool? isEmploymentActive = null;
 
             if (entity == null)
-                throw new CustomException(OperationResultStatus.InsufficientInformation);
+                throw new InputParameterValidationException(OperationResultStatus.InsufficientInformation);
 
             UpdateMorMamDetails(entity);
 
@@ -166,7 +167,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             var entities = GetMorMamList(searchInfo).ToList();
             if (CollectionHelper.IsCollectionNullOrEmpty(entities))
-                throw new CustomException(OperationResultStatus.Get_NoItemFound);
+                throw new InputParameterValidationException(OperationResultStatus.Get_NoItemFound);
             var res = DeleteMorMams(entities.Select(u => u.Id).ToList());
         }
 

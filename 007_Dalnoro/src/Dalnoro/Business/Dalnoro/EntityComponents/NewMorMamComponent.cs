@@ -15,6 +15,7 @@ using Dalnoro.ServiceShared.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
+using ServiceShared.ServiceLayerShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     public partial class NewMorMamComponent : NewBaseComponent
@@ -72,7 +73,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // A null entity is rejected before anything is read or saved.
             if (entity == null)
             {
-                throw new OperationResultException(OperationResultStatus.ArgumentNullException);
+                throw new InputParameterValidationException(OperationResultStatus.ArgumentNullException);
             }
 
             // The entity is normalized before its employee, dates and type are read below.
@@ -90,7 +91,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (newkaraEmployeeSummary == null)
             {
-                throw new OperationResultException(OperationResultStatus.MessageDefined, string.Format("فردی با شماره سریال {0} در سیستم وجود ندارد", entity.CardJoinCardReadLogPerson_JoinEmp.EmployeeId));
+                throw new InputParameterValidationException(OperationResultStatus.MessageDefined, string.Format("فردی با شماره سریال {0} در سیستم وجود ندارد", entity.CardJoinCardReadLogPerson_JoinEmp.EmployeeId));
             }
 
             // Paging is turned off so the filter searches every matching record and is not limited
@@ -116,7 +117,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (newDalnoroMorMamResult == null)
             {
-                throw new OperationResultException(OperationResultStatus.MessageDefined, string.Format("ترددی یافت نشد برای شماره سریال {0}",entity.CardJoinCardReadLogPerson_JoinEmp.EmployeeId));
+                throw new InputParameterValidationException(OperationResultStatus.MessageDefined, string.Format("ترددی یافت نشد برای شماره سریال {0}",entity.CardJoinCardReadLogPerson_JoinEmp.EmployeeId));
             }
             //=========دریافت وضعیت کارت ویژه و نوع آن
             var cardComponent = new NewCardComponent(DalnoroRepoFactory, SharedRepoFactory, SharedParameter);

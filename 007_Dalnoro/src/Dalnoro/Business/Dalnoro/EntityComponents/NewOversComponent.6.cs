@@ -13,6 +13,7 @@ using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -90,7 +91,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var errorMessages = new List<OperationResultStatus>();
             if (newOver == null)
             {
-                throw new DalnoroBusinessException(OperationResultStatus.NecessaryErrorsExistInNewOver);
+                throw new InputParameterValidationException(OperationResultStatus.NecessaryErrorsExistInNewOver);
             }
             if (newOver.EmployeeID < 0)
             {
@@ -198,7 +199,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (entity == null)
             {
-                throw new DalnoroBusinessException(OperationResultStatus.NecessaryErrorsExistInNewEzReason);
+                throw new InputParameterValidationException(OperationResultStatus.NecessaryErrorsExistInNewEzReason);
             }
             ValidateNewEzReason(entity);
             // The conflict, isolated-change and null or empty checks all run before the

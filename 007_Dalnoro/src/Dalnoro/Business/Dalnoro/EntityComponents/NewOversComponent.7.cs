@@ -9,6 +9,7 @@ using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using MD.PersianDateTime;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -29,7 +30,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // A null entity is rejected before any field is read.
             if(entity == null)
-                throw new KhrApplicationLogicalException(OperationResultStatus.EntityCanNotBeNull);
+                throw new InputParameterValidationException(OperationResultStatus.EntityCanNotBeNull);
 
             var errors = new List<OperationResultStatus>();
             if (string.IsNullOrWhiteSpace(entity.Title))
@@ -40,7 +41,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // so a missing title in the same input is not reported with it.
             if (entity.Day <= 0)
             {
-                throw new KhrApplicationLogicalException(OperationResultStatus.InputDayValueIsNotValid);
+                throw new InputParameterValidationException(OperationResultStatus.InputDayValueIsNotValid);
             }
             // Title errors are collected and thrown together, joined with the shared separator,
             // and the message names the offending entity.

@@ -13,6 +13,7 @@ using System.Data;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using System.Data.Common;
 using MD.PersianDateTime;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -115,7 +116,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     {
                         if ((record.AddedDay != currentEntity.AddedDay))
                         {
-                            throw new DalnoroOperationException(OperationResultStatus.InputParametersValidationError);
+                            throw new InputParameterValidationException(OperationResultStatus.InputParametersValidationError);
                         }
                     }
                 }
@@ -125,7 +126,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // record.
                     if (DalnoroDateAndTimeMethods.IsOverlapped(startDateTime, endDateTime, startRecordDateTime, endRecordDateTime))
                     {
-                        throw new DalnoroOperationException(OperationResultStatus.InputParametersValidationError);
+                        throw new InputParameterValidationException(OperationResultStatus.InputParametersValidationError);
                     }
                 }
             }

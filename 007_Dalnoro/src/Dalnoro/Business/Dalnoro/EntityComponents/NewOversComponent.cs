@@ -15,6 +15,7 @@ using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using MD.PersianDateTime;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -61,7 +62,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if ((totalMinutesDifference < 0) && (totalMinutesDifference >= -32764))
             {
-                throw new DalnoroComponentException(OperationResultStatus.DateToShouldBeGreaterThanDateFrom);
+                throw new InputParameterValidationException(OperationResultStatus.DateToShouldBeGreaterThanDateFrom);
             }
 
             // With no matching records, every statistic keeps its default and nothing is deleted.
@@ -137,7 +138,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Equal start and end dates are rejected as well, because Compare returns 0 for them.
             if (PersianDateTime.Compare(startDatePersian, endDatePersian) >= 0)
             {
-                throw new DalnoroComponentException(OperationResultStatus.DateToShouldBeGreaterThanDateFrom);
+                throw new InputParameterValidationException(OperationResultStatus.DateToShouldBeGreaterThanDateFrom);
             }
 
             var empComponent = new NewDalnoroEmployeeComponent(this.DalnoroRepoFactory, this.SharedRepoFactory,
@@ -150,23 +151,23 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 (bool?)null, (bool?)null, false).FirstOrDefault();
             if (empUnit == null)
             {
-                throw new DalnoroComponentException(OperationResultStatus.EmployeeNumberDoesNotFind);
+                throw new InputParameterValidationException(OperationResultStatus.EmployeeNumberDoesNotFind);
             }
 
             // The comparison with true keeps a null IsPP from blocking the save.
             if (empUnit.IsPP == true)
             {
-                throw new DalnoroComponentException(OperationResultStatus.NotPermittedOperationOnPPEmployee);
+                throw new InputParameterValidationException(OperationResultStatus.NotPermittedOperationOnPPEmployee);
             }
 
             if (!empUnit.IsActive)
             {
-                throw new DalnoroComponentException(OperationResultStatus.NotPermittedOperationOnNotActiveEmployee);
+                throw new InputParameterValidationException(OperationResultStatus.NotPermittedOperationOnNotActiveEmployee);
             }
 
             if ((bool)empUnit.IsDeleted)
             {
-                throw new DalnoroComponentException(OperationResultStatus.NotPermittedOperationOnDeletedEmployee);
+                throw new InputParameterValidationException(OperationResultStatus.NotPermittedOperationOnDeletedEmployee);
             }
 
             // The single employee is wrapped in an employee filter so that it uses the same save
@@ -213,7 +214,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (PersianDateTime.Compare(startDatePersian, endDatePersian) >= 0)
             {
-                throw new DalnoroComponentException(OperationResultStatus.DateToShouldBeGreaterThanDateFrom);
+                throw new InputParameterValidationException(OperationResultStatus.DateToShouldBeGreaterThanDateFrom);
             }
 
             var empComponent = new NewDalnoroEmployeeComponent(this.DalnoroRepoFactory, this.SharedRepoFactory,
@@ -225,17 +226,17 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (empUnit == null)
             {
-                throw new DalnoroComponentException(OperationResultStatus.EmployeeNumberDoesNotFind);
+                throw new InputParameterValidationException(OperationResultStatus.EmployeeNumberDoesNotFind);
             }
 
             if (empUnit.IsPP == true)
             {
-                throw new DalnoroComponentException(OperationResultStatus.NotPermittedOperationOnPPEmployee);
+                throw new InputParameterValidationException(OperationResultStatus.NotPermittedOperationOnPPEmployee);
             }
 
             if (!empUnit.IsActive)
             {
-                throw new DalnoroComponentException(OperationResultStatus.NotPermittedOperationOnNotActiveEmployee);
+                throw new InputParameterValidationException(OperationResultStatus.NotPermittedOperationOnNotActiveEmployee);
             }
 
             var searchInfo = new PagingData<NewEmployeeFilter, NewEmployeeSortEnumeration>();

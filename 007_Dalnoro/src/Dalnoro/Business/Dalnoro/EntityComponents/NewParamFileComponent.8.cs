@@ -20,6 +20,7 @@ using Dalnoro.CustomRoutine;
 using System.Text.RegularExpressions;
 using LinqKit;
 using Dalnoro.Data;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -56,7 +57,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 CacheManager.ResetDalnoroBranchConfigCache(CacheManager.GetDalnoroBranchConfigCache());
                 // Wraps any failure as ErrorInAddOrUpdateParamFile, keeping the original text and
                 // the record id in the message.
-                throw new NewDalnoroServiceException(OperationResultStatus.ErrorInAddOrUpdateParamFile,
+                throw new InputParameterValidationException(OperationResultStatus.ErrorInAddOrUpdateParamFile,
                     string.Format(Helper.SaveErrorTemplate, "NewDalnoroBranchConfig", Helper.Text(e),
                     branchConfig.BranchConfigId));
             }
@@ -105,7 +106,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // A user with no EmpPersonnelInfoId is refused before any cache read.
             Guid? jobPositionId = (Guid?)UserProfile.EmpPersonnelInfoId;
             if (!jobPositionId.HasValue)
-                throw new NewDalnoroNoAccessException(OperationResultStatus.NoAccessForGetFile);
+                throw new InputParameterValidationException(OperationResultStatus.NoAccessForGetFile);
             NewSharedParamFileComponent sharedBranchComponent = SharedComponentFactory.CreateBranchConfigComponent(Kda, UserProfile);
             // Starting from an always-true predicate lets the other filters be joined with And in
             // any order.

@@ -15,6 +15,7 @@ using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using ServiceShared;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -35,12 +36,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (entityMonthly == null)
             {
-                throw new DalnoroBusinessException(OperationResultStatus.NullParameter);
+                throw new InputParameterValidationException(OperationResultStatus.NullParameter);
             }
 
             if (entityYearly == null)
             {
-                throw new DalnoroBusinessException(OperationResultStatus.NullParameter);
+                throw new InputParameterValidationException(OperationResultStatus.NullParameter);
             }
 
             var lstBranchCode = new List<int>();
@@ -96,7 +97,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (entity == null)
             {
-                throw new DalnoroBusinessException(OperationResultStatus.NullParameter);
+                throw new InputParameterValidationException(OperationResultStatus.NullParameter);
             }
 
             // Fills and validates the entity before the duplicate check, so a duplicate month for
@@ -123,7 +124,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (entity == null)
             {
-                throw new DalnoroBusinessException(OperationResultStatus.NullParameter);
+                throw new InputParameterValidationException(OperationResultStatus.NullParameter);
             }
 
             // Validates the incoming entity first, then the stored record after the fields are
@@ -137,7 +138,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (existedEntity == null)
             {
-                throw new DalnoroBusinessException(OperationResultStatus.ParamFileMonthlyForSelectedTimeRangeAppliedForSelectedBranchesDidNotExist);
+                throw new InputParameterValidationException(OperationResultStatus.ParamFileMonthlyForSelectedTimeRangeAppliedForSelectedBranchesDidNotExist);
             }
 
             // Copies the incoming fields onto the loaded record. The repository update below still
@@ -275,7 +276,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         {
                             // Having no earlier record at all is treated as an error, so the whole
                             // search fails rather than leaving a gap in the result.
-                            throw new DalnoroBusinessException(OperationResultStatus.InternalErrorWhenCreatingDefaultParamFileMonthly);
+                            throw new InputParameterValidationException(OperationResultStatus.InternalErrorWhenCreatingDefaultParamFileMonthly);
                         }
 
                         if (earliersParamFile.Year != yearInt || earliersParamFile.Month != monthInt)

@@ -15,6 +15,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using MD.PersianDateTime;
 using ServiceShared;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -36,7 +37,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             #region Write Code Target: First Validation OnAdd
 
             if (entity == null)
-                throw new DalnoroViewModelServiceException(OperationResultStatus.InvalidNewPartTimeForAdd);
+                throw new InputParameterValidationException(OperationResultStatus.InvalidNewPartTimeForAdd);
             #endregion
 
             #region Write Code Target: Validate Exist Entity
@@ -100,7 +101,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             #region Write Code Target: First Validation OnUpdate
 
             if (entity == null)
-                throw new DalnoroViewModelServiceException(OperationResultStatus.InvalidNewPartTimeForUpdate);
+                throw new InputParameterValidationException(OperationResultStatus.InvalidNewPartTimeForUpdate);
             #endregion
         
             #region Write Code Target: Update Main Entity
@@ -119,7 +120,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }).FirstOrDefault();
 
             if (oldBaseEntity == null)
-                throw new DalnoroViewModelServiceException(OperationResultStatus.InvalidBaseOperationOnExistDataForUpdate, entity.Id.ToString());
+                throw new InputParameterValidationException(OperationResultStatus.InvalidBaseOperationOnExistDataForUpdate, entity.Id.ToString());
 
             #endregion
         
@@ -131,7 +132,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             #region Write Code Target: Copy Main Entity Base, Not Editable Fields
 
             if (oldBaseEntity == null)
-                throw new DalnoroViewModelServiceException(OperationResultStatus.InvalidBaseOperationOnExistDataForUpdate, entity.Id.ToString());
+                throw new InputParameterValidationException(OperationResultStatus.InvalidBaseOperationOnExistDataForUpdate, entity.Id.ToString());
             // The stored row (oldBaseEntity) is what gets validated, saved and logged below. Edits
             // from the incoming entity must therefore be carried onto it by this copy.
             CopyNewPartTimeBaseOnNotEditableFields(oldBaseEntity, entity);
@@ -179,7 +180,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }).FirstOrDefault();
 
             if (oldBaseEntity == null)
-                throw new DalnoroViewModelServiceException(OperationResultStatus.InvalidBaseOperationOnExistDataForDelete, id.ToString());
+                throw new InputParameterValidationException(OperationResultStatus.InvalidBaseOperationOnExistDataForDelete, id.ToString());
 
             #endregion
 
@@ -663,7 +664,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var karkardDataViews = new List<OperationResultStatus>();
 
             if (entity == null)
-                throw new DalnoroViewModelServiceException(OperationResultStatus.InvalidNewPartTimeForAdd);
+                throw new InputParameterValidationException(OperationResultStatus.InvalidNewPartTimeForAdd);
 
             var persianYear = entity.TimeSliceDatePersianYear;
 
@@ -777,7 +778,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Only employees with a periodic contract may have part-time entries.
             if (!employee.IsEmployeeHavePeriodicContract())
             {
-                throw new DalnoroViewModelServiceException(OperationResultStatus.InvalidOnAddEmployeePartTimeCantHaveStep);
+                throw new InputParameterValidationException(OperationResultStatus.InvalidOnAddEmployeePartTimeCantHaveStep);
             }
 
             #endregion
@@ -804,7 +805,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                 if (SearchPartTimes(searchInfo).ToList().Any())
                 {
-                    throw new DalnoroViewModelServiceException(OperationResultStatus.InvalidOnAddPartTimeExistInThisMonth);
+                    throw new InputParameterValidationException(OperationResultStatus.InvalidOnAddPartTimeExistInThisMonth);
                 }
             }
 

@@ -15,6 +15,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Transactions;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -54,7 +55,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     if (payStructures.Any(item.IsSameStructure))
                         {
-                      throw new DalnoroException(OperationResultStatus.RedundantOvertimesError);
+                      throw new InputParameterValidationException(OperationResultStatus.RedundantOvertimesError);
                         }
                 }
             }
@@ -74,7 +75,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 }
                 catch (Exception)
                 {
-                    throw new DalnoroException(OperationResultStatus.PayStructureInUse);
+                    throw new InputParameterValidationException(OperationResultStatus.PayStructureInUse);
                 }
             }
         }
@@ -96,7 +97,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // are read.
             if (branchComponent.FindCachedBranches(row => row.BranchCode == branchCode) == null)
             {
-                throw new DalnoroException(OperationResultStatus.BranchNotFound);
+                throw new InputParameterValidationException(OperationResultStatus.BranchNotFound);
             }
 
             var items = new NewBranchCardComponent(SharedRepoFactory, DalnoroRepoFactory, SharedParameter)

@@ -16,6 +16,7 @@ using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.Common;
 using Dalnoro.Data.CustomValidation;
 using System.Text;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -76,15 +77,15 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         private void CheckNewEntityRules(NewSample newEntity)
         {
             if (newEntity == null)
-                throw new DalnoroArgumentOutOfRangeOperationResultException(OperationResultStatus.NewEntityIsNull);
+                throw new InputParameterValidationException(OperationResultStatus.NewEntityIsNull);
 
             StringBuilder errorMessage = new StringBuilder();
             List<OperationResultStatus> errors = new List<OperationResultStatus>();
 
             if (newEntity.SampleCode <= 0)
-                throw new DalnoroArgumentOutOfRangeOperationResultException(OperationResultStatus.NewEntityInvalidId);
+                throw new InputParameterValidationException(OperationResultStatus.NewEntityInvalidId);
             if (string.IsNullOrWhiteSpace(newEntity.SampleName))
-                throw new DalnoroArgumentOutOfRangeOperationResultException(OperationResultStatus.NewEntityInvalidName);
+                throw new InputParameterValidationException(OperationResultStatus.NewEntityInvalidName);
 
             #region _________ بررسی صحت آیتم های وفتری و آیتم های تکراری و حضور آیتم های خالی در کار _______
             List<short?> nullValue = new List<short?>();
@@ -97,7 +98,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Every slot from 1 to ShiftCount must be filled. With ShiftCount of 0 or less the
             // loop adds nothing, so this check and the shift lookup below both pass.
             if (nullValue.Any(t => t == null))
-                throw new DalnoroArgumentOutOfRangeOperationResultException(OperationResultStatus.NewEntityHasNewArticle);
+                throw new InputParameterValidationException(OperationResultStatus.NewEntityHasNewArticle);
             #endregion
 
             var allowedCodes = new List<short>();
@@ -127,7 +128,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
             if (filteredAddedArticles.Count > 0)
             {
-                throw new DalnoroArgumentOutOfRangeOperationResultException(OperationResultStatus.NewEntityHasIvalidShift, $"{string.Join(",", filteredAddedArticles)}");
+                throw new InputParameterValidationException(OperationResultStatus.NewEntityHasIvalidShift, $"{string.Join(",", filteredAddedArticles)}");
             }
 
             // Custom validator results are collected rather than thrown one at a time, so a single
@@ -152,7 +153,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // existing one.
             if (this.GetSampleByCode((newEntity as NewSample).SampleCode) != null)
             {
-                throw new DalnoroArgumentOutOfRangeOperationResultException(OperationResultStatus.SampleCodeExist, $"{newEntity.SampleCode}");
+                throw new InputParameterValidationException(OperationResultStatus.SampleCodeExist, $"{newEntity.SampleCode}");
             }
         }
 
@@ -174,7 +175,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             NewSample originalEntity = this.GetSampleByCode((entity as NewSample).SampleCode);
             if (originalEntity == null)
             {
-                throw new DalnoroArgumentOutOfRangeOperationResultException(OperationResultStatus.SampleCodeNotExist, $"{(entity as NewSample).SampleCode}");
+                throw new InputParameterValidationException(OperationResultStatus.SampleCodeNotExist, $"{(entity as NewSample).SampleCode}");
             }
 
             // The incoming values are copied onto the loaded entity, and that entity is what gets
@@ -226,7 +227,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             NewSample entity = this.GetSampleByCode(sampleCode);
             if (entity == null)
             {
-                throw new DalnoroArgumentOutOfRangeOperationResultException(OperationResultStatus.EntityIdNotExist, $"{sampleCode}");
+                throw new InputParameterValidationException(OperationResultStatus.EntityIdNotExist, $"{sampleCode}");
             }
 
             using (TransactionScope ts = new TransactionScope())

@@ -10,6 +10,7 @@ using Dalnoro.Business.Dalnoro;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Collections.Generic;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -31,7 +32,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
             if (this.GetEntityBy(iq => iq.IsInShift && iq.IsWorkDay, WeekDaysInShift.Any(), WeekDaysInShift.Any(), WeekDaysInShift.Any()).FirstOrDefault() != null)
             {
-                throw new DalnoroValidationException(OperationResultStatus.InShiftExist, string.Format("{0}", "تاريخ وارد شده بين تاريخ شيفت هاي در جريان وجود دارد", "در شيفت  " + current));
+                throw new InputParameterValidationException(OperationResultStatus.InShiftExist, string.Format("{0}", "تاريخ وارد شده بين تاريخ شيفت هاي در جريان وجود دارد", "در شيفت  " + current));
             }
         }
 
@@ -51,7 +52,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // current item is never matched against itself.
                     if (current.OverTimes.Any(o => o != OverTime && o.OverTimeType == OverTime.OverTimeType))
                     {
-                        throw new DalnoroValidationException(OperationResultStatus.DuplicateOverTime);
+                        throw new InputParameterValidationException(OperationResultStatus.DuplicateOverTime);
                     }
 
                     // Converts the overtime bounds to minutes since midnight, for example 2:30
@@ -73,7 +74,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // overlap fails validation.
                     if (TimeHelper.GetOverlap(overTimeStart, overTimeEnd, floatingLength, firstEntry) > 0)
                     {
-                        throw new DalnoroValidationException(OperationResultStatus.FalseOverTime);
+                        throw new InputParameterValidationException(OperationResultStatus.FalseOverTime);
                     }
 
                     var firstExit = current.FirstExitHour > 0
@@ -82,7 +83,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // The same overlap rule applies to the first exit.
                     if (TimeHelper.GetOverlap(overTimeStart, overTimeEnd, floatingLength, firstExit) > 0)
                     {
-                        throw new DalnoroValidationException(OperationResultStatus.FalseOverTime);
+                        throw new InputParameterValidationException(OperationResultStatus.FalseOverTime);
                     }
 
                     var secondEntry = current.SecondEntryHour > 0
@@ -92,7 +93,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // converts to minute 0 and is still tested.
                     if (TimeHelper.GetOverlap(overTimeStart, overTimeEnd, floatingLength, secondEntry) > 0)
                     {
-                        throw new DalnoroValidationException(OperationResultStatus.FalseOverTime);
+                        throw new InputParameterValidationException(OperationResultStatus.FalseOverTime);
                     }
 
                     var secondExit = current.SecondExitHour > 0
@@ -100,7 +101,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         : Convert.ToInt32(current.SecondExitMinute);
                     if (TimeHelper.GetOverlap(overTimeStart, overTimeEnd, floatingLength, secondExit) > 0)
                     {
-                        throw new DalnoroValidationException(OperationResultStatus.FalseOverTime);
+                        throw new InputParameterValidationException(OperationResultStatus.FalseOverTime);
                     }
 
                     // Each overtime is also checked on its own, but only after its uniqueness and
@@ -124,7 +125,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             StringBuilder message = new StringBuilder();
             var errorStatuses = new List<OperationResultStatus>();
 
-            if (entity == null) throw new DalnoroValidationException(OperationResultStatus.NoTimeSpentInformationIsNotAvailable);
+            if (entity == null) throw new InputParameterValidationException(OperationResultStatus.NoTimeSpentInformationIsNotAvailable);
 
             // Regular work time must be strictly longer than prime time, so equal lengths also
             // fail.
@@ -163,7 +164,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             StringBuilder message = new StringBuilder();
             var errorStatuses = new List<OperationResultStatus>();
 
-            if (entity == null) throw new DalnoroValidationException(OperationResultStatus.NoTimeSpentInformationIsNotAvailable);
+            if (entity == null) throw new InputParameterValidationException(OperationResultStatus.NoTimeSpentInformationIsNotAvailable);
 
             if (entity.DailyWorkTimeLength <= entity.DailyPrimeTimeLength)
                 errorStatuses.Add(OperationResultStatus.RegularWorkingTimeNotBiggerThanRegularOvertime);

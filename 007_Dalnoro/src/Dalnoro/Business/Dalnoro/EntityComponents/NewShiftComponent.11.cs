@@ -9,6 +9,7 @@ using System.Linq.Expressions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 using System.Data.SqlClient;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -21,10 +22,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // The null checks run first, so the comparison below only sees filled-in values, and
             // each missing field gets its own status code.
             if (((pO.AMNO)==null)) {
-                throw new DalnoroArgumentMissingException(OperationResultStatus.BranchCodeNotValid);
+                throw new InputParameterValidationException(OperationResultStatus.BranchCodeNotValid);
             }
             if (((pO.PMNO)==null)) {
-                throw new DalnoroArgumentMissingException(OperationResultStatus.Prev_BNOverNotValid);
+                throw new InputParameterValidationException(OperationResultStatus.Prev_BNOverNotValid);
             }
             // The ordering rule applies only when TYP and AHPID are equal; otherwise AMNO and PMNO
             // may be in any order.
@@ -34,16 +35,16 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // 8 and 16 pass but 16 and 16 fail.
                 if (pO.AMNO >= pO.PMNO)
                 {
-                    throw new DalnoroArgumentMissingException(OperationResultStatus.ARING_NobatIsGreaterthanBAYAD_Nobat);
+                    throw new InputParameterValidationException(OperationResultStatus.ARING_NobatIsGreaterthanBAYAD_Nobat);
                 }
             }
             // Both bounds are inclusive: 0 and 1000000000 pass, while -1 and 1000000001 fail.
             if (!((pO.TYP) >= 0 && (pO.TYP) <= 1000000000)) {
-                throw new DalnoroArgumentMissingException(OperationResultStatus.USPID_EZAFE_Id_NotValid);
+                throw new InputParameterValidationException(OperationResultStatus.USPID_EZAFE_Id_NotValid);
             }
             if ((pO.AHPID) > 1000000000 || (pO.AHPID)  < 0)
             {
-                throw new DalnoroArgumentMissingException(OperationResultStatus.After_BNOverNotValid);
+                throw new InputParameterValidationException(OperationResultStatus.After_BNOverNotValid);
             }
         }
 

@@ -16,6 +16,7 @@ using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.ServiceShared.Dto;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.Business.Shared.Cache;
+using ServiceShared.ServiceLayerShared;
 #endregion
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
@@ -53,7 +54,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // This search never pages: a request that asks for a page size is rejected, while a
             // null request or one without a page size is passed on as it is.
             if (searchInfo != null && searchInfo.SelectedPageSize != null)
-                throw new DalnoroExceptionClient(OperationResultStatus.SearchWithHpShiftPagingErrorText);
+                throw new InputParameterValidationException(OperationResultStatus.SearchWithHpShiftPagingErrorText);
 
             return ShiftCache.CreateSearchMethods().SearchInHpShift(searchInfo);
         }

@@ -1,3 +1,4 @@
+using ServiceShared.ServiceLayerShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     #region Using Directives
@@ -27,7 +28,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public NewShift EditShift(NewShift entity)
         {
             if (entity == null)
-            {throw new BusinessException(OperationResultStatus.InsufficientParameter, ErrorResources.IncorrectRequest);}
+            {throw new InputParameterValidationException(OperationResultStatus.InsufficientParameter, ErrorResources.IncorrectRequest);}
 
             // Shift parts are recalculated before any validation so that later checks see the
             // derived values, not the ones the caller sent.

@@ -1,3 +1,4 @@
+using ServiceShared.ServiceLayerShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     using Business.Shared.Components;
@@ -131,7 +132,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             catch (Exception ex)
             {
                 Logger.TrackException(Logger.SystemSource);
-                throw new DalnoroCustomException(OperationResultStatus.InvalidStateForOperation,
+                throw new InputParameterValidationException(OperationResultStatus.InvalidStateForOperation,
                     string.Format(DalnoroResources.LanguageResource.WorkFlowFileDeleteFailed, "NewShift", ex.Message,
                         shiftNumber));
             }
@@ -181,7 +182,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
             catch (Exception ex)
             {
-                throw new DalnoroCustomException(OperationResultStatus.InvalidStateForOperation,
+                throw new InputParameterValidationException(OperationResultStatus.InvalidStateForOperation,
                     string.Format(DalnoroResources.LanguageResource.WorkFlowFileDeleteFailed, "NewShift", ex.Message,
                         oldShiftNumber));
             }

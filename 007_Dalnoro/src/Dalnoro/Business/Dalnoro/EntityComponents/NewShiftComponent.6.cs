@@ -18,6 +18,7 @@ using static System.Globalization.CultureInfo;
 using OfficeOpenXml.Style;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Business.Dalnoro.SearchParameters;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -153,7 +154,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var userBranchCache = branchComponent.ToBranchCacheList(row => row.BranchCode == userCache.BranchCode).FirstOrDefault();
             if (userBranchCache == null)
             {
-                throw new DalnoroException(OperationResultStatus.NoResultFound);
+                throw new InputParameterValidationException(OperationResultStatus.NoResultFound);
             }
 
             // Only a user who may see all branches and belongs to the main branch skips the
@@ -198,7 +199,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (branch == null)
             {
-                throw new DalnoroException(OperationResultStatus.NoResultFound);
+                throw new InputParameterValidationException(OperationResultStatus.NoResultFound);
             }
 
             if ((BranchSelectionType)isSelectionType == BranchSelectionType.ByAccessingAllBranches)

@@ -15,6 +15,7 @@ using System.Data.Entity;
 using Dalnoro.Framework;
 using LinqKit;
 using System.Linq.Expressions;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -38,7 +39,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     if (IsFullRestDays.Count > 2)
                     {
                         //Count of full rest days are more than 2
-                        throw new OperationException(OperationResultStatus.Shift_CountOfDayOfFullRestIsMoreThanTwo);
+                        throw new InputParameterValidationException(OperationResultStatus.Shift_CountOfDayOfFullRestIsMoreThanTwo);
                     }
 
                     foreach (var FullRestDay in IsFullRestDays)
@@ -47,7 +48,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         // even at different times of day.
                         if (IsFullRestDays.Any(n => n != FullRestDay && n.StartRest.Date == FullRestDay.StartRest.Date))
                         {
-                            throw new OperationException(OperationResultStatus.Shift_TheSameDateForFullRestAndRest);
+                            throw new InputParameterValidationException(OperationResultStatus.Shift_TheSameDateForFullRestAndRest);
                         }
                     }
                 }
@@ -59,14 +60,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     if (IsWakeUpAndSleepDays.Count > 2)
                     {
                         //Count of wake-up and sleep rest days are more than 2
-                        throw new OperationException(OperationResultStatus.Shift_MaximumWakeupAndSleepIsMoreThanTwo);
+                        throw new InputParameterValidationException(OperationResultStatus.Shift_MaximumWakeupAndSleepIsMoreThanTwo);
                     }
 
                     foreach (var WakeUpAndSleepDay in IsWakeUpAndSleepDays)
                     {
                         if (IsWakeUpAndSleepDays.Any(n => n != WakeUpAndSleepDay && n.StartRest.Date == WakeUpAndSleepDay.StartRest.Date))
                         {
-                            throw new OperationException(OperationResultStatus.Shift_TheSameDateForWakeupAndSleepAndRest);
+                            throw new InputParameterValidationException(OperationResultStatus.Shift_TheSameDateForWakeupAndSleepAndRest);
                         }
                     }
                 }
@@ -78,7 +79,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     if (IsPaidRestDays.Count > 2)
                     {
                         //Count of Paid Rest days are more than 2
-                        throw new OperationException(OperationResultStatus.Shift_CountOfDayOfPaidRestIsMoreThanTwo);
+                        throw new InputParameterValidationException(OperationResultStatus.Shift_CountOfDayOfPaidRestIsMoreThanTwo);
                     }
 
                     foreach (var PaidRestDay in IsPaidRestDays)
@@ -87,7 +88,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         // against itself, not against another entry holding the same values.
                         if (IsPaidRestDays.Any(n => n != PaidRestDay && n.StartRest.Date == PaidRestDay.StartRest.Date))
                         {
-                            throw new OperationException(OperationResultStatus.Shift_TheSameDateForPaidRestAndRest);
+                            throw new InputParameterValidationException(OperationResultStatus.Shift_TheSameDateForPaidRestAndRest);
                         }
                     }
                 }
@@ -99,14 +100,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     if (IsUnPaidRestDays.Count > 2)
                     {
                         //Count of Unpaid Rest days are more than 2
-                        throw new OperationException(OperationResultStatus.Shift_CountOfDayOfUnPaidRestIsMoreThanTwo);
+                        throw new InputParameterValidationException(OperationResultStatus.Shift_CountOfDayOfUnPaidRestIsMoreThanTwo);
                     }
 
                     foreach (var UnPaidRestDay in IsUnPaidRestDays)
                     {
                         if (IsUnPaidRestDays.Any(n => n != UnPaidRestDay && n.StartRest.Date == UnPaidRestDay.StartRest.Date))
                         {
-                            throw new OperationException(OperationResultStatus.Shift_TheSameDateForUnPaidRestAndRest);
+                            throw new InputParameterValidationException(OperationResultStatus.Shift_TheSameDateForUnPaidRestAndRest);
                         }
                     }
                 }

@@ -16,6 +16,7 @@ using ServiceShared;
 using Dalnoro.Business.Dalnoro.SearchParameters;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using ServiceShared.ServiceLayerShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
       public partial class NewShiftComponent:NewBaseComponent
@@ -119,7 +120,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             public NewShift AddShift(NewShift entity)
             {
                   if (entity == null)
-                        throw new DalnoroBusinessLogicException(OperationResultStatus.NotAllowNullValue);
+                        throw new InputParameterValidationException(OperationResultStatus.NotAllowNullValue);
                   // Parts are recalculated and defaults applied before any validation, so the
                   // checks below see the final values that will be stored.
                   RecalculateShiftParts(entity);

@@ -1,3 +1,4 @@
+using ServiceShared.ServiceLayerShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     using global::Dalnoro.Business.Shared.Cache;
@@ -313,7 +314,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             Notification foundEntity = ToCurrentUserNotificationQuery(queryExpression).FirstOrDefault();
             if (foundEntity == null)
             {
-                throw new BusinessRuleException(OperationResultStatus.RecordNotFound, string.Format(Messages.RecordNotFoundMessageResourceFormat, id));
+                throw new InputParameterValidationException(OperationResultStatus.RecordNotFound, string.Format(Messages.RecordNotFoundMessageResourceFormat, id));
             }
 
             NotificationBusinessObject businessObject = new NotificationBusinessObject(Database);
@@ -343,7 +344,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (entity == null)
             {
-                throw new BusinessRuleException(OperationResultStatus.UnknownError);
+                throw new InputParameterValidationException(OperationResultStatus.UnknownError);
             }
 
             // The order matters: attachment defaults and date fields are set before validation, so
@@ -386,7 +387,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (entity == null)
             {
-                throw new BusinessRuleException(OperationResultStatus.UnknownError);
+                throw new InputParameterValidationException(OperationResultStatus.UnknownError);
             }
 
             NormalizeProperties(entity);
@@ -401,7 +402,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             Notification foundEntity = ToCurrentUserNotificationQuery(queryExpression).FirstOrDefault();
             if (foundEntity == null)
             {
-                throw new BusinessRuleException(OperationResultStatus.RecordNotFound, string.Format(Messages.RecordNotFoundMessageResourceFormat, entity.Id));
+                throw new InputParameterValidationException(OperationResultStatus.RecordNotFound, string.Format(Messages.RecordNotFoundMessageResourceFormat, entity.Id));
             }
 
             // Incoming values overwrite the tracked entity; when hasAttachment is true the stored
@@ -473,7 +474,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (entity == null)
             {
-                throw new BusinessRuleException(OperationResultStatus.UnknownError);
+                throw new InputParameterValidationException(OperationResultStatus.UnknownError);
             }
 
             List<OperationResultStatus> resultStatusList = new List<OperationResultStatus>();
@@ -522,7 +523,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     if (empNots.Any(q => q != recipient && q.Emp_No == recipient.Emp_No))
                     {
-                        throw new BusinessRuleException(OperationResultStatus.DuplicateRecipient);
+                        throw new InputParameterValidationException(OperationResultStatus.DuplicateRecipient);
                     }
                 }
 
@@ -545,7 +546,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // An unknown branch code also throws at once, before the custom validators run.
                 if (dbBranchComponent.FindCurrentUserCachedBranchByCode(entity.ADEmployeeBranchCode) == null)
                 {
-                    throw new BusinessRuleException(OperationResultStatus.BranchCodeNotFound, string.Format(Messages.RecordNotFoundMessageResourceFormat, entity.ADEmployeeBranchCode));
+                    throw new InputParameterValidationException(OperationResultStatus.BranchCodeNotFound, string.Format(Messages.RecordNotFoundMessageResourceFormat, entity.ADEmployeeBranchCode));
                 }
             }
 

@@ -8,6 +8,7 @@ using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.Business.Shared.Cache;
 using Singletons;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -27,7 +28,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (model == null)
             {
-                throw new DalnoroApplicationException(OperationResultStatus.InvalidFilter);
+                throw new InputParameterValidationException(OperationResultStatus.InvalidFilter);
             }
 
             List<OperationResultStatus> resultCodes = new List<OperationResultStatus>();
@@ -125,14 +126,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     if (DateTimeHelper.IsOverlapped(StartTotal, EndTotal, StartInput, EndInput))
                     {
                         if (Model.TotalOverAmount != item.TotalOverAmount)
-                            throw new DalnoroApplicationException(OperationResultStatus.TimeOfTotalAndNonFloatingTimeAreRepeated);
+                            throw new InputParameterValidationException(OperationResultStatus.TimeOfTotalAndNonFloatingTimeAreRepeated);
                     }
                 }
                 else
                 {
                     if (DateTimeHelper.IsOverlapped(StartTotal, EndTotal, StartInput, EndInput))
                     {
-                        throw new DalnoroApplicationException(OperationResultStatus.TotalOvertimeIsDuplicateLoading);
+                        throw new InputParameterValidationException(OperationResultStatus.TotalOvertimeIsDuplicateLoading);
                     }
                 }
             }

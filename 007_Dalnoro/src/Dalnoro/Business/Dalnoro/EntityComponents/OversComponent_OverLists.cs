@@ -1,3 +1,4 @@
+using ServiceShared.ServiceLayerShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     using global::Dalnoro.Business.Dalnoro.Dto;
@@ -91,7 +92,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // passes this check but yields no entries, because the loops below never run.
             if (PersianDateTimeMethods.EQ(startDatePersianDateTime, endDatePersianDateTime))
             {
-                throw new DalnoroServiceFaultException(OperationResultStatus.OverDurationShouldBeGreaterThanZero);
+                throw new InputParameterValidationException(OperationResultStatus.OverDurationShouldBeGreaterThanZero);
             }
 
             serviceParameterObject.CheckForNull();

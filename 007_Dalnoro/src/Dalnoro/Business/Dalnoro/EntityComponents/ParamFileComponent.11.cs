@@ -9,6 +9,7 @@ using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using LinqKit;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -24,7 +25,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var NowBranch = Branc.SearchCachedBranches(row => row.IsHeadOffice).FirstOrDefault();
 
                 if (NowBranch == null)
-                    throw new DalnoroBusinessLogicException(OperationResultStatus.ObjectNotFound);
+                    throw new InputParameterValidationException(OperationResultStatus.ObjectNotFound);
 
                 // Copies the head office's stored config into a new BranchConfig, skipping the
                 // fields named in Singletons.StringListHolder.Items. If no config row matches the
@@ -65,7 +66,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // A user whose branch code is missing from the branch cache gets an
                     // ObjectNotFound error instead of an unfiltered result.
                     if (InnerBranch == null)
-                        throw new DalnoroBusinessLogicException(OperationResultStatus.ObjectNotFound);
+                        throw new InputParameterValidationException(OperationResultStatus.ObjectNotFound);
 
                     // Only a main agent whose own branch is the head office sees all branches; any
                     // other user type, or a main agent elsewhere, is limited to their own branch
@@ -117,7 +118,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         CurUser.BranchCode).FirstOrDefault();
 
                     if (InnerBranch == null)
-                        throw new DalnoroBusinessLogicException(OperationResultStatus.ObjectNotFound);
+                        throw new InputParameterValidationException(OperationResultStatus.ObjectNotFound);
 
                     if ((int)CurUser.UserType
                             != (int)UserType.MainAgent ||

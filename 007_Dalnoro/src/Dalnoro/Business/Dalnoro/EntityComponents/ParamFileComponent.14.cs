@@ -10,6 +10,7 @@ using System.Linq;
 using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;
 using System.Transactions;
 using Singletons;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -55,7 +56,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // Pending changes in the data context are discarded before the error is raised, so
                 // later work in this component starts without them.
                 Database.RollBackChanges();
-                throw new BusinessException(OperationResultStatus.OperationFailed, string.Format(Messages.BranchTableCreationFailed, "BranchConfig", exp.Message, branchConfig.BranchConfigId));
+                throw new InputParameterValidationException(OperationResultStatus.OperationFailed, string.Format(Messages.BranchTableCreationFailed, "BranchConfig", exp.Message, branchConfig.BranchConfigId));
             }
         }
 

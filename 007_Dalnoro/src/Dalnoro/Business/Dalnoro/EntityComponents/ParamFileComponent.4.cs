@@ -9,6 +9,7 @@ using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using System.Data.SqlClient;
 using MD.PersianDateTime;
 using Dalnoro.SharedConcepts;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -24,7 +25,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // built.
             if (loggedInUserId == null)
             {
-                throw new BusinessException(global::Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus.FailedUserNotAuthenticated);
+                throw new InputParameterValidationException(global::Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus.FailedUserNotAuthenticated);
             }
 
             // The constant true lambda only seeds the predicate chain so both filters can be
@@ -88,7 +89,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (loggedInUserId == null)
             {
-                throw new BusinessException(global::Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus.FailedUserNotAuthenticated);
+                throw new InputParameterValidationException(global::Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus.FailedUserNotAuthenticated);
             }
 
             var q = Expression.Parameter(typeof(ParamFileYearlyCache), "q");

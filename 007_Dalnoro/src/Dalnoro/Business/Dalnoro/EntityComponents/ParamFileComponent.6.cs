@@ -7,6 +7,7 @@ using Dalnoro.Data;
 using Dalnoro.Data.CustomValidation;
 using Dalnoro.SharedConcepts;
 using OperationResultStatus = Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus;
+using ServiceShared.ServiceLayerShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     public partial class ParamFileComponent : BaseComponent
@@ -21,7 +22,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (FindYearly(row => row.BranchCode == model.BranchCode && row.Year == model.Year, null).Any())
             {
-                throw new ModelOperationException(OperationResultStatus.UniqueFieldViolation);
+                throw new InputParameterValidationException(OperationResultStatus.UniqueFieldViolation);
             }
         }
 
@@ -33,7 +34,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (!FindYearly(row => row.BranchCode == model.BranchCode && row.Year == model.Year, null).Any())
             {
-                throw new ModelOperationException(OperationResultStatus.NoEntityFound);
+                throw new InputParameterValidationException(OperationResultStatus.NoEntityFound);
             }
         }
 

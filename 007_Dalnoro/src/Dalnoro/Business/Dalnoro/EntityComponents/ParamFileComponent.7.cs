@@ -6,6 +6,7 @@ using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using MD.PersianDateTime;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -18,7 +19,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // The difference is counted inclusively, so a period from day 1 to day 30 gives 29 + 1
             // = 30 days, which must lie between 25 and 33.
             if (ts.TotalDays + 1 > 33 || ts.TotalDays + 1 < 25)
-                throw new ApplicationLogicException(OperationResultStatus.RamezanRangeMustBe25_33Days);
+                throw new InputParameterValidationException(OperationResultStatus.RamezanRangeMustBe25_33Days);
 
             // The second period's length is checked only when both its start and end are set.
             if (item.RamezanSDate2Standard != null)
@@ -27,7 +28,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     ts = item.RamezanEDate2Standard.Value - item.RamezanSDate2Standard.Value;
                     if (ts.TotalDays + 1 > 33 || ts.TotalDays + 1 < 25)
-                        throw new ApplicationLogicException(OperationResultStatus.SecondRamezanRangeMustBeWithinTheRamezan50DaysRange);
+                        throw new InputParameterValidationException(OperationResultStatus.SecondRamezanRangeMustBeWithinTheRamezan50DaysRange);
                 }
             }
 
@@ -62,21 +63,21 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
 
             if (calculatedRamezanDates.All(d => d >= item.RamezanSDateStandard && d <= item.RamezanEDateStandard))
-                throw new ApplicationLogicException(OperationResultStatus.DateRangeHasArealyBeenRegistered);
+                throw new InputParameterValidationException(OperationResultStatus.DateRangeHasArealyBeenRegistered);
             if (calculatedEidFitrDates.All(d => d >= item.RamezanSDateStandard && d <= item.RamezanEDateStandard))
-                throw new ApplicationLogicException(OperationResultStatus.SecondRamezanDatesCanNotConflictWithPreviousMonthHoydayDates);
+                throw new InputParameterValidationException(OperationResultStatus.SecondRamezanDatesCanNotConflictWithPreviousMonthHoydayDates);
 
             //تاریخ های جدول فعلی
             if (item.RamezanSDate2 != null)
             {
                 if (calculatedRamezanDates.All(d => d >= item.RamezanSDate2Standard && d <= item.RamezanEDate2Standard))
-                    throw new ApplicationLogicException(OperationResultStatus.DateRangeHasAlreadyBeenRegistered);
+                    throw new InputParameterValidationException(OperationResultStatus.DateRangeHasAlreadyBeenRegistered);
             }
 
             if (item.RamezanEDate2 != null)
             {
                 if (calculatedEidFitrDates.All(d => d >= item.RamezanSDate2Standard && d <= item.RamezanEDate2Standard))
-                    throw new ApplicationLogicException(OperationResultStatus.SecondRamezanDatesCanNotConflictWithCurrentMonthHoydayyDates);
+                    throw new InputParameterValidationException(OperationResultStatus.SecondRamezanDatesCanNotConflictWithCurrentMonthHoydayyDates);
             }
         }
 
@@ -93,7 +94,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // Adding is refused unless some parameter file for the user's allowed years covers
                 // today.
                 if (FindParamFilesByYear(years, now, now).FirstOrDefault() == null)
-                    throw new ApplicationLogicException(OperationResultStatus.AddingDefaultRecordIsNotAllowed);
+                    throw new InputParameterValidationException(OperationResultStatus.AddingDefaultRecordIsNotAllowed);
 
                 var propNames = new List<string>();
                 propNames.Add("RamezanSDate");

@@ -15,6 +15,7 @@ using DalnoroBusinessObject = Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObj
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Data.SqlTypes;
 using Dalnoro.Business.Shared.Cache;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -62,7 +63,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public BranchConfig UpdateBranchConfigWithDalnoroRelatedInformation(BranchConfig entity)
         {
             if (entity == null)
-                throw new DalnoroBaseException(OperationResultStatus.ArgumentIsNull);
+                throw new InputParameterValidationException(OperationResultStatus.ArgumentIsNull);
 
             // The stored config is loaded by branch code. Only the fields for this topic are taken
             // from the incoming entity before validation and saving.
@@ -82,7 +83,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public BranchConfig UpdateBranchConfigPayrollInfo(BranchConfig entity)
         {
             if (entity == null)
-                throw new DalnoroBaseException(OperationResultStatus.ArgumentIsNull);
+                throw new InputParameterValidationException(OperationResultStatus.ArgumentIsNull);
 
             var dbEntity = FindBranchConfig(entity.BranchCode, ParamFileReturnQueriesComponent.DefaultExpandForBranchConfig);
 
@@ -101,7 +102,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // A null entity is rejected before any lookup.
             if (entity == null)
-                throw new DalnoroBaseException(OperationResultStatus.ArgumentIsNull);
+                throw new InputParameterValidationException(OperationResultStatus.ArgumentIsNull);
 
             var dbEntity = FindBranchConfig(entity.BranchCode, ParamFileReturnQueriesComponent.DefaultExpandForBranchConfig);
 
@@ -121,7 +122,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (branchConfig == null)
             {
-                throw new DalnoroBaseException(OperationResultStatus.ParamFileNotFound);
+                throw new InputParameterValidationException(OperationResultStatus.ParamFileNotFound);
             }
 
             CurrentSession.Orchestration.MapBranchConfig(entity);
@@ -158,7 +159,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // The change tracker is reset before the error is rethrown, so its tracked entries
                 // are not carried into later work.
                 ParamFileChangeTracker.Current.Reset();
-                throw new DalnoroBaseException(OperationResultStatus.CacheUpdateFailed,
+                throw new InputParameterValidationException(OperationResultStatus.CacheUpdateFailed,
                     string.Format(ExceptionMessages.CacheUpdateFailed, "BranchConfig", ex.Message, config.BranchCode));
             }
         }
@@ -169,11 +170,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         private IQueryable<ParamFileYearly> GetParamFileYearlyQuery(ServicePredicateBuilder<ParamFileYearly> predicateBuilder)
         {
             if (predicateBuilder == null)
-                throw new DalnoroBaseException(OperationResultStatus.ArgumentIsNull);
+                throw new InputParameterValidationException(OperationResultStatus.ArgumentIsNull);
 
             // Queries are refused unless the session has a user id, even when caching is off.
             if (!CurrentSession.UserId.HasValue)
-                throw new DalnoroBaseException(OperationResultStatus.UserIsNotAuthenticated);
+                throw new InputParameterValidationException(OperationResultStatus.UserIsNotAuthenticated);
 
             var businessObject = new ParamFileYearlyBusinessObject(Database);
 

@@ -8,6 +8,7 @@ using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Transactions;
 using LinqKit;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -74,7 +75,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // call throws instead of returning unfiltered cache data.
             if (GlobalAppSettings.ServiceMode == false)
             {
-                throw new DalnoroException(OperationResultStatus.ServiceCallPermissionCanNotBeCheckedMessage);
+                throw new InputParameterValidationException(OperationResultStatus.ServiceCallPermissionCanNotBeCheckedMessage);
             }
             
             Expression<Func<BranchConfigCache, bool>> expressionStart = q => true;
@@ -103,7 +104,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // instead of producing an unfiltered query.
             if (ServicePredicateBuilder == null || ServicePredicateBuilder.Criteria == null)
             {
-                throw new DalnoroException(OperationResultStatus.ServicePredicateBuilderIsRequiredMessage);
+                throw new InputParameterValidationException(OperationResultStatus.ServicePredicateBuilderIsRequiredMessage);
             }
 
             // This reassigns the caller's builder object, so the branch criteria stay on it after
@@ -128,7 +129,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (ExpressionPredicate == null)
             {
-                throw new DalnoroException(OperationResultStatus.PredicateIsRequiredMessage);
+                throw new InputParameterValidationException(OperationResultStatus.PredicateIsRequiredMessage);
             }
             else
             {
@@ -153,7 +154,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (ExpressionPredicate == null)
             {
-                throw new DalnoroException(OperationResultStatus.PredicateIsRequiredMessage);
+                throw new InputParameterValidationException(OperationResultStatus.PredicateIsRequiredMessage);
             }
             else
             {

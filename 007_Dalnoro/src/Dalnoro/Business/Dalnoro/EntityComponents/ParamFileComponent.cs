@@ -11,6 +11,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Transactions;
 using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -25,7 +26,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         //==============================================================================
         public ParamFileMonthly AddParamFileMonthlyWithDalnoroRelatedInformation(ParamFileMonthly entity)
         {
-            if (entity == null) throw new OperationResultException(DalnoroDefinitions.OperationResultStatus.PARAM_IS_NULL);
+            if (entity == null) throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.PARAM_IS_NULL);
             this.PopulateMonthlyRelatedFields(entity);
             this.ValidateMonthly(entity);
             this.EnsureNoDuplicateMonthly(entity);
@@ -42,10 +43,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         //==========================================================
         public ParamFileMonthly UpdateParamFileMonthlyWithDalnoroRelatedInformation(ParamFileMonthly entity)
         {
-            if (entity == null) throw new OperationResultException(DalnoroDefinitions.OperationResultStatus.PARAM_IS_NULL);
+            if (entity == null) throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.PARAM_IS_NULL);
             ParamFileMonthly currentEntity;
             currentEntity = this.SearchByPredicateWithIncludes(row => row.BranchCode == entity.BranchCode && row.Month == entity.Month && row.Year == entity.Year).FirstOrDefault();
-            if (currentEntity == null) throw new OperationResultException(DalnoroDefinitions.OperationResultStatus.ENTITY_TO_UPDATE_NOT_FOUND);
+            if (currentEntity == null) throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.ENTITY_TO_UPDATE_NOT_FOUND);
             this.CopyMonthlyParameterFields(currentEntity, entity);
             this.ValidateMonthly(currentEntity);
             this.EnsureMonthlyExists(currentEntity);
@@ -67,7 +68,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         //==========================================================
         public int PublicSearchForCurrentUserParamFileMonthlyCount(ServicePredicateBuilder<ParamFileMonthly> predicate)
         {
-            if (predicate == null) throw new OperationResultException(DalnoroDefinitions.OperationResultStatus.PREDICATE_DID_NOT_FOUND);
+            if (predicate == null) throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.PREDICATE_DID_NOT_FOUND);
             return this.BuildParamFileMonthlyQuery(predicate).Count();
         }
 
@@ -113,7 +114,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             Guid? userInfoId = this.SharedParameter.UserApplicationInfo.UserId;
             if (!userInfoId.HasValue)
             {
-                throw new OperationResultException(DalnoroDefinitions.OperationResultStatus.PLEASE_LOGIN_AGAIN);
+                throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.PLEASE_LOGIN_AGAIN);
             }
             ParameterExpression row = Expression.Parameter(typeof(ParamFileMonthly), "q");
             ConstantExpression condition = Expression.Constant(true, typeof(bool));

@@ -13,6 +13,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using LinqKit;
 using MD.PersianDateTime;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -29,7 +30,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (paramFileYearly == null)
             {
                 // "ثبت/بروزرسانی کارنامه رمضان، ابتدا لازم است سال رمضان موردنظر ثبت گردد"
-                throw new ImperialArgumentException(OperationResultStatus.MustFirstRegisteredYearRamezan);
+                throw new InputParameterValidationException(OperationResultStatus.MustFirstRegisteredYearRamezan);
             }
 
             // This is the same object FindParamFilesByYear returned, not a copy, so the
@@ -84,7 +85,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             catch (Exception ex)
             {
                 ExceptionLog.Log(ExceptionLogHelper.BuildExceptionLogModel());
-                throw new ValidationException(OperationResultStatus.MasterOfFestivalSetNightCountMonthValidationNotFill, string.Format("{0} ({2}): {1}", nameof(ParamFileYearly), ex.Message, paramFileYearlyUpdateDb.Id));
+                throw new InputParameterValidationException(OperationResultStatus.MasterOfFestivalSetNightCountMonthValidationNotFill, string.Format("{0} ({2}): {1}", nameof(ParamFileYearly), ex.Message, paramFileYearlyUpdateDb.Id));
             }
 
             return paramFileYearly;
@@ -196,7 +197,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                     if (paramFileYearlyCache == null)
                     {
-                        throw new ImperialArgumentException(OperationResultStatus.ParamFileYearlyNotFound);
+                        throw new InputParameterValidationException(OperationResultStatus.ParamFileYearlyNotFound);
                     }
 
                     // A year with no cache of its own gets a copy of the nearest earlier year. The

@@ -9,6 +9,7 @@ using System.Transactions;
 using LinqKit;
 using System.Linq.Expressions;
 using System.Data.Entity;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -71,7 +72,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // unfiltered result.
                 if (cachedBranch == null)
                 {
-                    throw new DalnoroException(OperationResultStatus.RecordNotFound);
+                    throw new InputParameterValidationException(OperationResultStatus.RecordNotFound);
                 }
 
                 // Only an administrator of a central branch sees every branch. Any other user is
@@ -99,7 +100,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 BranchCache cachedBranch = branchComponent.SearchCachedBranches(row => row.BranchCode == cachedUser.BranchCode).FirstOrDefault();
                 if (cachedBranch == null)
                 {
-                    throw new DalnoroException(OperationResultStatus.RecordNotFound);
+                    throw new InputParameterValidationException(OperationResultStatus.RecordNotFound);
                 }
 
                 if ((int)cachedUser.UserType != (int)UserTypeDefinition.Administrator || !cachedBranch.IsCentral)

@@ -11,6 +11,7 @@ using Dalnoro.Common.Predicate;
 using LinqKit;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Common;
+using ServiceShared.ServiceLayerShared;
 
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
@@ -39,7 +40,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // deleted or saved.
                     if (c.QueryCurrentUserBranches(row => branchCode == row.BranchCode, new List<string>()).FirstOrDefault() == null)
                     {
-                        throw new flaw(OperationResultStatus.Unsuccessful);
+                        throw new InputParameterValidationException(OperationResultStatus.Unsuccessful);
                     }
                 }
                 //--------------------تنظیم تعرفه درمانی------------------------------
@@ -108,13 +109,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (builder == null)
             {
-                throw new flaw(OperationResultStatus.ArgumentNull);
+                throw new InputParameterValidationException(OperationResultStatus.ArgumentNull);
             }
             // A user with no selected branch is refused before any query is built.
             Guid? branchid = this.SharedParameter.BranchId;
             if (!branchid.HasValue)
             {
-                throw new flaw(OperationResultStatus.NobranchselectedbyuserEror);
+                throw new InputParameterValidationException(OperationResultStatus.NobranchselectedbyuserEror);
             }
             // The branch criteria are joined with And, so the caller's predicate can only narrow
             // the results, never widen them past the branch.
@@ -134,12 +135,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
                 if (predicate == null)
                 {
-                    throw new flaw(OperationResultStatus.ObjectIsNull);
+                    throw new InputParameterValidationException(OperationResultStatus.ObjectIsNull);
                 }
                 Guid? branchid = this.SharedParameter.BranchId;
                 if (!branchid.HasValue)
                 {
-                    throw new flaw(OperationResultStatus.YouHaveNotAnyBranch);
+                    throw new InputParameterValidationException(OperationResultStatus.YouHaveNotAnyBranch);
                 }
                 // Starting from an always-true expression gives the And chain a base to build on.
                 Expression<Func<PayStructure, bool>> all = q => true;

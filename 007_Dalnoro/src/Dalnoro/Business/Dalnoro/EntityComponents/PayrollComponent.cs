@@ -11,6 +11,7 @@ using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts;
 using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -57,7 +58,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     if (payStructures.Any(p => p.Struct_Code == structId))
                     {
-                        throw new ServiceUserException(DalnoroDefinitions.OperationResultStatus.InvalidPayrollStructure);
+                        throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.InvalidPayrollStructure);
                     }
                 }
             }
@@ -90,7 +91,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
             catch(Exception)
             {
-                throw new ServiceUserException(DalnoroDefinitions.OperationResultStatus.AmlakProceduresHadError);
+                throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.AmlakProceduresHadError);
             }
         }
 
@@ -113,7 +114,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // fails as InvalidBranchCode.
                 var branch = branchComponent.SearchCurrentUserCachedBranches(row => row.BranchCode == branchCode);
                 if (branch == null)
-                    throw new ServiceUserException(DalnoroDefinitions.OperationResultStatus.InvalidBranchCode);
+                    throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.InvalidBranchCode);
 
                 using (var cardComponent = new CardComponent(this.Database, this.SharedParameter))
                 {

@@ -15,6 +15,7 @@ using Dalnoro.Data.CustomValidation;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using LinqKit;
 using MD.PersianDateTime;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -163,7 +164,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (Equals(entity, null))
             {
-                throw new DalnoroBaseException(OperationResultStatus.ArgumentNullError);
+                throw new InputParameterValidationException(OperationResultStatus.ArgumentNullError);
             }
             if (string.IsNullOrWhiteSpace(entity.Title))
             {

@@ -15,6 +15,7 @@ using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.Business.Shared;
 using Dalnoro.Data.CustomValidation;
 using Dalnoro.Business.Shared.Cache;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -141,10 +142,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         internal IQueryable<Radeh> GetBranchRadehQuery(Expression<Func<Radeh, bool>> predicate, List<string> childObjectsToInclude = null)
         {
             if (predicate == null)
-                throw new DalnoroException(OperationResultStatus.ERR_200050_INPUT_IS_NULL);
+                throw new InputParameterValidationException(OperationResultStatus.ERR_200050_INPUT_IS_NULL);
             Guid? userId = CurrentUserId;
             if (!userId.HasValue)
-                throw new DalnoroException(OperationResultStatus.ERR_111000_FORBIDDEN_ACCESS);
+                throw new InputParameterValidationException(OperationResultStatus.ERR_111000_FORBIDDEN_ACCESS);
             var accBo = Database.RadehBusinessObject;
             ParameterExpression q = Expression.Parameter(typeof(Radeh), "q");
             // Always-true seed lambda, so the caller's predicate and the branch filter can be
@@ -169,10 +170,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             var accBo = Database.RadehBusinessObject;
             if (predicate == null)
-                throw new DalnoroException(OperationResultStatus.ERR_200050_INPUT_IS_NULL);
+                throw new InputParameterValidationException(OperationResultStatus.ERR_200050_INPUT_IS_NULL);
             Guid? userId = CurrentUserId;
             if (!userId.HasValue)
-                throw new DalnoroException(OperationResultStatus.ERR_111000_FORBIDDEN_ACCESS);
+                throw new InputParameterValidationException(OperationResultStatus.ERR_111000_FORBIDDEN_ACCESS);
             // Modifies the caller's builder in place. Reusing the same builder adds the branch
             // criteria again on each call.
             predicate.Criteria = predicate.Criteria.And(GetCurrentUserBranchCriteria());
@@ -191,7 +192,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         private void CheckAddRadehValidity(Radeh entity)
         {
             if (entity == null)
-                throw new DalnoroException(OperationResultStatus.ERR_200050_INPUT_IS_NULL);
+                throw new InputParameterValidationException(OperationResultStatus.ERR_200050_INPUT_IS_NULL);
 
             List<OperationResultStatus> errors = new List<OperationResultStatus>();
             if (string.IsNullOrEmpty(entity.Title))
@@ -269,7 +270,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // The user's cached branch code must match a cached branch. A missing entry is
                 // treated as inconsistent data, not as empty access.
                 if (currentBranch == null)
-                    throw new DalnoroException(OperationResultStatus.ERR_111300_INCONSISTENT_DATA);
+                    throw new InputParameterValidationException(OperationResultStatus.ERR_111300_INCONSISTENT_DATA);
                 Expression<Func<Radeh, bool>> newPredicate = q => true;
                 // Only an inactive branch is limited to its own rows. An active branch gets the
                 // always-true predicate, which means no branch restriction.
@@ -287,7 +288,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var userCache = accountComponent.GetUserCache();
                 var currentBranch = branchComponent.SearchCachedBranches(row => row.BranchCode == userCache.BranchCode).FirstOrDefault();
                 if (currentBranch == null)
-                    throw new DalnoroException(OperationResultStatus.ERR_111300_INCONSISTENT_DATA);
+                    throw new InputParameterValidationException(OperationResultStatus.ERR_111300_INCONSISTENT_DATA);
                 Criteria<Radeh> result;
                 // Mirrors GetBranchActiveIsTrue for the Criteria-based path. An active branch
                 // returns empty criteria, so there is no branch filter.

@@ -12,6 +12,7 @@ using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.ServiceShared;
 using LinqKit;
 using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -229,7 +230,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var businessObject = new SampleBusinessObject(CurrentContext);
 
             if (predicate == null)
-                throw new DalnoroRulesException(DalnoroDefinitions.OperationResultStatus.DataUnknown);
+                throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.DataUnknown);
 
             return (businessObject.SearchSample(predicate));
         }

@@ -10,6 +10,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Framework.BusinessBase;
 using System.Transactions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -33,13 +34,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // before the pairwise loop, that loop runs at most 2 × 2 = 4 predicate calls.
                     if (crossMidnightShiftParts.Count() > 2)
                     {
-                        throw new ShiftFriendlyException(OperationResultStatus.MultipleShiftPartsOfTheGivenTypeHaveBeenDefinedForThisShift);
+                        throw new InputParameterValidationException(OperationResultStatus.MultipleShiftPartsOfTheGivenTypeHaveBeenDefinedForThisShift);
                     }
                     // Cross-midnight parts need ShiftIndex of at least 2. The other three types
                     // need at least 3, so a shift with index 2 may carry only this type.
                     if(shift.ShiftIndex <= 1)
                     {
-                        throw new ShiftFriendlyException(OperationResultStatus.TheShiftHasBeenDefinedIncorrectlyBecauseItsIndexCalculatedCorrectly);
+                        throw new InputParameterValidationException(OperationResultStatus.TheShiftHasBeenDefinedIncorrectlyBecauseItsIndexCalculatedCorrectly);
                     }
                     foreach (var cmsp in crossMidnightShiftParts)
                     {
@@ -49,7 +50,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         // cross-midnight part may share time with a must-go part.
                         if (crossMidnightShiftParts.Any(new PartFirstGroupContext { Reference = cmsp }.Overlaps))
                         {
-                            throw new ShiftFriendlyException(OperationResultStatus.InMoreThanOneShiftPartTimeHasBeenUsedTogetherForAnInPointInAllocatingShiftDurations);
+                            throw new InputParameterValidationException(OperationResultStatus.InMoreThanOneShiftPartTimeHasBeenUsedTogetherForAnInPointInAllocatingShiftDurations);
 
                         }
                     }
@@ -60,12 +61,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     if (mustGoInGoingOutShiftParts.Count() > 2)
                     {
-                        throw new ShiftFriendlyException(OperationResultStatus.MultipleShiftPartsOfTheGivenTypeHaveBeenDefinedForThisShift);
+                        throw new InputParameterValidationException(OperationResultStatus.MultipleShiftPartsOfTheGivenTypeHaveBeenDefinedForThisShift);
                     }
                     // Same rule as for the types that follow: ShiftIndex must be at least 3.
                     if (shift.ShiftIndex <= 2)
                     {
-                        throw new ShiftFriendlyException(OperationResultStatus.TheShiftHasBeenDefinedIncorrectlyBecauseItsIndexCalculatedCorrectly);
+                        throw new InputParameterValidationException(OperationResultStatus.TheShiftHasBeenDefinedIncorrectlyBecauseItsIndexCalculatedCorrectly);
                     }
                     foreach (var mggos in mustGoInGoingOutShiftParts)
                     {
@@ -73,7 +74,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         // the other is decided by PartSecondGroupContext.Contains.
                         if (mustGoInGoingOutShiftParts.Any(new PartSecondGroupContext { Reference = mggos }.Contains))
                         {
-                            throw new ShiftFriendlyException(OperationResultStatus.InMoreThanOneShiftPartTimeHasBeenUsedTogetherForAnInPointInAllocatingShiftDurations);
+                            throw new InputParameterValidationException(OperationResultStatus.InMoreThanOneShiftPartTimeHasBeenUsedTogetherForAnInPointInAllocatingShiftDurations);
 
                         }
                     }
@@ -85,11 +86,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     if (mayGoInGoingOutShiftParts.Count() > 2)
                     {
-                        throw new ShiftFriendlyException(OperationResultStatus.MultipleShiftPartsOfTheGivenTypeHaveBeenDefinedForThisShift);
+                        throw new InputParameterValidationException(OperationResultStatus.MultipleShiftPartsOfTheGivenTypeHaveBeenDefinedForThisShift);
                     }
                     if (shift.ShiftIndex <= 2)
                     {
-                        throw new ShiftFriendlyException(OperationResultStatus.TheShiftHasBeenDefinedIncorrectlyBecauseItsIndexCalculatedCorrectly);
+                        throw new InputParameterValidationException(OperationResultStatus.TheShiftHasBeenDefinedIncorrectlyBecauseItsIndexCalculatedCorrectly);
                     }
                     foreach (var mcgos in mayGoInGoingOutShiftParts)
                     {
@@ -97,7 +98,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         // PartThirdGroupContext.Adjacent.
                         if (mayGoInGoingOutShiftParts.Any(new PartThirdGroupContext { Reference = mcgos }.Adjacent))
                         {
-                            throw new ShiftFriendlyException(OperationResultStatus.InMoreThanOneShiftPartTimeHasBeenUsedTogetherForAnInPointInAllocatingShiftDurations);
+                            throw new InputParameterValidationException(OperationResultStatus.InMoreThanOneShiftPartTimeHasBeenUsedTogetherForAnInPointInAllocatingShiftDurations);
 
                         }
                     }
@@ -108,11 +109,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     if (removeMalformedPartShiftParts.Count() > 2)
                     {
-                        throw new ShiftFriendlyException(OperationResultStatus.MultipleShiftPartsOfTheGivenTypeHaveBeenDefinedForThisShift);
+                        throw new InputParameterValidationException(OperationResultStatus.MultipleShiftPartsOfTheGivenTypeHaveBeenDefinedForThisShift);
                     }
                     if (shift.ShiftIndex <= 2)
                     {
-                        throw new ShiftFriendlyException(OperationResultStatus.TheShiftHasBeenDefinedIncorrectlyBecauseItsIndexCalculatedCorrectly);
+                        throw new InputParameterValidationException(OperationResultStatus.TheShiftHasBeenDefinedIncorrectlyBecauseItsIndexCalculatedCorrectly);
                     }
                     foreach (var rmps in removeMalformedPartShiftParts)
                     {
@@ -120,7 +121,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         // PartFourthGroupContext.Within.
                         if (removeMalformedPartShiftParts.Any(new PartFourthGroupContext { Reference = rmps }.Within))
                         {
-                            throw new ShiftFriendlyException(OperationResultStatus.InMoreThanOneShiftPartTimeHasBeenUsedTogetherForAnInPointInAllocatingShiftDurations);
+                            throw new InputParameterValidationException(OperationResultStatus.InMoreThanOneShiftPartTimeHasBeenUsedTogetherForAnInPointInAllocatingShiftDurations);
 
                         }
                     }
@@ -159,7 +160,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     if (crossMidnightShiftRestParts.Count() > 2)
                     {
-                        throw new ShiftFriendlyException(OperationResultStatus.MultipleShiftRestPartsOfTheGivenTypeHaveBeenDefinedForThisShift);
+                        throw new InputParameterValidationException(OperationResultStatus.MultipleShiftRestPartsOfTheGivenTypeHaveBeenDefinedForThisShift);
                     }
                     foreach (var cmsp in crossMidnightShiftRestParts)
                     {
@@ -167,7 +168,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         // rejects the shift.
                         if (crossMidnightShiftRestParts.Any(new RestPartFirstGroupContext { Reference = cmsp }.Overlaps))
                         {
-                            throw new ShiftFriendlyException(OperationResultStatus.InMoreThanOneShiftRestPartTimeHasBeenUsedTogetherForAnInPointInAllocatingShiftRestDurations);
+                            throw new InputParameterValidationException(OperationResultStatus.InMoreThanOneShiftRestPartTimeHasBeenUsedTogetherForAnInPointInAllocatingShiftRestDurations);
 
                         }
                     }
@@ -178,13 +179,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     if (mustGoInGoingOutShiftParts.Count() > 2)
                     {
-                        throw new ShiftFriendlyException(OperationResultStatus.MultipleShiftRestPartsOfTheGivenTypeHaveBeenDefinedForThisShift);
+                        throw new InputParameterValidationException(OperationResultStatus.MultipleShiftRestPartsOfTheGivenTypeHaveBeenDefinedForThisShift);
                     }
                     foreach (var mggos in mustGoInGoingOutShiftParts)
                     {
                         if (mustGoInGoingOutShiftParts.Any(new RestPartSecondGroupContext { Reference = mggos }.Contains))
                         {
-                            throw new ShiftFriendlyException(OperationResultStatus.InMoreThanOneShiftRestPartTimeHasBeenUsedTogetherForAnInPointInAllocatingShiftRestDurations);
+                            throw new InputParameterValidationException(OperationResultStatus.InMoreThanOneShiftRestPartTimeHasBeenUsedTogetherForAnInPointInAllocatingShiftRestDurations);
 
                         }
                     }
@@ -196,13 +197,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     if (mayGoInGoingOutShiftParts.Count() > 2)
                     {
-                        throw new ShiftFriendlyException(OperationResultStatus.MultipleShiftRestPartsOfTheGivenTypeHaveBeenDefinedForThisShift);
+                        throw new InputParameterValidationException(OperationResultStatus.MultipleShiftRestPartsOfTheGivenTypeHaveBeenDefinedForThisShift);
                     }
                     foreach (var mcgos in mayGoInGoingOutShiftParts)
                     {
                         if (mayGoInGoingOutShiftParts.Any(new RestPartThirdGroupContext { Reference = mcgos }.Adjacent))
                         {
-                            throw new ShiftFriendlyException(OperationResultStatus.InMoreThanOneShiftRestPartTimeHasBeenUsedTogetherForAnInPointInAllocatingShiftRestDurations);
+                            throw new InputParameterValidationException(OperationResultStatus.InMoreThanOneShiftRestPartTimeHasBeenUsedTogetherForAnInPointInAllocatingShiftRestDurations);
 
                         }
                     }
@@ -213,13 +214,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     if (removeMalformedPartShiftParts.Count() > 2)
                     {
-                        throw new ShiftFriendlyException(OperationResultStatus.MultipleShiftRestPartsOfTheGivenTypeHaveBeenDefinedForThisShift);
+                        throw new InputParameterValidationException(OperationResultStatus.MultipleShiftRestPartsOfTheGivenTypeHaveBeenDefinedForThisShift);
                     }
                     foreach (var rmps in removeMalformedPartShiftParts)
                     {
                         if (removeMalformedPartShiftParts.Any(new RestPartFourthGroupContext { Reference = rmps }.Within))
                         {
-                            throw new ShiftFriendlyException(OperationResultStatus.InMoreThanOneShiftRestPartTimeHasBeenUsedTogetherForAnInPointInAllocatingShiftRestDurations);
+                            throw new InputParameterValidationException(OperationResultStatus.InMoreThanOneShiftRestPartTimeHasBeenUsedTogetherForAnInPointInAllocatingShiftRestDurations);
 
                         }
                     }

@@ -8,6 +8,7 @@ using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Business.Dalnoro.HelperAndUtilities;
+using ServiceShared.ServiceLayerShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     public partial class ShiftComponent : BaseComponent
@@ -44,7 +45,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (cacheManager.SelectShift(x => x.BShift_No == ioShift.BShift_No
                         && x.BranchCode == ioShift.BranchCode
                         && x.Shift_No != ioShift.Shift_No).FirstOrDefault() != null)
-                throw new OperationFailureException(OperationResultStatus.DuplicateShift);
+                throw new InputParameterValidationException(OperationResultStatus.DuplicateShift);
         }
 
 

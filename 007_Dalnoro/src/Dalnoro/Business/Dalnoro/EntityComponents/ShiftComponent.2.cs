@@ -7,6 +7,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using System.Transactions;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -18,7 +19,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public Shift EditShift(Shift entity)
         {
             if (entity == null)
-                throw new DalnoroGeneralException(OperationResultStatus.WebServiceNullParameter);
+                throw new InputParameterValidationException(OperationResultStatus.WebServiceNullParameter);
 
             RecalculateShift(entity);
             ValidateShiftForDelete(entity);
@@ -234,7 +235,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             catch (Exception ex)
             {
                 _log.LogString(System.Reflection.MethodInfo.GetCurrentMethod().Name);
-                throw new DalnoroGeneralException(OperationResultStatus.WebServiceApplicationException, string.Format(EnglishToPersianLanguageResource.SomethingWentWrong,
+                throw new InputParameterValidationException(OperationResultStatus.WebServiceApplicationException, string.Format(EnglishToPersianLanguageResource.SomethingWentWrong,
                     "Shift", ex.Message, entity.Shift_No));
             }
 

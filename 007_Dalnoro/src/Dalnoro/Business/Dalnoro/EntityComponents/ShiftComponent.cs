@@ -14,6 +14,7 @@ using ServiceShared;
 using Dalnoro.Business.Shared;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
+using ServiceShared.ServiceLayerShared;
 #endregion
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
@@ -78,7 +79,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (entity == null)
             {
-                throw new OperationResultException(OperationResultStatus.AddDalnoroEntityError);
+                throw new InputParameterValidationException(OperationResultStatus.AddDalnoroEntityError);
             }
 
             // Recalculation and applied changes come before validation, so the checks see the
