@@ -38,7 +38,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
             if (FindUserCacheByKey(accessArea.UserId) == null)
             {
-                throw new DalnoroException(OperationResultStatus.NoData, MessageResources.CouldNotLocateEntityInDatabase + accessArea.UserId);
+                throw new InputParameterValidationException(OperationResultStatus.NoData, MessageResources.CouldNotLocateEntityInDatabase + accessArea.UserId);
             }
             // Only administrators get the per-branch check; it runs after the existence check, so
             // a missing user fails with NoData first.

@@ -142,7 +142,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             var bizMessage = new StringBuilder(string.Format(Resources.Resources.BIZVALIDATION_SHOW_RULENAME_FORMAT, userActivity.ActivityCode));
 
-            throw new BusinessException(bizExceptBuilder.ToArray(), bizMessage.ToString());
+            throw new InputParameterValidationException(bizExceptBuilder.ToArray(), bizMessage.ToString());
         }
 
         public void SaveSessionUsageTime(DtoSessionTime sessionTime)
@@ -323,7 +323,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // The message names the profile id so the failing item can be found in the batch.
             var bizMessage = new StringBuilder(string.Format(Resources.Resources.BIZVALIDATION_SHOW_RULENAME_FORMAT, userProfile.UserProfileId));
 
-            throw new BusinessException(bizExceptBuilder.ToArray(), bizMessage.ToString());
+            throw new InputParameterValidationException(bizExceptBuilder.ToArray(), bizMessage.ToString());
         }
 
         #endregion Helpers

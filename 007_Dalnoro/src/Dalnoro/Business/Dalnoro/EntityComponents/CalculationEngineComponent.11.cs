@@ -10,6 +10,7 @@ using MD.PersianDateTime;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using Singletons;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -31,7 +32,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var emp = comp.QuerySummaries(row => row.Emp_No == employeeNumber).FirstOrDefault();
                 if (emp == null)
                 {
-                    throw new OperationResultException(OperationResultStatus.IncorrectOperationWithMessage,
+                    throw new InputParameterValidationException(OperationResultStatus.IncorrectOperationWithMessage,
                         LocalizationRecourses.Instance.Employee_EmployeeNumberNotFoundForCalculationOperation.I18N(employeeNumber));
                 }
 

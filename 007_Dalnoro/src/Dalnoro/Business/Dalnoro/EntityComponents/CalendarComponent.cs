@@ -395,7 +395,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 			}
 			// The record code is added to the message only when at least one error was found.
 			message.Append(string.Format(ValidationMessages.CalenErrorFormat, calen.CalenCode));
-			throw new DalnoroException(errors.ToArray(), message.ToString());
+			throw new InputParameterValidationException(errors.ToArray(), message.ToString());
 		}
 
 		private static Calen NewCalenWithDefaults(int yearNumber, int monthNumber, int employeeInformationCode)

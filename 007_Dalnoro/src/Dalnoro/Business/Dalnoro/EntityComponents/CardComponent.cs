@@ -451,7 +451,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var messageInfo = new StringBuilder();
                 messageInfo.Append(Extensions.GetDescription(branchCard));
                 exceptionData.Append(messageInfo);
-                throw new DalnoroValidationException((exceptionMessages.ToArray()), (exceptionData.ToString()));
+                throw new InputParameterValidationException((exceptionMessages.ToArray()), (exceptionData.ToString()));
             }
 
             //Branch Sys_Uniqe
@@ -463,7 +463,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var existingUnique = branch.FindCurrentUserCachedBranchByCode(branchCard.BranchCode);
                 if (existingUnique == null)
                 {
-                    throw new DalnoroException(OperationResultStatus.Card_OPR_BranchCode_NotDefine, Extensions.GetDescription(branchCard));
+                    throw new InputParameterValidationException(OperationResultStatus.Card_OPR_BranchCode_NotDefine, Extensions.GetDescription(branchCard));
                 }
 
                 Expression<Func<BranchCard, bool>> predicate1 = (row => row.Id == branchCard.Id);
@@ -472,7 +472,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var entityForRelation = QueryCurrentUserBranchCards(predicate1).FirstOrDefault();
                 if (entityForRelation == null)
                 {
-                    throw new DalnoroException(OperationResultStatus.Card_OPR_Card_No_NotDefine, Extensions.GetDescription(branchCard));
+                    throw new InputParameterValidationException(OperationResultStatus.Card_OPR_Card_No_NotDefine, Extensions.GetDescription(branchCard));
                 }
             }
         }
@@ -537,7 +537,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var messageInfo = new StringBuilder();
             messageInfo.Append(Extensions.GetDescription(cardType));
             exceptionData.Append(messageInfo);
-            throw new DalnoroValidationException((exceptionMessages.ToArray()), (exceptionData.ToString()));
+            throw new InputParameterValidationException((exceptionMessages.ToArray()), (exceptionData.ToString()));
         }
         #endregion
 

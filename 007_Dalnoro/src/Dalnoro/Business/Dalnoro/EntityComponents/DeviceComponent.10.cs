@@ -93,7 +93,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
 
             errorMessage.Append(EntityMassageHelper.GetMassage(EntityMassageHelper.Device, entity.Id));
-            throw new BusinessValidationException(errorStatus.ToArray(), errorMessage.ToString());
+            throw new InputParameterValidationException(errorStatus.ToArray(), errorMessage.ToString());
         }
 
 
@@ -170,7 +170,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (entityInDb == null)
             {
-                throw new BusinessException(OperationResultStatus.EntityNotFoundException_Update, EntityMassageHelper.GetMassage(EntityMassageHelper.Device, entity.Id));
+                throw new InputParameterValidationException(OperationResultStatus.EntityNotFoundException_Update, EntityMassageHelper.GetMassage(EntityMassageHelper.Device, entity.Id));
             }
 
             // Edited values are merged onto the loaded row so the row saved below is the tracked

@@ -225,7 +225,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     return;
                 }
 
-                throw new OperationException(resultStatus.ToArray(), builder.ToString());
+                throw new InputParameterValidationException(resultStatus.ToArray(), builder.ToString());
             }
             finally
             {

@@ -259,7 +259,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
 
             message.Append(string.Format("EmpType {0} is not valid", entity.EmpType_No));
-            throw new DalnoroException(statuses.ToArray(), message.ToString());
+            throw new InputParameterValidationException(statuses.ToArray(), message.ToString());
         }
 
         private void ValidateInputBeforeDatabase(EmpType entity)

@@ -53,7 +53,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     var userCache = accountComponent.GetUserCache();
 
                     if (userCache.Status != OperationResultStatus.Successful)
-                        throw new DalnoroException(userCache.Status,
+                        throw new InputParameterValidationException(userCache.Status,
                             string.Format(StackTraceExtractor.GetStackTrace(), userCache.Status));
 
                     // From here on the requester is always the first employee, whatever
@@ -156,7 +156,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                 if (firstEmployeeRowGroups == null)
                 {
-                    throw new DalnoroException(
+                    throw new InputParameterValidationException(
                         OperationResultStatus
                             .ChangeShift_AttemptGetEmployeeWithGroupOfShiftOrAttendanceTypeButNullReturned);
                 }
@@ -169,7 +169,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                 if (secondEmployeeRowGroups == null)
                 {
-                    throw new DalnoroException(
+                    throw new InputParameterValidationException(
                         OperationResultStatus
                             .ChangeShift_AttemptGetEmployeeWithGroupOfShiftOrAttendanceTypeButNullReturned);
                 }
@@ -244,7 +244,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                     if (matchedShiftRowForChange == null)
                     {
-                        throw new DalnoroException(
+                        throw new InputParameterValidationException(
                             OperationResultStatus
                                 .ChangeShift_AttemtToFindEmployeeWithTheSameDateButNothingReturenedFromDataBase);
                     }

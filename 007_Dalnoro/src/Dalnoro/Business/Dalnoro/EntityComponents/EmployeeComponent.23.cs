@@ -278,7 +278,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 return;
             }
             messageBuilder.Append( $"  EntityPrimaryKey: {pEntity.ChartPrimaryKeyInstance()}");
-            throw new XBaseMultipleException(statuses.ToArray(), messageBuilder.ToString());
+            throw new InputParameterValidationException(statuses.ToArray(), messageBuilder.ToString());
         }
 
         #endregion DEV TOOL  

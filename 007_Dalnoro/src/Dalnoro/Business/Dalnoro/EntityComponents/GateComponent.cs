@@ -72,7 +72,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // reported as not found rather than updated.
             var item = GetGateById(entity.GateId);
             if (item == null)
-                throw new OperationException(DalnoroDefinitions.OperationResultStatus.RecordRelatedButUpdateFailed,
+                throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.RecordRelatedButUpdateFailed,
                     ExceptionHelper.CreateInitialMessageStringForException() + entity.GateId);
             Gate oldItem = item;
             var newItem = entity;
@@ -101,7 +101,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             var item = GetGateById(gateId);
             if (item == null)
-                throw new OperationException(DalnoroDefinitions.OperationResultStatus.RecordRelatedButDeleteFailed,
+                throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.RecordRelatedButDeleteFailed,
                     ExceptionHelper.CreateInitialMessageStringForException() + gateId);
             Gate entity = item;
 
@@ -109,7 +109,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // lookup uses QueryGates with no user filter, so it only fails if the row is gone from
             // the store in between.
             if (QueryGates(row => row.GateId == gateId).Count() == 0)
-                throw new OperationException(DalnoroDefinitions.OperationResultStatus.RecordRelatedButDeleteFailed,
+                throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.RecordRelatedButDeleteFailed,
                     ExceptionHelper.CreateInitialMessageStringForException() + gateId);
 
             using (var tran = Database.GetNewTransactionScope())
@@ -258,7 +258,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Duplicate check uses the unfiltered lookup, so an id taken by a gate in another
             // branch also counts as a duplicate.
             if (FindGateById(entity.GateId) != null)
-                throw new OperationException(DalnoroDefinitions.OperationResultStatus.RecordIsDuplicated,
+                throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.RecordIsDuplicated,
                     ExceptionHelper.CreateInitialMessageStringForException() + entity.GateId);
         }
 
@@ -306,7 +306,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // Branch must be visible to the current user through the cached branch lookup.
                 // Otherwise DependentRecordNotFound is thrown with the branch code.
                 if(branchComponent.FindCurrentUserCachedBranchByCode(entity.BranchCode)==null)
-                    throw new OperationException(DalnoroDefinitions.OperationResultStatus.DependentRecordNotFound,
+                    throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.DependentRecordNotFound,
                         ExceptionHelper.CreateInitialMessageStringForException() + entity.BranchCode);
             }
             finally

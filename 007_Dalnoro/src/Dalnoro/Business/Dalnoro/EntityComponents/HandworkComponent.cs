@@ -574,7 +574,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             sb.Append(string.Format("Emp_No: {0}", entity.Emp_No));
 
-            throw new ApplicationLogicException(returnResult.ToArray(), sb.ToString());
+            throw new InputParameterValidationException(returnResult.ToArray(), sb.ToString());
         }
 
         /// <summary>

@@ -44,7 +44,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     // Every summarized employee must have name and code data; one missing entry
                     // aborts the whole call rather than returning a partial list.
-                    throw new DalnoroException(OperationResultStatus.Unsuccessful, EmployeeResources.ErrorRetrievingEmployeeExtendedInformation + item.EmployeeId);
+                    throw new InputParameterValidationException(OperationResultStatus.Unsuccessful, EmployeeResources.ErrorRetrievingEmployeeExtendedInformation + item.EmployeeId);
                 }
                 var employeeInfo = clvInfo;
                 item.Name = employeeInfo.Name;

@@ -195,7 +195,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     if (throwExceptionOnFailure)
                     {
-                        throw new OperationResultStatusException(operationResultStatus);
+                        throw new InputParameterValidationException(operationResultStatus);
                     }
                     List<OperationResultStatus> operationResultStatuses8 = new List<OperationResultStatus>();
                     operationResultStatuses8.Add(operationResultStatus);

@@ -82,7 +82,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (branchInformation == null)
             {
-                throw new DalnoroBusinessException(OperationResultStatus.InvalidValue, DalnoroStatus.BusinessLayerName + BusinessStatus.ValidInputNotFound + "کد شعبه " + entity.BranchCode);
+                throw new InputParameterValidationException(OperationResultStatus.InvalidValue, DalnoroStatus.BusinessLayerName + BusinessStatus.ValidInputNotFound + "کد شعبه " + entity.BranchCode);
             }
 
             var filter = new BranchCardSearchInformation()
@@ -100,7 +100,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // cards is rejected with the same message.
             if (this.Search(filter).FirstOrDefault() == null)
             {
-                throw new DalnoroBusinessException(OperationResultStatus.InvalidValue,
+                throw new InputParameterValidationException(OperationResultStatus.InvalidValue,
                     DalnoroStatus.BusinessLayerName + BusinessStatus.ValidInputNotFound + "کد شعبه " + entity.BranchCode);
             }
         }

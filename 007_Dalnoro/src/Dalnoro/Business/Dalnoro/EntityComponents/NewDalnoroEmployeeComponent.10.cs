@@ -35,10 +35,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var arrearEmpInfo = GetEmployeeForcalculateReemployment(arrearEmpIds, recalcOChangeEmpNo,
                 recalcOChangeEmpNo, true).FirstOrDefault();
             if (arrearEmpInfo == null)
-            { throw new OperationalException(OperationResultStatus.Failed, Messages.MsgInvalidProvinceEmployeeNumber + entity.ProvinceSecondaryServiceId); }
+            { throw new InputParameterValidationException(OperationResultStatus.Failed, Messages.MsgInvalidProvinceEmployeeNumber + entity.ProvinceSecondaryServiceId); }
             var currentEmpDate = arrearEmpInfo.EmpDate;
             if (!arrearEmpInfo.IsActive)
-            { throw new OperationalException(OperationResultStatus.Failed, Messages.MsgInvalidProvinceEmployeeNumber + entity.ProvinceSecondaryServiceId); }
+            { throw new InputParameterValidationException(OperationResultStatus.Failed, Messages.MsgInvalidProvinceEmployeeNumber + entity.ProvinceSecondaryServiceId); }
             // The re-hire date may not come before the employee's existing EmpDate.
             if (arrearEmpInfo.EmpDate == null || arrearEmpInfo.EmpDate.Value > entity.StartDate)
             { throw new InputParameterValidationException(OperationResultStatus.Failed); }
@@ -50,7 +50,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var branchInfo = BuildCalcDateInfos(requestedEmployees, calcDate).FirstOrDefault();
 
             if (branchInfo == null)
-            { throw new OperationalException(OperationResultStatus.Failed, Messages.MsgInvalidProvinceEmployeeNumber + entity.ProvinceSecondaryServiceId); }
+            { throw new InputParameterValidationException(OperationResultStatus.Failed, Messages.MsgInvalidProvinceEmployeeNumber + entity.ProvinceSecondaryServiceId); }
 
             int calcYear = branchInfo.CalcYear;
             int calcMonth = branchInfo.CalcMonth;
@@ -113,7 +113,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // before anything is removed.
                     if (currentEmpDate != lastActiveLogEmp.EmpDate)
                     {
-                        throw new OperationalException(OperationResultStatus.Failed, Messages.MsgInvalidProvinceEmployeeNumber + entity.ProvinceSecondaryServiceId);
+                        throw new InputParameterValidationException(OperationResultStatus.Failed, Messages.MsgInvalidProvinceEmployeeNumber + entity.ProvinceSecondaryServiceId);
                     }
                     // The active period's history row is removed inside the transaction, so a
                     // later exception rolls the removal back together with the saves.

@@ -264,7 +264,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 validationMessage.AppendLine(
                     string.Format(Messages.KarDarsadAkharinWarningString, newEmployee.SchemaCode));
-                throw new NotFoundException(resultList.ToArray(), validationMessage.ToString());
+                throw new InputParameterValidationException(resultList.ToArray(), validationMessage.ToString());
             }
         }
     }

@@ -27,7 +27,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var employeeGroupsList = ListCurrentUserEmployeeCaches(row => row.Emp_No == employeeNumber).FirstOrDefault();
 
             if (employeeGroupsList == null)
-                throw new BusinessException(OperationResultStatus.ValidationError, BusinessResource.ZeroEmployeeGroupsWithEmpNo + employeeNumber);
+                throw new InputParameterValidationException(OperationResultStatus.ValidationError, BusinessResource.ZeroEmployeeGroupsWithEmpNo + employeeNumber);
 
             changedData = changedData.OrderBy(fa => fa.FromDate).ToList();
             int intervalMinimumDate = changedData.Min(fa => fa.FromDate);

@@ -71,7 +71,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 // The error carries the missing IDs as a comma-separated list. An ID that appears
                 // more than once in the input is listed once for each time it appears.
-                throw new MiddleException(OperationResultStatus.Shift_Notfound_ShiftList, string.Join(",", lstshiftIDsNotFound));
+                throw new InputParameterValidationException(OperationResultStatus.Shift_Notfound_ShiftList, string.Join(",", lstshiftIDsNotFound));
             }
         }
 
@@ -178,13 +178,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // years are rejected, and the bad year is returned as the error data.
             if (year <= PersianDateTime.Now.Year)
             {
-                throw new MiddleException(OperationResultStatus.NewError,
+                throw new InputParameterValidationException(OperationResultStatus.NewError,
                     year.ToString(CultureInfo.InvariantCulture));
             }
             // The month must be between 1 and 12, and the bad value is returned in the error.
             if (!(month >= 1 && month <= 12))
             {
-                throw new MiddleException(OperationResultStatus.NewError,
+                throw new InputParameterValidationException(OperationResultStatus.NewError,
                     month.ToString(CultureInfo.InvariantCulture));
             }
             // Every spec title is loaded and then searched in memory for the matching code. If

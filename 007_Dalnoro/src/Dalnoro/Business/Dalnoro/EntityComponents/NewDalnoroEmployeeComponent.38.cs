@@ -19,6 +19,7 @@ using Dalnoro.ServiceShared;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.CustomRoutine;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -109,7 +110,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 throwError.Append(
                     string.Format(LanguageResources.FollowingMessageRaisesInProccesForEmployeeNumber,
                         (object)ahtResult.Emp_No));
-                throw new ServiceException(listOfError.ToArray(), throwError.ToString());
+                throw new InputParameterValidationException(listOfError.ToArray(), throwError.ToString());
             }
             // The status and hire date checks run first and throw together, so range checks only
             // happen for an employee whose status and date passed.

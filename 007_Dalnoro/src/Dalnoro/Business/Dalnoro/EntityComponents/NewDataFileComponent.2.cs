@@ -52,11 +52,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                 var allCardNumberEnumerations = cardManager.GetCardNumbers();
                 if (allCardNumberEnumerations.All(c => c != currentStatus))
-                    throw new DalnoroException(OperationResultStatus
+                    throw new InputParameterValidationException(OperationResultStatus
                         .TheCurrentStatusShouldBeOneOfTheCardNumberEnumeration);
 
                 if (allCardNumberEnumerations.All(c => c != newStatus))
-                    throw new DalnoroException(OperationResultStatus
+                    throw new InputParameterValidationException(OperationResultStatus
                         .InputStatusShouldBeOneOfTheCardNumberEnumeration);
 
                 // Exactly one side must be CustomOrFromMissionTable: both being it, or neither
@@ -65,7 +65,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 if (currentStatus == CardNumberEnumeration.CustomOrFromMissionTable && newStatus == CardNumberEnumeration.CustomOrFromMissionTable
                     || currentStatus != CardNumberEnumeration.CustomOrFromMissionTable && newStatus != CardNumberEnumeration.CustomOrFromMissionTable
                     )
-                    throw new DalnoroException(OperationResultStatus
+                    throw new InputParameterValidationException(OperationResultStatus
                         .PleaseSetCardValueForTaskStatusBetterConditionPutStatusProcess);
 
                 // Equal start and end times are allowed, selecting records at exactly that time.

@@ -143,7 +143,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // A missing parent gate is reported as a concurrency issue, because the gate was
                 // removed after the client loaded it. This throws before the collected field
                 // errors are reported, so the caller sees only this error.
-                throw new DalnoroServiceBusinessException(OperationResultStatus.System_ConcurrencyIssue, string.Concat("The Concurrency Exeption Occured on Gate :", deviceToValidate.ParentId));
+                throw new InputParameterValidationException(OperationResultStatus.System_ConcurrencyIssue, string.Concat("The Concurrency Exeption Occured on Gate :", deviceToValidate.ParentId));
             }
 
             // Throw Exception If It Is Nessesary.
@@ -152,7 +152,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // The message names the insert, but the same text appears whenever validation
                 // fails.
                 sb.Append(string.Concat("List of Validation Failures while inserting NewDevice :", deviceToValidate.Id));
-                throw new DalnoroServiceBusinessException(validationResultStatusList.ToArray(), sb.ToString());
+                throw new InputParameterValidationException(validationResultStatusList.ToArray(), sb.ToString());
             }
         }
 
@@ -167,7 +167,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (LoadEntitiesCollection(searchParentIdList).FirstOrDefault() != null)
             {
-                throw new DalnoroServiceBusinessException(OperationResultStatus.System_ConcurrencyIssue, string.Concat("The Concurrency Exeption Occured on NewDevice :", newDevice.Id));
+                throw new InputParameterValidationException(OperationResultStatus.System_ConcurrencyIssue, string.Concat("The Concurrency Exeption Occured on NewDevice :", newDevice.Id));
             }
         }
 

@@ -52,7 +52,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var branch = newcomponent.FindCachedBranches(row => row.BranchCode == Group.BranchCode).FirstOrDefault();
 
             if (branch == null)
-                throw new BusinessException(OperationResultStatus.ShiftPlanHasBeenRegistered, Messages.InvalidBranchCode + Group.BranchCode);
+                throw new InputParameterValidationException(OperationResultStatus.ShiftPlanHasBeenRegistered, Messages.InvalidBranchCode + Group.BranchCode);
 
             if (Group.CycleProgramLength == null || Group.CycleProgramLength <= 0)
                 throw new InputParameterValidationException(OperationResultStatus.Success);
@@ -123,7 +123,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     invalidShifts.Add(shift.Value);
  
             if (invalidShifts.Count > 0)
-                throw new BusinessException(OperationResultStatus.ShiftPlanHasBeenRegistered, Messages.InvalidBranchCode + string.Join(",", invalidShifts));
+                throw new InputParameterValidationException(OperationResultStatus.ShiftPlanHasBeenRegistered, Messages.InvalidBranchCode + string.Join(",", invalidShifts));
 
         }
     }

@@ -431,7 +431,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 			if (statuses.Count > 0)
 			{
 				validationErrors.Append(string.Format(Messages.HandworkEmployeeMessageFormat, entity.EmployeeFullName));
-				throw new DalnoroException(statuses.ToArray(), validationErrors.ToString());
+				throw new InputParameterValidationException(statuses.ToArray(), validationErrors.ToString());
 			}
 		}
 

@@ -157,7 +157,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 				{
 					if (doThrow)
 					{
-						throw new OperationException(validationErrors);
+						throw new InputParameterValidationException(validationErrors);
 					}
 					var returnValue = new List<OperationResultStatus>();
 					returnValue.Add(validationErrors);

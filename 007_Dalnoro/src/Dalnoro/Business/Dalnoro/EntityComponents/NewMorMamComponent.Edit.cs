@@ -37,7 +37,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (dalnoroEmployeeSearchResult == null)
             {
-                throw new CustomException(OperationResultStatus.Create_Failed,
+                throw new InputParameterValidationException(OperationResultStatus.Create_Failed,
                     Common.TextInfo.LogNewRecordFuture.MorMamNotFound() + entity.DalnoroEmployeeId);
             }
             NewMorMam exitedEntity = null;
@@ -56,7 +56,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 exitedEntity = GetMorMams(pagingData).FirstOrDefault();
                 if (exitedEntity == null)
                 {
-                    throw new CustomException(OperationResultStatus.Create_Failed,
+                    throw new InputParameterValidationException(OperationResultStatus.Create_Failed,
                         Common.TextInfo.LogNewRecordFuture.MorMamNotFound() + entity.Id);
                 }
 
@@ -67,7 +67,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 if (entity.NumOfSeconds * exitedEntity.NumOfSeconds < 0 ||
                      entity.CardNumber != exitedEntity.CardNumber
                     )
-                    throw new CustomException(OperationResultStatus.EntityExpireProblem,
+                    throw new InputParameterValidationException(OperationResultStatus.EntityExpireProblem,
                         Common.TextInfo.LogNewRecordFuture.MorMamNotFound() + entity.Id);
 
             }
@@ -116,7 +116,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (exitedEntity == null)
             {
-                throw new CustomException(OperationResultStatus.Create_Failed,
+                throw new InputParameterValidationException(OperationResultStatus.Create_Failed,
                     Common.TextInfo.LogNewRecordFuture.MorMamNotFound() + entity.Id);
             }
 

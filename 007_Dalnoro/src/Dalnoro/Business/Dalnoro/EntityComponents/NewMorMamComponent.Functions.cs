@@ -12,6 +12,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -46,7 +47,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // Every summarized employee must have display data. One missing entry aborts the
                 // whole call rather than returning partial rows.
                 if (displayParameters == null)
-                    throw new DalnoroFrameworkException( OperationResultStatus.Employee_DataNotFound, CultureHelper.ReplacePlaceholders( Resources.LogicalError, data.EmployeeId ) );
+                    throw new InputParameterValidationException( OperationResultStatus.Employee_DataNotFound, CultureHelper.ReplacePlaceholders( Resources.LogicalError, data.EmployeeId ) );
                 data.CardNumber = displayParameters.CardNumber;
                 data.EmployeeCode = displayParameters.EmployeeCode;
                 data.EmployeeFullName_Cache = displayParameters.FullName;

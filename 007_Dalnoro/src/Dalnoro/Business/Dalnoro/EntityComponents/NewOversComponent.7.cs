@@ -68,7 +68,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var ezreasonWithDuplicateTitle = SearchInEzReasons(searchInfo).FirstOrDefault();
             if (ezreasonWithDuplicateTitle != null)
             {
-                throw new KhrApplicationLogicalException(OperationResultStatus.DuplicateInputDay, string.Concat(AppErrorMessageHelper.InInputEntity, entity.Day));
+                throw new InputParameterValidationException(OperationResultStatus.DuplicateInputDay, string.Concat(AppErrorMessageHelper.InInputEntity, entity.Day));
             }
         }
         /// <summary>
@@ -89,7 +89,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 if (ezreasonWithDuplicateTitle.Id != entity.Id)
                 {
-                    throw new KhrApplicationLogicalException(OperationResultStatus.DuplicateInputDay, string.Concat(AppErrorMessageHelper.InInputEntity, entity.Day));
+                    throw new InputParameterValidationException(OperationResultStatus.DuplicateInputDay, string.Concat(AppErrorMessageHelper.InInputEntity, entity.Day));
                 }
             }
         }

@@ -6,6 +6,7 @@ using Dalnoro.Business.Shared.Components;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using NewParamFileMonthly = Dalnoro.ServiceShared.Dto.Dalnoro.NewParamFileMonthly;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -275,7 +276,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // The branch code is inserted into the resource text even when the failure is
                 // BranchCodeIsInvalid itself.
                 errorMessage.Append(string.Format(Resources.InvalidParamFileMonthly, newParamFileMonthly.BranchCode));
-                throw new BusinessValidationException(resultStatus.ToArray(), errorMessage.ToString());
+                throw new InputParameterValidationException(resultStatus.ToArray(), errorMessage.ToString());
             }
         }
     }

@@ -245,7 +245,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (errorList.Count > 0)
             {
                 errorMassage.Append(string.Format(Helper.ValidationErrorTemplate, branchConfig.BranchConfigId));
-                throw new NewDalnoroServiceException(errorList.ToArray(), errorMassage.ToString());
+                throw new InputParameterValidationException(errorList.ToArray(), errorMassage.ToString());
             }
 
         }

@@ -759,7 +759,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 msg.AppendLine(entity.EmployeeId.ToString());
 
-                throw new DalnoroViewModelServiceException(karkardDataViews.ToArray(), msg.ToString());
+                throw new InputParameterValidationException(karkardDataViews.ToArray(), msg.ToString());
             }
 
             #endregion

@@ -12,6 +12,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Data;
 using CommonFunc = Dalnoro.Common.CommonFunctions;
 using System.Collections.Concurrent;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -302,7 +303,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (satuses.Count <= 0)
                 return;
 
-            throw new GeneralException(CommonFunctions.GenerateMessage(satuses));
+            throw new InputParameterValidationException(CommonFunctions.GenerateMessage(satuses));
         }
         #endregion
     }

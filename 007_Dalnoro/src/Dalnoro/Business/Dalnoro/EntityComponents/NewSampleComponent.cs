@@ -143,7 +143,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (errors.Count > 0)
             {
                 errorMessage.Append($"{newEntity.SampleCode}");
-                throw new DalnoroArgumentOutOfRangeOperationResultException(errors.ToArray(), errorMessage.ToString());
+                throw new InputParameterValidationException(errors.ToArray(), errorMessage.ToString());
             }
         }
 

@@ -151,7 +151,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // The part's title is included in the message so the caller can tell which part
             // failed.
             message.AppendLine(string.Format("{0}", entity.Title));
-            throw new DalnoroValidationException(errorStatuses.ToArray(), message.ToString());
+            throw new InputParameterValidationException(errorStatuses.ToArray(), message.ToString());
 
         }
 
@@ -180,7 +180,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 return;
 
             message.AppendLine(string.Format("{0}", entity.Title));
-            throw new DalnoroValidationException(errorStatuses.ToArray(), message.ToString());
+            throw new InputParameterValidationException(errorStatuses.ToArray(), message.ToString());
 
         }
 

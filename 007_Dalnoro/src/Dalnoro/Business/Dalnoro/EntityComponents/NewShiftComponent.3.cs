@@ -34,7 +34,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (shift == null)
             {
-                throw new DalnoroCustomException(OperationResultStatus.InvalidStateForOperation,
+                throw new InputParameterValidationException(OperationResultStatus.InvalidStateForOperation,
                     DalnoroResources.Language_Shift + ": " + shiftNumber);
             }
 
@@ -47,7 +47,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // as an invalid state rather than a zero count.
                 if (string.IsNullOrEmpty(canDelete.Details))
                 {
-                    throw new DalnoroCustomException(OperationResultStatus.InvalidStateForOperation,
+                    throw new InputParameterValidationException(OperationResultStatus.InvalidStateForOperation,
                         DalnoroResources.Language_Shift + ": " + shiftNumber);
                 }
 
@@ -64,7 +64,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         var groupParts = canDelete.Details.Split(',');
                         if (groupParts.Count() != 3)
                         {
-                            throw new DalnoroCustomException(OperationResultStatus.InvalidStateForOperation,
+                            throw new InputParameterValidationException(OperationResultStatus.InvalidStateForOperation,
                                 DalnoroResources.Language_Shift + ": " + shiftNumber);
                         }
 
@@ -78,7 +78,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         var personnelParts = canDelete.Details.Split(',');
                         if (personnelParts.Count() != 3)
                         {
-                            throw new DalnoroCustomException(OperationResultStatus.InvalidStateForOperation,
+                            throw new InputParameterValidationException(OperationResultStatus.InvalidStateForOperation,
                                 DalnoroResources.Language_Shift + ": " + shiftNumber);
                         }
 
@@ -103,7 +103,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // Any positive code outside 1 to 5 is rejected rather than treated as
                     // deletable.
                     default:
-                        throw new DalnoroCustomException(OperationResultStatus.InvalidStateForOperation,
+                        throw new InputParameterValidationException(OperationResultStatus.InvalidStateForOperation,
                             DalnoroResources.Language_Shift + ": " + shiftNumber);
                 }
             }
@@ -151,7 +151,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (oldShift == null)
             {
-                throw new DalnoroCustomException(OperationResultStatus.InvalidStateForOperation,
+                throw new InputParameterValidationException(OperationResultStatus.InvalidStateForOperation,
                     DalnoroResources.Language_Shift + ": " + oldShiftNumber);
             }
 
@@ -168,7 +168,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // is refused.
             if (newShift != null)
             {
-                throw new DalnoroCustomException(OperationResultStatus.InvalidStateForOperation,
+                throw new InputParameterValidationException(OperationResultStatus.InvalidStateForOperation,
                     DalnoroResources.Language_Shift + ": " + newShiftNumber);
             }
 

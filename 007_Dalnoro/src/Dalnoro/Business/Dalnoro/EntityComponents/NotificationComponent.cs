@@ -566,7 +566,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
 
             builder.AppendLine(string.Format(Messages.RecordNotFoundMessageResourceFormat, entity.Id));
-            throw new BusinessRuleException(resultStatusList.ToArray(), builder.ToString());
+            throw new InputParameterValidationException(resultStatusList.ToArray(), builder.ToString());
         }
 
         private static void RemoveBeforeDatabaseOperationForNotificationBeforInsert(Notification entity)

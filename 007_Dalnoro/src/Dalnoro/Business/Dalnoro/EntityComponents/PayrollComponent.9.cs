@@ -10,6 +10,7 @@ using Dalnoro.Common;
 using System.IO;
 
 using Dalnoro.SharedConcepts;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -273,7 +274,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 // All failed checks are reported together in one exception rather than stopping at
                 // the first. An empty list means the structure passed and nothing is thrown.
-                throw new DalnoroException(StatusHelper.GetMessage(operationStatuses));
+                throw new InputParameterValidationException(StatusHelper.GetMessage(operationStatuses));
             }
         }
     }

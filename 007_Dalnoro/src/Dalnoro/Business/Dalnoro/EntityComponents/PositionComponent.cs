@@ -78,7 +78,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var logChangeDataBusinessObject = new LogChangeDataBusinessObject(Database, SharedParameter);
             var obj = FindPosition(entity.Pos_No);
             if (obj == null)
-                throw new DalnoroBaseException(OperationResultStatus.EntityNotFound, DalnoroResources.EntityNotFound + entity.Pos_No);
+                throw new InputParameterValidationException(OperationResultStatus.EntityNotFound, DalnoroResources.EntityNotFound + entity.Pos_No);
             DalnoroReflectionHelper.OverWriteAllValues(entity, obj);
             using (var transactionScope = new TransactionScope(TransactionScopeAsyncFlowOption.Enabled))
             {
@@ -103,7 +103,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var logChangeDataBusinessObject = new LogChangeDataBusinessObject(Database, SharedParameter);
             var obj = FindPosition(positionNumber);
             if (obj == null)
-                throw new DalnoroBaseException(OperationResultStatus.EntityNotFound, DalnoroResources.EntityNotFound + positionNumber);
+                throw new InputParameterValidationException(OperationResultStatus.EntityNotFound, DalnoroResources.EntityNotFound + positionNumber);
 
             using (var transactionScope = new TransactionScope(TransactionScopeAsyncFlowOption.Enabled))
             {
@@ -198,7 +198,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
            if( FindPosition(entity.Pos_No )!= null)
            {
-               throw new DalnoroBaseException(OperationResultStatus.Error009, DalnoroResources.RecordIsDulicate + entity.Pos_No);
+               throw new InputParameterValidationException(OperationResultStatus.Error009, DalnoroResources.RecordIsDulicate + entity.Pos_No);
            }
 
         }

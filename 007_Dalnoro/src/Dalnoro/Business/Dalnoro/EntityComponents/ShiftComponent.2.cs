@@ -32,7 +32,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             includeList.Add("ShiftRestParts");
             var entityFromDB = GetShiftByNoGuarded(shiftNo, includeList);
             if (entityFromDB == null)
-                throw new DalnoroGeneralException(OperationResultStatus.WebServiceEntityNotFound, GeneralMessagesResource.EntityNotExistInDataBase
+                throw new InputParameterValidationException(OperationResultStatus.WebServiceEntityNotFound, GeneralMessagesResource.EntityNotExistInDataBase
                      + entity.Shift_No);
 
             Shift entityFromRequest = entityFromDB;
@@ -80,7 +80,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         shiftPartsEdited.Add(existShiftPart);
                     }
                     else
-                        throw new DalnoroGeneralException(OperationResultStatus.WebServiceEntityNotFound,
+                        throw new InputParameterValidationException(OperationResultStatus.WebServiceEntityNotFound,
                             GeneralMessagesResource.EntityNotExistInDataBase
                          + item.Id);
                 }
@@ -130,7 +130,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         shiftRestPartsEdited.Add(existShiftRestPart);
                     }
                     else
-                        throw new DalnoroGeneralException(OperationResultStatus.WebServiceEntityNotFound,
+                        throw new InputParameterValidationException(OperationResultStatus.WebServiceEntityNotFound,
                             GeneralMessagesResource.EntityNotExistInDataBase
                          + item.Id);
                 }
@@ -180,7 +180,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         shiftOverTimesEdited.Add(existShiftOverTime);
                     }
                     else
-                        throw new DalnoroGeneralException(OperationResultStatus.WebServiceEntityNotFound,
+                        throw new InputParameterValidationException(OperationResultStatus.WebServiceEntityNotFound,
                             GeneralMessagesResource.EntityNotExistInDataBase
                          + item.Id);
                 }
