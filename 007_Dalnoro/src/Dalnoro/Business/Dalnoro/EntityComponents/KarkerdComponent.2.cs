@@ -83,7 +83,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
 		#region کارکرد
 		
-		public List<Dalnoro.Data.Karkerd> PublicSearchForCurrentUserAuthorizedKarkerd(ServicePredicateBuilder<Karkerd> predicate)
+		public List<global::Dalnoro.Data.Karkerd> PublicSearchForCurrentUserAuthorizedKarkerd(ServicePredicateBuilder<Karkerd> predicate)
         {
             // Applies the same access rules as the count, so the list and the count agree.
             return this.BuildAuthorizedKarkerdQuery(predicate).ToList();
