@@ -30,7 +30,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (spb == null)
                 throw new InputParameterValidationException(OperationResultStatus.GetObjectPredicateNotSet);
 
-            var currentUserId = CurrentUserId;
+            var currentUserId = UserId;
 
             if (currentUserId == null)
                 throw new InputParameterValidationException(OperationResultStatus.CurrentUserIdIsNull);
@@ -72,11 +72,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             // Value is read without a null check; GetUserProfilesQuery rejects a null current user
             // before calling this.
-            var currentUserId = CurrentUserId;
+            var currentUserId = UserId;
             // The current user is always added, so the list holds at least one id and that user
             // can always see their own profile.
             if (all.Contains(currentUserId.Value) == false)
-                all.Add(CurrentUserId.Value);
+                all.Add(UserId.Value);
 
             #endregion
 

@@ -88,7 +88,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             #region Validate So Many Checks and Retrieving Informations
 
 
-            Guid? currentUserId = CurrentUserId;
+            Guid? currentUserId = UserId;
             if (!currentUserId.HasValue)
                 throw new InputParameterValidationException(OperationResultStatus.UnExpectedError);
 
@@ -255,14 +255,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal UserCache GetUserCache()
         {
-            var currentUserId = CurrentUserId;
+            var currentUserId = UserId;
             if (!currentUserId.HasValue)
             {
                 throw new InputParameterValidationException(OperationResultStatus.UnExpectedError);
             }
 
             // CurrentUserId is read again here, and the lookup uses this second value.
-            currentUserId = CurrentUserId;
+            currentUserId = UserId;
             var userCache = FindUserCacheById(currentUserId.Value);
 
             // A current user with no cached profile is treated as an unexpected error, not as an

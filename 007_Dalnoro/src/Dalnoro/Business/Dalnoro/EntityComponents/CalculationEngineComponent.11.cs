@@ -24,7 +24,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             DtoCalculationOneEmployeeTrubleshooting returnValue = null;
 
-            using (var comp = new EmployeeComponent(this.DalnoroEntities, this.CurrenParameter))
+            using (var comp = new EmployeeComponent(this.Database, this.SharedParameter))
             {
 
                 // Throws when no employee matches the number, so neither calculation run starts
@@ -46,7 +46,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     var parameters = new CalculationHourlyEngineConfiguration(updateDataFromSources: false, hardReset: false, refreshData: false, saveProcess: CalculationSaveProcessEumeration.JustCalculateProcess, reviewMonthlyEntries: false,
                         reviewHourlyEntries: false, employeeList: null, isDraftProcess: false, doCalculation: false, calculationLoadType: CalculationLoadTypeEumeration.TrubleshootOneEmployee, forceReReadAllFiles: false);
 
-                    using (var worker = new HourlyCalculationProcessor2(this.DalnoroEntities, this.CurrenParameter, new List<int> { emp.Emp_No }, startDatePersian, endDatePersian, parameters))
+                    using (var worker = new HourlyCalculationProcessor2(this.Database, this.SharedParameter, new List<int> { emp.Emp_No }, startDatePersian, endDatePersian, parameters))
                     {
                         // Only one employee is passed in, so at most one result is expected; null
                         // means no calculated data and the method returns null.
@@ -101,7 +101,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var engineParameters = new CalculationEngineConfiguration(updateDataFromSources: false, hardReset: false, refreshData: false, saveProcess: CalculationSaveProcessEumeration.JustCalculateProcess,
                     employeeList: null, isDraftProcess: false, calculationLoadType: CalculationLoadTypeEumeration.TrubleshootOneEmployee, forceReReadAllFiles: false);
 
-                using (var worker = new CalculationWorker(this.DalnoroEntities, this.CurrenParameter, new List<int> { emp.Emp_No }, startDatePersian, endDatePersian, engineParameters))
+                using (var worker = new CalculationWorker(this.Database, this.SharedParameter, new List<int> { emp.Emp_No }, startDatePersian, endDatePersian, engineParameters))
                 {
                     // Unlike the hourly path, this runs the full calculation to get day states.
                     var result = worker.RunCalculation().FirstOrDefault();

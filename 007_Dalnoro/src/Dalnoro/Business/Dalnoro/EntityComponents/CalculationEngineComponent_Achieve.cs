@@ -61,7 +61,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
           this.BusinessConfiguration.Calculation.AllowTurnWorkEmployeesOnInRegularWorkDaysAssignedHoliday);
         // The worker is disposed when the using block ends, so every result must be read inside
         // the loop; RunCalculation is enumerated only once here.
-        using (var workData = new CalculationWorker(this.ApplicationContext, this.BusinessFacade,
+        using (var workData = new CalculationWorker(this.Database, this.BusinessFacade,
           regularEmployesCache, kaportalFirstDateTimeOfDay, kaportalLasDateTimeOfDay, calculationEngineConfiguration))
         {
           foreach (CalculationEmployeeWorkData iter in workData.RunCalculation())
@@ -95,7 +95,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
               ? CalculationLoadTypeEumeration.CalculationAndPublishing
               : CalculationLoadTypeEumeration.CalculationAndSave,
             this.BusinessConfiguration.Calculation.AllowTurnWorkEmployeesOnInRegularWorkDaysAssignedHoliday);
-        using (var calculationEmployeeWorkData = new HourlyCalculationProcessor2(this.ApplicationContext,
+        using (var calculationEmployeeWorkData = new HourlyCalculationProcessor2(this.Database,
           this.ApplicationDataRepository, houryEmployeesCache, kaportalFirstDateTimeOfDay, kaportalLasDateTimeOfDay,
           engineConfiguration))
         {
@@ -149,7 +149,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         CalculationLoadTypeEumeration.DayManagmentSave,
         this.BusinessConfiguration.Calculation.AllowTurnWorkEmployeesOnInRegularWorkDaysAssignedHoliday);
       
-      using (var workData = new CalculationWorker(this.ApplicationContext, this.BusinessFacade, paramCol, startDate, endDate,
+      using (var workData = new CalculationWorker(this.Database, this.BusinessFacade, paramCol, startDate, endDate,
         calculationEngineConfiguration))
       {
         foreach (var calcu in workData.RunCalculation())

@@ -23,13 +23,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             short Grp_No = (short)EDigit.d0;
 
             // دریافت پایین ترین سطح رتبه سازمانی
-            using (SectionComponent SC = new SectionComponent(this.CurrentUnitOfWorkScope, this.DalnoroAppManager)) // SC
+            using (SectionComponent SC = new SectionComponent(this.Database, this.SharedParameter)) // SC
             {
                 // All three components share this component's unit-of-work scope, so their reads
                 // go through the same context as the new record.
-                using (GradeComponent GC = new GradeComponent(this.CurrentUnitOfWorkScope, this.DalnoroAppManager)) // GC
+                using (GradeComponent GC = new GradeComponent(this.Database, this.SharedParameter)) // GC
                 {
-                    using (GroupComponent CC = new GroupComponent(this.CurrentUnitOfWorkScope, this.DalnoroAppManager)) // CC
+                    using (GroupComponent CC = new GroupComponent(this.Database, this.SharedParameter)) // CC
                     {
                         // Among level-1 rows, ordering by number makes the choice repeatable: the
                         // lowest Sec_No wins.
@@ -51,7 +51,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             // Only the instance comes from EmployeeDA. Nothing in this method saves it, so the
             // caller owns persisting it.
-            var obj = this.CurrentUnitOfWorkScope.EmployeeDA.Create();
+            var obj = this.Database.EmployeeDA.Create();
 
             obj.Emp_No = (int)EDigit.dV0;
             obj.UserIdentity_No = (int)EDigit.dV0;

@@ -24,7 +24,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 throw DalnoroFaultHandler.Faulted(OperationResultStatus.InputParameterIsNull);
             }
 
-            return _PublicSearch(DbContextConfigurator.CreateContextForCurrentUserIfNotSet(this.DalnoroDbContext, this.SourceGuid), predicate);
+            return _PublicSearch(DbContextConfigurator.CreateContextForCurrentUserIfNotSet(this.Database, this.SharedParameter), predicate);
         }
 
         private IQueryable<ViewLogEmployeeSummaryInformation> FilterEmployeeSummary(Expression<Func<ViewLogEmployeeSummaryInformation, bool>> predicate)
@@ -36,7 +36,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             // Expand inlines LinqKit sub-expressions so Entity Framework can translate the
             // predicate.
-            return _PublicSearch(DbContextConfigurator.CreateContextForCurrentUserIfNotSet(this.DalnoroDbContext, this.SourceGuid), predicate.Expand());
+            return _PublicSearch(DbContextConfigurator.CreateContextForCurrentUserIfNotSet(this.Database, this.SharedParameter), predicate.Expand());
         }
 
         private IQueryable<ViewLogEmployeeSummaryInformation> FilterEmployeeSummaryByDate(PersianDateTime startDate, ServicePredicateBuilder<ViewLogEmployeeSummaryInformation> predicate)
@@ -111,7 +111,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // predicate says.
             predicate.And(x => !x.Is_Cut);
 
-            using (var monthSpecTitleComponent = new MonthSpecTitleComponent(this.DalnoroDbContext, this.SourceGuid))
+            using (var monthSpecTitleComponent = new MonthSpecTitleComponent(this.Database, this.SharedParameter))
             {
                 // Reads all titles through the default filter and matches the code in memory. An
                 // unknown code fails before any employee is queried.
@@ -158,13 +158,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // filter is skipped and the predicate runs on its own.
             if (accessibleCount == ToCacheList(row => true).Count)
             {
-                return this.DalnoroDbContext.EmpYearSpecs.Where(predicate).ToList();
+                return this.Database.EmpYearSpecs.Where(predicate).ToList();
             }
 
             // Otherwise results are limited to the user's employee numbers through an In
             // condition.
             predicate.And(predicate.Criteria.And(row => row.Emp_No, OperatorEnum.In, employeeNumbers));
-            return this.DalnoroDbContext.EmpYearSpecs.Where(predicate).ToList();
+            return this.Database.EmpYearSpecs.Where(predicate).ToList();
         }
     }
 }

@@ -38,7 +38,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var businessObject = new EmpGrpBusinessObject((UnitOfWork)this.Database);
             // Both search methods require a current user and throw before any access lookup when
             // it is missing.
-            Guid? currentUserId = (Guid?)this.CurrentUserId;
+            Guid? currentUserId = (Guid?)this.UserId;
             if (currentUserId == null)
                 throw new OperationResultException((ushort)OperationResultStatus.InvalidParameterValueSpecified);
 
@@ -84,7 +84,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
 
             var businessObject = new EmpGrpBusinessObject((UnitOfWork)this.Database);
-            Guid? currentUserId = (Guid?)this.CurrentUserId;
+            Guid? currentUserId = (Guid?)this.UserId;
             if (currentUserId == null)
                 throw new OperationResultException((ushort)OperationResultStatus.InvalidParameterValueSpecified);
 
@@ -176,7 +176,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal List<EmpGrp> SearchEmpGrpsWithFilter(Expression<Func<EmpGrp, bool>> predicate, bool isActiveOnly, List<string> includes = null)
         {
-            Guid? currentUserId = (Guid?)this.CurrentUserId;
+            Guid? currentUserId = (Guid?)this.UserId;
             if (currentUserId == null)
                 throw new OperationResultException((ushort)OperationResultStatus.InvalidParameterValueSpecified);
 

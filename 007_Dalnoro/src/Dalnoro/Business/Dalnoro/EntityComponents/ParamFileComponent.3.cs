@@ -75,7 +75,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 throw DalnoroExceptionBuilder.CreateDalnoroException(OperationResultStatus.Custom_Unexpected_Issue);
             }
 
-            businessObject = new ParamFileMonthlyBusinessObject(this.DalnoroUnitOfWork);
+            businessObject = new ParamFileMonthlyBusinessObject(this.Database);
 
             if (!EntityAccessPermissionUtilities.IsBranchRestrictionEnabled())
             {
@@ -142,9 +142,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // entry commit or roll back together with the caller's work.
             using (TransactionScope scope = new TransactionScope(this.DalnoroComponents.GetCurrentTransactionScope()))
             {
-                addedEntity = this.DalnoroUnitOfWork.DalnoroRepositories.ParamFileYearlyRepository.Insert(entity);
+                addedEntity = this.Database.DalnoroRepositories.ParamFileYearlyRepository.Insert(entity);
 
-                this.DalnoroComponents.GetLogComponent().RegiesterInsertedMainEntity(this.DalnoroUnitOfWork.GetDalnoroDbContext(),addedEntity, ChangeTypesForLog.Insert);
+                this.DalnoroComponents.GetLogComponent().RegiesterInsertedMainEntity(this.Database.GetDalnoroDbContext(),addedEntity, ChangeTypesForLog.Insert);
                 scope.Complete();
             }
 
@@ -213,11 +213,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             using (TransactionScope scope = new TransactionScope(this.DalnoroComponents.GetCurrentTransactionScope()))
             {
-                updatedEntity = this.DalnoroUnitOfWork.DalnoroRepositories.ParamFileYearlyRepository.Update(dbEntity);
+                updatedEntity = this.Database.DalnoroRepositories.ParamFileYearlyRepository.Update(dbEntity);
 
                 // The update is logged with the ChangedAfter change type, inside the same
                 // transaction as the update.
-                this.DalnoroComponents.GetLogComponent().RegiesterInsertedMainEntity(this.DalnoroUnitOfWork.GetDalnoroDbContext(),updatedEntity, ChangeTypesForLog.Update);
+                this.DalnoroComponents.GetLogComponent().RegiesterInsertedMainEntity(this.Database.GetDalnoroDbContext(),updatedEntity, ChangeTypesForLog.Update);
                 scope.Complete();
             }
 

@@ -143,7 +143,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (predicate == null)
                 throw new InputParameterValidationException(OperationResultStatus.ERR_200050_INPUT_IS_NULL);
-            Guid? userId = CurrentUserId;
+            Guid? userId = UserId;
             if (!userId.HasValue)
                 throw new InputParameterValidationException(OperationResultStatus.ERR_111000_FORBIDDEN_ACCESS);
             var accBo = Database.RadehBusinessObject;
@@ -171,7 +171,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var accBo = Database.RadehBusinessObject;
             if (predicate == null)
                 throw new InputParameterValidationException(OperationResultStatus.ERR_200050_INPUT_IS_NULL);
-            Guid? userId = CurrentUserId;
+            Guid? userId = UserId;
             if (!userId.HasValue)
                 throw new InputParameterValidationException(OperationResultStatus.ERR_111000_FORBIDDEN_ACCESS);
             // Modifies the caller's builder in place. Reusing the same builder adds the branch
