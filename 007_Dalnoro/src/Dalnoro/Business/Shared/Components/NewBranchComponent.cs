@@ -1,7 +1,4 @@
-using Dalnoro.Business.Attributes;
-using Dalnoro.Business.BaseComponent;
 using Dalnoro.Common;
-using Dalnoro.Common.Exception;
 using Dalnoro.Data.Shared;
 using Dalnoro.ExternalResouces;
 using Dalnoro.ServiceShared.Dto.Shared;

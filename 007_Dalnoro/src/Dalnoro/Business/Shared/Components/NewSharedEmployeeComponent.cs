@@ -14,7 +14,6 @@ using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using CustomRoutine;
 using MD.PersianDateTime;
 using ServiceShared;
 using Singletons;
