@@ -7,6 +7,7 @@ using System.Linq;
 
 using System.Data.Entity.Core.Objects;
 using Dalnoro.Common;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -20,7 +21,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (UserCache.GetByUsername(model.Username).IsNotNull())
             {
-                throw new JsonResultException(OperationResultStatus.UserNameExists);
+                throw new InputParameterValidationException(OperationResultStatus.UserNameExists);
             }
 
             // Second username check ignores case under the current culture and treats a null
@@ -29,7 +30,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 String.Equals(row.Username, StringMethods.ToNotNullString(model.Username),
                 StringComparison.CurrentCultureIgnoreCase)).Any())
             {
-                throw new JsonResultException(OperationResultStatus.UserNameExists, StringMethods.ToNotNullString(model.Username));
+                throw new InputParameterValidationException(OperationResultStatus.UserNameExists, StringMethods.ToNotNullString(model.Username));
             }
 
             // An empty or null directory name is never compared, so any number of users may leave
@@ -42,7 +43,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     // Reports the login name, not the directory name, as the argument, though the
                     // same status code is used.
-                    throw new JsonResultException(OperationResultStatus.UserNameExists, StringMethods.ToNotNullString(model.Username));
+                    throw new InputParameterValidationException(OperationResultStatus.UserNameExists, StringMethods.ToNotNullString(model.Username));
                 }
             }
 
@@ -57,7 +58,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 (int)model.DalnoroAccessDomainEnum == (int)DalnoroDomain.Bank
                 && row.BranchCode == model.BranchCode)))
             {
-                throw new JsonResultException(OperationResultStatus.UserMultipleDataExists);
+                throw new InputParameterValidationException(OperationResultStatus.UserMultipleDataExists);
             }
         }
     }

@@ -20,6 +20,7 @@ using Dalnoro.Data.CustomValidation;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using System.Transactions;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -100,7 +101,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             CardBusinessObject companyObject = new CardBusinessObject(this.Database);
             using (AccountComponent accountsController = new AccountComponent(this.Database, this.SharedParameter))
             {
-                var accountTypeList = accountsController.GetUserCardNumbers(this.SharedParameter.CurrentUserId.GetValueOrDefault());
+                var accountTypeList = accountsController.GetUserCardNumbers(this.SharedParameter.UserSerial.GetValueOrDefault());
                 // When the user has no card numbers, no card-number filter is added, so the search
                 // runs on the caller's predicate alone.
                 if (accountTypeList.IsCollectionNotNullOrEmpty())
@@ -128,13 +129,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 // A null predicate is rejected up front, so the permit combination never receives
                 // null.
-                throw new DalnoroException(OperationResultStatus.Card_OPR_PredictNullValue);
+                throw new InputParameterValidationException(OperationResultStatus.Card_OPR_PredictNullValue);
             }
 
             // Permit filters depend on the current user. Without a user id, the query is refused.
-            if (!this.SharedParameter.CurrentUserId.HasValue)
+            if (!this.SharedParameter.UserSerial.HasValue)
             {
-                throw new DalnoroException(OperationResultStatus.Card_OPR_UserIdNotExist);
+                throw new InputParameterValidationException(OperationResultStatus.Card_OPR_UserIdNotExist);
             }
             CardBusinessObject companyObject = new CardBusinessObject(this.Database);
 
@@ -214,9 +215,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         internal List<CardCache> QueryCurrentUserCardCaches(Expression<Func<CardCache, bool>> predicate)
         {
             // Cache lookups filtered by permits need a user id, just like the database queries.
-            if (!this.SharedParameter.CurrentUserId.HasValue)
+            if (!this.SharedParameter.UserSerial.HasValue)
             {
-                throw new DalnoroException(OperationResultStatus.Card_OPR_UserIdNotExist);
+                throw new InputParameterValidationException(OperationResultStatus.Card_OPR_UserIdNotExist);
             }
             // The permit filter is applied on top of the caller's predicate. The cache is then
             // filtered in memory through QueryCardCaches.
@@ -229,11 +230,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (predicate == null)
             {
-                throw new DalnoroException(OperationResultStatus.Card_OPR_PredictNullValue);
+                throw new InputParameterValidationException(OperationResultStatus.Card_OPR_PredictNullValue);
             }
-            if (!this.SharedParameter.CurrentUserId.HasValue)
+            if (!this.SharedParameter.UserSerial.HasValue)
             {
-                throw new DalnoroException(OperationResultStatus.Card_OPR_UserIdNotExist);
+                throw new InputParameterValidationException(OperationResultStatus.Card_OPR_UserIdNotExist);
             }
             BranchCardBusinessObject companyObject = new BranchCardBusinessObject(this.Database);
 
@@ -259,11 +260,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             BranchCardBusinessObject companyObject = new BranchCardBusinessObject(this.Database);
             if (predicate == null)
             {
-                throw new DalnoroException(OperationResultStatus.Card_OPR_PredictNullValue);
+                throw new InputParameterValidationException(OperationResultStatus.Card_OPR_PredictNullValue);
             }
-            if (!this.SharedParameter.CurrentUserId.HasValue)
+            if (!this.SharedParameter.UserSerial.HasValue)
             {
-                throw new DalnoroException(OperationResultStatus.Card_OPR_UserIdNotExist);
+                throw new InputParameterValidationException(OperationResultStatus.Card_OPR_UserIdNotExist);
             }
 
             // Same rule as for cards: the permit filter is always combined using AND with the
@@ -335,7 +336,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var branchCache = branch.SearchCachedBranches(row => row.IsHeadOffice).FirstOrDefault();
                 if (branchCache == null)
                 {
-                    throw new DalnoroException(OperationResultStatus.Card_OPR_UnDefineHeadOffice);
+                    throw new InputParameterValidationException(OperationResultStatus.Card_OPR_UnDefineHeadOffice);
                 }
 
                 Expression<Func<BranchCard, bool>> predicate1 = (row => row.BranchCode == branchCache.BranchCode);
@@ -400,7 +401,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (branchCard == null)
             {
-                throw new DalnoroException(OperationResultStatus.Card_OPR_PredictNullValue);
+                throw new InputParameterValidationException(OperationResultStatus.Card_OPR_PredictNullValue);
             }
             List<OperationResultStatus> exceptionMessages = new List<OperationResultStatus>();
 
@@ -450,7 +451,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var messageInfo = new StringBuilder();
                 messageInfo.Append(Extensions.GetDescription(branchCard));
                 exceptionData.Append(messageInfo);
-                throw new DalnoroValidationException((exceptionMessages.ToArray()), (exceptionData.ToString()));
+                throw new InputParameterValidationException((exceptionMessages.ToArray()), (exceptionData.ToString()));
             }
 
             //Branch Sys_Uniqe
@@ -462,7 +463,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var existingUnique = branch.FindCurrentUserCachedBranchByCode(branchCard.BranchCode);
                 if (existingUnique == null)
                 {
-                    throw new DalnoroException(OperationResultStatus.Card_OPR_BranchCode_NotDefine, Extensions.GetDescription(branchCard));
+                    throw new InputParameterValidationException(OperationResultStatus.Card_OPR_BranchCode_NotDefine, Extensions.GetDescription(branchCard));
                 }
 
                 Expression<Func<BranchCard, bool>> predicate1 = (row => row.Id == branchCard.Id);
@@ -471,7 +472,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var entityForRelation = QueryCurrentUserBranchCards(predicate1).FirstOrDefault();
                 if (entityForRelation == null)
                 {
-                    throw new DalnoroException(OperationResultStatus.Card_OPR_Card_No_NotDefine, Extensions.GetDescription(branchCard));
+                    throw new InputParameterValidationException(OperationResultStatus.Card_OPR_Card_No_NotDefine, Extensions.GetDescription(branchCard));
                 }
             }
         }
@@ -510,7 +511,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (cardType == null)
             {
-                throw new DalnoroException(OperationResultStatus.CardType_OPR_PredictNullValue);
+                throw new InputParameterValidationException(OperationResultStatus.CardType_OPR_PredictNullValue);
             }
             List<OperationResultStatus> exceptionMessages = new List<OperationResultStatus>();
 
@@ -536,7 +537,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var messageInfo = new StringBuilder();
             messageInfo.Append(Extensions.GetDescription(cardType));
             exceptionData.Append(messageInfo);
-            throw new DalnoroValidationException((exceptionMessages.ToArray()), (exceptionData.ToString()));
+            throw new InputParameterValidationException((exceptionMessages.ToArray()), (exceptionData.ToString()));
         }
         #endregion
 

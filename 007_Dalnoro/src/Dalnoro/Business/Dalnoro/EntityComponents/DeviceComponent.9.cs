@@ -1,3 +1,4 @@
+using ServiceShared.ServiceLayerShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     using System;
@@ -71,7 +72,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var resultStatus = new List<OperationResultStatus>();
             if (device == null)
             {
-                throw new OperationException(OperationResultStatus.EntityNotFound);
+                throw new InputParameterValidationException(OperationResultStatus.EntityNotFound);
             }
 
             if (device.Id < 1)
@@ -199,7 +200,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 if (toGet.GetGateById(device.GateId, null) == null)
                 {
-                    throw new OperationException(
+                    throw new InputParameterValidationException(
                         OperationResultStatus.ParentEntityForeignKeyNotFound,
                         $"{nameof(Gate.Id)}:{device.GateId}");
                 }
@@ -209,12 +210,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // checks above carries an empty message.
                 foreach (var customValidationResult in CustomValidatorChecker.CheckValidity(device, null))
                 {
-                    resultStatus.Add(customValidationResult.ResultStatus);
+                    resultStatus.Add(customValidationResult.Status);
                     builder.AppendLine(
                         string.Format(
                             LocalizationStringManager.GetAValue(
                                 DalnoroResourceEnumeration.OperationResultStatus),
-                            customValidationResult.ValidationDalnoroOperationResultStatus,
+                            customValidationResult.Status,
                             customValidationResult.ValidationErrorDescription));
                 }
 
@@ -224,7 +225,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     return;
                 }
 
-                throw new OperationException(resultStatus.ToArray(), builder.ToString());
+                throw new InputParameterValidationException(resultStatus.ToArray(), builder.ToString());
             }
             finally
             {
@@ -245,7 +246,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // that Id.
             if (this.FindDeviceByNumberFiltered(device.Id, null) != null)
             {
-                throw new OperationException(OperationResultStatus.DuplicateEntry, $"{nameof(device.Id)}:{device.Id}");
+                throw new InputParameterValidationException(OperationResultStatus.DuplicateEntry, $"{nameof(device.Id)}:{device.Id}");
             }
         }
 

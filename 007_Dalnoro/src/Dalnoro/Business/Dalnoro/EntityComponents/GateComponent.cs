@@ -15,6 +15,7 @@ using System.ServiceModel;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data.CustomValidation;
+using ServiceShared.ServiceLayerShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     //----------------------------------------- GateComponent
@@ -54,7 +55,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var record = _gateBO.AddNew(entity);
                 // Log is written inside the same transaction as the insert. Without tran.Complete
                 // the gate and its log are both rolled back.
-                NewLogFactory.NewGateLog(this.CurrentEntityFactory, this.SharedParameter).InsertNewLog(record, DalnoroDefinitions.ChangeTypesForLog.Gate_AddGate);
+                NewLogFactory.NewGateLog(this.CurrentEntityFactory, this.SharedParameter).InsertNewLog(record, DalnoroDefinitions.ChangeTypesForLog.Insert);
                 tran.Complete();
                 return record;
             }
@@ -71,7 +72,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // reported as not found rather than updated.
             var item = GetGateById(entity.GateId);
             if (item == null)
-                throw new OperationException(DalnoroDefinitions.OperationResultStatus.RecordRelatedButUpdateFailed,
+                throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.RecordRelatedButUpdateFailed,
                     ExceptionHelper.CreateInitialMessageStringForException() + entity.GateId);
             Gate oldItem = item;
             var newItem = entity;
@@ -86,7 +87,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             using (var tran = Database.GetNewTransactionScope())
             {
                 var record = _gateBO.Modify(item);
-                NewLogFactory.NewGateLog(this.CurrentEntityFactory, this.SharedParameter).InsertNewLog(record, DalnoroDefinitions.ChangeTypesForLog.Gate_UpdateGate);
+                NewLogFactory.NewGateLog(this.CurrentEntityFactory, this.SharedParameter).InsertNewLog(record, DalnoroDefinitions.ChangeTypesForLog.Update);
                 tran.Complete();
                 return record;
             }
@@ -100,7 +101,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             var item = GetGateById(gateId);
             if (item == null)
-                throw new OperationException(DalnoroDefinitions.OperationResultStatus.RecordRelatedButDeleteFailed,
+                throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.RecordRelatedButDeleteFailed,
                     ExceptionHelper.CreateInitialMessageStringForException() + gateId);
             Gate entity = item;
 
@@ -108,12 +109,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // lookup uses QueryGates with no user filter, so it only fails if the row is gone from
             // the store in between.
             if (QueryGates(row => row.GateId == gateId).Count() == 0)
-                throw new OperationException(DalnoroDefinitions.OperationResultStatus.RecordRelatedButDeleteFailed,
+                throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.RecordRelatedButDeleteFailed,
                     ExceptionHelper.CreateInitialMessageStringForException() + gateId);
 
             using (var tran = Database.GetNewTransactionScope())
             {
-                NewLogFactory.NewGateLog(this.CurrentEntityFactory, this.SharedParameter).InsertNewLog(entity, DalnoroDefinitions.ChangeTypesForLog.Gate_DeleteGate);
+                NewLogFactory.NewGateLog(this.CurrentEntityFactory, this.SharedParameter).InsertNewLog(entity, DalnoroDefinitions.ChangeTypesForLog.Delete);
                 _gateBO.Delete(item);
                 tran.Complete();
             }
@@ -201,10 +202,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             List<string> includes = null)
         {
             if (predicate == null)
-                throw new OperationException(DalnoroDefinitions.OperationResultStatus.ExpressionIsNull);
-            Guid? userId = this.SharedParameter.CurrentUserId;
+                throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.ExpressionIsNull);
+            Guid? userId = this.SharedParameter.UserSerial;
             if (userId == null)
-                throw new OperationException(DalnoroDefinitions.OperationResultStatus.CurrentUserIdIsNull);
+                throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.CurrentUserIdIsNull);
 
             // Seeding with q => true gives the caller's predicate a starting point to And onto.
             // The user gate filter is then added, so callers can only narrow what the user may
@@ -234,10 +235,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         internal virtual IQueryable<Gate> SearchGatesForCurrentUser(ServicePredicateBuilder<Gate> predicate)
         {
             if (predicate == null)
-                throw new OperationException(DalnoroDefinitions.OperationResultStatus.ExpressionIsNull);
-            Guid? userId = this.SharedParameter.CurrentUserId;
+                throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.ExpressionIsNull);
+            Guid? userId = this.SharedParameter.UserSerial;
             if (userId == null)
-                throw new OperationException(DalnoroDefinitions.OperationResultStatus.CurrentUserIdIsNull);
+                throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.CurrentUserIdIsNull);
 
 
             // Row-level filter is ANDed onto the caller's criteria in place, so the passed-in
@@ -257,7 +258,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Duplicate check uses the unfiltered lookup, so an id taken by a gate in another
             // branch also counts as a duplicate.
             if (FindGateById(entity.GateId) != null)
-                throw new OperationException(DalnoroDefinitions.OperationResultStatus.RecordIsDuplicated,
+                throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.RecordIsDuplicated,
                     ExceptionHelper.CreateInitialMessageStringForException() + entity.GateId);
         }
 
@@ -270,7 +271,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         private void ValidationCheck(Gate entity)
         {
             if (entity == null)
-                throw new OperationException(DalnoroDefinitions.OperationResultStatus.EntityIsNull);
+                throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.EntityIsNull);
             var returnMessage = new List<DalnoroDefinitions.OperationResultStatus>();
             if (string.IsNullOrEmpty(entity.Name))
                 returnMessage.Add(DalnoroDefinitions.OperationResultStatus.NameCouldnotEmpty);
@@ -287,8 +288,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             foreach (CustomValidationResult customValidationMessageResult in
                 CustomValidatorChecker.CheckValidity(entity, null))
             {
-                returnMessage.Add(customValidationMessageResult.OperationResultStatus);
-                exceptionTotalMessages.AppendLine(string.Format("%{0}{1}", customValidationMessageResult.StatusCode, customValidationMessageResult.Message));
+                returnMessage.Add(customValidationMessageResult.Status);
+                exceptionTotalMessages.AppendLine(string.Format("%{0}{1}", customValidationMessageResult.Status, customValidationMessageResult.ErrorMessage));
             }
             // Branch lookup below runs only when all field checks passed, so a bad BranchCode such
             // as 0 never reaches the cache.
@@ -305,7 +306,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // Branch must be visible to the current user through the cached branch lookup.
                 // Otherwise DependentRecordNotFound is thrown with the branch code.
                 if(branchComponent.FindCurrentUserCachedBranchByCode(entity.BranchCode)==null)
-                    throw new OperationException(DalnoroDefinitions.OperationResultStatus.DependentRecordNotFound,
+                    throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.DependentRecordNotFound,
                         ExceptionHelper.CreateInitialMessageStringForException() + entity.BranchCode);
             }
             finally
@@ -331,7 +332,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // their user type.
                     var currentUserBranch = branchComponent.SearchCachedBranches(row => row.BranchCode == currentUser.BranchCode).FirstOrDefault();
                     if(currentUserBranch==null)
-                        throw new OperationException(DalnoroDefinitions.OperationResultStatus.NonAccess);
+                        throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.NonAccess);
 
                     // Administrators of a non-private branch see only gates of their own branch.
                     // Administrators of a private branch see all gates. Everyone else sees only

@@ -10,6 +10,7 @@ using System.Reflection;
 using System.Text;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -22,7 +23,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         private void SimpleCheckForCreate(Data.Group entity)
         {
             // A null entity fails at once because every later check reads its fields.
-            if (entity == null) throw new SimpleException(OperationResultStatus.P_InputEntityWasNull);
+            if (entity == null) throw new InputParameterValidationException(OperationResultStatus.P_InputEntityWasNull);
 
             var results = new List<OperationResultStatus>();
             if (entity.GroupCode < 1)
@@ -97,8 +98,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var stringResults = new StringBuilder();
             foreach (var item in x)
             {
-                results.Add(item.OperationResultStatus);
-                stringResults.AppendFormat("{0} is not valid. {1}" + Environment.NewLine, item.ErrorParameter, item.CustomValidationErrorText);
+                results.Add(item.Status);
+                stringResults.AppendFormat("{0} is not valid. {1}" + Environment.NewLine, item.ErrorParameter, item.ErrorMessage);
             }
 
             if (results.IsCollectionNotNullOrEmpty())
@@ -112,7 +113,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // because it needs a component and a lookup.
             using (var branchComponent = new BranchComponent(This, Dba))
             {
-                if (branchComponent.FindCurrentUserCachedBranchByCode(entity.BranchCode) == null) throw new SimpleException(OperationResultStatus.T_ParentRecordIsNeeded, StringHelper.CommaJoin(entity.BranchCode));
+                if (branchComponent.FindCurrentUserCachedBranchByCode(entity.BranchCode) == null) throw new InputParameterValidationException(OperationResultStatus.T_ParentRecordIsNeeded, StringHelper.CommaJoin(entity.BranchCode));
             }
         }
 
@@ -123,7 +124,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (FindGroupByNumber(entity.GroupCode) != null)
             {
-                throw new SimpleException(OperationResultStatus.P_CodeIsTakenBefore, StringHelper.CommaJoin(entity.GroupCode));
+                throw new InputParameterValidationException(OperationResultStatus.P_CodeIsTakenBefore, StringHelper.CommaJoin(entity.GroupCode));
             }
         }
 

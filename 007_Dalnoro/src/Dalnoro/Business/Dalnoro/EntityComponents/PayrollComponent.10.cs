@@ -9,6 +9,7 @@ using System.Transactions;
 using LinqKit;
 using System.Linq.Expressions;
 using System.Data.Entity;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -62,8 +63,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 return predicate;
             }
 
-            using (AccountComponent accountComponent = new AccountComponent(this.SharedParameter, this.Database))
-            using (BranchComponent branchComponent = new BranchComponent(this.SharedParameter, this.Database))
+            using (AccountComponent accountComponent = new AccountComponent(Database, SharedParameter))
+            using (BranchComponent branchComponent = new BranchComponent(Database, SharedParameter))
             {
                 UserCache cachedUser = accountComponent.GetUserCache();
                 BranchCache cachedBranch = branchComponent.SearchCachedBranches(row => row.BranchCode == cachedUser.BranchCode).FirstOrDefault();
@@ -71,7 +72,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // unfiltered result.
                 if (cachedBranch == null)
                 {
-                    throw new DalnoroException(OperationResultStatus.RecordNotFound);
+                    throw new InputParameterValidationException(OperationResultStatus.RecordNotFound);
                 }
 
                 // Only an administrator of a central branch sees every branch. Any other user is
@@ -92,14 +93,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 return new Criteria<PayStructure>();
             }
 
-            using (AccountComponent accountComponent = new AccountComponent(this.SharedParameter, this.Database))
-            using (BranchComponent branchComponent = new BranchComponent(this.SharedParameter, this.Database))
+            using (AccountComponent accountComponent = new AccountComponent(Database, SharedParameter))
+            using (BranchComponent branchComponent = new BranchComponent(Database, SharedParameter))
             {
                 UserCache cachedUser = accountComponent.GetUserCache();
                 BranchCache cachedBranch = branchComponent.SearchCachedBranches(row => row.BranchCode == cachedUser.BranchCode).FirstOrDefault();
                 if (cachedBranch == null)
                 {
-                    throw new DalnoroException(OperationResultStatus.RecordNotFound);
+                    throw new InputParameterValidationException(OperationResultStatus.RecordNotFound);
                 }
 
                 if ((int)cachedUser.UserType != (int)UserTypeDefinition.Administrator || !cachedBranch.IsCentral)

@@ -15,6 +15,7 @@ using Dalnoro.Data.CustomValidation;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using LinqKit;
 using MD.PersianDateTime;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -47,8 +48,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             using (var transactionScope = new TransactionScope(TransactionScopeAsyncFlowOption.Enabled))
             {
-                var businessObject = new PositionBusinessObject(SharedParameter);
-                var logChangeDataBusinessObject = new LogChangeDataBusinessObject(SharedParameter, Database);
+                var businessObject = new PositionBusinessObject(Database);
+                var logChangeDataBusinessObject = new LogChangeDataBusinessObject(Database, SharedParameter);
 
                 var createdObj = businessObject.AddPosition(entity);
 
@@ -73,17 +74,17 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             CheckPositionValidation(entity);
             CheckForUpdating(entity);
 
-            var businessObject = new PositionBusinessObject(SharedParameter);
-            var logChangeDataBusinessObject = new LogChangeDataBusinessObject(SharedParameter, Database);
+            var businessObject = new PositionBusinessObject(Database);
+            var logChangeDataBusinessObject = new LogChangeDataBusinessObject(Database, SharedParameter);
             var obj = FindPosition(entity.Pos_No);
             if (obj == null)
-                throw new DalnoroBaseException(OperationResultStatus.EntityNotFound, DalnoroResources.EntityNotFound + entity.Pos_No);
+                throw new InputParameterValidationException(OperationResultStatus.EntityNotFound, DalnoroResources.EntityNotFound + entity.Pos_No);
             DalnoroReflectionHelper.OverWriteAllValues(entity, obj);
             using (var transactionScope = new TransactionScope(TransactionScopeAsyncFlowOption.Enabled))
             {
                 var updatedItem = businessObject.UpdatePosition(obj);
 
-                logChangeDataBusinessObject.InsertNewLog(updatedItem, ChangeTypesForLog.Edit);
+                logChangeDataBusinessObject.InsertNewLog(updatedItem, ChangeTypesForLog.Update);
 
                 transactionScope.Complete();
 
@@ -98,11 +99,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public void DeletePosition(int positionNumber)
         {
 
-            var businessObject = new PositionBusinessObject(SharedParameter);
-            var logChangeDataBusinessObject = new LogChangeDataBusinessObject(SharedParameter, Database);
+            var businessObject = new PositionBusinessObject(Database);
+            var logChangeDataBusinessObject = new LogChangeDataBusinessObject(Database, SharedParameter);
             var obj = FindPosition(positionNumber);
             if (obj == null)
-                throw new DalnoroBaseException(OperationResultStatus.EntityNotFound, DalnoroResources.EntityNotFound + positionNumber);
+                throw new InputParameterValidationException(OperationResultStatus.EntityNotFound, DalnoroResources.EntityNotFound + positionNumber);
 
             using (var transactionScope = new TransactionScope(TransactionScopeAsyncFlowOption.Enabled))
             {
@@ -126,7 +127,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// <returns>مجموعه اموجودیت هتی که با شرایط مورد نظر برنامه نویس یافت شده اند</returns>
         public List<Position> SearchPosition(ServicePredicateBuilder<Position> predicate)
         {
-            return new PositionBusinessObject(SharedParameter).GetPositionsBySpecification(predicate).ToList(); 
+            return new PositionBusinessObject(Database).GetPositionsBySpecification(predicate).ToList(); 
         }
 
         /// <summary>
@@ -137,13 +138,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// <returns></returns>
         public List<Position> SearchPositionWithNoSecurity(ServicePredicateBuilder<Position> predicate)
         {
-            return new PositionBusinessObject(SharedParameter).GetPositionsBySpecification(predicate).ToList(); 
+            return new PositionBusinessObject(Database).GetPositionsBySpecification(predicate).ToList(); 
         }
 
         public int SearchPositionCount(ServicePredicateBuilder<Position> predicate)
         {
             predicate.ThrowIfNull();
-            return new PositionBusinessObject(SharedParameter).GetPositionsBySpecification(predicate).Count();
+            return new PositionBusinessObject(Database).GetPositionsBySpecification(predicate).Count();
         }
 
         #endregion
@@ -163,7 +164,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (Equals(entity, null))
             {
-                throw new DalnoroBaseException(OperationResultStatus.ArgumentNullError);
+                throw new InputParameterValidationException(OperationResultStatus.ArgumentNullError);
             }
             if (string.IsNullOrWhiteSpace(entity.Title))
             {
@@ -197,7 +198,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
            if( FindPosition(entity.Pos_No )!= null)
            {
-               throw new DalnoroBaseException(OperationResultStatus.Error009, DalnoroResources.RecordIsDulicate + entity.Pos_No);
+               throw new InputParameterValidationException(OperationResultStatus.Error009, DalnoroResources.RecordIsDulicate + entity.Pos_No);
            }
 
         }
@@ -230,7 +231,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal List<Position> QueryPositions(Expression<Func<Position, bool>> predicate, List<string> includingProperties = null)
         {
-           return new PositionBusinessObject(SharedParameter).GetPositionsBySpecification(predicate.Expand(), includingProperties).ToList();
+           return new PositionBusinessObject(Database).GetPositionsBySpecification(predicate.Expand(), includingProperties).ToList();
         }
 
         #endregion

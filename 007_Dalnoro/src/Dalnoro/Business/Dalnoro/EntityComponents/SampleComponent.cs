@@ -12,6 +12,7 @@ using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.ServiceShared;
 using LinqKit;
 using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -62,7 +63,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var newData = businessObjectSample.AddSample(entity);
 
                 //NewData record
-                businessObjectLog.InsertNewLog(newData, DalnoroDefinitions.ChangeTypesForLog.Add);
+                businessObjectLog.InsertNewLog(newData, DalnoroDefinitions.ChangeTypesForLog.Insert);
 
                 // Without Complete, disposing the scope rolls back both the insert and the log.
                 scopeSample.Complete();
@@ -93,7 +94,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             //NewData record
             if (dataBeforeChange == null)
-                throw new DalnoroRulesException(DalnoroDefinitions.OperationResultStatus.NotFound,
+                throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.NotFound,
                     new DalnoroMessageTokenParamCollection(new DalnoroMessageTokenParam(), entity.Code));
             //record edit changes
             entity.OverWriteAllValues<Sample, Sample>(dataBeforeChange);
@@ -119,7 +120,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var newData = businessObjectSample.UpdateSample(dataBeforeChange);
 
                 //NewData record
-                businessObjectLog.InsertNewLog(newData, DalnoroDefinitions.ChangeTypesForLog.Edit);
+                businessObjectLog.InsertNewLog(newData, DalnoroDefinitions.ChangeTypesForLog.Update);
 
                 scopeSample.Complete();
 
@@ -147,7 +148,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             //NewData record
             if (objSample == null)
-                throw new DalnoroRulesException(DalnoroDefinitions.OperationResultStatus.NotFound,
+                throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.NotFound,
                     new DalnoroMessageTokenParamCollection(new DalnoroMessageTokenParam(), sampleCode));
 
 
@@ -212,7 +213,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // Rejects a code that already exists, with AlreadyExist.
             if (FindSample(entity.Code) != null)
-                throw new DalnoroRulesException(DalnoroDefinitions.OperationResultStatus.AlreadyExist,
+                throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.AlreadyExist,
                                              new DalnoroMessageTokenParamCollection(new DalnoroMessageTokenParam(),
                                                                                  entity.Code));
         }
@@ -229,7 +230,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var businessObject = new SampleBusinessObject(CurrentContext);
 
             if (predicate == null)
-                throw new DalnoroRulesException(DalnoroDefinitions.OperationResultStatus.DataUnknown);
+                throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.DataUnknown);
 
             return (businessObject.SearchSample(predicate));
         }

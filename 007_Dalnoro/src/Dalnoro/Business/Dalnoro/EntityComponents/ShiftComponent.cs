@@ -14,6 +14,7 @@ using ServiceShared;
 using Dalnoro.Business.Shared;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
+using ServiceShared.ServiceLayerShared;
 #endregion
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
@@ -78,7 +79,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (entity == null)
             {
-                throw new OperationResultException(OperationResultStatus.AddDalnoroEntityError);
+                throw new InputParameterValidationException(OperationResultStatus.AddDalnoroEntityError);
             }
 
             // Recalculation and applied changes come before validation, so the checks see the
@@ -109,7 +110,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 StringBuilder logText = new StringBuilder();
                 logText.Append(shiftBuiseObj.GetDetails(entity));
 
-                logText.Append(logShiftBuiseObj.Add(entity, ChangeTypesForLog.EntityInitialAdd));
+                logText.Append(logShiftBuiseObj.Add(entity, ChangeTypesForLog.Insert));
 
                 string operationDetail = logText.ToString();
 
@@ -133,7 +134,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 DataBase.ClearChanged();
                 // Only the inner exception is passed on, together with the shift number, so the
                 // outer exception's own message is dropped.
-                throw new OperationResultException(OperationResultStatus.AddError,
+                throw new InputParameterValidationException(OperationResultStatus.AddError,
                          new OperationErrorDetail(Process.AddEntity, "Shift", ex.InnerException, entity.Shift_No));
 
             }
