@@ -2,7 +2,7 @@ using Dalnoro.Data;
 
 namespace Dalnoro.Business.Dalnoro.Dto
 {
-    public class KardexRecord : Mor_Mam
+    public class KardexRecord : CardIssueRequest
     {
         public int RemainTime { get; set; }
         public int SaveTime { get; set; }

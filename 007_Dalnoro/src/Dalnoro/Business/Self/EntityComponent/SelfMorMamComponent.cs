@@ -12,7 +12,7 @@ namespace Dalnoro.Business.Self.EntityComponent
     public class SelfMorMamComponent : SelfBaseComponent
     {
         #region Constructor and Dispose
-        public SelfMorMamComponent(Data.SelfEntities database, Data.DalnoroEntities dalnoroEntities, ServiceShared.SharedParameters sharedParameter)
+        public SelfMorMamComponent(Data.SelfEntities database, Data.DalnoroEntities dalnoroEntities, global::ServiceShared.SharedParameters sharedParameter)
             : base(database, dalnoroEntities, sharedParameter)
         {
         }

@@ -16,7 +16,7 @@ namespace Dalnoro.Business.Self.EntityComponent
     public class SelfParamFileComponent : SelfBaseComponent
     {
         #region Constructor and Dispose
-        public SelfParamFileComponent(Data.SelfEntities database, Data.DalnoroEntities dalnoroEntities, ServiceShared.SharedParameters sharedParameter)
+        public SelfParamFileComponent(Data.SelfEntities database, Data.DalnoroEntities dalnoroEntities, global::ServiceShared.SharedParameters sharedParameter)
             : base(database, dalnoroEntities, sharedParameter)
         {
         }

@@ -15,7 +15,7 @@ namespace Dalnoro.Business.Self.EntityComponent
 {
     public partial class SelfShiftComponent : SelfBaseComponent
     {
-        public SelfShiftComponent(Data.SelfEntities database, Data.DalnoroEntities dalnoroEntities, ServiceShared.SharedParameters sharedParameter) : base(database, dalnoroEntities, sharedParameter)
+        public SelfShiftComponent(Data.SelfEntities database, Data.DalnoroEntities dalnoroEntities, global::ServiceShared.SharedParameters sharedParameter) : base(database, dalnoroEntities, sharedParameter)
         {
         }
 

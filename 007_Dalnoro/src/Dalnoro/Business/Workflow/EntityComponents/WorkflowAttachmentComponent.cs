@@ -14,7 +14,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
     {
         private readonly WorkflowAttachmentBusinessObject _workflowAttachmentBusinessObject;
 
-        public WorkflowAttachmentComponent(DalnoroEntities database, ServiceShared.SharedParameters sharedParameter) : base(database, sharedParameter)
+        public WorkflowAttachmentComponent(DalnoroEntities database, global::ServiceShared.SharedParameters sharedParameter) : base(database, sharedParameter)
         {
             // Attachment calls use their own connection from GConnection, not the DalnoroEntities
             // context passed to the base.

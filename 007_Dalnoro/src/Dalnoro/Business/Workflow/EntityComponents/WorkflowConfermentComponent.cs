@@ -17,7 +17,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
     {
         private readonly WorkflowConfermentBusinessObject _workflowConfermentBusinessObject;
 
-        public WorkflowConfermentComponent(DalnoroEntities database, ServiceShared.SharedParameters sharedParameter) : base(database, sharedParameter)
+        public WorkflowConfermentComponent(DalnoroEntities database, global::ServiceShared.SharedParameters sharedParameter) : base(database, sharedParameter)
         {
             var sqlConnection = GConnection.ConnectionString();
             _workflowConfermentBusinessObject = new WorkflowConfermentBusinessObject(sqlConnection);

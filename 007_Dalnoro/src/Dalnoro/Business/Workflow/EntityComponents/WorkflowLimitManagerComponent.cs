@@ -25,7 +25,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
         /// </summary>
         /// <param name="database"> Database Entities </param>
         /// <param name="sharedParameter"> Shared Properties </param>
-        public WorkflowLimitManagerComponent(DalnoroEntities database, ServiceShared.SharedParameters sharedParameter)
+        public WorkflowLimitManagerComponent(DalnoroEntities database, global::ServiceShared.SharedParameters sharedParameter)
             : base(database, sharedParameter)
         {
             var sqlConnection = GConnection.ConnectionString();
