@@ -2,7 +2,7 @@ using Dalnoro.Data;
 
 namespace Dalnoro.Business.Dalnoro.Dto
 {
-    public class KardexRecord : CardIssueRequest
+    public class KardexRecord : Mor_Mam
     {
         public int RemainTime { get; set; }
         public int SaveTime { get; set; }

@@ -13,18 +13,18 @@ namespace Dalnoro.Business.Dalnoro.Dto
         {
             // Both lists start empty so callers can add to them without a null check; a setter can
             // still replace them with null.
-            _successMorMams = new List<CardIssueRequest>();
-            _failedMorMams = new List<CardIssueRequest>();
+            _successMorMams = new List<Mor_Mam>();
+            _failedMorMams = new List<Mor_Mam>();
         }
-        private List<CardIssueRequest> _successMorMams;
-        public List<CardIssueRequest> SuccessMorMams
+        private List<Mor_Mam> _successMorMams;
+        public List<Mor_Mam> SuccessMorMams
         {
             get { return _successMorMams; }
             set { _successMorMams = value; }
         }
 
-        private List<CardIssueRequest> _failedMorMams;
-        public List<CardIssueRequest> FailedMorMams
+        private List<Mor_Mam> _failedMorMams;
+        public List<Mor_Mam> FailedMorMams
         {
             get { return _failedMorMams; }
             set { _failedMorMams = value; }

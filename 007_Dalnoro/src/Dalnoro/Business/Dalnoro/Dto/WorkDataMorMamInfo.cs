@@ -8,7 +8,7 @@ namespace Dalnoro.Business.Dalnoro.Dto
     /// <summary>
     /// Adds no members; wraps the stored Mor_Mam entity as a business-layer carrier.
     /// </summary>
-    public class WorkDataMorMamInfo : CardIssueRequest
+    public class WorkDataMorMamInfo : Mor_Mam
     {
         public WorkDataMorMamInfo()
         {
