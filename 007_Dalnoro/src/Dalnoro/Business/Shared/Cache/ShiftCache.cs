@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Dalnoro.ExternalResources.Language.Messages;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared.CacheManagment;
 
