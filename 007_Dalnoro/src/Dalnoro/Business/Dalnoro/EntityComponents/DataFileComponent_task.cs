@@ -1,4 +1,3 @@
-using Dalnoro.Business.Dalnoro.Component;
 using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Common;
 using Dalnoro.Data;
@@ -94,7 +93,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 return res;
             }
 
-            ComposerComponent head = new ComposerComponent(Context, Session);
+            ComposerComponent head = new ComposerComponent(Database, Session);
             List<DataFile> dataFileList = new List<DataFile>();
             byte[] singleRecordData;
 

@@ -6,21 +6,13 @@ using System.Data.Entity;
 using Dalnoro.Data;
 using Dalnoro.Common;
 using Dalnoro.SharedConcepts;
-using Dalnoro.Common.CommonLibrary;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
-using Dalnoro.Framework.BusinessBase.Dalnoro.CustomConcepts;
-using Dalnoro.Framework.BusinessBase.Dalnoro.Security;
 using Dalnoro.Framework.BusinessBase.Dalnoro;
-using Dalnoro.Framework.BusinessBase.Dalnoro.DataLink;
-using Dalnoro.ExternalResouces.Dalnoro.Helpers;
-using Dalnoro.Business.Base.DalnoroBusiness;
 using Dalnoro.Business.Shared.Cache;
 using System;
 using MD.PersianDateTime;
-using Dalnoro.ServiceShared.Dalnoro.CustomExceptions;
 using Dalnoro.Business.Dalnoro.Dto;
 using System.Transactions;
-using Dalnoro.Business.DalnoroSecurity;
 using LinqKit;
 using ChangeTypesForLog = Dalnoro.SharedConcepts.DalnoroDefinitions.ChangeTypesForLog;
 using OperationResultStatus = Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus;
@@ -80,8 +72,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
 
             //  ذخیره شیفت های کاری جدید
-            var businessObject = new LogChangeDataBusinessObject(unitOfWork, CurrentOperation);
-            var empShiftBO = new EmpShiftBusinessObject(unitOfWork);
+            var businessObject = new LogChangeDataBusinessObject(Database, CurrentOperation);
+            var empShiftBO = new EmpShiftBusinessObject(Database);
             // RequiresNew opens a transaction of its own, apart from any ambient one. If Save
             // throws, Complete is never reached and every add and log in the scope is rolled back.
             using (TransactionScope trans = new TransactionScope(TransactionScopeOption.RequiresNew))
@@ -94,7 +86,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     businessObject.AddNewLog(item, ChangeTypesForLog.Edit);
                 }
 
-                int count = unitOfWork.Save();
+                int count = Database.Save();
                 trans.Complete();
             }
             return listImport;
@@ -118,7 +110,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal List<EmpShift> QueryShifts(Expression<Func<EmpShift, bool>> predicate, List<string> includes = null)
         {
-            return new EmpShiftBusinessObject(unitOfWork).GetAll(predicate.Expand(), includes).ToList();
+            return new EmpShiftBusinessObject(Database).GetAll(predicate.Expand(), includes).ToList();
         }
 
         internal List<EmpShift> QueryShiftsForTenant(Expression<Func<EmpShift, bool>> predicate, bool lockObj, List<string> includes = null, bool useCache = true)

@@ -3,25 +3,18 @@ using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.Business.Shared.Logic;
 using Dalnoro.Common;
-using Dalnoro.Common.Threags;
 using Dalnoro.Data.Repositories;
 using Dalnoro.Data.Shared;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.SharedDefinitions;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.SharedConcepts.VmDefinition;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using System.Transactions;
 using MD.PersianDateTime;
-using Dalnoro.ExternalResouces;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using ServiceShared;
 using Newtonsoft.Json;
-using Dalnoro.Framework.BusinessBase.BaseComponent;
-using Dalnoro.ServiceShared.Dto.Common;
-using EnumManager = Dalnoro.SharedConcepts.SharedDefinitions.EnumManager;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -87,11 +80,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 newDalnoroList.Add(temp);
                 dalnoroUserRepository.Update(newDalnoroList);
 
-                var logRepository = CurrentSharedRepositoryFactory.CreateLogChangeDataRepository();
+                var logRepository = SharedRepoFactory.CreateLogChangeDataRepository();
                 var logEntity = new List<NewDalnoroUser>();
                 logEntity.Add(temp);
 
-                logRepository.InsertNewLog(logEntity, ChangeTypesForLog.NewDalnoroUser, this.CurrentCallSharedParameter);
+                logRepository.InsertNewLog(logEntity, ChangeTypesForLog.NewDalnoroUser, this.SharedParameter);
 
                 transactionOption.Complete();
             }
@@ -131,7 +124,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
 
 
-            var dalnoroRepo = this.CurrentDalnoroRepositoryFacroty.CreateDalnoroUserRepository(this.CurrentCallSharedParameter);
+            var dalnoroRepo = this.CurrentDalnoroRepositoryFacroty.CreateDalnoroUserRepository(this.SharedParameter);
             dalnoroRepo.Delete(userId);
 
         }
@@ -178,7 +171,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
 
 
-            var dalnoroUserRepo = this.CurrentDalnoroRepositoryFacroty.CreateNewDalnoroUserRepository(this.CurrentCallSharedParameter);
+            var dalnoroUserRepo = this.CurrentDalnoroRepositoryFacroty.CreateNewDalnoroUserRepository(this.SharedParameter);
             var done = dalnoroUserRepo.UpdateIsUserActive(activeList);
 
 

@@ -2,16 +2,10 @@ using System;
 using System.Linq;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.Operations;
-using Dalnoro.Common.List.Paging;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Business.Dalnoro.Tables;
 using DalnoroCommonDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Transactions;
-using Dalnoro.SharedConcepts.ComplexDataTypes.AccountResource;
-using Dalnoro.Common.List;
-using Dalnoro.Common.PersianDateTime;
 using LinqKit;
 using System.Linq.Expressions;
 using System.Data.Entity;
@@ -68,8 +62,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 return predicate;
             }
 
-            using (AccountComponent accountComponent = new AccountComponent(this.UserInfo, this.DbContext))
-            using (BranchComponent branchComponent = new BranchComponent(this.UserInfo, this.DbContext))
+            using (AccountComponent accountComponent = new AccountComponent(this.SharedParameter, this.Database))
+            using (BranchComponent branchComponent = new BranchComponent(this.SharedParameter, this.Database))
             {
                 UserCache cachedUser = accountComponent.GetUserCache();
                 BranchCache cachedBranch = branchComponent.SearchCachedBranches(row => row.BranchCode == cachedUser.BranchCode).FirstOrDefault();
@@ -98,8 +92,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 return new Criteria<PayStructure>();
             }
 
-            using (AccountComponent accountComponent = new AccountComponent(this.UserInfo, this.DbContext))
-            using (BranchComponent branchComponent = new BranchComponent(this.UserInfo, this.DbContext))
+            using (AccountComponent accountComponent = new AccountComponent(this.SharedParameter, this.Database))
+            using (BranchComponent branchComponent = new BranchComponent(this.SharedParameter, this.Database))
             {
                 UserCache cachedUser = accountComponent.GetUserCache();
                 BranchCache cachedBranch = branchComponent.SearchCachedBranches(row => row.BranchCode == cachedUser.BranchCode).FirstOrDefault();
