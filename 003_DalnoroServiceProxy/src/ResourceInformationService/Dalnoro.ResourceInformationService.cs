@@ -741,13 +741,5 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
             return base.Channel.MorMamGetListForDailyMorMamOverlappedWithIntervalWithCardFilterAsync(predicate, startDate, endDate, cardNumbers);
         }
         
-        /// <summary>
-        /// بازگشت لیست کاردکس یک کارمند
-        /// </summary>
-        public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoKardex> MorMamGetKardex(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, Nullable<System.DateTime> startDate, Nullable<System.DateTime> endDate) {
-            // startDate and endDate are nullable and are sent as null when omitted. Unlike the
-            // other calls, this one has no asynchronous counterpart in this file.
-            return base.Channel.MorMamGetKardex(predicate, startDate, endDate);
-        }
     }
 }

@@ -7,440 +7,359 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ServiceModel.ServiceContractAttribute(ConfigurationName="ResourceInformationService.IResourceInformationService")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.contracts.example/IResourceInformationService", ConfigurationName="ResourceInformationService.IResourceInformationService")]
     public partial interface IResourceInformationService {
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetListForOversLimitation", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetListForOversLimitationRespo" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForOversLimitation", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForOversLimitationRespo" +
             "nse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<List<DtoEmployeeOversLimitation>> EmployeeGetListForOversLimitationAsync(ServicePredicateBuilder<DtoEmployee> predicate);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetCountForOversLimitation", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetCountForOversLimitationRespo" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForOversLimitation", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForOversLimitationRespo" +
             "nse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         int EmployeeGetCountForOversLimitation(ServicePredicateBuilder<DtoEmployee> predicate);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetCountForOversLimitation", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetCountForOversLimitationRespo" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForOversLimitation", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForOversLimitationRespo" +
             "nse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<int> EmployeeGetCountForOversLimitationAsync(ServicePredicateBuilder<DtoEmployee> predicate);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeSaveForOversLimitation", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeSaveForOversLimitationRespons" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForOversLimitation", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForOversLimitationRespons" +
             "e")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         bool EmployeeSaveForOversLimitation(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeOversLimitation> itemsForSave);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeSaveForOversLimitation", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeSaveForOversLimitationRespons" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForOversLimitation", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForOversLimitationRespons" +
             "e")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<bool> EmployeeSaveForOversLimitationAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeOversLimitation> itemsForSave);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForOversLimitation", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForOversLimitati" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForOversLimitation", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForOversLimitati" +
             "onResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         bool EmployeeBulkSaveForOversLimitation(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForOversLimitation", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForOversLimitati" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForOversLimitation", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForOversLimitati" +
             "onResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<bool> EmployeeBulkSaveForOversLimitationAsync(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetListForFixKar", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetListForFixKarResponse" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForFixKar", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForFixKarResponse" +
             "")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         List<DtoEmployeeFixKar> EmployeeGetListForFixKar(ServicePredicateBuilder<DtoEmployee> predicate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetListForFixKar", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetListForFixKarResponse" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForFixKar", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForFixKarResponse" +
             "")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<List<DtoEmployeeFixKar>> EmployeeGetListForFixKarAsync(ServicePredicateBuilder<DtoEmployee> predicate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetCountForFixKar", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetCountForFixKarRespo" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForFixKar", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForFixKarRespo" +
             "nse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         int EmployeeGetCountForFixKar(ServicePredicateBuilder<DtoEmployee> predicate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetCountForFixKar", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetCountForFixKarRespo" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForFixKar", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForFixKarRespo" +
             "nse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<int> EmployeeGetCountForFixKarAsync(ServicePredicateBuilder<DtoEmployee> predicate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeSaveForFixKar", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeSaveForFixKarResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForFixKar", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForFixKarResponse")]
         bool EmployeeSaveForFixKar(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeFixKar> itemsForSave);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeSaveForFixKar", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeSaveForFixKarResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForFixKar", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForFixKarResponse")]
         System.Threading.Tasks.Task<bool> EmployeeSaveForFixKarAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeFixKar> itemsForSave);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForFixKar", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForFixKarResp" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForFixKar", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForFixKarResp" +
             "onse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         bool EmployeeBulkSaveForFixKar(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForFixKar", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForFixKarResp" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForFixKar", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForFixKarResp" +
             "onse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<bool> EmployeeBulkSaveForFixKarAsync(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetListForPeldavia", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetListForPeldaviaResponse" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForPeldavia", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForPeldaviaResponse" +
             "")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         List<DtoEmployeePeldavia> EmployeeGetListForPeldavia(ServicePredicateBuilder<DtoEmployee> predicate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetListForPeldavia", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetListForPeldaviaResponse" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForPeldavia", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForPeldaviaResponse" +
             "")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<List<DtoEmployeePeldavia>> EmployeeGetListForPeldaviaAsync(ServicePredicateBuilder<DtoEmployee> predicate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetPeldaviaHistory", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetPeldaviaHistoryRespons" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetPeldaviaHistory", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetPeldaviaHistoryRespons" +
             "e")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeePeldaviaHistory> EmployeeGetPeldaviaHistory(int employeeNumber);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetPeldaviaHistory", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetPeldaviaHistoryRespons" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetPeldaviaHistory", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetPeldaviaHistoryRespons" +
             "e")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeePeldaviaHistory>> EmployeeGetPeldaviaHistoryAsync(int employeeNumber);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetCountForPeldavia", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetCountForPeldaviaRespons" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForPeldavia", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForPeldaviaRespons" +
             "e")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         int EmployeeGetCountForPeldavia(ServicePredicateBuilder<DtoEmployee> predicate);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetCountForPeldavia", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetCountForPeldaviaRespons" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForPeldavia", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForPeldaviaRespons" +
             "e")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<int> EmployeeGetCountForPeldaviaAsync(ServicePredicateBuilder<DtoEmployee> predicate);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeSaveForPeldavia", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeSaveForPeldaviaResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForPeldavia", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForPeldaviaResponse")]
         bool EmployeeSaveForPeldavia(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeePeldavia> itemsForSave);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeSaveForPeldavia", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeSaveForPeldaviaResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForPeldavia", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForPeldaviaResponse")]
         System.Threading.Tasks.Task<bool> EmployeeSaveForPeldaviaAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeePeldavia> itemsForSave);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForPeldavia", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForPeldaviaRespo" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForPeldavia", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForPeldaviaRespo" +
             "nse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         bool EmployeeBulkSaveForPeldavia(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForPeldavia", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForPeldaviaRespo" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForPeldavia", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForPeldaviaRespo" +
             "nse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<bool> EmployeeBulkSaveForPeldaviaAsync(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetListForFloatingInformati" +
-            "on", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetListForFloatingInformati" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForFloatingInformati" +
+            "on", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForFloatingInformati" +
             "onResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         List<DtoEmployeeFloatingInformation> EmployeeGetListForFloatingInformation(ServicePredicateBuilder<DtoEmployee> predicate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetListForFloatingInformati" +
-            "on", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetListForFloatingInformati" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForFloatingInformati" +
+            "on", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForFloatingInformati" +
             "onResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<List<DtoEmployeeFloatingInformation>> EmployeeGetListForFloatingInformationAsync(ServicePredicateBuilder<DtoEmployee> predicate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetCountForFloatingInforma" +
-            "tion", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetCountForFloatingInforma" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForFloatingInforma" +
+            "tion", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForFloatingInforma" +
             "tionResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         int EmployeeGetCountForFloatingInformation(ServicePredicateBuilder<DtoEmployee> predicate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetCountForFloatingInforma" +
-            "tion", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetCountForFloatingInforma" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForFloatingInforma" +
+            "tion", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForFloatingInforma" +
             "tionResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<int> EmployeeGetCountForFloatingInformationAsync(ServicePredicateBuilder<DtoEmployee> predicate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeSaveForFloatingInformation" +
-            "", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeSaveForFloatingInformationRes" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForFloatingInformation" +
+            "", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForFloatingInformationRes" +
             "ponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         bool EmployeeSaveForFloatingInformation(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeFloatingInformation> itemsForSave);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeSaveForFloatingInformation" +
-            "", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeSaveForFloatingInformationRes" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForFloatingInformation" +
+            "", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForFloatingInformationRes" +
             "ponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<bool> EmployeeSaveForFloatingInformationAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeFloatingInformation> itemsForSave);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForFloatingInforma" +
-            "tion", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForFloatingInforma" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForFloatingInforma" +
+            "tion", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForFloatingInforma" +
             "tionResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         bool EmployeeBulkSaveForFloatingInformation(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForFloatingInforma" +
-            "tion", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForFloatingInforma" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForFloatingInforma" +
+            "tion", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForFloatingInforma" +
             "tionResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<bool> EmployeeBulkSaveForFloatingInformationAsync(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetListForFloatingType", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetListForFloatin" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForFloatingType", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForFloatin" +
             "gTypeResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         List<DtoEmployeeFloatingType> EmployeeGetListForFloatingType(ServicePredicateBuilder<DtoEmployee> predicate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetListForFloatingType", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetListForFloatin" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForFloatingType", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForFloatin" +
             "gTypeResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<List<DtoEmployeeFloatingType>> EmployeeGetListForFloatingTypeAsync(ServicePredicateBuilder<DtoEmployee> predicate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetCountForFloatingType", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetCountForFloati" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForFloatingType", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForFloati" +
             "ngTypeResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         int EmployeeGetCountForFloatingType(ServicePredicateBuilder<DtoEmployee> predicate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetCountForFloatingType", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetCountForFloati" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForFloatingType", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForFloati" +
             "ngTypeResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<int> EmployeeGetCountForFloatingTypeAsync(ServicePredicateBuilder<DtoEmployee> predicate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeSaveForFloatingType", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeSaveForFloatingType" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForFloatingType", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForFloatingType" +
             "Response")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         bool EmployeeSaveForFloatingType(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeFloatingType> itemsForSave);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeSaveForFloatingType", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeSaveForFloatingType" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForFloatingType", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForFloatingType" +
             "Response")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<bool> EmployeeSaveForFloatingTypeAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeFloatingType> itemsForSave);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForFloatingType"+
-            "", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForFloatingType"+
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForFloatingType"+
+            "", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForFloatingType"+
             "Response")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         bool EmployeeBulkSaveForFloatingType(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForFloatingType"+
-            "", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForFloatingType"+
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForFloatingType"+
+            "", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForFloatingType"+
             "Response")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<bool> EmployeeBulkSaveForFloatingTypeAsync(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetListForMazadAndKasrEst" +
-            "h", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetListForMazadAndKasrEst" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForMazadAndKasrEst" +
+            "h", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForMazadAndKasrEst" +
             "hResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         List<DtoEmployeeMazadAndKasrEsth> EmployeeGetListForMazadAndKasrEsth(ServicePredicateBuilder<DtoEmployee> predicate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetListForMazadAndKasrEst" +
-            "h", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetListForMazadAndKasrEst" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForMazadAndKasrEst" +
+            "h", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForMazadAndKasrEst" +
             "hResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<List<DtoEmployeeMazadAndKasrEsth>> EmployeeGetListForMazadAndKasrEsthAsync(ServicePredicateBuilder<DtoEmployee> predicate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetCountForMazadAndKasrE" +
-            "sth", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetCountForMazadAndKasrE" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForMazadAndKasrE" +
+            "sth", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForMazadAndKasrE" +
             "sthResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         int EmployeeGetCountForMazadAndKasrEsth(ServicePredicateBuilder<DtoEmployee> predicate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetCountForMazadAndKasrE" +
-            "sth", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetCountForMazadAndKasrE" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForMazadAndKasrE" +
+            "sth", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForMazadAndKasrE" +
             "sthResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<int> EmployeeGetCountForMazadAndKasrEsthAsync(ServicePredicateBuilder<DtoEmployee> predicate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeSaveForMazadAndKasrEsth"+
-            "", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeSaveForMazadAndKasrEsth"+
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForMazadAndKasrEsth"+
+            "", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForMazadAndKasrEsth"+
             "Response")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         bool EmployeeSaveForMazadAndKasrEsth(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeMazadAndKasrEsth> itemsForSave);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeSaveForMazadAndKasrEsth"+
-            "", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeSaveForMazadAndKasrEsth"+
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForMazadAndKasrEsth"+
+            "", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForMazadAndKasrEsth"+
             "Response")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<bool> EmployeeSaveForMazadAndKasrEsthAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeMazadAndKasrEsth> itemsForSave);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForMazadAndKasrE" +
-            "sth", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForMazadAndKasrE" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForMazadAndKasrE" +
+            "sth", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForMazadAndKasrE" +
             "sthResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         bool EmployeeBulkSaveForMazadAndKasrEsth(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForMazadAndKasrE" +
-            "sth", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForMazadAndKasrE" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForMazadAndKasrE" +
+            "sth", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForMazadAndKasrE" +
             "sthResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<bool> EmployeeBulkSaveForMazadAndKasrEsthAsync(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetListForProductivityAn" +
-            "dKasrEsth", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetListForProductivityAn" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForProductivityAn" +
+            "dKasrEsth", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForProductivityAn" +
             "dKasrEsthResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         List<DtoEmployeeProductivityAndKasrEsth> EmployeeGetListForProductivityAndKasrEsth(ServicePredicateBuilder<DtoEmployee> predicate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetListForProductivityAn" +
-            "dKasrEsth", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetListForProductivityAn" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForProductivityAn" +
+            "dKasrEsth", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForProductivityAn" +
             "dKasrEsthResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<List<DtoEmployeeProductivityAndKasrEsth>> EmployeeGetListForProductivityAndKasrEsthAsync(ServicePredicateBuilder<DtoEmployee> predicate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetCountForProductivit" +
-            "yAndKasrEsth", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetCountForProductivit" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForProductivit" +
+            "yAndKasrEsth", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForProductivit" +
             "yAndKasrEsthResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         int EmployeeGetCountForProductivityAndKasrEsth(ServicePredicateBuilder<DtoEmployee> predicate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetCountForProductivit" +
-            "yAndKasrEsth", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetCountForProductivit" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForProductivit" +
+            "yAndKasrEsth", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForProductivit" +
             "yAndKasrEsthResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<int> EmployeeGetCountForProductivityAndKasrEsthAsync(ServicePredicateBuilder<DtoEmployee> predicate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeSaveForProductivityAndK" +
-            "asrEsth", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeSaveForProductivityAndK" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForProductivityAndK" +
+            "asrEsth", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForProductivityAndK" +
             "asrEsthResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         bool EmployeeSaveForProductivityAndKasrEsth(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeProductivityAndKasrEsth> itemsForSave);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeSaveForProductivityAndK" +
-            "asrEsth", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeSaveForProductivityAndK" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForProductivityAndK" +
+            "asrEsth", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForProductivityAndK" +
             "asrEsthResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<bool> EmployeeSaveForProductivityAndKasrEsthAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeProductivityAndKasrEsth> itemsForSave);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForProductivity" +
-            "AndKasrEsth", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForProductivity" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForProductivity" +
+            "AndKasrEsth", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForProductivity" +
             "AndKasrEsthResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         bool EmployeeBulkSaveForProductivityAndKasrEsth(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForProductivity" +
-            "AndKasrEsth", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForProductivity" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForProductivity" +
+            "AndKasrEsth", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForProductivity" +
             "AndKasrEsthResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<bool> EmployeeBulkSaveForProductivityAndKasrEsthAsync(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetListForEstehSaveMain"+
-            "", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetListForEstehSaveMain"+
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForEstehSaveMain"+
+            "", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForEstehSaveMain"+
             "Response")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         List<DtoEmployeeEstehSave> EmployeeGetListForEstehSaveMain(ServicePredicateBuilder<DtoEmployee> predicate);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetListForEstehSaveMain"+
-            "", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetListForEstehSaveMain"+
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForEstehSaveMain"+
+            "", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForEstehSaveMain"+
             "Response")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<List<DtoEmployeeEstehSave>> EmployeeGetListForEstehSaveMainAsync(ServicePredicateBuilder<DtoEmployee> predicate);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetCountForEstehSaveMain" +
-            "", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetCountForEstehSaveMain" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForEstehSaveMain" +
+            "", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForEstehSaveMain" +
             "Response")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         int EmployeeGetCountForEstehSaveMain(ServicePredicateBuilder<DtoEmployee> predicate);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetCountForEstehSaveMain" +
-            "", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetCountForEstehSaveMain" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForEstehSaveMain" +
+            "", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForEstehSaveMain" +
             "Response")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<int> EmployeeGetCountForEstehSaveMainAsync(ServicePredicateBuilder<DtoEmployee> predicate);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeSaveForEstehSaveMain", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeSaveForEstehSa" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForEstehSaveMain", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForEstehSa" +
             "veMainResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         bool EmployeeSaveForEstehSaveMain(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeEstehSave> itemsForSave);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeSaveForEstehSaveMain", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeSaveForEstehSa" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForEstehSaveMain", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForEstehSa" +
             "veMainResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<bool> EmployeeSaveForEstehSaveMainAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeEstehSave> itemsForSave);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForEstehSaveMai" +
-            "n", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForEstehSaveMai" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForEstehSaveMai" +
+            "n", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForEstehSaveMai" +
             "nResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         bool EmployeeBulkSaveForEstehSaveMain(ServicePredicateBuilder<DtoEmployee> predicate, int esteSaveValue);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForEstehSaveMai" +
-            "n", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForEstehSaveMai" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForEstehSaveMai" +
+            "n", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForEstehSaveMai" +
             "nResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<bool> EmployeeBulkSaveForEstehSaveMainAsync(ServicePredicateBuilder<DtoEmployee> predicate, int esteSaveValue);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetListForJobran", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetListForJobranRes" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForJobran", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForJobranRes" +
             "ponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         List<DtoEmployeeJobran> EmployeeGetListForJobran(ServicePredicateBuilder<DtoEmployee> predicate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetListForJobran", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetListForJobranRes" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForJobran", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForJobranRes" +
             "ponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<List<DtoEmployeeJobran>> EmployeeGetListForJobranAsync(ServicePredicateBuilder<DtoEmployee> predicate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetCountForJobran", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetCountForJobran" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForJobran", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForJobran" +
             "Response")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         int EmployeeGetCountForJobran(ServicePredicateBuilder<DtoEmployee> predicate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetCountForJobran", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetCountForJobran" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForJobran", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForJobran" +
             "Response")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<int> EmployeeGetCountForJobranAsync(ServicePredicateBuilder<DtoEmployee> predicate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeSaveForJobran", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeSaveForJobranRe" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForJobran", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForJobranRe" +
             "sponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         bool EmployeeSaveForJobran(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeJobran> itemsForSave);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeSaveForJobran", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeSaveForJobranRe" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForJobran", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForJobranRe" +
             "sponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<bool> EmployeeSaveForJobranAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeJobran> itemsForSave);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForJobran", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForJobr" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForJobran", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForJobr" +
             "anResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         bool EmployeeBulkSaveForJobran(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForJobran", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForJobr" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForJobran", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForJobr" +
             "anResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<bool> EmployeeBulkSaveForJobranAsync(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetListForEndDate", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetListForEndDa" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForEndDate", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForEndDa" +
             "teResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         List<DtoEmployeeEndDate> EmployeeGetListForEndDate(ServicePredicateBuilder<DtoEmployee> predicate);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetListForEndDate", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetListForEndDa" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForEndDate", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetListForEndDa" +
             "teResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<List<DtoEmployeeEndDate>> EmployeeGetListForEndDateAsync(ServicePredicateBuilder<DtoEmployee> predicate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetCountForEndDate", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetCountForEn" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForEndDate", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForEn" +
             "dDateResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         int EmployeeGetCountForEndDate(ServicePredicateBuilder<DtoEmployee> predicate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeGetCountForEndDate", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeGetCountForEn" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForEndDate", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeGetCountForEn" +
             "dDateResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<int> EmployeeGetCountForEndDateAsync(ServicePredicateBuilder<DtoEmployee> predicate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeSaveForEndDate", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeSaveForEndD" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForEndDate", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForEndD" +
             "ateResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         bool EmployeeSaveForEndDate(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeEndDate> itemsForSave);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeSaveForEndDate", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeSaveForEndD" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForEndDate", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeSaveForEndD" +
             "ateResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<bool> EmployeeSaveForEndDateAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeEndDate> itemsForSave);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForEndDate", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForEn" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForEndDate", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForEn" +
             "dDateResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         bool EmployeeBulkSaveForEndDate(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForEndDate", ReplyAction="http://tempuri.org/IResourceInformationService/EmployeeBulkSaveForEn" +
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForEndDate", ReplyAction="http://www.contracts.example/IResourceInformationService/IResourceInformationService/EmployeeBulkSaveForEn" +
             "dDateResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<bool> EmployeeBulkSaveForEndDateAsync(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate);
     }
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

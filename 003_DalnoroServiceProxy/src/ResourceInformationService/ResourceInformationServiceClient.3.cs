@@ -1,15 +1,10 @@
 namespace Dalnoro.ServiceProxy.ResourceInformationService {
     public partial class ResourceInformationServiceClient : System.ServiceModel.ClientBase<IResourceInformationService>, IResourceInformationService {
 
-        /// <summary>
-        /// Every method in this class forwards its arguments unchanged to Channel, the proxy that
-        /// ClientBase creates for IResourceInformationService. The client itself adds no
-        /// validation, defaults or retries. Any rule about ranges, nulls or empty lists is enforced
-        /// only on the far side of the call.
-        /// </summary>
-        public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoKardex>> MorMamGetKardexAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.Nullable<System.DateTime> startDate, System.Nullable<System.DateTime> endDate) {
-            return Channel.MorMamGetKardexAsync(predicate, startDate, endDate);
-        }
+        // Every method in this class forwards its arguments unchanged to Channel, the proxy that
+        // ClientBase creates for IResourceInformationService. The client itself adds no
+        // validation, defaults or retries. Any rule about ranges, nulls or empty lists is enforced
+        // only on the far side of the call.
 
         /// <summary>
         /// The blocking and task-based variants of each operation share the same parameter list and
@@ -53,50 +48,6 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoKardexSummaryInformation>> MorMamGetKardexSummaryInformationAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate) {
             return Channel.MorMamGetKardexSummaryInformationAsync(predicate, startDate, endDate);
-        }
-
-        /// <summary>
-        /// employeeNumbers is serialized as sent. A null list and an empty list are distinct values
-        /// on the wire, and which one the service accepts is decided there, not here.
-        /// </summary>
-        public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation> MorMamGetRemainKardexAtSpecificDate(System.Collections.Generic.List<int> employeeNumbers, System.DateTime date) {
-            return Channel.MorMamGetRemainKardexAtSpecificDate(employeeNumbers, date);
-        }
-
-        public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation>> MorMamGetRemainKardexAtSpecificDateAsync(System.Collections.Generic.List<int> employeeNumbers, System.DateTime date) {
-            return Channel.MorMamGetRemainKardexAtSpecificDateAsync(employeeNumbers, date);
-        }
-
-        /// <summary>
-        /// This overload carries no date, so the date the remainder is computed for is chosen by
-        /// the service rather than by the caller.
-        /// </summary>
-        public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation> MorMamGetRemainKardex(System.Collections.Generic.List<int> employeeNumbers) {
-            return Channel.MorMamGetRemainKardex(employeeNumbers);
-        }
-
-        public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation>> MorMamGetRemainKardexAsync(System.Collections.Generic.List<int> employeeNumbers) {
-            return Channel.MorMamGetRemainKardexAsync(employeeNumbers);
-        }
-
-        public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation> MorMamGetRemainKardexAtSpecificDateForPredicate(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime date) {
-            return Channel.MorMamGetRemainKardexAtSpecificDateForPredicate(predicate, date);
-        }
-
-        public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation>> MorMamGetRemainKardexAtSpecificDateForPredicateAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime date) {
-            return Channel.MorMamGetRemainKardexAtSpecificDateForPredicateAsync(predicate, date);
-        }
-
-        /// <summary>
-        /// minValueTotalMinute and maxValueTotalMinute are nullable ints and travel as null when
-        /// unset. The names express the bounds in minutes.
-        /// </summary>
-        public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation> MorMamGetRemainKardexWithMinAndMaxFilter(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime date, System.Nullable<int> minValueTotalMinute, System.Nullable<int> maxValueTotalMinute) {
-            return Channel.MorMamGetRemainKardexWithMinAndMaxFilter(predicate, date, minValueTotalMinute, maxValueTotalMinute);
-        }
-
-        public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation>> MorMamGetRemainKardexWithMinAndMaxFilterAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime date, System.Nullable<int> minValueTotalMinute, System.Nullable<int> maxValueTotalMinute) {
-            return Channel.MorMamGetRemainKardexWithMinAndMaxFilterAsync(predicate, date, minValueTotalMinute, maxValueTotalMinute);
         }
 
         /// <summary>
