@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 using WorkFlows.Model;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 
 namespace Dalnoro.SharedConcepts.DtoMobile {
    public class DtoMobileRequest : BaseCls {
@@ -28,7 +29,7 @@ namespace Dalnoro.SharedConcepts.DtoMobile {
                return this.cardTitle;
             } else {
                // Traffic cards always get this fixed title, even for a cancel action.
-               if(this.WF_CardType == (int)DalnoroDefinitions.WF.TypeEnum.TerddodActionType) {   //کارت تردد
+               if(this.WF_CardType == (int)DalnoroDefinitions.WF.WFCardTypeEnum.DataFile) {   //کارت تردد
                   return "اضافه کار تردد";
                } else if(this.ActionId == DalnoroDefinitions.WF.ActionEnum.Cancel) {
                   // For a cancel this stores the cancel prefix in the field but still returns an
@@ -67,9 +68,7 @@ namespace Dalnoro.SharedConcepts.DtoMobile {
                PersianEndDate = tmpPersianEndDate;
             } else {
                endDateVal = this.EndDate;
-               // Convert.ToInt32 throws if the numeric string does not fit an int or is not all
-               // digits.
-               PersianEndDate = Convert.ToInt32(endDateVal.ToPersianDateStringNumeric());
+               PersianEndDate = endDateVal.Value.ToPersianDateInt();
             }
             return PersianEndDate;
          }
