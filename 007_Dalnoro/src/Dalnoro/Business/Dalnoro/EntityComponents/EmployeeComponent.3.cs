@@ -9,15 +9,9 @@ using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Data;
-using Dalnoro.SharedConcepts.Business;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Common.Utility;
-using Dalnoro.Common.Utility.ElectronicMonitoring;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
-using Dalnoro.Framework.BusinessBase.Utilities;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.Framework.BusinessBase.Utilities.ServiceToComponentInteractions;
-using Dalnoro.SharedConcepts.Predicate.Criteria;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -111,7 +105,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             List<EmployeeCache> cachedEmployees = GetEmployeesFromCacheV2(employeeNumbers);
             // The history component shares this component's UnitOfWork and CurrentUser, so it runs
             // in the same unit of work and under the same user.
-            return new EmployeePeldaviaHistoryComponent(UnitOfWork, CurrentUser).GetPeldaviaHistory(employeeNumber);
+            return new EmployeePeldaviaHistoryComponent(Database, SharedParameter).GetPeldaviaHistory(employeeNumber);
         }
 
         #endregion

@@ -3,31 +3,16 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Data.Entity;
-using Dalnoro.Business.Shared.Classes;
-using Dalnoro.Framework.EntityFramework;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Common;
-using Dalnoro.Common.Priority;
-using PersianUtilities = Dalnoro.Common.PersianUtilities;
 using Dalnoro.Data;
-using Dalnoro.Common.Entity;
-using Dalnoro.Business.ExternalResouces;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.BaseClasses;
 
-using Dalnoro.SharedConcepts.BaseClasses.Components;
-using Dalnoro.Common.GenericCriteria;
-using Dalnoro.Business.MyTranslations;
-using Dalnoro.GeneralResults.Dalnoro.Serialization;
-using Dalnoro.GeneralResults.Serialization;
 using Dalnoro.Business.Shared;
-using GeneralResults;
-using Dalnoro.SharedConcepts.OperationResults;
 using Dalnoro.Business.Shared.Cache;
 using LinqKit;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
-using Dalnoro.GeneralResults.Dalnoro;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -50,7 +35,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 throw new OperationResultException((ushort)OperationResultStatus.ParameterCanNotBeNull);
             }
 
-            var businessObject = new EmpGrpBusinessObject((UnitOfWork)this.UnitOfWork);
+            var businessObject = new EmpGrpBusinessObject((UnitOfWork)this.Database);
             // Both search methods require a current user and throw before any access lookup when
             // it is missing.
             Guid? currentUserId = (Guid?)this.CurrentUserId;
@@ -98,7 +83,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var getDat = predicate.ServicePredicateSerializerContract;
 
 
-            var businessObject = new EmpGrpBusinessObject((UnitOfWork)this.UnitOfWork);
+            var businessObject = new EmpGrpBusinessObject((UnitOfWork)this.Database);
             Guid? currentUserId = (Guid?)this.CurrentUserId;
             if (currentUserId == null)
                 throw new OperationResultException((ushort)OperationResultStatus.InvalidParameterValueSpecified);
@@ -154,7 +139,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// <returns></returns>
         internal List<EmpGrp> SearchEmpGrps(Expression<Func<EmpGrp, bool>> predicate, List<string> includes = null)
         {
-            var businessObject = new EmpGrpBusinessObject((UnitOfWork)this.UnitOfWork);
+            var businessObject = new EmpGrpBusinessObject((UnitOfWork)this.Database);
             // Expand inlines LinqKit sub-expressions so Entity Framework can translate the
             // predicate to SQL.
             return businessObject.SearchInDatabase(predicate.Expand(), includes).ToList();
@@ -164,7 +149,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal List<EmployeeGroupsInIntervalResult> GetEmployeeGroupsInInterval(List<int> filterEmpNos, int startDate, int endDate)
         {
-            var businessObject = new EmpGrpBusinessObject((UnitOfWork)this.UnitOfWork);
+            var businessObject = new EmpGrpBusinessObject((UnitOfWork)this.Database);
             return businessObject.GetEmployeeGroupsInInterval(filterEmpNos, startDate, endDate);
         }
         #endregion

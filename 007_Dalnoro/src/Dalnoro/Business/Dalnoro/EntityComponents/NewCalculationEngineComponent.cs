@@ -10,13 +10,10 @@ using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.Builders;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Business.Shared.Helpers;
 using MD.PersianDateTime;
-using Dalnoro.ServiceShared.HelperAndUtilities.BusinessSharedDto;
 using Singletons;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
@@ -46,9 +43,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // joint-branch option on.
             var reportIsByJointCutPersonel = ApplicationKeysHelper.AppJobReminderPosibility(DalnoroApplicationsKeys.ReportIsByJointCutPersonel) != 0;
 
-            if (CurrentCallSharedParameter.IsNotNull())
+            if (SharedParameter.IsNotNull())
             {
-                if (this.CurrentCallSharedParameter.CurrentOrganType.IsNotNull())
+                if (this.SharedParameter.CurrentOrganType.IsNotNull())
                 {
                     // When an organ type is set on the call, this flag comes from the
                     // ReportIsCutPersonel key instead, and the joint-branch key above no longer
@@ -114,7 +111,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             // The processor gets the same factories, call parameters, date range and ids as this
             // component, so the calculation covers exactly the employees listed above.
-            var instance = new EmployeeCalculationProcessor(DalnoroRepositoryFactory, SharedRepositoryFactory, CurrentCallSharedParameter, employeeIds, startDatePersian, endDatePersian, config);
+            var instance = new EmployeeCalculationProcessor(DalnoroRepoFactory, SharedRepoFactory, SharedParameter, employeeIds, startDatePersian, endDatePersian, config);
 
             var cardDatas = instance.ProcessCalculation();
             

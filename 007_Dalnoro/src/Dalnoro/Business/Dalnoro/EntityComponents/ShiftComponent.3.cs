@@ -4,12 +4,9 @@ using System.Text;
 using System.Linq.Expressions;
 using MD.PersianDateTime;
 using System.Transactions; 
-using Dalnoro.Common.Globalization;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Data;
-using Dalnoro.SharedConcepts.xmlExchangeFormats; 
 using KH = Dalnoro.Framework.BusinessBase.Dalnoro.Helpers;
-using Dalnoro.LinqKit;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
 using Singletons;
@@ -126,7 +123,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 actionText.Append(shiftBusinessObject.GetChanges(deleteFrom.ShiftNo)); 
                 string  objectsText = actionText.ToString(); 
 
-                int   logID= Context.Logger.LogFormAction(objectsText);
+                int   logID= Database.Logger.LogFormAction(objectsText);
                 trs.Complete();
             }
 
