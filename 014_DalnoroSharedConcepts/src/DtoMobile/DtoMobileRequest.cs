@@ -5,7 +5,7 @@ using WorkFlows.Model;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 
 namespace Dalnoro.SharedConcepts.DtoMobile {
-   public class DtoMobileRequest : BaseCls {
+   public partial class DtoMobileRequest : BaseCls {
 
       private string cardTitle;
 
@@ -79,32 +79,11 @@ namespace Dalnoro.SharedConcepts.DtoMobile {
       /// This is computed from StartTime on every read and its setter ignores input.
       /// </summary>
       public string StartTimeStr {
-         get => DalnoroDefinitions.WF.Time.IntTimeToStrTime(this.StartTime);
+         get => this.StartTime.ToTimeFormat();
          set { }
       }
       public int? EndTime { get; set; }
       public int Duration { get; set; }
-      /// <summary>
-      /// Every read runs CheckSpecialReg, which may rewrite the start time, duration, end date and
-      /// title texts through its ref arguments. Only the rewritten duration is returned, so
-      /// repeated reads repeat that work.
-      /// </summary>
-      public string DurationStr {
-         get {
-            var startTime = DalnoroDefinitions.WF.Time.IntTimeToStrTime(this.StartTime);
-            int DurationVal = this.Duration;
-            var strDuration = DurationVal.ToString();
-            var persianEndDate = string.Empty;
-            var fa_CardTitle = this.CardTitle;
-            DalnoroDefinitions.WF.Diagram.CheckSpecialReg(this.EndTime.GetValueOrDefault(), this.ManagerEmp_No, this.CurSection, this.PersianStartDate, ref startTime, DalnoroDefinitions.WF.Time.IntTimeToStrTime(this.EndTime), this.ActionId, ref strDuration, ref persianEndDate, ref fa_CardTitle, this.WF_CardType, this.IsDay, this.EndDate, this.IsWardenCheck, this.AttachmentCount);
-            // Both setters have empty bodies, so these two assignments leave no state behind.
-            this.DurationStr = fa_CardTitle;
-            this.StartTimeStr = startTime;
-            return strDuration;
-         }
-         set { }
-      }
-
       public bool? IsFinalApproved { get; set; }
       public bool? IsWardenCheck { get; set; }
       public DalnoroDefinitions.WF.AcceptCodeEnum AcceptCode { get; set; }
