@@ -24,23 +24,23 @@ namespace Dalnoro.Report.DtoReports
                     switch (item)
                     {
                         //اضافه کردن فیش
-                        case ReportLogDataFileTypeEnumeration.Add:
+                        case ReportLogDataFileTypeEnumeration.Insert:
                             title += "اضافه،";
                             break;
                         // اصلاح مدت
-                        case ReportLogDataFileTypeEnumeration.EditDuration:
+                        case ReportLogDataFileTypeEnumeration.ChangeDuration:
                             title += "اصلاح مدت،";
                             break;
                         //حذف فیش ماه قبل
-                        case ReportLogDataFileTypeEnumeration.DeletePreviousMonthDataFile:
+                        case ReportLogDataFileTypeEnumeration.ChangePrevDay:
                             title += "اصلاح تردد ماه قبل،";
                             break;
                         //اصلاح وضعیت
-                        case ReportLogDataFileTypeEnumeration.EditStatus:
+                        case ReportLogDataFileTypeEnumeration.ChangeStatus:
                             title += "اصلاح وضعیت،";
                             break;
                         //اصلاح زمان
-                        case ReportLogDataFileTypeEnumeration.EditTime:
+                        case ReportLogDataFileTypeEnumeration.ChangeTime:
                             title += "اصلاح زمان،";
                             break;
                         // حذف فیش
