@@ -2,9 +2,10 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 using WorkFlows.Model;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 
 namespace Dalnoro.SharedConcepts.DtoMobile {
-   public class DtoMobileRequest : BaseCls {
+   public partial class DtoMobileRequest : BaseCls {
 
       private string cardTitle;
 
@@ -28,7 +29,7 @@ namespace Dalnoro.SharedConcepts.DtoMobile {
                return this.cardTitle;
             } else {
                // Traffic cards always get this fixed title, even for a cancel action.
-               if(this.WF_CardType == (int)DalnoroDefinitions.WF.TypeEnum.TerddodActionType) {   //کارت تردد
+               if(this.WF_CardType == (int)DalnoroDefinitions.WF.WFCardTypeEnum.DataFile) {   //کارت تردد
                   return "اضافه کار تردد";
                } else if(this.ActionId == DalnoroDefinitions.WF.ActionEnum.Cancel) {
                   // For a cancel this stores the cancel prefix in the field but still returns an
@@ -67,9 +68,7 @@ namespace Dalnoro.SharedConcepts.DtoMobile {
                PersianEndDate = tmpPersianEndDate;
             } else {
                endDateVal = this.EndDate;
-               // Convert.ToInt32 throws if the numeric string does not fit an int or is not all
-               // digits.
-               PersianEndDate = Convert.ToInt32(endDateVal.ToPersianDateStringNumeric());
+               PersianEndDate = endDateVal.Value.ToPersianDateInt();
             }
             return PersianEndDate;
          }
@@ -80,32 +79,11 @@ namespace Dalnoro.SharedConcepts.DtoMobile {
       /// This is computed from StartTime on every read and its setter ignores input.
       /// </summary>
       public string StartTimeStr {
-         get => DalnoroDefinitions.WF.Time.IntTimeToStrTime(this.StartTime);
+         get => this.StartTime.ToTimeFormat();
          set { }
       }
       public int? EndTime { get; set; }
       public int Duration { get; set; }
-      /// <summary>
-      /// Every read runs CheckSpecialReg, which may rewrite the start time, duration, end date and
-      /// title texts through its ref arguments. Only the rewritten duration is returned, so
-      /// repeated reads repeat that work.
-      /// </summary>
-      public string DurationStr {
-         get {
-            var startTime = DalnoroDefinitions.WF.Time.IntTimeToStrTime(this.StartTime);
-            int DurationVal = this.Duration;
-            var strDuration = DurationVal.ToString();
-            var persianEndDate = string.Empty;
-            var fa_CardTitle = this.CardTitle;
-            DalnoroDefinitions.WF.Diagram.CheckSpecialReg(this.EndTime.GetValueOrDefault(), this.ManagerEmp_No, this.CurSection, this.PersianStartDate, ref startTime, DalnoroDefinitions.WF.Time.IntTimeToStrTime(this.EndTime), this.ActionId, ref strDuration, ref persianEndDate, ref fa_CardTitle, this.WF_CardType, this.IsDay, this.EndDate, this.IsWardenCheck, this.AttachmentCount);
-            // Both setters have empty bodies, so these two assignments leave no state behind.
-            this.DurationStr = fa_CardTitle;
-            this.StartTimeStr = startTime;
-            return strDuration;
-         }
-         set { }
-      }
-
       public bool? IsFinalApproved { get; set; }
       public bool? IsWardenCheck { get; set; }
       public DalnoroDefinitions.WF.AcceptCodeEnum AcceptCode { get; set; }
