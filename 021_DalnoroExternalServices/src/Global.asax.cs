@@ -49,7 +49,7 @@ namespace Dalnoro.ExternalServices
             //  Register for Global Parameter
             builderDependencyInjection.Register(context => new ServiceGlobalParameter()
             {
-                ApplicationType = ApplicationEnum.ExternalServices,
+                ApplicationType = ApplicationEnum.ExternalService,
                 UserSerial = new Guid("80b10bbe-603d-4ffb-ab68-2b6720ae0a6e"),
                 Username = "Admin"
             }).SingleInstance();

@@ -9,6 +9,7 @@ namespace Dalnoro.ExternalServices.Assets.Definitions {
 			RequestService = 1,
 			HumanResource = 2,
 			SelfService = 4,
+			DalnoroResource = 8,
 			CollectService = 16,
 			Payroll = 32,
 		}
