@@ -14,27 +14,27 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
     {
         #region Validate
 
-        // Checks if the part below a hundred is a valid second (0-59)
+        // Checks if the part below a thousand is a valid second (0-59)
         private static bool IsSecondPartValid(int timeDuration)
         {
-            var second = Math.Abs(timeDuration % 100);
+            var second = Math.Abs(timeDuration % 1000);
             return (second > 59 ? 1 : 0) == 0;
         }
 
-        // Checks if the part below a hundred is a valid minute (0-59)
+        // Checks if the part below a thousand is a valid minute (0-59)
         private static bool IsMinutePartValid(int timeDuration)
         {
-            var minute = Math.Abs(timeDuration % 100);
+            var minute = Math.Abs(timeDuration % 1000);
             return (minute > 59 ? 1 : 0) == 0;
         }
 
-        // Checks if time is valid (0-2359)
+        // Checks if time is valid (0-23999)
         public static bool IsTimeValid(int time)
         {
             // Rejects anything from 24:00 upward. A negative value with a valid minute part still
             // passes.
-            if (time%100 > 59) return false;
-            if (time/100 >= 24) return false;
+            if (time%1000 > 59) return false;
+            if (time/1000 >= 24) return false;
             return true;
         }
 
@@ -57,13 +57,13 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
         }
 
         /// <summary>
-        /// Converts hour*100+minute to total minutes, so 830 gives 510. It throws when the minute
+        /// Converts hour*1000+minute to total minutes, so 8030 gives 510. It throws when the minute
         /// part is 60 or more.
         /// </summary>
         public static int ConvertTimeDurationToMinutes(int timeDuration)
         {
             if (IsMinutePartValid(timeDuration))
-                return (timeDuration/100)*60 + (timeDuration%100);
+                return (timeDuration/1000)*60 + (timeDuration%1000);
 
             throw new ArgumentException("Time duration does not have valid format", "timeDuration");
         }
@@ -85,17 +85,17 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
         }
 
         /// <summary>
-        /// This is the inverse of the minutes conversion: 510 gives 830. Negative input gives
-        /// negative hour and minute parts, so -90 gives -130.
+        /// This is the inverse of the minutes conversion: 510 gives 8030. Negative input gives
+        /// negative hour and minute parts, so -90 gives -1030.
         /// </summary>
         public static int ConvertMinutesToTimeDuration(int minutes)
         {
-            return ((minutes / 60) * 100) + (minutes % 60);
+            return ((minutes / 60) * 1000) + (minutes % 60);
         }
 
         public static int ConvertMinutesToHour(this int minutes)
         {
-            return ((minutes / 60) * 100) + (minutes % 60);
+            return ((minutes / 60) * 1000) + (minutes % 60);
         }
 
         /// <summary>
@@ -114,14 +114,14 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
         }
 
         /// <summary>
-        /// Hour and minute keep the sign of the input. C# division truncates toward zero, so -130
+        /// Hour and minute keep the sign of the input. C# division truncates toward zero, so -1030
         /// gives [-1, -30].
         /// </summary>
         public static int[] ExtractHourAndMinute(int timeDuration)
         {
             var places = new int[2];
-            places[0] = timeDuration / 100; //Hour
-            places[1] = timeDuration % 100; //Minute
+            places[0] = timeDuration / 1000; //Hour
+            places[1] = timeDuration % 1000; //Minute
 
             return places;
         }
@@ -158,7 +158,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
         }
 
         /// <summary>
-        /// The hour part is padded to at least three digits, so 830 gives "008:30". The sign is
+        /// The hour part is padded to at least three digits, so 8030 gives "008:30". The sign is
         /// taken from the whole value.
         /// </summary>
         public static string ConvertTimeDurationToString(int timeDuration)
@@ -209,9 +209,9 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
             var isInRange = false;
             #region argument validation
 
-            var timeDurationToEvaluateMinute = Math.Abs(timeDurationToEvaluate%100);
-            var startTimeDurationMinute = Math.Abs(startTimeDuration%100);
-            var endTimeDurationMinute = Math.Abs(endTimeDuration%100);
+            var timeDurationToEvaluateMinute = Math.Abs(timeDurationToEvaluate%1000);
+            var startTimeDurationMinute = Math.Abs(startTimeDuration%1000);
+            var endTimeDurationMinute = Math.Abs(endTimeDuration%1000);
 
             if (timeDurationToEvaluateMinute < 0 || timeDurationToEvaluateMinute >= 60)
                 throw new ArgumentException("Time duration does not have valid format", "timeDurationToEvaluate");
@@ -234,9 +234,9 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
             var isInRange = false;
             #region argument validation
 
-            var valueMinute = Math.Abs(value % 100);
-            var minValueMinute = Math.Abs(minValue % 100);
-            var maxValueMinute = Math.Abs(maxValue % 100);
+            var valueMinute = Math.Abs(value % 1000);
+            var minValueMinute = Math.Abs(minValue % 1000);
+            var maxValueMinute = Math.Abs(maxValue % 1000);
 
             if (valueMinute < 0 || valueMinute >= 60)
                 throw new ArgumentException("Time duration does not have valid format", "value");
@@ -255,7 +255,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
 
         public static int ConvertHourAndMinuteToTimeDuration(int hour, int minute)
         {
-            return (hour * 100) + minute;
+            return (hour * 1000) + minute;
         }
 
         /// <summary>
@@ -275,7 +275,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
 
         /// <summary>
         /// If parsing fails, the method still returns whatever TryParse left in the out value
-        /// instead of null. "08:30" parses to 830, the hour*100+minute form.
+        /// instead of null. "08:30" parses to 830, which is not hour*1000+minute.
         /// </summary>
         public static int? ConvertTimeDurationStringToInt(string timeDuration)
         {
@@ -316,12 +316,12 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
 
         public static int ToTimeDuration(this PersianDateTime inputParameter)
         {
-            return inputParameter.Hour * 100 + inputParameter.Minute;
+            return inputParameter.Hour * 1000 + inputParameter.Minute;
         }
 
         public static int ToTimeDuration(this System.DateTime inputParameter)
         {
-            return inputParameter.Hour * 100 + inputParameter.Minute;
+            return inputParameter.Hour * 1000 + inputParameter.Minute;
         }
         /// <summary>
         /// The result is in minutes. With no added day it is a plain difference, which can be
@@ -723,7 +723,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
 
         /// <summary>
         /// addedDay counts the midnights crossed, and the returned time is the time of day. For
-        /// example, 22:00 plus 3:30 gives 130 with addedDay 1.
+        /// example, 22:00 plus 3:30 gives 1030 with addedDay 1.
         /// </summary>
         public static int AddTime(int startTime, int duration, out int addedDay)
         {
@@ -1140,12 +1140,12 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
 
         public static int GetDalnoroTime(this System.DateTime dt)
         {
-            return dt.Hour * 100 + dt.Minute;
+            return dt.Hour * 1000 + dt.Minute;
         }
 
         public static int GetDalnoroTime(this PersianDateTime dt)
         {
-            return dt.Hour * 100 + dt.Minute;
+            return dt.Hour * 1000 + dt.Minute;
         }
 
         /// <summary>
@@ -1216,7 +1216,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
                     valueProperty.SetValue(inputValue, nameValue);
                     continue;
                 }
-                // A standard time holds minutes and is written back in the packed hour*100+minute
+                // A standard time holds minutes and is written back in the packed hour*1000+minute
                 // format.
                 valueProperty.SetValue(inputValue, ConvertMinutesToTimeDuration((int)nameValue));
             }

@@ -12,9 +12,9 @@ namespace Dalnoro.Tests.ServiceShared
         [Fact]
         public void MonthlyParamStandardTimeIsThePackedTimeInMinutesUntilSet()
         {
-            var param = new NewParamFileMonthly { Morning_S = 830 };
+            var param = new NewParamFileMonthly { Morning_S = 8030 };
             Assert.Equal(510, param.Morning_SStandardTime);
-            param.Morning_S = 900;
+            param.Morning_S = 9000;
             Assert.Equal(510, param.Morning_SStandardTime);
             param.Morning_SStandardTime = 600;
             Assert.Equal(600, param.Morning_SStandardTime);
@@ -23,7 +23,7 @@ namespace Dalnoro.Tests.ServiceShared
         [Fact]
         public void HospitalProductivityTimesComeFromTheirHourAndMinuteParts()
         {
-            var productivity = new NewHospitalProductivity { GTime = 715, DefaultGTime = 105 };
+            var productivity = new NewHospitalProductivity { GTime = 7015, DefaultGTime = 1005 };
             Assert.Equal(435, productivity.GTimeStandardTime);
             Assert.Equal(65, productivity.DefaultGTimeStandardTime);
         }
@@ -56,7 +56,7 @@ namespace Dalnoro.Tests.ServiceShared
         [Fact]
         public void OverShowFormatPacksMinutesAndKeepsNoValueEmpty()
         {
-            Assert.Equal(130, new CalculationOverInfo { OverTime = 90 }.OverTimeShowFormat);
+            Assert.Equal(1030, new CalculationOverInfo { OverTime = 90 }.OverTimeShowFormat);
             Assert.Null(new CalculationOverInfo().OverTimeShowFormat);
         }
 
@@ -91,11 +91,11 @@ namespace Dalnoro.Tests.ServiceShared
         [Fact]
         public void RestPartDurationIsTheGapBackInPackedForm()
         {
-            var rest = new NewShiftRestPart { Start_Time = 1230, End_Time = 1315 };
+            var rest = new NewShiftRestPart { Start_Time = 12030, End_Time = 13015 };
             Assert.Equal(45, rest.ShiftRestPartDurationStandardTime);
             Assert.Equal(45, rest.ShiftRestPartDuration);
-            var hourLong = new NewShiftRestPart { Start_Time = 1200, End_Time = 1330 };
-            Assert.Equal(130, hourLong.ShiftRestPartDuration);
+            var hourLong = new NewShiftRestPart { Start_Time = 12000, End_Time = 13030 };
+            Assert.Equal(1030, hourLong.ShiftRestPartDuration);
         }
     }
 }
