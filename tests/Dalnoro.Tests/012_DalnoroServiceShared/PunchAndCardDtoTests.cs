@@ -9,7 +9,7 @@ namespace Dalnoro.Tests.ServiceShared
         [Fact]
         public void PunchTimeAndDurationAreMinutesAndAnUnknownStatusFallsBackToNothing()
         {
-            var punch = new NewDataFile { Time = 8030, Duration = 1015, Status = 999 };
+            var punch = new NewDataFile { Time = 830, Duration = 115, Status = 999 };
             Assert.Equal(510, punch.TimeStandardTime);
             Assert.Equal(75, punch.DurationStandardTime);
             Assert.Equal(CardNumberEnumeration.Nothing, punch.ProcessedStatusEnum);
