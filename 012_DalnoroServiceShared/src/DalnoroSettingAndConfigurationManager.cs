@@ -26,6 +26,7 @@ namespace Dalnoro.ServiceShared
         private static bool _IsAutoCalcActive;
         private static AdditionalServiceEnumeration _AdditionalServiceActivated;
         private static string _ServiceVersion;
+        private static bool _IsAdvanceProductActive;
         private static int? _CommandTimeout;
         private static int? _CommandTimeoutForLongOperation;
         private static int? _CommandTimeoutForVeryLongOperation;
@@ -63,8 +64,17 @@ namespace Dalnoro.ServiceShared
         /// Only the Self application turns this on, so a Full licence still reports false here.
         /// </summary>
         public static bool HasSelf { get => (ValidApplication == ApplicationEnum.Self); }
+        /// <summary>
+        /// The applications of the basic edition (the web and windows Dalnoro, no workflow or self),
+        /// which the service's fixed default settings take.
+        /// </summary>
+        public static ApplicationEnum ApplicationDefualtSetting()
+        {
+            return ApplicationEnum.WebAndWindowsDalnoro;
+        }
         public static AdditionalServiceEnumeration AdditionalServiceActivated { get => _AdditionalServiceActivated; set => _AdditionalServiceActivated = value; }
         public static string ServiceVersion { get => _ServiceVersion; set => _ServiceVersion = value; }
+        public static bool IsAdvanceProductActive { get => _IsAdvanceProductActive; set => _IsAdvanceProductActive = value; }
         /// <summary>
         /// Each nullable backing field is a cache marker. Null means the setting has not been read
         /// yet, and once it is filled the config is never read again.

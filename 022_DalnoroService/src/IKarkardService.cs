@@ -1,9 +1,5 @@
 using Dalnoro.Common.Predicate;
-using Dalnoro.Common.Utility;
 using Dalnoro.Data;
-using Dalnoro.Data.Query;
-using Dalnoro.Data.RelatedData;
-using Dalnoro.Data.SubModel;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using System;

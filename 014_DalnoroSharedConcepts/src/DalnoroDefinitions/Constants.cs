@@ -2188,5 +2188,17 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
 
         public const Int32 MaxValueForPoint = 100;
         #endregion (Static) Point
+
+        #region (Static) ShiftTerm
+        /// <summary>
+        /// Bounds of the shift-term setting ("SST") of DalnoroSettingAndConfigurationManager: the
+        /// shift terms of SelfConstants, one to eight; a setting below one takes the first term.
+        /// </summary>
+        public const Int32 MinShiftTermTolerance = SelfConstants.SelfMinShiftTermValue;
+
+        public const Int32 MaxValidShiftTermTolerance = SelfConstants.SelfMaxShiftTermValue;
+
+        public const Int32 DefaultShiftTermTolerance = SelfConstants.SelfMinShiftTermValue;
+        #endregion (Static) ShiftTerm
     }
 }

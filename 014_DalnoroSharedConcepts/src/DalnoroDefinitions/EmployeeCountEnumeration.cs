@@ -34,6 +34,9 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         UpTo100 = 8,
         
         [EnumMember]
-        UpTo1500 = 9
+        UpTo1500 = 9,
+
+        [EnumMember]
+        Fifty = 10
     }
 }

@@ -26,6 +26,9 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         HardwareTinyArm = 5,
 
         [EnumMember]
-        Software = 6
+        Software = 6,
+
+        [EnumMember]
+        Serial = 7
     }
 }
