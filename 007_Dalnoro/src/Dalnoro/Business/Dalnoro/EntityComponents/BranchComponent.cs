@@ -13,6 +13,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using ServiceShared;
 using System.Linq.Expressions;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -72,7 +73,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     using (var transactionScope = new TransactionScope(TransactionScopeOptionOfComponent))
                     {
                         var entityClone = branchBusinessObject.Insert(entity);
-                        logChangeDataBusinessObject.InsertNewLog(entityClone, ChangeTypesForLog.NewRow);
+                        logChangeDataBusinessObject.InsertNewLog(entityClone, ChangeTypesForLog.Insert);
                         ResetCacheOfNewBranch(entityClone);
                         effectiveUserToSave.BranchCode = entityClone.BranchCode;
                         userBusinesObject.AddNewUserSubsidiary(effectiveUserToSave);
@@ -87,7 +88,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     ServiceCache.Instance.ResetBranches();
                     ServiceCache.Instance.ResetUsers();
                     ServiceCache.Instance.ResetParamFiles();
-                    throw new DalnoroFaultException(OperationResultStatus.ErrorWhileDatabaseOperation,
+                    throw new InputParameterValidationException(OperationResultStatus.ErrorWhileDatabaseOperation,
                         new FaultDetail(DateTime.Now, "Branch, AllParam, User, Card", FaultReason.FromException(ex), entity.BranchCode));
                 }
             }
@@ -101,7 +102,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (branchInDb == null)
             {
-                throw new DalnoroFaultException(OperationResultStatus.EntityNotFound, new FaultDetail(MethodBase.GetCurrentMethod(), entity.BranchCode));
+                throw new InputParameterValidationException(OperationResultStatus.EntityNotFound, new FaultDetail(MethodBase.GetCurrentMethod(), entity.BranchCode));
             }
 
             DalnoroReflectionHelper.OverWriteValuesWithExceptionList<Branch, Branch>(entity, branchInDb, new List<string>() { "IsHeadOffice" });
@@ -122,7 +123,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             catch (Exception ex)
             {
                 ServiceCache.Instance.ResetBranches();
-                throw new DalnoroFaultException(OperationResultStatus.ErrorWhileDatabaseOperation,
+                throw new InputParameterValidationException(OperationResultStatus.ErrorWhileDatabaseOperation,
                     new FaultDetail(DateTime.Now, "Branch", FaultReason.FromException(ex), entity.BranchCode));
             }
 
@@ -177,9 +178,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal List<BranchCache> SearchCurrentUserCachedBranches(Expression<Func<BranchCache, bool>> predicate)
         {
-            Guid? userId = SharedParameter.UserId;
+            Guid? userId = SharedParameter.UserSerial;
             if (!userId.HasValue)
-                throw new DalnoroFaultException(OperationResultStatus.UserNotFound);
+                throw new InputParameterValidationException(OperationResultStatus.UserNotFound);
 
             Expression<Func<BranchCache, bool>> expression = q => true;
             expression = LinqKit.PredicateBuilder.And(
@@ -196,11 +197,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         internal IQueryable<Branch> QueryCurrentUserBranches(Expression<Func<Branch, bool>> predicate, List<string> notLoadingAssociationsProperties = null)
         {
             if (predicate == null)
-                throw new DalnoroFaultException(OperationResultStatus.IllegalRequest);
+                throw new InputParameterValidationException(OperationResultStatus.IllegalRequest);
 
-            Guid? userId = SharedParameter.UserId;
+            Guid? userId = SharedParameter.UserSerial;
             if (!userId.HasValue)
-                throw new DalnoroFaultException(OperationResultStatus.UserNotFound);
+                throw new InputParameterValidationException(OperationResultStatus.UserNotFound);
 
             var branchBusinessObject = NewFramework.BranchBusinessObject(Database);
             Expression<Func<Branch, bool>> expression = q => true;
@@ -220,11 +221,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var branchBusinessObject = NewFramework.BranchBusinessObject(Database);
             Criteria<Branch> criteria = predicate == null ? null : predicate.Criteria;
             if (criteria == null)
-                throw new DalnoroFaultException(OperationResultStatus.IllegalRequest);
+                throw new InputParameterValidationException(OperationResultStatus.IllegalRequest);
 
-            Guid? userId = SharedParameter.UserId;
+            Guid? userId = SharedParameter.UserSerial;
             if (!userId.HasValue)
-                throw new DalnoroFaultException(OperationResultStatus.UserNotFound);
+                throw new InputParameterValidationException(OperationResultStatus.UserNotFound);
 
             predicate.Criteria = predicate.Criteria.And(SetRestrictionForUser());
             return branchBusinessObject.Search(predicate);
@@ -241,7 +242,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 BranchCache currentBranch = FindCachedBranchByCode(currentUserCache.BranchCode);
                 if (currentBranch == null)
                 {
-                    throw new DalnoroFaultException(OperationResultStatus.BranchNotFound, new FaultDetail(MethodBase.GetCurrentMethod(), currentUserCache.BranchCode));
+                    throw new InputParameterValidationException(OperationResultStatus.BranchNotFound, new FaultDetail(MethodBase.GetCurrentMethod(), currentUserCache.BranchCode));
                 }
                 //اگر کاربر شعبه مرکز باشر کلیه شعب دسترسی دارد
                 if (currentUserCache.AccessLevel == UserAccessLevel.AllBranches && currentBranch.IsHeadOffice)
@@ -280,28 +281,28 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             //we want to have true for account
             if (!AccountActivation.IsActive())
-                throw new DalnoroFaultException(OperationResultStatus.NeedActivationKey);
+                throw new InputParameterValidationException(OperationResultStatus.NeedActivationKey);
 
             if (entity.IsDeleted)
-                throw new DalnoroFaultException(OperationResultStatus.IllegalRequest);
+                throw new InputParameterValidationException(OperationResultStatus.IllegalRequest);
             if (string.IsNullOrWhiteSpace(username))
-                throw new DalnoroFaultException(OperationResultStatus.BranchUsernameInvalid);
+                throw new InputParameterValidationException(OperationResultStatus.BranchUsernameInvalid);
             if (string.IsNullOrWhiteSpace(password))
-                throw new DalnoroFaultException(OperationResultStatus.BranchUserPasswordInvalid);
+                throw new InputParameterValidationException(OperationResultStatus.BranchUserPasswordInvalid);
 
             using (var accountBusinessObject = NewFramework.AccountComponent(Database, SharedParameter))
             {
                 var existingUsers = accountBusinessObject.SelectUserCaches(row => string.Equals(row.Username, username, StringComparison.Ordinal));
                 if (CollectionHelper.IsCollectionNotNullOrEmpty(existingUsers))
                 {
-                    throw new DalnoroFaultException(OperationResultStatus.BranchUsernameExistence);
+                    throw new InputParameterValidationException(OperationResultStatus.BranchUsernameExistence);
                 }
             }
 
             var exist = FindCachedBranchByCode(entity.BranchCode);
             if (exist != null)
             {
-                throw new DalnoroFaultException(OperationResultStatus.EntityAlreadyExist);
+                throw new InputParameterValidationException(OperationResultStatus.EntityAlreadyExist);
             }
         }
 
@@ -310,7 +311,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var branchDB = FindCurrentUserCachedBranchByCode(entity.BranchCode);
             if (branchDB == null)
             {
-                throw new DalnoroFaultException(OperationResultStatus.EntityNotFound, new FaultDetail(MethodBase.GetCurrentMethod(), entity.BranchCode));
+                throw new InputParameterValidationException(OperationResultStatus.EntityNotFound, new FaultDetail(MethodBase.GetCurrentMethod(), entity.BranchCode));
             }
         }
 

@@ -1,3 +1,4 @@
+using ServiceShared.ServiceLayerShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     #region
@@ -172,7 +173,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             try
             {
                 var grp = DalnoroEntityFrameworkDbContext.Instance().Groups.FirstOrDefault(a => a.Grp_No == group.Grp_No);
-                grp.Update(group, ChangeTypesForLog.UPDATE);
+                grp.Update(group, ChangeTypesForLog.Update);
 
                 DalnoroEntityFrameworkDbContext.Instance().GrpShifts.AddRange(grpShifs);
                 scope.Complete();
@@ -194,7 +195,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             catch (Exception ex)
             {
                 NlogLogger.Instance().Error(new NLogMessage());
-                throw new DalnoroException(OperationResultStatus.InternalException, string.Format(System.Globalization.CultureInfo.CurrentCulture, "Group", ex.Message, group.Grp_No));
+                throw new InputParameterValidationException(OperationResultStatus.InternalException, string.Format(System.Globalization.CultureInfo.CurrentCulture, "Group", ex.Message, group.Grp_No));
             }
 
             return OperationResultStatus.Succeeded;
@@ -217,7 +218,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Equal start and end dates are rejected as an internal error.
             if (PersianDateTimeProvider.AreEqual(fromDate, toDate))
             {
-                throw new DalnoroException(OperationResultStatus.InternalException);
+                throw new InputParameterValidationException(OperationResultStatus.InternalException);
             }
 
             var shifts = GrpShiftsReadByGrpsAndDate(grps, fromDate, toDate).ToList();

@@ -55,7 +55,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         public List<YearlyHospitalProductivity> CalculateYearHospitalProductivity(int yearPersian, int branchCode)
         {
-            var userId = SharedParameter.UserId;
+            var userId = SharedParameter.UserSerial;
             if (!userId.HasValue)
             {
                 throw OperationResult(OperationResultStatus.UserIdIsNull);
@@ -110,7 +110,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             var result = new List<YearlyHospitalProductivity>();
 
-            var userId = SharedParameter.UserId;
+            var userId = SharedParameter.UserSerial;
             if (!userId.HasValue)
             {
                 throw OperationResult(OperationResultStatus.UserIdIsNull);
@@ -255,7 +255,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var errs = CustomValidatorChecker.CheckValidity(hospitalProductivity);
             foreach (var err in errs)
             {
-                errors.Add((OperationResultStatus) err.ErrorCode);
+                errors.Add((OperationResultStatus) err.Status);
                 Info.Append(string.Format(OperationResultDictionary.MessageKeyValue, err.ErrorMessage,
                     err.PropertyName));
             }

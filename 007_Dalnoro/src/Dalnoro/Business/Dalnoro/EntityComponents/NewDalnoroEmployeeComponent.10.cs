@@ -1,3 +1,4 @@
+using ServiceShared.ServiceLayerShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     using Business.Shared.Cache;
@@ -34,13 +35,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var arrearEmpInfo = GetEmployeeForcalculateReemployment(arrearEmpIds, recalcOChangeEmpNo,
                 recalcOChangeEmpNo, true).FirstOrDefault();
             if (arrearEmpInfo == null)
-            { throw new OperationalException(OperationResultStatus.Failed, Messages.MsgInvalidProvinceEmployeeNumber + entity.ProvinceSecondaryServiceId); }
+            { throw new InputParameterValidationException(OperationResultStatus.Failed, Messages.MsgInvalidProvinceEmployeeNumber + entity.ProvinceSecondaryServiceId); }
             var currentEmpDate = arrearEmpInfo.EmpDate;
             if (!arrearEmpInfo.IsActive)
-            { throw new OperationalException(OperationResultStatus.Failed, Messages.MsgInvalidProvinceEmployeeNumber + entity.ProvinceSecondaryServiceId); }
+            { throw new InputParameterValidationException(OperationResultStatus.Failed, Messages.MsgInvalidProvinceEmployeeNumber + entity.ProvinceSecondaryServiceId); }
             // The re-hire date may not come before the employee's existing EmpDate.
             if (arrearEmpInfo.EmpDate == null || arrearEmpInfo.EmpDate.Value > entity.StartDate)
-            { throw new OperationalException(OperationResultStatus.Failed); }
+            { throw new InputParameterValidationException(OperationResultStatus.Failed); }
 
             PersianDateTime calcDate = new PersianDateTime(entity.StartDate);
             var requestedEmployees = new List<long>();
@@ -49,7 +50,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var branchInfo = BuildCalcDateInfos(requestedEmployees, calcDate).FirstOrDefault();
 
             if (branchInfo == null)
-            { throw new OperationalException(OperationResultStatus.Failed, Messages.MsgInvalidProvinceEmployeeNumber + entity.ProvinceSecondaryServiceId); }
+            { throw new InputParameterValidationException(OperationResultStatus.Failed, Messages.MsgInvalidProvinceEmployeeNumber + entity.ProvinceSecondaryServiceId); }
 
             int calcYear = branchInfo.CalcYear;
             int calcMonth = branchInfo.CalcMonth;
@@ -86,7 +87,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // An employee with no history entries at all cannot be re-hired.
             if (!lastEmployee.Any())
             {
-                throw new OperationalException(OperationResultStatus.Failed);
+                throw new InputParameterValidationException(OperationResultStatus.Failed);
             }
 
             using (var scope = new TransactionScope(TransactionScopeOption.Required))
@@ -112,7 +113,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // before anything is removed.
                     if (currentEmpDate != lastActiveLogEmp.EmpDate)
                     {
-                        throw new OperationalException(OperationResultStatus.Failed, Messages.MsgInvalidProvinceEmployeeNumber + entity.ProvinceSecondaryServiceId);
+                        throw new InputParameterValidationException(OperationResultStatus.Failed, Messages.MsgInvalidProvinceEmployeeNumber + entity.ProvinceSecondaryServiceId);
                     }
                     // The active period's history row is removed inside the transaction, so a
                     // later exception rolls the removal back together with the saves.
@@ -201,7 +202,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             catch (Exception ex)
             {
                 Logger.Error(LogHelper.CreateStackTrace());
-                throw new OperationalException(OperationResultStatus.Failed, string.Format(Messages.MsgOperationErrorFormat, "Employee", ex.Message, "Employee number can not detemined"));
+                throw new InputParameterValidationException(OperationResultStatus.Failed, string.Format(Messages.MsgOperationErrorFormat, "Employee", ex.Message, "Employee number can not detemined"));
             }
             return true;
         }

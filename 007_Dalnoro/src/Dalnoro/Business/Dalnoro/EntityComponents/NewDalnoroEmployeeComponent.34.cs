@@ -18,6 +18,7 @@ using System.Collections.Concurrent;
 using OfficeOpenXml.FormulaParsing.Utilities;
 using System.Globalization;
 using MD.PersianDateTime;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -33,7 +34,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 var isNotAccessToEmp = resultList.Any(x => !x.IsEmpInBoundLevel);
                 if (isNotAccessToEmp)
-                    throw new MiddleException(OperationResultStatus.NotAuthorized_NotAccessToOtherEmployeeShift);
+                    throw new InputParameterValidationException(OperationResultStatus.NotAuthorized_NotAccessToOtherEmployeeShift);
             }
 
             List<short> shiftIds = listEmpShiftSTD.Select(x => x.ShiftID).ToList();
@@ -41,7 +42,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // removed only from positive IDs.
             if (shiftIds.Any(x => x <= 0))
             {
-                throw new MiddleException(OperationResultStatus.InvalidInputData);
+                throw new InputParameterValidationException(OperationResultStatus.InvalidInputData);
             }
 
             var allowedShiftCodes = new List<short>();
@@ -70,7 +71,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 // The error carries the missing IDs as a comma-separated list. An ID that appears
                 // more than once in the input is listed once for each time it appears.
-                throw new MiddleException(OperationResultStatus.Shift_Notfound_ShiftList, string.Join(",", lstshiftIDsNotFound));
+                throw new InputParameterValidationException(OperationResultStatus.Shift_Notfound_ShiftList, string.Join(",", lstshiftIDsNotFound));
             }
         }
 
@@ -90,7 +91,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // only once.
                     if (monthEndDate.GetMonthDays != dises.Count)
                     {
-                        throw new MiddleException(OperationResultStatus.ShiftManagement_InsufficientOrOutOfBoundShiftPrescription);
+                        throw new InputParameterValidationException(OperationResultStatus.ShiftManagement_InsufficientOrOutOfBoundShiftPrescription);
                     }
 
                     List<long> empIds = new List<long>();
@@ -100,7 +101,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // row in the month's date range.
                     if (GetShiftsInRange(empIds, GetMonthStartDate(yearMonth), GetMonthEndDate(yearMonth)).ToList().Count > 1)
                     {
-                        throw new MiddleException(OperationResultStatus.BulkShiftChange_MaximumAvailableBoundCount);
+                        throw new InputParameterValidationException(OperationResultStatus.BulkShiftChange_MaximumAvailableBoundCount);
                     }
                 }
             }
@@ -177,13 +178,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // years are rejected, and the bad year is returned as the error data.
             if (year <= PersianDateTime.Now.Year)
             {
-                throw new MiddleException(OperationResultStatus.NewError,
+                throw new InputParameterValidationException(OperationResultStatus.NewError,
                     year.ToString(CultureInfo.InvariantCulture));
             }
             // The month must be between 1 and 12, and the bad value is returned in the error.
             if (!(month >= 1 && month <= 12))
             {
-                throw new MiddleException(OperationResultStatus.NewError,
+                throw new InputParameterValidationException(OperationResultStatus.NewError,
                     month.ToString(CultureInfo.InvariantCulture));
             }
             // Every spec title is loaded and then searched in memory for the matching code. If
@@ -193,7 +194,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (spec == null)
             {
-                throw new MiddleException(OperationResultStatus.NewError);
+                throw new InputParameterValidationException(OperationResultStatus.NewError);
             }
             // The value is checked against the chosen spec before any employee is changed.
             ValidateMonthValue(spec, value);

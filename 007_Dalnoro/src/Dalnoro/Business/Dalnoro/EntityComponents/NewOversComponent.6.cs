@@ -13,6 +13,7 @@ using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -90,7 +91,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var errorMessages = new List<OperationResultStatus>();
             if (newOver == null)
             {
-                throw new DalnoroBusinessException(OperationResultStatus.NecessaryErrorsExistInNewOver);
+                throw new InputParameterValidationException(OperationResultStatus.NecessaryErrorsExistInNewOver);
             }
             if (newOver.EmployeeID < 0)
             {
@@ -198,7 +199,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (entity == null)
             {
-                throw new DalnoroBusinessException(OperationResultStatus.NecessaryErrorsExistInNewEzReason);
+                throw new InputParameterValidationException(OperationResultStatus.NecessaryErrorsExistInNewEzReason);
             }
             ValidateNewEzReason(entity);
             // The conflict, isolated-change and null or empty checks all run before the
@@ -211,7 +212,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             using (var transaction = new TransactionScope(TransactionHelper.DefaultScopeOption))
             {
                 EzReasonRepository.AddNewEzReason(entity);
-                HistoryLogsRepository.InsertNewLog(entity, ChangeTypesForLog.Create, CurrentUserDomainName);
+                HistoryLogsRepository.InsertNewLog(entity, ChangeTypesForLog.Insert, CurrentUserDomainName);
                 transaction.Complete();
             }
             return entity;
@@ -230,7 +231,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (dbEzReasonEntity == null)
             {
-                throw new DalnoroBusinessException(OperationResultStatus.EzReasonNotExist, DalnoroDefinitionHelper.GetInfoAsString(CurrentPersianDateTime.Now, entity.EzReasonId));
+                throw new InputParameterValidationException(OperationResultStatus.EzReasonNotExist, DalnoroDefinitionHelper.GetInfoAsString(CurrentPersianDateTime.Now, entity.EzReasonId));
             }
 
             // Changes are copied onto the loaded database entity, and the later checks and the
@@ -243,7 +244,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // The merged entity is saved through the same repository call that AddEzReason
                 // uses. It is logged as an Edit.
                 EzReasonRepository.AddNewEzReason(dbEzReasonEntity);
-                HistoryLogsRepository.InsertNewLog(dbEzReasonEntity, ChangeTypesForLog.Edit, CurrentUserDomainName);
+                HistoryLogsRepository.InsertNewLog(dbEzReasonEntity, ChangeTypesForLog.Update, CurrentUserDomainName);
                 transaction.Complete();
             }
             return dbEzReasonEntity;
@@ -257,7 +258,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var dbEzReasonEntity = GetEzReasonByIdList(ezReasonIdList).FirstOrDefault();
             if (dbEzReasonEntity == null)
             {
-                throw new DalnoroBusinessException(OperationResultStatus.EzReasonNotExist, DalnoroDefinitionHelper.GetInfoAsString(CurrentPersianDateTime.Now, ezReasonId));
+                throw new InputParameterValidationException(OperationResultStatus.EzReasonNotExist, DalnoroDefinitionHelper.GetInfoAsString(CurrentPersianDateTime.Now, ezReasonId));
             }
             using (var transaction = new TransactionScope(TransactionHelper.DefaultScopeOption))
             {

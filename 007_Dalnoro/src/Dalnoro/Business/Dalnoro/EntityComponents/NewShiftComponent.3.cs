@@ -1,3 +1,4 @@
+using ServiceShared.ServiceLayerShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     using Business.Shared.Components;
@@ -33,7 +34,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (shift == null)
             {
-                throw new DalnoroCustomException(OperationResultStatus.InvalidStateForOperation,
+                throw new InputParameterValidationException(OperationResultStatus.InvalidStateForOperation,
                     DalnoroResources.Language_Shift + ": " + shiftNumber);
             }
 
@@ -46,7 +47,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // as an invalid state rather than a zero count.
                 if (string.IsNullOrEmpty(canDelete.Details))
                 {
-                    throw new DalnoroCustomException(OperationResultStatus.InvalidStateForOperation,
+                    throw new InputParameterValidationException(OperationResultStatus.InvalidStateForOperation,
                         DalnoroResources.Language_Shift + ": " + shiftNumber);
                 }
 
@@ -63,7 +64,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         var groupParts = canDelete.Details.Split(',');
                         if (groupParts.Count() != 3)
                         {
-                            throw new DalnoroCustomException(OperationResultStatus.InvalidStateForOperation,
+                            throw new InputParameterValidationException(OperationResultStatus.InvalidStateForOperation,
                                 DalnoroResources.Language_Shift + ": " + shiftNumber);
                         }
 
@@ -77,7 +78,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         var personnelParts = canDelete.Details.Split(',');
                         if (personnelParts.Count() != 3)
                         {
-                            throw new DalnoroCustomException(OperationResultStatus.InvalidStateForOperation,
+                            throw new InputParameterValidationException(OperationResultStatus.InvalidStateForOperation,
                                 DalnoroResources.Language_Shift + ": " + shiftNumber);
                         }
 
@@ -102,7 +103,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // Any positive code outside 1 to 5 is rejected rather than treated as
                     // deletable.
                     default:
-                        throw new DalnoroCustomException(OperationResultStatus.InvalidStateForOperation,
+                        throw new InputParameterValidationException(OperationResultStatus.InvalidStateForOperation,
                             DalnoroResources.Language_Shift + ": " + shiftNumber);
                 }
             }
@@ -131,7 +132,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             catch (Exception ex)
             {
                 Logger.TrackException(Logger.SystemSource);
-                throw new DalnoroCustomException(OperationResultStatus.InvalidStateForOperation,
+                throw new InputParameterValidationException(OperationResultStatus.InvalidStateForOperation,
                     string.Format(DalnoroResources.LanguageResource.WorkFlowFileDeleteFailed, "NewShift", ex.Message,
                         shiftNumber));
             }
@@ -150,7 +151,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (oldShift == null)
             {
-                throw new DalnoroCustomException(OperationResultStatus.InvalidStateForOperation,
+                throw new InputParameterValidationException(OperationResultStatus.InvalidStateForOperation,
                     DalnoroResources.Language_Shift + ": " + oldShiftNumber);
             }
 
@@ -167,7 +168,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // is refused.
             if (newShift != null)
             {
-                throw new DalnoroCustomException(OperationResultStatus.InvalidStateForOperation,
+                throw new InputParameterValidationException(OperationResultStatus.InvalidStateForOperation,
                     DalnoroResources.Language_Shift + ": " + newShiftNumber);
             }
 
@@ -181,7 +182,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
             catch (Exception ex)
             {
-                throw new DalnoroCustomException(OperationResultStatus.InvalidStateForOperation,
+                throw new InputParameterValidationException(OperationResultStatus.InvalidStateForOperation,
                     string.Format(DalnoroResources.LanguageResource.WorkFlowFileDeleteFailed, "NewShift", ex.Message,
                         oldShiftNumber));
             }

@@ -7,6 +7,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using System.Transactions;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -18,7 +19,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public Shift EditShift(Shift entity)
         {
             if (entity == null)
-                throw new DalnoroGeneralException(OperationResultStatus.WebServiceNullParameter);
+                throw new InputParameterValidationException(OperationResultStatus.WebServiceNullParameter);
 
             RecalculateShift(entity);
             ValidateShiftForDelete(entity);
@@ -31,7 +32,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             includeList.Add("ShiftRestParts");
             var entityFromDB = GetShiftByNoGuarded(shiftNo, includeList);
             if (entityFromDB == null)
-                throw new DalnoroGeneralException(OperationResultStatus.WebServiceEntityNotFound, GeneralMessagesResource.EntityNotExistInDataBase
+                throw new InputParameterValidationException(OperationResultStatus.WebServiceEntityNotFound, GeneralMessagesResource.EntityNotExistInDataBase
                      + entity.Shift_No);
 
             Shift entityFromRequest = entityFromDB;
@@ -79,7 +80,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         shiftPartsEdited.Add(existShiftPart);
                     }
                     else
-                        throw new DalnoroGeneralException(OperationResultStatus.WebServiceEntityNotFound,
+                        throw new InputParameterValidationException(OperationResultStatus.WebServiceEntityNotFound,
                             GeneralMessagesResource.EntityNotExistInDataBase
                          + item.Id);
                 }
@@ -129,7 +130,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         shiftRestPartsEdited.Add(existShiftRestPart);
                     }
                     else
-                        throw new DalnoroGeneralException(OperationResultStatus.WebServiceEntityNotFound,
+                        throw new InputParameterValidationException(OperationResultStatus.WebServiceEntityNotFound,
                             GeneralMessagesResource.EntityNotExistInDataBase
                          + item.Id);
                 }
@@ -179,7 +180,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         shiftOverTimesEdited.Add(existShiftOverTime);
                     }
                     else
-                        throw new DalnoroGeneralException(OperationResultStatus.WebServiceEntityNotFound,
+                        throw new InputParameterValidationException(OperationResultStatus.WebServiceEntityNotFound,
                             GeneralMessagesResource.EntityNotExistInDataBase
                          + item.Id);
                 }
@@ -212,7 +213,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     shiftRestPartsAdd,shiftRestPartsEdited,shiftRestParts,shiftOverTimesAdd,shiftOverTimesEdited,shiftOverTimes));
 
 
-                plainTextBuilder.AppendLine(businessObjectLogShift.LogShift(entity, ChangeTypesForLog.EditShift));
+                plainTextBuilder.AppendLine(businessObjectLogShift.LogShift(entity, ChangeTypesForLog.Update));
 
 
                 string plainText = plainTextBuilder.ToString();
@@ -234,7 +235,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             catch (Exception ex)
             {
                 _log.LogString(System.Reflection.MethodInfo.GetCurrentMethod().Name);
-                throw new DalnoroGeneralException(OperationResultStatus.WebServiceApplicationException, string.Format(EnglishToPersianLanguageResource.SomethingWentWrong,
+                throw new InputParameterValidationException(OperationResultStatus.WebServiceApplicationException, string.Format(EnglishToPersianLanguageResource.SomethingWentWrong,
                     "Shift", ex.Message, entity.Shift_No));
             }
 
