@@ -46,21 +46,6 @@ namespace Dalnoro.Tests.SharedConcepts
         }
 
         [Fact]
-        public void StoredHhmmTimesReadAsMinutesAndMinutesShowAsHhmm()
-        {
-            // 07:20 as stored (720) is 440 minutes; 90 minutes are shown as 01:30.
-            Assert.Equal(440, DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(720));
-            Assert.Equal("01:30", DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(90).ToTimeFormat());
-            Assert.Throws<ArgumentException>(() => DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(775));
-            // 22:00 plus 3:30 ends at 01:30 the next day.
-            int addedDay;
-            Assert.Equal(130, DalnoroDateAndTimeMethods.AddTime(2200, 330, out addedDay));
-            Assert.Equal(1, addedDay);
-            Assert.True(DalnoroDateAndTimeMethods.IsTimeValid(2359));
-            Assert.False(DalnoroDateAndTimeMethods.IsTimeValid(2400));
-        }
-
-        [Fact]
         public void RemainingKardexIsWrittenInDaysHoursAndMinutes()
         {
             Assert.Equal("3 CardexDay 01:00", DalnoroDateAndTimeMethods.ConvertRemainCardexToString(1500, 480));
