@@ -57,6 +57,12 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         Admin = 0x1000,
 
         [EnumMember]
-        PpmWeb = 0x2000
+        PpmWeb = 0x2000,
+
+        [EnumMember]
+        Reporting = 0x4000,
+
+        [EnumMember]
+        Smart = 0x8000
     }
 }

@@ -11,6 +11,12 @@ namespace Dalnoro.SharedConcepts.Dto
     [DataContract]
     public class DtoUser : DtoBase
     {
+        /// <summary>
+        /// The super administrator's user: callers tell it by reference; it has no id, name or
+        /// branch of its own.
+        /// </summary>
+        public static readonly DtoUser SuperAdminUser = new DtoUser();
+
         #region Parameters
 
         [DataMember] public Guid UserId { get; set; }
