@@ -20,6 +20,11 @@ namespace Dalnoro.Tests.DalnoroData
                 var sql = context.Mor_Mam.Where(m => m.Emp_No == 5 && m.Card.Card_No == 3).ToString();
                 Assert.Contains("FROM [dbo].[Mor_Mam]", sql);
                 Assert.Contains("3 = [Extent1].[Type]", sql);
+
+                // The database numbers a new card row (RefNumber is its identity column).
+                var workspace = ((System.Data.Entity.Infrastructure.IObjectContextAdapter)context).ObjectContext.MetadataWorkspace;
+                var refNumber = workspace.GetItem<System.Data.Entity.Core.Metadata.Edm.EntityType>("DalnoroModel.Mor_Mam", System.Data.Entity.Core.Metadata.Edm.DataSpace.CSpace).Properties["RefNumber"];
+                Assert.Contains(refNumber.MetadataProperties, p => p.Name.EndsWith("StoreGeneratedPattern") && "Identity".Equals(p.Value));
             }
             using (var context = new SelfEntities())
             {
