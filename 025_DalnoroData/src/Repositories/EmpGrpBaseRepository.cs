@@ -30,8 +30,8 @@ namespace Dalnoro.Data.Repositories
         {
         
             Dictionary<EmpGrpSortEnumeration, string> syte = new Dictionary<EmpGrpSortEnumeration, string>();
-            syte.Add(EmpGrpSortEnumeration.NewGrp_No, "[NewGrp_No]");
-            syte.Add(EmpGrpSortEnumeration.Emp_No, "[Emp_No]");
+            syte.Add(EmpGrpSortEnumeration.GroupNumber, "[NewGrp_No]");
+            syte.Add(EmpGrpSortEnumeration.EmployeeNumber, "[Emp_No]");
             syte.Add(EmpGrpSortEnumeration.Date, "[Date]");
             SortExpressions = syte;
         }
@@ -52,34 +52,34 @@ namespace Dalnoro.Data.Repositories
             if (filter != null)
             {
                 #region EmpNo
-                if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.Emp_No)) 
+                if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.Ids)) 
                 {
-                    var filterString = string.Join(", ", filter.Emp_NoListOl.Select(cur => cur.ToString()));
+                    var filterString = string.Join(", ", filter.Ids.Select(cur => cur.ToString()));
                     searchTextSB.Append(" AND " + tableName + ".[Id] IN  ( " + filterString + " )");
                 }
-                if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.Emp_NoListOl))
+                if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.EmployeeNumbers))
                 {
-                    var filterString = string.Join(", ", filter.Emp_NoListOl.Select(cur => cur.ToString()));
+                    var filterString = string.Join(", ", filter.EmployeeNumbers.Select(cur => cur.ToString()));
                     searchTextSB.Append(" AND " + tableName + ".[Emp_No] IN  ( " + filterString + " )");
                 }
-                if (filter.Emp_NoFrom.HasValue)
+                if (filter.EmployeeNumberLike.HasValue)
                 {
-                    searchTextSB.Append(" AND " + tableName + ".[Emp_No] LIKE  " + filter.Emp_NoFrom.ToString());
+                    searchTextSB.Append(" AND " + tableName + ".[Emp_No] LIKE  " + filter.EmployeeNumberLike.ToString());
                 }
                 #endregion
 
                 #region NewGrp_No
-                if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.NewGrp_No)) 
+                if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.GroupNumbers)) 
                 {
                     // Values are written into the SQL text through ToString rather than as
                     // parameters, so the IN list has one literal per element. For example, {3, 7}
                     // becomes "IN ( 3, 7 )".
-                    var filterString = string.Join(", ", filter.NewGrp_No.Select(cur => cur.ToString()));
+                    var filterString = string.Join(", ", filter.GroupNumbers.Select(cur => cur.ToString()));
                     searchTextSB.Append(" AND " + tableName + ".[NewGrp_No] IN  ( " + filterString + " )");
                 }
-                if (filter.NewGrp_NoFrom.HasValue)
+                if (filter.GroupNumbersLike.HasValue)
                 {
-                    searchTextSB.Append(" AND " + tableName + ".[NewGrp_No] LIKE  " + filter.NewGrp_NoFrom.ToString());
+                    searchTextSB.Append(" AND " + tableName + ".[NewGrp_No] LIKE  " + filter.GroupNumbersLike.ToString());
                 }
                 #endregion
 

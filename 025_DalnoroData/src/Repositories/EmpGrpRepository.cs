@@ -24,13 +24,13 @@ namespace Dalnoro.Data.Repositories
                 {
                     // StartDate is converted and truncated to midnight before each insert, so any
                     // time part never reaches the stored procedure.
-                    entity.StartDt = Convert.ToDateTime(entity.StartDate).Date;
-                    organizationDb.Execute(CommandInsert, entity, commandType: CommandType.StoredProcedure, commandTimeout: _connectionFactory.GetCommandTimeout());
+                    entity.DateStandard = entity.DateStandard.Date;
+                    organizationDb.Execute(CommandInsert, entity, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                     // IDENT_CURRENT returns the last identity generated for the table in any
                     // session, so a concurrent insert by another connection between these two
                     // calls can make this value belong to a different row.
                     var res = organizationDb.ExecuteScalar<int>(string.Format(" SELECT IDENT_CURRENT( '{0}' );  ", @"[dbo].[EmpGrps]"), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
-                    entity.EmpGrpCd = res;
+                    entity.Id = res;
                 }
             }
         }
@@ -43,9 +43,9 @@ namespace Dalnoro.Data.Repositories
                 {
                     // All start dates are normalised first because the whole list is handed to a
                     // single Execute call below, which runs the procedure once per element.
-                    item.StartDt = Convert.ToDateTime(item.StartDate).Date;
+                    item.DateStandard = item.DateStandard.Date;
                 }
-                organizationDb.Execute(CommandUpdate, entities, commandType: CommandType.StoredProcedure, commandTimeout: _connectionFactory.GetCommandTimeout());
+                organizationDb.Execute(CommandUpdate, entities, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
 
@@ -58,7 +58,7 @@ namespace Dalnoro.Data.Repositories
                 var idList = string.Join(",", ids);
                 organizationDb.Execute(
                     string.Format(CommandDelete, idList),
-                    commandType: CommandType.StoredProcedure,
+                    commandType: CommandType.Text,
                     commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
@@ -69,18 +69,18 @@ namespace Dalnoro.Data.Repositories
             if (searchInfo != null)
             {
                 var whereClause = BuildFilterClause(searchInfo.Filter, "egp");
-                var orderByClause = _prepareOrderByClause(searchInfo, SortExpressions, "");
-                var readyForPaging = _prepareReadyForPaging(searchInfo, "tmp", " RowNumber  ");
+                var orderByClause = searchInfo.GetSortStatement(SortExpressions, "");
+                var readyForPaging = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
                 // Paging applies only when PageSize differs from the sentinel that means "no
                 // paging"; otherwise the plain select with the same filter and order is used.
-                if (searchInfo.PageSize != (int)PagingDefaultValues.PageSizeWithOutPagingData)
+                if (searchInfo.IsPaged())
                     query = string.Format(CommandSelectWithPaging, whereClause, orderByClause, readyForPaging);
                 else
                     query = string.Format(CommandSelect, whereClause, orderByClause);
                 // The filter object supplies the query parameters referenced by the generated
                 // where clause.
                 using (var organizationDb = _connectionFactory.GetConnection())
-                    return organizationDb.Query<NewEmpGrp>(query, searchInfo.Filter, buffered: false, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
+                    return organizationDb.Query<NewEmpGrp>(query, searchInfo.GetParameters(), buffered: false, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
             }
             // With no search info the select runs with no filter and no ordering, returning every
             // row.
@@ -97,14 +97,14 @@ namespace Dalnoro.Data.Repositories
                 // The filter clause is built against the "egp" alias used inside the command text,
                 // and the same filter object supplies its parameters below.
                 var whereClause = BuildFilterClause(searchInfo.Filter, "egp");
-                var orderByClause = _prepareOrderByClause(searchInfo, SortExpressions, "");
-                var readyForPaging = _prepareReadyForPaging(searchInfo, "tmp", " RowNumber  ");
-                if (searchInfo.PageSize != (int)PagingDefaultValues.PageSizeWithOutPagingData)
+                var orderByClause = searchInfo.GetSortStatement(SortExpressions, "");
+                var readyForPaging = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
+                if (searchInfo.IsPaged())
                     query = string.Format(CommandSelectExtendedWithPaging, whereClause, orderByClause, readyForPaging);
                 else
                     query = string.Format(CommandSelectExtended, whereClause, orderByClause);
                 using (var organizationDb = _connectionFactory.GetConnection())
-                    return organizationDb.Query<NewEmpGrpExtended>(query, searchInfo.Filter, buffered: false, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
+                    return organizationDb.Query<NewEmpGrpExtended>(query, searchInfo.GetParameters(), buffered: false, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
             }
             // With no search info the extended select runs with no filter and no ordering.
             query = string.Format(CommandSelectExtended, string.Empty, string.Empty);
