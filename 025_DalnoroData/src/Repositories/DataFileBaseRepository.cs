@@ -283,14 +283,14 @@ namespace Dalnoro.Data.Repositories
         static DataFileBaseRepository()
         {
             Dictionary<DataFileSortEnumeration, string> dictionary = new Dictionary<DataFileSortEnumeration, string>();
-            dictionary.Add(DataFileSortEnumeration.DataFileId, "[Id]");
-            dictionary.Add(DataFileSortEnumeration.DataFileApplicationId, "[ApplicationId]");
-            dictionary.Add(DataFileSortEnumeration.DataFileDate, "[Date]");
-            dictionary.Add(DataFileSortEnumeration.DataFileDevicenumber, "[DeviceNumber]");
-            dictionary.Add(DataFileSortEnumeration.DataFileDuration, "[Duration]");
-            dictionary.Add(DataFileSortEnumeration.DataFileEmployeeNumber, "[Emp_No]");
-            dictionary.Add(DataFileSortEnumeration.DataFileStatus, "[Status]");
-            dictionary.Add(DataFileSortEnumeration.DataFileTime, "[Time]");
+            dictionary.Add(DataFileSortEnumeration.Id, "[Id]");
+            dictionary.Add(DataFileSortEnumeration.ApplicationId, "[ApplicationId]");
+            dictionary.Add(DataFileSortEnumeration.Date, "[Date]");
+            dictionary.Add(DataFileSortEnumeration.DeviceNumber, "[DeviceNumber]");
+            dictionary.Add(DataFileSortEnumeration.Duration, "[Duration]");
+            dictionary.Add(DataFileSortEnumeration.EmployeeNumber, "[Emp_No]");
+            dictionary.Add(DataFileSortEnumeration.Status, "[Status]");
+            dictionary.Add(DataFileSortEnumeration.Time, "[Time]");
 
             SortColumnNames = dictionary;
         }
@@ -325,8 +325,8 @@ namespace Dalnoro.Data.Repositories
                     stringBuilder.Append(retString);
                 }
 
-                if (filter.EmployeeNumber.HasValue)
-                    stringBuilder.Append(" AND " + tableAlias + ".[Emp_No] LIKE  " + filter.EmployeeNumber.Value.ToString());
+                if (filter.EmployeeNumberLike.HasValue)
+                    stringBuilder.Append(" AND " + tableAlias + ".[Emp_No] LIKE  " + filter.EmployeeNumberLike.Value.ToString());
 
 
                 // Only the condition is added here. The matching @DateFrom, @DateTo, @TimeFrom and

@@ -793,8 +793,8 @@ protected const string CommandSelectShiftSummaryInfoWithPaging =
         {
             var result = new Dictionary<ShiftSortEnumeration, string>();
 
-            result.Add(ShiftSortEnumeration.OrderByShift_No, "[Shift_No]");
-            result.Add(ShiftSortEnumeration.OrderByTitle, "[Title]");
+            result.Add(ShiftSortEnumeration.Shift_No, "[Shift_No]");
+            result.Add(ShiftSortEnumeration.Title, "[Title]");
             SortColumnNames = result;
         }
 
@@ -811,7 +811,7 @@ protected const string CommandSelectShiftSummaryInfoWithPaging =
 
             if (shiftFilter != null)
             {
-                shiftFilter.Title = StringHelper.NormalizeText(shiftFilter.Title);
+                shiftFilter.ShiftTitle = CommonExtensions.PersianCharsToUnicode(shiftFilter.ShiftTitle);
 
                 // shift number search.
                 if (CollectionHelper.IsCollectionNotNullOrEmpty(shiftFilter.ShiftNumbers))
@@ -824,16 +824,16 @@ protected const string CommandSelectShiftSummaryInfoWithPaging =
                                          ".[BranchCode] IN  @BranchCodes");
 
                 // ShiftNo
-                if (shiftFilter.ShiftNo != null)
+                if (shiftFilter.ShiftNumberLike != null)
                     stringBuilder.Append(" AND " + shiftTableAlias +
                                          ".[Shift_No] LIKE  " +
-                                         (shiftFilter.ShiftNo.GetValueOrDefault().ToString()));
+                                         (shiftFilter.ShiftNumberLike.GetValueOrDefault().ToString()));
 
                 // Title
-                if (!String.IsNullOrEmpty(shiftFilter.Title))
+                if (!String.IsNullOrEmpty(shiftFilter.ShiftTitle))
                     stringBuilder.Append(" AND " + shiftTableAlias +
                                          ".[Title] LIKE  " +
-                                         (RepositoryCommon.GetPatternSearchCommandValue(shiftFilter.Title)));
+                                         "N'%' + @ShiftTitle + N'%'");
             }
 
             return stringBuilder.ToString();
@@ -841,8 +841,8 @@ protected const string CommandSelectShiftSummaryInfoWithPaging =
 
         internal static void SetDerivedShiftValues(NewShift newShift)
         {
-            newShift.Title = StringHelper.NormalizeText(newShift.Title);
-            newShift.Shift_Id = StringHelper.NormalizeText(newShift.Shift_Id);
+            newShift.Title = CommonExtensions.PersianCharsToUnicode(newShift.Title);
+            newShift.Shift_Id = CommonExtensions.PersianCharsToUnicode(newShift.Shift_Id);
         }
         #endregion
     }
