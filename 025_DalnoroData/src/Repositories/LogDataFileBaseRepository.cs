@@ -249,9 +249,9 @@ namespace Dalnoro.Data.Repositories
 					var values = string.Join(", ", filter.Ids?.ToList().Select(id => id.ToString()));
 					sb.Append($" AND {tableName}.[Id] IN  ( {values} )");
 				}
-				if (filter.EmpNos?.ToList().IsCollectionNotNullOrEmpty() == true)
+				if (filter.EmployeeNumbers?.ToList().IsCollectionNotNullOrEmpty() == true)
 				{
-					var values = string.Join(", ", filter.EmpNos?.ToList().Select(id => id.ToString()));
+					var values = string.Join(", ", filter.EmployeeNumbers?.ToList().Select(id => id.ToString()));
 					sb.Append($" AND {tableName}.[Emp_No] IN  ( {values} )");
 				}
 				if (filter.UserIds?.ToList().IsCollectionNotNullOrEmpty() == true)
@@ -273,65 +273,65 @@ namespace Dalnoro.Data.Repositories
 					sb.Append(" AND " + tableName + ".[IoDate] <= @IoDateTo");
 				// Each IsNull flag has three states. Null adds no condition, true keeps only rows
 				// where the column is NULL, and false keeps only rows where it is not NULL.
-				if (filter.OldTimeIsNull.HasValue)
+				if (filter.OldTimeNullStatus.HasValue)
 				{
-					if (filter.OldTimeIsNull == true)
+					if (filter.OldTimeNullStatus == true)
 						sb.Append(" AND " + tableName + ".[OldTime] IS NULL ");
 					else
 						sb.Append(" AND " + tableName + ".[OldTime]  IS NOT NULL ");
 				}
 
-				if (filter.NewTimeIsNull.HasValue)
+				if (filter.NewTimeNullStatus.HasValue)
 				{
-					if (filter.NewTimeIsNull == true)
+					if (filter.NewTimeNullStatus == true)
 						sb.Append(" AND " + tableName + ".[NewTime] IS NULL ");
 					else
 						sb.Append(" AND " + tableName + ".[NewTime]  IS NOT NULL ");
 				}
 
-				if (filter.OldStatusIsNull.HasValue)
+				if (filter.OldStatusNullStatus.HasValue)
 				{
-					if (filter.OldStatusIsNull == true)
+					if (filter.OldStatusNullStatus == true)
 						sb.Append(" AND " + tableName + ".[OldStatus] IS NULL ");
 					else
 						sb.Append(" AND " + tableName + ".[OldStatus]  IS NOT NULL ");
 				}
 
-				if (filter.NewStatusIsNull.HasValue)
+				if (filter.NewStatusNullStatus.HasValue)
 				{
-					if (filter.NewStatusIsNull == true)
+					if (filter.NewStatusNullStatus == true)
 						sb.Append(" AND " + tableName + ".[NewStatus] IS NULL ");
 					else
 						sb.Append(" AND " + tableName + ".[NewStatus]  IS NOT NULL ");
 				}
 
-				if (filter.OldDurationIsNull.HasValue)
+				if (filter.OldDurationNullStatus.HasValue)
 				{
-					if (filter.OldDurationIsNull == true)
+					if (filter.OldDurationNullStatus == true)
 						sb.Append(" AND " + tableName + ".[OldDuration] IS NULL ");
 					else
 						sb.Append(" AND " + tableName + ".[OldDuration]  IS NOT NULL ");
 				}
 
-				if (filter.NewDurationIsNull.HasValue)
+				if (filter.NewDurationNullStatus.HasValue)
 				{
-					if (filter.NewDurationIsNull == true)
+					if (filter.NewDurationNullStatus == true)
 						sb.Append(" AND " + tableName + ".[NewDuration] IS NULL ");
 					else
 						sb.Append(" AND " + tableName + ".[NewDuration]  IS NOT NULL ");
 				}
 
-				if (filter.OldPrevDayIsNull.HasValue)
+				if (filter.OldPrevDayNullStatus.HasValue)
 				{
-					if (filter.OldPrevDayIsNull == true)
+					if (filter.OldPrevDayNullStatus == true)
 						sb.Append(" AND " + tableName + ".[OldPrevDay] IS NULL ");
 					else
 						sb.Append(" AND " + tableName + ".[OldPrevDay]  IS NOT NULL ");
 				}
 
-				if (filter.NewPrevDayIsNull.HasValue)
+				if (filter.NewPrevDayNullStatus.HasValue)
 				{
-					if (filter.NewPrevDayIsNull == true)
+					if (filter.NewPrevDayNullStatus == true)
 						sb.Append(" AND " + tableName + ".[NewPrevDay] IS NULL ");
 					else
 						sb.Append(" AND " + tableName + ".[NewPrevDay]  IS NOT NULL ");
@@ -350,9 +350,9 @@ namespace Dalnoro.Data.Repositories
 		static LogDataFileBaseRepository()
 		{
 			var sortExpressions = new Dictionary<LogDataFileSortEnumeration, string>();
-			sortExpressions.Add(LogDataFileSortEnumeration.IdAsc, "[Id]");
-			sortExpressions.Add(LogDataFileSortEnumeration.IoDateDesc, "[IoDate]");
-			sortExpressions.Add(LogDataFileSortEnumeration.Emp_NoDesc, "[Emp_No]");
+			sortExpressions.Add(LogDataFileSortEnumeration.Id, "[Id]");
+			sortExpressions.Add(LogDataFileSortEnumeration.IoDate, "[IoDate]");
+			sortExpressions.Add(LogDataFileSortEnumeration.EmployeeNumber, "[Emp_No]");
 			SortColumnNames = sortExpressions;
 		}
 		#endregion
