@@ -36,7 +36,7 @@ namespace Dalnoro.Data.Shared
                 string safe_employeeNumbers = string.Join(",", employeeNumbers);
                 // Only Descending yields DESC. A null value or any other enum value falls back to
                 // ASC.
-                string safe_sortType = (sortType != null && sortType == SortTypeEnum.Descending) ? "DESC" : "ASC";
+                string safe_sortType = (sortType != null && sortType == SortTypeEnum.Desc) ? "DESC" : "ASC";
                 return connection.Query<NewEmployeeExtendedInfo>(
                     string.Format(CommandSelectFull, safe_employeeNumbers, safe_sortType),
                      commandType: CommandType.Text,
@@ -52,7 +52,7 @@ namespace Dalnoro.Data.Shared
             using (var connection = _connectionFactory.GetConnection())
             {
                 string safe_employeeNumbers = string.Join(",", employeeNumbers);
-                string safe_sortType = (sortType != null && sortType == SortTypeEnum.Descending) ? "DESC" : "ASC";
+                string safe_sortType = (sortType != null && sortType == SortTypeEnum.Desc) ? "DESC" : "ASC";
                 return connection.Query<NewEmployeeSignature>(
                     string.Format(CommandSelectSignture, safe_employeeNumbers, safe_sortType),
                      commandType: CommandType.Text,
@@ -67,7 +67,7 @@ namespace Dalnoro.Data.Shared
             using (var connection = _connectionFactory.GetConnection())
             {
                 string safe_employeeNumbers = string.Join(",", employeeNumbers);
-                string safe_sortType = (sortType != null && sortType == SortTypeEnum.Descending) ? "DESC" : "ASC";
+                string safe_sortType = (sortType != null && sortType == SortTypeEnum.Desc) ? "DESC" : "ASC";
                 return connection.Query<NewEmployeeImageAndThumbnail>(
                     string.Format(CommandSelectImage, safe_employeeNumbers, safe_sortType),
                      commandType: CommandType.Text,
