@@ -213,30 +213,30 @@ namespace Dalnoro.Data.Shared
         internal const string WeekTimeIdSelect = "[Id] AS Id";
         internal const string UserAccessGroupIdSelect = "[UserAccessGroupId] AS UserAccessGroupId";
         internal const string DayOfWeekSelect = "[DayOfWeek] AS DayOfWeek";
-        internal const string TimeSlot1Select = "[T1] AS T1";
-        internal const string TimeSlot2Select = "[T2] AS T2";
-        internal const string TimeSlot3Select = "[T3] AS T3";
-        internal const string TimeSlot4Select = "[T4] AS T4";
-        internal const string TimeSlot5Select = "[T5] AS T5";
-        internal const string TimeSlot6Select = "[T6] AS T6";
-        internal const string TimeSlot7Select = "[T7] AS T7";
-        internal const string TimeSlot8Select = "[T8] AS T8";
-        internal const string TimeSlot9Select = "[T9] AS T9";
-        internal const string TimeSlot10Select = "[T10] AS T10";
-        internal const string TimeSlot11Select = "[T11] AS T11";
-        internal const string TimeSlot12Select = "[T12] AS T12";
-        internal const string TimeSlot13Select = "[T13] AS T13";
-        internal const string TimeSlot14Select = "[T14] AS T14";
-        internal const string TimeSlot15Select = "[T15] AS T15";
-        internal const string TimeSlot16Select = "[T16] AS T16";
-        internal const string TimeSlot17Select = "[T17] AS T17";
-        internal const string TimeSlot18Select = "[T18] AS T18";
-        internal const string TimeSlot19Select = "[T19] AS T19";
-        internal const string TimeSlot20Select = "[T20] AS T20";
-        internal const string TimeSlot21Select = "[T21] AS T21";
-        internal const string TimeSlot22Select = "[T22] AS T22";
-        internal const string TimeSlot23Select = "[T23] AS T23";
-        internal const string TimeSlot24Select = "[T24] AS T24";
+        internal const string TimeSlot1Select = "[T1] AS Slot1";
+        internal const string TimeSlot2Select = "[T2] AS Slot2";
+        internal const string TimeSlot3Select = "[T3] AS Slot3";
+        internal const string TimeSlot4Select = "[T4] AS Slot4";
+        internal const string TimeSlot5Select = "[T5] AS Slot5";
+        internal const string TimeSlot6Select = "[T6] AS Slot6";
+        internal const string TimeSlot7Select = "[T7] AS Slot7";
+        internal const string TimeSlot8Select = "[T8] AS Slot8";
+        internal const string TimeSlot9Select = "[T9] AS Slot9";
+        internal const string TimeSlot10Select = "[T10] AS Slot10";
+        internal const string TimeSlot11Select = "[T11] AS Slot11";
+        internal const string TimeSlot12Select = "[T12] AS Slot12";
+        internal const string TimeSlot13Select = "[T13] AS Slot13";
+        internal const string TimeSlot14Select = "[T14] AS Slot14";
+        internal const string TimeSlot15Select = "[T15] AS Slot15";
+        internal const string TimeSlot16Select = "[T16] AS Slot16";
+        internal const string TimeSlot17Select = "[T17] AS Slot17";
+        internal const string TimeSlot18Select = "[T18] AS Slot18";
+        internal const string TimeSlot19Select = "[T19] AS Slot19";
+        internal const string TimeSlot20Select = "[T20] AS Slot20";
+        internal const string TimeSlot21Select = "[T21] AS Slot21";
+        internal const string TimeSlot22Select = "[T22] AS Slot22";
+        internal const string TimeSlot23Select = "[T23] AS Slot23";
+        internal const string TimeSlot24Select = "[T24] AS Slot24";
 
         #region Select
 
@@ -245,30 +245,30 @@ namespace Dalnoro.Data.Shared
   [Id] AS Id
  ,[UserAccessGroupId] AS UserAccessGroupId
  ,[DayOfWeek] AS DayOfWeek
- ,[T1] AS T1
- ,[T2] AS T2
- ,[T3] AS T3
- ,[T4] AS T4
- ,[T5] AS T5
- ,[T6] AS T6
- ,[T7] AS T7
- ,[T8] AS T8
- ,[T9] AS T9
- ,[T10] AS T10
- ,[T11] AS T11
- ,[T12] AS T12
- ,[T13] AS T13
- ,[T14] AS T14
- ,[T15] AS T15
- ,[T16] AS T16
- ,[T17] AS T17
- ,[T18] AS T18
- ,[T19] AS T19
- ,[T20] AS T20
- ,[T21] AS T21
- ,[T22] AS T22
- ,[T23] AS T23
- ,[T24] AS T24
+ ,[T1] AS Slot1
+ ,[T2] AS Slot2
+ ,[T3] AS Slot3
+ ,[T4] AS Slot4
+ ,[T5] AS Slot5
+ ,[T6] AS Slot6
+ ,[T7] AS Slot7
+ ,[T8] AS Slot8
+ ,[T9] AS Slot9
+ ,[T10] AS Slot10
+ ,[T11] AS Slot11
+ ,[T12] AS Slot12
+ ,[T13] AS Slot13
+ ,[T14] AS Slot14
+ ,[T15] AS Slot15
+ ,[T16] AS Slot16
+ ,[T17] AS Slot17
+ ,[T18] AS Slot18
+ ,[T19] AS Slot19
+ ,[T20] AS Slot20
+ ,[T21] AS Slot21
+ ,[T22] AS Slot22
+ ,[T23] AS Slot23
+ ,[T24] AS Slot24
 	FROM [dbo].[UagWeekTime] AS uwt
 	WHERE	[UserAccessGroupId] IN @UserAccessGroupIds ";
         #endregion Select
@@ -312,30 +312,30 @@ namespace Dalnoro.Data.Shared
  (
    @UserAccessGroupId
  , @DayOfWeek
- , @T1
- , @T2
- , @T3
- , @T4
- , @T5
- , @T6
- , @T7
- , @T8
- , @T9
- , @T10
- , @T11
- , @T12
- , @T13
- , @T14
- , @T15
- , @T16
- , @T17
- , @T18
- , @T19
- , @T20
- , @T21
- , @T22
- , @T23
- , @T24
+ , @Slot1
+ , @Slot2
+ , @Slot3
+ , @Slot4
+ , @Slot5
+ , @Slot6
+ , @Slot7
+ , @Slot8
+ , @Slot9
+ , @Slot10
+ , @Slot11
+ , @Slot12
+ , @Slot13
+ , @Slot14
+ , @Slot15
+ , @Slot16
+ , @Slot17
+ , @Slot18
+ , @Slot19
+ , @Slot20
+ , @Slot21
+ , @Slot22
+ , @Slot23
+ , @Slot24
  )";
 
 

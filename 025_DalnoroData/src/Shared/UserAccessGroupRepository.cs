@@ -24,14 +24,14 @@ namespace Dalnoro.Data.Shared
                 string strQuery;
                 if (searchInfo != null)
                 {
-                    string whereCondition = BuildWhereClause(GetFilter(searchInfo), "uag");
-                    string orderBy = GetOrderBy(searchInfo, SortColumnMap, "");
-                    string otherCols = GetColumns(searchInfo, "tmp", " RowNumber  ");
+                    string whereCondition = BuildWhereClause(searchInfo.Filter, "uag");
+                    string orderBy = searchInfo.GetSortStatement(SortColumnMap, "");
+                    string otherCols = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
                     
                     // A sort column selects the paged template, which numbers rows for the
                     // requested page; with no sort item the plain select returns every matching
                     // row.
-                    if (GetSortItem(searchInfo) != (int)UserAccessGroupSortEnumeration.Unknown)
+                    if (searchInfo.IsPaged())
                     {
                         strQuery = string.Format(PagedSelectTemplate, orderBy, whereCondition, otherCols);
                     }
@@ -42,7 +42,7 @@ namespace Dalnoro.Data.Shared
 
                     // The filter object is passed as parameters, so the where clause built from it
                     // refers to its properties by name rather than embedding values.
-                    lstUAG = cnn.Query<NewUserAccessGroup>(strQuery, GetFilter(searchInfo),
+                    lstUAG = cnn.Query<NewUserAccessGroup>(strQuery, searchInfo.GetParameters(),
                         commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
                 else
@@ -58,11 +58,11 @@ namespace Dalnoro.Data.Shared
             // group by id, avoiding one query per group.
             if (CollectionHelper.IsCollectionNotNullOrEmpty(lstUAG))
             {
-                List<NewUagWeekTime> lstWeekTimes = GetUagWeekTime(lstUAG.Select(uag => uag.UserAccessGroupId).ToList());
+                List<NewUagWeekTime> lstWeekTimes = GetUagWeekTime(lstUAG.Select(uag => uag.Id).ToList());
                 foreach (var uag in lstUAG)
                 {
                     // A group without slots ends up with an empty list, never null.
-                    uag.WeekTime = lstWeekTimes.Where(wt => wt.UserAccessGroupId == uag.UserAccessGroupId).ToList();
+                    uag.UagWeekTimes = lstWeekTimes.Where(wt => wt.UserAccessGroupId == uag.Id).ToList();
                 }
             }
             return lstUAG;
@@ -73,11 +73,11 @@ namespace Dalnoro.Data.Shared
             string whereCondition;
             if (searchInfo != null)
             {
-                whereCondition = BuildWhereClause(GetFilter(searchInfo), "uag");
+                whereCondition = BuildWhereClause(searchInfo.Filter, "uag");
                 using (IDbConnection cnn = _connectionFactory.GetConnection())
                 {
                     string strQuery = string.Format(CountTemplate, whereCondition);
-                    return cnn.ExecuteScalar<int>(strQuery, GetFilter(searchInfo),
+                    return cnn.ExecuteScalar<int>(strQuery, searchInfo.Filter,
                         commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
                 }
             }
@@ -121,17 +121,17 @@ namespace Dalnoro.Data.Shared
                 int generatedId = cnn.ExecuteScalar<int>(string.Format(" SELECT IDENT_CURRENT( '{0}' );  ", "[dbo].[UserAccessGroup]"), commandTimeout: _connectionFactory.GetCommandTimeout(),
                     commandType: CommandType.Text);
 
-                entity.SetId(generatedId);
+                entity.Id = generatedId;
 
-                foreach (NewUagWeekTime weekTime in entity.WeekTime)
+                foreach (NewUagWeekTime weekTime in entity.UagWeekTimes)
                 {
                     // Each week time gets the new group id before insertion so the bulk insert
                     // links every row to the group just created.
-                    weekTime.SetId(generatedId);
+                    weekTime.UserAccessGroupId = generatedId;
                 }
                 // Dapper runs the command once per element of WeekTime, so an empty list inserts
                 // nothing; a null list would fail in the loop above first.
-                cnn.Execute(CommandInsertUagWeekTime, entity.WeekTime, commandTimeout: _connectionFactory.GetCommandTimeout(),
+                cnn.Execute(CommandInsertUagWeekTime, entity.UagWeekTimes, commandTimeout: _connectionFactory.GetCommandTimeout(),
                     commandType: CommandType.Text);
             }
         }
@@ -143,19 +143,19 @@ namespace Dalnoro.Data.Shared
                 cnn.Execute(CommandUpdateUserAccessGroup, entity, commandTimeout: _connectionFactory.GetCommandTimeout(),
                     commandType: CommandType.Text);
 
-                foreach (NewUagWeekTime weekTime in entity.WeekTime)
+                foreach (NewUagWeekTime weekTime in entity.UagWeekTimes)
                 {
                     // Slots are stamped with the group id before the reinsert so rows passed in
                     // without an id still attach to this group.
-                    weekTime.SetId(entity.UserAccessGroupId);
+                    weekTime.UserAccessGroupId = entity.Id;
                 }
 
                 // Existing week times are deleted and the submitted set reinserted, so after this
-                // call the stored slots exactly match entity.WeekTime; an empty list clears them
+                // call the stored slots exactly match entity.UagWeekTimes; an empty list clears them
                 // all.
-                cnn.Execute(UagWeekTimeCommandDelete, new {entity.UserAccessGroupId}, commandTimeout: _connectionFactory.GetCommandTimeout(),
+                cnn.Execute(UagWeekTimeCommandDelete, new { UserAccessGroupId = entity.Id }, commandTimeout: _connectionFactory.GetCommandTimeout(),
                     commandType: CommandType.Text);
-                cnn.Execute(CommandInsertUagWeekTime, entity.WeekTime, commandTimeout: _connectionFactory.GetCommandTimeout(),
+                cnn.Execute(CommandInsertUagWeekTime, entity.UagWeekTimes, commandTimeout: _connectionFactory.GetCommandTimeout(),
                     commandType: CommandType.Text);
             }
         }
