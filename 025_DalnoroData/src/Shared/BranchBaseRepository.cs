@@ -171,7 +171,7 @@ namespace Dalnoro.Data.Shared
             {
                 // The title is cleaned before the emptiness test below, so a title that cleans to
                 // blank adds no condition.
-                searchParameter.Title = ParameterWrapper.Wrap(searchParameter.Title);
+                searchParameter.Title = searchParameter.Title.PersianCharsToUnicode();
 
                 // Empty lists are skipped because SQL Server rejects an IN with no values.
                 if (CollectionHelper.IsCollectionNotNullOrEmpty(searchParameter.BranchCodes))
@@ -207,12 +207,11 @@ namespace Dalnoro.Data.Shared
         /// </summary>
         internal static void AddInsertParameters(NewBranch newBranch)
         {
-            newBranch.BranchCode = ParameterWrapper.Wrap(newBranch.BranchCode);
-            newBranch.Title = ParameterWrapper.Wrap(newBranch.Title);
-            newBranch.Address = ParameterWrapper.Wrap(newBranch.Address);
-            newBranch.Email = ParameterWrapper.Wrap(newBranch.Email);
-            newBranch.Tel = ParameterWrapper.Wrap(newBranch.Tel);
-            newBranch.Fax = ParameterWrapper.Wrap(newBranch.Fax);
+            newBranch.Title = newBranch.Title.PersianCharsToUnicode();
+            newBranch.Address = newBranch.Address.PersianCharsToUnicode();
+            newBranch.Email = newBranch.Email.PersianCharsToUnicode();
+            newBranch.Tel = newBranch.Tel.PersianCharsToUnicode();
+            newBranch.Fax = newBranch.Fax.PersianCharsToUnicode();
         }
         #endregion
     }

@@ -32,20 +32,20 @@ namespace Dalnoro.Data.Shared
                     // The "b" alias must match the alias that CommandSelect and
                     // CommandSelectWithPaging give the branch table, or the built conditions will
                     // not bind.
-                    var wherePart = BuildSearchCondition(searchInfo.FilterData, "b");
-                    var sortPart = searchInfo.GenerateSortPart(SortColumnMap, "");
-                    var rowNumberPart = searchInfo.GenerateRowNumberPart("tmp", " RowNumber  ");
+                    var wherePart = BuildSearchCondition(searchInfo.Filter, "b");
+                    var sortPart = searchInfo.GetSortStatement(SortColumnMap, "");
+                    var rowNumberPart = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
                     // LoadAll skips the row-number wrapper and returns every match in sort order;
                     // otherwise the paging template adds the row-number part, aliased "tmp".
-                    query = searchInfo.LoadAll
+                    query = !searchInfo.IsPaged()
                         ? string.Format(CommandSelect, wherePart, sortPart)
                         : string.Format(CommandSelectWithPaging, wherePart, sortPart, rowNumberPart);
 
                     // The filter object is passed as the parameter source, so every parameter
                     // named in the where part must exist as a property on BranchFilter.
                     return
-                        connection.Query<NewBranch>(query, searchInfo.FilterData, commandTimeout: _connectionFactory.GetCommandTimeout(),
+                        connection.Query<NewBranch>(query, searchInfo.GetParameters(), commandTimeout: _connectionFactory.GetCommandTimeout(),
                             commandType: CommandType.Text).ToList();
                 }
 
@@ -64,16 +64,16 @@ namespace Dalnoro.Data.Shared
                 string query;
                 if (searchInfo != null)
                 {
-                    var wherePart = BuildSearchCondition(searchInfo.FilterData, "b");
-                    var sortPart = searchInfo.GenerateSortPart(SortColumnMap, "");
-                    var rowNumberPart = searchInfo.GenerateRowNumberPart("tmp", " RowNumber  ");
+                    var wherePart = BuildSearchCondition(searchInfo.Filter, "b");
+                    var sortPart = searchInfo.GetSortStatement(SortColumnMap, "");
+                    var rowNumberPart = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
-                    query = searchInfo.LoadAll
+                    query = !searchInfo.IsPaged()
                         ? string.Format(CommandSelectSummary, wherePart, sortPart)
                         : string.Format(CommandSelectSummaryWithPaging, wherePart, sortPart, rowNumberPart);
 
                     return
-                        connection.Query<NewBranchSummary>(query, searchInfo.FilterData, commandTimeout: _connectionFactory.GetCommandTimeout(),
+                        connection.Query<NewBranchSummary>(query, searchInfo.GetParameters(), commandTimeout: _connectionFactory.GetCommandTimeout(),
                             commandType: CommandType.Text).ToList();
                 }
 
@@ -95,12 +95,12 @@ namespace Dalnoro.Data.Shared
             string wherePart;
             if (searchInfo != null)
             {
-                wherePart = BuildSearchCondition(searchInfo.FilterData, "b");
+                wherePart = BuildSearchCondition(searchInfo.Filter, "b");
 
                 using (var connection = _connectionFactory.GetConnection())
                 {
                     var query = string.Format(CommandCount, wherePart);
-                    return connection.ExecuteScalar<int>(query, searchInfo.FilterData,
+                    return connection.ExecuteScalar<int>(query, searchInfo.Filter,
                         commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
                 }
             }

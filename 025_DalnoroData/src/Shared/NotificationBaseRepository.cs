@@ -454,8 +454,8 @@ ent.[Id]
             {
                 // This step changes the filter passed in, so the cleaned values are the ones later
                 // bound as parameters. Calling it twice on the same filter wraps the values twice.
-                fltr.MatchingTitle = ParameterWrapper.Wrap(fltr.MatchingTitle);
-                fltr.MatchingNotificationContent = ParameterWrapper.Wrap(fltr.MatchingNotificationContent);
+                fltr.TitleLike = fltr.TitleLike.PersianCharsToUnicode();
+                fltr.ContentLike = fltr.ContentLike.PersianCharsToUnicode();
 
                 if (CollectionHelper.IsCollectionNotNullOrEmpty(fltr.NotificationNumbers))
                 {
@@ -463,7 +463,7 @@ ent.[Id]
                     // values afterwards.
                     for (int i = 0; i < fltr.NotificationNumbers.Count; i++)
                     {
-                        fltr.NotificationNumbers[i] = ParameterWrapper.Wrap(fltr.NotificationNumbers[i]);
+                        fltr.NotificationNumbers[i] = fltr.NotificationNumbers[i].PersianCharsToUnicode();
                     }
                 }
 
@@ -478,8 +478,8 @@ ent.[Id]
 
                 // Whitespace-only text adds no condition. The value is matched anywhere inside the
                 // column by the surrounding '%' signs, added on the server side.
-                if (!string.IsNullOrWhiteSpace(fltr.MatchingNotificationNumber))
-                    where.Append($" AND {aliasName}.[NotificationNumber] LIKE '%' + @MatchingNotificationNumber + '%'");
+                if (!string.IsNullOrWhiteSpace(fltr.NotificationNumberLike))
+                    where.Append($" AND {aliasName}.[NotificationNumber] LIKE '%' + @NotificationNumberLike + '%'");
 
                 // Both date bounds are inclusive; either one can be given alone to leave that side
                 // open.
@@ -513,11 +513,11 @@ ent.[Id]
 
                 // The check runs on the wrapped value, because wrapping happens before any
                 // condition is built.
-                if (!string.IsNullOrWhiteSpace(fltr.MatchingTitle))
-                    where.Append($" AND {aliasName}.[Title] LIKE '%' + @MatchingTitle + '%'");
+                if (!string.IsNullOrWhiteSpace(fltr.TitleLike))
+                    where.Append($" AND {aliasName}.[Title] LIKE '%' + @TitleLike + '%'");
 
-                if (!string.IsNullOrWhiteSpace(fltr.MatchingNotificationContent))
-                    where.Append($" AND {aliasName}.[NotificationContent] LIKE '%' + @MatchingNotificationContent + '%'");
+                if (!string.IsNullOrWhiteSpace(fltr.ContentLike))
+                    where.Append($" AND {aliasName}.[NotificationContent] LIKE '%' + @ContentLike + '%'");
 
                 // SendToAll is nullable here, so false is a real filter and only null means no
                 // condition.
@@ -539,7 +539,7 @@ ent.[Id]
         /// </summary>
         internal static void AddNotificationParameters(NewNotification dtoNewNotification)
         {
-            dtoNewNotification.Title = ParameterWrapper.Wrap(dtoNewNotification.Title);
+            dtoNewNotification.Title = dtoNewNotification.Title.PersianCharsToUnicode();
         }
     }
 }

@@ -37,15 +37,15 @@ namespace Dalnoro.Data.Shared
 			{
 			// The "ntf" alias must match the table alias in the SQL templates, or the generated
 			// filter columns will not resolve.
-			var filterText = BuildSearchClause(searchInfo.Paging, "ntf");
-			var sortText = searchInfo.FixedSortText(SortColumnMap, "");
+			var filterText = BuildSearchClause(searchInfo.Filter, "ntf");
+			var sortText = searchInfo.GetSortStatement(SortColumnMap, "");
 			// The paged template sorts twice: the inner sort numbers the rows, and this outer sort
 			// orders the "tmp" result by RowNumber so the page keeps that order.
-			var outerSortText = searchInfo.FixedSortText("tmp", " RowNumber  ");
+			var outerSortText = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
             // PageSize equal to AllRows selects the unpaged template, which has no outer sort
             // slot. That is why it gets one fewer format argument.
-            sql = (searchInfo.PageSize != CommandConstants.AllRows) ?
+            sql = searchInfo.IsPaged() ?
 				string.Format(CommandSelectWithPaging, 
 				filterText,
 				sortText,
@@ -56,7 +56,7 @@ namespace Dalnoro.Data.Shared
 
 				// Paging is the parameter object, so the named parameters in filterText bind to
 				// its properties by name.
-				return connection.Query<NewNotification>(sql, searchInfo.Paging, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
+				return connection.Query<NewNotification>(sql, searchInfo.GetParameters(), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
 				}
 				else
 				{
@@ -86,11 +86,11 @@ namespace Dalnoro.Data.Shared
 			// The numbers are inlined as text rather than bound. For example, [12, 40] becomes
 			// "12, 40" and fills the last format slot of the employee templates.
 			var employeeNumbersText = string.Join(", ", employeeNumbers.Select(a=>a.ToString()));
-			var filterText = BuildSearchClause(searchInfo.Paging, "ntf");
-			var sortText = searchInfo.FixedSortText(SortColumnMap, "");
-			var outerSortText = searchInfo.FixedSortText("tmp", " RowNumber  ");
+			var filterText = BuildSearchClause(searchInfo.Filter, "ntf");
+			var sortText = searchInfo.GetSortStatement(SortColumnMap, "");
+			var outerSortText = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
-            sql = (searchInfo.PageSize != CommandConstants.AllRows) ?
+            sql = searchInfo.IsPaged() ?
 				string.Format(CommandSelectForEmployeeWithPaging, 
 				filterText,
 				sortText,
@@ -101,7 +101,7 @@ namespace Dalnoro.Data.Shared
 				employeeNumbersText
 				);
 
-				return connection.Query<NewNotification>(sql, searchInfo.Paging, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
+				return connection.Query<NewNotification>(sql, searchInfo.GetParameters(), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
 				}
 				else
 				{
@@ -121,11 +121,11 @@ namespace Dalnoro.Data.Shared
 			string sql;
 			if (searchInfo != null)
 			{
-			var filterText = BuildSearchClause(searchInfo.Paging, "ntf");
-			var sortText = searchInfo.FixedSortText(SortColumnMap, "");
-			var outerSortText = searchInfo.FixedSortText("tmp", " RowNumber  ");
+			var filterText = BuildSearchClause(searchInfo.Filter, "ntf");
+			var sortText = searchInfo.GetSortStatement(SortColumnMap, "");
+			var outerSortText = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
-            sql = (searchInfo.PageSize != CommandConstants.AllRows) ?
+            sql = searchInfo.IsPaged() ?
 				string.Format(CommandSelectSummaryWithPaging, 
 				filterText,
 				sortText,
@@ -134,7 +134,7 @@ namespace Dalnoro.Data.Shared
 				sortText
 				);
 
-				return connection.Query<NewNotificationSummary>(sql, searchInfo.Paging, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
+				return connection.Query<NewNotificationSummary>(sql, searchInfo.GetParameters(), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
 				}
 				else
 				{
@@ -152,11 +152,11 @@ namespace Dalnoro.Data.Shared
 			if (searchInfo != null)
 			{
 			var employeeNumbersText = string.Join(", ", employeeNumbers.Select(a=>a.ToString()));
-			var filterText = BuildSearchClause(searchInfo.Paging, "ntf");
-			var sortText = searchInfo.FixedSortText(SortColumnMap, "");
-			var outerSortText = searchInfo.FixedSortText("tmp", " RowNumber  ");
+			var filterText = BuildSearchClause(searchInfo.Filter, "ntf");
+			var sortText = searchInfo.GetSortStatement(SortColumnMap, "");
+			var outerSortText = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
-            sql = (searchInfo.PageSize != CommandConstants.AllRows) ?
+            sql = searchInfo.IsPaged() ?
 				string.Format(CommandSelectSummaryForEmployeeWithPaging, 
 				filterText,
 				sortText,
@@ -167,7 +167,7 @@ namespace Dalnoro.Data.Shared
 				employeeNumbersText
 				);
 
-				return connection.Query<NewNotificationSummary>(sql, searchInfo.Paging, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
+				return connection.Query<NewNotificationSummary>(sql, searchInfo.GetParameters(), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
 				}
 				else
 				{
@@ -187,13 +187,13 @@ namespace Dalnoro.Data.Shared
 			int count;
 			if (searchInfo != null)
 			{
-			filterText = BuildSearchClause(searchInfo.Paging, "ntf");
+			filterText = BuildSearchClause(searchInfo.Filter, "ntf");
 			
 			using (IDbConnection connection = _connectionFactory.GetOpenConnection())
 			{
 			// CountCommand takes only the filter slot; sorting does not affect a count.
 			var sql = string.Format(CountCommand, filterText);
-				   count = connection.ExecuteScalar<int>(sql, searchInfo.Paging, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
+				   count = connection.ExecuteScalar<int>(sql, searchInfo.Filter, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
 			}
 			}
 			else
@@ -216,14 +216,14 @@ namespace Dalnoro.Data.Shared
 			if (searchInfo != null)
 			{
 			employeeNumbersText = string.Join(", ", employeeNumbers.Select(a=>a.ToString()));
-			filterText = BuildSearchClause(searchInfo.Paging, "ntf");
+			filterText = BuildSearchClause(searchInfo.Filter, "ntf");
 			
 			using (IDbConnection connection = _connectionFactory.GetOpenConnection())
 			{
 			// Slot order here is filter, then employee list. This differs from the select
 			// templates, where the list comes after the sort slots.
 			var sql = string.Format(CountForEmployeeCommand, filterText ,employeeNumbersText);
-				   count = connection.ExecuteScalar<int>(sql, searchInfo.Paging, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
+				   count = connection.ExecuteScalar<int>(sql, searchInfo.Filter, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
 			}
 			}
 			else

@@ -118,7 +118,7 @@ namespace Dalnoro.Data.Shared
 			{
 				// Rewrites Title on the caller's filter object before the emptiness test below.
 				// Calling this twice wraps the value twice.
-				searchCriteria.Title = ParameterWrapper.Wrap(searchCriteria.Title);
+				searchCriteria.Title = searchCriteria.Title.PersianCharsToUnicode();
 				// An empty list adds no clause at all, so it means "no limit" rather than "no
 				// rows".
 				if (CollectionHelper.IsCollectionNotNullOrEmpty(searchCriteria.ServiceNumbers))
@@ -129,9 +129,9 @@ namespace Dalnoro.Data.Shared
 				{
 					result.Append(" AND " + alias + ".[BranchCode] IN  @BranchCodes");
 				}
-				if (searchCriteria.ServiceNumber != null)
+				if (searchCriteria.ServiceNumberLike != null)
 				{
-					result.Append(" AND " + alias + ".[ServiceNumber] LIKE  @ServiceNumber");
+					result.Append(" AND " + alias + ".[ServiceNumber] LIKE  @ServiceNumberLike");
 				}
 				if (!string.IsNullOrEmpty(searchCriteria.Title))
 				{
@@ -146,7 +146,7 @@ namespace Dalnoro.Data.Shared
 		/// </summary>
 		internal static void NormalizeService(NewService service)
 		{
-			service.Title = ParameterWrapper.Wrap(service.Title);
+			service.Title = service.Title.PersianCharsToUnicode();
 		}
 		#endregion .: Privates .:
 	}

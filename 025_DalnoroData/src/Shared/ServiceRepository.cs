@@ -31,12 +31,12 @@ namespace Dalnoro.Data.Shared
 				var commandText = string.Empty;
 				if (searchInfo != null)
 				{
-					string searchClause = BuildWhereClause(searchInfo.DataFilter, "rv");
-					string orderByClause = searchInfo.OrderClause.GetOrderBy(SortColumnMap);
-					string rowNumberClause = searchInfo.OrderClause.GetOrderBy(SortColumnMap, " RowNumber ", "tmp");
-					commandText = searchInfo.SortColumn != ServiceSortEnumeration.None ? string.Format(CommandSelectWithPaging, searchClause, orderByClause, rowNumberClause) : string.Format(CommandSelect, searchClause, orderByClause);
+					string searchClause = BuildWhereClause(searchInfo.Filter, "rv");
+					string orderByClause = searchInfo.GetSortStatement(SortColumnMap, "");
+					string rowNumberClause = searchInfo.GetRowNumberStatement("tmp", " RowNumber ");
+					commandText = searchInfo.IsPaged() ? string.Format(CommandSelectWithPaging, searchClause, orderByClause, rowNumberClause) : string.Format(CommandSelect, searchClause, orderByClause);
 					// DataFilter supplies the @ parameters named in searchClause.
-					return connection.Query<NewService>(commandText, searchInfo.DataFilter, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
+					return connection.Query<NewService>(commandText, searchInfo.GetParameters(), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
 				}
 				commandText = string.Format(CommandSelect, string.Empty, string.Empty);
 				return connection.Query<NewService>(commandText, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
@@ -69,11 +69,11 @@ namespace Dalnoro.Data.Shared
 		{
 			if (searchInfo != null)
 			{
-				string searchClause = BuildWhereClause(searchInfo.DataFilter, "rv");
+				string searchClause = BuildWhereClause(searchInfo.Filter, "rv");
 				using (IDbConnection connection = _connectionFactory.GetConnection())
 				{
 					var commandText = string.Format(CommandCount, searchClause);
-					return connection.ExecuteScalar<int>(commandText, searchInfo.DataFilter, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
+					return connection.ExecuteScalar<int>(commandText, searchInfo.Filter, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
 				}
 			}
 			using (IDbConnection connection = _connectionFactory.GetConnection())
