@@ -1,0 +1,157 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using Dalnoro.Data.Assets;
+using Dalnoro.SharedConcepts.GeneralDefinitions;
+using Xunit;
+
+namespace Dalnoro.Tests.DalnoroData
+{
+    /// <summary>
+    /// The repositories send their search SQL through Dapper with the filter as the parameter
+    /// object; a connection that records each command (and returns no rows) shows what SQL Server
+    /// would be sent.
+    /// </summary>
+    public class RepositorySearchTests
+    {
+        private sealed class RecordingFactory : IConnectionFactory
+        {
+            public readonly List<Sent> Commands = new List<Sent>();
+            public IDataAdapter GetDataAdapter(string commandText, IDbConnection connection) { throw new NotSupportedException(); }
+            public IDbConnection GetConnection() { return new RecordingConnection(Commands); }
+            public int GetCommandTimeout() { return 30; }
+            public int GetLongCommandTimeout() { return 60; }
+            public int GetVeryLongCommandTimeout() { return 120; }
+            public ConnectionConfiguration GetConnectionConfiguration() { return null; }
+        }
+
+        /// <summary>A command as it was executed: its text and the values bound to each name.</summary>
+        private sealed class Sent
+        {
+            public string Text;
+            public Dictionary<string, object> Parameters;
+        }
+
+        private sealed class RecordingConnection : DbConnection
+        {
+            private readonly List<Sent> _commands;
+            private ConnectionState _state = ConnectionState.Closed;
+            public RecordingConnection(List<Sent> commands) { _commands = commands; }
+            public override string ConnectionString { get; set; }
+            public override string Database { get { return "test"; } }
+            public override string DataSource { get { return "localhost"; } }
+            public override string ServerVersion { get { return "0"; } }
+            public override ConnectionState State { get { return _state; } }
+            public override void ChangeDatabase(string databaseName) { }
+            public override void Close() { _state = ConnectionState.Closed; }
+            public override void Open() { _state = ConnectionState.Open; }
+            protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { throw new NotSupportedException(); }
+            protected override DbCommand CreateDbCommand()
+            {
+                return new RecordingCommand(_commands) { Connection = this };
+            }
+        }
+
+        private sealed class RecordingCommand : DbCommand
+        {
+            private readonly SqlCommand _parameterHolder = new SqlCommand();
+            private readonly List<Sent> _sent;
+            public RecordingCommand(List<Sent> sent) { _sent = sent; }
+            private void Record()
+            {
+                _sent.Add(new Sent
+                {
+                    Text = CommandText,
+                    Parameters = _parameterHolder.Parameters.Cast<DbParameter>()
+                        .ToDictionary(p => p.ParameterName.TrimStart('@'), p => p.Value, StringComparer.OrdinalIgnoreCase)
+                });
+            }
+            public override string CommandText { get; set; }
+            public override int CommandTimeout { get; set; }
+            public override CommandType CommandType { get; set; }
+            public override bool DesignTimeVisible { get; set; }
+            public override UpdateRowSource UpdatedRowSource { get; set; }
+            protected override DbConnection DbConnection { get; set; }
+            protected override DbParameterCollection DbParameterCollection { get { return _parameterHolder.Parameters; } }
+            protected override DbTransaction DbTransaction { get; set; }
+            public override void Cancel() { }
+            public override int ExecuteNonQuery() { Record(); return 0; }
+            public override object ExecuteScalar() { Record(); return 0; }
+            public override void Prepare() { }
+            protected override DbParameter CreateDbParameter() { return new SqlParameter(); }
+            protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) { Record(); return new DataTable().CreateDataReader(); }
+        }
+
+        [Fact]
+        public void PagedSearchesBindEveryNameTheirSqlUses()
+        {
+            var paged = new List<string>();
+            var repositories = typeof(IConnectionFactory).Assembly.GetTypes()
+                .Where(t => !t.IsAbstract && (t.Namespace == "Dalnoro.Data.Repositories" || t.Namespace == "Dalnoro.Data.Shared")
+                            && t.GetConstructor(new[] { typeof(IConnectionFactory) }) != null);
+            foreach (var type in repositories)
+            {
+                foreach (var search in type.GetMethods(BindingFlags.Public | BindingFlags.Instance)
+                             .Where(m => m.Name.StartsWith("Search") && m.GetParameters().Length == 1
+                                         && m.GetParameters()[0].ParameterType.IsGenericType
+                                         && m.GetParameters()[0].ParameterType.GetGenericTypeDefinition() == typeof(PagingData<,>)))
+                {
+                    var factory = new RecordingFactory();
+                    var repository = Activator.CreateInstance(type, factory);
+                    var pagingType = search.GetParameters()[0].ParameterType;
+                    var searchInfo = Activator.CreateInstance(pagingType);
+                    pagingType.GetProperty("Filter").SetValue(searchInfo, Filled(pagingType.GetGenericArguments()[0]));
+                    pagingType.GetProperty("PageInfo").SetValue(searchInfo, new CurrentPageInfo { PageNumber = 3, ItemPerPage = 10 });
+
+                    search.Invoke(repository, new[] { searchInfo });
+
+                    var command = factory.Commands.First();
+                    foreach (Match name in Regex.Matches(command.Text, @"(?<!@)@(\w+)"))
+                        Assert.True(command.Parameters.ContainsKey(name.Groups[1].Value), type.Name + "." + search.Name + " sends @" + name.Groups[1].Value + " unbound");
+                    if (command.Text.IndexOf("ROW_NUMBER()", StringComparison.OrdinalIgnoreCase) < 0)
+                        continue;
+                    // A paged select keeps rows 21 to 30 for page 3 of 10 rows.
+                    Assert.Contains("BETWEEN @PagingFirstRow AND @PagingLastRow", command.Text);
+                    Assert.Equal(21, command.Parameters["PagingFirstRow"]);
+                    Assert.Equal(30, command.Parameters["PagingLastRow"]);
+                    paged.Add(type.Name + "." + search.Name);
+                }
+            }
+            Assert.Contains("GateRepository.Search", paged);
+            Assert.Contains("UserAccessGroupRepository.Search", paged);
+        }
+
+        /// <summary>
+        /// Every settable property gets a value, so every condition of the filter is written.
+        /// </summary>
+        private static object Filled(Type type)
+        {
+            var filter = Activator.CreateInstance(type);
+            foreach (var p in type.GetProperties().Where(p => p.CanWrite && p.GetIndexParameters().Length == 0))
+            {
+                var propertyType = p.PropertyType;
+                var item = Nullable.GetUnderlyingType(propertyType) ?? propertyType;
+                if (propertyType == typeof(string)) p.SetValue(filter, "x");
+                else if (typeof(IList).IsAssignableFrom(propertyType) && propertyType.IsGenericType)
+                {
+                    var list = (IList)Activator.CreateInstance(propertyType);
+                    var element = propertyType.GetGenericArguments()[0];
+                    list.Add(element == typeof(string) ? "x" : element.IsValueType ? Activator.CreateInstance(element) : null);
+                    p.SetValue(filter, list);
+                }
+                else if (item == typeof(bool)) p.SetValue(filter, true);
+                else if (item == typeof(DateTime)) p.SetValue(filter, new DateTime(2020, 1, 1));
+                else if (item == typeof(Guid)) p.SetValue(filter, Guid.NewGuid());
+                else if (item.IsEnum) p.SetValue(filter, Enum.GetValues(item).GetValue(0));
+                else if (item.IsPrimitive) p.SetValue(filter, Convert.ChangeType(1, item));
+            }
+            return filter;
+        }
+    }
+}
