@@ -45,20 +45,19 @@ namespace Dalnoro.Data.Shared
                     const string alias = "srvop";
 
                     // Condition of search
-                    var conditionOfSearch = BuildFilterClause(searchInfo.RequestedData, alias);
+                    var conditionOfSearch = BuildFilterClause(searchInfo.Filter, alias);
 
                     // This becomes the ORDER BY text for the inner ROW_NUMBER window, or for the
                     // plain select when paging is off.
-                    var sortValue = searchInfo.GetSortDirection(SortColumnMap, string.Empty);
+                    var sortValue = searchInfo.GetSortStatement(SortColumnMap, string.Empty);
 
                     // The outer paging clause works on the derived table "tmp" and its RowNumber
                     // column, so it must use that alias rather than the table alias.
-                    var rowNumber = searchInfo.GetSortDirection("tmp", " RowNumber  ");
+                    var rowNumber = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
                     // Slot {0} holds the filter, {1} the ordering, and {2} the paging clause of
                     // the outer query.
-                    commandSearch = searchInfo.PagingMode !=
-                                    PagingMode.ExcludePaging
+                    commandSearch = searchInfo.IsPaged()
                         ? string.Format(CommandSelectWithPaging, conditionOfSearch, sortValue, rowNumber)
                         : string.Format(CommandSelect, conditionOfSearch, sortValue);
                 }
@@ -70,8 +69,8 @@ namespace Dalnoro.Data.Shared
                 // The filter object itself supplies the SQL parameters, so its property names must
                 // match the @names emitted by the filter clause.
                 return connection.Query<ServOpinion>(commandSearch
-                        , param: searchInfo?.RequestedData
-                        , buffered: searchInfo?.PagingMode == PagingMode.ExcludePaging ? true : false
+                        , param: searchInfo?.GetParameters()
+                        , buffered: searchInfo != null && !searchInfo.IsPaged()
                         , commandTimeout: _connectionFactory.GetCommandTimeout()
                         , commandType: CommandType.Text
                         ).ToList();
@@ -93,12 +92,12 @@ namespace Dalnoro.Data.Shared
                 const string alias = "srvop";
 
                 // Condition of search
-                var conditionOfSearch = BuildFilterClause(searchInfo.RequestedData, alias);
+                var conditionOfSearch = BuildFilterClause(searchInfo.Filter, alias);
 
                 using (var connection = _connectionFactory.GetConnection())
                 {
                     return connection.ExecuteScalar<int>(string.Format(CommandSelectCount, conditionOfSearch)
-                        , searchInfo.RequestedData
+                        , searchInfo.Filter
                         , commandTimeout: _connectionFactory.GetCommandTimeout()
                         , commandType: CommandType.Text
                         );
@@ -164,7 +163,7 @@ namespace Dalnoro.Data.Shared
                 // The delete is keyed by both the entity id and the employee, so it removes only
                 // that employee's opinion for that item.
                 connection.Execute(CommandDelete
-                    , new { D_No = entity.EntityId, Emp_No = entity.Employee }
+                    , new { entity.ServId, entity.Emp_No }
                     , commandTimeout: _connectionFactory.GetCommandTimeout()
                     , commandType: CommandType.Text
                     );
