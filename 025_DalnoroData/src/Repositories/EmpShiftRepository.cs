@@ -37,21 +37,21 @@ namespace Dalnoro.Data.Repositories
         public List<NewEmpShift> Search(PagingData<EmpShiftFilter, EmpShiftSortEnumeration> searchInfo)
         {
             string mainQuery;
-            string columns = GetSearchColumns(searchInfo?.ColumnsToFetch, "g");
-            string filters = string.IsNullOrEmpty(searchInfo?.ColumnFilters?.RawFilter) ? string.Empty : searchInfo.ColumnFilters.RawFilter.Replace(Dot, "g.");
-            string sorting = searchInfo?.GetSortExpression("tmp", " RowNumber  ");
+            string sorting = searchInfo.GetSortStatement(SortColumnMap, "");
+            string filters = BuildFilterClause(searchInfo?.Filter, "gs");
+            string paging = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
-            if (searchInfo != null && searchInfo.PageSize != PageSize.NoPaging)
+            if (searchInfo.IsPaged())
             {
-                mainQuery = string.Format(CommandSelectWithPaging, columns, filters, sorting);
+                mainQuery = string.Format(CommandSelectWithPaging, filters, sorting, paging);
             }
             else
             {
-                mainQuery = string.Format(CommandSelect, columns, filters);
+                mainQuery = string.Format(CommandSelect, filters, sorting);
             }
             using (IDbConnection connection = _connectionFactory.GetConnection())
             {
-                return connection.Query<NewEmpShift>(mainQuery, searchInfo?.ColumnFilters, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
+                return connection.Query<NewEmpShift>(mainQuery, searchInfo.GetParameters(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
             }
         }
 
