@@ -23,7 +23,7 @@ namespace Dalnoro.Data.Shared
         {
             var sortKeyValuePair = new Dictionary<MessageSortEnumeration, string>();
             sortKeyValuePair.Add(MessageSortEnumeration.MessageId, "[MessageId]");
-            sortKeyValuePair.Add(MessageSortEnumeration.Subject, "[Subject]");
+            sortKeyValuePair.Add(MessageSortEnumeration.Title, "[Subject]");
             sortKeyValuePair.Add(MessageSortEnumeration.MessageBody, "[MessageBody]");
             
             SortColumnNames = sortKeyValuePair;
@@ -201,31 +201,29 @@ namespace Dalnoro.Data.Shared
             if (model == null)
                 return sb.ToString();
 
-            model.FilteringSubject = General.NormalizeText(model.FilteringSubject);
-            model.FilteringMessageBody = General.NormalizeText(model.FilteringMessageBody);
-            model.FilteringSenderIp = General.NormalizeText(model.FilteringSenderIp);
+            model.Title = model.Title.PersianCharsToUnicode();
 
-            if (model.MessageId != null && model.MessageId.Count > 0)
+            if (model.MessageIds != null && model.MessageIds.Count > 0)
             {
-                var ids = string.Join(", ", model.MessageId.Select(it => it.ToString()));
+                var ids = string.Join(", ", model.MessageIds.Select(it => it.ToString()));
                 sb.Append(" AND " + tableAliasName + ".[MessageId] IN ") 
                     .Append(" ( ")
                     .Append(ids)
                     .Append(" )");
             }
 
-            if (model.FeId != null && model.FeId.Count > 0)
+            if (model.FromUserIds != null && model.FromUserIds.Count > 0)
             {
-                var ids = string.Join(", ", model.FeId.Select(it => ToSqlStringLiteral(it)));
+                var ids = string.Join(", ", model.FromUserIds.Select(it => ToSqlStringLiteral(it)));
                 sb.Append(" AND " + tableAliasName + ".[FE] IN ")
                     .Append(" ( ")
                     .Append(ids)
                     .Append(" )");
             }
 
-            if (model.TeId != null && model.TeId.Count > 0)
+            if (model.ToUserIds != null && model.ToUserIds.Count > 0)
             {
-                var ids = string.Join(", ", model.TeId.Select(it => ToSqlStringLiteral(it)));
+                var ids = string.Join(", ", model.ToUserIds.Select(it => ToSqlStringLiteral(it)));
                 sb.Append(" AND " + tableAliasName + ".[TE] IN ")
                     .Append(" ( ")
                     .Append(ids)
@@ -234,36 +232,36 @@ namespace Dalnoro.Data.Shared
 
 
             //From & To
-            if (model.FilteringDateFrom != null)
+            if (model.SendDateFrom != null)
                 sb.Append(" AND " + tableAliasName + ".[SendDate] >= @SendDateFrom");
 
-            if (model.FilteringDateTo != null)
+            if (model.SendDateTo != null)
                 sb.Append(" AND " + tableAliasName + ".[SendDate] <= @SendDateTo");
 
-            if (model.FilteringReadDateFrom != null)
+            if (model.ReadDateFrom != null)
                 sb.Append(" AND " + tableAliasName + ".[ReadDate] >= @ReadDateFrom");
 
-            if (model.FilteringReadDateTo != null)
+            if (model.ReadDateTo != null)
                 sb.Append(" AND " + tableAliasName + ".[ReadDate] <= @ReadDateTo");
 
-            if (!string.IsNullOrEmpty(model.FilteringSubject))
+            if (!string.IsNullOrEmpty(model.Title))
                 sb.Append(" AND " + tableAliasName + ".[Subject] LIKE  " +
-                          "'%" + model.FilteringSubject.Replace("'", "''") + "%'");
+                          "'%" + model.Title.Replace("'", "''") + "%'");
 
-            if (model.FilteringSenderApplicationInfoIds != null &&
-                model.FilteringSenderApplicationInfoIds.Count > 0)
+            if (model.SenderApplicationIds != null &&
+                model.SenderApplicationIds.Count > 0)
             {
                 sb.Append(" AND " + tableAliasName + ".[FA] IN @SenderApplicationIds");
             }
 
-            if (model.FilteringReplyMessageIds != null && model.FilteringReplyMessageIds.Count > 0)
+            if (model.ReplyMessageIds != null && model.ReplyMessageIds.Count > 0)
             {
                 sb.Append(" AND " + tableAliasName + ".[RMID] IN @ReplyMessageIds");
             }
 
-            if (model.OnlyMessageWithReply != null)
+            if (model.ReplyMessageIdIsNull != null)
             {
-                if (model.OnlyMessageWithReply == true)
+                if (model.ReplyMessageIdIsNull == true)
                     sb.Append(" AND " + tableAliasName + ".[RMID] IS NULL ");
                 else
                     sb.Append(" AND " + tableAliasName + ".[RMID]  IS NOT NULL ");
@@ -278,9 +276,8 @@ namespace Dalnoro.Data.Shared
 
         internal static void AddInsertParameters(NewMessage entity)
         {
-            entity.FilterEcho = General.NormalizeText(entity.FilterEcho);
-            entity.MessageBody = General.NormalizeText(entity.MessageBody);
-            entity.Subject = General.NormalizeText(entity.Subject);
+            entity.MessageBody = entity.MessageBody.PersianCharsToUnicode();
+            entity.Subject = entity.Subject.PersianCharsToUnicode();
         }
 
 
