@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Sockets;
 using System.Security.Cryptography;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -160,7 +161,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 return false;
 
             // The using block disposes the shared component whether the save succeeds or fails.
-            using (var sharedAccountComponent = new SharedAccountComponent(this))
+            using (var sharedAccountComponent = new SharedAccountComponent(SharedParameter))
             {
                 if (!sharedAccountComponent.BulkSaveForUserAccessSettingWithEncapsulate(userIds, accessSettings))
                 {

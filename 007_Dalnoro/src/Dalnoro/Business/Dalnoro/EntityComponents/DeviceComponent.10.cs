@@ -1,3 +1,4 @@
+using ServiceShared.ServiceLayerShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     using System;
@@ -64,7 +65,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (entity == null)
             {
-                throw new BusinessException(OperationResultStatus.ArgumentCannotBeNullException_ValidateDeviceDeactiveTimeForCreate);
+                throw new InputParameterValidationException(OperationResultStatus.ArgumentCannotBeNullException_ValidateDeviceDeactiveTimeForCreate);
             }
 
             var errorStatus = new List<OperationResultStatus>();
@@ -92,7 +93,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
 
             errorMessage.Append(EntityMassageHelper.GetMassage(EntityMassageHelper.Device, entity.Id));
-            throw new BusinessValidationException(errorStatus.ToArray(), errorMessage.ToString());
+            throw new InputParameterValidationException(errorStatus.ToArray(), errorMessage.ToString());
         }
 
 
@@ -160,7 +161,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (entity == null)
             {
-                throw new BusinessException(OperationResultStatus.ArgumentCannotBeNullException_Update);
+                throw new InputParameterValidationException(OperationResultStatus.ArgumentCannotBeNullException_Update);
             }
 
             // The lookup is filtered, so a device outside the current user's view is reported as
@@ -169,7 +170,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (entityInDb == null)
             {
-                throw new BusinessException(OperationResultStatus.EntityNotFoundException_Update, EntityMassageHelper.GetMassage(EntityMassageHelper.Device, entity.Id));
+                throw new InputParameterValidationException(OperationResultStatus.EntityNotFoundException_Update, EntityMassageHelper.GetMassage(EntityMassageHelper.Device, entity.Id));
             }
 
             // Edited values are merged onto the loaded row so the row saved below is the tracked
@@ -204,7 +205,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             catch (Exception ex)
             {
                 CacheUtility.ClearDalnoroCache();
-                throw new BusinessException(OperationResultStatus.DeviceMeasureInEditMode_Update, string.Format(EntityMassageHelper.ExceptionMassage, "Device", ex.CreateExceptionMessage(), entity.Id));
+                throw new InputParameterValidationException(OperationResultStatus.DeviceMeasureInEditMode_Update, string.Format(EntityMassageHelper.ExceptionMassage, "Device", ex.CreateExceptionMessage(), entity.Id));
             }
             return updateDevice;
         }

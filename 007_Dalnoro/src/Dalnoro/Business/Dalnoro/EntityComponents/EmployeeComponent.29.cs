@@ -1,3 +1,4 @@
+using ServiceShared.ServiceLayerShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     using System;
@@ -107,7 +108,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // A null record is an unexpected condition rather than a validation failure, so it
             // throws immediately with no aggregated details.
             if (destination == null)
-                throw new DalnoroGeneralBusinessException(OperationResultStatus.UnexpectedCondition);
+                throw new InputParameterValidationException(OperationResultStatus.UnexpectedCondition);
 
             var listExceptionState = new List<OperationResultStatus>();
 
@@ -182,7 +183,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     var operationResultStatus =
                         OperationResultStatus.MonthSpecOrYearValue_IspmoValueIsNotValid;
 
-                    throw new DalnoroGeneralBusinessException
+                    throw new InputParameterValidationException
                         (operationResultStatus,
                             string.Format
                                 ("{0}, {1} < {2} || {1} > {3}", monthSpecTitle.SpecTitle,
@@ -196,7 +197,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     var operationResultStatus =
                         OperationResultStatus.MonthSpecOrYearValue_SOFPmoValueIsNotValid;
 
-                    throw new DalnoroGeneralBusinessException
+                    throw new InputParameterValidationException
                         (operationResultStatus,
                             string.Format
                                 ("{0}, {1} < {2} || {1} > {3}", monthSpecTitle.SpecTitle,

@@ -10,6 +10,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;
 using MD.PersianDateTime;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -80,7 +81,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     if (statuses.IsCollectionNotNullOrEmpty())
                     {
                         if (doInTransaction)
-                            throw new OperationResultException(OperationResultStatusHelper.GetStringValue(statuses));
+                            throw new InputParameterValidationException(OperationResultStatusHelper.GetStringValue(statuses));
                         else
                             result.UnsavedMorMamList.Add(morMam);
                         continue;
@@ -90,7 +91,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     if (cardStatuses.IsCollectionNotNullOrEmpty())
                     {
                         if (doInTransaction)
-                            throw new OperationResultException(OperationResultStatusHelper.GetStringValue(cardStatuses));
+                            throw new InputParameterValidationException(OperationResultStatusHelper.GetStringValue(cardStatuses));
                         else 
                             result.UnsavedMorMamList.Add(morMam);
                         continue;
@@ -103,7 +104,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         i.StartDate == morMam.StartDate))
                     {
                         if (doInTransaction)
-                            throw new OperationResultException(OperationResultStatus.OverTimeOutDuty1);
+                            throw new InputParameterValidationException(OperationResultStatus.OverTimeOutDuty1);
                         else 
                             result.UnsavedMorMamList.Add(morMam);
                         continue;
@@ -118,7 +119,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         if (wd == null)
                         {
                             if (doInTransaction)
-                                throw new OperationResultException(OperationResultStatus.NotFoundMorMamMinDate,
+                                throw new InputParameterValidationException(OperationResultStatus.NotFoundMorMamMinDate,
                                     "پرسنل " + morMam.EmployeeId + " فاقد سابقه فعالیت می باشد.");
                             else 
                                 result.UnsavedMorMamList.Add(morMam);
@@ -130,7 +131,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         if (wd.HasWorkEvent)
                         {
                             if (doInTransaction)
-                                throw new OperationResultException(wd.Messages);
+                                throw new InputParameterValidationException(wd.Messages);
                             else 
                                 result.UnsavedMorMamList.Add(morMam);
                             continue;
@@ -168,7 +169,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         ActionType = morMam.ActionType,
                         Text = morMam.Text,
                         FromBbToMinute = morMam.FromBbToMinute,
-                        CreatorUserId = SharedParameter.UserId.Value,
+                        CreatorUserId = SharedParameter.UserSerial.Value,
                         LogInDate = currentDate,
                         BranchId = userCache.BranchId
                     };
@@ -178,7 +179,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                     var logMorMam = new LogMorMam
                     {
-                        CreatorUserId = SharedParameter.UserId.Value,
+                        CreatorUserId = SharedParameter.UserSerial.Value,
                         ApplicationId = (short)(StaticComponent.GetApplicationType(SharedParameter) ??
                             ApplicationEnum.Dalnoro),
                         LogicalKey = SharedParameter.UserLoggingInformation.LogicalKey,

@@ -15,6 +15,7 @@ using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using ServiceShared.ServiceLayerShared;
 
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
@@ -53,14 +54,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         private List<NewBranchCard> GetHeadOfficeBranchCards()
         {
             using (var context = new DalnoroEntities())
-            using (var branchComponent = new BranchComponent(context, this))
+            using (var branchComponent = new BranchComponent(context, SharedParameter))
             {
                 // The head office is chosen from cached branches. If none is flagged, nothing can
                 // be searched and the call fails.
                 var currentUserBranch = branchComponent.SearchCachedBranches(row => row.IsHeadOffice).FirstOrDefault();
                 if (currentUserBranch == null)
                 {
-                    throw new DalnoroException(OperationResultStatus.CurrentPersonnelIdOrBranchParameterNotSet);
+                    throw new InputParameterValidationException(OperationResultStatus.CurrentPersonnelIdOrBranchParameterNotSet);
                 }
 
                 // The filter is limited to the single head office branch id. BaseCompanyId is left

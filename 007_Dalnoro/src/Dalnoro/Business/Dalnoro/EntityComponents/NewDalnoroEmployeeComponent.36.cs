@@ -16,6 +16,8 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.CustomRoutine;
+using Dalnoro.ServiceShared.Dto.Dalnoro;
+using ServiceShared.ServiceLayerShared;
 
 
 #endregion
@@ -37,13 +39,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // for both the source and the target month.
             if (oldMonth < 2 || oldMonth > 12)
             {
-                throw new SharedException(OperationResultStatus.Failed, 
+                throw new InputParameterValidationException(OperationResultStatus.Failed, 
                     String.Format("فیلد ماه باید عددی بین 2 تا 12 باشد. مقدار وارد شده {0} است.", oldMonth));
             }
 
             if (newMonth < 2 || newMonth > 12)
             {
-                throw new SharedException(OperationResultStatus.Failed, 
+                throw new InputParameterValidationException(OperationResultStatus.Failed, 
                     String.Format("فیلد ماه باید عددی بین 2 تا 12 باشد. مقدار وارد شده {0} است.", newMonth));
             }
 
@@ -55,7 +57,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 .FirstOrDefault(title => title.Code == specCode);
             if (fromSpecTitle == null)
             {
-                throw new SharedException(OperationResultStatus.Failed_OrganizationLocked);
+                throw new InputParameterValidationException(OperationResultStatus.Failed_OrganizationLocked);
             }
             // The property is picked by name, "M" plus the month number. The range check above
             // guarantees that M2..M12 exist, so GetProperty cannot return null here.
@@ -156,7 +158,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 empYearSpecDataRepository.Insert(empYearSpecsForInsert); 
                 // The log is written after the insert, so it records the rows as they were stored.
-                logChangeDataRepository.InsertNewLog(empYearSpecsForInsert, ChangeTypesForLog.Create, GetEmployeeFromSession());
+                logChangeDataRepository.InsertNewLog(empYearSpecsForInsert, ChangeTypesForLog.Insert, GetEmployeeFromSession());
 
                 empYearSpecDataRepository.Update(empYearSpecsForUpdate);
                 logChangeDataRepository.InsertNewLog(empYearSpecsForUpdate, ChangeTypesForLog.Update, GetEmployeeFromSession());

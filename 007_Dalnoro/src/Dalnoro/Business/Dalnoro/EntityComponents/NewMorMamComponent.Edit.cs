@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Transactions;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -21,7 +22,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             bool? isEmploymentActive = null;
 
             if (entity == null)
-                throw new CustomException(OperationResultStatus.InsufficientInformation);
+                throw new InputParameterValidationException(OperationResultStatus.InsufficientInformation);
 
             UpdateMorMamDetails(entity);
 
@@ -36,7 +37,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (dalnoroEmployeeSearchResult == null)
             {
-                throw new CustomException(OperationResultStatus.Create_Failed,
+                throw new InputParameterValidationException(OperationResultStatus.Create_Failed,
                     Common.TextInfo.LogNewRecordFuture.MorMamNotFound() + entity.DalnoroEmployeeId);
             }
             NewMorMam exitedEntity = null;
@@ -55,7 +56,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 exitedEntity = GetMorMams(pagingData).FirstOrDefault();
                 if (exitedEntity == null)
                 {
-                    throw new CustomException(OperationResultStatus.Create_Failed,
+                    throw new InputParameterValidationException(OperationResultStatus.Create_Failed,
                         Common.TextInfo.LogNewRecordFuture.MorMamNotFound() + entity.Id);
                 }
 
@@ -66,7 +67,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 if (entity.NumOfSeconds * exitedEntity.NumOfSeconds < 0 ||
                      entity.CardNumber != exitedEntity.CardNumber
                     )
-                    throw new CustomException(OperationResultStatus.EntityExpireProblem,
+                    throw new InputParameterValidationException(OperationResultStatus.EntityExpireProblem,
                         Common.TextInfo.LogNewRecordFuture.MorMamNotFound() + entity.Id);
 
             }
@@ -115,7 +116,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (exitedEntity == null)
             {
-                throw new CustomException(OperationResultStatus.Create_Failed,
+                throw new InputParameterValidationException(OperationResultStatus.Create_Failed,
                     Common.TextInfo.LogNewRecordFuture.MorMamNotFound() + entity.Id);
             }
 
@@ -133,7 +134,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 morMamRepository.Update(new List<NewMorMam>() { exitedEntity });
 
-                logMorMamRepository.AddLog(exitedEntity, OpPersonInformationId, ChangeTypesForLog.Edited);
+                logMorMamRepository.AddLog(exitedEntity, OpPersonInformationId, ChangeTypesForLog.Update);
                 transaction.Complete();
             }
 
@@ -166,7 +167,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             var entities = GetMorMamList(searchInfo).ToList();
             if (CollectionHelper.IsCollectionNullOrEmpty(entities))
-                throw new CustomException(OperationResultStatus.Get_NoItemFound);
+                throw new InputParameterValidationException(OperationResultStatus.Get_NoItemFound);
             var res = DeleteMorMams(entities.Select(u => u.Id).ToList());
         }
 
