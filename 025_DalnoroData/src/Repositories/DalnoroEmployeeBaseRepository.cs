@@ -893,21 +893,21 @@ namespace Dalnoro.Data.Repositories
 
         static DalnoroEmployeeBaseRepository()
         {
-            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.EmpNo, "[Emp_No]");
-            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.PersNo, "[Pers_No]");
+            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.EmployeeNumber, "[Emp_No]");
+            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.PersonalNumber, "[Pers_No]");
             DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.Name, "[Name]");
             DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.Family, "[Family]");
             DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.NameFamily, "( e.[Name] + ' ' + e.[Family] )");
             DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.FamilyName, "( e.[Family] + ' ' + e.[Name] )");
             DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.EmpDate, "[Emp_Date]");
             DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.EndDate, "[End_Date]");
-            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.PosNo, "[Pos_No]");
+            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.PostionNumber, "[Pos_No]");
             DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.PositionTitle, "p.[Title]");
-            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.SecNo, "[Sec_No]");
+            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.SectionNumber, "[Sec_No]");
             DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.SectionTitle, "s.[Title]");
-            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.GradeNo, "[Grade_No]");
+            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.GradeNumber, "[Grade_No]");
             DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.GradeTitle, "grd.[Title]");
-            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.EmpType, "[Emp_Type]");
+            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.EmpTypeCode, "[Emp_Type]");
             DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.EmpTypeTitle, "et.[Title]");
             DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.BirthDate, "[Birth_Date]");
             DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.Gender, "[Gender]");
@@ -942,22 +942,22 @@ namespace Dalnoro.Data.Repositories
             DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.SysActive, "[Sys_Active]");
             DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.EstehSaveMain, "[Esteh_Save_Main]");
             DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.EstehSave, "[Esteh_Save]");
-            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.GrpNo, "[Grp_No]");
+            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.GroupNumber, "[Grp_No]");
             DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.GroupTitle, "g.[Title]");
             DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.FixKar, "[Fix_Kar]");
             DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.IsUniq, "[Is_Uniq]");
             DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.PeldaviaPrsnt, "[Peldavia_Prsnt]");
             DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.SabetEz, "[Sabet_Ez]");
-            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.Grp1No, "[Grp1_No]");
-            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.SpecialGroup1Value, "spgv1.[Value]");
-            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.Grp2No, "[Grp2_No]");
-            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.SpecialGroup2Value, "spgv2.[Value]");
-            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.Grp3No, "[Grp3_No]");
-            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.SpecialGroup3Value, "spgv3.[Value]");
-            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.Grp4No, "[Grp4_No]");
-            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.SpecialGroup4Value, "spgv4.[Value]");
-            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.Grp5No, "[Grp5_No]");
-            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.SpecialGroup5Value, "spgv5.[Value]");
+            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.Grp1Number, "[Grp1_No]");
+            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.Grp1Title, "spgv1.[Value]");
+            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.Grp2Number, "[Grp2_No]");
+            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.Grp2Title, "spgv2.[Value]");
+            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.Grp3Number, "[Grp3_No]");
+            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.Grp3Title, "spgv3.[Value]");
+            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.Grp4Number, "[Grp4_No]");
+            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.Grp4Title, "spgv4.[Value]");
+            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.Grp5Number, "[Grp5_No]");
+            DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.Grp5Title, "spgv5.[Value]");
             DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.KasrEsthType, "[Kasr_EsthType]");
             DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.HolidayKasrEsth, "[Holiday_KasrEsth]");
             DalnoroEmployeeBaseRepository.SortColumnNames.Add(NewEmployeeSortEnumeration.HolidayKasrBh, "[Holiday_KasrBh]");
@@ -994,22 +994,22 @@ namespace Dalnoro.Data.Repositories
 
                 #region *  Normalize text values  *
 
-                filter.Names = filter.Names.NormalizeText();
-                filter.Families = filter.Families.NormalizeText();
-                filter.NameFamily = filter.NameFamily.NormalizeText();
-                filter.FamilyName = filter.FamilyName.NormalizeText();
-                filter.SectionTitles = filter.SectionTitles.NormalizeText();
-                filter.EmpTypeTitles = filter.EmpTypeTitles.NormalizeText();
-                filter.GradeTitles = filter.GradeTitles.NormalizeText();
-                filter.PosTitleList = filter.PosTitleList.NormalizeText();
-                filter.GroupTitles = filter.GroupTitles.NormalizeText();
-                filter.SpecialGroup1List = filter.SpecialGroup1List.NormalizeText();
-                filter.SpecialGroup2List = filter.SpecialGroup2List.NormalizeText();
-                filter.SpecialGroup3List = filter.SpecialGroup3List.NormalizeText();
-                filter.SpecialGroup4List = filter.SpecialGroup4List.NormalizeText();
-                filter.SpecialGroup5List = filter.SpecialGroup5List.NormalizeText();
-                filter.NationalId = filter.NationalId.NormalizeText();
-                filter.NationalIdLike = filter.NationalIdLike.NormalizeText();
+                filter.NameLike = filter.NameLike.PersianCharsToUnicode();
+                filter.FamilyLike = filter.FamilyLike.PersianCharsToUnicode();
+                filter.NameFamilyLike = filter.NameFamilyLike.PersianCharsToUnicode();
+                filter.FamilyNameLike = filter.FamilyNameLike.PersianCharsToUnicode();
+                filter.SectionTitle = filter.SectionTitle.PersianCharsToUnicode();
+                filter.EmpTypeTitle = filter.EmpTypeTitle.PersianCharsToUnicode();
+                filter.GradeTitle = filter.GradeTitle.PersianCharsToUnicode();
+                filter.PositionTitle = filter.PositionTitle.PersianCharsToUnicode();
+                filter.GroupTitle = filter.GroupTitle.PersianCharsToUnicode();
+                filter.SpecialGroup1Value = filter.SpecialGroup1Value.PersianCharsToUnicode();
+                filter.SpecialGroup2Value = filter.SpecialGroup2Value.PersianCharsToUnicode();
+                filter.SpecialGroup3Value = filter.SpecialGroup3Value.PersianCharsToUnicode();
+                filter.SpecialGroup4Value = filter.SpecialGroup4Value.PersianCharsToUnicode();
+                filter.SpecialGroup5Value = filter.SpecialGroup5Value.PersianCharsToUnicode();
+                filter.NationalId = filter.NationalId.PersianCharsToUnicode();
+                filter.NationalIdLike = filter.NationalIdLike.PersianCharsToUnicode();
 
                 #endregion /Normalize text values
 
@@ -1024,16 +1024,16 @@ namespace Dalnoro.Data.Repositories
 
                 #region *  Employee  *
 
-                if (filter.EmpNos.IsCollectionNotNullOrEmpty()) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Emp_No] IN  ( " + string.Join(", ", filter.EmpNos.Select(x => x.AsSqlValue())) + " )");
-                if (filter.ExceptEmpNos.IsCollectionNotNullOrEmpty()) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Emp_No] NOT IN  ( " + string.Join(", ", filter.ExceptEmpNos.Select(x => x.AsSqlValue())) + " )");
-                if (filter.EmpNo.HasValue) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Emp_No] LIKE  " + filter.EmpNo.Value.AsLikeValue());
-                if (filter.PersNos.IsCollectionNotNullOrEmpty()) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Pers_No] IN  ( " + string.Join(", ", filter.PersNos.Select(x => x.AsSqlValue())) + " )");
-                if (filter.CardNo.HasValue) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Emp_No] LIKE  " + filter.CardNo.Value.AsLikeValue());
+                if (filter.EmployeeNumbers.IsCollectionNotNullOrEmpty()) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Emp_No] IN  ( " + string.Join(", ", filter.EmployeeNumbers.Select(x => x.ToSqlValue())) + " )");
+                if (filter.NotInEmployeeNumbers.IsCollectionNotNullOrEmpty()) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Emp_No] NOT IN  ( " + string.Join(", ", filter.NotInEmployeeNumbers.Select(x => x.ToSqlValue())) + " )");
+                if (filter.EmployeeNumberLike.HasValue) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Emp_No] LIKE  N'%' + CAST(@EmployeeNumberLike AS NVARCHAR(20)) + N'%'");
+                if (filter.PersonalNumbers.IsCollectionNotNullOrEmpty()) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Pers_No] IN  ( " + string.Join(", ", filter.PersonalNumbers.Select(x => x.ToSqlValue())) + " )");
+                if (filter.PersonalNumberLike.HasValue) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Pers_No] LIKE  N'%' + CAST(@PersonalNumberLike AS NVARCHAR(20)) + N'%'");
 
-                if (!string.IsNullOrEmpty(filter.Names)) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Name] LIKE  " + filter.Names.AsLikeValue());
-                if (!string.IsNullOrEmpty(filter.Families)) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Family] LIKE  " + filter.Families.AsLikeValue());
-                if (!string.IsNullOrEmpty(filter.NameFamily)) sbNewEmployeeFilter.Append(" AND ( e.[Name] + ' ' + e.[Family] ) LIKE  " + filter.NameFamily.AsLikeValue());
-                if (!string.IsNullOrEmpty(filter.FamilyName)) sbNewEmployeeFilter.Append(" AND ( e.[Family] + ' ' + e.[Name] ) LIKE  " + filter.FamilyName.AsLikeValue());
+                if (!string.IsNullOrEmpty(filter.NameLike)) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Name] LIKE  N'%' + @NameLike + N'%'");
+                if (!string.IsNullOrEmpty(filter.FamilyLike)) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Family] LIKE  N'%' + @FamilyLike + N'%'");
+                if (!string.IsNullOrEmpty(filter.NameFamilyLike)) sbNewEmployeeFilter.Append(" AND ( e.[Name] + ' ' + e.[Family] ) LIKE  N'%' + @NameFamilyLike + N'%'");
+                if (!string.IsNullOrEmpty(filter.FamilyNameLike)) sbNewEmployeeFilter.Append(" AND ( e.[Family] + ' ' + e.[Name] ) LIKE  N'%' + @FamilyNameLike + N'%'");
 
                 #endregion /Employee
 
@@ -1043,8 +1043,8 @@ namespace Dalnoro.Data.Repositories
                 if (filter.EmpDateFrom.HasValue) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Emp_Date] >= @EmpDateFrom");
                 if (filter.EmpDateTo.HasValue) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Emp_Date] <= @EmpDateTo");
 
-                if (filter.HideApproveriateEnd != null)
-                    if (filter.HideApproveriateEnd == true)
+                if (filter.EndDateHasValue != null)
+                    if (filter.EndDateHasValue == false)
                         sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[End_Date] IS NULL ");
                     else
                         sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[End_Date]  IS NOT NULL ");
@@ -1068,42 +1068,42 @@ namespace Dalnoro.Data.Repositories
 
                 #region *  Section, EmpType, Grade  *
 
-                if (filter.SecNos.IsCollectionNotNullOrEmpty()) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Sec_No] IN  ( " + string.Join(", ", filter.SecNos.Select(x => x.AsSqlValue())) + " )");
+                if (filter.SectionNumbers.IsCollectionNotNullOrEmpty()) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Sec_No] IN  ( " + string.Join(", ", filter.SectionNumbers.Select(x => x.ToSqlValue())) + " )");
 
-                if (!string.IsNullOrEmpty(filter.SectionTitles)) sbNewEmployeeFilter.Append(" AND " + VSectionAlias + ".[Title] LIKE  " + filter.SectionTitles.AsLikeValue());
+                if (!string.IsNullOrEmpty(filter.SectionTitle)) sbNewEmployeeFilter.Append(" AND " + VSectionAlias + ".[Title] LIKE  N'%' + @SectionTitle + N'%'");
 
-                if (filter.EmpTypes.IsCollectionNotNullOrEmpty()) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Emp_Type] IN  ( " + string.Join(", ", filter.EmpTypes.Select(x => x.AsSqlValue())) + " )");
+                if (filter.EmpTypeNumbers.IsCollectionNotNullOrEmpty()) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Emp_Type] IN  ( " + string.Join(", ", filter.EmpTypeNumbers.Select(x => x.ToSqlValue())) + " )");
 
-                if (filter.ExceptEmpTypes.IsCollectionNotNullOrEmpty()) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Emp_Type] NOT IN  ( " + string.Join(", ", filter.ExceptEmpTypes.Select(x => x.AsSqlValue())) + " )");
+                if (filter.NotEmpTypeNumbers.IsCollectionNotNullOrEmpty()) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Emp_Type] NOT IN  ( " + string.Join(", ", filter.NotEmpTypeNumbers.Select(x => x.ToSqlValue())) + " )");
 
-                if (!string.IsNullOrEmpty(filter.EmpTypeTitles)) sbNewEmployeeFilter.Append(" AND " + EmpTypeAlias + ".[Title] LIKE  " + filter.EmpTypeTitles.AsLikeValue());
+                if (!string.IsNullOrEmpty(filter.EmpTypeTitle)) sbNewEmployeeFilter.Append(" AND " + EmpTypeAlias + ".[Title] LIKE  N'%' + @EmpTypeTitle + N'%'");
 
-                if (filter.GradeNos.IsCollectionNotNullOrEmpty()) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Grade_No] IN  ( " + string.Join(", ", filter.GradeNos.Select(x => x.AsSqlValue())) + " )");
+                if (filter.GradeNumbers.IsCollectionNotNullOrEmpty()) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Grade_No] IN  ( " + string.Join(", ", filter.GradeNumbers.Select(x => x.ToSqlValue())) + " )");
 
-                if (!string.IsNullOrEmpty(filter.GradeTitles)) sbNewEmployeeFilter.Append(" AND " + GradeAlias + ".[Title] LIKE  " + filter.GradeTitles.AsLikeValue());
+                if (!string.IsNullOrEmpty(filter.GradeTitle)) sbNewEmployeeFilter.Append(" AND " + GradeAlias + ".[Title] LIKE  N'%' + @GradeTitle + N'%'");
 
                 #endregion /Section, EmpType, Grade
 
 
                 #region *  Position, Group  *
 
-                if (filter.PosNos.IsCollectionNotNullOrEmpty()) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Pos_No] IN  ( " + string.Join(", ", filter.PosNos.Select(x => x.AsSqlValue())) + " )");
-                if (filter.PosNoIsNull.HasValue)
-                    if (filter.PosNoIsNull.Value)
+                if (filter.PositionNumbers.IsCollectionNotNullOrEmpty()) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Pos_No] IN  ( " + string.Join(", ", filter.PositionNumbers.Select(x => x.ToSqlValue())) + " )");
+                if (filter.PositionNumberIsNull.HasValue)
+                    if (filter.PositionNumberIsNull.Value)
                         sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Pos_No] IS NULL ");
                     else
                         sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Pos_No]  IS NOT NULL ");
 
-                if (!string.IsNullOrEmpty(filter.PosTitleList)) sbNewEmployeeFilter.Append(" AND " + PositionAlias + ".[Title] LIKE  " + filter.PosTitleList.AsLikeValue());
+                if (!string.IsNullOrEmpty(filter.PositionTitle)) sbNewEmployeeFilter.Append(" AND " + PositionAlias + ".[Title] LIKE  N'%' + @PositionTitle + N'%'");
 
-                if (filter.GrpNos.IsCollectionNotNullOrEmpty()) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Grp_No] IN  ( " + string.Join(", ", filter.GrpNos.Select(x => x.AsSqlValue())) + " )");
-                if (filter.GrpNoIsNull.HasValue)
-                    if (filter.GrpNoIsNull.Value)
+                if (filter.GroupNumbers.IsCollectionNotNullOrEmpty()) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Grp_No] IN  ( " + string.Join(", ", filter.GroupNumbers.Select(x => x.ToSqlValue())) + " )");
+                if (filter.GroupNumberIsNull.HasValue)
+                    if (filter.GroupNumberIsNull.Value)
                         sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Grp_No] IS NULL ");
                     else
                         sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Grp_No]  IS NOT NULL ");
 
-                if (!string.IsNullOrEmpty(filter.GroupTitles)) sbNewEmployeeFilter.Append(" AND " + GroupAlias + ".[Title] LIKE  " + filter.GroupTitles.AsLikeValue());
+                if (!string.IsNullOrEmpty(filter.GroupTitle)) sbNewEmployeeFilter.Append(" AND " + GroupAlias + ".[Title] LIKE  N'%' + @GroupTitle + N'%'");
 
                 #endregion /Position, Group
 
@@ -1121,60 +1121,60 @@ namespace Dalnoro.Data.Repositories
 
                 #region *  Special groups  *
 
-                if (filter.Grp1Nos.IsCollectionNotNullOrEmpty()) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Grp1_No] IN  ( " + string.Join(", ", filter.Grp1Nos.Select(x => x.AsSqlValue())) + " )");
-                if (filter.Grp1NoIsNull.HasValue)
-                    if (filter.Grp1NoIsNull.Value)
+                if (filter.SpecialGroup1Ids.IsCollectionNotNullOrEmpty()) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Grp1_No] IN  ( " + string.Join(", ", filter.SpecialGroup1Ids.Select(x => x.ToSqlValue())) + " )");
+                if (filter.SpecialGroup1IsNull.HasValue)
+                    if (filter.SpecialGroup1IsNull.Value)
                         sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Grp1_No] IS NULL ");
                     else
                         sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Grp1_No]  IS NOT NULL ");
 
-                if (!string.IsNullOrEmpty(filter.SpecialGroup1List)) sbNewEmployeeFilter.Append(" AND " + SpecialGroup1 + ".[Value] LIKE  " + filter.SpecialGroup1List.AsLikeValue());
+                if (!string.IsNullOrEmpty(filter.SpecialGroup1Value)) sbNewEmployeeFilter.Append(" AND " + SpecialGroup1 + ".[Value] LIKE  N'%' + @SpecialGroup1Value + N'%'");
 
-                if (filter.Grp2Nos.IsCollectionNotNullOrEmpty()) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Grp2_No] IN  ( " + string.Join(", ", filter.Grp2Nos.Select(x => x.AsSqlValue())) + " )");
-                if (filter.Grp2NoIsNull.HasValue)
-                    if (filter.Grp2NoIsNull.Value)
+                if (filter.SpecialGroup2Ids.IsCollectionNotNullOrEmpty()) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Grp2_No] IN  ( " + string.Join(", ", filter.SpecialGroup2Ids.Select(x => x.ToSqlValue())) + " )");
+                if (filter.SpecialGroup2IsNull.HasValue)
+                    if (filter.SpecialGroup2IsNull.Value)
                         sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Grp2_No] IS NULL ");
                     else
                         sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Grp2_No]  IS NOT NULL ");
 
-                if (!string.IsNullOrEmpty(filter.SpecialGroup2List)) sbNewEmployeeFilter.Append(" AND " + SpecialGroup2 + ".[Value] LIKE  " + filter.SpecialGroup2List.AsLikeValue());
+                if (!string.IsNullOrEmpty(filter.SpecialGroup2Value)) sbNewEmployeeFilter.Append(" AND " + SpecialGroup2 + ".[Value] LIKE  N'%' + @SpecialGroup2Value + N'%'");
 
-                if (filter.Grp3Nos.IsCollectionNotNullOrEmpty()) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Grp3_No] IN  ( " + string.Join(", ", filter.Grp3Nos.Select(x => x.AsSqlValue())) + " )");
-                if (filter.Grp3NoIsNull.HasValue)
-                    if (filter.Grp3NoIsNull.Value)
+                if (filter.SpecialGroup3Ids.IsCollectionNotNullOrEmpty()) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Grp3_No] IN  ( " + string.Join(", ", filter.SpecialGroup3Ids.Select(x => x.ToSqlValue())) + " )");
+                if (filter.SpecialGroup3IsNull.HasValue)
+                    if (filter.SpecialGroup3IsNull.Value)
                         sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Grp3_No] IS NULL ");
                     else
                         sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Grp3_No]  IS NOT NULL ");
 
-                if (!string.IsNullOrEmpty(filter.SpecialGroup3List)) sbNewEmployeeFilter.Append(" AND " + SpecialGroup3 + ".[Value] LIKE  " + filter.SpecialGroup3List.AsLikeValue());
+                if (!string.IsNullOrEmpty(filter.SpecialGroup3Value)) sbNewEmployeeFilter.Append(" AND " + SpecialGroup3 + ".[Value] LIKE  N'%' + @SpecialGroup3Value + N'%'");
 
-                if (filter.Grp4Nos.IsCollectionNotNullOrEmpty()) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Grp4_No] IN  ( " + string.Join(", ", filter.Grp4Nos.Select(x => x.AsSqlValue())) + " )");
-                if (filter.Grp4NoIsNull.HasValue)
-                    if (filter.Grp4NoIsNull.Value)
+                if (filter.SpecialGroup4Ids.IsCollectionNotNullOrEmpty()) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Grp4_No] IN  ( " + string.Join(", ", filter.SpecialGroup4Ids.Select(x => x.ToSqlValue())) + " )");
+                if (filter.SpecialGroup4IsNull.HasValue)
+                    if (filter.SpecialGroup4IsNull.Value)
                         sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Grp4_No] IS NULL ");
                     else
                         sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Grp4_No]  IS NOT NULL ");
 
-                if (!string.IsNullOrEmpty(filter.SpecialGroup4List)) sbNewEmployeeFilter.Append(" AND " + SpecialGroup4 + ".[Value] LIKE  " + filter.SpecialGroup4List.AsLikeValue());
+                if (!string.IsNullOrEmpty(filter.SpecialGroup4Value)) sbNewEmployeeFilter.Append(" AND " + SpecialGroup4 + ".[Value] LIKE  N'%' + @SpecialGroup4Value + N'%'");
 
-                if (filter.Grp5Nos.IsCollectionNotNullOrEmpty()) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Grp5_No] IN  ( " + string.Join(", ", filter.Grp5Nos.Select(x => x.AsSqlValue())) + " )");
-                if (filter.Grp5NoIsNull.HasValue)
-                    if (filter.Grp5NoIsNull.Value)
+                if (filter.SpecialGroup5Ids.IsCollectionNotNullOrEmpty()) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Grp5_No] IN  ( " + string.Join(", ", filter.SpecialGroup5Ids.Select(x => x.ToSqlValue())) + " )");
+                if (filter.SpecialGroup5IsNull.HasValue)
+                    if (filter.SpecialGroup5IsNull.Value)
                         sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Grp5_No] IS NULL ");
                     else
                         sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[Grp5_No]  IS NOT NULL ");
 
-                if (!string.IsNullOrEmpty(filter.SpecialGroup5List)) sbNewEmployeeFilter.Append(" AND " + SpecialGroup5 + ".[Value] LIKE  " + filter.SpecialGroup5List.AsLikeValue());
+                if (!string.IsNullOrEmpty(filter.SpecialGroup5Value)) sbNewEmployeeFilter.Append(" AND " + SpecialGroup5 + ".[Value] LIKE  N'%' + @SpecialGroup5Value + N'%'");
 
                 #endregion /Special groups
 
 
                 #region *  NationalId, FloatingType  *
 
-                if (!string.IsNullOrEmpty(filter.NationalId)) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[NationalId] = " + filter.NationalId.AsSqlValue());
-                if (!string.IsNullOrEmpty(filter.NationalIdLike)) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[NationalId] LIKE  " + filter.NationalIdLike.AsLikeValue());
+                if (!string.IsNullOrEmpty(filter.NationalId)) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[NationalId] = " + filter.NationalId.ToSqlValue());
+                if (!string.IsNullOrEmpty(filter.NationalIdLike)) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[NationalId] LIKE  N'%' + @NationalIdLike + N'%'");
 
-                if (filter.FloatingTypes.IsCollectionNotNullOrEmpty()) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[FloatingType] IN  ( " + string.Join(", ", filter.FloatingTypes.Select(x => x.AsSqlValue())) + " )");
+                if (filter.FloatingTypes.IsCollectionNotNullOrEmpty()) sbNewEmployeeFilter.Append(" AND " + EmployeeAlias + ".[FloatingType] IN  ( " + string.Join(", ", filter.FloatingTypes.Select(x => x.ToSqlValue())) + " )");
 
                 #endregion /NationalId, FloatingType
 
@@ -1193,17 +1193,15 @@ namespace Dalnoro.Data.Repositories
 
         internal static void AddNewEmployeeParameters(NewDalnoroEmployee item)
         {
-            item.Name = item.Name.NormalizeText();
-            item.Family = item.Family.NormalizeText();
-            item.NationalId = item.NationalId.NormalizeText();
-            item.MobileNumber = item.MobileNumber.NormalizeText();
-            item.Email = item.Email.NormalizeText();
-            item.Address = item.Address.NormalizeText();
-            item.Tel = item.Tel.NormalizeText();
-            item.Cut_Reason = item.Cut_Reason.NormalizeText();
-            item.Barcode = item.Barcode.NormalizeText();
-            item.ServiceNumber = item.ServiceNumber.NormalizeText();
-            item.UserDevicePassword = item.UserDevicePassword.NormalizeText();
+            item.Name = item.Name.PersianCharsToUnicode();
+            item.Family = item.Family.PersianCharsToUnicode();
+            item.NationalId = item.NationalId.PersianCharsToUnicode();
+            item.MobileNumber = item.MobileNumber.PersianCharsToUnicode();
+            item.Email = item.Email.PersianCharsToUnicode();
+            item.Address = item.Address.PersianCharsToUnicode();
+            item.Tel = item.Tel.PersianCharsToUnicode();
+            item.Cut_Reason = item.Cut_Reason.PersianCharsToUnicode();
+            item.UserDevicePassword = item.UserDevicePassword.PersianCharsToUnicode();
         }
 
         #endregion /*  BatchInsert  */
