@@ -133,7 +133,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 Criteria<User> orCrit = new Criteria<User>();
                 // Limits users to those whose UserId appears in the list from GetApplicationUda.
-                orCrit = orCrit.And<Guid>(row => row.UserId, OperatorEnum.Contain, appList);
+                orCrit = orCrit.And<Guid>(row => row.UserId, OperatorEnum.Contains, appList);
 
                 return orCrit;
             }

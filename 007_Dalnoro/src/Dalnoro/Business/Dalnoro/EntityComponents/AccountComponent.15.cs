@@ -93,11 +93,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // unfiltered.
             if (spb != null && spb.Criteria != null)
             {
-                var domainCriteria = spb.Criteria.And(entity => entity.AccessDomain, OperatorEnum.EqualTo, (short)AccessDomain.Site);
+                var domainCriteria = spb.Criteria.And(entity => entity.AccessDomain, OperatorEnum.Equal, (short)AccessDomain.Site);
 
                 // The builder is replaced with the combined criteria, so the caller sees both the
                 // domain and active-employee conditions.
-                spb.Criteria = domainCriteria.And(x => x.ViewEmployee.Sys_Active, OperatorEnum.EqualTo, true);
+                spb.Criteria = domainCriteria.And(x => x.ViewEmployee.Sys_Active, OperatorEnum.Equal, true);
             }
         }
 

@@ -130,9 +130,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                 criteria = criteria.And(row => row.IsCut, OperatorEnum.Equal, !false);
                 criteria = criteria.And(row => row.End_Date, OperatorEnum.IsNotNull, null);
-                criteria = criteria.And(row => row.End_Date, OperatorEnum.GreaterOrEqual,
+                criteria = criteria.And(row => row.End_Date, OperatorEnum.GreaterThanOrEqual,
                     start.ToShortDateInt());
-                criteria = criteria.And(row => row.End_Date, OperatorEnum.LessOrEqual,
+                criteria = criteria.And(row => row.End_Date, OperatorEnum.LessThanOrEqual,
                     end.ToShortDateInt());
 
                 var mainCriteria = new Criteria<EmployeeSummaryInformation>().Or(criteria);

@@ -168,7 +168,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var employeeCount = employeeNos.Count();
                 if (employeeCount != empCmp.ToCacheList(e => true).Count())
                 {
-                    fullExpr = fullExpr.And(empNo => empNo.Emp_No, OperatorEnum.IN, employeeNos);
+                    fullExpr = fullExpr.And(empNo => empNo.Emp_No, OperatorEnum.In, employeeNos);
                 }
             }
             return fullExpr;

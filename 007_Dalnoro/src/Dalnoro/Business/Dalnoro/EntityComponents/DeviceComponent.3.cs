@@ -99,7 +99,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             var preicate = new ServicePredicateBuilder<Device>();
             preicate.Criteria = deviceNumber.HasValue
-                ? new Criteria<Device>().And(x => x.DeviceNumber, OperatorEnum.IsEqual, deviceNumber.Value)
+                ? new Criteria<Device>().And(x => x.DeviceNumber, OperatorEnum.Equal, deviceNumber.Value)
                 : new Criteria<Device>();
             
             // Loads the Product and Gate relations with the devices; ProductName is read from each

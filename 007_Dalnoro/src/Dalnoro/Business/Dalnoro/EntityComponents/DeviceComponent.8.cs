@@ -197,8 +197,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // Both conditions are joined with And, so a device must match the branch and
                     // the gate list; an empty gate list filters on DeviceNumber with no values.
                     return new Criteria<Device>()
-                        .And(row => row.Gate.BranchCode, OperatorEnum.Contain, branch.BranchCode)
-                        .And(row => row.DeviceNumber, OperatorEnum.Contain, branchGatesCode);
+                        .And(row => row.Gate.BranchCode, OperatorEnum.Contains, branch.BranchCode)
+                        .And(row => row.DeviceNumber, OperatorEnum.Contains, branchGatesCode);
                 }
             }
         }

@@ -50,7 +50,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             // record, so access information is treated as unavailable.
                             if (!employeeCode.HasValue)
                                 throw new InputParameterValidationException(OperationResultStatus.CannotAcquireAccessInformationForViewingData);
-                            return Criteria<Employee>.Create(p => p.Emp_No, OperatorEnum.Eq, employeeCode.Value);
+                            return Criteria<Employee>.Create(p => p.Emp_No, OperatorEnum.Equal, employeeCode.Value);
                         }
                     case AccessDomainEnumeration.Branch:
                     case AccessDomainEnumeration.SubBranches:
@@ -66,7 +66,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             // A non-central branch sees only employees whose section belongs to
                             // it; a central branch gets no filter.
                             if (!userBranch.IsCentral)
-                                return Criteria<Employee>.Create(p => p.Section.BranchCode, OperatorEnum.Eq, userBranch.Code);
+                                return Criteria<Employee>.Create(p => p.Section.BranchCode, OperatorEnum.Equal, userBranch.Code);
                             return Criteria<Employee>.Create();
                         }
                     case AccessDomainEnumeration.Account:

@@ -33,7 +33,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // Criteria(...) replaces the stored criteria with the combined one, so each filter
                 // is ANDed onto whatever the caller already set.
                 predicate.Criteria(predicate.Criteria<ViewEmployee>()
-                    .And<bool>(Expression.Lambda<Func<ViewEmployee, bool>>(property, parameters), OperatorEnum.Equals, sysActive.Value));
+                    .And<bool>(Expression.Lambda<Func<ViewEmployee, bool>>(property, parameters), OperatorEnum.Equal, sysActive.Value));
             } 
             #endregion sysActive
 
@@ -46,7 +46,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     Expression.Property(row, typeof(ViewEmployee).GetMethod("get_IsCut"));
                 ParameterExpression[] parameters = new ParameterExpression[] { row };
                 predicate.Criteria(predicate.Criteria<ViewEmployee>()
-                    .And<bool>(Expression.Lambda<Func<ViewEmployee, bool>>(property, parameters), OperatorEnum.Equals, isCut.Value));
+                    .And<bool>(Expression.Lambda<Func<ViewEmployee, bool>>(property, parameters), OperatorEnum.Equal, isCut.Value));
             }
             #endregion isCut
 
@@ -68,7 +68,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     Expression.Property(row, typeof(EmployeeSummaryInformation).GetMethod("get_Sys_Active"));
                 ParameterExpression[] parameters = new ParameterExpression[] { row };
                 predicate.Criteria(predicate.Criteria<EmployeeSummaryInformation>()
-                    .And<bool>(Expression.Lambda<Func<EmployeeSummaryInformation, bool>>(property, parameters), OperatorEnum.Equals, sysActive.Value));
+                    .And<bool>(Expression.Lambda<Func<EmployeeSummaryInformation, bool>>(property, parameters), OperatorEnum.Equal, sysActive.Value));
             } 
             #endregion sysActive
 
@@ -80,7 +80,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     Expression.Property(row, typeof(EmployeeSummaryInformation).GetMethod("get_IsCut"));
                 ParameterExpression[] parameters = new ParameterExpression[] { row };
                 predicate.Criteria(predicate.Criteria<EmployeeSummaryInformation>()
-                    .And<bool>(Expression.Lambda<Func<EmployeeSummaryInformation, bool>>(property, parameters), OperatorEnum.Equals, isCut.Value));
+                    .And<bool>(Expression.Lambda<Func<EmployeeSummaryInformation, bool>>(property, parameters), OperatorEnum.Equal, isCut.Value));
             } 
             #endregion isCut
 
@@ -102,7 +102,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 Expression.Property(row, typeof(ViewEmployee).GetMethod("get_IsCut"));
             ParameterExpression[] parameters = new ParameterExpression[] { row };
             predicate.Criteria(predicate.Criteria<ViewEmployee>()
-                .And(Expression.Lambda<Func<ViewEmployee, bool>>(property, parameters), OperatorEnum.Equals, false)); 
+                .And(Expression.Lambda<Func<ViewEmployee, bool>>(property, parameters), OperatorEnum.Equal, false)); 
             #endregion IsReemployment
 
             // The predicate is switched to count mode before the query is built, and Count() then

@@ -47,7 +47,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                      * و این حالت را نباید در دالهای حالت خاص در نظر گرفت.*/
                 }
                 var karkerdTable = new DataTable();
-                karkerdTable.SetTableName("KarkerdDayStatus");
+                karkerdTable.TableName = "KarkerdDayStatus";
                 // Year and month are packed as yyyymm, so 1391/11 becomes 139111 and a range
                 // spanning years compares as plain integers.
                 int startYearMonthInt = startYear * 100 + startMonth;
@@ -127,7 +127,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 }
                 // This changes the caller's predicate in place. Each call adds another IsIn
                 // condition to the same Criteria.
-                predicate.Criteria = predicate.Criteria.And(entity => entity.Emp_No, OperatorEnum.IsIn, employeeNumberList);
+                predicate.Criteria = predicate.Criteria.And(entity => entity.Emp_No, OperatorEnum.In, employeeNumberList);
                 return this.Database.Karkerds.Search(predicate);
             }
         }

@@ -124,7 +124,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // The predicate is rebuilt on the employee number alone, so the single-employee save
             // goes through the same SaveOvers path as the group saves.
             var predicate = new ServicePredicateBuilder<EmployeeSummaryInformation>();
-            predicate.AddCriteria(new Criteria<EmployeeSummaryInformation>().And(emp => emp.Emp_No, OperatorEnum.Equals, employeeNumber));
+            predicate.AddCriteria(new Criteria<EmployeeSummaryInformation>().And(emp => emp.Emp_No, OperatorEnum.Equal, employeeNumber));
 
             // Out-of-work time is passed as 0 because this is a Gov save. The final true marks the
             // call as a single-employee save.
@@ -202,7 +202,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // The criteria match only this employee number, so the save touches one employee even
             // though it uses the group path.
             var predicate = new ServicePredicateBuilder<EmployeeSummaryInformation>();
-            predicate.AddCriteria(new Criteria<EmployeeSummaryInformation>().And(emp => emp.Emp_No, OperatorEnum.Equals, employeeNumber));
+            predicate.AddCriteria(new Criteria<EmployeeSummaryInformation>().And(emp => emp.Emp_No, OperatorEnum.Equal, employeeNumber));
 
 
             

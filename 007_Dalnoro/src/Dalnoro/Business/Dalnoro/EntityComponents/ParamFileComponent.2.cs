@@ -60,7 +60,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                     if (((EnumBranchType)userGuid.BranchType != EnumBranchType.Level1_HeadOffice) || !branch.IsHeadOffice)
                     {
-                        predicateUserBranch = predicateUserBranch.And(Predicate: g => g.BranchCode, Operator: OperatorEnum.Eq, Value: userGuid.BranchCode);
+                        predicateUserBranch = predicateUserBranch.And(Predicate: g => g.BranchCode, Operator: OperatorEnum.Equal, Value: userGuid.BranchCode);
                     }
                 }
             }

@@ -82,7 +82,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var member = Expression.Property(parameter2, (typeof(Employee)).GetMethod("get_" + nameof(EmployeeCache.Is_Uniq)));
             // The selector is typed as returning short. Expression.Lambda throws if the getter
             // returns any other type, so Is_Uniq must be short on each of these types.
-            p.SetCriteria(c.And<short>(Expression.Lambda<Func<Employee, short>>(member, new[] { parameter2 }), OperatorEnum.EQUAL, (short)0));
+            p.SetCriteria(c.And<short>(Expression.Lambda<Func<Employee, short>>(member, new[] { parameter2 }), OperatorEnum.Equal, (short)0));
         }
         /// <summary>
         /// Same as the Employee overload, for EmployeeSummaryInformation builders.
@@ -98,7 +98,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var c = p.Criteria;
             var parameter2 = Expression.Parameter(typeof(EmployeeSummaryInformation), "row");
             var member = Expression.Property(parameter2, (typeof(EmployeeSummaryInformation)).GetMethod("get_" + nameof(EmployeeCache.Is_Uniq)));
-            p.SetCriteria(c.And<short>(Expression.Lambda<Func<EmployeeSummaryInformation, short>>(member, new[] { parameter2 }), OperatorEnum.EQUAL, (short)0));
+            p.SetCriteria(c.And<short>(Expression.Lambda<Func<EmployeeSummaryInformation, short>>(member, new[] { parameter2 }), OperatorEnum.Equal, (short)0));
         }
 
         /// <summary>
@@ -115,7 +115,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var c = p.Criteria;
             var parameter2 = Expression.Parameter(typeof(WorkflowEmployeeSummaryInformation), "row");
             var member = Expression.Property(parameter2, (typeof(WorkflowEmployeeSummaryInformation)).GetMethod("get_" + nameof(EmployeeCache.Is_Uniq)));
-            p.SetCriteria(c.And<short>(Expression.Lambda<Func<WorkflowEmployeeSummaryInformation, short>>(member, new[] { parameter2 }), OperatorEnum.EQUAL, (short)0));
+            p.SetCriteria(c.And<short>(Expression.Lambda<Func<WorkflowEmployeeSummaryInformation, short>>(member, new[] { parameter2 }), OperatorEnum.Equal, (short)0));
         }
 
         /// <summary>
@@ -132,7 +132,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var c = p.Criteria;
             var parameter2 = Expression.Parameter(typeof(ViewEmployee), "row");
             var member = Expression.Property(parameter2, (typeof(ViewEmployee)).GetMethod("get_" + nameof(EmployeeCache.Is_Uniq)));
-            p.SetCriteria(c.And<short>(Expression.Lambda<Func<ViewEmployee, short>>(member, new[] { parameter2 }), OperatorEnum.EQUAL, (short)0));
+            p.SetCriteria(c.And<short>(Expression.Lambda<Func<ViewEmployee, short>>(member, new[] { parameter2 }), OperatorEnum.Equal, (short)0));
         }
 
         /// <summary>

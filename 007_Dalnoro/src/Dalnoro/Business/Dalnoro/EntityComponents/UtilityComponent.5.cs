@@ -205,7 +205,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var param12 = new[] { parameter };
                 // The condition goes onto the resolved object and the result is not kept, so it
                 // takes effect only through that object.
-                empDate.And(Expression.Lambda<Func<EmployeeQuery, int>>(member, param12), OperatorEnum.Lte, endDate);
+                empDate.And(Expression.Lambda<Func<EmployeeQuery, int>>(member, param12), OperatorEnum.LessThanOrEqual, endDate);
             }
         }
 
@@ -226,7 +226,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     var parameter = Expression.Parameter(typeof(EmployeeReadModelQuery), "x");
                     var member = Expression.Property(parameter, typeof(EmployeeReadModelQuery).GetProperty("Emp_Date").GetGetMethod());
                     var param12 = new[] { parameter };
-                    empDate.And(Expression.Lambda<Func<EmployeeReadModelQuery, int>>(member, param12), OperatorEnum.Lte, endDate);
+                    empDate.And(Expression.Lambda<Func<EmployeeReadModelQuery, int>>(member, param12), OperatorEnum.LessThanOrEqual, endDate);
                 }
             }
 
@@ -245,7 +245,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var param12 = new[] { parameter };
                 // The nullable member is compared with an int endDate. How rows with a null
                 // End_Date are treated depends on how the builder translates Lte.
-                endDatePredicate.And(Expression.Lambda<Func<EmployeeReadModelQuery, int?>>(member, param12), OperatorEnum.Lte, endDate);
+                endDatePredicate.And(Expression.Lambda<Func<EmployeeReadModelQuery, int?>>(member, param12), OperatorEnum.LessThanOrEqual, endDate);
             }
         }
     }

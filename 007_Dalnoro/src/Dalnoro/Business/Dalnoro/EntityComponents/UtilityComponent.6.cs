@@ -34,7 +34,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 Expression.Lambda<Func<Employee, int>>(empTypeField, new ParameterExpression[] { paramExpression });
             // The lambda is declared as Func<Employee, int>, so Emp_Type must be int. If the
             // property type differs, Expression.Lambda throws at runtime.
-            newPredicate.AddCriteria(criteria.And(lamda, OperatorEnum.NotEqualTo, EmployeeCommonType.HourlyWorker));
+            newPredicate.AddCriteria(criteria.And(lamda, OperatorEnum.NotEqual, EmployeeCommonType.HourlyWorker));
         }
         #endregion
 
@@ -54,7 +54,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 typeof(EmployeeSummaryInformation).GetProperty(nameof(EmployeeSummaryInformation.Emp_Type)));
             var lamda =
                 Expression.Lambda<Func<EmployeeSummaryInformation, int>>(empTypeField, paramExpression);
-            newPredicate.AddCriteria(criteria.And(lamda, OperatorEnum.NotEqualTo, EmployeeCommonType.HourlyWorker));
+            newPredicate.AddCriteria(criteria.And(lamda, OperatorEnum.NotEqual, EmployeeCommonType.HourlyWorker));
         }
         #endregion
 
@@ -77,7 +77,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 typeof(WorkflowEmployeeSummaryInformation).GetProperty(nameof(EmployeeSummaryInformation.Emp_Type)));
             var lamda =
                 Expression.Lambda<Func<WorkflowEmployeeSummaryInformation, int>>(empTypeField, paramExpression);
-            newPredicate.AddCriteria(criteria.And(lamda, OperatorEnum.NotEqualTo, EmployeeCommonType.HourlyWorker));
+            newPredicate.AddCriteria(criteria.And(lamda, OperatorEnum.NotEqual, EmployeeCommonType.HourlyWorker));
         }
         #endregion
 
@@ -100,7 +100,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 typeof(ViewEmployee).GetProperty(nameof(EmployeeSummaryInformation.Emp_Type)));
             var lamda =
                 Expression.Lambda<Func<ViewEmployee, int>>(empTypeField, paramExpression);
-            newPredicate.AddCriteria(criteria.And(lamda, OperatorEnum.NotEqualTo, EmployeeCommonType.HourlyWorker));
+            newPredicate.AddCriteria(criteria.And(lamda, OperatorEnum.NotEqual, EmployeeCommonType.HourlyWorker));
         }
         #endregion
 
@@ -120,7 +120,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 typeof(SelfEmployee).GetProperty(nameof(SelfEmployee.Emp_Type)));
             var lamda =
                 Expression.Lambda<Func<SelfEmployee, int>>(empTypeField, paramExpression);
-            newPredicate.AddCriteria(criteria.And(lamda, OperatorEnum.NotEqualTo, EmployeeCommonType.HourlyWorker));
+            newPredicate.AddCriteria(criteria.And(lamda, OperatorEnum.NotEqual, EmployeeCommonType.HourlyWorker));
         }
         #endregion
 

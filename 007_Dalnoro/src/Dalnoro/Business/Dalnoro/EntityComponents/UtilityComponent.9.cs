@@ -28,7 +28,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     		var allCriterias = predicate.Criteria;
     		// The value is cast to short to match the generic And<short> and the short Is_Uniq
     		// column.
-    		allCriteriasPredicate.Criteria = allCriterias.And<short>(row => row.Is_Uniq, OperatorEnum.EqualTo, (short)1);
+    		allCriteriasPredicate.Criteria = allCriterias.And<short>(row => row.Is_Uniq, OperatorEnum.Equal, (short)1);
     	}
     	/// <summary>
     	/// Filters Employee rows to those passing the group restrictions and having Is_Uniq equal
@@ -117,7 +117,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         	ApplyGroup(predicate);
         	var allCriteriasPredicate = predicate;
         	var allCriterias=predicate.Criteria;
-            allCriteriasPredicate.Criteria = allCriterias.And<short>(row => row.Is_Uniq, OperatorEnum.EqualTo, (short)1);
+            allCriteriasPredicate.Criteria = allCriterias.And<short>(row => row.Is_Uniq, OperatorEnum.Equal, (short)1);
         }
         }
 }
