@@ -3,6 +3,7 @@ using System.Linq.Expressions;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using LinqKit;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -34,7 +35,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 Expression.Lambda<Func<Employee, int>>(empTypeField, new ParameterExpression[] { paramExpression });
             // The lambda is declared as Func<Employee, int>, so Emp_Type must be int. If the
             // property type differs, Expression.Lambda throws at runtime.
-            newPredicate.AddCriteria(criteria.And(lamda, OperatorEnum.NotEqual, EmployeeCommonType.HourlyWorker));
+            newPredicate.AddCriteria(criteria.And(lamda, OperatorEnum.NotEqual, (int)EmpTypeInsuranceTypeEnumeration.CardToCardHourContract));
         }
         #endregion
 
@@ -54,7 +55,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 typeof(EmployeeSummaryInformation).GetProperty(nameof(EmployeeSummaryInformation.Emp_Type)));
             var lamda =
                 Expression.Lambda<Func<EmployeeSummaryInformation, int>>(empTypeField, paramExpression);
-            newPredicate.AddCriteria(criteria.And(lamda, OperatorEnum.NotEqual, EmployeeCommonType.HourlyWorker));
+            newPredicate.AddCriteria(criteria.And(lamda, OperatorEnum.NotEqual, (int)EmpTypeInsuranceTypeEnumeration.CardToCardHourContract));
         }
         #endregion
 
@@ -77,7 +78,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 typeof(WorkflowEmployeeSummaryInformation).GetProperty(nameof(EmployeeSummaryInformation.Emp_Type)));
             var lamda =
                 Expression.Lambda<Func<WorkflowEmployeeSummaryInformation, int>>(empTypeField, paramExpression);
-            newPredicate.AddCriteria(criteria.And(lamda, OperatorEnum.NotEqual, EmployeeCommonType.HourlyWorker));
+            newPredicate.AddCriteria(criteria.And(lamda, OperatorEnum.NotEqual, (int)EmpTypeInsuranceTypeEnumeration.CardToCardHourContract));
         }
         #endregion
 
@@ -100,7 +101,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 typeof(ViewEmployee).GetProperty(nameof(EmployeeSummaryInformation.Emp_Type)));
             var lamda =
                 Expression.Lambda<Func<ViewEmployee, int>>(empTypeField, paramExpression);
-            newPredicate.AddCriteria(criteria.And(lamda, OperatorEnum.NotEqual, EmployeeCommonType.HourlyWorker));
+            newPredicate.AddCriteria(criteria.And(lamda, OperatorEnum.NotEqual, (int)EmpTypeInsuranceTypeEnumeration.CardToCardHourContract));
         }
         #endregion
 
@@ -120,7 +121,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 typeof(SelfEmployee).GetProperty(nameof(SelfEmployee.Emp_Type)));
             var lamda =
                 Expression.Lambda<Func<SelfEmployee, int>>(empTypeField, paramExpression);
-            newPredicate.AddCriteria(criteria.And(lamda, OperatorEnum.NotEqual, EmployeeCommonType.HourlyWorker));
+            newPredicate.AddCriteria(criteria.And(lamda, OperatorEnum.NotEqual, (int)EmpTypeInsuranceTypeEnumeration.CardToCardHourContract));
         }
         #endregion
 
@@ -142,7 +143,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var paramExpression = Expression.Parameter(typeof(Employee), "row");
                 var empTypeField = Expression.MakeMemberAccess(paramExpression, typeof(Employee).GetProperty(nameof(Employee.Emp_Type)));
                 Expression left = empTypeField;
-                Expression right = Expression.Constant(EmployeeCommonType.HourlyWorker);
+                Expression right = Expression.Constant((int)EmpTypeInsuranceTypeEnumeration.CardToCardHourContract);
                 // Expression.NotEqual needs both sides of the same type, so the constant's type
                 // has to match the type of Emp_Type exactly. If it does not, this line throws when
                 // the expression is built rather than when the query runs.
@@ -178,7 +179,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var paramExpression = Expression.Parameter(typeof(EmployeeSummaryInformation), "row");
                 var empTypeField = Expression.MakeMemberAccess(paramExpression, typeof(EmployeeSummaryInformation).GetProperty(nameof(EmployeeSummaryInformation.Emp_Type)));
                 Expression left = empTypeField;
-                Expression right = Expression.Constant(EmployeeCommonType.HourlyWorker);
+                Expression right = Expression.Constant((int)EmpTypeInsuranceTypeEnumeration.CardToCardHourContract);
                 Expression where = Expression.NotEqual(left, right);
                 return LinqKit.PredicateBuilder.And(predicate, Expression.Lambda<Func<EmployeeSummaryInformation, bool>>(where, new ParameterExpression[] { paramExpression })).Expand();
             }
@@ -204,7 +205,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var paramExpression = Expression.Parameter(typeof(WorkflowEmployeeSummaryInformation), "row");
                 var empTypeField = Expression.MakeMemberAccess(paramExpression, typeof(WorkflowEmployeeSummaryInformation).GetProperty(nameof(WorkflowEmployeeSummaryInformation.Emp_Type)));
                 Expression left = empTypeField;
-                Expression right = Expression.Constant(EmployeeCommonType.HourlyWorker);
+                Expression right = Expression.Constant((int)EmpTypeInsuranceTypeEnumeration.CardToCardHourContract);
                 Expression where = Expression.NotEqual(left, right);
                 return LinqKit.PredicateBuilder.And(predicate, Expression.Lambda<Func<WorkflowEmployeeSummaryInformation, bool>>(where, new ParameterExpression[] { paramExpression })).Expand();
             }
