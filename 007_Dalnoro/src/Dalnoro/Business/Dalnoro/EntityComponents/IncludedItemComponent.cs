@@ -92,7 +92,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var personPagingData = new PagingData<PersonFilter, PersonSortEnumeration>();
                 var personFilter = new PersonFilter();
                 personFilter.Names.SetFilterValue(itemNames);
-                personPagingData.FilterData = personFilter;
+                personPagingData.Filter = personFilter;
                 var persons = personBusinessObject.Search(personPagingData);
 
                 includedItems.ForEach(includedItem =>

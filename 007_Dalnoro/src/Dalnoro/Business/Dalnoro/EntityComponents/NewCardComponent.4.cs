@@ -79,7 +79,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             branchCardFilter.BranchId = branchIdList;
                         }
 
-                        pagingData.ObjectFilter = branchCardFilter;
+                        pagingData.Filter = branchCardFilter;
                     }
 
                     branchCardSearchInformation.PagingData = pagingData;
@@ -125,7 +125,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (pagingData != null)
             {
-                pagingData.ObjectFilter = InitializeBranchCardFilter(pagingData.ObjectFilter);
+                pagingData.Filter = InitializeBranchCardFilter(pagingData.Filter);
 
                 return pagingData;
             }
@@ -133,7 +133,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 var result = new PagingData<BranchCardFilter, BranchCardSortEnumeration>();
 
-                result.ObjectFilter = InitializeBranchCardFilter(null);
+                result.Filter = InitializeBranchCardFilter(null);
 
                 return result;
             }

@@ -124,7 +124,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var searchInfo = new PagingData<NewUserFilter, NewUserSortEnumeration>();
             var newDalnoroUserSortEnumerationParams = new NewUserFilter();
             newDalnoroUserSortEnumerationParams.Ids = userIds;
-            searchInfo.FilterData = newDalnoroUserSortEnumerationParams;
+            searchInfo.Filter = newDalnoroUserSortEnumerationParams;
 
             var param = new UserSearchParams();
             param.SearchInfo = searchInfo;
@@ -161,7 +161,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var param = new PagingData<NewUserFilter, NewUserSortEnumeration>();
             var newDalnoroUserSortEnumerationParams = new NewUserFilter();
             newDalnoroUserSortEnumerationParams.Ids = currentUserIds;
-            param.FilterData = newDalnoroUserSortEnumerationParams;
+            param.Filter = newDalnoroUserSortEnumerationParams;
 
             return uow.NewUserBusiness.GetListForExpireDate(param);
         }
@@ -180,7 +180,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var param = new PagingData<NewUserFilter, NewUserSortEnumeration>();
             var newDalnoroUserFilter = new NewUserFilter();
             newDalnoroUserFilter.Ids = requestedUserIds;
-            param.FilterData = newDalnoroUserFilter;
+            param.Filter = newDalnoroUserFilter;
 
             var validUserIds = this.GetCurrentUserIds(param);
 
@@ -207,7 +207,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var param = new PagingData<NewUserFilter, NewUserSortEnumeration>();
             var newDalnoroUserFilter = new NewUserFilter();
             newDalnoroUserFilter.Ids = currentUserIds;
-            param.FilterData = newDalnoroUserFilter;
+            param.Filter = newDalnoroUserFilter;
 
             
                 var uow = SharedAccountComponent.CreateUnitOfWork();

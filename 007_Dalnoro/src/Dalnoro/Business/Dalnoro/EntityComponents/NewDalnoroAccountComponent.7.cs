@@ -286,13 +286,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // when it is null.
             if (cp != null)
             {
-                cp.UserActivityFilter = NormalizeActivityFilter(cp.UserActivityFilter);
+                cp.Filter = NormalizeActivityFilter(cp.Filter);
                 return cp;
             }
 
             var pageData = new PagingData<UserActivityFilter, UserActivitySortEnumeration>();
 
-            pageData.UserActivityFilter = NormalizeActivityFilter(null);
+            pageData.Filter = NormalizeActivityFilter(null);
             return pageData;
         }
 

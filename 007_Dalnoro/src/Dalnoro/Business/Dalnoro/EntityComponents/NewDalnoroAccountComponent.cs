@@ -150,7 +150,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             PagingData<NewUserFilter, NewUserSortEnumeration> newDalnoroPagingInfo = new PagingData<NewUserFilter, NewUserSortEnumeration>();
             NewUserFilter dalnoroUserFilter = new NewUserFilter();
             dalnoroUserFilter.UserIds_In = userIds;
-            newDalnoroPagingInfo.Filters = dalnoroUserFilter;
+            newDalnoroPagingInfo.Filter = dalnoroUserFilter;
 
 
             var allUsers = newDalnoroUserComponent.SearchInCurrentUserIds(newDalnoroPagingInfo);
@@ -193,7 +193,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             PagingData<NewUserFilter, NewUserSortEnumeration> pagingInfo = new PagingData<NewUserFilter, NewUserSortEnumeration>();
             NewUserFilter newUserFilter = new NewUserFilter();
             newUserFilter.UserName = username;
-            pagingInfo.Filters = newUserFilter;
+            pagingInfo.Filter = newUserFilter;
             userSearchParams.PagingInfo = pagingInfo;
             userSearchParams.IncludeUserCards = getUserCards;
             userSearchParams.IncludeUserEmployees = getUserEmployees;
@@ -251,7 +251,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             PagingData<NewUserFilter, NewUserSortEnumeration> pagingInfo = new PagingData<NewUserFilter, NewUserSortEnumeration>();
             NewUserFilter newUserFilter = new NewUserFilter();
             newUserFilter.LoweredUserNameForActiveDirectory = username;
-            pagingInfo.Filters = newUserFilter;
+            pagingInfo.Filter = newUserFilter;
             userSearchParams.PagingInfo = pagingInfo;
             userSearchParams.IncludeUserCards = getUserCards;
             userSearchParams.IncludeUserEmployees = getUserEmployees;

@@ -32,7 +32,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var empFilter = new NewEmployeeFilter { Emp_ID_List = empNoList };
             var pagingData = new PagingData<NewEmployeeFilter, NewEmployeeSortEnumeration>
             {
-                FilterData = empFilter
+                Filter = empFilter
             };
             pagingData = ApplyEmployeeSearchPaging(pagingData);
             // isAbsence chooses the roll-call loader over the extra-info loader; both receive the
@@ -72,7 +72,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var empFilter = new NewEmployeeFilter { Emp_ID_List = empNoList };
             var pagingData = new PagingData<NewEmployeeFilter, NewEmployeeSortEnumeration>
             {
-                FilterData = empFilter
+                Filter = empFilter
             };
             pagingData = ApplyEmpTypeFilterToPagingAlt(pagingData);
             List<NewDalnoroEmployee> updatedEmpList = isAbsence ? GetRollCallList(pagingData) : GetEmployeeExtraInfo(pagingData);
@@ -123,12 +123,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // for null.
             if (pagingData != null)
             {
-                pagingData.FilterData = ApplyActiveFilter(pagingData.FilterData, isActive);
+                pagingData.Filter = ApplyActiveFilter(pagingData.Filter, isActive);
                 return pagingData;
             }
 
             var result = new PagingData<NewEmployeeFilter, NewEmployeeSortEnumeration>();
-            result.FilterData = ApplyActiveFilter((NewEmployeeFilter)null, isActive);
+            result.Filter = ApplyActiveFilter((NewEmployeeFilter)null, isActive);
             return result;
         }
 

@@ -22,13 +22,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 		{
 			if (pagingData != null)
 			{
-				pagingData.LogicalFilterExpression = ApplyCutFilterToFilter(pagingData.LogicalFilterExpression, isCut);
+				pagingData.Filter = ApplyCutFilterToFilter(pagingData.Filter, isCut);
 				return pagingData;
 			}
 			else
 			{
 				var result = new PagingData<NewEmployeeFilter, NewEmployeeSortEnumeration>();
-				result.LogicalFilterExpression = ApplyCutFilterToFilter(null, isCut);
+				result.Filter = ApplyCutFilterToFilter(null, isCut);
 				return result;
 			}
 		}
@@ -77,13 +77,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 		{
 			if (pagingData != null)
 			{
-				pagingData.LogicalFilterExpression = FilterByStatusCodes(pagingData.LogicalFilterExpression);
+				pagingData.Filter = FilterByStatusCodes(pagingData.Filter);
 				return pagingData;
 			}
 			else
 			{
 				var result = new PagingData<NewEmployeeFilter, NewEmployeeSortEnumeration>();
-				result.LogicalFilterExpression = FilterByStatusCodes(null);
+				result.Filter = FilterByStatusCodes(null);
 				return result;
 			}
 		}
@@ -107,13 +107,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 		{
 			if (pagingData != null)
 			{
-				pagingData.LogicalFilterExpression = FilterByEmpTypeIds(pagingData.LogicalFilterExpression);
+				pagingData.Filter = FilterByEmpTypeIds(pagingData.Filter);
 				return pagingData;
 			}
 			else
 			{
 				var result = new PagingData<NewEmployeeFilter, NewEmployeeSortEnumeration>();
-				result.LogicalFilterExpression = FilterByEmpTypeIds(null);
+				result.Filter = FilterByEmpTypeIds(null);
 				return result;
 			}
 		}
@@ -157,13 +157,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 		{
 			if (pagingData != null)
 			{
-				pagingData.LogicalFilterExpression = FilterByEmpTypeIdsAlt(pagingData.LogicalFilterExpression);
+				pagingData.Filter = FilterByEmpTypeIdsAlt(pagingData.Filter);
 				return pagingData;
 			}
 			else
 			{
 				var result = new PagingData<NewEmployeeFilter, NewEmployeeSortEnumeration>();
-				result.LogicalFilterExpression = FilterByEmpTypeIdsAlt(null);
+				result.Filter = FilterByEmpTypeIdsAlt(null);
 				return result;
 			}
 		}
@@ -205,13 +205,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 		{
 			if (pagingData != null)
 			{
-				pagingData.LogicalFilterExpression = FilterByStatusCodesAlt(pagingData.LogicalFilterExpression);
+				pagingData.Filter = FilterByStatusCodesAlt(pagingData.Filter);
 				return pagingData;
 			}
 			else
 			{
 				var result = new PagingData<NewEmployeeFilter, NewEmployeeSortEnumeration>();
-				result.LogicalFilterExpression = FilterByStatusCodesAlt(null);
+				result.Filter = FilterByStatusCodesAlt(null);
 				return result;
 			}
 		}

@@ -22,7 +22,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             PagingData<NewEmployeeFilter, NewEmployeeSortEnumeration> searchInfo = new PagingData<NewEmployeeFilter, NewEmployeeSortEnumeration>();
             NewEmployeeFilter newEmployeeFilter = new NewEmployeeFilter();
             newEmployeeFilter.EmployeeNumberList = employeeNumbers;
-            searchInfo.FilterData = newEmployeeFilter;
+            searchInfo.Filter = newEmployeeFilter;
             return FetchEmployeeSummaries(searchInfo, currentState);
         }
 
@@ -47,7 +47,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             PagingData<NewEmployeeFilter, NewEmployeeSortEnumeration> searchInfo = new PagingData<NewEmployeeFilter, NewEmployeeSortEnumeration>();
             NewEmployeeFilter newEmployeeFilter = new NewEmployeeFilter();
             newEmployeeFilter.EmployeeNumberList = employeeNumbers;
-            searchInfo.FilterData = newEmployeeFilter;
+            searchInfo.Filter = newEmployeeFilter;
             return FetchEmployeeSummaries( searchInfo, currentState);
         }
 
@@ -111,13 +111,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (searchInfo != null)
             {
                 // Changes the caller's object in place and returns the same instance.
-                searchInfo.FilterData = ResolveEmployeeFilter(searchInfo.FilterData);
+                searchInfo.Filter = ResolveEmployeeFilter(searchInfo.Filter);
                 return searchInfo;
             }
 
             PagingData<NewEmployeeFilter, NewEmployeeSortEnumeration> turnSearchInfo =
                 new PagingData<NewEmployeeFilter, NewEmployeeSortEnumeration>();
-            turnSearchInfo.FilterData = ResolveEmployeeFilter(turnSearchInfo.FilterData);
+            turnSearchInfo.Filter = ResolveEmployeeFilter(turnSearchInfo.Filter);
             return turnSearchInfo;
         }
 

@@ -121,7 +121,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
            // code are left out of the active list.
            var monthTitleSpec= new NewMonthSpecTitleComponent(NewUnitOfWork, this, ServiceProvider).Search(new PagingData<MonthSpecTitleFilter, MonthSpecTitleSortEnumeration>
             {
-                FilterData = new MonthSpecTitleFilter
+                Filter = new MonthSpecTitleFilter
                 {
                     IsSummaryApprovedComponent = (true)
                 }
@@ -131,7 +131,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Year_From and Year_To are both the given year, so only that single year is returned.
             var empYearSpecList = new NewEmpYearSpecComponent(NewUnitOfWork, this, ServiceProvider).Search(new PagingData<EmpYearSpecFilter, EmpYearSpecSortEnumeration>
             {
-                FilterData = new EmpYearSpecFilter
+                Filter = new EmpYearSpecFilter
                 {
                     Emp_No_List = new List<long> { employeeNumber },
                     Year_From = year,
@@ -166,7 +166,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             var searchEmpYear = new PagingData<EmpYearSpecFilter, EmpYearSpecSortEnumeration>
             {
-                FilterData = new EmpYearSpecFilter
+                Filter = new EmpYearSpecFilter
                 {
                     SpecCode_List = new List<int> { specCode },
                     Emp_No_List = empNumbers,

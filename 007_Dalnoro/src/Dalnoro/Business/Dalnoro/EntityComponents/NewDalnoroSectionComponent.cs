@@ -298,7 +298,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // Paging is cleared before counting so the count covers every matching section rather
             // than one page. The caller's object keeps this change.
-            if (searchInfo != null) searchInfo.CurrentPageInfo = null;
+            if (searchInfo != null) searchInfo.PageInfo = null;
 
             return DalnoroRepositoryFactory.SectionRepository.Count(PreparePagingDataForSearchForCurrentUserSection(searchInfo));
         }
@@ -550,7 +550,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 new SortInfo<RadehSortEnumeration>() { SortType = SortTypeEnum.Ascending, SortColumn = RadehSortEnumeration.RadehId }
             };
-            radehPagingData.CurrentPageInfo = new CurrentPageInfo() { PageNo = 1, RowPerPage = 1 };
+            radehPagingData.PageInfo = new CurrentPageInfo() { PageNo = 1, RowPerPage = 1 };
 
             NewRadeh defaultRadeh = radehComponent.SearchRadehs(radehPagingData).FirstOrDefault();
             // If the branch has no Radeh, the caller's RadehId is kept. The insert check then

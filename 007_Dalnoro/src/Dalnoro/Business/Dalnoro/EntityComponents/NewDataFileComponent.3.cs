@@ -62,7 +62,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             #region fill "paging data"
             var pagingData = new PagingData<DataFileFilter, DataFileSortEnumeration>();
             pagingData.Filter = new DataFileFilter();
-            pagingData.SortInfoList = new List<SortInfo<DataFileSortEnumeration>>();
+            pagingData.SortItems = new List<SortInfo<DataFileSortEnumeration>>();
             #endregion
 
             // With n equal to zero no page is set, so every file of the current Persian year on
@@ -85,10 +85,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var pageInfo = new CurrentPageInfo();
                 pageInfo.PageIndex = 0;
                 pageInfo.PageSize = n;
-                pagingData.CurrentPageInfo = pageInfo;
+                pagingData.PageInfo = pageInfo;
             }
 
-            var dataFilesSorting = pagingData.SortInfoList;
+            var dataFilesSorting = pagingData.SortItems;
             // Sorting by job year first and file date second, both descending, puts the newest
             // file first, so page zero of size n holds the n latest files.
             var dataFilesSortFirstLevel = new SortInfo<DataFileSortEnumeration>();

@@ -32,7 +32,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 Paging = new PagingData<DeviceFilter, DeviceSortEnumeration>()
                 {
-                    FilterObject = new DeviceFilter()
+                    Filter = new DeviceFilter()
                 }
             };
             searchparam.Paging.FilterObject.DeviceIdList = idList;
@@ -98,7 +98,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 Paging = new PagingData<DeviceFilter, DeviceSortEnumeration>()
                 {
-                    FilterObject=new DeviceFilter()
+                    Filter=new DeviceFilter()
                 }
             };
             searchparam.Paging.FilterObject.DeviceIdList = idList;
@@ -141,7 +141,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 Paging = new PagingData<DeviceFilter, DeviceSortEnumeration>()
                 {
-                    FilterObject = new DeviceFilter()
+                    Filter = new DeviceFilter()
                 }
             };
             searchparam.Paging.FilterObject.DeviceIdList = deviceIdList;

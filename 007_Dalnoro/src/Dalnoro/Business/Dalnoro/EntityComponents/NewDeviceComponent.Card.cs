@@ -30,12 +30,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // with a resolved default filter.
             if (pagingConfiguration != null)
             {
-                pagingConfiguration.filter = ResolveFilter(pagingConfiguration.filter);
+                pagingConfiguration.Filter = ResolveFilter(pagingConfiguration.Filter);
                 return pagingConfiguration;
             }
 
             GeneralDefinitions.PagingData<FilterDefinition.DeviceSpecialCardFilter, FilterDefinition.DeviceSpecialCardSortEnumeration> paging = new GeneralDefinitions.PagingData<FilterDefinition.DeviceSpecialCardFilter, FilterDefinition.DeviceSpecialCardSortEnumeration>();
-            paging.filter = ResolveFilter(new FilterDefinition.DeviceSpecialCardFilter());
+            paging.Filter = ResolveFilter(new FilterDefinition.DeviceSpecialCardFilter());
             return paging;
         }
 

@@ -113,7 +113,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             PagingData<GateFilter, GateSortEnumeration> paging = new PagingData<GateFilter,GateSortEnumeration>();
             GateFilter filter = new GateFilter();
             filter.GateIds = gateIds;
-            paging.FilterData = filter;
+            paging.Filter = filter;
             return SearchInCurrentUserGates(paging);
         }
 
@@ -134,7 +134,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             PagingData<GateFilter, GateSortEnumeration> paging = new PagingData<GateFilter, GateSortEnumeration>();
             GateFilter filter = new GateFilter();
             filter.GateIds = gateIds;
-            paging.FilterData = filter;
+            paging.Filter = filter;
             return QueryGates(paging);
         }
 
@@ -193,10 +193,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (searchInfo == null)
             {
                 var item = new PagingData<GateFilter, GateSortEnumeration>();
-                item.FilterData = MakeFilterForSearchCurrentUserGates((GateFilter)null);
+                item.Filter = MakeFilterForSearchCurrentUserGates((GateFilter)null);
                 return item;
             }
-            searchInfo.FilterData = MakeFilterForSearchCurrentUserGates(searchInfo.FilterData);
+            searchInfo.Filter = MakeFilterForSearchCurrentUserGates(searchInfo.Filter);
             return searchInfo;      
         }
 

@@ -30,7 +30,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             filter.GrpId=lstOfGrpId;
             filter.StartDate=Start;
             filter.EndDate=End;
-            pgData.FilterData = filter;
+            pgData.Filter = filter;
             return _UnitOfWork.GroupShiftBusiness.GetGrpShifts(pgData);
         }
         
@@ -58,7 +58,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var shiftPgData = new PagingData<ShiftFilter, ShiftSortEnumeration>();
             var shiftFilter = new ShiftFilter();
             shiftFilter.ShiftId=lstOfshiftIds;
-            shiftPgData.FilterData = shiftFilter;
+            shiftPgData.Filter = shiftFilter;
             var allFoundShifts = shiftBusiness.GetShiftIds(shiftPgData);
             var notFoundIds=new List<short>();
             foreach (var shiftId in lstOfshiftIds)

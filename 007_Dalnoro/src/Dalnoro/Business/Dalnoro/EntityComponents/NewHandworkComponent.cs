@@ -64,7 +64,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 		{
 			PagingData<HandworkFilter, HandworkSortEnumeration> classicSearchInfo = new PagingData<HandworkFilter, HandworkSortEnumeration>()
 			{
-				BasicFilter = new HandworkFilter() { Id = new List<int>() { id } }
+				Filter = new HandworkFilter() { Id = new List<int>() { id } }
 			};
 			// The record is read through the authorization-limited search, so only a record whose
 			// employee belongs to the current user's authorized set is found here.
@@ -108,7 +108,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 			//پیدا کردن همه محل های کاری که برای سال و ماه مورد نظر تعیین تکلیف شده اند
 			PagingData<HandworkFilter, HandworkSortEnumeration> classicSearchInfo = new PagingData<HandworkFilter, HandworkSortEnumeration>()
 			{
-				BasicFilter = new HandworkFilter()
+				Filter = new HandworkFilter()
 				{
 					FromPersianYearMonth = ProjectConvertor.ConvertPersianYearAndMonthToIntegerNumber(persianYear, persianMonth),
 					ToPersianYearMonth = ProjectConvertor.ConvertPersianYearAndMonthToIntegerNumber(persianYear, persianMonth)
@@ -125,7 +125,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 				this.SharedRepoFactory, this.SharedParameter);
 			PagingData<NewEmployeeFilter, NewEmployeeSortEnumeration> employeeClassicSearchInfo = new PagingData<NewEmployeeFilter, NewEmployeeSortEnumeration>()
 			{
-				BasicFilter = new NewEmployeeFilter()
+				Filter = new NewEmployeeFilter()
 				{
 					ExcludedUserId = foundTimeScalableEmployeeIds,
 					IsActive = new List<Int16>() { (int)TrueFalseEnumeration.True }
@@ -144,7 +144,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 		{
 			PagingData<HandworkFilter, HandworkSortEnumeration> classicSearchInfo = new PagingData<HandworkFilter, HandworkSortEnumeration>()
 			{
-				BasicFilter = new HandworkFilter()
+				Filter = new HandworkFilter()
 				{
 					RelatedEmployeeUserId = new List<long>() { entity.EmployeeUserId },
 					FromPersianYearMonth = ProjectConvertor.ConvertPersianYearAndMonthToIntegerNumber(entity.PersianYear, entity.PersianMonth),
@@ -209,11 +209,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 			{
 				// This replaces BasicFilter on the caller's own PagingData object, so the caller's
 				// filter comes back with the authorization limit applied.
-				classicSearchInfo.BasicFilter = this.CraeteMandatorySearchFilterInstance(classicSearchInfo.BasicFilter);
+				classicSearchInfo.Filter = this.CraeteMandatorySearchFilterInstance(classicSearchInfo.Filter);
 				return classicSearchInfo;
 			}
 			PagingData<HandworkFilter, HandworkSortEnumeration> newClassicSearchInfo = new PagingData<HandworkFilter, HandworkSortEnumeration>();
-			newClassicSearchInfo.BasicFilter = this.CraeteMandatorySearchFilterInstance((HandworkFilter)null);
+			newClassicSearchInfo.Filter = this.CraeteMandatorySearchFilterInstance((HandworkFilter)null);
 			return newClassicSearchInfo;
 		}
 
@@ -439,7 +439,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 		{
 			PagingData<HandworkFilter, HandworkSortEnumeration> classicSearchInfo = new PagingData<HandworkFilter, HandworkSortEnumeration>()
 			{
-				BasicFilter = new HandworkFilter()
+				Filter = new HandworkFilter()
 				{
 					RelatedEmployeeUserId = new List<long>() { entity.EmployeeUserId },
 					FromPersianYearMonth = ProjectConvertor.ConvertPersianYearAndMonthToIntegerNumber(entity.PersianYear, entity.PersianMonth),

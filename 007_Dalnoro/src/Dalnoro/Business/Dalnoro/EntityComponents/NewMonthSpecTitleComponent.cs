@@ -185,15 +185,15 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents{
 
             // Only one sort entry is read. A sort type that is neither ascending nor the
             // descending value leaves the order unchanged.
-            if (pagingInfo.SortInfoList.IsCollectionNotNullOrEmpty())
+            if (pagingInfo.SortItems.IsCollectionNotNullOrEmpty())
             {
 
-                MonthSpecTitleSortEnumeration sortProperty = pagingInfo.SortInfoList.ElementAt(EmbeddedDataReader.ReadInt32(31652)).PropertyEnum;
+                MonthSpecTitleSortEnumeration sortProperty = pagingInfo.SortItems.ElementAt(EmbeddedDataReader.ReadInt32(31652)).PropertyEnum;
                 SortTypeEnum sortType;
                 switch (sortProperty)
                 {
                     case MonthSpecTitleSortEnumeration.MonthSpecTitleFilter_SortById:
-                        sortType = pagingInfo.SortInfoList.ElementAt(EmbeddedDataReader.ReadInt32(31656)).SortType;
+                        sortType = pagingInfo.SortItems.ElementAt(EmbeddedDataReader.ReadInt32(31656)).SortType;
                         if (sortType != SortTypeEnum.Asc)
                         {
                             if ((int)sortType == EmbeddedDataReader.ReadInt32(31660))
@@ -204,7 +204,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents{
                             titles = titles.OrderBy(item => item.Id).ToList();
                         break;
                     case MonthSpecTitleSortEnumeration.MonthSpecTitleFilter_SortByName:
-                        sortType = pagingInfo.SortInfoList.ElementAt(EmbeddedDataReader.ReadInt32(31664)).SortType;
+                        sortType = pagingInfo.SortItems.ElementAt(EmbeddedDataReader.ReadInt32(31664)).SortType;
                         if (sortType != SortTypeEnum.Asc)
                         {
                             if ((int)sortType == EmbeddedDataReader.ReadInt32(31668))
@@ -215,7 +215,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents{
                             titles = titles.OrderBy(item => item.Name).ToList();
                         break;
                     case MonthSpecTitleSortEnumeration.MonthSpecTitleFilter_SortByTitle:
-                        sortType = pagingInfo.SortInfoList.ElementAt(EmbeddedDataReader.ReadInt32(31672)).SortType;
+                        sortType = pagingInfo.SortItems.ElementAt(EmbeddedDataReader.ReadInt32(31672)).SortType;
                         if (sortType != SortTypeEnum.Asc)
                         {
                             if ((int)sortType == EmbeddedDataReader.ReadInt32(31676))
@@ -226,7 +226,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents{
                             titles = titles.OrderBy(item => item.Title).ToList();
                         break;
                     case MonthSpecTitleSortEnumeration.MonthSpecTitleFilter_SortByIsOvertime:
-                        sortType = pagingInfo.SortInfoList.ElementAt(EmbeddedDataReader.ReadInt32(31680)).SortType;
+                        sortType = pagingInfo.SortItems.ElementAt(EmbeddedDataReader.ReadInt32(31680)).SortType;
                         if (sortType != SortTypeEnum.Asc)
                         {
                             if ((int)sortType == EmbeddedDataReader.ReadInt32(31684))
@@ -238,7 +238,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents{
                         break;
                     // This case sorts by IsActive.
                     case MonthSpecTitleSortEnumeration.MonthSpecTitleFilter_SortBySpecType:
-                        sortType = pagingInfo.SortInfoList.ElementAt(EmbeddedDataReader.ReadInt32(31688)).SortType;
+                        sortType = pagingInfo.SortItems.ElementAt(EmbeddedDataReader.ReadInt32(31688)).SortType;
                         if (sortType != SortTypeEnum.Asc)
                         {
                             if ((int)sortType == EmbeddedDataReader.ReadInt32(31692))

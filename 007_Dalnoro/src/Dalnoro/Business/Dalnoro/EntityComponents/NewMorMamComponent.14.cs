@@ -47,7 +47,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             };
             list = new PagingData<MorMamFilter, MorMamSortEnumeration>()
             {
-                Filters = morMamFilter
+                Filter = morMamFilter
             };
             List<NewMorMam> newMorMams = this.GetMorMams(list);
             // With signedMiss any matching request counts. Otherwise one must carry the given
@@ -194,11 +194,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // object whose filter holds only the visible employees.
             if (pagingData != null)
             {
-                pagingData.Filters = this.ResolveEmployeeFilter(pagingData.Filters);
+                pagingData.Filter = this.ResolveEmployeeFilter(pagingData.Filter);
                 return pagingData;
             }
             PagingData<MorMamFilter, MorMamSortEnumeration> morMamSortEnumerations = new PagingData<MorMamFilter, MorMamSortEnumeration>();
-            morMamSortEnumerations.Filters = this.ResolveEmployeeFilter(null);
+            morMamSortEnumerations.Filter = this.ResolveEmployeeFilter(null);
             return morMamSortEnumerations;
         }
 
@@ -223,11 +223,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Same as ApplyEmployeeFilterPaging, using the login-wide employee list.
             if (pagingData != null)
             {
-                pagingData.Filters = this.ResolveEmployeeFilterFromCache(pagingData.Filters);
+                pagingData.Filter = this.ResolveEmployeeFilterFromCache(pagingData.Filter);
                 return pagingData;
             }
             PagingData<MorMamFilter, MorMamSortEnumeration> morMamSortEnumerations = new PagingData<MorMamFilter, MorMamSortEnumeration>();
-            morMamSortEnumerations.Filters = this.ResolveEmployeeFilterFromCache(null);
+            morMamSortEnumerations.Filter = this.ResolveEmployeeFilterFromCache(null);
             return morMamSortEnumerations;
         }
 

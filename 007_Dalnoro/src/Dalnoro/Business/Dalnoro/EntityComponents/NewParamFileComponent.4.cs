@@ -82,7 +82,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (paging != null)
             {
-                paging.LoadData(ApplyBranchScopeFilter(paging.FilterData));
+                paging.LoadData(ApplyBranchScopeFilter(paging.Filter));
                 return paging;
             }
             // Without paging data, a fresh paging object is built so the branch limit still

@@ -104,7 +104,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (branchCode.IsCollectionNullOrEmpty()) return new List<NewParamFileYearly>();
             var pagingData = new PagingData<ParamFileYearlyFilter, ParamFileYearlySortEnumeration>
             {
-                Filters = new ParamFileYearlyFilter
+                Filter = new ParamFileYearlyFilter
                 {
                     BranchCodes = branchCode,
                     YearFrom = yearFrom,
@@ -119,7 +119,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (branchCode.IsCollectionNullOrEmpty()) return new List<NewParamFileYearly>();
             var pagingData = new PagingData<ParamFileYearlyFilter, ParamFileYearlySortEnumeration>
             {
-                Filters = new ParamFileYearlyFilter
+                Filter = new ParamFileYearlyFilter
                 {
                     BranchCodes = branchCode,
                     YearFrom = yearFrom,
@@ -139,7 +139,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (branchCode.IsCollectionNullOrEmpty()) return result;
             var pagingData = new PagingData<ParamFileYearlyFilter, ParamFileYearlySortEnumeration>
             {
-                Filters = new ParamFileYearlyFilter
+                Filter = new ParamFileYearlyFilter
                 {
                     BranchCodes = branchCode,
                     YearFrom = yearFrom,

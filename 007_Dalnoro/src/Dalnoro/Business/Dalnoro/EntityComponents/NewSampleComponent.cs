@@ -112,7 +112,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var pagingData = new PagingData<ShiftFilter, ShiftSortEnumeration>();
             var filter = new ShiftFilter();
             filter.ArticleCodes = (nullValue.Where(z => z != null).Select(z => (short)z)).ToList();
-            pagingData.RowFilter = filter;
+            pagingData.Filter = filter;
             List<short> lst = shiftComponent.SearchShiftCodes(pagingData);
 
             var filteredAddedArticles = new List<short>();
@@ -278,7 +278,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             var filter = new SampleFilter();
             filter.SampleCodes = sampleCodes;
-            pagingData.RowFilter = filter;
+            pagingData.Filter = filter;
 
             return this.FindSamples(pagingData);
         }

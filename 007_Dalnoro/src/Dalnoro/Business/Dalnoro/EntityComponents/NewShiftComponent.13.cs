@@ -94,7 +94,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // alone.
             var filter = new PagingData<HpShiftFilter, HpShiftSortEnumeration>()
             {
-                FilterData = new HpShiftFilter()
+                Filter = new HpShiftFilter()
                 {
                     ShiftCodes = new List<int>() { shiftId }
                 }
