@@ -139,7 +139,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// </summary>
         internal ReportSubtitle FindReportSubtitle(int reportCode,List<string> injectField = null)
         {
-            var outRecord = Database.ReportSubtitle.FirstOrDefault(row => row.ReportCode == reportCode);
+            var outRecord = Database.ReportSubtitles.FirstOrDefault(row => row.ReportCode == reportCode);
             return outRecord;
         }
 
