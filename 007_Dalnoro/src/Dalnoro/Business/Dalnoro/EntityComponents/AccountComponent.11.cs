@@ -30,7 +30,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 String.Equals(row.Username, StringMethods.ToNotNullString(model.Username),
                 StringComparison.CurrentCultureIgnoreCase)).Any())
             {
-                throw new InputParameterValidationException(OperationResultStatus.UserNameExists, StringMethods.ToNotNullString(model.Username));
+                throw new JsonResultException(OperationResultStatus.UserNameExists, StringMethods.ToNotNullString(model.Username));
             }
 
             // An empty or null directory name is never compared, so any number of users may leave
@@ -43,7 +43,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     // Reports the login name, not the directory name, as the argument, though the
                     // same status code is used.
-                    throw new InputParameterValidationException(OperationResultStatus.UserNameExists, StringMethods.ToNotNullString(model.Username));
+                    throw new JsonResultException(OperationResultStatus.UserNameExists, StringMethods.ToNotNullString(model.Username));
                 }
             }
 

@@ -31,7 +31,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             includes.Add("UserFunctions");
             User entityToUpdate = FindUserByKey(userId, includes);
             if (entityToUpdate == null)
-                throw new InputParameterValidationException(OperationResultStatus.EntityToUpdateIsNotFound, EntityTranslator.GetPersianNameOfEntity(typeof(User)), entity.Id);
+                throw new DalnoroServiceProblem(OperationResultStatus.EntityToUpdateIsNotFound, EntityTranslator.GetPersianNameOfEntity(typeof(User)), entity.Id);
 
             User userToUpdate = entityToUpdate;
 

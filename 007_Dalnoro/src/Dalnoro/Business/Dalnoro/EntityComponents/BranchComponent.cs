@@ -88,7 +88,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     ServiceCache.Instance.ResetBranches();
                     ServiceCache.Instance.ResetUsers();
                     ServiceCache.Instance.ResetParamFiles();
-                    throw new InputParameterValidationException(OperationResultStatus.ErrorWhileDatabaseOperation,
+                    throw new DalnoroFaultException(OperationResultStatus.ErrorWhileDatabaseOperation,
                         new FaultDetail(DateTime.Now, "Branch, AllParam, User, Card", FaultReason.FromException(ex), entity.BranchCode));
                 }
             }
@@ -102,7 +102,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (branchInDb == null)
             {
-                throw new InputParameterValidationException(OperationResultStatus.EntityNotFound, new FaultDetail(MethodBase.GetCurrentMethod(), entity.BranchCode));
+                throw new DalnoroFaultException(OperationResultStatus.EntityNotFound, new FaultDetail(MethodBase.GetCurrentMethod(), entity.BranchCode));
             }
 
             DalnoroReflectionHelper.OverWriteValuesWithExceptionList<Branch, Branch>(entity, branchInDb, new List<string>() { "IsHeadOffice" });
@@ -123,7 +123,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             catch (Exception ex)
             {
                 ServiceCache.Instance.ResetBranches();
-                throw new InputParameterValidationException(OperationResultStatus.ErrorWhileDatabaseOperation,
+                throw new DalnoroFaultException(OperationResultStatus.ErrorWhileDatabaseOperation,
                     new FaultDetail(DateTime.Now, "Branch", FaultReason.FromException(ex), entity.BranchCode));
             }
 
@@ -242,7 +242,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 BranchCache currentBranch = FindCachedBranchByCode(currentUserCache.BranchCode);
                 if (currentBranch == null)
                 {
-                    throw new InputParameterValidationException(OperationResultStatus.BranchNotFound, new FaultDetail(MethodBase.GetCurrentMethod(), currentUserCache.BranchCode));
+                    throw new DalnoroFaultException(OperationResultStatus.BranchNotFound, new FaultDetail(MethodBase.GetCurrentMethod(), currentUserCache.BranchCode));
                 }
                 //اگر کاربر شعبه مرکز باشر کلیه شعب دسترسی دارد
                 if (currentUserCache.AccessLevel == UserAccessLevel.AllBranches && currentBranch.IsHeadOffice)
@@ -311,7 +311,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var branchDB = FindCurrentUserCachedBranchByCode(entity.BranchCode);
             if (branchDB == null)
             {
-                throw new InputParameterValidationException(OperationResultStatus.EntityNotFound, new FaultDetail(MethodBase.GetCurrentMethod(), entity.BranchCode));
+                throw new DalnoroFaultException(OperationResultStatus.EntityNotFound, new FaultDetail(MethodBase.GetCurrentMethod(), entity.BranchCode));
             }
         }
 

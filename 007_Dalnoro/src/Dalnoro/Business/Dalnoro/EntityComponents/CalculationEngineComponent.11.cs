@@ -32,7 +32,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var emp = comp.QuerySummaries(row => row.Emp_No == employeeNumber).FirstOrDefault();
                 if (emp == null)
                 {
-                    throw new InputParameterValidationException(OperationResultStatus.IncorrectOperationWithMessage,
+                    throw new OperationResultException(OperationResultStatus.IncorrectOperationWithMessage,
                         LocalizationRecourses.Instance.Employee_EmployeeNumberNotFoundForCalculationOperation.I18N(employeeNumber));
                 }
 

@@ -463,7 +463,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var existingUnique = branch.FindCurrentUserCachedBranchByCode(branchCard.BranchCode);
                 if (existingUnique == null)
                 {
-                    throw new InputParameterValidationException(OperationResultStatus.Card_OPR_BranchCode_NotDefine, Extensions.GetDescription(branchCard));
+                    throw new DalnoroException(OperationResultStatus.Card_OPR_BranchCode_NotDefine, Extensions.GetDescription(branchCard));
                 }
 
                 Expression<Func<BranchCard, bool>> predicate1 = (row => row.Id == branchCard.Id);
@@ -472,7 +472,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var entityForRelation = QueryCurrentUserBranchCards(predicate1).FirstOrDefault();
                 if (entityForRelation == null)
                 {
-                    throw new InputParameterValidationException(OperationResultStatus.Card_OPR_Card_No_NotDefine, Extensions.GetDescription(branchCard));
+                    throw new DalnoroException(OperationResultStatus.Card_OPR_Card_No_NotDefine, Extensions.GetDescription(branchCard));
                 }
             }
         }

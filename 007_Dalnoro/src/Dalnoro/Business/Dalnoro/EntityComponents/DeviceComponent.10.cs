@@ -170,7 +170,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (entityInDb == null)
             {
-                throw new InputParameterValidationException(OperationResultStatus.EntityNotFoundException_Update, EntityMassageHelper.GetMassage(EntityMassageHelper.Device, entity.Id));
+                throw new BusinessException(OperationResultStatus.EntityNotFoundException_Update, EntityMassageHelper.GetMassage(EntityMassageHelper.Device, entity.Id));
             }
 
             // Edited values are merged onto the loaded row so the row saved below is the tracked

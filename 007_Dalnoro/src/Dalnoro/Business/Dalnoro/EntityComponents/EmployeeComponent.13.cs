@@ -25,7 +25,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // combined or any query is built.
             if (!checkHasValue(ref currentSpId))
             {
-                throw new InputParameterValidationException(CrossCuttingSpecs.RefuseRequestMessage);
+                throw new DalnoroException(CrossCuttingSpecs.RefuseRequestMessage);
             }
             var q = Expression.Parameter(typeof(EmployeeCache), "q");
             // The constant-true lambda seeds the And chain so that both the caller's filter and
@@ -45,12 +45,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // a common predicate, the access criteria would have nothing to be ANDed onto.
             if (predicate == null || predicate.GetCommonPredicateValue() == null)
             {
-                throw new InputParameterValidationException(CrossCuttingSpecs.InvalidPredicateMessage);
+                throw new DalnoroException(CrossCuttingSpecs.InvalidPredicateMessage);
             }
             var currentSpId = getSPIDNullable();
             if (!checkHasValue(ref currentSpId))
             {
-                throw new InputParameterValidationException(CrossCuttingSpecs.RefuseRequestMessage);
+                throw new DalnoroException(CrossCuttingSpecs.RefuseRequestMessage);
             }
             // This changes the caller's builder in place: the employee criteria are ANDed onto its
             // common predicate. If the same builder is reused, it keeps that restriction.
@@ -68,13 +68,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // queried without an explicit caller predicate.
             if (predicate == null)
             {
-                throw new InputParameterValidationException(CrossCuttingSpecs.InvalidPredicateMessage);
+                throw new DalnoroException(CrossCuttingSpecs.InvalidPredicateMessage);
             }
             Expression<Func<ViewEmployee, bool>> p;
             var currentSpId = getSPIDNullable();
             if (!checkHasValue(ref currentSpId))
             {
-                throw new InputParameterValidationException(CrossCuttingSpecs.RefuseRequestMessage);
+                throw new DalnoroException(CrossCuttingSpecs.RefuseRequestMessage);
             }
             var q = Expression.Parameter(typeof(ViewEmployee), "q");
             var Dalnoro_Expression = Expression.Constant(true != false, typeof(bool));
@@ -103,12 +103,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (predicate == null || predicate.GetCommonPredicateValue() == null)
             {
-                throw new InputParameterValidationException(CrossCuttingSpecs.InvalidPredicateMessage);
+                throw new DalnoroException(CrossCuttingSpecs.InvalidPredicateMessage);
             }
             var currentSpId = getSPIDNullable();
             if (!checkHasValue(ref currentSpId))
             {
-                throw new InputParameterValidationException(CrossCuttingSpecs.RefuseRequestMessage);
+                throw new DalnoroException(CrossCuttingSpecs.RefuseRequestMessage);
             }
             // This also changes the caller's builder in place. Access criteria are ANDed in, so a
             // caller-supplied filter cannot return rows outside the access rules.
@@ -120,13 +120,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (predicate == null)
             {
-                throw new InputParameterValidationException(CrossCuttingSpecs.InvalidPredicateMessage);
+                throw new DalnoroException(CrossCuttingSpecs.InvalidPredicateMessage);
             }
             Expression<Func<Employee, bool>> p;
             var currentSpId = getSPIDNullable();
             if (!checkHasValue(ref currentSpId))
             {
-                throw new InputParameterValidationException(CrossCuttingSpecs.RefuseRequestMessage);
+                throw new DalnoroException(CrossCuttingSpecs.RefuseRequestMessage);
             }
             var q = Expression.Parameter(typeof(Employee), "q");
             var Dalnoro_Expression = Expression.Constant(true != false, typeof(bool));
@@ -150,12 +150,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (predicate == null || predicate.GetCommonPredicateValue() == null)
             {
-                throw new InputParameterValidationException(CrossCuttingSpecs.InvalidPredicateMessage);
+                throw new DalnoroException(CrossCuttingSpecs.InvalidPredicateMessage);
             }
             var currentSpId = getSPIDNullable();
             if (!checkHasValue(ref currentSpId))
             {
-                throw new InputParameterValidationException(CrossCuttingSpecs.RefuseRequestMessage);
+                throw new DalnoroException(CrossCuttingSpecs.RefuseRequestMessage);
             }
             // The extra condition is added before the access criteria are combined and the query
             // is built.
@@ -170,13 +170,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (predicate == null)
             {
-                throw new InputParameterValidationException(CrossCuttingSpecs.InvalidPredicateMessage);
+                throw new DalnoroException(CrossCuttingSpecs.InvalidPredicateMessage);
             }
             Expression<Func<EmployeeSummaryInformation, bool>> p;
             var currentSpId = getSPIDNullable();
             if (!checkHasValue(ref currentSpId))
             {
-                throw new InputParameterValidationException(CrossCuttingSpecs.RefuseRequestMessage);
+                throw new DalnoroException(CrossCuttingSpecs.RefuseRequestMessage);
             }
             var q = Expression.Parameter(typeof(EmployeeSummaryInformation), "q");
             var Dalnoro_Expression = Expression.Constant(true != false, typeof(bool));

@@ -120,7 +120,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             var groupNo = employee.Group_No.Value;
                             if (groupComponent.FindCurrentUserGroupByNumber(groupNo) == null)
                             {
-                                throw new InputParameterValidationException(OperationResultStatus.CAN_NOT_FETCH_PROJECT_INFO,
+                                throw new ApplicationExceptions(OperationResultStatus.CAN_NOT_FETCH_PROJECT_INFO,
                                     OperationResourceKeys
                                         .Could_not_find_the_item_with_the_following_key
                                         .ReplaceKeysInValue(groupNo));
@@ -143,7 +143,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     var serviceYear = (employee.Service_Year.Value);
                     if (serviceComponent.GetServiceByNumber(serviceYear, StringListHolder.Items) == null)
                     {
-                        throw new InputParameterValidationException(OperationResultStatus.CAN_NOT_READ_SERVICE_YEAR,
+                        throw new ApplicationExceptions(OperationResultStatus.CAN_NOT_READ_SERVICE_YEAR,
                             OperationResourceKeys
                                 .Could_not_find_the_item_with_the_following_key
                                 .ReplaceKeysInValue(serviceYear));
@@ -157,7 +157,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     var sectionCache = sectionComponent.FindCachedSection(employee.Sec_No);
                     if (sectionCache == null)
                     {
-                        throw new InputParameterValidationException(OperationResultStatus.DOCUMENT_CLASS_WAS_NOT_FOUND,
+                        throw new ApplicationExceptions(OperationResultStatus.DOCUMENT_CLASS_WAS_NOT_FOUND,
                             OperationResourceKeys
                                 .Could_not_find_the_item_with_the_following_key
                                 .ReplaceKeysInValue(employee.Sec_No));
@@ -169,7 +169,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         // cannot be placed in a section of a branch outside the user's reach.
                         if (branchComponent.FindCurrentUserCachedBranchByCode(sectionCache.Branch_Code) == null)
                         {
-                            throw new InputParameterValidationException(OperationResultStatus.INVALID_VALUE,
+                            throw new ApplicationExceptions(OperationResultStatus.INVALID_VALUE,
                                 OperationResourceKeys
                                     .Could_not_find_the_item_with_the_following_key
                                     .ReplaceKeysInValue(sectionCache.Branch_Code));

@@ -53,7 +53,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     var userCache = accountComponent.GetUserCache();
 
                     if (userCache.Status != OperationResultStatus.Successful)
-                        throw new InputParameterValidationException(userCache.Status,
+                        throw new DalnoroException(userCache.Status,
                             string.Format(StackTraceExtractor.GetStackTrace(), userCache.Status));
 
                     // From here on the requester is always the first employee, whatever

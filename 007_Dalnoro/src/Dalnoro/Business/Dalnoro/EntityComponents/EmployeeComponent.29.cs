@@ -183,7 +183,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     var operationResultStatus =
                         OperationResultStatus.MonthSpecOrYearValue_IspmoValueIsNotValid;
 
-                    throw new InputParameterValidationException
+                    throw new DalnoroGeneralBusinessException
                         (operationResultStatus,
                             string.Format
                                 ("{0}, {1} < {2} || {1} > {3}", monthSpecTitle.SpecTitle,
@@ -197,7 +197,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     var operationResultStatus =
                         OperationResultStatus.MonthSpecOrYearValue_SOFPmoValueIsNotValid;
 
-                    throw new InputParameterValidationException
+                    throw new DalnoroGeneralBusinessException
                         (operationResultStatus,
                             string.Format
                                 ("{0}, {1} < {2} || {1} > {3}", monthSpecTitle.SpecTitle,

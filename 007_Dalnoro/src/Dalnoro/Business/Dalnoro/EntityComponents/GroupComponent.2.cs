@@ -113,7 +113,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // because it needs a component and a lookup.
             using (var branchComponent = new BranchComponent(This, Dba))
             {
-                if (branchComponent.FindCurrentUserCachedBranchByCode(entity.BranchCode) == null) throw new InputParameterValidationException(OperationResultStatus.T_ParentRecordIsNeeded, StringHelper.CommaJoin(entity.BranchCode));
+                if (branchComponent.FindCurrentUserCachedBranchByCode(entity.BranchCode) == null) throw new SimpleException(OperationResultStatus.T_ParentRecordIsNeeded, StringHelper.CommaJoin(entity.BranchCode));
             }
         }
 
@@ -124,7 +124,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (FindGroupByNumber(entity.GroupCode) != null)
             {
-                throw new InputParameterValidationException(OperationResultStatus.P_CodeIsTakenBefore, StringHelper.CommaJoin(entity.GroupCode));
+                throw new SimpleException(OperationResultStatus.P_CodeIsTakenBefore, StringHelper.CommaJoin(entity.GroupCode));
             }
         }
 

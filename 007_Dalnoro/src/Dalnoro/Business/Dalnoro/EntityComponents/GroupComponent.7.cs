@@ -88,7 +88,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (row == null)
             {
-                throw new InputParameterValidationException(OperationResultStatus.DuplicateKey,
+                throw new DalnoroException(OperationResultStatus.DuplicateKey,
                     DalnoroComponentException.GroupIsNotExist.FormatEx(entity.Code));
             }
 

@@ -195,7 +195,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     if (throwExceptionOnFailure)
                     {
-                        throw new InputParameterValidationException(operationResultStatus);
+                        throw new OperationResultStatusException(operationResultStatus);
                     }
                     List<OperationResultStatus> operationResultStatuses8 = new List<OperationResultStatus>();
                     operationResultStatuses8.Add(operationResultStatus);

@@ -81,7 +81,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     if (statuses.IsCollectionNotNullOrEmpty())
                     {
                         if (doInTransaction)
-                            throw new InputParameterValidationException(OperationResultStatusHelper.GetStringValue(statuses));
+                            throw new OperationResultException(OperationResultStatusHelper.GetStringValue(statuses));
                         else
                             result.UnsavedMorMamList.Add(morMam);
                         continue;
@@ -91,7 +91,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     if (cardStatuses.IsCollectionNotNullOrEmpty())
                     {
                         if (doInTransaction)
-                            throw new InputParameterValidationException(OperationResultStatusHelper.GetStringValue(cardStatuses));
+                            throw new OperationResultException(OperationResultStatusHelper.GetStringValue(cardStatuses));
                         else 
                             result.UnsavedMorMamList.Add(morMam);
                         continue;
@@ -131,7 +131,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         if (wd.HasWorkEvent)
                         {
                             if (doInTransaction)
-                                throw new InputParameterValidationException(wd.Messages);
+                                throw new OperationResultException(wd.Messages);
                             else 
                                 result.UnsavedMorMamList.Add(morMam);
                             continue;

@@ -48,7 +48,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // RequiredData notification instead of returning an empty result.
             if (employee == null)
             {
-                 throw new InputParameterValidationException(OperationResultStatus.Failed, DalnoroMessageManageService.GetMessage(DalnoroMessageCategory.RequiredData, DalnoroMessageTitle.Notification, employeeNumber));
+                 throw new DalnoroBusinessLogicException(OperationResultStatus.Failed, DalnoroMessageManageService.GetMessage(DalnoroMessageCategory.RequiredData, DalnoroMessageTitle.Notification, employeeNumber));
             }
 
             // Employees whose work status equals the configured EmployeeWorkStatusWork value go

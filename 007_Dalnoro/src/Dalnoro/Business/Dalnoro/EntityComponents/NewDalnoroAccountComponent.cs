@@ -99,7 +99,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             catch (Exception ex)
             {
                 logger.Fatal(LogHelper.GetExceptionI18NErrorMessage() + "New Karauser", ex, entity);
-                throw new InputParameterValidationException(OperationResultStatus.GeneralFailure, EntityLogHelper.CreateEntityChangeMessageFor(LogHelper.GetI18NLogMessage(), "NewDalnoroUser", LogHelper.GetException(ex), entity.UserId));
+                throw new BusinessRuleException(OperationResultStatus.GeneralFailure, EntityLogHelper.CreateEntityChangeMessageFor(LogHelper.GetI18NLogMessage(), "NewDalnoroUser", LogHelper.GetException(ex), entity.UserId));
             }
 
             // The merged user is returned, not the entity that was passed in.

@@ -35,7 +35,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 				var missedGroupNo = processGroupComponent.GetGroupsByNumbers(new List<short> { employee.Pro_Gro_No.Value });
 				if (missedGroupNo == null)
 				{
-					throw new InputParameterValidationException(OperationResultStatus.RECORD_NOT_FOUND, Messages.DalnoroProccess.GroupNoNotFoundError, employee.Pro_Gro_No);
+					throw new BusinessException(OperationResultStatus.RECORD_NOT_FOUND, Messages.DalnoroProccess.GroupNoNotFoundError, employee.Pro_Gro_No);
 				}
 			}
 			if (employee.Ser_No != null)
@@ -43,7 +43,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 				var missedServiceNo = sharedEmployeeService.GetServicesByNumbers(new List<int> { employee.Ser_No.Value });
 				if (missedServiceNo == null)
 				{
-					throw new InputParameterValidationException(OperationResultStatus.RECORD_NOT_FOUND, Messages.DalnoroProccess.ServiceNoNotFoundError, employee.Ser_No.Value);
+					throw new BusinessException(OperationResultStatus.RECORD_NOT_FOUND, Messages.DalnoroProccess.ServiceNoNotFoundError, employee.Ser_No.Value);
 				}
 			}
 

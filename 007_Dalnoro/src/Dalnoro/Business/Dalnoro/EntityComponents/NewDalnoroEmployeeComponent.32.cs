@@ -100,7 +100,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // The message carries only the employee number.
             if (errs.Count <= 0) return;
             sb.Append(string.Format("{0}", employeeGroup.Emp_No));
-            throw new InputParameterValidationException(errs.First(), sb.ToString());
+            throw new DalnoroServiceException(errs.First(), sb.ToString());
         }
 
         /// <summary>

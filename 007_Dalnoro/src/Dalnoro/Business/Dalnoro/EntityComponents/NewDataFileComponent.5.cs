@@ -52,7 +52,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     var faEn = string.Format(CultureInfo.InvariantCulture,
                         "Invalid FirstInTime Param Value: {0} {1} {2} {3}", "OldTime",
                         Constants.MaxWorkTimeInMinutes, Constants.OneDayMinutesCount, info.TheFirstInTime);
-                    throw new InputParameterValidationException(OperationResultStatus.InvalidParam, faEn);
+                    throw new BaseApplicationException(OperationResultStatus.InvalidParam, faEn);
                 }
             }
 
@@ -64,7 +64,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var faEn = string.Format(CultureInfo.InvariantCulture,
                     "Invalid LastOutTime Param Value: {0} {1} {2} {3}", "Time",
                     Constants.MaxWorkTimeInMinutes, Constants.OneDayMinutesCount, info.TheLastOutTime);
-                throw new InputParameterValidationException(OperationResultStatus.InvalidParam, faEn);
+                throw new BaseApplicationException(OperationResultStatus.InvalidParam, faEn);
             }
         }
 
@@ -79,7 +79,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var faEn = string.Format(CultureInfo.InvariantCulture,
                     "Invalid FirstInTime Param Value: {0} {1} {2} {3}", "OldTime",
                     Constants.MaxWorkTimeInMinutes, Constants.OneDayMinutesCount, info.TheFirstInTime);
-                throw new InputParameterValidationException(OperationResultStatus.InvalidParam, faEn);
+                throw new BaseApplicationException(OperationResultStatus.InvalidParam, faEn);
             }
 
             // A priority list made only of emergency cards is rejected. An empty array also fails
@@ -101,7 +101,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var faEn = string.Format(CultureInfo.InvariantCulture,
                     "Invalid FirstInTime Param Value: {0} {1} {2} {3}", "OldTime",
                     Constants.MaxWorkTimeInMinutes, Constants.OneDayMinutesCount, info.TheFirstInTime);
-                throw new InputParameterValidationException(OperationResultStatus.InvalidParam, faEn);
+                throw new BaseApplicationException(OperationResultStatus.InvalidParam, faEn);
             }
 
             // As with check-in, an all-emergency or empty priority list is refused.

@@ -31,7 +31,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var groupDto = GetGroupCycleProgram(grpPagingData).FirstOrDefault();
             if (groupDto == null)
             {
-                throw new InputParameterValidationException(OperationResultStatus.ItemNotFound, Resources.GroupNotFound.FormatEx(groupNumber));
+                throw new LogicLayerException(OperationResultStatus.ItemNotFound, Resources.GroupNotFound.FormatEx(groupNumber));
             }
 
             var currentYear = persianBaseYear + 1;

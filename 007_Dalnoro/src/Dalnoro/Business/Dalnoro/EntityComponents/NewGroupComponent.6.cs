@@ -264,7 +264,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             catch (Exception ex)
             {
                 AppLogHandle.LogError();
-                throw new InputParameterValidationException(OperationResultStatus.ExceptionOccurred, ExceptionUtils.FormatTechnicalExceptionMessage(LogModuleTitle.GroupComponent, "Group", ex.Message, newGroupCycleProgram.GroupId));
+                throw new BlException(OperationResultStatus.ExceptionOccurred, ExceptionUtils.FormatTechnicalExceptionMessage(LogModuleTitle.GroupComponent, "Group", ex.Message, newGroupCycleProgram.GroupId));
             }
 
             return OperationResultStatus.Successful;

@@ -109,7 +109,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (entity == null)
             {
-                throw new InputParameterValidationException(ServiceOperationResultStatus.DetectedNullForRequiredParameter);
+                throw new BusinessComponentException(ServiceOperationResultStatus.DetectedNullForRequiredParameter);
             }
 
             // Validate all properties of Dto as validation rules
@@ -139,7 +139,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // The whole compiled cache is cleared rather than just this entry, so a failed
                 // partial refresh never leaves a stale group in the cache.
                 CompiledGroupCache().Clear();
-                throw new InputParameterValidationException(ServiceOperationResultStatus.Management.SaveFailed, MessageHelper.MessageFactory(ServicesOperationCodes.StepOperationCodesType.SaveToDataAccess, "NewGroup", ExceptionHelper.ToString(ex), entity.GroupNumber));
+                throw new BusinessComponentException(ServiceOperationResultStatus.Management.SaveFailed, MessageHelper.MessageFactory(ServicesOperationCodes.StepOperationCodesType.SaveToDataAccess, "NewGroup", ExceptionHelper.ToString(ex), entity.GroupNumber));
             }
             return entity;
         }
@@ -152,7 +152,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (entity == null)
             {
-                throw new InputParameterValidationException(ServiceOperationResultStatus.DetectedNullForRequiredParameter);
+                throw new BusinessComponentException(ServiceOperationResultStatus.DetectedNullForRequiredParameter);
             }
 
             PrepareGroup(entity);
@@ -164,7 +164,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var existingEntity = GetGroupsByNumbers(groupNumbers).FirstOrDefault();
             if (existingEntity == null)
             {
-                throw new InputParameterValidationException(ServiceOperationResultStatus.NoItemFound, MessageHelper.MessageFactory(ServicesOperationCodes.StepOperationCodesType.CallFetchAsAttachedForUpdate, entity.GroupNumber));
+                throw new BusinessComponentException(ServiceOperationResultStatus.NoItemFound, MessageHelper.MessageFactory(ServicesOperationCodes.StepOperationCodesType.CallFetchAsAttachedForUpdate, entity.GroupNumber));
             }
             // Only the updatable fields are copied onto the loaded entity, so validation and
             // OnBeforeSave below check the merged result that will actually be saved, not the
@@ -191,7 +191,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             catch (Exception ex)
             {
                 CompiledGroupCache().Clear();
-                throw new InputParameterValidationException(ServiceOperationResultStatus.Management.SaveFailed, MessageHelper.MessageFactory(ServicesOperationCodes.StepOperationCodesType.SaveToDataAccess, "NewGroup", ExceptionHelper.ToString(ex), entity.GroupNumber));
+                throw new BusinessComponentException(ServiceOperationResultStatus.Management.SaveFailed, MessageHelper.MessageFactory(ServicesOperationCodes.StepOperationCodesType.SaveToDataAccess, "NewGroup", ExceptionHelper.ToString(ex), entity.GroupNumber));
             }
 
             return existingEntity;
@@ -209,7 +209,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var entity = GetGroupsByNumbers(groupNumbers).FirstOrDefault();
             if (entity == null)
             {
-                throw new InputParameterValidationException(ServiceOperationResultStatus.NoItemFound, MessageHelper.MessageFactory(ServicesOperationCodes.StepOperationCodesType.CallFetchAsAttachedForUpdate, groupNumber));
+                throw new BusinessComponentException(ServiceOperationResultStatus.NoItemFound, MessageHelper.MessageFactory(ServicesOperationCodes.StepOperationCodesType.CallFetchAsAttachedForUpdate, groupNumber));
             }
 
             var logRepository = DalnoroRepoFactory.CreateLogGroupRepository();
@@ -230,7 +230,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // The group is removed from the cache, not invalidated, because it no longer
                 // exists in storage. On failure the full cache is cleared, as in add and update.
                 CompiledGroupCache().Clear();
-                throw new InputParameterValidationException(ServiceOperationResultStatus.Management.SaveFailed, MessageHelper.MessageFactory(ServicesOperationCodes.StepOperationCodesType.SaveToDataAccess, "NewGroup", ExceptionHelper.ToString(ex), groupNumber));
+                throw new BusinessComponentException(ServiceOperationResultStatus.Management.SaveFailed, MessageHelper.MessageFactory(ServicesOperationCodes.StepOperationCodesType.SaveToDataAccess, "NewGroup", ExceptionHelper.ToString(ex), groupNumber));
             }
         }
 

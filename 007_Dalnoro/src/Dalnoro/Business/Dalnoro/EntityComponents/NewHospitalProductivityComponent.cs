@@ -48,7 +48,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public List<NewHospitalProductivity> UpdateHospitalProductivity(List<NewHospitalProductivity> allEntities)
         {
             // A null or empty list is rejected before any database access.
-            if (allEntities.IsCollectionNullOrEmpty()) { throw new InputParameterValidationException(DalnoroClientExceptionDefinitions.UserParameterException.MinimumOneEntityRequired); }
+            if (allEntities.IsCollectionNullOrEmpty()) { throw new DalnoroKhedmatException(DalnoroClientExceptionDefinitions.UserParameterException.MinimumOneEntityRequired); }
 
             var allEntityIds = allEntities.Select(row => row.HospitalProductivityId).ToList();
 
@@ -61,7 +61,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // The message lists every requested id that has no matching stored row, joined by
                 // commas, for example "7,12".
                 var wrongInputForUpdate = string.Join(",", allEntityIds.Where(row => !allDefaultEntitiesFromDb.Select(rom => rom.HospitalProductivityId).Contains(row)));
-                throw new InputParameterValidationException(DalnoroClientExceptionDefinitions.HospitalProductivityExceptions.EntityNotExistsForEditOperation,
+                throw new DalnoroKhedmatException(DalnoroClientExceptionDefinitions.HospitalProductivityExceptions.EntityNotExistsForEditOperation,
                     string.Format(HospitalProductivityComponentResourceForMessage.EntityNotExistsForEditOperation(), wrongInputForUpdate));
             }
 
@@ -136,20 +136,20 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (branchId == null)
             {
-                throw new InputParameterValidationException(DalnoroClientExceptionDefinitions.NewYearlyHospitalTargetExceptions.BranchNotFound);
+                throw new DalnoroKhedmatException(DalnoroClientExceptionDefinitions.NewYearlyHospitalTargetExceptions.BranchNotFound);
             }
             // Only years after the current Persian year are accepted. For example, if the current
             // year is 1402, passing 1402 or any earlier year throws.
             if (yearPersian <= PersianDateTime.Now.Year)
             {
-                throw new InputParameterValidationException(DalnoroClientExceptionDefinitions.NewYearlyHospitalTargetExceptions.YearOfLogIsNotAllowed,
+                throw new DalnoroKhedmatException(DalnoroClientExceptionDefinitions.NewYearlyHospitalTargetExceptions.YearOfLogIsNotAllowed,
           string.Format(NewYearlyHospitalTargetComponentResourceForMessage.YearOfLogIsNotAllowed(), yearPersian));
             }
             // The branch code must match a cached branch, otherwise the request is rejected with
             // the code in the message.
             if (branchComponent.FindCachedBranches(c => c.BranchCode == branchCode).FirstOrDefault() == null)
             {
-                throw new InputParameterValidationException(DalnoroClientExceptionDefinitions.NewYearlyHospitalTargetExceptions.BranchNotFound,
+                throw new DalnoroKhedmatException(DalnoroClientExceptionDefinitions.NewYearlyHospitalTargetExceptions.BranchNotFound,
           string.Format(NewYearlyHospitalTargetComponentResourceForMessage.BranchNotFound(),
           branchCode));
             }
@@ -173,7 +173,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (currentUserId == null)
             {
-                throw new InputParameterValidationException(DalnoroClientExceptionDefinitions.NewYearlyHospitalTargetExceptions.BranchNotFound);
+                throw new DalnoroKhedmatException(DalnoroClientExceptionDefinitions.NewYearlyHospitalTargetExceptions.BranchNotFound);
             }
             if (yearPersian <= PersianDateTime.Now.Year)
             {
@@ -277,14 +277,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         static void ValidateEntityForEditOperation(NewHospitalProductivity entityToValidate)
         {
-            if (entityToValidate == null) { throw new InputParameterValidationException(DalnoroClientExceptionDefinitions.UserParameterException.MinimumOneEntityRequired); }
+            if (entityToValidate == null) { throw new DalnoroKhedmatException(DalnoroClientExceptionDefinitions.UserParameterException.MinimumOneEntityRequired); }
 
-            if (String.IsNullOrEmpty(entityToValidate.Grade)) { throw new InputParameterValidationException(DalnoroClientExceptionDefinitions.HospitalProductivityExceptions.GradeIsRequired); }
+            if (String.IsNullOrEmpty(entityToValidate.Grade)) { throw new DalnoroKhedmatException(DalnoroClientExceptionDefinitions.HospitalProductivityExceptions.GradeIsRequired); }
             // The range limits apply both when saving and on the values read back from the
             // database.
-            if (!entityToValidate.Productivity.IsBetewwn(3, 50)) { throw new InputParameterValidationException(DalnoroClientExceptionDefinitions.HospitalProductivityExceptions.ProductivityIsNotInAllowedRange); }
+            if (!entityToValidate.Productivity.IsBetewwn(3, 50)) { throw new DalnoroKhedmatException(DalnoroClientExceptionDefinitions.HospitalProductivityExceptions.ProductivityIsNotInAllowedRange); }
             // 1440 is the number of minutes in a day.
-            if (!entityToValidate.DefaultGTime.IsBetewwn(1, 1440)) { throw new InputParameterValidationException(DalnoroClientExceptionDefinitions.HospitalProductivityExceptions.GTimeIsNotInAllowedRange); }
+            if (!entityToValidate.DefaultGTime.IsBetewwn(1, 1440)) { throw new DalnoroKhedmatException(DalnoroClientExceptionDefinitions.HospitalProductivityExceptions.GTimeIsNotInAllowedRange); }
         }
         static void ValidateEntityForRemoveOperation(NewHospitalProductivity entityToValidate)
         {

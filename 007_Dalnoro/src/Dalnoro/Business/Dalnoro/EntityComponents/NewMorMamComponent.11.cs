@@ -157,7 +157,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 				{
 					if (doThrow)
 					{
-						throw new InputParameterValidationException(validationErrors);
+						throw new OperationException(validationErrors);
 					}
 					var returnValue = new List<OperationResultStatus>();
 					returnValue.Add(validationErrors);

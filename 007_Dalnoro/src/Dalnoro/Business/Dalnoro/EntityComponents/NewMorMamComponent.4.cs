@@ -115,7 +115,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         if (suspendedWorkInfo.HasError)
                         {
                             if (returnExceptionOnError)
-                                throw new InputParameterValidationException(suspendedWorkInfo.ErrorMessage);
+                                throw new DalnoroFaultException(suspendedWorkInfo.ErrorMessage);
                             result.GetFailItems().Add(newMorMam);
                             continue;
                         }

@@ -47,7 +47,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // Every summarized employee must have display data. One missing entry aborts the
                 // whole call rather than returning partial rows.
                 if (displayParameters == null)
-                    throw new InputParameterValidationException( OperationResultStatus.Employee_DataNotFound, CultureHelper.ReplacePlaceholders( Resources.LogicalError, data.EmployeeId ) );
+                    throw new DalnoroFrameworkException( OperationResultStatus.Employee_DataNotFound, CultureHelper.ReplacePlaceholders( Resources.LogicalError, data.EmployeeId ) );
                 data.CardNumber = displayParameters.CardNumber;
                 data.EmployeeCode = displayParameters.EmployeeCode;
                 data.EmployeeFullName_Cache = displayParameters.FullName;

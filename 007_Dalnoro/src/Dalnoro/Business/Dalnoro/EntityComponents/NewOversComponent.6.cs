@@ -231,7 +231,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (dbEzReasonEntity == null)
             {
-                throw new InputParameterValidationException(OperationResultStatus.EzReasonNotExist, DalnoroDefinitionHelper.GetInfoAsString(CurrentPersianDateTime.Now, entity.EzReasonId));
+                throw new DalnoroBusinessException(OperationResultStatus.EzReasonNotExist, DalnoroDefinitionHelper.GetInfoAsString(CurrentPersianDateTime.Now, entity.EzReasonId));
             }
 
             // Changes are copied onto the loaded database entity, and the later checks and the
@@ -258,7 +258,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var dbEzReasonEntity = GetEzReasonByIdList(ezReasonIdList).FirstOrDefault();
             if (dbEzReasonEntity == null)
             {
-                throw new InputParameterValidationException(OperationResultStatus.EzReasonNotExist, DalnoroDefinitionHelper.GetInfoAsString(CurrentPersianDateTime.Now, ezReasonId));
+                throw new DalnoroBusinessException(OperationResultStatus.EzReasonNotExist, DalnoroDefinitionHelper.GetInfoAsString(CurrentPersianDateTime.Now, ezReasonId));
             }
             using (var transaction = new TransactionScope(TransactionHelper.DefaultScopeOption))
             {

@@ -303,7 +303,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (satuses.Count <= 0)
                 return;
 
-            throw new InputParameterValidationException(CommonFunctions.GenerateMessage(satuses));
+            throw new GeneralException(CommonFunctions.GenerateMessage(satuses));
         }
         #endregion
     }

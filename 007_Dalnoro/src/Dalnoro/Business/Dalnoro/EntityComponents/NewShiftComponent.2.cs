@@ -38,7 +38,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 ShiftQuery(new List<short>() { entity.Shift_No }).FirstOrDefault();
             if (overlappingShift == null)
             {
-                throw new InputParameterValidationException(
+                throw new BusinessException(
                     OperationResultStatus.NotFound,
                     ErrorResources.AdjacentShiftNotFound
                     + ", " + entity.Shift_No);
@@ -109,7 +109,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     }
                     else
                     {
-                        throw new InputParameterValidationException(
+                        throw new BusinessException(
                             OperationResultStatus.NotFound,
 
                             ErrorResources.ShiftPartDefinitionNotFound + ", " + item.ShiftPart_No);
@@ -172,7 +172,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     }
                     else
                     {
-                        throw new InputParameterValidationException(
+                        throw new BusinessException(
                             OperationResultStatus.NotFound,
 
                             ErrorResources.ShiftRestPartDefinitionNotFound + ", "
@@ -233,7 +233,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     }
                     else
                     {
-                        throw new InputParameterValidationException(
+                        throw new BusinessException(
                             OperationResultStatus.NotFound,
 
                             ErrorResources.ShiftOverTimeDefinitionNotFound + ", "
@@ -295,7 +295,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             catch (Exception e)
             {
                 ExceptionUtility.Log(GetCurrentMethod());
-                throw new InputParameterValidationException(
+                throw new BusinessException(
                              OperationResultStatus.NotSpreaded,
                             ExceptionUtility.WrapException(GetCurrentMethod(), "NewShift", e, entity.Shift_No));
 

@@ -67,7 +67,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (throwException)
             {
                 if (resultCodes.Any())
-                    throw new InputParameterValidationException(OperationResultException.CreateListRangeResult(resultCodes));
+                    throw new DalnoroApplicationException(OperationResultException.CreateListRangeResult(resultCodes));
             }
 
             return resultCodes;

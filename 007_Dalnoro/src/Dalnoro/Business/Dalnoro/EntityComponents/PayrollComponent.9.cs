@@ -274,7 +274,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 // All failed checks are reported together in one exception rather than stopping at
                 // the first. An empty list means the structure passed and nothing is thrown.
-                throw new InputParameterValidationException(StatusHelper.GetMessage(operationStatuses));
+                throw new DalnoroException(StatusHelper.GetMessage(operationStatuses));
             }
         }
     }

@@ -94,7 +94,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             //NewData record
             if (dataBeforeChange == null)
-                throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.NotFound,
+                throw new DalnoroRulesException(DalnoroDefinitions.OperationResultStatus.NotFound,
                     new DalnoroMessageTokenParamCollection(new DalnoroMessageTokenParam(), entity.Code));
             //record edit changes
             entity.OverWriteAllValues<Sample, Sample>(dataBeforeChange);
@@ -148,7 +148,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             //NewData record
             if (objSample == null)
-                throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.NotFound,
+                throw new DalnoroRulesException(DalnoroDefinitions.OperationResultStatus.NotFound,
                     new DalnoroMessageTokenParamCollection(new DalnoroMessageTokenParam(), sampleCode));
 
 
@@ -213,7 +213,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // Rejects a code that already exists, with AlreadyExist.
             if (FindSample(entity.Code) != null)
-                throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.AlreadyExist,
+                throw new DalnoroRulesException(DalnoroDefinitions.OperationResultStatus.AlreadyExist,
                                              new DalnoroMessageTokenParamCollection(new DalnoroMessageTokenParam(),
                                                                                  entity.Code));
         }

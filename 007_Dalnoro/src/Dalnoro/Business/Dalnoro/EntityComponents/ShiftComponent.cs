@@ -134,7 +134,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 DataBase.ClearChanged();
                 // Only the inner exception is passed on, together with the shift number, so the
                 // outer exception's own message is dropped.
-                throw new InputParameterValidationException(OperationResultStatus.AddError,
+                throw new OperationResultException(OperationResultStatus.AddError,
                          new OperationErrorDetail(Process.AddEntity, "Shift", ex.InnerException, entity.Shift_No));
 
             }
