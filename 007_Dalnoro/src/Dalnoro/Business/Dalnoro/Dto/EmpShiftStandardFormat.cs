@@ -49,7 +49,7 @@ namespace Dalnoro.Business.Dalnoro.Dto
                 _persianDate = value;
                 // Converting back keeps Date in step; without this, Date would keep its previous
                 // value after a Persian-date change.
-                _date = _persianDate.ToGregorian();//در صورت عدم مجزا سازی بین این دو بعد تغییر میلادی انتهای ششم صفررسانی زمانی میشود
+                _date = _persianDate.ToDateTime();//در صورت عدم مجزا سازی بین این دو بعد تغییر میلادی انتهای ششم صفررسانی زمانی میشود
             }
             get
             {

@@ -73,7 +73,7 @@ namespace Dalnoro.Business.Dalnoro.Dto
                 List<OperationResultStatus> error = new List<OperationResultStatus>();
                 foreach (DataOrganizerProcessStatus eror in errorForThisDay)
                 {
-                    error.Add(eror);
+                    error.Add((OperationResultStatus)eror);
                 }
                 return error.ToArray();
             }
