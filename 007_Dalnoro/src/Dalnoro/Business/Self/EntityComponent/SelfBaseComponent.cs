@@ -1,6 +1,7 @@
 using System;
 using ServiceShared;
 using Dalnoro.Data;
+using Dalnoro.ServiceShared;
 using System.Data.Entity.Core.Objects;
 using System.Data.Entity.Infrastructure;
 
@@ -17,14 +18,14 @@ namespace Dalnoro.Business.Self.EntityComponent
         public SharedParameters SharedParameter { get; private set; }
 
         /// <summary>
-        /// Copies the three timeouts from BusinessConfiguration once; later configuration changes
+        /// Copies the three timeouts from DalnoroSettingAndConfigurationManager once; later configuration changes
         /// do not reach an existing component.
         /// </summary>
         private void SetCommandTimeout()
         {
-            CommandTimeoutNormal = BusinessConfiguration.CommandTimeoutNormal;
-            CommandTimeoutForLongOperation = BusinessConfiguration.CommandTimeoutForLongOperation;
-            CommandTimeoutForVeryLongOperation = BusinessConfiguration.CommandTimeoutForVeryLongOperation;
+            CommandTimeoutNormal = DalnoroSettingAndConfigurationManager.CommandTimeout;
+            CommandTimeoutForLongOperation = DalnoroSettingAndConfigurationManager.CommandTimeoutForLongOperation;
+            CommandTimeoutForVeryLongOperation = DalnoroSettingAndConfigurationManager.CommandTimeoutForVeryLongOperation;
         }
 
         public SelfEntities SelfDatabaseEntities
