@@ -54,6 +54,12 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         ShortMessage = 0x0800,
 
         [EnumMember]
-        Admin = 0x1000
+        Admin = 0x1000,
+
+        [EnumMember]
+        Reporting = 0x2000,
+
+        [EnumMember]
+        Smart = 0x4000
     }
 }

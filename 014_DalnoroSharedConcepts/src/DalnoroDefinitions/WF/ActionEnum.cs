@@ -103,6 +103,36 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         Visitor = 16,
 
         [EnumMember]
-        Cancel = 17
+        Cancel = 17,
+
+        [EnumMember]
+        PrintSickReport = 18,
+
+        [EnumMember]
+        PrintMissionFormCarMissionType1 = 19,
+
+        [EnumMember]
+        PrintMissionFormCarMissionType2 = 20,
+
+        [EnumMember]
+        PrintMissionFormCarMissionType3 = 21,
+
+        [EnumMember]
+        PrintMissionForm = 22,
+
+        [EnumMember]
+        PrintMonthlyMissionReport = 23,
+
+        [EnumMember]
+        PrintDailyHourlyMissionReport = 24,
+
+        [EnumMember]
+        PrintDailyMissionReport = 25,
+
+        [EnumMember]
+        PrintDailyHourlyOperationReport = 26,
+
+        [EnumMember]
+        PrintMonthlyOperationReport = 27
     }
 }

@@ -29,7 +29,9 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         /// <summary>
         ///     مرحصی
         /// </summary>
-        Leave = 5
+        Leave = 5,
+        BusinessTrip = 6,
+        ConductMission = 7
     }
 
 

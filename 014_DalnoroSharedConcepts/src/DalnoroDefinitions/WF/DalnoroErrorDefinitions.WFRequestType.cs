@@ -41,6 +41,12 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         /// <summary>
         /// اضافه کار خار از کارت
         /// </summary>
-        OverTimeOutOfCard = 111
+        OverTimeOutOfCard = 111,
+        Sick = 112,
+        CarMissionType1 = 113,
+        CarMissionType2 = 114,
+        CarMissionType3 = 115,
+        Mission = 116,
+        MonthlyMission = 117
     }
 }
