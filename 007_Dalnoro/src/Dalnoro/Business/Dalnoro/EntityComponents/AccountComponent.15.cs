@@ -10,6 +10,7 @@ using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -27,12 +28,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         private IQueryable<UserProfile> GetUserProfilesQuery(ServicePredicateBuilder<UserProfile> spb)
         {
             if (spb == null)
-                throw new DalnoroException(OperationResultStatus.GetObjectPredicateNotSet);
+                throw new InputParameterValidationException(OperationResultStatus.GetObjectPredicateNotSet);
 
-            var currentUserId = CurrentUserId;
+            var currentUserId = UserId;
 
             if (currentUserId == null)
-                throw new DalnoroException(OperationResultStatus.CurrentUserIdIsNull);
+                throw new InputParameterValidationException(OperationResultStatus.CurrentUserIdIsNull);
 
             var userBo = new UserProfileBusinessObject(Component);
 
@@ -71,11 +72,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             // Value is read without a null check; GetUserProfilesQuery rejects a null current user
             // before calling this.
-            var currentUserId = CurrentUserId;
+            var currentUserId = UserId;
             // The current user is always added, so the list holds at least one id and that user
             // can always see their own profile.
             if (all.Contains(currentUserId.Value) == false)
-                all.Add(CurrentUserId.Value);
+                all.Add(UserId.Value);
 
             #endregion
 

@@ -16,6 +16,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Transactions;
 using SharedAccountComponent = Dalnoro.Business.Shared.Components.SharedAccountComponent;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -51,7 +52,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (CollectionHelper.IsCollectionNullOrEmpty(userIds))
                 return true;
 
-            using (var accountComponent = new SharedAccountComponent(this))
+            using (var accountComponent = new SharedAccountComponent(SharedParameter))
             {
                 // Access settings are saved for every selected user in a single call.
                 var result = accountComponent.SaveUserApplicationAccessSettingUsingExpand(userIds, accessSettings);
@@ -67,7 +68,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal void InvalidateCache()
         {
-            new SharedAccountComponent(this).ValidateUserLimit();
+            new SharedAccountComponent(SharedParameter).ValidateUserLimit();
         }
 
         internal bool SaveUserAccessSettings(ServicePredicateBuilder<User> predicate
@@ -80,20 +81,20 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 return true;
 
             if (predicate == null)
-                throw new BrokenBusinessRuleException(OperationResultStatus.UnExpectedError);
+                throw new InputParameterValidationException(OperationResultStatus.UnExpectedError);
 
             var addActions = new List<KeyValuePair<string, object>>();
 
             #region Validate So Many Checks and Retrieving Informations
 
 
-            Guid? currentUserId = CurrentUserId;
+            Guid? currentUserId = UserId;
             if (!currentUserId.HasValue)
-                throw new BrokenBusinessRuleException(OperationResultStatus.UnExpectedError);
+                throw new InputParameterValidationException(OperationResultStatus.UnExpectedError);
 
             ApplicationEnum? currentApplication = CurrentApplication;
             if (!currentApplication.HasValue)
-                throw new BrokenBusinessRuleException(OperationResultStatus.UnExpectedError);
+                throw new InputParameterValidationException(OperationResultStatus.UnExpectedError);
 
             // Keys are normalized before validation. OnlyUda is renamed to UserAccessSetting, and
             // every other key, ApplicationId included, passes through unchanged. A caller may
@@ -129,7 +130,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (applicationKeys.Count != extraKeys.Count)
             {
                 var resultValue = string.Join(delimiter, applicationKeys.Where(item => !extraKeys.Contains(item)));
-                throw new BrokenBusinessRuleException(OperationResultStatus.InvalidParameter
+                throw new InputParameterValidationException(OperationResultStatus.InvalidParameter
                     , string.Format(ResourceHelper.InvalidParameterFormat, resultValue)
                     );
             }
@@ -149,7 +150,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (applicationKeys.Count != userProperties.Count)
             {
                 var resultValue = string.Join(delimiter, applicationKeys.Where(item => userProperties.All(o => o.Name != item)));
-                throw new BrokenBusinessRuleException(OperationResultStatus.InvalidParameter
+                throw new InputParameterValidationException(OperationResultStatus.InvalidParameter
                     , string.Format(ResourceHelper.InvalidParameterFormat, resultValue)
                     );
             }
@@ -167,7 +168,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 PropertyInfo property = userProperties.FirstOrDefault(item => item.Name == action.Key);
                 if (property == null)
-                    throw new BrokenBusinessRuleException(OperationResultStatus.InvalidParameter
+                    throw new InputParameterValidationException(OperationResultStatus.InvalidParameter
                            , string.Format(ResourceHelper.InvalidParameterFormat, action.Key)
                            );
 
@@ -245,7 +246,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             catch (Exception e)
             {
                 CacheProvider.BusinessPermissionCache.Clear();
-                throw new BrokenBusinessRuleException(OperationResultStatus.UnExpectedError
+                throw new InputParameterValidationException(OperationResultStatus.UnExpectedError
                     , string.Format(ResourceHelper.ExceptionFormat, "User", e.Message, "User id can not detemined"));
             }
 
@@ -254,21 +255,21 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal UserCache GetUserCache()
         {
-            var currentUserId = CurrentUserId;
+            var currentUserId = UserId;
             if (!currentUserId.HasValue)
             {
-                throw new BrokenBusinessRuleException(OperationResultStatus.UnExpectedError);
+                throw new InputParameterValidationException(OperationResultStatus.UnExpectedError);
             }
 
             // CurrentUserId is read again here, and the lookup uses this second value.
-            currentUserId = CurrentUserId;
+            currentUserId = UserId;
             var userCache = FindUserCacheById(currentUserId.Value);
 
             // A current user with no cached profile is treated as an unexpected error, not as an
             // empty result.
             if (userCache == null)
             {
-                throw new BrokenBusinessRuleException(OperationResultStatus.UnExpectedError);
+                throw new InputParameterValidationException(OperationResultStatus.UnExpectedError);
             }
 
             return userCache;

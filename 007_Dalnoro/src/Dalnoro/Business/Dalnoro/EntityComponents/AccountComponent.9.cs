@@ -11,6 +11,8 @@ using Dalnoro.ServiceShared;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Common.Predicate;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using ServiceShared.ServiceLayerShared;
 #endregion
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
@@ -74,7 +76,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // A null builder is reported as SequenceContainsNoElements rather than an argument
             // error.
             if (servicePredicate == null)
-                throw new DalnoroException(OperationResultStatus.SequenceContainsNoElements);
+                throw new InputParameterValidationException(OperationResultStatus.SequenceContainsNoElements);
 
             return this.BuildQuery(this.GetUserBusinessObject(), servicePredicate);
         }
@@ -82,7 +84,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         internal IQueryable<User> BuildUserQuery(ServicePredicateBuilder<User> servicePredicate)
         {
             if (servicePredicate == null)
-                throw new DalnoroException(OperationResultStatus.SequenceContainsNoElements);
+                throw new InputParameterValidationException(OperationResultStatus.SequenceContainsNoElements);
 
             Guid portalId = this.ExecutionOptions.PortalId.GetValueOrThrowEx(OperationResultStatus.InvalidSessionInformationOnDBContext);
 
@@ -90,7 +92,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             // Overwrites the caller's predicate in place, so the builder passed in carries the
             // user criteria after this call returns.
-            servicePredicate.Predicate = servicePredicate.Predicate.And(this.BuildUserCriteria());
+            servicePredicate.Criteria = servicePredicate.Criteria.And(this.BuildUserCriteria());
 
             return BuildQuery(businessObject, servicePredicate);
         }
@@ -105,7 +107,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         internal IQueryable<User> BuildFilteredUserQuery(Expression<Func<User, bool>> predicate, List<string> includes = null)
         {
             if (predicate == null)
-                throw new DalnoroException(OperationResultStatus.SequenceContainsNoElements);
+                throw new InputParameterValidationException(OperationResultStatus.SequenceContainsNoElements);
 
             // Only validates the session's portal; a missing portal aborts the query with
             // InvalidSessionInformationOnDBContext.

@@ -7,6 +7,7 @@ using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Singletons;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -36,7 +37,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var branch = branchComponent.FindCurrentUserCachedBranchByCode(
                     Convert.ToInt32(user.Branch_Code));
                 if (branch == null)
-                    throw new ApplicationExceptions(OperationResultStatus.CAN_NOT_READ_EMPLOYEE_BRANCH);
+                    throw new InputParameterValidationException(OperationResultStatus.CAN_NOT_READ_EMPLOYEE_BRANCH);
 
                 switch (user.AccessDomain)
                 {
@@ -58,7 +59,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             // empty result.
                             if (!user.Emp_No.HasValue)
                             {
-                                throw new ApplicationExceptions(OperationResultStatus.CAN_NOT_READ_USER_EMPLOYEE);
+                                throw new InputParameterValidationException(OperationResultStatus.CAN_NOT_READ_USER_EMPLOYEE);
                             }
                             return Criteria<EmployeeSummaryInformation>.True()
                                 .And<int>(row => row.Emp_No, OperatorEnum.Equal, user.Emp_No.Value);
@@ -119,7 +120,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             var groupNo = employee.Group_No.Value;
                             if (groupComponent.FindCurrentUserGroupByNumber(groupNo) == null)
                             {
-                                throw new ApplicationExceptions(OperationResultStatus.CAN_NOT_FETCH_PROJECT_INFO,
+                                throw new InputParameterValidationException(OperationResultStatus.CAN_NOT_FETCH_PROJECT_INFO,
                                     OperationResourceKeys
                                         .Could_not_find_the_item_with_the_following_key
                                         .ReplaceKeysInValue(groupNo));
@@ -130,7 +131,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     {
                         if (!employee.Group_No.HasValue)
                         {
-                            throw new ApplicationExceptions(OperationResultStatus.GROUP_NUMBER_IS_REQUIRED);
+                            throw new InputParameterValidationException(OperationResultStatus.GROUP_NUMBER_IS_REQUIRED);
                         }
                     }
                 }
@@ -142,7 +143,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     var serviceYear = (employee.Service_Year.Value);
                     if (serviceComponent.GetServiceByNumber(serviceYear, StringListHolder.Items) == null)
                     {
-                        throw new ApplicationExceptions(OperationResultStatus.CAN_NOT_READ_SERVICE_YEAR,
+                        throw new InputParameterValidationException(OperationResultStatus.CAN_NOT_READ_SERVICE_YEAR,
                             OperationResourceKeys
                                 .Could_not_find_the_item_with_the_following_key
                                 .ReplaceKeysInValue(serviceYear));
@@ -156,7 +157,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     var sectionCache = sectionComponent.FindCachedSection(employee.Sec_No);
                     if (sectionCache == null)
                     {
-                        throw new ApplicationExceptions(OperationResultStatus.DOCUMENT_CLASS_WAS_NOT_FOUND,
+                        throw new InputParameterValidationException(OperationResultStatus.DOCUMENT_CLASS_WAS_NOT_FOUND,
                             OperationResourceKeys
                                 .Could_not_find_the_item_with_the_following_key
                                 .ReplaceKeysInValue(employee.Sec_No));
@@ -168,7 +169,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         // cannot be placed in a section of a branch outside the user's reach.
                         if (branchComponent.FindCurrentUserCachedBranchByCode(sectionCache.Branch_Code) == null)
                         {
-                            throw new ApplicationExceptions(OperationResultStatus.INVALID_VALUE,
+                            throw new InputParameterValidationException(OperationResultStatus.INVALID_VALUE,
                                 OperationResourceKeys
                                     .Could_not_find_the_item_with_the_following_key
                                     .ReplaceKeysInValue(sectionCache.Branch_Code));

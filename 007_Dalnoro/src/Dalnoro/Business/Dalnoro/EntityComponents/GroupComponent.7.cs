@@ -17,6 +17,7 @@ using DayTypeEnumeration = Dalnoro.SharedConcepts.DalnoroDefinitions.DayTypeEnum
 using ChangeTypesForLog = Dalnoro.SharedConcepts.DalnoroDefinitions.ChangeTypesForLog;
 using PTatEnumeration = Dalnoro.SharedConcepts.DalnoroDefinitions.PTatEnumeration;
 using HolidayStatusCycleEnumeration = Dalnoro.SharedConcepts.DalnoroDefinitions.HolidayStatusCycleProgramEnumeration;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -76,7 +77,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (entity == null)
             {
-                throw new DalnoroException(OperationResultStatus.InvalidEntity);
+                throw new InputParameterValidationException(OperationResultStatus.InvalidEntity);
             }
 
             ValidateEntity(entity);
@@ -87,7 +88,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (row == null)
             {
-                throw new DalnoroException(OperationResultStatus.DuplicateKey,
+                throw new InputParameterValidationException(OperationResultStatus.DuplicateKey,
                     DalnoroComponentException.GroupIsNotExist.FormatEx(entity.Code));
             }
 
@@ -185,7 +186,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 using (var transaction = new TransactionScope(ScopeOption))
                 {
                     entity = Database.Groups.Attach(destRow);
-                    new LogGroupQueries(Database, LoggingService).QueueForAdd(entity, ChangeTypesForLog.UpdateCycle);
+                    new LogGroupQueries(Database, LoggingService).QueueForAdd(entity, ChangeTypesForLog.Update);
 
                     // Shift rows are saved only when validation and queueing left no errors. The
                     // scope completes either way, so the group row and log entry are still

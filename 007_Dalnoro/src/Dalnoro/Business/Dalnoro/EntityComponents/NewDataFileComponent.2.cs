@@ -11,6 +11,7 @@ using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -33,7 +34,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // DeviceNumber of each new record.
             if (duration < 5 || !IsValidTimeInput(duration))
             {
-                throw new DalnoroException(OperationResultStatus.InputDataForPutStatusMustBeGraterThanFive);
+                throw new InputParameterValidationException(OperationResultStatus.InputDataForPutStatusMustBeGraterThanFive);
             }
             // The engine is created before the try block so the finally clause can dispose it on
             // every path, including the validation throws and the early return for an empty
@@ -46,16 +47,16 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 if (newStatus != CardNumberEnumeration.CustomOrFromMissionTable)
                 {
                     if (GlobalRouting.ClaimGroupPtr.GetCardNumbersForPuttingStatusFromCurrentStatus().All(c => c != newStatus))
-                        throw new DalnoroException(OperationResultStatus.ForThisStateCardShouldBeOne);
+                        throw new InputParameterValidationException(OperationResultStatus.ForThisStateCardShouldBeOne);
                 }
 
                 var allCardNumberEnumerations = cardManager.GetCardNumbers();
                 if (allCardNumberEnumerations.All(c => c != currentStatus))
-                    throw new DalnoroException(OperationResultStatus
+                    throw new InputParameterValidationException(OperationResultStatus
                         .TheCurrentStatusShouldBeOneOfTheCardNumberEnumeration);
 
                 if (allCardNumberEnumerations.All(c => c != newStatus))
-                    throw new DalnoroException(OperationResultStatus
+                    throw new InputParameterValidationException(OperationResultStatus
                         .InputStatusShouldBeOneOfTheCardNumberEnumeration);
 
                 // Exactly one side must be CustomOrFromMissionTable: both being it, or neither
@@ -64,13 +65,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 if (currentStatus == CardNumberEnumeration.CustomOrFromMissionTable && newStatus == CardNumberEnumeration.CustomOrFromMissionTable
                     || currentStatus != CardNumberEnumeration.CustomOrFromMissionTable && newStatus != CardNumberEnumeration.CustomOrFromMissionTable
                     )
-                    throw new DalnoroException(OperationResultStatus
+                    throw new InputParameterValidationException(OperationResultStatus
                         .PleaseSetCardValueForTaskStatusBetterConditionPutStatusProcess);
 
                 // Equal start and end times are allowed, selecting records at exactly that time.
                 // The bounds are inclusive on both ends.
                 if (startTime > endTime)
-                    throw new DalnoroException(OperationResultStatus.InvalidTimeInterval
+                    throw new InputParameterValidationException(OperationResultStatus.InvalidTimeInterval
                     );
                 var dataFileToSaveByEmployee = new List<NewDataFile>();
 

@@ -15,6 +15,7 @@ using LinqKit;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
 using CardNumberEnumeration = Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration;
+using ServiceShared.ServiceLayerShared;
 
 #endregion
 
@@ -34,7 +35,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             /***Not Null***/
             if (info == null)
-                throw new BaseApplicationException(OperationResultStatus.Failure);
+                throw new InputParameterValidationException(OperationResultStatus.Failure);
 
             /***End Not Null***/
 
@@ -51,7 +52,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     var faEn = string.Format(CultureInfo.InvariantCulture,
                         "Invalid FirstInTime Param Value: {0} {1} {2} {3}", "OldTime",
                         Constants.MaxWorkTimeInMinutes, Constants.OneDayMinutesCount, info.TheFirstInTime);
-                    throw new BaseApplicationException(OperationResultStatus.InvalidParam, faEn);
+                    throw new InputParameterValidationException(OperationResultStatus.InvalidParam, faEn);
                 }
             }
 
@@ -63,7 +64,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var faEn = string.Format(CultureInfo.InvariantCulture,
                     "Invalid LastOutTime Param Value: {0} {1} {2} {3}", "Time",
                     Constants.MaxWorkTimeInMinutes, Constants.OneDayMinutesCount, info.TheLastOutTime);
-                throw new BaseApplicationException(OperationResultStatus.InvalidParam, faEn);
+                throw new InputParameterValidationException(OperationResultStatus.InvalidParam, faEn);
             }
         }
 
@@ -78,14 +79,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var faEn = string.Format(CultureInfo.InvariantCulture,
                     "Invalid FirstInTime Param Value: {0} {1} {2} {3}", "OldTime",
                     Constants.MaxWorkTimeInMinutes, Constants.OneDayMinutesCount, info.TheFirstInTime);
-                throw new BaseApplicationException(OperationResultStatus.InvalidParam, faEn);
+                throw new InputParameterValidationException(OperationResultStatus.InvalidParam, faEn);
             }
 
             // A priority list made only of emergency cards is rejected. An empty array also fails
             // here, because All is true for no elements.
             if (cardRecogPriority.All(priority => priority == CardNumberEnumeration.EmergencyCard))
             {
-                throw new BaseApplicationException(OperationResultStatus.InvalidParam);
+                throw new InputParameterValidationException(OperationResultStatus.InvalidParam);
             }
         }
 
@@ -100,13 +101,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var faEn = string.Format(CultureInfo.InvariantCulture,
                     "Invalid FirstInTime Param Value: {0} {1} {2} {3}", "OldTime",
                     Constants.MaxWorkTimeInMinutes, Constants.OneDayMinutesCount, info.TheFirstInTime);
-                throw new BaseApplicationException(OperationResultStatus.InvalidParam, faEn);
+                throw new InputParameterValidationException(OperationResultStatus.InvalidParam, faEn);
             }
 
             // As with check-in, an all-emergency or empty priority list is refused.
             if (cardRecogPriority.All(priority => priority == CardNumberEnumeration.EmergencyCard))
             {
-                throw new BaseApplicationException(OperationResultStatus.InvalidParam);
+                throw new InputParameterValidationException(OperationResultStatus.InvalidParam);
             }
         }
 

@@ -1,3 +1,4 @@
+using ServiceShared.ServiceLayerShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     #region Using Directives
@@ -27,7 +28,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public NewShift EditShift(NewShift entity)
         {
             if (entity == null)
-            {throw new BusinessException(OperationResultStatus.InsufficientParameter, ErrorResources.IncorrectRequest);}
+            {throw new InputParameterValidationException(OperationResultStatus.InsufficientParameter, ErrorResources.IncorrectRequest);}
 
             // Shift parts are recalculated before any validation so that later checks see the
             // derived values, not the ones the caller sent.
@@ -37,7 +38,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 ShiftQuery(new List<short>() { entity.Shift_No }).FirstOrDefault();
             if (overlappingShift == null)
             {
-                throw new BusinessException(
+                throw new InputParameterValidationException(
                     OperationResultStatus.NotFound,
                     ErrorResources.AdjacentShiftNotFound
                     + ", " + entity.Shift_No);
@@ -108,7 +109,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     }
                     else
                     {
-                        throw new BusinessException(
+                        throw new InputParameterValidationException(
                             OperationResultStatus.NotFound,
 
                             ErrorResources.ShiftPartDefinitionNotFound + ", " + item.ShiftPart_No);
@@ -171,7 +172,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     }
                     else
                     {
-                        throw new BusinessException(
+                        throw new InputParameterValidationException(
                             OperationResultStatus.NotFound,
 
                             ErrorResources.ShiftRestPartDefinitionNotFound + ", "
@@ -232,7 +233,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     }
                     else
                     {
-                        throw new BusinessException(
+                        throw new InputParameterValidationException(
                             OperationResultStatus.NotFound,
 
                             ErrorResources.ShiftOverTimeDefinitionNotFound + ", "
@@ -278,7 +279,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 logShiftRepository.LogShiftState(
                     overlappingShift.Shift_No,
                     StaticMembers.GetCurrentUserName(this),
-                    ChangeTypesForLog.Updated);
+                    ChangeTypesForLog.Update);
 
 
                 // Without Complete, disposing the scope rolls everything back.
@@ -294,7 +295,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             catch (Exception e)
             {
                 ExceptionUtility.Log(GetCurrentMethod());
-                throw new BusinessException(
+                throw new InputParameterValidationException(
                              OperationResultStatus.NotSpreaded,
                             ExceptionUtility.WrapException(GetCurrentMethod(), "NewShift", e, entity.Shift_No));
 
