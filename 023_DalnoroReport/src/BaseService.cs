@@ -277,6 +277,11 @@ namespace Dalnoro.Report
         /// The NameFamily text of a report row: the employee's name, after the row's first error
         /// message and " - " when there is one.
         /// </summary>
+        public static string FillEmployeeNameFamily(DtoEmployeeSummaryInformation dtoEs, DtoCalculationErrorsAndFlags errorsAndFlags)
+        {
+            return FillEmployeeNameFamily(dtoEs, errorsAndFlags.GetFirstErrorMessage);
+        }
+
         public static string FillEmployeeNameFamily(DtoEmployeeSummaryInformation dtoEs, string firstErrorMessage)
         {
             firstErrorMessage = firstErrorMessage.Trim();
@@ -310,6 +315,14 @@ namespace Dalnoro.Report
         public static DataTable ToDataTable<T>(IEnumerable<T> list)
         {
             return list.ToDataTable();
+        }
+
+        /// <summary>
+        /// FillEmployeeData with the first calculation error of the row as its message.
+        /// </summary>
+        public static bool FillEmployeeData(DataRow dr, ReportsGroupByItemEnum reportsGroupByItem, DtoEmployeeSummaryInformation dtoEs, DtoCalculationErrorsAndFlags errorsAndFlags)
+        {
+            return FillEmployeeData(dr, reportsGroupByItem, dtoEs, errorsAndFlags.GetFirstErrorMessage);
         }
 
         public static bool FillEmployeeData(DataRow dr, ReportsGroupByItemEnum reportsGroupByItem, DtoEmployeeSummaryInformation dtoEs, string firstErrorMessage)

@@ -38,8 +38,8 @@ namespace Dalnoro.Report
                 // inclusive whole days and the time of day in startDate and endDate has no effect.
                 criteria.Criteria = Criteria<DtoEmpGrp>
                    .True()
-                        .And<int>(q => q.Emp_No, OperatorEnum.InList, lstAllemp.Select(u => u.Emp_No).ToList())
-                        .And(row => row.Date, OperatorEnum.GraterThanOrEqual, startDate.ToPersianDateInt())
+                        .And<int>(q => q.Emp_No, OperatorEnum.In, lstAllemp.Select(u => u.Emp_No).ToList())
+                        .And(row => row.Date, OperatorEnum.GreaterThanOrEqual, startDate.ToPersianDateInt())
                         .And(row => row.Date, OperatorEnum.LessThanOrEqual, endDate.ToPersianDateInt());
                 // The descending date order only shapes the fetched list; detailed rows are
                 // re-sorted by employee and date further down, and the count rows take the order
@@ -49,7 +49,7 @@ namespace Dalnoro.Report
                 var criteriaGroup = new ServicePredicateBuilder<DtoGroup>();
                 criteriaGroup.Criteria = Criteria<DtoGroup>
                         .True()
-                         .And(q => q.Grp_No, OperatorEnum.InList, lstEmpGrp.Select(q => q.NewGrp_No).ToList());
+                         .And(q => q.Grp_No, OperatorEnum.In, lstEmpGrp.Select(q => q.NewGrp_No).ToList());
                 var lstgroup = Client.GroupGetList(criteriaGroup);
                 // Line and Emp_No lead both layouts; each branch appends its own columns after
                 // them, and each column is bound by name to a property of DtoEmpGrpReport.

@@ -41,7 +41,7 @@ namespace Dalnoro.Report
 
                 // The overtime query is narrowed to the employee numbers picked above, so every
                 // returned item can be matched back to an employee in the list.
-                var data = KarkardService.KarkerdGetEzafeInDate(new ServicePredicateBuilder<DtoEmployeeSummaryInformation>{ Criteria = Criteria<DtoEmployeeSummaryInformation>.True().And(c => c.Emp_No, OperatorEnum.IN,list.GetRange(0, rowCount).Select(x=>x.Emp_No).ToList() ) }
+                var data = KarkardService.KarkerdGetEzafeInDate(new ServicePredicateBuilder<DtoEmployeeSummaryInformation>{ Criteria = Criteria<DtoEmployeeSummaryInformation>.True().And(c => c.Emp_No, OperatorEnum.In,list.GetRange(0, rowCount).Select(x=>x.Emp_No).ToList() ) }
                     , startDate, minimumEzafe, maximumEzafe, returnIo, calculateUnusedOvers);
 
                 // The parameter file is chosen by the end of the work period that contains
@@ -155,7 +155,7 @@ namespace Dalnoro.Report
 
                     // The total is paid plus unpaid overtime, added as times rather than as raw
                     // numbers.
-                    row["SumEzafe"] = item.EzafeP.AddTime(item.EzafeNp).ToTimeFormat();
+                    row["SumEzafe"] = DalnoroDateAndTimeMethods.AddTime(item.EzafeP, item.EzafeNp).ToTimeFormat();
                     
                     row["PrevTime"] = item.PrevTime.ToTimeFormat();
 

@@ -37,7 +37,7 @@ namespace Dalnoro.Report
 
                 // Excludes employees whose Emp_Type is 0 from both the count and the calculated
                 // list.
-                predicate.Criteria.And(c => c.Emp_Type, OperatorEnum.NotEqualTo, 0);
+                predicate.Criteria.And(c => c.Emp_Type, OperatorEnum.NotEqual, 0);
 
                 // This summary list is used twice: its order and size decide which employees are
                 // calculated, and each result row is matched back to it for name and section.
