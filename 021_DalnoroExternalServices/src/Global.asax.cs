@@ -160,7 +160,7 @@ namespace Dalnoro.ExternalServices
         {
             string ipAddress = request.ServerVariables["HTTP_X_FORWARDED_FOR"];
 
-            if (!StringMethods.IsNotNullOrEmpty(ipAddress))
+            if (!StringHelper.IsNotNullOrEmpty(ipAddress))
                 return request.ServerVariables["REMOTE_ADDR"];
 
             return ipAddress.Split(',')[0].Trim();

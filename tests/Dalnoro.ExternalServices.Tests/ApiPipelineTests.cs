@@ -15,6 +15,7 @@ namespace Dalnoro.ExternalServices.Tests
     /// Requests go through the routes, message handler and filters that WebApiConfig and
     /// WebApiFilterConfig register, to a controller guarded like the API's own.
     /// </summary>
+    [Collection("ActiveServices")]
     public class ApiPipelineTests
     {
         [PasswordAuthorize]

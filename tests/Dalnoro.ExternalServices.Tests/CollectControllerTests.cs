@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Http;
+using System.ServiceModel;
+using System.Text;
+using System.Web.Http;
+using Autofac;
+using Autofac.Integration.WebApi;
+using AutoMapper;
+using Dalnoro.ExternalServices.Assets;
+using Dalnoro.ExternalServices.Assets.Definitions;
+using Dalnoro.ExternalServices.Assets.Filters;
+using Dalnoro.ExternalServices.Controllers;
+using Dalnoro.ServiceProxy.ResourceInformationService;
+using Xunit;
+
+namespace Dalnoro.ExternalServices.Tests
+{
+    /// <summary>
+    /// The collect endpoints, registered as Global.asax.cs registers them, with the resource
+    /// service at an address where nothing listens.
+    /// </summary>
+    [Collection("ActiveServices")]
+    public class CollectControllerTests
+    {
+        private static HttpResponseMessage Post(string action, string json)
+        {
+            var config = new HttpConfiguration();
+            WebApiConfig.Register(config);
+            WebApiFilterConfig.RegisterGlobalFilters(config.Filters);
+            var builder = new ContainerBuilder();
+            builder.Register(c => new GlobalResources { RequestPassword = new Dictionary<string, int> { { "secret", 7 } } }).SingleInstance();
+            builder.Register(c => new MapperConfiguration(cfg => { }).CreateMapper()).As<IMapper>().SingleInstance();
+            builder.Register(c => new ResourceInformationServiceClient(new BasicHttpBinding(), new EndpointAddress("http://127.0.0.1:1/ResourceInformationService")));
+            builder.RegisterApiControllers(typeof(CollectController).Assembly);
+            config.DependencyResolver = new AutofacWebApiDependencyResolver(builder.Build());
+            var request = new HttpRequestMessage(HttpMethod.Post, "http://localhost/api/Collect/" + action) { Content = new StringContent(json, Encoding.UTF8, "application/json") };
+            request.Headers.Add(PasswordAuthorizeAttribute.HeaderName, "secret");
+            return new HttpClient(new HttpServer(config)).SendAsync(request).Result;
+        }
+
+        [Fact]
+        public void EmptyBatchAnswersWithoutTheServiceAndAnUnreachableServiceComesBackAsAnError()
+        {
+            SettingAndConfigurationProvider.ActiveServices = ServiceTypeEnumeration.CollectService;
+
+            var empty = Post("SaveAttendance", "[]");
+            Assert.Equal(HttpStatusCode.OK, empty.StatusCode);
+            Assert.Equal("{\"NotSuccessRecords\":[]}", empty.Content.ReadAsStringAsync().Result);
+
+            var removal = Post("RemoveAttendance", "[{\"EmployeeNumber\":12,\"Date\":14030101,\"Time\":800}]");
+            Assert.Equal(HttpStatusCode.BadRequest, removal.StatusCode);
+            Assert.Contains("ErrorCode", removal.Content.ReadAsStringAsync().Result);
+        }
+    }
+}
