@@ -60,9 +60,15 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         PpmWeb = 0x2000,
 
         [EnumMember]
-        Rah = 0x4000,
+        Reporting = 0x4000,
 
         [EnumMember]
-        Full = 0x8000
+        Smart = 0x8000,
+
+        [EnumMember]
+        Rah = 0x10000,
+
+        [EnumMember]
+        Full = 0x20000
     }
 }
