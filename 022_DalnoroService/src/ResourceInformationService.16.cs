@@ -11,7 +11,7 @@ namespace Dalnoro.Service
     using Dalnoro.Service.AutoMapperHelper;
     using Dalnoro.SharedConcepts.Dto;
     using ServiceShared.HelperMethods;
-    using ServiceShared.WcfCustomization;
+    using global::ServiceShared.WcfCustomization;
     using Dalnoro.SharedConcepts.DalnoroExceptions;
     using Dalnoro.SharedConcepts.DalnoroDefinitions;
     using System.ServiceModel.Activation;

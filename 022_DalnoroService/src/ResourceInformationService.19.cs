@@ -15,11 +15,11 @@ namespace Dalnoro.Service
     using FrameBaseDTO = Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
     using Dalnoro.Data;
 
-    public partial class ResourceInformationService : IResourceInformationService, ServiceShared.WcfCustomization.IActivityLogger
+    public partial class ResourceInformationService : IResourceInformationService, global::ServiceShared.WcfCustomization.IActivityLogger
     {
-        [ServiceShared.WcfCustomization.ApplicationAndUserInformationRequired,
-        ServiceShared.WcfCustomization.PersianTextRequired,
-        ServiceShared.WcfCustomization.DoLogging(EnableLogging = true, EntityType = Enum.EntityTypeEnumeration.TotalForPersonnelWorkingHourAndMinute, ActionType = Enum.ActionTypeEnumeration.GetSingle, LogEverything = true)]
+        [global::ServiceShared.WcfCustomization.ApplicationAndUserInformationRequired,
+        global::ServiceShared.WcfCustomization.PersianTextRequired,
+        global::ServiceShared.WcfCustomization.DoLogging(EnableLogging = true, EntityType = Enum.EntityTypeEnumeration.TotalForPersonnelWorkingHourAndMinute, ActionType = Enum.ActionTypeEnumeration.GetSingle, LogEverything = true)]
         public List<ClientDto.DtoRemainKardexInformation> MorMamGetRemainKardexWithMinAndMaxFilter(ServicePredicateBuilder<ClientDto.DtoEmployeeSummaryInformation> predicate, DateTime date, int? minValueTotalMinute, int? maxValueTotalMinute)
         {
             // The bounds below are applied in memory after the full list is loaded, so they narrow
@@ -34,9 +34,9 @@ namespace Dalnoro.Service
             return res;
         }
 
-        [ServiceShared.WcfCustomization.ApplicationAndUserInformationRequired,
-        ServiceShared.WcfCustomization.PersianTextRequired,
-        ServiceShared.WcfCustomization.DoLogging(EnableLogging = true, EntityType = Enum.EntityTypeEnumeration.TotalForPersonnelWorkingHourAndMinute, ActionType = Enum.ActionTypeEnumeration.GetSingle, LogEverything = true)]
+        [global::ServiceShared.WcfCustomization.ApplicationAndUserInformationRequired,
+        global::ServiceShared.WcfCustomization.PersianTextRequired,
+        global::ServiceShared.WcfCustomization.DoLogging(EnableLogging = true, EntityType = Enum.EntityTypeEnumeration.TotalForPersonnelWorkingHourAndMinute, ActionType = Enum.ActionTypeEnumeration.GetSingle, LogEverything = true)]
         public List<ClientDto.DtoPersonelInMorMam> MorMamGetPersonelInMorMam(ServicePredicateBuilder<ClientDto.DtoEmployeeSummaryInformation> predicate, DateTime startDate, DateTime endDate, List<Enum.CardNumberEnumeration> cards)
         {
             // A null predicate would mean every employee, so it is rejected with a fault instead
@@ -55,9 +55,9 @@ namespace Dalnoro.Service
             }
         }
 
-        [ServiceShared.WcfCustomization.ApplicationAndUserInformationRequired,
-        ServiceShared.WcfCustomization.PersianTextRequired,
-        ServiceShared.WcfCustomization.DoLogging(EnableLogging = true, EntityType = Enum.EntityTypeEnumeration.TotalForPersonnelWorkingHourAndMinute, ActionType = Enum.ActionTypeEnumeration.UpdateSingle, LogEverything = true)]
+        [global::ServiceShared.WcfCustomization.ApplicationAndUserInformationRequired,
+        global::ServiceShared.WcfCustomization.PersianTextRequired,
+        global::ServiceShared.WcfCustomization.DoLogging(EnableLogging = true, EntityType = Enum.EntityTypeEnumeration.TotalForPersonnelWorkingHourAndMinute, ActionType = Enum.ActionTypeEnumeration.UpdateSingle, LogEverything = true)]
         public void MorMamMakeKardexZero(ServicePredicateBuilder<ClientDto.DtoEmployee> predicate, DateTime date, int? lowerRemainingKardex, int? higherRemainingKardex)
         {
             // This bulk update touches every matching employee, so a missing selection is refused
@@ -76,8 +76,8 @@ namespace Dalnoro.Service
             }
         }
         
-        [ServiceShared.WcfCustomization.ApplicationAndUserInformationRequired,
-        ServiceShared.WcfCustomization.DoLogging(EnableLogging = true, EntityType = Enum.EntityTypeEnumeration.TotalForPersonnelWorkingHourAndMinute, ActionType = Enum.ActionTypeEnumeration.DeleteSingle, LogEverything = true)]
+        [global::ServiceShared.WcfCustomization.ApplicationAndUserInformationRequired,
+        global::ServiceShared.WcfCustomization.DoLogging(EnableLogging = true, EntityType = Enum.EntityTypeEnumeration.TotalForPersonnelWorkingHourAndMinute, ActionType = Enum.ActionTypeEnumeration.DeleteSingle, LogEverything = true)]
         public int MorMamBulkDeleteByIncType(DateTime datePersian, Enum.IncTypeEnumeration incType)
         {
             // No employee predicate is taken here; the delete is scoped only by the date and
@@ -91,9 +91,9 @@ namespace Dalnoro.Service
             }
         }
 
-        [ServiceShared.WcfCustomization.ApplicationAndUserInformationRequired,
-        ServiceShared.WcfCustomization.PersianTextRequired,
-        ServiceShared.WcfCustomization.DoLogging(EnableLogging = true, EntityType = Enum.EntityTypeEnumeration.TotalForPersonnelWorkingHourAndMinute, ActionType = Enum.ActionTypeEnumeration.GetSingle, LogEverything = true)]
+        [global::ServiceShared.WcfCustomization.ApplicationAndUserInformationRequired,
+        global::ServiceShared.WcfCustomization.PersianTextRequired,
+        global::ServiceShared.WcfCustomization.DoLogging(EnableLogging = true, EntityType = Enum.EntityTypeEnumeration.TotalForPersonnelWorkingHourAndMinute, ActionType = Enum.ActionTypeEnumeration.GetSingle, LogEverything = true)]
         public List<ClientDto.DtoMorMamWithAttendance> MorMamGetWithAttendance(ServicePredicateBuilder<ClientDto.DtoEmployeeSummaryInformation> predicate, DateTime startDate, DateTime endDate, List<Enum.CardNumberEnumeration> cards)
         {
             if (predicate == null)
@@ -106,9 +106,9 @@ namespace Dalnoro.Service
             }
         }
 
-        [ServiceShared.WcfCustomization.ApplicationAndUserInformationRequired,
-        ServiceShared.WcfCustomization.PersianTextRequired,
-        ServiceShared.WcfCustomization.DoLogging(EnableLogging = true, EntityType = Enum.EntityTypeEnumeration.TotalForPersonnelWorkingHourAndMinute, ActionType = Enum.ActionTypeEnumeration.UpdateSingle, LogEverything = true)]
+        [global::ServiceShared.WcfCustomization.ApplicationAndUserInformationRequired,
+        global::ServiceShared.WcfCustomization.PersianTextRequired,
+        global::ServiceShared.WcfCustomization.DoLogging(EnableLogging = true, EntityType = Enum.EntityTypeEnumeration.TotalForPersonnelWorkingHourAndMinute, ActionType = Enum.ActionTypeEnumeration.UpdateSingle, LogEverything = true)]
         public void MorMamBulkSaveManualIncreamentAndDecreament(ServicePredicateBuilder<ClientDto.DtoEmployee> predicate, int requested, DateTime registerDateTime, string babat
             , Enum.MorMamsSaveTypeEnumeration saveStrategy, bool onlyForNonExpiredEmployees)
         {
@@ -124,9 +124,9 @@ namespace Dalnoro.Service
             }
         }
 
-        [ServiceShared.WcfCustomization.ApplicationAndUserInformationRequired,
-        ServiceShared.WcfCustomization.PersianTextRequired,
-        ServiceShared.WcfCustomization.DoLogging(EnableLogging = true, EntityType = Enum.EntityTypeEnumeration.TotalForPersonnelWorkingHourAndMinute, ActionType = Enum.ActionTypeEnumeration.UpdateSingle, LogEverything = true)]
+        [global::ServiceShared.WcfCustomization.ApplicationAndUserInformationRequired,
+        global::ServiceShared.WcfCustomization.PersianTextRequired,
+        global::ServiceShared.WcfCustomization.DoLogging(EnableLogging = true, EntityType = Enum.EntityTypeEnumeration.TotalForPersonnelWorkingHourAndMinute, ActionType = Enum.ActionTypeEnumeration.UpdateSingle, LogEverything = true)]
         public void MorMamSaveMazadMor(ServicePredicateBuilder<ClientDto.DtoEmployee> predicate)
         {
             // A null selection is refused before the limit check, matching the other bulk update
@@ -141,9 +141,9 @@ namespace Dalnoro.Service
             }
         }
 
-        [ServiceShared.WcfCustomization.ApplicationAndUserInformationRequired,
-        ServiceShared.WcfCustomization.PersianTextRequired,
-        ServiceShared.WcfCustomization.DoLogging(EnableLogging = true, EntityType = Enum.EntityTypeEnumeration.TotalForPersonnelWorkingHourAndMinute, ActionType = Enum.ActionTypeEnumeration.GetSingle, LogEverything = true)]
+        [global::ServiceShared.WcfCustomization.ApplicationAndUserInformationRequired,
+        global::ServiceShared.WcfCustomization.PersianTextRequired,
+        global::ServiceShared.WcfCustomization.DoLogging(EnableLogging = true, EntityType = Enum.EntityTypeEnumeration.TotalForPersonnelWorkingHourAndMinute, ActionType = Enum.ActionTypeEnumeration.GetSingle, LogEverything = true)]
         public List<ClientDto.DtoRemainKardexDisplyParamaters> MorMamEstehDayTime(ServicePredicateBuilder<ClientDto.DtoEmployee> predicate)
         {
             // The predicate is used without a null check, so a null value is cast and passed to
@@ -156,9 +156,9 @@ namespace Dalnoro.Service
             }
         }
         
-        [ServiceShared.WcfCustomization.ApplicationAndUserInformationRequired,
-        ServiceShared.WcfCustomization.PersianTextRequired,
-        ServiceShared.WcfCustomization.DoLogging(EnableLogging = true, EntityType = Enum.EntityTypeEnumeration.TotalForPersonnelWorkingHourAndMinute, ActionType = Enum.ActionTypeEnumeration.UpdateSingle, LogEverything = true)]
+        [global::ServiceShared.WcfCustomization.ApplicationAndUserInformationRequired,
+        global::ServiceShared.WcfCustomization.PersianTextRequired,
+        global::ServiceShared.WcfCustomization.DoLogging(EnableLogging = true, EntityType = Enum.EntityTypeEnumeration.TotalForPersonnelWorkingHourAndMinute, ActionType = Enum.ActionTypeEnumeration.UpdateSingle, LogEverything = true)]
         public int MorMamAddManualIncreament(ClientDto.DtoMorMamAddManualIncreament dtoMorMamAddManual)
         {
             // The client DTO is mapped to the business DTO first so the component never sees a
@@ -170,9 +170,9 @@ namespace Dalnoro.Service
             }
         }
 
-        [ServiceShared.WcfCustomization.ApplicationAndUserInformationRequired,
-        ServiceShared.WcfCustomization.PersianTextRequired,
-        ServiceShared.WcfCustomization.DoLogging(EnableLogging = true, EntityType = Enum.EntityTypeEnumeration.DataFile, ActionType = Enum.ActionTypeEnumeration.GetSingle, LogEverything = true)]
+        [global::ServiceShared.WcfCustomization.ApplicationAndUserInformationRequired,
+        global::ServiceShared.WcfCustomization.PersianTextRequired,
+        global::ServiceShared.WcfCustomization.DoLogging(EnableLogging = true, EntityType = Enum.EntityTypeEnumeration.DataFile, ActionType = Enum.ActionTypeEnumeration.GetSingle, LogEverything = true)]
         public List<ClientDto.DtoAttendanceMonitoring> DataFileGetLastForGate(int n, List<int> gateIds)
         {
             // The result is projected by hand rather than through AutoMapper because several
@@ -203,9 +203,9 @@ namespace Dalnoro.Service
             }
         }
 
-        [ServiceShared.WcfCustomization.ApplicationAndUserInformationRequired,
-        ServiceShared.WcfCustomization.PersianTextRequired,
-        ServiceShared.WcfCustomization.DoLogging(EnableLogging = true, EntityType = Enum.EntityTypeEnumeration.DataFile, ActionType = Enum.ActionTypeEnumeration.DeleteSingle, LogEverything = true)]
+        [global::ServiceShared.WcfCustomization.ApplicationAndUserInformationRequired,
+        global::ServiceShared.WcfCustomization.PersianTextRequired,
+        global::ServiceShared.WcfCustomization.DoLogging(EnableLogging = true, EntityType = Enum.EntityTypeEnumeration.DataFile, ActionType = Enum.ActionTypeEnumeration.DeleteSingle, LogEverything = true)]
         public List<ClientDto.DtoDataFile> DataFileDeleteRecords(List<ClientDto.DtoDataFile> entities)
         {
             // A null list is rejected with a fault; an empty list passes through and is sent to
@@ -226,9 +226,9 @@ namespace Dalnoro.Service
             }
         }
         
-        [ServiceShared.WcfCustomization.ApplicationAndUserInformationRequired,
-        ServiceShared.WcfCustomization.PersianTextRequired,
-        ServiceShared.WcfCustomization.DoLogging(EnableLogging = true, EntityType = Enum.EntityTypeEnumeration.DataFile, ActionType = Enum.ActionTypeEnumeration.UpdateSingle, LogEverything = true)]
+        [global::ServiceShared.WcfCustomization.ApplicationAndUserInformationRequired,
+        global::ServiceShared.WcfCustomization.PersianTextRequired,
+        global::ServiceShared.WcfCustomization.DoLogging(EnableLogging = true, EntityType = Enum.EntityTypeEnumeration.DataFile, ActionType = Enum.ActionTypeEnumeration.UpdateSingle, LogEverything = true)]
         public void DataFileSaveRecordsForApplications(List<ClientDto.DtoDataFile> entities)
         {
             if (entities == null)

@@ -2,7 +2,7 @@ namespace Dalnoro.Service
 {
     using System.Collections.Generic;
     using Common.Predicate;
-    using ServiceShared.WcfCustomization;
+    using global::ServiceShared.WcfCustomization;
     using SharedConcepts.Dto;
     using SharedConcepts.DalnoroDefinitions;
     using Data;

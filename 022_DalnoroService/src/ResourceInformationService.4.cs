@@ -11,7 +11,7 @@ namespace Dalnoro.Service
     using Dalnoro.SharedConcepts.Dto;
     using ServiceShared;
     using ServiceShared.Common;
-    using ServiceShared.WcfCustomization;
+    using global::ServiceShared.WcfCustomization;
     using SharedConcepts;
     using DalnoroFramework.BusinessBase;
     using Dalnoro.Business.Dalnoro.EntityComponents;

@@ -19,7 +19,7 @@ namespace Dalnoro.Service
     using System.Data.Entity.Infrastructure;
     using Dalnoro.Business.Dalnoro.EntityComponents;
 
-    using ServiceShared.WcfCustomization;
+    using global::ServiceShared.WcfCustomization;
     using ServiceShared.ThirdParty;
     using Dalnoro.ReadOnly.Business.Components.RepositoryComponent;
     using Dalnoro.ReadOnly.Data.ProcedureResult;

@@ -7,7 +7,7 @@ namespace Dalnoro.Service
     using Business.Dalnoro.EntityComponents;
     using Resources;
     using ServiceShared;
-    using ServiceShared.WcfCustomization;
+    using global::ServiceShared.WcfCustomization;
     using SharedConcepts.Dto;
     using SharedConcepts.DalnoroDefinitions;
 

@@ -19,7 +19,7 @@ namespace Dalnoro.Service
 	using Dalnoro.SharedConcepts.DalnoroDefinitions;
 	using Dalnoro.ServiceShared;
 	using Dalnoro.SharedConcepts.WorkflowDto;
-	using ServiceShared.WcfCustomization;
+	using global::ServiceShared.WcfCustomization;
 
 	public partial class WorkFlowService : IWorkFlowService
 	{

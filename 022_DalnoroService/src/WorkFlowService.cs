@@ -17,7 +17,7 @@ namespace Dalnoro.Service
     using Dalnoro.SharedConcepts.DtoMobile;
     using Dalnoro.SharedConcepts.Dto;
     using Dalnoro.SharedConcepts.DalnoroDefinitions;
-    using ServiceShared.WcfCustomization;
+    using global::ServiceShared.WcfCustomization;
 
     [HandleServiceException]
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall, Namespace = "http://www.workflowvendor.example/WorkFlowService", ConcurrencyMode = ConcurrencyMode.Multiple, Name = "IWorkFlowService")]

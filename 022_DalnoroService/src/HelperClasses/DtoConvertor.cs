@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Common;
 using Dalnoro.Common;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.Dto;
