@@ -14,6 +14,7 @@ using ServiceShared.Helper;
 using AutoMapper;
 using Dalnoro.Common;
 using Dalnoro.Data.Dalnoro;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Service
 {

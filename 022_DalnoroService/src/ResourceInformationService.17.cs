@@ -18,6 +18,7 @@ namespace Dalnoro.Service
     using Dalnoro.SharedConcepts.Dto;
     using MD.PersianDateTime;
     using global::ServiceShared.WcfCustomization;
+    using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
     #region Implementation of IResourceInformationService
 

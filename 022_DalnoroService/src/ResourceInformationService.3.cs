@@ -14,6 +14,7 @@ namespace Dalnoro.Service {
     using Dalnoro.Business.Dalnoro.EntityComponents;
     using System.Collections.Concurrent;
     using System.Linq;
+    using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
     /// <summary>
     /// Defines ResourceInformationService

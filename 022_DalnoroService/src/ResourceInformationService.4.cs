@@ -19,6 +19,7 @@ namespace Dalnoro.Service
     using Dalnoro.SharedConcepts.BusinessServiceConcepts.Calendar;
     using MD.PersianDateTime;
     using Dalnoro.Business.Dalnoro.Dto;
+    using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 
     public partial class ResourceInformationService : IResourceInformationService, IActivityLogger

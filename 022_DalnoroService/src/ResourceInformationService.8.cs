@@ -57,6 +57,7 @@ namespace Dalnoro.Service
     using ViewResourceNameStudyLevel = Dalnoro.ReadOnly.Business.View.ViewResourceNameStudyLevel;
     using ViewResourceNameFourComponent = Dalnoro.ReadOnly.Business.Components.EntityComponents.ViewResourceNameFourComponent;
     using ViewResourceNameFour = Dalnoro.ReadOnly.Business.View.ViewResourceNameFour;
+    using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 #endregion
 
     public partial class ResourceInformationService : IResourceInformationService, IActivityLogger
