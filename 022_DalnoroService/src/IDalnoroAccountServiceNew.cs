@@ -15,7 +15,7 @@ namespace Dalnoro.Service
     /// if either changes.
     /// </summary>
     [ServiceContract(Namespace = "http://www.vendor.example/IDalnoroAccountServiceNew", Name = "IDalnoroAccountServiceNew")]
-    public interface IDalnoroAccountServiceNew
+    public partial interface IDalnoroAccountServiceNew
     {
         #region UserCreateBulk
 
@@ -137,24 +137,9 @@ namespace Dalnoro.Service
 
         #region UserExpireDate
 
-        [OperationContract]
-        [FaultContract(typeof(DalnoroDefinitions.OperationResultInformation), Namespace = "http://www.vendor.example/FaultInformation")]
-        List<DtoNewUserExpireDate> UserGetListForExpireDate(NewUserFilter filter, List<SortInfo<NewUserSortEnumeration>> sort, CurrentPageInfo currentPage);
-
-        /// <summary>
-        /// Saves a whole list in one call and reports the outcome as a bool besides any fault.
-        /// </summary>
-        [OperationContract]
-        [FaultContract(typeof(DalnoroDefinitions.OperationResultInformation), Namespace = "http://www.vendor.example/FaultInformation")]
-        bool UserSaveForExpireDate(List<DtoNewUserExpireDate> itemsForSave);
-
         #endregion
 
         #region User Set User Access
-
-        [OperationContract]
-        [FaultContract(typeof(DalnoroDefinitions.OperationResultInformation), Namespace = "http://www.vendor.example/FaultInformation")]
-        List<DtoNewUserAccessInfo> UserGetListForUserAccessSetting(NewUserFilter filter, List<SortInfo<NewUserSortEnumeration>> sort, CurrentPageInfo currentPage);
 
         [OperationContract]
         [FaultContract(typeof(DalnoroDefinitions.OperationResultInformation), Namespace = "http://www.vendor.example/FaultInformation")]

@@ -18,7 +18,7 @@ namespace Dalnoro.Service
     /// changes.
     /// </summary>
     [ServiceContract(Namespace = "http://www.contracts.example/IResourceInformationService", Name = "IResourceInformationService")]
-    public interface IResourceInformationService
+    public partial interface IResourceInformationService
     {
         #region For Test
         /// <summary>
@@ -1130,11 +1130,6 @@ namespace Dalnoro.Service
         List<DtoMor_Mam> MorMamGetListForDailyMorMamOverlappedWithIntervalWithCardFilter(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate,
             DateTime startDate, DateTime endDate, List<CardNumberEnumeration> cardNumbers);
         /// <summary>
-        /// Both dates are nullable here, unlike the summary form below, which requires both.
-        /// </summary>
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoKardex> MorMamGetKardex(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime? startDate, DateTime? endDate);
-        /// <summary>
         /// The return value is a nullable long. Null and a reference number are the two kinds of
         /// outcome a caller must handle.
         /// </summary>
@@ -1145,20 +1140,6 @@ namespace Dalnoro.Service
 
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
         List<DtoKardexSummaryInformation> MorMamGetKardexSummaryInformation(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime startDate, DateTime endDate);
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoRemainKardexInformation> MorMamGetRemainKardexAtSpecificDate(List<int> employeeNumbers, DateTime date);
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoRemainKardexInformation> MorMamGetRemainKardex(List<int> employeeNumbers);
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoRemainKardexInformation> MorMamGetRemainKardexAtSpecificDateForPredicate(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime date);
-
-        /// <summary>
-        /// The minimum and maximum are in total minutes, and each is nullable, so either bound can
-        /// be left open.
-        /// </summary>
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoRemainKardexInformation> MorMamGetRemainKardexWithMinAndMaxFilter(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime date, int? minValueTotalMinute, int? maxValueTotalMinute);
-
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
         List<DtoPersonelMazadMorInformation> MorMamGetPersonelMazadMor(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, int persianYear);
 
