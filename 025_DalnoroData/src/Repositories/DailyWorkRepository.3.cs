@@ -4,7 +4,7 @@ using MD.PersianDateTime;
 
 namespace Dalnoro.Data.Repositories
 {
-    public class DailyWorkRepository : DailyWorkBaseRepository, IDailyWorkRepository
+    public partial class DailyWorkRepository : DailyWorkBaseRepository, IDailyWorkRepository
     {
         /// <summary>
         /// Produces the insert text for a single day, selected by indexOfDay, of one employee's

@@ -10,7 +10,7 @@ using Dalnoro.SharedConcepts.GeneralDefinitions;
 
 namespace Dalnoro.Data.Repositories
 {
-    public class KarkardRepository : KarkardBaseRepository, IKarkardRepository
+    public partial class KarkardRepository : KarkardBaseRepository, IKarkardRepository
     {
         public KarkardRepository(IConnectionFactory connectionFactory) : base(connectionFactory)
         {
