@@ -289,66 +289,66 @@ namespace Dalnoro.Data.Shared
         internal static readonly Dictionary<VisitCardSortEnumeration, string> SortColumnMap =
             new Dictionary<VisitCardSortEnumeration, string>
             {
-                { VisitCardSortEnumeration.VisitCardNo, "vcd.[Visit_Card_No]" }
+                { VisitCardSortEnumeration.VisitCardNumber, "vcd.[Visit_Card_No]" }
             };
         internal static string BuildSearchCondition(VisitCardFilter visitCardFilter, string currentTable)
         {
             if (null == visitCardFilter)
                 return string.Empty;
             var resultCommand = new StringBuilder();
-            if (CollectionHelper.IsCollectionNotNullOrEmpty(visitCardFilter.VisitCardNo))
+            if (CollectionHelper.IsCollectionNotNullOrEmpty(visitCardFilter.VisitCardNumbers))
             {
                 const string seperator = ", ";
-                var inValueArray = visitCardFilter.VisitCardNo.Select(item => item.ToString()).ToArray();
+                var inValueArray = visitCardFilter.VisitCardNumbers.Select(item => item.ToString()).ToArray();
                 var inValue = string.Join(seperator, inValueArray);
                 resultCommand.Append($" AND {currentTable}.[Visit_Card_No] IN  ( {inValue} )");
             }
-            if (CollectionHelper.IsCollectionNotNullOrEmpty(visitCardFilter.EmployeeNo))
+            if (CollectionHelper.IsCollectionNotNullOrEmpty(visitCardFilter.EmployeeNumbers))
             {
                 const string seperator = ", ";
-                var inValueArray = visitCardFilter.EmployeeNo.Select(item => item.ToString()).ToArray();
+                var inValueArray = visitCardFilter.EmployeeNumbers.Select(item => item.ToString()).ToArray();
                 var inValue = string.Join(seperator, inValueArray);
                 resultCommand.Append($" AND {currentTable}.[Emp_No] IN  ( {inValue} )");
             }
-            if (CollectionHelper.IsCollectionNotNullOrEmpty(visitCardFilter.MealCode))
+            if (CollectionHelper.IsCollectionNotNullOrEmpty(visitCardFilter.MealCodes))
             {
                 const string seperator = ", ";
-                var inValueArray = visitCardFilter.MealCode.Select(item => item.ToString()).ToArray();
+                var inValueArray = visitCardFilter.MealCodes.Select(item => item.ToString()).ToArray();
                 var inValue = string.Join(seperator, inValueArray);
                 resultCommand.Append($" AND {currentTable}.[MealCode] IN  ( {inValue} )");
             }
-            if (CollectionHelper.IsCollectionNotNullOrEmpty(visitCardFilter.RestCode))
+            if (CollectionHelper.IsCollectionNotNullOrEmpty(visitCardFilter.RestCodes))
             {
                 const string seperator = ", ";
-                var inValueArray = visitCardFilter.RestCode.Select(item => item.ToString()).ToArray();
+                var inValueArray = visitCardFilter.RestCodes.Select(item => item.ToString()).ToArray();
                 var inValue = string.Join(seperator, inValueArray);
                 resultCommand.Append($" AND {currentTable}.[RestCode] IN  ( {inValue} )");
             }
-            if (CollectionHelper.IsCollectionNotNullOrEmpty(visitCardFilter.TermNo))
+            if (CollectionHelper.IsCollectionNotNullOrEmpty(visitCardFilter.TermCodes))
             {
                 const string seperator = ", ";
-                var inValueArray = visitCardFilter.TermNo.Select(item => item.ToString()).ToArray();
+                var inValueArray = visitCardFilter.TermCodes.Select(item => item.ToString()).ToArray();
                 var inValue = string.Join(seperator, inValueArray);
                 resultCommand.Append($" AND {currentTable}.[TermNo] IN  ( {inValue} )");
             }
-            if (null != visitCardFilter.HasDate)
+            if (null != visitCardFilter.VisitDateIsNull)
             {
-                resultCommand.Append($" AND {currentTable}.[VisitDate] IS {(visitCardFilter.HasDate.Value ? string.Empty : "NOT ")}NULL ");
+                resultCommand.Append($" AND {currentTable}.[VisitDate] IS {(visitCardFilter.VisitDateIsNull.Value ? string.Empty : "NOT ")}NULL ");
             }
-            if (null != visitCardFilter.HasPreVisit)
+            if (null != visitCardFilter.IsDelivered)
             {
-                resultCommand.Append($" AND {(visitCardFilter.HasPreVisit.Value ? string.Empty : "NOT ")}(ISNULL({currentTable}.[NofFish], 0) = 0 OR CAST({currentTable}.[VisitDate] AS DATE) < CAST(GETDATE() AS DATE))");
+                resultCommand.Append($" AND {(visitCardFilter.IsDelivered.Value ? string.Empty : "NOT ")}(ISNULL({currentTable}.[NofFish], 0) = 0 OR CAST({currentTable}.[VisitDate] AS DATE) < CAST(GETDATE() AS DATE))");
             }
-            if (null != visitCardFilter.VisitDateMin)
-                resultCommand.Append(" AND CAST(" + currentTable + ".[VisitDate] AS DATE) >= " + visitCardFilter.VisitDateMin.ToMiladiDateTime());
-            if (null != visitCardFilter.VisitDateMax)
-                resultCommand.Append(" AND CAST(" + currentTable + ".[VisitDate] AS DATE) <= " + visitCardFilter.VisitDateMax.ToMiladiDateTime());
-            if (string.IsNullOrWhiteSpace(visitCardFilter.Title) == false)
-                resultCommand.Append(" AND " + currentTable + ".[Title] LIKE  " + visitCardFilter.Title.Trim().Replace("'", "''").AddPercentageForSearch());
-            if (null != visitCardFilter.VisitCardNoLike)
-                resultCommand.Append(" AND " + currentTable + ".[Visit_Card_No] LIKE  " + visitCardFilter.VisitCardNoLike.Value.ToString().AddPercentageForSearch());
-            if (visitCardFilter.DeliveryNo > 0)
-                resultCommand.Append(" AND " + currentTable + ".[Mehman_Card_No] =  " + visitCardFilter.DeliveryNo);
+            if (null != visitCardFilter.VisitDateFrom)
+                resultCommand.Append(" AND CAST(" + currentTable + ".[VisitDate] AS DATE) >= CAST(@VisitDateFrom AS DATE)");
+            if (null != visitCardFilter.VisitDateTo)
+                resultCommand.Append(" AND CAST(" + currentTable + ".[VisitDate] AS DATE) <= CAST(@VisitDateTo AS DATE)");
+            if (string.IsNullOrWhiteSpace(visitCardFilter.TitleLike) == false)
+                resultCommand.Append(" AND " + currentTable + ".[Title] LIKE  N'%' + LTRIM(RTRIM(@TitleLike)) + N'%'");
+            if (null != visitCardFilter.VisitCardNumberLike)
+                resultCommand.Append(" AND " + currentTable + ".[Visit_Card_No] LIKE  N'%' + CAST(@VisitCardNumberLike AS NVARCHAR(20)) + N'%'");
+            if (visitCardFilter.MehmanCard > 0)
+                resultCommand.Append(" AND " + currentTable + ".[Mehman_Card_No] =  " + visitCardFilter.MehmanCard);
             resultCommand.Append(" AND " + currentTable + ".[BranchCode] =  " + (visitCardFilter.BranchCode != 0 ? visitCardFilter.BranchCode : 0));
             return resultCommand.ToString();
         }
