@@ -32,8 +32,8 @@ namespace Dalnoro.Data.Shared
 		/// </summary>
 		internal static readonly Dictionary<VisitorSortEnumeration, string> SortExpressions = new Dictionary<VisitorSortEnumeration, string>()
 			{
-				{ VisitorSortEnumeration.SerialAsc, "vst.[Visit_Card_No]" },
-				{ VisitorSortEnumeration.IdAsc, "vst.[Id]" }
+				{ VisitorSortEnumeration.VisitCardNumber, "vst.[Visit_Card_No]" },
+				{ VisitorSortEnumeration.Id, "vst.[Id]" }
 			};
 		#endregion //SortExpressions
 
@@ -101,56 +101,56 @@ namespace Dalnoro.Data.Shared
 			{
 				// Title is normalized here in the same way AddVisitorParameters normalizes it
 				// before storing, so the LIKE below compares text in one form.
-				filter.Title = filter.Title.ToStandardPersian();
+				filter.TitleLike = filter.TitleLike.PersianCharsToUnicode();
 				// Each list filter is used only when it has at least one item. An empty list adds
 				// no condition rather than matching nothing.
 				if (CollectionHelper.IsCollectionNotNullOrEmpty<int>(filter.Ids))
 				{
-					var ids = string.Join(", ", filter.Ids.Select(x => x.ToSqlString()));
+					var ids = string.Join(", ", filter.Ids.Select(x => x.ToSqlValue()));
 					sb.Append($" AND {tableName}.[Id] IN  ( {ids} )");
 				}
 				if (filter.IssueDateFrom != null)
-					sb.Append($" AND CAST({tableName}.[IssueDate] AS DATE) >= {((DateTime)filter.IssueDateFrom).Date.ToSqlString()}");
+					sb.Append($" AND CAST({tableName}.[IssueDate] AS DATE) >= CAST(@IssueDateFrom AS DATE)");
 				if (filter.IssueDateTo != null)
-					sb.Append($" AND CAST({tableName}.[IssueDate] AS DATE) <= {((DateTime)filter.IssueDateTo).Date.ToSqlString()}");
-				if (CollectionHelper.IsCollectionNotNullOrEmpty<long>(filter.Serial))
+					sb.Append($" AND CAST({tableName}.[IssueDate] AS DATE) <= CAST(@IssueDateTo AS DATE)");
+				if (CollectionHelper.IsCollectionNotNullOrEmpty<long>(filter.VisitCardNumbers))
 				{
-					var serials = string.Join(", ", filter.Serial.Select(x => x.ToSqlString()));
+					var serials = string.Join(", ", filter.VisitCardNumbers.Select(x => x.ToSqlValue()));
 					sb.Append($" AND {tableName}.[Visit_Card_No] IN  ( {serials} )");
 				}
-				if (filter.StringSerial != null)
-					sb.Append($" AND {tableName}.[Visit_Card_No] LIKE  {String.Format("% {0} %", filter.StringSerial).ToSqlString()}");
-				if (CollectionHelper.IsCollectionNotNullOrEmpty<long>(filter.RefEmpNo))
+				if (filter.VisitCardNumberLike != null)
+					sb.Append($" AND {tableName}.[Visit_Card_No] LIKE  N'%' + CAST(@VisitCardNumberLike AS NVARCHAR(20)) + N'%'");
+				if (CollectionHelper.IsCollectionNotNullOrEmpty<long>(filter.EmployeeNumbers))
 				{
-					var empNos = string.Join(", ", filter.RefEmpNo.Select(x => x.ToSqlString()));
+					var empNos = string.Join(", ", filter.EmployeeNumbers.Select(x => x.ToSqlValue()));
 					sb.Append($" AND {tableName}.[Emp_No] IN  ( {empNos} )");
 				}
-				if (!string.IsNullOrWhiteSpace(filter.Title))
-					sb.Append($" AND {tableName}.[Title] LIKE  {String.Format("{0}%", filter.Title).ToSqlString()}");
-				if (CollectionHelper.IsCollectionNotNullOrEmpty<int>(filter.MealCode))
+				if (!string.IsNullOrWhiteSpace(filter.TitleLike))
+					sb.Append($" AND {tableName}.[Title] LIKE  @TitleLike + N'%'");
+				if (CollectionHelper.IsCollectionNotNullOrEmpty<int>(filter.MealCodes))
 				{
-					var mealCodes = string.Join(", ", filter.MealCode.Select(x => x.ToSqlString()));
+					var mealCodes = string.Join(", ", filter.MealCodes.Select(x => x.ToSqlValue()));
 					sb.Append($" AND {tableName}.[MealCode] IN  ( {mealCodes} )");
 				}
-				if (CollectionHelper.IsCollectionNotNullOrEmpty<int>(filter.RestCode))
+				if (CollectionHelper.IsCollectionNotNullOrEmpty<int>(filter.RestCodes))
 				{
-					var restCodes = string.Join(", ", filter.RestCode.Select(x => x.ToSqlString()));
+					var restCodes = string.Join(", ", filter.RestCodes.Select(x => x.ToSqlValue()));
 					sb.Append($" AND {tableName}.[RestCode] IN  ( {restCodes} )");
 				}
-				if (CollectionHelper.IsCollectionNotNullOrEmpty<int>(filter.TermNo))
+				if (CollectionHelper.IsCollectionNotNullOrEmpty<int>(filter.TermCodes))
 				{
-					var termNos = string.Join(", ", filter.TermNo.Select(x => x.ToSqlString()));
+					var termNos = string.Join(", ", filter.TermCodes.Select(x => x.ToSqlValue()));
 					sb.Append($" AND {tableName}.[TermNo] IN  ( {termNos} )");
 				}
-				if (filter.HasFish != null)
-					sb.Append($" AND {tableName}.[VisitDate] IS{((bool)filter.HasFish ? " " : " NOT ")}NULL ");
-				if (filter.FromVisitDate != null)
-					sb.Append($" AND CAST({tableName}.[VisitDate] AS DATE) >= {((DateTime)filter.FromVisitDate).Date.ToSqlString()}");
-				if (filter.ToVisitDate != null)
-					sb.Append($" AND CAST({tableName}.[VisitDate] AS DATE) <= {((DateTime)filter.ToVisitDate).Date.ToSqlString()}");
-				if (filter.Expired != null)
+				if (filter.VisitDateIsNull != null)
+					sb.Append($" AND {tableName}.[VisitDate] IS{((bool)filter.VisitDateIsNull ? " " : " NOT ")}NULL ");
+				if (filter.VisitDateFrom != null)
+					sb.Append($" AND CAST({tableName}.[VisitDate] AS DATE) >= CAST(@VisitDateFrom AS DATE)");
+				if (filter.VisitDateTo != null)
+					sb.Append($" AND CAST({tableName}.[VisitDate] AS DATE) <= CAST(@VisitDateTo AS DATE)");
+				if (filter.IsDelivered != null)
 				{
-					if ((bool)filter.Expired)
+					if ((bool)filter.IsDelivered)
 					{
 						// Expired means all issued receipts are delivered, or the visit day is
 						// before today. A null NofFish counts as 0, so NofFish = null with
@@ -168,9 +168,9 @@ namespace Dalnoro.Data.Shared
 						sb.Append($" AND NOT (ISNULL({tableName}.[NofFish], 0) = {tableName}.[Delivered] OR CAST({tableName}.[VisitDate] AS DATE) < CAST(GETDATE() AS DATE))");
 					}
 				}
-				if (CollectionHelper.IsCollectionNotNullOrEmpty<long>(filter.RefMhemanCardNo))
+				if (CollectionHelper.IsCollectionNotNullOrEmpty<long>(filter.Mehman_Card_No))
 				{
-					var mehmanCardNos = string.Join(", ", filter.RefMhemanCardNo.Select(x => x.ToSqlString()));
+					var mehmanCardNos = string.Join(", ", filter.Mehman_Card_No.Select(x => x.ToSqlValue()));
 					sb.Append($" AND {tableName}.[Mehman_Card_No] IN  ( {mehmanCardNos} )");
 				}
 			}
@@ -186,8 +186,8 @@ namespace Dalnoro.Data.Shared
 		/// </summary>
 		internal static void AddVisitorParameters(Visitor visitor)
 		{
-			visitor.Title = visitor.Title.ToStandardPersian();
-			visitor.Comment = visitor.Comment.ToStandardPersian();
+			visitor.Title = visitor.Title.PersianCharsToUnicode();
+			visitor.Comment = visitor.Comment.PersianCharsToUnicode();
 		}
 		#endregion //AddVisitorParameters
 
