@@ -17,15 +17,15 @@ namespace Dalnoro.Data.Shared
 
         public List<NewUserProfile> Search(PagingData<UserProfileFilter, UserProfileSortEnumeration> searchInfo)
         {
-            using (IDbConnection connection = GetConnection())
+            using (IDbConnection connection = _connectionFactory.GetConnection())
                 if (searchInfo != null)
                     return connection.Query<NewUserProfile>(string.Format(CommandSelect,
                         BuildWhereClause(searchInfo.Filter, "up"),
-                        GetOrderQuery(searchInfo, SortColumns, "")),
-                        searchInfo.Filter, commandType: CommandType.Text, commandTimeout: ConnectionTimeout).ToList();
+                        searchInfo.GetSortStatement(SortColumns, "")),
+                        searchInfo.Filter, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
                 else
                     return connection.Query<NewUserProfile>(string.Format(CommandSelect, string.Empty, string.Empty),
-                        null, commandType: CommandType.Text, commandTimeout: ConnectionTimeout).ToList();
+                        null, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
         }
 
         public int GetCount(PagingData<UserProfileFilter, UserProfileSortEnumeration> searchInfo)
@@ -35,15 +35,15 @@ namespace Dalnoro.Data.Shared
                 // The count uses the same WHERE builder and alias "up" as Search, which keeps the
                 // counts consistent with the search results.
                 string filterStr = BuildWhereClause(searchInfo.Filter, "up");
-                using (IDbConnection connection = GetConnection())
+                using (IDbConnection connection = _connectionFactory.GetConnection())
                     return connection.ExecuteScalar<int>(string.Format(CommandSelectCount, filterStr, string.Empty),
                         searchInfo.Filter,
-                        commandType: CommandType.Text, commandTimeout: ConnectionTimeout);
+                        commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
-            using (IDbConnection connection = GetConnection())
+            using (IDbConnection connection = _connectionFactory.GetConnection())
                 return connection.ExecuteScalar<int>(string.Format(CommandSelectCount, string.Empty, string.Empty),
                     null,
-                    commandType: CommandType.Text, commandTimeout: ConnectionTimeout);
+                    commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
         }
 
         public void Insert(List<NewUserProfile> entities)
@@ -54,8 +54,8 @@ namespace Dalnoro.Data.Shared
             foreach (var item in entities)
                 AddInsertParameters(item);
 
-            using (IDbConnection connection = GetConnection())
-                connection.Execute(CommandInsert, entities, commandType: CommandType.Text, commandTimeout: ConnectionTimeout);
+            using (IDbConnection connection = _connectionFactory.GetConnection())
+                connection.Execute(CommandInsert, entities, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
         }
 
         public void Update(List<NewUserProfile> entities)
@@ -65,29 +65,29 @@ namespace Dalnoro.Data.Shared
             foreach (var item in entities)
                 AddInsertParameters(item);
 
-            using (IDbConnection connection = GetConnection())
-                connection.Execute(CommandUpdate, entities, commandType: CommandType.Text, commandTimeout: ConnectionTimeout);
+            using (IDbConnection connection = _connectionFactory.GetConnection())
+                connection.Execute(CommandUpdate, entities, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
         }
 
         public void Delete(NewUserProfile entity)
         {
-            // A profile is identified only by the composite key of CustomerId, SubSystemID and
-            // UserProfileTypeID.
-            using (IDbConnection connection = GetConnection())
-                connection.Execute(CommandDelete, new { CustomerId = entity.CustomerId, SubSystemID = entity.SubSystemID, UserProfileTypeID = entity.UserProfileTypeID }, commandType: CommandType.Text, commandTimeout: ConnectionTimeout);
+            // A profile is identified only by the composite key of UserId, SettingCode and
+            // ApplicationId.
+            using (IDbConnection connection = _connectionFactory.GetConnection())
+                connection.Execute(CommandDelete, new { entity.UserId, entity.SettingCode, entity.ApplicationId }, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
         }
 
         #region Implementation of IUserProfileRepository
 
         public List<NewUserProfile> GetUserProfileByKey(List<NewUserProfile> entities)
         {
-            // Each key becomes CustomerId%SubSystemID%UserProfileTypeID, and the keys are joined
+            // Each key becomes UserId%SettingCode%ApplicationId, and the keys are joined
             // by commas into one string for the stored procedure, e.g. 5%2%1,7%2%3. An empty list
             // sends an empty string.
-            string customerIdString = string.Join(",", entities.Select(up => $"{up.CustomerId}%{up.SubSystemID}%{up.UserProfileTypeID}"));
-            using (IDbConnection connection = GetConnection())
+            string customerIdString = string.Join(",", entities.Select(up => $"{up.UserId}%{up.SettingCode}%{up.ApplicationId}"));
+            using (IDbConnection connection = _connectionFactory.GetConnection())
                 return connection.Query<NewUserProfile>(CommandProcedureSelectUserProfileByKey,
-                    new { CustomerIdsString = customerIdString }, commandTimeout: ConnectionTimeout,
+                    new { CustomerIdsString = customerIdString }, commandTimeout: _connectionFactory.GetCommandTimeout(),
                     commandType: CommandType.StoredProcedure)
                     .ToList();
         }
