@@ -1,7 +1,6 @@
 using System.Data.SqlClient;
 using Dapper;
 using JetBrains.Annotations;
-using Dalnoro.Common.Extensions;
 using Dalnoro.Data;
 using ServiceShared.EntityFrameworkBase;
 
