@@ -5,6 +5,10 @@ namespace ServiceShared.EntityFrameworkBase
     using System.Data.Entity.Validation;
     using System.Linq;
 
+    using Dalnoro.SharedConcepts.DalnoroDefinitions;
+
+    using ServiceShared.ServiceLayerShared;
+
     /// <summary>
     /// Entity Framework business object over one entity set of a DbContext. Insert, Update and
     /// Delete run the matching Before... hook first, so a derived class validates, stamps or
@@ -126,6 +130,14 @@ namespace ServiceShared.EntityFrameworkBase
             return this.Context.SaveChanges();
         }
 
+        /// <summary>
+        /// The connection string of the context, for queries run outside Entity Framework.
+        /// </summary>
+        protected string GetConnectionString()
+        {
+            return this.Context.Database.Connection.ConnectionString;
+        }
+
         #endregion
 
         #region Validation
@@ -148,6 +160,30 @@ namespace ServiceShared.EntityFrameworkBase
             throw new DbEntityValidationException(
                 string.Join("; ", validationResult.ValidationErrors.Select(e => e.PropertyName + ": " + e.ErrorMessage)),
                 new[] { validationResult });
+        }
+
+        /// <summary>
+        /// Runs the entity's validation rules and throws their errors, if any.
+        /// </summary>
+        protected void CheckBusinessLogicFully(TEntity entity)
+        {
+            this.ValidateManually(this.GetValidationErrors(entity));
+        }
+
+        /// <summary>
+        /// Runs the entity's validation rules on the given business object's context and throws their errors, if any.
+        /// </summary>
+        protected static void ValidateEntity(BaseBusinessObject<TEntity, TIdentifier> businessObject, TEntity entity)
+        {
+            businessObject.CheckBusinessLogicFully(entity);
+        }
+
+        /// <summary>
+        /// The validation exception for an entity argument the operation refuses, raised with the given status.
+        /// </summary>
+        protected static InputParameterValidationException EntityArgumentInvalid(OperationResultStatus status)
+        {
+            return new InputParameterValidationException(status);
         }
 
         #endregion

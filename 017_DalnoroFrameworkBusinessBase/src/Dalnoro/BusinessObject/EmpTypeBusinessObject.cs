@@ -1,10 +1,8 @@
-using Dalnoro.Common.Validation;
 using System.Collections.Generic;
 using System.Data.Entity;
 using System.Data.SqlClient;
 using System.Linq;
 using Dapper;
-using Dalnoro.SharedConcepts.DataAccess.Filtering;
 using ServiceShared;
 using ServiceShared.EntityFrameworkBase;
 using ServiceShared.ServiceLayerShared;

@@ -2,6 +2,7 @@ using System.Data.Entity;
 using JetBrains.Annotations;
 using Dalnoro.Data;
 using ServiceShared.EntityFrameworkBase;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
 {

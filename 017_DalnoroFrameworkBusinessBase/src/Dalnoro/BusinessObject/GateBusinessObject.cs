@@ -1,7 +1,5 @@
-using Dalnoro.Common.Validation;
 using System.Data.Entity;
 using Dapper;
-using Dalnoro.SharedConcepts.DataAccess.Filtering;
 using ServiceShared;
 using ServiceShared.EntityFrameworkBase;
 using ServiceShared.ServiceLayerShared;

@@ -1,4 +1,3 @@
-using Dalnoro.Common.Validation;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Entity;
@@ -6,7 +5,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using Dapper;
 using Dalnoro.ServiceShared.Dto.Shared;
-using Dalnoro.SharedConcepts.DataAccess.Filtering;
 using ServiceShared;
 using ServiceShared.EntityFrameworkBase;
 using ServiceShared.ServiceLayerShared;

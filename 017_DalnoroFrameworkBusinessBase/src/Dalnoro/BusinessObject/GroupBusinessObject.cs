@@ -1,11 +1,9 @@
-using Dalnoro.Common.Validation;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Entity;
 using System.Data.SqlClient;
 using System.Linq;
 using Dapper;
-using Dalnoro.SharedConcepts.DataAccess.Filtering;
 using ServiceShared;
 using ServiceShared.EntityFrameworkBase;
 using ServiceShared.ServiceLayerShared;

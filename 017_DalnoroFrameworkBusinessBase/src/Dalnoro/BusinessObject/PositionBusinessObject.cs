@@ -1,8 +1,6 @@
-using Dalnoro.Common.Validation;
 using System.Data.Entity;
 using Dapper;
 using Dalnoro.ServiceShared.Dto.Shared;
-using Dalnoro.SharedConcepts.DataAccess.Filtering;
 using ServiceShared;
 using ServiceShared.EntityFrameworkBase;
 using ServiceShared.ServiceLayerShared;
