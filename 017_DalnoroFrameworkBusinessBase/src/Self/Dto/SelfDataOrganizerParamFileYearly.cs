@@ -1,4 +1,5 @@
 using Dalnoro.Common;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using MD.PersianDateTime;
 
 namespace Dalnoro.Framework.BusinessBase.Self.Dto
@@ -34,7 +35,7 @@ namespace Dalnoro.Framework.BusinessBase.Self.Dto
             {
                 if (!_RamezanSDateStandardDatePersian.HasValue)
                 {
-                    _RamezanSDateStandardDatePersian = RamezanSDate.ToStandardDatePersian();
+                    _RamezanSDateStandardDatePersian = RamezanSDate.ToPersianDateTime();
                 }
 
                 return _RamezanSDateStandardDatePersian.Value;
@@ -56,7 +57,7 @@ namespace Dalnoro.Framework.BusinessBase.Self.Dto
             {
                 if (!_RamezanEDateStandardDatePersian.HasValue)
                 {
-                    _RamezanEDateStandardDatePersian = RamezanEDate.ToStandardDatePersian();
+                    _RamezanEDateStandardDatePersian = RamezanEDate.ToPersianDateTime();
                 }
 
                 return _RamezanEDateStandardDatePersian.Value;
@@ -83,7 +84,7 @@ namespace Dalnoro.Framework.BusinessBase.Self.Dto
                 if (!_RamezanSDateStandardDatePersian2.HasValue)
                 {
                     rSate2 = this.RamezanSDate2;
-                    _RamezanSDateStandardDatePersian2 = rSate2.Value.ToStandardDatePersian();
+                    _RamezanSDateStandardDatePersian2 = rSate2.Value.ToPersianDateTime();
                 }
 
                 return _RamezanSDateStandardDatePersian2.Value; 
@@ -110,7 +111,7 @@ namespace Dalnoro.Framework.BusinessBase.Self.Dto
                 if (!_RamezanEDateStandardDatePersian2.HasValue)
                 {
                     rEate2 = this.RamezanEDate2;
-                    _RamezanEDateStandardDatePersian2 = rEate2.Value.ToStandardDatePersian();
+                    _RamezanEDateStandardDatePersian2 = rEate2.Value.ToPersianDateTime();
                 }
 
                 return _RamezanEDateStandardDatePersian2.Value;
