@@ -7,6 +7,8 @@ namespace Dalnoro.Framework.BusinessBase.Self.PwBusinessObject
     using System.Data.SqlClient;
     using System.Linq;
     using Dapper;
+    using global::Dalnoro.Common;
+    using global::Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
     using Dto;
     using MD.PersianDateTime;
     #endregion
@@ -85,10 +87,10 @@ namespace Dalnoro.Framework.BusinessBase.Self.PwBusinessObject
             var startDateMiladi = startDatePersian.ToDateTime();
             // The bounds are passed as Shamsi values to match the converted columns. If
             // startDatePersian comes after endDatePersian, no row can satisfy the overlap test.
-            var startDateShamsi = startDateMiladi.ToShamsi();
+            var startDateShamsi = startDateMiladi.ConvertToIntPersianDate();
 
             var endDateMiladi = endDatePersian.ToDateTime();
-            var endDateShamsi = endDateMiladi.ToShamsi();
+            var endDateShamsi = endDateMiladi.ConvertToIntPersianDate();
             using (var conn = new SqlConnection(_context.Database.Connection.ConnectionString))
             {
                 // A null or empty card list means no type filter and selects the query without the
@@ -123,7 +125,7 @@ namespace Dalnoro.Framework.BusinessBase.Self.PwBusinessObject
             // The Date parameter is the Shamsi value of the given day, using the same conversion
             // as the search method.
             var dateMiladi = datePersian.ToDateTime();
-            var dateShamsi = dateMiladi.ToShamsi();
+            var dateShamsi = dateMiladi.ConvertToIntPersianDate();
 
             using (var conn = new SqlConnection(_context.Database.Connection.ConnectionString))
             {

@@ -7,6 +7,7 @@ namespace Dalnoro.Framework.BusinessBase.Self.PwBusinessObject
     using System.Collections.Generic;
     using Dapper;
     using System.Data;
+    using global::Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
     using global::Dalnoro.SharedConcepts.SelfDto;
     using Dto;
     #endregion
@@ -232,7 +233,7 @@ namespace Dalnoro.Framework.BusinessBase.Self.PwBusinessObject
                 // returned is mapped and the rest are discarded.
                 return conn.QueryFirstOrDefault<SelfDataOrganizerParamFileMonthly>(
                     ZaltaVelSelfParamFileBusinessObject.SqlSelectParamFileMonthlyDataOrganizerRelatedData,
-                    new { BranchCode = branchCode, YearMonthPersian = CalendarHelpers.GetYearMonthPersian(yearPersian, monthPersian) }, commandType: CommandType.Text,
+                    new { BranchCode = branchCode, YearMonthPersian = DalnoroDateAndTimeMethods.CombineYearMonth(yearPersian, monthPersian) }, commandType: CommandType.Text,
                     commandTimeout: Context.Database.CommandTimeout);
             }
         }

@@ -3,7 +3,6 @@ namespace Dalnoro.Framework.BusinessBase.Shared.BusinessObject
     using Dapper;
     using global::Dalnoro.Common;
     using global::Dalnoro.Data;
-    using global::Dalnoro.Framework.BusinessBase.Core.Authentication;
     using global::Dalnoro.Framework.BusinessBase.Shared.Dto;
     using System.Collections.Generic;
     using System.Data;
@@ -11,7 +10,6 @@ namespace Dalnoro.Framework.BusinessBase.Shared.BusinessObject
     using System.Data.SqlClient;
     using System.Linq;
     using System.Text;
-    using Utility;
 
     public class SharedParamFileBusinessObject : SharedBaseBusinessObject
     {
@@ -221,7 +219,7 @@ namespace Dalnoro.Framework.BusinessBase.Shared.BusinessObject
             // The branch code is passed twice so that it lands in {1}.
             string query = string.Format(updateBranchLogoQuery, entity.BranchCode, entity.BranchCode);
 
-            int result = Connection.ExecuteXNonQuery(query, entity, commandType: CommandType.Text);
+            int result = Connection.Execute(query, entity, commandType: CommandType.Text);
         }
 
         /// <summary>
@@ -237,7 +235,7 @@ namespace Dalnoro.Framework.BusinessBase.Shared.BusinessObject
         {
             string query = string.Format(updateHoldingLogoQuery, entity.HoldingLogoBytes);
 
-            int result = Connection.ExecuteXNonQuery(query, entity, commandType: CommandType.Text);
+            int result = Connection.Execute(query, entity, commandType: CommandType.Text);
         }
 
         #region Base
