@@ -1,0 +1,41 @@
+using System;
+using System.Linq;
+using System.Linq.Expressions;
+using Dalnoro.Business.Dalnoro.EntityComponents;
+using Dalnoro.Common.Predicate;
+using Dalnoro.Data;
+using Xunit;
+
+namespace Dalnoro.Tests.Dalnoro007
+{
+    public class UtilityComponentTests
+    {
+        private static readonly Employee[] Employees =
+        {
+            new Employee { Emp_No = 1, Emp_Type = 1 },
+            new Employee { Emp_No = 2, Emp_Type = 3 },
+            new Employee { Emp_No = 9, Emp_Type = 1 },
+        };
+
+        [Fact]
+        public void NotHourlyFilterDropsHourlyContractsOnTopOfTheCallersCondition()
+        {
+            var builder = new ServicePredicateBuilder<Employee> { Criteria = Criteria<Employee>.True() };
+            UtilityComponent.ApplyNotHourlyWork(builder);
+            Assert.Equal(new[] { 1, 9 }, Employees.Where(builder.Criteria.ToExpression().Compile()).Select(e => e.Emp_No));
+
+            Expression<Func<Employee, bool>> firstFour = e => e.Emp_No < 5;
+            Assert.Equal(new[] { 1 }, Employees.Where(UtilityComponent.ApplyNotHourlyWork(firstFour).Compile()).Select(e => e.Emp_No));
+            // No condition from the caller gives no filter at all.
+            Assert.Null(UtilityComponent.ApplyNotHourlyWork((Expression<Func<Employee, bool>>)null));
+        }
+
+        [Fact]
+        public void GuestFiltersSplitSelfEmployeesOnIsMehman()
+        {
+            var people = new[] { new SelfEmployee { Emp_No = 1, IsMehman = true }, new SelfEmployee { Emp_No = 2, IsMehman = false } };
+            Assert.Equal(new[] { 2 }, people.Where(UtilityComponent.ApplyIsNotMehman(e => e.Emp_No > 0).Compile()).Select(e => e.Emp_No));
+            Assert.Equal(new[] { 1 }, people.Where(UtilityComponent.ApplyIsMehman(e => e.Emp_No > 0).Compile()).Select(e => e.Emp_No));
+        }
+    }
+}
