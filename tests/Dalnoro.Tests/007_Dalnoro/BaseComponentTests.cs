@@ -11,9 +11,11 @@ namespace Dalnoro.Tests.Dalnoro007
         [Fact]
         public void EachContextAccessorPutsItsOwnCommandTimeoutOnTheOneSharedContext()
         {
+            TestAppConfig.Use();
             using (var context = new DalnoroEntities())
             using (var component = new BaseComponent(context, new SharedParameters()))
             {
+                Assert.Equal(300, DalnoroSettingAndConfigurationManager.CommandTimeoutForLongOperation);
                 Assert.Equal(DalnoroSettingAndConfigurationManager.CommandTimeoutForLongOperation,
                     component.DatabaseEntitiesForLongOperation.Database.CommandTimeout);
                 Assert.Equal(DalnoroSettingAndConfigurationManager.CommandTimeoutForVeryLongOperation,
