@@ -97,7 +97,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             short? shiftRowNumber;
             // ShiftRowNumber is tied to the card number. Only CardNumber1 may carry a shift row,
             // and CardNumber1 must carry one. Any other card number with a shift row fails here.
-            if (requestInformation.CardNumber != (int)CardNumberEnumeration.CardNumber1)
+            if (requestInformation.Type != (int)CardNumberEnumeration.CardNumber1)
             {
                 shiftRowNumber = requestInformation.ShiftRowNumber;
                 if (shiftRowNumber.HasValue)
@@ -111,7 +111,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     return operationResultStatuses2;
                 }
             }
-            if (requestInformation.CardNumber == (int)CardNumberEnumeration.CardNumber1)
+            if (requestInformation.Type == (int)CardNumberEnumeration.CardNumber1)
             {
                 shiftRowNumber = requestInformation.ShiftRowNumber;
                 if (!shiftRowNumber.HasValue)
@@ -170,7 +170,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 operationResultStatuses6.Add(OperationResultStatus.Mor_Mam_BranchConfigCache_IsNull);
                 return operationResultStatuses6;
             }
-            if (requestInformation.CardNumber == (int)CardNumberEnumeration.CardNumber2)
+            if (requestInformation.Type == (int)CardNumberEnumeration.CardNumber2)
             {
                 // For CardNumber2, Time must be at least the branch minimum daily work time. For
                 // example, a minimum of 420 with Time 400 fails, while Time 420 passes.
@@ -186,7 +186,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 }
             }
             OperationResultStatus operationResultStatus;
-            if ((int)CardNumberEnumeration.CardNumber3 == requestInformation.CardNumber)
+            if ((int)CardNumberEnumeration.CardNumber3 == requestInformation.Type)
             {
                 // CardNumber3 gets an extra check from the two-argument ValidateMorMam overload.
                 // Any result other than None is treated as a failure.
@@ -222,7 +222,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
             // The detail text gathers the field and message of every error plus the EmployeeID. It
             // is only attached to the exception, and the returned list does not carry it.
-            errorMessageList = errorMessageList.AppendLine(string.Concat("turning invalid model to json object [Json Object : ", requestInformation.EmployeeID));
+            errorMessageList = errorMessageList.AppendLine(string.Concat("turning invalid model to json object [Json Object : ", requestInformation.Emp_No));
             if (throwExceptionOnFailure)
             {
                 throw new OperationResultStatusWithDetailException(operationResultStatuses, errorMessageList.ToString());
@@ -239,7 +239,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (cardNumbers != null)
             {
-                if (cardNumbers.All<CardNumberEnumeration>((CardNumberEnumeration a) => (int)a != requestInformation.CardNumber))
+                if (cardNumbers.All<CardNumberEnumeration>((CardNumberEnumeration a) => (int)a != requestInformation.Type))
                 {
                     if (throwExceptionOnFailure)
                     {
@@ -249,7 +249,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     operationResultStatuses1.Add(OperationResultStatus.Mor_Mam_CardNumberEnumeration_Can_Not_Be_None);
                     return operationResultStatuses1;
                 }
-                int employeeId = requestInformation.EmployeeID;
+                int employeeId = requestInformation.Emp_No;
                 int time = requestInformation.Time;
                 int? count = requestInformation.Count;
                 // A non-null value from GetShiftValue is treated as a conflict and fails
@@ -288,7 +288,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     operationResultStatuses1.Add(OperationResultStatus.Mor_Mam_CardNumberEnumeration_Can_Not_Be_None);
                     return operationResultStatuses1;
                 }
-                int employeeId = requestInformation.EmployeeID;
+                int employeeId = requestInformation.Emp_No;
                 int time = requestInformation.Time;
                 int? count = requestInformation.Count;
                 long? shiftValue = GetShiftValue(employeeId, time, count.Value, requestInformation.GetDayWorkCount(), true);

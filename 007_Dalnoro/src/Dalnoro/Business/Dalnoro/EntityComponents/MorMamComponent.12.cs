@@ -39,12 +39,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             // Only CheckIn, CheckOut, BeforeCheckOut and BeforeCheckIn are accepted; any other
             // value, including an unset one, throws.
-            if (mor_Mam.IncType != IncTypeEnumeration.CheckIn)
+            if (mor_Mam.Inc_Type != IncTypeEnumeration.CheckIn)
             {
-                if (mor_Mam.IncType != IncTypeEnumeration.CheckOut)
+                if (mor_Mam.Inc_Type != IncTypeEnumeration.CheckOut)
                 {
-                    if ((int)mor_Mam.IncType != (int)IncTypeEnumeration.BeforeCheckOut &&
-                        (int)mor_Mam.IncType != (int)IncTypeEnumeration.BeforeCheckIn)
+                    if ((int)mor_Mam.Inc_Type != (int)IncTypeEnumeration.BeforeCheckOut &&
+                        (int)mor_Mam.Inc_Type != (int)IncTypeEnumeration.BeforeCheckIn)
                     {
                         // The same status code covers both a missing and an unknown in/out type.
                         throw new DomainConstraintException((int)OperationResultStatus.MorMamIncTypeCannotBeNull);

@@ -20,30 +20,30 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             using (var workingProgramComponent = new ParamFileComponent(CurrentFinancialYear, SharedParameter))
             {
-                PersianDateTime start = GetYearStartDate(mam.Date.Year);
-                PersianDateTime end = GetYearEndDate(mam.Date.Year);
+                PersianDateTime start = GetYearStartDate(mam.S_DateStandardDatePersian.Year);
+                PersianDateTime end = GetYearEndDate(mam.S_DateStandardDatePersian.Year);
 
                 // A record that starts and ends in the same month needs one yearly check and one
                 // monthly check. Every other shape falls through to the cross-year and per-month
                 // checks below.
-                if (mam.Date.Year == mam.ToDate.Value.Year && mam.Date.Month == mam.ToDate.Value.Month)
+                if (mam.S_DateStandardDatePersian.Year == mam.E_DateStandardDatePersian.Value.Year && mam.S_DateStandardDatePersian.Month == mam.E_DateStandardDatePersian.Value.Month)
                 {
-                    PersianDateTime monthStart = new PersianDateTime(mam.Date.Year, mam.Date.Month, 1);
-                    PersianDateTime monthEnd = new PersianDateTime(mam.Date.Year, mam.Date.Month, GetMonthDayCount(mam.Date.Year, mam.Date.Month));
+                    PersianDateTime monthStart = new PersianDateTime(mam.S_DateStandardDatePersian.Year, mam.S_DateStandardDatePersian.Month, 1);
+                    PersianDateTime monthEnd = new PersianDateTime(mam.S_DateStandardDatePersian.Year, mam.S_DateStandardDatePersian.Month, GetMonthDayCount(mam.S_DateStandardDatePersian.Year, mam.S_DateStandardDatePersian.Month));
 
                     List<int> ids = new List<int>();
-                    ids.Add(mam.EmployeeID);
+                    ids.Add(mam.Emp_No);
 
                     List<int> types = new List<int>();
                     types.Add(mam.MamPerTypeID.Value);
                     List<Mor_Mam> oldMams = GetMorMamByPeriod(ids, types, start, end);
 
-                    List<Mor_Mam> monthMams = oldMams.Where(a => a.Date >= monthStart && a.Date <= monthEnd).ToList();
+                    List<Mor_Mam> monthMams = oldMams.Where(a => a.S_DateStandardDatePersian >= monthStart && a.S_DateStandardDatePersian <= monthEnd).ToList();
                     // The record being validated is dropped from both lists and then added back,
                     // so an edited record is counted once with its new dates instead of alongside
                     // its stored copy. A new record has no match and is simply added.
-                    monthMams.RemoveAll(a => a.MorMamID == mam.MorMamID);
-                    oldMams.RemoveAll(a => a.MorMamID == mam.MorMamID);
+                    monthMams.RemoveAll(a => a.RefNumber == mam.RefNumber);
+                    oldMams.RemoveAll(a => a.RefNumber == mam.RefNumber);
                     monthMams.Add(mam);
                     oldMams.Add(mam);
 
@@ -59,7 +59,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // validation cannot compare limits and returns a dedicated status instead of
                     // passing.
                     ParamFileYearlyCache cmps = workingProgramComponent
-                            .LoadNearestParamFileCachesByYear(param_2, mam.Date.Year).FirstOrDefault();
+                            .LoadNearestParamFileCachesByYear(param_2, mam.S_DateStandardDatePersian.Year).FirstOrDefault();
 
                     if (cmps == null)
                     {
@@ -86,25 +86,25 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                 // A record crossing into the next year is checked against each year's limit. Each
                 // year's records are counted only within that year's bounds.
-                if (mam.Date.Year != mam.ToDate.Value.Year)
+                if (mam.S_DateStandardDatePersian.Year != mam.E_DateStandardDatePersian.Value.Year)
                 {
-                    if (mam.Date.Year - mam.ToDate.Value.Year > 1)
+                    if (mam.S_DateStandardDatePersian.Year - mam.E_DateStandardDatePersian.Value.Year > 1)
                     {
                         return DalnoroDefinitions.OperationResultStatus.MorMam_HasLeaveCapacityByParam_YearRangeExceeded;
                     }
 
-                    PersianDateTime nextStart = GetYearStartDate(mam.ToDate.Value.Year);
-                    PersianDateTime nextEnd = GetYearEndDate(mam.ToDate.Value.Year);
+                    PersianDateTime nextStart = GetYearStartDate(mam.E_DateStandardDatePersian.Value.Year);
+                    PersianDateTime nextEnd = GetYearEndDate(mam.E_DateStandardDatePersian.Value.Year);
 
                     List<int> ids_3 = new List<int>();
-                    ids_3.Add(mam.EmployeeID);
+                    ids_3.Add(mam.Emp_No);
 
                     List<int> types_3 = new List<int>();
                     types_3.Add(mam.MamPerTypeID.Value);
                     List<Mor_Mam> nextYearMams = GetMorMamByPeriod(ids_3, types_3, nextStart, nextEnd);
 
                     List<int> ids_4 = new List<int>();
-                    ids_4.Add(mam.EmployeeID);
+                    ids_4.Add(mam.Emp_No);
 
                     List<int> types_4 = new List<int>();
                     types_4.Add(mam.MamPerTypeID.Value);
@@ -128,7 +128,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // The next year may use a different parameter row, so its limit is loaded
                     // separately. If either year has no row, validation stops.
                     ParamFileYearlyCache cmpn = workingProgramComponent
-                                .LoadNearestParamFileCachesByYear(param_4, mam.ToDate.Value.Year).FirstOrDefault();
+                                .LoadNearestParamFileCachesByYear(param_4, mam.E_DateStandardDatePersian.Value.Year).FirstOrDefault();
                     if (cmpn == null)
                     {
                         return DalnoroDefinitions.OperationResultStatus.MorMam_HasLeaveCapacityByParam_YearlyRowNotHaveRecords;
@@ -137,8 +137,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                     // The same remove-then-add step as the single-month case keeps an edited
                     // record from being counted twice in either year.
-                    nextYearMams.RemoveAll(a => a.MorMamID == mam.MorMamID);
-                    yearMams.RemoveAll(a => a.MorMamID == mam.MorMamID);
+                    nextYearMams.RemoveAll(a => a.RefNumber == mam.RefNumber);
+                    yearMams.RemoveAll(a => a.RefNumber == mam.RefNumber);
                     yearMams.Add(mam);
                     nextYearMams.Add(mam);
 
@@ -160,12 +160,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // The fetch window runs from the first day of the start month to the last day of
                 // the end month. This makes every month the loop visits fully covered by the
                 // fetched records.
-                PersianDateTime firstMonthStart = new PersianDateTime(mam.Date.Year, mam.Date.Month, 1);
-                PersianDateTime lastMonthEnd = new PersianDateTime(mam.ToDate.Value.Year, mam.ToDate.Value.Month,
-                    GetMonthDayCount(mam.ToDate.Value.Year, mam.ToDate.Value.Month));
+                PersianDateTime firstMonthStart = new PersianDateTime(mam.S_DateStandardDatePersian.Year, mam.S_DateStandardDatePersian.Month, 1);
+                PersianDateTime lastMonthEnd = new PersianDateTime(mam.E_DateStandardDatePersian.Value.Year, mam.E_DateStandardDatePersian.Value.Month,
+                    GetMonthDayCount(mam.E_DateStandardDatePersian.Value.Year, mam.E_DateStandardDatePersian.Value.Month));
 
                 List<int> ids_5 = new List<int>();
-                ids_5.Add(mam.EmployeeID);
+                ids_5.Add(mam.Emp_No);
 
                 List<int> types_5 = new List<int>();
                 types_5.Add(mam.MamPerTypeID.Value);
@@ -173,13 +173,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                 // Removing and re-adding the record here gives every monthly total the new version
                 // of an edited record.
-                periodMams.RemoveAll(a => a.MorMamID == mam.MorMamID);
+                periodMams.RemoveAll(a => a.RefNumber == mam.RefNumber);
                 periodMams.Add(mam);
 
                 // The loop steps a month at a time from the record's start date up to the end of
                 // its last month. A record from 1402/11/20 to 1403/01/05 checks months 11 and 12
                 // of 1402 and month 1 of 1403.
-                for (PersianDateTime month = new PersianDateTime(mam.Date.Year, mam.Date.Month, mam.Date.Day); month <= lastMonthEnd; month = month.AddMonths(1))
+                for (PersianDateTime month = new PersianDateTime(mam.S_DateStandardDatePersian.Year, mam.S_DateStandardDatePersian.Month, mam.S_DateStandardDatePersian.Day); month <= lastMonthEnd; month = month.AddMonths(1))
                 {
                     PersianDateTime monthStart = new PersianDateTime(month.Year, month.Month, 1);
                     PersianDateTime monthEnd = new PersianDateTime(month.Year, month.Month, GetMonthDayCount(month.Year, month.Month));

@@ -72,7 +72,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (changedMorMam.E_Date.HasValue)
                 changedMorMam.E_DateStandard = changedMorMam.E_Date.Value.ToStandardDateTime();
 
-            changedMorMam.LastModifiedDate = DateTime.Now;
+            changedMorMam.LastModifyDate = DateTime.Now;
             var dalnoroLoginUserJsonPartyId = this.DalnoroLoginUserJson.DalnoroPartyId;
             // Value throws InvalidOperationException when the logged-in user has no party id, so
             // the record is not stamped in that case.
@@ -94,7 +94,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             // Only non-daily, non-hourly records get a half-day subtype from the start time. A
             // start exactly at MidDayTime counts as the second half.
-            if (newMorMam.IncType != IncTypeEnumeration.Daily && newMorMam.IncType != IncTypeEnumeration.Hourly)
+            if (newMorMam.Inc_Type != IncTypeEnumeration.Daily && newMorMam.Inc_Type != IncTypeEnumeration.Hourly)
             {
                 if (newMorMam.S_Time >= AttendanceTimes.MidDayTime)
                     newMorMam.Inc_Type = (short) IncTypeEnumeration.SecondHalf;
@@ -103,7 +103,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
 
             newMorMam.S_DateStandard = newMorMam.S_Date.ToStandardDateTime();
-            newMorMam.LastModifiedDate = DateTime.Now;
+            newMorMam.LastModifyDate = DateTime.Now;
             var dalnoroLoginUserJsonPartyId = this.DalnoroLoginUserJson.DalnoroPartyId;
             // Value throws when the logged-in user has no party id.
             newMorMam.DalnoroPartyId = dalnoroLoginUserJsonPartyId.Value;

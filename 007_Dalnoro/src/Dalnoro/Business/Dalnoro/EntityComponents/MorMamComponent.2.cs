@@ -84,7 +84,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // First throws if GetEmployeeByEmpNo returned no employee for this Emp_No.
                     var empCache = _employee_list.First(i => i.Emp_No == item.Emp_No);
                     this.SetInclinationIdAndKasrCode(item, empCache.Branch_Code, _paramFileComponent);
-                    item.User_ID = _user.ID;
+                    item.UserId = _user.ID;
                     businessObject.SetValuesForCreateEntityFromBaseTable(item);
 
                     _logMorMamBusinessObject.AddLog(item, DalnoroDefinitions.ChangeTypesForLog.Insert);

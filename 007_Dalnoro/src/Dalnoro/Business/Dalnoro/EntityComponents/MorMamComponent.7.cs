@@ -32,7 +32,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             using (var accountComponent = new AccountComponent(Database, SharedParameter))
             {
                 var employeeCache = ced.GetEmployeeCache(
-                    morMamList.Select(i => i.EmployeeId).Distinct().ToList());
+                    morMamList.Select(i => i.Emp_No).Distinct().ToList());
 
                 var wdList = new List<WorkDataEmployeeWorkInfo>();
                 var rtmMorMamList = morMamList.Where(i => i.MorMamReasonTypeId ==
@@ -71,7 +71,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                     // The cache was built from this same list's employee ids, so a match is
                     // expected for every record.
-                    var employeeData = employeeCache.First(i => i.EmployeeId == morMam.EmployeeId);
+                    var employeeData = employeeCache.First(i => i.EmployeeId == morMam.Emp_No);
 
                     var statuses = ValidateMorMam(morMam, employeeData.ReferenceMonthId,
                         paramFileComponent, doInTransaction);
@@ -100,7 +100,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // This duplicate check looks only inside this batch. Two records for the same
                     // employee and start date see each other, so both are rejected, not just the
                     // second.
-                    if (morMamList.Any(i => i != morMam && i.EmployeeId == morMam.EmployeeId &&
+                    if (morMamList.Any(i => i != morMam && i.Emp_No == morMam.Emp_No &&
                         i.StartDate == morMam.StartDate))
                     {
                         if (doInTransaction)
@@ -114,13 +114,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     {
                         // wdList is filled only for shift-reason records. A Modify record with
                         // another reason finds no work info here and is rejected.
-                        var wd = wdList.FirstOrDefault(i => i.EmployeeId == morMam.EmployeeId &&
+                        var wd = wdList.FirstOrDefault(i => i.EmployeeId == morMam.Emp_No &&
                             i.CurrentProfile.EmployeeStatusTypeId == (int)EmployeeStatusEnumeration.Active);
                         if (wd == null)
                         {
                             if (doInTransaction)
                                 throw new InputParameterValidationException(OperationResultStatus.NotFoundMorMamMinDate,
-                                    "پرسنل " + morMam.EmployeeId + " فاقد سابقه فعالیت می باشد.");
+                                    "پرسنل " + morMam.Emp_No + " فاقد سابقه فعالیت می باشد.");
                             else 
                                 result.UnsavedMorMamList.Add(morMam);
                             continue;
@@ -157,10 +157,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                     var tmpMorMam = new Mor_Mam
                     {
-                        EmployeeId = morMam.EmployeeId,
+                        Emp_No = morMam.Emp_No,
                         MorMamReasonTypeId = morMam.MorMamReasonTypeId,
-                        Date = morMam.Date,
-                        CardNumber = morMam.CardNumber,
+                        S_DateStandardDatePersian = morMam.S_DateStandardDatePersian,
+                        Type = morMam.Type,
                         EventDay = morMam.EventDay,
                         TotalTime = morMam.TotalTime,
                         DtmF01 = morMam.DtmF01,
@@ -186,10 +186,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         HostName = string.Empty,
                         LogInDate = currentDate,
                         OperationTypeId = (short)OperationTypeEnumeration.Save,
-                        EmployeeId = morMam.EmployeeId,
+                        EmployeeId = morMam.Emp_No,
                         MorMamReasonTypeId = morMam.MorMamReasonTypeId,
-                        Date = morMam.Date,
-                        CardNumber = morMam.CardNumber,
+                        Date = morMam.S_DateStandardDatePersian,
+                        CardNumber = morMam.Type,
                         EventDay = morMam.EventDay,
                         TotalTime = morMam.TotalTime,
                         DtmF01 = morMam.DtmF01,

@@ -116,7 +116,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                             // PersianToDate.Value throws when the daily record has no end date, so
                             // callers must supply one on this path.
-                            using (var organizer = new DataOrganizer(empStatus, entity.PersianFromDate, entity.PersianToDate.Value, SharedParameter, false))
+                            using (var organizer = new DataOrganizer(empStatus, entity.S_DateStandardDatePersian, entity.E_DateStandardDatePersian.Value, SharedParameter, false))
                             {
                                 organizer.Organize();
                                 // First() throws if the organizer produced no work info for the
@@ -126,14 +126,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                 // CalculateTotalTime yields hours here, converted to minutes; for
                                 // example 16 hours gives Durati_M of 960. The cast truncates any
                                 // fractional hour before multiplying.
-                                oldEntity.Durati_M = (int)CalculateTotalTime(MorMamTypeForCalculateTime.Daily, entity.PersianFromDate, entity.PersianToDate.Value, work) * 60;
+                                oldEntity.Durati_M = (int)CalculateTotalTime(MorMamTypeForCalculateTime.Daily, entity.S_DateStandardDatePersian, entity.E_DateStandardDatePersian.Value, work) * 60;
                                 oldEntity.Day_Count = Convert.ToInt32(oldEntity.Durati_D);
                             }
                         }
                         else
                         {
-                            var startDay = entity.PersianFromDate.Date;
-                            var endDate = entity.PersianToDate.Value;
+                            var startDay = entity.S_DateStandardDatePersian.Date;
+                            var endDate = entity.E_DateStandardDatePersian.Value;
                             oldEntity.Day_Count = PersianDateHelper.GetDayCount(startDay, endDate.Date);
                             oldEntity.Durati_M = oldEntity.TotalMinutes;
                             // Hour_Part is cleared on this path so no partial-hour value survives
