@@ -67,9 +67,9 @@ namespace Dalnoro.Business.Shared.Cache
 
         public bool IsHourlyContract
         {
-            // True only when the stored Gender byte equals
-            // DalnoroCommonDefinitions.WorkerContract.Hourly; no other field affects the result.
-            get { return Gender == DalnoroCommonDefinitions.WorkerContract.Hourly; }
+            // The rule of the Employee row this entry caches: only an Emp_Type of the hour-contract
+            // insurance type counts as hourly.
+            get { return Emp_Type == (int)EmpTypeInsuranceTypeEnumeration.CardToCardHourContract; }
         }
 
         #endregion
