@@ -1,6 +1,5 @@
 using System.Data.Entity;
 using System.Linq.Expressions;
-using Dalnoro.ExternalResources;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 
 namespace Singletons
