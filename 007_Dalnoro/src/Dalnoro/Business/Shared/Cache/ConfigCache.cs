@@ -4,8 +4,9 @@ using Dalnoro.Data;
 namespace Dalnoro.Business.Shared.Cache
 {
     /// <summary>
-    /// The system configuration row (DalnoroConfig) as the service holds it; ConfigCacheUpdater
-    /// reloads it on the cache update scheduler. Null until the first load finds a row.
+    /// The system configuration row (DalnoroConfig) as the service holds it: loaded on the first
+    /// read, then reloaded by ConfigCacheUpdater on the cache update scheduler. Null when the table
+    /// holds no row.
     /// </summary>
     public sealed class ConfigCache
     {
@@ -20,14 +21,25 @@ namespace Dalnoro.Business.Shared.Cache
             get { return instance; }
         }
 
-        public SystemConfigCache DalnoroConfiguration { get; private set; }
+        private SystemConfigCache _dalnoroConfiguration;
+        private bool _loaded;
+
+        public SystemConfigCache DalnoroConfiguration
+        {
+            get
+            {
+                if (!_loaded) Reload();
+                return _dalnoroConfiguration;
+            }
+        }
 
         public void Reload()
         {
             using (var context = new DalnoroEntities())
             {
                 var config = context.DalnoroConfigs.AsNoTracking().OrderBy(c => c.Id).FirstOrDefault();
-                DalnoroConfiguration = config == null ? null : ToSystemConfigCache(config);
+                _dalnoroConfiguration = config == null ? null : ToSystemConfigCache(config);
+                _loaded = true;
             }
         }
 
