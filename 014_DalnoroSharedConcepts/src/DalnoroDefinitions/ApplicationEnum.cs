@@ -63,6 +63,12 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         Reporting = 0x4000,
 
         [EnumMember]
-        Smart = 0x8000
+        Smart = 0x8000,
+
+        [EnumMember]
+        Rah = 0x10000,
+
+        [EnumMember]
+        Full = 0x20000
     }
 }
