@@ -91,6 +91,15 @@ namespace Dalnoro.Report.DtoReports
             set { _FromGroup = value; }
         }
 
+        /// <summary>
+        /// The title of the group the employee moved from, the report's FromGroupTitle column; empty
+        /// for the first move in the range.
+        /// </summary>
+        public string FromGroupTitle
+        {
+            get { return _FromGroup == null ? string.Empty : _FromGroup.Title; }
+        }
+
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _Count;
         public int Count
