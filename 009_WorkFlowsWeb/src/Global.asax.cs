@@ -1,4 +1,5 @@
 using Dalnoro.SharedConcepts;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System;
 using System.Web;
 using System.Web.Security;
@@ -25,7 +26,7 @@ namespace WorkFlows.Web
             BaseService.MaxRenderPageSize = int.MaxValue;
 
             // Sets the application identifier for the shared report services.
-            BaseService.Application = DalnoroDefinitions.ApplicationEnum.WE;
+            BaseService.Application = DalnoroDefinitions.ApplicationEnum.WebWorkflow;
         }
 
         protected void Session_Start(object sender, EventArgs e)
