@@ -119,9 +119,9 @@ namespace WorkFlows.SqlDal
                                    " و ساعت " + request.StartHour.ToTimeFormat();
                     // Duration is added only when it is positive, so a zero duration shows just
                     // the start time.
-                    if (request.Duration.ToInt32() > 0)
+                    if (request.Duration.CastInt() > 0)
                     {
-                        requestInfo += " به مدت " + request.Duration.ToTimeFormat() + " ";
+                        requestInfo += " به مدت " + request.Duration.CastInt().ToTimeFormat() + " ";
                     }
                     break;
                 case ActionEnum.OverTime:
@@ -130,7 +130,7 @@ namespace WorkFlows.SqlDal
                     requestInfo = string.Format("درخواست اضافه کار به شماره {0} توسط {1} در تاریخ {2} به مدت {3} ساعت ",
                         request.RequestId, nameFamily,
                         ShDate.ReverseDate(ShDate.DateToStr(request.StartDate)),
-                        request.Duration.ToTimeFormat());
+                        request.Duration.CastInt().ToTimeFormat());
                     break;
 
             }
@@ -188,7 +188,7 @@ namespace WorkFlows.SqlDal
                 accessInfoStatus = "ارجاع گردید";
             }
 
-            string body = ((Gender) request.Gender == Gender.Male ? "جناب آقای" : "سرکار خانم") + " " + request.FullName;
+            string body = ((GenderEnumeration) request.Gender == GenderEnumeration.Male ? "جناب آقای" : "سرکار خانم") + " " + request.FullName;
             body += "<br/> با سلام و احترام <br/>";
             body += GetRequestInfoForEmail(request, accessInfoStatus);
             if (isForbiddenAccess)
@@ -220,7 +220,7 @@ namespace WorkFlows.SqlDal
 
 
             string persianBody = "جناب آقای " + managerInfo.NameFamily;
-            if (manaagrGender == (byte)Gender.Female)
+            if (manaagrGender == (byte)GenderEnumeration.Female)
             {
                 persianBody = "سرکار خانم " + request.ManagerName;
             }
@@ -251,7 +251,7 @@ namespace WorkFlows.SqlDal
 
             string smsStatus, subject;
             string delimiter = Environment.NewLine;
-            string gender = (Gender)request.Gender == Gender.Male ? "جناب آقای" : "سرکار خانم";
+            string gender = (GenderEnumeration)request.Gender == GenderEnumeration.Male ? "جناب آقای" : "سرکار خانم";
 
             switch ((AcceptCodeEnum)acceptCode)
             {
@@ -519,7 +519,7 @@ namespace WorkFlows.SqlDal
                 param.UserSerial = CurrentUserInfo.UserId;
                 param.Username = CurrentUserInfo.Username;
             }
-            param.ApplicationType = ApplicationEnum.WorkFlows;
+            param.ApplicationType = ApplicationEnum.WebWorkflow;
 
             return param;
 

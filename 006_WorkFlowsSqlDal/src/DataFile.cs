@@ -61,7 +61,7 @@ namespace WorkFlows.SqlDal
         /// </summary>
         public DtoDataFile FindNearDataFile(int empNo, DateTime date, int startTime)
         {
-            int startTimeInMinutes = startTime.ConvertTimeDurationToMinutes();
+            int startTimeInMinutes = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(startTime);
 
             var criteria = Criteria<DtoWorkflowEmployeeSummaryInformation>.True()
                .And(c => c.Emp_No, OperatorEnum.Equal, empNo);

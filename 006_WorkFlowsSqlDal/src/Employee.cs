@@ -71,7 +71,7 @@ namespace WorkFlows.SqlDal
         public DtoWorkflowEmployeeSummaryInformation GetSummaryInfoByEmpNo(int empNo)
         {
             var x = Criteria<DtoWorkflowEmployeeSummaryInformation>.True()
-                .And(row => row.Emp_No, OperatorEnum.Equals, empNo);
+                .And(row => row.Emp_No, OperatorEnum.Equal, empNo);
             var predicateBuilder = new ServicePredicateBuilder<DtoWorkflowEmployeeSummaryInformation>() { Criteria = x };
             return WFService.EmployeeGetList(predicateBuilder).FirstOrDefault();
 
@@ -95,7 +95,7 @@ namespace WorkFlows.SqlDal
             // The filter is built over the summary DTO even though the result is the image DTO;
             // returns null when nothing matches.
             var x = Criteria<DtoWorkflowEmployeeSummaryInformation>.True()
-                .And(row => row.Emp_No, OperatorEnum.Equals, empNo);
+                .And(row => row.Emp_No, OperatorEnum.Equal, empNo);
 
             var predicateBuilder = new ServicePredicateBuilder<DtoWorkflowEmployeeSummaryInformation>() { Criteria = x };
             return WFService.EmployeeExtendedInfoGetListForImageAndThumbnail(predicateBuilder).FirstOrDefault();
@@ -104,7 +104,7 @@ namespace WorkFlows.SqlDal
         public DtoEmployeeSignatureImg GetSignatureImg(int empNo)
         {
             var x = Criteria<DtoWorkflowEmployeeSummaryInformation>.True()
-                .And(row => row.Emp_No, OperatorEnum.Equals, empNo);
+                .And(row => row.Emp_No, OperatorEnum.Equal, empNo);
 
             var predicateBuilder = new ServicePredicateBuilder<DtoWorkflowEmployeeSummaryInformation>() { Criteria = x };
             return WFService.EmployeeExtendedInfoGetListForSignatureImg(predicateBuilder).FirstOrDefault();
@@ -117,8 +117,8 @@ namespace WorkFlows.SqlDal
         public DtoWorkflowEmployeeSummaryInformation GetDataByEmpNoOrPersNo(int empNoOrPersNo)
         {
             var x = Criteria<DtoWorkflowEmployeeSummaryInformation>.True()
-                .And(row => row.Emp_No, OperatorEnum.Equals, empNoOrPersNo)
-                .Or(row => row.Pers_No, OperatorEnum.Equals, empNoOrPersNo);
+                .And(row => row.Emp_No, OperatorEnum.Equal, empNoOrPersNo)
+                .Or(row => row.Pers_No, OperatorEnum.Equal, empNoOrPersNo);
             var predicateBuilder = new ServicePredicateBuilder<DtoWorkflowEmployeeSummaryInformation>() { Criteria = x };
             return WFService.EmployeeGetList(predicateBuilder).FirstOrDefault();
 
@@ -146,8 +146,8 @@ namespace WorkFlows.SqlDal
         public DataTable GetPersonelData()
         {
             var x = Criteria<DtoWorkflowEmployeeSummaryInformation>.True()
-                .And(row => row.Sys_Active, OperatorEnum.Equals, true)
-                .And(row => row.IsCut, OperatorEnum.Equals, 0);
+                .And(row => row.Sys_Active, OperatorEnum.Equal, true)
+                .And(row => row.IsCut, OperatorEnum.Equal, 0);
             var predicateBuilder = new ServicePredicateBuilder<DtoWorkflowEmployeeSummaryInformation>() { Criteria = x };
             return ToDataTable(WFService.EmployeeGetList(predicateBuilder));
 
@@ -167,7 +167,7 @@ namespace WorkFlows.SqlDal
         {
 
             var bo = Criteria<DtoWorkflowEmployeeSummaryInformation>.True()
-                .And(c => c.Emp_No, OperatorEnum.Equals, empNo);
+                .And(c => c.Emp_No, OperatorEnum.Equal, empNo);
             
             var predicateBuilder = new ServicePredicateBuilder<DtoWorkflowEmployeeSummaryInformation>() { Criteria = bo };
 

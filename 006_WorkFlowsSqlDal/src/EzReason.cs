@@ -31,7 +31,7 @@ namespace WorkFlows.SqlDal
         public DataTable GetData()
         {
             ServicePredicateBuilder<DtoEzReason> predicate = new ServicePredicateBuilder<DtoEzReason> { Criteria = Criteria<DtoEzReason>.True() };
-            return WFService.EzReasonGetList(predicate).ToDataTable();
+            return ToDataTable(WFService.EzReasonGetList(predicate));
         }
 
         public DtoEzReason Update(int ezReasonId, int reasonCode, string title)

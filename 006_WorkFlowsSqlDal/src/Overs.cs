@@ -24,7 +24,7 @@ namespace WorkFlows.SqlDal
         /// </summary>
         public List<DtoOver> GetListByEmpNo(int empNo, DateTime sdate, DateTime edate)
         {
-            var c = Dalnoro.Common.Predicate.Criteria<DtoEmployeeSummaryInformation>.True().And(row => row.Emp_No, OperatorEnum.Equals, empNo);
+            var c = Dalnoro.Common.Predicate.Criteria<DtoEmployeeSummaryInformation>.True().And(row => row.Emp_No, OperatorEnum.Equal, empNo);
 
             ServicePredicateBuilder<DtoEmployeeSummaryInformation> x = new ServicePredicateBuilder<DtoEmployeeSummaryInformation>()
             {
@@ -153,7 +153,7 @@ namespace WorkFlows.SqlDal
             {
                 ServicePredicateBuilder<DtoEmployeeSummaryInformation> by = new ServicePredicateBuilder<DtoEmployeeSummaryInformation>()
                 {
-                    Criteria = Dalnoro.Common.Predicate.Criteria<DtoEmployeeSummaryInformation>.True().And(c => c.Emp_No, OperatorEnum.Equals, empNo)
+                    Criteria = Dalnoro.Common.Predicate.Criteria<DtoEmployeeSummaryInformation>.True().And(c => c.Emp_No, OperatorEnum.Equal, empNo)
                 };
 
                 WFService.OversSaveBulkWithPredicate(by, sdate, edate, null, null, null, null);
@@ -176,7 +176,7 @@ namespace WorkFlows.SqlDal
             {
                 ServicePredicateBuilder<DtoEmployeeSummaryInformation> by = new ServicePredicateBuilder<DtoEmployeeSummaryInformation>()
                 {
-                    Criteria = Dalnoro.Common.Predicate.Criteria<DtoEmployeeSummaryInformation>.True().And(c => c.Emp_No, OperatorEnum.Equals, empNo)
+                    Criteria = Dalnoro.Common.Predicate.Criteria<DtoEmployeeSummaryInformation>.True().And(c => c.Emp_No, OperatorEnum.Equal, empNo)
                 };
 
                 WFService.OversOutOfworkSaveBulkWithPredicate(by, sdate, edate, 0);
@@ -194,11 +194,11 @@ namespace WorkFlows.SqlDal
         {
             ServicePredicateBuilder<DtoEmployeeSummaryInformation> by = new ServicePredicateBuilder<DtoEmployeeSummaryInformation>()
             {
-                Criteria = Dalnoro.Common.Predicate.Criteria<DtoEmployeeSummaryInformation>.True().And(c => c.Emp_No, OperatorEnum.Equals, empNo)
+                Criteria = Dalnoro.Common.Predicate.Criteria<DtoEmployeeSummaryInformation>.True().And(c => c.Emp_No, OperatorEnum.Equal, empNo)
             };
             // Grouped by Emp_No with a one-employee filter, so at most one summary is expected.
             // Returns null if there is none.
-            return WFService.OversCalculateSummaryInfo(by, startDate, endDate, DalnoroDefinitions.GeoupingFieldForOverSumEnumeration.Emp_No).FirstOrDefault();
+            return WFService.OversCalculateSummaryInfo(by, startDate, endDate, DalnoroDefinitions.GeoupingFieldForOverSumEnumeration.Employee).FirstOrDefault();
         }
 
         /// <summary>
@@ -226,7 +226,7 @@ namespace WorkFlows.SqlDal
                     return 1;
                 }
 
-                var maxOverTime = workParameter.MaxDayOver.ConvertTimeDurationToMinutes();
+                var maxOverTime = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(workParameter.MaxDayOver);
                 // Stops at the first day whose limit is below the requested duration. For example,
                 // a limit of 120 against a request of 150 returns 120.
                 if (maxOverTime < durationOverTime)

@@ -873,7 +873,7 @@ namespace WorkFlows.SqlDal
                 // types that have SE2M set.
                 if (retValue > 0 && dr1.SE2M)
                 {
-                    var dtoEmployee = WorkFlowsDatabase.Instance.Employee.GetSummaryInfoByEmpNo(new List<int> { managerEmpNo, empNo });
+                    var dtoEmployee = WorkFlowsDatabase.Instance.Employee.GetSummaryInfoByEmpNo(new List<int> { managerEmpNo, empNo }, null, null);
                     int empNoManager = managerEmpNo;
                     // The manager is looked up in the same batch as the employee. If the manager
                     // has no summary row, no email is sent.
@@ -1741,7 +1741,7 @@ namespace WorkFlows.SqlDal
                     case ActionEnum.Taghsim:
                         // Split-type requests need a positive whole-number duration. A duration of
                         // zero or less fails before anything is written.
-                        int duration = reqInc.Duration.ToInt32();
+                        int duration = reqInc.Duration.CastInt();
                         if (duration <= 0)
                         {
                             msg = reqInc.RequestId + "#" + "مقدار مدت نامجاز می باشد ";
@@ -2840,7 +2840,7 @@ namespace WorkFlows.SqlDal
                         ccr =
                             WFService.OversCalculateSummaryInfo(empNoPredicate,
                                 dd[0], dd[1],
-                                GeoupingFieldForOverSumEnumeration.Emp_No)
+                                GeoupingFieldForOverSumEnumeration.Employee)
                                 .FirstOrDefault();
                     }
                     catch
@@ -2889,7 +2889,7 @@ namespace WorkFlows.SqlDal
                     {
                         edg = WFService.OversCalculateSummaryInfo(secNoPredicate,
                                 dd[0],
-                                dd[1], GeoupingFieldForOverSumEnumeration.Sec_No)
+                                dd[1], GeoupingFieldForOverSumEnumeration.Section)
                             .FirstOrDefault();
                     }
                     catch

@@ -34,7 +34,7 @@ namespace WorkFlows.SqlDal.Self
         {
             int visitCardNo = 0;
             if (reqInc.Source.IsNotNullOrEmpty())
-                visitCardNo = reqInc.Source.ToInt32();
+                visitCardNo = reqInc.Source.CastInt();
             DataTable requestVisitorDt = GetByRequest(reqInc.RequestId);
             if (requestVisitorDt!=null && requestVisitorDt.Rows.Count > 0)
             {
@@ -64,7 +64,7 @@ namespace WorkFlows.SqlDal.Self
                     Mehman_Card_No = mehmanCardNo, MealCode = mealCode, TermNo = termCode, RestCode = restCode,
                     MealCode2 = mealCode2, TermNo2 = termCode2, NofFish = numberOfFish, NofFish2 = numberOfFish2,
                     Sec_No = reqInc.CurSection, VisitDate = reqInc.StartDate,
-                    VisitDuration = reqInc.Duration.ToInt32(), ShowToManager = reqInc.IsFirstTimeShift, Comment = reqInc.Description,
+                    VisitDuration = reqInc.Duration.CastInt(), ShowToManager = reqInc.IsFirstTimeShift, Comment = reqInc.Description,
                     Title = reqInc.DutyTools, Attendant = (int)reqInc.TransferCost
                 };
                 WorkFlowsDatabase.Instance.VisitCards.Update(dtoVisitCard);
