@@ -19,6 +19,16 @@ namespace Dalnoro.Tests
     {
         private static readonly object Sync = new object();
 
+        /// <summary>
+        /// Runs as the test assembly loads, before any test: EF reads the connection strings once,
+        /// at its first use, so the own config must be in place before any test touches EF.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void UseFromTheStart()
+        {
+            Use();
+        }
+
         public static void Use()
         {
             lock (Sync)
@@ -62,5 +72,14 @@ namespace Dalnoro.Tests
                 get { return _runner.SupportsUserConfig; }
             }
         }
+    }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>The attribute the compiler looks for; net48 does not carry it.</summary>
+    [AttributeUsage(AttributeTargets.Method, Inherited = false)]
+    internal sealed class ModuleInitializerAttribute : Attribute
+    {
     }
 }
