@@ -13,7 +13,7 @@ using MD.PersianDateTime;
 
 namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
 {
-    public static class DalnoroHelper
+    public static partial class DalnoroHelper
     {
 
         /// <summary>
@@ -42,15 +42,6 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
             return Enum.GetValues(typeof(T)).Cast<T>().Sum(s => Convert.ToInt32(s));
         }
 
-        public static ApplicationEnum GetDalnoroApplicationEnum()
-        {
-            return ApplicationEnum.DALNORO;
-        }
-        public static ApplicationEnum GetWorkflowApplicationEnum()
-        {
-            return ApplicationEnum.WORKFLOW;
-        }
-
         #region Add Application To Current Application List
 
         public static ApplicationEnum AddAppToCurrentAppList(ApplicationEnum currentApplicationEnum, ApplicationEnum newApplicationEnums)
@@ -76,57 +67,5 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
         }
         #endregion
 
-        #region Check OverLapping Shift
-
-        /// <summary>
-        /// Entries are compared by list position, so the list is assumed to be in schedule order.
-        /// Null entries are skipped but still take up a position.
-        /// </summary>
-        public static bool HasShiftsOverLap(List<DtoShiftSummaryInformation> shifts)
-        {
-            var isOverLapping = false;
-
-            for (int i = 0; i < shifts.Count; i++)
-            {
-                var shift = shifts[i];
-
-                if (shift == null)
-                    continue;
-
-                var firstShiftEnd = shift.ShiftEnd;
-
-                // Only shifts spanning more than one day are checked, each against up to CrossDays
-                // following entries.
-                if (shift.CrossDays <= 1)
-                    continue;
-
-                for (int l = 0; l < shift.CrossDays; l++)
-                {
-                    var nextShiftIndex = i + l + 1;
-                    if (nextShiftIndex > shifts.Count - 1)
-                        continue;
-                    var nextShift = shifts[nextShiftIndex];
-
-                    if (nextShift == null)
-                        continue;
-                    var secondShiftStart = nextShift.ShiftStart;
-
-                    if (secondShiftStart < firstShiftEnd)
-                    {
-                        isOverLapping = true;
-                        break;
-                    }
-                    // Each later entry is compared with the previous entry's start, not its end.
-                    firstShiftEnd = secondShiftStart;
-                }
-
-                if (isOverLapping)
-                    break;
-            }
-
-            return isOverLapping;
-        }
-
-        #endregion
     }
 }
