@@ -12,6 +12,9 @@ namespace Dalnoro.Tests.FrameworkBusinessBase
         [Fact]
         public void EmployeeViewRefusesEveryWriteWithDoNotSave()
         {
+            // Creating a context loads Entity Framework's configuration, which it keeps for the
+            // process, so the test config goes first.
+            TestAppConfig.Use();
             var businessObject = new EmployeeCurrentStateBusinessObject(
                 new DalnoroEntities("Data Source=localhost;Initial Catalog=Dalnoro;Integrated Security=True"));
             var employee = new ViewEmployee();
