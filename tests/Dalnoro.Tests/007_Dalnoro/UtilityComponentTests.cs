@@ -4,6 +4,8 @@ using System.Linq.Expressions;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using ServiceShared.ServiceLayerShared;
 using Xunit;
 
 namespace Dalnoro.Tests.Dalnoro007
@@ -28,6 +30,16 @@ namespace Dalnoro.Tests.Dalnoro007
             Assert.Equal(new[] { 1 }, Employees.Where(UtilityComponent.ApplyNotHourlyWork(firstFour).Compile()).Select(e => e.Emp_No));
             // No condition from the caller gives no filter at all.
             Assert.Null(UtilityComponent.ApplyNotHourlyWork((Expression<Func<Employee, bool>>)null));
+        }
+
+        [Fact]
+        public void PredicateWithoutCriteriaIsRefusedWithInvalidRequestParameters()
+        {
+            // A builder that arrives without its criteria (a service call deserializes it without
+            // running the constructor) is refused, a built one passes.
+            var ex = Assert.Throws<InputParameterValidationException>(() => UtilityComponent.ValidatePredicate(new ServicePredicateBuilder<Employee> { Criteria = null }));
+            Assert.Equal(new[] { OperationResultStatus.InvalidRequestParameters }, ex.OperationResult.GetErrors());
+            UtilityComponent.ValidatePredicate(new ServicePredicateBuilder<Employee>());
         }
 
         [Fact]

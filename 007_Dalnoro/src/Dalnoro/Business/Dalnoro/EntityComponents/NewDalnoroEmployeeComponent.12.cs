@@ -10,6 +10,7 @@ using LinqKit;
 using Dalnoro.Data;
 using MD.PersianDateTime;
 using Common = Dalnoro.Common;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -74,7 +75,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Reaching the allowance exactly is still accepted; only a count above it throws.
             if (count > allowedCount)
             {
-                throw OperationResultStatus.NeedUpdatingLicense.ToBusinessException();
+                throw new InputParameterValidationException(OperationResultStatus.NeedUpdatingLicense);
             }
         }
 

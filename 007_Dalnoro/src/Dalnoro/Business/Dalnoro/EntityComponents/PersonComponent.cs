@@ -5,6 +5,7 @@ using ServiceShared;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.FilterDefinition;
+using ServiceShared.ServiceLayerShared;
 
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
@@ -70,7 +71,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (person == null)
             {
                 // A null person is reported as not found rather than as invalid data.
-                throw global::Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus.Person_Person_NotFound.ToKeyValuePairException();
+                throw new InputParameterValidationException(global::Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus.Person_Person_NotFound);
             }
             // The PersonnelId goes through the same id rules as Delete: blank or not a valid
             // national code is rejected.
@@ -79,7 +80,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // are null, empty or whitespace; any single non-blank field passes.
             if (string.IsNullOrWhiteSpace(string.Concat(person.Credential.UserName, person.Credential.Password, person.Credential.PasswordCheck)))
             {
-                throw global::Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus.Person_Person_UsernamePasswordCanNotBeEmpty.ToKeyValuePairException();
+                throw new InputParameterValidationException(global::Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus.Person_Person_UsernamePasswordCanNotBeEmpty);
             }
         }
 
@@ -87,7 +88,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (string.IsNullOrWhiteSpace(id) || !IsValidNationalCode(id))
             {
-                throw global::Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus.Person_Person_InvalidData.ToKeyValuePairException();
+                throw new InputParameterValidationException(global::Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus.Person_Person_InvalidData);
             }
         }
     }

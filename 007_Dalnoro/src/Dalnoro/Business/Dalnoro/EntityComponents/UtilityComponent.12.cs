@@ -8,6 +8,7 @@ using LinqKit;
 using System.Linq.Expressions;
 using Dalnoro.Data;
 using Dalnoro.Common;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -121,7 +122,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // InvalidRequestParameters.
             if (predicate?.Criteria == null)
             {
-                throw OperationResultStatus.InvalidRequestParameters.ToSharedOperationException();
+                throw new InputParameterValidationException(OperationResultStatus.InvalidRequestParameters);
             }
         }
 
