@@ -13,6 +13,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Transactions;
 using Dalnoro.ServiceProxy.HardwareServiceReference;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -103,7 +104,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (entity == null)
             {
-                throw ThrowNewFaultException(OperationResultStatus.ArgumentIsNull);
+                throw new InputParameterValidationException(OperationResultStatus.ArgumentIsNull);
             }
 
             // Both components are disposed in the finally blocks on every path, including the
@@ -118,7 +119,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     Product product = productComponent.FindProductByNumber(entity.GetCurrentProductNumber());
                     if (product == null)
                     {
-                        throw ThrowNewFaultException(OperationResultStatus.DeviceInvalidProductNumber, Properties.Resources.FV_Device + entity.GetCurrentProductNumber());
+                        throw new InputParameterValidationException(OperationResultStatus.DeviceInvalidProductNumber, Properties.Resources.FV_Device + entity.GetCurrentProductNumber());
                     }
 
                     // Product defaults are applied before validation so the checks see the final
@@ -150,7 +151,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     catch (Exception ex)
                     {
                         Cache.CacheProvider.Instance.Clear();
-                        throw ThrowNewFaultException(OperationResultStatus.CacheNotWork,
+                        throw new InputParameterValidationException(OperationResultStatus.CacheNotWork,
                             string.Format(Properties.Resources.FV_CacheNotWork, "Device", ex.Message, entity.GetCurrentDeviceNumber()));
                     }
 
@@ -184,7 +185,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (entity == null)
             {
-                throw ThrowNewFaultException(OperationResultStatus.ArgumentIsNull);
+                throw new InputParameterValidationException(OperationResultStatus.ArgumentIsNull);
             }
 
             ProductComponent productComponent = this.GetProductComponent();
@@ -193,7 +194,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 Product product = productComponent.FindProductByNumber(entity.GetCurrentProductNumber());
                 if (product == null)
                 {
-                    throw ThrowNewFaultException(OperationResultStatus.DeviceInvalidProductNumber, Properties.Resources.FV_Device + entity.GetCurrentProductNumber());
+                    throw new InputParameterValidationException(OperationResultStatus.DeviceInvalidProductNumber, Properties.Resources.FV_Device + entity.GetCurrentProductNumber());
                 }
 
                 this.ApplyDefaultDevicePassword(entity);
@@ -202,7 +203,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 Device deviceFromDB = this.FindDeviceByNumberFiltered(entity.GetCurrentDeviceNumber(), StringListHolder.Items);
                 if (deviceFromDB == null)
                 {
-                    throw ThrowNewFaultException(OperationResultStatus.Null_DeviceNumber, Properties.Resources.FV_Device + entity.GetCurrentDeviceNumber());
+                    throw new InputParameterValidationException(OperationResultStatus.Null_DeviceNumber, Properties.Resources.FV_Device + entity.GetCurrentDeviceNumber());
                 }
                 // Captured before CopyDeviceFieldsForProduct overwrites the stored values,
                 // otherwise the comparison would always see equal rates and the speed would never
@@ -230,7 +231,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 catch (Exception ex)
                 {
                     Cache.CacheProvider.Instance.Clear();
-                    throw ThrowNewFaultException(OperationResultStatus.CacheNotWork,
+                    throw new InputParameterValidationException(OperationResultStatus.CacheNotWork,
                         string.Format(Properties.Resources.FV_CacheNotWork, "Device", ex.Message, entity.GetCurrentDeviceNumber()));
                 }
 
@@ -258,7 +259,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             Device deviceFromDB = this.FindDeviceByNumberFiltered(deviceNumber, StringListHolder.Items);
             if (deviceFromDB == null)
             {
-                throw ThrowNewFaultException(OperationResultStatus.Null_DeviceNumber, Properties.Resources.FV_Device + deviceNumber);
+                throw new InputParameterValidationException(OperationResultStatus.Null_DeviceNumber, Properties.Resources.FV_Device + deviceNumber);
             }
 
             Device entity = deviceFromDB;
@@ -280,7 +281,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             catch (Exception ex)
             {
                 Cache.CacheProvider.Instance.Clear();
-                throw ThrowNewFaultException(OperationResultStatus.CacheNotWork,
+                throw new InputParameterValidationException(OperationResultStatus.CacheNotWork,
                     string.Format(Properties.Resources.FV_CacheNotWork, "Device", ex.Message, entity.GetCurrentDeviceNumber()));
             }
 
@@ -309,7 +310,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
             else
             {
-                throw ThrowNewFaultException(OperationResultStatus.Unknown);
+                throw new InputParameterValidationException(OperationResultStatus.Unknown);
             }
         }
         public ClocknReadoutDataResult CommunicationReadoutWebService(DateTime startDate, DateTime endDate)
@@ -319,7 +320,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             DtoDeviceReadoutSaveResult newDevice = hardwareService.HardwareServiceDownloadAllReadoutFromDevice(startDate, endDate);
             if (newDevice==null)
             {
-                throw ThrowNewFaultException(OperationResultStatus.Unknown);
+                throw new InputParameterValidationException(OperationResultStatus.Unknown);
             }
 
             var result = new ClocknReadoutDataResult();

@@ -15,6 +15,7 @@ using MD.PersianDateTime;
 using System.Data.SqlClient;
 using LinqKit;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
+using ServiceShared.ServiceLayerShared;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -62,7 +63,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (predicate == null)
             {
-                throw DalnoroExceptionBuilder.CreateDalnoroException(OperationResultStatus.Custom_Unexpected_Issue);
+                throw new InputParameterValidationException(OperationResultStatus.Custom_Unexpected_Issue);
             }
 
             ParamFileMonthlyBusinessObject businessObject;
@@ -72,7 +73,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // query is created.
             if (!currentUserId.HasValue)
             {
-                throw DalnoroExceptionBuilder.CreateDalnoroException(OperationResultStatus.Custom_Unexpected_Issue);
+                throw new InputParameterValidationException(OperationResultStatus.Custom_Unexpected_Issue);
             }
 
             businessObject = new ParamFileMonthlyBusinessObject(this.Database);
@@ -111,7 +112,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (entity == null)
             {
-                throw DalnoroExceptionBuilder.CreateDalnoroException(OperationResultStatus.Custom_Unexpected_Issue);
+                throw new InputParameterValidationException(OperationResultStatus.Custom_Unexpected_Issue);
             }
 
             #endregion
@@ -161,7 +162,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 DalnoroModelsCacheManager.Instance.HandleThreadCRUDOccurance();
 
-                throw DalnoroExceptionBuilder.CreateDalnoroException(OperationResultStatus.Unexpected_Error_On_MethodWithoutLocalizedMessage,
+                throw new InputParameterValidationException(OperationResultStatus.Unexpected_Error_On_MethodWithoutLocalizedMessage,
                                                                string.Format(ExceptionMessages.UnexpectedErrorOnMethod,
                                                                              "ParamFileYearly",
                                                                              exc.ToString(),
@@ -179,7 +180,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (entity == null)
             {
-                throw DalnoroExceptionBuilder.CreateDalnoroException(OperationResultStatus.Custom_Unexpected_Issue);
+                throw new InputParameterValidationException(OperationResultStatus.Custom_Unexpected_Issue);
             }
 
 
@@ -190,7 +191,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var obj = QueryParamFiles(row => row.BranchCode == entity.BranchCode && row.Year == entity.Year, new List<string>()).FirstOrDefault();
             if (obj == null)
             {
-                throw DalnoroExceptionBuilder.CreateDalnoroException(OperationResultStatus.CantFindTheRelatedRecordForGivenParameters);
+                throw new InputParameterValidationException(OperationResultStatus.CantFindTheRelatedRecordForGivenParameters);
             }
 
             dbEntity = obj;
@@ -233,7 +234,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 DalnoroModelsCacheManager.Instance.HandleThreadCRUDOccurance();
 
-                throw DalnoroExceptionBuilder.CreateDalnoroException(OperationResultStatus.Unexpected_Error_On_MethodWithoutLocalizedMessage,
+                throw new InputParameterValidationException(OperationResultStatus.Unexpected_Error_On_MethodWithoutLocalizedMessage,
                                                                string.Format(ExceptionMessages.UnexpectedErrorOnMethod,
                                                                              "ParamFileYearly",
                                                                              exc.ToString(),

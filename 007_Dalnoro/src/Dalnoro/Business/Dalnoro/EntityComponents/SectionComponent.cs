@@ -25,6 +25,7 @@ using LinqKit;
 using Dalnoro.Business.Workflow.EntityComponents;
 
 using Dalnoro.SharedConcepts.DtoMobile;
+using ServiceShared.ServiceLayerShared;
 
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
@@ -48,7 +49,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (entity == null)
             {
-                throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.ArgumentIsNull);
+                throw new InputParameterValidationException(OperationResultStatus.ArgumentIsNull);
             }
 
             // Workflow fields are cleared and RadehId is defaulted before validation, so the
@@ -66,7 +67,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                 var branchConfigCache = parameterFileComponent.FindCachedBranchConfig(branchNumber);
                 if (branchConfigCache == null)
-                    throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.WrongKeyWasSent);
+                    throw new InputParameterValidationException(OperationResultStatus.WrongKeyWasSent);
 
                 // The date is built from the branch's configured SystemStartDate, so a branch
                 // without cached config is rejected just above.
@@ -112,7 +113,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public Section UpdateSectionWithDalnoroRelatedInformation(Section entity)
         {
             if (entity == null)
-                throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.ArgumentIsNull);
+                throw new InputParameterValidationException(OperationResultStatus.ArgumentIsNull);
 
 
             var sectionBobj = Database.SectionBusinessObject;
@@ -146,7 +147,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                 var branchConfigCache = parameterFileComponent.FindCachedBranchConfig(branchNumber);
                 if (branchConfigCache == null)
-                    throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.WrongKeyWasSent);
+                    throw new InputParameterValidationException(OperationResultStatus.WrongKeyWasSent);
 
 
                 var currentStandardDateTimeWithSomeAdditional =
@@ -228,7 +229,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public Section UpdateSectionWithWithWorkFlowRelatedInformation(Section entity)
         {
             if (entity == null)
-                throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.ArgumentIsNull);
+                throw new InputParameterValidationException(OperationResultStatus.ArgumentIsNull);
 
             var sectionBobj = Database.SectionBusinessObject;
             var logSectionBobj = LogUnitOfWork.LogSectionBusinessObject;
@@ -287,7 +288,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             // Sections from different branches cannot be merged.
             if (destinationSection.BranchCode != sourceSection.BranchCode)
-                throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.CustomBusinessRuleValidationFailed);
+                throw new InputParameterValidationException(OperationResultStatus.CustomBusinessRuleValidationFailed);
 
             var sourceDescendants = GetSectionWithDescendants(sourceSectionNumber);
             // The destination cannot be the source or any section below it, or the merge would
@@ -365,7 +366,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (empNo == null)
             {
-                throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.UserNotLoggedInToThisSession);
+                throw new InputParameterValidationException(OperationResultStatus.UserNotLoggedInToThisSession);
             }
 
             // A starting value of "true" gives the And chain a seed, so the caller's predicate and
@@ -408,14 +409,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (predicate == null)
             {
-                throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.ArgumentIsNull);
+                throw new InputParameterValidationException(OperationResultStatus.ArgumentIsNull);
             }
 
             var empNo = GetConnectedUserEmpNoFromCache();
 
             if (empNo == null)
             {
-                throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.UserNotLoggedInToThisSession);
+                throw new InputParameterValidationException(OperationResultStatus.UserNotLoggedInToThisSession);
             }
 
             var sectionBobj = Database.SectionBusinessObject;
@@ -437,14 +438,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (predicate == null)
             {
-                throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.ArgumentIsNull);
+                throw new InputParameterValidationException(OperationResultStatus.ArgumentIsNull);
             }
 
             var empNo = GetConnectedUserEmpNoFromCache();
 
             if (empNo == null)
             {
-                throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.UserNotLoggedInToThisSession);
+                throw new InputParameterValidationException(OperationResultStatus.UserNotLoggedInToThisSession);
             }
 
             var sectionBobj = Database.SectionBusinessObject;
