@@ -18,5 +18,18 @@ namespace Dalnoro.Tests.Dalnoro007
             Assert.False(day.HasError(DataOrganizerProcessStatus.DataOrganizerStatusWithEmployeeHasNoGroupInDay));
             Assert.Equal(OperationResultStatus.DataOrganizerStatusGroupHasNoCalendarInDay, Assert.Single(day.SystemLevelErrors));
         }
+
+        [Fact]
+        public void EmployeeDayKeepsRepeatedErrorsAndReportsThemAsTheSameResultCodes()
+        {
+            var day = new WorkDataDayRelatedInfo();
+            Assert.False(day.HasError());
+            day.AddError(DataOrganizerProcessStatus.DataOrganizerStatusUniqueEmployeeHasNoCalendarInDay);
+            day.AddError(DataOrganizerProcessStatus.DataOrganizerStatusUniqueEmployeeHasNoCalendarInDay);
+
+            Assert.True(day.HasError());
+            Assert.Equal(new[] { OperationResultStatus.DataOrganizerStatusUniqueEmployeeHasNoCalendarInDay, OperationResultStatus.DataOrganizerStatusUniqueEmployeeHasNoCalendarInDay },
+                day.SystemLevelErrors);
+        }
     }
 }
