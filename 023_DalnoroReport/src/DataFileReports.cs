@@ -129,23 +129,6 @@ namespace Dalnoro.Report
             }
 
         }
-
-        /// <summary>
-        /// با توجه به پرامتر های ورودی تابع اطلاعات تغییرات را خروجی میگیرد به صورت واحد
-        /// </summary>
-        /// <returns></returns>
-        public MemoryStream GetFileDataFile(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime startDate, DateTime endDate, string reportTitle, string reportSubTitle, bool pageBreakAfterPerInfo = false, ReportsGroupByItemEnum reportsGroupByItem = ReportsGroupByItemEnum.None, bool isShowDeviceNumber = false, ReportsOrderByItemEnum reportsOrderByItem = ReportsOrderByItemEnum.Employee, bool ascending = true)
-        {
-            // This builds the report through GetDataFile, not GetChanges, so the change-type and
-            // application filters are not applied in this export path.
-            var stimulReport = GetDataFile(predicate, startDate, endDate, reportTitle, reportSubTitle, pageBreakAfterPerInfo, reportsGroupByItem, isShowDeviceNumber, reportsOrderByItem, ascending);
-            // The stream is returned to the caller and never disposed here, so the caller owns it.
-            // After ExportDocument its position is likely to be at the end, so a caller may need
-            // to rewind it before reading.
-            MemoryStream stream = new MemoryStream();
-            stimulReport.ExportDocument(StiExportFormat.Excel, stream);
-            return stream;
-        }
         #endregion
     }
 }
