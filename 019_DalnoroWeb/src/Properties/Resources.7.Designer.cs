@@ -8,7 +8,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_121211 {
             get {
-                return ResourceManager.GetString("Menu_121211", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_121211", resourceCulture);
             }
         }
         
@@ -17,7 +17,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_121212 {
             get {
-                return ResourceManager.GetString("Menu_121212", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_121212", resourceCulture);
             }
         }
         
@@ -26,7 +26,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_121213 {
             get {
-                return ResourceManager.GetString("Menu_121213", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_121213", resourceCulture);
             }
         }
         
@@ -35,7 +35,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_121214 {
             get {
-                return ResourceManager.GetString("Menu_121214", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_121214", resourceCulture);
             }
         }
         
@@ -44,7 +44,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_121215 {
             get {
-                return ResourceManager.GetString("Menu_121215", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_121215", resourceCulture);
             }
         }
         
@@ -53,7 +53,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1214 {
             get {
-                return ResourceManager.GetString("Menu_1214", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1214", resourceCulture);
             }
         }
         
@@ -62,7 +62,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1215 {
             get {
-                return ResourceManager.GetString("Menu_1215", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1215", resourceCulture);
             }
         }
         
@@ -71,7 +71,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_13 {
             get {
-                return ResourceManager.GetString("Menu_13", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_13", resourceCulture);
             }
         }
         
@@ -80,7 +80,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1311 {
             get {
-                return ResourceManager.GetString("Menu_1311", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1311", resourceCulture);
             }
         }
         
@@ -89,7 +89,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131111 {
             get {
-                return ResourceManager.GetString("Menu_131111", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131111", resourceCulture);
             }
         }
         
@@ -98,7 +98,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131112 {
             get {
-                return ResourceManager.GetString("Menu_131112", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131112", resourceCulture);
             }
         }
         
@@ -107,7 +107,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131113 {
             get {
-                return ResourceManager.GetString("Menu_131113", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131113", resourceCulture);
             }
         }
         
@@ -116,7 +116,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131114 {
             get {
-                return ResourceManager.GetString("Menu_131114", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131114", resourceCulture);
             }
         }
         
@@ -125,7 +125,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131115 {
             get {
-                return ResourceManager.GetString("Menu_131115", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131115", resourceCulture);
             }
         }
         
@@ -134,7 +134,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131116 {
             get {
-                return ResourceManager.GetString("Menu_131116", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131116", resourceCulture);
             }
         }
         
@@ -143,7 +143,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131117 {
             get {
-                return ResourceManager.GetString("Menu_131117", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131117", resourceCulture);
             }
         }
         
@@ -152,7 +152,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131118 {
             get {
-                return ResourceManager.GetString("Menu_131118", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131118", resourceCulture);
             }
         }
         
@@ -161,7 +161,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131119 {
             get {
-                return ResourceManager.GetString("Menu_131119", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131119", resourceCulture);
             }
         }
         
@@ -170,7 +170,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1312 {
             get {
-                return ResourceManager.GetString("Menu_1312", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1312", resourceCulture);
             }
         }
         
@@ -179,7 +179,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131211 {
             get {
-                return ResourceManager.GetString("Menu_131211", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131211", resourceCulture);
             }
         }
         
@@ -188,7 +188,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131212 {
             get {
-                return ResourceManager.GetString("Menu_131212", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131212", resourceCulture);
             }
         }
         
@@ -197,7 +197,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131213 {
             get {
-                return ResourceManager.GetString("Menu_131213", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131213", resourceCulture);
             }
         }
         
@@ -206,7 +206,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131214 {
             get {
-                return ResourceManager.GetString("Menu_131214", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131214", resourceCulture);
             }
         }
         
@@ -215,7 +215,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131215 {
             get {
-                return ResourceManager.GetString("Menu_131215", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131215", resourceCulture);
             }
         }
         
@@ -224,7 +224,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131216 {
             get {
-                return ResourceManager.GetString("Menu_131216", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131216", resourceCulture);
             }
         }
         
@@ -233,7 +233,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131217 {
             get {
-                return ResourceManager.GetString("Menu_131217", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131217", resourceCulture);
             }
         }
         
@@ -242,7 +242,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131218 {
             get {
-                return ResourceManager.GetString("Menu_131218", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131218", resourceCulture);
             }
         }
         
@@ -251,7 +251,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131219 {
             get {
-                return ResourceManager.GetString("Menu_131219", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131219", resourceCulture);
             }
         }
         
@@ -260,7 +260,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131220 {
             get {
-                return ResourceManager.GetString("Menu_131220", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131220", resourceCulture);
             }
         }
         
@@ -269,7 +269,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131221 {
             get {
-                return ResourceManager.GetString("Menu_131221", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131221", resourceCulture);
             }
         }
         
@@ -278,7 +278,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131222 {
             get {
-                return ResourceManager.GetString("Menu_131222", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131222", resourceCulture);
             }
         }
         
@@ -287,7 +287,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131223 {
             get {
-                return ResourceManager.GetString("Menu_131223", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131223", resourceCulture);
             }
         }
         
@@ -296,7 +296,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131224 {
             get {
-                return ResourceManager.GetString("Menu_131224", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131224", resourceCulture);
             }
         }
         
@@ -305,7 +305,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1313 {
             get {
-                return ResourceManager.GetString("Menu_1313", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1313", resourceCulture);
             }
         }
         
@@ -314,7 +314,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131311 {
             get {
-                return ResourceManager.GetString("Menu_131311", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131311", resourceCulture);
             }
         }
         
@@ -323,7 +323,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131312 {
             get {
-                return ResourceManager.GetString("Menu_131312", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131312", resourceCulture);
             }
         }
         
@@ -332,7 +332,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131313 {
             get {
-                return ResourceManager.GetString("Menu_131313", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131313", resourceCulture);
             }
         }
         
@@ -341,7 +341,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131314 {
             get {
-                return ResourceManager.GetString("Menu_131314", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131314", resourceCulture);
             }
         }
         
@@ -350,7 +350,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131315 {
             get {
-                return ResourceManager.GetString("Menu_131315", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131315", resourceCulture);
             }
         }
         
@@ -359,7 +359,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131316 {
             get {
-                return ResourceManager.GetString("Menu_131316", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131316", resourceCulture);
             }
         }
         
@@ -368,7 +368,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131317 {
             get {
-                return ResourceManager.GetString("Menu_131317", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131317", resourceCulture);
             }
         }
         
@@ -377,7 +377,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1314 {
             get {
-                return ResourceManager.GetString("Menu_1314", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1314", resourceCulture);
             }
         }
         
@@ -386,7 +386,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131411 {
             get {
-                return ResourceManager.GetString("Menu_131411", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131411", resourceCulture);
             }
         }
         
@@ -395,7 +395,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131412 {
             get {
-                return ResourceManager.GetString("Menu_131412", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131412", resourceCulture);
             }
         }
         
@@ -404,7 +404,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131413 {
             get {
-                return ResourceManager.GetString("Menu_131413", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131413", resourceCulture);
             }
         }
         
@@ -413,7 +413,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1315 {
             get {
-                return ResourceManager.GetString("Menu_1315", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1315", resourceCulture);
             }
         }
         
@@ -422,7 +422,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131511 {
             get {
-                return ResourceManager.GetString("Menu_131511", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131511", resourceCulture);
             }
         }
         
@@ -431,7 +431,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131512 {
             get {
-                return ResourceManager.GetString("Menu_131512", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131512", resourceCulture);
             }
         }
         
@@ -440,7 +440,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131513 {
             get {
-                return ResourceManager.GetString("Menu_131513", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131513", resourceCulture);
             }
         }
         
@@ -449,7 +449,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131514 {
             get {
-                return ResourceManager.GetString("Menu_131514", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131514", resourceCulture);
             }
         }
         
@@ -458,7 +458,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131515 {
             get {
-                return ResourceManager.GetString("Menu_131515", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131515", resourceCulture);
             }
         }
         
@@ -467,7 +467,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1316 {
             get {
-                return ResourceManager.GetString("Menu_1316", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1316", resourceCulture);
             }
         }
         
@@ -476,7 +476,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131611 {
             get {
-                return ResourceManager.GetString("Menu_131611", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131611", resourceCulture);
             }
         }
         
@@ -485,7 +485,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131612 {
             get {
-                return ResourceManager.GetString("Menu_131612", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131612", resourceCulture);
             }
         }
         
@@ -494,7 +494,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131613 {
             get {
-                return ResourceManager.GetString("Menu_131613", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131613", resourceCulture);
             }
         }
         
@@ -503,7 +503,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131614 {
             get {
-                return ResourceManager.GetString("Menu_131614", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131614", resourceCulture);
             }
         }
         
@@ -512,7 +512,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131615 {
             get {
-                return ResourceManager.GetString("Menu_131615", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131615", resourceCulture);
             }
         }
         
@@ -521,7 +521,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131616 {
             get {
-                return ResourceManager.GetString("Menu_131616", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131616", resourceCulture);
             }
         }
         
@@ -530,7 +530,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131617 {
             get {
-                return ResourceManager.GetString("Menu_131617", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131617", resourceCulture);
             }
         }
         
@@ -539,7 +539,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1317 {
             get {
-                return ResourceManager.GetString("Menu_1317", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1317", resourceCulture);
             }
         }
         
@@ -548,7 +548,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131711 {
             get {
-                return ResourceManager.GetString("Menu_131711", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131711", resourceCulture);
             }
         }
         
@@ -557,7 +557,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131712 {
             get {
-                return ResourceManager.GetString("Menu_131712", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131712", resourceCulture);
             }
         }
         
@@ -566,7 +566,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131713 {
             get {
-                return ResourceManager.GetString("Menu_131713", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131713", resourceCulture);
             }
         }
         
@@ -575,7 +575,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131714 {
             get {
-                return ResourceManager.GetString("Menu_131714", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131714", resourceCulture);
             }
         }
         
@@ -584,7 +584,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131715 {
             get {
-                return ResourceManager.GetString("Menu_131715", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131715", resourceCulture);
             }
         }
         
@@ -593,7 +593,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131716 {
             get {
-                return ResourceManager.GetString("Menu_131716", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131716", resourceCulture);
             }
         }
         
@@ -602,7 +602,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131717 {
             get {
-                return ResourceManager.GetString("Menu_131717", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131717", resourceCulture);
             }
         }
         
@@ -611,7 +611,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131718 {
             get {
-                return ResourceManager.GetString("Menu_131718", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131718", resourceCulture);
             }
         }
         
@@ -620,7 +620,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131719 {
             get {
-                return ResourceManager.GetString("Menu_131719", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131719", resourceCulture);
             }
         }
         
@@ -629,7 +629,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131811 {
             get {
-                return ResourceManager.GetString("Menu_131811", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131811", resourceCulture);
             }
         }
         
@@ -638,7 +638,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131812 {
             get {
-                return ResourceManager.GetString("Menu_131812", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131812", resourceCulture);
             }
         }
         
@@ -647,7 +647,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1319 {
             get {
-                return ResourceManager.GetString("Menu_1319", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1319", resourceCulture);
             }
         }
         
@@ -656,7 +656,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131911 {
             get {
-                return ResourceManager.GetString("Menu_131911", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131911", resourceCulture);
             }
         }
         
@@ -665,7 +665,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131912 {
             get {
-                return ResourceManager.GetString("Menu_131912", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131912", resourceCulture);
             }
         }
         
@@ -674,7 +674,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131913 {
             get {
-                return ResourceManager.GetString("Menu_131913", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131913", resourceCulture);
             }
         }
         
@@ -683,7 +683,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131914 {
             get {
-                return ResourceManager.GetString("Menu_131914", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131914", resourceCulture);
             }
         }
         
@@ -692,7 +692,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131915 {
             get {
-                return ResourceManager.GetString("Menu_131915", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131915", resourceCulture);
             }
         }
         
@@ -701,7 +701,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131916 {
             get {
-                return ResourceManager.GetString("Menu_131916", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131916", resourceCulture);
             }
         }
         
@@ -710,7 +710,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_131917 {
             get {
-                return ResourceManager.GetString("Menu_131917", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_131917", resourceCulture);
             }
         }
         
@@ -719,7 +719,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_14 {
             get {
-                return ResourceManager.GetString("Menu_14", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_14", resourceCulture);
             }
         }
         
@@ -728,7 +728,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1411 {
             get {
-                return ResourceManager.GetString("Menu_1411", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1411", resourceCulture);
             }
         }
         
@@ -737,7 +737,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1412 {
             get {
-                return ResourceManager.GetString("Menu_1412", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1412", resourceCulture);
             }
         }
         
@@ -746,7 +746,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1413 {
             get {
-                return ResourceManager.GetString("Menu_1413", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1413", resourceCulture);
             }
         }
         
@@ -755,7 +755,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1414 {
             get {
-                return ResourceManager.GetString("Menu_1414", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1414", resourceCulture);
             }
         }
         
@@ -764,7 +764,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1415 {
             get {
-                return ResourceManager.GetString("Menu_1415", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1415", resourceCulture);
             }
         }
         
@@ -773,7 +773,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1416 {
             get {
-                return ResourceManager.GetString("Menu_1416", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1416", resourceCulture);
             }
         }
         
@@ -782,7 +782,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1417 {
             get {
-                return ResourceManager.GetString("Menu_1417", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1417", resourceCulture);
             }
         }
         
@@ -791,7 +791,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1418 {
             get {
-                return ResourceManager.GetString("Menu_1418", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1418", resourceCulture);
             }
         }
         
@@ -800,7 +800,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1419 {
             get {
-                return ResourceManager.GetString("Menu_1419", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1419", resourceCulture);
             }
         }
         
@@ -809,7 +809,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1420 {
             get {
-                return ResourceManager.GetString("Menu_1420", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1420", resourceCulture);
             }
         }
         
@@ -818,7 +818,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_15 {
             get {
-                return ResourceManager.GetString("Menu_15", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_15", resourceCulture);
             }
         }
         
@@ -827,7 +827,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1511 {
             get {
-                return ResourceManager.GetString("Menu_1511", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1511", resourceCulture);
             }
         }
         
@@ -836,7 +836,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1512 {
             get {
-                return ResourceManager.GetString("Menu_1512", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1512", resourceCulture);
             }
         }
         
@@ -845,7 +845,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1513 {
             get {
-                return ResourceManager.GetString("Menu_1513", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1513", resourceCulture);
             }
         }
         
@@ -854,7 +854,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1514 {
             get {
-                return ResourceManager.GetString("Menu_1514", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1514", resourceCulture);
             }
         }
         
@@ -863,7 +863,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_16 {
             get {
-                return ResourceManager.GetString("Menu_16", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_16", resourceCulture);
             }
         }
         
@@ -872,7 +872,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1611 {
             get {
-                return ResourceManager.GetString("Menu_1611", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1611", resourceCulture);
             }
         }
         
@@ -881,7 +881,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1612 {
             get {
-                return ResourceManager.GetString("Menu_1612", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1612", resourceCulture);
             }
         }
         
@@ -890,7 +890,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1613 {
             get {
-                return ResourceManager.GetString("Menu_1613", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1613", resourceCulture);
             }
         }
         
@@ -899,7 +899,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1614 {
             get {
-                return ResourceManager.GetString("Menu_1614", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1614", resourceCulture);
             }
         }
         
@@ -908,7 +908,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1615 {
             get {
-                return ResourceManager.GetString("Menu_1615", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1615", resourceCulture);
             }
         }
         
@@ -917,7 +917,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1616 {
             get {
-                return ResourceManager.GetString("Menu_1616", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1616", resourceCulture);
             }
         }
         
@@ -926,7 +926,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1617 {
             get {
-                return ResourceManager.GetString("Menu_1617", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1617", resourceCulture);
             }
         }
         
@@ -935,7 +935,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1618 {
             get {
-                return ResourceManager.GetString("Menu_1618", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1618", resourceCulture);
             }
         }
         
@@ -944,7 +944,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1620 {
             get {
-                return ResourceManager.GetString("Menu_1620", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1620", resourceCulture);
             }
         }
         
@@ -953,7 +953,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1621 {
             get {
-                return ResourceManager.GetString("Menu_1621", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1621", resourceCulture);
             }
         }
         
@@ -962,7 +962,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1622 {
             get {
-                return ResourceManager.GetString("Menu_1622", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1622", resourceCulture);
             }
         }
         
@@ -971,7 +971,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1623 {
             get {
-                return ResourceManager.GetString("Menu_1623", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1623", resourceCulture);
             }
         }
         
@@ -980,7 +980,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1624 {
             get {
-                return ResourceManager.GetString("Menu_1624", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1624", resourceCulture);
             }
         }
         
@@ -989,7 +989,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1625 {
             get {
-                return ResourceManager.GetString("Menu_1625", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1625", resourceCulture);
             }
         }
         
@@ -998,7 +998,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1626 {
             get {
-                return ResourceManager.GetString("Menu_1626", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1626", resourceCulture);
             }
         }
         
@@ -1007,7 +1007,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1630 {
             get {
-                return ResourceManager.GetString("Menu_1630", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1630", resourceCulture);
             }
         }
         
@@ -1016,7 +1016,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1631 {
             get {
-                return ResourceManager.GetString("Menu_1631", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1631", resourceCulture);
             }
         }
         
@@ -1025,7 +1025,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_17 {
             get {
-                return ResourceManager.GetString("Menu_17", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_17", resourceCulture);
             }
         }
         
@@ -1034,7 +1034,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1711 {
             get {
-                return ResourceManager.GetString("Menu_1711", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1711", resourceCulture);
             }
         }
         
@@ -1043,7 +1043,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1712 {
             get {
-                return ResourceManager.GetString("Menu_1712", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1712", resourceCulture);
             }
         }
         
@@ -1052,7 +1052,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1713 {
             get {
-                return ResourceManager.GetString("Menu_1713", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1713", resourceCulture);
             }
         }
         
@@ -1061,7 +1061,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1714 {
             get {
-                return ResourceManager.GetString("Menu_1714", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1714", resourceCulture);
             }
         }
         
@@ -1070,7 +1070,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1715 {
             get {
-                return ResourceManager.GetString("Menu_1715", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1715", resourceCulture);
             }
         }
         
@@ -1079,7 +1079,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_18 {
             get {
-                return ResourceManager.GetString("Menu_18", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_18", resourceCulture);
             }
         }
         
@@ -1088,7 +1088,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1811 {
             get {
-                return ResourceManager.GetString("Menu_1811", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1811", resourceCulture);
             }
         }
         
@@ -1097,7 +1097,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1812 {
             get {
-                return ResourceManager.GetString("Menu_1812", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1812", resourceCulture);
             }
         }
         
@@ -1106,7 +1106,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1813 {
             get {
-                return ResourceManager.GetString("Menu_1813", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1813", resourceCulture);
             }
         }
         
@@ -1115,7 +1115,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1814 {
             get {
-                return ResourceManager.GetString("Menu_1814", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1814", resourceCulture);
             }
         }
         
@@ -1124,7 +1124,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1815 {
             get {
-                return ResourceManager.GetString("Menu_1815", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1815", resourceCulture);
             }
         }
         
@@ -1133,7 +1133,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1816 {
             get {
-                return ResourceManager.GetString("Menu_1816", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1816", resourceCulture);
             }
         }
         
@@ -1142,7 +1142,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1817 {
             get {
-                return ResourceManager.GetString("Menu_1817", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1817", resourceCulture);
             }
         }
         
@@ -1151,7 +1151,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1818 {
             get {
-                return ResourceManager.GetString("Menu_1818", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1818", resourceCulture);
             }
         }
         
@@ -1160,7 +1160,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1819 {
             get {
-                return ResourceManager.GetString("Menu_1819", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1819", resourceCulture);
             }
         }
         
@@ -1169,7 +1169,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1820 {
             get {
-                return ResourceManager.GetString("Menu_1820", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1820", resourceCulture);
             }
         }
         
@@ -1178,7 +1178,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1821 {
             get {
-                return ResourceManager.GetString("Menu_1821", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1821", resourceCulture);
             }
         }
         
@@ -1187,7 +1187,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_19 {
             get {
-                return ResourceManager.GetString("Menu_19", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_19", resourceCulture);
             }
         }
         
@@ -1196,7 +1196,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1911 {
             get {
-                return ResourceManager.GetString("Menu_1911", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1911", resourceCulture);
             }
         }
         
@@ -1205,7 +1205,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_1912 {
             get {
-                return ResourceManager.GetString("Menu_1912", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_1912", resourceCulture);
             }
         }
         
@@ -1214,7 +1214,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_20 {
             get {
-                return ResourceManager.GetString("Menu_20", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_20", resourceCulture);
             }
         }
         
@@ -1223,7 +1223,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_2011 {
             get {
-                return ResourceManager.GetString("Menu_2011", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_2011", resourceCulture);
             }
         }
         
@@ -1232,7 +1232,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_2012 {
             get {
-                return ResourceManager.GetString("Menu_2012", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_2012", resourceCulture);
             }
         }
         
@@ -1241,7 +1241,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_2013 {
             get {
-                return ResourceManager.GetString("Menu_2013", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_2013", resourceCulture);
             }
         }
         
@@ -1250,7 +1250,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_201311 {
             get {
-                return ResourceManager.GetString("Menu_201311", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_201311", resourceCulture);
             }
         }
         
@@ -1259,7 +1259,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_201312 {
             get {
-                return ResourceManager.GetString("Menu_201312", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_201312", resourceCulture);
             }
         }
         
@@ -1268,7 +1268,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_201313 {
             get {
-                return ResourceManager.GetString("Menu_201313", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_201313", resourceCulture);
             }
         }
         
@@ -1277,7 +1277,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_201314 {
             get {
-                return ResourceManager.GetString("Menu_201314", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_201314", resourceCulture);
             }
         }
         
@@ -1286,7 +1286,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_201315 {
             get {
-                return ResourceManager.GetString("Menu_201315", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_201315", resourceCulture);
             }
         }
         
@@ -1295,7 +1295,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_201316 {
             get {
-                return ResourceManager.GetString("Menu_201316", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_201316", resourceCulture);
             }
         }
         
@@ -1304,7 +1304,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_201317 {
             get {
-                return ResourceManager.GetString("Menu_201317", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_201317", resourceCulture);
             }
         }
         
@@ -1313,7 +1313,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_201318 {
             get {
-                return ResourceManager.GetString("Menu_201318", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_201318", resourceCulture);
             }
         }
         
@@ -1322,7 +1322,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_201319 {
             get {
-                return ResourceManager.GetString("Menu_201319", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_201319", resourceCulture);
             }
         }
         
@@ -1331,7 +1331,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_201320 {
             get {
-                return ResourceManager.GetString("Menu_201320", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_201320", resourceCulture);
             }
         }
         
@@ -1340,7 +1340,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_201321 {
             get {
-                return ResourceManager.GetString("Menu_201321", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_201321", resourceCulture);
             }
         }
         
@@ -1349,7 +1349,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_201322 {
             get {
-                return ResourceManager.GetString("Menu_201322", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_201322", resourceCulture);
             }
         }
         
@@ -1358,7 +1358,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_201323 {
             get {
-                return ResourceManager.GetString("Menu_201323", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_201323", resourceCulture);
             }
         }
         
@@ -1367,7 +1367,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_201324 {
             get {
-                return ResourceManager.GetString("Menu_201324", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_201324", resourceCulture);
             }
         }
         
@@ -1376,7 +1376,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_201325 {
             get {
-                return ResourceManager.GetString("Menu_201325", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_201325", resourceCulture);
             }
         }
         
@@ -1385,7 +1385,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_201326 {
             get {
-                return ResourceManager.GetString("Menu_201326", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_201326", resourceCulture);
             }
         }
         
@@ -1394,7 +1394,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_2014 {
             get {
-                return ResourceManager.GetString("Menu_2014", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_2014", resourceCulture);
             }
         }
         
@@ -1403,7 +1403,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_2015 {
             get {
-                return ResourceManager.GetString("Menu_2015", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_2015", resourceCulture);
             }
         }
         
@@ -1412,7 +1412,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_2016 {
             get {
-                return ResourceManager.GetString("Menu_2016", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_2016", resourceCulture);
             }
         }
         
@@ -1421,7 +1421,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_21 {
             get {
-                return ResourceManager.GetString("Menu_21", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_21", resourceCulture);
             }
         }
         
@@ -1430,7 +1430,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_2111 {
             get {
-                return ResourceManager.GetString("Menu_2111", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_2111", resourceCulture);
             }
         }
         
@@ -1439,7 +1439,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_2112 {
             get {
-                return ResourceManager.GetString("Menu_2112", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_2112", resourceCulture);
             }
         }
         
@@ -1448,7 +1448,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_2113 {
             get {
-                return ResourceManager.GetString("Menu_2113", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_2113", resourceCulture);
             }
         }
         
@@ -1457,7 +1457,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_2114 {
             get {
-                return ResourceManager.GetString("Menu_2114", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_2114", resourceCulture);
             }
         }
         
@@ -1466,7 +1466,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Menu_2115 {
             get {
-                return ResourceManager.GetString("Menu_2115", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Menu_2115", resourceCulture);
             }
         }
         
@@ -1475,7 +1475,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string MergeWith {
             get {
-                return ResourceManager.GetString("MergeWith", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("MergeWith", resourceCulture);
             }
         }
         
@@ -1484,7 +1484,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Merging {
             get {
-                return ResourceManager.GetString("Merging", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Merging", resourceCulture);
             }
         }
         
@@ -1493,7 +1493,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string MethodOfCalculatoin {
             get {
-                return ResourceManager.GetString("MethodOfCalculatoin", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("MethodOfCalculatoin", resourceCulture);
             }
         }
         
@@ -1502,7 +1502,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string MilkFeedingEndDate {
             get {
-                return ResourceManager.GetString("MilkFeedingEndDate", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("MilkFeedingEndDate", resourceCulture);
             }
         }
         
@@ -1511,7 +1511,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string MilkFeedingStartDate {
             get {
-                return ResourceManager.GetString("MilkFeedingStartDate", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("MilkFeedingStartDate", resourceCulture);
             }
         }
         
@@ -1520,7 +1520,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string MilkFeedingTime {
             get {
-                return ResourceManager.GetString("MilkFeedingTime", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("MilkFeedingTime", resourceCulture);
             }
         }
         
@@ -1529,7 +1529,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string MilkTimeEz {
             get {
-                return ResourceManager.GetString("MilkTimeEz", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("MilkTimeEz", resourceCulture);
             }
         }
         
@@ -1538,7 +1538,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Min_Abs2R {
             get {
-                return ResourceManager.GetString("Min_Abs2R", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Min_Abs2R", resourceCulture);
             }
         }
         
@@ -1547,7 +1547,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Min_Ezafe1 {
             get {
-                return ResourceManager.GetString("Min_Ezafe1", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Min_Ezafe1", resourceCulture);
             }
         }
         
@@ -1556,7 +1556,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Min_Mor2R {
             get {
-                return ResourceManager.GetString("Min_Mor2R", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Min_Mor2R", resourceCulture);
             }
         }
         
@@ -1565,7 +1565,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Min_Nbt_Sh {
             get {
-                return ResourceManager.GetString("Min_Nbt_Sh", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Min_Nbt_Sh", resourceCulture);
             }
         }
         
@@ -1574,7 +1574,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Min_Shab {
             get {
-                return ResourceManager.GetString("Min_Shab", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Min_Shab", resourceCulture);
             }
         }
         
@@ -1583,7 +1583,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string MinAcceptableOverWork {
             get {
-                return ResourceManager.GetString("MinAcceptableOverWork", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("MinAcceptableOverWork", resourceCulture);
             }
         }
         
@@ -1592,7 +1592,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string MinAfterOver {
             get {
-                return ResourceManager.GetString("MinAfterOver", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("MinAfterOver", resourceCulture);
             }
         }
         
@@ -1601,7 +1601,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string MinBainOver {
             get {
-                return ResourceManager.GetString("MinBainOver", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("MinBainOver", resourceCulture);
             }
         }
         
@@ -1610,7 +1610,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string MinEzafeHozour {
             get {
-                return ResourceManager.GetString("MinEzafeHozour", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("MinEzafeHozour", resourceCulture);
             }
         }
         
@@ -1619,7 +1619,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string MinHolidOver {
             get {
-                return ResourceManager.GetString("MinHolidOver", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("MinHolidOver", resourceCulture);
             }
         }
         
@@ -1628,7 +1628,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string MinHolidOverForSpecialCalendar {
             get {
-                return ResourceManager.GetString("MinHolidOverForSpecialCalendar", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("MinHolidOverForSpecialCalendar", resourceCulture);
             }
         }
         
@@ -1637,7 +1637,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Minibus {
             get {
-                return ResourceManager.GetString("Minibus", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Minibus", resourceCulture);
             }
         }
         
@@ -1646,7 +1646,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Minimum {
             get {
-                return ResourceManager.GetString("Minimum", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Minimum", resourceCulture);
             }
         }
         
@@ -1655,7 +1655,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string MinimumPasswordLengthMustBeErrorMessage {
             get {
-                return ResourceManager.GetString("MinimumPasswordLengthMustBeErrorMessage", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("MinimumPasswordLengthMustBeErrorMessage", resourceCulture);
             }
         }
         
@@ -1664,7 +1664,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Minitruck {
             get {
-                return ResourceManager.GetString("Minitruck", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Minitruck", resourceCulture);
             }
         }
         
@@ -1673,7 +1673,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string MinPrevOver {
             get {
-                return ResourceManager.GetString("MinPrevOver", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("MinPrevOver", resourceCulture);
             }
         }
         
@@ -1682,7 +1682,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string MinShabkar {
             get {
-                return ResourceManager.GetString("MinShabkar", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("MinShabkar", resourceCulture);
             }
         }
         
@@ -1691,7 +1691,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string MinShiftHozour {
             get {
-                return ResourceManager.GetString("MinShiftHozour", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("MinShiftHozour", resourceCulture);
             }
         }
         
@@ -1700,7 +1700,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Minute {
             get {
-                return ResourceManager.GetString("Minute", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Minute", resourceCulture);
             }
         }
         
@@ -1709,7 +1709,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string MinValue {
             get {
-                return ResourceManager.GetString("MinValue", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("MinValue", resourceCulture);
             }
         }
         
@@ -1718,7 +1718,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Miss {
             get {
-                return ResourceManager.GetString("Miss", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Miss", resourceCulture);
             }
         }
         
@@ -1727,7 +1727,7 @@ namespace Dalnoro.Web.Properties {
         /// </summary>
         public static string Mission {
             get {
-                return ResourceManager.GetString("Mission", c4a9aeb2514a7f85cf63f53156030c48a);
+                return ResourceManager.GetString("Mission", resourceCulture);
             }
         }
     }

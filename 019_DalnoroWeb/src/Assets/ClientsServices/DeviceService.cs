@@ -109,55 +109,9 @@ namespace Dalnoro.Web.Assets.ClientsServices
             return result;
         }
 
-        public async Task<int> DeviceGetCountAsync(ServicePredicateBuilder<DtoDevice> servicePredicateBuilder)
-        {
-            var result = await hardwareClient.DeviceGetCountAsync(servicePredicateBuilder);
-
-            return result;
-        }
-
-        public async Task<int> DeviceGetNextIdAsync()
-        {
-            var result = await hardwareClient.DeviceGetNextIdAsync();
-
-            return result;
-        }
-
         public async Task<DtoDevice> SaveDeviceAsync(DtoDevice dtoDevice, bool edit)
         {
             return await hardwareClient.SaveDeviceAsync(dtoDevice, edit);
-        }
-
-        /// <summary>
-        /// The flag turns the official daylight-saving clock changes off on the device; false
-        /// leaves them enabled. The result reports the device's reply.
-        /// </summary>
-        public async Task<DtoClockOperationResult> DeviceSetToBackwardOrForwardClockAsync(
-            int deviceNumber, bool theTimesOfTheOfficialClockChangeWillBeDisabled)
-        {
-            var result = await hardwareClient.DeviceSetToBackwardOrForwardClockAsync(
-                deviceNumber, theTimesOfTheOfficialClockChangeWillBeDisabled);
-
-            return result;
-        }
-
-        public async Task DeviceDeleteAsync(int deviceNumber)
-        {
-            await hardwareClient.DeviceDeleteAsync(deviceNumber);
-        }
-
-        public async Task<bool> DeviceCheckIdExistentAsync(int empTypeNo)
-        {
-            var result = await hardwareClient.DeviceCheckIdExistentAsync(empTypeNo);
-
-            return result;
-        }
-
-        public async Task<DtoDeviceStatistics> DeviceGetStatisticsAsync(int deviceNumber)
-        {
-            var result = await hardwareClient.DeviceGetStatisticsAsync(deviceNumber);
-
-            return result;
         }
 
         public List<DtoEmployeeSummaryInformation> DeviceGetAllEmployeeSummaryInfo(List<int> deviceNumbers)
@@ -249,49 +203,12 @@ namespace Dalnoro.Web.Assets.ClientsServices
             }
         }
 
-        public async Task<DtoClockSetDateAndTimeResult> DeviceSetDateAndTimeAsync(int deviceNumber)
-        {
-            var result = await hardwareClient.DeviceSetDateAndTimeAsync(deviceNumber);
-
-            return result;
-        }
-
-        public async Task<DtoClockOperationResult> DeviceChangePasswordAsync(int deviceNumber, string oldPassword,
-            string newPassword)
-        {
-            var result = await hardwareClient.DeviceChangePasswordAsync(deviceNumber, oldPassword,
-                newPassword);
-
-            return result;
-        }
-
-        /// <summary>
-        /// Collects attendance records from one device. The overload without a number leaves the
-        /// choice of devices to the service.
-        /// </summary>
-        public async Task<DtoClockAttentanceRecordsCount> DeviceSaveAttendanceAsync(int deviceNumber)
-        {
-            var result = await hardwareClient.DeviceSaveAttendanceAsync(deviceNumber);
-
-            return result;
-        }
         public async Task<DtoClockAttentanceRecordsCount> DeviceSaveAttendanceAsync()
         {
             var result = await hardwareClient.DeviceSaveAttendanceAsync();
 
             return result;
         }
-        /// <summary>
-        /// Pushes an employee's enrolment data from the database onto the device.
-        /// DeviceDownloadAndSaveUserAsync moves data the other way.
-        /// </summary>
-        public async Task<DtoClockEmployeeOperationResult> DeviceEnrollUserFromDatabaseAsync(int deviceNumber, int empNo)
-        {
-            var result = await hardwareClient.DeviceEnrollUserFromDatabaseAsync(deviceNumber, empNo);
-
-            return result;
-        }
-
         /// <summary>
         /// Returns one result per employee, so a partial failure shows up in individual entries
         /// rather than as an exception.
@@ -304,12 +221,6 @@ namespace Dalnoro.Web.Assets.ClientsServices
             return result;
         }
 
-        public async Task<DtoClockEmployeeOperationResult> DeviceDownloadAndSaveUserAsync(int deviceNumber, int empNo)
-        {
-            var result = await hardwareClient.DeviceDownloadAndSaveUserAsync(deviceNumber, empNo);
-
-            return result;
-        }
         #endregion Methods
     }
 }

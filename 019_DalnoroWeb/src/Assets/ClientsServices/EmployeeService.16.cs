@@ -10,7 +10,6 @@ using System.Net.Http.Headers;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
-using Message = Dalnoro.SharedConcepts.Message;
 
 
 namespace Dalnoro.Web.Assets.ClientsServices

@@ -242,22 +242,5 @@ namespace Dalnoro.Web.Assets.ClientsServices
             return (await resourceInformationClient.EmployeeGetListSummaryInformationAsync(servicePredicateBuilder)).FirstOrDefault();
         }
 
-        /// <summary>
-        /// This returns employee numbers only, filtered on summary fields. The method below filters
-        /// on full DtoEmployee fields instead.
-        /// </summary>
-        public async Task<List<int>> EmployeeGetListEmployeeNumberWithSummaryPredicateAsync(
-            ServicePredicateBuilder<
-                DtoEmployeeSummaryInformation> servicePredicateBuilder)
-        {
-            return await resourceInformationClient.EmployeeGetListEmployeeNumberWithSummaryPredicateAsync(servicePredicateBuilder);
-        }
-
-        public async Task<List<int>> EmployeeGetListForEmployeeNumberAsync(
-           ServicePredicateBuilder<DtoEmployee>
-               servicePredicateBuilder)
-        {
-            return await resourceInformationClient.EmployeeGetListForEmployeeNumberAsync(servicePredicateBuilder);
-        }
     }
 }

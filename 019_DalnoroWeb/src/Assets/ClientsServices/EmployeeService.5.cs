@@ -147,21 +147,6 @@ namespace Dalnoro.Web.Assets.ClientsServices
         }
 
         /// <summary>
-        /// Set/Update employee personal information details
-        /// </summary>
-        /// <param name="dtoEmployee">The employee VM</param>
-        /// <param name="historyId">History Id</param>
-        /// <param name="isEdit">is edit Mode</param>
-        /// <param name="menuCode">Dalnoro menu code</param>
-        /// <returns></returns>
-        public async Task SaveEmployeeAsync(DtoEmployee dtoEmployee, int historyId, bool isEdit, int menuCode = 1111)
-        {
-            // menuCode defaults to 1111 when the caller gives none, and is passed with historyId
-            // and isEdit to the service as is.
-            await resourceInformationClient.EmployeeSaveAsync(dtoEmployee, historyId, isEdit, menuCode);
-        }
-
-        /// <summary>
         /// Returns true if employee with empNo is exist
         /// </summary>
         /// <param name="empNo">EmployeeNumber</param>

@@ -60,11 +60,6 @@ namespace Dalnoro.Web.Assets.ClientsServices
             }
         }
 
-        public async Task<List<DtoEmployeeSummaryInformation>> EmployeeGetListSummaryInformationAsync(ServicePredicateBuilder<DtoEmployee> servicePredicateBuilder)
-        {
-            return await resourceInformationClient.EmployeeGetListSummaryInformationAsync(servicePredicateBuilder);
-        }
-
         public async Task<List<DtoSpecialEmployeeSummeryInformation>> SpecialEmployeeGetListSummaryInformation(ServicePredicateBuilder<DtoEmployee> servicePredicateBuilder, int year)
         {
             // Unlike the calls around it, this one goes through CallServiceAsync, so any handling
@@ -91,11 +86,6 @@ namespace Dalnoro.Web.Assets.ClientsServices
         public async Task<List<DtoEmployeeSummaryInformation>> EmployeeGetListSummaryInformationAsync(ServicePredicateBuilder<DtoEmployeeSummaryInformation> servicePredicateBuilder)
         {
             return await resourceInformationClient.EmployeeGetListSummaryInformationWithSummaryPredicateAsync(servicePredicateBuilder);
-        }
-
-        public async Task<List<DtoEmployeeSummaryInformation>> EmployeeGetListSummaryInformationWithNoFilterAsync(ServicePredicateBuilder<DtoEmployee> servicePredicateBuilder)
-        {
-            return await resourceInformationClient.EmployeeGetListSummaryInformationWithNoFilterAsync(servicePredicateBuilder);
         }
 
         /// <summary>
@@ -183,29 +173,6 @@ namespace Dalnoro.Web.Assets.ClientsServices
         public async Task<List<DtoEmployeeFloatingType>> EmployeeGetListForFloatingTypeAsync(ServicePredicateBuilder<DtoEmployee> servicePredicateBuilder)
         {
             return await resourceInformationClient.EmployeeGetListForFloatingTypeAsync(servicePredicateBuilder);
-        }
-
-        /// <summary>
-        /// Gives the count for the same predicate as the list read, so a caller can use it to page
-        /// through that list.
-        /// </summary>
-        public async Task<int> EmployeeGetCountForFloatingTypeAsync(ServicePredicateBuilder<DtoEmployee> servicePredicateBuilder)
-        {
-            return await resourceInformationClient.EmployeeGetCountForFloatingTypeAsync(servicePredicateBuilder);
-        }
-
-        public async Task EmployeeSaveForFloatingTypeAsync(List<DtoEmployeeFloatingType> dtoEmployeeFloatingTypes)
-        {
-            await resourceInformationClient.EmployeeSaveForFloatingTypeAsync(dtoEmployeeFloatingTypes);
-        }
-
-        /// <summary>
-        /// Same bulk update for floating types; the remote service's boolean result is returned to
-        /// the caller unchanged.
-        /// </summary>
-        public async Task<bool> EmployeeBulkSaveForFloatingTypeAsync(ServicePredicateBuilder<DtoEmployee> servicePredicateBuilder, List<KeyValuePair<string, object>> fieldAndValueForUpdate)
-        {
-            return await resourceInformationClient.EmployeeBulkSaveForFloatingTypeAsync(servicePredicateBuilder, fieldAndValueForUpdate);
         }
 
     }
