@@ -45,26 +45,26 @@ namespace Dalnoro.Data.Shared
                 // The where text comes from the paging data through SortColumnMap with an empty
                 // prefix, so the mapped column names must resolve without a table alias in the
                 // template's outer query.
-                var whereStatement = searchInfo.GetWhereStatement(EmployeeBaseRepository.SortColumnMap, "");
+                var whereStatement = searchInfo.GetSortStatement(EmployeeBaseRepository.SortColumnMap, "");
                 // The order-by targets RowNumber on the "tmp" alias, so the paged template must
                 // expose the inner query as "tmp" with a RowNumber column.
-                var rowNumberOrder = searchInfo.GetOrderByStatement("tmp", " RowNumber  ");
+                var rowNumberOrder = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
                 // Paging picks a template with four slots, the fourth being the row-number
                 // ordering over the "tmp" result; the unpaged template has three slots, so the
                 // table source is slot 3 there and slot 4 here. The argument order must follow
                 // each template's placeholders.
-                command = searchInfo.GetNeedsPaging() ?
+                command = searchInfo.IsPaged() ?
                     string.Format(CommandSelectSummaryWithPaging, filterInfo,whereStatement, rowNumberOrder, sql) :
                     string.Format(CommandSelectSummary, filterInfo, whereStatement, sql);
                 using (var connection = _connectionFactory.GetOpenConnection())
                 {
                     // The filter object is also passed as the parameter bag, so the template's
                     // parameter names must match NewEmployeeFilter property names. The command
-                    // runs with CommandType.StoredProcedure, so the formatted text is sent as the
+                    // runs with CommandType.Text, so the formatted text is sent as the
                     // procedure name.
-                    var query = connection.Query<NewEmployeeSummary>(command, searchInfo.Filter,
+                    var query = connection.Query<NewEmployeeSummary>(command, searchInfo.GetParameters(),
                                                                 commandTimeout: _connectionFactory.GetCommandTimeout(),
-                                                                commandType: CommandType.StoredProcedure);
+                                                                commandType: CommandType.Text);
                     return query.ToList();
                 }
             }
@@ -76,7 +76,7 @@ namespace Dalnoro.Data.Shared
             {
                 var query = connection.Query<NewEmployeeSummary>(command,
                                                             commandTimeout: _connectionFactory.GetCommandTimeout(),
-                                                            commandType: CommandType.StoredProcedure);
+                                                            commandType: CommandType.Text);
                 return query.ToList();
             }
         }
@@ -92,16 +92,16 @@ namespace Dalnoro.Data.Shared
             if (searchInfo != null)
             {
                 var filterInfo = EmployeeBaseRepository.BuildEmployeeFilter(searchInfo.Filter, "e", "s", "et", "grd", "p", "g", "spgv1", "spgv2", "spgv3", "spgv4", "spgv5");
-                var whereStatement = searchInfo.GetWhereStatement(EmployeeBaseRepository.SortColumnMap, "");
-                var rowNumberOrder = searchInfo.GetOrderByStatement("tmp", " RowNumber  ");
-                command = searchInfo.GetNeedsPaging() ?
+                var whereStatement = searchInfo.GetSortStatement(EmployeeBaseRepository.SortColumnMap, "");
+                var rowNumberOrder = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
+                command = searchInfo.IsPaged() ?
                     string.Format(CommandSelectSummarySpWithPaging, filterInfo, whereStatement, rowNumberOrder, sql) :
                     string.Format(CommandSelectSummarySp, filterInfo, whereStatement, sql);
                 using (var connection = _connectionFactory.GetOpenConnection())
                 {
-                    var query = connection.Query<NewEmployeeSummarySp>(command, searchInfo.Filter,
+                    var query = connection.Query<NewEmployeeSummarySp>(command, searchInfo.GetParameters(),
                                                                 commandTimeout: _connectionFactory.GetCommandTimeout(),
-                                                                commandType: CommandType.StoredProcedure);
+                                                                commandType: CommandType.Text);
                     return query.ToList();
                 }
             }
@@ -110,7 +110,7 @@ namespace Dalnoro.Data.Shared
             {
                 var query = connection.Query<NewEmployeeSummarySp>(command,
                                                             commandTimeout: _connectionFactory.GetCommandTimeout(),
-                                                            commandType: CommandType.StoredProcedure);
+                                                            commandType: CommandType.Text);
                 return query.ToList();
             }
         }
@@ -137,35 +137,35 @@ namespace Dalnoro.Data.Shared
                 {
                     // Blank or whitespace-only values count as unset and add no join, matching
                     // IsNullOrWhiteSpace.
-                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.Section))
+                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.SectionTitle))
                         sqlBuilder.Append(CommandJoinSection);
-                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.EmployeeType))
+                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.EmpTypeTitle))
                         sqlBuilder.Append(CommandJoinEmpType);
-                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.Grade))
+                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.GradeTitle))
                         sqlBuilder.Append(CommandJoinGrade);
-                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.Position))
+                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.PositionTitle))
                         sqlBuilder.Append(CommandJoinPosition);
-                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.SpecialGroup1))
+                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.SpecialGroup1Value))
                         sqlBuilder.Append(CommandJoinSpecialGroup1);
-                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.SpecialGroup2))
+                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.SpecialGroup2Value))
                         sqlBuilder.Append(CommandJoinSpecialGroup2);
-                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.SpecialGroup3))
+                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.SpecialGroup3Value))
                         sqlBuilder.Append(CommandJoinSpecialGroup3);
-                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.SpecialGroup4))
+                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.SpecialGroup4Value))
                         sqlBuilder.Append(CommandJoinSpecialGroup4);
-                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.SpecialGroup5))
+                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.SpecialGroup5Value))
                         sqlBuilder.Append(CommandJoinSpecialGroup5);
                 }
-                var whereStatement = searchInfo.GetWhereStatement(EmployeeBaseRepository.SortColumnMap, "");
-                var rowNumberOrder = searchInfo.GetOrderByStatement("tmp", " RowNumber  ");
-                command = searchInfo.GetNeedsPaging() ?
+                var whereStatement = searchInfo.GetSortStatement(EmployeeBaseRepository.SortColumnMap, "");
+                var rowNumberOrder = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
+                command = searchInfo.IsPaged() ?
                     string.Format(CommandSelectFullWithPaging, filterInfo, whereStatement, rowNumberOrder, sqlBuilder) :
                     string.Format(CommandSelectFull, filterInfo, whereStatement, sqlBuilder);
                 using (var connection = _connectionFactory.GetOpenConnection())
                 {
-                    var query = connection.Query<NewEmployee>(command, searchInfo.Filter,
+                    var query = connection.Query<NewEmployee>(command, searchInfo.GetParameters(),
                                                                 commandTimeout: _connectionFactory.GetCommandTimeout(),
-                                                                commandType: CommandType.StoredProcedure);
+                                                                commandType: CommandType.Text);
                     return query.ToList();
                 }
             }
@@ -176,7 +176,7 @@ namespace Dalnoro.Data.Shared
             {
                 var query = connection.Query<NewEmployee>(command,
                                                             commandTimeout: _connectionFactory.GetCommandTimeout(),
-                                                            commandType: CommandType.StoredProcedure);
+                                                            commandType: CommandType.Text);
                 return query.ToList();
             }
         }
@@ -196,23 +196,23 @@ namespace Dalnoro.Data.Shared
                 var filterInfo = EmployeeBaseRepository.BuildEmployeeFilter(searchInfo.Filter, "e", "s", "et", "grd", "p", "g", "spgv1", "spgv2", "spgv3", "spgv4", "spgv5");
                 if (searchInfo.Filter != null)
                 {
-                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.Section))
+                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.SectionTitle))
                         sqlBuilder.Append(CommandJoinSection);
-                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.EmployeeType))
+                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.EmpTypeTitle))
                         sqlBuilder.Append(CommandJoinEmpType);
-                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.Grade))
+                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.GradeTitle))
                         sqlBuilder.Append(CommandJoinGrade);
-                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.Position))
+                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.PositionTitle))
                         sqlBuilder.Append(CommandJoinPosition);
-                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.SpecialGroup1))
+                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.SpecialGroup1Value))
                         sqlBuilder.Append(CommandJoinSpecialGroup1);
-                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.SpecialGroup2))
+                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.SpecialGroup2Value))
                         sqlBuilder.Append(CommandJoinSpecialGroup2);
-                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.SpecialGroup3))
+                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.SpecialGroup3Value))
                         sqlBuilder.Append(CommandJoinSpecialGroup3);
-                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.SpecialGroup4))
+                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.SpecialGroup4Value))
                         sqlBuilder.Append(CommandJoinSpecialGroup4);
-                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.SpecialGroup5))
+                    if (!string.IsNullOrWhiteSpace(searchInfo.Filter.SpecialGroup5Value))
                         sqlBuilder.Append(CommandJoinSpecialGroup5);
                 }
                 using (var connection = _connectionFactory.GetOpenConnection())
@@ -225,7 +225,7 @@ namespace Dalnoro.Data.Shared
                     // template must therefore return the count as its first value.
                     result = connection.ExecuteScalar<int>(query, searchInfo.Filter,
                                                         commandTimeout: _connectionFactory.GetCommandTimeout(),
-                                                        commandType: CommandType.StoredProcedure);
+                                                        commandType: CommandType.Text);
                 }
                 return result;
             }
@@ -234,7 +234,7 @@ namespace Dalnoro.Data.Shared
                 var query = string.Format(CommandSelectCount, string.Empty, sqlBuilder);
                 result = connection.ExecuteScalar<int>(query,
                                                     commandTimeout: _connectionFactory.GetCommandTimeout(),
-                                                    commandType: CommandType.StoredProcedure);
+                                                    commandType: CommandType.Text);
             }
             return result;
         }
