@@ -39,15 +39,15 @@ namespace Dalnoro.Data.Repositories
             {
                 // The filter values are passed again as Dapper parameters, so the built clause
                 // must refer to them by parameter name and use the "bc" alias of the select.
-                var whereClause = BuildFilterClause(searchInfo.GetFilterValue(), "bc");
+                var whereClause = BuildFilterClause(searchInfo.Filter, "bc");
                 // The order-by text is formatted straight into the SQL, so only names resolved
                 // through SortNameMap should reach it.
-                var orederbyClause = searchInfo.DefaultOrderBy(SortNameMap, "");        
+                var orederbyClause = searchInfo.GetSortStatement(SortNameMap, "");        
                 using (var dbConnection = _connectionFactory.GetOpenConnection())
                 {
                     // Buffered so the whole result is read into memory before the connection is
                     // disposed at the end of the using block.
-                    return dbConnection.Query<NewDalnoroBranchConfig>(string.Format(CommandSelectDalnoro, whereClause, orederbyClause), searchInfo.GetFilterValue(), transaction: null,
+                    return dbConnection.Query<NewDalnoroBranchConfig>(string.Format(CommandSelectDalnoro, whereClause, orederbyClause), searchInfo.Filter, transaction: null,
                             buffered: true, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
 
                 }
@@ -69,11 +69,11 @@ namespace Dalnoro.Data.Repositories
         {
             if (searchInfo != null)
             {
-                var whereClause = BuildFilterClause(searchInfo.GetFilterValue(), "bc");
-                var orederbyClause = searchInfo.DefaultOrderBy(SortNameMap, "");        
+                var whereClause = BuildFilterClause(searchInfo.Filter, "bc");
+                var orederbyClause = searchInfo.GetSortStatement(SortNameMap, "");        
                 using (var dbConnection = _connectionFactory.GetOpenConnection())
                 {
-                    return dbConnection.Query<NewWorkflowParamFile>(string.Format(CommandSelectWorkflow, whereClause, orederbyClause), searchInfo.GetFilterValue(), transaction: null,
+                    return dbConnection.Query<NewWorkflowParamFile>(string.Format(CommandSelectWorkflow, whereClause, orederbyClause), searchInfo.Filter, transaction: null,
                             buffered: true, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
 
                 }
