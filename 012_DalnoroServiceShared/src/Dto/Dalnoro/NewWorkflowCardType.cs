@@ -56,6 +56,10 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
 		/// امکان پیوست، پشتیبان و فایل های ضمیمه شده اضافه شود
 		/// </summary>
 		public Boolean IsAttach { get; set; }
+		/// <summary>
+		/// The repository sets it to 1 on every entity it saves.
+		/// </summary>
+		public Int32 IsActive { get; set; }
 		
 	}
 	
