@@ -1,13 +1,11 @@
 namespace Dalnoro.ServiceShared.Dto.Dalnoro
 {
-    using Singletons;
-
     /// <summary>
     /// Employee summary with section, grade, position and group numbers, each paired with its
     /// display title. Pos_No and Grp_No are nullable and may be absent, while Sec_No and Grade_No
     /// always carry a value.
     /// </summary>
-    public class NewDalnoroEmployeeSummary
+    public partial class NewDalnoroEmployeeSummary
     {
         public long Emp_No { get; set; }
 
@@ -61,13 +59,5 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
         public short Fix_Kar { get; set; }
 
         public bool Sys_Active { get; set; }
-
-        /// <summary>
-        /// Computed on every read and never stored: the employee type, as returned by
-        /// SingletonHolder272 for this object, is compared with an integer read from embedded data.
-        /// There is no setter, so incoming data cannot set this flag.
-        /// </summary>
-        public bool IsHourlyContract => (SingletonHolder272.GetEmpType(this)) ==
-                                (EmbeddedBlobReader.ReadInt32At(7588));
     }
 }
