@@ -8,6 +8,10 @@ using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using Dalnoro.Data.Assets;
+using Dalnoro.Data.Repositories;
+using Dalnoro.Data.Shared;
+using Dalnoro.ServiceShared.Dto.Dalnoro;
+using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Xunit;
 
@@ -125,6 +129,41 @@ namespace Dalnoro.Tests.DalnoroData
             }
             Assert.Contains("GateRepository.Search", paged);
             Assert.Contains("UserAccessGroupRepository.Search", paged);
+        }
+
+        [Fact]
+        public void WrittenBaseRepositoriesSendTheirTablesColumnsAndBoundValues()
+        {
+            var factory = new RecordingFactory();
+            var branchConfigs = new DalnoroBranchConfigRepository(factory);
+            branchConfigs.UpdateDalnoroInfo(new NewDalnoroBranchConfig { BranchCode = 7, Start_Day = 21 });
+            branchConfigs.UpdateWorkflowInfo(new NewWorkflowParamFile { BranchCode = 7, WF_Tolerance = 15 });
+            var employees = new EmployeeRepository(factory);
+            employees.GetCount(new PagingData<NewEmployeeFilter, NewEmployeeSortEnumeration> { Filter = new NewEmployeeFilter { SectionTitle = "x", EmpDateFrom = 13990101 } });
+            employees.GetCount(new PagingData<NewEmployeeFilter, NewEmployeeSortEnumeration> { Filter = new NewEmployeeFilter() });
+
+            // The Dalnoro settings go to BranchConfig's storage columns (Start_Day is stored as
+            // K_SD), the workflow settings only to the WF_ columns, both keyed by the branch.
+            var dalnoro = factory.Commands[0];
+            Assert.Contains("UPDATE\t\t[dbo].[BranchConfig]", dalnoro.Text);
+            Assert.Contains("[K_SD] = @Start_Day", dalnoro.Text);
+            Assert.EndsWith("WHERE [BranchCode] = @BranchCode", dalnoro.Text);
+            Assert.DoesNotContain("WF_", dalnoro.Text);
+            Assert.Equal(21, dalnoro.Parameters["Start_Day"]);
+            Assert.Equal(7, dalnoro.Parameters["BranchCode"]);
+            var workflow = factory.Commands[1];
+            Assert.Contains("[WF_Tolerance] = @WF_Tolerance", workflow.Text);
+            Assert.DoesNotContain("K_SD", workflow.Text);
+            Assert.Equal(15, workflow.Parameters["WF_Tolerance"]);
+
+            // A section title filter joins Sections under the alias its condition uses; without it
+            // the employee table stands alone.
+            var withTitle = factory.Commands[2];
+            Assert.Contains("FROM [dbo].[Employee] AS e\tINNER JOIN [dbo].[Sections] AS s ON e.[Sec_No]", withTitle.Text);
+            Assert.Contains("s.[Title] LIKE  N'%' + @SectionTitle + N'%'", withTitle.Text);
+            Assert.Equal("x", withTitle.Parameters["SectionTitle"]);
+            Assert.Equal(13990101, withTitle.Parameters["EmpDateFrom"]);
+            Assert.DoesNotContain("JOIN", factory.Commands[3].Text);
         }
 
         /// <summary>
