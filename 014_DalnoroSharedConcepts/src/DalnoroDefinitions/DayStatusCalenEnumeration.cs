@@ -21,6 +21,12 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
 
         [EnumMember]
         [WebExpositor(ResourceId = "SpecialHoliday")]
-        Khas = 502
+        Khas = 502,
+
+        [EnumMember]
+        RamezanNormalDay = 503,
+
+        [EnumMember]
+        RamezanHoliday = 504
     }
 }

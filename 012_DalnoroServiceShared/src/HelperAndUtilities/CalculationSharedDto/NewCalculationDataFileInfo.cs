@@ -5,6 +5,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
     using MD.PersianDateTime;
 
     using Dalnoro.SharedConcepts.DalnoroDefinitions;
+    using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 
 
 
@@ -56,7 +57,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             get
             {
                 var durationP = this.DurationP;
-                return Misc.ConvertTimeToShowFormat(durationP.HasValue ? (int)durationP.Value : new int?());
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(durationP.HasValue ? (int)durationP.Value : new int?());
             }
         }
 
@@ -64,7 +65,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return Misc.ConvertTimeToShowFormat(this.Duration);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.Duration);
             }
         }
 
@@ -72,7 +73,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return Misc.ConvertTimeToShowFormat(this.TimeP);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.TimeP);
             }
         }
 
@@ -80,7 +81,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return Misc.ConvertTimeToShowFormat(this.TimePOrginal);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.TimePOrginal);
             }
         }
 
@@ -92,8 +93,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                var date = this.Date.ConvertDateIntToPersianDateTime();
-                return date.ChangeTime(Convert.ToInt32(this.Time));
+                return DalnoroDateAndTimeMethods.ConvertDateIntAndTimeDurationToPersianDateTime(this.Date, Convert.ToInt32(this.Time));
             }
         }
 
@@ -104,15 +104,13 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         public void SetStartTime(int time)
         {
             var _this = this;
-            var date = this.Date.ConvertDateIntToPersianDateTime();
-            _this.StartValidCert = date.ChangeTime(time);
+            _this.StartValidCert = DalnoroDateAndTimeMethods.ConvertDateIntAndTimeDurationToPersianDateTime(this.Date, time);
         }
 
         public void SetEndTime(int time)
         {
             var _this = this;
-            var date = this.Date.ConvertDateIntToPersianDateTime();
-            _this.EndValidCert = date.ChangeTime(time);
+            _this.EndValidCert = DalnoroDateAndTimeMethods.ConvertDateIntAndTimeDurationToPersianDateTime(this.Date, time);
         }
 
         private bool IsEqual(NewCalculationDataFileInfo obj)

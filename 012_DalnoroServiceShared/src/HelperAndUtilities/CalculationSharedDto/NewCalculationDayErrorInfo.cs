@@ -20,7 +20,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         /// </summary>
         public override string ToString()
         {
-            return string.Format("({0}%{1})", this.Date.PersianDateStringFormatFa(), string.Join<OperationResultStatus>(":", this.Errors));
+            return string.Format("({0}%{1})", this.Date.ToShortDateString(), string.Join<OperationResultStatus>(":", this.Errors));
         }
 
     }

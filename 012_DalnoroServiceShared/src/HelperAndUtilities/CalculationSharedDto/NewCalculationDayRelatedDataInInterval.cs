@@ -60,8 +60,6 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                     return 0;
             }
         }
-        /// <summary> پردازش فعلی مربوط به رمضان است</summary>
-        public bool IsRemezan { get { return (IsCurrentPeriodOfPeriodRequests == true && (CurrentPeriodOfPeriodRequests == CurrentPeriodOfPeriodRequestsEnumeration.MiddleRamazan || CurrentPeriodOfPeriodRequests == CurrentPeriodOfPeriodRequestsEnumeration.MonthRamzan)); } }
 
         /// <summary>
         /// Day offset counted from the first day of the month; the setter applies no range check.
@@ -169,7 +167,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 {
                     // One status per error, in the same order as GetCurrentDayError, duplicates
                     // included; e.g. three errors give three statuses even if two of them match.
-                    lstResultStatus.Add(item.Status);
+                    lstResultStatus.Add(item.Convert());
                 }
                 return lstResultStatus.ToArray();
             }

@@ -70,7 +70,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             {
                 // CurrentDate is a nullable index into the in-interval data; null gives null
                 // instead of an out-of-range lookup.
-                var currentDate = dateInfo.CurrentDate;
+                var currentDate = currentStateParameters.CurrentDayIndex;
                 return currentDate == null
                     ? null
                     : GetInIntervalData((int) currentDate);
@@ -83,7 +83,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             {
                 // A null PreviousDate returns null; otherwise the value must be a valid
                 // in-interval index or the array access throws.
-                var previousDate = dateInfo.PreviousDate;
+                var previousDate = currentStateParameters.PreviousDayIndex;
                 return previousDate == null
                     ? null
                     : GetInIntervalData((int) previousDate);
@@ -147,7 +147,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             // The argument is a position in CalculationIntervalDayIndex, not a day index; the
             // stored value there is what selects the in-interval day.
-            return GetInIntervalData(CalculationIntervalDayIndex[i]);
+            return GetInIntervalData(CalculationIndexesInInterval[i]);
         }
 
         public NewCalculationDayRelatedDataInInterval[] GetAllIntervalData()
@@ -247,56 +247,56 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             // An invalid current index, or an unknown place, returns this object untouched, so the
             // caller receives its default Place and Index rather than Undefined.
             var nextDayPositionInfo = new NewCalculationDayPositionInfo();
-            var currentIndex = currentPosition.Index;
+            var currentIndex = currentPosition.DayIndex;
             var nextIndex = currentIndex + 1;
-            var dayPlace = currentPosition.Place;
+            var dayPlace = currentPosition.DayPlaceEnumeration;
             switch (dayPlace)
             {
-                case CalculationDayPlaceEnumeration.BeforeInterval:
+                case CalculationDayPlaceEnumeration.InBeforeIntervalData:
                     if (IsIndexValidForBeforeInterval(currentIndex))
                     {
                         if (nextIndex < beforeIntervalData.Length)
                         {
-                            nextDayPositionInfo.Place = CalculationDayPlaceEnumeration.BeforeInterval;
-                            nextDayPositionInfo.Index = nextIndex;
+                            nextDayPositionInfo.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InBeforeIntervalData;
+                            nextDayPositionInfo.DayIndex = nextIndex;
                         }
                         else
                         {
-                            nextDayPositionInfo.Place = CalculationDayPlaceEnumeration.InInterval;
-                            nextDayPositionInfo.Index = 0;
+                            nextDayPositionInfo.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InIntervalData;
+                            nextDayPositionInfo.DayIndex = 0;
                         }
                     }
                     break;
-                case CalculationDayPlaceEnumeration.InInterval:
+                case CalculationDayPlaceEnumeration.InIntervalData:
                     if (IsIndexValidForInInterval(currentIndex))
                     {
                         if (nextIndex < dayDataInInterval.Length)
                         {
-                            nextDayPositionInfo.Place = CalculationDayPlaceEnumeration.InInterval;
-                            nextDayPositionInfo.Index = nextIndex;
+                            nextDayPositionInfo.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InIntervalData;
+                            nextDayPositionInfo.DayIndex = nextIndex;
                         }
                         else if (afterIntervalData.Any())
                         {
-                            nextDayPositionInfo.Place = CalculationDayPlaceEnumeration.AfterInterval;
-                            nextDayPositionInfo.Index = 0;
+                            nextDayPositionInfo.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InAfterIntervalData;
+                            nextDayPositionInfo.DayIndex = 0;
                         }
                         else
                         {
-                            nextDayPositionInfo.Place = CalculationDayPlaceEnumeration.Undefined;
+                            nextDayPositionInfo.DayPlaceEnumeration = CalculationDayPlaceEnumeration.NotFound;
                         }
                     }
                     break;
-                case CalculationDayPlaceEnumeration.AfterInterval:
+                case CalculationDayPlaceEnumeration.InAfterIntervalData:
                     if (IsIndexValidForAfterInterval(currentIndex))
                     {
                         if (nextIndex < afterIntervalData.Length)
                         {
-                            nextDayPositionInfo.Place = CalculationDayPlaceEnumeration.AfterInterval;
-                            nextDayPositionInfo.Index = nextIndex;
+                            nextDayPositionInfo.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InAfterIntervalData;
+                            nextDayPositionInfo.DayIndex = nextIndex;
                         }
                         else
                         {
-                            nextDayPositionInfo.Place = CalculationDayPlaceEnumeration.Undefined;
+                            nextDayPositionInfo.DayPlaceEnumeration = CalculationDayPlaceEnumeration.NotFound;
                         }
                     }
                     break;
@@ -323,56 +323,56 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             // As with the next-day lookup, an invalid current position returns the default
             // position rather than an explicit Undefined.
             var previousDayPositionInfo = new NewCalculationDayPositionInfo();
-            var currentIndex = currentPosition.Index;
+            var currentIndex = currentPosition.DayIndex;
             var previousIndex = currentIndex - 1;
-            var dayPlace = currentPosition.Place;
+            var dayPlace = currentPosition.DayPlaceEnumeration;
             switch (dayPlace)
             {
-                case CalculationDayPlaceEnumeration.BeforeInterval:
+                case CalculationDayPlaceEnumeration.InBeforeIntervalData:
                     if (IsIndexValidForBeforeInterval(currentIndex))
                     {
                         if (previousIndex >= 0)
                         {
-                            previousDayPositionInfo.Place = CalculationDayPlaceEnumeration.BeforeInterval;
-                            previousDayPositionInfo.Index = previousIndex;
+                            previousDayPositionInfo.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InBeforeIntervalData;
+                            previousDayPositionInfo.DayIndex = previousIndex;
                         }
                         else
                         {
-                            previousDayPositionInfo.Place = CalculationDayPlaceEnumeration.Undefined;
+                            previousDayPositionInfo.DayPlaceEnumeration = CalculationDayPlaceEnumeration.NotFound;
                         }
                     }
                     break;
-                case CalculationDayPlaceEnumeration.InInterval:
+                case CalculationDayPlaceEnumeration.InIntervalData:
                     if (IsIndexValidForInInterval(currentIndex))
                     {
                         if (previousIndex >= 0)
                         {
-                            previousDayPositionInfo.Place = CalculationDayPlaceEnumeration.InInterval;
-                            previousDayPositionInfo.Index = previousIndex;
+                            previousDayPositionInfo.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InIntervalData;
+                            previousDayPositionInfo.DayIndex = previousIndex;
                         }
                         else if (beforeIntervalData.Any())
                         {
-                            previousDayPositionInfo.Place = CalculationDayPlaceEnumeration.BeforeInterval;
-                            previousDayPositionInfo.Index = beforeIntervalData.Length - 1;
+                            previousDayPositionInfo.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InBeforeIntervalData;
+                            previousDayPositionInfo.DayIndex = beforeIntervalData.Length - 1;
                         }
                         else
                         {
-                            previousDayPositionInfo.Place = CalculationDayPlaceEnumeration.Undefined;
+                            previousDayPositionInfo.DayPlaceEnumeration = CalculationDayPlaceEnumeration.NotFound;
                         }
                     }
                     break;
-                case CalculationDayPlaceEnumeration.AfterInterval:
+                case CalculationDayPlaceEnumeration.InAfterIntervalData:
                     if (IsIndexValidForAfterInterval(currentIndex))
                     {
                         if (previousIndex >= 0)
                         {
-                            previousDayPositionInfo.Place = CalculationDayPlaceEnumeration.AfterInterval;
-                            previousDayPositionInfo.Index = previousIndex;
+                            previousDayPositionInfo.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InAfterIntervalData;
+                            previousDayPositionInfo.DayIndex = previousIndex;
                         }
                         else
                         {
-                            previousDayPositionInfo.Place = CalculationDayPlaceEnumeration.InInterval;
-                            previousDayPositionInfo.Index = dayDataInInterval.Length - 1;
+                            previousDayPositionInfo.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InIntervalData;
+                            previousDayPositionInfo.DayIndex = dayDataInInterval.Length - 1;
                         }
                     }
                     break;
@@ -395,12 +395,12 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             // Negative indexes are treated as before the earliest stored day, so they never wrap.
             if (indexOfDay < 0)
             {
-                dayPositionInfo.Place = CalculationDayPlaceEnumeration.Undefined;
+                dayPositionInfo.DayPlaceEnumeration = CalculationDayPlaceEnumeration.NotFound;
             }
             else if (indexOfDay >= 0 && indexOfDay < beforeIntervalData.Length)
             {
-                dayPositionInfo.Place = CalculationDayPlaceEnumeration.BeforeInterval;
-                dayPositionInfo.Index = indexOfDay;
+                dayPositionInfo.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InBeforeIntervalData;
+                dayPositionInfo.DayIndex = indexOfDay;
             }
             else
             {
@@ -428,7 +428,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             {
                 if (!beforeIntervalData.Any())
                 {
-                    dayPositionInfo.Place = CalculationDayPlaceEnumeration.Undefined;
+                    dayPositionInfo.DayPlaceEnumeration = CalculationDayPlaceEnumeration.NotFound;
                 }
                 else
                 {
@@ -440,25 +440,25 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                     // days, has no day to map to.
                     if (value < 0)
                     {
-                        dayPositionInfo.Place = CalculationDayPlaceEnumeration.Undefined;
+                        dayPositionInfo.DayPlaceEnumeration = CalculationDayPlaceEnumeration.NotFound;
                     }
                     else
                     {
-                        dayPositionInfo.Place = CalculationDayPlaceEnumeration.BeforeInterval;
-                        dayPositionInfo.Index = value;
+                        dayPositionInfo.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InBeforeIntervalData;
+                        dayPositionInfo.DayIndex = value;
                     }
                 }
             }
             else if (indexOfDay >= 0 && indexOfDay < dayDataInInterval.Length)
             {
-                dayPositionInfo.Place = CalculationDayPlaceEnumeration.InInterval;
-                dayPositionInfo.Index = indexOfDay;
+                dayPositionInfo.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InIntervalData;
+                dayPositionInfo.DayIndex = indexOfDay;
             }
             else
             {
                 if (!afterIntervalData.Any())
                 {
-                    dayPositionInfo.Place = CalculationDayPlaceEnumeration.Undefined;
+                    dayPositionInfo.DayPlaceEnumeration = CalculationDayPlaceEnumeration.NotFound;
                 }
                 else
                 {
@@ -467,12 +467,12 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                     var value = indexOfDay - dayDataInInterval.Length;
                     if (value < afterIntervalData.Length)
                     {
-                        dayPositionInfo.Place = CalculationDayPlaceEnumeration.AfterInterval;
-                        dayPositionInfo.Index = value;
+                        dayPositionInfo.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InAfterIntervalData;
+                        dayPositionInfo.DayIndex = value;
                     }
                     else
                     {
-                        dayPositionInfo.Place = CalculationDayPlaceEnumeration.Undefined;
+                        dayPositionInfo.DayPlaceEnumeration = CalculationDayPlaceEnumeration.NotFound;
                     }
                 }
             }
@@ -495,8 +495,8 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             // lookup.
             if (indexOfDay >= 0 && indexOfDay < afterIntervalData.Length)
             {
-                dayPositionInfo.Place = CalculationDayPlaceEnumeration.AfterInterval;
-                dayPositionInfo.Index = indexOfDay;
+                dayPositionInfo.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InAfterIntervalData;
+                dayPositionInfo.DayIndex = indexOfDay;
             }
             else
             {
@@ -518,19 +518,19 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             var result = new NewCalculationDayPositionInfo
                          {
-                             Place = CalculationDayPlaceEnumeration.Undefined
+                             DayPlaceEnumeration = CalculationDayPlaceEnumeration.NotFound
                          };
             // Offset in whole days from the first in-interval day; TotalDays is truncated toward
             // zero, so a time of day earlier than that day's time can round a partial day down.
             // Throws if the in-interval array is empty, because element zero is read before any
             // range check.
-            var index = (int) dateTimePersian.Subtract(dayDataInInterval[0].Date).TotalDays;
+            var index = (int) dateTimePersian.Subtract(dayDataInInterval[0].DatePersian).TotalDays;
             // Dates outside the in-interval range leave the result Undefined; this method never
             // maps a date into the before or after periods.
             if (IsIndexValidForInInterval(index))
             {
-                result.Index = index;
-                result.Place = CalculationDayPlaceEnumeration.InInterval;
+                result.DayIndex = index;
+                result.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InIntervalData;
             }
             return result;
         }

@@ -54,7 +54,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             dayDataInInterval = new NewCalculationDayRelatedDataInInterval[inIntervalCount];
             afterIntervalData = new NewCalculationDayRelatedDataAfterInterval[afterIntervalCount];
             beforeIntervalData = new NewCalculationDayRelatedDataBeforeInterval[beforeIntervalCount];
-            MonthlyWorkParameters = new NewCalculationCurrentStateParameters();
+            CurrentStates = new NewCalculationCurrentStateParameters();
         }
 
         #region DayIndexes
@@ -101,12 +101,12 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         /// </summary>
         public List<NewEmpYearSpecStandardFormat> GetEmpYearSpec(int year,int month)
         {
-            return empYearSpecs.Where(empYearSpec => empYearSpec.SpecCode == year && empYearSpec.EffectiveMonth == month)
+            return empYearSpecs.Where(empYearSpec => empYearSpec.SpecCode == year && empYearSpec.Month == month)
                 .ToList();
         }
 
         /// <summary>
-        /// When no spec with code 1 exists, the getter returns Percentage.Zero cast to int and the
+        /// When no spec with code 1 exists, the getter returns 0 and the
         /// setter does nothing, so a value written for a missing code is dropped and reading it
         /// back gives that default. The properties for codes 2 to 10 follow the same rule.
         /// </summary>
@@ -117,14 +117,14 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 var empYearSpec1 = GetEmpYearSpec(1);
                 // Only the first spec with this code is read; any later duplicates with the same
                 // code are ignored by both get and set.
-                return empYearSpec1 == null ? (int)Percentage.Zero : GetEmployeeSpecYearValue(empYearSpec1);
+                return empYearSpec1 == null ? 0 : empYearSpec1.SpecCodeValue;
             }
 
             set
             {
                 var empYearSpec1 = GetEmpYearSpec(1);
                 if (empYearSpec1 == null) return;
-                SetEmployeeSpecYearValue(empYearSpec1, value);
+                empYearSpec1.SpecCodeValue = value;
             }
         }
 
@@ -133,14 +133,14 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             get
             {
                 var empYearSpec2 = GetEmpYearSpec(2);
-                return empYearSpec2 == null ? (int)Percentage.Zero : GetEmployeeSpecYearValue(empYearSpec2);
+                return empYearSpec2 == null ? 0 : empYearSpec2.SpecCodeValue;
             }
 
             set
             {
                 var empYearSpec2 = GetEmpYearSpec(2);
                 if (empYearSpec2 == null) return;
-                SetEmployeeSpecYearValue(empYearSpec2, value);
+                empYearSpec2.SpecCodeValue = value;
             }
         }
         public int SpecCode3Value
@@ -148,14 +148,14 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             get
             {
                 var empYearSpec3 = GetEmpYearSpec(3);
-                return empYearSpec3 == null ? (int)Percentage.Zero : GetEmployeeSpecYearValue(empYearSpec3);
+                return empYearSpec3 == null ? 0 : empYearSpec3.SpecCodeValue;
             }
 
             set
             {
                 var empYearSpec3 = GetEmpYearSpec(3);
                 if (empYearSpec3 == null) return;
-                SetEmployeeSpecYearValue(empYearSpec3, value);
+                empYearSpec3.SpecCodeValue = value;
             }
         }
 
@@ -164,14 +164,14 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             get
             {
                 var empYearSpec4 = GetEmpYearSpec(4);
-                return empYearSpec4 == null ? (int)Percentage.Zero : GetEmployeeSpecYearValue(empYearSpec4);
+                return empYearSpec4 == null ? 0 : empYearSpec4.SpecCodeValue;
             }
 
             set
             {
                 var empYearSpec4 = GetEmpYearSpec(4);
                 if (empYearSpec4 == null) return;
-                SetEmployeeSpecYearValue(empYearSpec4, value);
+                empYearSpec4.SpecCodeValue = value;
             }
         }
 
@@ -180,14 +180,14 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             get
             {
                 var empYearSpec5 = GetEmpYearSpec(5);
-                return empYearSpec5 == null ? (int)Percentage.Zero : GetEmployeeSpecYearValue(empYearSpec5);
+                return empYearSpec5 == null ? 0 : empYearSpec5.SpecCodeValue;
             }
 
             set
             {
                 var empYearSpec5 = GetEmpYearSpec(5);
                 if (empYearSpec5 == null) return;
-                SetEmployeeSpecYearValue(empYearSpec5, value);
+                empYearSpec5.SpecCodeValue = value;
             }
         }
 
@@ -196,14 +196,14 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             get
             {
                 var empYearSpec6 = GetEmpYearSpec(6);
-                return empYearSpec6 == null ? (int)Percentage.Zero : GetEmployeeSpecYearValue(empYearSpec6);
+                return empYearSpec6 == null ? 0 : empYearSpec6.SpecCodeValue;
             }
 
             set
             {
                 var empYearSpec6 = GetEmpYearSpec(6);
                 if (empYearSpec6 == null) return;
-                SetEmployeeSpecYearValue(empYearSpec6, value);
+                empYearSpec6.SpecCodeValue = value;
             }
         }
 
@@ -212,14 +212,14 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             get
             {
                 var empYearSpec7 = GetEmpYearSpec(7);
-                return empYearSpec7 == null ? (int)Percentage.Zero : GetEmployeeSpecYearValue(empYearSpec7);
+                return empYearSpec7 == null ? 0 : empYearSpec7.SpecCodeValue;
             }
 
             set
             {
                 var empYearSpec7 = GetEmpYearSpec(7);
                 if (empYearSpec7 == null) return;
-                SetEmployeeSpecYearValue(empYearSpec7, value);
+                empYearSpec7.SpecCodeValue = value;
             }
         }
 
@@ -228,14 +228,14 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             get
             {
                 var empYearSpec8 = GetEmpYearSpec(8);
-                return empYearSpec8 == null ? (int)Percentage.Zero : GetEmployeeSpecYearValue(empYearSpec8);
+                return empYearSpec8 == null ? 0 : empYearSpec8.SpecCodeValue;
             }
 
             set
             {
                 var empYearSpec8 = GetEmpYearSpec(8);
                 if (empYearSpec8 == null) return;
-                SetEmployeeSpecYearValue(empYearSpec8, value);
+                empYearSpec8.SpecCodeValue = value;
             }
         }
 
@@ -244,14 +244,14 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             get
             {
                 var empYearSpec9 = GetEmpYearSpec(9);
-                return empYearSpec9 == null ? (int)Percentage.Zero : GetEmployeeSpecYearValue(empYearSpec9);
+                return empYearSpec9 == null ? 0 : empYearSpec9.SpecCodeValue;
             }
 
             set
             {
                 var empYearSpec9 = GetEmpYearSpec(9);
                 if (empYearSpec9 == null) return;
-                SetEmployeeSpecYearValue(empYearSpec9, value);
+                empYearSpec9.SpecCodeValue = value;
             }
         }
         public int SpecCode10Value
@@ -259,14 +259,14 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             get
             {
                 var empYearSpec10 = GetEmpYearSpec(10);
-                return empYearSpec10 == null ? (int)Percentage.Zero : GetEmployeeSpecYearValue(empYearSpec10);
+                return empYearSpec10 == null ? 0 : empYearSpec10.SpecCodeValue;
             }
 
             set
             {
                 var empYearSpec10 = GetEmpYearSpec(10);
                 if (empYearSpec10 == null) return;
-                SetEmployeeSpecYearValue(empYearSpec10, value);
+                empYearSpec10.SpecCodeValue = value;
             }
         }
 
@@ -284,19 +284,6 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         /// K_Kardex value(IncreamentValue) field for comparing with kardex calculated value in calculation end
         /// </summary>
         public int RemainKardexAtEndDate { get; set; }
-
-        /// <summary>
-        /// Read-only view of RemainKardexAtEndDate converted by
-        /// CalculationHelper.GetKardexValueShowFormat; it is computed on each read and cannot be
-        /// set.
-        /// </summary>
-        public int RemianKardexAtEndDateShowFormat
-        {
-            get
-            {
-                return  CalculationHelper.GetKardexValueShowFormat(RemainKardexAtEndDate);
-            }
-        }
 
         public NewCalculationKardexValue KardexAutoIncreament { get; set; }
         public NewCalculationKardexValue KardexAutoIncreamentNew { get; set; }

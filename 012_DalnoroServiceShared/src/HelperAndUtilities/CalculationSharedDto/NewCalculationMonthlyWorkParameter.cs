@@ -10,7 +10,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
     /// ConvertMinutesToShowFormat. Each "=&gt;" member is worked out again on every read from the
     /// current settable values, so it always follows later changes and nothing is cached.
     /// </summary>
-    public class NewCalculationMonthlyWorkParameter
+    public partial class NewCalculationMonthlyWorkParameter
     {
         #region Const
 
@@ -281,12 +281,6 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         public double PeldaviaPercent { get; set; }
         public bool FullNight { get; set; }
 
-        /// <summary>
-        /// Whole days of Nowbat, where one day is WzConstCalculations.WorkDayDurationInTime.
-        /// Example: 2.5 days' worth gives 2. A negative Nowbat is rounded down, away from zero.
-        /// </summary>
-        public int NowbatDayCount => (int)Math.Floor(Nowbat / (double)WzConstCalculations.WorkDayDurationInTime);
-
         public byte CountServiceT { get; set; }
 
         public int MilkTimeT { get; set; }
@@ -355,41 +349,6 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
 
         public int Adi { get; set; }
         public int AdiDays { get; set; }
-
-        /// <summary>
-        /// Whole days in HolidayWorkT, worked out the same way as NowbatDayCount: the remainder is
-        /// dropped and negative values round down.
-        /// </summary>
-        public int HolidayWorkTDayCount => (int)Math.Floor(HolidayWorkT / (double)WzConstCalculations.WorkDayDurationInTime);
-
-        /// <summary>
-        /// Converts NightWorkT into whole days, using the span from startOfNight to startOfMorning
-        /// as one day. D below stands for WzConstCalculations.WorkDayDurationInTime, and both
-        /// arguments must be in the same unit as NightWorkT.
-        /// </summary>
-        public int NightWorkTDayCount(int startOfNight, int startOfMorning)
-        {
-            int dayDuration;
-
-            // Equal bounds would give a span of zero, so this case uses one full day (D) instead.
-            if (startOfNight == startOfMorning)
-            {
-                dayDuration = WzConstCalculations.WorkDayDurationInTime;
-            }
-            else if (startOfNight > startOfMorning)
-            {
-                dayDuration = Math.Abs((startOfMorning + WzConstCalculations.WorkDayDurationInTime) - startOfNight);
-            }
-            else
-            {
-                dayDuration = startOfMorning - startOfNight;
-            }
-
-            // Only whole days are counted; any part of a day is dropped. Example: NightWorkT 25
-            // with a span of 10 gives 2. Math.Floor rounds a negative NightWorkT down, so -5 with
-            // a span of 10 gives -1, not 0.
-            return (int)Math.Floor((double)(NightWorkT) / (double)(dayDuration));
-        }
 
         /// <summary>
         /// Sums the 17 daily time values in minutes. These are int additions, so they wrap silently
