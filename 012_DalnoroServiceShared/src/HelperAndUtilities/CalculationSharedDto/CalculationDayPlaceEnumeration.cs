@@ -20,6 +20,12 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         InIntervalData = 2,
 
         [EnumMember(Value = "InAfterIntervalData")]
-        InAfterIntervalData = 3
+        InAfterIntervalData = 3,
+
+        [EnumMember(Value = "FirstDayOfProcess")]
+        FirstDayOfProcess = 4,
+
+        [EnumMember(Value = "LastDayOfProcess")]
+        LastDayOfProcess = 5
     }
 }

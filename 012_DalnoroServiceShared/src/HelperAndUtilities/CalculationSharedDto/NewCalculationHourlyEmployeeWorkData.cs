@@ -13,7 +13,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
     /// after-interval days. Positions move between them through NewCalculationDayPositionInfo
     /// places.
     /// </summary>
-    public class NewCalculationHourlyEmployeeWorkData
+    public partial class NewCalculationHourlyEmployeeWorkData
     {
         private readonly List<CalculationProcessErrors> _employeeLevelError = new List<CalculationProcessErrors>();
         private readonly List<CalculationProcessFlags> _employeeLevelFlags = new List<CalculationProcessFlags>(50);
@@ -113,7 +113,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         }
         public List<NewEmpYearSpecStandardFormat> GetEmpYearSpec(int year, int month)
         {
-            return _empYearSpecs.Where(cc => cc.SpecFromYear == year && cc.SpecFromMonth == month).ToList();
+            return _empYearSpecs.Where(cc => cc.Year == year && cc.Month == month).ToList();
         }
         public int SpecCode1Value
         {
@@ -121,7 +121,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             {
                 var spec = GetEmpYearSpec(1);
                 if (spec == null) return 0;
-                return spec.SpecValue;
+                return spec.SpecCodeValue;
             }
             set
             {
@@ -130,7 +130,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 var spec = GetEmpYearSpec(1);
                 if (spec != null)
                 {
-                    spec.SpecValue = value;
+                    spec.SpecCodeValue = value;
                 }
             }
         }
@@ -142,7 +142,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 var spec = GetEmpYearSpec(2);
                 if (spec != null)
                 {
-                    return spec.SpecValue;
+                    return spec.SpecCodeValue;
                 }
                 return 0;
             }
@@ -151,7 +151,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 var spec = GetEmpYearSpec(2);
                 if (spec != null)
                 {
-                    spec.SpecValue = value;
+                    spec.SpecCodeValue = value;
                 }
             }
         }
@@ -163,7 +163,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 var spec = GetEmpYearSpec(3);
                 if (spec != null)
                 {
-                    return spec.SpecValue;
+                    return spec.SpecCodeValue;
                 }
                 return 0;
             }
@@ -172,7 +172,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 var spec = GetEmpYearSpec(3);
                 if (spec != null)
                 {
-                    spec.SpecValue = value;
+                    spec.SpecCodeValue = value;
                 }
             }
         }
@@ -184,7 +184,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 var spec = GetEmpYearSpec(4);
                 if (spec != null)
                 {
-                    return spec.SpecValue;
+                    return spec.SpecCodeValue;
                 }
                 return 0;
             }
@@ -193,7 +193,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 var spec = GetEmpYearSpec(4);
                 if (spec != null)
                 {
-                    spec.SpecValue = value;
+                    spec.SpecCodeValue = value;
                 }
             }
         }
@@ -205,7 +205,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 var spec = GetEmpYearSpec(5);
                 if (spec != null)
                 {
-                    return spec.SpecValue;
+                    return spec.SpecCodeValue;
                 }
                 return 0;
             }
@@ -214,7 +214,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 var spec = GetEmpYearSpec(5);
                 if (spec != null)
                 {
-                    spec.SpecValue = value;
+                    spec.SpecCodeValue = value;
                 }
             }
         }
@@ -226,7 +226,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 var spec = GetEmpYearSpec(6);
                 if (spec != null)
                 {
-                    return spec.SpecValue;
+                    return spec.SpecCodeValue;
                 }
                 return 0;
             }
@@ -235,7 +235,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 var spec = GetEmpYearSpec(6);
                 if (spec != null)
                 {
-                    spec.SpecValue = value;
+                    spec.SpecCodeValue = value;
                 }
             }
         }
@@ -247,7 +247,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 var spec = GetEmpYearSpec(7);
                 if (spec != null)
                 {
-                    return spec.SpecValue;
+                    return spec.SpecCodeValue;
                 }
                 return 0;
             }
@@ -256,7 +256,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 var spec = GetEmpYearSpec(7);
                 if (spec != null)
                 {
-                    spec.SpecValue = value;
+                    spec.SpecCodeValue = value;
                 }
             }
         }
@@ -268,7 +268,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 var spec = GetEmpYearSpec(8);
                 if (spec != null)
                 {
-                    return spec.SpecValue;
+                    return spec.SpecCodeValue;
                 }
                 return 0;
             }
@@ -277,7 +277,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 var spec = GetEmpYearSpec(8);
                 if (spec != null)
                 {
-                    spec.SpecValue = value;
+                    spec.SpecCodeValue = value;
                 }
             }
         }
@@ -289,7 +289,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 var spec = GetEmpYearSpec(9);
                 if (spec != null)
                 {
-                    return spec.SpecValue;
+                    return spec.SpecCodeValue;
                 }
                 return 0;
             }
@@ -298,7 +298,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 var spec = GetEmpYearSpec(9);
                 if (spec != null)
                 {
-                    spec.SpecValue = value;
+                    spec.SpecCodeValue = value;
                 }
             }
         }
@@ -310,7 +310,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 var spec = GetEmpYearSpec(10);
                 if (spec != null)
                 {
-                    return spec.SpecValue;
+                    return spec.SpecCodeValue;
                 }
                 return 0;
             }
@@ -319,7 +319,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 var spec = GetEmpYearSpec(10);
                 if (spec != null)
                 {
-                    spec.SpecValue = value;
+                    spec.SpecCodeValue = value;
                 }
             }
         }
@@ -447,18 +447,18 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         public NewCalculationDayPositionInfo GetRealNextDay(NewCalculationDayPositionInfo currentPosition)
         {
             var ret = new NewCalculationDayPositionInfo();
-            var currentIndex = currentPosition.LocalIndex;
+            var currentIndex = currentPosition.DayIndex;
             var newIndex = currentIndex + 1;
-            var pos = currentPosition.Place;
+            var pos = currentPosition.DayPlaceEnumeration;
 
             switch (pos)
             {
                 case CalculationDayPlaceEnumeration.FirstDayOfProcess:
                     // From FirstDayOfProcess the next day is in-interval index 0, which is the
                     // default of LocalIndex.
-                    ret.Place = CalculationDayPlaceEnumeration.InInterval;
+                    ret.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InIntervalData;
                     break;
-                case CalculationDayPlaceEnumeration.InInterval:
+                case CalculationDayPlaceEnumeration.InIntervalData:
                     // An out-of-range index leaves the returned position at its defaults instead
                     // of moving.
                     if (IsIndexValidForInInterval(currentIndex))
@@ -466,35 +466,35 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                         //Inner Days 
                         if (newIndex < _inIntervalData.Length)
                         {
-                            ret.Place = CalculationDayPlaceEnumeration.InInterval;
-                            ret.LocalIndex = newIndex;
+                            ret.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InIntervalData;
+                            ret.DayIndex = newIndex;
                         }
                         else
                         //Borrowed Days
                         if (_afterIntervalData.Any())
                         {
-                            ret.Place = CalculationDayPlaceEnumeration.AfterInterval;
-                            ret.LocalIndex = 0;
+                            ret.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InAfterIntervalData;
+                            ret.DayIndex = 0;
                         }
                         else
                         //In but no last borrowed days
                         {
-                            ret.Place = CalculationDayPlaceEnumeration.LastDayOfProcess;
+                            ret.DayPlaceEnumeration = CalculationDayPlaceEnumeration.LastDayOfProcess;
                         }
 
                     }
                     break;
-                case CalculationDayPlaceEnumeration.AfterInterval:
+                case CalculationDayPlaceEnumeration.InAfterIntervalData:
                     if (IsIndexValidForAfterInterval(currentIndex))
                     {
                         if (newIndex < _afterIntervalData.Length)
                         {
-                            ret.Place = CalculationDayPlaceEnumeration.AfterInterval;
-                            ret.LocalIndex = newIndex;
+                            ret.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InAfterIntervalData;
+                            ret.DayIndex = newIndex;
                         }
                         else
                         {
-                            ret.Place = CalculationDayPlaceEnumeration.LastDayOfProcess;
+                            ret.DayPlaceEnumeration = CalculationDayPlaceEnumeration.LastDayOfProcess;
                         }
 
                     }
@@ -507,48 +507,48 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         public NewCalculationDayPositionInfo GetRealPreviousDay(NewCalculationDayPositionInfo currentPosition)
         {
             var ret = new NewCalculationDayPositionInfo();
-            var currentIndex = currentPosition.LocalIndex;
+            var currentIndex = currentPosition.DayIndex;
             var newIndex = currentIndex - 1;
-            var pos = currentPosition.Place;
+            var pos = currentPosition.DayPlaceEnumeration;
 
             switch (pos)
             {
                 case CalculationDayPlaceEnumeration.FirstDayOfProcess:
                     // FirstDayOfProcess has no earlier day, so it returns itself.
-                    ret.Place = CalculationDayPlaceEnumeration.FirstDayOfProcess;
+                    ret.DayPlaceEnumeration = CalculationDayPlaceEnumeration.FirstDayOfProcess;
                     break;
-                case CalculationDayPlaceEnumeration.InInterval:
+                case CalculationDayPlaceEnumeration.InIntervalData:
                     if (IsIndexValidForInInterval(currentIndex))
                     {
                         //Inner Days 
                         if (newIndex >= 0)
                         {
-                            ret.Place = CalculationDayPlaceEnumeration.InInterval;
-                            ret.LocalIndex = newIndex;
+                            ret.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InIntervalData;
+                            ret.DayIndex = newIndex;
                         }
                         else
                         {
                             //first day of month
-                            ret.Place = CalculationDayPlaceEnumeration.FirstDayOfProcess;
+                            ret.DayPlaceEnumeration = CalculationDayPlaceEnumeration.FirstDayOfProcess;
                         }
 
                     }
                     break;
-                case CalculationDayPlaceEnumeration.AfterInterval:
+                case CalculationDayPlaceEnumeration.InAfterIntervalData:
                     if (IsIndexValidForAfterInterval(currentIndex))
                     {
                         if (newIndex >= 0)
                         {
-                            ret.Place = CalculationDayPlaceEnumeration.AfterInterval;
-                            ret.LocalIndex = newIndex;
+                            ret.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InAfterIntervalData;
+                            ret.DayIndex = newIndex;
                         }
                         else
                         {
                             //last day of month
-                            ret.Place = CalculationDayPlaceEnumeration.InInterval;
+                            ret.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InIntervalData;
                             // Stepping back from after-interval day 0 lands on the last
                             // in-interval day. With 30 in-interval days that is index 29.
-                            ret.LocalIndex = _inIntervalData.Length - 1;
+                            ret.DayIndex = _inIntervalData.Length - 1;
                         }
 
                     }
@@ -565,14 +565,14 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             {
                 // Any negative index means the day before the process start, not an in-interval
                 // day.
-                ret.Place = CalculationDayPlaceEnumeration.FirstDayOfProcess;
+                ret.DayPlaceEnumeration = CalculationDayPlaceEnumeration.FirstDayOfProcess;
             }
             else
             {
                 if (indexOfDay < _inIntervalData.Length)
                 {
-                    ret.Place = CalculationDayPlaceEnumeration.InInterval;
-                    ret.LocalIndex = indexOfDay;
+                    ret.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InIntervalData;
+                    ret.DayIndex = indexOfDay;
                 }
                 else
                 {
@@ -584,17 +584,17 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                         var afterDayIndex = indexOfDay - _inIntervalData.Length;
                         if (afterDayIndex < _afterIntervalData.Length)
                         {
-                            ret.Place = CalculationDayPlaceEnumeration.AfterInterval;
-                            ret.LocalIndex = afterDayIndex;
+                            ret.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InAfterIntervalData;
+                            ret.DayIndex = afterDayIndex;
                         }
                         else
                         {
-                            ret.Place = CalculationDayPlaceEnumeration.LastDayOfProcess;
+                            ret.DayPlaceEnumeration = CalculationDayPlaceEnumeration.LastDayOfProcess;
                         }
                     }
                     else
                     {
-                        ret.Place = CalculationDayPlaceEnumeration.LastDayOfProcess;
+                        ret.DayPlaceEnumeration = CalculationDayPlaceEnumeration.LastDayOfProcess;
                     }
                 }
             }
@@ -609,8 +609,8 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             {
                 if (indexOfDay < _afterIntervalData.Length)
                 {
-                    ret.Place = CalculationDayPlaceEnumeration.AfterInterval;
-                    ret.LocalIndex = indexOfDay;
+                    ret.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InAfterIntervalData;
+                    ret.DayIndex = indexOfDay;
                     return ret;
                 }
             }
@@ -626,18 +626,18 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             // Place starts as LastDayOfProcess and stays so for any date outside the in-interval
             // range, including dates before the first day.
-            var res = new NewCalculationDayPositionInfo() { Place = CalculationDayPlaceEnumeration.LastDayOfProcess };
+            var res = new NewCalculationDayPositionInfo() { DayPlaceEnumeration = CalculationDayPlaceEnumeration.LastDayOfProcess };
             // The offset is measured from the date of the first in-interval day, so the array is
             // assumed to hold consecutive days in date order starting at index 0. This throws if
             // the in-interval array is empty.
-            var distance = dateTimePersian.Subtract(_inIntervalData[0].DateInfo.DayPersianDateTime);
+            var distance = dateTimePersian.Subtract(_inIntervalData[0].DatePersian);
             // The cast drops any fraction of a day. A date three days after the first day gives
             // index 3.
             int index = (int)distance.TotalDays;
             if (IsIndexValidForInInterval(index))
             {
-                res.LocalIndex = index;
-                res.Place = CalculationDayPlaceEnumeration.InInterval;
+                res.DayIndex = index;
+                res.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InIntervalData;
             }
             return res;
         }
@@ -645,9 +645,9 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         public NewCalculationHourlyDayRelatedDataInInterval FindInIntervalDayWorkDataBaseOnDate(PersianDateTime dateTimePersian)
         {
             var res = FindInIntervalIndexBaseOnDate(dateTimePersian);
-            if (res.Place != CalculationDayPlaceEnumeration.InInterval)
+            if (res.DayPlaceEnumeration != CalculationDayPlaceEnumeration.InIntervalData)
                 return null;
-            return GetInIntervalData(res.LocalIndex);
+            return GetInIntervalData(res.DayIndex);
         }
 
         public int DistanceOfTwoDay(NewCalculationDayPositionInfo firstPosition,
@@ -657,46 +657,46 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 return 0;
 
             var dif = 0;
-            switch (firstPosition.Place)
+            switch (firstPosition.DayPlaceEnumeration)
             {
                 case CalculationDayPlaceEnumeration.FirstDayOfProcess:
                     // Any distance measured from FirstDayOfProcess is 1, whatever the second
                     // position is.
                     dif = 1;
                     break;
-                case CalculationDayPlaceEnumeration.InInterval:
-                    switch (secondPosition.Place)
+                case CalculationDayPlaceEnumeration.InIntervalData:
+                    switch (secondPosition.DayPlaceEnumeration)
                     {
                         case CalculationDayPlaceEnumeration.FirstDayOfProcess:
                             // Mixed places are resolved by swapping the arguments so that one
                             // branch handles each pair.
                             dif = DistanceOfTwoDay(secondPosition, firstPosition);
                             break;
-                        case CalculationDayPlaceEnumeration.InInterval:
+                        case CalculationDayPlaceEnumeration.InIntervalData:
                             // Inside one array the distance has no direction. Days 5 and 2 give 3
                             // either way.
-                            dif = Math.Abs(firstPosition.LocalIndex - secondPosition.LocalIndex);
+                            dif = Math.Abs(firstPosition.DayIndex - secondPosition.DayIndex);
                             break;
-                        case CalculationDayPlaceEnumeration.AfterInterval:
+                        case CalculationDayPlaceEnumeration.InAfterIntervalData:
                             // Crossing from the in-interval array into the after-interval array.
                             // With 30 in-interval days, day 28 to after-interval day 1 gives 1 +
                             // (30 - 28) = 3. The in-interval position is expected to be the
                             // earlier day.
-                            dif = secondPosition.LocalIndex + (GetInIntervalDataCount() - firstPosition.LocalIndex);
+                            dif = secondPosition.DayIndex + (GetInIntervalDataCount() - firstPosition.DayIndex);
                             break;
                     }
                     break;
-                case CalculationDayPlaceEnumeration.AfterInterval:
-                    switch (secondPosition.Place)
+                case CalculationDayPlaceEnumeration.InAfterIntervalData:
+                    switch (secondPosition.DayPlaceEnumeration)
                     {
                         case CalculationDayPlaceEnumeration.FirstDayOfProcess:
                             dif = DistanceOfTwoDay(secondPosition, firstPosition);
                             break;
-                        case CalculationDayPlaceEnumeration.InInterval:
+                        case CalculationDayPlaceEnumeration.InIntervalData:
                             dif = DistanceOfTwoDay(secondPosition, firstPosition);
                             break;
-                        case CalculationDayPlaceEnumeration.AfterInterval:
-                            dif = Math.Abs(firstPosition.LocalIndex - secondPosition.LocalIndex);
+                        case CalculationDayPlaceEnumeration.InAfterIntervalData:
+                            dif = Math.Abs(firstPosition.DayIndex - secondPosition.DayIndex);
                             break;
                     }
                     break;
@@ -720,7 +720,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                     // Days are keyed by their short integer date. Dictionary.Add throws on a
                     // duplicate date, so calling this twice without ClearDictionaryByDate in
                     // between throws, because the dictionary is kept.
-                    _dayRelatedDataKeyedDictionary.Add(_inIntervalData[i].DateInfo.DayPersianDateTime.ToShortDateInt, i);
+                    _dayRelatedDataKeyedDictionary.Add(_inIntervalData[i].DatePersian.ToShortDateInt(), i);
                 }
             }
         }
@@ -733,7 +733,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 // silently ignored.
                 if (_dayRelatedDataKeyedDictionary.ContainsKey(datePersian))
                 {
-                    _inIntervalData[_dayRelatedDataKeyedDictionary[datePersian]].DataFileInfo = dataFileP;
+                    _inIntervalData[_dayRelatedDataKeyedDictionary[datePersian]].DataFilesP = dataFileP;
                 }
             }
         }
@@ -777,132 +777,6 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             set { _systemBranchConfig = value; }
         }
 
-        //Day Related Data Extracted
-        //Mor Mam
-        public MorMamTimeData ExtractMorMamData(NewCalculationHourlyDayRelatedDataInInterval dayWorkData)
-        {
-            // A day with a program error stops the whole extraction. The first status and the
-            // day's date go into the exception message.
-            if (dayWorkData.IsProgramError())
-            {
-                var currentError = dayWorkData.OperationResultStatus.First();
-                var dateOfError = dayWorkData.DateInfo.DayPersianDateTime;
-                throw new Exception(currentError + ", Date: " + dateOfError);
-            }
-
-            if (dayWorkData.IsProcessFlagSet(CalculationProcessFlags.Holiday))
-            {
-                // Holidays return only the ExitData marker with no times, so callers must check
-                // ExitData first.
-                return new MorMamTimeData() { ExitData = true };
-            }
-            var retVal = new MorMamTimeData();
-            // MainTime and Count are both the span from PreMinutes to PostMinutes. With 480 and
-            // 960 that gives 480. Time always starts at 0.
-            retVal.MainTime = dayWorkData.DateInfo.PostMinutes - dayWorkData.DateInfo.PreMinutes;
-            retVal.Time = 0;
-            retVal.Count = dayWorkData.DateInfo.PostMinutes - dayWorkData.DateInfo.PreMinutes;
-            return retVal;
-        }
-
-        public MorMamTimeData ExtractMorMamDataBaseOnInIntervalIndex(int dayIndex)
-        {
-            return ExtractMorMamData(GetInIntervalData(dayIndex));
-        }
-
-        public MorMamTimeData ExtractMorMamDataBaseOnCalculationIndex(int dayIndex)
-        {
-            return ExtractMorMamData(GetInIntervalDataBaseOnCalculationIntervalIndex(dayIndex));
-        }
-
-        public MorMamTimeData ExtractMorMamDataForCurrentDay()
-        {
-            return ExtractMorMamData(CurrentDayWorkData);
-        }
-
-        //Gh
-        public AbsentTimeData ExtractGhData(NewCalculationHourlyDayRelatedDataInInterval dayWorkData)
-        {
-            if (dayWorkData.IsProgramError())
-            {
-                var currentError = dayWorkData.OperationResultStatus.First();
-                var dateOfError = dayWorkData.DateInfo.DayPersianDateTime;
-                throw new Exception(currentError + ", Date: " + dateOfError);
-            }
-
-            if (dayWorkData.IsProcessFlagSet(CalculationProcessFlags.Holiday))
-            {
-                return new AbsentTimeData() { ExitData = true };
-            }
-            // The same error and holiday checks run again inside ExtractMorMamData. They cannot
-            // fire here, because both were already handled above.
-            var mamData = ExtractMorMamData(dayWorkData);
-            AbsentTimeData retValue = new AbsentTimeData();
-            // MainTimeExisted is false only when PostMinutes equals PreMinutes.
-            retValue.MainTimeExisted = mamData.MainTime != 0;
-            retValue.TotalDayStatus = DayStatusEmployeeWorkProgramEnumeration.NotAllowed;
-            retValue.WithConfirm = false;
-            return retValue;
-        }
-
-        public AbsentTimeData ExtractGhDataBaseOnInIntervalIndex(int dayIndex)
-        {
-            return ExtractGhData(GetInIntervalData(dayIndex));
-        }
-
-        public AbsentTimeData ExtractGhDataBaseOnCalculationIndex(int dayIndex)
-        {
-            return ExtractGhData(GetInIntervalDataBaseOnCalculationIntervalIndex(dayIndex));
-        }
-
-        public AbsentTimeData ExtractGhDataForCurrentDay()
-        {
-            return ExtractGhData(CurrentDayWorkData);
-        }
-
-        //Employee Related Cash Data 2nd Part
-        public int CMinShabkari
-        {
-            get
-            {
-                // On partial days both the minimum and the maximum are the afternoon closing.
-                // Otherwise the minimum sits MidNightFreeIntervalMinutes before the midnight
-                // closing. This needs a current day position to be set, because CurrentDayWorkData
-                // is null without one.
-                if (CurrentDayWorkData.IsProcessFlagSet(CalculationProcessFlags.StartPartially) ||
-                    CurrentDayWorkData.IsProcessFlagSet(CalculationProcessFlags.EndPartially))
-                {
-                    return CurrentStates.ClossingAfternoon;
-                }
-                return CurrentStates.ClosingMidNight120900 - MonthlyWorkParameter.MidNightFreeIntervalMinutes;
-            }
-        }
-
-        public int CMaxShabkari
-        {
-            get
-            {
-                if (CurrentDayWorkData.IsProcessFlagSet(CalculationProcessFlags.StartPartially) ||
-                    CurrentDayWorkData.IsProcessFlagSet(CalculationProcessFlags.EndPartially))
-                {
-                    return CurrentStates.ClossingAfternoon;
-                }
-                return CurrentStates.ClosingMidNight120900;
-            }
-        }
-
-        //HelpingFunctionsOfSpecialData
-        public int SpecCode1ValueShowFormat => SpecCode1Value.GetHumanReadableData();
-        public int SpecCode2ValueShowFormat => SpecCode2Value.GetHumanReadableData();
-        public int SpecCode3ValueShowFormat => SpecCode3Value.GetHumanReadableData();
-        public int SpecCode4ValueShowFormat => SpecCode4Value.GetHumanReadableData();
-        public int SpecCode5ValueShowFormat => SpecCode5Value.GetHumanReadableData();
-        public int SpecCode6ValueShowFormat => SpecCode6Value.GetHumanReadableData();
-        public int SpecCode7ValueShowFormat => SpecCode7Value.GetHumanReadableData();
-        public int SpecCode8ValueShowFormat => SpecCode8Value.GetHumanReadableData();
-        public int SpecCode9ValueShowFormat => SpecCode9Value.GetHumanReadableData();
-        public int SpecCode10ValueShowFormat => SpecCode10Value.GetHumanReadableData();
-
         //ErrorHandling
         public bool HasEmployeeLevelError => _employeeLevelError.Any();
 
@@ -912,7 +786,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             {
                 // A null in-interval array counts as no day errors.
                 if (_inIntervalData != null)
-                    return _inIntervalData.Any(cc => cc.IsProgramError());
+                    return _inIntervalData.Any(cc => cc.HasError());
                 return false;
             }
         }
@@ -946,10 +820,10 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 {
 
                     // Only days with a program error appear, in array order.
-                    return _inIntervalData.Where(cc => cc.IsProgramError()).Select(cc => new NewCalculationDayErrorInfo()
+                    return _inIntervalData.Where(cc => cc.HasError()).Select(cc => new NewCalculationDayErrorInfo()
                     {
-                        SystemLevelErrors = cc.OperationResultStatus,
-                        DayPersian = cc.DateInfo.DayPersianDateTime
+                        Errors = cc.DaySystemLevelErrors,
+                        Date = cc.DatePersian
                     }).ToArray();
                 }
                 return new NewCalculationDayErrorInfo[0];
@@ -981,10 +855,10 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 {
 
                     // Only days that carry process flags appear. Days without flags are skipped.
-                    return _inIntervalData.Where(cc => cc.HasProcessFlags()).Select(cc => new NewCalculationDayFlagInfo()
+                    return _inIntervalData.Where(cc => cc.HasFlag()).Select(cc => new NewCalculationDayFlagInfo()
                     {
-                        Flags = cc.ProcessFlags,
-                        DayPersian = cc.DateInfo.DayPersianDateTime
+                        Flags = cc.GetCurrentDayFlags(),
+                        Date = cc.DatePersian
                     }).ToArray();
                 }
                 return new NewCalculationDayFlagInfo[0];
