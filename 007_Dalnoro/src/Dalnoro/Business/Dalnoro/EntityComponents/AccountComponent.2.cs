@@ -9,6 +9,7 @@ using Dalnoro.Common.Predicate;
 using LinqKit;
 using System.Data.Entity;
 using Dalnoro.Business.Dalnoro.Dto;
+using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -17,6 +17,7 @@ using System.Reflection;
 using System.Transactions;
 using SharedAccountComponent = Dalnoro.Business.Shared.Components.SharedAccountComponent;
 using ServiceShared.ServiceLayerShared;
+using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

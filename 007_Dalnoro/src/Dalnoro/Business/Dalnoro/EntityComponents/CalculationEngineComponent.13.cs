@@ -14,6 +14,7 @@ using System.Data.Common;
 using System.Data.Entity;
 using System.Linq.Expressions;
 using Singletons;
+using Dalnoro.ExternalResouces.DataProviderAccess;
 
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

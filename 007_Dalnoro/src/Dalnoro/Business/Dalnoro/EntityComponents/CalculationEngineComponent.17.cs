@@ -17,6 +17,7 @@ using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;
 using Newtonsoft.Json;
 
 using Singletons;
+using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

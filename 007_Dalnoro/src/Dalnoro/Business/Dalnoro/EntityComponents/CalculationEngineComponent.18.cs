@@ -5,6 +5,7 @@ using Dalnoro.ServiceShared;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
+using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

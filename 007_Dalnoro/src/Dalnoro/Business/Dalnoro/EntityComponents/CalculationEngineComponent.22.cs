@@ -15,6 +15,8 @@ using MD.PersianDateTime;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
 using Dalnoro.Business.Dalnoro.Dto;
+using Dalnoro.ExternalResouces;
+using Dalnoro.ExternalResouces.Dalnoro;
 
 #endregion
 

@@ -15,6 +15,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Transactions;
+using Dalnoro.ExternalResouces.CustomResources;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

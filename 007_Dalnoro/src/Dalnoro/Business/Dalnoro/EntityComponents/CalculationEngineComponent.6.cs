@@ -12,6 +12,7 @@ using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using MD.PersianDateTime;
 using Singletons;
+using Dalnoro.ExternalResouces.ResourceManager;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -18,6 +18,8 @@ using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 
 using Singletons;
+using Dalnoro.ExternalResouces.Services;
+using Dalnoro.ExternalResouces.Communication;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -9,6 +9,7 @@ using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Data;
 using Singletons;
+using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

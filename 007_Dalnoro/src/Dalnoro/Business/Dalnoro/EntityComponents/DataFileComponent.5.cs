@@ -15,6 +15,7 @@ using Dalnoro.SharedConcepts.Helpers;
 using Dalnoro.Common;
 using MD.PersianDateTime;
 using ServiceShared.ServiceLayerShared;
+using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -22,6 +22,7 @@ using Dalnoro.Business.Shared.Cache;
 using System.ServiceModel;
 using LinqKit;
 using ChangeTypesForLog = Dalnoro.SharedConcepts.DalnoroDefinitions.ChangeTypesForLog;
+using Dalnoro.ExternalResouces.HardwareService;
 
 #endregion
 

@@ -7,6 +7,7 @@ using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared.DeviceConcepts;
+using Dalnoro.ExternalResouces.HardwareService;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

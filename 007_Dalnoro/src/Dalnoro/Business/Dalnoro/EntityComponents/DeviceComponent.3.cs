@@ -10,6 +10,7 @@ using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared.DeviceConcepts;
+using Dalnoro.ExternalResouces.HardwareService;
 
 #endregion
 

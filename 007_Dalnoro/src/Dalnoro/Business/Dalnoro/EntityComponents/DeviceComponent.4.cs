@@ -11,6 +11,9 @@ using Dalnoro.Business.Dalnoro.Dto;
 using System.Data.Entity;
 using Dalnoro.SharedConcepts;
 using Dalnoro.Framework.BusinessBase;
+using Dalnoro.ExternalResouces.HardwareService;
+using Dalnoro.ExternalResouces.HardwareService.Shapes;
+using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

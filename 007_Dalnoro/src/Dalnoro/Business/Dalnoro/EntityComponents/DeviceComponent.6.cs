@@ -14,6 +14,7 @@ using System.ServiceModel;
 using ServiceShared.DeviceConcepts;
 using LinqKit;
 using ServiceShared.ServiceLayerShared;
+using Dalnoro.ExternalResouces.HardwareService;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

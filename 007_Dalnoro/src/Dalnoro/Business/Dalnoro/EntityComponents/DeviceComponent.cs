@@ -14,6 +14,8 @@ using System.Linq;
 using System.Transactions;
 using Dalnoro.ServiceProxy.HardwareServiceReference;
 using ServiceShared.ServiceLayerShared;
+using Dalnoro.ExternalResouces.HardwareService;
+using Dalnoro.ExternalResouces.SelfService;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

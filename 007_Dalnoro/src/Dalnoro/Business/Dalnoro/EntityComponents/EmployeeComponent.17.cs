@@ -10,6 +10,7 @@ using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using LinqKit;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
+using Dalnoro.ExternalResouces;
 
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

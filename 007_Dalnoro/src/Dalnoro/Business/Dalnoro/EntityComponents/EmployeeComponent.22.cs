@@ -16,6 +16,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Security.AccessControl;
 using System.Transactions;
+using DalnoroExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

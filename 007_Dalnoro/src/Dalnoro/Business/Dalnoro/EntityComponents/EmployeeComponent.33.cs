@@ -13,6 +13,7 @@ using Dalnoro.Business.Shared.Cache;
 using LinqKit;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
+using Dalnoro.Business.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -13,6 +13,7 @@ using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
 using System.Transactions;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using ServiceShared.ServiceLayerShared;
+using Dalnoro.ExternalResouces.Dalnoro.WebConstantsCommon;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

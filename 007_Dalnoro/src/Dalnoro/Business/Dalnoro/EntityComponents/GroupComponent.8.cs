@@ -11,6 +11,7 @@ using System.ServiceModel.Channels;
 using System.Diagnostics.Contracts;
 using Dalnoro.ServiceShared;
 using Singletons;
+using Dalnoro.ExternalResouces;
 
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -12,6 +12,9 @@ using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using CalculationSharedDto = Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using MD.PersianDateTime;
 using Constant = Dalnoro.ServiceShared.Constant;
+using Dalnoro.ExternalResouces;
+using Dalnoro.ExternalResouces.Exporter;
+using Dalnoro.ExternalResouces.Importer;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -1,6 +1,8 @@
 using Dalnoro.Data;
 using System.Data.SqlClient;
 using System.Text.RegularExpressions;
+using Dalnoro.ExternalResouces;
+using Dalnoro.ExternalResouces.Class;
 
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

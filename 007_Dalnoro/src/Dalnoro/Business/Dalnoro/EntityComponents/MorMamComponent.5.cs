@@ -14,6 +14,7 @@ using Dalnoro.Framework.BusinessBase;
 using Dalnoro.CustomRoutine;
 using MD.PersianDateTime;
 using Dalnoro.Common;
+using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

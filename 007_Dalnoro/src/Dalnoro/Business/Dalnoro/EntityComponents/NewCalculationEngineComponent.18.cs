@@ -10,6 +10,7 @@ using System.Collections.Concurrent;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.SharedConcepts.Dto;
+using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents 
 {

@@ -12,6 +12,7 @@ using VM = Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
+using Dalnoro.ExternalResouces.DalnoroReport;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

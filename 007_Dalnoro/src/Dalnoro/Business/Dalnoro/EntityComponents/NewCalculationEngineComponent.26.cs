@@ -12,6 +12,7 @@ using System.IO.Compression;
 using System.Linq;
 using System.Transactions;
 using System.Data;
+using Dalnoro.ExternalResouces.Dalnoro;
 
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

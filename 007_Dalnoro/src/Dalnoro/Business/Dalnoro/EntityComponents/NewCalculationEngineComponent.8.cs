@@ -12,6 +12,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using System.Diagnostics;
 using Singletons;
+using Dalnoro.ExternalResouces;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     public partial class NewCalculationEngineComponent : NewBaseComponent

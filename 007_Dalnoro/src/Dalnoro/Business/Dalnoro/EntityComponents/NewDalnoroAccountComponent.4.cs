@@ -14,6 +14,7 @@ using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Logic;
 using static Dalnoro.Business.Shared.Logic.SharedBusinessMethod;
 using ServiceShared.ServiceLayerShared;
+using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

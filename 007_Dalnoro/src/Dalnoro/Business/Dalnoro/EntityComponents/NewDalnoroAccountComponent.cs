@@ -16,6 +16,7 @@ using Dalnoro.SharedConcepts.FilterDefinition;
 using ServiceShared;
 using Newtonsoft.Json;
 using ServiceShared.ServiceLayerShared;
+using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

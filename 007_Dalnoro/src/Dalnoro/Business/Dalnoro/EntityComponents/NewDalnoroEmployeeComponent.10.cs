@@ -1,4 +1,5 @@
 using ServiceShared.ServiceLayerShared;
+using ExternalResouces.Localization;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     using Business.Shared.Cache;

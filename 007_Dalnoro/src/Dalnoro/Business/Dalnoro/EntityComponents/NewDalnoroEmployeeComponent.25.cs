@@ -11,6 +11,7 @@ using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.Data;
 using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.ExternalResouces.Messages;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

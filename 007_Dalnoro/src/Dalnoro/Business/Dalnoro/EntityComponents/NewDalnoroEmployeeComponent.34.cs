@@ -19,6 +19,7 @@ using OfficeOpenXml.FormulaParsing.Utilities;
 using System.Globalization;
 using MD.PersianDateTime;
 using ServiceShared.ServiceLayerShared;
+using Dalnoro.ExternalResouces.ExcelHelper;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -13,6 +13,7 @@ using Dalnoro.SharedConcepts.GeneralDefinitions;
 using MD.PersianDateTime;
 
 using Dalnoro.SharedConcepts.FilterDefinition;
+using Dalnoro.ExternalResouces;
 
 #endregion
  

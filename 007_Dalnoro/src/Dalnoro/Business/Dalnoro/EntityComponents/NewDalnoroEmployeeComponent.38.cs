@@ -20,6 +20,7 @@ using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.CustomRoutine;
 using ServiceShared.ServiceLayerShared;
+using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -6,6 +6,7 @@ using Singletons;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Dalnoro.ExternalResouces.HardwareService;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

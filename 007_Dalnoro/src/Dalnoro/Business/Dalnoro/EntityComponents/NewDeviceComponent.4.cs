@@ -6,6 +6,7 @@ using Dalnoro.Data;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared.DeviceConcepts;
+using Dalnoro.ExternalResouces.HardwareService;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -10,6 +10,7 @@ using System.Data.Entity;
 using System.Transactions;
 using IsolationLevel = System.Data.IsolationLevel;
 using System.ServiceModel;
+using Dalnoro.ExternalResouces.HardwareService;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -16,6 +16,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Transactions;
 using Dalnoro.ServiceProxy.HardwareServiceReference;
+using Dalnoro.ExternalResouces.HardwareService;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

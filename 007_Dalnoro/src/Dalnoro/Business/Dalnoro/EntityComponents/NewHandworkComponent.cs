@@ -22,6 +22,7 @@ using Dalnoro.Business.Shared.Cache;
 using Dalnoro.ServiceShared;
 using System.Transactions;
 using ServiceShared.ServiceLayerShared;
+using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -11,6 +11,7 @@ using Newtonsoft.Json;
 using MD.PersianDateTime;
 using Dalnoro.ServiceShared;
 using ServiceShared.ServiceLayerShared;
+using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -12,6 +12,9 @@ using System.Data.Entity;
 using System.Linq;
 using System.Text;
 using LinqKit;
+using Dalnoro.ExternalResouces.Services.Common;
+using Dalnoro.ExternalResouces.Services.CustomRoutine;
+using Dalnoro.ExternalResouces.Services.Location;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

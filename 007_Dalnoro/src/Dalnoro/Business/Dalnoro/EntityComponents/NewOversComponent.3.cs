@@ -14,6 +14,7 @@ using System.Data.Entity.Core.Objects;
 using System.Transactions;
 using System.Data.Entity;
 using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -21,6 +21,7 @@ using System.Text.RegularExpressions;
 using LinqKit;
 using Dalnoro.Data;
 using ServiceShared.ServiceLayerShared;
+using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -12,6 +12,7 @@ using System.Text;
 using System.Data.SqlClient;
 using LinqKit;
 using System.Net.Mail;
+using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -17,6 +17,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.IO;
 using Newtonsoft.Json;
 using Dalnoro.CustomRoutine;
+using Dalnoro.ExternalResouces.Repository;
 
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents {

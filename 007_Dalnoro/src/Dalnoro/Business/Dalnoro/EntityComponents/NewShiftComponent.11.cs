@@ -10,6 +10,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 using System.Data.SqlClient;
 using ServiceShared.ServiceLayerShared;
+using Dalnoro.ExternalResouces.ExtenstionMethods;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

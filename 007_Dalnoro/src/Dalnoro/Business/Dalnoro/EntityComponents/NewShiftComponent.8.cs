@@ -10,6 +10,7 @@ using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using ServiceShared;
 using Dalnoro.Business.Shared.Components;
 using Singletons;
+using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

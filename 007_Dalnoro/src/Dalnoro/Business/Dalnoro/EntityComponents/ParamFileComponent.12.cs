@@ -20,6 +20,7 @@ using Dalnoro.Data.CustomValidation;
 
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.ServiceProxy.HardwareServiceReference;
+using Dalnoro.ExternalResouces.HardwareService;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -23,6 +23,7 @@ using System.Transactions;
 using Dalnoro.Business.Shared;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Singletons;
+using Dalnoro.ExternalResouces;
 
 #endregion
 

@@ -14,6 +14,7 @@ using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Common;
 using Dalnoro.Data;
+using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

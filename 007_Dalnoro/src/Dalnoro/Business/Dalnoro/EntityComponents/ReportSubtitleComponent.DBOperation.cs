@@ -10,6 +10,7 @@ using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
+using Dalnoro.ExternalResouces.ActionMessage;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -26,6 +26,7 @@ using Dalnoro.Business.Workflow.EntityComponents;
 
 using Dalnoro.SharedConcepts.DtoMobile;
 using ServiceShared.ServiceLayerShared;
+using Dalnoro.ExternalResouces.Workflow;
 
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -10,6 +10,7 @@ using LinqKit;
 using EmployeeQuery = Dalnoro.Data.EmployeeSummaryInformation;
 using EmployeeReadModelQuery = Dalnoro.Data.SelfEmployee;
 using UserRoleWorkflowReadModelQuery = Dalnoro.Data.WorkflowEmployeeSummaryInformation;
+using Dalnoro.ExternalResouces;
 
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -15,6 +15,7 @@ using System.Transactions;
 using Dalnoro.SharedConcepts;
 using System.Data.Entity;
 using LinqKit;
+using Dalnoro.ExternalResouces.Enum;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     public partial class UtilityComponent : BaseComponent
