@@ -17,13 +17,13 @@ namespace Dalnoro.Business.Shared.Cache
         private static readonly TimeSpan UpdateInterval = TimeSpan.FromMinutes(10);
 
         /// <summary>
-        /// Sec_No and BranchCode come from Sections through an inner join, so an employee whose
+        /// The cache loader's query. Sec_No and BranchCode come from Sections through an inner join, so an employee whose
         /// section row is absent is not cached.
         /// </summary>
         private const string EmployeeSelectQuery = @"SELECT e.[Emp_No], e.[Pers_No], e.[Name], e.[Family], e.[Emp_Date], e.[End_Date],
                                                             e.[Pos_No], s.[Sec_No], e.[Grade_No], e.[Emp_Type], e.[IsCut], e.[Gender],
                                                             s.[BranchCode], e.[Is_Uniq], e.[Ez_Type], e.[Sys_Active], e.[Fix_Kar], e.[Is_Mehman]
-                                                     FROM   [Employee] AS e
+                                                     FROM   [Dalnoro].[dbo].[Employee] AS e
                                                             INNER JOIN Sections AS s ON s.Sec_No = e.Sec_No";
 
         private static readonly ICacheManager<EmployeeCache> cache = new DictionaryBaseCacheManager<EmployeeCache>();
