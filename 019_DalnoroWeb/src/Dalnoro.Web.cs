@@ -229,7 +229,7 @@ namespace Dalnoro.Web
                                                        .ToList();
             // Duplicate entries are removed as text before the ids are read. The resulting ids
             // come back sorted ascending.
-            var result = splitedAutoComletedStrings.Select(GetIdFromAutoCompleteString).OrderBy(x => x).ToList();
+            var result = splitedAutoComletedStrings.Select(SharedConcepts.DalnoroExtenstionAndUtilities.StringHelpers.GetIdFromAutoCompleteString).OrderBy(x => x).ToList();
             return result;
         }
 

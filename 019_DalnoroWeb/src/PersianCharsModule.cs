@@ -50,6 +50,13 @@ namespace Dalnoro.Web
             FixCharsInNameValueCollection(request.Form);
         }
 
+        private static void FixCharsInNameValueCollection(NameValueCollection collection)
+        {
+            // Same rewrite as for Params above, on a collection of its own (the posted form).
+            IsReadOnly.SetValue(collection, false, null);
+            foreach (string key in collection.AllKeys)
+                collection[key] = FixChars(collection[key]);
+        }
 
 
         private static string FixChars(string evilString)

@@ -14,7 +14,7 @@ namespace Dalnoro.Web.Controllers
     /// Yearly reports, each built from a form action and a separate viewer action that share the
     /// model through TempData.
     /// </summary>
-    public class DalnoroReportsController : BaseController
+    public partial class DalnoroReportsController : BaseController
     {
         private const string ReportTempDataKey = "ReportTempDataName";
 

@@ -11,7 +11,7 @@ using System.Web.Mvc;
 namespace Dalnoro.Web.Controllers
 {
     [Filters.AuthorizeUser]
-    public class EmployeeController : BaseController
+    public partial class EmployeeController : BaseController
     {
         private void AssignNationCodeViewBag()
         {
