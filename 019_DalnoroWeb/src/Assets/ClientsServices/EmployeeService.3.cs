@@ -9,41 +9,20 @@ namespace Dalnoro.Web.Assets.ClientsServices {
 
         #region CopyEmpYearSpecToNewMonth (Employee)
 
-        /// <summary>
-        /// Thin pass-through: the awaited service call is the whole body, so any fault from
-        /// EmployeeServiceClient propagates to the caller untranslated. The same holds for every
-        /// async method in this class.
-        /// </summary>
-        public async Task EmployeeCopyEmpYearSpecToNewMonthAsync(ServicePredicateBuilder<DtoEmployee> servicePredicateBuilder, int specCode, int oldYear, int oldMonth, int newYear, int newMonth)
-        {
-            await EmployeeServiceClient.EmployeeCopyEmpYearSpecToNewMonthAsync(servicePredicateBuilder, specCode, oldYear, oldMonth, newYear, newMonth);
-        }
-
 
         #endregion
 
 
         #region BulkSaveForEmpYearSpec (Employee)
 
-        /// <summary>
-        /// Sends one value for the given spec code, year and month, along with the employee filter,
-        /// in a single service call. Which employees receive it depends only on the predicate.
-        /// </summary>
-        public async Task EmployeeBulkSaveForEmpYearSpecAsync(ServicePredicateBuilder<DtoEmployee> servicePredicateBuilder, int specCode, int persianYear, int persianMonth, int value) {
-            await EmployeeServiceClient.EmployeeBulkSaveForEmpYearSpecAsync(servicePredicateBuilder, specCode, persianYear, persianMonth, value);
-        }
-
         #endregion
 
         #region EmployeeGetListForEmpYearSpecAsync (Employee)
         public async Task<List<DtoEmpYearSummaryInformation>> EmployeeGetListForEmpYearSpecAsync(ServicePredicateBuilder<DtoEmployee> servicePredicateBuilder,int specCode, int persianYear) {
-            return await EmployeeServiceClient.EmployeeGetListForEmpYearSpecAsync(servicePredicateBuilder,specCode,persianYear);
+            return await resourceInformationClient.EmployeeGetListForEmpYearSpecAsync(servicePredicateBuilder,specCode,persianYear);
         }
         #endregion
         #region EmployeeGetAllEmpYearSpecAsync (Employee)
-        public async Task<List<DtoEmpYearSpec>> EmployeeGetAllEmpYearSpecAsync(int empNo, int persianYear) {
-            return await EmployeeServiceClient.EmployeeGetAllEmpYearSpecAsync(empNo, persianYear);
-        }
         #endregion
 
 
@@ -56,7 +35,7 @@ namespace Dalnoro.Web.Assets.ClientsServices {
         /// </summary>
         public async Task<DtoEmployeeImageAndThumbnail> EmployeeExtendedInfoGetListForImageAndThumbnailAsync(int empno)
         {
-            return await EmployeeServiceClient.EmployeeExtendedInfoGetListForImageAndThumbnailAsync(empno);
+            return await resourceInformationClient.EmployeeExtendedInfoGetListForImageAndThumbnailAsync(empno);
         }
 
         #endregion
@@ -68,53 +47,22 @@ namespace Dalnoro.Web.Assets.ClientsServices {
         /// </summary>
         public async Task EmployeeExtendedInfoSaveForImageAndThumbnail(DtoEmployeeImageAndThumbnail dtoEmployeeImageAndThumbnail)
         {
-            await EmployeeServiceClient.EmployeeExtendedInfoSaveForImageAndThumbnailAsync(dtoEmployeeImageAndThumbnail);
+            await resourceInformationClient.EmployeeExtendedInfoSaveForImageAndThumbnailAsync(dtoEmployeeImageAndThumbnail);
         }
 
         #endregion
 
         #region EmployeeGetListForMazadMorAsync (Employee)
-        public async Task<List<DtoEmployeeMazadMor>> EmployeeGetListForMazadMorAsync(ServicePredicateBuilder<DtoEmployee> servicePredicateBuilder)
-        {
-            return await EmployeeServiceClient.EmployeeGetListForMazadMorAsync(servicePredicateBuilder);
-        }
         #endregion
 
         #region EmployeeGetListForMazadAndKasrEsthAsync (Employee)
-        public async Task<List<DtoEmployeeMazadAndKasrEsth>> EmployeeGetListForMazadAndKasrEsthAsync(ServicePredicateBuilder<DtoEmployee> servicePredicateBuilder)
-        {
-            return await EmployeeServiceClient.EmployeeGetListForMazadAndKasrEsthAsync(servicePredicateBuilder);
-        }
-
-        /// <summary>
-        /// Field names and values are passed as untyped pairs and are not checked here, so a wrong
-        /// name or value type only fails on the service side.
-        /// </summary>
-        public async Task<bool> EmployeeBulkSaveForMazadAndKasrEsthAsync(
-            ServicePredicateBuilder<DtoEmployee> servicePredicateBuilder,
-            List<KeyValuePair<string, object>> fieldAndValueForUpdate)
-        {
-            return await EmployeeServiceClient.EmployeeBulkSaveForMazadAndKasrEsthAsync(servicePredicateBuilder, fieldAndValueForUpdate);
-        }
-
-        public async Task<bool> EmployeeSaveForMazadAndKasrEsthAsync(
-            List<DtoEmployeeMazadAndKasrEsth> dtoEmployeeMazadAndKasrEsths)
-        {
-            return await EmployeeServiceClient.EmployeeSaveForMazadAndKasrEsthAsync(dtoEmployeeMazadAndKasrEsths);
-        }
-        public async Task<int> EmployeeGetCountForMazadAndKasrEsthAsync(ServicePredicateBuilder<DtoEmployee> servicePredicateBuilder)
-        {
-            return await EmployeeServiceClient.EmployeeGetCountForMazadAndKasrEsthAsync(servicePredicateBuilder);
-        }
-
-
         #endregion
 
 
         #region EmployeeGetCountForIsUniqueProductivityAsync (Employee)
         public async Task<int> EmployeeGetCountForIsUniqueProductivityAsync()
         {
-            return await EmployeeServiceClient.EmployeeGetCountForIsUniqueProductivityAsync();
+            return await resourceInformationClient.EmployeeGetCountForIsUniqueProductivityAsync();
         }
 
         #endregion
@@ -127,7 +75,7 @@ namespace Dalnoro.Web.Assets.ClientsServices {
         public async Task<List<DtoEmployeeSummaryInformation>> EmpShiftMoveToNextYearAsync(
             DtoEmpShiftMoveToNextYear dtoEmpShiftMoveToNextYear)
         {
-            return await EmployeeServiceClient.EmpShiftMoveToNextYearAsync(dtoEmpShiftMoveToNextYear);
+            return await resourceInformationClient.EmpShiftMoveToNextYearAsync(dtoEmpShiftMoveToNextYear);
         }
 
         #endregion
@@ -137,22 +85,13 @@ namespace Dalnoro.Web.Assets.ClientsServices {
         public async Task<List<DtoEmployeeIsCut>> EmployeeGetListForIsCutAsync(
             ServicePredicateBuilder<DtoEmployee> servicePredicateBuilder)
         {
-            return await EmployeeServiceClient.EmployeeGetListForIsCutAsync(servicePredicateBuilder);
+            return await resourceInformationClient.EmployeeGetListForIsCutAsync(servicePredicateBuilder);
         }
         public async Task<bool> EmployeeSaveForIsCutAsync(DtoEmployeeIsCut dtoEmployeeIsCut)
         {
-            return await EmployeeServiceClient.EmployeeSaveForIsCutAsync(dtoEmployeeIsCut);
+            return await resourceInformationClient.EmployeeSaveForIsCutAsync(dtoEmployeeIsCut);
         }
 
-        /// <summary>
-        /// Takes a predicate despite the name; the predicate is forwarded unchanged, and how it is
-        /// applied is decided by the service.
-        /// </summary>
-        public async Task<int> EmployeeGetCountWithNoFilterAsync(
-            ServicePredicateBuilder<DtoEmployee> servicePredicateBuilder)
-        {
-            return await EmployeeServiceClient.EmployeeGetCountWithNoFilterAsync(servicePredicateBuilder);
-        }
         /// <summary>
         /// Synchronous variant that calls resourceInformationClient rather than
         /// EmployeeServiceClient like the async overloads do. Any exception is handed to
@@ -175,20 +114,10 @@ namespace Dalnoro.Web.Assets.ClientsServices {
             return 0;
         }
 
-        /// <summary>
-        /// Unlike the synchronous overload above, faults from the service client are not caught
-        /// here and reach the caller unchanged.
-        /// </summary>
-        public async Task<int> EmployeeGetCountWithSummaryPredicateWithNoFilterAsync(
-            ServicePredicateBuilder<DtoEmployeeSummaryInformation> servicePredicateBuilder)
-        {
-            return await EmployeeServiceClient.EmployeeGetCountWithSummaryPredicateWithNoFilterAsync(servicePredicateBuilder);
-        }
-
         public async Task<List<DtoEmployeeIsCutHistory>> EmployeeGetListHistoryIsCutAsync(
             int Emp_No)
         {
-            return await EmployeeServiceClient.EmployeeGetListHistoryIsCutAsync(Emp_No);
+            return await resourceInformationClient.EmployeeGetListHistoryIsCutAsync(Emp_No);
         }
 
         #endregion
@@ -198,13 +127,13 @@ namespace Dalnoro.Web.Assets.ClientsServices {
         public async Task<bool> EmployeeSaveForReemploymentAsync(
             DtoEmployeeReemployment dtoEmployeeReemployment)
         {
-            return await EmployeeServiceClient.EmployeeSaveForReemploymentAsync(dtoEmployeeReemployment);
+            return await resourceInformationClient.EmployeeSaveForReemploymentAsync(dtoEmployeeReemployment);
         }
 
         public async Task<List<DtoEmployeeReemployment>> EmployeeGetListForReemploymentAsync(
             ServicePredicateBuilder<DtoEmployee> servicePredicateBuilder)
         {
-            return await EmployeeServiceClient.EmployeeGetListForReemploymentAsync(servicePredicateBuilder);
+            return await resourceInformationClient.EmployeeGetListForReemploymentAsync(servicePredicateBuilder);
         }
 
         #endregion
@@ -219,7 +148,7 @@ namespace Dalnoro.Web.Assets.ClientsServices {
         public async Task<List<DtoWorkDataEmployeeWorkInfo>> EmployeeGetDayRelatedDataWithConfigAsync(
             ServicePredicateBuilder<DtoEmployee> servicePredicateBuilder, DateTime startDate, DateTime endDate,
             DtoDataOrganizerConfiguration config) {
-            return await EmployeeServiceClient.EmployeeGetDayRelatedDataWithConfigAsync(servicePredicateBuilder, startDate, endDate, config);
+            return await resourceInformationClient.EmployeeGetDayRelatedDataWithConfigAsync(servicePredicateBuilder, startDate, endDate, config);
 
         }
 
