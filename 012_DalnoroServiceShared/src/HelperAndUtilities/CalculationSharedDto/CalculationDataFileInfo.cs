@@ -4,6 +4,8 @@ using MD.PersianDateTime;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts;
 using Dalnoro.ServiceShared.HelperAndUtilities;
+using Dalnoro.Common;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
 {
@@ -136,23 +138,23 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 else
                     durationPShowFormat = (int)durationP.Value;
 
-                return CommonUtilities.Convert3<int>(durationPShowFormat);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(durationPShowFormat);
             }
         }
 
         public int DurationShowFormat
         {
-            get { return CommonUtilities.Convert3<int>(Duration); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Duration); }
         }
 
         public int TimePShowFormat
         {
-            get { return CommonUtilities.Convert3<int>(TimeP); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(TimeP); }
         }
 
         public int TimePOrginalShowFormat
         {
-            get { return CommonUtilities.Convert3(TimePOrginal); }
+            get { return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(TimePOrginal); }
         }
 
         /// <summary>
@@ -163,12 +165,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                PersianDateTime date = CommonUtilities.GetPersianDate(Date);
-
-                // Time is passed through ConvertHourToTicks here, while SetStartTime and
-                // SetEndTime pass their argument on unchanged. Callers must supply a value already
-                // in the unit GetDateTimeByStartTime expects.
-                return date.GetDateTimeByStartTime(CommonUtilities.ConvertHourToTicks(Time));
+                return DalnoroDateAndTimeMethods.ConvertDateIntAndTimeDurationToPersianDateTime(Date, Time);
             }
         }
 
@@ -179,9 +176,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         public void SetStartTime(int time)
         {
             CalculationDataFileInfo dataInfo = this;
-            PersianDateTime date = CommonUtilities.GetPersianDate(Date);
-
-            dataInfo.StartValidCert = date.GetDateTimeByStartTime(time);
+            dataInfo.StartValidCert = DalnoroDateAndTimeMethods.ConvertDateIntAndTimeDurationToPersianDateTime(Date, time);
         }
 
         /// <summary>
@@ -191,9 +186,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         public void SetEndTime(int time)
         {
             CalculationDataFileInfo dataInfo = this;
-            PersianDateTime date = CommonUtilities.GetPersianDate(Date);
-
-            dataInfo.EndValidCert = date.GetDateTimeByStartTime(time);
+            dataInfo.EndValidCert = DalnoroDateAndTimeMethods.ConvertDateIntAndTimeDurationToPersianDateTime(Date, time);
         }
 
 

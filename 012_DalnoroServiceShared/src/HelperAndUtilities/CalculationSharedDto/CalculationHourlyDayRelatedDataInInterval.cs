@@ -59,7 +59,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             // True only for the two Ramezan day types. Any other day type gives false, even on a
             // Ramezan date.
-            get { return DayTypeEnum == DayTypeEnumeration.CalenRamezanHoliday || DayTypeEnum == DayTypeEnumeration.CalenRamezanWorkDay; }
+            get { return DayTypeEnum == DayTypeEnumeration.ThursdayRz || DayTypeEnum == DayTypeEnumeration.NoramlRz; }
         }
 
         public int IndexFromStartDateOfMonth
