@@ -45,5 +45,6 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             // with a span of 10 gives 2. Math.Floor rounds a negative NightWorkT down, so -5 with
             // a span of 10 gives -1, not 0.
             return (int)Math.Floor((double)(NightWorkT) / (double)(dayDuration));
+        }
     }
 }
