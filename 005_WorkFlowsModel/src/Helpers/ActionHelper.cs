@@ -17,11 +17,11 @@ namespace WorkFlows.Model.Helpers
         }
         public static ActionEnum GetAction(DataRow card)
         {
-            // A DBNull action id gives Nothing; any other value is cast straight to ActionEnum
+            // A DBNull action id gives None; any other value is cast straight to ActionEnum
             // without a range check.
             if (card["WF_ActionID"] is DBNull)
             {
-                return ActionEnum.Nothing;
+                return ActionEnum.None;
             }
             return (ActionEnum)(Convert.ToInt32(card["WF_ActionID"]));
         }

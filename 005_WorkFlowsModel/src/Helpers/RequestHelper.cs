@@ -29,7 +29,7 @@ namespace WorkFlows.Model.Helpers
             }
             switch (ActionHelper.GetAction(actionId, typeNo, operationId, isDay))
             {
-                case ActionEnum.Edit:
+                case ActionEnum.InOutCorrection:
                     {
                         // requestedTime is read before duration is rewritten below, so a final
                         // approval shows the raw value, not the old/new text.
@@ -145,7 +145,7 @@ namespace WorkFlows.Model.Helpers
                             requestedTime = duration;
                         break;
                     }
-                case ActionEnum.Fault:
+                case ActionEnum.ForgottenInOut:
                 {
                     // Type 305 or a plain title gets the bare label; any other title is appended
                     // to describe the forgotten entry.
@@ -168,21 +168,21 @@ namespace WorkFlows.Model.Helpers
                         requestedTime = (isFinalApproved ?? false) ? requestedTime + "روز" : Empty;
                         break;
                     }
-                case ActionEnum.FullDayLeave:
+                case ActionEnum.DailyLeave:
                     {
                         durationInt = StringMethods.ToInt32(duration);
                         duration = duration + "روز";
                         requestedTime = (isFinalApproved ?? false) ? requestedTime + "روز" : Empty;
                         break;
                     }
-                case ActionEnum.HourlyLeave:
+                case ActionEnum.TimeLeave:
                     {
                         durationInt = ShDate.Time2Min(duration);
                         duration = duration == "0" ? "بر اساس تردد" : UtilitiesTools.MakeTimeFormat(duration);
                         requestedTime = (isFinalApproved ?? false) ? UtilitiesTools.ConvertToTimeFormat(requestedTime) : Empty;
                         break;
                     }
-                case ActionEnum.FreeTransit:
+                case ActionEnum.Visitor:
                 {
                     durationInt = ShDate.Time2Min(duration);
                     duration = duration == "0" ? "بر اساس تردد" : UtilitiesTools.MakeTimeFormat(duration);
@@ -192,7 +192,7 @@ namespace WorkFlows.Model.Helpers
                     cardTitle += " ملاقات شونده " + visitorName + " کد ملی " + nationalId;
                     break;
                 }
-                case ActionEnum.FreeTransitBoss:
+                case ActionEnum.InOutRequest:
                 {
                     durationInt = ShDate.Time2Min(duration);
                     cardTitle = "مجوز تردد";

@@ -156,6 +156,16 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
 
         }
 
+        public static string ConvertToTimeFormat(this string time)
+        {
+            // An HHmm number as text ("830") shown as HH:mm ("08:30"); an empty text stays empty.
+            var digits = (time ?? string.Empty).Trim();
+            if (digits.Length == 0)
+                return string.Empty;
+            digits = digits.ConvertToFourDigitNumber();
+            return digits.Insert(digits.Length - 2, ":");
+        }
+
         public static DateTime? CastDateTimeNullable(this Object argDateTime)
         {
             // A null argument is treated as empty text by Convert.ToString, so it yields null.

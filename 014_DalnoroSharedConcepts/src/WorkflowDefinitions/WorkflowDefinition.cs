@@ -143,7 +143,14 @@ namespace Dalnoro.SharedConcepts.WorkflowDefinitions
         [EnumMember]
         ParallelSectionKartabl,
         [EnumMember]
-        Superseded
+        Superseded,
+        // The names the workflow helpers and data layer use; their numbers are new (stored rows carry no such numbers yet).
+        [EnumMember]
+        LimitedManager,
+        [EnumMember]
+        Proxy,
+        [EnumMember]
+        ParallelApprove
     }
     #endregion
     #region Substitute

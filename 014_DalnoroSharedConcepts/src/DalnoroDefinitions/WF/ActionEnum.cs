@@ -133,6 +133,85 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         PrintDailyHourlyOperationReport = 26,
 
         [EnumMember]
-        PrintMonthlyOperationReport = 27
+        PrintMonthlyOperationReport = 27,
+        // The names the workflow helpers and data layer use; their numbers are new (stored rows carry no such numbers yet).
+        [EnumMember]
+        Buffer = 28,
+        [EnumMember]
+        Exit = 29,
+        [EnumMember]
+        DailyIgnore = 30,
+        [EnumMember]
+        InComingGift = 31,
+        [EnumMember]
+        Treatment = 32,
+        [EnumMember]
+        Fly = 33,
+        [EnumMember]
+        Transportation = 34,
+        [EnumMember]
+        DayMurredEghdam = 35,
+        [EnumMember]
+        DayMurredKhtrol = 36,
+        [EnumMember]
+        DayMurredIslam = 37,
+        [EnumMember]
+        DayMurredKhola = 38,
+        [EnumMember]
+        DayMurredTalifat = 39,
+        [EnumMember]
+        DayMeritHoliday = 40,
+        [EnumMember]
+        DayConfirmResting = 41,
+        [EnumMember]
+        CompanyConfirmResting = 42,
+        [EnumMember]
+        DayConfirmSelfPay = 43,
+        [EnumMember]
+        CompanyConfirmSelfPay = 44,
+        [EnumMember]
+        ConfirmAssessmentSettlement = 45,
+        [EnumMember]
+        Annual = 46,
+        [EnumMember]
+        Business = 47,
+        [EnumMember]
+        Daily = 48,
+        [EnumMember]
+        EmployeeFOR = 49,
+        [EnumMember]
+        Hourly = 50,
+        [EnumMember]
+        Leave = 51,
+        [EnumMember]
+        ManualTraffic = 52,
+        [EnumMember]
+        MaternityAlternative = 53,
+        [EnumMember]
+        Mission = 54,
+        [EnumMember]
+        Operation = 55,
+        [EnumMember]
+        Operational = 56,
+        [EnumMember]
+        Over = 57,
+        [EnumMember]
+        OverWork = 58,
+        [EnumMember]
+        PlanedOverTime71 = 59,
+        [EnumMember]
+        Shift = 60,
+        [EnumMember]
+        ShiftLeave = 61,
+        [EnumMember]
+        Shit = 62,
+        [EnumMember]
+        ShortTime = 63,
+        [EnumMember]
+        Taghsim = 64,
+        [EnumMember]
+        Transfer = 65,
+        [EnumMember]
+        WorkAtHome = 66
     }
 }

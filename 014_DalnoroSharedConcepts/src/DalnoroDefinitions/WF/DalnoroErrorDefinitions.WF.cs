@@ -38,6 +38,10 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         OnRevoking = 21,
         Revoke = 22,
         RejectRevoke = 23,
-        CancleRevoke = 24
+        CancleRevoke = 24,
+        // The names the workflow helpers and data layer use; their numbers are new (stored rows carry no such numbers yet).
+        AcceptByManager = 25,
+        AcceptTraffic = 26,
+        RefusedDueToDutyFor = 27
     }
 }

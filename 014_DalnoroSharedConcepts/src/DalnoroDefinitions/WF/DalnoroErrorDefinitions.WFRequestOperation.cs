@@ -31,7 +31,10 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         /// </summary>
         Leave = 5,
         BusinessTrip = 6,
-        ConductMission = 7
+        ConductMission = 7,
+        // The names the workflow helpers and data layer use; their numbers are new (stored rows carry no such numbers yet).
+        Rest = 8,
+        SelfPay = 9
     }
 
 

@@ -47,6 +47,13 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         CarMissionType2 = 114,
         CarMissionType3 = 115,
         Mission = 116,
-        MonthlyMission = 117
+        MonthlyMission = 117,
+        // The names the workflow helpers and data layer use; their numbers are new (stored rows carry no such numbers yet).
+        DayMurredEghdam = 118,
+        DayMurredKontrol = 119,
+        DayMurredIslam = 120,
+        DayMurredKhola = 121,
+        DayMurredSuspend = 122,
+        DayMeritHoliday = 123
     }
 }

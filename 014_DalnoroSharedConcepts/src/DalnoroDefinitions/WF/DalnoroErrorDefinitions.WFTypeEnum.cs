@@ -125,7 +125,17 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         /// جابجایی در گروه
         /// </summary>
         [Description("جابجایی در گروه")]
-        DepartmentTransfer = 32
+        DepartmentTransfer = 32,
+        // The names the workflow helpers and data layer use; their numbers are new (stored rows carry no such numbers yet).
+        NextPosition = 33,
+        NextPositionWith = 34,
+        Offer = 35,
+        CompImmediate = 36,
+        DeleteOpinion = 37,
+        OneReviewer = 38,
+        Seen = 39,
+        Manager = 40,
+        OpinionRemove = 41
     }
 
     /// <summary>

@@ -21,6 +21,8 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         ///     در حال گردش
         /// </summary>
         [Common.WebExpositor(ResourceId = "InProgressRequest")]
-        InProgress = 2
+        InProgress = 2,
+        // The names the workflow helpers and data layer use; their numbers are new (stored rows carry no such numbers yet).
+        Discussed = 3
     }
 }
