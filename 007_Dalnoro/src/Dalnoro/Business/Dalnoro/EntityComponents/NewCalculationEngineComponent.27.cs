@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Common;
-using Dalnoro.CustomRoutine;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
