@@ -179,7 +179,7 @@ namespace WorkFlows.SqlDal
             // The card query takes every Status from the day's punches at once, so duplicate
             // statuses are sent as duplicates in the list.
             var cardCriteria = Criteria<DtoBranchCard>.True()
-                .And(row => row.Card_No, OperatorEnum.ContainsInList,
+                .And(row => row.Card_No, OperatorEnum.In,
                          dataFileInformationList.Select(c => c.Status).ToList());
 
             var cardBuilder = new ServicePredicateBuilder<DtoBranchCard>
@@ -414,7 +414,7 @@ namespace WorkFlows.SqlDal
             {
                 Criteria = Criteria<DtoWorkflowEmployeeSummaryInformation>.True()
                     .And(c => c.Emp_No, OperatorEnum.Equal, empNo)
-                    .Or(c => c.Sec_No, OperatorEnum.ContainsInList, sections)
+                    .Or(c => c.Sec_No, OperatorEnum.In, sections)
             };
 
             var detailsList = this.WFService.EmployeeGetDayRelatedDataWithoutOversAndEmpYearSpec(builder, date, date);

@@ -10,7 +10,7 @@ namespace WorkFlows.Model.Helpers
     /// </summary>
     public static class ActionHelper
     {
-        public static ActionEnum GetAction(RequestRow request)
+        public static ActionEnum GetAction(this RequestRow request)
         {
             // The (int) cast on CardNo truncates any fractional part before the type lookup.
             return GetAction(request.ActionId, (int)request.CardNo, request.OperationsId, request.IsDay);

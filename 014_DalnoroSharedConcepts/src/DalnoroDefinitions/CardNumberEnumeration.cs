@@ -531,5 +531,32 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions {
 
         [EnumMember]
         CardCounter = 1103,
+        // The names the workflow helpers and data layer use; their numbers are new (stored rows carry no such numbers yet).
+        [EnumMember]
+        Giab = 1104,
+        [EnumMember]
+        Gaip = 1105,
+        [EnumMember]
+        GaibMamooriyatMoavagh = 1106,
+        [EnumMember]
+        GaipMamooriyatMoavagh = 1107,
+        [EnumMember]
+        GaipBasooteHamrah = 1108,
+        [EnumMember]
+        GaipMorkhasiStelagi = 1109,
+        [EnumMember]
+        GaipMorkhasiTashvighi = 1110,
+        [EnumMember]
+        GaipMorkhasiEzterari = 1111,
+        [EnumMember]
+        GaipBasooteBahre = 1112,
+        [EnumMember]
+        GaipBasooteKari = 1113,
+        [EnumMember]
+        GaipBasooteKasri = 1114,
+        [EnumMember]
+        GaipBasootePadash = 1115,
+        [EnumMember]
+        GaipBasooteZaat = 1116
     }
 }

@@ -24,6 +24,9 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
 
         [EnumMember]
         [WebExpositor(ResourceId = "ShiftHoliday")]
-        TatilShift = 503
+        TatilShift = 503,
+        // The name the workflow data layer uses; its number is new (stored rows carry no such number yet).
+        [EnumMember]
+        Undefined = 504
     }
 }

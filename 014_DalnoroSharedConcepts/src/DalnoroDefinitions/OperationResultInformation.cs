@@ -18,6 +18,9 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         public void AddError(OperationResultStatus result) => Errors.Add(result);
         public OperationResultStatus[] GetErrors() => Errors.ToArray();
 
+        /// <summary>True when there are statuses and every one of them is the given status.</summary>
+        public bool ContainsOnly(OperationResultStatus status) => Errors.Count > 0 && Errors.All(e => e == status);
+
         /// <summary>
         /// Each status becomes one entry via its ToString, in the order they were added.
         /// </summary>

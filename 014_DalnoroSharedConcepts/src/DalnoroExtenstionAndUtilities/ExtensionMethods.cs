@@ -166,6 +166,12 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
             return digits.Insert(digits.Length - 2, ":");
         }
 
+        public static bool IsNotDbNull(this Object arg)
+        {
+            // A database read holds a value: neither DBNull nor, from ExecuteScalar on no rows, null.
+            return arg != null && !(arg is DBNull);
+        }
+
         public static DateTime? CastDateTimeNullable(this Object argDateTime)
         {
             // A null argument is treated as empty text by Convert.ToString, so it yields null.

@@ -26,6 +26,12 @@ namespace Dalnoro.Common.Predicate
         [DataMember]
         public PaginationData PaginationData { get; set; }
 
+        /// <summary>
+        /// Navigation properties the caller asks to be loaded with the rows (q => q.Card). Not a data
+        /// member: expressions do not travel over the service.
+        /// </summary>
+        public System.Collections.Generic.List<System.Linq.Expressions.Expression<Func<T, object>>> IncludedNavigationPropertiesExpression { get; set; }
+
         /// <summary>ANDs the criteria into this builder's criteria.</summary>
         public ServicePredicateBuilder<T> AddCriteria(Criteria<T> criteria)
         {
