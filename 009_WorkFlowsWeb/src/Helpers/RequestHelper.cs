@@ -1,5 +1,6 @@
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
 using System;
+using Dalnoro.Common;
 using WorkFlows.Model.Helpers;
 using WorkFlows.Tools;
 
@@ -22,7 +23,7 @@ namespace WorkFlows.Web.Helpers
 
             switch (ActionHelper.GetAction(actionId, typeNo, operationId, isDay))
             {
-                case ActionEnum.TerradodSabtNashode:
+                case ActionEnum.InOutCorrection:
                     requestedTime = isFinalApproved.HasValue && isFinalApproved.Value ?
                         duration : string.Empty;
                     cardTitle = typeNo == 305 || cardTitle == "عادی" ?
@@ -40,7 +41,7 @@ namespace WorkFlows.Web.Helpers
                     }
                     durationInt = 1;
                     break;
-                case ActionEnum.RedAccess:
+                case ActionEnum.Buffer:
                     durationInt = 1;
                     cardTitle += " تردد";
                     duration = duration == "0" ? "بر اساس تردد" : UtilitiesTools.MakeTimeFormat(duration);
@@ -53,7 +54,7 @@ namespace WorkFlows.Web.Helpers
                     duration = duration.Insert(duration.Length - 2, ":");
                     requestedTime = isFinalApproved.HasValue && isFinalApproved.Value ? duration : string.Empty;
                     break;
-                case ActionEnum.NotFullDuty:
+                case ActionEnum.DailyIgnore:
                     var dayCount = 1;
                     // The day count is inclusive. Start 1st and end 3rd give 3 days; an end on or
                     // before the start stays at 1.
@@ -92,14 +93,14 @@ namespace WorkFlows.Web.Helpers
                     }
                     requestedTime = UtilitiesTools.ConvertToTimeFormat(requestedTime);
                     break;
-                case ActionEnum.Vaghefe:
+                case ActionEnum.Treatment:
                     durationInt = StringMethods.ToInt32(duration);
                     // Duration "0" means open-ended, "until further notice". requestedTime is set
                     // only after final approval and otherwise keeps its incoming value.
                     duration = duration == "0" ? "تا اطلاع ثانوی" : duration + "روز";
                     if (isFinalApproved.HasValue && isFinalApproved.Value) requestedTime = duration;
                     break;
-                case ActionEnum.MissedAccess:
+                case ActionEnum.ForgottenInOut:
                     cardTitle = typeNo == 305 || cardTitle == "عادی" ?
                         "تردد فراموش شده" : "تردد فراموش شده با" + cardTitle;
                     duration = duration == "0" ? "بر اساس تردد" : UtilitiesTools.MakeTimeFormat(duration);
@@ -113,18 +114,18 @@ namespace WorkFlows.Web.Helpers
                     // cleared.
                     requestedTime = isFinalApproved.HasValue && isFinalApproved.Value ? requestedTime + "روز" : string.Empty;
                     break;
-                case ActionEnum.CashedMission:
+                case ActionEnum.DailyLeave:
                     durationInt = StringMethods.ToInt32(duration);
                     duration += "روز";
                     requestedTime = isFinalApproved.HasValue && isFinalApproved.Value ? requestedTime + "روز" : string.Empty;
                     break;
-                case ActionEnum.CashedOut:
+                case ActionEnum.TimeLeave:
                     durationInt = ShDate.Time2Min(duration);
                     duration = duration == "0" ? "بر اساس تردد" : UtilitiesTools.MakeTimeFormat(duration);
                     requestedTime = isFinalApproved.HasValue && isFinalApproved.Value ? UtilitiesTools.ConvertToTimeFormat(requestedTime) : string.Empty;
                     break;
                 
-                case ActionEnum.ManagerVisitor:
+                case ActionEnum.Visitor:
                     durationInt = ShDate.Time2Min(duration);
                     duration = duration == "0" ? "بر اساس تردد" : UtilitiesTools.MakeTimeFormat(duration);
                     requestedTime = isFinalApproved.HasValue && isFinalApproved.Value ? UtilitiesTools.ConvertToTimeFormat(requestedTime) : string.Empty;
@@ -132,13 +133,13 @@ namespace WorkFlows.Web.Helpers
                     cardTitle += $" ملاقات شونده {visitorName} کد ملی {nationalId}";
                     break;
 
-                case ActionEnum.Out:
+                case ActionEnum.InOutRequest:
                     durationInt = ShDate.Time2Min(duration);
                     cardTitle = "مجوز تردد";
                     duration = duration == "0" ? "بر اساس تردد" : UtilitiesTools.MakeTimeFormat(duration);
                     requestedTime = isFinalApproved.HasValue && isFinalApproved.Value ? UtilitiesTools.ConvertToTimeFormat(requestedTime) : string.Empty;
                     break;
-                case ActionEnum.OtherOperation:
+                case ActionEnum.Transportation:
                     durationInt = ShDate.Time2Min(duration);
                     duration = duration == "0" ? "بر اساس تردد" : UtilitiesTools.MakeTimeFormat(duration);
                     requestedTime = isFinalApproved.HasValue && isFinalApproved.Value ? UtilitiesTools.ConvertToTimeFormat(requestedTime) : string.Empty;
@@ -154,10 +155,10 @@ namespace WorkFlows.Web.Helpers
                 var acceptCodeEnum = (AcceptCodeEnum)Convert.ToInt16(acceptCode);
                 switch (acceptCodeEnum)
                 {
-                    case AcceptCodeEnum.AbtalatMetarekeBeMahrom:
+                    case AcceptCodeEnum.OnRevoking:
                         cardTitle = string.Concat("ابطال ", cardTitle);
                         break;
-                    case AcceptCodeEnum.AbtalatMetarekaLaghv:
+                    case AcceptCodeEnum.Revoke:
                         cardTitle += " - ابطال شده ";
                         break;
                 }

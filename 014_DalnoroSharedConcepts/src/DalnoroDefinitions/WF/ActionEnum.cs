@@ -212,6 +212,8 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         [EnumMember]
         Transfer = 65,
         [EnumMember]
-        WorkAtHome = 66
+        WorkAtHome = 66,
+        [EnumMember]
+        DailyOutTime = 67
     }
 }
