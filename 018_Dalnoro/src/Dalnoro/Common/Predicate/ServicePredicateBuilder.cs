@@ -30,6 +30,7 @@ namespace Dalnoro.Common.Predicate
         /// Navigation properties the caller asks to be loaded with the rows (q => q.Card). Not a data
         /// member: expressions do not travel over the service.
         /// </summary>
+        [field: NonSerialized]
         public System.Collections.Generic.List<System.Linq.Expressions.Expression<Func<T, object>>> IncludedNavigationPropertiesExpression { get; set; }
 
         /// <summary>ANDs the criteria into this builder's criteria.</summary>
