@@ -1,8 +1,8 @@
 using Dalnoro.Common;
+using Dalnoro.Data;
 using Dalnoro.ServiceShared.FilterDefinition;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Framework.BusinessBase.Shared.Dto;
-using Dalnoro.SharedConcepts.BusinessObject;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dapper;
 using MD.PersianDateTime;
@@ -49,36 +49,36 @@ namespace Dalnoro.Framework.BusinessBase.Shared.BusinessObject
         private const string Checksum_PARAM = "[Checksum]";
 
         //dto members
-        private const string UserId_FIELD = nameof(SharedUser.UserId);
-        private const string Username_FIELD = nameof(SharedUser.Username);
-        private const string Password_FIELD = nameof(SharedUser.Password);
-        private const string ActiveDirectoryUsername_FIELD = nameof(SharedUser.ActiveDirectoryUsername);
-        private const string Emp_No_FIELD = nameof(SharedUser.Emp_No);
-        private const string IsActive_FIELD = nameof(SharedUser.IsActive);
-        private const string ExpireDate_FIELD = nameof(SharedUser.ExpireDate);
-        private const string UserAccessGroupId_FIELD = nameof(SharedUser.UserAccessGroupId);
-        private const string BranchCode_FIELD = nameof(SharedUser.BranchCode);
-        private const string ParentUserId_FIELD = nameof(SharedUser.ParentUserId);
-        private const string AccessDomain_FIELD = nameof(SharedUser.AccessDomain);
-        private const string AccessLevel_FIELD = nameof(SharedUser.AccessLevel);
-        private const string AccessTime_FIELD = nameof(SharedUser.AccessTime);
-        private const string ShiftStartTolerance_FIELD = nameof(SharedUser.ShiftStartTolerance);
-        private const string ShiftEndTolerance_FIELD = nameof(SharedUser.ShiftEndTolerance);
-        private const string FreeStartTime_FIELD = nameof(SharedUser.FreeStartTime);
-        private const string FreeEndTime_FIELD = nameof(SharedUser.FreeEndTime);
-        private const string NofFL_FIELD = nameof(SharedUser.NofFL);
-        private const string NofSL_FIELD = nameof(SharedUser.NofSL);
-        private const string PastDataAccessMounth_FIELD = nameof(SharedUser.PastDataAccessMounth);
-        private const string ApplicationId_FIELD = nameof(SharedUser.ApplicationId);
-        private const string UserAccessSetting_FIELD = nameof(SharedUser.UserAccessSetting);
-        private const string WF_AccessDomain_FIELD = nameof(SharedUser.WF_AccessDomain);
-        private const string PasswordChangeDate_FIELD = nameof(SharedUser.PasswordChangeDate);
-        private const string MaxSession_FIELD = nameof(SharedUser.MaxSession);
-        private const string Checksum_FIELD = nameof(SharedUser.Checksum);
+        private const string UserId_FIELD = nameof(User.UserId);
+        private const string Username_FIELD = nameof(User.Username);
+        private const string Password_FIELD = nameof(User.Password);
+        private const string ActiveDirectoryUsername_FIELD = nameof(User.ActiveDirectoryUsername);
+        private const string Emp_No_FIELD = nameof(User.Emp_No);
+        private const string IsActive_FIELD = nameof(User.IsActive);
+        private const string ExpireDate_FIELD = nameof(User.ExpireDate);
+        private const string UserAccessGroupId_FIELD = nameof(User.UserAccessGroupId);
+        private const string BranchCode_FIELD = nameof(User.BranchCode);
+        private const string ParentUserId_FIELD = nameof(User.ParentUserId);
+        private const string AccessDomain_FIELD = nameof(User.AccessDomain);
+        private const string AccessLevel_FIELD = nameof(User.AccessLevel);
+        private const string AccessTime_FIELD = nameof(User.AccessTime);
+        private const string ShiftStartTolerance_FIELD = nameof(User.ShiftStartTolerance);
+        private const string ShiftEndTolerance_FIELD = nameof(User.ShiftEndTolerance);
+        private const string FreeStartTime_FIELD = nameof(User.FreeStartTime);
+        private const string FreeEndTime_FIELD = nameof(User.FreeEndTime);
+        private const string NofFL_FIELD = nameof(User.NofFL);
+        private const string NofSL_FIELD = nameof(User.NofSL);
+        private const string PastDataAccessMounth_FIELD = nameof(User.PastDataAccessMounth);
+        private const string ApplicationId_FIELD = nameof(User.ApplicationId);
+        private const string UserAccessSetting_FIELD = nameof(User.UserAccessSetting);
+        private const string WF_AccessDomain_FIELD = nameof(User.WF_AccessDomain);
+        private const string PasswordChangeDate_FIELD = nameof(User.PasswordChangeDate);
+        private const string MaxSession_FIELD = nameof(User.MaxSession);
+        private const string Checksum_FIELD = nameof(User.Checksum);
 
 
 		/// <summary>
-		/// Each select column is aliased to the SharedUser property name, because Dapper maps
+		/// Each select column is aliased to the User property name, because Dapper maps
 		/// result columns to properties by name.
 		/// </summary>
 		private const string UserId_SCOLUMN = UserId_PARAM + " AS " + UserId_FIELD;
@@ -261,7 +261,7 @@ namespace Dalnoro.Framework.BusinessBase.Shared.BusinessObject
 
 		#region Update Queries
         /// <summary>
-        /// Every @ parameter name equals a SharedUser property name. When a list is passed, Dapper
+        /// Every @ parameter name equals a User property name. When a list is passed, Dapper
         /// runs this command once per user and binds that user's properties. UserId appears only in
         /// the WHERE clause, so it picks the row and is never changed.
         /// </summary>
@@ -342,7 +342,7 @@ namespace Dalnoro.Framework.BusinessBase.Shared.BusinessObject
         {
         }
 
-        public List<SharedUser> SearchUser(PagingData<UserFilter, UserSortEnumeration> searchInfo)
+        public List<User> SearchUser(PagingData<UserFilter, UserSortEnumeration> searchInfo)
         {
             var searchCondition = GetAccountSearchCondition(searchInfo.Filter);
             var orderBy = searchInfo.GetOrderByCondition(OrderBy, "");
@@ -360,7 +360,7 @@ namespace Dalnoro.Framework.BusinessBase.Shared.BusinessObject
             // No parameters are passed because every filter value is already written into the
             // query text.
             return
-                Connection.Query<SharedUser>(query, null, commandType: CommandType.Text).ToList();
+                Connection.Query<User>(query, null, commandType: CommandType.Text).ToList();
         }
         /// <summary>
         /// Only the filter is used here; paging and sorting in searchInfo do not affect the count.
@@ -372,7 +372,7 @@ namespace Dalnoro.Framework.BusinessBase.Shared.BusinessObject
             return Connection.ExecuteScalar<int>(query, null, commandType: CommandType.Text);
         }
 
-        public void UpdateUser(List<SharedUser> users)
+        public void UpdateUser(List<User> users)
         {
             // The checksum is recalculated before the command runs, so the stored value is derived
             // from the same field values that are being written. An empty list issues no updates.
@@ -380,7 +380,7 @@ namespace Dalnoro.Framework.BusinessBase.Shared.BusinessObject
             // This update runs on the connection given to the constructor.
             Connection.Execute(_updateCommand, users, commandType: CommandType.Text);
         }
-        public void UpdateUserAccessSettings(List<SharedUser> users)
+        public void UpdateUserAccessSettings(List<User> users)
         {
             users.ForEach(x => x.Checksum = x.CalculateChecksum());
             // Access settings are written on a connection obtained from GetTaggsConnection rather
@@ -392,7 +392,7 @@ namespace Dalnoro.Framework.BusinessBase.Shared.BusinessObject
             }
         }
 
-        public void UpdateUserApplicationAccess(List<SharedUser> users)
+        public void UpdateUserApplicationAccess(List<User> users)
         {
             users.ForEach(x => x.Checksum = x.CalculateChecksum());
             // This follows the same pattern as UpdateUserAccessSettings: a separate connection
