@@ -19,6 +19,11 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         public OperationResultStatus[] GetErrors() => Errors.ToArray();
 
         /// <summary>
+        /// True when there is at least one error and every error is the given status.
+        /// </summary>
+        public bool ContainsOnly(OperationResultStatus status) => Errors.Count > 0 && Errors.All(e => e == status);
+
+        /// <summary>
         /// Each status becomes one entry via its ToString, in the order they were added.
         /// </summary>
         public string[] GetStatusMessageSepratly()

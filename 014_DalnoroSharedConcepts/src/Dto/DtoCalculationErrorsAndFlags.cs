@@ -32,6 +32,8 @@ namespace Dalnoro.SharedConcepts.Dto
 
         public bool HasFlag => Flags.IsCollectionNotNullOrEmpty();
 
+        public bool HasError => EmployeeSystemLevelErrors.IsCollectionNotNullOrEmpty() || DaySystemLevelErrors.IsCollectionNotNullOrEmpty();
+
         /// <summary>
         /// Employee-level errors take precedence over day-level ones; when neither exists the
         /// result is null rather than a default status.

@@ -73,6 +73,15 @@ namespace Dalnoro.SharedConcepts.DtoMobile
         public DtoWFEmployeeRole Conferment { get { return (EmployeeRoles == null ? null : _conferment ?? (_conferment = this.EmployeeRoles.FirstOrDefault(c => c.Menus.Equals((int)WF_B.Conferment)))); } }
         public DtoWFEmployeeRole SpecialKrtabl { get { return (EmployeeRoles == null ? null : _specialKrtabl ?? (_specialKrtabl = this.EmployeeRoles.FirstOrDefault(c => c.Menus.Equals((int)WF_B.SpecialKartabl)))); } }
         public DtoWFEmployeeRole Warden { get { return (EmployeeRoles == null ? null : _warden ?? (_warden = this.EmployeeRoles.FirstOrDefault(c => c.Menus.Equals((int)WF_B.Warden)))); } }
+
+        public bool IsManager { get { return Manager != null; } }
+        public bool IsClerical { get { return Clerical != null; } }
+        public bool IsConferment { get { return Conferment != null; } }
+        public bool IsSpecialKrtabl { get { return SpecialKrtabl != null; } }
+        public bool IsParallelKartabl { get { return ParallelKartabl != null; } }
+        public bool IsParallelSectionKartabl { get { return ParallelSectionKartabl != null; } }
+        public bool IsSentencePrinter { get { return SentencePrinter != null; } }
+        public bool IsWarden { get { return Warden != null; } }
         /// <summary>
         /// The role properties read this list; assign it before reading them, since a role kept
         /// from an earlier list is not refreshed.

@@ -26,6 +26,13 @@ namespace Dalnoro.Common.Predicate
         [DataMember]
         public PaginationData PaginationData { get; set; }
 
+        /// <summary>
+        /// The navigation properties the caller wants loaded with the rows. Expressions do not
+        /// travel in a data contract, so this stays on the caller's side.
+        /// </summary>
+        [field: NonSerialized]
+        public global::System.Collections.Generic.List<global::System.Linq.Expressions.Expression<Func<T, object>>> IncludedNavigationPropertiesExpression { get; set; }
+
         /// <summary>ANDs the criteria into this builder's criteria.</summary>
         public ServicePredicateBuilder<T> AddCriteria(Criteria<T> criteria)
         {
