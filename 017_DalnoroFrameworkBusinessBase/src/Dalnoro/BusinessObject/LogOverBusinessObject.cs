@@ -3,7 +3,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject {
     using System.Data.Entity;
     using global::Dalnoro.Data;
     using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
-    using ServiceShared;
+    using global::ServiceShared;
     using global::ServiceShared.EntityFrameworkBase;
     using global::ServiceShared.ServiceLayerShared;
 

@@ -1,5 +1,4 @@
 using System.Data.Entity;
-using Dalnoro.Common.Extensions;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
