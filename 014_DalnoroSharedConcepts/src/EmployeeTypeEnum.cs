@@ -1,0 +1,14 @@
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
+
+namespace Dalnoro.SharedConcepts
+{
+    /// <summary>
+    /// Employee type codes as stored in Emp_Type, the codes of Constants' EmpType*ContractCode.
+    /// </summary>
+    public enum EmployeeTypeEnum
+    {
+        Official = Constants.EmpTypeOfficialContractCode,
+        Contract = Constants.EmpTypeTempContractCode,
+        Hourly = Constants.EmpTypeHourlyContractCode
+    }
+}
