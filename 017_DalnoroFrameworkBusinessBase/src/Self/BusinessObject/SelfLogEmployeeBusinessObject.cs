@@ -9,7 +9,6 @@ namespace Dalnoro.Framework.BusinessBase.Self.BusinessObject
     using System.Data.Entity;
     using System.Data.SqlClient;
     using System.Linq;
-    using global::ServiceShared.Helper.StringSecurity;
 
     public class SelfLogEmployeeBusinessObject
     {

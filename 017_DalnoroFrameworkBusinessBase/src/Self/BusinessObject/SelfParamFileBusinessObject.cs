@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using Dapper;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
 using Dalnoro.Framework.BusinessBase.Self.Dto;
-using Dalnoro.ServiceShared.Model.Response;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared.EntityFrameworkBase;
 
