@@ -10,7 +10,7 @@ using global::Dalnoro.Common;
 using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
 using global::Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using global::Dalnoro.Data;
-using ServiceShared;
+using global::ServiceShared;
 using global::ServiceShared.ServiceLayerShared;
 		
 public class SharedLogChangeDataBusinessObject : SharedBaseBusinessObject
