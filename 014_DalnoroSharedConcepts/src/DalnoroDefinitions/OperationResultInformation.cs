@@ -22,11 +22,6 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         public bool ContainsOnly(OperationResultStatus status) => Errors.Count > 0 && Errors.All(e => e == status);
 
         /// <summary>
-        /// True when there is at least one error and every error is the given status.
-        /// </summary>
-        public bool ContainsOnly(OperationResultStatus status) => Errors.Count > 0 && Errors.All(e => e == status);
-
-        /// <summary>
         /// Each status becomes one entry via its ToString, in the order they were added.
         /// </summary>
         public string[] GetStatusMessageSepratly()
