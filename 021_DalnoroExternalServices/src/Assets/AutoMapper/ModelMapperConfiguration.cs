@@ -102,13 +102,7 @@ namespace Dalnoro.ExternalServices.Assets.AutoMapper
 
             #region Remain Kardex
 
-            // These members have the same names on both sides and would map by convention anyway;
-            // keep the names unchanged on both classes.
-            CreateMap<DtoRemainKardexInformation, RemainKardexModel>()
-                .ForMember(dest => dest.EmployeeNumber, opt => opt.MapFrom(c => c.Emp_No))
-                .ForMember(dest => dest.RemainKardex, opt => opt.MapFrom(c => c.RemainCardexValue))
-                .ForMember(dest => dest.ReaminKardexHourMinuteString, opt => opt.MapFrom(c => c.RemainCardexTimeValueFormatted))
-                .ForMember(dest => dest.ReaminKardexDayHourMinuteString, opt => opt.MapFrom(c => c.RemainCardexValueFormatted));
+            MapRemainKardex();
 
             #endregion
 
@@ -148,5 +142,8 @@ namespace Dalnoro.ExternalServices.Assets.AutoMapper
             // DtoUserSummaryInformation for its values to be filled.
             CreateMap<DtoUserSummaryInformation, UserInfo>();
         }
+
+        // The remain-kardex map stands in ModelMapperConfiguration.Kardex.cs.
+        partial void MapRemainKardex();
     }
 }
