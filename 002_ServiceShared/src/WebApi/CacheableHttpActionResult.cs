@@ -52,7 +52,7 @@ namespace ServiceShared.WebApi
         /// </summary>
         /// <param name="request">The request.</param>
         /// <param name="operationStatuses">The operation statuses.</param>
-        public CacheableHttpActionResult(HttpRequestMessage request, OperationResultStatus[] operationStatuses)
+        public CacheableHttpActionResult(HttpRequestMessage request, params OperationResultStatus[] operationStatuses)
             : this(request, default(T), operationStatuses, 180)
         {
 

@@ -52,7 +52,7 @@ namespace ServiceShared.WebApi
         /// </summary>
         /// <param name="request">The request.</param>
         /// <param name="operationStatuses">The operation statuses.</param>
-        public CacheableHttpActionResultForVoid(HttpRequestMessage request, OperationResultStatus[] operationStatuses)
+        public CacheableHttpActionResultForVoid(HttpRequestMessage request, params OperationResultStatus[] operationStatuses)
             : this(request, operationStatuses, 180)
         {
 

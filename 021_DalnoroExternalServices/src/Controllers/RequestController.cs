@@ -32,7 +32,7 @@ namespace Dalnoro.ExternalServices.Controllers
     /// check named by AuthorizeValidService.
     /// </summary>
     [PasswordAuthorize]
-    public class RequestController : BaseController
+    public partial class RequestController : BaseController
     {
         /// <summary>
         /// This is the only backend client this controller uses. Every read and write below goes
@@ -94,7 +94,7 @@ namespace Dalnoro.ExternalServices.Controllers
 
             // Only the permit type passed here separates the daily and hourly variants.
             var dailyBranchCards =
-                _resourceInformationService.BranchCardGetCertificationCards(branchCodes, PermitTypeEnumeration.Daily).ToArray();
+                _resourceInformationService.BranchCardGetCertificationCards(branchCodes, PermitTypeEnumeration.Daily, null).ToArray();
 
             return new CacheableHttpActionResult<CardModel[]>(Request, Mapper.Map<DtoBranchCard[], CardModel[]>(dailyBranchCards));
         }
@@ -112,7 +112,7 @@ namespace Dalnoro.ExternalServices.Controllers
             // lookup. An unknown code is not checked here.
             var dailyBranchCards =
                 _resourceInformationService.BranchCardGetCertificationCards(new List<int>
-                { branchCode }, PermitTypeEnumeration.Daily).ToArray();
+                { branchCode }, PermitTypeEnumeration.Daily, null).ToArray();
 
             return new CacheableHttpActionResult<CardModel[]>(Request, Mapper.Map<DtoBranchCard[], CardModel[]>(dailyBranchCards));
         }
@@ -174,7 +174,7 @@ namespace Dalnoro.ExternalServices.Controllers
 
             // The variable name says daily, but the permit type asked for here is Hourly.
             var dailyBranchCards =
-                _resourceInformationService.BranchCardGetCertificationCards(branchCodes, PermitTypeEnumeration.Hourly).ToArray();
+                _resourceInformationService.BranchCardGetCertificationCards(branchCodes, PermitTypeEnumeration.Hourly, null).ToArray();
 
             return new CacheableHttpActionResult<CardModel[]>(Request, Mapper.Map<DtoBranchCard[], CardModel[]>(dailyBranchCards));
         }
@@ -190,7 +190,7 @@ namespace Dalnoro.ExternalServices.Controllers
         {
             var dailyBranchCards =
                 _resourceInformationService.BranchCardGetCertificationCards(new List<int>
-                { branchCode }, PermitTypeEnumeration.Hourly).ToArray();
+                { branchCode }, PermitTypeEnumeration.Hourly, null).ToArray();
 
             return new CacheableHttpActionResult<CardModel[]>(Request, Mapper.Map<DtoBranchCard[], CardModel[]>(dailyBranchCards));
         }
@@ -307,10 +307,10 @@ namespace Dalnoro.ExternalServices.Controllers
         [SwaggerResponse(HttpStatusCode.BadRequest, "خطایی سمت سرور اتفاق افتاده است و عملیان با موفقیت به پایان نرسیده است و آرایه ای از خطا ها با مدل ذکر شده باز گردانده می شود", typeof(ErrorModel))]
         public IHttpActionResult SaveHourlyRequest(HourlyRequestModel model)
         {
-            // The date and time are turned into a DateTime here with ToDateTimeFromPersianDate.
-            // CheckDataFileExistance uses ToDateTime for the same step.
+            // The date and time are turned into a DateTime here with ToDateTime, the same step
+            // CheckDataFileExistance takes.
             var date = DalnoroDateAndTimeMethods.ConvertDateIntAndTimeDurationToPersianDateTime(model.Date,
-                model.Time).ToDateTimeFromPersianDate();
+                model.Time).ToDateTime();
 
             // The request is attached to the clock record nearest the given moment within the
             // tolerance, not to an exact time match.
@@ -343,26 +343,6 @@ namespace Dalnoro.ExternalServices.Controllers
 
         #region Kardex and Remain Kardex
 
-        // NOTE - Get remain kardex of a specific employeeNumber ( In a SPECIFIC date )
-        [SwaggerResponse(HttpStatusCode.Unauthorized, "در صورتی که هدر پیام کلمه عبور اختصاص یافته به مشتری قرار داده نشود این خطا رخ می دهد")]
-        [AuthorizeValidService(ServiceTypeEnumeration.RequestService)]
-        [SwaggerResponse(HttpStatusCode.OK, "نتایج به صورت آرایه ای از مدل ذکر شده باز گردانده می شود", typeof(RemainKardexModel))]
-        [SwaggerOperationFilter(typeof(SwaggerClientPasswordHeaderParameter))]
-        [SwaggerResponse(HttpStatusCode.BadRequest, "خطایی سمت سرور اتفاق افتاده است و عملیان با موفقیت به پایان نرسیده است و آرایه ای از خطا ها با مدل ذکر شده باز گردانده می شود", typeof(ErrorModel))]
-        public IHttpActionResult GetRemainKardexAtDateByEmployeeNumber(int employeeNumber, int date)
-        {
-            // Each kardex lookup builds a one-field equality criteria on an identifier. The shared
-            // Reply helpers do the service call and the mapping.
-            var predicate = new ServicePredicateBuilder<DtoEmployeeSummaryInformation>
-            {
-                Criteria = Criteria<DtoEmployeeSummaryInformation>.True().And(row => row.Emp_No, OperatorEnum.Equal, employeeNumber)
-            };
-
-            // The integer date is parsed as a Persian calendar date and converted to a DateTime
-            // before the lookup.
-            return ReplyRemainKardex(predicate, PersianDateTime.Parse(date).ToDateTimeFromPersianDate());
-        }
-
         // NOTE - Get remain kardex summary info for a specific employee number ( In a GIVEN date interval )
         [SwaggerOperationFilter(typeof(SwaggerClientPasswordHeaderParameter))]
         [AuthorizeValidService(ServiceTypeEnumeration.RequestService)]
@@ -378,25 +358,7 @@ namespace Dalnoro.ExternalServices.Controllers
 
             // Both ends of the interval are parsed as Persian dates and passed as they are. Their
             // order is not checked here.
-            return ReplyKardexSummaryInfo(predicate, PersianDateTime.Parse(startDate).ToDateTimeFromPersianDate(), PersianDateTime.Parse(endDate).ToDateTimeFromPersianDate());
-        }
-
-        // NOTE - Get remain kardex of a specific personelNumber ( In a SPECIFIC date )
-        [SwaggerResponse(HttpStatusCode.Unauthorized, "در صورتی که هدر پیام کلمه عبور اختصاص یافته به مشتری قرار داده نشود این خطا رخ می دهد")]
-        [SwaggerOperationFilter(typeof(SwaggerClientPasswordHeaderParameter))]
-        [AuthorizeValidService(ServiceTypeEnumeration.RequestService)]
-        [SwaggerResponse(HttpStatusCode.OK, "نتایج به صورت آرایه ای از مدل ذکر شده باز گردانده می شود", typeof(RemainKardexModel))]
-        [SwaggerResponse(HttpStatusCode.BadRequest, "خطایی سمت سرور اتفاق افتاده است و عملیان با موفقیت به پایان نرسیده است و آرایه ای از خطا ها با مدل ذکر شده باز گردانده می شود", typeof(ErrorModel))]
-        public IHttpActionResult GetRemainKardexAtDateByPersonelNumber(long personelNumber, int date)
-        {
-            // The personnel number is a long and is compared against Pers_No. The employee-number
-            // variants compare against Emp_No.
-            var predicate = new ServicePredicateBuilder<DtoEmployeeSummaryInformation>
-            {
-                Criteria = Criteria<DtoEmployeeSummaryInformation>.True().And(row => row.Pers_No, OperatorEnum.Equal, personelNumber)
-            };
-
-            return ReplyRemainKardex(predicate, PersianDateTime.Parse(date).ToDateTimeFromPersianDate());
+            return ReplyKardexSummaryInfo(predicate, PersianDateTime.Parse(startDate).ToDateTime(), PersianDateTime.Parse(endDate).ToDateTime());
         }
 
         // NOTE - Get remain kardex summary info for a specific personel number ( In a GIVEN date interval )
@@ -412,25 +374,7 @@ namespace Dalnoro.ExternalServices.Controllers
                 Criteria = Criteria<DtoEmployeeSummaryInformation>.True().And(row => row.Pers_No, OperatorEnum.Equal, personelNumber)
             };
 
-            return ReplyKardexSummaryInfo(predicate, PersianDateTime.Parse(startDate).ToDateTimeFromPersianDate(), PersianDateTime.Parse(endDate).ToDateTimeFromPersianDate());
-        }
-
-        // NOTE - Get remain kardex of a specific nationalCode ( In a SPECIFIC date )
-        [SwaggerResponse(HttpStatusCode.Unauthorized, "در صورتی که هدر پیام کلمه عبور اختصاص یافته به مشتری قرار داده نشود این خطا رخ می دهد")]
-        [SwaggerOperationFilter(typeof(SwaggerClientPasswordHeaderParameter))]
-        [AuthorizeValidService(ServiceTypeEnumeration.RequestService)]
-        [SwaggerResponse(HttpStatusCode.OK, "نتایج به صورت آرایه ای از مدل ذکر شده باز گردانده می شود", typeof(RemainKardexModel))]
-        [SwaggerResponse(HttpStatusCode.BadRequest, "خطایی سمت سرور اتفاق افتاده است و عملیان با موفقیت به پایان نرسیده است و آرایه ای از خطا ها با مدل ذکر شده باز گردانده می شود", typeof(ErrorModel))]
-        public IHttpActionResult GetRemainKardexAtDateByNationalCode(string nationalCode, int date)
-        {
-            // The national code is compared as a string for exact equality, so any difference in
-            // format means no match.
-            var predicate = new ServicePredicateBuilder<DtoEmployeeSummaryInformation>
-            {
-                Criteria = Criteria<DtoEmployeeSummaryInformation>.True().And(row => row.NationalId, OperatorEnum.Equal, nationalCode)
-            };
-
-            return ReplyRemainKardex(predicate, PersianDateTime.Parse(date).ToDateTimeFromPersianDate());
+            return ReplyKardexSummaryInfo(predicate, PersianDateTime.Parse(startDate).ToDateTime(), PersianDateTime.Parse(endDate).ToDateTime());
         }
 
         // NOTE - Get remain kardex summary info for a specific natinalCode number ( In a GIVEN date interval )
@@ -446,27 +390,7 @@ namespace Dalnoro.ExternalServices.Controllers
                 Criteria = Criteria<DtoEmployeeSummaryInformation>.True().And(row => row.NationalId, OperatorEnum.Equal, nationalCode)
             };
 
-            return ReplyKardexSummaryInfo(predicate, PersianDateTime.Parse(startDate).ToDateTimeFromPersianDate(), PersianDateTime.Parse(endDate).ToDateTimeFromPersianDate());
-        }
-
-        // NOTE - Reply the first remain kardex item found for the predicate at the given date
-        [SwaggerOperationFilter(typeof(SwaggerClientPasswordHeaderParameter))]
-        [SwaggerResponse(HttpStatusCode.Unauthorized, "در صورتی که هدر پیام کلمه عبور اختصاص یافته به مشتری قرار داده نشود این خطا رخ می دهد")]
-        [AuthorizeValidService(ServiceTypeEnumeration.RequestService)]
-        private IHttpActionResult ReplyRemainKardex(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime date)
-        {
-            // Private methods are not exposed by Web API as actions, so the attributes on this
-            // helper and the next one do not run authorization for them. The public callers carry
-            // their own.
-            var remainKardex = _resourceInformationService.MorMamGetRemainKardexAtSpecificDateForPredicate(predicate, date);
-
-            // A null or empty result gives CouldNotFind. Otherwise only the first item is
-            // returned, even when the predicate matches several rows.
-            if (!CollectionHelper.IsCollectionNotNullOrEmpty(remainKardex))
-                return new CacheableHttpActionResult<RemainKardexModel>(Request, OperationResultStatus.CouldNotFind);
-
-            return new CacheableHttpActionResult<RemainKardexModel>(Request, Mapper
-                .Map<DtoRemainKardexInformation, RemainKardexModel>(remainKardex.First()));
+            return ReplyKardexSummaryInfo(predicate, PersianDateTime.Parse(startDate).ToDateTime(), PersianDateTime.Parse(endDate).ToDateTime());
         }
 
         // NOTE - Reply the first kardex summary item found for the predicate in the given interval
@@ -490,40 +414,6 @@ namespace Dalnoro.ExternalServices.Controllers
         #endregion
 
         #region Mor Mam
-
-        // NOTE - Search the non daily mor mam records of an employee in kardex
-        [SwaggerResponse(HttpStatusCode.BadRequest, "خطایی سمت سرور اتفاق افتاده است و عملیان با موفقیت به پایان نرسیده است و آرایه ای از خطا ها با مدل ذکر شده باز گردانده می شود", typeof(ErrorModel))]
-        [SwaggerResponse(HttpStatusCode.Unauthorized, "در صورتی که هدر پیام کلمه عبور اختصاص یافته به مشتری قرار داده نشود این خطا رخ می دهد")]
-        [SwaggerOperationFilter(typeof(SwaggerClientPasswordHeaderParameter))]
-        [AuthorizeValidService(ServiceTypeEnumeration.RequestService)]
-        [SwaggerResponse(HttpStatusCode.OK, "نتایج به صورت آرایه ای از مدل ذکر شده باز گردانده می شود", typeof(MorMamModel[]))]
-        [ApiExplorerSettings(IgnoreApi = true)]
-        [HttpGet]
-        public IHttpActionResult SearchInKardex(int employeeNumber, int startDate, int endDate)
-        {
-            // Daily records are excluded here. The range applies only to the start date, both
-            // bounds are inclusive, and both are compared as short date integers.
-            var predicate = new ServicePredicateBuilder<DtoMor_Mam>
-            {
-                Criteria = Criteria<DtoMor_Mam>.True()
-                .And(row => row.Emp_No, OperatorEnum.Equal, employeeNumber)
-                .And(row => row.Type, OperatorEnum.NotEqual, (short)MorMamTypesEnumeration.Daily)
-                .And(row => row.S_Date, OperatorEnum.GreaterThanOrEqual, PersianDateTime.Parse(startDate).ToShortDateInt())
-                .And(row => row.S_Date, OperatorEnum.LessThanOrEqual, PersianDateTime.Parse(endDate).ToShortDateInt())
-            };
-
-            // MorMamGetList is the general list call. SaveDailyRequest and AnnulDailyRequest use
-            // the daily-specific lookup instead.
-            var kardexItems = _resourceInformationService.MorMamGetList(predicate);
-
-            // A null from the service becomes an empty list, so the reply is an empty array rather
-            // than a failure.
-            if (kardexItems == null)
-                kardexItems = new List<DtoMor_Mam>();
-
-            return new CacheableHttpActionResult<MorMamModel[]>(Request, Mapper
-                .Map<DtoMor_Mam[], MorMamModel[]>(kardexItems.ToArray()));
-        }
 
 
         // NOTE - Save a daily mam mor and return the saved item
@@ -584,8 +474,8 @@ namespace Dalnoro.ExternalServices.Controllers
 
             // The result is used without a null check before ToArray.
             List<DtoMor_Mam> dailies = _resourceInformationService.MorMamGetListForDailyMorMamOverlappedWithInterval(predicate,
-                PersianDateTime.Parse(startDate).ToDateTimeFromPersianDate(),
-                PersianDateTime.Parse(endDate).ToDateTimeFromPersianDate());
+                PersianDateTime.Parse(startDate).ToDateTime(),
+                PersianDateTime.Parse(endDate).ToDateTime());
 
 
             return new CacheableHttpActionResult<MorMamModel[]>(Request, Mapper.Map<DtoMor_Mam[], MorMamModel[]>(dailies.ToArray()));
@@ -681,8 +571,8 @@ namespace Dalnoro.ExternalServices.Controllers
 
             // The result is used without a null check before ToArray.
             List<DtoOver> overRecords = _resourceInformationService.OversGetListForEmployeesInInterval(predicate,
-                PersianDateTime.Parse(startDate).ToDateTimeFromPersianDate(),
-                PersianDateTime.Parse(endDate).ToDateTimeFromPersianDate());
+                PersianDateTime.Parse(startDate).ToDateTime(),
+                PersianDateTime.Parse(endDate).ToDateTime());
 
 
             return new CacheableHttpActionResult<OverModel[]>(Request, Mapper.Map<DtoOver[], OverModel[]>(overRecords.ToArray()));
