@@ -30,6 +30,19 @@ namespace WorkFlows.Web.Tests
         }
 
         [Fact]
+        public void LoginDropsTheSampleInstituteFromItsTitleOnFirstLoad()
+        {
+            HttpContext.Current = null;
+            var page = new Login();
+            Request("Login.aspx");
+            Bind(page);
+            page.Controls.Add(new System.Web.UI.HtmlControls.HtmlHead());
+            page.Title = "مؤسسه نمونه کارتابل";
+            Call(page, "Page_Load", page, EventArgs.Empty);
+            Assert.Equal("کارتابل", page.Title);
+        }
+
+        [Fact]
         public void PagerListsThePagesAndReportsTheChosenOne()
         {
             var pager = new Pager();
