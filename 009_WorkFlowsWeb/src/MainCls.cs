@@ -547,7 +547,7 @@ namespace WorkFlows.Web
 
         public int RequestInsert(int empNo, Int16 cardNo, ActionEnum actionE, DateTime startDate, double submittedByEmployeeId, int operationId, string duration = null,
             DateTime? endDate = null, string description = null, int? startHour = null, int? endHour = null,
-            StatusEnum status = StatusEnum.Request, IoStatusEnum ioStatus = IoStatusEnum.None, string source = null, string distination = null,
+            StatusEnum status = StatusEnum.Unknown, IoStatusEnum ioStatus = IoStatusEnum.Unknown, string source = null, string distination = null,
             Int16? deviceWent = null, Int16? deviceBack = null, bool? locationStatus = null, double? transferCost = null, int? takerEmpNo = null, bool isFirstTimeShift = false,
             string misionTools = "", string misionTamin = "",
             int? ezReasonId = null, string reserveText1 = null, int? mamCntr1 = null, int? mamCntr2 = null)

@@ -3,6 +3,7 @@ using System.Data;
 using WorkFlows.SqlDal;
 using Dalnoro.SharedConcepts.WorkflowDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
+using System.Web.UI;
 using System.Web.UI.WebControls;
 using WorkFlows.Tools;
 using WorkFlows.Tools.Component;

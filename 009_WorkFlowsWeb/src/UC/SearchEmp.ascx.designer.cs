@@ -61,6 +61,6 @@ namespace WorkFlows.Web.UC {
         /// Auto-generated field.
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
-        protected global::Pager custPager;
+        protected global::WorkFlows.Web.UC.Pager custPager;
     }
 }

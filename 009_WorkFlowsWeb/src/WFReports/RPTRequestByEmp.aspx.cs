@@ -8,6 +8,7 @@ using Stimulsoft.Report.Components;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Web.UI;
 using System.Web.UI.WebControls;
 using WorkFlows.SqlDal;
 using WorkFlows.Tools;

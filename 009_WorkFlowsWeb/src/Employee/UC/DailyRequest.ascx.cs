@@ -138,7 +138,7 @@ namespace WorkFlows.Web.Employee.UC
                 if (this.PageMode == PageModeEnum.Insert)
                 {
                     result = MC.RequestInsert(CurrentEmpNo, cardNo, ActionEnum.Insert, EditStartDate.Date, MC.UserData.EmpNo, (int)WF_IO_TYPE.JustDaily,
-                        days, EditEndDate.Date, EditDescription.Text, null, null, StatusEnum.None, IoStatusEnum.None, null, null, null, null, null, null, TakerEmpNo);
+                        days, EditEndDate.Date, EditDescription.Text, null, null, StatusEnum.Unknown, IoStatusEnum.Unknown, null, null, null, null, null, null, TakerEmpNo);
                     if (result > 0)
                     {
                         SaveAttachments(result);
@@ -150,7 +150,7 @@ namespace WorkFlows.Web.Employee.UC
                     // passes ActionEnum.Insert. Because of that, attachments are moved to
                     // RequestId rather than to the value returned by the update.
                     result = WorkFlowsDatabase.Instance.Requests.Update(RequestId, CurrentEmpNo, cardNo, ActionEnum.Insert, EditStartDate.Date, MC.UserData.EmpNo, (int)WF_IO_TYPE.JustDaily,
-                        EditDescription.Text, null, null, days, (DateTime?)EditEndDate.Date, StatusEnum.None, IoStatusEnum.None, "", "", null, null, null, null, TakerEmpNo);
+                        EditDescription.Text, null, null, days, (DateTime?)EditEndDate.Date, StatusEnum.Unknown, IoStatusEnum.Unknown, "", "", null, null, null, null, TakerEmpNo);
                     if (result > 0)
                     {
                         SaveAttachments(RequestId);
@@ -756,7 +756,7 @@ namespace WorkFlows.Web.Employee.UC
                         if (ValidParamForEmployee(empNo, cardNo, ref errorMsg) == ValidationResult.Success)
                         {
                             if (StringMethods.IsNotNullOrEmpty(Common.GetErrorSaveRequest(MC.RequestInsert(empNo, cardNo, ActionEnum.Insert, EditStartDate.Date, MC.UserData.EmpNo, (int)WF_IO_TYPE.JustDaily,
-                               days.ToString(CultureInfo.InvariantCulture), EditEndDate.Date, EditDescription.Text, null, null, StatusEnum.None, IoStatusEnum.None, null, null, null, null, null, null, TakerEmpNo)
+                               days.ToString(CultureInfo.InvariantCulture), EditEndDate.Date, EditDescription.Text, null, null, StatusEnum.Unknown, IoStatusEnum.Unknown, null, null, null, null, null, null, TakerEmpNo)
                                , EditStartDate.Date)))
                             {
                                 // If the insert fails after validation passed, errorMsg still

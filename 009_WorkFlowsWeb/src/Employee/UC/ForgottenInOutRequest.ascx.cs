@@ -59,12 +59,12 @@ namespace WorkFlows.Web.Employee.UC
                 if (PageMode == PageModeEnum.Insert)
                 {
                     error = MC.RequestInsert(CurrentEmpNo, cardNo, ActionEnum.ForgottenInOut, EditForgetDate.Date, MC.UserData.EmpNo, 2, durationTime.ToString(),
-                       null, Edit_Description.Text, startHour, endTime, StatusEnum.None, IoStatusEnum.None);
+                       null, Edit_Description.Text, startHour, endTime, StatusEnum.Unknown, IoStatusEnum.Unknown);
                 }
                 else if (PageMode == PageModeEnum.Modify)
                 {
                     error = WorkFlowsDatabase.Instance.Requests.Update(RequestId, CurrentEmpNo, cardNo, ActionEnum.ForgottenInOut, EditForgetDate.Date,
-                        MC.UserData.EmpNo,2, Edit_Description.Text, startHour, endTime, durationTime.ToString(),null, StatusEnum.None, IoStatusEnum.None);
+                        MC.UserData.EmpNo,2, Edit_Description.Text, startHour, endTime, durationTime.ToString(),null, StatusEnum.Unknown, IoStatusEnum.Unknown);
                 }
                 // An empty message means the save succeeded. Any other text is shown and the
                 // control stays open.
@@ -559,7 +559,7 @@ namespace WorkFlows.Web.Employee.UC
                                     MC.RequestInsert(empNo, Convert.ToInt16(EditCards.SelectedValue),
                                         ActionEnum.ForgottenInOut,
                                         EditForgetDate.Date, MC.UserData.EmpNo, 2, durationTime.ToString(), null, Edit_Description.Text, startHour, endTime,
-                                        StatusEnum.None, IoStatusEnum.None)
+                                        StatusEnum.Unknown, IoStatusEnum.Unknown)
                                     , EditForgetDate.Date);
                         if (!string.IsNullOrEmpty(saveErrMSG))
                             resultErrMSG += "شماره کارت " + empNo + " - " + saveErrMSG + "\\n";

@@ -1,4 +1,5 @@
 using System;
+using System.Web.UI;
 using System.Web.UI.WebControls;
 using Dalnoro.SharedConcepts.Dto;
 using WorkFlows.Tools;
