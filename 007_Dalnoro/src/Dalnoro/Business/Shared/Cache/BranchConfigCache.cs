@@ -1,4 +1,5 @@
 using ServiceShared.CacheManagment;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Business.Shared.Cache
 {
