@@ -11,7 +11,7 @@ namespace Dalnoro.Business.Self.ZaltaVelEntityComponent
     using global::Dalnoro.Framework.BusinessBase.Self.PwBusinessObject;
     using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
     using global::Dalnoro.Common;
-    using ServiceShared;
+    using global::ServiceShared;
     using global::Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 
     public class ZaltaVelSelfShiftComponent : SelfBaseComponent

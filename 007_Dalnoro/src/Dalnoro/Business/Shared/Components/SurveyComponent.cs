@@ -19,7 +19,7 @@ namespace Dalnoro.Business.Shared.Components
     using global::Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
     using global::Dalnoro.Common;
 
-    using ServiceShared;
+    using global::ServiceShared;
     using Framework.BusinessBase;
 
 	/// <summary>

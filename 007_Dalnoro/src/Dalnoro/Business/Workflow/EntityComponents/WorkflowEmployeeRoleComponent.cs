@@ -15,7 +15,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
     using global::Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
     using global::Dalnoro.SharedConcepts.WorkflowDefinitions;
     using global::Dalnoro.SharedConcepts.WorkflowDto;
-    using ServiceShared;
+    using global::ServiceShared;
     using Singletons;
 
     /// <summary>
