@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using ZENMEFEN.WebSetup.Definitions;
 using ZENMEFEN.WebSetup.Properties;
 using ZENMEFEN.WebSetup.Utilities;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 
 namespace ZENMEFEN.WebSetup.UC
 {

@@ -248,18 +248,18 @@ namespace Dalnoro.Data.Repositories
 
         #region Commands
 
-        protected const string CommandJoinSection = "\tINNER JOIN [dbo].[Sections] AS s ON e.[Sec_No]\n \t\t\t= s.[Sec_No]";
-        protected const string CommandJoinEmpType = "\tINNER JOIN [dbo].[EmpTypes] AS et ON e.[Emp_Type]\n \t\t\t= et.[EmpType_No]";
-        protected const string CommandJoinGrade = "\tINNER JOIN [dbo].[Grades] AS grd ON e.[Grade_No]\n \t\t\t= grd.[Grade_No]";
-        protected const string CommandJoinPosition = "\tLEFT OUTER JOIN [dbo].[Position] AS p ON e.[Pos_No]\n \t\t\t= p.[Pos_No]";
+        protected internal const string CommandJoinSection = "\tINNER JOIN [dbo].[Sections] AS s ON e.[Sec_No]\n \t\t\t= s.[Sec_No]";
+        protected internal const string CommandJoinEmpType = "\tINNER JOIN [dbo].[EmpTypes] AS et ON e.[Emp_Type]\n \t\t\t= et.[EmpType_No]";
+        protected internal const string CommandJoinGrade = "\tINNER JOIN [dbo].[Grades] AS grd ON e.[Grade_No]\n \t\t\t= grd.[Grade_No]";
+        protected internal const string CommandJoinPosition = "\tLEFT OUTER JOIN [dbo].[Position] AS p ON e.[Pos_No]\n \t\t\t= p.[Pos_No]";
         protected const string CommandJoinGroup = "\tLEFT OUTER JOIN [dbo].[Groups] AS g ON e.[Grp_No]\n \t\t\t= g.[Grp_No]";
-        protected const string CommandJoinSpecialGroup1 = "\tLEFT OUTER JOIN [dbo].[SpecialGroupValues] AS spgv1 ON e.[Grp1_No]\n \t\t\t= spgv1.[Id]";
-        protected const string CommandJoinSpecialGroup2 = "\tLEFT OUTER JOIN [dbo].[SpecialGroupValues] AS spgv2 ON e.[Grp2_No]\n \t\t\t= spgv2.[Id]";
-        protected const string CommandJoinSpecialGroup3 = "\tLEFT OUTER JOIN [dbo].[SpecialGroupValues] AS spgv3 ON e.[Grp3_No]\n \t\t\t= spgv3.[Id]";
-        protected const string CommandJoinSpecialGroup4 = "\tLEFT OUTER JOIN [dbo].[SpecialGroupValues] AS spgv4 ON e.[Grp4_No]\n \t\t\t= spgv4.[Id]";
-        protected const string CommandJoinSpecialGroup5 = "\tLEFT OUTER JOIN [dbo].[SpecialGroupValues] AS spgv5 ON e.[Grp5_No]\n \t\t\t= spgv5.[Id]";
+        protected internal const string CommandJoinSpecialGroup1 = "\tLEFT OUTER JOIN [dbo].[SpecialGroupValues] AS spgv1 ON e.[Grp1_No]\n \t\t\t= spgv1.[Id]";
+        protected internal const string CommandJoinSpecialGroup2 = "\tLEFT OUTER JOIN [dbo].[SpecialGroupValues] AS spgv2 ON e.[Grp2_No]\n \t\t\t= spgv2.[Id]";
+        protected internal const string CommandJoinSpecialGroup3 = "\tLEFT OUTER JOIN [dbo].[SpecialGroupValues] AS spgv3 ON e.[Grp3_No]\n \t\t\t= spgv3.[Id]";
+        protected internal const string CommandJoinSpecialGroup4 = "\tLEFT OUTER JOIN [dbo].[SpecialGroupValues] AS spgv4 ON e.[Grp4_No]\n \t\t\t= spgv4.[Id]";
+        protected internal const string CommandJoinSpecialGroup5 = "\tLEFT OUTER JOIN [dbo].[SpecialGroupValues] AS spgv5 ON e.[Grp5_No]\n \t\t\t= spgv5.[Id]";
 
-        protected const string CommandSelectCount =
+        protected internal const string CommandSelectCount =
             " SELECT\tCOUNT(*)\t\n" +
             " \tFROM {1} \n" +
             " \tWHERE  1 = 1\t\t\t\n" +

@@ -37,24 +37,20 @@ namespace Dalnoro.Data.Shared
 
         #region Command Repository
 
-        protected const string CommandJoinSection = "\tINNER JOIN [dbo].[Sections] AS s ON e.[Sec_No]\n \t\t\t= s.[Sec_No]";
-        protected const string CommandJoinEmpType = "\tINNER JOIN [dbo].[EmpTypes] AS et ON e.[Emp_Type]\n \t\t\t= et.[EmpType_No]";
-        protected const string CommandJoinGrade = "\tINNER JOIN [dbo].[Grades] AS grd ON e.[Grade_No]\n \t\t\t= grd.[Grade_No]";
-        protected const string CommandJoinPosition = "\tLEFT OUTER JOIN [dbo].[Position] AS p ON e.[Pos_No]\n \t\t\t= p.[Pos_No]";
-        protected const string CommandJoinSpecialGroup1 = "\tLEFT OUTER JOIN [dbo].[SpecialGroupValues] AS spgv1 ON e.[Grp1_No]\n \t\t\t= spgv1.[Id]";
-        protected const string CommandJoinSpecialGroup2 = "\tLEFT OUTER JOIN [dbo].[SpecialGroupValues] AS spgv2 ON e.[Grp2_No]\n \t\t\t= spgv2.[Id]";
-        protected const string CommandJoinSpecialGroup3 = "\tLEFT OUTER JOIN [dbo].[SpecialGroupValues] AS spgv3 ON e.[Grp3_No]\n \t\t\t= spgv3.[Id]";
-        protected const string CommandJoinSpecialGroup4 = "\tLEFT OUTER JOIN [dbo].[SpecialGroupValues] AS spgv4 ON e.[Grp4_No]\n \t\t\t= spgv4.[Id]";
-        protected const string CommandJoinSpecialGroup5 = "\tLEFT OUTER JOIN [dbo].[SpecialGroupValues] AS spgv5 ON e.[Grp5_No]\n \t\t\t= spgv5.[Id]";
+        protected const string CommandJoinSection = DalnoroEmployeeBaseRepository.CommandJoinSection;
+        protected const string CommandJoinEmpType = DalnoroEmployeeBaseRepository.CommandJoinEmpType;
+        protected const string CommandJoinGrade = DalnoroEmployeeBaseRepository.CommandJoinGrade;
+        protected const string CommandJoinPosition = DalnoroEmployeeBaseRepository.CommandJoinPosition;
+        protected const string CommandJoinSpecialGroup1 = DalnoroEmployeeBaseRepository.CommandJoinSpecialGroup1;
+        protected const string CommandJoinSpecialGroup2 = DalnoroEmployeeBaseRepository.CommandJoinSpecialGroup2;
+        protected const string CommandJoinSpecialGroup3 = DalnoroEmployeeBaseRepository.CommandJoinSpecialGroup3;
+        protected const string CommandJoinSpecialGroup4 = DalnoroEmployeeBaseRepository.CommandJoinSpecialGroup4;
+        protected const string CommandJoinSpecialGroup5 = DalnoroEmployeeBaseRepository.CommandJoinSpecialGroup5;
 
         /// <summary>
         /// Placeholders: {0} search, {1} the FROM text with the joins the filter needs.
         /// </summary>
-        protected const string CommandSelectCount =
-            " SELECT\tCOUNT(*)\t\n" +
-            " \tFROM {1} \n" +
-            " \tWHERE  1 = 1\t\t\t\n" +
-            " \t{0}\t-- Search\t\t\t";
+        protected const string CommandSelectCount = DalnoroEmployeeBaseRepository.CommandSelectCount;
 
         /// <summary>
         /// Placeholders: {0} search, {1} ORDER BY, {2} the FROM text with the joins the filter needs.

@@ -10,12 +10,12 @@ namespace Dalnoro.Common
     {
         public static bool IsNullOrEmpty(string value)
         {
-            return string.IsNullOrEmpty(value);
+            return value.IsNullOrEmpty();
         }
 
         public static bool IsNotNullOrEmpty(string value)
         {
-            return !string.IsNullOrEmpty(value);
+            return value.IsNotNullOrEmpty();
         }
 
         public static string ToNotNullString(string value)
@@ -85,16 +85,12 @@ namespace Dalnoro.Common
             if (string.IsNullOrEmpty(value))
                 return value;
             var result = new StringBuilder(value.Length);
-            foreach (var c in value)
+            foreach (var c in value.PersianCharsToUnicode())
             {
                 if (c >= '\u06F0' && c <= '\u06F9')
                     result.Append((char)('0' + (c - '\u06F0')));
                 else if (c >= '\u0660' && c <= '\u0669')
                     result.Append((char)('0' + (c - '\u0660')));
-                else if (c == '\u064A')
-                    result.Append('\u06CC');
-                else if (c == '\u0643')
-                    result.Append('\u06A9');
                 else
                     result.Append(c);
             }
