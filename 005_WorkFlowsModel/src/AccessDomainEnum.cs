@@ -6,6 +6,9 @@ namespace WorkFlows.Model
     public enum AccessDomainEnum : short
     {
         PerSection = 0,
-        PerEmployee = 1
+        PerEmployee = 1,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        OnlyEmployee = 2,
+        OnlySection = 3
     }
 }

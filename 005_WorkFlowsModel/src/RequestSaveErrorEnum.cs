@@ -16,5 +16,7 @@ namespace WorkFlows.Model
         ExpireDate = -8, 
         NotPermisionForNextTime= -9,
         Duplicate= -10,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        DayIsBlocked = 1
     }
 }

@@ -9,6 +9,9 @@ namespace Dalnoro.SharedConcepts
     {
         Official = Constants.EmpTypeOfficialContractCode,
         Contract = Constants.EmpTypeTempContractCode,
-        Hourly = Constants.EmpTypeHourlyContractCode
+        Hourly = Constants.EmpTypeHourlyContractCode,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        Hour = 3,
+        PashtibanSayer = 4
     }
 }

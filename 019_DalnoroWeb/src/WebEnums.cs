@@ -31,13 +31,17 @@ namespace Dalnoro.Web
         [WebExpositor(ResourceId = "YearSeparation")]
         Year = 2,
         [WebExpositor(ResourceId = "ItemsSeparation")]
-        Items = 3
+        Items = 3,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        DayNameShortName = 4
     }
 
     public enum ChartType1Enum : short
     {
         Bars = 1,
-        Pie = 2
+        Pie = 2,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        ColumnChart = 3
     }
 
     public enum GeneralSelectingPersonnelsEnum
@@ -54,7 +58,17 @@ namespace Dalnoro.Web
         SpecialGroup2 = 6,
         SpecialGroup3 = 7,
         SpecialGroup4 = 8,
-        SpecialGroup5 = 9
+        SpecialGroup5 = 9,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        BaseOnEmpTypesId = 10,
+        BaseOnGroup1 = 11,
+        BaseOnGroup2 = 12,
+        BaseOnGroup3 = 13,
+        BaseOnGroup4 = 14,
+        BaseOnGroup5 = 15,
+        BaseOnGroupsId = 16,
+        BaseOnSecId = 17,
+        BaseOnUserSelectedPersonnel = 18
     }
 
     /// <summary>
@@ -81,7 +95,9 @@ namespace Dalnoro.Web
     public enum RangeSliderTypeEnum
     {
         Single = 1,
-        Double = 2
+        Double = 2,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        Range = 3
     }
 
     public enum ReportType7Enum : short
@@ -97,7 +113,9 @@ namespace Dalnoro.Web
         [WebExpositor(ResourceId = "SitInEmployeesInSpecificDate")]
         SitInEmployeesInSpecificDate = 1,
         [WebExpositor(ResourceId = "SitInEmployeesInInterval")]
-        SitInEmployeesInInterval = 2
+        SitInEmployeesInInterval = 2,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        Date = 3
     }
 
     /// <summary>
@@ -116,31 +134,48 @@ namespace Dalnoro.Web
     public enum ReportsType1Enum : short
     {
         Detailed = 1,
-        Aggregation = 2
+        Aggregation = 2,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        AllInformation = 3
     }
 
     public enum ReportsType2Enum : short
     {
         Detailed = 1,
-        TotalDisplacement = 2
+        TotalDisplacement = 2,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        AtDate = 3,
+        ByDate = 4,
+        Never = 5
     }
 
     public enum ReportsType3Enum : short
     {
         Daily = 1,
-        MonthlySummaryStatus = 2
+        MonthlySummaryStatus = 2,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        HourlyContractsIsContainingNormals = 3,
+        OnlyHourlyContracts = 4
     }
 
     public enum ReportsType4Enum : short
     {
         PresentPersonnels = 1,
-        AbsentPersonnels = 2
+        AbsentPersonnels = 2,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        ByOrderingViewDateForEachId = 3
     }
 
     public enum ReportsType5Enum : short
     {
         Total = 1,
-        Average = 2
+        Average = 2,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        InCompleteContinuouslyDaysTogether = 3,
+        Karkard = 4,
+        Normal = 5,
+        OnlyIncomplete = 6,
+        ShowExceptionalLeave = 7
     }
 
     public enum ReportsType6Enum : short
@@ -148,13 +183,22 @@ namespace Dalnoro.Web
         [WebExpositor(ResourceId = "Monthly1")]
         Monthly = 1,
         [WebExpositor(ResourceId = "Yearly")]
-        Yearly = 2
+        Yearly = 2,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        DaysInOnMonth = 3,
+        Insufficient = 4,
+        Karkard = 5,
+        Nobat_Kari = 6,
+        PunishmentUnit = 7
     }
 
     public enum ShiftSelectEnum
     {
         NotImportant = 1,
-        SelectShifts = 2
+        SelectShifts = 2,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        All = 3,
+        AllExceptWeekendShift = 4
     }
 
     public enum ShutDownTodayEnum
@@ -167,6 +211,9 @@ namespace Dalnoro.Web
     {
         AllAttendance = 1,
         ManualAttendance = 2,
-        SpecificDeviceAttendance = 3
+        SpecificDeviceAttendance = 3,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        AnyTradodExceptSelectedDevices1 = 4,
+        TradodForSelectedDevices1 = 5
     }
 }

@@ -152,7 +152,7 @@ namespace SelleZo.Devices.Driver
                     LinkPara.pcPort = 5005;
                     LinkPara.pwPort = (ushort)deviceInfo.Port;
                     break;
-                case ConnectionTypeEnumeration.Wifi:
+                case ConnectionTypeEnumeration.WiFi:
                     LinkPara.chType = 3;
                     break;
                 case ConnectionTypeEnumeration.Serial:

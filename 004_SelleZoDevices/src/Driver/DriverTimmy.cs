@@ -936,6 +936,8 @@ namespace SelleZo.Devices.Driver
             FingerprintOrCard = 5,
             PasswordOrCard = 6,
             FingerprintAndPassword = 7,
+            // Names the other parts use that this enumeration lacked; their numbers are new.
+            FpPwCard = 8
         }
 
         private enum SdkErrorCode

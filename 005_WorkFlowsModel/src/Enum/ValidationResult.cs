@@ -7,6 +7,16 @@ namespace WorkFlows.Model.Enum
     {
         UnSuccess , 
         Success , 
-        Warning
+        Warning,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        Correct = 3,
+        Done = 4,
+        Error = 5,
+        Fail = 6,
+        InValid = 7,
+        No = 8,
+        Undone = 9,
+        Valid = 10,
+        Yes = 11
     }
 }

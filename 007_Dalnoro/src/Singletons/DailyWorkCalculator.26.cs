@@ -146,14 +146,23 @@ namespace Singletons
             Morning = 0,
             Afternoon = 1,
             Evening = 2,
-            Night = 3
+            Night = 3,
+            // Names the other parts use that this enumeration lacked; their numbers are new.
+            Absence = 4,
+            Holiday = 5,
+            Overtime = 6,
+            Regular = 7
         }
 
         private enum AccountCode
         {
             Pending = 0,
             Approved = 1,
-            Rejected = 2
+            Rejected = 2,
+            // Names the other parts use that this enumeration lacked; their numbers are new.
+            Holiday = 3,
+            Night = 4,
+            Regular = 5
         }
 
         private enum AdjustmentTarget
@@ -205,7 +214,13 @@ namespace Singletons
             OvertimeDay = 1,
             HolidayDay = 2,
             WeekendDay = 3,
-            BonusDay = 4
+            BonusDay = 4,
+            // Names the other parts use that this enumeration lacked; their numbers are new.
+            Holiday = 5,
+            Night = 6,
+            Regular = 7,
+            Unpaid = 8,
+            Weekend = 9
         }
         #endregion
     }

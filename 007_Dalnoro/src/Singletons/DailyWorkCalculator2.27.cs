@@ -40,6 +40,10 @@ namespace Singletons
             Part0 = 0,
             Part1 = 1,
             Part2 = 2,
+            // Names the other parts use that this enumeration lacked; their numbers are new.
+            Daytime = 3,
+            Extended = 4,
+            Premium = 5
         }
 
         private enum CalculationMode
@@ -48,12 +52,20 @@ namespace Singletons
             Step1 = 1,
             Step2 = 2,
             Step3 = 3,
+            // Names the other parts use that this enumeration lacked; their numbers are new.
+            Early = 4,
+            Late = 5,
+            Middle = 6,
+            None = 7
         }
 
         private enum CalculationMode2
         {
             Disabled = 0,
             Enabled = 1,
+            // Names the other parts use that this enumeration lacked; their numbers are new.
+            PreCalculation = 2,
+            WorkCard = 3
         }
 
         private enum DayType
@@ -63,6 +75,15 @@ namespace Singletons
             Mode2 = 2,
             Mode3 = 3,
             Mode4 = 4,
+            // Names the other parts use that this enumeration lacked; their numbers are new.
+            Holiday = 5,
+            Holiday2 = 6,
+            Overtime = 7,
+            Regular = 8,
+            Saturday = 9,
+            Shift = 10,
+            Special = 11,
+            Unpaid = 12
         }
 
         private enum CardCategory

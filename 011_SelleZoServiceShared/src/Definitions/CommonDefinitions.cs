@@ -32,8 +32,10 @@ namespace SelleZo.ServiceShared.Definitions
         /// <summary>
         /// سرویس های جانبی که از طریق وب سرویس آخرین تردد را دریافت می کنند
         /// </summary>
-        Api = 2
-
+        Api = 2,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        BothPhysicalAgentAndRestApi = 3,
+        OnlyPhysicalAgent = 4
     }
 
     #endregion

@@ -12,5 +12,7 @@ namespace Dalnoro.ServiceShared.FilterDefinition
     public enum UserSortEnumeration
     {
         UserId,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        UserIdAscending = 1
     }
 }

@@ -18,6 +18,11 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         InDayInterval = 3,
 
         [EnumMember]
-        InWeekDayAccessChart = 4
+        InWeekDayAccessChart = 4,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        AccessWithUserAccessGroup = 5,
+        [EnumMember]
+        OnlyAccessCurrentDayIsPossible = 6
     }
 }

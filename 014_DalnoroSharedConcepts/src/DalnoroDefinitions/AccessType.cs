@@ -29,7 +29,16 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         /// كاراكتر خاص
         /// </summary>
         [EnumMember]
-        SpecialCharacter = 2
+        SpecialCharacter = 2,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Comma = 3,
+        [EnumMember]
+        Other = 4,
+        [EnumMember]
+        Whitespace = 5,
+        [EnumMember]
+        letter = 6
     }
 
     /// <summary>
@@ -75,7 +84,28 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         /// </summary>
         [EnumMember]
         [WebExpositor(ResourceId = @"NamadIran")]
-        Namad = 6
+        Namad = 6,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Excel2Excel = 7,
+        [EnumMember]
+        InsertVacationData = 8,
+        [EnumMember]
+        Others = 9,
+        [EnumMember]
+        OverTimeCard = 10,
+        [EnumMember]
+        PartTime = 11,
+        [EnumMember]
+        Perce = 12,
+        [EnumMember]
+        Raha = 13,
+        [EnumMember]
+        Siam = 14,
+        [EnumMember]
+        SimpleWithTime = 15,
+        [EnumMember]
+        TextFile = 16
     }
 
     /// <summary>
@@ -148,7 +178,74 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         /// </summary>
         [WebExpositor(ResourceId = @"SqlString", OrderNumber = 8)]
         [EnumMember]
-        SqlString = 9
+        SqlString = 9,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        AlphaNumeric = 10,
+        [EnumMember]
+        Bool = 11,
+        [EnumMember]
+        Combo = 12,
+        [EnumMember]
+        Date = 13,
+        [EnumMember]
+        EmployeeNo = 14,
+        [EnumMember]
+        ExcessTime = 15,
+        [EnumMember]
+        FixedHourly = 16,
+        [EnumMember]
+        FlyingTime = 17,
+        [EnumMember]
+        Hour = 18,
+        [EnumMember]
+        HourSecond_Colon = 19,
+        [EnumMember]
+        HourSecond_Comma = 20,
+        [EnumMember]
+        HourSecond_hour = 21,
+        [EnumMember]
+        Int = 22,
+        [EnumMember]
+        Int_Comma = 23,
+        [EnumMember]
+        Int_Hour = 24,
+        [EnumMember]
+        Int_Hours = 25,
+        [EnumMember]
+        Logical = 26,
+        [EnumMember]
+        MardToZan = 27,
+        [EnumMember]
+        Number = 28,
+        [EnumMember]
+        Radif = 29,
+        [EnumMember]
+        RialToTooman = 30,
+        [EnumMember]
+        SelsileMonasebat = 31,
+        [EnumMember]
+        String = 32,
+        [EnumMember]
+        SumField = 33,
+        [EnumMember]
+        SwapTimeA = 34,
+        [EnumMember]
+        SwapTimeB = 35,
+        [EnumMember]
+        SwapTimeC = 36,
+        [EnumMember]
+        SwapTimeD = 37,
+        [EnumMember]
+        TahsiliCode = 38,
+        [EnumMember]
+        Text = 39,
+        [EnumMember]
+        Time = 40,
+        [EnumMember]
+        UserInput = 41,
+        [EnumMember]
+        WorkExtraTime = 42
     }
 
     /// <summary>
@@ -170,7 +267,14 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         /// <summary>
         /// حذف صفر
         /// </summary>
-        Remove = 2
+        Remove = 2,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        No = 3,
+        Number = 4,
+        ReplaceByBlanck = 5,
+        ReplaceByZero = 6,
+        String = 7,
+        Yes = 8
     }
 
     /// <summary>
@@ -562,7 +666,12 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         /// <summary>
         /// شصت دقیقه
         /// </summary>
-        SixtyMinute = 4
+        SixtyMinute = 4,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        Round10 = 5,
+        Round15 = 6,
+        Round30 = 7,
+        Round60 = 8
     }
 
     /// <summary>
@@ -581,7 +690,10 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         /// شماره قسمت
         /// </summary>
         [EnumMember]
-        SectionNumber = 1
+        SectionNumber = 1,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Employee = 2
     }
 
     /// <summary>
@@ -607,7 +719,40 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         /// ساعتی
         /// </summary>
         [EnumMember]
-        HourMinute = 2
+        HourMinute = 2,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        ADMIN_STEP = 3,
+        [EnumMember]
+        ExactTime = 4,
+        [EnumMember]
+        Fix = 5,
+        [EnumMember]
+        NA = 6,
+        [EnumMember]
+        None = 7,
+        [EnumMember]
+        Normal = 8,
+        [EnumMember]
+        Nothing = 9,
+        [EnumMember]
+        R = 10,
+        [EnumMember]
+        R2 = 11,
+        [EnumMember]
+        Recovery = 12,
+        [EnumMember]
+        Regular = 13,
+        [EnumMember]
+        S = 14,
+        [EnumMember]
+        Single = 15,
+        [EnumMember]
+        T = 16,
+        [EnumMember]
+        Timer = 17,
+        [EnumMember]
+        Undefined = 18
     }
 
     /// <summary>
@@ -640,7 +785,16 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         /// چهار هفته ای
         /// </summary>
         [EnumMember]
-        FourWeek = 28
+        FourWeek = 28,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Faulty = 29,
+        [EnumMember]
+        Full = 30,
+        [EnumMember]
+        Partial = 31,
+        [EnumMember]
+        Temporary = 32
     }
 
     /// <summary>
@@ -796,7 +950,24 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         /// سه گزینه صبح - عصر - شب
         /// </summary>
         [EnumMember]
-        MorningEveningNight = 7
+        MorningEveningNight = 7,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        EveningNightShift = 8,
+        [EnumMember]
+        EveningShift = 9,
+        [EnumMember]
+        MorningEveningNightShift = 10,
+        [EnumMember]
+        MorningEveningShift = 11,
+        [EnumMember]
+        MorningNightShift = 12,
+        [EnumMember]
+        MorningShift = 13,
+        [EnumMember]
+        NightShift = 14,
+        [EnumMember]
+        Normal = 15
     }
     
     /// <summary>
@@ -904,7 +1075,18 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         IsFaceAuth = 5,
         IsCardID = 6,
         IsFPCard = 7,
-        IsAndOperation = 8
+        IsAndOperation = 8,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        CardOnly = 9,
+        Default = 10,
+        Face = 11,
+        FaceCode = 12,
+        FaceFp = 13,
+        FaceSn = 14,
+        FaceSnIpc = 15,
+        FingerPalmCode = 16,
+        Fp = 17,
+        FpMfPalmCode = 18
     }
 
 
@@ -953,7 +1135,19 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         FACEandPW = 145,
         FACEandRF = 146,
         FACEandFPandRF = 147,
-        FACEandFPandPW = 148
+        FACEandFPandPW = 148,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        ByCardNumber = 149,
+        ByFaceTemplate = 150,
+        ByFingerAndCard = 151,
+        ByFingerAndCardAndPassword = 152,
+        ByFingerAndPassword = 153,
+        ByFingerOrCard = 154,
+        ByFingerOrPasswordOrCard = 155,
+        ByFingerPassword = 156,
+        ByFingerPrint = 157,
+        ByPassword = 158,
+        NewPasswordRegistry = 159
     }
 
     /// <summary>
@@ -977,7 +1171,15 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         IdenKbwithpassAndFinger = 11,
         IdenKbwithpassOrFinger = 12,
         IdenKbwithpassOrCard = 13,
-        IdenKbwithpassOrCardOrFinger = 14
+        IdenKbwithpassOrCardOrFinger = 14,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        Card = 15,
+        Face = 16,
+        FingerPrint = 17,
+        Iris = 18,
+        Palm = 19,
+        PassWord = 20,
+        Vein = 21
     }
 
     /// <summary>

@@ -42,6 +42,59 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [WebExpositor(ResourceId = "FailToLogin")]
         FailToLogin = 8,
         [EnumMember]
-        Unspecified = 9
+        Unspecified = 9,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Add = 10,
+        [EnumMember]
+        AddOrEdit = 11,
+        [EnumMember]
+        AssignRole = 12,
+        [EnumMember]
+        Create = 13,
+        [EnumMember]
+        CreateNew = 14,
+        [EnumMember]
+        CreateNewEntity = 15,
+        [EnumMember]
+        Created = 16,
+        [EnumMember]
+        Fetch = 17,
+        [EnumMember]
+        Get = 18,
+        [EnumMember]
+        GetList = 19,
+        [EnumMember]
+        Inquiry = 20,
+        [EnumMember]
+        Insert = 21,
+        [EnumMember]
+        LogGeneral = 22,
+        [EnumMember]
+        Modified = 23,
+        [EnumMember]
+        Modify = 24,
+        [EnumMember]
+        Query = 25,
+        [EnumMember]
+        Read = 26,
+        [EnumMember]
+        Remove = 27,
+        [EnumMember]
+        Report = 28,
+        [EnumMember]
+        Retrieve = 29,
+        [EnumMember]
+        Retrieved = 30,
+        [EnumMember]
+        Save = 31,
+        [EnumMember]
+        Search = 32,
+        [EnumMember]
+        Select = 33,
+        [EnumMember]
+        Sensitive = 34,
+        [EnumMember]
+        Update = 35
     }
 }

@@ -13,6 +13,11 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         AutoCollect = 1,
         [EnumMember]
-        Monitoring = 2
+        Monitoring = 2,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Active = 3,
+        [EnumMember]
+        Enable = 4
     }
 }

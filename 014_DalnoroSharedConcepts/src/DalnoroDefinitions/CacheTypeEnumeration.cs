@@ -11,6 +11,13 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         Employee = 0,
         [EnumMember]
-        ParamFile = 1
+        ParamFile = 1,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        CardGateAccess = 2,
+        [EnumMember]
+        DalnoroConfig = 3,
+        [EnumMember]
+        User = 4
     }
 }

@@ -22,6 +22,19 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         IsAbsentDueToAfterGhHoliday= 5,
         [EnumMember]
-        IsAbsentDueToBainGhHoliday=6
+        IsAbsentDueToBainGhHoliday=6,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Absent = 7,
+        [EnumMember]
+        FullAbsence = 8,
+        [EnumMember]
+        NoAbsent = 9,
+        [EnumMember]
+        None = 10,
+        [EnumMember]
+        NormalDay = 11,
+        [EnumMember]
+        NotAbsent = 12
     }
 }

@@ -28,6 +28,63 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [WebExpositor(ResourceId = "IncompleteMovement")]
         Incomplete=7,
         [EnumMember]
-        NotEmployee =8   
+        NotEmployee =8,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        AbsenceToAfterGhHoliday = 9,
+        [EnumMember]
+        AbsenceToBainGhHoliday = 10,
+        [EnumMember]
+        AbsenceToExtraAbsence = 11,
+        [EnumMember]
+        AbsenceToExtraMor = 12,
+        [EnumMember]
+        AbsenceToOneCard = 13,
+        [EnumMember]
+        Absense = 14,
+        [EnumMember]
+        Absent = 15,
+        [EnumMember]
+        CalculationError = 16,
+        [EnumMember]
+        DailyLeave = 17,
+        [EnumMember]
+        DailyMission = 18,
+        [EnumMember]
+        DayOff = 19,
+        [EnumMember]
+        FlawlessUntilDate = 20,
+        [EnumMember]
+        Foltering = 21,
+        [EnumMember]
+        InComleteMovement = 22,
+        [EnumMember]
+        Leave = 23,
+        [EnumMember]
+        LeaveWithHaveFreeAmount = 24,
+        [EnumMember]
+        LeaveWithMission = 25,
+        [EnumMember]
+        LeaveWithService = 26,
+        [EnumMember]
+        LeaveWithTemporaryInability = 27,
+        [EnumMember]
+        LeaveWithout = 28,
+        [EnumMember]
+        None = 29,
+        [EnumMember]
+        OfficialHoliday = 30,
+        [EnumMember]
+        OutOfCalculation = 31,
+        [EnumMember]
+        PermissionLeave = 32,
+        [EnumMember]
+        Rest = 33,
+        [EnumMember]
+        UnPaidDha = 34,
+        [EnumMember]
+        UnPaidMission = 35,
+        [EnumMember]
+        WeeklyHoliday = 36
     }
 }

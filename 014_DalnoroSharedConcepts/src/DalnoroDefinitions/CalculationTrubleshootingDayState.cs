@@ -17,6 +17,17 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         NotEmployee=3,
         [EnumMember]
-        NextDayEzafe=4
+        NextDayEzafe=4,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Absent_WithNoWorkProgram = 5,
+        [EnumMember]
+        Excused = 6,
+        [EnumMember]
+        Good = 7,
+        [EnumMember]
+        MaybeAbsent_WithWorkProgram = 8,
+        [EnumMember]
+        OnLeaveOrHoliday = 9
     }
 }

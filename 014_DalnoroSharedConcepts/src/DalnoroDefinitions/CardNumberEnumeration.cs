@@ -557,6 +557,1033 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions {
         [EnumMember]
         GaipBasootePadash = 1115,
         [EnumMember]
-        GaipBasooteZaat = 1116
+        GaipBasooteZaat = 1116,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        A = 1117,
+        [EnumMember]
+        A1Sec = 1118,
+        [EnumMember]
+        AZ = 1119,
+        [EnumMember]
+        Absence = 1120,
+        [EnumMember]
+        AbsenceDayCount = 1121,
+        [EnumMember]
+        AbsentDayCount = 1122,
+        [EnumMember]
+        AbsentMinutes = 1123,
+        [EnumMember]
+        AbsentWithPermit = 1124,
+        [EnumMember]
+        AbsentWithoutAnyPermit = 1125,
+        [EnumMember]
+        AgreementDayCount = 1126,
+        [EnumMember]
+        AgreementOvertime = 1127,
+        [EnumMember]
+        AgreementWork = 1128,
+        [EnumMember]
+        All = 1129,
+        [EnumMember]
+        AnnualLeaveHourly = 1130,
+        [EnumMember]
+        ApprovedOvertime = 1131,
+        [EnumMember]
+        AttendingInWorkPlace = 1132,
+        [EnumMember]
+        AttendingInWorkPlaceMinBalance = 1133,
+        [EnumMember]
+        B = 1134,
+        [EnumMember]
+        B1 = 1135,
+        [EnumMember]
+        BZ = 1136,
+        [EnumMember]
+        BereavementLeave = 1137,
+        [EnumMember]
+        BreakfastCount = 1138,
+        [EnumMember]
+        C = 1139,
+        [EnumMember]
+        C1 = 1140,
+        [EnumMember]
+        CZ = 1141,
+        [EnumMember]
+        CafeCard = 1142,
+        [EnumMember]
+        Card1 = 1143,
+        [EnumMember]
+        Card22 = 1144,
+        [EnumMember]
+        Card27 = 1145,
+        [EnumMember]
+        Card29 = 1146,
+        [EnumMember]
+        Card35 = 1147,
+        [EnumMember]
+        CardNumber1 = 1148,
+        [EnumMember]
+        CardNumber2 = 1149,
+        [EnumMember]
+        CardNumber3 = 1150,
+        [EnumMember]
+        CardNumber4 = 1151,
+        [EnumMember]
+        CardNumber5 = 1152,
+        [EnumMember]
+        CardNumber6 = 1153,
+        [EnumMember]
+        CardNumber7 = 1154,
+        [EnumMember]
+        CardNumber8 = 1155,
+        [EnumMember]
+        CardTypeDef1 = 1156,
+        [EnumMember]
+        CardTypeDef23 = 1157,
+        [EnumMember]
+        CardTypeDef24 = 1158,
+        [EnumMember]
+        CaregiverLeave = 1159,
+        [EnumMember]
+        CarriedOvertime = 1160,
+        [EnumMember]
+        CogKarAz = 1161,
+        [EnumMember]
+        CogKarAz2 = 1162,
+        [EnumMember]
+        CogKarAz3 = 1163,
+        [EnumMember]
+        CogKarAz4 = 1164,
+        [EnumMember]
+        CogKarEz = 1165,
+        [EnumMember]
+        CogKarEz2 = 1166,
+        [EnumMember]
+        CogKarEz3 = 1167,
+        [EnumMember]
+        CogKarEz4 = 1168,
+        [EnumMember]
+        CogKarFogholOmade = 1169,
+        [EnumMember]
+        CogKarFogholOmade2 = 1170,
+        [EnumMember]
+        CogKarFogholOmade3 = 1171,
+        [EnumMember]
+        CogKarFogholOmade4 = 1172,
+        [EnumMember]
+        CogKarJobranAzTat = 1173,
+        [EnumMember]
+        CogKarJobranAzTat2 = 1174,
+        [EnumMember]
+        CogKarJobranAzTat3 = 1175,
+        [EnumMember]
+        CogKarJobranAzTat4 = 1176,
+        [EnumMember]
+        CogKarJobranPardakhti = 1177,
+        [EnumMember]
+        CogKarJobranPardakhti2 = 1178,
+        [EnumMember]
+        CogKarJobranPardakhti3 = 1179,
+        [EnumMember]
+        CogKarJobranPardakhti4 = 1180,
+        [EnumMember]
+        CogKarJobraniMarkhasi = 1181,
+        [EnumMember]
+        CogKarJobraniMarkhasi2 = 1182,
+        [EnumMember]
+        CogKarJobraniMarkhasi3 = 1183,
+        [EnumMember]
+        CogKarJobraniMarkhasi4 = 1184,
+        [EnumMember]
+        CogKarJobraniTat = 1185,
+        [EnumMember]
+        CogKarJobraniTat2 = 1186,
+        [EnumMember]
+        CogKarJobraniTat3 = 1187,
+        [EnumMember]
+        CogKarJobraniTat4 = 1188,
+        [EnumMember]
+        CogKarKadKarAz = 1189,
+        [EnumMember]
+        CogKarKadKarAz2 = 1190,
+        [EnumMember]
+        CogKarKadKarAz3 = 1191,
+        [EnumMember]
+        CogKarKadKarAz4 = 1192,
+        [EnumMember]
+        CogKarKadKarEz = 1193,
+        [EnumMember]
+        CogKarKadKarEz2 = 1194,
+        [EnumMember]
+        CogKarKadKarEz3 = 1195,
+        [EnumMember]
+        CogKarKadKarEz4 = 1196,
+        [EnumMember]
+        CogKarKadKarMaz = 1197,
+        [EnumMember]
+        CogKarKadKarMaz2 = 1198,
+        [EnumMember]
+        CogKarKadKarMaz3 = 1199,
+        [EnumMember]
+        CogKarKadKarMaz4 = 1200,
+        [EnumMember]
+        CogKarKadKarMe = 1201,
+        [EnumMember]
+        CogKarKadKarMe2 = 1202,
+        [EnumMember]
+        CogKarKadKarMe3 = 1203,
+        [EnumMember]
+        CogKarKadKarMe4 = 1204,
+        [EnumMember]
+        CogKarKadKarTa = 1205,
+        [EnumMember]
+        CogKarKadKarTa2 = 1206,
+        [EnumMember]
+        CogKarKadKarTa3 = 1207,
+        [EnumMember]
+        CogKarKadKarTa4 = 1208,
+        [EnumMember]
+        CogKarKadKarTaa = 1209,
+        [EnumMember]
+        CogKarKadKarTaa2 = 1210,
+        [EnumMember]
+        CogKarKadKarTaa3 = 1211,
+        [EnumMember]
+        CogKarKadKarTaa4 = 1212,
+        [EnumMember]
+        CogKarKadKarTat = 1213,
+        [EnumMember]
+        CogKarKadKarTat2 = 1214,
+        [EnumMember]
+        CogKarKadKarTat3 = 1215,
+        [EnumMember]
+        CogKarKadKarTat4 = 1216,
+        [EnumMember]
+        CogKarMamuriat = 1217,
+        [EnumMember]
+        CogKarMamuriat2 = 1218,
+        [EnumMember]
+        CogKarMamuriat3 = 1219,
+        [EnumMember]
+        CogKarMamuriat4 = 1220,
+        [EnumMember]
+        CogKarMarkhasi = 1221,
+        [EnumMember]
+        CogKarMarkhasi2 = 1222,
+        [EnumMember]
+        CogKarMarkhasi3 = 1223,
+        [EnumMember]
+        CogKarMarkhasi4 = 1224,
+        [EnumMember]
+        CogKarMaz = 1225,
+        [EnumMember]
+        CogKarMaz2 = 1226,
+        [EnumMember]
+        CogKarMaz3 = 1227,
+        [EnumMember]
+        CogKarMaz4 = 1228,
+        [EnumMember]
+        CogKarMe = 1229,
+        [EnumMember]
+        CogKarMe2 = 1230,
+        [EnumMember]
+        CogKarMe3 = 1231,
+        [EnumMember]
+        CogKarMe4 = 1232,
+        [EnumMember]
+        CogKarSakhtKarJoft = 1233,
+        [EnumMember]
+        CogKarSakhtKarJoft2 = 1234,
+        [EnumMember]
+        CogKarSakhtKarJoft3 = 1235,
+        [EnumMember]
+        CogKarSakhtKarJoft4 = 1236,
+        [EnumMember]
+        CogKarTa = 1237,
+        [EnumMember]
+        CogKarTa2 = 1238,
+        [EnumMember]
+        CogKarTa3 = 1239,
+        [EnumMember]
+        CogKarTa4 = 1240,
+        [EnumMember]
+        CogKarTaa = 1241,
+        [EnumMember]
+        CogKarTaa2 = 1242,
+        [EnumMember]
+        CogKarTaa3 = 1243,
+        [EnumMember]
+        CogKarTaa4 = 1244,
+        [EnumMember]
+        CogKarTashviq = 1245,
+        [EnumMember]
+        CogKarTashviq2 = 1246,
+        [EnumMember]
+        CogKarTashviq3 = 1247,
+        [EnumMember]
+        CogKarTashviq4 = 1248,
+        [EnumMember]
+        CogKarTat = 1249,
+        [EnumMember]
+        CogKarTat2 = 1250,
+        [EnumMember]
+        CogKarTat3 = 1251,
+        [EnumMember]
+        CogKarTat4 = 1252,
+        [EnumMember]
+        CogKasr_Kar = 1253,
+        [EnumMember]
+        CogKasr_Kar2 = 1254,
+        [EnumMember]
+        CogKasr_Kar3 = 1255,
+        [EnumMember]
+        CogKasr_Kar4 = 1256,
+        [EnumMember]
+        CogKasr_Kar_Kadkar = 1257,
+        [EnumMember]
+        CogKasr_Kar_Kadkar2 = 1258,
+        [EnumMember]
+        CogKasr_Kar_Kadkar3 = 1259,
+        [EnumMember]
+        CogKasr_Kar_Kadkar4 = 1260,
+        [EnumMember]
+        CogKasr_Mazad = 1261,
+        [EnumMember]
+        CogKasr_Mazad2 = 1262,
+        [EnumMember]
+        CogKasr_Mazad3 = 1263,
+        [EnumMember]
+        CogKasr_Mazad4 = 1264,
+        [EnumMember]
+        CogKasr_Mazad_Kadkar = 1265,
+        [EnumMember]
+        CogKasr_Mazad_Kadkar2 = 1266,
+        [EnumMember]
+        CogKasr_Mazad_Kadkar3 = 1267,
+        [EnumMember]
+        CogKasr_Mazad_Kadkar4 = 1268,
+        [EnumMember]
+        CompensatoryLeave = 1269,
+        [EnumMember]
+        ConfirmedMOK = 1270,
+        [EnumMember]
+        ConfirmedMOV = 1271,
+        [EnumMember]
+        ConfirmedMinusCard = 1272,
+        [EnumMember]
+        CustomOrFromMissionTable = 1273,
+        [EnumMember]
+        D = 1274,
+        [EnumMember]
+        D1 = 1275,
+        [EnumMember]
+        DZ = 1276,
+        [EnumMember]
+        DailyAbsent = 1277,
+        [EnumMember]
+        DailyMiddleMandatoryCard = 1278,
+        [EnumMember]
+        DailyRule_Friday = 1279,
+        [EnumMember]
+        DeficitWork = 1280,
+        [EnumMember]
+        Delay = 1281,
+        [EnumMember]
+        DelayCount = 1282,
+        [EnumMember]
+        Diffe = 1283,
+        [EnumMember]
+        DinnerCount = 1284,
+        [EnumMember]
+        DummyExtraTime = 1285,
+        [EnumMember]
+        DummyExtraTimeHoliday = 1286,
+        [EnumMember]
+        DummyExtraTimeNormal = 1287,
+        [EnumMember]
+        DummyExtraTimeWorkingHoliday = 1288,
+        [EnumMember]
+        E = 1289,
+        [EnumMember]
+        E1 = 1290,
+        [EnumMember]
+        EZ = 1291,
+        [EnumMember]
+        EarlyInMinutes = 1292,
+        [EnumMember]
+        EarlyLeave = 1293,
+        [EnumMember]
+        EarlyLeaveCount = 1294,
+        [EnumMember]
+        EmergencyCard = 1295,
+        [EnumMember]
+        EmergencyOvertime = 1296,
+        [EnumMember]
+        EmergencyWork = 1297,
+        [EnumMember]
+        EntitlementLeave = 1298,
+        [EnumMember]
+        Err_MealCardHasNoInCard = 1299,
+        [EnumMember]
+        Err_MissingCard = 1300,
+        [EnumMember]
+        Err_MissingIn = 1301,
+        [EnumMember]
+        Err_MissingInOut = 1302,
+        [EnumMember]
+        Err_MissingOut = 1303,
+        [EnumMember]
+        Err_NA = 1304,
+        [EnumMember]
+        Err_NecessaryRelatedObjectsAreMissing = 1305,
+        [EnumMember]
+        Err_NoWorkSchedule = 1306,
+        [EnumMember]
+        Err_NotWorkDay = 1307,
+        [EnumMember]
+        Err_PersonnelImportingError = 1308,
+        [EnumMember]
+        Err_PersonnelImportingError_MaxReachedForInnermostDoorCards = 1309,
+        [EnumMember]
+        Err_PersonnelImportingError_MaxReachedForMealCards = 1310,
+        [EnumMember]
+        Err_PersonnelImportingError_MaxReachedForOutermostDoorCards = 1311,
+        [EnumMember]
+        Err_PersonnelImportingError_MaxReachedForParkingDoorCards = 1312,
+        [EnumMember]
+        Err_PlaceOfEmploymentMissing = 1313,
+        [EnumMember]
+        Err_ProcessDateMalfunctioning = 1314,
+        [EnumMember]
+        Err_WeeklyHoliday = 1315,
+        [EnumMember]
+        Err_WorkScheduleOutOfRange = 1316,
+        [EnumMember]
+        Err_WorkScheduleSuggestion = 1317,
+        [EnumMember]
+        Es = 1318,
+        [EnumMember]
+        Estehghaghi = 1319,
+        [EnumMember]
+        Esti = 1320,
+        [EnumMember]
+        EveningShortfall = 1321,
+        [EnumMember]
+        EveningShow = 1322,
+        [EnumMember]
+        ExtraCardCount = 1323,
+        [EnumMember]
+        ExtraTime = 1324,
+        [EnumMember]
+        ExtraTimeHoliday = 1325,
+        [EnumMember]
+        ExtraTimeIn1_96 = 1326,
+        [EnumMember]
+        ExtraTimeIn2_93 = 1327,
+        [EnumMember]
+        ExtraTimeInHoliday = 1328,
+        [EnumMember]
+        ExtraTimeInRegularNight = 1329,
+        [EnumMember]
+        ExtraTimeInSpecialHoliday = 1330,
+        [EnumMember]
+        ExtraTimeInSpecialNight = 1331,
+        [EnumMember]
+        ExtraTimeNormal = 1332,
+        [EnumMember]
+        ExtraTimeRegular = 1333,
+        [EnumMember]
+        ExtraTimeRegularNight = 1334,
+        [EnumMember]
+        ExtraTimeRegularWorkingHoliday = 1335,
+        [EnumMember]
+        ExtraTimeWorkingHoliday = 1336,
+        [EnumMember]
+        F = 1337,
+        [EnumMember]
+        F1 = 1338,
+        [EnumMember]
+        FZ = 1339,
+        [EnumMember]
+        Fifth = 1340,
+        [EnumMember]
+        FinalBalance = 1341,
+        [EnumMember]
+        First = 1342,
+        [EnumMember]
+        Flg_ErrorInWorkSchedule = 1343,
+        [EnumMember]
+        Flg_MissingCard = 1344,
+        [EnumMember]
+        Flg_MissingIn = 1345,
+        [EnumMember]
+        Flg_MissingInCorrected = 1346,
+        [EnumMember]
+        Flg_MissingInOut = 1347,
+        [EnumMember]
+        Flg_MissingInOutCorrected = 1348,
+        [EnumMember]
+        Flg_MissingOut = 1349,
+        [EnumMember]
+        Flg_MissingOutCorrected = 1350,
+        [EnumMember]
+        Flg_NotWorkDay = 1351,
+        [EnumMember]
+        Flg_WeeklyHoliday = 1352,
+        [EnumMember]
+        FooterSummary = 1353,
+        [EnumMember]
+        FooterTotal = 1354,
+        [EnumMember]
+        ForgottenCardCount = 1355,
+        [EnumMember]
+        Fourth = 1356,
+        [EnumMember]
+        FreeHourlyTimeAmountCard = 1357,
+        [EnumMember]
+        Friday = 1358,
+        [EnumMember]
+        FridayCount = 1359,
+        [EnumMember]
+        FridayWork = 1360,
+        [EnumMember]
+        G = 1361,
+        [EnumMember]
+        G1 = 1362,
+        [EnumMember]
+        GZ = 1363,
+        [EnumMember]
+        GroupingDifference = 1364,
+        [EnumMember]
+        GuestMealCount = 1365,
+        [EnumMember]
+        H = 1366,
+        [EnumMember]
+        H1 = 1367,
+        [EnumMember]
+        HZ = 1368,
+        [EnumMember]
+        HolidayCount = 1369,
+        [EnumMember]
+        HolidayOvertime = 1370,
+        [EnumMember]
+        HomeWork = 1371,
+        [EnumMember]
+        Hour1 = 1372,
+        [EnumMember]
+        Hour100 = 1373,
+        [EnumMember]
+        Hour120 = 1374,
+        [EnumMember]
+        Hour121 = 1375,
+        [EnumMember]
+        Hour133 = 1376,
+        [EnumMember]
+        Hour134 = 1377,
+        [EnumMember]
+        Hour137 = 1378,
+        [EnumMember]
+        Hour140 = 1379,
+        [EnumMember]
+        Hour1_340 = 1380,
+        [EnumMember]
+        Hour2 = 1381,
+        [EnumMember]
+        Hour3 = 1382,
+        [EnumMember]
+        Hour341_140 = 1383,
+        [EnumMember]
+        Hour4 = 1384,
+        [EnumMember]
+        Hour5 = 1385,
+        [EnumMember]
+        Hour75_99 = 1386,
+        [EnumMember]
+        HourBonus_1 = 1387,
+        [EnumMember]
+        HourNoBonus_0 = 1388,
+        [EnumMember]
+        HourlyCompensatoryLeave = 1389,
+        [EnumMember]
+        HourlyDaysOFFPublic = 1390,
+        [EnumMember]
+        HourlyDaysOfFGeneral = 1391,
+        [EnumMember]
+        HourlyDelayWithoutPermission = 1392,
+        [EnumMember]
+        HourlyEducationLeave = 1393,
+        [EnumMember]
+        HourlyEmployeeRegularTime = 1394,
+        [EnumMember]
+        HourlyEncouragementLeave = 1395,
+        [EnumMember]
+        HourlyHolidayOverTime = 1396,
+        [EnumMember]
+        HourlyNursingLeave = 1397,
+        [EnumMember]
+        HourlyOfficialMission = 1398,
+        [EnumMember]
+        HourlyOverTime = 1399,
+        [EnumMember]
+        HourlyRule_Friday = 1400,
+        [EnumMember]
+        HourlyRule_Holiday = 1401,
+        [EnumMember]
+        HourlyRule_Other = 1402,
+        [EnumMember]
+        HourlyTrainingMission = 1403,
+        [EnumMember]
+        HourlyUnpaidLeave = 1404,
+        [EnumMember]
+        I = 1405,
+        [EnumMember]
+        I1 = 1406,
+        [EnumMember]
+        IZ = 1407,
+        [EnumMember]
+        IncompleteCardCount = 1408,
+        [EnumMember]
+        IntraDayPermissionCard = 1409,
+        [EnumMember]
+        IntradayWorkCard = 1410,
+        [EnumMember]
+        Invalid = 1411,
+        [EnumMember]
+        J = 1412,
+        [EnumMember]
+        J1 = 1413,
+        [EnumMember]
+        JX = 1414,
+        [EnumMember]
+        JZ = 1415,
+        [EnumMember]
+        JobHour = 1416,
+        [EnumMember]
+        JobHour200 = 1417,
+        [EnumMember]
+        JobHour_SatToThu = 1418,
+        [EnumMember]
+        K = 1419,
+        [EnumMember]
+        KZ = 1420,
+        [EnumMember]
+        KZ1 = 1421,
+        [EnumMember]
+        L = 1422,
+        [EnumMember]
+        L1 = 1423,
+        [EnumMember]
+        LZ = 1424,
+        [EnumMember]
+        LateMinutes = 1425,
+        [EnumMember]
+        Leave = 1426,
+        [EnumMember]
+        LeaveBalance = 1427,
+        [EnumMember]
+        LeaveDayCount = 1428,
+        [EnumMember]
+        LeavingForOfficialInMissionWork = 1429,
+        [EnumMember]
+        LeavingForOfficialWork = 1430,
+        [EnumMember]
+        LeavingForOfficialWorkInAfterOfficialHours = 1431,
+        [EnumMember]
+        LeavingForOfficialWorkInDurAnBeyond = 1432,
+        [EnumMember]
+        LeavingForOfficialWorkInFriday = 1433,
+        [EnumMember]
+        LeavingForOfficialWorkInHolidays = 1434,
+        [EnumMember]
+        LeavingForPersonalMission = 1435,
+        [EnumMember]
+        LeftEarlyMinutes = 1436,
+        [EnumMember]
+        LiveAroundMainCourse = 1437,
+        [EnumMember]
+        LostTime = 1438,
+        [EnumMember]
+        LunchCount = 1439,
+        [EnumMember]
+        M = 1440,
+        [EnumMember]
+        M1 = 1441,
+        [EnumMember]
+        MZ = 1442,
+        [EnumMember]
+        Maam1To30_NewHolidayStarted_765 = 1443,
+        [EnumMember]
+        MaamMor1To30_NewHolidayStarted_765 = 1444,
+        [EnumMember]
+        MarriageLeave = 1445,
+        [EnumMember]
+        MaternityLeave = 1446,
+        [EnumMember]
+        MaxShow = 1447,
+        [EnumMember]
+        Mazad = 1448,
+        [EnumMember]
+        MazadTime = 1449,
+        [EnumMember]
+        MealBreakMinutes = 1450,
+        [EnumMember]
+        MealCount = 1451,
+        [EnumMember]
+        MealDeductionMinutes = 1452,
+        [EnumMember]
+        Mi = 1453,
+        [EnumMember]
+        Mim = 1454,
+        [EnumMember]
+        MinBalanceCensoredHourlyRule_Other = 1455,
+        [EnumMember]
+        MinBalanceCensoredJobHour = 1456,
+        [EnumMember]
+        MinusCard = 1457,
+        [EnumMember]
+        MinutesAfterOver = 1458,
+        [EnumMember]
+        MinutesAfterOverRegularHoliday = 1459,
+        [EnumMember]
+        MinutesAfterOverRegularHolidayNight = 1460,
+        [EnumMember]
+        MinutesAfterWorkViolationRegular = 1461,
+        [EnumMember]
+        MinutesAfterWorkViolationRegularHoliday = 1462,
+        [EnumMember]
+        MinutesAfterWorkViolationRegularNight = 1463,
+        [EnumMember]
+        Mission = 1464,
+        [EnumMember]
+        MissionBalance = 1465,
+        [EnumMember]
+        MissionDayCount = 1466,
+        [EnumMember]
+        MissionOvertime = 1467,
+        [EnumMember]
+        Ml = 1468,
+        [EnumMember]
+        Mon_Thri_Fri = 1469,
+        [EnumMember]
+        Monday = 1470,
+        [EnumMember]
+        MorMaamCard = 1471,
+        [EnumMember]
+        MorMamNone = 1472,
+        [EnumMember]
+        Mor_Mam = 1473,
+        [EnumMember]
+        Morakhasi = 1474,
+        [EnumMember]
+        MorningShortfall = 1475,
+        [EnumMember]
+        MorningShow = 1476,
+        [EnumMember]
+        N = 1477,
+        [EnumMember]
+        N1 = 1478,
+        [EnumMember]
+        N2011 = 1479,
+        [EnumMember]
+        N2021 = 1480,
+        [EnumMember]
+        N2031 = 1481,
+        [EnumMember]
+        N2041 = 1482,
+        [EnumMember]
+        N4011 = 1483,
+        [EnumMember]
+        N4031 = 1484,
+        [EnumMember]
+        N4041 = 1485,
+        [EnumMember]
+        N4061 = 1486,
+        [EnumMember]
+        N4091 = 1487,
+        [EnumMember]
+        N4094 = 1488,
+        [EnumMember]
+        N4331 = 1489,
+        [EnumMember]
+        N4361 = 1490,
+        [EnumMember]
+        N4441 = 1491,
+        [EnumMember]
+        N4442 = 1492,
+        [EnumMember]
+        N4443 = 1493,
+        [EnumMember]
+        N4451 = 1494,
+        [EnumMember]
+        N4461 = 1495,
+        [EnumMember]
+        NZ = 1496,
+        [EnumMember]
+        NightOvertime = 1497,
+        [EnumMember]
+        NightShiftCount = 1498,
+        [EnumMember]
+        NightlyMandatoryCard = 1499,
+        [EnumMember]
+        NoCardNumber = 1500,
+        [EnumMember]
+        None = 1501,
+        [EnumMember]
+        O = 1502,
+        [EnumMember]
+        O1 = 1503,
+        [EnumMember]
+        OZ = 1504,
+        [EnumMember]
+        OffDutyTime = 1505,
+        [EnumMember]
+        OfficialLeave = 1506,
+        [EnumMember]
+        OnCallCount = 1507,
+        [EnumMember]
+        OnNetwork = 1508,
+        [EnumMember]
+        OutOfCard = 1509,
+        [EnumMember]
+        OverByShift = 1510,
+        [EnumMember]
+        OverByShiftHoliday = 1511,
+        [EnumMember]
+        OverByShiftNight = 1512,
+        [EnumMember]
+        OverTimeNight = 1513,
+        [EnumMember]
+        OverTimeOfficialInWorkTimeMission = 1514,
+        [EnumMember]
+        OverTimeRegularHoliday = 1515,
+        [EnumMember]
+        OvertimeAfterShift = 1516,
+        [EnumMember]
+        OvertimeBeforeShift = 1517,
+        [EnumMember]
+        OvertimeFriday = 1518,
+        [EnumMember]
+        OvertimeHoliday = 1519,
+        [EnumMember]
+        OvertimeMinutes = 1520,
+        [EnumMember]
+        OvertimeMinutesG = 1521,
+        [EnumMember]
+        OvertimeMissionAfterWorkTime = 1522,
+        [EnumMember]
+        OvertimeNight = 1523,
+        [EnumMember]
+        OvertimeRegular = 1524,
+        [EnumMember]
+        P = 1525,
+        [EnumMember]
+        P1 = 1526,
+        [EnumMember]
+        PZ = 1527,
+        [EnumMember]
+        PaidBreak = 1528,
+        [EnumMember]
+        Peldavia_Eslahi = 1529,
+        [EnumMember]
+        Peldavia_Prsnt = 1530,
+        [EnumMember]
+        Permitted = 1531,
+        [EnumMember]
+        PrayBreakMinutes = 1532,
+        [EnumMember]
+        PregnantMotherHourly = 1533,
+        [EnumMember]
+        Presence = 1534,
+        [EnumMember]
+        PresenceDayCount = 1535,
+        [EnumMember]
+        PresenceTime = 1536,
+        [EnumMember]
+        PreviousMonthBalance = 1537,
+        [EnumMember]
+        Q = 1538,
+        [EnumMember]
+        Q1 = 1539,
+        [EnumMember]
+        QZ = 1540,
+        [EnumMember]
+        R = 1541,
+        [EnumMember]
+        R1 = 1542,
+        [EnumMember]
+        RX = 1543,
+        [EnumMember]
+        RZ = 1544,
+        [EnumMember]
+        RemainingLeave = 1545,
+        [EnumMember]
+        RemoteOvertime = 1546,
+        [EnumMember]
+        ReplacementCount = 1547,
+        [EnumMember]
+        RequiredWork = 1548,
+        [EnumMember]
+        RestDayCount = 1549,
+        [EnumMember]
+        S = 1550,
+        [EnumMember]
+        S1 = 1551,
+        [EnumMember]
+        SZ = 1552,
+        [EnumMember]
+        Sat = 1553,
+        [EnumMember]
+        Saturday = 1554,
+        [EnumMember]
+        Second = 1555,
+        [EnumMember]
+        ServiceCount = 1556,
+        [EnumMember]
+        ShiftChangeOvertime = 1557,
+        [EnumMember]
+        ShiftCount = 1558,
+        [EnumMember]
+        ShiftDeficit = 1559,
+        [EnumMember]
+        ShiftMinutes = 1560,
+        [EnumMember]
+        ShiftOvertime = 1561,
+        [EnumMember]
+        ShiftTime = 1562,
+        [EnumMember]
+        ShiftWork = 1563,
+        [EnumMember]
+        SickDayCount = 1564,
+        [EnumMember]
+        SickLeave = 1565,
+        [EnumMember]
+        SickLeaveHourly = 1566,
+        [EnumMember]
+        SportTime = 1567,
+        [EnumMember]
+        StandbyTime = 1568,
+        [EnumMember]
+        Sunday = 1569,
+        [EnumMember]
+        SurplusWork = 1570,
+        [EnumMember]
+        T = 1571,
+        [EnumMember]
+        T1 = 1572,
+        [EnumMember]
+        TZ = 1573,
+        [EnumMember]
+        TeleWork = 1574,
+        [EnumMember]
+        Third = 1575,
+        [EnumMember]
+        Thursday = 1576,
+        [EnumMember]
+        Timelessness = 1577,
+        [EnumMember]
+        TitleX = 1578,
+        [EnumMember]
+        TotalDeduction = 1579,
+        [EnumMember]
+        TotalMinutes = 1580,
+        [EnumMember]
+        TotalMinutesGroupingTime = 1581,
+        [EnumMember]
+        TotalMissionAndTripMinutes = 1582,
+        [EnumMember]
+        TotalMissionMinutes = 1583,
+        [EnumMember]
+        TotalOvertime = 1584,
+        [EnumMember]
+        TotalPresenceTime = 1585,
+        [EnumMember]
+        TotalTripMinutes = 1586,
+        [EnumMember]
+        TotalWorkedHolidayMinutes = 1587,
+        [EnumMember]
+        TrainingMission = 1588,
+        [EnumMember]
+        TrainingTime = 1589,
+        [EnumMember]
+        TransportCount = 1590,
+        [EnumMember]
+        TrueJobHour = 1591,
+        [EnumMember]
+        Tuesday = 1592,
+        [EnumMember]
+        U = 1593,
+        [EnumMember]
+        U1 = 1594,
+        [EnumMember]
+        UZ = 1595,
+        [EnumMember]
+        UnapprovedOvertime = 1596,
+        [EnumMember]
+        UnknownRestriction = 1597,
+        [EnumMember]
+        UnpaidBreak = 1598,
+        [EnumMember]
+        UnpaidDayCount = 1599,
+        [EnumMember]
+        UnpaidLeave = 1600,
+        [EnumMember]
+        V = 1601,
+        [EnumMember]
+        V1 = 1602,
+        [EnumMember]
+        VZ = 1603,
+        [EnumMember]
+        W = 1604,
+        [EnumMember]
+        W1 = 1605,
+        [EnumMember]
+        WZ = 1606,
+        [EnumMember]
+        WaitingTime = 1607,
+        [EnumMember]
+        Wednesday = 1608,
+        [EnumMember]
+        WeekendOvertime = 1609,
+        [EnumMember]
+        WeeklyFixedOffDay = 1610,
+        [EnumMember]
+        WorkDayCount = 1611,
+        [EnumMember]
+        WorkFridayCount = 1612,
+        [EnumMember]
+        WorkHolidayCount = 1613,
+        [EnumMember]
+        WorkNightCount = 1614,
+        [EnumMember]
+        WorkTime = 1615,
+        [EnumMember]
+        WorkViolationMinutes = 1616,
+        [EnumMember]
+        WorkViolationNight = 1617,
+        [EnumMember]
+        WorkViolationRegular = 1618,
+        [EnumMember]
+        WorkViolationRegularHoliday = 1619,
+        [EnumMember]
+        X = 1620,
+        [EnumMember]
+        Y = 1621,
+        [EnumMember]
+        Y1 = 1622,
+        [EnumMember]
+        Y1Z = 1623,
+        [EnumMember]
+        YZ = 1624,
+        [EnumMember]
+        Z = 1625,
+        [EnumMember]
+        ZZ = 1626,
+        [EnumMember]
+        causeIndividualShift = 1627,
+        [EnumMember]
+        causeShiftIntersectionSuperior = 1628,
+        [EnumMember]
+        causeShiftUnionSuperior = 1629
     }
 }

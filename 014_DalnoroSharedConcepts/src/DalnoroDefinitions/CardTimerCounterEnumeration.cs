@@ -15,6 +15,15 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         None = 2,
         [EnumMember]
-        Both = 3
+        Both = 3,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Alternative = 4,
+        [EnumMember]
+        Detail = 5,
+        [EnumMember]
+        Monthly = 6,
+        [EnumMember]
+        Time = 7
     }
 }

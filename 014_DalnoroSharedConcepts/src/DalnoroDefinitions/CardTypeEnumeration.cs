@@ -43,6 +43,21 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
 
         [EnumMember]
         [WebExpositor(ResourceId = "Workflow")]
-        Workflow = 11
+        Workflow = 11,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Absence = 12,
+        [EnumMember]
+        AbsenceHourly = 13,
+        [EnumMember]
+        MultipleScan = 14,
+        [EnumMember]
+        Others = 15,
+        [EnumMember]
+        OverworkOrHourlyAbsence = 16,
+        [EnumMember]
+        SelectedCards = 17,
+        [EnumMember]
+        Semi = 18
     }
 }

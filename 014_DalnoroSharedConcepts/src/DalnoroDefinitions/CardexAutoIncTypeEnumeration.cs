@@ -15,6 +15,13 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         Monthly = 2,
 
         [EnumMember]
-        Yearly = 3
+        Yearly = 3,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        AutoIncDays = 4,
+        [EnumMember]
+        AutoIncTimeOfMonth = 5,
+        [EnumMember]
+        AutoIncTimeOfYear = 6
     }
 }

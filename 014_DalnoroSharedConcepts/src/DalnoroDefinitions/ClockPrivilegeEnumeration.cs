@@ -11,6 +11,19 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
     {
 
         [EnumMember] User=0,
-        [EnumMember]Administrator=3
+        [EnumMember]Administrator=3,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        AdminUser = 4,
+        [EnumMember]
+        DeviceAdmin = 5,
+        [EnumMember]
+        EmployeeUser = 6,
+        [EnumMember]
+        GeneralUser = 7,
+        [EnumMember]
+        Manager = 8,
+        [EnumMember]
+        Super = 9
     }
 }

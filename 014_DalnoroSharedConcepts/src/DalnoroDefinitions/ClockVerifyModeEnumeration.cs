@@ -47,5 +47,76 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
 
         [EnumMember]
         FpAndRf = 13,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        AccessDenied = 14,
+        [EnumMember]
+        All = 15,
+        [EnumMember]
+        Card = 16,
+        [EnumMember]
+        CardAndId = 17,
+        [EnumMember]
+        CardNumberPassword = 18,
+        [EnumMember]
+        CardOrFp = 19,
+        [EnumMember]
+        CardOrPass = 20,
+        [EnumMember]
+        Code = 21,
+        [EnumMember]
+        CodeOrFp = 22,
+        [EnumMember]
+        CodeOrPass = 23,
+        [EnumMember]
+        FaceOrFp = 24,
+        [EnumMember]
+        FacePassword = 25,
+        [EnumMember]
+        Finger = 26,
+        [EnumMember]
+        FingerAndCardNumber = 27,
+        [EnumMember]
+        FingerAndCardNumberAndPassword = 28,
+        [EnumMember]
+        FingerAndPass = 29,
+        [EnumMember]
+        FingerAndPassword = 30,
+        [EnumMember]
+        FingerOrCard = 31,
+        [EnumMember]
+        FingerOrCardNumber = 32,
+        [EnumMember]
+        FingerOrPass = 33,
+        [EnumMember]
+        FingerOrPasswordOrCardNumber = 34,
+        [EnumMember]
+        FingerPassword = 35,
+        [EnumMember]
+        FingerPrint = 36,
+        [EnumMember]
+        FingerVein = 37,
+        [EnumMember]
+        Fingerprint = 38,
+        [EnumMember]
+        FpOrPass = 39,
+        [EnumMember]
+        No = 40,
+        [EnumMember]
+        NotDefined = 41,
+        [EnumMember]
+        OneFp = 42,
+        [EnumMember]
+        OnlyFinger = 43,
+        [EnumMember]
+        OnlyPassword = 44,
+        [EnumMember]
+        OnlyRFID = 45,
+        [EnumMember]
+        Other = 46,
+        [EnumMember]
+        Palm = 47,
+        [EnumMember]
+        Password = 48
     }
 }

@@ -26,6 +26,31 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         WiFi = 7,
 
         [EnumMember]
-        TrustonUniUbi = 8
+        TrustonUniUbi = 8,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Bluetooth = 9,
+        [EnumMember]
+        Gsm = 10,
+        [EnumMember]
+        LAN = 11,
+        [EnumMember]
+        LocalTcp = 12,
+        [EnumMember]
+        MobileIP = 13,
+        [EnumMember]
+        MobileSingleIP = 14,
+        [EnumMember]
+        Network = 15,
+        [EnumMember]
+        NetworkPoll = 16,
+        [EnumMember]
+        Serial = 17,
+        [EnumMember]
+        TcpIp = 18,
+        [EnumMember]
+        Usb = 19,
+        [EnumMember]
+        WAN = 20
     }
 }

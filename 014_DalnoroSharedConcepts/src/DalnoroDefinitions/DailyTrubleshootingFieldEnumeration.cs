@@ -54,6 +54,41 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         HolidayWorking = 162,
         
         [EnumMember]
-        NightWork = 163
+        NightWork = 163,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        DayAbsentState = 25004,
+        [EnumMember]
+        FixDayAsNormImported = 25005,
+        [EnumMember]
+        IfReturnedKasrkarZero = 25006,
+        [EnumMember]
+        IncompleteMovement = 25007,
+        [EnumMember]
+        LeaveWorkValue = 25008,
+        [EnumMember]
+        LgWorkValue = 25009,
+        [EnumMember]
+        MissCard = 25010,
+        [EnumMember]
+        MissionWorkValue = 25011,
+        [EnumMember]
+        NetAbsentValue = 25012,
+        [EnumMember]
+        NetWorkWithoutCorrection = 25013,
+        [EnumMember]
+        NightTimeWorkValue = 25014,
+        [EnumMember]
+        Overtime1WorkValue = 25015,
+        [EnumMember]
+        Overtime2WorkValue = 25016,
+        [EnumMember]
+        Overtime3WorkValue = 25017,
+        [EnumMember]
+        Overtime4WorkValue = 25018,
+        [EnumMember]
+        ProcessStatus = 25019,
+        [EnumMember]
+        Rg1WorkValue = 25020
     }
 }

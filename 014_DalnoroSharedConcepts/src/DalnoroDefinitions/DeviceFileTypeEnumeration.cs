@@ -34,6 +34,27 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
 
         [WebExpositor(ResourceId = "Pw18xx")]
         [EnumMember]
-        Pw18xx = 7
+        Pw18xx = 7,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        CardNotInSystem = 8,
+        [EnumMember]
+        CardsLogs = 9,
+        [EnumMember]
+        DeviceRestart = 10,
+        [EnumMember]
+        ExileNovinTxt = 11,
+        [EnumMember]
+        GroupChanged = 12,
+        [EnumMember]
+        NewType = 13,
+        [EnumMember]
+        SignalReceivings = 14,
+        [EnumMember]
+        Type99 = 15,
+        [EnumMember]
+        WithoutCardLogs = 16,
+        [EnumMember]
+        WorkShiftLogs = 17
     }
 }

@@ -104,6 +104,13 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
 
         [EnumMember]
         [WebExpositor(ResourceId = "Planning")]
-        Planning = 25
+        Planning = 25,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        F10 = 26,
+        [EnumMember]
+        F11 = 27,
+        [EnumMember]
+        F12 = 28
     }
 }

@@ -6,6 +6,9 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
     public enum DeviceTypeEnumeration:short
     {
         TimeAttendance = 0,
-        Restaurant = 1
+        Restaurant = 1,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        Attendance = 2,
+        Self = 3
     }
 }

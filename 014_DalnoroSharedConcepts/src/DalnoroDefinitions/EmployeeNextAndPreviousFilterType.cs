@@ -12,6 +12,17 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         None = 0,
 
         [EnumMember]
-        ManuallWork = 1
+        ManuallWork = 1,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        All = 2,
+        [EnumMember]
+        AllEmployee = 3,
+        [EnumMember]
+        CurrentEmployees = 4,
+        [EnumMember]
+        IsNotActive = 5,
+        [EnumMember]
+        List = 6
     }
 }

@@ -31,6 +31,22 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
 
         [EnumMember]
         SpecialGroup5 = 7,
-
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        GradeNo = 8,
+        [EnumMember]
+        PositionNo = 9,
+        [EnumMember]
+        SecNo = 10,
+        [EnumMember]
+        SpecialGroup1Id = 11,
+        [EnumMember]
+        SpecialGroup2Id = 12,
+        [EnumMember]
+        SpecialGroup3Id = 13,
+        [EnumMember]
+        SpecialGroup4Id = 14,
+        [EnumMember]
+        SpecialGroup5Id = 15
     }
 }

@@ -20,6 +20,11 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         DailyOverplus = (short)EzTypeGroupEnumeration.DailyOverplus,
 
         [EnumMember]
-        MonthlyOverplus = (short)EzTypeGroupEnumeration.MonthlyOverplus
+        MonthlyOverplus = (short)EzTypeGroupEnumeration.MonthlyOverplus,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Manati = 3,
+        [EnumMember]
+        Mazadi = 4
     }
 }

@@ -24,6 +24,27 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         DailyOverplus = 2,
 
         [EnumMember]
-        MonthlyOverplus = 3
+        MonthlyOverplus = 3,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Absence = 4,
+        [EnumMember]
+        EzTypeA = 5,
+        [EnumMember]
+        EzTypeB = 6,
+        [EnumMember]
+        EzTypeC = 7,
+        [EnumMember]
+        EzTypeD = 8,
+        [EnumMember]
+        FreeMaliAo = 9,
+        [EnumMember]
+        FreeType = 10,
+        [EnumMember]
+        FreeTypeAA = 11,
+        [EnumMember]
+        Mixed = 12,
+        [EnumMember]
+        Shift = 13
     }
 }

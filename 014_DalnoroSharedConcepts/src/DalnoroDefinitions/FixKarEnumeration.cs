@@ -15,6 +15,15 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         Manual = 2,
         
         [EnumMember]
-        Complete = 3
+        Complete = 3,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Fix = 4,
+        [EnumMember]
+        ManualFix = 5,
+        [EnumMember]
+        NotFix = 6,
+        [EnumMember]
+        PersonnelFlexibled = 7
     }
 }

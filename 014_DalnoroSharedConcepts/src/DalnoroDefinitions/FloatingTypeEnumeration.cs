@@ -20,6 +20,9 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
 
         [EnumMember]
         [WebExpositor(ResourceId = "JobranDelayOrHurryWithOverTime")]
-        SpecialFloating = 3
+        SpecialFloating = 3,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        YesFloating = 4
     }
 }

@@ -12,6 +12,9 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         Male = 1,
 
         [EnumMember]
-        Female = 2
+        Female = 2,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Woman = 3
     }
 }

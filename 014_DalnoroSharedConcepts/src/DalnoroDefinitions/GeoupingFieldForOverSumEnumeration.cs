@@ -18,6 +18,19 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         Group = 3,
 
         [EnumMember]
-        Date = 4
+        Date = 4,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        EMP = 5,
+        [EnumMember]
+        Emp_No = 6,
+        [EnumMember]
+        ExpMDef_No = 7,
+        [EnumMember]
+        SEC = 8,
+        [EnumMember]
+        UnitEmp_No = 9,
+        [EnumMember]
+        WeekAndYear = 10
     }
 }

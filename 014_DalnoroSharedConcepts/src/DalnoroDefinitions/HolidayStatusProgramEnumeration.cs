@@ -16,6 +16,19 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         Khas = (short)DayStatusCalenEnumeration.Khas,
 
         [EnumMember]
-        TatilShift = 503
+        TatilShift = 503,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Friday = 504,
+        [EnumMember]
+        KarkardHoliday = 505,
+        [EnumMember]
+        OfficialHoliday = 506,
+        [EnumMember]
+        ShiftHoliday = 507,
+        [EnumMember]
+        SpecialHoliday = 508,
+        [EnumMember]
+        WeeklyHoliday = 509
     }
 }

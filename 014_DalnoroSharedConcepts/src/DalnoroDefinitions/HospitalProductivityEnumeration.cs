@@ -18,6 +18,39 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
 
         [EnumMember]
         [WebExpositor(ResourceId="ProductivityBaseOnJobExperience")]
-        JobExperience = 2
+        JobExperience = 2,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        ByGroup = 3,
+        [EnumMember]
+        ByScore = 4,
+        [EnumMember]
+        Common = 5,
+        [EnumMember]
+        CooperationWork = 6,
+        [EnumMember]
+        EffectiveService = 7,
+        [EnumMember]
+        HalfApplied = 8,
+        [EnumMember]
+        HardPayment = 9,
+        [EnumMember]
+        NoFlown = 10,
+        [EnumMember]
+        None = 11,
+        [EnumMember]
+        NormalWorkingHours = 12,
+        [EnumMember]
+        Product = 13,
+        [EnumMember]
+        ProductNew = 14,
+        [EnumMember]
+        ProductOld = 15,
+        [EnumMember]
+        Service = 16,
+        [EnumMember]
+        ShiftHours = 17,
+        [EnumMember]
+        ShiftWork = 18
     }
 }

@@ -18,6 +18,17 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
 
 
         [EnumMember]
-        WithoutReturn = 2
+        WithoutReturn = 2,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        ApplyOnLaw = 3,
+        [EnumMember]
+        Default = 4,
+        [EnumMember]
+        FirstAndLastExitTime = 5,
+        [EnumMember]
+        LastExitTime = 6,
+        [EnumMember]
+        NoChange = 7
     }
 }

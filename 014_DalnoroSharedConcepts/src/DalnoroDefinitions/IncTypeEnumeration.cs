@@ -29,6 +29,30 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         ScriptIncreament = 8,
         JanbazIncreament = 9,
         BirthDayIncreament = 10,
-        HiringDayIncreament = 11
+        HiringDayIncreament = 11,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        BeforeCheckIn = 12,
+        BeforeCheckOut = 13,
+        CheckIn = 14,
+        CheckOut = 15,
+        ContinueExit = 16,
+        Daily = 17,
+        DamStandard = 18,
+        FirstHalf = 19,
+        Hourly = 20,
+        Incremental = 21,
+        ManualDecreaseOfAbsence = 22,
+        ManualDecrementOfLackOfMission = 23,
+        ManualIncrementCompensationOfQualificationAcknowledgement = 24,
+        ManualIncrementReward = 25,
+        ManualOtherIncrement = 26,
+        Nothing = 27,
+        Permanent = 28,
+        PrsnCaBim = 29,
+        PrsnCaBimKsr = 30,
+        Random = 31,
+        SecondHalf = 32,
+        Storable = 33,
+        WithoutCalculateKW = 34
     }
 }

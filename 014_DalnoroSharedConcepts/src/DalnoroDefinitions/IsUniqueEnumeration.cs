@@ -15,6 +15,23 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         Unique = 2,
 
         [EnumMember]
-        Productivity = 3
+        Productivity = 3,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        DailyDateList = 4,
+        [EnumMember]
+        DuoEnter = 5,
+        [EnumMember]
+        NotUniq = 6,
+        [EnumMember]
+        NotUnique = 7,
+        [EnumMember]
+        Transaction = 8,
+        [EnumMember]
+        Uniq = 9,
+        [EnumMember]
+        UniqMaster = 10,
+        [EnumMember]
+        Unique_Approximate = 11
     }
 }

@@ -12,6 +12,15 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         Sum = 0,
 
         [EnumMember]
-        Average = 1
+        Average = 1,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        EmpMonthlySummation = 2,
+        [EnumMember]
+        Max = 3,
+        [EnumMember]
+        PerformanceGrading = 4,
+        [EnumMember]
+        Summation = 5
     }
 }

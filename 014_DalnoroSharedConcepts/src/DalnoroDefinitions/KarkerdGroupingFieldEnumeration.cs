@@ -15,6 +15,27 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         SectionNumber = 1,
 
         [EnumMember]
-        GroupNumber = 2
+        GroupNumber = 2,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        BranchId = 3,
+        [EnumMember]
+        ByEmployee = 4,
+        [EnumMember]
+        ByGroup = 5,
+        [EnumMember]
+        BySection = 6,
+        [EnumMember]
+        CardNumber = 7,
+        [EnumMember]
+        PaygroupTypeId = 8,
+        [EnumMember]
+        PersonnelNumber = 9,
+        [EnumMember]
+        SectionId = 10,
+        [EnumMember]
+        UnSpecified = 11,
+        [EnumMember]
+        WorkGroupId = 12
     }
 }

@@ -22,6 +22,45 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
 
         [EnumMember]
         [WebExpositor(ResourceId="Const")]
-        FixedValue = 4        
+        FixedValue = 4,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Bdoun = 5,
+        [EnumMember]
+        Day3Of7 = 6,
+        [EnumMember]
+        Day4Of7 = 7,
+        [EnumMember]
+        Day5Of7 = 8,
+        [EnumMember]
+        Day6Of7 = 9,
+        [EnumMember]
+        Half = 10,
+        [EnumMember]
+        HbhMvh = 11,
+        [EnumMember]
+        HolyDayExtra = 12,
+        [EnumMember]
+        Hourly = 13,
+        [EnumMember]
+        Mostamar = 14,
+        [EnumMember]
+        Motalagh = 15,
+        [EnumMember]
+        No = 16,
+        [EnumMember]
+        OneSeventh = 17,
+        [EnumMember]
+        OneSixth = 18,
+        [EnumMember]
+        Rasmi = 19,
+        [EnumMember]
+        Regular = 20,
+        [EnumMember]
+        Trim20 = 21,
+        [EnumMember]
+        WholeEsth = 22,
+        [EnumMember]
+        ZaribEdafe = 23
     }
 }

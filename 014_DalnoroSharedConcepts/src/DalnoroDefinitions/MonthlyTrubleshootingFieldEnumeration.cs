@@ -87,8 +87,58 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         // عودت ختم مرخصی
         [EnumMember]
         [Trubleshooting( IsDay = false)]
-        Ezafe2 =2
-
+        Ezafe2 =2,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        AbesenceAlways = 25006,
+        [EnumMember]
+        AbsenceDuringSet = 25007,
+        [EnumMember]
+        AcceptedOvertimeDuringSet = 25008,
+        [EnumMember]
+        AdditionalFood = 25009,
+        [EnumMember]
+        BalanceDuringSet = 25010,
+        [EnumMember]
+        DelayInEnteringAlways = 25011,
+        [EnumMember]
+        DelayInEnteringDuringSet = 25012,
+        [EnumMember]
+        Interval = 25013,
+        [EnumMember]
+        LeaveInDays = 25014,
+        [EnumMember]
+        LeavePermited = 25015,
+        [EnumMember]
+        LeavingEarlyDuringSet = 25016,
+        [EnumMember]
+        MealsCoefficient = 25017,
+        [EnumMember]
+        NewEmployeeDays = 25018,
+        [EnumMember]
+        NightShiftDuringSet = 25019,
+        [EnumMember]
+        NightShiftWorkingMinuteAlways = 25020,
+        [EnumMember]
+        NightShiftWorkingMinuteDuringSet = 25021,
+        [EnumMember]
+        OverTime = 25022,
+        [EnumMember]
+        OverTimeOverall = 25023,
+        [EnumMember]
+        OvertimeAlways = 25024,
+        [EnumMember]
+        OvertimeChargableDuringSet = 25025,
+        [EnumMember]
+        OvertimeDuringSet = 25026,
+        [EnumMember]
+        OvertimeNonChargableDuringSet = 25027,
+        [EnumMember]
+        PossibleTime = 25028,
+        [EnumMember]
+        WorkDaysCount = 25029,
+        [EnumMember]
+        Workday = 25030
     }
 
 }

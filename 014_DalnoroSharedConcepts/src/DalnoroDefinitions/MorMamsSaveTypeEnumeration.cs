@@ -15,6 +15,13 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         Add = 2,
         [EnumMember]
         [WebExpositor(ResourceId = "DoesNotChange")]
-        NotChanged = 3
+        NotChanged = 3,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        PreviousMorMamOverriden = 4,
+        [EnumMember]
+        PreviousMorMamPreserved = 5,
+        [EnumMember]
+        SumOfPreviousRequestAndNewRequest = 6
     }
 }

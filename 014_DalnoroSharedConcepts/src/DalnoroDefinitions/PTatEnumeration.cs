@@ -13,6 +13,10 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         /// <summary>
         ///     مشخص کردن نقشه دوره هر آیتم
         /// </summary>
-        LikeCycleProgram = 2
+        LikeCycleProgram = 2,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        P = 3,
+        YES = 4,
+        Yes = 5
     }
 }

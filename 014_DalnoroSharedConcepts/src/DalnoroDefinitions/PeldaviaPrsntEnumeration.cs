@@ -31,6 +31,19 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
 
         [EnumMember]
         [WebExpositor(ResourceId = "TwetytowAndHalfPercent")]
-        TwetytowAndHalf = 3
+        TwetytowAndHalf = 3,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Peldavia0 = 4,
+        [EnumMember]
+        Peldavia10 = 5,
+        [EnumMember]
+        Peldavia15 = 6,
+        [EnumMember]
+        Peldavia22_5 = 7,
+        [EnumMember]
+        Peldavia30 = 8,
+        [EnumMember]
+        Virtual = 9
     }
 }

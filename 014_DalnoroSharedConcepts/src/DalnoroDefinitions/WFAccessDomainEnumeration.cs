@@ -18,6 +18,17 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         ///     کاربر عادی یا سرپرست
         /// </summary>
         [EnumMember]
-        NormalUser = 2
+        NormalUser = 2,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        All = 3,
+        [EnumMember]
+        FollowupDomain = 4,
+        [EnumMember]
+        ManageAllUsers = 5,
+        [EnumMember]
+        MidanoCustomerUser = 6,
+        [EnumMember]
+        NamelessUser = 7
     }
 }

@@ -88,6 +88,31 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         /// تنظیمات فایل کارت روزانه در دریافت لیست کارمانداانرات
         /// به جز کارمندان
         /// </summary>
-        ReportDaily1 = 18
+        ReportDaily1 = 18,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        AmareHozoorGhiabConvertTimeToMinutesInKarkardReport = 19,
+        C_MAX_PAYMENT_YEAR = 20,
+        CardListForGroupingRowColInReport = 21,
+        EmployeeIsCut = 22,
+        KarkardReportColumns = 23,
+        KarkardSelectedItems = 24,
+        LastPageData = 25,
+        LastPageInformation = 26,
+        LastSelectedMonth2 = 27,
+        LastSelectedPersianDate = 28,
+        LastState = 29,
+        MonthSelector3RepotFilteringSetting = 30,
+        MonthSelector4RepotFilteringSetting = 31,
+        MonthlyCalendarType = 32,
+        NumberOfHardConventionalFilter = 33,
+        SelectedCardNos = 34,
+        SelectedEmployee = 35,
+        SelectiveEmployeesReportColumnsProfileSettingCode = 36,
+        SelectiveKarkardReportColumns = 37,
+        SelectiveSectionsReportColumns = 38,
+        StartDateOfKardex = 39,
+        UseExactSearchInAutoCompleteSearchBox = 40,
+        User_Active_Cards_List = 41,
+        WideStyle = 42
     }
 }

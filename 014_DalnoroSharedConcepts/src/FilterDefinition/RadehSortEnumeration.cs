@@ -11,6 +11,9 @@ namespace Dalnoro.SharedConcepts.FilterDefinition
         [EnumMember]
         Title,
         [EnumMember]
-        RadehNumber
+        RadehNumber,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        RadehId = 2
     }
 }

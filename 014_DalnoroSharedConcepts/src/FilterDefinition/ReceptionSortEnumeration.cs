@@ -22,6 +22,11 @@ namespace Dalnoro.SharedConcepts.FilterDefinition
         [EnumMember]
         NofAttendance,
         [EnumMember]
-        HasCar
+        HasCar,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        EntryDateTime = 7,
+        [EnumMember]
+        ExitDateTime = 8
     }
 }

@@ -11,6 +11,9 @@ namespace Dalnoro.SharedConcepts.FilterDefinition
         [EnumMember]
         Title,
         [EnumMember]
-        Shift_No
+        Shift_No,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        ShiftNumber = 2
     }
 }

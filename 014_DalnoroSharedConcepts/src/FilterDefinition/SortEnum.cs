@@ -19,7 +19,9 @@ namespace Dalnoro.SharedConcepts.FilterDefinition
         [DataMember]
         EmployeeNumber,
         [DataMember]
-        Date
+        Date,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        RecCreateDateDesc = 3
     }
 
     /// <summary>
@@ -309,7 +311,16 @@ namespace Dalnoro.SharedConcepts.FilterDefinition
         [EnumMember]
         IsBlackList,
         [EnumMember]
-        BlackListReason
+        BlackListReason,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Bl = 8,
+        [EnumMember]
+        BlReason = 9,
+        [EnumMember]
+        Id = 10,
+        [EnumMember]
+        Nid = 11
     }
 
     [DataContract]
@@ -324,7 +335,18 @@ namespace Dalnoro.SharedConcepts.FilterDefinition
         [EnumMember]
         VisitCard,
         [EnumMember]
-        ExitDateTime
+        ExitDateTime,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        ByExitDateTime = 5,
+        [EnumMember]
+        ByNId = 6,
+        [EnumMember]
+        ByReceptionId = 7,
+        [EnumMember]
+        ByVisitCard = 8,
+        [EnumMember]
+        Default = 9
     }
 
     [DataContract]
@@ -343,7 +365,22 @@ namespace Dalnoro.SharedConcepts.FilterDefinition
         [EnumMember]
         Description,
         [EnumMember]
-        ExitDateTime
+        ExitDateTime,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        CountAscending = 7,
+        [EnumMember]
+        DescriptionAscending = 8,
+        [EnumMember]
+        ExitDateTimeAscending = 9,
+        [EnumMember]
+        IdAscending = 10,
+        [EnumMember]
+        NIdAscending = 11,
+        [EnumMember]
+        ReceptionIdAscending = 12,
+        [EnumMember]
+        TitleAscending = 13
     }
 
     /// <summary>
@@ -389,7 +426,16 @@ namespace Dalnoro.SharedConcepts.FilterDefinition
         [EnumMember]
         WorkflowCardType,
         [EnumMember]
-        WorkflowActionId
+        WorkflowActionId,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Number = 4,
+        [EnumMember]
+        Type = 5,
+        [EnumMember]
+        WF_ActionID = 6,
+        [EnumMember]
+        WF_CardType = 7
     }
 
     [DataContract]
@@ -408,7 +454,10 @@ namespace Dalnoro.SharedConcepts.FilterDefinition
         [EnumMember]
         OneTitle,
         [EnumMember]
-        ReportOrder
+        ReportOrder,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        CardNo = 7
     }
 
     /// <summary>
@@ -427,7 +476,18 @@ namespace Dalnoro.SharedConcepts.FilterDefinition
         [EnumMember]
         SpecType,
         [EnumMember]
-        SysActive
+        SysActive,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        MonthSpecTitleFilter_SortById = 5,
+        [EnumMember]
+        MonthSpecTitleFilter_SortByIsOvertime = 6,
+        [EnumMember]
+        MonthSpecTitleFilter_SortByName = 7,
+        [EnumMember]
+        MonthSpecTitleFilter_SortBySpecType = 8,
+        [EnumMember]
+        MonthSpecTitleFilter_SortByTitle = 9
     }
 
     [DataContract]
@@ -512,7 +572,12 @@ namespace Dalnoro.SharedConcepts.FilterDefinition
         [EnumMember]
         Type,
         [EnumMember]
-        IncType
+        IncType,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        EmployeeId = 6,
+        [EnumMember]
+        Id = 7
     }
 
     [DataContract]
@@ -636,7 +701,12 @@ namespace Dalnoro.SharedConcepts.FilterDefinition
         [EnumMember]
         DeviceNumber,
         [EnumMember]
-        Duration
+        Duration,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        FileDate = 8,
+        [EnumMember]
+        JobYearCode = 9
     }
 
     [DataContract]

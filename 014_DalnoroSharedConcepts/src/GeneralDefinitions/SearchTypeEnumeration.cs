@@ -11,6 +11,11 @@ namespace Dalnoro.SharedConcepts.GeneralDefinitions
         [EnumMember]
         SearchWithPaging = 0,
         [EnumMember]
-        SimpleSearch = 1
+        SimpleSearch = 1,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        NoPaging = 2,
+        [EnumMember]
+        WithoutPaging = 3
     }
 }

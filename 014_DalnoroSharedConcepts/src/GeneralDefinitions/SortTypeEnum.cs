@@ -12,6 +12,13 @@ namespace Dalnoro.SharedConcepts.GeneralDefinitions
         [EnumMember]
         Asc, 
         [EnumMember]
-        Desc
+        Desc,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Ascending = 2,
+        [EnumMember]
+        Decending = 3,
+        [EnumMember]
+        Descending = 4
     }
 }

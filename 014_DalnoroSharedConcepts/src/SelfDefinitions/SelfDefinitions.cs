@@ -168,6 +168,23 @@ namespace Dalnoro.SharedConcepts.SelfDefinitions
         ///مهم نیست
         ///</summary>
         [EnumMember]
-        DontCare = 2
+        DontCare = 2,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        HaveCustomShift = 3,
+        [EnumMember]
+        MehmanAndHourlyAreNotAttendances = 4,
+        [EnumMember]
+        NotFilter = 5,
+        [EnumMember]
+        NotFound = 6,
+        [EnumMember]
+        NotFoundInShift = 7,
+        [EnumMember]
+        NotPermittedInShift = 8,
+        [EnumMember]
+        PermittedInShift = 9,
+        [EnumMember]
+        ThereIsNotForCutting = 10
     }
 }

@@ -77,6 +77,21 @@ namespace Dalnoro.SharedConcepts.WorkflowDefinitions
         EzReasonId,
         [EnumMember]
         ApplicationId,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        ApprovalByManagerEmpNo = 33,
+        [EnumMember]
+        CardNo = 34,
+        [EnumMember]
+        CurEmpNo = 35,
+        [EnumMember]
+        CurSection = 36,
+        [EnumMember]
+        EmpNo = 37,
+        [EnumMember]
+        MoveUpCnt = 38,
+        [EnumMember]
+        TakerEmpNo = 39
     }
 
     /// <summary>
@@ -92,6 +107,13 @@ namespace Dalnoro.SharedConcepts.WorkflowDefinitions
         MoveUp,
         [EnumMember]
         InProgress,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        WorkflowCard = 3,
+        [EnumMember]
+        WorkflowSection = 4,
+        [EnumMember]
+        WorkflowTemplate = 5
     }
 
     /// <summary>
@@ -150,7 +172,44 @@ namespace Dalnoro.SharedConcepts.WorkflowDefinitions
         [EnumMember]
         Proxy,
         [EnumMember]
-        ParallelApprove
+        ParallelApprove,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Administrator = 14,
+        [EnumMember]
+        All = 15,
+        [EnumMember]
+        DelegateSectionAuthority = 16,
+        [EnumMember]
+        EditRequest = 17,
+        [EnumMember]
+        Employee = 18,
+        [EnumMember]
+        Inspector = 19,
+        [EnumMember]
+        LimitManager = 20,
+        [EnumMember]
+        Niabat = 21,
+        [EnumMember]
+        OfficeWorker = 22,
+        [EnumMember]
+        OperatorRole_Employee = 23,
+        [EnumMember]
+        Parallel = 24,
+        [EnumMember]
+        RequestorDefaultRole = 25,
+        [EnumMember]
+        ResponsibleForPrintingOfRulings = 26,
+        [EnumMember]
+        Supervisor = 27,
+        [EnumMember]
+        SystemManager = 28,
+        [EnumMember]
+        SystemUserFilteredByEmpOrgUnit = 29,
+        [EnumMember]
+        WorkCircleAdmin = 30,
+        [EnumMember]
+        clrkDayKhlafMoafDaily = 31
     }
     #endregion
     #region Substitute
@@ -167,6 +226,9 @@ namespace Dalnoro.SharedConcepts.WorkflowDefinitions
         IsActive,
         [EnumMember]
         SecTitle,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        SubstituteEmp_No = 5
     }
     #endregion
     #region WorkflowAction
@@ -177,6 +239,11 @@ namespace Dalnoro.SharedConcepts.WorkflowDefinitions
         ActionId,
         [EnumMember]
         Fdesc,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        ActionIdAsc = 2,
+        [EnumMember]
+        FdescAsc = 3
     }
     #endregion
     #region WorkflowCardType

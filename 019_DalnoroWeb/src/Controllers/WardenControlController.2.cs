@@ -120,7 +120,7 @@ namespace Dalnoro.Web.Controllers
             };
 
             var sortInput = SortEnum.RequestSortEnum.RequestNumber;
-            var sortTypeInput =  SortTypeEnum.ASC;
+            var sortTypeInput =  SortTypeEnum.Asc;
             List<RequestSort> requestSorts = new List<RequestSort>() {
                 new RequestSort() {SortEnum=sortOrder ?? sortInput, SortType= sortType ?? sortTypeInput  } };
             ViewBag.SortType = sortType ?? sortTypeInput;

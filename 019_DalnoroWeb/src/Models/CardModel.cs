@@ -58,7 +58,7 @@ namespace Dalnoro.Web.Models
                 var cardTypeEnu = (CardTypeEnumeration)CardType;
                 switch (cardTypeEnu)
                 {
-                    case CardTypeEnumeration.Overwork:
+                    case CardTypeEnumeration.OverWork:
                         _cardTypeTitle = Properties.Resources.OverWork;
                         break;
                     case CardTypeEnumeration.AbsenceHourly:

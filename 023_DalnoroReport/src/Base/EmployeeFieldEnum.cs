@@ -60,6 +60,15 @@ public enum EmployeeFieldEnum : short
     [WebExpositor(ResourceId = "Email")]
     Email,
     [WebExpositor(ResourceId = "HospitalProductivityId")]
-    HospitalProductivityId
-
+    HospitalProductivityId,
+    // Names the other parts use that this enumeration lacked; their numbers are new.
+    CompanyName = 2,
+    CountyTitle = 3,
+    FixBranchNationalId = 4,
+    InsuranceName = 5,
+    ProvinceName = 6,
+    TitleBranchCompany = 7,
+    TitleBranchCounty = 8,
+    TitleBranchProvince = 9,
+    WorkHouseTitle = 10
 }

@@ -36,4 +36,22 @@ public enum EmployeeSpecialPropertyEnum
     Manualkarkerd,
     [WebExpositor(ResourceId = "NotCompleteKarkardEmployees")]
     HaveNotFullTimeKarkerd,
+    // Names the other parts use that this enumeration lacked; their numbers are new.
+    AfterBNOver = 2,
+    DeActive = 3,
+    Female = 4,
+    Filtered = 5,
+    Fix = 6,
+    Floating = 7,
+    HolidayBNOver = 8,
+    JustFix = 9,
+    JustFloating = 10,
+    JustNotFix = 11,
+    Male = 12,
+    NotFix = 13,
+    NotFloating = 14,
+    NotUniq = 15,
+    Sabet = 16,
+    Uniq = 17,
+    Uniq_UniqMaster = 18
 }

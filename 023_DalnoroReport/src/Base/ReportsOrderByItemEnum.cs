@@ -19,5 +19,18 @@ public enum ReportsOrderByItemEnum
     NationalId = 10,
     LastTradod = 11,
     FamilyName = 12,
-    PersNo = 13
+    PersNo = 13,
+    // Names the other parts use that this enumeration lacked; their numbers are new.
+    EmpIdentifier = 14,
+    EmpNo = 15,
+    EmployeeNo = 16,
+    EmployeeNoOrPersonnelCode = 17,
+    EmployeeNumber = 18,
+    FamilyAndName = 19,
+    FullName = 20,
+    NationCode = 21,
+    NationalCode = 22,
+    None = 23,
+    OrderByEmployee = 24,
+    OrganizationPostCodeNo = 25
 }

@@ -12,6 +12,11 @@ namespace Dalnoro.Report.DtoReports
         R_Mor,
         S_Mam,
         S_Mor,
-        Karkard
+        Karkard,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        Mamooriat = 6,
+        MamooriatTime = 7,
+        Morkhasi = 8,
+        MorkhasiTimeEstefade = 9
     }
 }

@@ -7,6 +7,9 @@ namespace ZENMEFEN.WebSetup.Definitions
     {
         ConnectToDatabase,
         FileNotFind,
-        General
+        General,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        RecordNotFoundInDatabase = 3,
+        minSaatValue = 4
     }
 }

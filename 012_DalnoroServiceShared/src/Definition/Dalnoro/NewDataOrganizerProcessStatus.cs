@@ -29,7 +29,11 @@ namespace Dalnoro.ServiceShared.Definition.Dalnoro
 
         [EnumMember(Value = "DataOrganizerCurrentDayIsInInvalidMonthToViewOrEdit")]
         DataOrganizerCurrentDayIsInInvalidMonthToViewOrEdit = 7007,
-
-
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        DayAssignedValueNotFound = 7008,
+        GroupDayAssignmentNotFound = 7009,
+        GroupNumberNotFound = 7010,
+        OutOfAccessPeriod = 7011,
+        ShiftNotFound = 7012
     }
 }

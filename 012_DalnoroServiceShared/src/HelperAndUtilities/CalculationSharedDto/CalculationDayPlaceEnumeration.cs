@@ -26,6 +26,25 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         FirstDayOfProcess = 4,
 
         [EnumMember(Value = "LastDayOfProcess")]
-        LastDayOfProcess = 5
+        LastDayOfProcess = 5,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        AfterInterval = 6,
+        BeforeInterval = 7,
+        CurrentIntervalData = 8,
+        DayLocateInBeforeMonth = 9,
+        DayLocateInCurrentMonth = 10,
+        DayLocateInNextMonth = 11,
+        FutureIntervalData = 12,
+        InInterval = 13,
+        InOut = 14,
+        IsAfterIntervalRange = 15,
+        IsInIntervalRange = 16,
+        NoPlace = 17,
+        Nothing = 18,
+        OutAfter = 19,
+        OutOfRangeEnd = 20,
+        OutOfRangeStart = 21,
+        PastIntervalData = 22,
+        TimeUndefined = 23
     }
 }

@@ -80,7 +80,39 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                /// NewCalculationProcessErrors.
                /// </summary>
                [EnumMember(Value = "CalculationDataOrganizerStatusAtLeastOneDayInIntervalHasNoCalendar")]
-        CalculationDataOrganizerStatusAtLeastOneDayInIntervalHasNoCalendar = 8500
+        CalculationDataOrganizerStatusAtLeastOneDayInIntervalHasNoCalendar = 8500,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        CalculationEngine_NO_Error = 8501,
+        ConfigurationIsInvalidForCaptureShift = 8502,
+        ConfigurationIsInvalidForEmployeeGroup = 8503,
+        DataFilePairingProcessError = 8504,
+        EmployeeInfoIsInvalid = 8505,
+        EmployeeInformationIsNotValid = 8506,
+        EmployeeIsNotActive = 8507,
+        EmployeeIsNotValidForProcess = 8508,
+        EmployeeShiftIsNotAssigned = 8509,
+        EmployeeShiftNotFound = 8510,
+        GeneralError = 8511,
+        GroupNotAssigned = 8512,
+        GroupShiftNotFound = 8513,
+        HospitalProductivityNotDefined = 8514,
+        InsertWorkDataProcessError = 8515,
+        NoError = 8516,
+        NoErrorInCalculationProcess = 8517,
+        NoWorkTimeMenu = 8518,
+        NonBusiness = 8519,
+        None = 8520,
+        PrePreprocess = 8521,
+        ReadError = 8522,
+        SaveDataError = 8523,
+        SaveError = 8524,
+        ShiftIsNotDefined = 8525,
+        ShiftNotFound = 8526,
+        SoftwareTypeMismatch = 8527,
+        SoftwareTypeNotDefined = 8528,
+        UNKNOWN_ERROR = 8529,
+        UnknownError = 8530,
+        UnknownException = 8531
     }
 
     /// <summary>

@@ -32,7 +32,46 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         // Summary:
         //     Force save base on Variable at the clieant
         [EnumMember(Value = "ForceSaveAccordingToVaribales")]
-        ForceSaveAccordingToVaribales=3
-               
+        ForceSaveAccordingToVaribales=3,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        Absolute = 4,
+        All = 5,
+        AlwaysDelete = 6,
+        Append = 7,
+        Attendance = 8,
+        Background = 9,
+        Calculation = 10,
+        CalculationAndSave = 11,
+        CalculationOnly = 12,
+        DeleteOldWork = 13,
+        FromCalculationEngine = 14,
+        FromView = 15,
+        HozourInformation = 16,
+        JustCalculateProcess = 17,
+        Karkerd = 18,
+        NoSave = 19,
+        NonChangingProcess = 20,
+        None = 21,
+        NotSaveToDatabase = 22,
+        NullForThisInterval = 23,
+        OldDataRemoved = 24,
+        OnSave = 25,
+        OnView = 26,
+        OneEmployeeForTheTroubleshootingOfCalculations = 27,
+        OnlyDataFile = 28,
+        OverwriteAll = 29,
+        PartTime = 30,
+        Project = 31,
+        SaveAllDatas = 32,
+        SaveAlways = 33,
+        SaveByConfiguration = 34,
+        SaveInExtensionHavingTrack = 35,
+        SaveInKarkardExtensionWithinTheMonthHavingTrack = 36,
+        SaveInKarkardHavingTrack = 37,
+        SaveNothing = 38,
+        SaveOnCompletePeriod = 39,
+        SaveOnly = 40,
+        SaveWithTransaction = 41,
+        StartSaveProcessBefore = 42
     }
 }

@@ -19,5 +19,17 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         //     MorMam Is Grater One Of Main Type And Must Be Counted
         [EnumMember(Value = "MustBeCounted")]
         MustBeCounted,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        Calculated_Maarefi_Maam = 2,
+        Calculated_Maarefi_Mor = 3,
+        Disable = 4,
+        DontCalculate_MaarefiShodan_Nadarad_Geshte = 5,
+        FirstInitial_1To30MaarefiShodeh_Maam = 6,
+        FirstInitial_1To30MaarefiShodeh_Mor = 7,
+        FromMemory = 8,
+        MemoryAreOff = 9,
+        NotFromMemory = 10,
+        ShiftAreNotChoseThisDay = 11,
+        Unknown = 12
     }
 }

@@ -38,7 +38,13 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
         //     تعطیل خاص
         [EnumMember(Value = "Khas")]
         [WebExpositor(ResourceId = "SpecialHoliday")]
-        Khas = 502
+        Khas = 502,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        Fault = 503,
+        Holiday = 504,
+        Night = 505,
+        None = 506,
+        TripDuty = 507
     }
 
     /// <summary>
@@ -75,6 +81,10 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
         //     تعطیل روز کاری
         [EnumMember(Value = "TatilShift")]
         [WebExpositor(ResourceId = "ShiftHoliday")]
-        TatilShift = 503
+        TatilShift = 503,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        IsMorning = 504,
+        IsOvernight = 505,
+        None = 506
     }
 }

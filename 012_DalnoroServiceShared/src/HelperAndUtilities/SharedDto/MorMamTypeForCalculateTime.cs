@@ -23,5 +23,9 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.SharedDto
 
         [EnumMember(Value = "OtherMors")]
         OtherMors,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        BusinessTrip = 5,
+        ComputationalDayHour = 6,
+        Daily = 7
     }
 }

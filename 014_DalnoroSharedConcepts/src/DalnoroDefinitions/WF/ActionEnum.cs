@@ -214,6 +214,249 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         [EnumMember]
         WorkAtHome = 66,
         [EnumMember]
-        DailyOutTime = 67
+        DailyOutTime = 67,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        ActionConfirmSubCategory = 68,
+        [EnumMember]
+        Add = 69,
+        [EnumMember]
+        AddForgillPunch = 70,
+        [EnumMember]
+        AddFromEmployee = 71,
+        [EnumMember]
+        AddFromWorkCard = 72,
+        [EnumMember]
+        AddNewLimited = 73,
+        [EnumMember]
+        AllTafzilie = 74,
+        [EnumMember]
+        AlterationInOutSave = 75,
+        [EnumMember]
+        Budget = 76,
+        [EnumMember]
+        CardOpeningByWatchman = 77,
+        [EnumMember]
+        CasualDuty = 78,
+        [EnumMember]
+        CasualLeave = 79,
+        [EnumMember]
+        CasualLeavePermission = 80,
+        [EnumMember]
+        ChangShift = 81,
+        [EnumMember]
+        Change = 82,
+        [EnumMember]
+        ChangeGroup = 83,
+        [EnumMember]
+        ChangeHourlyMissionsEndTime = 84,
+        [EnumMember]
+        ChangeLeaveTemporary = 85,
+        [EnumMember]
+        Classify = 86,
+        [EnumMember]
+        Commodity = 87,
+        [EnumMember]
+        Confirm = 88,
+        [EnumMember]
+        Correct_InOutType = 89,
+        [EnumMember]
+        CounterEvent = 90,
+        [EnumMember]
+        Create = 91,
+        [EnumMember]
+        DailyEntranceExit = 92,
+        [EnumMember]
+        DailyRequest = 93,
+        [EnumMember]
+        DailyRequestForShift = 94,
+        [EnumMember]
+        DateTime = 95,
+        [EnumMember]
+        DefaultDateTime = 96,
+        [EnumMember]
+        DefaultDuty = 97,
+        [EnumMember]
+        DefaultNewShift = 98,
+        [EnumMember]
+        DefaultOverTime = 99,
+        [EnumMember]
+        DefaultTime = 100,
+        [EnumMember]
+        DefaultTimeRangeInDay = 101,
+        [EnumMember]
+        Delete = 102,
+        [EnumMember]
+        DeletePunch = 103,
+        [EnumMember]
+        DodTrod = 104,
+        [EnumMember]
+        DraftUnVerified = 105,
+        [EnumMember]
+        DraftVerified = 106,
+        [EnumMember]
+        Duty = 107,
+        [EnumMember]
+        EarlyExit = 108,
+        [EnumMember]
+        Edit = 109,
+        [EnumMember]
+        EditCurrentLimited = 110,
+        [EnumMember]
+        EditNewLimited = 111,
+        [EnumMember]
+        EditOptions = 112,
+        [EnumMember]
+        Executing = 113,
+        [EnumMember]
+        ExtendTraffic = 114,
+        [EnumMember]
+        Februognoon = 115,
+        [EnumMember]
+        FixHourMissionPolicy = 116,
+        [EnumMember]
+        FixMMPolicy = 117,
+        [EnumMember]
+        Forget = 118,
+        [EnumMember]
+        ForgetInLeave = 119,
+        [EnumMember]
+        GuestTerdd = 120,
+        [EnumMember]
+        HourlyDuty = 121,
+        [EnumMember]
+        HourlyLeave = 122,
+        [EnumMember]
+        HourlyRequestForShift = 123,
+        [EnumMember]
+        IdtblDelete = 124,
+        [EnumMember]
+        InOutTypeCorrection = 125,
+        [EnumMember]
+        InOutTypeCorrectionRequest = 126,
+        [EnumMember]
+        IndustryRiskFactor = 127,
+        [EnumMember]
+        Insert = 128,
+        [EnumMember]
+        InsertIOReport = 129,
+        [EnumMember]
+        Late = 130,
+        [EnumMember]
+        MessengerPermission = 131,
+        [EnumMember]
+        New = 132,
+        [EnumMember]
+        NewShift = 133,
+        [EnumMember]
+        Nighttime = 134,
+        [EnumMember]
+        NotingInformation = 135,
+        [EnumMember]
+        Odd = 136,
+        [EnumMember]
+        Ontime = 137,
+        [EnumMember]
+        OutOfCard = 138,
+        [EnumMember]
+        OutOfOfficeWork = 139,
+        [EnumMember]
+        OverDaily = 140,
+        [EnumMember]
+        OverOrderHour = 141,
+        [EnumMember]
+        OverOrderHourOut = 142,
+        [EnumMember]
+        OverTimeHourWork = 143,
+        [EnumMember]
+        OverWorkOutOfCart = 144,
+        [EnumMember]
+        OvertimeLate = 145,
+        [EnumMember]
+        OvertimeWarrant = 146,
+        [EnumMember]
+        Overtimeabsence = 147,
+        [EnumMember]
+        PaperUnVerified = 148,
+        [EnumMember]
+        PaperVerified = 149,
+        [EnumMember]
+        PreRegsiter = 150,
+        [EnumMember]
+        Read = 151,
+        [EnumMember]
+        ReadFullDetails = 152,
+        [EnumMember]
+        ReadInformation = 153,
+        [EnumMember]
+        ReadMinimalDetails = 154,
+        [EnumMember]
+        ReconciliationInformation = 155,
+        [EnumMember]
+        Region = 156,
+        [EnumMember]
+        Remove = 157,
+        [EnumMember]
+        RemoveCurrentLimited = 158,
+        [EnumMember]
+        RemoveNewLimited = 159,
+        [EnumMember]
+        Report = 160,
+        [EnumMember]
+        RequestApprovedHourlyLeave = 161,
+        [EnumMember]
+        RequestDailyDuty = 162,
+        [EnumMember]
+        RequestDayLeave = 163,
+        [EnumMember]
+        RequestRegisterOnBehalfOfSubordinates = 164,
+        [EnumMember]
+        RequestTimeDuty = 165,
+        [EnumMember]
+        RequestTimeLeave = 166,
+        [EnumMember]
+        ResolveInformation = 167,
+        [EnumMember]
+        RevokeDailyLeave = 168,
+        [EnumMember]
+        RevokeLeaveTemporary = 169,
+        [EnumMember]
+        RevokeMission = 170,
+        [EnumMember]
+        RollCall = 171,
+        [EnumMember]
+        SetUserAs24Hours = 172,
+        [EnumMember]
+        ShiftChanging = 173,
+        [EnumMember]
+        Special = 174,
+        [EnumMember]
+        SpendHourlyLeave = 175,
+        [EnumMember]
+        SupervisorAttendanceCorrection = 176,
+        [EnumMember]
+        Temp_Overs = 177,
+        [EnumMember]
+        Time = 178,
+        [EnumMember]
+        TimeRangeInDay = 179,
+        [EnumMember]
+        TrafficMinus = 180,
+        [EnumMember]
+        TrafficRequiredFromEmployee = 181,
+        [EnumMember]
+        TrafficRequiredFromWorkCard = 182,
+        [EnumMember]
+        TrafficRequiredJustification = 183,
+        [EnumMember]
+        UnauthorizedAbsence = 184,
+        [EnumMember]
+        UpdateStockFromParchePage = 185,
+        [EnumMember]
+        VachertVerified = 186,
+        [EnumMember]
+        VoucherUnVerified = 187,
+        [EnumMember]
+        Warehouse = 188
     }
 }

@@ -33,7 +33,13 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         /// <summary>
         ///     در حال بازبینی
         /// </summary>
-        Review = 5
+        Review = 5,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        Accepted = 6,
+        All = 7,
+        SentToFormReferer = 8,
+        Waiting = 9,
+        undefined = 10
     }
 
 

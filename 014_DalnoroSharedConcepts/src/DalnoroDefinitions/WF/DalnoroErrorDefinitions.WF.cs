@@ -42,6 +42,30 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         // The names the workflow helpers and data layer use; their numbers are new (stored rows carry no such numbers yet).
         AcceptByManager = 25,
         AcceptTraffic = 26,
-        RefusedDueToDutyFor = 27
+        RefusedDueToDutyFor = 27,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        A4 = 28,
+        AcceptForAnotherPersonnel = 29,
+        B3 = 30,
+        B4 = 31,
+        CancelRevoke = 32,
+        Cancel_Annulment = 33,
+        CanceledByRequester = 34,
+        CanceledSelection = 35,
+        CanceledUnAcceptableSelection = 36,
+        CorrectSelection = 37,
+        FlowIsFinished = 38,
+        InformationNoted = 39,
+        LastAcceptCode = 40,
+        None = 41,
+        NotConfirmByLimit = 42,
+        NotMatch = 43,
+        RejectCancled = 44,
+        Rejected = 45,
+        ReturnedByRequester = 46,
+        Revoked = 47,
+        WaitForRevoke = 48,
+        WaittingForFurther = 49,
+        WillBeCanceled = 50
     }
 }

@@ -19,6 +19,12 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         /// تایید بازگشت به ماه قبل گرفته شود
         /// </summary>
         ExpireMonth = 2,
-        
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        Calendar = 3,
+        NotWorkingDay = 4,
+        WF_AgeDeadLine = 5,
+        WF_CTDeadLine = 6,
+        WF_PreMonthDeadLine = 7,
+        WorkingDay = 8
     }
 }

@@ -34,7 +34,22 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         ConductMission = 7,
         // The names the workflow helpers and data layer use; their numbers are new (stored rows carry no such numbers yet).
         Rest = 8,
-        SelfPay = 9
+        SelfPay = 9,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        Add = 10,
+        Daily = 11,
+        DefaultBudget = 12,
+        DefaultChange = 13,
+        DefaultDateTime = 14,
+        DefaultDuty = 15,
+        DefaultMission = 16,
+        DefaultNewShift = 17,
+        DefaultOverTime = 18,
+        DefaultSpecial = 19,
+        DefaultTime = 20,
+        DefaultTimeRangeInDay = 21,
+        Shift = 22,
+        Sub = 23
     }
 
 

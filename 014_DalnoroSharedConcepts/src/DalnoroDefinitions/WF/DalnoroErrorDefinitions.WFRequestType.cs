@@ -54,6 +54,13 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         DayMurredIslam = 120,
         DayMurredKhola = 121,
         DayMurredSuspend = 122,
-        DayMeritHoliday = 123
+        DayMeritHoliday = 123,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        DateTime = 1101,
+        Duty = 1102,
+        HourlyAssignment = 1103,
+        NewShift = 1104,
+        Time = 1105,
+        TimeRangeInDay = 1106
     }
 }

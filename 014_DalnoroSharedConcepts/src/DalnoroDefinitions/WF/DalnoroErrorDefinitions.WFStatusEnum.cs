@@ -19,6 +19,12 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         ///     خروج از منزل
         /// </summary>
         ExitFromHome = 2,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        Approve = 3,
+        Done = 4,
+        NotCheck = 5,
+        Register = 6,
+        ShowInorder = 7
     }
 
     /// <summary>
@@ -46,7 +52,14 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         /// تردد یک طرفه مربوط به خروج
         /// خروج از کارخانه
         /// </summary>
-        Exit = 3
+        Exit = 3,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        CLOSE = 4,
+        InAdministration = 5,
+        Ingoing = 6,
+        Nothing = 7,
+        UnReaded = 8,
+        Waiting = 9
     }
 
 

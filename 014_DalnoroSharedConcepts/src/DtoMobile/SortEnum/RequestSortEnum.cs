@@ -29,5 +29,8 @@ namespace Dalnoro.SharedConcepts.DtoMobile.SortEnum
         Family = 8,
         [EnumMember]
         EmpNo = 9,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Card_No = 10
     }
 }

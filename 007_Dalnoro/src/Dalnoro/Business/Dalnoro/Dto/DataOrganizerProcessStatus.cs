@@ -39,6 +39,12 @@ namespace Dalnoro.Business.Dalnoro.Dto
         /// ماه روزی که قرار است داده های آن مرتب شودر بازه ی محاسبه معتبر نمی باشد
         /// </summary>
         DataOrganizerCurrentDayIsInInvalidMonthToViewOrEdit = 7007,
-
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        DayAssignmentInvalid = 7008,
+        EmployeeWorkingIsInvalid = 7009,
+        GroupInformationInvalid = 7010,
+        ShiftInformationInvalid = 7011,
+        WaitingStateInvalid = 7012,
+        WorkPeriodOutOfRange = 7013
     }
 }

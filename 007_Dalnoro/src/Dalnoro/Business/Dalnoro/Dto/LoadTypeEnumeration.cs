@@ -13,6 +13,15 @@ namespace Dalnoro.Business.Dalnoro.Dto
         /// <summary>
         /// بار گذاری بر اساس زمان نهایی ماه
         /// </summary>
-        BaseOnEndDateOfMonth = 1
+        BaseOnEndDateOfMonth = 1,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        Custom = 2,
+        EmployeeFirstLoad = 3,
+        NormalData = 4,
+        OrganizeCaModel = 5,
+        OrganizeCaModelAndDecisionModel = 6,
+        OrganizeDecisionModel = 7,
+        SyntheticData = 8,
+        WithoutOversAndEmpYearSpec = 9
     }
 }

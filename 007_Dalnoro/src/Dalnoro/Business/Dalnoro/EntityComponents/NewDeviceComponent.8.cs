@@ -208,7 +208,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             excludedFieldsFromOverWrite.Add("TcpPort");
                             excludedFieldsFromOverWrite.Add("DeviceIp");
                             break;
-                        case ConnectionTypeEnumeration.Wifi:
+                        case ConnectionTypeEnumeration.WiFi:
                         case ConnectionTypeEnumeration.Gprs:
                             excludedFieldsFromOverWrite.Add("BaudRate");
                             excludedFieldsFromOverWrite.Add("ComPort");
@@ -230,7 +230,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             excludedFieldsFromOverWrite.Add("TcpPort");
                             excludedFieldsFromOverWrite.Add("DeviceIp");
                             break;
-                        case ConnectionTypeEnumeration.Wifi:
+                        case ConnectionTypeEnumeration.WiFi:
                         case ConnectionTypeEnumeration.Gprs:
                             excludedFieldsFromOverWrite.Add("BaudRate");
                             excludedFieldsFromOverWrite.Add("ComPort");
@@ -252,7 +252,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             excludedFieldsFromOverWrite.Add("TcpPort");
                             excludedFieldsFromOverWrite.Add("DeviceIp");
                             break;
-                        case ConnectionTypeEnumeration.Wifi:
+                        case ConnectionTypeEnumeration.WiFi:
                         case ConnectionTypeEnumeration.Gprs:
                             excludedFieldsFromOverWrite.Add("BaudRate");
                             excludedFieldsFromOverWrite.Add("ComPort");
@@ -274,7 +274,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             excludedFieldsFromOverWrite.Add("TcpPort");
                             excludedFieldsFromOverWrite.Add("DeviceIp");
                             break;
-                        case ConnectionTypeEnumeration.Wifi:
+                        case ConnectionTypeEnumeration.WiFi:
                         case ConnectionTypeEnumeration.Gprs:
                             excludedFieldsFromOverWrite.Add("BaudRate");
                             excludedFieldsFromOverWrite.Add("ComPort");

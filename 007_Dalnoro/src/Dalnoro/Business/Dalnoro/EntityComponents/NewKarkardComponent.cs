@@ -221,7 +221,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         break;
                     }
 
-                case KarkerdGroupingFieldEnumeration.Sectionnumber:
+                case KarkerdGroupingFieldEnumeration.SectionNumber:
                     {
                         // Section ids are narrowed to int here to match the section component's
                         // key type. Group ids are narrowed to short in the same way further down.

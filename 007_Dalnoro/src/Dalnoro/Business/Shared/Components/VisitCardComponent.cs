@@ -62,7 +62,7 @@ namespace Dalnoro.Business.Shared.Components
                 new VisitCardRepository(this.RepositoryFactory).Save(entity);
                 // While a migration flag is set, the save runs without an audit log.
                 if (!global::ServiceShared.SharedParameters.IsMehmanCardMigration)
-                    this.RepositoryFactory.GetLogger().InsertNewLog<VisitCard>(entity, ChangeTypesForLog.INSERT, this.CurrentCallSharedParameter);
+                    this.RepositoryFactory.GetLogger().InsertNewLog<VisitCard>(entity, ChangeTypesForLog.Insert, this.CurrentCallSharedParameter);
                 visitorComponent.DeliverVisitor(visitor);
                 scope.Complete();
             }
@@ -154,7 +154,7 @@ namespace Dalnoro.Business.Shared.Components
             {
                 new VisitCardRepository(this.RepositoryFactory).Save(visitCard);
                 if (!global::ServiceShared.SharedParameters.IsMehmanCardMigration)
-                    this.RepositoryFactory.GetLogger().InsertNewLog<VisitCard>(visitCard, ChangeTypesForLog.UPDATE, this.CurrentCallSharedParameter);
+                    this.RepositoryFactory.GetLogger().InsertNewLog<VisitCard>(visitCard, ChangeTypesForLog.Update, this.CurrentCallSharedParameter);
                 visitorComponent.SaveChanges(visitor);
                 scope.Complete();
             }

@@ -98,7 +98,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
                     message.Append("برای تاریخ " + new PersianDateTime(request.FirstDate).ToShortDateString() + " از ساعت " + request.FirstTime.ToShortTimeString() + " به " + request.SecondTime.ToShortTimeString() + " " + actionStatus1);
                     break;
                 case ActionEnum.OutOfOfficeWork:
-                case ActionEnum.Overtime:
+                case ActionEnum.OverTime:
                 case ActionEnum.UnauthorizedAbsence:
                 case ActionEnum.Odd:
                     message.Append("برای تاریخ " + new PersianDateTime(request.FirstDate).ToShortDateString() + " ساعت " + request.FirstTime.ToShortTimeString() + " " + actionStatus1);
