@@ -36,7 +36,7 @@ namespace Dalnoro.Service
     public partial class ResourceInformationService : IResourceInformationService, IActivityLogger
     {
         #region EzReasonGetCount
-        [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Search, EntityType = EntityTypeEnumeration.EzReason)]
+        [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Search, EntityType = EntityTypeEnumeration.EZReason)]
         [PersianTextRequired()]
         [ApplicationAndUserInformationRequired()]
         public int EzReasonGetCount(ServicePredicateBuilder<DtoEzReason> predicate)

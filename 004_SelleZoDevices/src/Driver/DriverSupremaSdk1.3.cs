@@ -149,7 +149,7 @@ namespace SelleZo.Devices.Driver
             {
                 case DalnoroDefinitions.SupremaVerifyStyleEnum.BsCsFp:
                 case DalnoroDefinitions.SupremaVerifyStyleEnum.MsFace:
-                    return DalnoroDefinitions.ClockVerifyModeEnumeration.Fingerprint;
+                    return DalnoroDefinitions.ClockVerifyModeEnumeration.FingerPrint;
                 case DalnoroDefinitions.SupremaVerifyStyleEnum.BsCsPin:
                     return DalnoroDefinitions.ClockVerifyModeEnumeration.Password;
                 case DalnoroDefinitions.SupremaVerifyStyleEnum.BsCsFpPin:
@@ -183,7 +183,7 @@ namespace SelleZo.Devices.Driver
         {
             switch (verify)
             {
-                case DalnoroDefinitions.ClockVerifyModeEnumeration.Fingerprint:
+                case DalnoroDefinitions.ClockVerifyModeEnumeration.FingerPrint:
                 case DalnoroDefinitions.ClockVerifyModeEnumeration.MultipleEntry:
                     return DalnoroDefinitions.SupremaVerifyStyleEnum.BsCsFp;
                 case DalnoroDefinitions.ClockVerifyModeEnumeration.Password:

@@ -118,7 +118,7 @@ namespace SelleZo.Devices.Driver
                 case BS2EventCodeEnum.AUTH_SUCCESS_FP_QUADRUPLE:
                 case BS2EventCodeEnum.AUTH_SUCCESS_FP_TRIPLE:
                 case BS2EventCodeEnum.AUTH_SUCCESS_FP_DUAL:
-                    return ClockVerifyModeEnumeration.Fingerprint;
+                    return ClockVerifyModeEnumeration.FingerPrint;
                 case BS2EventCodeEnum.AUTH_SUCCESS_FACE:
                     return ClockVerifyModeEnumeration.Face;
                 case BS2EventCodeEnum.AUTH_SUCCESS_FEK_FP:

@@ -1372,8 +1372,6 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions {
         [EnumMember]
         OvertimeMissionAfterWorkTime = 1522,
         [EnumMember]
-        OvertimeNight = 1523,
-        [EnumMember]
         OvertimeRegular = 1524,
         [EnumMember]
         P = 1525,

@@ -97,8 +97,6 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         FingerVein = 37,
         [EnumMember]
-        Fingerprint = 38,
-        [EnumMember]
         FpOrPass = 39,
         [EnumMember]
         No = 40,

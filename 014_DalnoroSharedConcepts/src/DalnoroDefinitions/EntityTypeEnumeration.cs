@@ -87,8 +87,6 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         EmployeeLocation = 28,
         [EnumMember]
-        EzReason = 29,
-        [EnumMember]
         GroupShiftDefinition = 30,
         [EnumMember]
         GuestCar = 31,

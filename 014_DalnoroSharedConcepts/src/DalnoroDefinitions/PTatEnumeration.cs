@@ -16,7 +16,6 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         LikeCycleProgram = 2,
         // Names the other parts use that this enumeration lacked; their numbers are new.
         P = 3,
-        YES = 4,
-        Yes = 5
+        YES = 4
     }
 }

@@ -55,7 +55,7 @@ namespace Dalnoro.Web.Controllers
              model.IsReportContinuous,
              model.ReportsGroupByItemEnum,
              model.ReportsOrderByItemEnum,
-             model.SortDirectionEnum == SortDirection.Desc
+             model.SortDirectionEnum == SortDirection.Descending
              );
 
             // Print false means show the report in the viewer; true means print it and return an
@@ -294,7 +294,7 @@ namespace Dalnoro.Web.Controllers
                 model.IsReportContinuous,
                 model.ReportsGroupByItemEnum,
                 model.ReportsOrderByItemEnum,
-                model.SortDirectionEnum == SortDirection.Desc
+                model.SortDirectionEnum == SortDirection.Descending
                 );
             if (model.Print)
             {
@@ -423,7 +423,7 @@ namespace Dalnoro.Web.Controllers
              model.IsReportContinuous,
             model.ReportsGroupByItemEnum,
             model.ReportsOrderByItemEnum,
-            model.SortDirectionEnum == SortDirection.Desc
+            model.SortDirectionEnum == SortDirection.Descending
              );
 
             if (model.Print)

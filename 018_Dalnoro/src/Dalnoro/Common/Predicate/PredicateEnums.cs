@@ -35,18 +35,13 @@ namespace Dalnoro.Common.Predicate
         IsNotNull = 25,
         LessEqual = 26,
         NotEquals = 27,
-        ServiceIsNotNull = 28,
-        eq = 29
+        ServiceIsNotNull = 28
     }
 
     public enum SortDirection
     {
         Ascending,
         Descending,
-        None,
-        // Names the other parts use that this enumeration lacked; their numbers are new.
-        ASC = 3,
-        DESC = 4,
-        Desc = 5
+        None
     }
 }

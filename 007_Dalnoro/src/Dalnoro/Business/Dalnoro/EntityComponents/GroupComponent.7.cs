@@ -153,7 +153,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         cycleShifts.Add(shift);
                         dayIndex++;
 
-                        if (entity.PTat == PTatEnumeration.Yes)
+                        if (entity.PTat == PTatEnumeration.YES)
                         {
                             if (calendarDay.StandardDayType != 0)
                             {

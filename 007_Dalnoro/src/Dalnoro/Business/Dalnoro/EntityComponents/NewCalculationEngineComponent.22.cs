@@ -358,7 +358,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                     cell.Style.NumberFormat.Format = "[hh]:mm";
                                                     cell.Value = TimeSpan.FromMinutes(hozour.OvertimeHoliday);
                                                     break;
-                                                case CardNumberEnumeration.OvertimeNight:
+                                                case CardNumberEnumeration.OverTimeNight:
                                                     cell.Style.NumberFormat.Format = "[hh]:mm";
                                                     cell.Value = TimeSpan.FromMinutes(hozour.OvertimeNight);
                                                     break;

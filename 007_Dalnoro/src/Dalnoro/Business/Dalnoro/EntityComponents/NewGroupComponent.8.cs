@@ -134,7 +134,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                     existingGrpShifts.Add(grpShift);
                     shiftNumber += 1;
-                    if (grpCycleProgram.PTat == PTatEnumeration.Yes)
+                    if (grpCycleProgram.PTat == PTatEnumeration.YES)
                     {
                         if (item.DayStatus != DayStatusCalenEnumeration.Normal)
                         {

@@ -610,10 +610,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 switch (condition.SortDirection)
                 {
-                    case SortDirection.ASC:
+                    case SortDirection.Ascending:
                         orderByStatement = string.Format(OrderByPagingDirectionStatement, conditionCardNumber);
                         break;
-                    case SortDirection.DESC:
+                    case SortDirection.Descending:
                         orderByStatement = string.Format(OrderByDescPagingDirectionStatement, conditionCardNumber);
                         break;
                 }
