@@ -12,6 +12,9 @@ namespace Dalnoro.SharedConcepts
         Hourly = Constants.EmpTypeHourlyContractCode,
         // Names the other parts use that this enumeration lacked; their numbers are new.
         Hour = 3,
-        PashtibanSayer = 4
+        PashtibanSayer = 4,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        HourlyManPower = 5,
+        MonthlyManPower = 6
     }
 }

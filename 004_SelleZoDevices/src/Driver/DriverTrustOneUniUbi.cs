@@ -697,7 +697,7 @@ namespace SelleZo.Devices.Driver
                 TemplateData = fingers,
                 Index = index,
                 UserId = userIdFromDevice,
-                VerificationMode = (uint) DalnoroDefinitions.ClockVerifyModeEnumeration.FP
+                VerificationMode = (uint) DalnoroDefinitions.ClockVerifyModeEnumeration.Fp
             });
 
         }
@@ -813,7 +813,7 @@ namespace SelleZo.Devices.Driver
 
             if (deviceVerifyModel == DeviceVerificationMode.Fingerprint)
             {
-                return DalnoroDefinitions.ClockVerifyModeEnumeration.FP;
+                return DalnoroDefinitions.ClockVerifyModeEnumeration.Fp;
             }
 
             // Unlisted device modes, like Remote, map to None.
@@ -830,7 +830,7 @@ namespace SelleZo.Devices.Driver
                     createdUser.passwordPermission = 2;
                     createdUser.fingerPermission = 2;
                     break;
-                case DalnoroDefinitions.ClockVerifyModeEnumeration.FP:
+                case DalnoroDefinitions.ClockVerifyModeEnumeration.Fp:
                     createdUser.fingerPermission = 2;
                     break;
                 case DalnoroDefinitions.ClockVerifyModeEnumeration.Password:

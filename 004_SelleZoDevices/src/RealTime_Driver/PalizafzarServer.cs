@@ -994,7 +994,7 @@ namespace SelleZo.Devices.RealTime_Driver
                     {
                         return ClockVerifyKey.Password;
                     }
-                case Dalnoro.SharedConcepts.DalnoroDefinitions.ClockVerifyModeEnumeration.FingerOrpasswordOrCardNumber:
+                case Dalnoro.SharedConcepts.DalnoroDefinitions.ClockVerifyModeEnumeration.FingerOrPasswordOrCardNumber:
                     {
                         return ClockVerifyKey.FingerOrCard;
                     }

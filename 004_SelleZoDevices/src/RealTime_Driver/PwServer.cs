@@ -537,7 +537,7 @@ namespace SelleZo.Devices.RealTime_Driver
             dataFromDevice.InOut = (DalnoroDefinitions.InOutType)_record.ioType;
             dataFromDevice.VerifyMode = DalnoroDefinitions.ClockVerifyModeEnumeration.PasswordOnly;
             dataFromDevice.Producer = DalnoroDefinitions.ProducerEnumeration.PW;
-            dataFromDevice.ConnectionType = DalnoroDefinitions.ConnectionTypeEnumeration.TcpIP;
+            dataFromDevice.ConnectionType = DalnoroDefinitions.ConnectionTypeEnumeration.TcpIp;
             dataFromDevice.DateTime = dateTime.PersianDate();
             dataFromDevice.Time = dateTime.PersianTime();
             dataFromDevice.DeviceDate = dateTime;

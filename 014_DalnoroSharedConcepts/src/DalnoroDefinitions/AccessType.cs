@@ -105,7 +105,12 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         SimpleWithTime = 15,
         [EnumMember]
-        TextFile = 16
+        TextFile = 16,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Branch = 17,
+        [EnumMember]
+        SQL = 18
     }
 
     /// <summary>
@@ -245,7 +250,28 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         UserInput = 41,
         [EnumMember]
-        WorkExtraTime = 42
+        WorkExtraTime = 42,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Amount = 43,
+        [EnumMember]
+        Code = 44,
+        [EnumMember]
+        DECIMAL1 = 45,
+        [EnumMember]
+        DECIMAL2 = 46,
+        [EnumMember]
+        DECIMAL3 = 47,
+        [EnumMember]
+        DECIMAL5 = 48,
+        [EnumMember]
+        Minute = 49,
+        [EnumMember]
+        STATE = 50,
+        [EnumMember]
+        STATEM = 51,
+        [EnumMember]
+        XVARCHAR = 52
     }
 
     /// <summary>
@@ -752,7 +778,10 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         Timer = 17,
         [EnumMember]
-        Undefined = 18
+        Undefined = 18,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Payment = 19
     }
 
     /// <summary>
@@ -1205,7 +1234,21 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         Suprema_IDENTIFY_FINGER = 58,
         Suprema_IDENTIFY_FINGER_PIN = 59,
         Suprema_IDENTIFY_FACE = 61,
-        Suprema_IDENTIFY_FACE_PIN = 62
+        Suprema_IDENTIFY_FACE_PIN = 62,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        BsCsFp = 63,
+        BsCsFpPin = 64,
+        BsCsFpPinOrPin = 65,
+        BsCsPin = 66,
+        BsCsRf = 67,
+        BsCsRfFpPin = 68,
+        BsCsRfOrFp = 69,
+        BsCsRfPin = 70,
+        BsCsRfPinOrRfFp = 71,
+        MsCardAndFace = 72,
+        MsCardOrFace = 73,
+        MsFace = 74,
+        MsFaceOrCard = 75
     }
 
 

@@ -95,6 +95,27 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         Sensitive = 34,
         [EnumMember]
-        Update = 35
+        Update = 35,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Créer = 36,
+        [EnumMember]
+        DeleteSingle = 37,
+        [EnumMember]
+        Editer = 38,
+        [EnumMember]
+        GetSingle = 39,
+        [EnumMember]
+        ListMorMam = 40,
+        [EnumMember]
+        ManualAttendanceDailyMorMam = 41,
+        [EnumMember]
+        MorMamRemove = 42,
+        [EnumMember]
+        Récupérer = 43,
+        [EnumMember]
+        Supprimer = 44,
+        [EnumMember]
+        UpdateSingle = 45
     }
 }

@@ -196,6 +196,15 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         WorkStatus = 92,
         [EnumMember]
-        WorkTimeMenu = 93
+        WorkTimeMenu = 93,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        BackgroundCalculationAttendance = 94,
+        [EnumMember]
+        BackgroundCalculationKasrNobat = 95,
+        [EnumMember]
+        Calculated = 96,
+        [EnumMember]
+        ResetCalculated = 97
     }
 }

@@ -1582,6 +1582,25 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions {
         [EnumMember]
         causeShiftIntersectionSuperior = 1628,
         [EnumMember]
-        causeShiftUnionSuperior = 1629
+        causeShiftUnionSuperior = 1629,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        CampBankCard = 1630,
+        [EnumMember]
+        Card = 1631,
+        [EnumMember]
+        Default = 1632,
+        [EnumMember]
+        EmployeeCars = 1633,
+        [EnumMember]
+        EmployeeDefinedStatusAtDataFile0 = 1634,
+        [EnumMember]
+        NoExistCardNo = 1635,
+        [EnumMember]
+        POS = 1636,
+        [EnumMember]
+        PSPBankCard = 1637,
+        [EnumMember]
+        SoftPOS = 1638
     }
 }

@@ -24,6 +24,11 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         Monthly = 6,
         [EnumMember]
-        Time = 7
+        Time = 7,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        CounterAmount = 8,
+        [EnumMember]
+        LoanAmount = 9
     }
 }

@@ -24,6 +24,11 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         Manager = 8,
         [EnumMember]
-        Super = 9
+        Super = 9,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Admin = 10,
+        [EnumMember]
+        Normal = 11
     }
 }

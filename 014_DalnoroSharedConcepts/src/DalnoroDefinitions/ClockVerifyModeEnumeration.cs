@@ -115,6 +115,71 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         Palm = 47,
         [EnumMember]
-        Password = 48
+        Password = 48,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        CTVME_InEvent = 49,
+        [EnumMember]
+        CTVME_OutEvent = 50,
+        [EnumMember]
+        CardId = 51,
+        [EnumMember]
+        CardNumber = 52,
+        [EnumMember]
+        CardPassword = 53,
+        [EnumMember]
+        FPCard = 54,
+        [EnumMember]
+        FPPassword = 55,
+        [EnumMember]
+        FaceAndCardNumber = 56,
+        [EnumMember]
+        FaceAndFinger = 57,
+        [EnumMember]
+        FaceCard = 58,
+        [EnumMember]
+        FaceFP = 59,
+        [EnumMember]
+        FaceFPPasswordCard = 60,
+        [EnumMember]
+        FaceOrCardNumber = 61,
+        [EnumMember]
+        FaceOrFinger = 62,
+        [EnumMember]
+        FaceOrPassword = 63,
+        [EnumMember]
+        FacePasswordCard = 64,
+        [EnumMember]
+        FingerprintAndPassword = 65,
+        [EnumMember]
+        FingerprintOrPassword = 66,
+        [EnumMember]
+        FingerprintOrRFID = 67,
+        [EnumMember]
+        ManualKey = 68,
+        [EnumMember]
+        MaskWearing = 69,
+        [EnumMember]
+        MultipleEntry = 70,
+        [EnumMember]
+        None = 71,
+        [EnumMember]
+        NotRegistered = 72,
+        [EnumMember]
+        PasswordAndCardNumber = 73,
+        [EnumMember]
+        PasswordCard = 74,
+        [EnumMember]
+        PasswordOnly = 75,
+        [EnumMember]
+        RFID = 76,
+        [EnumMember]
+        RFIDAndFingerprint = 77,
+        [EnumMember]
+        RFIDAndFingerprintAndPassword = 78,
+        [EnumMember]
+        RFIDAndFingerprintOrPassword = 79,
+        [EnumMember]
+        RFIDAndPassword = 80
     }
 }

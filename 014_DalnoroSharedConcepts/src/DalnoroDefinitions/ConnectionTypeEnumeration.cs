@@ -51,6 +51,8 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         Usb = 19,
         [EnumMember]
-        WAN = 20
+        WAN = 20,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+
     }
 }

@@ -90,6 +90,17 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         WorkDay = 534,
         [EnumMember]
-        Working = 535
+        Working = 535,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        FormalHoliday = 536,
+        [EnumMember]
+        HolyDay = 537,
+        [EnumMember]
+        OtherDayOff = 538,
+        [EnumMember]
+        PayingLeave = 539,
+        [EnumMember]
+        SpecialLeave = 540
     }
 }

@@ -104,6 +104,9 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         WorkShift = 541,
         [EnumMember]
-        Worked = 542
+        Worked = 542,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Hoghooghi = 543
     }
 }

@@ -55,6 +55,11 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         WithoutCardLogs = 16,
         [EnumMember]
-        WorkShiftLogs = 17
+        WorkShiftLogs = 17,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        AutoCharge = 18,
+        [EnumMember]
+        AutoChargeMerged = 19
     }
 }

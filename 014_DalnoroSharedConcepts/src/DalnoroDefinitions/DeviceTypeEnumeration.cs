@@ -9,6 +9,8 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         Restaurant = 1,
         // Names the other parts use that this enumeration lacked; their numbers are new.
         Attendance = 2,
-        Self = 3
+        Self = 3,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        Clock = 4
     }
 }

@@ -13,6 +13,13 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         Standard1 = 1,
         
         [EnumMember]
-        Standard2 = 2
+        Standard2 = 2,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        EosUcsharp = 3,
+        [EnumMember]
+        EosZk = 4,
+        [EnumMember]
+        NotDefined = 5
     }
 }

@@ -139,6 +139,13 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         UserAccount = 55,
         [EnumMember]
-        VerticalOver = 56
+        VerticalOver = 56,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        EmpType = 57,
+        [EnumMember]
+        MonthSpec = 58,
+        [EnumMember]
+        TotalForPersonnelWorkingHourAndMinute = 59
     }
 }

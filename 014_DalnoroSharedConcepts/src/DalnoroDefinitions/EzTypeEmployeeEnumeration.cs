@@ -25,6 +25,19 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         Manati = 3,
         [EnumMember]
-        Mazadi = 4
+        Mazadi = 4,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Compay = 5,
+        [EnumMember]
+        ForceEz = 6,
+        [EnumMember]
+        MixLimit = 7,
+        [EnumMember]
+        MonthCompay = 8,
+        [EnumMember]
+        NotSet = 9,
+        [EnumMember]
+        WorkShopEz = 10
     }
 }

@@ -23,6 +23,19 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         SpecialFloating = 3,
         // Names the other parts use that this enumeration lacked; their numbers are new.
         [EnumMember]
-        YesFloating = 4
+        YesFloating = 4,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Both = 5,
+        [EnumMember]
+        FixAndSemiFixedFloating = 6,
+        [EnumMember]
+        FixedTime = 7,
+        [EnumMember]
+        MentionTime = 8,
+        [EnumMember]
+        MovableFloating = 9,
+        [EnumMember]
+        NotSet = 10
     }
 }

@@ -51,6 +51,15 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         ShiftHours = 17,
         [EnumMember]
-        ShiftWork = 18
+        ShiftWork = 18,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Normal = 19,
+        [EnumMember]
+        Nothing = 20,
+        [EnumMember]
+        Productivity = 21,
+        [EnumMember]
+        switchGroundMorningAndNoon = 22
     }
 }

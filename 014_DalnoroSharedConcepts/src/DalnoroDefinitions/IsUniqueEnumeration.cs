@@ -32,6 +32,17 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         UniqMaster = 10,
         [EnumMember]
-        Unique_Approximate = 11
+        Unique_Approximate = 11,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        CrisisPost = 12,
+        [EnumMember]
+        Esteh = 13,
+        [EnumMember]
+        NotSet = 14,
+        [EnumMember]
+        Not_Esteh = 15,
+        [EnumMember]
+        Not_Unie_ = 16
     }
 }

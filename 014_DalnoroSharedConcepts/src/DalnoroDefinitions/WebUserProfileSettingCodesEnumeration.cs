@@ -113,6 +113,26 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         StartDateOfKardex = 39,
         UseExactSearchInAutoCompleteSearchBox = 40,
         User_Active_Cards_List = 41,
-        WideStyle = 42
+        WideStyle = 42,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        AldbEmployeesInShiftSameDates = 43,
+        AldbPresentEmployeesSameDates = 44,
+        Document_DateRange = 45,
+        Document_ReportLog = 46,
+        HRReportYearIsSolar = 47,
+        HourlyPermitsInIntervalReport_SelectedCardNos1InJsonFormat = 48,
+        LastAppAccountingCardNumbersInDailyMovementsTrubleshootingReportFormRefValue = 49,
+        LastAppAccountingCardNumbersInHourlyMormamNoReturnReportFormRefValue = 50,
+        LastAppAccountingCardNumbersInMonthlyMovementsTrubleshootingReportFormRefValue = 51,
+        MovedEmployeesInShiftsReport = 52,
+        PensionReport_DateRange = 53,
+        PensionReport_ReportLog = 54,
+        PersentAgentsOrDischargedEmployeesReport_SelectedCardNos1InJsonFormat = 55,
+        SelectableCardsReportEmbeddedReportFileFullName = 56,
+        TimeAndAttendanceReportYearIsSolar = 57,
+        TradodInIntervalReportEmbeddedReportFileFullName = 58,
+        TradodModifyReportFilterFormEmbeddedReportFileFullName = 59,
+        TrubleshootingMonthlyMovementsReportEmbeddedReportFileFullName = 60,
+        YearlyHolidaysDefinitionRefValue = 61
     }
 }

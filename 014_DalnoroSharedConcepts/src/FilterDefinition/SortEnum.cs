@@ -706,7 +706,10 @@ namespace Dalnoro.SharedConcepts.FilterDefinition
         [EnumMember]
         FileDate = 8,
         [EnumMember]
-        JobYearCode = 9
+        JobYearCode = 9,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        RowNumber = 10
     }
 
     [DataContract]
@@ -783,7 +786,10 @@ namespace Dalnoro.SharedConcepts.FilterDefinition
         [EnumMember]
         Title,
         [EnumMember]
-        Sequence
+        Sequence,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        GradeID = 3
     }
 
     [DataContract]

@@ -209,7 +209,24 @@ namespace Dalnoro.SharedConcepts.WorkflowDefinitions
         [EnumMember]
         WorkCircleAdmin = 30,
         [EnumMember]
-        clrkDayKhlafMoafDaily = 31
+        clrkDayKhlafMoafDaily = 31,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Alternate = 32,
+        [EnumMember]
+        Bayegani = 33,
+        [EnumMember]
+        CardAutomationSpecialKartabl = 34,
+        [EnumMember]
+        Legal = 35,
+        [EnumMember]
+        NoeKarmandIsArmaniOrMovaghat = 36,
+        [EnumMember]
+        Operator = 37,
+        [EnumMember]
+        Secretary = 38,
+        [EnumMember]
+        SystemAdmin = 39
     }
     #endregion
     #region Substitute
@@ -243,7 +260,10 @@ namespace Dalnoro.SharedConcepts.WorkflowDefinitions
         [EnumMember]
         ActionIdAsc = 2,
         [EnumMember]
-        FdescAsc = 3
+        FdescAsc = 3,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        None = 4
     }
     #endregion
     #region WorkflowCardType

@@ -10,6 +10,8 @@ namespace ZENMEFEN.WebSetup.Definitions
         General,
         // Names the other parts use that this enumeration lacked; their numbers are new.
         RecordNotFoundInDatabase = 3,
-        minSaatValue = 4
+        minSaatValue = 4,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        AnErrorOccurredWhileStorageDataPleaseTryAgainLater = 5
     }
 }

@@ -45,6 +45,8 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         OutOfRangeEnd = 20,
         OutOfRangeStart = 21,
         PastIntervalData = 22,
-        TimeUndefined = 23
+        TimeUndefined = 23,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        None = 24
     }
 }

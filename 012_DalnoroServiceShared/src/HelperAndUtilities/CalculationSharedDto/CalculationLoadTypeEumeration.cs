@@ -51,6 +51,9 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         ServiceBase = 35,
         SummaryStatus = 36,
         TrubleshootOneEmployee = 37,
-        ZeroInitialized = 38
+        ZeroInitialized = 38,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        CalView = 39,
+        Calculation = 40
     }
 }

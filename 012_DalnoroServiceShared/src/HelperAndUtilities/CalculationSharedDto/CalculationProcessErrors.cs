@@ -112,7 +112,11 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         SoftwareTypeNotDefined = 8528,
         UNKNOWN_ERROR = 8529,
         UnknownError = 8530,
-        UnknownException = 8531
+        UnknownException = 8531,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        CalculationEngineError = 8532,
+        DataFileProcessFaild = 8533,
+        ShiftExceedsInterval = 8534
     }
 
     /// <summary>

@@ -72,6 +72,8 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         SaveOnCompletePeriod = 39,
         SaveOnly = 40,
         SaveWithTransaction = 41,
-        StartSaveProcessBefore = 42
+        StartSaveProcessBefore = 42,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        KradexSaveProcess = 43
     }
 }

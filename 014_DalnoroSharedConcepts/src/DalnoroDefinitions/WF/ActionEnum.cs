@@ -457,6 +457,25 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         [EnumMember]
         VoucherUnVerified = 187,
         [EnumMember]
-        Warehouse = 188
+        Warehouse = 188,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        F = 189,
+        [EnumMember]
+        FittYear = 190,
+        [EnumMember]
+        J = 191,
+        [EnumMember]
+        Mamoriat = 192,
+        [EnumMember]
+        Massarf = 193,
+        [EnumMember]
+        Mazyat = 194,
+        [EnumMember]
+        Morrkhsy = 195,
+        [EnumMember]
+        Nakhiriat = 196,
+        [EnumMember]
+        TraderalGuarantee = 197
     }
 }

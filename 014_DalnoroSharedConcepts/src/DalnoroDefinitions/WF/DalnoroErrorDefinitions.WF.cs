@@ -66,6 +66,8 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         Revoked = 47,
         WaitForRevoke = 48,
         WaittingForFurther = 49,
-        WillBeCanceled = 50
+        WillBeCanceled = 50,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        NothingDetermined = 51
     }
 }

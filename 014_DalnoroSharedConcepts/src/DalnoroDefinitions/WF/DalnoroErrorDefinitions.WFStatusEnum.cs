@@ -24,7 +24,10 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         Done = 4,
         NotCheck = 5,
         Register = 6,
-        ShowInorder = 7
+        ShowInorder = 7,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        Normal = 8,
+        Wait = 9
     }
 
     /// <summary>
@@ -59,7 +62,10 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         Ingoing = 6,
         Nothing = 7,
         UnReaded = 8,
-        Waiting = 9
+        Waiting = 9,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        NoValue = 10,
+        Unspecified = 11
     }
 
 

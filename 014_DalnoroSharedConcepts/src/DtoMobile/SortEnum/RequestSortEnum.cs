@@ -31,6 +31,11 @@ namespace Dalnoro.SharedConcepts.DtoMobile.SortEnum
         EmpNo = 9,
         // Names the other parts use that this enumeration lacked; their numbers are new.
         [EnumMember]
-        Card_No = 10
+        Card_No = 10,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        RequestNO = 11,
+        [EnumMember]
+        RequestNumber = 12
     }
 }

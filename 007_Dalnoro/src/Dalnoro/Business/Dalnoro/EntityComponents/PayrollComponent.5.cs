@@ -79,7 +79,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 }
             }
             global::Dalnoro.Business.Dalnoro.Dto.PayrollFile payrollFile = new global::Dalnoro.Business.Dalnoro.Dto.PayrollFile();
-            payrollFile.PayFormat = DalnoroDefinitions.PayFormatEnumeration.TEXTFILE;
+            payrollFile.PayFormat = DalnoroDefinitions.PayFormatEnumeration.TextFile;
             // Path.GetFullPath resolves the combined path to an absolute path.
             payrollFile.FilePath = Path.GetFullPath(filePath);
             payrollFile.Name = fileName;

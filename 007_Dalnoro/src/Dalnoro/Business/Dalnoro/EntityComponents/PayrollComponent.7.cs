@@ -34,7 +34,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                 switch (fld.PayrollFieldType)
                 {
-                    case SharedConcepts.DalnoroDefinitions.PayrollFieldTypeEnumeration.INT:
+                    case SharedConcepts.DalnoroDefinitions.PayrollFieldTypeEnumeration.Int:
                         fieldDefine.Add(columnName + " int");
                         break;
                     case SharedConcepts.DalnoroDefinitions.PayrollFieldTypeEnumeration.DECIMAL1:
@@ -130,7 +130,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         {
                             switch (payStructure[i].PayrollFieldType)
                             {
-                                case SharedConcepts.DalnoroDefinitions.PayrollFieldTypeEnumeration.INT:
+                                case SharedConcepts.DalnoroDefinitions.PayrollFieldTypeEnumeration.Int:
                                     // INT values are padded through FormatPaddedCode before
                                     // binding, so the result must still convert to the int column
                                     // type.
