@@ -42,7 +42,7 @@ namespace Dalnoro.Service
         /// <returns></returns>
         [DoLogging(EnableLogging = true,
                    LogEverything = true,
-                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Récupérer,
+                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Retrieve,
                    EntityType = DalnoroDefinitions.EntityTypeEnumeration.محصول)]
         [ApplicationAndUserInformationRequired]
         [PersianTextRequired]
@@ -71,7 +71,7 @@ namespace Dalnoro.Service
         /// <returns></returns>
         [DoLogging(EnableLogging = true,
                    LogEverything = true,
-                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Récupérer,
+                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Retrieve,
                    EntityType = DalnoroDefinitions.EntityTypeEnumeration.محصول)]
         [ApplicationAndUserInformationRequired]
         [PersianTextRequired]
@@ -98,7 +98,7 @@ namespace Dalnoro.Service
         /// <returns></returns>
         [DoLogging(EnableLogging = true,
                     LogEverything = true,
-                    ActionType = DalnoroDefinitions.ActionTypeEnumeration.Récupérer,
+                    ActionType = DalnoroDefinitions.ActionTypeEnumeration.Retrieve,
                     EntityType = DalnoroDefinitions.EntityTypeEnumeration.محصول)]
         [ApplicationAndUserInformationRequired]
         [PersianTextRequired]
@@ -124,7 +124,7 @@ namespace Dalnoro.Service
         /// <returns></returns>
         [DoLogging(EnableLogging = true,
             LogEverything = true,
-            ActionType = DalnoroDefinitions.ActionTypeEnumeration.Récupérer,
+            ActionType = DalnoroDefinitions.ActionTypeEnumeration.Retrieve,
             EntityType = DalnoroDefinitions.EntityTypeEnumeration.محصول)]
         [ApplicationAndUserInformationRequired]
         [PersianTextRequired]
@@ -150,7 +150,7 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         [DoLogging(EnableLogging = true,
                     LogEverything = true,
-                    ActionType = DalnoroDefinitions.ActionTypeEnumeration.Récupérer,
+                    ActionType = DalnoroDefinitions.ActionTypeEnumeration.Retrieve,
                     EntityType = DalnoroDefinitions.EntityTypeEnumeration.دستگاه)]
         [ApplicationAndUserInformationRequired]
         public List<DtoDevice> DeviceGetList(ServicePredicateBuilder<DtoDevice> predicate)
@@ -177,7 +177,7 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         [DoLogging(EnableLogging = true,
             LogEverything = true,
-            ActionType = DalnoroDefinitions.ActionTypeEnumeration.Récupérer,
+            ActionType = DalnoroDefinitions.ActionTypeEnumeration.Retrieve,
             EntityType = DalnoroDefinitions.EntityTypeEnumeration.دستگاه)]
         [ApplicationAndUserInformationRequired]
         public int DeviceGetCount(ServicePredicateBuilder<DtoDevice> predicate)
@@ -202,7 +202,7 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         [DoLogging(EnableLogging = true,
                     LogEverything = true,
-                    ActionType = DalnoroDefinitions.ActionTypeEnumeration.Créer,
+                    ActionType = DalnoroDefinitions.ActionTypeEnumeration.Create,
                     EntityType = DalnoroDefinitions.EntityTypeEnumeration.دستگاه)]
         [ApplicationAndUserInformationRequired]
         public DtoDevice DeviceAdd(DtoDevice entity)
@@ -282,7 +282,7 @@ namespace Dalnoro.Service
         /// <returns></returns>
         [DoLogging(EnableLogging = true,
                    LogEverything = true,
-                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Récupérer,
+                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Retrieve,
                    EntityType = DalnoroDefinitions.EntityTypeEnumeration.دستگاه)]
         [ApplicationAndUserInformationRequired]
         public int DeviceGetNextId()
@@ -303,7 +303,7 @@ namespace Dalnoro.Service
         /// <returns></returns>
         [DoLogging(EnableLogging = true,
                    LogEverything = true,
-                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Récupérer,
+                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Retrieve,
                    EntityType = DalnoroDefinitions.EntityTypeEnumeration.دستگاه)]
         [ApplicationAndUserInformationRequired]
         public bool DeviceCheckIdExistent(int deviceNumber)
@@ -356,7 +356,7 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         [DoLogging(EnableLogging = true,
                     LogEverything = true,
-                    ActionType = DalnoroDefinitions.ActionTypeEnumeration.Récupérer,
+                    ActionType = DalnoroDefinitions.ActionTypeEnumeration.Retrieve,
                     EntityType = DalnoroDefinitions.EntityTypeEnumeration.دستگاه)]
         [ApplicationAndUserInformationRequired]
         public List<DtoDeviceSpecialCard> DeviceSpecialCardGetList(ServicePredicateBuilder<DtoDeviceSpecialCard> predicate)
@@ -384,7 +384,7 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         [DoLogging(EnableLogging = true,
                     LogEverything = true,
-                    ActionType = DalnoroDefinitions.ActionTypeEnumeration.Récupérer,
+                    ActionType = DalnoroDefinitions.ActionTypeEnumeration.Retrieve,
                     EntityType = DalnoroDefinitions.EntityTypeEnumeration.دستگاه)]
         [ApplicationAndUserInformationRequired]
         public int DeviceSpecialCardGetCount(ServicePredicateBuilder<DtoDeviceSpecialCard> predicate)
@@ -435,7 +435,7 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         [DoLogging(EnableLogging = true,
                    LogEverything = true,
-                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Récupérer,
+                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Retrieve,
                    EntityType = DalnoroDefinitions.EntityTypeEnumeration.درب)]
         [ApplicationAndUserInformationRequired]
         public List<DtoGate> GateGetList(ServicePredicateBuilder<DtoGate> predicate)
@@ -462,7 +462,7 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         [DoLogging(EnableLogging = true,
             LogEverything = true,
-            ActionType = DalnoroDefinitions.ActionTypeEnumeration.Récupérer,
+            ActionType = DalnoroDefinitions.ActionTypeEnumeration.Retrieve,
             EntityType = DalnoroDefinitions.EntityTypeEnumeration.درب)]
         [ApplicationAndUserInformationRequired]
         public int GateGetCount(ServicePredicateBuilder<DtoGate> predicate)
@@ -487,7 +487,7 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         [DoLogging(EnableLogging = true,
                    LogEverything = true,
-                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Créer,
+                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Create,
                    EntityType = DalnoroDefinitions.EntityTypeEnumeration.درب)]
         [ApplicationAndUserInformationRequired]
         public DtoGate GateAdd(DtoGate entity)
@@ -562,7 +562,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         [DoLogging(EnableLogging = true,
             LogEverything = true,
-            ActionType = DalnoroDefinitions.ActionTypeEnumeration.Récupérer,
+            ActionType = DalnoroDefinitions.ActionTypeEnumeration.Retrieve,
             EntityType = DalnoroDefinitions.EntityTypeEnumeration.درب)]
         public int GateGetNextId()
         {
@@ -582,7 +582,7 @@ namespace Dalnoro.Service
         /// <returns></returns>
         [DoLogging(EnableLogging = true,
                    LogEverything = true,
-                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Récupérer,
+                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Retrieve,
                    EntityType = DalnoroDefinitions.EntityTypeEnumeration.درب)]
         [ApplicationAndUserInformationRequired]
         public bool GateCheckIdExistent(int id)
@@ -649,7 +649,7 @@ namespace Dalnoro.Service
         /// <returns></returns>
         [DoLogging(EnableLogging = true,
                    LogEverything = true,
-                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Récupérer,
+                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Retrieve,
                    EntityType = DalnoroDefinitions.EntityTypeEnumeration.عملکرد_دستگاه)]
         [PersianTextRequired]
         [ApplicationAndUserInformationRequired]
@@ -696,7 +696,7 @@ namespace Dalnoro.Service
         /// <returns></returns>
         [DoLogging(EnableLogging = true,
                    LogEverything = true,
-                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Récupérer,
+                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Retrieve,
                    EntityType = DalnoroDefinitions.EntityTypeEnumeration.عملکرد_دستگاه)]
         [PersianTextRequired]
         [ApplicationAndUserInformationRequired]
@@ -857,7 +857,7 @@ namespace Dalnoro.Service
         /// <returns></returns>
         [DoLogging(EnableLogging = true,
                    LogEverything = true,
-                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Récupérer,
+                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Retrieve,
                    EntityType = DalnoroDefinitions.EntityTypeEnumeration.عملکرد_دستگاه)]
         [PersianTextRequired]
         [ApplicationAndUserInformationRequired]
@@ -880,7 +880,7 @@ namespace Dalnoro.Service
         /// <returns></returns>
         [DoLogging(EnableLogging = true,
                    LogEverything = true,
-                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Récupérer,
+                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Retrieve,
                    EntityType = DalnoroDefinitions.EntityTypeEnumeration.عملکرد_دستگاه)]
         [PersianTextRequired]
         [ApplicationAndUserInformationRequired]
@@ -901,7 +901,7 @@ namespace Dalnoro.Service
         /// <returns></returns>
         [DoLogging(EnableLogging = true,
                    LogEverything = true,
-                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Récupérer,
+                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Retrieve,
                    EntityType = DalnoroDefinitions.EntityTypeEnumeration.عملکرد_دستگاه)]
         [PersianTextRequired]
         [ApplicationAndUserInformationRequired]
@@ -923,7 +923,7 @@ namespace Dalnoro.Service
         /// <returns></returns>
         [DoLogging(EnableLogging = true,
                    LogEverything = true,
-                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Récupérer,
+                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Retrieve,
                    EntityType = DalnoroDefinitions.EntityTypeEnumeration.عملکرد_دستگاه)]
         [PersianTextRequired]
         [ApplicationAndUserInformationRequired]
@@ -994,7 +994,7 @@ namespace Dalnoro.Service
         /// <returns></returns>
         [DoLogging(EnableLogging = true,
                    LogEverything = true,
-                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Récupérer,
+                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Retrieve,
                    EntityType = DalnoroDefinitions.EntityTypeEnumeration.عملکرد_دستگاه)]
         [PersianTextRequired]
         [ApplicationAndUserInformationRequired]
@@ -1020,7 +1020,7 @@ namespace Dalnoro.Service
         /// <returns></returns>
         [DoLogging(EnableLogging = true,
                    LogEverything = true,
-                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Récupérer,
+                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Retrieve,
                    EntityType = DalnoroDefinitions.EntityTypeEnumeration.عملکرد_دستگاه)]
         [PersianTextRequired]
         [ApplicationAndUserInformationRequired]
@@ -1092,7 +1092,7 @@ namespace Dalnoro.Service
         /// <returns></returns>
         [DoLogging(EnableLogging = true,
                    LogEverything = true,
-                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Récupérer,
+                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Retrieve,
                    EntityType = DalnoroDefinitions.EntityTypeEnumeration.عملکرد_دستگاه)]
         [PersianTextRequired]
         [ApplicationAndUserInformationRequired]
@@ -1114,7 +1114,7 @@ namespace Dalnoro.Service
         /// <returns></returns>
         [DoLogging(EnableLogging = true,
                    LogEverything = true,
-                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Récupérer,
+                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Retrieve,
                    EntityType = DalnoroDefinitions.EntityTypeEnumeration.عملکرد_دستگاه)]
         [PersianTextRequired]
         [ApplicationAndUserInformationRequired]
@@ -1137,7 +1137,7 @@ namespace Dalnoro.Service
         /// <returns></returns>
         [DoLogging(EnableLogging = true,
                    LogEverything = true,
-                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Récupérer,
+                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Retrieve,
                    EntityType = DalnoroDefinitions.EntityTypeEnumeration.عملکرد_دستگاه)]
         [PersianTextRequired]
         [ApplicationAndUserInformationRequired]
@@ -1166,7 +1166,7 @@ namespace Dalnoro.Service
         [DoLogging(EnableLogging = true,
                    LogEverything = true,
                    ActionType = DalnoroDefinitions.ActionTypeEnumeration.Editer,
-                   EntityType = DalnoroDefinitions.EntityTypeEnumeration.کارمند)]
+                   EntityType = DalnoroDefinitions.EntityTypeEnumeration.Employee)]
         [PersianTextRequired]
         [ApplicationAndUserInformationRequired]
         public int EmployeeSaveDeviceCardId(List<DtoEmployeeSummaryInformation> summaryInformation)
@@ -1251,7 +1251,7 @@ namespace Dalnoro.Service
         /// <returns></returns>
         [DoLogging(EnableLogging = true,
                     LogEverything = true,
-                    ActionType = DalnoroDefinitions.ActionTypeEnumeration.Récupérer,
+                    ActionType = DalnoroDefinitions.ActionTypeEnumeration.Retrieve,
                     EntityType = DalnoroDefinitions.EntityTypeEnumeration.قالب_اثر_انگشت)]
         [PersianTextRequired]
         [ApplicationAndUserInformationRequired]
@@ -1277,7 +1277,7 @@ namespace Dalnoro.Service
         /// <returns></returns>
         [DoLogging(EnableLogging = true,
                    LogEverything = true,
-                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Récupérer,
+                   ActionType = DalnoroDefinitions.ActionTypeEnumeration.Retrieve,
                    EntityType = DalnoroDefinitions.EntityTypeEnumeration.قالب_اثر_انگشت)]
         [PersianTextRequired]
         [ApplicationAndUserInformationRequired]
@@ -1302,7 +1302,7 @@ namespace Dalnoro.Service
         /// <returns></returns>
         [DoLogging(EnableLogging = true,
                     LogEverything = true,
-                    ActionType = DalnoroDefinitions.ActionTypeEnumeration.Récupérer,
+                    ActionType = DalnoroDefinitions.ActionTypeEnumeration.Retrieve,
                     EntityType = DalnoroDefinitions.EntityTypeEnumeration.قالب_اثر_انگشت)]
         [PersianTextRequired]
         [ApplicationAndUserInformationRequired]
@@ -1400,8 +1400,8 @@ namespace Dalnoro.Service
         /// <returns></returns>
         [DoLogging(EnableLogging = true,
                     LogEverything = true,
-                    ActionType = DalnoroDefinitions.ActionTypeEnumeration.Récupérer,
-                    EntityType = DalnoroDefinitions.EntityTypeEnumeration.کارمند)]
+                    ActionType = DalnoroDefinitions.ActionTypeEnumeration.Retrieve,
+                    EntityType = DalnoroDefinitions.EntityTypeEnumeration.Employee)]
         [PersianTextRequired]
         [ApplicationAndUserInformationRequired]
         public List<DtoEmployeeSummaryInformation> EmployeeGetListForDevice(int deviceNumber, ServicePredicateBuilder<DtoEmployee> predicate)

@@ -110,7 +110,10 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         Branch = 17,
         [EnumMember]
-        SQL = 18
+        SQL = 18,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        درمانی = 19
     }
 
     /// <summary>

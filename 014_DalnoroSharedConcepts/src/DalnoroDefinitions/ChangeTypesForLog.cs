@@ -129,6 +129,15 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         UpdateUagWeekTime = 58,
         [EnumMember]
-        UpdateUserAccessGroup = 59
+        UpdateUserAccessGroup = 59,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        ایجاد = 60,
+        [EnumMember]
+        حذف = 61,
+        [EnumMember]
+        خواندن_نامه_الکترونیک = 62,
+        [EnumMember]
+        ویرایش = 63
     }
 }

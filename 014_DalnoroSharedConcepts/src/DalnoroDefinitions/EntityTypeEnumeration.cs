@@ -146,6 +146,17 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         MonthSpec = 58,
         [EnumMember]
-        TotalForPersonnelWorkingHourAndMinute = 59
+        TotalForPersonnelWorkingHourAndMinute = 59,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        درب = 60,
+        [EnumMember]
+        دستگاه = 61,
+        [EnumMember]
+        عملکرد_دستگاه = 62,
+        [EnumMember]
+        قالب_اثر_انگشت = 63,
+        [EnumMember]
+        محصول = 64
     }
 }

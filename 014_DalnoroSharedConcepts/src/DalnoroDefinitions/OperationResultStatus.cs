@@ -6825,6 +6825,26 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         mazadTimeRzIsNotValid = 301729,
         [EnumMember]
         userAndApp_must_be_same = 301730,
+        [EnumMember]
+        بدون_نتیجه = 301731,
+        [EnumMember]
+        خطا_سیستم_کارمند_فرستنده_وجود_ندارد = 301732,
+        [EnumMember]
+        خطا_سیستم_کارمند_گیرنده_وجود_ندارد = 301733,
+        [EnumMember]
+        خطا_عدم_وجود_اطلاعات = 301734,
+        [EnumMember]
+        خطا_عدم_وجود_اطلاعات_موجود_برای_شناسه_زیر = 301735,
+        [EnumMember]
+        خطا_عدم_وجود_شرط_جستجو = 301736,
+        [EnumMember]
+        خطا_عدم_وجود_فرستنده = 301737,
+        [EnumMember]
+        خطا_عدم_وجود_گیرنده = 301738,
+        [EnumMember]
+        خطا_فیلد_زیر_نامعتبر_می_باشد = 301739,
+        [EnumMember]
+        خطا_نرم_افزار_نامعتبر_است = 301740,
 
         #endregion
     }

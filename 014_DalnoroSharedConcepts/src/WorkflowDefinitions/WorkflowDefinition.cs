@@ -226,7 +226,14 @@ namespace Dalnoro.SharedConcepts.WorkflowDefinitions
         [EnumMember]
         Secretary = 38,
         [EnumMember]
-        SystemAdmin = 39
+        SystemAdmin = 39,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        تاییدیWF_موازی_بخش_دسترسی_داشته = 40,
+        [EnumMember]
+        تاییدیWF_موازی_دسترسی_داشته = 41,
+        [EnumMember]
+        قائم_مقام = 42
     }
     #endregion
     #region Substitute

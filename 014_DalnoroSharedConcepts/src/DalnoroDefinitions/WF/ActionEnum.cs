@@ -476,6 +476,11 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         [EnumMember]
         Nakhiriat = 196,
         [EnumMember]
-        TraderalGuarantee = 197
+        TraderalGuarantee = 197,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        تائیدورود = 198,
+        [EnumMember]
+        ثبتخروج = 199
     }
 }
