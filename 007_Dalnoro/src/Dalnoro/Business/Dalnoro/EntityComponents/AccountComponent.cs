@@ -32,15 +32,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     {
         private bool hasPendingValidation;
 
-        #region Constructors
-
-        public AccountComponent(global::Dalnoro.Data.DalnoroEntities database, global::ServiceShared.SharedParameters sharedParameter) :
-            base(database, sharedParameter)
-        {
-        }
-
-        #endregion Constructors
-
         #region UserAccessGroupSection
 
         #region Methods

@@ -30,11 +30,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         private bool disposed;
 
-        public EmployeeComponent(DalnoroEntities database, SharedParameters sharedParameter)
-            : base(database, sharedParameter)
-        {
-        }
-
         /// <summary>
         /// افزودن کارمند
         /// </summary>

@@ -14,11 +14,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
    public partial class GroupComponent : BaseComponent
    {
-      public GroupComponent(DalnoroEntities database, global::ServiceShared.SharedParameters sharedParameter)
-         : base(database, sharedParameter)
-      {
-      }
-
       #region Public Methods
 
       /// <summary>
