@@ -75,7 +75,7 @@ namespace Dalnoro.Service
             // Only wraps the given values: a null filter, null sort list or null page is stored as
             // it stands.
             return new PagingData<TFilter, TSortEnum>
-                       {CurrentPage = currentPage, Filter = filter, SortItems = sorts};
+                       {PageInfo = currentPage, Filter = filter, SortItems = sorts};
         }
     }
 }
