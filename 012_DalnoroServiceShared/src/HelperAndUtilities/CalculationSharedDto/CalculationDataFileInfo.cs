@@ -14,7 +14,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
     /// match, so punches on the same day and time count as duplicates whatever their device, status
     /// or duration.
     /// </summary>
-    public class CalculationDataFileInfo
+    public partial class CalculationDataFileInfo
     {
         short _time;
         short _duration;

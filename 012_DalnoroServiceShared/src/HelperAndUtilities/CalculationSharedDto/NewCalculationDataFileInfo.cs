@@ -14,7 +14,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
     /// One clock entry for a staff member. Identity is the pair of Date and Time only, so two
     /// entries at the same moment compare equal even if device, status or duration differ.
     /// </summary>
-    public class NewCalculationDataFileInfo
+    public partial class NewCalculationDataFileInfo
     {
         public NewCalculationDataFileInfo()
         {

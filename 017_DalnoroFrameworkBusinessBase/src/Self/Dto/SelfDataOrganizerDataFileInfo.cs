@@ -6,7 +6,7 @@ namespace Dalnoro.Framework.BusinessBase.Self.Dto
     /// Clock entry record. Two entries are equal when Date and TimeP match; Emp_No, Time, Status,
     /// Duration and PrevDay take no part in equality or hashing.
     /// </summary>
-    public class SelfDataOrganizerDataFileInfo
+    public partial class SelfDataOrganizerDataFileInfo
     {
         public int Emp_No { get; set; }
 
