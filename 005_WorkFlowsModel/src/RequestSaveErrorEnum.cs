@@ -16,5 +16,7 @@ namespace WorkFlows.Model
         ExpireDate = -8, 
         NotPermisionForNextTime= -9,
         Duplicate= -10,
+        // The number is new: nothing in these parts returns it yet.
+        DayIsBlocked = -11,
     }
 }

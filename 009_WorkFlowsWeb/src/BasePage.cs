@@ -10,6 +10,7 @@ using System.IO;
 using WorkFlows.Model;
 using System.Configuration;
 using WorkFlows.SqlDal;
+using RestaurantWeb.Library;
 using System.Web.UI.HtmlControls;
 namespace WorkFlows.Web
 {

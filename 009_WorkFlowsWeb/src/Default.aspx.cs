@@ -11,7 +11,6 @@ using System.Web.UI.WebControls;
 using WorkFlows.Model;
 using WorkFlows.Tools;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.DalnoroExceptions;
 using System.IO.Compression;
 using System.Data.SqlClient;
 using System.Linq;

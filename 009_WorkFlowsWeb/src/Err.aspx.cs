@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Web;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.DalnoroExceptions;
 using System.Globalization;
 
 namespace WorkFlows.Web

@@ -388,7 +388,7 @@ namespace WorkFlows.Web
                     break;
 
                 case "dailyrequest":
-                    if (GetWCTByAction(ActionEnum.DailyRequest).IsPermission == false)
+                    if (GetWCTByAction(ActionEnum.DailyLeave).IsPermission == false)
                     {
                         basePage.Response.Redirect("~/NotAccess.aspx");
                     }
@@ -480,7 +480,7 @@ namespace WorkFlows.Web
                     }
                 case "inouttypecorrectionrequest":
                     {
-                        if (UserData.EmpNo <= 0 || GetWCTByAction(ActionEnum.InOutTypeCorrectionRequest).IsPermission == false)
+                        if (UserData.EmpNo <= 0 || GetWCTByAction(ActionEnum.InOutTypeCorrection).IsPermission == false)
                         {
                             basePage.Response.Redirect("~/NotAccess.aspx");
                         }

@@ -1,5 +1,4 @@
 using System;
-using WorkFlows.Tools.Base;
 
 namespace WorkFlows.Web.Admin
 {

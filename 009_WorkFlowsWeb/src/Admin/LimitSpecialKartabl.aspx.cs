@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using WorkFlows.SqlDal;
 using WorkFlows.Model;
-using WorkFlows.Model.SqlHelper;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 
 namespace WorkFlows.Web.Admin

@@ -1,6 +1,5 @@
 using AjaxControlToolkit;
 using Dalnoro.Common;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.DB;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.SharedConcepts.WorkflowDto;

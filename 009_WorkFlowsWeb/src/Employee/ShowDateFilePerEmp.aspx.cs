@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Globalization;
 using System.Web;
 using System.Web.UI.WebControls;
-using Mc;
 using WorkFlows.SqlDal;
 using WorkFlows.Tools;
 

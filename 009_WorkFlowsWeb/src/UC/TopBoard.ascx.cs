@@ -1,6 +1,5 @@
 using System;
 using System.Web.UI;
-using Dalnoro.SharedConcepts.Dto.Authentication;
 using WorkFlows.Tools;
 
 namespace WorkFlows.Web.UC

@@ -9,7 +9,6 @@ using System.Web.UI.WebControls;
 using WorkFlows.Model.Helpers;
 using WorkFlows.SqlDal;
 using WorkFlows.Tools;
-using WorkFlows.Web.Global;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;

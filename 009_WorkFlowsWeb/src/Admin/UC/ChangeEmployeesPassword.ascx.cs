@@ -3,7 +3,6 @@ namespace WorkFlows.Web.Admin.UC
     using System;
     using System.Data;
     using System.Diagnostics.CodeAnalysis;
-    using WorkFlows.BusinessObjects;
     using WorkFlows.SqlDal;
     using WorkFlows.Tools;
     using WorkFlows.Web.UC;

@@ -7,7 +7,6 @@ namespace WorkFlows.Web.Admin.UC
     using System.Web;
     using System.Web.Security;
     using System.Web.UI.HtmlControls;
-    using WorkFlows.BusinessObjects;
     using WorkFlows.SqlDal;
     using WorkFlows.Tools;
     using WorkFlows.Tools.Component;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
-using WF_Web.UC;
 using WorkFlows.Tools;
 using WorkFlows.SqlDal;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;

@@ -6,7 +6,6 @@ using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.SharedConcepts.WorkflowDefinitions;
 using WorkFlows.Model;
 using WorkFlows.Model.Enum;
-using WorkFlows.Model.WorkFlowRule;
 using WorkFlows.SqlDal;
 using WorkFlows.Tools;
 using ExtensionMethods = Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities.ExtensionMethods;

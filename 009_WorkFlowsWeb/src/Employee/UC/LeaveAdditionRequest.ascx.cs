@@ -1,9 +1,7 @@
 using System;
 using WorkFlows.Model;
-using WorkFlows.BLL;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using WorkFlows.Model.WorkFlowService;
 using System.ServiceModel;
 using WorkFlows.Tools;
 using WorkFlows.SqlDal;

@@ -9,7 +9,6 @@ using WorkFlows.Model;
 using WorkFlows.Model.Helpers;
 using WorkFlows.SqlDal;
 using WorkFlows.Tools;
-using WorkFlows.Web.Controller;
 using Dalnoro.SharedConcepts;
 
 namespace WorkFlows.Web.Employee.UC

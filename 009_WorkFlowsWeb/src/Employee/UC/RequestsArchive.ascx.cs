@@ -12,7 +12,6 @@ using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using MD.PersianDateTime;
 using WorkFlows.Model;
 using WorkFlows.Model.Helpers;
-using WorkFlows.Model.WorkFlow;
 using WorkFlows.SqlDal;
 using WorkFlows.Tools;
 

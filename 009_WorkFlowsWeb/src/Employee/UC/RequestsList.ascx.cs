@@ -14,7 +14,6 @@ using WorkFlows.Model;
 using System.Linq;
 using Dalnoro.Common;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
-using Dalnoro.SharedConcepts.DalnoroEnumeration.WF;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 

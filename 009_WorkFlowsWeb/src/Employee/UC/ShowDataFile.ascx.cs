@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Web.UI.WebControls;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using WorkFlows.Model.Enum;
-using WorkFlows.Model.WorkFlowRule;
 using WorkFlows.SqlDal;
 using WorkFlows.Tools;
 using WorkFlows.Tools.Component;

@@ -6,8 +6,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using WorkFlows.Model;
-using WorkFlows.Model.Extension;
-using WorkFlows.Model.WorkFlowRule;
 using WorkFlows.SqlDal;
 using WorkFlows.Tools;
 

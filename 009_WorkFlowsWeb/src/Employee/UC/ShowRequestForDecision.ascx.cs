@@ -7,7 +7,6 @@ using System.Web.UI.HtmlControls;
 
 using WorkFlows.Model;
 using WorkFlows.Model.Helpers;
-using WorkFlows.Model.Modules.KartablModel;
 using WorkFlows.SqlDal;
 using WorkFlows.Tools;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;

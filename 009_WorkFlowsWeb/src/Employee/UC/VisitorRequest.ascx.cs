@@ -3,12 +3,10 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using System;
 using System.Globalization;
-using WorkFlows.BLL;
 using System.Web.UI;
 using WorkFlows.Model;
 using WorkFlows.SqlDal;
 using WorkFlows.Tools;
-using WorkFlows.Tools.Model;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 

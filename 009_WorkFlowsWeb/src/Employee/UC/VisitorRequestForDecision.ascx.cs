@@ -3,7 +3,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using Dalnoro.SharedConcepts;
 using WorkFlows.Model;
-using WorkFlows.Model.Request;
 using WorkFlows.SqlDal;
 using WorkFlows.Tools;
 using WorkFlows.Tools.Component;

@@ -4,7 +4,6 @@ using System.Data;
 using WorkFlows.SqlDal;
 using WorkFlows.Tools;
 using WorkFlows.Model.Helpers;
-using WorkFlows.SqlDal.DataSet;
 using Dalnoro.Common;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 

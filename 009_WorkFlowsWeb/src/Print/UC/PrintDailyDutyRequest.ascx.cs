@@ -7,14 +7,10 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using Dalnoro.Common;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using DalnoroWorkFlowModel.Context;
 using Dalnoro.SharedConcepts.Dto;
 using WorkFlows.Model;
 using WorkFlows.Model.Helpers;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.SysSetting;
-using WorkFlows.Model.Context;
-using WorkFlows.Model.Models;
 using WorkFlows.Tools;
 
 namespace WorkFlows.Web.Print.UC

@@ -1,7 +1,6 @@
 using System;
 using WorkFlows.Model;
 using WorkFlows.Tools;
-using WorkFlows.WcfSevices;
 using WorkFlows.Web.UC;
 
 namespace WorkFlows.Web.Print.UC

@@ -10,14 +10,10 @@ using Dalnoro.Common;
 using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using DalnoroWorkFlowModel.Context;
 using Dalnoro.SharedConcepts.Dto;
 using WorkFlows.Model;
 using WorkFlows.Model.Helpers;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.SysSetting;
-using WorkFlows.Model.Context;
-using WorkFlows.Model.Models;
 using WorkFlows.Tools;
 
 

@@ -214,6 +214,8 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         [EnumMember]
         WorkAtHome = 66,
         [EnumMember]
-        DailyOutTime = 67
+        DailyOutTime = 67,
+        [EnumMember]
+        InOutTypeCorrection = 68
     }
 }
