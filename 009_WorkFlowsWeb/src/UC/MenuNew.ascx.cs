@@ -363,7 +363,7 @@ namespace WorkFlows.Web.UC
                             case ActionEnum.InOutCorrection:
                                 Menu_InOutCorrectionRequest.Visible = true;
                                 break;
-                            case ActionEnum.Correct_InOutType:
+                            case ActionEnum.InOutTypeCorrection:
                                 Menu_InOutTypeCorrectionRequest.Visible = true;
                                 break;
                             case ActionEnum.OverTime:
@@ -416,7 +416,7 @@ namespace WorkFlows.Web.UC
                             case ActionEnum.InOutCorrection:
                                 Menu_InOutCorrectionRequest.Visible = true;
                                 break;
-                            case ActionEnum.Correct_InOutType:
+                            case ActionEnum.InOutTypeCorrection:
                                 Menu_InOutTypeCorrectionRequest.Visible = true;
                                 break;
                             case ActionEnum.OverTime:

@@ -140,8 +140,8 @@ namespace WorkFlows.Web.WFReports
         /// reaching the page.
         /// </summary>
         public StiReport GetTurnoverManager(DateTime startDate, DateTime endDate, string managerNo, int operationID,
-            bool isShowRev, string reportTitle, string reportSubTitle, bool pageBreakAfterPerInfo = true, ReportsGroupByItemEnum reportsGroupByItem = ReportsGroupByItemEnum.NotGroup,
-            ReportsOrderByItemEnum reportsOrderByItem = ReportsOrderByItemEnum.EmpIdentifier, bool ascending = true)
+            bool isShowRev, string reportTitle, string reportSubTitle, bool pageBreakAfterPerInfo = true, ReportsGroupByItemEnum reportsGroupByItem = ReportsGroupByItemEnum.None,
+            ReportsOrderByItemEnum reportsOrderByItem = ReportsOrderByItemEnum.Employee, bool ascending = true)
         {
             try
             {

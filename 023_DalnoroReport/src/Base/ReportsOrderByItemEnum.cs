@@ -19,5 +19,7 @@ public enum ReportsOrderByItemEnum
     NationalId = 10,
     LastTradod = 11,
     FamilyName = 12,
-    PersNo = 13
+    PersNo = 13,
+    // The number is new: no sort (the report keeps its rows' own order).
+    None = 14
 }

@@ -87,7 +87,7 @@ namespace WorkFlows.Web.Employee.UC
 
         #region Properties
 
-        public DalnoroDefinitions.WF.ActionEnum ActionType { get; set; }
+        public Dalnoro.SharedConcepts.DalnoroDefinitions.WF.ActionEnum ActionType { get; set; }
 
         public string CaptionRequest { set { LblReqCaption.Text = value; } get { return LblReqCaption.Text; } }
 

@@ -64,7 +64,7 @@ namespace Dalnoro.Common
     }
 
     /// <summary>Small conversions used across the parts.</summary>
-    public static class CommonExtensions
+    public static partial class CommonExtensions
     {
         public static bool TryParse(this string value, out int result)
         {
