@@ -16,7 +16,7 @@ namespace WorkFlows.Model
         ExpireDate = -8, 
         NotPermisionForNextTime= -9,
         Duplicate= -10,
-        // The number is new: nothing in these parts returns it yet.
-        DayIsBlocked = -11,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        DayIsBlocked = 1
     }
 }

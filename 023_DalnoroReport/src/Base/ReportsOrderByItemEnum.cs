@@ -20,6 +20,17 @@ public enum ReportsOrderByItemEnum
     LastTradod = 11,
     FamilyName = 12,
     PersNo = 13,
-    // The number is new: no sort (the report keeps its rows' own order).
-    None = 14
+    // Names the other parts use that this enumeration lacked; their numbers are new.
+    EmpIdentifier = 14,
+    EmpNo = 15,
+    EmployeeNo = 16,
+    EmployeeNoOrPersonnelCode = 17,
+    EmployeeNumber = 18,
+    FamilyAndName = 19,
+    FullName = 20,
+    NationCode = 21,
+    NationalCode = 22,
+    None = 23,
+    OrderByEmployee = 24,
+    OrganizationPostCodeNo = 25
 }
