@@ -17,6 +17,6 @@ namespace WorkFlows.Model
         NotPermisionForNextTime= -9,
         Duplicate= -10,
         // Names the other parts use that this enumeration lacked; their numbers are new.
-        DayIsBlocked = 1
+        DayIsBlocked = -11
     }
 }
