@@ -98,11 +98,11 @@ namespace Dalnoro.Report
                     int totalCount = 0;
                     foreach (DtoWorkflowCardType item in dtoCards)
                     {
-                        // The lookup matches on the card type's Id, but the column name uses
-                        // CardTypeCode. A card type with no counted requests for this employee
+                        // The lookup matches the count's WF_CardType to the card type's
+                        // CardTypeCode, which also names the column. A card type with no counted requests for this employee
                         // gets 0 instead of DBNull, so the TotalCount sum and the printed cells
                         // are never empty.
-                        DtoRequestCountByWorkflowCardType cardCountRow = requestCount.FirstOrDefault(x => x.Emp_No == employee.Emp_No && x.WorkflowCardId == item.Id);
+                        DtoRequestCountByWorkflowCardType cardCountRow = requestCount.FirstOrDefault(x => x.Emp_No == employee.Emp_No && x.WF_CardType == item.CardTypeCode);
 
                         totalCount += cardCountRow?.Count ?? 0;
                         newRow[$"CardTypeCode{item.CardTypeCode}"] = cardCountRow?.Count ?? 0;
@@ -134,7 +134,7 @@ namespace Dalnoro.Report
             {
                 string[] sortCondition = new[] { "" };
 
-                var sort = GetSortCondition<DtoEmployee>(reportsGroupByItem, reportsOrderByItem, ascending, ref sortCondition);
+                var sort = GetSortCondition(reportsGroupByItem, reportsOrderByItem, ascending, ref sortCondition);
                 var reportData = new System.Data.DataTable("DtoRequets");
 
                 var secIdColumn = reportData.Columns.Add("Sec_No", typeof(int));
@@ -334,7 +334,7 @@ namespace Dalnoro.Report
             {
                 string[] sortCondition = new[] { "" };
 
-                var sort = GetSortCondition<DtoEmployee>(reportsGroupByItem, reportsOrderByItem, ascending, ref sortCondition);
+                var sort = GetSortCondition(reportsGroupByItem, reportsOrderByItem, ascending, ref sortCondition);
 
                 var reportData = new DataTable("DtoRequets");
 
