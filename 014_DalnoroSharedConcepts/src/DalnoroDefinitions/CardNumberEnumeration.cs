@@ -1590,8 +1590,10 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions {
         Card = 1631,
         [EnumMember]
         Default = 1632,
+        // 016's NewDataFile compares statuses with it as a byte: the lowest free code, so every status
+        // but Normal (0) counts as processed there.
         [EnumMember]
-        EmployeeCars = 1633,
+        EmployeeCars = 1,
         [EnumMember]
         EmployeeDefinedStatusAtDataFile0 = 1634,
         [EnumMember]

@@ -1,6 +1,7 @@
 using System.Runtime.Serialization;
 using Dalnoro.SharedConcepts;
 using MD.PersianDateTime;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace SelleZo.Data.Classes
