@@ -220,10 +220,10 @@ namespace Dalnoro.Business.Self.Dto
         public CalculationDayPositionInfo GetRealNextDay(CalculationDayPositionInfo currentPosition)
         {
             var position = new CalculationDayPositionInfo();
-            var currentIndex = currentPosition.CalculationDayIndex;
+            var currentIndex = currentPosition.DayIndex;
             var nextIndex = currentIndex + 1;
 
-            var nextDayPlace = currentPosition.PositionEnumeration;
+            var nextDayPlace = currentPosition.DayPlaceEnumeration;
             switch (nextDayPlace)
             {
                 case CalculationDayPlaceEnumeration.BeforeInterval:
@@ -234,13 +234,13 @@ namespace Dalnoro.Business.Self.Dto
                         // that the in-range array has any days.
                         if (nextIndex < _dataBeforeInterval.Length)
                         {
-                            position.PositionEnumeration = CalculationDayPlaceEnumeration.BeforeInterval;
-                            position.CalculationDayIndex = nextIndex;
+                            position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.BeforeInterval;
+                            position.DayIndex = nextIndex;
                         }
                         else
                         {
-                            position.PositionEnumeration = CalculationDayPlaceEnumeration.InInterval;
-                            position.CalculationDayIndex = 0;
+                            position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InInterval;
+                            position.DayIndex = 0;
                         }
                     }
                     break;
@@ -249,17 +249,17 @@ namespace Dalnoro.Business.Self.Dto
                     {
                         if (nextIndex < _dataInInterval.Length)
                         {
-                            position.PositionEnumeration = CalculationDayPlaceEnumeration.InInterval;
-                            position.CalculationDayIndex = nextIndex;
+                            position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InInterval;
+                            position.DayIndex = nextIndex;
                         }
                         else if (_dataAfterInterval.Any())
                         {
-                            position.PositionEnumeration = CalculationDayPlaceEnumeration.AfterInterval;
-                            position.CalculationDayIndex = 0;
+                            position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.AfterInterval;
+                            position.DayIndex = 0;
                         }
                         else
                         {
-                            position.PositionEnumeration = CalculationDayPlaceEnumeration.Nothing;
+                            position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.Nothing;
                         }
                     }
                     break;
@@ -268,12 +268,12 @@ namespace Dalnoro.Business.Self.Dto
                     {
                         if (nextIndex < _dataAfterInterval.Length)
                         {
-                            position.PositionEnumeration = CalculationDayPlaceEnumeration.AfterInterval;
-                            position.CalculationDayIndex = nextIndex;
+                            position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.AfterInterval;
+                            position.DayIndex = nextIndex;
                         }
                         else
                         {
-                            position.PositionEnumeration = CalculationDayPlaceEnumeration.Nothing;
+                            position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.Nothing;
                         }
                     }
                     break;
@@ -289,10 +289,10 @@ namespace Dalnoro.Business.Self.Dto
         public CalculationDayPositionInfo GetRealPreviousDay(CalculationDayPositionInfo currentPosition)
         {
             var position = new CalculationDayPositionInfo();
-            var currentIndex = currentPosition.CalculationDayIndex;
+            var currentIndex = currentPosition.DayIndex;
             var previousIndex = currentIndex - 1;
 
-            var previousDayPlace = currentPosition.PositionEnumeration;
+            var previousDayPlace = currentPosition.DayPlaceEnumeration;
             switch (previousDayPlace)
             {
                 case CalculationDayPlaceEnumeration.BeforeInterval:
@@ -300,12 +300,12 @@ namespace Dalnoro.Business.Self.Dto
                     {
                         if (previousIndex >= 0)
                         {
-                            position.PositionEnumeration = CalculationDayPlaceEnumeration.BeforeInterval;
-                            position.CalculationDayIndex = previousIndex;
+                            position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.BeforeInterval;
+                            position.DayIndex = previousIndex;
                         }
                         else
                         {
-                            position.PositionEnumeration = CalculationDayPlaceEnumeration.Nothing;
+                            position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.Nothing;
                         }
                     }
                     break;
@@ -314,17 +314,17 @@ namespace Dalnoro.Business.Self.Dto
                     {
                         if (previousIndex >= 0)
                         {
-                            position.PositionEnumeration = CalculationDayPlaceEnumeration.InInterval;
-                            position.CalculationDayIndex = previousIndex;
+                            position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InInterval;
+                            position.DayIndex = previousIndex;
                         }
                         else if (_dataBeforeInterval.Any())
                         {
-                            position.PositionEnumeration = CalculationDayPlaceEnumeration.BeforeInterval;
-                            position.CalculationDayIndex = _dataBeforeInterval.Length - 1;
+                            position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.BeforeInterval;
+                            position.DayIndex = _dataBeforeInterval.Length - 1;
                         }
                         else
                         {
-                            position.PositionEnumeration = CalculationDayPlaceEnumeration.Nothing;
+                            position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.Nothing;
                         }
                     }
                     break;
@@ -333,15 +333,15 @@ namespace Dalnoro.Business.Self.Dto
                     {
                         if (previousIndex >= 0)
                         {
-                            position.PositionEnumeration = CalculationDayPlaceEnumeration.AfterInterval;
-                            position.CalculationDayIndex = previousIndex;
+                            position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.AfterInterval;
+                            position.DayIndex = previousIndex;
                         }
                         else
                         {
                             // After-range day 0 steps back to the last in-range day, whose index
                             // is the in-range length minus 1.
-                            position.PositionEnumeration = CalculationDayPlaceEnumeration.InInterval;
-                            position.CalculationDayIndex = _dataInInterval.Length - 1;
+                            position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InInterval;
+                            position.DayIndex = _dataInInterval.Length - 1;
                         }
                     }
                     break;
@@ -358,13 +358,13 @@ namespace Dalnoro.Business.Self.Dto
         {
             var position = new CalculationDayPositionInfo();
             if (indexOfDay < 0)
-                position.PositionEnumeration = CalculationDayPlaceEnumeration.BeforeInterval;
+                position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.BeforeInterval;
             else if (indexOfDay >= 0)
             {
                 if (indexOfDay < _dataBeforeInterval.Length)
                 {
-                    position.PositionEnumeration = CalculationDayPlaceEnumeration.BeforeInterval;
-                    position.CalculationDayIndex = indexOfDay;
+                    position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.BeforeInterval;
+                    position.DayIndex = indexOfDay;
                 }
                 else
                 {
@@ -388,7 +388,7 @@ namespace Dalnoro.Business.Self.Dto
             {
                 if (_dataBeforeInterval.IsCollectionNullOrEmpty())
                 {
-                    position.PositionEnumeration = CalculationDayPlaceEnumeration.Nothing;
+                    position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.Nothing;
                 }
                 else
                 {
@@ -399,12 +399,12 @@ namespace Dalnoro.Business.Self.Dto
                     // when there are 3 before-range days.
                     if (count < 0)
                     {
-                        position.PositionEnumeration = CalculationDayPlaceEnumeration.Nothing;
+                        position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.Nothing;
                     }
                     else
                     {
-                        position.PositionEnumeration = CalculationDayPlaceEnumeration.BeforeInterval;
-                        position.CalculationDayIndex = count;
+                        position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.BeforeInterval;
+                        position.DayIndex = count;
                     }
                 }
 
@@ -413,14 +413,14 @@ namespace Dalnoro.Business.Self.Dto
             {
                 if (indexOfDay < _dataInInterval.Length)
                 {
-                    position.PositionEnumeration = CalculationDayPlaceEnumeration.InInterval;
-                    position.CalculationDayIndex = indexOfDay;
+                    position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InInterval;
+                    position.DayIndex = indexOfDay;
                 }
                 else
                 {
                     if (_dataAfterInterval.IsCollectionNullOrEmpty())
                     {
-                        position.PositionEnumeration = CalculationDayPlaceEnumeration.Nothing;
+                        position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.Nothing;
                     }
                     else
                     {
@@ -429,12 +429,12 @@ namespace Dalnoro.Business.Self.Dto
                         int count = indexOfDay - _dataInInterval.Length;
                         if (count < _dataAfterInterval.Length)
                         {
-                            position.PositionEnumeration = CalculationDayPlaceEnumeration.AfterInterval;
-                            position.CalculationDayIndex = count;
+                            position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.AfterInterval;
+                            position.DayIndex = count;
                         }
                         else
                         {
-                            position.PositionEnumeration = CalculationDayPlaceEnumeration.Nothing;
+                            position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.Nothing;
                         }
                     }
                 }
@@ -452,8 +452,8 @@ namespace Dalnoro.Business.Self.Dto
             var position = new CalculationDayPositionInfo();
             if (indexOfDay >= 0 && indexOfDay < _dataAfterInterval.Length)
             {
-                position.PositionEnumeration = CalculationDayPlaceEnumeration.AfterInterval;
-                position.CalculationDayIndex = indexOfDay;
+                position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.AfterInterval;
+                position.DayIndex = indexOfDay;
             }
             else
             {
@@ -471,14 +471,14 @@ namespace Dalnoro.Business.Self.Dto
         {
             var position = new CalculationDayPositionInfo()
             {
-                PositionEnumeration = CalculationDayPlaceEnumeration.InInterval
+                DayPlaceEnumeration = CalculationDayPlaceEnumeration.InInterval
             };
             TimeSpan ts = dateTimePersian - _dataInInterval[0].DayDateSchema;
             int index = (int)ts.TotalDays;
             if (IsIndexValidForInInterval(index))
             {
-                position.CalculationDayIndex = index;
-                position.PositionEnumeration = CalculationDayPlaceEnumeration.InInterval;
+                position.DayIndex = index;
+                position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InInterval;
             }
             return position;
         }

@@ -209,15 +209,15 @@ namespace Dalnoro.Business.Self.Dto
         /// </summary>
         public CalculationDayPositionInfo GetRealNextDay(CalculationDayPositionInfo currentPosition)
         {
-            var currentIndex = currentPosition.DayRelatedIndex;
+            var currentIndex = currentPosition.DayIndex;
             var nextIndex = currentIndex + 1;
             var result = new CalculationDayPositionInfo();
 
-            switch (currentPosition.PlaceEnumeration)
+            switch (currentPosition.DayPlaceEnumeration)
             {
                 case CalculationDayPlaceEnumeration.OutOfRangeStart:
                     {
-                        result.PlaceEnumeration = CalculationDayPlaceEnumeration.OutOfRangeStart;
+                        result.DayPlaceEnumeration = CalculationDayPlaceEnumeration.OutOfRangeStart;
                         break;
                     }
 
@@ -227,17 +227,17 @@ namespace Dalnoro.Business.Self.Dto
                         {
                             if (nextIndex < inIntervalDayRelatedDataArray.Length)
                             {
-                                result.PlaceEnumeration = CalculationDayPlaceEnumeration.IsInIntervalRange;
-                                result.DayRelatedIndex = nextIndex;
+                                result.DayPlaceEnumeration = CalculationDayPlaceEnumeration.IsInIntervalRange;
+                                result.DayIndex = nextIndex;
                             }
                             else if (afterIntervalDayRelatedDataArray.IsCollectionNotNullOrEmpty())
                             {
-                                result.PlaceEnumeration = CalculationDayPlaceEnumeration.IsAfterIntervalRange;
-                                result.DayRelatedIndex = 0;
+                                result.DayPlaceEnumeration = CalculationDayPlaceEnumeration.IsAfterIntervalRange;
+                                result.DayIndex = 0;
                             }
                             else
                             {
-                                result.PlaceEnumeration = CalculationDayPlaceEnumeration.OutOfRangeEnd;
+                                result.DayPlaceEnumeration = CalculationDayPlaceEnumeration.OutOfRangeEnd;
                             }
                         }
 
@@ -250,12 +250,12 @@ namespace Dalnoro.Business.Self.Dto
                         {
                             if (nextIndex < afterIntervalDayRelatedDataArray.Length)
                             {
-                                result.PlaceEnumeration = CalculationDayPlaceEnumeration.IsAfterIntervalRange;
-                                result.DayRelatedIndex = nextIndex;
+                                result.DayPlaceEnumeration = CalculationDayPlaceEnumeration.IsAfterIntervalRange;
+                                result.DayIndex = nextIndex;
                             }
                             else
                             {
-                                result.PlaceEnumeration = CalculationDayPlaceEnumeration.OutOfRangeEnd;
+                                result.DayPlaceEnumeration = CalculationDayPlaceEnumeration.OutOfRangeEnd;
                             }
                         }
 
@@ -271,15 +271,15 @@ namespace Dalnoro.Business.Self.Dto
         /// </summary>
         public CalculationDayPositionInfo GetRealPreviousDay(CalculationDayPositionInfo currentPosition)
         {
-            var currentIndex = currentPosition.DayRelatedIndex;
+            var currentIndex = currentPosition.DayIndex;
             var previousDay = currentIndex - 1;
             var result = new CalculationDayPositionInfo();
 
-            switch (currentPosition.PlaceEnumeration)
+            switch (currentPosition.DayPlaceEnumeration)
             {
                 case CalculationDayPlaceEnumeration.OutOfRangeStart:
                     {
-                        result.PlaceEnumeration = CalculationDayPlaceEnumeration.OutOfRangeStart;
+                        result.DayPlaceEnumeration = CalculationDayPlaceEnumeration.OutOfRangeStart;
                         break;
                     }
 
@@ -289,12 +289,12 @@ namespace Dalnoro.Business.Self.Dto
                         {
                             if (previousDay >= 0)
                             {
-                                result.PlaceEnumeration = CalculationDayPlaceEnumeration.IsInIntervalRange;
-                                result.DayRelatedIndex = previousDay;
+                                result.DayPlaceEnumeration = CalculationDayPlaceEnumeration.IsInIntervalRange;
+                                result.DayIndex = previousDay;
                             }
                             else
                             {
-                                result.PlaceEnumeration = CalculationDayPlaceEnumeration.OutOfRangeStart;
+                                result.DayPlaceEnumeration = CalculationDayPlaceEnumeration.OutOfRangeStart;
                             }
                         }
 
@@ -307,13 +307,13 @@ namespace Dalnoro.Business.Self.Dto
                         {
                             if (previousDay >= 0)
                             {
-                                result.PlaceEnumeration = CalculationDayPlaceEnumeration.IsAfterIntervalRange;
-                                result.DayRelatedIndex = previousDay;
+                                result.DayPlaceEnumeration = CalculationDayPlaceEnumeration.IsAfterIntervalRange;
+                                result.DayIndex = previousDay;
                             }
                             else
                             {
-                                result.PlaceEnumeration = CalculationDayPlaceEnumeration.IsInIntervalRange;
-                                result.DayRelatedIndex = inIntervalDayRelatedDataArray.Length - 1;
+                                result.DayPlaceEnumeration = CalculationDayPlaceEnumeration.IsInIntervalRange;
+                                result.DayIndex = inIntervalDayRelatedDataArray.Length - 1;
                             }
                         }
 
@@ -335,16 +335,16 @@ namespace Dalnoro.Business.Self.Dto
 
             if (indexOfDay < 0)
             {
-                result.PlaceEnumeration = CalculationDayPlaceEnumeration.OutOfRangeStart;
+                result.DayPlaceEnumeration = CalculationDayPlaceEnumeration.OutOfRangeStart;
             }
             else if (indexOfDay >= 0 && indexOfDay < inIntervalDayRelatedDataArray.Length)
             {
-                result.PlaceEnumeration = CalculationDayPlaceEnumeration.IsInIntervalRange;
-                result.DayRelatedIndex = indexOfDay;
+                result.DayPlaceEnumeration = CalculationDayPlaceEnumeration.IsInIntervalRange;
+                result.DayIndex = indexOfDay;
             }
             else if (afterIntervalDayRelatedDataArray.IsCollectionNullOrEmpty())
             {
-                result.PlaceEnumeration = CalculationDayPlaceEnumeration.OutOfRangeEnd;
+                result.DayPlaceEnumeration = CalculationDayPlaceEnumeration.OutOfRangeEnd;
             }
             else
             {
@@ -353,12 +353,12 @@ namespace Dalnoro.Business.Self.Dto
                 var afterIntervalIndex = indexOfDay - inIntervalDayRelatedDataArray.Length;
                 if (afterIntervalIndex < afterIntervalDayRelatedDataArray.Length)
                 {
-                    result.PlaceEnumeration = CalculationDayPlaceEnumeration.IsAfterIntervalRange;
-                    result.DayRelatedIndex = afterIntervalIndex;
+                    result.DayPlaceEnumeration = CalculationDayPlaceEnumeration.IsAfterIntervalRange;
+                    result.DayIndex = afterIntervalIndex;
                 }
                 else
                 {
-                    result.PlaceEnumeration = CalculationDayPlaceEnumeration.OutOfRangeEnd;
+                    result.DayPlaceEnumeration = CalculationDayPlaceEnumeration.OutOfRangeEnd;
                 }
             }
 
@@ -375,8 +375,8 @@ namespace Dalnoro.Business.Self.Dto
 
             if (indexOfDay >= 0 && indexOfDay < afterIntervalDayRelatedDataArray.Length)
             {
-                result.PlaceEnumeration = CalculationDayPlaceEnumeration.IsAfterIntervalRange;
-                result.DayRelatedIndex = indexOfDay;
+                result.DayPlaceEnumeration = CalculationDayPlaceEnumeration.IsAfterIntervalRange;
+                result.DayIndex = indexOfDay;
             }
             else
             {
@@ -395,7 +395,7 @@ namespace Dalnoro.Business.Self.Dto
         public CalculationDayPositionInfo FindInIntervalIndexBaseOnDate(PersianDateTime dateTimePersian)
         {
             var result = new CalculationDayPositionInfo();
-            result.PlaceEnumeration = CalculationDayPlaceEnumeration.OutOfRangeStart;
+            result.DayPlaceEnumeration = CalculationDayPlaceEnumeration.OutOfRangeStart;
 
             var resultTime = dateTimePersian.Subtract(inIntervalDayRelatedDataArray[0].DateTimeDayInYear);
             // The cast truncates toward zero. A time of day later than the first day's time still
@@ -404,8 +404,8 @@ namespace Dalnoro.Business.Self.Dto
 
             if (IsIndexValidForInInterval(indexReal))
             {
-                result.DayRelatedIndex = indexReal;
-                result.PlaceEnumeration = CalculationDayPlaceEnumeration.IsInIntervalRange;
+                result.DayIndex = indexReal;
+                result.DayPlaceEnumeration = CalculationDayPlaceEnumeration.IsInIntervalRange;
             }
 
             return result;
@@ -418,12 +418,12 @@ namespace Dalnoro.Business.Self.Dto
             PersianDateTime dateTimePersian)
         {
             var indexResult = FindInIntervalIndexBaseOnDate(dateTimePersian);
-            if (indexResult.PlaceEnumeration != CalculationDayPlaceEnumeration.IsInIntervalRange)
+            if (indexResult.DayPlaceEnumeration != CalculationDayPlaceEnumeration.IsInIntervalRange)
             {
                 return null;
             }
 
-            return GetInIntervalData(indexResult.DayRelatedIndex);
+            return GetInIntervalData(indexResult.DayIndex);
         }
 
         #endregion
@@ -445,7 +445,7 @@ namespace Dalnoro.Business.Self.Dto
             }
 
             var result = 0;
-            switch (firstPosition.PlaceEnumeration)
+            switch (firstPosition.DayPlaceEnumeration)
             {
                 case CalculationDayPlaceEnumeration.OutOfRangeStart:
                     {
@@ -455,7 +455,7 @@ namespace Dalnoro.Business.Self.Dto
 
                 case CalculationDayPlaceEnumeration.IsInIntervalRange:
                     {
-                        switch (secondPosition.PlaceEnumeration)
+                        switch (secondPosition.DayPlaceEnumeration)
                         {
                             case CalculationDayPlaceEnumeration.OutOfRangeStart:
                                 {
@@ -465,7 +465,7 @@ namespace Dalnoro.Business.Self.Dto
 
                             case CalculationDayPlaceEnumeration.IsInIntervalRange:
                                 {
-                                    result = Math.Abs(firstPosition.DayRelatedIndex - secondPosition.DayRelatedIndex);
+                                    result = Math.Abs(firstPosition.DayIndex - secondPosition.DayIndex);
                                     break;
                                 }
 
@@ -475,8 +475,8 @@ namespace Dalnoro.Business.Self.Dto
                                     // position, plus the second position's index. With 30
                                     // in-interval days, in-interval index 28 to after-interval
                                     // index 0 gives 0 + (30 - 28) = 2.
-                                    result = secondPosition.DayRelatedIndex + (GetInIntervalDataCount() -
-                                                                               firstPosition.DayRelatedIndex);
+                                    result = secondPosition.DayIndex + (GetInIntervalDataCount() -
+                                                                               firstPosition.DayIndex);
                                     break;
                                 }
                         }
@@ -486,7 +486,7 @@ namespace Dalnoro.Business.Self.Dto
 
                 case CalculationDayPlaceEnumeration.IsAfterIntervalRange:
                     {
-                        switch (secondPosition.PlaceEnumeration)
+                        switch (secondPosition.DayPlaceEnumeration)
                         {
                             case CalculationDayPlaceEnumeration.OutOfRangeStart:
                                 {
@@ -502,7 +502,7 @@ namespace Dalnoro.Business.Self.Dto
 
                             case CalculationDayPlaceEnumeration.IsAfterIntervalRange:
                                 {
-                                    result = Math.Abs(firstPosition.DayRelatedIndex - secondPosition.DayRelatedIndex);
+                                    result = Math.Abs(firstPosition.DayIndex - secondPosition.DayIndex);
                                     break;
                                 }
                         }

@@ -17,6 +17,18 @@ namespace Dalnoro.Business.Self.EntityComponent
         public int CommandTimeoutForVeryLongOperation { get; private set; }
         public SharedParameters SharedParameter { get; private set; }
 
+        protected SelfBaseComponent()
+        {
+        }
+
+        public SelfBaseComponent(SelfEntities selfEntities, DalnoroEntities dalnoroEntities, SharedParameters sharedParameter)
+        {
+            _selfDatabaseEntities = selfEntities;
+            _dalnoroDatabaseEntities = dalnoroEntities;
+            SharedParameter = sharedParameter;
+            SetCommandTimeout();
+        }
+
         /// <summary>
         /// Copies the three timeouts from DalnoroSettingAndConfigurationManager once; later configuration changes
         /// do not reach an existing component.
