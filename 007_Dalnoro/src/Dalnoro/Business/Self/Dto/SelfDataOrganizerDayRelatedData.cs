@@ -120,7 +120,7 @@ namespace Dalnoro.Business.Self.Dto
                 {
                     // Each CalculationProcessErrors is added as an OperationResultStatus, so it
                     // must be assignable to that type; the order of the errors is kept.
-                    operationStatus.Add(calcErrors);
+                    operationStatus.Add(calcErrors.Convert());
                 }
                 return operationStatus.ToArray();
             }
@@ -298,7 +298,7 @@ namespace Dalnoro.Business.Self.Dto
                 {
                     // Each CalculationProcessErrors is added as an OperationResultStatus, so it
                     // must be assignable to that type; the order of the errors is kept.
-                    operationStatus.Add(calcErrors);
+                    operationStatus.Add(calcErrors.Convert());
                 }
                 return operationStatus.ToArray();
 

@@ -88,7 +88,7 @@ namespace Dalnoro.Business.Self.Dto
                 var result = new List<OperationResultStatus>();
                 foreach (var currentError in calculationProcessErrors)
                 {
-                    result.Add(currentError);
+                    result.Add(currentError.Convert());
                 }
                 return result.ToArray();
             }

@@ -473,7 +473,7 @@ namespace Dalnoro.Business.Self.Dto
             {
                 DayPlaceEnumeration = CalculationDayPlaceEnumeration.InInterval
             };
-            TimeSpan ts = dateTimePersian - _dataInInterval[0].DayDateSchema;
+            TimeSpan ts = dateTimePersian - _dataInInterval[0].DatePersian;
             int index = (int)ts.TotalDays;
             if (IsIndexValidForInInterval(index))
             {
@@ -497,7 +497,7 @@ namespace Dalnoro.Business.Self.Dto
 
                 for (int i = 0; i < _dataInInterval.Length; i++)
                 {
-                    _dataInIntervalDictionaryByDate[_dataInInterval[i].DayDateSchema.ToDateKeyAsHashedInt()] = i;
+                    _dataInIntervalDictionaryByDate[_dataInInterval[i].DatePersian.ToShortDateInt()] = i;
                 }
             }
         }
@@ -512,7 +512,7 @@ namespace Dalnoro.Business.Self.Dto
             {
                 if (_dataInIntervalDictionaryByDate.ContainsKey(datePersian))
                 {
-                    _dataInInterval[_dataInIntervalDictionaryByDate[datePersian]].SetDataFile(dataFileP);
+                    _dataInInterval[_dataInIntervalDictionaryByDate[datePersian]].DataFilesP = dataFileP;
                 }
             }
         }
@@ -599,7 +599,7 @@ namespace Dalnoro.Business.Self.Dto
                 var errors = new List<OperationResultStatus>();
                 foreach (var error in _processErrors)
                 {
-                    errors.Add(error);
+                    errors.Add(error.Convert());
                 }
                 return errors.ToArray();
             }
@@ -619,8 +619,8 @@ namespace Dalnoro.Business.Self.Dto
                         .Select(eachDayData =>
                         {
                             CalculationDayErrorInfo error = new CalculationDayErrorInfo();
-                            error.SetErrors(eachDayData.GetErrors());
-                            error.AddDate(eachDayData.DayDateSchema);
+                            error.Errors = eachDayData.DaySystemLevelErrors;
+                            error.Date = eachDayData.DatePersian;
                             return error;
                         })
                         .ToArray();
@@ -662,8 +662,8 @@ namespace Dalnoro.Business.Self.Dto
                         .Select(eachDayData =>
                         {
                             CalculationDayFlagInfo flag = new CalculationDayFlagInfo();
-                            flag.SetFlags(eachDayData.GetFlags());
-                            flag.AddDate(eachDayData.DayDateSchema);
+                            flag.Flags = eachDayData.GetCurrentDayFlags();
+                            flag.Date = eachDayData.DatePersian;
                             return flag;
                         })
                         .ToArray();

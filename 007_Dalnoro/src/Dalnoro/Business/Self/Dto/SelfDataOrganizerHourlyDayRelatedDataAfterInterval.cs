@@ -127,7 +127,7 @@ namespace Dalnoro.Business.Self.Dto
                 var errors = new List<OperationResultStatus>();
                 foreach (var err in _currentDayError)
                 {
-                    errors.Add(err.ManageResult);
+                    errors.Add(err.Convert());
                 }
                 return errors.ToArray();
             }

@@ -397,7 +397,7 @@ namespace Dalnoro.Business.Self.Dto
             var result = new CalculationDayPositionInfo();
             result.DayPlaceEnumeration = CalculationDayPlaceEnumeration.OutOfRangeStart;
 
-            var resultTime = dateTimePersian.Subtract(inIntervalDayRelatedDataArray[0].DateTimeDayInYear);
+            var resultTime = dateTimePersian.Subtract(inIntervalDayRelatedDataArray[0].DatePersian);
             // The cast truncates toward zero. A time of day later than the first day's time still
             // counts as the same calendar offset.
             var indexReal = (int) resultTime.TotalDays;
@@ -438,8 +438,8 @@ namespace Dalnoro.Business.Self.Dto
         /// </summary>
         public int DistanceOfTwoDay(CalculationDayPositionInfo firstPosition, CalculationDayPositionInfo secondPosition)
         {
-            if (firstPosition.Equals(CalculationDayPositionInfo.UnknownDate)
-                || secondPosition.Equals(CalculationDayPositionInfo.UnknownDate))
+            if (firstPosition.Equals(new CalculationDayPositionInfo())
+                || secondPosition.Equals(new CalculationDayPositionInfo()))
             {
                 return 0;
             }
@@ -533,7 +533,7 @@ namespace Dalnoro.Business.Self.Dto
                 {
                     // The key comes from ToShortDateInt. Callers of SetDayProcessedDataFile must
                     // pass the date in that same integer form, or no row will match.
-                    var dateKey = inIntervalDayRelatedDataArray[i].DateTimeDayInYear.ToShortDateInt();
+                    var dateKey = inIntervalDayRelatedDataArray[i].DatePersian.ToShortDateInt();
                     dateDictionary[dateKey] = i;
                 }
             }
@@ -549,7 +549,7 @@ namespace Dalnoro.Business.Self.Dto
             {
                 if (dateDictionary.ContainsKey(datePersian))
                 {
-                    inIntervalDayRelatedDataArray[dateDictionary[datePersian]].SetDataFile(dataFileP);
+                    inIntervalDayRelatedDataArray[dateDictionary[datePersian]].DataFilesP = dataFileP;
                 }
             }
         }
@@ -598,7 +598,7 @@ namespace Dalnoro.Business.Self.Dto
         {
             get
             {
-                return inIntervalDayRelatedDataArray?.Any(x => x.HasError) == true;
+                return inIntervalDayRelatedDataArray?.Any(x => x.HasError()) == true;
             }
         }
 
@@ -628,7 +628,7 @@ namespace Dalnoro.Business.Self.Dto
                 var result = new List<OperationResultStatus>();
                 foreach (var item in allCalculationErrors)
                 {
-                    result.Add(item);
+                    result.Add(item.Convert());
                 }
 
                 return result.ToArray();
@@ -645,11 +645,11 @@ namespace Dalnoro.Business.Self.Dto
             {
                 if (inIntervalDayRelatedDataArray != null)
                 {
-                    return inIntervalDayRelatedDataArray.Where(x => x.HasError)
+                    return inIntervalDayRelatedDataArray.Where(x => x.HasError())
                         .Select(x => new CalculationDayErrorInfo
                         {
-                            DateTimeDayInYear = x.DateTimeDayInYear,
-                            AllErrors = x.AllCalculationErrors
+                            Date = x.DatePersian,
+                            Errors = x.DaySystemLevelErrors
                         }).ToArray();
                 }
 
@@ -689,11 +689,11 @@ namespace Dalnoro.Business.Self.Dto
             {
                 if (inIntervalDayRelatedDataArray != null)
                 {
-                    return inIntervalDayRelatedDataArray.Where(x => x.HasCalculationFlags)
+                    return inIntervalDayRelatedDataArray.Where(x => x.HasFlag())
                         .Select(x => new CalculationDayFlagInfo
                         {
-                            DateTimeDayInYear = x.DateTimeDayInYear,
-                            AllFlags = x.CalculationFlags
+                            Date = x.DatePersian,
+                            Flags = x.GetCurrentDayFlags()
                         }).ToArray();
                 }
 

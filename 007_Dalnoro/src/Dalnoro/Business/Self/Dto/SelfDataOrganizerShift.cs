@@ -1,4 +1,5 @@
 using Dalnoro.Common;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 
 namespace Dalnoro.Business.Self.Dto
 {
@@ -16,13 +17,13 @@ namespace Dalnoro.Business.Self.Dto
         /// Computed on every read from Start_Time and never stored, so it follows any change to
         /// Start_Time.
         /// </summary>
-        public int Start_TimeShowFormat => Start_Time.GetTimeStringFormat().GetTimeFormatted();
+        public int Start_TimeShowFormat => Start_Time.ConvertMinutesToHour();
         public int AddedDay { get; set; }
         public int End_Time { get; set; }
         /// <summary>
         /// Derived from End_Time on each read; End_TimeP and AddedDay play no part in it.
         /// </summary>
-        public int End_TimeShowFormat => End_Time.GetTimeStringFormat().GetTimeFormatted(); 
+        public int End_TimeShowFormat => End_Time.ConvertMinutesToHour(); 
         public int End_TimeP { get; set; }
         public bool Term1 { get; set; }
         public bool Term2 { get; set; }
