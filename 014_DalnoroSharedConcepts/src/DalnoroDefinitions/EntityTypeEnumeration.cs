@@ -87,8 +87,6 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         EmployeeLocation = 28,
         [EnumMember]
-        EzReason = 29,
-        [EnumMember]
         GroupShiftDefinition = 30,
         [EnumMember]
         GuestCar = 31,
@@ -141,6 +139,24 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         UserAccount = 55,
         [EnumMember]
-        VerticalOver = 56
+        VerticalOver = 56,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        EmpType = 57,
+        [EnumMember]
+        MonthSpec = 58,
+        [EnumMember]
+        TotalForPersonnelWorkingHourAndMinute = 59,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        درب = 60,
+        [EnumMember]
+        دستگاه = 61,
+        [EnumMember]
+        عملکرد_دستگاه = 62,
+        [EnumMember]
+        قالب_اثر_انگشت = 63,
+        [EnumMember]
+        محصول = 64
     }
 }
