@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Dalnoro.Framework.BusinessBase.Self.Dto;
+using Dalnoro.Framework.BusinessBase.Self.PwBusinessObject;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
 
@@ -36,7 +37,7 @@ namespace Dalnoro.Business.Self.EntityComponent
 
         public int GetCountMorMamInDate(PersianDateTime datePersian)
         {
-            return new SelfHelperComponent(Database).GetCountMorMamInDate(datePersian);
+            return new ZaltaVelSelfMorMamBusinessObject(SelfDatabaseEntities).SelectCountMorMamInDate(datePersian);
         }
 
         /// <summary>
@@ -48,7 +49,7 @@ namespace Dalnoro.Business.Self.EntityComponent
             , PersianDateTime toDate
             , List<CardNumberEnumeration> cardNumbers = null)
         {
-            return new SelfHelperComponent(Database).GetDataOrganizerMorMamInfo(lstBranchCodes, fromDate, toDate, cardNumbers);
+            return new ZaltaVelSelfMorMamBusinessObject(SelfDatabaseEntities).SearchInDailyMorMamWithDapper(lstBranchCodes, fromDate, toDate, cardNumbers);
         }
     }
 

@@ -28,7 +28,7 @@ namespace Dalnoro.Business.Self.ZaltaVelEntityComponent
                 return false;
             }
 
-            return _zaltaVelDeviceBusinessObject.DeviceIpExist(deviceIp);
+            return _zaltaVelDeviceBusinessObject.IsDeviceIpExist(deviceIp);
         }
     }
 }

@@ -19,13 +19,13 @@ namespace Dalnoro.Business.Self.ZaltaVelEntityComponent
         {
             // The business object is built on the same Database context the base class holds, so
             // its queries share that context and its lifetime.
-            _dalnoroSelfMorMamBusinessObject = new ZaltaVelSelfMorMamBusinessObject((DbContext)Database);
+            _dalnoroSelfMorMamBusinessObject = new ZaltaVelSelfMorMamBusinessObject(SelfDatabaseEntities);
 
         }
 
         public int GetCountMorMamInDate(PersianDateTime datePersian)
         {
-            return _dalnoroSelfMorMamBusinessObject.GetCountMorMamInDate(datePersian);
+            return _dalnoroSelfMorMamBusinessObject.SelectCountMorMamInDate(datePersian);
         }
 
 
@@ -36,7 +36,7 @@ namespace Dalnoro.Business.Self.ZaltaVelEntityComponent
         internal List<SelfDataOrganizerMorMamInfo> GetMorMamInfos(List<int> idEmployees, PersianDateTime changeDateFrom,
             PersianDateTime changeDateTo, List<CardNumberEnumeration> unitCardNumberEnumeration = null)
         {
-            return _dalnoroSelfMorMamBusinessObject.GetDataOrganizerMorMamInfo(idEmployees, changeDateFrom, changeDateTo, unitCardNumberEnumeration);
+            return _dalnoroSelfMorMamBusinessObject.SearchInDailyMorMamWithDapper(idEmployees, changeDateFrom, changeDateTo, unitCardNumberEnumeration);
         }
 
         #region Disposable
