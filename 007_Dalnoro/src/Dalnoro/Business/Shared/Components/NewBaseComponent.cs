@@ -18,23 +18,6 @@ namespace Dalnoro.Business.Shared.Components
         private readonly SharedParameters _Parameter;
         private readonly IDalnoroRepositoryFactory _DalnoroRepoFactory;
         private readonly ISharedRepositoryFactory _SharedRepoFactory;
-
-        protected NewBaseComponent()
-        {
-        }
-
-        public NewBaseComponent(ISharedRepositoryFactory sharedRepositoryFactory, SharedParameters currentCallSharedParameter)
-        {
-            _SharedRepoFactory = sharedRepositoryFactory;
-            _Parameter = currentCallSharedParameter;
-        }
-
-        public NewBaseComponent(IDalnoroRepositoryFactory dalnoroRepositoryFactory, ISharedRepositoryFactory sharedRepositoryFactory, SharedParameters currentCallSharedParameter)
-            : this(sharedRepositoryFactory, currentCallSharedParameter)
-        {
-            _DalnoroRepoFactory = dalnoroRepositoryFactory;
-        }
-
         public SharedParameters SharedParameter
         {
             get

@@ -11,12 +11,6 @@ namespace Dalnoro.Business.Shared.Components
         private readonly SharedParameters _parameters;
         private readonly ISharedRepositoryFactory _sharedRepoFactory;
 
-        public NewSharedBaseComponent(ISharedRepositoryFactory sharedRepositoryFactory, SharedParameters currentCallSharedParameter)
-        {
-            _sharedRepoFactory = sharedRepositoryFactory;
-            _parameters = currentCallSharedParameter;
-        }
-
         /// <summary>
         /// Parameters are public, but the repository factory below is protected, so only derived
         /// services can obtain data stores.
