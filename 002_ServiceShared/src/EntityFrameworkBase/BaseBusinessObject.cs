@@ -1,5 +1,6 @@
 namespace ServiceShared.EntityFrameworkBase
 {
+    using System;
     using System.Collections.Generic;
     using System.Data.Entity;
     using System.Data.Entity.Validation;
@@ -57,6 +58,27 @@ namespace ServiceShared.EntityFrameworkBase
 
         protected virtual void BeforeRemoveOrDelete(TEntity entity)
         {
+        }
+
+        /// <summary>
+        /// Fills the columns that the tables share before a write. Of those, the tables here hold
+        /// only LastModifyDate (the time of the last write); an entity without it is left as it is.
+        /// </summary>
+        protected void InsertCommonColumns(TEntity entity)
+        {
+            var lastModifyDate = entity.GetType().GetProperty("LastModifyDate");
+            if (lastModifyDate != null && lastModifyDate.CanWrite && lastModifyDate.PropertyType == typeof(DateTime))
+            {
+                lastModifyDate.SetValue(entity, DateTime.Now);
+            }
+        }
+
+        /// <summary>
+        /// The shared columns of the given business object's entity (see InsertCommonColumns).
+        /// </summary>
+        protected static void AddSharedPropertiesForModels(BaseBusinessObject<TEntity, TIdentifier> businessObject, TEntity entity)
+        {
+            businessObject.InsertCommonColumns(entity);
         }
 
         #endregion
@@ -184,6 +206,14 @@ namespace ServiceShared.EntityFrameworkBase
         protected static InputParameterValidationException EntityArgumentInvalid(OperationResultStatus status)
         {
             return new InputParameterValidationException(status);
+        }
+
+        /// <summary>
+        /// The exception for an entity that the operation needs and does not find, raised with the given status.
+        /// </summary>
+        protected static DalnoroException EntityNotFoundByKeyException(OperationResultStatus status)
+        {
+            return new DalnoroException(status);
         }
 
         #endregion
