@@ -160,6 +160,22 @@ namespace ServiceShared.EntityFrameworkBase
             return this.Context.Database.Connection.ConnectionString;
         }
 
+        /// <summary>
+        /// The connection string for the queries run through Dapper (the context's).
+        /// </summary>
+        protected string DapperConnectionString
+        {
+            get { return this.GetConnectionString(); }
+        }
+
+        /// <summary>
+        /// The command timeout of the queries run through Dapper (the context's; null is the provider's default).
+        /// </summary>
+        protected int? DapperCommandTimeout
+        {
+            get { return this.Context.Database.CommandTimeout; }
+        }
+
         #endregion
 
         #region Validation

@@ -4,7 +4,6 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
     using System.Data.Entity;
     using global::ServiceShared.EntityFrameworkBase;
     using global::Dalnoro.Data;
-    using global::Dalnoro.SharedConcepts.DalnoroDefinitions.ErrorHandlingDefinitions;
     using global::Dalnoro.SharedConcepts.DalnoroDefinitions;
     using Dapper;
     using System.Data.SqlClient;

@@ -2,13 +2,10 @@ using System.Collections.Generic;
 using ServiceShared.EntityFrameworkBase;
 using Dalnoro.Data;
 using System.Linq;
-using Dalnoro.Resources;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Data.SqlClient;
 using Dapper;
-using Dalnoro.Framework.BusinessBase.DtoClasses;
-using Dalnoro.Framework.BusinessBase.Controllers;
 using Dalnoro.Common;
 
 namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
@@ -33,13 +30,13 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
 
 		protected override void BeforeAddOrInsert(EmployeeTemplate entity)
 		{
-            ValidateEmployeeTemplate(this, entity);
+            ValidateEntity(this, entity);
 		}
 
 
 		protected override void BeforeUpdateOrSaveChanges(EmployeeTemplate entity)
 		{
-			ValidateEmployeeTemplate(this, entity);
+			ValidateEntity(this, entity);
 		}
 
 

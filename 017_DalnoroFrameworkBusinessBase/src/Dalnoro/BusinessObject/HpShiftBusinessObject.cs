@@ -1,6 +1,5 @@
 using Dalnoro.Common;
 using Dalnoro.Data;
-using Dalnoro.Framework.BusinessBase.Controllers;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared.EntityFrameworkBase;
@@ -21,12 +20,12 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
 
         protected override void BeforeAddOrInsert(HpShift entity)
         {
-            ValidateHpShift(this, entity);
+            ValidateEntity(this, entity);
         }
 
         protected override void BeforeUpdateOrSaveChanges(HpShift entity)
         {
-            ValidateHpShift(this, entity);
+            ValidateEntity(this, entity);
         }
 
         /// <summary>

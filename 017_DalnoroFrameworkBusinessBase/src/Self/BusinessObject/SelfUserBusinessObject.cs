@@ -7,7 +7,6 @@ using System.Linq;
 using Dapper;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.Classes;
 using Dalnoro.SharedConcepts.Helpers;
 using ServiceShared.EntityFrameworkBase;
 
@@ -35,12 +34,12 @@ namespace Dalnoro.Framework.BusinessBase.Self.BusinessObject
 
         protected override void BeforeAddOrInsert(SelfUser entity)
         {
-            BeforeModify(this, entity);
+            ValidateEntity(this, entity);
         }
 
         protected override void BeforeUpdateOrSaveChanges(SelfUser entity)
         {
-            BeforeModify(this, entity);
+            ValidateEntity(this, entity);
         }
 
         /// <summary>
@@ -50,7 +49,7 @@ namespace Dalnoro.Framework.BusinessBase.Self.BusinessObject
         {
             if (entity == null)
             {
-                throw OperationResults.ThrowOperationResultException(OperationResultStatus.Undefined);
+                throw UtilityMethods.CreateOperationResultException(OperationResultStatus.Undefined);
             }
         }
 

@@ -8,6 +8,11 @@ public class SharedBaseBusinessObject
 {
 	protected SqlConnection Connection;
 
+	/// <summary>
+	/// The command timeout, in seconds, of the queries run on Connection; null is the provider's default.
+	/// </summary>
+	protected int? CommandTimeout;
+
 	protected string currentCultureName=string.Empty;
 
 	protected string currentUiCultureName=string.Empty;
