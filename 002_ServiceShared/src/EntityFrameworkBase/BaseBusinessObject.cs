@@ -176,6 +176,30 @@ namespace ServiceShared.EntityFrameworkBase
             get { return this.Context.Database.CommandTimeout; }
         }
 
+        /// <summary>
+        /// The database the queries run outside Entity Framework go to: the context's connection.
+        /// </summary>
+        protected System.Data.Common.DbConnection ExternalService
+        {
+            get { return this.Context.Database.Connection; }
+        }
+
+        /// <summary>
+        /// True while the context has no transaction open, so a query outside it may read its rows at once.
+        /// </summary>
+        protected bool TransactionIsInactive
+        {
+            get { return this.Context.Database.CurrentTransaction == null; }
+        }
+
+        /// <summary>
+        /// The time allowed for those queries (the context's command timeout).
+        /// </summary>
+        protected int? ExecutionTime
+        {
+            get { return this.DapperCommandTimeout; }
+        }
+
         #endregion
 
         #region Validation

@@ -7,7 +7,6 @@ using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared.EntityFrameworkBase;
-using ServiceShared.ExternalInterfaceShared;
 
 namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
 {

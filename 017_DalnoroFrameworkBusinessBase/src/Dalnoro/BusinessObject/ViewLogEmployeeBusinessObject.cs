@@ -1,6 +1,7 @@
 using Dapper;
 using Dalnoro.Common;
 using Dalnoro.Data;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
 using MD.PersianDateTime;
 using ServiceShared;

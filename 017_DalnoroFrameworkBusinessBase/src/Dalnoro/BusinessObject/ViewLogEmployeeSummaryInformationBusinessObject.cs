@@ -1,6 +1,7 @@
 using Dapper;
 using Dalnoro.Common;
 using Dalnoro.Data;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared;
 using ServiceShared.EntityFrameworkBase;
 using ServiceShared.ServiceLayerShared;

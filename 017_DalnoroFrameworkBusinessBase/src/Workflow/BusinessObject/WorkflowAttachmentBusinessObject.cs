@@ -33,7 +33,7 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
         {
             // AttachmentId is not inserted, so the database is expected to assign it. The return
             // value is the affected row count, not the new ID.
-            var sql = InsertCommandText("WF_Attachment", @" Attachment, 
+            var sql = InsertCommand("WF_Attachment", @" Attachment, 
   Thumbnail, 
   RequestId, 
   Format, 
@@ -51,7 +51,7 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
         public int Update(DtoAttachment dto)
         {
             // The row is matched by dto.AttachmentId; if no row matches, the method returns 0.
-            string sql = UpdateCommandText("WF_Attachment", @" Attachment = @Attachment, 
+            string sql = UpdateCommand("WF_Attachment", @" Attachment = @Attachment, 
  Thumbnail = @Thumbnail, 
  Format = @Format, 
  RequestId = @RequestId, 
@@ -64,7 +64,7 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
 
         public int Delete(int attachmentId)
         {
-            var sql = DeleteCommandText("WF_Attachment", string.Format(" {0} = {1}", "AttachmentId", attachmentId));
+            var sql = DeleteCommand("WF_Attachment", string.Format(" {0} = {1}", "AttachmentId", attachmentId));
 
             return Connection.Execute(sql, commandType: CommandType.Text);
         }
@@ -73,7 +73,7 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
         {
             // Removes every attachment of the request and returns how many rows were deleted,
             // which is 0 when the request has none.
-            var sql = DeleteCommandText("WF_Attachment", string.Format(" {0} = {1}", "RequestId", requestId));
+            var sql = DeleteCommand("WF_Attachment", string.Format(" {0} = {1}", "RequestId", requestId));
 
             return Connection.Execute(sql, commandType: CommandType.Text);
         }

@@ -57,6 +57,12 @@ namespace Dalnoro.Common
             return !collection.IsCollectionNullOrEmpty();
         }
 
+        /// <summary>The collection, or an empty one in place of null.</summary>
+        public static IEnumerable<T> AsNotNull<T>(this IEnumerable<T> collection)
+        {
+            return collection ?? Enumerable.Empty<T>();
+        }
+
         public static string JoinToStringList<T>(this IEnumerable<T> collection, string separator)
         {
             return collection == null ? string.Empty : string.Join(separator, collection);
