@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
+using WorkFlows.Model;
 
 namespace Dalnoro.SharedConcepts.DtoMobile
 {
