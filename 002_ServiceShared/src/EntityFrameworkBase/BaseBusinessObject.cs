@@ -1,5 +1,6 @@
 namespace ServiceShared.EntityFrameworkBase
 {
+    using System;
     using System.Collections.Generic;
     using System.Data.Entity;
     using System.Data.Entity.Validation;
@@ -57,6 +58,27 @@ namespace ServiceShared.EntityFrameworkBase
 
         protected virtual void BeforeRemoveOrDelete(TEntity entity)
         {
+        }
+
+        /// <summary>
+        /// Fills the columns that the tables share before a write. Of those, the tables here hold
+        /// only LastModifyDate (the time of the last write); an entity without it is left as it is.
+        /// </summary>
+        protected void InsertCommonColumns(TEntity entity)
+        {
+            var lastModifyDate = entity.GetType().GetProperty("LastModifyDate");
+            if (lastModifyDate != null && lastModifyDate.CanWrite && lastModifyDate.PropertyType == typeof(DateTime))
+            {
+                lastModifyDate.SetValue(entity, DateTime.Now);
+            }
+        }
+
+        /// <summary>
+        /// The shared columns of the given business object's entity (see InsertCommonColumns).
+        /// </summary>
+        protected static void AddSharedPropertiesForModels(BaseBusinessObject<TEntity, TIdentifier> businessObject, TEntity entity)
+        {
+            businessObject.InsertCommonColumns(entity);
         }
 
         #endregion
@@ -138,6 +160,46 @@ namespace ServiceShared.EntityFrameworkBase
             return this.Context.Database.Connection.ConnectionString;
         }
 
+        /// <summary>
+        /// The connection string for the queries run through Dapper (the context's).
+        /// </summary>
+        protected string DapperConnectionString
+        {
+            get { return this.GetConnectionString(); }
+        }
+
+        /// <summary>
+        /// The command timeout of the queries run through Dapper (the context's; null is the provider's default).
+        /// </summary>
+        protected int? DapperCommandTimeout
+        {
+            get { return this.Context.Database.CommandTimeout; }
+        }
+
+        /// <summary>
+        /// The database the queries run outside Entity Framework go to: the context's connection.
+        /// </summary>
+        protected System.Data.Common.DbConnection ExternalService
+        {
+            get { return this.Context.Database.Connection; }
+        }
+
+        /// <summary>
+        /// True while the context has no transaction open, so a query outside it may read its rows at once.
+        /// </summary>
+        protected bool TransactionIsInactive
+        {
+            get { return this.Context.Database.CurrentTransaction == null; }
+        }
+
+        /// <summary>
+        /// The time allowed for those queries (the context's command timeout).
+        /// </summary>
+        protected int? ExecutionTime
+        {
+            get { return this.DapperCommandTimeout; }
+        }
+
         #endregion
 
         #region Validation
@@ -184,6 +246,14 @@ namespace ServiceShared.EntityFrameworkBase
         protected static InputParameterValidationException EntityArgumentInvalid(OperationResultStatus status)
         {
             return new InputParameterValidationException(status);
+        }
+
+        /// <summary>
+        /// The exception for an entity that the operation needs and does not find, raised with the given status.
+        /// </summary>
+        protected static DalnoroException EntityNotFoundByKeyException(OperationResultStatus status)
+        {
+            return new DalnoroException(status);
         }
 
         #endregion
