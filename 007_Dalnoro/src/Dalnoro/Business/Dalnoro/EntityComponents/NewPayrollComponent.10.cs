@@ -12,7 +12,6 @@ using System.Text;
 using System.Data.SqlClient;
 using LinqKit;
 using System.Net.Mail;
-using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -42,7 +41,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         private static string BuildFieldText(string rplString, NewDalnoroBranchConfig confi, int worthless, bool isNegative)
         {
             StringBuilder replaceString = new StringBuilder();
-            PayWorthlessZeroEnumeration worthlessZeroEnumeration = (PayWorthlessZeroEnumeration)confi.PayWorthlessZeroConfig;
+            PayWorthlessZeroEnumeration worthlessZeroEnumeration = (PayWorthlessZeroEnumeration)confi.PayWorthlessZero;
             switch (worthlessZeroEnumeration)
             {
                 case PayWorthlessZeroEnumeration.ReplaceByBlanck:
@@ -62,17 +61,17 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     replaceString.Append(rplString);
                     break;
             }
-            PayFieldDelimeterTypeEnumeration fieldDelimiter = (PayFieldDelimeterTypeEnumeration)confi.PayFieldDelimiterConfig;
+            PayFieldDelimeterTypeEnumeration fieldDelimiter = (PayFieldDelimeterTypeEnumeration)confi.PayFieldDelimeterType;
             switch (fieldDelimiter)
             {
                 case PayFieldDelimeterTypeEnumeration.Tab:
                     replaceString.Append("\t");
                     break;
                 case PayFieldDelimeterTypeEnumeration.Comma:
-                    // With the Comma setting the separator comes from PayHeaderSeparatorConfig,
+                    // With the Comma setting the separator comes from PayFieldDelimeter,
                     // not a literal comma; a null or empty value falls back to a tab so fields
                     // stay split.
-                    replaceString.Append(string.IsNullOrEmpty(confi.PayHeaderSeparatorConfig) ? "\t" : confi.PayHeaderSeparatorConfig);
+                    replaceString.Append(string.IsNullOrEmpty(confi.PayFieldDelimeter) ? "\t" : confi.PayFieldDelimeter);
                     break;
                 // Other delimiter settings add nothing, so fields run together and only fixed
                 // widths keep them apart.
