@@ -16,16 +16,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     {
         private bool isDisposed;
 
-        #region Constructor
-
-        public CalculationEngineComponent(DalnoroEntities database, SharedParameters sharedParameter)
-            : base(database, sharedParameter)
-        {
-
-        }
-
-        #endregion
-
         /// <summary>
         /// Runs the attendance calculation for the employees matched by predicate over the date
         /// range and returns the results as a table of the requested card fields for the user's

@@ -15,11 +15,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
 	public partial class KarkerdComponent : BaseComponent 
     {
-        public KarkerdComponent(DalnoroEntities database, SharedParameters sharedParameter) 
-            : base(database, sharedParameter)
-        {            
-		}
-
 		#region Get Data Table
         /// <summary>
         /// گرفتن جدول حضور و غیاب قبل اسفند 91

@@ -1,8 +1,6 @@
 using Dalnoro.Data;
 using System.Data.SqlClient;
 using System.Text.RegularExpressions;
-using Dalnoro.ExternalResouces;
-using Dalnoro.ExternalResouces.Class;
 
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

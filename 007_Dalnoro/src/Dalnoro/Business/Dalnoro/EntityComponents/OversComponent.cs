@@ -19,16 +19,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
     public partial class OversComponent : BaseComponent
     {
-        #region Contructors
-
-
-        public OversComponent(DalnoroEntities database, SharedParameters sharedParameter)
-            : base(database, sharedParameter)
-        {
-        }
-
-        #endregion
-
         #region Public methods
 
         /// <summary>

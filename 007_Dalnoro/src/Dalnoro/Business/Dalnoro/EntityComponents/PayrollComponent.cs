@@ -19,11 +19,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     {
         private bool isDisposed;
 
-        public PayrollComponent(DalnoroEntities database, global::ServiceShared.SharedParameters sharedParameter)
-            : base(database, sharedParameter)
-        {
-        }
-
         public List<PayStructure> PublicSearchForPayStructures(ServicePredicateBuilder<PayStructure> predicate)
         {
             var result = QueryPayStructures(predicate);

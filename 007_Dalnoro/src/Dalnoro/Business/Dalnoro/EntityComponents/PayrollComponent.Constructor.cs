@@ -1,0 +1,17 @@
+using Dalnoro.Data;
+using ServiceShared;
+
+namespace Dalnoro.Business.Dalnoro.EntityComponents
+{
+    /// <summary>
+    /// The constructor of PayrollComponent, on its own so the pieces of the class that build can
+    /// come in without the ones that do not.
+    /// </summary>
+    public partial class PayrollComponent : BaseComponent
+    {
+        public PayrollComponent(DalnoroEntities database, SharedParameters sharedParameter)
+            : base(database, sharedParameter)
+        {
+        }
+    }
+}
