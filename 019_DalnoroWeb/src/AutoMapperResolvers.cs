@@ -718,9 +718,9 @@ namespace Dalnoro.Web
             string result = "";
             switch (dtoCalendarStandardFormat.DayStatus)
             {
-                case DayStatusCalenEnumeration.Holiday: result = Resources.OfficialHoliday; break;
+                case DayStatusCalenEnumeration.Tatil: result = Resources.OfficialHoliday; break;
                 case DayStatusCalenEnumeration.WeekHoliday: result = Resources.HolidayAbbreviation2; break;
-                case DayStatusCalenEnumeration.SpecialHoliday: result = Resources.SpecialHoliday; break;
+                case DayStatusCalenEnumeration.Khas: result = Resources.SpecialHoliday; break;
             }
             return result;
         }
@@ -729,9 +729,9 @@ namespace Dalnoro.Web
             string result = "";
             switch (dtoCalendarStandardFormat.DayStatus)
             {
-                case DayStatusCalenEnumeration.Holiday: result = Resources.HolidayAbbreviation2; break;
+                case DayStatusCalenEnumeration.Tatil: result = Resources.HolidayAbbreviation2; break;
                 case DayStatusCalenEnumeration.WeekHoliday: result = Resources.HolidayAbbreviation2; break;
-                case DayStatusCalenEnumeration.SpecialHoliday: result = Resources.SpecialHolidayAbbreviation; break;
+                case DayStatusCalenEnumeration.Khas: result = Resources.SpecialHolidayAbbreviation; break;
             }
             return result;
         }

@@ -6,6 +6,7 @@ using System.Web;
 using System.Web.Mvc;
 using Dalnoro.Common.Predicate;
 using Dalnoro.SharedConcepts.Dto;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.Web.Assets.ClientsServices;
 using Dalnoro.Web.Models;
@@ -138,6 +139,44 @@ namespace Dalnoro.Web
 
         #endregion
 
+        /// <summary>
+        /// The parameter file of a year and month for the user's branch, read once per session;
+        /// RemoveParamFiles clears what was read.
+        /// </summary>
+        public static DtoParamFile GetParamFile(int year, int month)
+        {
+            var sessionName = string.Format("ParamFile_{0}_{1}", year, month);
+            var paramFile = HttpContext.Current.Session[sessionName] as DtoParamFile;
+            if (paramFile != null) return paramFile;
+            var branchCodes = SecurityContext.CurrentUser == null ? new List<int>() : new List<int> { SecurityContext.CurrentUser.BranchCode };
+            paramFile = MyDependencyResolver.Get<ParamFileService>().ParamFileForYearAndMonthWithNearestReplace(branchCodes, year, month);
+            HttpContext.Current.Session[sessionName] = paramFile;
+            var sessionNames = ParamFileSessionNameList;
+            sessionNames[month - 1] = sessionName;
+            ParamFileSessionNameList = sessionNames;
+            return paramFile;
+        }
+
+        public static void RemoveParamFiles()
+        {
+            foreach (var sessionName in ParamFileSessionNameList.Where(s => s != null))
+                HttpContext.Current.Session[sessionName] = null;
+            ParamFileSessionNameList = null;
+            HttpContext.Current.Session[ParamFileSessionNameGetLogoSessionName] = null;
+        }
+
+        /// <summary>
+        /// The branch logo of the signed-in user, read once per session; null when none is set.
+        /// </summary>
+        public static byte[] GetLogo()
+        {
+            var logo = HttpContext.Current.Session[ParamFileSessionNameGetLogoSessionName] as byte[];
+            if (logo != null) return logo;
+            logo = MyDependencyResolver.Get<ParamFileService>().ParamFileGetLogo()?.Logo;
+            HttpContext.Current.Session[ParamFileSessionNameGetLogoSessionName] = logo;
+            return logo;
+        }
+
         #region ActiveDirectory
 
         public static bool IsActiveDirectoryEnable
@@ -230,6 +269,16 @@ namespace Dalnoro.Web
         private const string AllBranchCardsCacheKey = "AllBranchCardsCacheKey";
         public static List<DtoBranchCard> AllBranchCards
         {
+            get
+            {
+                // Read from the service once per session; assigning null clears it.
+                var branchCards = HttpContext.Current.Session[AllBranchCardsCacheKey] as List<DtoBranchCard>;
+                if (branchCards != null) return branchCards;
+                var cardService = MyDependencyResolver.Get<CardService>();
+                branchCards = cardService.BranchCardGetList(new ServicePredicateBuilder<DtoBranchCard> { Criteria = Criteria<DtoBranchCard>.True() });
+                HttpContext.Current.Session[AllBranchCardsCacheKey] = branchCards;
+                return branchCards;
+            }
             set => HttpContext.Current.Session[AllBranchCardsCacheKey] = value;
         }
         private const string AllActiveDailyCardsSessionName = "AllActiveDailyCardsSessionName";
@@ -277,6 +326,16 @@ namespace Dalnoro.Web
 
         public static List<BranchCardModel> AllActiveCards
         {
+            get
+            {
+                var activeCards = HttpContext.Current.Session[AllActiveCardsSessionName] as List<BranchCardModel>;
+                if (activeCards != null) return activeCards;
+                var cardService = MyDependencyResolver.Get<CardService>();
+                var mapper = MyDependencyResolver.Get<AutoMapper.IMapper>();
+                activeCards = mapper.Map<List<BranchCardModel>>(cardService.GetAllActiveCards());
+                HttpContext.Current.Session[AllActiveCardsSessionName] = activeCards;
+                return activeCards;
+            }
             set
             {
                 HttpContext.Current.Session[AllActiveCardsSessionName] = value;
@@ -287,14 +346,14 @@ namespace Dalnoro.Web
         {
             get
             {                
-                return AllActiveCards.Where(s => s.CardTimerOrCounter == '1').ToList();
+                return AllActiveCards.Where(s => s.CardTimerOrCounter == CardTimerCounterEnumeration.Timer).ToList();
             }
         }
         public static List<BranchCardModel> AllActiveCounterCards
         {
             get
             {                
-                return AllActiveCards.Where(s => s.CardTimerOrCounter == '2').ToList();
+                return AllActiveCards.Where(s => s.CardTimerOrCounter == CardTimerCounterEnumeration.Counter).ToList();
             }
         }
         private static List<SelectListItem> allActiveCardsSelectListItems;
@@ -492,35 +551,6 @@ namespace Dalnoro.Web
         }
 
         #endregion SelectiveReport
-        #region MdsKnockoutKeepSelection
-        private static ServicePredicateBuilder<TPredicate> BuildMdsKnockoutKeepSelectionPredicate<TPredicate>(MdsKnockoutKeepSelectionGridViewModel viewModel, string mustAppearedParameterName)
-            where TPredicate : class
-        {
-            // The starting criteria match nothing, so a null view model yields a query that
-            // returns no rows.
-            var criteria = new ServicePredicateBuilder<TPredicate>
-                        { Criteria = Criteria<TPredicate>.False() };
-            if (viewModel == null) return criteria;
-            criteria = MdsGridViewHelper.CreateGridViewCriteria<TPredicate>(viewModel.FilteringString, string.Empty,
-                PermissionFilteringParams.EnterUserId, PermissionFilteringParams.EnterCompanyId, new List<string>());
-            // Paging is removed so that every row matching the filter comes back, not just one
-            // page.
-            criteria.PaginationData = null;
-            // Blank ids are skipped and duplicates removed; any other entry that is not a whole
-            // number makes int.Parse throw.
-            var selectedIds =
-                viewModel.SelectedIds.Where(s => string.IsNullOrWhiteSpace(s) == false)
-                    .Select(int.Parse)
-                    .Distinct()
-                    .ToList();
-            // When ids are selected, the grid filter is replaced by a match on those ids alone;
-            // with none selected, the grid filter stays.
-            if (selectedIds.Count > 0)
-                criteria.Criteria = Criteria<TPredicate>.True()
-                    .And(mustAppearedParameterName, OperatorEnum.In, selectedIds);
-            return criteria;
-        }
-        #endregion MdsKnockoutKeepSelection
 
         #region TodayStringForReqiestedDaily
         private const string TodayDateStringSessionName = "TodayDateStringSessionName";

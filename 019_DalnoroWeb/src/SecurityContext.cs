@@ -13,6 +13,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Common;
 using DotNetCASClient;
 using Dalnoro.SharedConcepts.DtoMobile;
+using Dalnoro.SharedConcepts.Dto;
 using Newtonsoft.Json;
 using System.Net.Http;
 using System.Net.Http.Headers;
@@ -97,7 +98,7 @@ namespace Dalnoro.Web
                 return !IsUserAuthenticated ? false :
               IsAdmin ? true :
               IsOnlySelf ? true :
-              CurrentUser.OnlyUda.HasFlag(OnlyUdaEnumeration.AccessToKarkardReport);
+              ((OnlyUdaEnumeration)CurrentUser.OnlyUda).HasFlag(OnlyUdaEnumeration.AccessToKarkardHistory);
             }
         }
 
@@ -108,7 +109,7 @@ namespace Dalnoro.Web
                 return !IsUserAuthenticated ? false :
                     IsAdmin ? true :
                     IsOnlySelf ? true :
-                    CurrentUser.OnlyUda.HasFlag(OnlyUdaEnumeration.AccessToDailyReport);
+                    ((OnlyUdaEnumeration)CurrentUser.OnlyUda).HasFlag(OnlyUdaEnumeration.DailyReport);
             }
         }
         #endregion
@@ -208,7 +209,7 @@ namespace Dalnoro.Web
                     false :
                     IsAdmin ?
                     true :
-                    CurrentUser.ApplicationId.HasAllFlags(ApplicationEnum.Workflow);
+                    DalnoroHelper.HasAllFlags((ApplicationEnum)CurrentUser.ApplicationId, ApplicationEnum.WebWorkflow);
             }
         }
 
@@ -221,7 +222,7 @@ namespace Dalnoro.Web
                     IsAdmin ||
                     IsOnlySelf == true ?
                     true :
-                    CurrentUser.OnlyUda.HasFlag(OnlyUdaEnumeration.AccessToKardex);
+                    ((OnlyUdaEnumeration)CurrentUser.OnlyUda).HasFlag(OnlyUdaEnumeration.Kardex);
             }
         }
 
@@ -233,7 +234,7 @@ namespace Dalnoro.Web
                     false :
                     IsAdmin ?
                     true :
-                    CurrentUser.OnlyUda.HasFlag(OnlyUdaEnumeration.AccessToTradModCard);
+                    ((OnlyUdaEnumeration)CurrentUser.OnlyUda).HasFlag(OnlyUdaEnumeration.AccessToTradModCard);
             }
         }
 
@@ -245,7 +246,7 @@ namespace Dalnoro.Web
                     false :
                     IsAdmin ?
                     true :
-                    CurrentUser.OnlyUda.HasFlag(OnlyUdaEnumeration.AccessToLogs);
+                    ((OnlyUdaEnumeration)CurrentUser.OnlyUda).HasFlag(OnlyUdaEnumeration.AccessToLogs);
             }
         }
 
@@ -291,6 +292,63 @@ namespace Dalnoro.Web
             }
         }
 
+        /// <summary>
+        /// A user whose access domain is only himself.
+        /// </summary>
+        public static bool IsOnlySelf
+        {
+            get
+            {
+                if (!IsUserAuthenticated || CurrentUser == null)
+                    return false;
+                return CurrentUser.AccessDomain == (short)AccessDomainEnumeration.OnlySelf;
+            }
+        }
+
+        /// <summary>
+        /// The signed-in user as the report engine takes it; set at sign-in with the current user.
+        /// </summary>
+        public static DtoUser GetCurrentUserForReport
+        {
+            get
+            {
+                if (HttpContext.Current == null || HttpContext.Current.Session == null) return null;
+                return (DtoUser)HttpContext.Current.Session[GetCurrentUserForReportSessionName];
+            }
+        }
+
+        /// <summary>
+        /// True when the user holds any of the menu codes (an admin holds all of them).
+        /// </summary>
+        public static bool HasAnyPermission(params int[] menuCodes)
+        {
+            if (!IsUserAuthenticated || CurrentUser == null)
+                return false;
+            if (IsAdmin)
+                return true;
+            return CurrentUser.UserFunctions != null &&
+                   CurrentUser.UserFunctions.Any(e => e.AccessType != (int)UserFunctionAccessTypeEnumeration.Hidden && menuCodes.Contains(e.FunctionId));
+        }
+
+        /// <summary>
+        /// Like HasAnyPermission, but a menu the user may only view does not count.
+        /// </summary>
+        public static bool HasAnyWritingPermission(params int[] menuCodes)
+        {
+            if (!HasAnyPermission(menuCodes))
+                return false;
+            if (IsAdmin)
+                return true;
+            return CurrentUser.UserFunctions.Any(e => e.AccessType == (int)UserFunctionAccessTypeEnumeration.Edit && menuCodes.Contains(e.FunctionId));
+        }
+
+        /// <summary>
+        /// Nothing in this site starts an impersonation, so signing out has none to end.
+        /// </summary>
+        private static void CancleImpersonation()
+        {
+        }
+
         public static bool IsAdmin
         {
             get
@@ -299,7 +357,7 @@ namespace Dalnoro.Web
                     return false;
                 var domain = CurrentUser?.AccessDomain;
                 int? accessDomain = domain;
-                var domainCase = (int)UserAccessDomain.Domain;
+                var domainCase = (int)AccessDomainEnumeration.Admin;
                 return accessDomain == domainCase;
             }
         }

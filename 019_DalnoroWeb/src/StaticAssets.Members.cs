@@ -12,6 +12,13 @@ namespace Dalnoro.Web
         /// </summary>
         public static CultureInfo CurrentCultureInfo { get; set; }
 
+        /// <summary>True for an absolute http or https address.</summary>
+        public static bool IsValidUrl(string url)
+        {
+            return System.Uri.TryCreate(url, System.UriKind.Absolute, out var uri)
+                && (uri.Scheme == System.Uri.UriSchemeHttp || uri.Scheme == System.Uri.UriSchemeHttps);
+        }
+
         /// <summary>Days 1 to 31 of a month; Value is the day number, Text the day in the current culture's digits.</summary>
         private static List<SelectListItem> MonthDaysSelectListItems
         {

@@ -289,20 +289,19 @@ namespace Dalnoro.Web
         /// </summary>
         public const string BootstrapVisibleCssClassName = "";
 
-        private static SoftwareTypeEnumeration softwareInformation;
+        private static SoftwareTypeEnumeration? softwareInformation;
 
         public static SoftwareTypeEnumeration SoftwareInformation
         {
             get
             {
-                // Same as ActiveService: a None software type is never cached, so the service is
-                // asked again on each read.
-                if (softwareInformation == SoftwareTypeEnumeration.None)
+                // Read from the service on first use, then kept for the process.
+                if (softwareInformation == null)
                 {
                     var service = MyDependencyResolver.Get<SoftwareInformationService>();
                     softwareInformation = service.GetSoftwareType();
                 }
-                return softwareInformation;
+                return softwareInformation.Value;
             }
         }
 

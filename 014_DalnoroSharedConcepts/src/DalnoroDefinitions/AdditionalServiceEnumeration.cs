@@ -39,7 +39,11 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         LocationService = 0x0100,
         
         [EnumMember]
-        ReceptionService = 0x0200
+        ReceptionService = 0x0200,
+
+        // New: no service bit set (019's StaticAssets reads it as "not loaded yet").
+        [EnumMember]
+        None = 0
 
     }
 }

@@ -43,6 +43,9 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
 
         [EnumMember]
         [WebExpositor(ResourceId = "Workflow")]
-        Workflow = 11
+        Workflow = 11,
+        // New number: 019's card titles name this type; nothing else gives it.
+        [EnumMember]
+        OverworkOrHourlyAbsence = 12
     }
 }

@@ -12,6 +12,22 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         None = 0,
 
         [EnumMember]
-        ManuallWork = 1
+        ManuallWork = 1,
+
+        // The numbers below are new: the callers (019, 007, 022) name these members and nothing held them.
+        [EnumMember]
+        All = 2,
+
+        [EnumMember]
+        AllEmployee = 3,
+
+        [EnumMember]
+        CurrentEmployees = 4,
+
+        [EnumMember]
+        IsNotActive = 5,
+
+        [EnumMember]
+        List = 6
     }
 }

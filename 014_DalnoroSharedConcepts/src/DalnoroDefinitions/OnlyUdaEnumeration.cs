@@ -41,6 +41,11 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         OrderReport = 0x800,
         [EnumMember]
-        MealDelivery = 0x1000
+        MealDelivery = 0x1000,
+        // The bits below are new (019's SecurityContext reads them; nothing else sets them).
+        [EnumMember]
+        AccessToTradModCard = 0x2000,
+        [EnumMember]
+        AccessToLogs = 0x4000
     }
 }

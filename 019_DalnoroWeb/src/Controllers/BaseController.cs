@@ -41,7 +41,7 @@ namespace Dalnoro.Web.Controllers
 
     private void SetAjaxPostBackAndNormalPostBack()
     {
-      HttpRequest request = HttpContext.Current.Request;
+      HttpRequest request = System.Web.HttpContext.Current.Request;
       bool flag1 = new HttpRequestWrapper(request).IsAjaxRequest();
       bool flag2 = string.Compare(request.HttpMethod, "POST", StringComparison.OrdinalIgnoreCase) == 0;
       // IsPostBack and IsAjaxPostBack are never both true; a GET leaves both false.

@@ -200,7 +200,7 @@ namespace Dalnoro.Web.Controllers
                 DayStatusEmployeeWorkProgramEnumeration isTodayIsWorking;
                 switch (model.Status)
                 {
-                    case DayStatusCalenEnumeration.Working:
+                    case DayStatusCalenEnumeration.Normal:
                     case DayStatusCalenEnumeration.Project:
                         isTodayIsWorking = DayStatusEmployeeWorkProgramEnumeration.Ordinary;
                         break;

@@ -56,10 +56,10 @@ namespace Dalnoro.Web.Controllers
             var predicateBuilder = BuildSelectedEmployeesSummaryPredicate(model);
             // All four bounds are inclusive. For example, Emp_Date from 14020101 to 14021229 keeps
             // both edge days.
-            predicateBuilder.Criteria.And(q => q.End_Date, OperatorEnum.GreaterEqual, inputStartDate);
-            predicateBuilder.Criteria.And(q => q.End_Date, OperatorEnum.LessEqual, inputEndDate);
-            predicateBuilder.Criteria.And(q => q.Emp_Date, OperatorEnum.GreaterEqual, utmpEndDate);
-            predicateBuilder.Criteria.And(q => q.Emp_Date, OperatorEnum.LessEqual, utmpStartDate);
+            predicateBuilder.Criteria.And(q => q.End_Date, OperatorEnum.GreaterThanOrEqual, inputStartDate);
+            predicateBuilder.Criteria.And(q => q.End_Date, OperatorEnum.LessThanOrEqual, inputEndDate);
+            predicateBuilder.Criteria.And(q => q.Emp_Date, OperatorEnum.GreaterThanOrEqual, utmpEndDate);
+            predicateBuilder.Criteria.And(q => q.Emp_Date, OperatorEnum.LessThanOrEqual, utmpStartDate);
 
             // Print is passed here and checked again below, so the report is built with the print
             // setting before deciding whether to print or view it.

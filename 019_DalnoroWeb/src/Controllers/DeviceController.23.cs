@@ -39,7 +39,7 @@ namespace Dalnoro.Web.Controllers
             };
             // Only devices of this one producer are listed, whatever the search term, which also
             // makes IsProcessingWorld true for every row.
-            predicate.Criteria.And(q => q.Product.ProducerNo, OperatorEnum.Equals,
+            predicate.Criteria.And(q => q.Product.ProducerNo, OperatorEnum.Equal,
                 ProducerEnumeration.بهبهان);
             // Without a sort from the grid, rows follow DeviceNumber so paging stays stable.
             if (predicate.SortCondition == null)

@@ -46,7 +46,7 @@ public partial class EmployeeController : BaseController
 
         // Only active employees are listed, whatever filter came in.
         searchCriteria.Criteria
-            .And(q => q.Sys_Active, OperatorEnum.Equals, true);
+            .And(q => q.Sys_Active, OperatorEnum.Equal, true);
 
         var itemList = await employeeClient.EmployeeGetListSummaryInformationWithNoFilterAsync(searchCriteria);
 

@@ -49,7 +49,7 @@ namespace Dalnoro.Web.Controllers
             // so the first employee in the chosen sort order is loaded.
             if(employeeIsCut.EmployeeIsCut.Emp_No > 0)
             {
-                searchCriteria.And(m => m.Emp_No, OperatorEnum.Equals, employeeIsCut.EmployeeIsCut.Emp_No);
+                searchCriteria.And(m => m.Emp_No, OperatorEnum.Equal, employeeIsCut.EmployeeIsCut.Emp_No);
                 history = await employeeClient.EmployeeGetListHistoryIsCutAsync(employeeIsCut.EmployeeIsCut.Emp_No);
             }
 

@@ -38,7 +38,7 @@ namespace Dalnoro.Web.Controllers
             if (empNo <= 0)
                 return Json(new ModelError(Resources.NothingFoundInDatabase));
             ServicePredicateBuilder<DtoEmployee> searchModel = new ServicePredicateBuilder<DtoEmployee>();
-            searchModel.Criteria = Criteria<DtoEmployee>.True().And(expression => expression.Emp_No, OperatorEnum.Equals, empNo);
+            searchModel.Criteria = Criteria<DtoEmployee>.True().And(expression => expression.Emp_No, OperatorEnum.Equal, empNo);
 
             // The history request starts here without awaiting, so it runs alongside the
             // reemployment lookup below and is awaited only after that lookup succeeds.

@@ -52,15 +52,15 @@ namespace Dalnoro.Web.Controllers
 
             if (isAddOvertimeCalculationByGridRow || isAddTimeSheetNoteByGridRow)
             {
-                employeesPredicateBuilder.Criteria.And(q => q.Emp_Type, OperatorEnum.IsEqualTo, 0);
+                employeesPredicateBuilder.Criteria.And(q => q.Emp_Type, OperatorEnum.Equal, 0);
             }
 
             if (isAddOvertimeCalculationByGridRow)
             {
-                employeesPredicateBuilder.Criteria.And(q => q.Emp_Type, OperatorEnum.IsEqualTo, 0);
+                employeesPredicateBuilder.Criteria.And(q => q.Emp_Type, OperatorEnum.Equal, 0);
             }
 
-            employeesPredicateBuilder.Criteria.And(q => q.IsCut, OperatorEnum.IsEqualTo, false);
+            employeesPredicateBuilder.Criteria.And(q => q.IsCut, OperatorEnum.Equal, false);
 
             if (includeRecentlyCutEmployees)
             {
@@ -68,11 +68,11 @@ namespace Dalnoro.Web.Controllers
 
                 // Months are counted on the Persian calendar and compared as a short date number;
                 // a run in month 5 gives a limit in month 2 of the same year.
-                defaultCriteria = defaultCriteria.And(q => q.End_Date, OperatorEnum.IsLessThanOrEqualTo, PersianDateTime.Now.AddMonths(-3).ToShortDateInt());
+                defaultCriteria = defaultCriteria.And(q => q.End_Date, OperatorEnum.LessThanOrEqual, PersianDateTime.Now.AddMonths(-3).ToShortDateInt());
                 // Recently cut employees are added with Or around the whole criteria, so they
                 // match regardless of the not-cut filter and the employee-type filters above.
                 employeesPredicateBuilder.Criteria =
-                    employeesPredicateBuilder.Criteria.Or(defaultCriteria.And(q => q.IsCut, OperatorEnum.IsEqualTo, true));
+                    employeesPredicateBuilder.Criteria.Or(defaultCriteria.And(q => q.IsCut, OperatorEnum.Equal, true));
             }
 
 

@@ -41,7 +41,7 @@ namespace Dalnoro.Web.Controllers
             }
 
             // Employees of type 3 are always left out, whatever filter the grid sends.
-            criteria.Criteria = criteria.Criteria.And(q => q.Emp_Type, OperatorEnum.NotEquals, 3);
+            criteria.Criteria = criteria.Criteria.And(q => q.Emp_Type, OperatorEnum.NotEqual, 3);
 
 
             var employeeTask = employeeService.EmployeeGetListForEstehSaveMainAsync(criteria);

@@ -44,7 +44,7 @@ namespace Dalnoro.Web.Controllers
 
             // OverDate is compared as an integer short date, so the bound is one month back on the
             // Persian calendar and includes that day.
-            criteria.Criteria = criteria.Criteria.And(q => q.OverDate, OperatorEnum.GreaterOrEqual, fromDate.ToShortDateInt());
+            criteria.Criteria = criteria.Criteria.And(q => q.OverDate, OperatorEnum.GreaterThanOrEqual, fromDate.ToShortDateInt());
 
             // Loads the employee with its section and group in the same query, so the row loop can
             // read the name and titles.

@@ -228,7 +228,7 @@ namespace Dalnoro.Web.Controllers
             var lstEmployee = new List<DtoEmployeeSummaryInformation>();
             var predicateBuilder = MdsGridViewHelper.CreateGridViewCriteria<DtoEmployeeSummaryInformation>("", "", default(int), default(int), new List<string>());
 
-            predicateBuilder.Criteria = predicateBuilder.Criteria.And(q => q.Sec_No, OperatorEnum.Equals, sec_No);
+            predicateBuilder.Criteria = predicateBuilder.Criteria.And(q => q.Sec_No, OperatorEnum.Equal, sec_No);
             predicateBuilder.SortCondition ??= SortCondition<DtoEmployeeSummaryInformation>.OrderBy(q => q.Emp_No);
             lstEmployee = _employeeService.EmployeeGetListSummaryInformation(predicateBuilder);
             return Json(lstEmployee);

@@ -33,7 +33,7 @@ namespace Dalnoro.Web.Controllers
                 var predicate = new ServicePredicateBuilder<DtoEmployeeSummaryInformation>();
                 predicate.Criteria = Criteria<DtoEmployeeSummaryInformation>
                                             .True()
-                                            .And(q => q.Emp_No, OperatorEnum.Eq, emp_no);
+                                            .And(q => q.Emp_No, OperatorEnum.Equal, emp_no);
 
                 var employee = await employeeService.GetFullEmployeeByEmpNoAsync(emp_no);
                 // The month name and year used in the subject and body come from the current

@@ -65,7 +65,7 @@ namespace Dalnoro.Web.Controllers
             // Non-administrators are limited to their own employee number, so their grid holds at
             // most their own record whatever filter was sent.
             if (SecurityContext.IsAdmin == false)
-                predicate.Criteria = predicate.Criteria.And(q => q.Emp_No, OperatorEnum.IsEqual, SecurityContext.CurrentUser.Emp_No);
+                predicate.Criteria = predicate.Criteria.And(q => q.Emp_No, OperatorEnum.Equal, SecurityContext.CurrentUser.Emp_No);
 
             var result = await userService.UserSummaryInformationGetListAsync(predicate);
 

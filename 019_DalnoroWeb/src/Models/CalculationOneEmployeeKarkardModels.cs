@@ -40,35 +40,35 @@ namespace Dalnoro.Web.Models
             {
                 switch (State)
                 {
-                    case CalculationDayState.None:
+                    case CalculationDayState.Normal:
                         {
                             return "";
                         }
-                    case CalculationDayState.Absense:
+                    case CalculationDayState.IsAbsentDueToNoTrafficInWorkDay:
                         {
                             return Resources.Absence;
                         }
-                    case CalculationDayState.AbsenceToOneCard:
+                    case CalculationDayState.IsAbsentDueToOneCardInWorkDay:
                         {
                             return Resources.IsAbsentDueToOneCardInWorkDay;
                         }
-                    case CalculationDayState.AbsenceToExtraAbsence:
+                    case CalculationDayState.IsAbsentDueToExtraAbsentInWorkDay:
                         {
                             return Resources.IsAbsentDueToExtraAbsentInWorkDay;
                         }
-                    case CalculationDayState.AbsenceToExtraMor:
+                    case CalculationDayState.IsAbsentDueToExtraMorInWorkDay:
                         {
                             return Resources.IsAbsentDueToExtraMorInWorkDay;
                         }
-                    case CalculationDayState.AbsenceToAfterGhHoliday:
+                    case CalculationDayState.IsAbsentDueToAfterGhHoliday:
                         {
                             return Resources.IsAbsentDueToAfterGhHoliday;
                         }
-                    case CalculationDayState.AbsenceToBainGhHoliday:
+                    case CalculationDayState.IsAbsentDueToBainGhHoliday:
                         {
                             return Resources.IsAbsentDueToBainGhHoliday;
                         }
-                    case CalculationDayState.InComleteMovement:
+                    case CalculationDayState.Incomplete:
                         {
                             return Resources.IncompleteMovement;
                         }
@@ -172,18 +172,18 @@ namespace Dalnoro.Web.Models
 
                 switch (CalendarDayStatusEnum)
                 {
-                    case DayStatusCalenEnumeration.HolidayOfficial:
+                    case DayStatusCalenEnumeration.Rasmi:
                         {
                             result = Resources.OfficialHoliday;
                             break;
                         }
 
-                    case DayStatusCalenEnumeration.Holiday:
+                    case DayStatusCalenEnumeration.Tatil:
                         {
                             result = Resources.DayOff;
                             break;
                         }
-                    case DayStatusCalenEnumeration.HolidaySpacial:
+                    case DayStatusCalenEnumeration.Khas:
                         {
                             result = Resources.SpecialHoliday;
                             break;

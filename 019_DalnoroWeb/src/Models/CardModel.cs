@@ -58,22 +58,22 @@ namespace Dalnoro.Web.Models
                 var cardTypeEnu = (CardTypeEnumeration)CardType;
                 switch (cardTypeEnu)
                 {
-                    case CardTypeEnumeration.Overwork:
+                    case CardTypeEnumeration.OverWork:
                         _cardTypeTitle = Properties.Resources.OverWork;
                         break;
-                    case CardTypeEnumeration.AbsenceHourly:
+                    case CardTypeEnumeration.Mission:
                         _cardTypeTitle = Properties.Resources.Mission;
                         break;
-                    case CardTypeEnumeration.Absence:
+                    case CardTypeEnumeration.VacationWithSalary:
                         _cardTypeTitle = Properties.Resources.Vacation;
                         break;
-                    case CardTypeEnumeration.MultipleScan:
+                    case CardTypeEnumeration.Karkerd:
                         _cardTypeTitle = Properties.Resources.Karkard;
                         break;
-                    case CardTypeEnumeration.Semi:
+                    case CardTypeEnumeration.Kasr:
                         _cardTypeTitle = Properties.Resources.Kosurat;
                         break;
-                    case CardTypeEnumeration.Others:
+                    case CardTypeEnumeration.Other:
                         _cardTypeTitle = Properties.Resources.Others;
                         break;
                     case CardTypeEnumeration.Holiday:

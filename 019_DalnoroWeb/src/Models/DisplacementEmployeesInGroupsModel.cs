@@ -31,7 +31,7 @@ namespace Dalnoro.Web.Models
         {
             get
             {
-                if (EmpGrps.DayCount > Support.EmbeddedDataReader.GetConstant(12160))
+                if (EmpGrps.DayCount > global::EmbeddedDataReader.GetConstant(12160))
                     return "collapse in";
                 else
                     return "collapse";

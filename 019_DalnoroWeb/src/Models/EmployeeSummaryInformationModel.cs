@@ -58,7 +58,7 @@ namespace Dalnoro.Web.Models
             {
                 // Only the value read from embedded data counts as female; every other Gender
                 // value, zero included, shows as male.
-                if (Gender == Support.EmbeddedDataReader.ReadInt32(11700))
+                if (Gender == global::EmbeddedDataReader.ReadInt32(11700))
                     return Properties.Resources.Female;
                 else
                     return Properties.Resources.Male;

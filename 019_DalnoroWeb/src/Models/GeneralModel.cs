@@ -292,7 +292,7 @@ namespace Dalnoro.Web.Models
                 // The resource key is built from the raw number, so a status of 25 looks up
                 // "CardNumberEnum_25". A value with no matching resource entry yields whatever
                 // ResourcesHelper returns for a missing key.
-                if (value > EmbeddedDataReader.GetConstant(11808)) StatusName = Dalnoro.CommonUtilities.ResourcesHelper.GetMessageFromResource($"CardNumberEnum_{value}");
+                if (value > EmbeddedDataReader.GetConstant(11808)) StatusName = ResourcesHelper.GetMessageFromResource($"CardNumberEnum_{value}");
                 // The name lookup runs before the backing field is stored, so an exception thrown
                 // by the lookup leaves _status unchanged.
                 _status = value;

@@ -462,5 +462,11 @@ namespace Dalnoro.Web.Properties {
                 return ResourceManager.GetString("ZeroPercent", resourceCulture);
             }
         }
+        
+        public static string OverworkOrHourlyAbsence {
+            get {
+                return ResourceManager.GetString("OverworkOrHourlyAbsence", resourceCulture);
+            }
+        }
     }
 }

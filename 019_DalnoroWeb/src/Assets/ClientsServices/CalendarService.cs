@@ -114,7 +114,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
                     var dayStatusCalenEnumeration = calendarInformation.DayStatus;
                     // Only Holiday and OfficialHoliday days are kept; every other day status is
                     // dropped before mapping, so an empty year yields an empty list.
-                    if (dayStatusCalenEnumeration == DayStatusCalenEnumeration.Holiday || dayStatusCalenEnumeration == DayStatusCalenEnumeration.OfficialHoliday)
+                    if (dayStatusCalenEnumeration == DayStatusCalenEnumeration.Tatil || dayStatusCalenEnumeration == DayStatusCalenEnumeration.Rasmi)
                         dtoCalendarStandardFormats.Add(calendarInformation);
                 }
                 return _mapper.Map<List<DtoCalendarStandardFormat>, List<CalendarHolidaysModel>>(dtoCalendarStandardFormats);

@@ -142,7 +142,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
             try
             {
                 // Without the active argument, inactive daily cards are returned as well.
-                var list = _caseDataProviderClient.BranchCardGetCertificationCards(new List<int> { SecurityContext.CurrentUser.BranchCode }, PermitTypeEnumeration.Daily);
+                var list = _caseDataProviderClient.BranchCardGetCertificationCards(new List<int> { SecurityContext.CurrentUser.BranchCode }, PermitTypeEnumeration.Daily, null);
                 return list.Select(c => new CardNameValueModel { CardNo = c.Card_No, Title = c.Title, SubTitle = c.Sub_Title }).ToList();
             }
             catch (Exception ex)
@@ -229,7 +229,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
             {
                 // No active flag, so inactive certification cards of every permit type are
                 // included.
-                var list = await _caseDataProviderClient.BranchCardGetCertificationCardsAsync(new List<int>{SecurityContext.CurrentUser.BranchCode}, null);
+                var list = await _caseDataProviderClient.BranchCardGetCertificationCardsAsync(new List<int>{SecurityContext.CurrentUser.BranchCode}, null, null);
                 return list.Select(c => new CardNameValueModel { CardNo = c.Card_No, Title = c.Title, SubTitle = c.Sub_Title }).ToList();
             }
             catch (Exception ex)
@@ -245,7 +245,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
         {
             try
             {
-                return await _caseDataProviderClient.BranchCardGetCertificationCardsAsync(new List<int>{SecurityContext.CurrentUser.BranchCode}, null);
+                return await _caseDataProviderClient.BranchCardGetCertificationCardsAsync(new List<int>{SecurityContext.CurrentUser.BranchCode}, null, null);
             }
             catch (Exception ex)
             {

@@ -203,7 +203,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
         {
             var servicePredicateBuilder = new ServicePredicateBuilder<DtoEmployee>()
             {
-                Criteria = Criteria<DtoEmployee>.True().And(q => q.Emp_No, OperatorEnum.Equals, empNo)
+                Criteria = Criteria<DtoEmployee>.True().And(q => q.Emp_No, OperatorEnum.Equal, empNo)
             };
             var result = resourceInformationClient.EmployeeGetListSummaryInformation(servicePredicateBuilder);
             // FirstOrDefault yields null for an empty result. Only the first match is kept if the

@@ -104,7 +104,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
                 // yields null when no grade has that number.
                 var categoryPredicateBuilder = new ServicePredicateBuilder<DtoGrade>();
                 categoryPredicateBuilder.Criteria = Criteria<DtoGrade>.True().And(
-                    restriction => restriction.Grade_No, OperatorEnum.Equals, id);
+                    restriction => restriction.Grade_No, OperatorEnum.Equal, id);
                 var grade = await this.GradeGetListAsync(categoryPredicateBuilder);
                 return grade.FirstOrDefault();
             }

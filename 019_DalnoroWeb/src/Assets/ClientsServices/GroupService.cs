@@ -101,7 +101,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
             {
                 var criteria = new Common.Predicate.ServicePredicateBuilder<DtoGroup>
                 {
-                    Criteria = Common.Predicate.Criteria<DtoGroup>.True().And(q => q.Grp_No, Common.Predicate.OperatorEnum.Equals, groupNumber),
+                    Criteria = Common.Predicate.Criteria<DtoGroup>.True().And(q => q.Grp_No, Common.Predicate.OperatorEnum.Equal, groupNumber),
                     IncludedNavigationPropertiesExpression = new List<System.Linq.Expressions.Expression<Func<DtoGroup, object>>>()
                 };
                 // Goes through GroupGetListAsync, which already turns a fault into null.
@@ -177,7 +177,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
             {
                 var criteria = new Common.Predicate.ServicePredicateBuilder<DtoGroup>
                 {
-                    Criteria = Common.Predicate.Criteria<DtoGroup>.True().And(q => q.Grp_No, Common.Predicate.OperatorEnum.Equals, groupNumber),
+                    Criteria = Common.Predicate.Criteria<DtoGroup>.True().And(q => q.Grp_No, Common.Predicate.OperatorEnum.Equal, groupNumber),
 
                 };
                 // The cycle-program read uses the group filter but returns cycle-program DTOs.

@@ -54,7 +54,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
             {
                 var servicePredicateBuilder = new ServicePredicateBuilder<DtoOver>();
 
-                servicePredicateBuilder.Criteria = Criteria<DtoOver>.True().And(q => q.Id, OperatorEnum.eq, id);
+                servicePredicateBuilder.Criteria = Criteria<DtoOver>.True().And(q => q.Id, OperatorEnum.Equal, id);
                 
                 var result = await _resourceInformationServiceClient.OversGetListAsync(servicePredicateBuilder);
 

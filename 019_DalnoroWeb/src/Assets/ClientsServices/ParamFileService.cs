@@ -13,10 +13,23 @@ namespace Dalnoro.Web.Assets.ClientsServices
     /// Client-side wrapper over the resource-information WCF client. Most reads turn a service
     /// fault into TranslateFault plus a null or empty result, so callers must handle null.
     /// </summary>
-    public class ParamFileService : BaseService
+    public partial class ParamFileService : BaseService
     {
         readonly ResourceInformationServiceClient resourceInformationServiceClient;
         private readonly UserActivityService userActivityService;
+
+        public ParamFileService(ResourceInformationServiceClient resourceInformationServiceClient, UserActivityService userActivityService)
+        {
+            this.resourceInformationServiceClient = resourceInformationServiceClient;
+            this.userActivityService = userActivityService;
+        }
+
+        /// <summary>
+        /// The services read no message headers, so there are none to add to the call.
+        /// </summary>
+        private void SetHeaders()
+        {
+        }
 
         public DtoParamFile ParamFileForYearAndMonthWithNearestReplace(List<int> branchCodes, int year, int month)
         {
@@ -89,30 +102,6 @@ namespace Dalnoro.Web.Assets.ClientsServices
                 TranslateFault(exp);
                 return null;
             }
-        }
-
-        /// <summary>
-        /// There is no try/catch here, so a service fault propagates to the caller and no activity
-        /// is recorded. The activity is written only after ParamFileSaveAsync completes, and
-        /// savedParam is not used.
-        /// </summary>
-        public async Task SaveParamFile(DtoParamFile dtoParamFile)
-        {
-            // The cache is cleared before the save, even if the save then fails. Stale entries can
-            // never outlive a successful save.
-            CachedParams.RemoveParamFiles();
-            var savedParam = await resourceInformationServiceClient
-                .ParamFileSaveAsync(dtoParamFile);
-            // EntityId packs year and month into one number. For example, year 1402 and month 7
-            // give 140207. This stays unique only while Month is below 100.
-            var activity = new DtoUserActivity
-            {
-                ActionType = (int)UserActivityType.Update,
-                EntityType = "ParamFile",
-                EntityId = dtoParamFile.Year * 100 + dtoParamFile.Month,
-                MenuCode = (int)UserActivityMenu.ParamFile
-            };
-            await userActivityService.SaveAsync(activity);
         }
 
         public DtoBranchConfigLogo ParamFileGetLogo()

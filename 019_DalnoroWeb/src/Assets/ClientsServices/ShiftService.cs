@@ -1,3 +1,4 @@
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Common.Predicate;
 using Dalnoro.ServiceProxy.ResourceInformationService;
 using Dalnoro.SharedConcepts.Dto;
@@ -167,8 +168,8 @@ namespace Dalnoro.Web.Assets.ClientsServices
                 ////Save User Activity Action...
                 DtoUserActivity dtoUserActivity = new DtoUserActivity()
                 {
-                    ActionType = isEdit == true? (int)UserActionTypeEnum.EditRecord : (int)UserActionTypeEnum.AddNewRecord,
-                    EntityType = (int)UserActivityEntityEnum.ShiftCategory,
+                    ActionType = isEdit == true? (int)ActionTypeEnumeration.Edit : (int)ActionTypeEnumeration.New,
+                    EntityType = (int)EntityTypeEnumeration.Shift,
                     EntityId = dtoShift.Shift_No,
                     MenuCode = menuCode
 
@@ -195,7 +196,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
             try
             {
                 ServicePredicateBuilder<DtoShift> shiftPredicate = new ServicePredicateBuilder<DtoShift>();
-                shiftPredicate.Criteria = shiftPredicate.Criteria.And(q => q.Shift_No, OperatorEnum.AreEqual, shiftNumber);
+                shiftPredicate.Criteria = shiftPredicate.Criteria.And(q => q.Shift_No, OperatorEnum.Equal, shiftNumber);
                 shiftPredicate.IncludedNavigationPropertiesExpression = new List<System.Linq.Expressions.Expression<Func<DtoShift, object>>>()
                 {
                     q => q.ShiftParts, q => q.ShiftRestParts
@@ -240,7 +241,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
             try
             {
                 ServicePredicateBuilder<DtoShift> shiftPredicate = new ServicePredicateBuilder<DtoShift>();
-                shiftPredicate.Criteria = shiftPredicate.Criteria.And(q => q.Shift_No, OperatorEnum.AreEqual, shiftNumber);
+                shiftPredicate.Criteria = shiftPredicate.Criteria.And(q => q.Shift_No, OperatorEnum.Equal, shiftNumber);
                 shiftPredicate.IncludedNavigationPropertiesExpression = new List<System.Linq.Expressions.Expression<Func<DtoShift, object>>>()
                 {
                     q => q.ShiftParts, q => q.ShiftRestParts
@@ -264,7 +265,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
                 ServicePredicateBuilder<DtoShift> shiftPredicate = new ServicePredicateBuilder<DtoShift>();
 
 
-                shiftPredicate.Criteria = shiftPredicate.Criteria.And(q => q.Shift_No, OperatorEnum.AreEqual, shiftNumber);
+                shiftPredicate.Criteria = shiftPredicate.Criteria.And(q => q.Shift_No, OperatorEnum.Equal, shiftNumber);
                 // Only ShiftParts are requested here, unlike the full-load methods, which also
                 // include ShiftRestParts.
                 shiftPredicate.IncludedNavigationPropertiesExpression = new List<System.Linq.Expressions.Expression<Func<DtoShift, object>>>()
@@ -296,7 +297,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
                 ServicePredicateBuilder<DtoShift> shiftPredicate = new ServicePredicateBuilder<DtoShift>();
                 // The whole list is used as an IsIncludedInCollection filter. An empty list gives
                 // whatever the service returns for an empty set.
-                shiftPredicate.Criteria = shiftPredicate.Criteria.And(q => q.Shift_No, OperatorEnum.IsIncludedInCollection, shiftNumbers);
+                shiftPredicate.Criteria = shiftPredicate.Criteria.And(q => q.Shift_No, OperatorEnum.In, shiftNumbers);
 
                 var dtoResult = await _resourceInformationServiceClient.ShiftSummaryInformationGetListAsync(shiftPredicate);
 
@@ -319,7 +320,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
             try
             {
                 ServicePredicateBuilder<DtoShift> shiftPredicate = new ServicePredicateBuilder<DtoShift>();
-                shiftPredicate.Criteria = shiftPredicate.Criteria.And(q => q.Shift_No, OperatorEnum.IsIncludedInCollection, shiftNumbers);
+                shiftPredicate.Criteria = shiftPredicate.Criteria.And(q => q.Shift_No, OperatorEnum.In, shiftNumbers);
 
                 var dtoResult = _resourceInformationServiceClient.ShiftSummaryInformationGetList(shiftPredicate);
 

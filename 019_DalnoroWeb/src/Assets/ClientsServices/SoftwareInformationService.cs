@@ -36,23 +36,30 @@ namespace Dalnoro.Web.Assets.ClientsServices
         /// ValidApplications is a flag set, so each check tests one bit and several applications
         /// can be enabled at once.
         /// </summary>
-        public bool HasWorkFlow() => GetSoftwareInformation().ValidApplications.HasFlag(ApplicationEnum.WorkFlow);
-        public bool HasSelfConnected() => GetSoftwareInformation().ValidApplications.HasFlag(ApplicationEnum.SelfConnected);
+        public bool HasWorkFlow() => GetSoftwareInformation().ValidApplications.HasFlag(ApplicationEnum.WebWorkflow);
+        public bool HasSelfConnected() => GetSoftwareInformation().ValidApplications.HasFlag(ApplicationEnum.Self);
 
         public SoftwareTypeEnumeration GetSoftwareType() => GetSoftwareInformation().SoftwareType;
-        public bool HasAutoCollectSystem() => GetSoftwareInformation().ValidApplications.HasFlag(ApplicationEnum.AutoCollectSystem);
 
 
         /// <summary>
         /// ActiveService is also a flag set; each paid add-on is tested on its own bit.
         /// </summary>
-        public bool HasAccessPayrollService() => GetSoftwareInformation().ActiveService.HasFlag(AdditionalServiceEnumeration.Payroll);
-        public bool HasAccessReceptionService() => GetSoftwareInformation().ActiveService.HasFlag(AdditionalServiceEnumeration.Reception);
-        public bool HasAccessLocationService() => GetSoftwareInformation().ActiveService.HasFlag(AdditionalServiceEnumeration.Location);
-        public bool HasAccessSmsService() => GetSoftwareInformation().ActiveService.HasFlag(AdditionalServiceEnumeration.Sms);
+        public bool HasAccessPayrollService() => GetSoftwareInformation().ActiveService.HasFlag(AdditionalServiceEnumeration.PayrollService);
+        public bool HasAccessReceptionService() => GetSoftwareInformation().ActiveService.HasFlag(AdditionalServiceEnumeration.ReceptionService);
+        public bool HasAccessLocationService() => GetSoftwareInformation().ActiveService.HasFlag(AdditionalServiceEnumeration.LocationService);
+        public bool HasAccessSmsService() => GetSoftwareInformation().ActiveService.HasFlag(AdditionalServiceEnumeration.SmsService);
 
         public string GetOrganizationName() => GetSoftwareInformation().OrganizationName;
         public AdditionalServiceEnumeration GetActiveService() => GetSoftwareInformation().ActiveService;
+
+        /// <summary>
+        /// The information is read from the service once per instance.
+        /// </summary>
+        private DtoSoftwareInformation GetSoftwareInformation()
+        {
+            return _softwareInformation ?? (_softwareInformation = _service.GetSoftwareInformation());
+        }
 
         /// <summary>
         /// The serial number is cached per instance after the first successful read.

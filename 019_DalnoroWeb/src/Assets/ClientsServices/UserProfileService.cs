@@ -33,9 +33,9 @@ namespace Dalnoro.Web.Assets.ClientsServices
                 var servicePredicate = new ServicePredicateBuilder<DtoUserProfile>
                 {
                     Criteria = Criteria<DtoUserProfile>.True().
-                    And(q => q.UserId, OperatorEnum.EqualTo, SecurityContext.CurrentUser.UserId).
-                    And(q => q.SettingCode, OperatorEnum.EqualTo, (int)webUserProfileSettingCodesEnumeration).
-                    And(q => q.ApplicationId, OperatorEnum.EqualTo, (int)applicationId)
+                    And(q => q.UserId, OperatorEnum.Equal, SecurityContext.CurrentUser.UserId).
+                    And(q => q.SettingCode, OperatorEnum.Equal, (int)webUserProfileSettingCodesEnumeration).
+                    And(q => q.ApplicationId, OperatorEnum.Equal, (int)applicationId)
                 };
                 var dtoUserProfiles = _resourceInformationServiceClient.UserProfileGetList(servicePredicate);
                 // Only the first matching row is used if the store returns several for the same
@@ -65,9 +65,9 @@ namespace Dalnoro.Web.Assets.ClientsServices
                 var servicePredicate = new ServicePredicateBuilder<DtoUserProfile>
                 {
                     Criteria = Criteria<DtoUserProfile>.True().
-                    And(q => q.UserId, OperatorEnum.EqualTo, SecurityContext.CurrentUser.UserId).
-                    And(q => q.SettingCode, OperatorEnum.EqualTo, (int)webUserProfileSettingCodesEnumeration).
-                    And(q => q.ApplicationId, OperatorEnum.EqualTo, (int)applicationId)
+                    And(q => q.UserId, OperatorEnum.Equal, SecurityContext.CurrentUser.UserId).
+                    And(q => q.SettingCode, OperatorEnum.Equal, (int)webUserProfileSettingCodesEnumeration).
+                    And(q => q.ApplicationId, OperatorEnum.Equal, (int)applicationId)
                 };
                 var dtoUserProfiles =
                     await _resourceInformationServiceClient.UserProfileGetListAsync(servicePredicate);

@@ -17,7 +17,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
     /// Wraps the resource information service client for user operations, and also makes HTTP calls
     /// to the separate self-service web API for tokens and user details.
     /// </summary>
-    public class UserService : BaseService
+    public partial class UserService : BaseService
     {
         private readonly ResourceInformationServiceClient _resourceInformationServiceClient;
 
@@ -193,21 +193,6 @@ namespace Dalnoro.Web.Assets.ClientsServices
 
         }
 
-        public DtoSelfUser GetUserInfoFromSelf(string userName, string Token)
-        {
-            // The request carries the employee-information mode and the assistance and personnel
-            // flags from StaticAssets along with the user name.
-            var req = new SelfUserInfo(userName,
-                StaticAssets.EmployeeInformationMode,
-                StaticAssets.IsAssistance,
-                StaticAssets.IsPersonnel);
-            var webRequest = new WebRequest();
-            var baseUrl = String.Format("{0}{1}/", StaticAssets.WebServicePath, "Account");
-            Uri url = new Uri(baseUrl);
-            var result = webRequest.MakeRequestAsync<DtoSelfUser>(req, url, Token);
-            return result.Result;
-
-        }
 
         public async Task<bool> UserSaveForExpireDateAsync(List<DtoUserExpireDate> dtoUserExpireDates)
         {

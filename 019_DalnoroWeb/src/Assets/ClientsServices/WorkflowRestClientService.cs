@@ -30,6 +30,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
         /// </summary>
         private string accessToken = "";
         private string tokenCachePrefix = "WF_TKN";
+        private static readonly ILog Log = LogManager.GetLogger(typeof(WorkflowRestClientService));
 
         public WorkflowRestClientService(HttpClient httpClient)
         {
@@ -87,6 +88,27 @@ namespace Dalnoro.Web.Assets.ClientsServices
         {
             accessToken = CachingService.Get<string>($"{tokenCachePrefix}{SecurityContext.CurrentUser.Username}");
         }
+        /// <summary>
+        /// Puts the current user's token on the client: the cached one, or a new one from the
+        /// password grant, which is then cached for its lifetime (expires_in seconds).
+        /// </summary>
+        private async Task EnsureAuthenticatedAsync()
+        {
+            LoadCachedToken();
+            if (string.IsNullOrWhiteSpace(accessToken))
+            {
+                var username = SecurityContext.CurrentUser?.Username ?? "";
+                var password = SecurityContext.CurrentUser?.Password ?? "";
+                var response = await httpClient.PostAsync("token", new StringContent($"grant_type=password&username={Uri.EscapeDataString(username)}&password={Uri.EscapeDataString(password)}"));
+                if (!response.IsSuccessStatusCode)
+                    throw new Exception(await ReadResponseStringAsync(response));
+                JObject obj = JsonConvert.DeserializeObject<JObject>(await response.Content.ReadAsStringAsync());
+                accessToken = obj["access_token"]?.Value<string>() ?? "";
+                CacheAccessToken(obj["expires_in"]?.Value<int>() ?? 0, username);
+            }
+            httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", accessToken);
+        }
+
         public async Task<DtoWFUser> GetByUserNameAsync(string username)
         {
             LoadCachedToken();
@@ -398,8 +420,8 @@ namespace Dalnoro.Web.Assets.ClientsServices
             LoadCachedToken();
             if (string.IsNullOrWhiteSpace(accessToken))
             {
-                dtor.IsSuccess = false;
-                dtor.Message = "خطا در نام کاربری یا رمز ورود";
+                dtor.Successfull = false;
+                dtor.ErrorMessage = "خطا در نام کاربری یا رمز ورود";
                 return dtor;
             }
             else
@@ -420,8 +442,8 @@ namespace Dalnoro.Web.Assets.ClientsServices
                 }
                 catch (Exception ex)
                 {
-                    dtor.IsSuccess = false;
-                    dtor.Message = ex.Message;
+                    dtor.Successfull = false;
+                    dtor.ErrorMessage = ex.Message;
                     return dtor;
                 }
             }
@@ -436,8 +458,8 @@ namespace Dalnoro.Web.Assets.ClientsServices
             LoadCachedToken();
             if (string.IsNullOrWhiteSpace(accessToken))
             {
-                dtor.IsSuccess = false;
-                dtor.Message = "خطا در نام کاربری یا رمز ورود";
+                dtor.Successfull = false;
+                dtor.ErrorMessage = "خطا در نام کاربری یا رمز ورود";
                 return dtor;
             }
             else
@@ -453,8 +475,8 @@ namespace Dalnoro.Web.Assets.ClientsServices
                 }
                 catch (Exception ex)
                 {
-                    dtor.IsSuccess = false;
-                    dtor.Message = ex.Message;
+                    dtor.Successfull = false;
+                    dtor.ErrorMessage = ex.Message;
                     return dtor;
                 }
             }
@@ -478,10 +500,10 @@ namespace Dalnoro.Web.Assets.ClientsServices
                 await Task.WhenAny(_response);
                 if (_response.Status != TaskStatus.RanToCompletion)
                 {
-                    d.IsSuccess = false;
+                    d.Successfull = false;
                     // The task's Exception is an AggregateException. Its message is used first,
                     // and the inner exception's message only when the outer one is null.
-                    d.Message = _response.Exception?.Message ?? _response.Exception?.InnerException?.Message;
+                    d.ErrorMessage = _response.Exception?.Message ?? _response.Exception?.InnerException?.Message;
                     return d;
                 }
                 try
@@ -492,10 +514,10 @@ namespace Dalnoro.Web.Assets.ClientsServices
                 }
                 catch (Exception ex)
                 {
-                    d.IsSuccess = false;
+                    d.Successfull = false;
                     // Uses the inner exception's message when the outer message is blank. That can
                     // still leave Message null.
-                    d.Message = string.IsNullOrWhiteSpace(ex.Message) ? ex.InnerException?.Message : ex.Message;
+                    d.ErrorMessage = string.IsNullOrWhiteSpace(ex.Message) ? ex.InnerException?.Message : ex.Message;
                     return d;
                 }
             }

@@ -23,7 +23,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
     /// to TranslateFault and return null, false or 0. Callers must treat those values as possible
     /// failures, because the service itself may also return them legitimately.
     /// </summary>
-    public class WorkflowWCFService : BaseService
+    public partial class WorkflowWCFService : BaseService
     {
         private readonly WorkFlowServiceClient workFlowServiceClient;
 
@@ -515,26 +515,6 @@ namespace Dalnoro.Web.Assets.ClientsServices
             try
             {
                 return workFlowServiceClient.MorMamGetRemainKardexByEmpNo(persianDateTimeInt, empNo);
-            }
-            catch (Exception ex)
-            {
-                TranslateFault(ex);
-                return null;
-            }
-        }
-
-        /// <summary>
-        /// The service result is remapped to DtoManagerRequests. A null or failed mapping and a
-        /// service fault both end in a null return.
-        /// </summary>
-        public DtoManagerRequests GetByManager(ParamGetRequestByManager request)
-        {
-            try
-            {
-                var result = workFlowServiceClient.GetByManager(request);
-                IMapper mapper = MyDependencyResolver.Get<IMapper>();
-                var dto = mapper.Map<DtoManagerRequests>(result);
-                return dto;
             }
             catch (Exception ex)
             {
@@ -1081,47 +1061,6 @@ namespace Dalnoro.Web.Assets.ClientsServices
             }
         }
 
-        public List<CombinedCardTypeLimit> GetCardTypeLimitsManager(int sectionNo, int managerEmpNo)
-        {
-            try
-            {
-                // Only permission card types are kept, and the incomplete card code is excluded.
-                // If WorkflowCardTypeGetAll fails it returns null, Where then throws, and the
-                // catch below turns that into a null result.
-                var dtoMobileWfCardTypes = WorkflowCardTypeGetAll()
-                    .Where(c => c.IsPermission && c.CardTypeCode != (short)CardCodeEnumeration.IncompleteCardCode);
-
-                // A failure here is not caught inside GetLimitOfSectionManager, so it reaches the
-                // catch of this method. A null list from the service would make GroupJoin throw,
-                // which is also caught here.
-                var dtoWorkflowLimitManagers = GetLimitOfSectionManager(sectionNo, managerEmpNo);
-
-                // GroupJoin keeps every permission card type even when the manager has no limit
-                // for it; that type gets an empty LimitManager list rather than being dropped.
-                // Example: card types 10, 11 and limits only for 11 give two entries, 10 with zero
-                // limits and 11 with its limits.
-                var combinedCardTypeLimits = dtoMobileWfCardTypes
-                  .GroupJoin(dtoWorkflowLimitManagers,
-                      cardType => cardType.CardTypeCode,
-                      limitManager => limitManager.WF_CardType,
-                      (cardType, limits) => new CombinedCardTypeLimit
-                      {
-                          CardTypeCode = cardType.CardTypeCode,
-                          Title = cardType.Title,
-                          LimitManager = limits.ToList() // Collection of matching limits
-                      })
-                  .ToList();
-
-                // The join is materialised with ToList inside the try, so any exception from the
-                // lazy query is raised here and caught, not later in the caller.
-                return combinedCardTypeLimits;
-            }
-            catch (Exception ex)
-            {
-                TranslateFault(ex);
-                return null;
-            }
-        }
 
         #endregion WorkflowDto
 

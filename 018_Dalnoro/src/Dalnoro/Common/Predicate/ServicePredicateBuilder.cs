@@ -33,6 +33,12 @@ namespace Dalnoro.Common.Predicate
         [field: NonSerialized]
         public System.Collections.Generic.List<System.Linq.Expressions.Expression<Func<T, object>>> IncludedNavigationPropertiesExpression { get; set; }
 
+        /// <summary>
+        /// The same navigation properties named as text (Radeh); set by 019's services.
+        /// </summary>
+        [DataMember]
+        public System.Collections.Generic.List<string> IncludedNavigationProperties { get; set; }
+
         /// <summary>ANDs the criteria into this builder's criteria.</summary>
         public ServicePredicateBuilder<T> AddCriteria(Criteria<T> criteria)
         {
