@@ -44,8 +44,20 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         [WebExpositor(ResourceId = "Workflow")]
         Workflow = 11,
-        // New number: 019's card titles name this type; nothing else gives it.
+        // Names the other parts use that this enumeration lacked; their numbers are new.
         [EnumMember]
-        OverworkOrHourlyAbsence = 12
+        Absence = 12,
+        [EnumMember]
+        AbsenceHourly = 13,
+        [EnumMember]
+        MultipleScan = 14,
+        [EnumMember]
+        Others = 15,
+        [EnumMember]
+        OverworkOrHourlyAbsence = 16,
+        [EnumMember]
+        SelectedCards = 17,
+        [EnumMember]
+        Semi = 18
     }
 }

@@ -13,20 +13,15 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
 
         [EnumMember]
         ManuallWork = 1,
-
-        // The numbers below are new: the callers (019, 007, 022) name these members and nothing held them.
+        // Names the other parts use that this enumeration lacked; their numbers are new.
         [EnumMember]
         All = 2,
-
         [EnumMember]
         AllEmployee = 3,
-
         [EnumMember]
         CurrentEmployees = 4,
-
         [EnumMember]
         IsNotActive = 5,
-
         [EnumMember]
         List = 6
     }

@@ -221,7 +221,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         break;
                     }
 
-                case KarkerdGroupingFieldEnumeration.Sectionnumber:
+                case KarkerdGroupingFieldEnumeration.SectionNumber:
                     {
                         // Section ids are narrowed to int here to match the section component's
                         // key type. Group ids are narrowed to short in the same way further down.
@@ -610,10 +610,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 switch (condition.SortDirection)
                 {
-                    case SortDirection.ASC:
+                    case SortDirection.Ascending:
                         orderByStatement = string.Format(OrderByPagingDirectionStatement, conditionCardNumber);
                         break;
-                    case SortDirection.DESC:
+                    case SortDirection.Descending:
                         orderByStatement = string.Format(OrderByDescPagingDirectionStatement, conditionCardNumber);
                         break;
                 }
