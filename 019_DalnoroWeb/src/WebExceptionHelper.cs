@@ -6,6 +6,7 @@ using System.Net.Http;
 using System.Reflection.Emit;
 using System.ServiceModel;
 using System.Web;
+using System.Web.Mvc;
 using Dalnoro.SharedConcepts;
 using Dalnoro.Web.Properties;
 using Dalnoro.ServiceProxy;
@@ -31,6 +32,44 @@ namespace Dalnoro.Web {
             exx.ExceptionMessages.Add(fault.Detail.GetStatusMessage());
 
             return exx;
+        }
+
+        /// <summary>
+        /// The messages an exception carries: a DalnoroWebException's own list, otherwise the
+        /// message of the exception and of each inner one, joined by the separator.
+        /// </summary>
+        public static IEnumerable<string> GetAllExceptionMessages(Exception exception, string separator) {
+            var handled = HandleFaultException(exception);
+            var webException = handled as DalnoroWebException;
+            if (webException != null && webException.ExceptionMessages != null) {
+                yield return string.Join(separator, webException.ExceptionMessages);
+                yield break;
+            }
+            var messages = new List<string>();
+            for (var current = handled; current != null; current = current.InnerException)
+                messages.Add(current.Message);
+            yield return string.Join(separator, messages);
+        }
+
+        public static void FillModelStateWithExceptionMessages(Exception exception, ModelStateDictionary modelState) {
+            foreach (var message in GetAllExceptionMessages(exception, Environment.NewLine))
+                modelState.AddModelError(string.Empty, message);
+        }
+
+        /// <summary>
+        /// An ajax request gets the messages in ModelState (read back as JSON); a full page request
+        /// gets them in TempData["ErrorMessage"], which outlives a redirect.
+        /// </summary>
+        public static void FillModelStateOrTempDataWithExceptionMessages(Exception exception, ModelStateDictionary modelState, TempDataDictionary tempData) {
+            var context = HttpContext.Current;
+            if (context != null && !new HttpRequestWrapper(context.Request).IsAjaxRequest())
+                tempData["ErrorMessage"] = GetAllExceptionMessageAsString(exception);
+            else
+                FillModelStateWithExceptionMessages(exception, modelState);
+        }
+
+        public static ModelError GetModelErrorOfExceptionForJson(Exception exception) {
+            return new ModelError(GetAllExceptionMessageAsString(exception));
         }
 
         public static string GetAllExceptionMessageAsString(Exception exception) {
