@@ -1,5 +1,6 @@
 using System.Web;
 using System.ComponentModel.DataAnnotations;
+using Resources = SharedResourceKeys;
 
 namespace Dalnoro.Web.Models
 {
