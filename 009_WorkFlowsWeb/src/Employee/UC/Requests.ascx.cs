@@ -9,7 +9,6 @@ using WorkFlows.Model;
 using WorkFlows.Model.Helpers;
 using WorkFlows.SqlDal;
 using WorkFlows.Tools;
-using WorkFlows.Web.Controller;
 using Dalnoro.SharedConcepts;
 
 namespace WorkFlows.Web.Employee.UC
@@ -88,7 +87,7 @@ namespace WorkFlows.Web.Employee.UC
 
         #region Properties
 
-        public DalnoroDefinitions.WF.ActionEnum ActionType { get; set; }
+        public Dalnoro.SharedConcepts.DalnoroDefinitions.WF.ActionEnum ActionType { get; set; }
 
         public string CaptionRequest { set { LblReqCaption.Text = value; } get { return LblReqCaption.Text; } }
 
