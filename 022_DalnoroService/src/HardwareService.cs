@@ -10,10 +10,8 @@ using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Business.Dalnoro;
 using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Common.Predicate;
-using ServiceShared.Helper;
 using AutoMapper;
 using Dalnoro.Common;
-using Dalnoro.Data.Dalnoro;
 using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Service

@@ -7,7 +7,7 @@ namespace Dalnoro.SharedConcepts.Dto
     /// بین بچه های که می خواهند برای پنجشنبه های خودشان آخر هفته کاری بگیرند از موبایل ثبت بشه
     /// </summary>
     [DataContract]
-    public class DtoShiftOverTime : DtoBase
+    public partial class DtoShiftOverTime : DtoBase
     {
         /// <summary>
         /// Only members marked DataMember cross the WCF boundary; adding a property without the

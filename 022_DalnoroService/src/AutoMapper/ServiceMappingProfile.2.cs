@@ -1,14 +1,7 @@
 using AutoMapper;
-using Dalnoro.Business.WeeklyHoliday.Dto;
-using Dalnoro.Common.Repetitive;
 using Dalnoro.Data;
-using Dalnoro.Data.AonFund;
-using Dalnoro.Data.ExcuseInput;
-using Dalnoro.Service.Dto;
-using Dalnoro.Service.Munu;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Dto.AonFund;
 using System.Data.Entity.Core.EntityClient;
 using System.Data.Entity.Core.Objects;
 

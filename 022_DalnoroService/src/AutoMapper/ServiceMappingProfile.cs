@@ -17,8 +17,11 @@ namespace Dalnoro.Service.AutoMapper
     /// be read into a DTO and written back. A type added to one layer needs both lines here, or
     /// mapping it the other way fails at map time.
     /// </summary>
-    public class ServiceMappingProfile : global::AutoMapper.Profile
+    public partial class ServiceMappingProfile : global::AutoMapper.Profile
     {
+        /// <summary>The maps whose types wait outside the build (ServiceMappingProfile.Pending.cs).</summary>
+        partial void CreatePendingMaps();
+
         /// <summary>
         /// All maps are built in this constructor. Registration order has no effect on how a map
         /// behaves. The one exception is the workflow check near the end, which decides whether the
@@ -65,8 +68,6 @@ namespace Dalnoro.Service.AutoMapper
             // DTO has no configuration.
             CreateMap<DtoDataFileAndStatus, DataFileAndStatus>();
 
-            CreateMap<DtoAttendanceInformation, AttendanceInformation>();
-            CreateMap<AttendanceInformation, DtoAttendanceInformation>();
 
             CreateMap<DtoEzReason, EzReason>();
             CreateMap<EzReason, DtoEzReason>();
@@ -90,11 +91,11 @@ namespace Dalnoro.Service.AutoMapper
             // With an expression-based MapFrom, AutoMapper gives the member's default value, not
             // an exception, when Person or Section is null.
             CreateMap<EmpGrp, DtoEmpGrpExtendedInformation>()
-                .ForMember(dest => dest.Name, opt => opt.MapFrom(src=> src.Person.Name))
-                .ForMember(dest => dest.Family, opt => opt.MapFrom(src => src.Person.Family))
-                .ForMember(dest => dest.Pers_No, opt => opt.MapFrom(src => src.Person.Pers_No))
-                .ForMember(dest => dest.SectionTitle, opt => opt.MapFrom(src => src.Person.Section.Title))
-                .ForMember(dest => dest.Sec_No, opt => opt.MapFrom(src => src.Person.Sec_No));
+                .ForMember(dest => dest.Name, opt => opt.MapFrom(src=> src.Employee.Name))
+                .ForMember(dest => dest.Family, opt => opt.MapFrom(src => src.Employee.Family))
+                .ForMember(dest => dest.Pers_No, opt => opt.MapFrom(src => src.Employee.Pers_No))
+                .ForMember(dest => dest.SectionTitle, opt => opt.MapFrom(src => src.Employee.Section.Title))
+                .ForMember(dest => dest.Sec_No, opt => opt.MapFrom(src => src.Employee.Sec_No));
             
             CreateMap<DtoEmpGrpChangeData, EmpGrpChangeData>();
             CreateMap<EmpGrpChangeData, DtoEmpGrpChangeData>();
@@ -231,11 +232,11 @@ namespace Dalnoro.Service.AutoMapper
             // Convert.ToByte. A value outside 0-255 makes Convert throw OverflowException during
             // mapping.
             CreateMap<DtoEmpType, EmpType>()
-                .ForMember(dest => dest.AutoIncPerDayInputType, opt => opt.MapFrom(src => Convert.ToByte(src.AutoIncPerDayInputType)));
+                .ForMember(dest => dest.AutoIncPerDayInputType, opt => opt.MapFrom(src => Convert.ToByte(src.CardexAutoIncType)));
 			// Convert.ToInt32 widens the entity's CardexAutoIncType for the DTO. The other members
 			// map by name.
 			CreateMap<EmpType, DtoEmpType>()
-				.ForMember(dest => dest.CardexAutoIncType, opt => opt.MapFrom(src => Convert.ToInt32(src.CardexAutoIncType)));
+				.ForMember(dest => dest.CardexAutoIncType, opt => opt.MapFrom(src => Convert.ToInt32(src.AutoIncPerDayInputType)));
             CreateMap<EmpType, DtoEmpTypeSummaryInformation>();
             CreateMap<DtoEmpTypeSummaryInformation, EmpType>();
 
@@ -322,11 +323,11 @@ namespace Dalnoro.Service.AutoMapper
             // nonzero value becomes true. For a string source, only "True" or "False" parse, and
             // anything else throws.
             CreateMap<DtoMonthSpecTitle, MonthSpecTitle>()
-                .ForMember(dest => dest.SpecType, opt => opt.MapFrom(src=> Convert.ToBoolean(src.SpecType)));
+                .ForMember(dest => dest.SpecType, opt => opt.MapFrom(src=> !src.IsTimer));
             // IsTimer goes through Convert.ToBoolean in the read direction as well. A numeric 0
             // becomes false and every other number becomes true.
             CreateMap<MonthSpecTitle, DtoMonthSpecTitle>()
-                .ForMember(dest => dest.IsTimer, opt => opt.MapFrom(src => Convert.ToBoolean(src.IsTimer)));
+                .ForMember(dest => dest.IsTimer, opt => opt.MapFrom(src => !src.SpecType));
 
             CreateMap<KardexSummaryInformation, DtoKardexSummaryInformation>();
             CreateMap<DtoKardexSummaryInformation, KardexSummaryInformation>();
@@ -400,9 +401,9 @@ namespace Dalnoro.Service.AutoMapper
             // This pulls the manager's name, family and Pers_No onto the section DTO. It is one
             // way only, and a null Manager leaves these members at their defaults, not throwing.
             CreateMap<Section, DtoSectionExtendedInformation>()
-                .ForMember(dest => dest.Name, opt => opt.MapFrom(src => src.Manager.Name))
-                .ForMember(dest => dest.Family, opt => opt.MapFrom(src => src.Manager.Family))
-                .ForMember(dest => dest.Pers_No, opt => opt.MapFrom(src => src.Manager.Pers_No));
+                .ForMember(dest => dest.Name, opt => opt.MapFrom(src => src.ManagerEmployee.Name))
+                .ForMember(dest => dest.Family, opt => opt.MapFrom(src => src.ManagerEmployee.Family))
+                .ForMember(dest => dest.Pers_No, opt => opt.MapFrom(src => src.ManagerEmployee.Pers_No));
 
             CreateMap<DtoService, Service>();
             CreateMap<Service, DtoService>();
@@ -444,10 +445,10 @@ namespace Dalnoro.Service.AutoMapper
             // UserAccessSetting is converted to int with Convert.ToInt32. If the source is an enum
             // or a bool, this stores its numeric value, for example true becomes 1.
             CreateMap<DtoUser, User>()
-                .ForMember(dest => dest.UserAccessSetting, opt => opt.MapFrom(src => Convert.ToInt32(src.UserAccessSetting)));
+                .ForMember(dest => dest.UserAccessSetting, opt => opt.MapFrom(src => Convert.ToInt32(src.OnlyUda)));
             // OnlyUda is converted to int for the DTO. A true value becomes 1 and false becomes 0.
             CreateMap<User, DtoUser>()
-                .ForMember(dest => dest.OnlyUda, opt => opt.MapFrom(src => Convert.ToInt32(src.OnlyUda)));
+                .ForMember(dest => dest.OnlyUda, opt => opt.MapFrom(src => Convert.ToInt32(src.UserAccessSetting)));
 
             CreateMap<UserAccessInfo, DtoUserAccessInfo>();
             CreateMap<DtoUserAccessInfo, UserAccessInfo>();
@@ -524,8 +525,6 @@ namespace Dalnoro.Service.AutoMapper
             CreateMap<DtoShiftDependancy, ShiftDependancy>();
 
             //WorkData
-            CreateMap<WorkDataEmployeeWorkInfo, DtoWorkDataEmployeeWorkInfo>();
-            CreateMap<DtoWorkDataEmployeeWorkInfo, WorkDataEmployeeWorkInfo>();
             
             CreateMap<WorkDataEmployeeInfo, DtoWorkDataEmployeeInfo>();
             CreateMap<DtoWorkDataEmployeeInfo, WorkDataEmployeeInfo>();
@@ -537,7 +536,7 @@ namespace Dalnoro.Service.AutoMapper
             // to the DTO. There is no reverse map, so DatePersian is only ever output.
             CreateMap<WorkDataDayRelatedInfo, DtoWorkDataDayRelatedInfo>()
                 .ForMember(dest => dest.DatePersian, 
-                    opt => opt.MapFrom(src => src.Date.ConvertLatinTimeStamp(DateType.Persian)));
+                    opt => opt.MapFrom(src => src.DatePersian.ToShortDateInt()));
             
             CreateMap<WorkDataShiftDayRelatedInfo, DtoWorkDataShiftDayRelatedInfo>();
             CreateMap<DtoWorkDataShiftDayRelatedInfo, WorkDataShiftDayRelatedInfo>();
@@ -587,16 +586,10 @@ namespace Dalnoro.Service.AutoMapper
             CreateMap<DtoMorMamAddManualIncreament, MorMamAddManualIncreament>();
             CreateMap<MorMamAddManualIncreament, DtoMorMamAddManualIncreament>();
 
-            CreateMap<Kardex, DtoKardex>();
-            CreateMap<DtoKardex, Kardex>();
+            CreatePendingMaps();
 
             CreateMap<KardexRecord, DtoKardexRecord>();
             CreateMap<DtoKardexRecord, KardexRecord>();
-
-            // The extended remainder record is paired with the shorter-named remainder DTO, so
-            // members map only where their names match.
-            CreateMap<RemainKardexExtendedInformation, DtoRemainKardexInformation>();
-            CreateMap<DtoRemainKardexInformation, RemainKardexExtendedInformation>();
 
             CreateMap<ClockOperationResult, DtoClockOperationResult>();
             CreateMap<DtoClockOperationResult, ClockOperationResult>();
@@ -613,10 +606,6 @@ namespace Dalnoro.Service.AutoMapper
             CreateMap<ClockEmployeeOperationResult, DtoClockEmployeeOperationResult>();
             CreateMap<DtoClockEmployeeOperationResult, ClockEmployeeOperationResult>();
 
-            // Device statistics from the clock layer reuse DtoDeviceStatistics, with members
-            // matched by name.
-            CreateMap<ClockDeviceStatisticsResult, DtoDeviceStatistics>();
-            CreateMap<DtoDeviceStatistics, ClockDeviceStatisticsResult>();
 
             CreateMap<ClocknReadoutDataResult, DtoClocknReadoutDataResult>();
             CreateMap<DtoClocknReadoutDataResult, ClocknReadoutDataResult>();
