@@ -3,8 +3,6 @@ using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using SelleZo.Business.NewDalnoroComponents;
 using SelleZo.Data;
-using SelleZo.Data.DbContextProvider;
-using SelleZo.Data.Extensions;
 using ServiceShared.WcfCustomization;
 using System;
 using System.ServiceModel;

@@ -11,7 +11,6 @@ using Dalnoro.Data;
 using Dalnoro.Business;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.Business.Utility;
 using Dalnoro.ServiceShared;
 using ServiceShared.WcfCustomization;
 using AutoMapper;

@@ -7,7 +7,6 @@ using System.ServiceModel;
 using AutoMapper;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Data;
-using Dalnoro.Data.Entities;
 using Dalnoro.ServiceShared;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts;
@@ -15,7 +14,6 @@ using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Service.AutomapperConfigurations;
 using DalnoroExceptions = Dalnoro.Common.DalnoroExceptions;
 using ServiceShared.WcfCustomization;
 #endregion

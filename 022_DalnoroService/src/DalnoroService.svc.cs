@@ -14,9 +14,7 @@ using MD.PersianDateTime;
 using AutoMapper;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Business.Dalnoro.Dto;
-using Dalnoro.Business.Dalnoro.Entities;
 using Dalnoro.Business.Dalnoro.SearchParameters;
-using Dalnoro.Framework.BusinessBase.Services;
 
 namespace Dalnoro.Service
 {

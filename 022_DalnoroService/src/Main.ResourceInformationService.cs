@@ -1,19 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Dalnoro.Business.GeneralServices;
 using Dalnoro.Business.Dalnoro.EntityComponents;
-using Dalnoro.Business.Dalnoro.Linq;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.DalnoroDefinitions.MethodParameterTypes;
-using Dalnoro.Utility;
 using DalnoroBusiness = Dalnoro.Business.Dalnoro.Dto;
 using DalnoroFramework = Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
-using Dalnoro.Security.Access.CrossCutting.Attributes;
 using ServiceShared.WcfCustomization;
 
 namespace Dalnoro.Service

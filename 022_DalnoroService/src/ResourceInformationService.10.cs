@@ -1,6 +1,5 @@
 using AutoMapper;
 using Dalnoro.Business.Dalnoro.EntityComponents;
-using Dalnoro.Business.Dalnoro.System;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.Dto;

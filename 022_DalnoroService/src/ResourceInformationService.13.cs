@@ -6,18 +6,12 @@ using AutoMapper;
 using Dalnoro.Business.Dalnoro;
 using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Business.Dalnoro.EntityComponents;
-using Dalnoro.Business.Dalnoro.RequestResponse;
-using Dalnoro.Business.Dalnoro.Resources;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
-using Dalnoro.Service.Resources;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.IService;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared.WcfCustomization;
-using Dalnoro.Data.CommandModels;
-using Dalnoro.Business.Dalnoro.Adaptor;
 
 namespace Dalnoro.Service
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.ServiceModel;
 using AutoMapper;
 using Dalnoro.Business;
-using Dalnoro.Business.Interfaces;
 using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Common;
@@ -12,19 +11,11 @@ using Dalnoro.Data;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
-using ServiceShared.Extension;
-using ServiceShared.Tools.ExceptionHandlers;
 using ServiceShared.WcfCustomization;
-using ServiceShared.WcfServices;
 using Dalnoro.Common.Predicate;
 
 namespace Dalnoro.Service
 {
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall,
-         Name = "IResourceInformationService",
-         Namespace = "http://www.attendance-vendor.example/IResourceInformationService",
-         ConcurrencyMode = ConcurrencyMode.Multiple),
-     HandleServiceException]
     public partial class ResourceInformationService
         : IResourceInformationService, IActivityLogger
     {

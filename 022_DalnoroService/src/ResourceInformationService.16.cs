@@ -6,13 +6,9 @@ namespace Dalnoro.Service
     using Dalnoro.Business.Dalnoro.Dto;
     using Dalnoro.Business.Dalnoro.EntityComponents;
     using Dalnoro.Common.Predicate;
-    using Dalnoro.Common.Utility;
     using Dalnoro.Data;
-    using Dalnoro.Service.AutoMapperHelper;
     using Dalnoro.SharedConcepts.Dto;
-    using ServiceShared.HelperMethods;
     using global::ServiceShared.WcfCustomization;
-    using Dalnoro.SharedConcepts.DalnoroExceptions;
     using Dalnoro.SharedConcepts.DalnoroDefinitions;
     using System.ServiceModel.Activation;
     using MD.PersianDateTime;

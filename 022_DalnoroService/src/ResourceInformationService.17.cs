@@ -12,8 +12,6 @@ namespace Dalnoro.Service
     using Dalnoro.Common;
     using Dalnoro.Common.Predicate;
     using Dalnoro.Data;
-    using Dalnoro.ServiceShared.DataContracts;
-    using Dalnoro.ServiceShared.ServiceContracts;
     using Dalnoro.SharedConcepts;
     using Dalnoro.SharedConcepts.Dto;
     using MD.PersianDateTime;

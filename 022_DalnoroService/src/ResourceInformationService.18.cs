@@ -5,7 +5,6 @@ using System.Linq;
 using System.ServiceModel;
 using System.ServiceModel.Activation;
 using MD.PersianDateTime;
-using Dalnoro.Business.EntityComponentFactory;
 using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Common.Predicate;
@@ -16,7 +15,6 @@ using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using AutoMapper;
 using ServiceShared;
-using ServiceShared.Helpers;
 using ServiceShared.WcfCustomization;
 
 namespace Dalnoro.Service

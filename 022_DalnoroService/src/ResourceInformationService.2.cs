@@ -16,8 +16,6 @@ namespace Dalnoro.Service
     using Business.Dalnoro.HelperAndUtilities;
     using AutoMapper;
 
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall, Namespace = "http://www.vendorsite.example/IResourceInformationService", ConcurrencyMode = ConcurrencyMode.Multiple, Name = "IResourceInformationService")]
-    [HandleServiceException]
     public partial class ResourceInformationService : IResourceInformationService, IActivityLogger
     {
         #region Service Methods

@@ -4,14 +4,11 @@ using System.Collections.Generic;
 using AutoMapper;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Business.Dalnoro.Dto;
-using Dalnoro.Common.Exceptions;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
-using Dalnoro.Framework.BusinessBase.Dalnoro.EntityComponents;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared.WcfCustomization;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Service.Mappers;
 using Dalnoro.Data;
 
 namespace Dalnoro.Service

@@ -5,8 +5,6 @@ using Dalnoro.Common;
 using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
-using ServiceShared.EntityCustomization;
-using Dalnoro.Business.Dalnoro.EntityComponents.Dalnoro;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using ServiceShared.WcfCustomization;
 using Dalnoro.SharedConcepts.Dto;

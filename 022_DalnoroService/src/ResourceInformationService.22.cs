@@ -1,15 +1,10 @@
-using Dalnoro.Business.Common.DataTransferObject;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Common.ExceptionHandling;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.Service.Authentication;
-using Dalnoro.Service.Utilities;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.MiniGrid;
 using ServiceShared.WcfCustomization;
 using System;
 using System.Collections.Generic;

@@ -7,7 +7,6 @@ using AutoMapper;
 
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.Business.Dalnoro.Repositories;
 using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Data;
 using Dalnoro.ServiceShared;

@@ -8,7 +8,6 @@ using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared;
-using ServiceShared.Exceptions;
 using ServiceShared.WcfCustomization;
 using System;
 using System.Collections.Generic;

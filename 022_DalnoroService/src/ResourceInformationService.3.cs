@@ -1,7 +1,6 @@
 #region Code
 namespace Dalnoro.Service {
     using EntityComponents;
-    using Framework.BusinessBase.Concepts;
     using System.Collections.Generic;
     using System.ServiceModel;
     using Dalnoro.SharedConcepts;

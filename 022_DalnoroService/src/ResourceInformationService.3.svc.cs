@@ -2,14 +2,13 @@ using System.Collections.Generic;
 using AutoMapper;
 using ServiceShared.WcfCustomization;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Common.Security;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using System.ServiceModel;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using System.Linq;
-using static Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Service
 {

@@ -7,15 +7,11 @@ using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Common.Predicate;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using ServiceShared.HelperAndUtilities.DependencyInjection;
-using ServiceShared.HelperAndUtilities.ErrorHandling;
 using ServiceShared.WcfCustomization;
 using SharedDto = Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;
 
 namespace Dalnoro.Service
 {
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall, Namespace = "http://www.welralor.com/IResourceInformationService", ConcurrencyMode = ConcurrencyMode.Multiple, Name = "IResourceInformationService")]
-    [HandleServiceException]
     public partial class ResourceInformationService : IResourceInformationService, IActivityLogger
     {
         [DoLogging(EnableLogging = true, ActionType = ActionTypeEnumeration.Query, EntityType = EntityTypeEnumeration.Employee, LogEverything = true)]

@@ -10,13 +10,8 @@ using Dalnoro.Business.Dalnoro.HelperAndUtilities;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
-using Dalnoro.Framework.DataAccess;
-using Dalnoro.Service.Documents;
-using Dalnoro.Service.DTOs;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Documents;
-using Dalnoro.SharedConcepts.Global.Exceptions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
 
@@ -27,11 +22,6 @@ using MD.PersianDateTime;
 
 namespace Dalnoro.Service
 {
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall,
-                Namespace = "http://www.contracts-host.example/IResourceInformationService",
-                ConcurrencyMode = ConcurrencyMode.Multiple,
-                Name = "IResourceInformationService")]
-    [global::ServiceShared.WcfCustomization.HandleServiceException]
     public partial class ResourceInformationService : IResourceInformationService, global::ServiceShared.WcfCustomization.IActivityLogger
     {
         #region Over

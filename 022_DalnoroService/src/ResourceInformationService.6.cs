@@ -12,13 +12,6 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Service
 {
-    [ServiceBehavior(InstanceContextMode =
-        InstanceContextMode.PerCall,
-            Namespace = "http://www.vendor.example/IResourceInformationService",
-                ConcurrencyMode = ConcurrencyMode.Multiple,
-                    Name = "IResourceInformationService"
-            )]
-    [HandleServiceException]
     public partial class ResourceInformationService : IResourceInformationService, IActivityLogger
     {
         #region  EmployeeProductivityAndKasrEsth

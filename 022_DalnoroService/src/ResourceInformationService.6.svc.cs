@@ -1,8 +1,5 @@
-using Dalnoro.Business.Dalnoro.Cache;
-using Dalnoro.Business.Dalnoro.Caching;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Business.Dalnoro.HelperAndUtilities;
-using Dalnoro.Business.Dalnoro.ObjectMapper;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Common.Predicate;

@@ -8,9 +8,6 @@ namespace Dalnoro.Service
     using System.Data.Entity;
 
     using Dalnoro.Data;
-    using Dalnoro.ReadOnly.Dto;
-    using Dalnoro.ReadOnly.Business.Components.EntityComponents;
-    using Dalnoro.ReadOnly.Business.View;
     using Dalnoro.Framework.BusinessBase;
 
     using Dalnoro.SharedConcepts;
@@ -20,10 +17,6 @@ namespace Dalnoro.Service
     using Dalnoro.Business.Dalnoro.EntityComponents;
 
     using global::ServiceShared.WcfCustomization;
-    using ServiceShared.ThirdParty;
-    using Dalnoro.ReadOnly.Business.Components.RepositoryComponent;
-    using Dalnoro.ReadOnly.Data.ProcedureResult;
-    using Dalnoro.ReadOnly.Business.MapProfile;
 
 
 

@@ -3,9 +3,7 @@ using AutoMapper;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
-using Dalnoro.Service.Interface;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Exception;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared.WcfCustomization;
 

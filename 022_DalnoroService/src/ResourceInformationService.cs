@@ -5,7 +5,6 @@ namespace Dalnoro.Service
     using Common.Predicate;
     using Data;
     using Business.Dalnoro.EntityComponents;
-    using Resources;
     using ServiceShared;
     using global::ServiceShared.WcfCustomization;
     using SharedConcepts.Dto;

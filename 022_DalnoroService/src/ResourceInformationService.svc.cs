@@ -4,10 +4,9 @@ using AutoMapper;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
-using Dalnoro.Service.Contracts;
 using Dalnoro.SharedConcepts.Dto;
 using ServiceShared.WcfCustomization;
-using static Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Service
 {

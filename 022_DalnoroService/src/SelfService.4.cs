@@ -15,7 +15,7 @@ using AutoMapper;
 
 namespace Dalnoro.Service
 {
-    public partial class SelfService : Dalnoro.ServiceShared.ISelfService
+    public partial class SelfService : ISelfService
     {
         [PersianTextRequired()]
         [ApplicationAndUserInformationRequired()]

@@ -10,16 +10,12 @@ using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.SelfDto;
 using ServiceShared.WcfCustomization;
 using AutoMapper;
-using Dalnoro.Business.Dalnoro.Definitions;
 using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Business.Self.Dto;
 using Dalnoro.Business.Self.EntityComponent;
 using Dalnoro.Business.Shared.Dto;
-using Dalnoro.Common.Exceptions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.SharedConcepts.Self.Dto;
-using Dalnoro.SharedConcepts.Self.Enumrations;
 
 namespace Dalnoro.Service
 {

@@ -4,8 +4,6 @@ using Dalnoro.Business.Self.EntityComponent;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
-using Dalnoro.Resource;
-using Dalnoro.Service.CustomizedServiceException;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;

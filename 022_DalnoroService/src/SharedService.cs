@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using ServiceShared.WcfCustomization;
-using Dalnoro.Framework.BusinessBase.Entity.Domain;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.FilterDefinition;

@@ -16,11 +16,6 @@ using System.ServiceModel;
 
 namespace Dalnoro.Service
 {
-    [HandleServiceException]
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall,
-        ConcurrencyMode = ConcurrencyMode.Multiple,
-        Namespace = "http://www.vendor.example/WorkFlowService",
-        Name = "IWorkFlowService")]
     public partial class WorkFlowService : IWorkFlowService
     {
         #region .. Notification ..

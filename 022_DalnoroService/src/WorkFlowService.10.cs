@@ -4,33 +4,22 @@ using System.ServiceModel;
 
 using AutoMapper;
 
-using EntityFramework.Extensions;
 
 using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Business.Dalnoro.EntityComponents;
-using Dalnoro.Business.Dalnoro.EntityComponents.Mapper;
-using Dalnoro.Business.Dalnoro.EntityComponents.Queryable;
-using Dalnoro.Business.Dalnoro.Framework;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.EntityComponents;
-using Dalnoro.Business.Workflow.Component;
 using Dalnoro.Business.Workflow.EntityComponents;
-using Dalnoro.Business.Workflow.EntityComponents.Queryable;
-using Dalnoro.Business.Workflow.Workflow;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.Framework;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.Framework.BusinessBase.Filter;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DtoMobile;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
-using Dalnoro.SharedConcepts.TransferObjects;
-using Dalnoro.SharedConcepts.TransferObjects.Shared;
 using Dalnoro.SharedConcepts.WorkflowDefinitions;
 using Dalnoro.SharedConcepts.WorkflowDto;
 
@@ -545,7 +534,7 @@ namespace Dalnoro.Service
         }
 
         [ApplicationAndUserInformationRequired]
-        public IEnumerable<DtoAttachment> GetAttachmentData(int requestId)
+        public List<DtoAttachment> GetAttachmentData(int requestId)
         {
             using (var dataBase = new DalnoroEntities())
             {
@@ -558,7 +547,7 @@ namespace Dalnoro.Service
 
                 // Returns the attachments of the request with the given id, called before the
                 // context is disposed.
-                return mgr.GetAttachmentData(requestId);
+                return mgr.GetAttachmentData(requestId).ToList();
             }
         }
         #endregion

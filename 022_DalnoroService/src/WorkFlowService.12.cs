@@ -1,12 +1,10 @@
 using System.ServiceModel;
-using Dalnoro.Common.BusinessObjects.ExceptionsObject;
 using Dalnoro.Data;
 using MD.PersianDateTime;
 using Dalnoro.SharedConcepts.WorkflowDefinitions;
 using System.Collections.Generic;
 using Dalnoro.Business.Workflow.EntityComponents;
 using Dalnoro.SharedConcepts.WorkflowDto;
-using Dalnoro.Business.DomainModels;
 using ServiceShared.WcfCustomization;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.GeneralDefinitions;

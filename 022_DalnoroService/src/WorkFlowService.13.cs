@@ -2,32 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Data.Entity.Infrastructure;
 using System.ServiceModel;
-using Dalnoro.Business.Shared.BpmsTaskModel;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.Business.shared.DataFile;
-using Dalnoro.Business.Structures.Node.EntityComponents;
-using Dalnoro.Business.Utility;
-using Dalnoro.Business.Workflow.BpmsTaskComponent;
-using Dalnoro.Business.Workflow.BpmsTaskModel;
-using Dalnoro.Business.Workflow.DataFile.EntityComponets;
-using Dalnoro.Business.Workflow.DataFile.EntityModels;
 using Dalnoro.Business.Workflow.EntityComponents;
-using Dalnoro.Business.Workflow.EntityModels;
-using Dalnoro.Business.Workflow.ExecuteBpmsTaskComponent;
-using Dalnoro.Business.Workflow.MapperWorkflow;
-using Dalnoro.Business.Workflow.NotifBpmsTaskComponent;
 using Dalnoro.Data;
-using Dalnoro.Data.Repository.WorkflowRepositories;
-using Dalnoro.Data.Repository.WorkflowRepositories.ActionRepositories;
 using Dalnoro.Data.Shared;
 using Dalnoro.Framework.BusinessBase.Shared;
 using Dalnoro.Framework.BusinessBase.Shared.Dto;
-using Dalnoro.Framework.Exceptions;
-using Dalnoro.Resources.ErrorResource;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DtoMobile;
-using Dalnoro.SharedConcepts.DtoWorkflow;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.WorkflowDefinitions;
 using Dalnoro.SharedConcepts.WorkflowDto;
@@ -40,8 +23,6 @@ using ExceptionFaultBase = ServiceShared.ExceptionFaultBase;
 
 namespace Dalnoro.Service
 {
-    [HandleServiceException]
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall, Namespace = "http://www.servicehost.example/WorkFlowService", ConcurrencyMode = ConcurrencyMode.Multiple, Name = "IWorkFlowService")]
     public partial class WorkFlowService : IWorkFlowService
     {
         #region Workflow Limit Manager

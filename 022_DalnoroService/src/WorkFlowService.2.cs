@@ -3,7 +3,6 @@ using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Business.Workflow.EntityComponents;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
-using Dalnoro.Framework.BusinessBase.Core.Data.Connections;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DtoMobile;
 using Dalnoro.SharedConcepts.GeneralDefinitions;

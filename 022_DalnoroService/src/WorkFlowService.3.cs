@@ -7,16 +7,13 @@ using System.ServiceModel;
 using AutoMapper;
 using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Business.Dalnoro.EntityComponents;
-using Dalnoro.Business.Dalnoro.EntityComponents.Workflows;
 using Dalnoro.Business.Workflow.EntityComponents;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
-using Dalnoro.Service.Helper;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DtoMobile;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.WorkflowDto;
-using ServiceShared.Contract;
 using ServiceShared.WcfCustomization;
 
 #endregion

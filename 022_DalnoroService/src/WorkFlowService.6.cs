@@ -2,24 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using AutoMapper;
-using Dalnoro.Business.Dalnoro.DtoManager;
 using Dalnoro.Business.Dalnoro.EntityComponents;
-using Dalnoro.Business.Dalnoro.ServiceComponents;
-using Dalnoro.Business.Core.HelperAndUtilities;
 using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Business.Dalnoro.HelperAndUtilities;
-using Dalnoro.Common.Helpers;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
-using Dalnoro.Framework.BusinessBase.Core;
-using Dalnoro.Framework.BusinessBase.HelperAndUtilities;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
-using Dalnoro.Framework.BusinessBase.Dalnoro.Exception;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.DalnoroConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared;
-using ServiceShared.HandlingExceptions;
 using ServiceShared.WcfCustomization;
 
 namespace Dalnoro.Service

@@ -12,7 +12,6 @@ using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.GeneralAttribute;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared.WcfCustomization;

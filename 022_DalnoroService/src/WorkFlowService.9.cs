@@ -13,13 +13,6 @@ using Dalnoro.SharedConcepts.WorkflowDefinitions;
 
 namespace Dalnoro.Service
 {
-    [HandleServiceException]
-    [System.ServiceModel.ServiceBehavior(
-         InstanceContextMode = System.ServiceModel.InstanceContextMode.PerCall,
-         Namespace = "http://www.vendor-workflow.example/WorkFlowService",
-         ConcurrencyMode = System.ServiceModel.ConcurrencyMode.Multiple,
-         Name = "IWorkFlowService"
-     )]
     public partial class WorkFlowService : IWorkFlowService
     {
         [ApplicationAndUserInformationRequired]

@@ -4,7 +4,6 @@ using System.ServiceModel;
 using System.Data;
 using System.Data.SqlClient;
 using Dalnoro.Common.Predicate;
-using Dalnoro.Common.WcfCostumization;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.SelfDto;
 using ServiceShared.WcfCustomization;
@@ -12,13 +11,10 @@ using System.Linq;
 using System.Linq.Expressions;
 using AutoMapper;
 using Dalnoro.Business.Self.ZaltaVelEntityComponent;
-using Dalnoro.SharedConcepts.Dalnoro;
 using Dalnoro.Framework.BusinessBase;
 
 namespace Dalnoro.Service
 {
-    [ServiceBehavior(Namespace = "http://www.welralor.example/SelfService", ConcurrencyMode = ConcurrencyMode.Multiple, InstanceContextMode = InstanceContextMode.PerCall, Name = "ISelfService")]
-    [HandleServiceException]
     public partial class ZaltaVelSelfService : ISelfService
     {
 

@@ -1,13 +1,9 @@
 using AutoMapper;
 using Dalnoro.Business;
-using Dalnoro.Business.Self.Commands;
 using Dalnoro.Business.Self.Dto;
 using Dalnoro.Business.Self.ZaltaVelEntityComponent;
-using Dalnoro.Business.Self.Queries;
-using Dalnoro.Common.ListFiltering;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
-using Dalnoro.Framework.BusinessBase.CommandQuery;
 using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;

@@ -13,11 +13,6 @@ using System.ServiceModel;
 
 namespace Dalnoro.Service
 {
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall,
-                         Namespace = "http://services.example/SelfService",
-                         ConcurrencyMode = ConcurrencyMode.Multiple,
-                         Name = "ISelfService")]
-    [HandleServiceException]
     public partial class ZaltaVelSelfService : ISelfService
     {
         #region EmployeeTemplate

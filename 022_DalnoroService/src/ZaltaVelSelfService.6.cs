@@ -11,7 +11,6 @@ using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.SelfDto;
 using MD.PersianDateTime;
 using ServiceShared.WcfCustomization;
-using ISelfService = Dalnoro.Service.ServiceDefinition.Self.ISelfService;
 
 namespace Dalnoro.Service
 {

@@ -15,7 +15,7 @@ using ServiceShared.WcfCustomization;
 
 namespace Dalnoro.Service
 {
-  public partial class ZaltaVelSelfService : global::Dalnoro.ServiceShared.Contracts.ISelfService
+  public partial class ZaltaVelSelfService : ISelfService
   {
     /// <summary>
     /// Start and end are truncated to dates, so any time of day on either bound is ignored.

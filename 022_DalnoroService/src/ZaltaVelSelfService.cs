@@ -1,22 +1,13 @@
 using System.Collections.Generic;
 using System.ServiceModel;
-using Dalnoro.Business.LogAndNotification.ActionHistory;
 using Dalnoro.Business.Self.ZaltaVelEntityComponent;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
-using Dalnoro.Framework.BusinessBase.Exceptions;
-using Dalnoro.Framework.ComponentLibrary.NotificationBroker.MessageRequestObjects;
-using Dalnoro.Framework.Log.BusinessBase;
-using Dalnoro.Is.Framework.NotificationBroker;
-using Dalnoro.Is.Framework.NotificationBroker.Interface;
-using Dalnoro.DalnoroConnectionCompaony.ServicesShared;
-using Dalnoro.ServiceShared.DtoMapping;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.SelfDto;
 using ServiceShared.WcfCustomization;
-using ISelfService = Dalnoro.SharedConcepts.DalnoroServices.SelfService.ISelfService;
 
 namespace Dalnoro.Service
 {

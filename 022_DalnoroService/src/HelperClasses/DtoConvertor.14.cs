@@ -1,19 +1,15 @@
 using System.Collections.Generic;
 using System.Linq;
-using Dalnoro.Business.Workflows;
 using Dalnoro.Common;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.WorkflowDto;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 
-using Dalnoro.Service.WorkflowManagement;
 using Dalnoro.SharedConcepts.Dto;
 
-using Dalnoro.Service.CommonServices;
 using Dalnoro.ServiceShared.Dto.Shared;
 
 using Dalnoro.ServiceShared;
-using Dalnoro.Service.OrganizationChart;
 namespace Dalnoro.Service.HelperClasses
 {
     public static partial class DtoConvertor

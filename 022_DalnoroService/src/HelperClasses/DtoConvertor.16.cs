@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.Common;
 using Dalnoro.SharedConcepts.Dto;
-using Dalnoro.SharedConcepts.Dto.Enum;
 
 namespace Dalnoro.Service.HelperClasses
 {
