@@ -19,7 +19,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
     /// TranslateFault on error and returns a default value (null or 0) instead of throwing, as far
     /// as TranslateFault lets it.
     /// </summary>
-    public class DataFileService : BaseService
+    public partial class DataFileService : BaseService
     {
         private readonly IMapper _mapper;
 
@@ -95,27 +95,6 @@ namespace Dalnoro.Web.Assets.ClientsServices
             return null;
         }
 
-        public async Task<List<LogDataFileModel>> DataFileGetChangesAsync(int empno, int persianYear, int persianMonth)
-        {
-            try
-            {
-                var dateTime = PersianDateTime.Now;
-                var paramFile = CachedParams.GetParamFile(dateTime.Year, dateTime.Month);
-                // Month bounds come from today's parameter file, as in
-                // KarkerdDailyTroubleshootingAsync.
-                var startEnd = DalnoroDateAndTimeMethods.GetStartAndEndTimeOfMonth(paramFile.Start_Day, persianYear, persianMonth);
-                var records = await _resourceInformationServiceClient.DataFileGetChangesAsync(new ServicePredicateBuilder<DtoEmployeeSummaryInformation> { Criteria = Criteria<DtoEmployeeSummaryInformation>.True().And(q => q.Emp_No, OperatorEnum.Equal, empno) }, startEnd[0], startEnd[1], ReportLogDataFileTypeEnumeration.DailyReport);
-                // Sorting by IoDate and then EditDate groups the changes by attendance day, in the
-                // order they were edited within each day.
-                return _mapper.Map<List<DtoLogDataFile>, List<LogDataFileModel>>(records.OrderBy(x => x.IoDate).ThenBy(x => x.EditDate).ToList());
-            }
-            catch (Exception exception)
-            {
-                TranslateFault(exception);
-            }
-
-            return null;
-        }
 
         public async Task<DtoWorkDataEmployeeWorkInfo> GetTradodDataAsync(ServicePredicateBuilder<DtoEmployee> servicePredicateBuilder, int persianYear, int persianMonth)
         {

@@ -1,4 +1,5 @@
 using Dalnoro.ServiceProxy.ResourceInformationService;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Web.Models;
 using System;
@@ -81,8 +82,8 @@ namespace Dalnoro.Web.Assets.ClientsServices
                 }
                 var dtoUserActivity = new DtoUserActivity
                 {
-                    ActionType = (isEdit) ? (byte)EnumAction.Edit : (byte)EnumAction.Add,
-                    EntityType = (byte)EnumEntityType.Group,
+                    ActionType = (isEdit) ? (byte)ActionTypeEnumeration.Edit : (byte)ActionTypeEnumeration.New,
+                    EntityType = (byte)EntityTypeEnumeration.Group,
                     EntityId = dtoGroup.Grp_No,
                     MenuCode = menuCode
                 };

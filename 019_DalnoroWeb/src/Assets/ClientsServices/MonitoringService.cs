@@ -3,6 +3,7 @@ using Dalnoro.Common.Predicate;
 using Dalnoro.ServiceProxy.HardwareServiceReference;
 using Dalnoro.ServiceProxy.MonitoringServiceReference;
 using Dalnoro.ServiceProxy.ResourceInformationService;
+using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Web.Models;
@@ -12,7 +13,7 @@ using System.Threading.Tasks;
 
 namespace Dalnoro.Web.Assets.ClientsServices
 {
-    public class MonitoringService : BaseService
+    public partial class MonitoringService : BaseService
     {
         private readonly IMapper _mapper;
         private readonly MonitoringServiceClient _monitoringService;
@@ -63,45 +64,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
 
         }
 
-        public async Task<bool> HasAutoCollectSystem()
-        {
 
-            try
-            {
-                var task = _resourceInformationServiceClient.GetSoftwareInformationAsync();
-                var applicationInfo = await task;
-
-                // Automatic collection counts as installed only when the licensed applications
-                // include the Online_Attendance flag.
-                return applicationInfo.ValidApplications.HasFlag(DalnoroDefinitions.ApplicationEnum.Online_Attendance);
-
-            }
-            catch (Exception exception)
-            {
-                TranslateFault(exception);
-                // The page treats a failed lookup the same as a system without automatic
-                // collection.
-                return false;
-            }
-        }
-
-        public async Task ActivationAutoCollectAsync(bool isActive)
-        {
-
-            try
-            {
-                // The switch applies only to the current user's branch; a failure is passed to
-                // TranslateFault and never reaches the caller.
-                var task = _monitoringService.ActivationAutoCollectAsync(SecurityContext.CurrentUser.BranchCode,
-                    isActive, DalnoroDefinitions.ApplicationEnum.Online_Attendance);
-
-                await task;
-            }
-            catch (Exception exception)
-            {
-                TranslateFault(exception);
-            }
-        }
 
         public async Task<List<DeviceDeactiveTimeModel>> GetAllDeactiveTimesAsync()
         {
