@@ -25,6 +25,11 @@ namespace Dalnoro.Web
             return GetCountOfPage(allItemsCount, MaxItemPerPage);
         }
 
+        public static int GetFirstRowNumber(int page)
+        {
+            return GetFirstRowNumber(page, MaxItemPerPage);
+        }
+
         /// <summary>
         /// Items of one filter group are ORed, the groups are ANDed. Columns that T does not have,
         /// and those named in permissions (filters the caller applies itself), are left out. A page

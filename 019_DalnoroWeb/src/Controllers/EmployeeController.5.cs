@@ -49,7 +49,7 @@ namespace Dalnoro.Web.Controllers
 
             var filterList = MdsGridViewHelper.CreateGridViewCriteria<DtoEmployeeSummaryInformation>(searchCriteriaString,
                 sortingCriteriaString,
-                pageNumber, MdsGridViewHelper.ItemsPerPage, new List<string>());
+                pageNumber, MdsGridViewHelper.MaxItemPerPage, new List<string>());
 
             // Export pages that are not limited to active employees skip this filter and include
             // every Emp_Type. All other calls keep only Emp_Type 1.
@@ -88,7 +88,7 @@ namespace Dalnoro.Web.Controllers
             var returnResult = new MdsKnockoutGridViewModel { Rows = new List<Dictionary<object, object>> { } };
             // Numbering continues from the rows on earlier pages. Each row is incremented before
             // use, so the page's first row gets the next number.
-            var rn = MdsGridViewHelper.GetFirstRowNumber(pageNumber, MdsGridViewHelper.ItemsPerPage);
+            var rn = MdsGridViewHelper.GetFirstRowNumber(pageNumber, MdsGridViewHelper.MaxItemPerPage);
             foreach (var item in informationList)
             {
                 rn++;
@@ -117,8 +117,8 @@ namespace Dalnoro.Web.Controllers
             }
             returnResult.FoundItems = itemsCount.ToMoneyFormat();
             returnResult.CurrentPage = pageNumber;
-            returnResult.TotalPages = MdsGridViewHelper.GetCountOfPage(itemsCount, MdsGridViewHelper.ItemsPerPage);
-            returnResult.ItemsPerPage = MdsGridViewHelper.ItemsPerPage;
+            returnResult.TotalPages = MdsGridViewHelper.GetCountOfPage(itemsCount, MdsGridViewHelper.MaxItemPerPage);
+            returnResult.ItemsPerPage = MdsGridViewHelper.MaxItemPerPage;
             returnResult.Paging = MdsGridViewHelper.GetPaging(itemsCount, pageNumber, returnResult.TotalPages);
             // Selected ids are reported per row through IsSelected, and this list is always
             // returned empty.

@@ -63,7 +63,7 @@ namespace Dalnoro.Web.Controllers
             // The separate count query is skipped only on page 1 with fewer rows than a full page;
             // then the row count is the total. With a page size of 10, 7 rows on page 1 means 7
             // items found.
-            if (dtoList.Count >= MdsGridViewHelper.PagingSize || page != 1)
+            if (dtoList.Count >= MdsGridViewHelper.MaxItemPerPage || page != 1)
                 itemsCount = await _gateService.GateGetCountAsync(criteria);
             else
                 itemsCount = dtoList.Count;
@@ -83,8 +83,8 @@ namespace Dalnoro.Web.Controllers
 
             viewModel.FoundItems = itemsCount.ToMoneyFormat();
             viewModel.CurrentPage = page;
-            viewModel.TotalPages = MdsGridViewHelper.GetCountOfPage(itemsCount, MdsGridViewHelper.PagingSize);
-            viewModel.ItemsPerPage = MdsGridViewHelper.PagingSize;
+            viewModel.TotalPages = MdsGridViewHelper.GetCountOfPage(itemsCount, MdsGridViewHelper.MaxItemPerPage);
+            viewModel.ItemsPerPage = MdsGridViewHelper.MaxItemPerPage;
             viewModel.Paging = MdsGridViewHelper.GetPaging(itemsCount, page, viewModel.TotalPages);
 
             #endregion

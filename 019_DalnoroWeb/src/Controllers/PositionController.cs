@@ -60,7 +60,7 @@ namespace Dalnoro.Web.Controllers
             // The count query is skipped when everything fits on page 1: fewer rows than PageSize
             // on the first page means the total is not needed, so foundRowsCount stays 0 in that
             // case.
-            if (items.Count >= MdsGridViewHelper.PageSize || pageIndex != 1)
+            if (items.Count >= MdsGridViewHelper.MaxItemPerPage || pageIndex != 1)
                 foundRowsCount = await _positionService.PositionGetCountAsync(criteria);
             var viewModel = new MdsKnockoutGridViewModel
             {
@@ -80,8 +80,8 @@ namespace Dalnoro.Web.Controllers
 
             viewModel.FoundItems = foundRowsCount.ToMoneyFormat();
             viewModel.CurrentPage = pageIndex;
-            viewModel.TotalPages = MdsGridViewHelper.GetCountOfPage(foundRowsCount, MdsGridViewHelper.PageSize);
-            viewModel.ItemsPerPage = MdsGridViewHelper.PageSize;
+            viewModel.TotalPages = MdsGridViewHelper.GetCountOfPage(foundRowsCount, MdsGridViewHelper.MaxItemPerPage);
+            viewModel.ItemsPerPage = MdsGridViewHelper.MaxItemPerPage;
             viewModel.Paging =
                 MdsGridViewHelper.GetPaging(foundRowsCount, pageIndex, viewModel.TotalPages);
 

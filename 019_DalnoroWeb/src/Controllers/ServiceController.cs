@@ -53,7 +53,7 @@ namespace Dalnoro.Web.Controllers
             var pageCount = 0;
             // The total count is queried only on page 1 or when a full page came back; otherwise
             // pageCount stays 0, so FoundItems, TotalPages and Paging are built from zero.
-            if (returnedList.Count >= MdsGridViewHelper.PageSize || pageNumber == 1)
+            if (returnedList.Count >= MdsGridViewHelper.MaxItemPerPage || pageNumber == 1)
                 pageCount = await _serviceService.ServiceGetCountAsync(predicateBuilder);
 
             var myModel = new MdsKnockoutGridViewModel { Rows = new List<Dictionary<object, object>>() };
@@ -71,7 +71,7 @@ namespace Dalnoro.Web.Controllers
             myModel.FoundItems = pageCount.ToMoneyFormat();
             myModel.CurrentPage = pageNumber;
             myModel.TotalPages = MdsGridViewHelper.GetCountOfPage(pageCount);
-            myModel.ItemsPerPage = MdsGridViewHelper.PageSize;
+            myModel.ItemsPerPage = MdsGridViewHelper.MaxItemPerPage;
             myModel.Paging = MdsGridViewHelper.GetPaging(pageCount, pageNumber, myModel.TotalPages);
             return myModel;
         }

@@ -48,7 +48,7 @@ namespace Dalnoro.Web.Controllers
                 sortingCriteria = gridViewCookie.SortingString;
             }
 
-            var servicePredicateBuilder = MdsGridViewHelper.CreateGridViewCriteria<DtoUserAccessGroup>(searchCriteria, sortingCriteria, page, MdsGridViewHelper.ItemsPerPage, new List<string>());
+            var servicePredicateBuilder = MdsGridViewHelper.CreateGridViewCriteria<DtoUserAccessGroup>(searchCriteria, sortingCriteria, page, MdsGridViewHelper.MaxItemPerPage, new List<string>());
 
             if (servicePredicateBuilder.SortCondition is null)
                 servicePredicateBuilder.SortCondition = SortCondition<DtoUserAccessGroup>.OrderBy(q => q.Title);
@@ -89,7 +89,7 @@ namespace Dalnoro.Web.Controllers
             model.FoundItems = totalNumber.ToMoneyFormat();
             model.CurrentPage = page;
             model.TotalPages = MdsGridViewHelper.GetCountOfPage(totalNumber);
-            model.ItemsPerPage = MdsGridViewHelper.ItemsPerPage;
+            model.ItemsPerPage = MdsGridViewHelper.MaxItemPerPage;
             model.Paging = MdsGridViewHelper.GetPaging(totalNumber, page, model.TotalPages);
 
             return model;
@@ -106,7 +106,7 @@ namespace Dalnoro.Web.Controllers
                 sortingCriteria = gridViewCookie.SortingString;
             }
 
-            var servicePredicateBuilder = MdsGridViewHelper.CreateGridViewCriteria<DtoUserAccessGroup>(searchCriteria, sortingCriteria, page, MdsGridViewHelper.ItemsPerPage, new List<string>());
+            var servicePredicateBuilder = MdsGridViewHelper.CreateGridViewCriteria<DtoUserAccessGroup>(searchCriteria, sortingCriteria, page, MdsGridViewHelper.MaxItemPerPage, new List<string>());
 
             if (servicePredicateBuilder.SortCondition is null)
                 servicePredicateBuilder.SortCondition = SortCondition<DtoUserAccessGroup>.OrderBy(q => q.Title);
@@ -145,7 +145,7 @@ namespace Dalnoro.Web.Controllers
             model.FoundItems = totalNumber.ToMoneyFormat();
             model.CurrentPage = page;
             model.TotalPages = MdsGridViewHelper.GetCountOfPage(totalNumber);
-            model.ItemsPerPage = MdsGridViewHelper.ItemsPerPage;
+            model.ItemsPerPage = MdsGridViewHelper.MaxItemPerPage;
             model.Paging = MdsGridViewHelper.GetPaging(totalNumber, page, model.TotalPages);
 
             return model;
