@@ -7,6 +7,7 @@ namespace Dalnoro.Service
     using global::ServiceShared.WcfCustomization;
 
     using Dalnoro.Common;
+    using Dalnoro.Data.Reader;
     using Dalnoro.ServiceShared;
     using Dalnoro.ServiceShared.Dto.Dalnoro;
     using Dalnoro.SharedConcepts.Dto;

@@ -5,6 +5,7 @@ namespace Dalnoro.Service
 
     using global::ServiceShared.WcfCustomization;
 
+    using Dalnoro.Data.Reader;
     using Dalnoro.SharedConcepts.Dto;
     using Dalnoro.SharedConcepts.FilterDefinition;
     using Dalnoro.SharedConcepts.GeneralDefinitions;
