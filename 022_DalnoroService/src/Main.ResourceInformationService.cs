@@ -10,6 +10,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using DalnoroBusiness = Dalnoro.Business.Dalnoro.Dto;
 using DalnoroFramework = Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
 using ServiceShared.WcfCustomization;
+using AutoMapper;
 
 namespace Dalnoro.Service
 {

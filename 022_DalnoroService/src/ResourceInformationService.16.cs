@@ -1,7 +1,7 @@
 namespace Dalnoro.Service
 {
     using System.Collections.Generic;
-    using AutoMapper;
+    using global::AutoMapper;
     using Dalnoro.Business.Dalnoro;
     using Dalnoro.Business.Dalnoro.Dto;
     using Dalnoro.Business.Dalnoro.EntityComponents;

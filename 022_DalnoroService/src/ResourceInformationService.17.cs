@@ -6,7 +6,7 @@ namespace Dalnoro.Service
     using System.Linq;
     using System.Linq.Expressions;
     using System.ServiceModel;
-    using AutoMapper;
+    using global::AutoMapper;
     using Dalnoro.Business.Dalnoro.Dto;
     using Dalnoro.Business.Dalnoro.EntityComponents;
     using Dalnoro.Common;

@@ -14,7 +14,7 @@ namespace Dalnoro.Service
     using System.Linq.Expressions;
     using System;
     using Business.Dalnoro.HelperAndUtilities;
-    using AutoMapper;
+    using global::AutoMapper;
 
     public partial class ResourceInformationService : IResourceInformationService, IActivityLogger
     {

@@ -7,7 +7,7 @@ namespace Dalnoro.Service {
     using Dalnoro.SharedConcepts.Dto;
     using global::ServiceShared.WcfCustomization;
     using Data;
-    using AutoMapper;
+    using global::AutoMapper;
     using SharedConcepts;
     using Common.Predicate;
     using Dalnoro.Business.Dalnoro.EntityComponents;

@@ -2,7 +2,7 @@ namespace Dalnoro.Service
 {
     #region Namespace
 
-    using AutoMapper;
+    using global::AutoMapper;
     using Business.Dalnoro.EntityComponents;
     using Common.Predicate;
     using Data;

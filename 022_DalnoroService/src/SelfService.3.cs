@@ -10,6 +10,7 @@ using Dalnoro.Data;
 using Dalnoro.ServiceShared;
 using Dalnoro.SharedConcepts.SelfDto;
 using ServiceShared.WcfCustomization;
+using AutoMapper;
 
 #endregion
 

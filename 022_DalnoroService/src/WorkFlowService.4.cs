@@ -3,7 +3,7 @@ namespace Dalnoro.Service
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using AutoMapper;
+    using global::AutoMapper;
     using Common;
     using Common.Predicate;
     using Data;

@@ -10,7 +10,7 @@ namespace Dalnoro.Service
 	using Dalnoro.Common;
 	using Dalnoro.SharedConcepts.DtoMobile;
 	using MD.PersianDateTime;
-	using AutoMapper;
+	using global::AutoMapper;
 	using Dalnoro.Business.Dalnoro.Dto;
 	using Dalnoro.Common.Predicate;
 	using Dalnoro.Data;

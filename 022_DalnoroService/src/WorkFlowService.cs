@@ -4,7 +4,7 @@ namespace Dalnoro.Service
     using System.Collections.Generic;
     using System.Linq;
     using System.ServiceModel;
-    using AutoMapper;
+    using global::AutoMapper;
     using Dalnoro.Business.Dalnoro.EntityComponents;
     using Dalnoro.Business.Workflow.EntityComponents;
     using Dalnoro.Common;
