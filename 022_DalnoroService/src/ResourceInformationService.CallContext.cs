@@ -1,3 +1,5 @@
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.SharedConcepts.Resources;
 using ServiceShared;
 
 namespace Dalnoro.Service
@@ -11,6 +13,12 @@ namespace Dalnoro.Service
         private SharedParameters GetSharedParameters()
         {
             return Assets.AppCache.GetCurrentCallParameters();
+        }
+
+        /// <summary>The text of an operation status, for the exceptions the operations raise.</summary>
+        private static string ActionResultStatus(OperationResultStatus status)
+        {
+            return ErrorMessageResourcesHelper.GetMessageFromResource(status);
         }
     }
 }
