@@ -21,6 +21,31 @@ public class SharedBaseBusinessObject
 	{
 	Connection=connection;
 	}
+
+	/// <summary>
+	/// The transaction begun on Connection by BeginTransaction, until Commit.
+	/// </summary>
+	protected SqlTransaction Transaction;
+
+	/// <summary>
+	/// Opens Connection unless it is open already.
+	/// </summary>
+	protected void OpenConnection ()
+	{
+		if (Connection.State != System.Data.ConnectionState.Open)
+			Connection.Open ();
+	}
+
+	protected void BeginTransaction ()
+	{
+		Transaction = Connection.BeginTransaction ();
+	}
+
+	protected void Commit ()
+	{
+		Transaction.Commit ();
+		Transaction = null;
+	}
 	 public string CreatePaging (string sql, string sortValue, int pageNumber, int pageSize)
         {
             return string.Concat(new[]

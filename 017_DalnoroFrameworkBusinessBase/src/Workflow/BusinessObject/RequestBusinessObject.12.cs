@@ -1,26 +1,12 @@
 using Dapper;
 using Dalnoro.Common;
-using Dalnoro.Data.Component.Helper;
-using Dalnoro.Framework.BusinessBase.Workflow.DataService;
 using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
-using Dalnoro.Framework.DataAccess;
-using Dalnoro.Framework.BusinessBase.Workflow.Model;
-using Dalnoro.Framework.TableCommon;
-using Dalnoro.Framework.TableCommon.Models;
-using Dalnoro.ServiceShared.DtoModel.Request;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
-using Dalnoro.SharedConcepts.Request;
-using Dalnoro.SharedConcepts.Objects.Org.Org.Section;
-using Dalnoro.SharedConcepts.Objects.WF.Workflow;
 using Dalnoro.SharedConcepts.WorkflowDto;
 using MD.PersianDateTime;
 using System.Runtime;
 using System.Security.Cryptography;
 using Dalnoro.SharedConcepts;
-using Dalnoro.Framework.Common;
-using Dalnoro.Framework.EntityConfiguration.OrgObject;
-using Dalnoro.SharedConcepts.Objects.OrgObjects;
-using Dalnoro.SharedConcepts.Objects.ViewObjects;
 using System.Data.SqlClient;
 
 namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject

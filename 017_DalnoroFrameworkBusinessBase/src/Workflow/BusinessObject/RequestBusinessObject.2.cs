@@ -81,7 +81,7 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
             // the comma list fits, e.g. [12, 40] becomes "12,40".
             string sqlCommand = string.Format(ApprovalCountByEmployeeQuery, string.Join(",", employeeNumbers));
             var result = Connection.Query<DtoKartableManagerStatistics>(sqlCommand, new { startDate, endDate }, null,
-                true, commandTimeout: ConfigurationSetting.CommandTimeOut, commandType: CommandType.Text);
+                true, commandTimeout: CommandTimeout, commandType: CommandType.Text);
             return result.ToList();
         }
 
@@ -98,7 +98,7 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
 
             string sqlCommand = string.Format(MoveUpCountByManagerQuery, string.Join(",", employeeNumbers));
             var result = Connection.Query<DtoKartableManagerStatistics>(sqlCommand, new { startDate, endDate }, null,
-                true, commandTimeout: ConfigurationSetting.CommandTimeOut, commandType: CommandType.Text);
+                true, commandTimeout: CommandTimeout, commandType: CommandType.Text);
             return result.ToList();
         }
 
@@ -117,7 +117,7 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
             // and also takes periodStartDate as a bound parameter besides startDate and endDate.
             string sqlCommand = string.Format(PendingApprovalCountQuery, string.Join(",", employeeNumbers));
             var result = Connection.Query<DtoKartableManagerStatistics>(sqlCommand, new { periodStartDate, startDate, endDate }, null,
-                true, commandTimeout: ConfigurationSetting.CommandTimeOut, commandType: CommandType.Text);
+                true, commandTimeout: CommandTimeout, commandType: CommandType.Text);
             return result.ToList();
         }
 
@@ -150,7 +150,7 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
             var sqlCommand = string.Format(SectionDurationReportQuery, appendedQuery.ToString());
 
             var result = Connection.Query<DtoOverTimeRequestByEzReason>(sqlCommand, new { periodStartDate, startDate, endDate }, null,
-                true, commandTimeout: ConfigurationSetting.CommandTimeOut, commandType: CommandType.Text);
+                true, commandTimeout: CommandTimeout, commandType: CommandType.Text);
             return result.ToList();
         }
     }

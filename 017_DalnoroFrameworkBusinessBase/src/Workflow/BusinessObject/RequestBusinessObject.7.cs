@@ -5,7 +5,6 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
     using System.Collections.Generic;
     using System.Linq;
     using System.Data;
-    using global::Dalnoro.ServiceShared.Workflow.Request;
     using System;
     using System.Data.SqlClient;
     using Dapper;

@@ -6,7 +6,6 @@ using Dapper;
 using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.WorkflowDto;
-using ServiceShared.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
 
 namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
