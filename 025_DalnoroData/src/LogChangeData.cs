@@ -12,7 +12,7 @@ namespace Dalnoro.Data
     /// Audit row for a general data change; ApplicationType and TypeOfChange are read-only views
     /// and hold no state of their own.
     /// </summary>
-    public class LogChangeData : EntityBaseType
+    public partial class LogChangeData : EntityBaseType
     {
         #region Constructor
 

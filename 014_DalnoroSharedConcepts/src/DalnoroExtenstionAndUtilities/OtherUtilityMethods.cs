@@ -21,7 +21,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
 {
     public static partial class OtherUtilityMethods
     {
-        public static string SerializeAsXml<T>(T dataToSerialize)
+        public static string SerializeAsXml<T>(this T dataToSerialize)
         {
             if (dataToSerialize == null) return string.Empty;
 

@@ -2,7 +2,9 @@ using System;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using ServiceShared;
 using ServiceShared.EntityFrameworkBase;
+using ServiceShared.ServiceLayerShared;
 using Xunit;
 
 namespace Dalnoro.Tests.FrameworkBusinessBase
@@ -41,6 +43,20 @@ namespace Dalnoro.Tests.FrameworkBusinessBase
 
             var product = Assert.Throws<DalnoroException>(() => new ProductBusinessObject(context).Delete((Product)null));
             Assert.Equal(new[] { OperationResultStatus.NullParameter }, product.OperationResult.GetErrors());
+        }
+
+        [Fact]
+        public void ChangeLogNeedsTheCallersUserAndApplication()
+        {
+            var context = NewContext();
+
+            var noUser = Assert.Throws<InputParameterValidationException>(
+                () => new LogChangeDataBusinessObject(context, new SharedParameters { ApplicationType = ApplicationEnum.WebDalnoro }));
+            Assert.Equal(new[] { OperationResultStatus.MethodUsageInvalid }, noUser.OperationResult.GetErrors());
+
+            var noApplication = Assert.Throws<InputParameterValidationException>(
+                () => new LogChangeDataBusinessObject(context, new SharedParameters { UserSerial = Guid.NewGuid() }));
+            Assert.Equal(new[] { OperationResultStatus.MethodUsageInvalid }, noApplication.OperationResult.GetErrors());
         }
     }
 }

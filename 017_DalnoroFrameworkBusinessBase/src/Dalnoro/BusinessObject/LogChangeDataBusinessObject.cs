@@ -7,6 +7,7 @@ using System.Data.Entity.Infrastructure;
 using Dalnoro.Common;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared;
 using ServiceShared.EntityFrameworkBase;
 using ServiceShared.ServiceLayerShared;
@@ -43,11 +44,11 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
                         });
 
             // A missing client id would leave the identifier value of every entry empty.
-            if (!sharedParamteres.ClientId.HasValue)
+            if (!sharedParamteres.UserSerial.HasValue)
                 throw new InputParameterValidationException(OperationResultStatus.MethodUsageInvalid);
 
             // A missing SoftwareSource would make the .Value read in InsertNewLog throw.
-            if (!sharedParamteres.SoftwareSource.HasValue)
+            if (!sharedParamteres.ApplicationType.HasValue)
                 throw new InputParameterValidationException(OperationResultStatus.MethodUsageInvalid);
 
             _sharedParameters = sharedParamteres;
@@ -87,13 +88,13 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
             
             var dataChangedLog =(new LogChangeData())
             .SetAdditionalInformation(additionalInformation)
-            .SetApplicationType((int) _sharedParameters.SoftwareSource.Value)
+            .SetApplicationType((int) _sharedParameters.ApplicationType.Value)
             .SetContextDescription(contextDescription)
             .SetDataChanged(xmlSerializedData)
             .SetEvent((short)changeType)
-            .SetIdentifierValue(_sharedParameters.ClientId)
+            .SetIdentifierValue(_sharedParameters.UserSerial)
             .SetLogDescription(entity.GetType().BaseType.Name)
-            .SetUsername(_sharedParameters.LoginUsername);
+            .SetUsername(_sharedParameters.Username);
 
             // The entry is written at once, separately from any other changes waiting in the
             // context.
@@ -135,18 +136,18 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
             
             var dataChangedLog =(new LogChangeData())
             .SetAdditionalInformation(additionalInformation)
-            .SetApplicationType((short) _sharedParameters.SoftwareSource)
+            .SetApplicationType((short) _sharedParameters.ApplicationType)
             .SetContextDescription(contextDescription)
             .SetDataChanged(xmlSerializedData)
             .SetEvent((short)changeType)
-            .SetIdentifierValue(_sharedParameters.ClientId)
+            .SetIdentifierValue(_sharedParameters.UserSerial)
             .SetLogDescription(entity.GetType().BaseType.Name)
-            .SetUsername(_sharedParameters.LoginUsername);
+            .SetUsername(_sharedParameters.Username);
                         
             // The entry is only attached to the context. Nothing is written until the caller
             // saves, so it lands in the same save as the other pending changes, or never if that
             // save is skipped.
-            base.AddToContext(dataChangedLog);
+            base.Add(dataChangedLog);
         }
 
         /// <summary>
