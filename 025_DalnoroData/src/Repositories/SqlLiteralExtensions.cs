@@ -11,8 +11,8 @@ namespace Dalnoro.Data
     public static class SqlLiteralExtensions
     {
         /// <summary>
-        /// NULL for null; 1 or 0 for a bool; N'...' with quotes doubled for a string; 0x... for
-        /// bytes; any other value in invariant culture, so 1.5 never becomes 1,5.
+        /// NULL for null; 1 or 0 for a bool; N'...' with quotes doubled for a string; a date as
+        /// 'yyyy-MM-ddTHH:mm:ss.fff' and a Guid quoted; 0x... for bytes; any other value in invariant culture, so 1.5 never becomes 1,5.
         /// </summary>
         public static string ToSqlValue(this object value)
         {
@@ -25,6 +25,12 @@ namespace Dalnoro.Data
             var text = value as string;
             if (text != null)
                 return "N'" + text.Replace("'", "''") + "'";
+
+            if (value is DateTime)
+                return "'" + ((DateTime)value).ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "'";
+
+            if (value is Guid)
+                return "'" + value + "'";
 
             var bytes = value as byte[];
             if (bytes != null)

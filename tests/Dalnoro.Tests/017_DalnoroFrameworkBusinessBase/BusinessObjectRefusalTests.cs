@@ -58,5 +58,23 @@ namespace Dalnoro.Tests.FrameworkBusinessBase
                 () => new LogChangeDataBusinessObject(context, new SharedParameters { UserSerial = Guid.NewGuid() }));
             Assert.Equal(new[] { OperationResultStatus.MethodUsageInvalid }, noApplication.OperationResult.GetErrors());
         }
+
+        [Fact]
+        public void ShiftLogBatchCarriesTheCallersUserAndTheShiftAsLiterals()
+        {
+            var user = Guid.NewGuid();
+            var logShift = new LogShiftBusinessObject(NewContext(), new SharedParameters
+            {
+                UserSerial = user, ApplicationType = ApplicationEnum.WebDalnoro, Username = "O'Neil"
+            });
+
+            var batch = logShift.GetInsertCommandForLogShift(new Shift { Shift_No = 42 }, ChangeTypesForLog.Update);
+
+            Assert.Contains("'" + user + "'", batch);
+            Assert.Contains("N'O''Neil'", batch);
+            Assert.Matches(@"'\d{4}-\d{2}-\d{2}T\d{2}:\d{2}:\d{2}\.\d{3}'", batch);
+            Assert.Contains("INSERT INTO LogShifts", batch);
+            Assert.Contains("42", batch);
+        }
     }
 }

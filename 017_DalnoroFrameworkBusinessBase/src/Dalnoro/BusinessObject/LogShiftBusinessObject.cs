@@ -243,12 +243,12 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
                         OperationResultStatus.InvalidDataForRequestedOperation
                     });
             }
-            if (!sharedParameters.ConnectedUserId.HasValue)
+            if (!sharedParameters.UserSerial.HasValue)
             {
                 throw new InputParameterValidationException(
                     OperationResultStatus.InvalidDataForRequestedOperation);
             }
-            if (!sharedParameters.ApplicationId.HasValue)
+            if (!sharedParameters.ApplicationType.HasValue)
             {
                 throw new InputParameterValidationException(
                     OperationResultStatus.InvalidDataForRequestedOperation);
@@ -273,33 +273,33 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
             // INSERT IN SHIFT table 
             var logShiftScript = string.Format(LOG_SHIFT_INSERT_PART_COLUMN_QUERY,
                 strAfterInsert
-                , _sharedParameters.ConnectedUserId.ToSqlParameterValue()
-                , ((int)_sharedParameters.ApplicationId.Value).ToSqlParameterValue()
-                , _sharedParameters.ConnectedUsername.ToSqlParameterValue()
-                , string.Empty.ToSqlParameterValue()
-                , DateTime.Now.ToSqlParameterValue()
-                , ((int)changeType).ToSqlParameterValue()
+                , _sharedParameters.UserSerial.ToSqlValue()
+                , ((int)_sharedParameters.ApplicationType.Value).ToSqlValue()
+                , _sharedParameters.Username.ToSqlValue()
+                , string.Empty.ToSqlValue()
+                , DateTime.Now.ToSqlValue()
+                , ((int)changeType).ToSqlValue()
                 , strAfterInsert
-                , shiftForInsert.Shift_No.ToSqlParameterValue());
+                , shiftForInsert.Shift_No.ToSqlValue());
             // No separators are appended between statements. Each template ends with whitespace or
             // a newline, and that is what keeps the statements apart.
             sbAllCommands.Append(logShiftScript);
 
             // INSERT SHIFT PARTS
             var shiftPartsScript = String.Format(LOG_INSERT_SCIFT_PARTS_SCRIPT,
-                shiftForInsert.Shift_No.ToSqlParameterValue());
+                shiftForInsert.Shift_No.ToSqlValue());
             sbAllCommands.Append(
                  shiftPartsScript);
 
             // INSERT SHIFT REST PARTS
             var logShiftRestParts = String.Format(LOG_INSERT_SCIFT_REST_PARTS_SCRIPT,
-                shiftForInsert.Shift_No.ToSqlParameterValue());
+                shiftForInsert.Shift_No.ToSqlValue());
             sbAllCommands.Append(
                 logShiftRestParts);
 
             // INSERT SHIFT OVERTIME
             var strShiftOverTimes = String.Format(LOG_INSERT_SHIFT_OVER_TIMES_SCRIPT,
-                shiftForInsert.Shift_No.ToSqlParameterValue());
+                shiftForInsert.Shift_No.ToSqlValue());
             sbAllCommands.Append(strShiftOverTimes);
             return sbAllCommands.ToString();
         }
