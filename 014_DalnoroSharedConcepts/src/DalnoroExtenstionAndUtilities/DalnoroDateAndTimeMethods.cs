@@ -899,7 +899,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
         /// The count is inclusive and ignores order, so the same date gives 1 and reversed dates
         /// give the same result.
         /// </summary>
-        public static int GetDayCountBetweenTwoPersianDates(PersianDateTime startDatePersian, PersianDateTime endDatePersian)
+        public static int GetDayCountBetweenTwoPersianDates(this PersianDateTime startDatePersian, PersianDateTime endDatePersian)
         {
             var endDateMidnigth = endDatePersian.Date;
             var timeSpan = endDateMidnigth - startDatePersian.Date;

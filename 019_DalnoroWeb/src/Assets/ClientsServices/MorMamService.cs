@@ -19,7 +19,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
     /// default (null or 0), so callers must treat null or 0 as a possible failure and not only as
     /// "nothing found".
     /// </summary>
-    public class MorMamService : BaseService
+    public partial class MorMamService : BaseService
     {
         #region Fields
         private readonly ResourceInformationServiceClient _resourceInformationServiceClient;
@@ -75,8 +75,8 @@ namespace Dalnoro.Web.Assets.ClientsServices
 
                 var dtoActivity = new DtoUserActivity()
                 {
-                    ActionType = "ثبت مأموریت",
-                    EntityType = "Mor_Mam",
+                    ActionType = (int)ActionTypeEnumeration.New,
+                    EntityType = (int)EntityTypeEnumeration.MorMam,
                     EntityId = dtoMorMam.Emp_No,
                     MenuCode = menuCode
                 };
@@ -194,33 +194,6 @@ namespace Dalnoro.Web.Assets.ClientsServices
             }
         }
 
-        /// <summary>
-        /// This method gets <see cref="DtoKardex"/> of an employee
-        /// </summary>
-        /// <param name="empno"><see cref="int"/></param>
-        /// <param name="startDateTime"></param>
-        /// <param name="endDateTime"></param>
-        /// <returns><see cref="DtoKardex"/></returns>
-        public async Task<DtoKardex> MorMamKardexAsync(int empno, DateTime? startDateTime, DateTime? endDateTime)
-        {
-            try
-            {
-                //Build Predicate
-                var servicePredicateBuilder = new ServicePredicateBuilder<DtoEmployeeSummaryInformation>();
-                // Filters the summary query to one employee number. The date bounds may be null
-                // and are passed as they are.
-                servicePredicateBuilder.Criteria = Criteria<DtoEmployeeSummaryInformation>.True().And(q => q.Emp_No, OperatorEnum.Equal, empno);
-                var result = await _resourceInformationServiceClient.MorMamGetKardexAsync(servicePredicateBuilder,
-                    startDateTime, endDateTime);
-                // Returns only the first ledger. If the list is empty, the result is null.
-                return result.FirstOrDefault();
-            }
-            catch (Exception ex)
-            {
-                TranslateFault(ex);
-                return default;
-            }
-        }
 
 
         /// <summary>
@@ -286,40 +259,6 @@ namespace Dalnoro.Web.Assets.ClientsServices
         }
 
 
-        /// <summary>
-        /// This method returns remain kardex and all kardex information for an specidic employee
-        /// <param name="empNo">emloyee empoyee number</param>
-        /// <param name="persianDateTime">specific date to calculate remain at</param>
-        /// </summary>
-        public async Task<DtoRemainKardexInformation> MorMamGetRemainKardexAsync(int empNo, PersianDateTime? persianDateTime)
-        {
-            try
-            {
-                List<DtoRemainKardexInformation> remainDtoKardexInformation;
-                if (persianDateTime != null)
-                {
-                    // A date turns the call into a balance as of that date. Without one, a
-                    // different service call is used, with no date passed.
-                    remainDtoKardexInformation = await _resourceInformationServiceClient.MorMamGetRemainKardexAtSpecificDateAsync(new List<int> { empNo }, persianDateTime.Value.ToDateTime());
-                }
-                else
-                {
-                    remainDtoKardexInformation = await _resourceInformationServiceClient.MorMamGetRemainKardexAsync(new List<int> { empNo });
-                }
-
-                // An empty or null list from the service gives default (null), and so does a list
-                // whose first item is null. Only the first entry is used, because the request
-                // names a single employee.
-                return remainDtoKardexInformation == null || remainDtoKardexInformation.Count <= 0
-                    ? default
-                    : remainDtoKardexInformation.FirstOrDefault();
-            }
-            catch (Exception ex)
-            {
-                TranslateFault(ex);
-                return default;
-            }
-        }
 
 
         /// <summary>
