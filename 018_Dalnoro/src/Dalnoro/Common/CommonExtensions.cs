@@ -57,6 +57,12 @@ namespace Dalnoro.Common
             return !collection.IsCollectionNullOrEmpty();
         }
 
+        /// <summary>The collection, or an empty one in place of null.</summary>
+        public static IEnumerable<T> AsNotNull<T>(this IEnumerable<T> collection)
+        {
+            return collection ?? Enumerable.Empty<T>();
+        }
+
         public static string JoinToStringList<T>(this IEnumerable<T> collection, string separator)
         {
             return collection == null ? string.Empty : string.Join(separator, collection);
@@ -64,7 +70,7 @@ namespace Dalnoro.Common
     }
 
     /// <summary>Small conversions used across the parts.</summary>
-    public static class CommonExtensions
+    public static partial class CommonExtensions
     {
         public static bool TryParse(this string value, out int result)
         {
