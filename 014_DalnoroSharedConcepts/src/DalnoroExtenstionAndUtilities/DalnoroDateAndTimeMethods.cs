@@ -594,7 +594,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
             return string.Format("{0:000}:{1:00}", Math.Floor(startTimeSpan.TotalHours), startTimeSpan.Minutes);
         }
 
-        public static string GetTimeSpanStringOfTwoTimes(this string startTime, string endTime, int addedDay)
+        public static string GetTimeSpanStringOfTwoTimes(this string startTime, string endTime, int addedDay = 0)
         {
             var timeSpan = GetTimeSpanOfTwoTimes(startTime, endTime, addedDay);
             var startTimeSpan = new TimeSpan(timeSpan[0], timeSpan[1], timeSpan[2], 0);
