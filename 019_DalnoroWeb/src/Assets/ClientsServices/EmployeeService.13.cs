@@ -57,19 +57,6 @@ namespace Dalnoro.Web.Assets.ClientsServices
             return await Task.FromResult(await resourceInformationClient.EmployeeSaveForIsCutAsync(dto));
         }
 
-        public async Task<List<DtoEmployeeIsCutHistory>> EmployeeIsCutHistory(int DtoEmployeeId)
-        {
-            try
-            {
-                List<DtoEmployeeIsCutHistory> list = await resourceInformationClient.EmployeeIsCutHistoryAsync(DtoEmployeeId);
-                return await Task.FromResult(list);
-            }
-            catch (Exception ex)
-            {
-                TranslateFault(ex);
-                return await Task.FromResult(new List<DtoEmployeeIsCutHistory>());
-            }
-        }
         #endregion
 
         public async Task<int> EmployeeGetCountWithNoFilterAsync(ServicePredicateBuilder<DtoEmployee> filter)

@@ -14,16 +14,6 @@ namespace Dalnoro.Web.Assets.ClientsServices
     {
         #region Public Methods
 
-        /// <summary>
-        /// Get a list of empNos with no filter
-        /// </summary>
-        /// <param name="servicePredicateBuilder">Predicates builder</param>
-        /// <returns></returns>
-        public async Task<List<int>>EmployeeGetListForEmployeeNumberWithNoFilterAsync(
-            ServicePredicateBuilder<DtoEmployeeSummaryInformation> servicePredicateBuilder)
-        {
-            return await resourceInformationClient.EmployeeGetListForEmployeeNumberWithNoFilterAsync(servicePredicateBuilder);
-        }
 
         /// <summary>
         /// Get the signature image info of an employee
@@ -118,7 +108,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
         {
             // An undefined sortType falls back to ascending employee-number order, so any int is
             // accepted; e.g. a value not in EmployeeSortEnumeration sorts by number ascending.
-            var sort = Enum.IsDefined(typeof(EmployeeSortEnumeration), sortType) ? (EmployeeSortEnumeration)sortType : EmployeeSortEnumeration.EmployeeNumberSortTypeAsc;
+            var sort = Enum.IsDefined(typeof(EmployeeSortEnumeration), sortType) ? (EmployeeSortEnumeration)sortType : EmployeeSortEnumeration.Emp_No;
             var result = await resourceInformationClient.EmployeeGetNextAndPreviousWithFilterAsync(empNo, sort, filterType);
             return mapper.Map<DtoEmployeeNextAndPrevious, EmployeeNextAndPreviousModel>(result);
         }
@@ -132,19 +122,11 @@ namespace Dalnoro.Web.Assets.ClientsServices
         {
             // Same fallback as the async overload: an undefined sortType becomes ascending
             // employee-number order instead of failing the call.
-            var sort = Enum.IsDefined(typeof(EmployeeSortEnumeration), sortType) ? (EmployeeSortEnumeration)sortType : EmployeeSortEnumeration.EmployeeNumberSortTypeAsc;
+            var sort = Enum.IsDefined(typeof(EmployeeSortEnumeration), sortType) ? (EmployeeSortEnumeration)sortType : EmployeeSortEnumeration.Emp_No;
             var result = resourceInformationClient.EmployeeGetNextAndPreviousWithFilter(empNo, sort, filterType);
             return mapper.Map<DtoEmployeeNextAndPrevious, EmployeeNextAndPreviousModel>(result);
         }
 
-        /// <summary>
-        /// get all employee numbers
-        /// </summary>
-        /// <returns></returns>
-        public async Task<int> GetAllEmployeesCountAsync()
-        {
-            return await resourceInformationClient.EmployeeGetAllEmployeesCountAsync();
-        }
 
         /// <summary>
         /// Returns true if employee with empNo is exist
@@ -208,35 +190,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
             return count == 0;
         }
 
-        /// <summary>
-        /// Get the next number for new employee
-        /// </summary>
-        /// <returns></returns>
-        public async Task<int> GetNextNewEmpNoAsync()
-        {
-            // The value returned is whatever EmployeeGetMaxNumberAsync gives; no increment is
-            // applied in this method.
-            return await resourceInformationClient.EmployeeGetMaxNumberAsync();
-        }
 
-        /// <summary>
-        /// Get employee info without security for security
-        /// </summary>
-        /// <param name="cardSerialNumber"></param>
-        /// <returns></returns>
-        public async Task<DtoEmployee> EmployeeGetWithoutSecurityAsync(long cardSerialNumber)
-        {
-            // Records are matched on Card_Serial, not Emp_No; the service decides what is returned
-            // when several or none match.
-            var criteria = Criteria<DtoEmployee>.True().And(row => row.Card_Serial, OperatorEnum.Equal, cardSerialNumber);
-
-            var empPredicate = new ServicePredicateBuilder<DtoEmployee>
-            {
-                Criteria = criteria
-            };
-
-            return await resourceInformationClient.EmployeeGetWithoutSecurityPredicateAsync(empPredicate);
-        }
 
         #endregion
 

@@ -60,23 +60,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
             }
         }
 
-        public async Task<List<DtoSpecialEmployeeSummeryInformation>> SpecialEmployeeGetListSummaryInformation(ServicePredicateBuilder<DtoEmployee> servicePredicateBuilder, int year)
-        {
-            // Unlike the calls around it, this one goes through CallServiceAsync, so any handling
-            // that wrapper adds applies here and not to the direct client calls.
-            var result = await resourceInformationClient.CallServiceAsync(q => q.SpecialEmployeeGetListSummaryInformationAsync(servicePredicateBuilder, year));
-            return result;
-        }
 
-        /// <summary>
-        /// Copies shift plans selected by the filter to the given destination employee and returns
-        /// the resulting summaries; the destination number may be null and is passed on as it is.
-        /// </summary>
-        public async Task<List<DtoEmployeeSummaryInformation>> EmpShiftCopyForAnotherAsync(DtoEmpShiftCopyFilter dtoEmpShiftCopyFilter, int? DestenationEmployeeNumber)
-        {
-            var result = await resourceInformationClient.CallServiceAsync(q => q.EmpShiftCopyForAnotherAsync(dtoEmpShiftCopyFilter, DestenationEmployeeNumber));
-            return result;
-        }
 
         /// <summary>
         /// Overload keyed on the predicate's type: a summary predicate goes to the
