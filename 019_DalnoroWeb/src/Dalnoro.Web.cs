@@ -134,7 +134,7 @@ namespace Dalnoro.Web
 
         #region StringToList
 
-        public static string GetStringFromList(List<string> inputList, string seperatorChar = ",")
+        public static string GetStringFromList(this List<string> inputList, string seperatorChar = ",")
         {
             if (inputList == null || inputList.Count <= 0)
                 return string.Empty;

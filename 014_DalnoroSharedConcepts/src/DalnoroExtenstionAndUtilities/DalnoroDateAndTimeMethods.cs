@@ -130,7 +130,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
         /// The returned array holds the minute first and then the hour, which is the reverse of the
         /// int overload.
         /// </summary>
-        public static int[] ExtractHourAndMinute(string timeDuration)
+        public static int[] ExtractHourAndMinute(this string timeDuration)
         {
             var hourString = timeDuration.Substring(0, timeDuration.IndexOf(":", StringComparison.Ordinal) + 1);
             int hour;
@@ -594,7 +594,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
             return string.Format("{0:000}:{1:00}", Math.Floor(startTimeSpan.TotalHours), startTimeSpan.Minutes);
         }
 
-        public static string GetTimeSpanStringOfTwoTimes(string startTime, string endTime, int addedDay)
+        public static string GetTimeSpanStringOfTwoTimes(this string startTime, string endTime, int addedDay = 0)
         {
             var timeSpan = GetTimeSpanOfTwoTimes(startTime, endTime, addedDay);
             var startTimeSpan = new TimeSpan(timeSpan[0], timeSpan[1], timeSpan[2], 0);

@@ -1,6 +1,7 @@
 using AutoMapper;
 using Dalnoro.Common.Predicate;
 using Dalnoro.ServiceProxy.ResourceInformationService;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Web.Models;
 using MD.PersianDateTime;
@@ -271,10 +272,10 @@ namespace Dalnoro.Web.Assets.ClientsServices
 
             Dalnoro.SharedConcepts.Dto.DtoUserActivity userActivity = new DtoUserActivity
             {
-                ActionType =  edit ? "CHANGE" : "ADD",
-                EntityType = "Resource",
+                ActionType =  edit ? (byte)ActionTypeEnumeration.Edit : (byte)ActionTypeEnumeration.New,
+                EntityType = (byte)EntityTypeEnumeration.Section,
                 EntityId = dto.Sec_No,
-                MenuCode = "1390010"
+                MenuCode = 1390010
             };
             var result = await _userActivityService.SaveAsync(userActivity);
         }
