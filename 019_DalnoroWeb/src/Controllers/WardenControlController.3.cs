@@ -8,33 +8,18 @@ namespace Dalnoro.Web.Controllers
 
     using Assets.ClientsServices;
     using Dalnoro.Common.Predicate;
-    using Common.Utility;
 
     using Dalnoro.SharedConcepts;
-    using Dalnoro.SharedConcepts.ConstValues;
     using Dalnoro.SharedConcepts.Dto;
     using Dalnoro.SharedConcepts.DtoMobile;
-    using Dalnoro.SharedConcepts.DtoModel;
-    using Dalnoro.SharedConcepts.Models;
     using Dalnoro.SharedConcepts.WorkflowDto;
-    using Dalnoro.Web.Common;
     using Dalnoro.Web.Models;
     using Dalnoro.Web.Models.ViewModels;
 
-    using Model.Model;
 
-    using Utility;
 
     public partial class WardenControlController : BaseController
     {
-        private readonly IMapper mapper;
-
-        #region service
-
-        private readonly WorkflowWCFService workflowService;
-        private readonly SectionService sectionService;
-        #endregion service
-
         public JsonResult InvertIsWardenCheck(int requestId)
         {
             var result = workflowService.InvertIsWardenCheck(requestId);
