@@ -55,7 +55,7 @@ namespace Dalnoro.Report
                     row["StatisticsTitle"] = grade.Title;
                     // Grade 0 is the "unknown" bucket and collects statistics whose GroupingField
                     // is null, not those with GradeNo 0; every other grade matches on GradeNo.
-                    var employeeStatistics = grade.Grade_No.Equals(0) ? statistics.Where(x => x.GroupingField.Equals(null)).ToList() : statistics.Where(x => x.GradeNo.Equals(grade.Grade_No)).ToList();
+                    var employeeStatistics = grade.Grade_No.Equals(0) ? statistics.Where(x => x.GroupingField.Equals(null)).ToList() : statistics.Where(x => x.GroupingField.Equals(grade.Grade_No)).ToList();
                     foreach (var empType in empTypeList)
                     {
                         // Gender 1 is counted as male and 2 as female; a missing pair writes 0 so
@@ -102,7 +102,7 @@ namespace Dalnoro.Report
                     row["StatisticsTitle"] = position.Title;
                     // Position 0 stands for staff with no grouping value: it picks statistics
                     // whose GroupingField is null rather than PositionNo 0.
-                    var employeeStatistics = position.Pos_No.Equals(0) ? statistics.Where(x => x.GroupingField.Equals(null)).ToList() : statistics.Where(x => x.PositionNo.Equals(position.Pos_No)).ToList();
+                    var employeeStatistics = position.Pos_No.Equals(0) ? statistics.Where(x => x.GroupingField.Equals(null)).ToList() : statistics.Where(x => x.GroupingField.Equals(position.Pos_No)).ToList();
                     foreach (var empType in empTypeList)
                     {
                         var statistic = employeeStatistics.Where(x => x.Emp_Type.Equals(empType.EmpType_No)).ToList();
@@ -148,7 +148,7 @@ namespace Dalnoro.Report
                             // Rows follow the grade list from the service, and no "unknown" row is
                             // added here, so staff without a grade show only if the service
                             // returns a grade with number 0.
-                            var employeeStatistics = grade.Grade_No.Equals(0) ? statistics.Where(x => x.GroupingField.Equals(null)).ToList() : statistics.Where(x => x.GradeNo.Equals(grade.Grade_No)).ToList();
+                            var employeeStatistics = grade.Grade_No.Equals(0) ? statistics.Where(x => x.GroupingField.Equals(null)).ToList() : statistics.Where(x => x.GroupingField.Equals(grade.Grade_No)).ToList();
                             foreach (var empType in empTypeList)
                             {
                                 var statistic = employeeStatistics.Where(x => x.Emp_Type.Equals(empType.EmpType_No)).ToList();
@@ -169,7 +169,7 @@ namespace Dalnoro.Report
                         {
                             var row = dataTable.NewRow();
                             row["StatisticsTitle"] = section.Title;
-                            var employeeStatistics = section.Sec_No.Equals(0) ? statistics.Where(x => x.GroupingField.Equals(null)).ToList() : statistics.Where(x => x.SecNo.Equals(section.Sec_No)).ToList();
+                            var employeeStatistics = section.Sec_No.Equals(0) ? statistics.Where(x => x.GroupingField.Equals(null)).ToList() : statistics.Where(x => x.GroupingField.Equals(section.Sec_No)).ToList();
                             foreach (var empType in empTypeList)
                             {
                                 var statistic = employeeStatistics.Where(x => x.Emp_Type.Equals(empType.EmpType_No)).ToList();
@@ -190,7 +190,7 @@ namespace Dalnoro.Report
                         {
                             var row = dataTable.NewRow();
                             row["StatisticsTitle"] = position.Title;
-                            var employeeStatistics = position.Pos_No.Equals(0) ? statistics.Where(x => x.GroupingField.Equals(null)).ToList() : statistics.Where(x => x.PositionNo.Equals(position.Pos_No)).ToList();
+                            var employeeStatistics = position.Pos_No.Equals(0) ? statistics.Where(x => x.GroupingField.Equals(null)).ToList() : statistics.Where(x => x.GroupingField.Equals(position.Pos_No)).ToList();
                             foreach (var empType in empTypeList)
                             {
                                 var statistic = employeeStatistics.Where(x => x.Emp_Type.Equals(empType.EmpType_No)).ToList();

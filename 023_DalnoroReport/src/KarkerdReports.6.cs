@@ -108,7 +108,8 @@ namespace Dalnoro.Report
 
                 DataTable dt = KarkardService.KarkerdGetSummaryInfo(employees.Select(p => p.Emp_No).ToList(),
                                                              persianStartYear, persianStartMonth, persianEndYear, persianEndMonth,
-                                                             selectedCards, showForMonth, true, showForYear);
+                                                             selectedCards, showForMonth, true, showForYear,
+                                                             KarkerdGroupingFieldEnumeration.EmployeeNumber, KarkerdFunctionEnumeration.Sum);
                 // The chart draws rows in table order, so the view is sorted and copied into a new
                 // table; dt itself stays unsorted.
                 DataTable f;

@@ -114,7 +114,8 @@ namespace Dalnoro.Report
                     CardNumberEnumeration.CardNumber8
                 };
 
-                DataTable dtKarkardSummaryInfo = KarkardService.KarkerdGetSummaryInfo(Persons.Select(p => p.Emp_No).ToList(), persianStartYear, persianStartMonth, persianEndYear, persianEndMonth, reportCardNumbers);
+                DataTable dtKarkardSummaryInfo = KarkardService.KarkerdGetSummaryInfo(Persons.Select(p => p.Emp_No).ToList(), persianStartYear, persianStartMonth, persianEndYear, persianEndMonth, reportCardNumbers,
+                    false, true, false, KarkerdGroupingFieldEnumeration.EmployeeNumber, KarkerdFunctionEnumeration.Sum);
 
                 foreach (DtoEmployeeSummaryInformation Person in Persons)
                 {

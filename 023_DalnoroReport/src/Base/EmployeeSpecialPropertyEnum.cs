@@ -36,22 +36,23 @@ public enum EmployeeSpecialPropertyEnum
     Manualkarkerd,
     [WebExpositor(ResourceId = "NotCompleteKarkardEmployees")]
     HaveNotFullTimeKarkerd,
-    // Names the other parts use that this enumeration lacked; their numbers are new.
-    AfterBNOver = 2,
-    DeActive = 3,
-    Female = 4,
-    Filtered = 5,
-    Fix = 6,
-    Floating = 7,
-    HolidayBNOver = 8,
-    JustFix = 9,
-    JustFloating = 10,
-    JustNotFix = 11,
-    Male = 12,
-    NotFix = 13,
-    NotFloating = 14,
-    NotUniq = 15,
-    Sabet = 16,
-    Uniq = 17,
-    Uniq_UniqMaster = 18
+    // Names the other parts use that this enumeration lacked: Male, Female and DeActive name the
+    // members above; the numbers of the rest are new, after the last.
+    AfterBNOver = 19,
+    DeActive = NotActive,
+    Female = Woman,
+    Filtered = 20,
+    Fix = 21,
+    Floating = 22,
+    HolidayBNOver = 23,
+    JustFix = 24,
+    JustFloating = 25,
+    JustNotFix = 26,
+    Male = Man,
+    NotFix = 27,
+    NotFloating = 28,
+    NotUniq = 29,
+    Sabet = 30,
+    Uniq = 31,
+    Uniq_UniqMaster = 32
 }
