@@ -19,7 +19,7 @@ namespace WorkFlows.Tools
         private const int XorKey = 0x5A;
 
         /// <summary>Writes Arabic yeh and kaf as their Persian letters.</summary>
-        public static string SetFarsi(string text)
+        public static string SetFarsi(this string text)
         {
             return text?.Replace(ArabicYeh, PersianYeh).Replace(ArabicKaf, PersianKaf);
         }

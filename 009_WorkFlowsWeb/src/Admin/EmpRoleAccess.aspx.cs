@@ -239,8 +239,8 @@ namespace WorkFlows.Web.Admin
             ChbIsShowOvers.Checked = WFEmployeeRoleRow.ShowOvers;
             // A missing start or end date is shown as today's date in the Shamsi calendar. Saving
             // then stores today unless the user changes it.
-            EditStartDate.DateSelect = WFEmployeeRoleRow.StartDate.HasValue ? WFEmployeeRoleRow.StartDate.Value.ToShamsiDate() : DateTime.Now.ToShamsiDate();
-            EditEndDate.DateSelect = WFEmployeeRoleRow.EndDate.HasValue ? WFEmployeeRoleRow.EndDate.Value.ToShamsiDate() : DateTime.Now.ToShamsiDate();
+            EditStartDate.DateSelect = WFEmployeeRoleRow.StartDate.HasValue ? WFEmployeeRoleRow.StartDate.Value.DateToStr() : DateTime.Now.DateToStr();
+            EditEndDate.DateSelect = WFEmployeeRoleRow.EndDate.HasValue ? WFEmployeeRoleRow.EndDate.Value.DateToStr() : DateTime.Now.DateToStr();
 
             SetAccessDomain(WFEmployeeRoleRow.AccessDomain);
             

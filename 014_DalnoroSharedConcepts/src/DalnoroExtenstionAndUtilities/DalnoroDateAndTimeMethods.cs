@@ -102,7 +102,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
         /// Without calculateForNegative, a negative value gives an empty string. With it, the sign
         /// is written after the digits, so -90 gives "01:30- ".
         /// </summary>
-        public static string ConvertMinutesToTime(int minutes, bool calculateForNegative = false)
+        public static string ConvertMinutesToTime(this int minutes, bool calculateForNegative = false)
         {
             var hour = minutes / 60;
             var minute = minutes % 60;
@@ -296,7 +296,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
             return string.Format("{0:D3}:{1:D2}", hour, minute);
         }
 
-        public static string ConvertMinutesToHourMinuteString(int minutes)
+        public static string ConvertMinutesToHourMinuteString(this int minutes)
         {
             var hour = Math.Abs(minutes) / 60;
             var minute = Math.Abs(minutes) % 60;
