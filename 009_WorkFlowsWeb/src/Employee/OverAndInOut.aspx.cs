@@ -15,6 +15,8 @@ using WorkFlows.SqlDal;
 using WorkFlows.Tools;
 using WorkFlows.Tools.Component;
 using WorkFlows.Web.UC;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 
 namespace WorkFlows.Web.Employee
 {

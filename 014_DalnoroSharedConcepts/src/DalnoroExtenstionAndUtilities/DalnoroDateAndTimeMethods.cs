@@ -79,7 +79,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
                 : timeDuration[0]*60000 + timeDuration[1]%1000;
         }
 
-        public static int? ConvertMinutesToTimeDuration(int? minutes)
+        public static int? ConvertMinutesToTimeDuration(this int? minutes)
         {
             return minutes == null ? (int?)null : ConvertMinutesToTimeDuration((int)minutes);
         }
@@ -88,7 +88,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
         /// This is the inverse of the minutes conversion: 510 gives 8030. Negative input gives
         /// negative hour and minute parts, so -90 gives -1030.
         /// </summary>
-        public static int ConvertMinutesToTimeDuration(int minutes)
+        public static int ConvertMinutesToTimeDuration(this int minutes)
         {
             return ((minutes / 60) * 1000) + (minutes % 60);
         }

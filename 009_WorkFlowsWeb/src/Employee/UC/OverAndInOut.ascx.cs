@@ -13,6 +13,7 @@ using Dalnoro.Common;
 using WorkFlows.SqlDal;
 using Dalnoro.SharedConcepts;
 
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 namespace WorkFlows.Web.Employee.UC
 {
     public partial class OverAndInOut : BaseUCRequest

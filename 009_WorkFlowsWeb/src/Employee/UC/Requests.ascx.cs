@@ -11,6 +11,7 @@ using WorkFlows.SqlDal;
 using WorkFlows.Tools;
 using Dalnoro.SharedConcepts;
 
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 namespace WorkFlows.Web.Employee.UC
 {
     public class Requests : BaseUCRequest
@@ -186,7 +187,7 @@ namespace WorkFlows.Web.Employee.UC
 
             // The grid always shows requests from one year before now to one year after now, and
             // the filters narrow only that window.
-            dataSource = WorkFlowsDatabase.Instance.Requests.GetDataByEmployeeNumber(MC.UserData.EmpNo, DateTime.Now.AddYears(-1),DateTime.Now.AddYears(1));
+            dataSource = WorkFlowsDatabase.Instance.Requests.GetDataByEmployeeNumber(MC.UserData.EmpNo, DateTime.Now.AddYears(-1),DateTime.Now.AddYears(1), null);
         }
 
         protected void GrdRequestArchive_RowDataBound(object sender, GridViewRowEventArgs e)
@@ -592,7 +593,7 @@ namespace WorkFlows.Web.Employee.UC
             // matching the grid's data range.
             var endDate = System.DateTime.Now.AddYears(-1);
             var fromDate = System.DateTime.Now.AddYears(1);
-            this.Response.Redirect(String.Format(@"~/Employee/Chart.aspx?PSD={0}&PED={1}&CHC={2}", endDate.ToPersianDate(), fromDate.ToPersianDate(), (short)ChartCode.ByPerson));
+            this.Response.Redirect(String.Format(@"~/Employee/Chart.aspx?PSD={0}&PED={1}&CHC={2}", endDate.ToPersianDate(), fromDate.ToPersianDate(), (short)ChartType.ByPerson));
         }
 
         #endregion

@@ -15,6 +15,7 @@ using WorkFlows.Model.Helpers;
 using WorkFlows.SqlDal;
 using WorkFlows.Tools;
 
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 namespace WorkFlows.Web.Employee.UC
 {
     public class RequestsArchive : BaseUCRequest

@@ -1059,7 +1059,7 @@ namespace WorkFlows.Web.Employee.UC
 
         protected void BtnShowChart_Click(object sender, EventArgs e)
         {
-            Response.Redirect($"~/Employee/Chart.aspx?PSD={EditFromDate.DateSelect}&PED={EditToDate.DateSelect}&CHC={(short)ChartTypeEnum.Performance}");
+            Response.Redirect($"~/Employee/Chart.aspx?PSD={EditFromDate.DateSelect}&PED={EditToDate.DateSelect}&CHC={(short)ChartType.Performance}");
         }
     }
 }

@@ -11,6 +11,7 @@ using WorkFlows.Tools.Component;
 using WorkFlows.Web.UC;
 using Dalnoro.Common;
 
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 namespace WorkFlows.Web.Employee.UC
 {
     /// <summary>

@@ -414,7 +414,7 @@ namespace WorkFlows.Web.Employee.UC
         {
             // The chart page gets the same date range and seen state choice as the list, but not
             // the other filters.
-            Response.Redirect($"~/Employee/Chart.aspx?PSD={EditFromDate.DateSelect}&PED={EditToDate.DateSelect}&CHC={(short)ChartChoice.OnlyRequestData}&IWC={EditIsWardenCheck.SelectedValue}");
+            Response.Redirect($"~/Employee/Chart.aspx?PSD={EditFromDate.DateSelect}&PED={EditToDate.DateSelect}&CHC={(short)ChartType.OnlyRequestData}&IWC={EditIsWardenCheck.SelectedValue}");
         }
 
     }
