@@ -205,7 +205,7 @@ namespace AxFP_CLOCKLib
         public bool SetUserName(int type, int machineNumber, int enrollNumber, int eMachineNumber, ref object name)
         {
             if (!Ready()) return false;
-            if (!clock.Enrollments.Any(e => e.UserId == enrollNumber)) return Fail(ErrNotEnrolled);
+            if (enrollNumber < 1) return Fail(ErrInvalidParam);
             clock.Names[enrollNumber] = Convert.ToString(name);
             return true;
         }

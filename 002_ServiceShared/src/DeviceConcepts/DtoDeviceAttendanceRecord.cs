@@ -11,7 +11,7 @@ namespace ServiceShared.DeviceConcepts
     /// silently dropped between services.
     /// </summary>
     [DataContract]
-    public class DtoDeviceAttendanceRecord
+    public partial class DtoDeviceAttendanceRecord
     {
         /// <summary>
         /// The backing fields are hidden from the debugger so that each value appears once, under

@@ -10,7 +10,7 @@ namespace ServiceShared.DeviceConcepts
     /// contributes, cross the wire.
     /// </summary>
     [DataContract]
-    public class DtoDeviceFaceData: DtoBaseTemplate
+    public partial class DtoDeviceFaceData: DtoBaseTemplate
     {
         public DtoDeviceFaceData()
         {

@@ -10,7 +10,7 @@ namespace ServiceShared.DeviceConcepts
     /// Connection and capability details for one terminal, serialized as a WCF data contract.
     /// </summary>
     [DataContract]
-    public class DtoDeviceInfo
+    public partial class DtoDeviceInfo
     {
         public DtoDeviceInfo()
         {

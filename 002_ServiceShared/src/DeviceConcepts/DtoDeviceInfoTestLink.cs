@@ -7,7 +7,7 @@ namespace ServiceShared.DeviceConcepts
 	/// Has no DataContract, so under WCF it serializes by public members, including the raw ver,
 	/// sysCode and dateTime fields.
 	/// </summary>
-	public class DtoDeviceInfoTestLink
+	public partial class DtoDeviceInfoTestLink
 	{
 		#region Fields
 

@@ -11,6 +11,7 @@ using Dalnoro.Common;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
 using Dalnoro.SharedConcepts;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using System.Threading;
 
 namespace SelleZo.Devices.Driver
@@ -206,7 +207,7 @@ namespace SelleZo.Devices.Driver
 
             var isValid2 = _axFpClock.GetDeviceTime(DeviceInfo.MachineNumber, ref vYear, ref vMonth, ref vDay, ref vHour, ref vMinute, ref vSecond);
 
-            var DeviceStatus = new DtoDeviceInfoTestLink { IsDeviceConnected = IsDeviceConnected };
+            var DeviceStatus = new DtoDeviceInfoTestLink { IsConnected = IsDeviceConnected };
 
             // The date is built only when year, month and day are all nonzero. Seconds are forced
             // to 0, so a device time of 10:15:42 is reported as 10:15:00.
@@ -235,10 +236,10 @@ namespace SelleZo.Devices.Driver
             if (DeviceInfo.DeviceState != DeviceState.Stopped || IsDeviceConnected)
                 return IsDeviceConnected;
 
-            if (string.IsNullOrWhiteSpace(DeviceInfo.IpAddress))
+            if (string.IsNullOrWhiteSpace(DeviceInfo.Ip))
                 new InputParameterValidationException(OperationResultStatus.NetWorldAddressNotSetException, "");
 
-            if (DeviceInfo.PortNumber < 1)
+            if (DeviceInfo.TcpPort < 1)
                 new InputParameterValidationException(OperationResultStatus.NetInvalidPortNumberException, "");
 
             // Any open port is closed first so the address settings below apply to a fresh
@@ -249,12 +250,12 @@ namespace SelleZo.Devices.Driver
             // that comes after SetIPAddress decides IsDeviceConnected.
             var isConnect = _axFpClock.OpenCommPort(DeviceInfo.MachineNumber);
 
-            var ip = DeviceInfo.IpAddress;
+            var ip = DeviceInfo.Ip;
 
             // The communication password must be numeric text, because Convert.ToInt32 throws
             // FormatException on anything else. The IP is passed by ref, so the control may
             // rewrite the local copy.
-            var isSetIp = _axFpClock.SetIPAddress(ref ip, DeviceInfo.PortNumber, Convert.ToInt32(DeviceInfo.NamedCommunicationPassword));
+            var isSetIp = _axFpClock.SetIPAddress(ref ip, DeviceInfo.TcpPort, Convert.ToInt32(DeviceInfo.CommunicationPassword));
             if (!isSetIp)
             {
                 new InputParameterValidationException(OperationResultStatus.NetSetAddressFailedException, "");
@@ -294,11 +295,11 @@ namespace SelleZo.Devices.Driver
 
             // With no stored last clock time, a date 50 years back is used as the lower bound, so
             // every log on the device qualifies.
-            var lastTime = DeviceInfo.LastClockDateTime ?? DateTime.Now.AddYears(-50);
+            var lastTime = DeviceInfo.LastReadTime ?? DateTime.Now.AddYears(-50);
             // The lower bound is exclusive, so a log exactly at the last read time is not returned
             // again. Logs stamped in the future relative to this machine's clock are dropped. The
             // whole device log is read on every call and filtered in memory.
-            return AllDeviceAttendanceClockLogs().Where(c => c.AccessTime > lastTime && c.AccessTime <= DateTime.Now).ToList();
+            return AllDeviceAttendanceClockLogs().Where(c => c.StandardDateTime > lastTime && c.StandardDateTime <= DateTime.Now).ToList();
         }
 
         /// <summary>
@@ -324,7 +325,7 @@ namespace SelleZo.Devices.Driver
 
             // Both ends are inclusive and compared with their full time. An endDate at midnight
             // therefore excludes later punches on that day.
-            return AllDeviceAttendanceClockLogs().Where(c => c.AccessTime >= startDate && c.AccessTime <= endDate).ToList();
+            return AllDeviceAttendanceClockLogs().Where(c => c.StandardDateTime >= startDate && c.StandardDateTime <= endDate).ToList();
         }
 
         #endregion
@@ -349,7 +350,7 @@ namespace SelleZo.Devices.Driver
 
             if (!isRemoveCard)
             {
-                new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException((int)GetLastDeviceError(), DeviceInfo.DeviceType, DeviceInfo.DeviceModel), "");
+                new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException((int)GetLastDeviceError(), DeviceInfo.ProducerEnum, DeviceInfo.ProductNumberEnumeration), "");
             }
 
             // Backup 10 holds the password. Numbers 0 to 7 are fingers; indices 8 and 9 are not
@@ -390,7 +391,7 @@ namespace SelleZo.Devices.Driver
                 return true;
             }
 
-            new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException((int)GetLastDeviceError(), DeviceInfo.DeviceType, DeviceInfo.DeviceModel), "");
+            new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException((int)GetLastDeviceError(), DeviceInfo.ProducerEnum, DeviceInfo.ProductNumberEnumeration), "");
 
             return false;
         }
@@ -456,8 +457,8 @@ namespace SelleZo.Devices.Driver
 
                     Marshal.Copy(lptrImage, bgrValues, 0, bufferSize);
 
-                    result.FaceCount = 1;
-                    result.FaceDatas = new List<DtoDeviceFaceData>
+                    result.NumberOfFace = 1;
+                    result.FaceDataList = new List<DtoDeviceFaceData>
                                            {
                                                new DtoDeviceFaceData
                                                    {
@@ -466,8 +467,8 @@ namespace SelleZo.Devices.Driver
                                                        DataLength = (uint)214,
                                                        Height = 286,
                                                        UserId = userId,
-                                                       DataBytes = bgrValues,
-                                                       Size = bufferSize
+                                                       TemplateData = bgrValues,
+                                                       Length = bufferSize
                                                    }
                                            };
                 }
@@ -478,7 +479,7 @@ namespace SelleZo.Devices.Driver
                     // logged.
                     if (deviceError != TimmyErrorEnum.NoErrorSucess)
                     {
-                        Logger.Error(string.Format("Error while download user face template. UserId = {0} Error = {1}", userId, deviceError));
+                        LoggingSystem.LogError(string.Format("Error while download user face template. UserId = {0} Error = {1}", userId, deviceError));
                     }
                 }
 
@@ -487,7 +488,7 @@ namespace SelleZo.Devices.Driver
                 Marshal.FreeHGlobal(lptrImage);
             }
 
-            if (enrollType.HasAllFlags(EnrollTypeEnumeration.Finger))
+            if (enrollType.HasAllFlags(EnrollTypeEnumeration.FingerPrint))
             {
                 var password = 0;
                 // Each finger template is 1000 ints. It is turned into 4000 bytes (1000 × 4) by
@@ -496,7 +497,7 @@ namespace SelleZo.Devices.Driver
                 var privilege = 0;
 
                 // Finger indices 0 through 9 are tried. Missing fingers simply fail and are
-                // skipped, so FingerDatas stays null when none are enrolled.
+                // skipped, so FingerDataList stays null when none are enrolled.
                 for (var fingerIndex = 0; fingerIndex <= 9; fingerIndex++)
                 {
                     object fingerDataBuffer = buffer;
@@ -509,14 +510,14 @@ namespace SelleZo.Devices.Driver
                         Marshal.Copy(vFingerDataArrayHandle, bgrValues, 0, 4000);
                         Marshal.FreeHGlobal(vFingerDataArrayHandle);
 
-                        if (result.FingerDatas == null)
-                            result.FingerDatas = new List<DtoDeviceFingerData>();
+                        if (result.FingerDataList == null)
+                            result.FingerDataList = new List<DtoDeviceFingerData>();
 
-                        result.FingerDatas.Add(new DtoDeviceFingerData
+                        result.FingerDataList.Add(new DtoDeviceFingerData
                                                    {
                                                        UserId = userId,
                                                        FingerIndex = fingerIndex,
-                                                       DataBytes = bgrValues,
+                                                       TemplateData = bgrValues,
                                                    });
                     }
                     else
@@ -524,7 +525,7 @@ namespace SelleZo.Devices.Driver
                         var deviceError = GetLastDeviceError();
                         if (deviceError != TimmyErrorEnum.NoErrorSucess)
                         {
-                            Logger.Error(string.Format("Error while download user finger template. UserId = {0}, finger index = {1} Error = {2}", userId, fingerIndex, deviceError));
+                            LoggingSystem.LogError(string.Format("Error while download user finger template. UserId = {0}, finger index = {1} Error = {2}", userId, fingerIndex, deviceError));
                         }
                     }
                 }
@@ -557,7 +558,7 @@ namespace SelleZo.Devices.Driver
 
             if (!isFindFirstRecord)
             {
-                new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException((int)GetLastDeviceError(), DeviceInfo.DeviceType, DeviceInfo.DeviceModel), "");
+                new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException((int)GetLastDeviceError(), DeviceInfo.ProducerEnum, DeviceInfo.ProductNumberEnumeration), "");
             }
 
             do
@@ -581,7 +582,7 @@ namespace SelleZo.Devices.Driver
 
             // This point is reached only when no ids were read. The error is wrapped but not
             // thrown, so an empty list is returned.
-            new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException((int)GetLastDeviceError(), DeviceInfo.DeviceType, DeviceInfo.DeviceModel), "");
+            new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException((int)GetLastDeviceError(), DeviceInfo.ProducerEnum, DeviceInfo.ProductNumberEnumeration), "");
 
             return result;
         }
@@ -610,18 +611,18 @@ namespace SelleZo.Devices.Driver
             if (SetPoorPersonnelProfiles(userObjects, true).IsCollectionNotNullOrEmpty())
                 return true != false;
 
-            var isEnabled = userInfo.LockState == LockState.FriendOpenToLock ? 1 : 0;
+            var isEnabled = userInfo.IsEnable ? 1 : 0;
             // The password must be numeric text; null gives 0, and non-numeric text throws
             // FormatException.
             var vPassword = Convert.ToInt32(userInfo.Password);
 
             var err = TimmyErrorEnum.NoErrorSucess;
-            if (userInfo.FingerDatas.IsCollectionNotNullOrEmpty())
+            if (userInfo.FingerDataList.IsCollectionNotNullOrEmpty())
             {
                 var isSetSuccess = true;
-                foreach (var fingerData in userInfo.FingerDatas)
+                foreach (var fingerData in userInfo.FingerDataList)
                 {
-                    object vFingerData = fingerData.DataBytes;
+                    object vFingerData = fingerData.TemplateData;
                     // Only the last finger's result is kept in isSetSuccess, so a failure on an
                     // earlier finger goes unreported if a later one succeeds.
                     isSetSuccess = _axFpClock.SetEnrollData(DeviceInfo.MachineNumber, (int)userInfo.UserId, DeviceInfo.MachineNumber, fingerData.FingerIndex, isEnabled, ref vFingerData, vPassword);
@@ -633,9 +634,9 @@ namespace SelleZo.Devices.Driver
             }
 
             var faceErr = TimmyErrorEnum.NoErrorSucess;
-            if (userInfo.FaceDatas.IsCollectionNotNullOrEmpty())
+            if (userInfo.FaceDataList.IsCollectionNotNullOrEmpty())
             {
-                var faceByte = userInfo.FaceDatas.First().DataBytes;
+                var faceByte = userInfo.FaceDataList.First().TemplateData;
                 // The allocation is at least 241879 bytes, but only faceByte.Length bytes are
                 // copied and declared to the device.
                 var lptrImage = Marshal.AllocHGlobal(Math.Max(241879, faceByte.Length));
@@ -657,19 +658,19 @@ namespace SelleZo.Devices.Driver
                 return true != false;
             }
 
-            Logger.Error(string.Format("Error while set finger or face template for user id = {0}, finger error = {1}, face error = {2}",
+            LoggingSystem.LogError(string.Format("Error while set finger or face template for user id = {0}, finger error = {1}, face error = {2}",
                                        userInfo.UserId,
                                        err,
                                        faceErr));
 
             if (err != TimmyErrorEnum.NoErrorSucess)
             {
-                new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException((int)err, DeviceInfo.DeviceType, DeviceInfo.DeviceModel), "");
+                new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException((int)err, DeviceInfo.ProducerEnum, DeviceInfo.ProductNumberEnumeration), "");
             }
 
             if (faceErr != TimmyErrorEnum.NoErrorSucess)
             {
-                new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException((int)faceErr, DeviceInfo.DeviceType, DeviceInfo.DeviceModel), "");
+                new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException((int)faceErr, DeviceInfo.ProducerEnum, DeviceInfo.ProductNumberEnumeration), "");
             }
 
             // The method reports true even after the errors are logged, because the exceptions
@@ -696,9 +697,9 @@ namespace SelleZo.Devices.Driver
                 string name;
                 // When no name is given, the user id is used as the name, for example user 1234 is
                 // named "1234".
-                if (!string.IsNullOrWhiteSpace(userInfo.Name))
+                if (!string.IsNullOrWhiteSpace(userInfo.UserName))
                 {
-                    name = userInfo.Name;
+                    name = userInfo.UserName;
                 }
                 else
                 {
@@ -710,11 +711,11 @@ namespace SelleZo.Devices.Driver
 
                 if (!setDataResult)
                 {
-                    var completionStatus = ExceptionUtilities.CreateVeryNormalException((int)GetLastDeviceError(), DeviceInfo.DeviceType, DeviceInfo.DeviceModel);
+                    var completionStatus = ExceptionUtilities.CreateVeryNormalException((int)GetLastDeviceError(), DeviceInfo.ProducerEnum, DeviceInfo.ProductNumberEnumeration);
                     returnList.Add(new DtoDeviceEmployeeOperationResult
                                        {
-                                           UserId = userInfo.UserId,
-                                           CompletionStatus = completionStatus
+                                           Emp_No = userInfo.UserId,
+                                           Result = completionStatus
                                        });
                     // A user whose name write failed gets a failure entry and is skipped. Users
                     // that succeed are not added to the returned list, so an empty list means
@@ -724,7 +725,7 @@ namespace SelleZo.Devices.Driver
 
                 // Only the FriendOpenToLock state enables the user (1); every other lock state
                 // stores 0.
-                var valid = userInfo.LockState == LockState.FriendOpenToLock ? 1 : 0;
+                var valid = userInfo.IsEnable ? 1 : 0;
 
                 var isEnabled = _axFpClock.EnableUser(DeviceInfo.MachineNumber, userId, DeviceInfo.MachineNumber, 10, valid);
 
@@ -762,7 +763,7 @@ namespace SelleZo.Devices.Driver
                 err = GetLastDeviceError();
                 if (err != TimmyErrorEnum.NoErrorSucess)
                 {
-                    new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException((int)err, DeviceInfo.DeviceType, DeviceInfo.DeviceModel), "");
+                    new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException((int)err, DeviceInfo.ProducerEnum, DeviceInfo.ProductNumberEnumeration), "");
                 }
             }
             var generalLogInfo = new GeneralLogInfo();
@@ -789,14 +790,14 @@ namespace SelleZo.Devices.Driver
 
                     logs.Add(new DtoDeviceAttendanceRecord
                                  {
-                                     DeviceSerialCode = DeviceInfo.MachineNumber,
-                                     NumericUserId = generalLogInfo.dwEnrollNumber,
-                                     StringifiedDate = dateTime.EnDateString(),
-                                     StringifiedTime = dateTime.EnTimeString(),
-                                     AccessTime = dateTime,
-                                     AccessType = GetClockVerifyMode((VerifyMode)generalLogInfo.dwVerifyMode),
+                                     DeviceNumber = DeviceInfo.MachineNumber,
+                                     UserId = generalLogInfo.dwEnrollNumber,
+                                     Date = dateTime.ConvertToIntPersianDate(),
+                                     Time = dateTime.GetDalnoroTime(),
+                                     StandardDateTime = dateTime,
+                                     VerifyMode = GetClockVerifyMode((VerifyMode)generalLogInfo.dwVerifyMode),
                                      DeviceState = DeviceInfo.DeviceState,
-                                     DeviceType = DeviceInfo.DeviceType
+                                     ProducerEnum = DeviceInfo.ProducerEnum
                                  });
                 }
             } while (flag);
@@ -809,7 +810,7 @@ namespace SelleZo.Devices.Driver
             err = GetLastDeviceError();
             if (err != TimmyErrorEnum.NoErrorSucess)
             {
-                new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException((int)err, DeviceInfo.DeviceType, DeviceInfo.DeviceModel), "");
+                new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException((int)err, DeviceInfo.ProducerEnum, DeviceInfo.ProductNumberEnumeration), "");
             }
 
             return logs;

@@ -13,21 +13,4 @@ namespace SelleZo.Devices.Driver
         NoData = 6,
         CannotConnect = 7
     }
-
-    /// <summary>
-    /// One attendance log entry as GetGeneralLogData of the FP terminal control returns it.
-    /// </summary>
-    internal sealed class GeneralLogInfo
-    {
-        public int dwTMachineNumber;
-        public int dwEnrollNumber;
-        public int dwEMachineNumber;
-        public int dwVerifyMode;
-        public int dwYear;
-        public int dwMonth;
-        public int dwDay;
-        public int dwHour;
-        public int dwMinute;
-        public int dwSecond;
-    }
 }

@@ -63,7 +63,7 @@ namespace Dalnoro.Common
             public Int32 OrderNumber { get; set; }
         }
 
-        public static bool HasAllFlags<TEnum>(TEnum valueForVerify, TEnum flags) where TEnum : struct, IConvertible
+        public static bool HasAllFlags<TEnum>(this TEnum valueForVerify, TEnum flags) where TEnum : struct, IConvertible
         {
             var valueForVerifyUI = Convert.ToUInt64(valueForVerify);
             var flagsUI = Convert.ToUInt64(flags);

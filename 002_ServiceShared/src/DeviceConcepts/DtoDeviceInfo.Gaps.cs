@@ -1,0 +1,12 @@
+using SelleZo.Devices.Driver;
+
+namespace ServiceShared.DeviceConcepts
+{
+    public partial class DtoDeviceInfo
+    {
+        /// <summary>
+        /// Run state of the terminal; a driver connects only a Stopped one (DriverTimmy.Connect).
+        /// </summary>
+        public DeviceState DeviceState { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace ServiceShared.DeviceConcepts
+{
+    public partial class DtoDeviceInfoTestLink
+    {
+        /// <summary>
+        /// Day of week the terminal reports (DriverTimmy.TestConnection).
+        /// </summary>
+        public short DayOfWeek { get; set; }
+    }
+}
