@@ -3,9 +3,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SelleZo.Business.Classess.Events;
 using SelleZo.Business.EventReportService;
 using SelleZo.Data.Classes;
+using Dalnoro.SharedConcepts.Dto;
 using MD.PersianDateTime;
 using System.Timers;
 

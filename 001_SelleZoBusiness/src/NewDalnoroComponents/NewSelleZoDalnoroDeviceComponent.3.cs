@@ -2,14 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using SelleZo.Business.DtoMappers;
 using SelleZo.Data.Classes;
 using SelleZo.Data.Classes.Filters;
 using SelleZo.ServiceShared;
 using ServiceShared.DeviceConcepts;
-using ServiceShared.Exceptions;
-using FTManager;
-using ServiceShared.GeneralEnums;
 
 
 namespace SelleZo.Business.NewDalnoroComponents

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.ExceptionServices;
 
 using Dalnoro.Common;
-using Dalnoro.SharedConcepts.NewImplementation;
 using SelleZo.Data.Classes;
 using SelleZo.Devices;
 using SelleZo.Devices.Common;
@@ -14,7 +13,6 @@ using SelleZo.ServiceShared;
 using ServiceShared.ServiceLayerShared;
 using ServiceShared;
 using static SelleZo.Data.Classes.NewDevice;
-using SelleZo.ServiceShared.DataConcepts;
 
 namespace SelleZo.Business.NewDalnoroComponents
 {

@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using SelleZo.Data.BaseInfraStructure;
 using SelleZo.Data.Classes;
 using SelleZo.Data.Classes.Filters;
 using SelleZo.Data.Repositories;
-using SelleZo.Devices.DeviceDrivers;
 using SelleZo.ServiceShared;
 using ServiceShared.DeviceConcepts;
 

@@ -6,7 +6,6 @@ namespace SelleZo.Business.NewDalnoroComponents
 	using SelleZo.Data.Classes.Filters;
 	using SelleZo.Data.Repositories.DalnoroRepository;
 	using Dalnoro.SharedConcepts;
-	using SelleZo.Business.PersianDate;
 
 	public class NewSelleZoDalnoroParamFileComponent : NewSelleZoDalnoroBaseComponent
 	{

@@ -5,6 +5,7 @@ namespace SelleZo.Business.NewDalnoroComponents
 	using Dalnoro.SharedConcepts.DalnoroDefinitions;
 	using SelleZo.Data.Repositories.DalnoroRepository;
     using SelleZo.Business.EventReportService;
+    using Dalnoro.SharedConcepts.Dto;
 
     public class NewSelleZoDalnoroUtilityComponent : NewSelleZoDalnoroBaseComponent
 	{

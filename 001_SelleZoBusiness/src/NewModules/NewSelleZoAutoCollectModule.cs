@@ -1,17 +1,13 @@
 using Dalnoro.SharedConcepts.Dto;
-using SelleZo.Error;
 using MD.PersianDateTime;
 using ServiceShared.DeviceConcepts;
-using ServiceShared.RepositoryService;
 using ServiceShared.ServiceLayerShared;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using SelleZo.Business.NewDalnoroComponents;
-using SelleZo.Business.NewDalnoroBusiness;
 using SelleZo.Data.Classes;
 using SelleZo.Data.Classes.Filters;
-using SelleZo.Business.NewSelleZoHttpRequest;
 using Dalnoro.Common;
 using System.Threading;
 using SelleZo.ServiceShared;

@@ -7,12 +7,8 @@ namespace SelleZo.Business.NewModules
     using System.Threading;
     using Dalnoro.Common;
     using Dalnoro.SharedConcepts;
-    using Dalnoro.SharedConcepts.GlobalDefinitions;
     using Dalnoro.SharedConcepts.DalnoroDefinitions;
-    using Dalnoro.SharedConcepts.SelleZoDefinitions;
     using Dalnoro.SharedConcepts.SelfDto;
-    using SelleZo.Business.GlobalComponents;
-    using SelleZo.Business.NewAdapterComponents;
     using SelleZo.Business.NewDalnoroComponents;
     using SelleZo.Business.SelfComponent;
     using SelleZo.Data.Classes;
@@ -20,8 +16,7 @@ namespace SelleZo.Business.NewModules
     using SelleZo.Data.Repositories.DalnoroRepository;
     using SelleZo.Data.Self;
     using SelleZo.Devices;
-    using SelleZo.ServiceShared.DeviceConcepts;
-    using ServiceShared.DeviceConcepts;
+    using global::ServiceShared.DeviceConcepts;
 
     /// <summary>
     /// The sellezo monitoring module.

@@ -5,10 +5,9 @@ using Dalnoro.Common;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.SelfDto;
-using SelleZo.Data.Employees;
 using SelleZo.Data.Self;
 using SelleZo.ServiceShared;
-using MD.PersianDateTime.Standard;
+using MD.PersianDateTime;
 using  ServiceShared.DeviceConcepts;
 
 namespace SelleZo.Business.SelfComponent

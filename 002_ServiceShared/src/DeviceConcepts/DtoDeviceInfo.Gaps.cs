@@ -8,5 +8,11 @@ namespace ServiceShared.DeviceConcepts
         /// Run state of the terminal; a driver connects only a Stopped one (DriverTimmy.Connect).
         /// </summary>
         public DeviceState DeviceState { get; set; }
+
+        /// <summary>
+        /// Whether users are enrolled with their card number; otherwise the user id stands as the card
+        /// number (DriverZk.SetPoorPersonnelProfiles).
+        /// </summary>
+        public bool IsCardNumberEnabled { get; set; }
     }
 }

@@ -6,5 +6,10 @@ namespace ServiceShared.DeviceConcepts
         /// Day of week the terminal reports (DriverTimmy.TestConnection).
         /// </summary>
         public short DayOfWeek { get; set; }
+
+        /// <summary>
+        /// Firmware information value the terminal reports (DriverZk.TestConnection).
+        /// </summary>
+        public short firmwareVersion;
     }
 }

@@ -6,6 +6,7 @@ namespace SelleZo.Devices.Driver
     using System.Linq;
     using Dalnoro.Common;
     using Dalnoro.SharedConcepts.DalnoroDefinitions;
+    using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
     using SelleZo.ServiceShared;
     using global::ServiceShared.ServiceLayerShared;
     using global::ServiceShared.DeviceConcepts;
@@ -13,7 +14,7 @@ namespace SelleZo.Devices.Driver
     /// <summary>
     /// Represent the Zk device driver
     /// </summary>
-    public sealed class DriverZk : BaseDriver
+    public sealed partial class DriverZk : BaseDriver
     {
         /// <summary>
         /// COM client for the terminal. Every device call below goes through this one instance, so
@@ -32,13 +33,13 @@ namespace SelleZo.Devices.Driver
             // it. A key that is not numeric makes Convert.ToInt32 throw from the constructor. A
             // numeric key of 9999 or less is never sent to the SDK here.
             this.zkFpMachine = new zkemkeeper.CZKEMClass();
-            if (!string.IsNullOrEmpty(this.DeviceInfo.PropertyEntries.CommunicationKey))
+            if (!string.IsNullOrEmpty(this.DeviceInfo.CommunicationPassword))
             {
-                if (!string.IsNullOrWhiteSpace(this.DeviceInfo.PropertyEntries.CommunicationKey))
+                if (!string.IsNullOrWhiteSpace(this.DeviceInfo.CommunicationPassword))
                 {
-                    if (Convert.ToInt32(this.DeviceInfo.PropertyEntries.CommunicationKey) > 9999)
+                    if (Convert.ToInt32(this.DeviceInfo.CommunicationPassword) > 9999)
                     {
-                        bool setCommPasswordSucceeded = zkFpMachine.SetCommPassword(Convert.ToInt32(this.DeviceInfo.PropertyEntries.CommunicationKey));
+                        bool setCommPasswordSucceeded = zkFpMachine.SetCommPassword(Convert.ToInt32(this.DeviceInfo.CommunicationPassword));
                     }
                 }
             }
@@ -56,14 +57,14 @@ namespace SelleZo.Devices.Driver
                 throw new InputParameterValidationException(OperationResultStatus.DeviceNotConnected, string.Empty);
             }
 
-            if (this.zkFpMachine.SetDeviceTime2(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber), now.Year, now.Month, now.Day, now.Hour, now.Minute, now.Second))
+            if (this.zkFpMachine.SetDeviceTime2(Convert.ToInt32(this.DeviceInfo.MachineNumber), now.Year, now.Month, now.Day, now.Hour, now.Minute, now.Second))
             {
                 return 1 == 1;
             }
 
             int errorCode = 0;
             this.zkFpMachine.GetLastError(ref errorCode);
-            throw new InputParameterValidationException(errorCode, this.DeviceInfo.PropertyEntries.Type.ToString(), this.DeviceInfo.PropertyEntries.Name, "Operation failed");
+            throw new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException(errorCode, this.DeviceInfo.ProducerEnum, this.DeviceInfo.ProductNumberEnumeration), "Operation failed");
         }
 
         /// <summary>
@@ -76,14 +77,14 @@ namespace SelleZo.Devices.Driver
                 throw new InputParameterValidationException(OperationResultStatus.DeviceNotConnected, string.Empty);
             }
 
-            if (Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber) < 1)
+            if (Convert.ToInt32(this.DeviceInfo.MachineNumber) < 1)
             {
                 throw new InputParameterValidationException(OperationResultStatus.DeviceMachineNumberIsNotSet, "Please input the Machine number first!");
             }
 
             // The flag takes the SDK result directly, so a failed enable marks the device as
             // disabled.
-            this.IsDeviceEnable = this.zkFpMachine.EnableDevice(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber), 1 == 1);
+            this.IsDeviceEnable = this.zkFpMachine.EnableDevice(Convert.ToInt32(this.DeviceInfo.MachineNumber), 1 == 1);
         }
 
         /// <summary>
@@ -97,14 +98,14 @@ namespace SelleZo.Devices.Driver
                 throw new InputParameterValidationException(OperationResultStatus.DeviceNotConnected, string.Empty);
             }
 
-            if (Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber) < 1)
+            if (Convert.ToInt32(this.DeviceInfo.MachineNumber) < 1)
             {
                 throw new InputParameterValidationException(OperationResultStatus.DeviceMachineNumberIsNotSet, "Please input the Machine number first!");
             }
 
             // IsDeviceEnable is cleared only when the terminal confirms. On failure the flag keeps
             // its previous value, and Dispose relies on that flag.
-            if (this.zkFpMachine.EnableDevice(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber), 0 != 0))
+            if (this.zkFpMachine.EnableDevice(Convert.ToInt32(this.DeviceInfo.MachineNumber), 0 != 0))
             {
                 this.IsDeviceEnable = 0 != 0;
             }
@@ -119,9 +120,9 @@ namespace SelleZo.Devices.Driver
             bool isDeviceIsNewFirmware = 1 == 1;
             // The result is always true. The port type only decides whether the result is written
             // to the log.
-            if (this.DeviceInfo.PropertyEntries.PortType.IsPortTypeSupportSocketPool())
+            if (this.DeviceInfo.ConnectionTypeEnum.IsPortTypeSupportSocketPool())
             {
-                LogHandling.WriteLog(string.Format("Zk device number {0} is new firmware {1}", Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber), isDeviceIsNewFirmware));
+                LoggingSystem.LogInfo(string.Format("Zk device number {0} is new firmware {1}", Convert.ToInt32(this.DeviceInfo.MachineNumber), isDeviceIsNewFirmware));
             }
 
             return isDeviceIsNewFirmware;
@@ -155,17 +156,17 @@ namespace SelleZo.Devices.Driver
 
             // This reads the firmware information value as an int. It is narrowed to short below,
             // so values above 32767 wrap.
-            bool getDeviceInfoSucceeded = this.zkFpMachine.GetDeviceInfo(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber), (int)ZkDeviceStringInformationEnum.InformationFirmwareVersion, ref timestamp);
-            bool getFirmwareVersionSucceeded = this.zkFpMachine.GetFirmwareVersion(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber), ref dwVersion);
-            bool getTimeSucceeded = this.zkFpMachine.GetDeviceTime(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber), ref year, ref month, ref day, ref hour, ref minute, ref second);
+            bool getDeviceInfoSucceeded = this.zkFpMachine.GetDeviceInfo(Convert.ToInt32(this.DeviceInfo.MachineNumber), (int)ZkDeviceStringInformationEnum.InformationFirmwareVersion, ref timestamp);
+            bool getFirmwareVersionSucceeded = this.zkFpMachine.GetFirmwareVersion(Convert.ToInt32(this.DeviceInfo.MachineNumber), ref dwVersion);
+            bool getTimeSucceeded = this.zkFpMachine.GetDeviceTime(Convert.ToInt32(this.DeviceInfo.MachineNumber), ref year, ref month, ref day, ref hour, ref minute, ref second);
 
             DtoDeviceInfoTestLink testLinkInfo = new DtoDeviceInfoTestLink()
             {
                 dateTime = new DateTime(year, month, day, hour, minute, second),
                 firmwareVersion = (short)timestamp,
                 ver = dwVersion,
-                isConnected = IsDeviceConnected,
-                sysCode = Convert.ToString(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber)),
+                IsConnected = IsDeviceConnected,
+                sysCode = Convert.ToString(Convert.ToInt32(this.DeviceInfo.MachineNumber)),
             };
 
             return testLinkInfo;
@@ -179,17 +180,17 @@ namespace SelleZo.Devices.Driver
         {
             // Only TCP terminals open a link here. For any other port type the current state is
             // returned unchanged and nothing is dialled.
-            if (this.DeviceInfo.PropertyEntries.PortType != DefinedDevicePortTypeIdentifierConcepts.Tcp)
+            if (this.DeviceInfo.ConnectionTypeEnum != ConnectionTypeEnumeration.Ethernet)
             {
                 return this.IsDeviceConnected;
             }
 
-            if (string.IsNullOrEmpty(this.DeviceInfo.PropertyEntries.Ip))
+            if (string.IsNullOrEmpty(this.DeviceInfo.Ip))
             {
                 throw new InputParameterValidationException(OperationResultStatus.DeviceIpIsNotSet, string.Empty);
             }
 
-            if (Convert.ToInt32(this.DeviceInfo.PropertyEntries.PortNumber) < 1)
+            if (Convert.ToInt32(this.DeviceInfo.TcpPort) < 1)
             {
                 throw new InputParameterValidationException(OperationResultStatus.DevicePortNumberIsNotSet, string.Empty);
             }
@@ -198,7 +199,7 @@ namespace SelleZo.Devices.Driver
             // sessions on the same client.
             this.zkFpMachine.Disconnect();
 
-            this.IsDeviceConnected = this.zkFpMachine.Connect_Net(this.DeviceInfo.PropertyEntries.Ip, Convert.ToInt32(this.DeviceInfo.PropertyEntries.PortNumber));
+            this.IsDeviceConnected = this.zkFpMachine.Connect_Net(this.DeviceInfo.Ip, Convert.ToInt32(this.DeviceInfo.TcpPort));
 
             return this.IsDeviceConnected;
         }
@@ -212,6 +213,14 @@ namespace SelleZo.Devices.Driver
             // the SDK call misbehaves.
             this.IsDeviceConnected = false;
             this.zkFpMachine.Disconnect();
+        }
+
+        /// <summary>
+        /// Opens the link of a driver that is not connected yet; returns whether it is connected.
+        /// </summary>
+        private static bool EnableComm(DriverZk driver)
+        {
+            return driver.IsDeviceConnected || driver.Connect();
         }
 
         /// <summary>
@@ -239,14 +248,14 @@ namespace SelleZo.Devices.Driver
 
             // When the old and new keys match (case-insensitive), the device is not touched and
             // the call succeeds at once.
-            if (oldPassword.Equals(newPassword, StringComparison.CurrentCultureIgnoreCase) || this.zkFpMachine.SetDeviceCommPwd(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber), String.IsNullOrEmpty(newPassword) ? 0 : int.Parse(newPassword)))
+            if (oldPassword.Equals(newPassword, StringComparison.CurrentCultureIgnoreCase) || this.zkFpMachine.SetDeviceCommPwd(Convert.ToInt32(this.DeviceInfo.MachineNumber), String.IsNullOrEmpty(newPassword) ? 0 : int.Parse(newPassword)))
             {
                 return;
             }
 
             int errorCode = 0;
             this.zkFpMachine.GetLastError(ref errorCode);
-            throw new InputParameterValidationException(errorCode, this.DeviceInfo.PropertyEntries.Type.ToString(), this.DeviceInfo.PropertyEntries.Name, "Operation failed");
+            throw new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException(errorCode, this.DeviceInfo.ProducerEnum, this.DeviceInfo.ProductNumberEnumeration), "Operation failed");
         }
 
         /// <summary>
@@ -261,9 +270,9 @@ namespace SelleZo.Devices.Driver
             }
 
             // The result of RefreshData is ignored. Success depends only on ClearGLog.
-            if (this.zkFpMachine.ClearGLog(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber)))
+            if (this.zkFpMachine.ClearGLog(Convert.ToInt32(this.DeviceInfo.MachineNumber)))
             {
-                bool refreshDataSucceeded = this.zkFpMachine.RefreshData(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber));
+                bool refreshDataSucceeded = this.zkFpMachine.RefreshData(Convert.ToInt32(this.DeviceInfo.MachineNumber));
                 return 1 == 1;
             }
 
@@ -286,9 +295,9 @@ namespace SelleZo.Devices.Driver
             // Socket-pool ports and other ports accept different "nothing to read" codes.
             // Socket-pool ports accept 0, no useful data and buffer CRC. Other ports accept 0 and
             // not found. Each returns an empty list for its own set.
-            if (this.DeviceInfo.PropertyEntries.PortType.IsPortTypeSupportSocketPool())
+            if (this.DeviceInfo.ConnectionTypeEnum.IsPortTypeSupportSocketPool())
             {
-                if (this.zkFpMachine.ReadGeneralLogData(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber)))
+                if (this.zkFpMachine.ReadGeneralLogData(Convert.ToInt32(this.DeviceInfo.MachineNumber)))
                 {
                     attendanceRecords.AddRange(ReadGeneralLogRecords());
                 }
@@ -302,13 +311,13 @@ namespace SelleZo.Devices.Driver
                     }
                     else if (generalFailedResult != (int)ZkGeneralErrorCode.ERR_READ_WRITE && generalFailedResult != (int)ZkGeneralErrorCode.ERR_TIMEOUT)
                     {
-                        throw new InputParameterValidationException(generalFailedResult, this.DeviceInfo.PropertyEntries.Type.ToString(), this.DeviceInfo.PropertyEntries.Name, "Reading data from terminal failed");
+                        throw new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException(generalFailedResult, this.DeviceInfo.ProducerEnum, this.DeviceInfo.ProductNumberEnumeration), "Reading data from terminal failed");
                     }
                 }
             }
             else
             {
-                if (this.zkFpMachine.ReadGeneralLogData(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber)))
+                if (this.zkFpMachine.ReadGeneralLogData(Convert.ToInt32(this.DeviceInfo.MachineNumber)))
                 {
                     attendanceRecords.AddRange(ReadGeneralLogRecords());
                 }
@@ -321,7 +330,7 @@ namespace SelleZo.Devices.Driver
                     }
                     else if (generalFailedResult != (int)ZkGeneralErrorCode.ERR_READ_WRITE && generalFailedResult != (int)ZkGeneralErrorCode.ERR_TIMEOUT)
                     {
-                        throw new InputParameterValidationException(generalFailedResult, this.DeviceInfo.PropertyEntries.Type.ToString(), this.DeviceInfo.PropertyEntries.Name, "Reading data from terminal failed");
+                        throw new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException(generalFailedResult, this.DeviceInfo.ProducerEnum, this.DeviceInfo.ProductNumberEnumeration), "Reading data from terminal failed");
                     }
                 }
             }
@@ -345,7 +354,7 @@ namespace SelleZo.Devices.Driver
 
             // Only the date parts are compared. A start later in the same day as the end is still
             // accepted.
-            if (DateTimeExtension.IsBigger(startDate.Date, endDate.Date))
+            if (startDate.Date > endDate.Date)
             {
                 throw new InputParameterValidationException(OperationResultStatus.DeviceStartDateIsBiggerThanEndDate, string.Empty);
             }
@@ -361,11 +370,11 @@ namespace SelleZo.Devices.Driver
             // Only ports without socket pool support use the device-side time filter. Socket-pool
             // ports skip straight to the error check below and return an empty list unless that
             // check throws.
-            if (!this.DeviceInfo.PropertyEntries.PortType.IsPortTypeSupportSocketPool())
+            if (!this.DeviceInfo.ConnectionTypeEnum.IsPortTypeSupportSocketPool())
             {
                 // The range is widened to whole days. For example, start 2020-03-01 10:15 and end
                 // 2020-03-02 08:00 query 2020-03-01 00:00:00 through 2020-03-02 23:59:59.
-                if (this.zkFpMachine.ReadTimeGLogData(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber), 
+                if (this.zkFpMachine.ReadTimeGLogData(Convert.ToInt32(this.DeviceInfo.MachineNumber), 
                     startDateYear, 
                     startDateMonth,
                     startDateDay, 
@@ -387,7 +396,7 @@ namespace SelleZo.Devices.Driver
             // is raised.
             if (generalFailedResult != (int)ZkGeneralErrorCode.ERR_NO_FOUND && generalFailedResult != (int)ZkGeneralErrorCode.ERR_NO_USEFUL_DATA && generalFailedResult != 0 && generalFailedResult != (int)ZkGeneralErrorCode.ERR_TIMEOUT)
             {
-                throw new InputParameterValidationException(generalFailedResult, this.DeviceInfo.PropertyEntries.Type.ToString(), this.DeviceInfo.PropertyEntries.Name, "Reading data from terminal failed");
+                throw new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException(generalFailedResult, this.DeviceInfo.ProducerEnum, this.DeviceInfo.ProductNumberEnumeration), "Reading data from terminal failed");
             }
 
             return attendanceRecords;
@@ -413,28 +422,27 @@ namespace SelleZo.Devices.Driver
             int minute = (int)DefinedNumericConcepts.Zero;
             int second = (int)DefinedNumericConcepts.Zero;
 
-            while (this.zkFpMachine.SSR_GetGeneralLogData(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber), out dwEnrollNumber, out dwVerifyMode, out dwInOutMode, out year, out month, out day, out hour, out minute, out second, ref dwWorkcode))
+            while (this.zkFpMachine.SSR_GetGeneralLogData(Convert.ToInt32(this.DeviceInfo.MachineNumber), out dwEnrollNumber, out dwVerifyMode, out dwInOutMode, out year, out month, out day, out hour, out minute, out second, ref dwWorkcode))
             {
                 // Id is a 1-based position within this read only. It is not a device identifier,
                 // and it restarts at 1 on every call.
                 recordIndex += (int)DefinedNumericConcepts.One;
-                DateTime dateTimeStamp = new DateTime();
-                dateTimeStamp.SetDate(year, month, day, hour, minute, second);
+                DateTime dateTimeStamp = new DateTime(year, month, day, hour, minute, second);
                 DtoDeviceAttendanceRecord attendanceRecord = new DtoDeviceAttendanceRecord();
                 attendanceRecord.Id = recordIndex;
                 // Enroll numbers are strings on the device. A value that does not parse as a
                 // number is kept as SignId -1 instead of failing the whole batch.
-                attendanceRecord.SignId = long.TryParse(dwEnrollNumber, out long signId) ? signId : -1;
+                attendanceRecord.UserId = long.TryParse(dwEnrollNumber, out long signId) ? signId : -1;
                 // The raw verify code is cast without range checks. Codes the switch does not know
                 // map to Other.
-                attendanceRecord.TypeOfVerification = DriverZk.ConvertDeviceToDalnoroVerification((ZkVerifyStyleEnum)dwVerifyMode);
-                attendanceRecord.ProductIndicator = dwInOutMode;
-                attendanceRecord.MachineNumber = Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber);
-                attendanceRecord.AttendanceDate = dateTimeStamp.DateOnly();
-                attendanceRecord.AttendanceTime = dateTimeStamp.TimeOnly();
-                attendanceRecord.PortType = this.DeviceInfo.PropertyEntries.PortType;
-                attendanceRecord.DeviceType = this.DeviceInfo.PropertyEntries.Type;
-                attendanceRecord.DeviceDateTime = dateTimeStamp;
+                attendanceRecord.VerifyMode = DriverZk.ConvertDeviceToDalnoroVerification((ZkVerifyStyleEnum)dwVerifyMode);
+                attendanceRecord.IoType = dwInOutMode;
+                attendanceRecord.DeviceNumber = Convert.ToInt32(this.DeviceInfo.MachineNumber);
+                attendanceRecord.Date = dateTimeStamp.ConvertToIntPersianDate();
+                attendanceRecord.Time = dateTimeStamp.GetDalnoroTime();
+                attendanceRecord.IoRetriveCode = this.DeviceInfo.ConnectionTypeEnum;
+                attendanceRecord.ProducerEnum = this.DeviceInfo.ProducerEnum;
+                attendanceRecord.StandardDateTime = dateTimeStamp;
                 attendanceRecords.Add(attendanceRecord);
             }
             return attendanceRecords;
@@ -453,14 +461,14 @@ namespace SelleZo.Devices.Driver
             int deviceRecordCount = (int)DefinedNumericConcepts.Zero;
             // This value comes from the device information table through GetDeviceInfo. It is not
             // a count of the records read by GetData.
-            if (this.zkFpMachine.GetDeviceInfo(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber), (int)ZkDeviceStringInformationEnum.InformationLogSignaturesCountSupported, ref deviceRecordCount))
+            if (this.zkFpMachine.GetDeviceInfo(Convert.ToInt32(this.DeviceInfo.MachineNumber), (int)ZkDeviceStringInformationEnum.InformationLogSignaturesCountSupported, ref deviceRecordCount))
             {
                 return deviceRecordCount;
             }
 
             int generalFailedResult = 0;
             this.zkFpMachine.GetLastError(ref generalFailedResult);
-            throw new InputParameterValidationException(generalFailedResult, this.DeviceInfo.PropertyEntries.Type.ToString(), this.DeviceInfo.PropertyEntries.Name, String.Empty);
+            throw new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException(generalFailedResult, this.DeviceInfo.ProducerEnum, this.DeviceInfo.ProductNumberEnumeration), String.Empty);
         }
 
         /// <summary>
@@ -477,8 +485,8 @@ namespace SelleZo.Devices.Driver
 
             // The result of the fingerprint delete is not checked. Only the face-template delete
             // below decides the outcome.
-            bool setUserInfoSuccess = this.zkFpMachine.SSR_DeleteEnrollData(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber), Convert.ToString(userId), (int)ZkBackupingNumberEnum.DeleteUserTemplateRecord);
-            if (this.zkFpMachine.SSR_DeleteEnrollDataExt(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber), Convert.ToString(userId), (int)ZkBackupingNumberEnum.DeleteFaceTemplateRecord))
+            bool setUserInfoSuccess = this.zkFpMachine.SSR_DeleteEnrollData(Convert.ToInt32(this.DeviceInfo.MachineNumber), Convert.ToString(userId), (int)ZkBackupingNumberEnum.DeleteUserTemplateRecord);
+            if (this.zkFpMachine.SSR_DeleteEnrollDataExt(Convert.ToInt32(this.DeviceInfo.MachineNumber), Convert.ToString(userId), (int)ZkBackupingNumberEnum.DeleteFaceTemplateRecord))
             {
                 return 1 == 1;
             }
@@ -491,7 +499,7 @@ namespace SelleZo.Devices.Driver
                 return 1 == 1;
             }
 
-            throw new InputParameterValidationException(generalFailedResult, this.DeviceInfo.PropertyEntries.Type.ToString(), this.DeviceInfo.PropertyEntries.Name, "Operation failed");
+            throw new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException(generalFailedResult, this.DeviceInfo.ProducerEnum, this.DeviceInfo.ProductNumberEnumeration), "Operation failed");
         }
 
         /// <summary>
@@ -505,22 +513,22 @@ namespace SelleZo.Devices.Driver
                 throw new InputParameterValidationException(OperationResultStatus.DeviceNotConnected, string.Empty);
             }
 
-            if (Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber) < 1)
+            if (Convert.ToInt32(this.DeviceInfo.MachineNumber) < 1)
             {
                 throw new InputParameterValidationException(OperationResultStatus.DeviceMachineNumberIsNotSet, "Please input the Machine number first!");
             }
 
-            if (this.zkFpMachine.ClearAdministrators(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber)))
+            if (this.zkFpMachine.ClearAdministrators(Convert.ToInt32(this.DeviceInfo.MachineNumber)))
             {
                 // The result of RefreshData is ignored once the clear itself has succeeded.
-                bool refreshDataSuccess = this.zkFpMachine.RefreshData(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber));
+                bool refreshDataSuccess = this.zkFpMachine.RefreshData(Convert.ToInt32(this.DeviceInfo.MachineNumber));
                 return 1 == 1;
             }
             else
             {
                 int generalFailedResult = 0;
                 this.zkFpMachine.GetLastError(ref generalFailedResult);
-                throw new InputParameterValidationException(generalFailedResult, this.DeviceInfo.PropertyEntries.Type.ToString(), this.DeviceInfo.PropertyEntries.Name, "Operation failed");
+                throw new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException(generalFailedResult, this.DeviceInfo.ProducerEnum, this.DeviceInfo.ProductNumberEnumeration), "Operation failed");
             }
         }
 
@@ -535,23 +543,23 @@ namespace SelleZo.Devices.Driver
                 throw new InputParameterValidationException(OperationResultStatus.DeviceNotConnected, string.Empty);
             }
 
-            if (Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber) < 1)
+            if (Convert.ToInt32(this.DeviceInfo.MachineNumber) < 1)
             {
                 throw new InputParameterValidationException(OperationResultStatus.DeviceMachineNumberIsNotSet, "Please input the Machine number first!");
             }
 
             // Fingerprint templates are cleared first, and that result is ignored. Only the
             // user-information clear decides success or the exception.
-            bool clearEnrollWholeDataInMachine = this.zkFpMachine.ClearData(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber), (int)ZkClearDataFlagEnum.FingerprintTemplates);
-            if (this.zkFpMachine.ClearData(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber), (int)ZkClearDataFlagEnum.UserInformation))
+            bool clearEnrollWholeDataInMachine = this.zkFpMachine.ClearData(Convert.ToInt32(this.DeviceInfo.MachineNumber), (int)ZkClearDataFlagEnum.FingerprintTemplates);
+            if (this.zkFpMachine.ClearData(Convert.ToInt32(this.DeviceInfo.MachineNumber), (int)ZkClearDataFlagEnum.UserInformation))
             {
-                bool refreshDataSuccess = this.zkFpMachine.RefreshData(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber));
+                bool refreshDataSuccess = this.zkFpMachine.RefreshData(Convert.ToInt32(this.DeviceInfo.MachineNumber));
                 return 1 == 1;
             }
 
             int generalFailedResult = 0;
             this.zkFpMachine.GetLastError(ref generalFailedResult);
-            throw new InputParameterValidationException(generalFailedResult, this.DeviceInfo.PropertyEntries.Type.ToString(), this.DeviceInfo.PropertyEntries.Name, "Operation failed");
+            throw new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException(generalFailedResult, this.DeviceInfo.ProducerEnum, this.DeviceInfo.ProductNumberEnumeration), "Operation failed");
         }
 
         /// <summary>
@@ -569,13 +577,13 @@ namespace SelleZo.Devices.Driver
             // ReadAllUserID loads the user list into the SDK buffer. SSR_GetAllUserInfo then pages
             // through that buffer one user per call. The query result itself is not checked, so a
             // failed load yields an empty list.
-            bool beginQueryUserInfoSucceeded = this.zkFpMachine.ReadAllUserID(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber));
+            bool beginQueryUserInfoSucceeded = this.zkFpMachine.ReadAllUserID(Convert.ToInt32(this.DeviceInfo.MachineNumber));
             string dwEnrollNumber;
             string name = string.Empty;
             string password = string.Empty;
             int privilege = 0;
             bool enabled = false;
-            while (this.zkFpMachine.SSR_GetAllUserInfo(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber),
+            while (this.zkFpMachine.SSR_GetAllUserInfo(Convert.ToInt32(this.DeviceInfo.MachineNumber),
                                                        out dwEnrollNumber,
                                                        out name,
                                                        out password,
@@ -585,54 +593,15 @@ namespace SelleZo.Devices.Driver
                 DtoDeviceUserInfo userInfo = new DtoDeviceUserInfo();
                 // Convert.ToUInt32 throws on an enroll number that is not numeric, which aborts
                 // the whole listing.
-                userInfo.Id = Convert.ToUInt32(dwEnrollNumber);
-                userInfo.Name = name;
+                userInfo.UserId = Convert.ToUInt32(dwEnrollNumber);
+                userInfo.UserName = name;
                 userInfo.Password = password;
-                userInfo.IsEnabled = enabled;
-                userInfo.ClockPrivilege = (ClockPrivilegeEnumeration)((short)privilege);
+                userInfo.IsEnable = enabled;
+                userInfo.Privilege = (ClockPrivilegeEnumeration)((short)privilege);
                 userInfos.Add(userInfo);
             }
 
             return userInfos;
-        }
-
-        /// <summary>
-        /// Set the personnel's photo by the personnel number in the device
-        /// </summary>
-        /// <param name="userInfos">The personnel profile; Name, Photo</param>
-        /// <returns>The operation result response or error code</returns>
-        public override List<DtoDeviceEmployeeOperationResult> SetUserPhoto(List<DtoBaseTemplate> userInfos)
-        {
-            List<DtoDeviceEmployeeOperationResult> operationResults = new List<DtoDeviceEmployeeOperationResult>();
-            // Photos are only sent for ids in this list. Every other id is reported as not
-            // supported, without contacting the device.
-            List<uint> supportedDevices = this.GetDevicesSupportPhoto();
-            foreach (DtoBaseTemplate photoProfile in userInfos)
-            {
-                if (supportedDevices.Contains(photoProfile.AuditId))
-                {
-                    // Only failures are added to the results. Ids whose photo was sent do not
-                    // appear in the returned list.
-                    if (!this.SendUserPhoto(photoProfile))
-                    {
-                        operationResults.Add(new DtoDeviceEmployeeOperationResult()
-                        {
-                            id = photoProfile.AuditId,
-                            operationResult = OperationResultStatus.DeviceSendPhotoFailed
-                        });
-                    }
-                }
-                else
-                {
-                    operationResults.Add(new DtoDeviceEmployeeOperationResult()
-                    {
-                        id = photoProfile.AuditId,
-                        operationResult = OperationResultStatus.DevicePhotoNotSupported
-                    });
-                }
-            }
-
-            return operationResults;
         }
 
         /// <summary>
@@ -658,52 +627,52 @@ namespace SelleZo.Devices.Driver
             int errorCode = (int)DefinedNumericConcepts.Zero;
             // An empty name is replaced by the id, so the device never stores a user without a
             // name.
-            string fullName = !string.IsNullOrEmpty(userInfo.Name) ? userInfo.Name : Convert.ToString(userInfo.Id);
+            string fullName = !string.IsNullOrEmpty(userInfo.UserName) ? userInfo.UserName : Convert.ToString(userInfo.UserId);
             // The user record must exist before templates are attached, so it is written first. A
             // failure here stops the upload before any template is sent.
-            if (!this.zkFpMachine.SSR_SetUserInfo(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber), Convert.ToString(userInfo.Id), fullName, userInfo.Password, (int)userInfo.ClockPrivilege, userInfo.IsEnabled))
+            if (!this.zkFpMachine.SSR_SetUserInfo(Convert.ToInt32(this.DeviceInfo.MachineNumber), Convert.ToString(userInfo.UserId), fullName, userInfo.Password, (int)userInfo.Privilege, userInfo.IsEnable))
             {
                 this.zkFpMachine.GetLastError(ref errorCode);
-                throw new InputParameterValidationException(errorCode, this.DeviceInfo.PropertyEntries.Type.ToString(), this.DeviceInfo.PropertyEntries.Name, string.Empty);
+                throw new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException(errorCode, this.DeviceInfo.ProducerEnum, this.DeviceInfo.ProductNumberEnumeration), string.Empty);
             }
 
-            if (userInfo.FingerData.IsCollectionNotNullOrEmpty())
+            if (userInfo.FingerDataList.IsCollectionNotNullOrEmpty())
             {
                 // Entries with an empty template are skipped, not rejected. Each upload uses flag
                 // 1, and the first failed upload throws, which leaves earlier fingers already
                 // stored.
-                foreach (DtoDeviceFingerData item in userInfo.FingerData.Where(fingerData =>
-                                                    fingerData.Template.Length > (int)DefinedNumericConcepts.Zero))
+                foreach (DtoDeviceFingerData item in userInfo.FingerDataList.Where(fingerData =>
+                                                    fingerData.TemplateData.Length > (int)DefinedNumericConcepts.Zero))
                 {
                     if (!this.zkFpMachine.SetUserTmpExStr(
-                        Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber),
-                        Convert.ToString(userInfo.Id),
-                        item.Index,
+                        Convert.ToInt32(this.DeviceInfo.MachineNumber),
+                        Convert.ToString(userInfo.UserId),
+                        item.FingerIndex,
                         (int)DefinedNumericConcepts.One,
-                        Convert.ToBase64String(item.Template)))
+                        Convert.ToBase64String(item.TemplateData)))
                     {
                         this.zkFpMachine.GetLastError(ref errorCode);
-                        throw new InputParameterValidationException(errorCode, this.DeviceInfo.PropertyEntries.Type.ToString(), this.DeviceInfo.PropertyEntries.Name, "finger upload - Operation failed");
+                        throw new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException(errorCode, this.DeviceInfo.ProducerEnum, this.DeviceInfo.ProductNumberEnumeration), "finger upload - Operation failed");
                     }
                 }
             }
 
-            if (userInfo.FaceTemplate.IsCollectionNotNullOrEmpty())
+            if (userInfo.FaceDataList.IsCollectionNotNullOrEmpty())
             {
-                foreach (DtoDeviceFaceData item in userInfo.FaceTemplate.Where(
+                foreach (DtoDeviceFaceData item in userInfo.FaceDataList.Where(
                     faceData =>
-                    faceData.Template.Length > (int)DefinedNumericConcepts.Zero))
+                    faceData.TemplateData.Length > (int)DefinedNumericConcepts.Zero))
                 {
                     // Face data goes over two paths. TCP terminals take the Base64 face template.
                     // Other ports get the bytes as a photo file that the SDK uploads.
-                    if (this.DeviceInfo.PropertyEntries.PortType == DefinedDevicePortTypeIdentifierConcepts.Tcp)
+                    if (this.DeviceInfo.ConnectionTypeEnum == ConnectionTypeEnumeration.Ethernet)
                     {
                         if (this.zkFpMachine.SetUserFaceStr(
-                            Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber),
-                            Convert.ToString(userInfo.Id),
-                            item.Index,
-                            Convert.ToBase64String(item.Template),
-                            item.TemplateLength))
+                            Convert.ToInt32(this.DeviceInfo.MachineNumber),
+                            Convert.ToString(userInfo.UserId),
+                            item.FaceIndex,
+                            Convert.ToBase64String(item.TemplateData),
+                            item.Length))
                         {
                             continue;
                         }
@@ -714,7 +683,7 @@ namespace SelleZo.Devices.Driver
                         // for id 42.
                         string fileName = System.IO.Path.Combine(
                             "DeviceImages",
-                            string.Format("verify_biophoto_9_{0}.jpg", userInfo.Id));
+                            string.Format("verify_biophoto_9_{0}.jpg", userInfo.UserId));
                         string filePathToSave = System.IO.Path.GetDirectoryName(fileName);
                         if (!Directory.Exists("DeviceImages"))
                         {
@@ -727,12 +696,12 @@ namespace SelleZo.Devices.Driver
                         {
                             using (FileStream photoFile = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Write))
                             {
-                                photoFile.Write(item.Template, (int)DefinedNumericConcepts.Zero, (int)item.Template.Length());
+                                photoFile.Write(item.TemplateData, (int)DefinedNumericConcepts.Zero, (int)item.TemplateData.Length);
                             }
                         }
 
                         if (this.zkFpMachine.SSR_SetUserPhoto(
-                            Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber),
+                            Convert.ToInt32(this.DeviceInfo.MachineNumber),
                             fileName))
                         {
                             continue;
@@ -742,13 +711,13 @@ namespace SelleZo.Devices.Driver
                     // Both face paths reach this point only when their upload failed, because
                     // success continues to the next template.
                     this.zkFpMachine.GetLastError(ref errorCode);
-                    throw new InputParameterValidationException(errorCode, this.DeviceInfo.PropertyEntries.Type.ToString(), this.DeviceInfo.PropertyEntries.Name, "face upload - Operation failed");
+                    throw new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException(errorCode, this.DeviceInfo.ProducerEnum, this.DeviceInfo.ProductNumberEnumeration), "face upload - Operation failed");
                 }
             }
 
             // With no photograph the profile is complete. The culture is restored and the call
             // reports success.
-            if (userInfo.PhotoGraph.IsCollectionNullOrEmpty())
+            if (userInfo.EmployeeImage.IsCollectionNullOrEmpty())
             {
                 System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(currentCultureName);
                 System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(currentUICultureName);
@@ -756,8 +725,8 @@ namespace SelleZo.Devices.Driver
             }
 
             DtoBaseTemplate profile = new DtoBaseTemplate();
-            profile.AuditId = userInfo.Id;
-            profile.PacketOfFile = userInfo.PhotoGraph;
+            profile.UserId = userInfo.UserId;
+            profile.TemplateData = userInfo.EmployeeImage;
             // The photo result is not used. Once the user record and templates are stored, the
             // method reports success whatever happens to the photo.
             bool isSendHappened = this.SendUserPhoto(profile);
@@ -778,13 +747,13 @@ namespace SelleZo.Devices.Driver
                 // The size is measured in whole kilobytes with integer division. With a 1024-byte
                 // kilobyte, 5,900 bytes gives 5 and passes, while 6,144 bytes gives 6 and is
                 // rejected.
-                if (sendingPhotoRequest.PacketOfFile.IsCollectionNullOrEmpty() || sendingPhotoRequest.PacketOfFile.Length() / DefinedNumericConcepts.Kilobyte > DefinedNumericConcepts.Five)
+                if (sendingPhotoRequest.TemplateData.IsCollectionNullOrEmpty() || sendingPhotoRequest.TemplateData.Length / DefinedNumericConcepts.Kilobyte > DefinedNumericConcepts.Five)
                 {
                     return 1 == 0;
                 }
 
                 string deviceImagesDirectoryName = "DeviceImages";
-                string fileName = Path.Combine(deviceImagesDirectoryName, sendingPhotoRequest.AuditId + ".jpg");
+                string fileName = Path.Combine(deviceImagesDirectoryName, sendingPhotoRequest.UserId + ".jpg");
                 string filePathToSave = Path.GetDirectoryName(fileName);
                 if (!Directory.Exists("DeviceImages"))
                 {
@@ -800,52 +769,26 @@ namespace SelleZo.Devices.Driver
 
                 using (FileStream photoFile = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Write))
                 {
-                    photoFile.Write(sendingPhotoRequest.PacketOfFile, (int)DefinedNumericConcepts.Zero, (int)sendingPhotoRequest.PacketOfFile.Length());
+                    photoFile.Write(sendingPhotoRequest.TemplateData, (int)DefinedNumericConcepts.Zero, (int)sendingPhotoRequest.TemplateData.Length);
                 }
 
                 // The terminal is enabled before the photo is pushed. The result of this call is
                 // ignored.
-                bool enableDeviceSucceeded = this.zkFpMachine.EnableDevice(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber), 1 == 1);
-                if (this.zkFpMachine.SSR_SetUserPhoto(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber), filePathToSave))
+                bool enableDeviceSucceeded = this.zkFpMachine.EnableDevice(Convert.ToInt32(this.DeviceInfo.MachineNumber), 1 == 1);
+                if (this.zkFpMachine.SSR_SetUserPhoto(Convert.ToInt32(this.DeviceInfo.MachineNumber), filePathToSave))
                 {
                     // RefreshData runs only after a successful upload, so that the terminal picks
                     // up the new photo.
-                    bool refreshAgainDataSucceeded = this.zkFpMachine.RefreshData(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber));
+                    bool refreshAgainDataSucceeded = this.zkFpMachine.RefreshData(Convert.ToInt32(this.DeviceInfo.MachineNumber));
                     return 1 == 1;
                 }
             }
             catch (Exception ex)
             {
-                LogHandling.WriteError(ex);
+                LoggingSystem.LogError(ex);
             }
 
             return 1 == 0;
-        }
-
-        /// <summary>
-        /// Set guest information
-        /// </summary>
-        /// <param name="guestUserInfos">The guserts user information</param>
-        /// <returns>The operation result response or error code</returns>
-        public override List<DtoDeviceEmployeeOperationResult> SetGuestsInfo(List<DtoDeviceGuestInfo> guestUserInfos)
-        {
-            // Guests are always written as enabled users with plain User privilege.
-            // TemporaryPassId falls back to the guest id when none is given.
-            List<DtoDeviceUserInfo> userInfos = guestUserInfos.Select(guestInfo =>
-            {
-                DtoDeviceUserInfo userInfo = new DtoDeviceUserInfo();
-                userInfo.ClockVerifyMode = guestInfo.ClockVerifyMode;
-                userInfo.Id = guestInfo.Id;
-                userInfo.Name = guestInfo.Name;
-                userInfo.Password = guestInfo.Password;
-                userInfo.ClockPrivilege = ClockPrivilegeEnumeration.User;
-                userInfo.IsEnabled = 1 == 1;
-                userInfo.TemporaryPassId = guestInfo.TemporaryPassId.HasValue ? (uint)guestInfo.TemporaryPassId.Value : guestInfo.Id;
-                return userInfo;
-            }).ToList();
-
-            // Guests go through SetEnrollDataTogether with the flag set to true.
-            return this.SetEnrollDataTogether(userInfos, 1 == 1);
         }
 
         /// <summary>
@@ -869,25 +812,25 @@ namespace SelleZo.Devices.Driver
             bool enabled;
             // An unknown user returns an empty profile instead of throwing. Callers must check the
             // Id to tell this apart from a real user.
-            bool getUserInfoSucceeded = this.zkFpMachine.SSR_GetUserInfo(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber), dwEnrollNumber, out name, out password, out privilege, out enabled);
+            bool getUserInfoSucceeded = this.zkFpMachine.SSR_GetUserInfo(Convert.ToInt32(this.DeviceInfo.MachineNumber), dwEnrollNumber, out name, out password, out privilege, out enabled);
             if (!getUserInfoSucceeded)
             {
                 return userInfo;
             }
 
-            userInfo.Id = Convert.ToUInt32(dwEnrollNumber);
-            userInfo.Name = name;
+            userInfo.UserId = Convert.ToUInt32(dwEnrollNumber);
+            userInfo.UserName = name;
             userInfo.Password = password;
-            userInfo.IsEnabled = enabled;
-            userInfo.ClockPrivilege = (ClockPrivilegeEnumeration)((short)privilege);
+            userInfo.IsEnable = enabled;
+            userInfo.Privilege = (ClockPrivilegeEnumeration)((short)privilege);
 
             int verifyStyle;
             byte reserved;
             // If the extended info cannot be read, ClockVerifyMode keeps its default. The error
             // code is read, but nothing is done with it.
-            if (this.zkFpMachine.GetUserInfoEx(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber), Convert.ToInt32(userId), out verifyStyle, out reserved))
+            if (this.zkFpMachine.GetUserInfoEx(Convert.ToInt32(this.DeviceInfo.MachineNumber), Convert.ToInt32(userId), out verifyStyle, out reserved))
             {
-                userInfo.ClockVerifyMode = verifyStyle;
+                userInfo.AuthenticationType = verifyStyle;
             }
             else
             {
@@ -900,17 +843,17 @@ namespace SelleZo.Devices.Driver
                 int femplateLenght = (int)DefinedNumericConcepts.Zero;
 
                 DtoDeviceFaceData faceTemplate = new DtoDeviceFaceData();
-                faceTemplate.Index = Convert.ToInt32(DefinedNumericConcepts.Zero);
-                faceTemplate.AuditId = userId;
+                faceTemplate.FaceIndex = Convert.ToInt32(DefinedNumericConcepts.Zero);
+                faceTemplate.UserId = userId;
                 // Face templates are only read over TCP. On other ports the length stays 0, so no
                 // face entry is added.
-                if (this.DeviceInfo.PropertyEntries.PortType == DefinedDevicePortTypeIdentifierConcepts.Tcp)
+                if (this.DeviceInfo.ConnectionTypeEnum == ConnectionTypeEnumeration.Ethernet)
                 {
                     string template = string.Empty;
-                    if (this.zkFpMachine.GetUserFaceStr(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber), Convert.ToString(userId), (int)DefinedNumericConcepts.Zero, ref template, ref femplateLenght))
+                    if (this.zkFpMachine.GetUserFaceStr(Convert.ToInt32(this.DeviceInfo.MachineNumber), Convert.ToString(userId), (int)DefinedNumericConcepts.Zero, ref template, ref femplateLenght))
                     {
-                        faceTemplate.Template = Convert.FromBase64String(template);
-                        faceTemplate.TemplateLength = femplateLenght;
+                        faceTemplate.TemplateData = Convert.FromBase64String(template);
+                        faceTemplate.Length = femplateLenght;
                     }
                 }
 
@@ -918,11 +861,11 @@ namespace SelleZo.Devices.Driver
                 // successful call with zero length adds nothing.
                 if (femplateLenght > (int)DefinedNumericConcepts.Zero)
                 {
-                    userInfo.FaceTemplate.Add(faceTemplate);
+                    userInfo.FaceDataList.Add(faceTemplate);
                 }
             }
 
-            if (!enrollType.HasFlag(EnrollTypeEnumeration.Finger))
+            if (!enrollType.HasFlag(EnrollTypeEnumeration.FingerPrint))
             {
                 return userInfo;
             }
@@ -935,7 +878,7 @@ namespace SelleZo.Devices.Driver
             for (int thIndex = (int)DefinedNumericConcepts.Zero; thIndex < (int)DefinedNumericConcepts.Ten; thIndex += (int)DefinedNumericConcepts.One)
             {
                 if (this.zkFpMachine.GetUserTmpExStr(
-                    Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber),
+                    Convert.ToInt32(this.DeviceInfo.MachineNumber),
                     dwEnrollNumber,
                     thIndex,
                     out flag,
@@ -948,10 +891,10 @@ namespace SelleZo.Devices.Driver
                     }
 
                     fingerData = new DtoDeviceFingerData();
-                    fingerData.AuditId = Convert.ToUInt32(dwEnrollNumber);
-                    fingerData.Index = thIndex;
-                    fingerData.Template = Convert.FromBase64String(template2);
-                    userInfo.FingerData.Add(fingerData);
+                    fingerData.UserId = Convert.ToUInt32(dwEnrollNumber);
+                    fingerData.FingerIndex = thIndex;
+                    fingerData.TemplateData = Convert.FromBase64String(template2);
+                    userInfo.FingerDataList.Add(fingerData);
                 }
             }
 
@@ -973,13 +916,13 @@ namespace SelleZo.Devices.Driver
 
             // This uses the same buffered paging as GetAllUserInfos. Only the ids are kept, and an
             // id that is not numeric throws from Convert.ToUInt32.
-            bool isQuerySucceeded = this.zkFpMachine.ReadAllUserID(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber));
+            bool isQuerySucceeded = this.zkFpMachine.ReadAllUserID(Convert.ToInt32(this.DeviceInfo.MachineNumber));
             string dwEnrollNumber;
             string name;
             string password;
             int privilege;
             bool enabled;
-            while (this.zkFpMachine.SSR_GetAllUserInfo(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber),
+            while (this.zkFpMachine.SSR_GetAllUserInfo(Convert.ToInt32(this.DeviceInfo.MachineNumber),
                                                        out dwEnrollNumber,
                                                        out name,
                                                        out password,
@@ -1006,14 +949,14 @@ namespace SelleZo.Devices.Driver
             int prevResultStatus = (int)DefinedNumericConcepts.Zero;
             // The user count comes from the device information table, not from counting the
             // buffered list.
-            if (this.zkFpMachine.GetDeviceInfo(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber), (int)ZkDeviceStringInformationEnum.InformationUsersCountSupported, ref prevResultStatus))
+            if (this.zkFpMachine.GetDeviceInfo(Convert.ToInt32(this.DeviceInfo.MachineNumber), (int)ZkDeviceStringInformationEnum.InformationUsersCountSupported, ref prevResultStatus))
             {
                 return prevResultStatus;
             }
 
             int generalFailedResult = (int)DefinedNumericConcepts.Zero;
             this.zkFpMachine.GetLastError(ref generalFailedResult);
-            throw new InputParameterValidationException(generalFailedResult, this.DeviceInfo.PropertyEntries.Type.ToString(), this.DeviceInfo.PropertyEntries.Name, String.Empty);
+            throw new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException(generalFailedResult, this.DeviceInfo.ProducerEnum, this.DeviceInfo.ProductNumberEnumeration), String.Empty);
         }
 
         /// <summary>
@@ -1028,14 +971,14 @@ namespace SelleZo.Devices.Driver
             }
 
             int prevResultStatus = (int)DefinedNumericConcepts.Zero;
-            if (this.zkFpMachine.GetDeviceInfo(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber), (int)ZkDeviceStringInformationEnum.InformationFacesCountSupported, ref prevResultStatus))
+            if (this.zkFpMachine.GetDeviceInfo(Convert.ToInt32(this.DeviceInfo.MachineNumber), (int)ZkDeviceStringInformationEnum.InformationFacesCountSupported, ref prevResultStatus))
             {
                 return prevResultStatus;
             }
 
             int generalFailedResult = (int)DefinedNumericConcepts.Zero;
             this.zkFpMachine.GetLastError(ref generalFailedResult);
-            throw new InputParameterValidationException(generalFailedResult, this.DeviceInfo.PropertyEntries.Type.ToString(), this.DeviceInfo.PropertyEntries.Name, String.Empty);
+            throw new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException(generalFailedResult, this.DeviceInfo.ProducerEnum, this.DeviceInfo.ProductNumberEnumeration), String.Empty);
         }
 
         /// <summary>
@@ -1050,14 +993,14 @@ namespace SelleZo.Devices.Driver
             }
 
             int resultStatus = (int)DefinedNumericConcepts.Zero;
-            if (this.zkFpMachine.GetDeviceInfo(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber), (int)ZkDeviceStringInformationEnum.InformationFingerPrintCountSupported, ref resultStatus))
+            if (this.zkFpMachine.GetDeviceInfo(Convert.ToInt32(this.DeviceInfo.MachineNumber), (int)ZkDeviceStringInformationEnum.InformationFingerPrintCountSupported, ref resultStatus))
             {
                 return resultStatus;
             }
 
             int generalFailedResult = (int)DefinedNumericConcepts.Zero;
             this.zkFpMachine.GetLastError(ref generalFailedResult);
-            throw new InputParameterValidationException(generalFailedResult, this.DeviceInfo.PropertyEntries.Type.ToString(), this.DeviceInfo.PropertyEntries.Name, String.Empty);
+            throw new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException(generalFailedResult, this.DeviceInfo.ProducerEnum, this.DeviceInfo.ProductNumberEnumeration), String.Empty);
         }
 
         /// <summary>
@@ -1080,19 +1023,19 @@ namespace SelleZo.Devices.Driver
                 byte generalPriority = (byte)DefinedNumericConcepts.One;
                 // ClockVerifyMode is cast straight to the enumeration. Values the switch does not
                 // map become finger or password or card.
-                ZkVerifyStyleEnum zkVerifyStyle = this.ConvertDalnoroToDeviceVerification((ClockVerifyModeEnumeration)poorProfile.ClockVerifyMode);
+                ZkVerifyStyleEnum zkVerifyStyle = this.ConvertDalnoroToDeviceVerification((ClockVerifyModeEnumeration)poorProfile.AuthenticationType);
                 int errorCode;
                 uint poorEmployeeId;
                 string repoorEmployeeId;
                 // When card numbers are disabled, the user id is sent as the card number instead.
-                if (!this.DeviceInfo.PropertyEntries.IsCardNumberEnabled)
+                if (!this.DeviceInfo.IsCardNumberEnabled)
                 {
-                    poorEmployeeId = poorProfile.Id;
+                    poorEmployeeId = poorProfile.UserId;
                     repoorEmployeeId = poorEmployeeId.ToString("D10");
                 }
                 else
                 {
-                    poorEmployeeId = poorProfile.CardNumber;
+                    poorEmployeeId = poorProfile.CardId;
                     // The card number is padded to ten digits. For example, 1234 becomes
                     // "0000001234".
                     repoorEmployeeId = poorEmployeeId.ToString("D10");
@@ -1101,33 +1044,33 @@ namespace SelleZo.Devices.Driver
                 // SetStrCardNumber stages the card number for the next SSR_SetUserInfo call, so it
                 // must stay right before that call. Its own result is not checked.
                 bool setCardNumberSucceeded = this.zkFpMachine.SetStrCardNumber(repoorEmployeeId);
-                string fullName = !String.IsNullOrEmpty(poorProfile.Name) ? poorProfile.Name : Convert.ToString(poorProfile.Id);
+                string fullName = !String.IsNullOrEmpty(poorProfile.UserName) ? poorProfile.UserName : Convert.ToString(poorProfile.UserId);
                 errorCode = (int)DefinedNumericConcepts.Zero;
                 if (this.zkFpMachine.SSR_SetUserInfo(
-                    Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber),
-                    Convert.ToString(poorProfile.Id),
+                    Convert.ToInt32(this.DeviceInfo.MachineNumber),
+                    Convert.ToString(poorProfile.UserId),
                     fullName,
                     Convert.ToString(poorProfile.Password),
-                    (int)poorProfile.ClockPrivilege,
-                    poorProfile.IsEnabled))
+                    (int)poorProfile.Privilege,
+                    poorProfile.IsEnable))
                 {
                     DtoBaseTemplate profile = new DtoBaseTemplate();
-                    profile.AuditId = poorProfile.Id;
-                    profile.PacketOfFile = poorProfile.PhotoGraph;
+                    profile.UserId = poorProfile.UserId;
+                    profile.TemplateData = poorProfile.EmployeeImage;
                     // The photo result is ignored. Only the verify-mode step can add a failure for
                     // a user whose record was stored.
                     bool isSendHappened = this.SendUserPhoto(profile);
                     if (!this.zkFpMachine.SetUserInfoEx(
-                            Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber),
-                            Convert.ToInt32(poorProfile.Id),
+                            Convert.ToInt32(this.DeviceInfo.MachineNumber),
+                            Convert.ToInt32(poorProfile.UserId),
                             (int)zkVerifyStyle,
                             ref generalPriority))
                     {
                         this.zkFpMachine.GetLastError(ref errorCode);
                         operationResults.Add(new DtoDeviceEmployeeOperationResult()
                         {
-                            id = poorProfile.Id,
-                            operationResult = BusinessOperationStatusName.GetByStatus(errorCode, this.DeviceInfo.DescriptionEntries.DeviceLanguageId, this.DeviceInfo.DescriptionEntries.DeviceScriptId)
+                            Emp_No = poorProfile.UserId,
+                            Result = ExceptionUtilities.CreateVeryNormalException(errorCode, this.DeviceInfo.ProducerEnum, this.DeviceInfo.ProductNumberEnumeration)
                         });
                     }
                 }
@@ -1138,8 +1081,8 @@ namespace SelleZo.Devices.Driver
                     this.zkFpMachine.GetLastError(ref errorCode);
                     operationResults.Add(new DtoDeviceEmployeeOperationResult()
                     {
-                        id = poorProfile.Id,
-                        operationResult = BusinessOperationStatusName.GetByStatus(errorCode, this.DeviceInfo.DescriptionEntries.DeviceLanguageId, this.DeviceInfo.DescriptionEntries.DeviceScriptId)
+                        Emp_No = poorProfile.UserId,
+                        Result = ExceptionUtilities.CreateVeryNormalException(errorCode, this.DeviceInfo.ProducerEnum, this.DeviceInfo.ProductNumberEnumeration)
                     });
                 }
             }
@@ -1163,14 +1106,14 @@ namespace SelleZo.Devices.Driver
 
             List<DtoDeviceUserLiteInfo> userLiteInfos = new List<DtoDeviceUserLiteInfo>();
 
-            bool isQuerySucceeded = this.zkFpMachine.ReadAllUserID(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber));
+            bool isQuerySucceeded = this.zkFpMachine.ReadAllUserID(Convert.ToInt32(this.DeviceInfo.MachineNumber));
             string dwEnrollNumber;
             string name;
             string password;
             int privilege;
             bool enabled;
             string cardInfo;
-            while (this.zkFpMachine.SSR_GetAllUserInfo(Convert.ToInt32(this.DeviceInfo.PropertyEntries.DeviceNumber),
+            while (this.zkFpMachine.SSR_GetAllUserInfo(Convert.ToInt32(this.DeviceInfo.MachineNumber),
                                                        out dwEnrollNumber,
                                                        out name,
                                                        out password,
@@ -1182,8 +1125,8 @@ namespace SelleZo.Devices.Driver
                 bool isCardGlagGotting = this.zkFpMachine.GetStrCardNumber(out cardInfo);
                 userLiteInfos.Add(new DtoDeviceUserLiteInfo()
                 {
-                    Id = Convert.ToInt32(dwEnrollNumber),
-                    CardNumber = Convert.ToUInt32(!(String.IsNullOrEmpty(cardInfo) || cardInfo.Equals("0")) ? cardInfo : "0")
+                    UserId = Convert.ToInt32(dwEnrollNumber),
+                    UserCardNoInDevice = Convert.ToUInt32(!(String.IsNullOrEmpty(cardInfo) || cardInfo.Equals("0")) ? cardInfo : "0")
                 });
             }
 

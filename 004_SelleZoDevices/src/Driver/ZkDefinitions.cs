@@ -46,4 +46,26 @@ namespace SelleZo.Devices.Driver
         FingerprintTemplates = 2,
         UserInformation = 5
     }
+    /// <summary>
+    /// Named numbers DriverZk uses.
+    /// </summary>
+    public static class DefinedNumericConcepts
+    {
+        public const int Zero = 0;
+        public const int One = 1;
+        public const int Five = 5;
+        public const int Ten = 10;
+        public const int Kilobyte = 1024;
+    }
+
+    public static class ZkPortTypeExtensions
+    {
+        /// <summary>
+        /// A polled network link keeps its sockets in a pool; every other port type opens its own.
+        /// </summary>
+        public static bool IsPortTypeSupportSocketPool(this Dalnoro.SharedConcepts.DalnoroDefinitions.ConnectionTypeEnumeration portType)
+        {
+            return portType == Dalnoro.SharedConcepts.DalnoroDefinitions.ConnectionTypeEnumeration.NetworkPoll;
+        }
+    }
 }
