@@ -1,0 +1,217 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net.Http;
+using System.ServiceModel;
+using System.Text;
+using System.Web.Http;
+using Autofac;
+using Autofac.Integration.WebApi;
+using AutoMapper;
+using Dalnoro.Common.Predicate;
+using Dalnoro.ExternalServices.Assets;
+using Dalnoro.ExternalServices.Assets.AutoMapper;
+using Dalnoro.ExternalServices.Assets.Filters;
+using Dalnoro.ExternalServices.Controllers;
+using Dalnoro.ServiceProxy.KarkardServiceReference;
+using Dalnoro.ServiceProxy.ResourceInformationService;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.SharedConcepts.Dto;
+using Newtonsoft.Json;
+
+namespace Dalnoro.ExternalServices.Tests
+{
+    // The operations the controllers call, as 022's IResourceInformationService declares them.
+    [ServiceContract(Namespace = "http://www.contracts.example/IResourceInformationService", Name = "IResourceInformationService")]
+    public interface IResourceOperations
+    {
+        [OperationContract] List<DtoBranch> BranchGetList(ServicePredicateBuilder<DtoBranch> conditions);
+        [OperationContract] List<DtoBranchCard> BranchCardGetCertificationCards(List<int> branchCodes, PermitTypeEnumeration? permitType, bool? isActive);
+        [OperationContract] DtoSaveDataFileResult DataFileSaveRecordsExternalCollectionSystem(List<DtoDataFile> entities);
+        [OperationContract] List<DtoDataFile> DataFileDeleteRecords(List<DtoDataFile> entities);
+        [OperationContract] List<DtoDataFile> DataFileGetListForEmployeesInInterval(ServicePredicateBuilder<DtoEmployee> predicate, DateTime startDate, DateTime endDate);
+        [OperationContract] DtoDataFile DataFileFindNeareastDataFile(int employeeNumber, DateTime date, int telorance);
+        [OperationContract] void DataFileSaveRecordsForApplications(List<DtoDataFile> entities);
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Name = "OperationResultInformation", Namespace = "http://schemas.datacontract.org/2004/07/Dalnoro.SharedConcepts.DalnoroDefinitions")]
+        DtoMor_Mam MorMamSave(DtoMor_Mam entity);
+        [OperationContract] List<DtoMor_Mam> MorMamGetListForDailyMorMam(ServicePredicateBuilder<DtoMor_Mam> predicate);
+        [OperationContract] void MorMamDelete(long refNumber);
+        [OperationContract] List<DtoKardexSummaryInformation> MorMamGetKardexSummaryInformation(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime startDate, DateTime endDate);
+        [OperationContract] List<DtoGrade> GradeGetList(ServicePredicateBuilder<DtoGrade> conditions);
+        [OperationContract] DtoGrade GradeEdit(DtoGrade entity);
+        [OperationContract] DtoGrade GradeAdd(DtoGrade entity);
+        [OperationContract] void GradeDelete(int gradeNumber);
+        [OperationContract] List<DtoEmployee> EmployeeGetListWithNoFilter(ServicePredicateBuilder<DtoEmployee> predicate);
+        [OperationContract] void EmployeeEdit(DtoEmployee entity, int? logId);
+        [OperationContract] void EmployeeAdd(DtoEmployee entity);
+        [OperationContract] List<DtoGroup> GroupGetList(ServicePredicateBuilder<DtoGroup> predicate);
+    }
+
+    // The operations the controllers call, as 022's IKarkardService declares them.
+    [ServiceContract(Namespace = "http://www.contracts.example/IKarkardService", Name = "IKarkardService")]
+    public interface IKarkardOperations
+    {
+        [OperationContract] string GetEmployeeMonthKarkard(List<int> employees, int year, int month, int branchCode);
+        [OperationContract] List<DtoEmployeeWorkDataSummaryInfo> EmployeeGetWorkProgramSummaryInfo(List<int> employeeNumbers, DateTime startDate, DateTime endDate);
+        [OperationContract] List<DtoIoControlResult> KarkardControlIo(List<int> employeeNumbers, DalnoroIoControlEnumeration controlStatus);
+    }
+
+    /// <summary>
+    /// An in-memory back end: it answers from what it holds and from the request (criteria are
+    /// applied as sent) and writes down every change it is asked for.
+    /// </summary>
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, IncludeExceptionDetailInFaults = true)]
+    public class BackEnd : IResourceOperations, IKarkardOperations
+    {
+        public List<DtoBranch> Branches = new List<DtoBranch>();
+        public List<DtoBranchCard> Cards = new List<DtoBranchCard>();
+        public List<DtoEmployee> Employees = new List<DtoEmployee>();
+        public List<DtoGroup> Groups = new List<DtoGroup>();
+        public List<DtoGrade> Grades = new List<DtoGrade>();
+        public List<DtoMor_Mam> MorMams = new List<DtoMor_Mam>();
+        public List<DtoKardexSummaryInformation> Kardex = new List<DtoKardexSummaryInformation>();
+        public Dictionary<DateTime, DtoDataFile> DataFiles = new Dictionary<DateTime, DtoDataFile>();
+        public List<DtoEmployeeWorkDataSummaryInfo> WorkPrograms = new List<DtoEmployeeWorkDataSummaryInfo>();
+        public List<string> Log = new List<string>();
+
+        private static List<T> Where<T>(IEnumerable<T> rows, ServicePredicateBuilder<T> predicate)
+        {
+            return rows.Where(predicate.Criteria.ToExpression().Compile()).ToList();
+        }
+
+        public List<DtoBranch> BranchGetList(ServicePredicateBuilder<DtoBranch> conditions) => Where(Branches, conditions);
+
+        public List<DtoBranchCard> BranchCardGetCertificationCards(List<int> branchCodes, PermitTypeEnumeration? permitType, bool? isActive)
+        {
+            return Cards.Where(c => branchCodes.Contains(c.BranchCode) && c.R_S_Type == (short)permitType && (isActive == null || c.Sys_Active == isActive)).ToList();
+        }
+
+        public DtoSaveDataFileResult DataFileSaveRecordsExternalCollectionSystem(List<DtoDataFile> entities)
+        {
+            Log.AddRange(entities.Select(e => "collect " + e.Emp_No + " " + e.Date + " " + e.Time));
+            return new DtoSaveDataFileResult { InvalidRecord = entities.Where(e => Employees.All(x => x.Emp_No != e.Emp_No)).ToList() };
+        }
+
+        public List<DtoDataFile> DataFileDeleteRecords(List<DtoDataFile> entities)
+        {
+            var deleted = DataFiles.Where(d => entities.Any(e => e.Emp_No == d.Value.Emp_No && e.Date == d.Value.Date && e.Time == d.Value.Time)).ToList();
+            deleted.ForEach(d => DataFiles.Remove(d.Key));
+            return deleted.Select(d => d.Value).ToList();
+        }
+
+        public List<DtoDataFile> DataFileGetListForEmployeesInInterval(ServicePredicateBuilder<DtoEmployee> predicate, DateTime startDate, DateTime endDate)
+        {
+            var employees = Where(Employees, predicate).Select(e => e.Emp_No).ToList();
+            return DataFiles.Where(d => employees.Contains(d.Value.Emp_No) && d.Key >= startDate && d.Key <= endDate).Select(d => d.Value).ToList();
+        }
+
+        public DtoDataFile DataFileFindNeareastDataFile(int employeeNumber, DateTime date, int telorance)
+        {
+            return DataFiles.Where(d => d.Value.Emp_No == employeeNumber && Math.Abs((d.Key - date).TotalMinutes) <= telorance).Select(d => d.Value).FirstOrDefault();
+        }
+
+        public void DataFileSaveRecordsForApplications(List<DtoDataFile> entities)
+        {
+            Log.AddRange(entities.Select(e => "save " + e.Emp_No + " " + e.Date + " " + e.Time + " " + e.Status + " " + e.Duration));
+        }
+
+        public DtoMor_Mam MorMamSave(DtoMor_Mam entity)
+        {
+            if (Employees.All(e => e.Emp_No != entity.Emp_No))
+                throw new FaultException<OperationResultInformation>(new OperationResultInformation { Errors = new List<OperationResultStatus> { OperationResultStatus.CouldNotFind }, ErrorMessage = "employee" });
+            entity.RefNumber = MorMams.Count + 1;
+            MorMams.Add(entity);
+            return entity;
+        }
+
+        public List<DtoMor_Mam> MorMamGetListForDailyMorMam(ServicePredicateBuilder<DtoMor_Mam> predicate) => Where(MorMams, predicate);
+
+        public void MorMamDelete(long refNumber) => MorMams.RemoveAll(m => m.RefNumber == refNumber);
+
+        public List<DtoKardexSummaryInformation> MorMamGetKardexSummaryInformation(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime startDate, DateTime endDate)
+        {
+            var asked = Where(Employees.Select(e => new DtoEmployeeSummaryInformation { Emp_No = e.Emp_No, Pers_No = e.Pers_No, NationalId = e.NationalId }), predicate).Select(e => e.Emp_No);
+            return Kardex.Where(k => asked.Contains(k.Emp_No)).Select(k => { k.StartDateRemain = startDate.Day; k.EndDateRemain = endDate.Day; return k; }).ToList();
+        }
+
+        public List<DtoGrade> GradeGetList(ServicePredicateBuilder<DtoGrade> conditions) => Where(Grades, conditions);
+        public DtoGrade GradeEdit(DtoGrade entity) { Log.Add("edit grade " + entity.Grade_No + " " + entity.Title); return entity; }
+        public DtoGrade GradeAdd(DtoGrade entity) { Log.Add("add grade " + entity.Grade_No + " " + entity.Title); return entity; }
+        public void GradeDelete(int gradeNumber) => Log.Add("delete grade " + gradeNumber);
+
+        public List<DtoEmployee> EmployeeGetListWithNoFilter(ServicePredicateBuilder<DtoEmployee> predicate) => Where(Employees, predicate);
+        public void EmployeeEdit(DtoEmployee entity, int? logId) => Log.Add("edit employee " + entity.Emp_No + " " + entity.Family + " group " + entity.Grp_No);
+        public void EmployeeAdd(DtoEmployee entity) => Log.Add("add employee " + entity.Emp_No + " " + entity.Family + " group " + entity.Grp_No);
+        public List<DtoGroup> GroupGetList(ServicePredicateBuilder<DtoGroup> predicate) => Where(Groups, predicate).OrderBy(g => g.Grp_No).Take(predicate.PaginationData.ItemsPerPage).ToList();
+
+        public string GetEmployeeMonthKarkard(List<int> employees, int year, int month, int branchCode)
+        {
+            return JsonConvert.SerializeObject(Employees.Where(e => employees.Count == 0 || employees.Contains(e.Emp_No))
+                .Select(e => new Dictionary<string, object> { { "Emp_No", e.Emp_No }, { "Month", year * 100 + month }, { "Branch", branchCode } }));
+        }
+
+        public List<DtoEmployeeWorkDataSummaryInfo> EmployeeGetWorkProgramSummaryInfo(List<int> employeeNumbers, DateTime startDate, DateTime endDate)
+        {
+            return WorkPrograms.Where(w => employeeNumbers.Contains(w.Emp_No))
+                .Select(w => { w.DailyInformation = w.DailyInformation?.Where(d => d.Date >= startDate && d.Date <= endDate).ToArray(); return w; }).ToList();
+        }
+
+        public List<DtoIoControlResult> KarkardControlIo(List<int> employeeNumbers, DalnoroIoControlEnumeration controlStatus)
+        {
+            return employeeNumbers.Select(n => new DtoIoControlResult { Emp_No = n, Result = Employees.Any(e => e.Emp_No == n) }).ToList();
+        }
+
+        private static readonly Uri ResourceAddress = new Uri("http://127.0.0.1:28571/Dalnoro/ResourceInformationService/");
+        private static readonly Uri KarkardAddress = new Uri("http://127.0.0.1:28571/Dalnoro/KarkardService/");
+        private static BackEnd running;
+
+        /// <summary>
+        /// A fresh back end, served on localhost for the rest of the test run.
+        /// </summary>
+        public static BackEnd Start()
+        {
+            if (running == null)
+            {
+                running = new BackEnd();
+                var host = new ServiceHost(running);
+                host.AddServiceEndpoint(typeof(IResourceOperations), new BasicHttpBinding(), ResourceAddress);
+                host.AddServiceEndpoint(typeof(IKarkardOperations), new BasicHttpBinding(), KarkardAddress);
+                host.Open();
+            }
+            foreach (var field in typeof(BackEnd).GetFields().Where(f => !f.IsStatic))
+                field.SetValue(running, Activator.CreateInstance(field.FieldType));
+            return running;
+        }
+
+        /// <summary>
+        /// Sends a request through the routes, filters and controllers registered as Global.asax.cs
+        /// registers them, with the service clients pointed at the back end and the password
+        /// "secret" standing for branch 7.
+        /// </summary>
+        public static HttpResponseMessage Send(HttpMethod method, string pathAndQuery, object body = null)
+        {
+            var config = new HttpConfiguration();
+            WebApiConfig.Register(config);
+            WebApiFilterConfig.RegisterGlobalFilters(config.Filters);
+            var builder = new ContainerBuilder();
+            builder.Register(c => new MapperConfiguration(cfg => { cfg.AddProfile<ModelMapperConfiguration>(); }).CreateMapper()).SingleInstance();
+            builder.Register(c => new GlobalResources { RequestPassword = new Dictionary<string, int> { { "secret", 7 } } }).SingleInstance();
+            builder.Register(c => new ResourceInformationServiceClient(new BasicHttpBinding(), new EndpointAddress(ResourceAddress))).InstancePerRequest().OnRelease(x => x.Close());
+            builder.Register(c => new KarkardServiceClient(new BasicHttpBinding(), new EndpointAddress(KarkardAddress))).InstancePerRequest().OnRelease(x => x.Close());
+            builder.RegisterApiControllers(typeof(CollectController).Assembly);
+            config.DependencyResolver = new AutofacWebApiDependencyResolver(builder.Build());
+            // The web host hands every request a body, an empty one for a GET.
+            var request = new HttpRequestMessage(method, "http://localhost/api/" + pathAndQuery)
+            {
+                Content = new StringContent(body == null ? string.Empty : JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json")
+            };
+            request.Headers.Add(PasswordAuthorizeAttribute.HeaderName, "secret");
+            return new HttpClient(new HttpServer(config)).SendAsync(request).Result;
+        }
+
+        public static T Read<T>(HttpResponseMessage response)
+        {
+            return JsonConvert.DeserializeObject<T>(response.Content.ReadAsStringAsync().Result);
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+using System.Net.Http;
+using Dalnoro.ExternalServices.Assets;
+using Dalnoro.ExternalServices.Assets.Definitions;
+using Dalnoro.SharedConcepts.Dto;
+using Xunit;
+
+namespace Dalnoro.ExternalServices.Tests
+{
+    [Collection("ActiveServices")]
+    public class PayrollControllerTests
+    {
+        [Fact]
+        public void MonthWorkOfTheBranchThatThePasswordStandsForComesBackAsRows()
+        {
+            SettingAndConfigurationProvider.ActiveServices = ServiceTypeEnumeration.Payroll;
+            var backEnd = BackEnd.Start();
+            backEnd.Employees.Add(new DtoEmployee { Emp_No = 12 });
+            backEnd.Employees.Add(new DtoEmployee { Emp_No = 14 });
+
+            var rows = BackEnd.Read<List<Dictionary<string, long>>>(BackEnd.Send(HttpMethod.Post, "Payroll/GetEmpMonthKar", new { PersianYear = 1403, PersianMonth = 7 }));
+
+            Assert.Equal(new[] { 12L, 14L }, rows.ConvertAll(r => r["Emp_No"]));
+            Assert.Equal(new[] { 140307L, 7L }, new[] { rows[0]["Month"], rows[0]["Branch"] });
+        }
+    }
+}
