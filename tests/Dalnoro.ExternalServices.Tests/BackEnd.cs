@@ -32,10 +32,12 @@ namespace Dalnoro.ExternalServices.Tests
         [OperationContract] List<DtoDataFile> DataFileGetListForEmployeesInInterval(ServicePredicateBuilder<DtoEmployee> predicate, DateTime startDate, DateTime endDate);
         [OperationContract] DtoDataFile DataFileFindNeareastDataFile(int employeeNumber, DateTime date, int telorance);
         [OperationContract] void DataFileSaveRecordsForApplications(List<DtoDataFile> entities);
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Name = "OperationResultInformation", Namespace = "http://schemas.datacontract.org/2004/07/Dalnoro.SharedConcepts.DalnoroDefinitions")]
-        DtoMor_Mam MorMamSave(DtoMor_Mam entity);
+        [OperationContract] DtoMor_Mam MorMamSave(DtoMor_Mam entity);
         [OperationContract] List<DtoMor_Mam> MorMamGetListForDailyMorMam(ServicePredicateBuilder<DtoMor_Mam> predicate);
         [OperationContract] void MorMamDelete(long refNumber);
+        [OperationContract] List<DtoMor_Mam> MorMamGetListForDailyMorMamOverlappedWithInterval(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime startDate, DateTime endDate);
+        [OperationContract] List<DtoOverSaveResult> OversSaveBulk(List<DtoOver> overDataForSave);
+        [OperationContract] List<DtoOver> OversGetListForEmployeesInInterval(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime startDate, DateTime endDate);
         [OperationContract] List<DtoKardexSummaryInformation> MorMamGetKardexSummaryInformation(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime startDate, DateTime endDate);
         [OperationContract] List<DtoGrade> GradeGetList(ServicePredicateBuilder<DtoGrade> conditions);
         [OperationContract] DtoGrade GradeEdit(DtoGrade entity);
@@ -51,7 +53,8 @@ namespace Dalnoro.ExternalServices.Tests
     [ServiceContract(Namespace = "http://www.contracts.example/IKarkardService", Name = "IKarkardService")]
     public interface IKarkardOperations
     {
-        [OperationContract] string GetEmployeeMonthKarkard(List<int> employees, int year, int month, int branchCode);
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Name = "OperationResultInformation", Namespace = "http://schemas.datacontract.org/2004/07/Dalnoro.SharedConcepts.DalnoroDefinitions")]
+        string GetEmployeeMonthKarkard(List<int> employees, int year, int month, int branchCode);
         [OperationContract] List<DtoEmployeeWorkDataSummaryInfo> EmployeeGetWorkProgramSummaryInfo(List<int> employeeNumbers, DateTime startDate, DateTime endDate);
         [OperationContract] List<DtoIoControlResult> KarkardControlIo(List<int> employeeNumbers, DalnoroIoControlEnumeration controlStatus);
     }
@@ -70,6 +73,7 @@ namespace Dalnoro.ExternalServices.Tests
         public List<DtoGrade> Grades = new List<DtoGrade>();
         public List<DtoMor_Mam> MorMams = new List<DtoMor_Mam>();
         public List<DtoKardexSummaryInformation> Kardex = new List<DtoKardexSummaryInformation>();
+        public List<DtoOver> Overs = new List<DtoOver>();
         public Dictionary<DateTime, DtoDataFile> DataFiles = new Dictionary<DateTime, DtoDataFile>();
         public List<DtoEmployeeWorkDataSummaryInfo> WorkPrograms = new List<DtoEmployeeWorkDataSummaryInfo>();
         public List<string> Log = new List<string>();
@@ -117,8 +121,6 @@ namespace Dalnoro.ExternalServices.Tests
 
         public DtoMor_Mam MorMamSave(DtoMor_Mam entity)
         {
-            if (Employees.All(e => e.Emp_No != entity.Emp_No))
-                throw new FaultException<OperationResultInformation>(new OperationResultInformation { Errors = new List<OperationResultStatus> { OperationResultStatus.CouldNotFind }, ErrorMessage = "employee" });
             entity.RefNumber = MorMams.Count + 1;
             MorMams.Add(entity);
             return entity;
@@ -128,10 +130,39 @@ namespace Dalnoro.ExternalServices.Tests
 
         public void MorMamDelete(long refNumber) => MorMams.RemoveAll(m => m.RefNumber == refNumber);
 
+        private static int Persian(DateTime date)
+        {
+            var calendar = new System.Globalization.PersianCalendar();
+            return calendar.GetYear(date) * 10000 + calendar.GetMonth(date) * 100 + calendar.GetDayOfMonth(date);
+        }
+
+        private List<int> Asked(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate)
+        {
+            return Where(Employees.Select(e => new DtoEmployeeSummaryInformation { Emp_No = e.Emp_No, Pers_No = e.Pers_No, NationalId = e.NationalId }), predicate).Select(e => e.Emp_No).ToList();
+        }
+
         public List<DtoKardexSummaryInformation> MorMamGetKardexSummaryInformation(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime startDate, DateTime endDate)
         {
-            var asked = Where(Employees.Select(e => new DtoEmployeeSummaryInformation { Emp_No = e.Emp_No, Pers_No = e.Pers_No, NationalId = e.NationalId }), predicate).Select(e => e.Emp_No);
-            return Kardex.Where(k => asked.Contains(k.Emp_No)).Select(k => { k.StartDateRemain = startDate.Day; k.EndDateRemain = endDate.Day; return k; }).ToList();
+            var asked = Asked(predicate);
+            return Kardex.Where(k => asked.Contains(k.Emp_No)).Select(k => { k.StartDateRemain = Persian(startDate); k.EndDateRemain = Persian(endDate); return k; }).ToList();
+        }
+
+        public List<DtoMor_Mam> MorMamGetListForDailyMorMamOverlappedWithInterval(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime startDate, DateTime endDate)
+        {
+            var asked = Asked(predicate);
+            return MorMams.Where(m => asked.Contains(m.Emp_No) && m.S_Date <= Persian(endDate) && m.E_Date >= Persian(startDate)).ToList();
+        }
+
+        public List<DtoOverSaveResult> OversSaveBulk(List<DtoOver> overDataForSave)
+        {
+            Overs.AddRange(overDataForSave);
+            return new List<DtoOverSaveResult>();
+        }
+
+        public List<DtoOver> OversGetListForEmployeesInInterval(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime startDate, DateTime endDate)
+        {
+            var asked = Asked(predicate);
+            return Overs.Where(o => asked.Contains(o.Emp_No) && o.OverDate >= Persian(startDate) && o.OverDate <= Persian(endDate)).ToList();
         }
 
         public List<DtoGrade> GradeGetList(ServicePredicateBuilder<DtoGrade> conditions) => Where(Grades, conditions);
@@ -146,6 +177,8 @@ namespace Dalnoro.ExternalServices.Tests
 
         public string GetEmployeeMonthKarkard(List<int> employees, int year, int month, int branchCode)
         {
+            if (Branches.All(b => b.BranchCode != branchCode))
+                throw new FaultException<OperationResultInformation>(new OperationResultInformation { Errors = new List<OperationResultStatus> { OperationResultStatus.BranchDataNotFound } });
             return JsonConvert.SerializeObject(Employees.Where(e => employees.Count == 0 || employees.Contains(e.Emp_No))
                 .Select(e => new Dictionary<string, object> { { "Emp_No", e.Emp_No }, { "Month", year * 100 + month }, { "Branch", branchCode } }));
         }

@@ -522,7 +522,7 @@ namespace Dalnoro.ExternalServices.Controllers
             _resourceInformationService.MorMamDelete(model.RefNumber);
 
             // Unlike the other void replies, this one sets the success status explicitly.
-            return new CacheableHttpActionResultForVoid(Request, OperationResultStatus.OperationCompleteSuccessfully);
+            return new CacheableHttpActionResultForVoid(Request, OperationResultStatus.Success);
         }
 
         #endregion
