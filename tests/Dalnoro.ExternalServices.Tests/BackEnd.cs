@@ -47,6 +47,16 @@ namespace Dalnoro.ExternalServices.Tests
         [OperationContract] void EmployeeEdit(DtoEmployee entity, int? logId);
         [OperationContract] void EmployeeAdd(DtoEmployee entity);
         [OperationContract] List<DtoGroup> GroupGetList(ServicePredicateBuilder<DtoGroup> predicate);
+        [OperationContract] int EmployeeGetNextId();
+        [OperationContract] List<DtoEmployeeIsCut> EmployeeGetListForIsCut(ServicePredicateBuilder<DtoEmployee> predicate);
+        [OperationContract] bool EmployeeSaveForIsCut(DtoEmployeeIsCut entity);
+        [OperationContract] List<DtoEmployeeReemployment> EmployeeGetListForReemployment(ServicePredicateBuilder<DtoEmployee> predicate);
+        [OperationContract] bool EmployeeSaveForReemployment(DtoEmployeeReemployment entity);
+        [OperationContract] List<DtoSection> SectionGetList(ServicePredicateBuilder<DtoSection> conditions);
+        [OperationContract] DtoSection SectionEdit(DtoSection entity);
+        [OperationContract] DtoSection SectionAdd(DtoSection entity);
+        [OperationContract] int SectionGetNextId();
+        [OperationContract] DtoSoftwareInformation GetSoftwareInformation();
     }
 
     // The operations the controllers call, as 022's IKarkardService declares them.
@@ -74,6 +84,8 @@ namespace Dalnoro.ExternalServices.Tests
         public List<DtoMor_Mam> MorMams = new List<DtoMor_Mam>();
         public List<DtoKardexSummaryInformation> Kardex = new List<DtoKardexSummaryInformation>();
         public List<DtoOver> Overs = new List<DtoOver>();
+        public List<DtoSection> Sections = new List<DtoSection>();
+        public DtoSoftwareInformation Software = new DtoSoftwareInformation { LockType = LockTypeEnumeration.HardwareSafeNet, MaxEmployeeCountForDalnoro = EmployeeCountEnumeration.UpTo200 };
         public Dictionary<DateTime, DtoDataFile> DataFiles = new Dictionary<DateTime, DtoDataFile>();
         public List<DtoEmployeeWorkDataSummaryInfo> WorkPrograms = new List<DtoEmployeeWorkDataSummaryInfo>();
         public List<string> Log = new List<string>();
@@ -171,8 +183,43 @@ namespace Dalnoro.ExternalServices.Tests
         public void GradeDelete(int gradeNumber) => Log.Add("delete grade " + gradeNumber);
 
         public List<DtoEmployee> EmployeeGetListWithNoFilter(ServicePredicateBuilder<DtoEmployee> predicate) => Where(Employees, predicate);
-        public void EmployeeEdit(DtoEmployee entity, int? logId) => Log.Add("edit employee " + entity.Emp_No + " " + entity.Family + " group " + entity.Grp_No);
-        public void EmployeeAdd(DtoEmployee entity) => Log.Add("add employee " + entity.Emp_No + " " + entity.Family + " group " + entity.Grp_No);
+        public void EmployeeEdit(DtoEmployee entity, int? logId) => Log.Add("edit employee " + Describe(entity));
+        public void EmployeeAdd(DtoEmployee entity) => Log.Add("add employee " + Describe(entity));
+
+        private static string Describe(DtoEmployee e)
+        {
+            return e.Emp_No + " " + e.Pers_No + " " + e.Family + " from " + e.Emp_Date + " section " + e.Sec_No + " group " + e.Grp_No + " type " + e.Emp_Type + " cut " + e.IsCut;
+        }
+        public int EmployeeGetNextId() => Employees.Max(e => e.Emp_No) + 1;
+
+        public List<DtoEmployeeIsCut> EmployeeGetListForIsCut(ServicePredicateBuilder<DtoEmployee> predicate)
+        {
+            return Where(Employees, predicate).Select(e => new DtoEmployeeIsCut { Emp_No = e.Emp_No, IsCut = e.IsCut, End_Date = e.End_Date, Sys_Active = e.Sys_Active }).ToList();
+        }
+
+        public bool EmployeeSaveForIsCut(DtoEmployeeIsCut entity)
+        {
+            Log.Add("cut " + entity.Emp_No + " " + entity.IsCut + " " + entity.End_Date + " " + entity.Sys_Active + " " + entity.Cut_Reason);
+            return true;
+        }
+
+        public List<DtoEmployeeReemployment> EmployeeGetListForReemployment(ServicePredicateBuilder<DtoEmployee> predicate)
+        {
+            return Where(Employees, predicate).Select(e => new DtoEmployeeReemployment { Emp_No = e.Emp_No, Emp_Date = e.Emp_Date }).ToList();
+        }
+
+        public bool EmployeeSaveForReemployment(DtoEmployeeReemployment entity)
+        {
+            Log.Add("rehire " + entity.Emp_No + " " + entity.Emp_Date);
+            return true;
+        }
+
+        public List<DtoSection> SectionGetList(ServicePredicateBuilder<DtoSection> conditions) => Where(Sections, conditions);
+        public DtoSection SectionEdit(DtoSection entity) { Log.Add("edit section " + entity.Sec_No + " " + entity.CSec_No + " " + entity.Title + " parent " + entity.TFather + " manager " + entity.ManagerEmp_No + " branch " + entity.BranchCode + " " + entity.LocalTel); return entity; }
+        public DtoSection SectionAdd(DtoSection entity) { Log.Add("add section " + entity.Sec_No + " " + entity.CSec_No + " " + entity.Title + " parent " + entity.TFather + " manager " + entity.ManagerEmp_No + " branch " + entity.BranchCode); return entity; }
+        public int SectionGetNextId() => Sections.Max(x => x.Sec_No) + 1;
+        public DtoSoftwareInformation GetSoftwareInformation() => Software;
+
         public List<DtoGroup> GroupGetList(ServicePredicateBuilder<DtoGroup> predicate) => Where(Groups, predicate).OrderBy(g => g.Grp_No).Take(predicate.PaginationData.ItemsPerPage).ToList();
 
         public string GetEmployeeMonthKarkard(List<int> employees, int year, int month, int branchCode)
@@ -211,8 +258,9 @@ namespace Dalnoro.ExternalServices.Tests
                 host.AddServiceEndpoint(typeof(IKarkardOperations), new BasicHttpBinding(), KarkardAddress);
                 host.Open();
             }
+            var fresh = new BackEnd();
             foreach (var field in typeof(BackEnd).GetFields().Where(f => !f.IsStatic))
-                field.SetValue(running, Activator.CreateInstance(field.FieldType));
+                field.SetValue(running, field.GetValue(fresh));
             return running;
         }
 
@@ -234,7 +282,7 @@ namespace Dalnoro.ExternalServices.Tests
             builder.RegisterApiControllers(typeof(CollectController).Assembly);
             config.DependencyResolver = new AutofacWebApiDependencyResolver(builder.Build());
             // The web host hands every request a body, an empty one for a GET.
-            var request = new HttpRequestMessage(method, "http://localhost/api/" + pathAndQuery)
+            var request = new HttpRequestMessage(method, "http://localhost/" + pathAndQuery)
             {
                 Content = new StringContent(body == null ? string.Empty : JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json")
             };

@@ -62,7 +62,7 @@ namespace Dalnoro.ExternalServices.Tests
             var backEnd = BackEnd.Start();
             backEnd.Employees.Add(new DtoEmployee { Emp_No = 12 });
 
-            var response = BackEnd.Send(HttpMethod.Post, "Collect/SaveAttendance", new[] { new { EmployeeNumber = 12, Date = 14030101, Time = 800 }, new { EmployeeNumber = 99, Date = 14030101, Time = 805 } });
+            var response = BackEnd.Send(HttpMethod.Post, "api/Collect/SaveAttendance", new[] { new { EmployeeNumber = 12, Date = 14030101, Time = 800 }, new { EmployeeNumber = 99, Date = 14030101, Time = 805 } });
 
             Assert.Equal(new[] { "collect 12 14030101 800", "collect 99 14030101 805" }, backEnd.Log);
             var refused = BackEnd.Read<SaveDataFileModel>(response).NotSuccessRecords;
@@ -77,7 +77,7 @@ namespace Dalnoro.ExternalServices.Tests
             backEnd.DataFiles.Add(new System.DateTime(2024, 3, 20, 8, 0, 0), new DtoDataFile { Emp_No = 12, Date = 14030101, Time = 800, Status = 3 });
             backEnd.DataFiles.Add(new System.DateTime(2024, 3, 20, 9, 0, 0), new DtoDataFile { Emp_No = 12, Date = 14030101, Time = 900 });
 
-            var removed = BackEnd.Read<List<DataFileModel>>(BackEnd.Send(HttpMethod.Post, "Collect/RemoveAttendance", new[] { new { EmployeeNumber = 12, Date = 14030101, Time = 800 } }));
+            var removed = BackEnd.Read<List<DataFileModel>>(BackEnd.Send(HttpMethod.Post, "api/Collect/RemoveAttendance", new[] { new { EmployeeNumber = 12, Date = 14030101, Time = 800 } }));
 
             Assert.Equal(new object[] { 12, 800, (short)3 }, new object[] { removed[0].EmployeeNumber, removed[0].Time, removed[0].Status });
             Assert.Equal(new[] { 900 }, System.Linq.Enumerable.Select(backEnd.DataFiles.Values, d => d.Time));

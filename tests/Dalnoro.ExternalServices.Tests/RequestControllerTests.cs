@@ -38,7 +38,7 @@ namespace Dalnoro.ExternalServices.Tests
             var backEnd = Start();
             backEnd.Branches.Add(new DtoBranch { BranchCode = 7, Title = "مرکزی" });
 
-            var branches = BackEnd.Read<BranchModel[]>(BackEnd.Send(HttpMethod.Get, "Request/GetActiveAllBranches"));
+            var branches = BackEnd.Read<BranchModel[]>(BackEnd.Send(HttpMethod.Get, "api/Request/GetActiveAllBranches"));
 
             Assert.Equal("7 مرکزی", branches.Single().BranchCode + " " + branches.Single().Title);
         }
@@ -52,7 +52,7 @@ namespace Dalnoro.ExternalServices.Tests
             backEnd.Cards.Add(new DtoBranchCard { BranchCode = 8, Card_No = 2, R_S_Type = (short)PermitTypeEnumeration.Daily, Sys_Active = false });
             backEnd.Cards.Add(new DtoBranchCard { BranchCode = 8, Card_No = 3, R_S_Type = (short)PermitTypeEnumeration.Hourly, Sys_Active = true });
 
-            var cards = BackEnd.Read<CardModel[]>(BackEnd.Send(HttpMethod.Get, "Request/GetAllActiveDailyCards"));
+            var cards = BackEnd.Read<CardModel[]>(BackEnd.Send(HttpMethod.Get, "api/Request/GetAllActiveDailyCards"));
 
             Assert.Equal(new[] { "7 1 4" }, cards.Select(c => c.BranchCode + " " + c.Card_No + " " + c.CardType));
         }
@@ -63,8 +63,8 @@ namespace Dalnoro.ExternalServices.Tests
             var backEnd = Start();
             backEnd.DataFiles.Add(new DateTime(2024, 3, 20, 8, 10, 0), new DtoDataFile { Emp_No = 12, Date = 14030101, Time = 810 });
 
-            var found = BackEnd.Read<DataFileModel>(BackEnd.Send(HttpMethod.Get, "Request/CheckDataFileExistance?employeeNumber=12&date=14030101&time=8000&telorance=15"));
-            var missed = BackEnd.Read<DataFileModel>(BackEnd.Send(HttpMethod.Get, "Request/CheckDataFileExistance?employeeNumber=12&date=14030101&time=8000&telorance=5"));
+            var found = BackEnd.Read<DataFileModel>(BackEnd.Send(HttpMethod.Get, "api/Request/CheckDataFileExistance?employeeNumber=12&date=14030101&time=8000&telorance=15"));
+            var missed = BackEnd.Read<DataFileModel>(BackEnd.Send(HttpMethod.Get, "api/Request/CheckDataFileExistance?employeeNumber=12&date=14030101&time=8000&telorance=5"));
 
             Assert.Equal(810, found.Time);
             Assert.Null(missed);
@@ -76,8 +76,8 @@ namespace Dalnoro.ExternalServices.Tests
             var backEnd = Start();
             backEnd.DataFiles.Add(new DateTime(2024, 3, 20, 8, 0, 0), new DtoDataFile { Emp_No = 12, Date = 14030101, Time = 800 });
 
-            Assert.Equal(HttpStatusCode.OK, BackEnd.Send(HttpMethod.Post, "Request/SaveAttendance", new { EmployeeNumber = 12, Date = 14030102, Time = 900, Status = 2 }).StatusCode);
-            Assert.Equal(HttpStatusCode.OK, BackEnd.Send(HttpMethod.Post, "Request/RemoveAttendance", new { EmployeeNumber = 12, Date = 14030101, Time = 800 }).StatusCode);
+            Assert.Equal(HttpStatusCode.OK, BackEnd.Send(HttpMethod.Post, "api/Request/SaveAttendance", new { EmployeeNumber = 12, Date = 14030102, Time = 900, Status = 2 }).StatusCode);
+            Assert.Equal(HttpStatusCode.OK, BackEnd.Send(HttpMethod.Post, "api/Request/RemoveAttendance", new { EmployeeNumber = 12, Date = 14030101, Time = 800 }).StatusCode);
 
             Assert.Equal(new[] { "save 12 14030102 900 2 0" }, backEnd.Log);
             Assert.Empty(backEnd.DataFiles);
@@ -89,8 +89,8 @@ namespace Dalnoro.ExternalServices.Tests
             var backEnd = Start();
             backEnd.DataFiles.Add(new DateTime(2024, 3, 20, 10, 2, 0), new DtoDataFile { Emp_No = 12, Date = 14030101, Time = 1002 });
 
-            var saved = BackEnd.Send(HttpMethod.Post, "Request/SaveHourlyRequest", new { EmployeeNumber = 12, Date = 14030101, Time = 10000, Tolerance = 5, Status = 6, Duration = 90 });
-            var refused = BackEnd.Send(HttpMethod.Post, "Request/SaveHourlyRequest", new { EmployeeNumber = 12, Date = 14030101, Time = 12000, Tolerance = 5, Status = 6, Duration = 90 });
+            var saved = BackEnd.Send(HttpMethod.Post, "api/Request/SaveHourlyRequest", new { EmployeeNumber = 12, Date = 14030101, Time = 10000, Tolerance = 5, Status = 6, Duration = 90 });
+            var refused = BackEnd.Send(HttpMethod.Post, "api/Request/SaveHourlyRequest", new { EmployeeNumber = 12, Date = 14030101, Time = 12000, Tolerance = 5, Status = 6, Duration = 90 });
 
             Assert.Equal(HttpStatusCode.OK, saved.StatusCode);
             Assert.Equal(new[] { "save 12 14030101 1002 6 90" }, backEnd.Log);
@@ -103,8 +103,8 @@ namespace Dalnoro.ExternalServices.Tests
             var backEnd = Start();
             backEnd.Kardex.Add(new DtoKardexSummaryInformation { Emp_No = 12, InitialRemain = 30 });
 
-            var summary = BackEnd.Read<KardexSummaryInfoModel>(BackEnd.Send(HttpMethod.Get, "Request/GetKardexSummaryInfoByNationalCode?nationalCode=0012345678&startDate=14030101&endDate=14030115"));
-            var unknown = BackEnd.Send(HttpMethod.Get, "Request/GetKardexSummaryInfoByNationalCode?nationalCode=99&startDate=14030101&endDate=14030115");
+            var summary = BackEnd.Read<KardexSummaryInfoModel>(BackEnd.Send(HttpMethod.Get, "api/Request/GetKardexSummaryInfoByNationalCode?nationalCode=0012345678&startDate=14030101&endDate=14030115"));
+            var unknown = BackEnd.Send(HttpMethod.Get, "api/Request/GetKardexSummaryInfoByNationalCode?nationalCode=99&startDate=14030101&endDate=14030115");
 
             Assert.Equal(new[] { 12, 30, 14030101, 14030115 }, new[] { summary.EmployeeNumber, summary.InitialRemain, summary.StartDateRemain, summary.EndDateRemain });
             Assert.Contains("CouldNotFind", Failure(unknown));
@@ -115,8 +115,8 @@ namespace Dalnoro.ExternalServices.Tests
         {
             var backEnd = Start();
 
-            var saved = BackEnd.Read<MorMamModel>(BackEnd.Send(HttpMethod.Post, "Request/SaveDailyRequest", new { EmployeeNumber = 12, Type = 11, StartDate = 14030101, EndDate = 14030103, Description = "سفر" }));
-            var noEnd = BackEnd.Send(HttpMethod.Post, "Request/SaveDailyRequest", new { EmployeeNumber = 12, Type = 11, StartDate = 14030105 });
+            var saved = BackEnd.Read<MorMamModel>(BackEnd.Send(HttpMethod.Post, "api/Request/SaveDailyRequest", new { EmployeeNumber = 12, Type = 11, StartDate = 14030101, EndDate = 14030103, Description = "سفر" }));
+            var noEnd = BackEnd.Send(HttpMethod.Post, "api/Request/SaveDailyRequest", new { EmployeeNumber = 12, Type = 11, StartDate = 14030105 });
 
             Assert.Equal("1 12 14030101 14030103 سفر", saved.RefNumber + " " + saved.EmployeeNumber + " " + saved.StartDate + " " + saved.EndDate + " " + saved.Description);
             Assert.Contains("UnknownException", Failure(noEnd));
@@ -130,7 +130,7 @@ namespace Dalnoro.ExternalServices.Tests
             backEnd.MorMams.Add(new DtoMor_Mam { RefNumber = 1, Emp_No = 12, S_Date = 14021228, E_Date = 14030102 });
             backEnd.MorMams.Add(new DtoMor_Mam { RefNumber = 2, Emp_No = 12, S_Date = 14030110, E_Date = 14030110 });
 
-            var dailies = BackEnd.Read<MorMamModel[]>(BackEnd.Send(HttpMethod.Get, "Request/GetDailyInInterval?employeeNumber=12&startDate=14030101&endDate=14030105"));
+            var dailies = BackEnd.Read<MorMamModel[]>(BackEnd.Send(HttpMethod.Get, "api/Request/GetDailyInInterval?employeeNumber=12&startDate=14030101&endDate=14030105"));
 
             Assert.Equal(new[] { 1L }, dailies.Select(d => d.RefNumber));
         }
@@ -141,11 +141,11 @@ namespace Dalnoro.ExternalServices.Tests
             var backEnd = Start();
             backEnd.MorMams.Add(new DtoMor_Mam { RefNumber = 5, Emp_No = 12, S_Date = 14030101 });
 
-            var wrongDate = BackEnd.Send(HttpMethod.Post, "Request/AnnulDailyRequest", new { RefNumber = 5, EmployeeNumber = 12, StartDate = 14030102 });
+            var wrongDate = BackEnd.Send(HttpMethod.Post, "api/Request/AnnulDailyRequest", new { RefNumber = 5, EmployeeNumber = 12, StartDate = 14030102 });
             Assert.Contains("CouldNotFind", Failure(wrongDate));
             Assert.Single(backEnd.MorMams);
 
-            Assert.Equal(HttpStatusCode.OK, BackEnd.Send(HttpMethod.Post, "Request/AnnulDailyRequest", new { RefNumber = 5, EmployeeNumber = 12, StartDate = 14030101 }).StatusCode);
+            Assert.Equal(HttpStatusCode.OK, BackEnd.Send(HttpMethod.Post, "api/Request/AnnulDailyRequest", new { RefNumber = 5, EmployeeNumber = 12, StartDate = 14030101 }).StatusCode);
             Assert.Empty(backEnd.MorMams);
         }
 
@@ -154,8 +154,8 @@ namespace Dalnoro.ExternalServices.Tests
         {
             var backEnd = Start();
 
-            Assert.Equal(HttpStatusCode.OK, BackEnd.Send(HttpMethod.Post, "Request/SaveOver", new { EmployeeNumber = 12, OverDate = 14030102, OverTime = 2000 }).StatusCode);
-            var overs = BackEnd.Read<OverModel[]>(BackEnd.Send(HttpMethod.Get, "Request/GetOverInInterval?employeeNumber=12&startDate=14030101&endDate=14030105"));
+            Assert.Equal(HttpStatusCode.OK, BackEnd.Send(HttpMethod.Post, "api/Request/SaveOver", new { EmployeeNumber = 12, OverDate = 14030102, OverTime = 2000 }).StatusCode);
+            var overs = BackEnd.Read<OverModel[]>(BackEnd.Send(HttpMethod.Get, "api/Request/GetOverInInterval?employeeNumber=12&startDate=14030101&endDate=14030105"));
 
             Assert.Equal(new[] { "12 14030102 2000" }, overs.Select(o => o.EmployeeNumber + " " + o.OverDate + " " + o.OverTime));
         }

@@ -534,7 +534,7 @@ namespace Dalnoro.ExternalServices.Controllers
 
             ServicePredicateBuilder<DtoSection> predicate = new ServicePredicateBuilder<DtoSection>
             {
-                Criteria = Criteria<DtoSection>.True().And(row => row.CSec_No, OperatorEnum.Equal, new List<string> { customSectionMergeModel.SourceCustomSectionCode, customSectionMergeModel.DestinationCustomSectionCode })
+                Criteria = Criteria<DtoSection>.True().And(row => row.CSec_No, OperatorEnum.In, new List<string> { customSectionMergeModel.SourceCustomSectionCode, customSectionMergeModel.DestinationCustomSectionCode })
             };
 
 
