@@ -1,8 +1,6 @@
-using System.Collections.Generic;
 using System.Net;
 using System.Net.Http;
 using System.Web.Http;
-using Autofac;
 using Autofac.Integration.WebApi;
 using Dalnoro.ExternalServices.Assets;
 using Dalnoro.ExternalServices.Assets.Definitions;
@@ -29,25 +27,13 @@ namespace Dalnoro.ExternalServices.Tests
             }
         }
 
-        private static HttpClient Client()
-        {
-            var config = new HttpConfiguration();
-            WebApiConfig.Register(config);
-            WebApiFilterConfig.RegisterGlobalFilters(config.Filters);
-            var builder = new ContainerBuilder();
-            builder.Register(c => new GlobalResources { RequestPassword = new Dictionary<string, int> { { "secret", 7 } } }).SingleInstance();
-            builder.RegisterApiControllers(typeof(ApiPipelineTests).Assembly);
-            config.DependencyResolver = new AutofacWebApiDependencyResolver(builder.Build());
-            return new HttpClient(new HttpServer(config)) { BaseAddress = new System.Uri("http://localhost/") };
-        }
-
         private static HttpResponseMessage Get(string password)
         {
             // The web host hands every request a body, an empty one for a GET.
             var request = new HttpRequestMessage(HttpMethod.Get, "api/Probe/Echo?text=%D8%B3%D9%84%D8%A7%D9%85") { Content = new StringContent(string.Empty) };
             if (password != null)
                 request.Headers.Add(PasswordAuthorizeAttribute.HeaderName, password);
-            return Client().SendAsync(request).Result;
+            return BackEnd.Client(builder => builder.RegisterApiControllers(typeof(ApiPipelineTests).Assembly)).SendAsync(request).Result;
         }
 
         [Fact]

@@ -265,29 +265,42 @@ namespace Dalnoro.ExternalServices.Tests
         }
 
         /// <summary>
-        /// Sends a request through the routes, filters and controllers registered as Global.asax.cs
-        /// registers them, with the service clients pointed at the back end and the password
-        /// "secret" standing for branch 7.
+        /// A client of the routes, message handler and filters registered as Global.asax.cs
+        /// registers them, with the password "secret" standing for branch 7 and the rest of the
+        /// container filled by the caller.
         /// </summary>
-        public static HttpResponseMessage Send(HttpMethod method, string pathAndQuery, object body = null)
+        public static HttpClient Client(Action<ContainerBuilder> register)
         {
             var config = new HttpConfiguration();
             WebApiConfig.Register(config);
             WebApiFilterConfig.RegisterGlobalFilters(config.Filters);
             var builder = new ContainerBuilder();
-            builder.Register(c => new MapperConfiguration(cfg => { cfg.AddProfile<ModelMapperConfiguration>(); }).CreateMapper()).SingleInstance();
             builder.Register(c => new GlobalResources { RequestPassword = new Dictionary<string, int> { { "secret", 7 } } }).SingleInstance();
-            builder.Register(c => new ResourceInformationServiceClient(new BasicHttpBinding(), new EndpointAddress(ResourceAddress))).InstancePerRequest().OnRelease(x => x.Close());
-            builder.Register(c => new KarkardServiceClient(new BasicHttpBinding(), new EndpointAddress(KarkardAddress))).InstancePerRequest().OnRelease(x => x.Close());
-            builder.RegisterApiControllers(typeof(CollectController).Assembly);
+            register(builder);
             config.DependencyResolver = new AutofacWebApiDependencyResolver(builder.Build());
+            return new HttpClient(new HttpServer(config)) { BaseAddress = new Uri("http://localhost/") };
+        }
+
+        /// <summary>
+        /// Sends a request with the password to the API's controllers, with the mapper of
+        /// ModelMapperConfiguration and the service clients pointed at the back end.
+        /// </summary>
+        public static HttpResponseMessage Send(HttpMethod method, string pathAndQuery, object body = null)
+        {
+            var client = Client(builder =>
+            {
+                builder.Register(c => new MapperConfiguration(cfg => { cfg.AddProfile<ModelMapperConfiguration>(); }).CreateMapper()).SingleInstance();
+                builder.Register(c => new ResourceInformationServiceClient(new BasicHttpBinding(), new EndpointAddress(ResourceAddress))).InstancePerRequest().OnRelease(x => x.Close());
+                builder.Register(c => new KarkardServiceClient(new BasicHttpBinding(), new EndpointAddress(KarkardAddress))).InstancePerRequest().OnRelease(x => x.Close());
+                builder.RegisterApiControllers(typeof(CollectController).Assembly);
+            });
             // The web host hands every request a body, an empty one for a GET.
-            var request = new HttpRequestMessage(method, "http://localhost/" + pathAndQuery)
+            var request = new HttpRequestMessage(method, pathAndQuery)
             {
                 Content = new StringContent(body == null ? string.Empty : JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json")
             };
             request.Headers.Add(PasswordAuthorizeAttribute.HeaderName, "secret");
-            return new HttpClient(new HttpServer(config)).SendAsync(request).Result;
+            return client.SendAsync(request).Result;
         }
 
         public static T Read<T>(HttpResponseMessage response)

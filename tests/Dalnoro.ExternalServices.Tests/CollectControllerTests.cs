@@ -3,7 +3,6 @@ using System.Net;
 using System.Net.Http;
 using System.ServiceModel;
 using System.Text;
-using System.Web.Http;
 using Autofac;
 using Autofac.Integration.WebApi;
 using AutoMapper;
@@ -19,26 +18,23 @@ using Xunit;
 namespace Dalnoro.ExternalServices.Tests
 {
     /// <summary>
-    /// The collect endpoints, registered as Global.asax.cs registers them, with the resource
-    /// service at an address where nothing listens.
+    /// The collect endpoints, registered as Global.asax.cs registers them, against the back end,
+    /// or (Post) with the resource service at an address where nothing listens.
     /// </summary>
     [Collection("ActiveServices")]
     public class CollectControllerTests
     {
         private static HttpResponseMessage Post(string action, string json)
         {
-            var config = new HttpConfiguration();
-            WebApiConfig.Register(config);
-            WebApiFilterConfig.RegisterGlobalFilters(config.Filters);
-            var builder = new ContainerBuilder();
-            builder.Register(c => new GlobalResources { RequestPassword = new Dictionary<string, int> { { "secret", 7 } } }).SingleInstance();
-            builder.Register(c => new MapperConfiguration(cfg => { }).CreateMapper()).As<IMapper>().SingleInstance();
-            builder.Register(c => new ResourceInformationServiceClient(new BasicHttpBinding(), new EndpointAddress("http://127.0.0.1:1/ResourceInformationService")));
-            builder.RegisterApiControllers(typeof(CollectController).Assembly);
-            config.DependencyResolver = new AutofacWebApiDependencyResolver(builder.Build());
-            var request = new HttpRequestMessage(HttpMethod.Post, "http://localhost/api/Collect/" + action) { Content = new StringContent(json, Encoding.UTF8, "application/json") };
+            var client = BackEnd.Client(builder =>
+            {
+                builder.Register(c => new MapperConfiguration(cfg => { }).CreateMapper()).As<IMapper>().SingleInstance();
+                builder.Register(c => new ResourceInformationServiceClient(new BasicHttpBinding(), new EndpointAddress("http://127.0.0.1:1/ResourceInformationService")));
+                builder.RegisterApiControllers(typeof(CollectController).Assembly);
+            });
+            var request = new HttpRequestMessage(HttpMethod.Post, "api/Collect/" + action) { Content = new StringContent(json, Encoding.UTF8, "application/json") };
             request.Headers.Add(PasswordAuthorizeAttribute.HeaderName, "secret");
-            return new HttpClient(new HttpServer(config)).SendAsync(request).Result;
+            return client.SendAsync(request).Result;
         }
 
         [Fact]
