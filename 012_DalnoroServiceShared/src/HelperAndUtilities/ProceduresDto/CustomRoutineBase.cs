@@ -1,40 +1,41 @@
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using System;
 using System.Linq;
 
 #pragma warning disable 109
 namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
 {
-    public class CustomRoutineBase
+    public partial class CustomRoutineBase
     {
         public CustomRoutineBase()
         {
         }
 
         /// <summary>
-        /// The rounding rule for each step is defined by CustomPunchTimeRounder; these wrappers
-        /// only fix the step.
+        /// The rounding rule for each step is DalnoroDateAndTimeMethods.RoundTimeDuration's (the
+        /// nearest multiple of the step, on the packed time); these wrappers only fix the step.
         /// </summary>
         public int Round10(int time)
         {
-            return DalnoroCustomConvertor.CustomPunchTimeRounder(time, RoundingTypeEnumeration.Round10);
+            return DalnoroDateAndTimeMethods.RoundTimeDuration(time, RoundingTypeEnumeration.TenMinute);
         }
 
         public int Round15(int time)
         {
-            return DalnoroCustomConvertor.CustomPunchTimeRounder(time, RoundingTypeEnumeration.Round15);
+            return DalnoroDateAndTimeMethods.RoundTimeDuration(time, RoundingTypeEnumeration.FifteenMinute);
         }
 
         public int Round30(int time)
         {
-            return DalnoroCustomConvertor.CustomPunchTimeRounder(time, RoundingTypeEnumeration.Round30);
+            return DalnoroDateAndTimeMethods.RoundTimeDuration(time, RoundingTypeEnumeration.ThirtyMinute);
         }
 
         public int Round60(int time)
         {
-            return DalnoroCustomConvertor.CustomPunchTimeRounder(time, RoundingTypeEnumeration.Round60);
+            return DalnoroDateAndTimeMethods.RoundTimeDuration(time, RoundingTypeEnumeration.SixtyMinute);
         }
 
         /// <summary>
@@ -278,64 +279,6 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
         public long Min(params long[] inputParameters)
         {
             return inputParameters.Min();
-        }
-
-        /// <summary>
-        /// Never returns null: a null record yields an all-zero ScriptDataFile with Status false,
-        /// so scripts can read fields without a null check.
-        /// </summary>
-        protected ScriptDataFile ConvertToScriptDataFile(CalculationDataFileInfo dataFile)
-        {
-            if (dataFile != null)
-            {
-                ScriptDataFile outputDataFile = new ScriptDataFile();
-                outputDataFile.IsCardex = dataFile.IsCardex;
-                outputDataFile.MissionDuty = dataFile.MissionDuty;
-                // DayIndex is narrowed to short; the cast is unchecked, so a value beyond the
-                // short range would wrap.
-                outputDataFile.DayIndex = (short)dataFile.DayIndex;
-                outputDataFile.Program = dataFile.Program;
-                outputDataFile.Date = dataFile.Date;
-                outputDataFile.Status = dataFile.Status;
-                return outputDataFile;
-            }
-
-            ScriptDataFile nullInputDataFileOutput = new ScriptDataFile();
-            nullInputDataFileOutput.IsCardex = 0;
-            nullInputDataFileOutput.MissionDuty = 0;
-            nullInputDataFileOutput.DayIndex = 0;
-            nullInputDataFileOutput.Program = 0;
-            nullInputDataFileOutput.Status = false;
-            nullInputDataFileOutput.Date = 0;
-            return nullInputDataFileOutput;
-        }
-
-        /// <summary>
-        /// Same mapping as the CalculationDataFileInfo overload; keep the two in step when fields
-        /// are added.
-        /// </summary>
-        protected ScriptDataFile ConvertToScriptDataFile(NewCalculationDataFileInfo dataFile)
-        {
-            if (dataFile != null)
-            {
-                ScriptDataFile outputDataFile = new ScriptDataFile();
-                outputDataFile.IsCardex = dataFile.IsCardex;
-                outputDataFile.MissionDuty = dataFile.MissionDuty;
-                outputDataFile.DayIndex = (short)dataFile.DayIndex;
-                outputDataFile.Program = dataFile.Program;
-                outputDataFile.Date = dataFile.Date;
-                outputDataFile.Status = dataFile.Status;
-                return outputDataFile;
-            }
-
-            ScriptDataFile nullInputDataFileOutput = new ScriptDataFile();
-            nullInputDataFileOutput.IsCardex = 0;
-            nullInputDataFileOutput.MissionDuty = 0;
-            nullInputDataFileOutput.DayIndex = 0;
-            nullInputDataFileOutput.Program = 0;
-            nullInputDataFileOutput.Status = false;
-            nullInputDataFileOutput.Date = 0;
-            return nullInputDataFileOutput;
         }
 
         /// <summary>
