@@ -1,3 +1,4 @@
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Common;
 using MD.PersianDateTime;
@@ -243,148 +244,148 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         /// </summary>
         public int SumOfFirstHourlyMojavez => FHourlyMorTime + FHourlyMamTime + ValidFHourlyServiceDelay + ValidFHourlyMovajahDelay;
         /// <summary>
-        /// Every ShowFormat property converts its figure through MonthlyParameteresTimeToTypeFormat
+        /// Every ShowFormat property converts its figure through ConvertMinutesToTimeDuration
         /// at the moment it is read. Nothing is cached, so the display value always follows the
         /// current stored figure.
         /// </summary>
-        public int DelayShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.Delay);
-        public int HurryShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.Hurry);
-        public int AbsenceShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.Absence);
-        public int KasrShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.Kasr);
-        public int DelayPShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.DelayP);
-        public int HurryPShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.HurryP);
-        public int AbsencePShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.AbsenceP);
-        public int KasrPShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.KasrP);
-        public int DelayJShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.DelayJ);
-        public int HurryJShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.HurryJ);
-        public int AbsenceJShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.AbsenceJ);
-        public int KasrJShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.KasrJ);
-        public int DelayToNullShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.DelayToNull);
-        public int HurryToNullShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.HurryToNull);
-        public int AbsenceToNullShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.AbsenceToNull);
-        public int KasrToNullShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.KasrToNull);
-        public int DelayToMilkShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.DelayToMilk);
-        public int HurryToMilkShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.HurryToMilk);
-        public int AbsenceToMilkShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.AbsenceToMilk);
-        public int KasrToMilkShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.KasrToMilk);
-        public int DelayToHourlyShShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.DelayToHourlySh);
-        public int HurryToHourlyShShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.HurryToHourlySh);
-        public int AbsenceToHourlyShShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.AbsenceToHourlySh);
-        public int KasrToHourlyShShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.KasrToHourlySh);
-        public int MorToKasrPShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.MorToKasrP);
-        public int MorToKasrShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.MorToKasr);
-        public int MorShToKasrPShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.MorShToKasrP);
-        public int MorShToKasrShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.MorShToKasr);
-        public int MamToKasrPShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.MamToKasrP);
-        public int MamToKasrShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.MamToKasr);
-        public int MovajahDelayToKasrPShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.MovajahDelayToKasrP);
-        public int MovajahDelayToKasrShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.MovajahDelayToKasr);
-        public int EzafeNpShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.EzafeNp);
-        public int EzafePShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.EzafeP);
+        public int DelayShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.Delay);
+        public int HurryShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.Hurry);
+        public int AbsenceShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.Absence);
+        public int KasrShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.Kasr);
+        public int DelayPShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.DelayP);
+        public int HurryPShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HurryP);
+        public int AbsencePShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.AbsenceP);
+        public int KasrPShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.KasrP);
+        public int DelayJShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.DelayJ);
+        public int HurryJShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HurryJ);
+        public int AbsenceJShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.AbsenceJ);
+        public int KasrJShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.KasrJ);
+        public int DelayToNullShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.DelayToNull);
+        public int HurryToNullShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HurryToNull);
+        public int AbsenceToNullShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.AbsenceToNull);
+        public int KasrToNullShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.KasrToNull);
+        public int DelayToMilkShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.DelayToMilk);
+        public int HurryToMilkShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HurryToMilk);
+        public int AbsenceToMilkShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.AbsenceToMilk);
+        public int KasrToMilkShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.KasrToMilk);
+        public int DelayToHourlyShShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.DelayToHourlySh);
+        public int HurryToHourlyShShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HurryToHourlySh);
+        public int AbsenceToHourlyShShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.AbsenceToHourlySh);
+        public int KasrToHourlyShShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.KasrToHourlySh);
+        public int MorToKasrPShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.MorToKasrP);
+        public int MorToKasrShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.MorToKasr);
+        public int MorShToKasrPShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.MorShToKasrP);
+        public int MorShToKasrShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.MorShToKasr);
+        public int MamToKasrPShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.MamToKasrP);
+        public int MamToKasrShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.MamToKasr);
+        public int MovajahDelayToKasrPShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.MovajahDelayToKasrP);
+        public int MovajahDelayToKasrShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.MovajahDelayToKasr);
+        public int EzafeNpShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.EzafeNp);
+        public int EzafePShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.EzafeP);
         /// <summary>
         /// Converts EzafePFlag through the same time formatter as the plain figures, although the
         /// name spells Flag as Falg.
         /// </summary>
-        public int EzafePFalgShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.EzafePFlag);
-        public int PrevEzafePShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.PrevEzafeP);
-        public int AfterEzafePShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.AfterEzafeP);
-        public int BainEzafePShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.BainEzafeP);
-        public int PrevEzafeNpShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.PrevEzafeNp);
-        public int AfterEzafeNpShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.AfterEzafeNp);
-        public int BainEzafeNpShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.BainEzafeNp);
-        public int PrevEzafePFlagShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.PrevEzafePFlag);
-        public int AfterEzafePFlagShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.AfterEzafePFlag);
-        public int BainEzafePFlagShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.BainEzafePFlag);
-        public int MamToEzafePShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.MamToEzafeP);
-        public int MamToEzafeNpShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.MamToEzafeNp);
-        public int MovajahDelayToEzafePShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.MovajahDelayToEzafeP);
-        public int MovajahDelayToEzafeNpShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.MovajahDelayToEzafeNp);
-        public int HourlyMam1ShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.HourlyMam1);
-        public int HourlyMam2ShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.HourlyMam2);
-        public int HourlyMam3ShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.HourlyMam3);
-        public int HourlyMam4ShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.HourlyMam4);
-        public int HourlyMam5ShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.HourlyMam5);
-        public int HourlyMam6ShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.HourlyMam6);
-        public int ValidHourlyMam1ShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.ValidHourlyMam1);
-        public int ValidHourlyMam2ShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.ValidHourlyMam2);
-        public int ValidHourlyMam3ShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.ValidHourlyMam3);
-        public int ValidHourlyMam4ShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.ValidHourlyMam4);
-        public int ValidHourlyMam5ShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.ValidHourlyMam5);
-        public int ValidHourlyMam6ShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.ValidHourlyMam6);
-        public int HourlyJanbaziShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.HourlyJanbazi);
-        public int HourlySportShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.HourlySport);
-        public int HourlyWithSalary1ShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.HourlyWithSalary1);
-        public int HourlyWithSalary2ShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.HourlyWithSalary2);
-        public int HourlyBh1ShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.HourlyBh1);
-        public int HourlyBh2ShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.HourlyBh2);
-        public int HourlyBh3ShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.HourlyBh3);
-        public int HourlyEducationalShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.HourlyEducational);
-        public int HourlyShShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.HourlySh);
-        public int ValidHourlyJanbaziShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.ValidHourlyJanbazi);
-        public int ValidHourlySportShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.ValidHourlySport);
-        public int ValidHourlyWithSalary1ShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.ValidHourlyWithSalary1);
-        public int ValidHourlyWithSalary2ShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.ValidHourlyWithSalary2);
-        public int ValidHourlyBh1ShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.ValidHourlyBh1);
-        public int ValidHourlyBh2ShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.ValidHourlyBh2);
-        public int ValidHourlyBh3ShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.ValidHourlyBh3);
-        public int ValidHourlyEducationalShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.ValidHourlyEducational);
-        public int ValidHourlyShShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.ValidHourlySh);
-        public int MorShToNullShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.MorShToNull);
-        public int JanbaziMorIncreamentShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.JanbaziMorIncreament);
-        public int HourlyServiceDelayShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.HourlyServiceDelay);
-        public int HourlyMovajahDelayShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.HourlyMovajahDelay);
-        public int ValidHourlyServiceDelayShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.ValidHourlyServiceDelay);
-        public int ValidHourlyMovajahDelayShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.ValidHourlyMovajahDelay);
-        public int DelayFloatingTimeShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.DelayFloatingTime);
-        public int HurryFloatingTimeShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.HurryFloatingTime);
+        public int EzafePFalgShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.EzafePFlag);
+        public int PrevEzafePShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.PrevEzafeP);
+        public int AfterEzafePShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.AfterEzafeP);
+        public int BainEzafePShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.BainEzafeP);
+        public int PrevEzafeNpShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.PrevEzafeNp);
+        public int AfterEzafeNpShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.AfterEzafeNp);
+        public int BainEzafeNpShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.BainEzafeNp);
+        public int PrevEzafePFlagShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.PrevEzafePFlag);
+        public int AfterEzafePFlagShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.AfterEzafePFlag);
+        public int BainEzafePFlagShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.BainEzafePFlag);
+        public int MamToEzafePShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.MamToEzafeP);
+        public int MamToEzafeNpShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.MamToEzafeNp);
+        public int MovajahDelayToEzafePShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.MovajahDelayToEzafeP);
+        public int MovajahDelayToEzafeNpShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.MovajahDelayToEzafeNp);
+        public int HourlyMam1ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyMam1);
+        public int HourlyMam2ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyMam2);
+        public int HourlyMam3ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyMam3);
+        public int HourlyMam4ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyMam4);
+        public int HourlyMam5ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyMam5);
+        public int HourlyMam6ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyMam6);
+        public int ValidHourlyMam1ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyMam1);
+        public int ValidHourlyMam2ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyMam2);
+        public int ValidHourlyMam3ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyMam3);
+        public int ValidHourlyMam4ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyMam4);
+        public int ValidHourlyMam5ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyMam5);
+        public int ValidHourlyMam6ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyMam6);
+        public int HourlyJanbaziShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyJanbazi);
+        public int HourlySportShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlySport);
+        public int HourlyWithSalary1ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyWithSalary1);
+        public int HourlyWithSalary2ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyWithSalary2);
+        public int HourlyBh1ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyBh1);
+        public int HourlyBh2ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyBh2);
+        public int HourlyBh3ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyBh3);
+        public int HourlyEducationalShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyEducational);
+        public int HourlyShShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlySh);
+        public int ValidHourlyJanbaziShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyJanbazi);
+        public int ValidHourlySportShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlySport);
+        public int ValidHourlyWithSalary1ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyWithSalary1);
+        public int ValidHourlyWithSalary2ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyWithSalary2);
+        public int ValidHourlyBh1ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyBh1);
+        public int ValidHourlyBh2ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyBh2);
+        public int ValidHourlyBh3ShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyBh3);
+        public int ValidHourlyEducationalShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyEducational);
+        public int ValidHourlyShShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlySh);
+        public int MorShToNullShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.MorShToNull);
+        public int JanbaziMorIncreamentShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.JanbaziMorIncreament);
+        public int HourlyServiceDelayShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyServiceDelay);
+        public int HourlyMovajahDelayShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HourlyMovajahDelay);
+        public int ValidHourlyServiceDelayShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyServiceDelay);
+        public int ValidHourlyMovajahDelayShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyMovajahDelay);
+        public int DelayFloatingTimeShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.DelayFloatingTime);
+        public int HurryFloatingTimeShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HurryFloatingTime);
         /// <summary>
         /// Formats the derived FloatingTime, so it reflects both floating parts together.
         /// </summary>
-        public int FloatingTimeShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.FloatingTime);
-        public int MorningWorkShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.MorningWork);
-        public int NightWorkShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.NightWork);
-        public int NightWorkPShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.NightWorkP);
-        public int TotalWorkShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.TotalWork);
-        public int PhysicalShiftHozourShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.PhysicalShiftHozour);
-        public int PhysicalHozourShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.PhysicalHozour);
-        public int PhysicalHozourInEzafeNpShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.PhysicalHozourInEzafeNp);
-        public int HolidayWorkShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.HolidayWork);
-        public int BreakfastHozourShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.BreakfastHozour);
-        public int LunchHozourShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.LunchHozour);
-        public int DinnerHozourShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.DinnerHozour);
-        public int BreakfastTimeInEzafeShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.BreakfastTimeInEzafe);
-        public int LunchTimeInEzafeShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.LunchTimeInEzafe);
-        public int DinnerTimeInEzafeShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.DinnerTimeInEzafe);
-        public int BreakfastTimeInMorShShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.BreakfastTimeInMorSh);
-        public int LunchTimeInMorShShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.LunchTimeInMorSh);
-        public int DinnerTimeInMorShShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.DinnerTimeInMorSh);
-        public int BreakfastTimeInValidMorShShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.BreakfastTimeInValidMorSh);
-        public int LunchTimeInValidMorShShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.LunchTimeInValidMorSh);
-        public int DinnerTimeInValidMorShShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.DinnerTimeInValidMorSh);
-        public int MilkTimeShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.MilkTime);
-        public int MilkTimeToEzafeShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.MilkTimeToEzafe);
+        public int FloatingTimeShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.FloatingTime);
+        public int MorningWorkShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.MorningWork);
+        public int NightWorkShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.NightWork);
+        public int NightWorkPShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.NightWorkP);
+        public int TotalWorkShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.TotalWork);
+        public int PhysicalShiftHozourShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.PhysicalShiftHozour);
+        public int PhysicalHozourShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.PhysicalHozour);
+        public int PhysicalHozourInEzafeNpShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.PhysicalHozourInEzafeNp);
+        public int HolidayWorkShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.HolidayWork);
+        public int BreakfastHozourShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.BreakfastHozour);
+        public int LunchHozourShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.LunchHozour);
+        public int DinnerHozourShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.DinnerHozour);
+        public int BreakfastTimeInEzafeShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.BreakfastTimeInEzafe);
+        public int LunchTimeInEzafeShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.LunchTimeInEzafe);
+        public int DinnerTimeInEzafeShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.DinnerTimeInEzafe);
+        public int BreakfastTimeInMorShShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.BreakfastTimeInMorSh);
+        public int LunchTimeInMorShShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.LunchTimeInMorSh);
+        public int DinnerTimeInMorShShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.DinnerTimeInMorSh);
+        public int BreakfastTimeInValidMorShShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.BreakfastTimeInValidMorSh);
+        public int LunchTimeInValidMorShShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.LunchTimeInValidMorSh);
+        public int DinnerTimeInValidMorShShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.DinnerTimeInValidMorSh);
+        public int MilkTimeShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.MilkTime);
+        public int MilkTimeToEzafeShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.MilkTimeToEzafe);
         /// <summary>
         /// Formats the derived combined delay duration rather than a stored figure.
         /// </summary>
-        public int ValidHourlyMovajahDelayDurationmShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.ValidHourlyMovajahDelayDuration);
+        public int ValidHourlyMovajahDelayDurationmShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHourlyMovajahDelayDuration);
         /// <summary>
         /// Formats the derived total of all valid hourly permits, using the same sum as
         /// ValidHoulyCetificationDuration.
         /// </summary>
-        public int ValidHoulyCetificationDurationShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.ValidHoulyCetificationDuration);
+        public int ValidHoulyCetificationDurationShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.ValidHoulyCetificationDuration);
         /// <summary>
         /// The Show names here say All, but each one formats the same sum as the derived property
         /// it reads.
         /// </summary>
-        public int SumOfValidAllHourlyMorShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.SumOfValidHourlyMor);
-        public int SumOfValidAllHourlyMamShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.SumOfValidHourlyMam);
-        public int SumOfValidAllWithSalaryHourlyMorShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.SumOfValidWithSalaryHourlyMor);
-        public int SumOfValidAllBhHourlyMorShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.SumOfValidBhHourlyMor);
+        public int SumOfValidAllHourlyMorShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.SumOfValidHourlyMor);
+        public int SumOfValidAllHourlyMamShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.SumOfValidHourlyMam);
+        public int SumOfValidAllWithSalaryHourlyMorShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.SumOfValidWithSalaryHourlyMor);
+        public int SumOfValidAllBhHourlyMorShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.SumOfValidBhHourlyMor);
         /// <summary>
         /// Formats the derived first-hourly total, with the mix of stored and valid parts described
         /// for SumOfFirstHourlyMojavez.
         /// </summary>
-        public int SumOfFirstHourlyMojavezShowFormat => CalculationDailyDataAssemble.MonthlyParameteresTimeToTypeFormat(this.SumOfFirstHourlyMojavez);
+        public int SumOfFirstHourlyMojavezShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(this.SumOfFirstHourlyMojavez);
         /// <summary>
         /// With the parameterless constructor this starts at None. With a null source passed to the
         /// copying constructor it keeps the enum's default value.

@@ -5,7 +5,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
     /// Every property starts at zero or false, so a field the calculation never sets reads as
     /// "nothing recorded" rather than failing.
     /// </summary>
-    public class CalculationDailyWorkParameterTemp
+    public partial class CalculationDailyWorkParameterTemp
     {
         /// <summary>
         /// Each figure comes in a P and an Np variant, kept as separate values. Code that totals a

@@ -10,7 +10,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto {
     /// Per-day data for a day inside the calculation period, carrying everything used to compute
     /// attendance and pay. Flags and errors only ever grow, because nothing here removes an entry.
     /// </summary>
-    public class CalculationDayRelatedDataInInterval {
+    public partial class CalculationDayRelatedDataInInterval {
         #region Private Fields
 
         private readonly List<CalculationProcessFlags> _currentDayFlags;
@@ -29,13 +29,6 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto {
 
         public      CalculationDailyWorkParameterTemp       DailyWorkParameterTemp          { get; set; }
         public      CalculationDailyWorkParameterFinal      DailyWorkParameterFinal         { get; set; }
-        public      int                                     DataFilesPCount {
-            get {
-                // When DataFilesP is null this gives the D31 member of DaysInMonthEnum instead of
-                // zero. Otherwise it is the array length, so an empty array gives 0.
-                return (DataFilesP == null) ? (int) DaysInMonthEnum.D31 : (int) DataFilesP.Length;
-            }
-        }
         public      bool                                    IsRemezan {
             get {
                 // True only for the two Ramezan day types. Any other DayTypeEnum gives false,

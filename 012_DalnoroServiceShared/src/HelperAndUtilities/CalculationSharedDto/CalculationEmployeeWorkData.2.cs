@@ -24,12 +24,12 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         public CalculationDayRelatedDataInInterval GetInIntervalData(int i) { return dayDataInInterval[i]; }
         public CalculationDayRelatedDataAfterInterval GetAfterIntervalData(int i) { return afterIntervalData[i]; }
         /// <summary>
-        /// i is a position in DateInfo.CalculationDayIndexes, not a direct index into the
+        /// i is a position in CalculationIndexesInInterval, not a direct index into the
         /// in-interval array. It is mapped through that list first.
         /// </summary>
         public CalculationDayRelatedDataInInterval GetInIntervalDataBaseOnCalculationIntervalIndex(int i)
         {
-            return GetInIntervalData(DateInfo.CalculationDayIndexes[i]);
+            return GetInIntervalData(CalculationIndexesInInterval[i]);
         }
         public CalculationDayRelatedDataInInterval[] GetAllIntervalData() { return dayDataInInterval; }
         /// <summary>
@@ -60,27 +60,27 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         }
 
         /// <summary>
-        /// Returns null when DateInfo has no current day index.
+        /// Returns null when the current state has no current day index.
         /// </summary>
         public CalculationDayRelatedDataInInterval CurrentDayWorkData
         {
             get
             {
-                int? currentDayIndex = DateInfo.GetCurrentDayIndex();
-                if (currentDayIndex.IsNullOrEmpty()) return null;
-                return this.GetInIntervalData(currentDayIndex.GetValueFromNullable<int>());
+                int? currentDayIndex = CurrentStates.CurrentDayIndex;
+                if (currentDayIndex == null) return null;
+                return this.GetInIntervalData(currentDayIndex.Value);
             }
         }
         /// <summary>
-        /// Returns null when DateInfo has no previous day index.
+        /// Returns null when the current state has no previous day index.
         /// </summary>
         public CalculationDayRelatedDataInInterval PreviousDayWorkData
         {
             get
             {
-                int? previousDayIndex = DateInfo.GetPreviousDayIndex();
-                if (previousDayIndex.IsNullOrEmpty()) return null;
-                return this.GetInIntervalData(previousDayIndex.GetValueFromNullable<int>());
+                int? previousDayIndex = CurrentStates.PreviousDayIndex;
+                if (previousDayIndex == null) return null;
+                return this.GetInIntervalData(previousDayIndex.Value);
             }
         }
 
@@ -88,19 +88,19 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         /// <summary>
         /// Steps one day forward across the before, in and after ranges. The result keeps the
         /// default place of a new position when the current index is not valid for its own range.
-        /// NoPlace means there is no following day.
+        /// NotFound means there is no following day.
         /// </summary>
         public CalculationDayPositionInfo GetRealNextDay(CalculationDayPositionInfo currentPosition)
         {
             CalculationDayPositionInfo realPos = new CalculationDayPositionInfo();
-            var currentDayIndex = currentPosition.GetDayIndex();
+            var currentDayIndex = currentPosition.DayIndex;
             var nextDayIndex = currentDayIndex + 1;
 
 
-            var dayPlace = currentPosition.GetDayPlace();
+            var dayPlace = currentPosition.DayPlaceEnumeration;
             switch (dayPlace)
             {
-                case CalculationDayPlaceEnumeration.BeforeInterval:
+                case CalculationDayPlaceEnumeration.InBeforeIntervalData:
                     {
                         // IsIndexValidForBeforeInterval reads beforeIntervalData.Length, so this
                         // case needs that array to be set.
@@ -108,52 +108,52 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                         {
                             if (nextDayIndex < beforeIntervalData.Length)
                             {
-                                realPos.SetDayPlace(CalculationDayPlaceEnumeration.BeforeInterval);
-                                realPos.SetDayIndex(nextDayIndex);
+                                realPos.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InBeforeIntervalData;
+                                realPos.DayIndex = nextDayIndex;
                             }
                             else
                             {
                                 // Moving from the last before day goes to in-interval index 0
                                 // without checking whether the in-interval range has any days.
-                                realPos.SetDayPlace(CalculationDayPlaceEnumeration.InInterval);
-                                realPos.SetDayIndex(0);
+                                realPos.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InIntervalData;
+                                realPos.DayIndex = 0;
                             }
                         }
                         break;
                     }
-                case CalculationDayPlaceEnumeration.InInterval:
+                case CalculationDayPlaceEnumeration.InIntervalData:
                     {
                         if (this.IsIndexValidForInInterval(currentDayIndex))
                         {
                             if (nextDayIndex < dayDataInInterval.Length)
                             {
-                                realPos.SetDayPlace(CalculationDayPlaceEnumeration.InInterval);
-                                realPos.SetDayIndex(nextDayIndex);
+                                realPos.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InIntervalData;
+                                realPos.DayIndex = nextDayIndex;
                             }
                             else if (afterIntervalData.IsCollectionNotNullOrEmpty())
                             {
-                                realPos.SetDayPlace(CalculationDayPlaceEnumeration.AfterInterval);
-                                realPos.SetDayIndex(0);
+                                realPos.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InAfterIntervalData;
+                                realPos.DayIndex = 0;
                             }
                             else
                             {
-                                realPos.SetDayPlace(CalculationDayPlaceEnumeration.NoPlace);
+                                realPos.DayPlaceEnumeration = CalculationDayPlaceEnumeration.NotFound;
                             }
                         }
                         break;
                     }
-                case CalculationDayPlaceEnumeration.AfterInterval:
+                case CalculationDayPlaceEnumeration.InAfterIntervalData:
                     {
                         if (this.IsIndexValidForAfterInterval(currentDayIndex))
                         {
                             if (nextDayIndex < afterIntervalData.Length)
                             {
-                                realPos.SetDayPlace(CalculationDayPlaceEnumeration.AfterInterval);
-                                realPos.SetDayIndex(nextDayIndex);
+                                realPos.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InAfterIntervalData;
+                                realPos.DayIndex = nextDayIndex;
                             }
                             else
                             {
-                                realPos.SetDayPlace(CalculationDayPlaceEnumeration.NoPlace);
+                                realPos.DayPlaceEnumeration = CalculationDayPlaceEnumeration.NotFound;
                             }
                         }
                         break;
@@ -163,72 +163,72 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         }
         /// <summary>
         /// Steps one day back, and is the mirror of GetRealNextDay. Before the first
-        /// before-interval day it gives NoPlace, and if the current index is not valid for its
+        /// before-interval day it gives NotFound, and if the current index is not valid for its
         /// range it keeps the default place.
         /// </summary>
         public CalculationDayPositionInfo GetRealPreviousDay(CalculationDayPositionInfo currentPosition)
         {
             CalculationDayPositionInfo realPos = new CalculationDayPositionInfo();
-            var currentDayIndex = currentPosition.GetDayIndex();
+            var currentDayIndex = currentPosition.DayIndex;
             var prevDayIndex = currentDayIndex - 1;
 
 
-            var dayPlace = currentPosition.GetDayPlace();
+            var dayPlace = currentPosition.DayPlaceEnumeration;
             switch (dayPlace)
             {
-                case CalculationDayPlaceEnumeration.BeforeInterval:
+                case CalculationDayPlaceEnumeration.InBeforeIntervalData:
                     {
                         if (this.IsIndexValidForBeforeInterval(currentDayIndex))
                         {
                             if (prevDayIndex >= 0)
                             {
-                                realPos.SetDayPlace(CalculationDayPlaceEnumeration.BeforeInterval);
-                                realPos.SetDayIndex(prevDayIndex);
+                                realPos.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InBeforeIntervalData;
+                                realPos.DayIndex = prevDayIndex;
                             }
                             else
                             {
-                                realPos.SetDayPlace(CalculationDayPlaceEnumeration.NoPlace);
+                                realPos.DayPlaceEnumeration = CalculationDayPlaceEnumeration.NotFound;
                             }
                         }
                         break;
                     }
-                case CalculationDayPlaceEnumeration.InInterval:
+                case CalculationDayPlaceEnumeration.InIntervalData:
                     {
                         if (this.IsIndexValidForInInterval(currentDayIndex))
                         {
                             if (prevDayIndex >= 0)
                             {
-                                realPos.SetDayPlace(CalculationDayPlaceEnumeration.InInterval);
-                                realPos.SetDayIndex(prevDayIndex);
+                                realPos.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InIntervalData;
+                                realPos.DayIndex = prevDayIndex;
                             }
                             else if (beforeIntervalData.IsCollectionNotNullOrEmpty())
                             {
-                                realPos.SetDayPlace(CalculationDayPlaceEnumeration.BeforeInterval);
-                                realPos.SetDayIndex(beforeIntervalData.Length - 1);
+                                realPos.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InBeforeIntervalData;
+                                realPos.DayIndex = beforeIntervalData.Length - 1;
                             }
                             else
                             {
-                                realPos.SetDayPlace(CalculationDayPlaceEnumeration.NoPlace);
+                                realPos.DayPlaceEnumeration = CalculationDayPlaceEnumeration.NotFound;
                             }
                         }
                         break;
                     }
-                case CalculationDayPlaceEnumeration.AfterInterval:
+                case CalculationDayPlaceEnumeration.InAfterIntervalData:
                     {
                         if (this.IsIndexValidForAfterInterval(currentDayIndex))
                         {
                             if (prevDayIndex >= 0)
                             {
-                                realPos.SetDayPlace(CalculationDayPlaceEnumeration.AfterInterval);
-                                realPos.SetDayIndex(prevDayIndex);
+                                realPos.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InAfterIntervalData;
+                                realPos.DayIndex = prevDayIndex;
                             }
                             else
                             {
                                 // Going back from the first after day lands on the last
                                 // in-interval day without checking that the in-interval range has
                                 // any days.
-                                realPos.SetDayPlace(CalculationDayPlaceEnumeration.InInterval);
-                                realPos.SetDayIndex(dayDataInInterval.Length - 1);
+                                realPos.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InIntervalData;
+                                realPos.DayIndex = dayDataInInterval.Length - 1;
                             }
                         }
                         break;
@@ -238,19 +238,19 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         }
         /// <summary>
         /// Maps an index counted from the start of the before-interval range onto whichever range
-        /// it falls in. Negative indexes give NoPlace.
+        /// it falls in. Negative indexes give NotFound.
         /// </summary>
         public CalculationDayPositionInfo FindIndexLocationBaseOnBeforeIntervalIndex(int indexOfDay)
         {
             CalculationDayPositionInfo position = new CalculationDayPositionInfo();
             if (indexOfDay < 0)
             {
-                position.SetDayPlace(CalculationDayPlaceEnumeration.NoPlace);
+                position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.NotFound;
             }
             else if (indexOfDay < this.beforeIntervalData.Length)
             {
-                position.SetDayPlace(CalculationDayPlaceEnumeration.BeforeInterval);
-                position.SetDayIndex(indexOfDay);
+                position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InBeforeIntervalData;
+                position.DayIndex = indexOfDay;
             }
             else
             {
@@ -264,7 +264,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         /// <summary>
         /// Maps an index counted from the start of the in-interval range. Negative values go into
         /// the before-interval range, values past the end go into the after-interval range, and
-        /// anything outside all three gives NoPlace.
+        /// anything outside all three gives NotFound.
         /// </summary>
         public CalculationDayPositionInfo FindIndexLocationBaseOnInIntervalIndex(int indexOfDay)
         {
@@ -273,35 +273,35 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             {
                 if (beforeIntervalData.IsCollectionNullOrEmpty())
                 {
-                    position.SetDayPlace(CalculationDayPlaceEnumeration.NoPlace);
+                    position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.NotFound;
                 }
                 else
                 {
                     // A negative in-interval index counts back from the end of the before-interval
-                    // range: -1 with 5 before days gives 4, and -6 gives -1, which is NoPlace.
+                    // range: -1 with 5 before days gives 4, and -6 gives -1, which is NotFound.
                     int index = beforeIntervalData.Length + indexOfDay;
 
                     if (index < 0)
                     {
-                        position.SetDayPlace(CalculationDayPlaceEnumeration.NoPlace);
+                        position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.NotFound;
                     }
                     else
                     {
-                        position.SetDayPlace(CalculationDayPlaceEnumeration.BeforeInterval);
-                        position.SetDayIndex(index);
+                        position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InBeforeIntervalData;
+                        position.DayIndex = index;
                     }
                 }
             }
             else if (indexOfDay < this.dayDataInInterval.Length)
             {
-                position.SetDayPlace(CalculationDayPlaceEnumeration.InInterval);
-                position.SetDayIndex(indexOfDay);
+                position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InIntervalData;
+                position.DayIndex = indexOfDay;
             }
             else
             {
                 if (afterIntervalData.IsCollectionNullOrEmpty())
                 {
-                    position.SetDayPlace(CalculationDayPlaceEnumeration.NoPlace);
+                    position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.NotFound;
                 }
                 else
                 {
@@ -310,12 +310,12 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                     int index = indexOfDay - dayDataInInterval.Length;
                     if ((index) < afterIntervalData.Length)
                     {
-                        position.SetDayPlace(CalculationDayPlaceEnumeration.AfterInterval);
-                        position.SetDayIndex(index);
+                        position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InAfterIntervalData;
+                        position.DayIndex = index;
                     }
                     else
                     {
-                        position.SetDayPlace(CalculationDayPlaceEnumeration.NoPlace);
+                        position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.NotFound;
                     }
                 }
             }
@@ -323,7 +323,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         }
         /// <summary>
         /// Maps an index counted from the start of the after-interval range. Negative values fall
-        /// back into the earlier ranges, and values past the end give NoPlace.
+        /// back into the earlier ranges, and values past the end give NotFound.
         /// </summary>
         public CalculationDayPositionInfo FindIndexLocationBaseOnAfterIntervalIndex(int indexOfDay)
         {
@@ -337,34 +337,34 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             }
             else if (indexOfDay < this.afterIntervalData.Length)
             {
-                position.SetDayPlace(CalculationDayPlaceEnumeration.AfterInterval);
-                position.SetDayIndex(indexOfDay);
+                position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InAfterIntervalData;
+                position.DayIndex = indexOfDay;
             }
             else
             {
-                position.SetDayPlace(CalculationDayPlaceEnumeration.NoPlace);
+                position.DayPlaceEnumeration = CalculationDayPlaceEnumeration.NotFound;
             }
             return position;
         }
         /// <summary>
         /// Gives the in-interval position of a date, counted in days from the first in-interval
-        /// day. A date outside that range gives NoPlace.
+        /// day. A date outside that range gives NotFound.
         /// </summary>
         public CalculationDayPositionInfo FindInIntervalIndexBaseOnDate(PersianDateTime dateTimePersian)
         {
             CalculationDayPositionInfo retPosition = new CalculationDayPositionInfo();
-            retPosition.SetDayPlace(CalculationDayPlaceEnumeration.NoPlace);
+            retPosition.DayPlaceEnumeration = CalculationDayPlaceEnumeration.NotFound;
             // Subtracts the first in-interval day's date, so dayDataInInterval must hold at least
-            // one entry; an empty or null array throws here instead of returning NoPlace.
-            var timeSpan = dateTimePersian - dayDataInInterval[0].GetDate();
+            // one entry; an empty or null array throws here instead of returning NotFound.
+            var timeSpan = dateTimePersian - dayDataInInterval[0].DatePersian;
             // The cast truncates toward zero, so a date with a time part keeps the day it falls
             // in, but a moment up to one day before the first date also truncates to 0 and is
             // reported as the first day.
             int indexOfDay = (int)(timeSpan.TotalDays);
             if (this.IsIndexValidForInInterval(indexOfDay))
             {
-                retPosition.SetDayIndex(indexOfDay);
-                retPosition.SetDayPlace(CalculationDayPlaceEnumeration.InInterval);
+                retPosition.DayIndex = indexOfDay;
+                retPosition.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InIntervalData;
             }
             return retPosition;
         }

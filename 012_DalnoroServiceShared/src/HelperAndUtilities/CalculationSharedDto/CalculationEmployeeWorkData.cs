@@ -16,7 +16,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         /// Capacity is preset to the flag limit so that adding flags up to that size does not
         /// regrow the list.
         /// </summary>
-        private readonly List<CalculationProcessFlags> employeeFlags = new List<CalculationProcessFlags>(CalculationProcessFlagsInformation.DefaultMaximumFlagsSize);
+        private readonly List<CalculationProcessFlags> employeeFlags = new List<CalculationProcessFlags>(256);
 
         /// <summary>
         /// Only records the error. Day arrays, year specs and CurrentStateParams stay unset, so
@@ -32,7 +32,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             // Readonly fields may be reassigned inside a constructor. These replace the instances
             // made by the field initializers.
             this.employeeErrors = new List<CalculationProcessErrors>();
-            this.employeeFlags = new List<CalculationProcessFlags>(CalculationProcessFlagsInformation.DefaultMaximumFlagsSize);
+            this.employeeFlags = new List<CalculationProcessFlags>(256);
 
             // Each array has exactly the count passed in. Zero gives an empty array, and a
             // negative count throws OverflowException.
@@ -40,7 +40,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             this.afterIntervalData = new CalculationDayRelatedDataAfterInterval[afterIntervalCount];
             this.beforeIntervalData = new CalculationDayRelatedDataBeforeInterval[beforeIntervalCount];
 
-            this.CurrentStateParams = new CalculationCurrentStateParameters();
+            this.CurrentStates = new CalculationCurrentStateParameters();
         }
 
         //  Do not Add new Fields Here. Use CalculationCurrentStateParameters instead
@@ -99,13 +99,13 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             get
             {
                 var val = this.GetEmpYearSpec(1);
-                return val?.Value ?? 0;
+                return val?.SpecCodeValue ?? 0;
             }
 
             set
             {
                 var val = this.GetEmpYearSpec(1);
-                val?.SetValue(value);
+                if (val != null) val.SpecCodeValue = value;
             }
         }
 
@@ -117,13 +117,13 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             get
             {
                 var val = this.GetEmpYearSpec(2);
-                return val?.Value ?? 0;
+                return val?.SpecCodeValue ?? 0;
             }
 
             set
             {
                 var val = this.GetEmpYearSpec(2);
-                val?.SetValue(value);
+                if (val != null) val.SpecCodeValue = value;
             }
         }
 
@@ -135,13 +135,13 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             get
             {
                 var val = this.GetEmpYearSpec(3);
-                return val?.Value ?? 0;
+                return val?.SpecCodeValue ?? 0;
             }
 
             set
             {
                 var val = this.GetEmpYearSpec(3);
-                val?.SetValue(value);
+                if (val != null) val.SpecCodeValue = value;
             }
         }
 
@@ -153,13 +153,13 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             get
             {
                 var val = this.GetEmpYearSpec(4);
-                return val?.Value ?? 0;
+                return val?.SpecCodeValue ?? 0;
             }
 
             set
             {
                 var val = this.GetEmpYearSpec(4);
-                val?.SetValue(value);
+                if (val != null) val.SpecCodeValue = value;
             }
         }
 
@@ -171,13 +171,13 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             get
             {
                 var val = this.GetEmpYearSpec(5);
-                return val?.Value ?? 0;
+                return val?.SpecCodeValue ?? 0;
             }
 
             set
             {
                 var val = this.GetEmpYearSpec(5);
-                val?.SetValue(value);
+                if (val != null) val.SpecCodeValue = value;
             }
         }
 
@@ -189,13 +189,13 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             get
             {
                 var val = this.GetEmpYearSpec(6);
-                return val?.Value ?? 0;
+                return val?.SpecCodeValue ?? 0;
             }
 
             set
             {
                 var val = this.GetEmpYearSpec(6);
-                val?.SetValue(value);
+                if (val != null) val.SpecCodeValue = value;
             }
         }
 
@@ -207,13 +207,13 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             get
             {
                 var val = this.GetEmpYearSpec(7);
-                return val?.Value ?? 0;
+                return val?.SpecCodeValue ?? 0;
             }
 
             set
             {
                 var val = this.GetEmpYearSpec(7);
-                val?.SetValue(value);
+                if (val != null) val.SpecCodeValue = value;
             }
         }
 
@@ -225,13 +225,13 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             get
             {
                 var val = this.GetEmpYearSpec(8);
-                return val?.Value ?? 0;
+                return val?.SpecCodeValue ?? 0;
             }
 
             set
             {
                 var val = this.GetEmpYearSpec(8);
-                val?.SetValue(value);
+                if (val != null) val.SpecCodeValue = value;
             }
         }
 
@@ -243,13 +243,13 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             get
             {
                 var val = this.GetEmpYearSpec(9);
-                return val?.Value ?? 0;
+                return val?.SpecCodeValue ?? 0;
             }
 
             set
             {
                 var val = this.GetEmpYearSpec(9);
-                val?.SetValue(value);
+                if (val != null) val.SpecCodeValue = value;
             }
         }
 
@@ -261,13 +261,13 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             get
             {
                 var val = this.GetEmpYearSpec(10);
-                return val?.Value ?? 0;
+                return val?.SpecCodeValue ?? 0;
             }
 
             set
             {
                 var val = this.GetEmpYearSpec(10);
-                val?.SetValue(value);
+                if (val != null) val.SpecCodeValue = value;
             }
         }
 

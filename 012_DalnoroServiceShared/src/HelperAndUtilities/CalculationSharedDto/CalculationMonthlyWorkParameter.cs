@@ -1,5 +1,6 @@
 
 
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using MD.PersianDateTime;
 
 using Singletons;
@@ -9,7 +10,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
     /// <summary>
     /// Monthly attendance figures for one employee. Counts are bytes and durations are ints, with
     /// time values handled as seconds by the day-count members below. The members in the second
-    /// region derive totals or day counts from these, or pass a duration through DurationController
+    /// region derive totals or day counts from these, or pass a duration through ConvertMinutesToTimeDuration
     /// for display. They hold no state of their own, so the derived values always follow the
     /// current field values.
     /// </summary>
@@ -961,7 +962,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         }
 
         /// <summary>
-        /// Each ShowFormat member passes its field to DurationController.GetDurationString on every
+        /// Each ShowFormat member passes its field to ConvertMinutesToTimeDuration on every
         /// read and stores nothing. A new duration field needs its own member here to appear in
         /// display form.
         /// </summary>
@@ -969,8 +970,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    GhTimeT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(GhTimeT);
             }
         }
 
@@ -978,8 +978,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    DelayT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DelayT);
             }
         }
 
@@ -987,8 +986,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    HurryT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HurryT);
             }
         }
 
@@ -996,8 +994,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    AbsenceT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(AbsenceT);
             }
         }
 
@@ -1005,8 +1002,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    KasrT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(KasrT);
             }
         }
 
@@ -1014,8 +1010,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    DelayPt);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DelayPt);
             }
         }
 
@@ -1023,8 +1018,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    HurryPt);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HurryPt);
             }
         }
 
@@ -1032,8 +1026,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    AbsencePt);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(AbsencePt);
             }
         }
 
@@ -1041,8 +1034,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    KasrPt);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(KasrPt);
             }
         }
 
@@ -1050,8 +1042,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    DelayJt);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DelayJt);
             }
         }
 
@@ -1059,8 +1050,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    HurryJt);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HurryJt);
             }
         }
 
@@ -1068,8 +1058,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    AbsenceJt);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(AbsenceJt);
             }
         }
 
@@ -1077,8 +1066,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    KasrJt);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(KasrJt);
             }
         }
 
@@ -1086,8 +1074,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    DelayToNullT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DelayToNullT);
             }
         }
 
@@ -1095,8 +1082,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    HurryToNullT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HurryToNullT);
             }
         }
 
@@ -1104,8 +1090,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    AbsenceToNullT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(AbsenceToNullT);
             }
         }
 
@@ -1113,8 +1098,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    KasrToNullT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(KasrToNullT);
             }
         }
 
@@ -1122,8 +1106,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    DelayToMilkT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DelayToMilkT);
             }
         }
 
@@ -1131,8 +1114,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    HurryToMilkT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HurryToMilkT);
             }
         }
 
@@ -1140,8 +1122,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    AbsenceToMilkT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(AbsenceToMilkT);
             }
         }
 
@@ -1149,8 +1130,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    KasrToMilkT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(KasrToMilkT);
             }
         }
 
@@ -1158,8 +1138,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    MorToKasrPt);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MorToKasrPt);
             }
         }
 
@@ -1167,8 +1146,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    MorToKasrT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MorToKasrT);
             }
         }
 
@@ -1176,8 +1154,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    MorShToKasrPt);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MorShToKasrPt);
             }
         }
 
@@ -1185,8 +1162,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    MorShToKasrT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MorShToKasrT);
             }
         }
 
@@ -1194,8 +1170,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    MamToKasrPt);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MamToKasrPt);
             }
         }
 
@@ -1203,8 +1178,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    MamToKasrT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MamToKasrT);
             }
         }
 
@@ -1212,8 +1186,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    MovajahDelayToKasrPt);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MovajahDelayToKasrPt);
             }
         }
 
@@ -1221,8 +1194,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    MovajahDelayToKasrT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MovajahDelayToKasrT);
             }
         }
 
@@ -1230,8 +1202,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    KasrMazad);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(KasrMazad);
             }
         }
 
@@ -1239,8 +1210,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    SumEzafe);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumEzafe);
             }
         }
 
@@ -1248,8 +1218,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    EzafePay);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(EzafePay);
             }
         }
 
@@ -1257,8 +1226,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    EzafeMazad);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(EzafeMazad);
             }
         }
 
@@ -1266,8 +1234,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    EzafeNpT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(EzafeNpT);
             }
         }
 
@@ -1275,8 +1242,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    EzafePt);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(EzafePt);
             }
         }
 
@@ -1284,8 +1250,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    EzafePFlagT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(EzafePFlagT);
             }
         }
 
@@ -1293,8 +1258,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    EzafeNpFlagT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(EzafeNpFlagT);
             }
         }
 
@@ -1302,8 +1266,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    PrevEzafePt);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(PrevEzafePt);
             }
         }
 
@@ -1311,8 +1274,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    AfterEzafePt);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(AfterEzafePt);
             }
         }
 
@@ -1320,8 +1282,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    BainEzafePt);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(BainEzafePt);
             }
         }
 
@@ -1329,8 +1290,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    PrevEzafeNpT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(PrevEzafeNpT);
             }
         }
 
@@ -1338,8 +1298,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    AfterEzafeNpT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(AfterEzafeNpT);
             }
         }
 
@@ -1347,8 +1306,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    BainEzafeNpT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(BainEzafeNpT);
             }
         }
 
@@ -1356,8 +1314,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    PrevEzafePFlagT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(PrevEzafePFlagT);
             }
         }
 
@@ -1365,8 +1322,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    AfterEzafePFlagT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(AfterEzafePFlagT);
             }
         }
 
@@ -1374,8 +1330,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    BainEzafePFlagT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(BainEzafePFlagT);
             }
         }
 
@@ -1383,8 +1338,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    MamToEzafePt);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MamToEzafePt);
             }
         }
 
@@ -1392,8 +1346,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    MamToEzafeNpT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MamToEzafeNpT);
             }
         }
 
@@ -1401,8 +1354,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    MovajahDelayToEzafePt);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MovajahDelayToEzafePt);
             }
         }
 
@@ -1410,8 +1362,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    MovajahDelayToEzafeNpT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MovajahDelayToEzafeNpT);
             }
         }
 
@@ -1419,8 +1370,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    EzafeJanbaziT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(EzafeJanbaziT);
             }
         }
 
@@ -1428,8 +1378,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    EzToTermT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(EzToTermT);
             }
         }
 
@@ -1437,7 +1386,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(HourlyMam1T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyMam1T);
             }
         }
 
@@ -1445,7 +1394,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(HourlyMam2T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyMam2T);
             }
         }
 
@@ -1453,7 +1402,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(HourlyMam3T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyMam3T);
             }
         }
 
@@ -1461,7 +1410,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(HourlyMam4T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyMam4T);
             }
         }
 
@@ -1469,7 +1418,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(HourlyMam5T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyMam5T);
             }
         }
 
@@ -1477,7 +1426,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(HourlyMam6T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyMam6T);
             }
         }
 
@@ -1485,7 +1434,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(ValidHourlyMam1T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyMam1T);
             }
         }
 
@@ -1493,7 +1442,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(ValidHourlyMam2T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyMam2T);
             }
         }
 
@@ -1501,7 +1450,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(ValidHourlyMam3T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyMam3T);
             }
         }
 
@@ -1509,7 +1458,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(ValidHourlyMam4T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyMam4T);
             }
         }
 
@@ -1517,7 +1466,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(ValidHourlyMam5T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyMam5T);
             }
         }
 
@@ -1525,7 +1474,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(ValidHourlyMam6T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyMam6T);
             }
         }
 
@@ -1533,7 +1482,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(FHourlyMamTimeT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(FHourlyMamTimeT);
             }
         }
 
@@ -1541,7 +1490,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(DailyMam1T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyMam1T);
             }
         }
 
@@ -1549,7 +1498,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(DailyMam2T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyMam2T);
             }
         }
 
@@ -1557,7 +1506,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(DailyMam3T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyMam3T);
             }
         }
 
@@ -1565,7 +1514,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(DailyMam4T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyMam4T);
             }
         }
 
@@ -1573,7 +1522,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(DailyMam5T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyMam5T);
             }
         }
 
@@ -1581,7 +1530,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(DailyMam6T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyMam6T);
             }
         }
 
@@ -1589,8 +1538,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    HourlyJanbaziT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyJanbaziT);
             }
         }
 
@@ -1598,8 +1546,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    HourlySportT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlySportT);
             }
         }
 
@@ -1607,7 +1554,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(HourlyWithSalary1T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyWithSalary1T);
             }
         }
 
@@ -1615,8 +1562,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    HourlyWithSalary2T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyWithSalary2T);
             }
         }
 
@@ -1624,7 +1570,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(HourlyBh1T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyBh1T);
             }
         }
 
@@ -1632,7 +1578,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(HourlyBh2T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyBh2T);
             }
         }
 
@@ -1640,7 +1586,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(HourlyBh3T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyBh3T);
             }
         }
 
@@ -1648,8 +1594,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    HourlyEducationalT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyEducationalT);
             }
         }
 
@@ -1657,7 +1602,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(HourlyShT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyShT);
             }
         }
 
@@ -1665,8 +1610,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    ValidHourlyJanbaziT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyJanbaziT);
             }
         }
 
@@ -1674,8 +1618,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    ValidHourlySportT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlySportT);
             }
         }
 
@@ -1683,8 +1626,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    ValidHourlyWithSalary1T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyWithSalary1T);
             }
         }
 
@@ -1692,8 +1634,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    ValidHourlyWithSalary2T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyWithSalary2T);
             }
         }
 
@@ -1701,7 +1642,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(ValidHourlyBh1T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyBh1T);
             }
         }
 
@@ -1709,7 +1650,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(ValidHourlyBh2T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyBh2T);
             }
         }
 
@@ -1717,7 +1658,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(ValidHourlyBh3T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyBh3T);
             }
         }
 
@@ -1725,8 +1666,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    ValidHourlyEducationalT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyEducationalT);
             }
         }
 
@@ -1734,7 +1674,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(ValidHourlyShT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyShT);
             }
         }
 
@@ -1742,8 +1682,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    FHourlyMorTimeT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(FHourlyMorTimeT);
             }
         }
 
@@ -1751,7 +1690,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(DailyShT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyShT);
             }
         }
 
@@ -1759,7 +1698,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(DailyBh1T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyBh1T);
             }
         }
 
@@ -1767,7 +1706,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(DailyBh2T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyBh2T);
             }
         }
 
@@ -1775,7 +1714,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(DailyBh3T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyBh3T);
             }
         }
 
@@ -1783,7 +1722,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(DailyBh4T);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyBh4T);
             }
         }
 
@@ -1791,8 +1730,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    DailyEstelajiT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyEstelajiT);
             }
         }
 
@@ -1800,8 +1738,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    DailyHardWorkT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyHardWorkT);
             }
         }
 
@@ -1809,8 +1746,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    DailyEducationalT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyEducationalT);
             }
         }
 
@@ -1818,7 +1754,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(DailySportT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailySportT);
             }
         }
 
@@ -1826,8 +1762,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    DailyMarriageT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyMarriageT);
             }
         }
 
@@ -1835,7 +1770,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(DailyDeathT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyDeathT);
             }
         }
 
@@ -1843,7 +1778,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(DailyJanbaziT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyJanbaziT);
             }
         }
 
@@ -1851,8 +1786,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    DailyEncouragementT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyEncouragementT);
             }
         }
 
@@ -1860,8 +1794,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    DailyOfficialT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyOfficialT);
             }
         }
 
@@ -1869,8 +1802,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    DailyByContractT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyByContractT);
             }
         }
 
@@ -1878,7 +1810,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(DailyBimT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyBimT);
             }
         }
 
@@ -1886,8 +1818,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    DailyZayemanT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DailyZayemanT);
             }
         }
 
@@ -1895,8 +1826,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    MorShToNullT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MorShToNullT);
             }
         }
 
@@ -1904,8 +1834,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    KasrToHourlyShT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(KasrToHourlyShT);
             }
         }
 
@@ -1913,8 +1842,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    HourlyShToBh);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyShToBh);
             }
         }
 
@@ -1922,8 +1850,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    NegativeHourlyShWithEzafeT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(NegativeHourlyShWithEzafeT);
             }
         }
 
@@ -1931,8 +1858,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    JanbaziMorIncreamentT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(JanbaziMorIncreamentT);
             }
         }
 
@@ -1940,8 +1866,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController
-                    .GetDurationString(ValidHourlyMovajahDelayT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyMovajahDelayT);
             }
         }
 
@@ -1949,8 +1874,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController
-                    .GetDurationString(ValidHourlyServiceDelayT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(ValidHourlyServiceDelayT);
             }
         }
 
@@ -1958,8 +1882,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController
-                    .GetDurationString(HourlyMovajahDelayT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyMovajahDelayT);
             }
         }
 
@@ -1967,8 +1890,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController
-                    .GetDurationString(HourlyServiceDelayT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HourlyServiceDelayT);
             }
         }
 
@@ -1976,8 +1898,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    FHourlyMovajahDelayT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(FHourlyMovajahDelayT);
             }
         }
 
@@ -1985,8 +1906,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    FHourlyServiceDelayT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(FHourlyServiceDelayT);
             }
         }
 
@@ -1994,7 +1914,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(BreakfastHozourT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(BreakfastHozourT);
             }
         }
 
@@ -2002,7 +1922,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(LunchHozourT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(LunchHozourT);
             }
         }
 
@@ -2010,7 +1930,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(DinnerHozourT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DinnerHozourT);
             }
         }
 
@@ -2018,8 +1938,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    BreakfastTimeInEzafeT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(BreakfastTimeInEzafeT);
             }
         }
 
@@ -2027,8 +1946,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    LunchTimeInEzafeT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(LunchTimeInEzafeT);
             }
         }
 
@@ -2036,8 +1954,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    DinnerTimeInEzafeT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DinnerTimeInEzafeT);
             }
         }
 
@@ -2045,8 +1962,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    BreakfastTimeInMorShT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(BreakfastTimeInMorShT);
             }
         }
 
@@ -2054,8 +1970,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    LunchTimeInMorShT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(LunchTimeInMorShT);
             }
         }
 
@@ -2063,8 +1978,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    DinnerTimeInMorShT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DinnerTimeInMorShT);
             }
         }
 
@@ -2072,8 +1986,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    BreakfastTimeInValidMorShT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(BreakfastTimeInValidMorShT);
             }
         }
 
@@ -2081,8 +1994,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    LunchTimeInValidMorShT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(LunchTimeInValidMorShT);
             }
         }
 
@@ -2090,8 +2002,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    DinnerTimeInValidMorShT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DinnerTimeInValidMorShT);
             }
         }
 
@@ -2099,7 +2010,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(DelayFloatingTimeT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(DelayFloatingTimeT);
             }
         }
 
@@ -2107,7 +2018,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(HurryFloatingTimeT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HurryFloatingTimeT);
             }
         }
 
@@ -2118,7 +2029,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(FloatingTimeT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(FloatingTimeT);
             }
         }
 
@@ -2129,7 +2040,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(Nowbat);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Nowbat);
             }
         }
 
@@ -2137,7 +2048,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(MilkTimeT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MilkTimeT);
             }
         }
 
@@ -2145,8 +2056,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    MilkTimeToEzafeT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MilkTimeToEzafeT);
             }
         }
 
@@ -2154,7 +2064,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(PTimeT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(PTimeT);
             }
         }
 
@@ -2162,7 +2072,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(Timer1);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Timer1);
             }
         }
 
@@ -2170,7 +2080,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(Timer2);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Timer2);
             }
         }
 
@@ -2178,7 +2088,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(Timer3);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Timer3);
             }
         }
 
@@ -2186,7 +2096,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(Timer4);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Timer4);
             }
         }
 
@@ -2194,7 +2104,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(Timer5);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Timer5);
             }
         }
 
@@ -2202,7 +2112,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(Timer6);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Timer6);
             }
         }
 
@@ -2210,7 +2120,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(Timer7);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Timer7);
             }
         }
 
@@ -2218,7 +2128,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(Timer8);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Timer8);
             }
         }
 
@@ -2226,7 +2136,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(Timer9);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Timer9);
             }
         }
 
@@ -2234,7 +2144,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(MorningWorkT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(MorningWorkT);
             }
         }
 
@@ -2242,7 +2152,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(NightWorkT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(NightWorkT);
             }
         }
 
@@ -2250,8 +2160,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    NightWorkInNightShiftT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(NightWorkInNightShiftT);
             }
         }
 
@@ -2259,7 +2168,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(TotalWorkT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(TotalWorkT);
             }
         }
 
@@ -2267,8 +2176,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    PhysicalShiftHozourT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(PhysicalShiftHozourT);
             }
         }
 
@@ -2276,7 +2184,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(HolidayWorkT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(HolidayWorkT);
             }
         }
 
@@ -2284,7 +2192,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(PhysicalHozourT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(PhysicalHozourT);
             }
         }
 
@@ -2292,8 +2200,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    PhysicalHozourInEzafeNpT);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(PhysicalHozourInEzafeNpT);
             }
         }
 
@@ -2301,8 +2208,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    NakhalesTime);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(NakhalesTime);
             }
         }
 
@@ -2310,7 +2216,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(Adi);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Adi);
             }
         }
 
@@ -2322,7 +2228,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(SumDailyMors);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumDailyMors);
             }
         }
 
@@ -2330,7 +2236,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(SumDailyBhMors);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumDailyBhMors);
             }
         }
 
@@ -2338,8 +2244,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    SumDailyBhAndBimAndZayemanMors);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumDailyBhAndBimAndZayemanMors);
             }
         }
 
@@ -2347,8 +2252,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    SumDailyWithSalaryMors);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumDailyWithSalaryMors);
             }
         }
 
@@ -2356,7 +2260,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(SumValidHourlyMors);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumValidHourlyMors);
             }
         }
 
@@ -2364,8 +2268,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    SumValidHourlyBhMors);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumValidHourlyBhMors);
             }
         }
 
@@ -2373,8 +2276,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    SumValidHourlyWithSalaryMors);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumValidHourlyWithSalaryMors);
             }
         }
 
@@ -2382,7 +2284,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(SumDailyMams);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumDailyMams);
             }
         }
 
@@ -2390,7 +2292,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(SumValidHourlyMams);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumValidHourlyMams);
             }
         }
 
@@ -2398,8 +2300,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DurationController.GetDurationString(
-                    SumValidHourlyMovajahDelays);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SumValidHourlyMovajahDelays);
             }
         }
 

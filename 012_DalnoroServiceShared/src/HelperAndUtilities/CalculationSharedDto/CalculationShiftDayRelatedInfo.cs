@@ -108,11 +108,11 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
 
         /// <summary>
         /// Strictly greater than 24 hours, so a shift ending exactly at 24 hours counts as the same
-        /// day; End_Time must use the same unit as 24.Hours() returns.
+        /// day; End_Time is in seconds like the rest of this day data (24 hours = 86400).
         /// </summary>
         public bool IsInNextDay
         {
-            get { return this.End_Time > 24.Hours(); }
+            get { return this.End_Time > 24 * 3600; }
         }
 
         public int PTime
@@ -374,7 +374,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         /// </summary>
         public int EndTime
         {
-            get { return this.NextShiftStartTime - 1.Seconds(); }
+            get { return this.NextShiftStartTime - 1; }
         }
 
         /// <summary>
