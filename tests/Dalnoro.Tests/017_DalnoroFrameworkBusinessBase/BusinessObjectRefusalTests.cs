@@ -2,7 +2,9 @@ using System;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using ServiceShared;
 using ServiceShared.EntityFrameworkBase;
+using ServiceShared.ServiceLayerShared;
 using Xunit;
 
 namespace Dalnoro.Tests.FrameworkBusinessBase
@@ -41,6 +43,38 @@ namespace Dalnoro.Tests.FrameworkBusinessBase
 
             var product = Assert.Throws<DalnoroException>(() => new ProductBusinessObject(context).Delete((Product)null));
             Assert.Equal(new[] { OperationResultStatus.NullParameter }, product.OperationResult.GetErrors());
+        }
+
+        [Fact]
+        public void ChangeLogNeedsTheCallersUserAndApplication()
+        {
+            var context = NewContext();
+
+            var noUser = Assert.Throws<InputParameterValidationException>(
+                () => new LogChangeDataBusinessObject(context, new SharedParameters { ApplicationType = ApplicationEnum.WebDalnoro }));
+            Assert.Equal(new[] { OperationResultStatus.MethodUsageInvalid }, noUser.OperationResult.GetErrors());
+
+            var noApplication = Assert.Throws<InputParameterValidationException>(
+                () => new LogChangeDataBusinessObject(context, new SharedParameters { UserSerial = Guid.NewGuid() }));
+            Assert.Equal(new[] { OperationResultStatus.MethodUsageInvalid }, noApplication.OperationResult.GetErrors());
+        }
+
+        [Fact]
+        public void ShiftLogBatchCarriesTheCallersUserAndTheShiftAsLiterals()
+        {
+            var user = Guid.NewGuid();
+            var logShift = new LogShiftBusinessObject(NewContext(), new SharedParameters
+            {
+                UserSerial = user, ApplicationType = ApplicationEnum.WebDalnoro, Username = "O'Neil"
+            });
+
+            var batch = logShift.GetInsertCommandForLogShift(new Shift { Shift_No = 42 }, ChangeTypesForLog.Update);
+
+            Assert.Contains("'" + user + "'", batch);
+            Assert.Contains("N'O''Neil'", batch);
+            Assert.Matches(@"'\d{4}-\d{2}-\d{2}T\d{2}:\d{2}:\d{2}\.\d{3}'", batch);
+            Assert.Contains("INSERT INTO LogShifts", batch);
+            Assert.Contains("42", batch);
         }
     }
 }
