@@ -23,7 +23,7 @@ namespace Dalnoro.ExternalServices.Tests
             var backEnd = BackEnd.Start();
             backEnd.Employees.Add(new DtoEmployee { Emp_No = 12, Pers_No = 5012, Family = "رضایی", NationalId = "0012345678", Emp_Date = 14030101, End_Date = 14031229, Sec_No = 3 });
             backEnd.Sections.Add(new DtoSection { Sec_No = 3, CSec_No = "100", Title = "مالی", BranchCode = 0, LocalTel = "221" });
-            backEnd.Sections.Add(new DtoSection { Sec_No = 4, CSec_No = "200", Title = "اداری", BranchCode = 2 });
+            backEnd.Sections.Add(new DtoSection { Sec_No = 4, CSec_No = "200", Title = "اداری", BranchCode = 2, TFather = 3, ManagerEmp_No = 12 });
             return backEnd;
         }
 
@@ -46,9 +46,12 @@ namespace Dalnoro.ExternalServices.Tests
         }
 
         [Fact]
-        public void SavedSectionKeepsItsUnsentFieldsAndBranchOneAtLeast()
+        public void SectionIsReadUnderTheModelNamesAndSavedKeepingItsUnsentFieldsAndBranchOneAtLeast()
         {
             var backEnd = Start();
+
+            var section = BackEnd.Read<SectionModel>(BackEnd.Send(HttpMethod.Get, "api/Resource/GetSectionById?sectionCode=4"));
+            Assert.Equal("4 اداری 3 12 2", section.SectionCode + " " + section.Title + " " + section.ParentSectionCode + " " + section.ManagerEmployeeNumber + " " + section.BranchCode);
 
             Post("PostSaveSection", new { SectionCode = 3, Title = "حسابداری", ParentSectionCode = 4, BranchCode = 0 });
             Post("PostSaveSection", new { SectionCode = 9, Title = "انبار", BranchCode = 5 });
