@@ -73,7 +73,7 @@ namespace Dalnoro.ExternalServices.Tests
     /// An in-memory back end: it answers from what it holds and from the request (criteria are
     /// applied as sent) and writes down every change it is asked for.
     /// </summary>
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, IncludeExceptionDetailInFaults = true)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
     public class BackEnd : IResourceOperations, IKarkardOperations
     {
         public List<DtoBranch> Branches = new List<DtoBranch>();
@@ -244,6 +244,7 @@ namespace Dalnoro.ExternalServices.Tests
         private static readonly Uri ResourceAddress = new Uri("http://127.0.0.1:28571/Dalnoro/ResourceInformationService/");
         private static readonly Uri KarkardAddress = new Uri("http://127.0.0.1:28571/Dalnoro/KarkardService/");
         private static BackEnd running;
+        private static readonly IMapper Mapper = new MapperConfiguration(cfg => { cfg.AddProfile<ModelMapperConfiguration>(); }).CreateMapper();
 
         /// <summary>
         /// A fresh back end, served on localhost for the rest of the test run.
@@ -289,7 +290,7 @@ namespace Dalnoro.ExternalServices.Tests
         {
             var client = Client(builder =>
             {
-                builder.Register(c => new MapperConfiguration(cfg => { cfg.AddProfile<ModelMapperConfiguration>(); }).CreateMapper()).SingleInstance();
+                builder.RegisterInstance(Mapper);
                 builder.Register(c => new ResourceInformationServiceClient(new BasicHttpBinding(), new EndpointAddress(ResourceAddress))).InstancePerRequest().OnRelease(x => x.Close());
                 builder.Register(c => new KarkardServiceClient(new BasicHttpBinding(), new EndpointAddress(KarkardAddress))).InstancePerRequest().OnRelease(x => x.Close());
                 builder.RegisterApiControllers(typeof(CollectController).Assembly);
