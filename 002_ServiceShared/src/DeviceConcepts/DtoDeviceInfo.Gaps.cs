@@ -14,5 +14,10 @@ namespace ServiceShared.DeviceConcepts
         /// number (DriverZk.SetPoorPersonnelProfiles).
         /// </summary>
         public bool IsCardNumberEnabled { get; set; }
+
+        /// <summary>
+        /// Serial number of the terminal (DriverDorviNex copies it into each record).
+        /// </summary>
+        public string SerialNumber { get; set; }
     }
 }

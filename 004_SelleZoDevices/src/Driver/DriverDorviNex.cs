@@ -1,6 +1,5 @@
 using Dalnoro.Common;
 using Dalnoro.SharedConcepts;
-using Dalnoro.SharedConcepts.CustomAttribute;
 using Dalnoro.SharedConcepts.Localization;
 using SelleZo.ServiceShared;
 using ServiceShared.DeviceConcepts;
@@ -31,17 +30,17 @@ namespace SelleZo.Devices.Driver
 
             // Only the DorviNex device type is handled. Any other type returns the current flag
             // without opening a connection.
-            if (DeviceInfo.DeviceType != DalnoroDefinitions.DevicesTypes.EOSClockDorviNex)
+            if (DeviceInfo.ProducerEnum != ProducerEnumeration.DorviNex)
                 return IsDeviceConnected;
 
 
-            _connection = ConnectionFactory.CreateConnection(this.DeviceInfo.IPAddress, this.DeviceInfo.Port, 5000, 5000, 5000);
+            _connection = ConnectionFactory.CreateConnection(this.DeviceInfo.Ip, this.DeviceInfo.TcpPort, 5000, 5000, 5000);
             _clock = ClockFactory.CreateClock(_connection, ProtocolType.ETHERNET, 0, ProtocolType.NEW);
 
             // The clock's Connect runs on a pool thread and this call waits at most
             // ConnectionTimeout * 60 milliseconds. If the wait times out, IsDeviceConnected keeps
             // its earlier value, and the pending call may still set it later.
-            new Action(() => this.IsDeviceConnected = this._clock.Connect()).BeginInvoke(null, null).AsyncWaitHandle.WaitOne(DeviceInfo.ConnectionTimeout * 60);
+            new Action(() => this.IsDeviceConnected = this._clock.Connect()).BeginInvoke(null, null).AsyncWaitHandle.WaitOne(DeviceInfo.ConnectTimeout * 60);
             return IsDeviceConnected;
         }
 
@@ -69,7 +68,7 @@ namespace SelleZo.Devices.Driver
                 if (_clock != null)
                     if (_clock.ClockIsEmpty())
                     {
-                        LiveLogger.Log("Clock Is Empty");
+                        LoggingSystem.LogInfo("Clock Is Empty");
                         break;
                     }
 
@@ -80,22 +79,22 @@ namespace SelleZo.Devices.Driver
                         var record = (ClockRecord)_clock.FetchOneRecord();
 
                         DtoDeviceAttendanceRecord d = new DtoDeviceAttendanceRecord();
-                        d.id = 0;
-                        d.rDate = (uint)record.YYYYMMDD();
-                        d.rTime = record.YYYYMMDDHHMM().HHMM();
-                        d.rDateTime = record.YYYYMMDDHHMM().ToDateTime();
+                        d.Id = 0;
+                        d.Date = record.YYYYMMDD();
+                        d.Time = record.YYYYMMDDHHMM().HHMM();
+                        d.StandardDateTime = record.YYYYMMDDHHMM().ToDateTime();
                         // userID is filled from the device id, not from anything in the record.
-                        d.userID = DeviceInfo.DeviceId;
-                        d.verifyMode = record.inOut() ? DalnoroDefinitions.ClockVerifyModeEnumeration.CTVME_InEvent : DalnoroDefinitions.ClockVerifyModeEnumeration.CTVME_OutEvent;
+                        d.UserId = DeviceInfo.MachineNumber;
+                        d.VerifyMode = record.inOut() ? ClockVerifyModeEnumeration.CTVME_InEvent : ClockVerifyModeEnumeration.CTVME_OutEvent;
                         if (record.NoMatch())
-                            d.sourceDataType = DalnoroDefinitions.DataSourceType.BAD_RECORD;
+                            d.SourceDataType = DataSourceType.BAD_RECORD;
                         else if (record.ManuallyAdded())
-                            d.sourceDataType = DalnoroDefinitions.DataSourceType.EDITED_RECORD;
+                            d.SourceDataType = DataSourceType.EDITED_RECORD;
                         else
-                            d.sourceDataType = DalnoroDefinitions.DataSourceType.DEVICE;
+                            d.SourceDataType = DataSourceType.DEVICE;
 
-                        d.deviceModel = DeviceInfo.DeviceType;
-                        d.deviceSerialNumber = DeviceInfo.SerialNumber;
+                        d.ProducerEnum = DeviceInfo.ProducerEnum;
+                        d.DeviceSerialNumber = DeviceInfo.SerialNumber;
 
                         rv.Add(d);
                     }
@@ -112,7 +111,7 @@ namespace SelleZo.Devices.Driver
 
                         var s = e.Data["RecordRawData"] == null
                             ? SysProgConstants.EmptyString
-                            : e.Data["RecordRawData"].ToStr();
+                            : e.Data["RecordRawData"].ToString();
 
                         // Bad raw data is put on the clipboard for inspection. The clipboard
                         // requires an STA thread, so GetData must run on one when bad records
@@ -121,7 +120,7 @@ namespace SelleZo.Devices.Driver
                     }
                     else
                     {
-                        LiveLogger.Log(e);
+                        LoggingSystem.LogError(e);
                     }
                 }
                 
@@ -142,13 +141,13 @@ namespace SelleZo.Devices.Driver
 
             DtoDeviceInfoTestLink rv = new DtoDeviceInfoTestLink();
 
-            rv.deviceConnectionStatus = (IsDeviceConnected);
+            rv.IsConnected = (IsDeviceConnected);
             rv.dateTime = _clock.ClockTime();
             // The count is cast to short. A count above short.MaxValue would wrap to a negative
             // value.
-            rv.userCounter = (short)GetRecordCount();
+            rv.RecordsCount = (short)GetRecordCount();
             DtoDeviceInfoTestLink p = rv;
-            int c = DeviceInfo.DeviceId;
+            int c = DeviceInfo.MachineNumber;
             p.sysCode = c.ToString();
             rv.ver = _clock.ClockVersion();
 

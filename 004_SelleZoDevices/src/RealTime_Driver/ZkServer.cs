@@ -1,5 +1,5 @@
 using Dalnoro.Common;
-using Dalnoro.Resources;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts;
 using SelleZo.Data.Classes;
 using System;
