@@ -1,14 +1,13 @@
 #region Code
 namespace Dalnoro.Service {
     using EntityComponents;
-    using Framework.BusinessBase.Concepts;
     using System.Collections.Generic;
     using System.ServiceModel;
     using Dalnoro.SharedConcepts;
     using Dalnoro.SharedConcepts.Dto;
     using global::ServiceShared.WcfCustomization;
     using Data;
-    using AutoMapper;
+    using global::AutoMapper;
     using SharedConcepts;
     using Common.Predicate;
     using Dalnoro.Business.Dalnoro.EntityComponents;
