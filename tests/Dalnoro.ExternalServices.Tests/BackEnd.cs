@@ -85,7 +85,7 @@ namespace Dalnoro.ExternalServices.Tests
         public List<DtoKardexSummaryInformation> Kardex = new List<DtoKardexSummaryInformation>();
         public List<DtoOver> Overs = new List<DtoOver>();
         public List<DtoSection> Sections = new List<DtoSection>();
-        public DtoSoftwareInformation Software = new DtoSoftwareInformation { LockType = LockTypeEnumeration.HardwareSafeNet, MaxEmployeeCountForDalnoro = EmployeeCountEnumeration.UpTo200 };
+        public DtoSoftwareInformation Software = new DtoSoftwareInformation();
         public Dictionary<DateTime, DtoDataFile> DataFiles = new Dictionary<DateTime, DtoDataFile>();
         public List<DtoEmployeeWorkDataSummaryInfo> WorkPrograms = new List<DtoEmployeeWorkDataSummaryInfo>();
         public List<string> Log = new List<string>();

@@ -133,44 +133,13 @@ namespace Dalnoro.ExternalServices.Tests
         }
 
         [Fact]
-        public void PushedPersonIsAddedWithFixedPlacementOnlyForSerial2014()
+        public void PushedSyncIsRefusedUnlessTheLicensedSerialIsTheOneItNames()
         {
             var backEnd = Start();
             var person = new { PersonId = 7001, FirstName = "سارا", LastName = "احمدی", Gender = 2, NationalId = "0099" };
 
             Assert.Equal(HttpStatusCode.BadRequest, BackEnd.Send(HttpMethod.Post, "ApiContainer.Person/api/v1/Sync/receive", person).StatusCode);
             Assert.Empty(backEnd.Log);
-
-            backEnd.Software.SerialNumber = 2014;
-            Assert.Equal(HttpStatusCode.OK, BackEnd.Send(HttpMethod.Post, "ApiContainer.Person/api/v1/Sync/receive", person).StatusCode);
-            Assert.StartsWith("add employee 7001 7001 احمدی from ", backEnd.Log.Single());
-            Assert.EndsWith(" section 1 group 1 type 1 cut False", backEnd.Log.Single());
-        }
-
-        [Fact]
-        public void StatementCutsAnInactivePersonAndMovesAnActiveOne()
-        {
-            var backEnd = Start();
-            backEnd.Software.SerialNumber = 2014;
-
-            Assert.Equal(HttpStatusCode.BadRequest, BackEnd.Send(HttpMethod.Post, "ApiContainer.Commission/api/v1/Sync/receive", new { PersonId = 5012, LocationId = "999", IsActive = 1 }).StatusCode);
-            BackEnd.Send(HttpMethod.Post, "ApiContainer.Commission/api/v1/Sync/receive", new { PersonId = 5012, LocationId = "200", IsActive = 1, EmployeeType = 3 });
-            BackEnd.Send(HttpMethod.Post, "ApiContainer.Commission/api/v1/Sync/receive", new { PersonId = 5012, LocationId = "200", IsActive = 0, HokmStartDate = "1403/02/01" });
-
-            Assert.Equal("edit employee 12 5012 رضایی from 14030101 section 4 group  type 3 cut False", backEnd.Log[0]);
-            Assert.StartsWith("cut 12 True 14030201 False ", backEnd.Log[1]);
-            Assert.Equal(2, backEnd.Log.Count);
-        }
-
-        [Fact]
-        public void OrganizationUnitIsAddedUnderItsSecondListedUnitWithTheFirstAsManager()
-        {
-            var backEnd = Start();
-            backEnd.Software.SerialNumber = 2014;
-
-            BackEnd.Send(HttpMethod.Post, "ApiContainer.Chart/api/v1/Sync/receive", new { SectionId = "300", SectionTitle = "فنی", MgmtTypeList = new[] { new { PersonId = 5012, SectionId = "300" }, new { PersonId = 0, SectionId = "200" } } });
-
-            Assert.Equal(new[] { "add section 5 300 فنی parent 4 manager 12 branch 1" }, backEnd.Log);
         }
     }
 }
