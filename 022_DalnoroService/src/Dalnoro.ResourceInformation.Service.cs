@@ -49,9 +49,9 @@ namespace Dalnoro.Service
             // Each call builds its own context and component and disposes both before returning.
             // With the per-call instance mode, no state is carried between requests or shared
             // across concurrent calls.
-            using (var context = DalnoroEntitiesFactory())
+            using (var context = new DalnoroEntities())
             {
-                using (var component = BranchComponentFactory(context, GetSharedParameters()))
+                using (var component = new BranchComponent(context, GetSharedParameters()))
                 {
                     // The DTO is mapped to an entity, then the component's return value is mapped
                     // back. The client therefore receives what the component produced, not the
@@ -71,9 +71,9 @@ namespace Dalnoro.Service
                 throw HandleServiceException(OperationResultStatus.InsufficientInformation);
             ValidateModel(entity);
 
-            using (var context = DalnoroEntitiesFactory())
+            using (var context = new DalnoroEntities())
             {
-                using (var component = BranchComponentFactory(context, GetSharedParameters()))
+                using (var component = new BranchComponent(context, GetSharedParameters()))
                 {
                     var result = Mapper.Map<Branch, DtoBranch>(component.BranchEdit(Mapper.Map<DtoBranch, Branch>(entity)));
                     return result;
@@ -91,9 +91,9 @@ namespace Dalnoro.Service
             if (predicate == null)
                 throw HandleServiceException(OperationResultStatus.InsufficientInformation);
 
-            using (var context = DalnoroEntitiesFactory())
+            using (var context = new DalnoroEntities())
             {
-                using (var component = BranchComponentFactory(context, GetSharedParameters()))
+                using (var component = new BranchComponent(context, GetSharedParameters()))
                 {
                     // The predicate built against DtoBranch is cast to Branch so the component can
                     // filter entities. Its conditions must therefore use members that exist on
@@ -112,9 +112,9 @@ namespace Dalnoro.Service
             if (predicate == null)
                 throw HandleServiceException(OperationResultStatus.InsufficientInformation);
 
-            using (var context = DalnoroEntitiesFactory())
+            using (var context = new DalnoroEntities())
             {
-                using (var component = BranchComponentFactory(context, GetSharedParameters()))
+                using (var component = new BranchComponent(context, GetSharedParameters()))
                 {
                     // The count uses the same cast predicate as the list, so passing one filter to
                     // both keeps paging totals consistent with the returned rows.
@@ -132,9 +132,9 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public int BranchGetNextId()
         {
-            using (var context = DalnoroEntitiesFactory())
+            using (var context = new DalnoroEntities())
             {
-                using (var component = UtilityComponentFactory(context, GetSharedParameters()))
+                using (var component = new UtilityComponent(context, GetSharedParameters()))
                 {
                     // The next code is derived from the "Branches" table and its "BranchCode"
                     // column. These names must match the database, since they are passed as plain
@@ -153,9 +153,9 @@ namespace Dalnoro.Service
         [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Read, EntityType = EntityTypeEnumeration.ResourceInformationBranch)]
         public bool BranchCheckIdExistent(int id)
         {
-            using (var context = DalnoroEntitiesFactory())
+            using (var context = new DalnoroEntities())
             {
-                using (var component = UtilityComponentFactory(context, GetSharedParameters()))
+                using (var component = new UtilityComponent(context, GetSharedParameters()))
                 {
                     var result = component.CheckIdExistent<int>("Branches",
                         "BranchCode", id);
@@ -171,9 +171,9 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public string GetEmployeeBranchTitle(long empNo)
         {
-            using (var context = DalnoroEntitiesFactory())
+            using (var context = new DalnoroEntities())
             {
-                using (var component = EmployeeComponentFactory(context, GetSharedParameters()))
+                using (var component = new EmployeeComponent(context, GetSharedParameters()))
                 {
                     var result = component.GetEmployeeBranchTitle(empNo);
                     return result;
@@ -195,9 +195,9 @@ namespace Dalnoro.Service
             if (predicate == null)
                 throw HandleServiceException(OperationResultStatus.InsufficientInformation);
 
-            using (var context = DalnoroEntitiesFactory())
+            using (var context = new DalnoroEntities())
             {
-                using (var component = GradeComponentFactory(context, GetSharedParameters()))
+                using (var component = new GradeComponent(context, GetSharedParameters()))
                 {
                     var result = Mapper.Map<List<Grade>, List<DtoGrade>>(component.GradeGetList(predicate.Cast<Grade>()));
                     return result;
@@ -212,9 +212,9 @@ namespace Dalnoro.Service
             if (predicate == null)
                 throw HandleServiceException(OperationResultStatus.InsufficientInformation);
 
-            using (var context = DalnoroEntitiesFactory())
+            using (var context = new DalnoroEntities())
             {
-                using (var component = GradeComponentFactory(context, GetSharedParameters()))
+                using (var component = new GradeComponent(context, GetSharedParameters()))
                 {
                     // The summary list runs the same GradeGetList query as the full list. Only the
                     // mapping target differs, so both return the same rows for the same predicate.
@@ -231,9 +231,9 @@ namespace Dalnoro.Service
             if (predicate == null)
                 throw HandleServiceException(OperationResultStatus.InsufficientInformation);
 
-            using (var context = DalnoroEntitiesFactory())
+            using (var context = new DalnoroEntities())
             {
-                using (var component = GradeComponentFactory(context, GetSharedParameters()))
+                using (var component = new GradeComponent(context, GetSharedParameters()))
                 {
                     // The grade count uses the same cast predicate as GradeGetList, so a shared
                     // filter yields matching totals.
@@ -252,9 +252,9 @@ namespace Dalnoro.Service
                 throw HandleServiceException(OperationResultStatus.InsufficientInformation);
             ValidateModel(entity);
 
-            using (var context = DalnoroEntitiesFactory())
+            using (var context = new DalnoroEntities())
             {
-                using (var component = GradeComponentFactory(context, GetSharedParameters()))
+                using (var component = new GradeComponent(context, GetSharedParameters()))
                 {
                     var result = Mapper.Map<Grade, DtoGrade>(component.GradeAdd(Mapper.Map<DtoGrade, Grade>(entity)));
                     return result;
@@ -270,9 +270,9 @@ namespace Dalnoro.Service
                 throw HandleServiceException(OperationResultStatus.InsufficientInformation);
             ValidateModel(entity);
 
-            using (var context = DalnoroEntitiesFactory())
+            using (var context = new DalnoroEntities())
             {
-                using (var component = GradeComponentFactory(context, GetSharedParameters()))
+                using (var component = new GradeComponent(context, GetSharedParameters()))
                 {
                     var result = Mapper.Map<Grade, DtoGrade>(component.GradeEdit(Mapper.Map<DtoGrade, Grade>(entity)));
                     return result;
@@ -287,9 +287,9 @@ namespace Dalnoro.Service
         [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Delete, EntityType = EntityTypeEnumeration.ResourceInformationGrade)]
         public void GradeDelete(int gradeNumber)
         {
-            using (var context = DalnoroEntitiesFactory())
+            using (var context = new DalnoroEntities())
             {
-                using (var component = GradeComponentFactory(context, GetSharedParameters()))
+                using (var component = new GradeComponent(context, GetSharedParameters()))
                 {
                     component.GradeDelete(gradeNumber);
                 }
@@ -299,9 +299,9 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public int GradeGetNextId()
         {
-            using (var context = DalnoroEntitiesFactory())
+            using (var context = new DalnoroEntities())
             {
-                using (var component = UtilityComponentFactory(context, GetSharedParameters()))
+                using (var component = new UtilityComponent(context, GetSharedParameters()))
                 {
                     // Grade codes come from the "Grades" table and its "Grade_No" column. Renaming
                     // either in the database requires updating this string and the one in
@@ -315,9 +315,9 @@ namespace Dalnoro.Service
         [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Read, EntityType = EntityTypeEnumeration.ResourceInformationGrade)]
         public bool GradeCheckIdExistent(int id)
         {
-            using (var context = DalnoroEntitiesFactory())
+            using (var context = new DalnoroEntities())
             {
-                using (var component = UtilityComponentFactory(context, GetSharedParameters()))
+                using (var component = new UtilityComponent(context, GetSharedParameters()))
                 {
                     // This check uses the same table and column as GradeGetNextId, so both calls
                     // agree on which grade numbers are in use.

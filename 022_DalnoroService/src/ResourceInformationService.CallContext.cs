@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.Resources;
 using ServiceShared;
@@ -13,6 +14,18 @@ namespace Dalnoro.Service
         private SharedParameters GetSharedParameters()
         {
             return Assets.AppCache.GetCurrentCallParameters();
+        }
+
+        /// <summary>The business exception that carries an operation's failure status to the caller.</summary>
+        private static DalnoroException HandleServiceException(OperationResultStatus status)
+        {
+            return new DalnoroException(status);
+        }
+
+        /// <summary>Checks the input's data annotations (all properties); the first broken rule is thrown.</summary>
+        private static void ValidateModel(object entity)
+        {
+            Validator.ValidateObject(entity, new ValidationContext(entity), true);
         }
 
         /// <summary>The text of an operation status, for the exceptions the operations raise.</summary>

@@ -236,27 +236,27 @@ namespace Dalnoro.Service
                 // is passed first, so it sorts first.
                 var paging = new PagingData<WorkflowCardTypeFilter, WorkflowCardTypeSortEnumeration>();
                 paging.Filter = filter;
-                paging.CurrentPage = pageInfo;
+                paging.PageInfo = pageInfo;
 
-                // A null or empty sort list leaves paging.Sorts unset, and the component applies
-                // its own ordering; only a list with at least one entry builds a Sorts collection.
+                // A null or empty sort list leaves paging.SortItems unset, and the component applies
+                // its own ordering; only a list with at least one entry builds a SortItems collection.
                 if (CollectionHelper.IsCollectionNullOrEmpty(sorts))
                 {
                     // Returns straight away without building any sort list.
-                    return workflowCartComponent.GetWorkflowCardTypeList(paging);
+                    return workflowCartComponent.SearchInWorkflowCardType(paging);
                 }
 
-                // A fresh list is assigned here because Sorts has not been set on a new PagingData
+                // A fresh list is assigned here because SortItems has not been set on a new PagingData
                 // before this point.
-                paging.Sorts = new List<SortInfo<WorkflowCardTypeSortEnumeration>>();
+                paging.SortItems = new List<SortInfo<WorkflowCardTypeSortEnumeration>>();
                 foreach (var sortInfo in sorts)
                 {
                     var sortInfoForAdding = new SortInfo<WorkflowCardTypeSortEnumeration>();
-                    sortInfoForAdding.SortBy = sortInfo.SortBy;
-                    sortInfoForAdding.SortDirection = sortInfo.SortDirection;
-                    paging.Sorts.Add(sortInfoForAdding);
+                    sortInfoForAdding.SortItemEnum = sortInfo.Sort;
+                    sortInfoForAdding.SortType = sortInfo.SortType;
+                    paging.SortItems.Add(sortInfoForAdding);
                 }
-                return workflowCartComponent.GetWorkflowCardTypeList(paging);
+                return workflowCartComponent.SearchInWorkflowCardType(paging);
             }
         }
 
