@@ -208,7 +208,7 @@ namespace Dalnoro.Service
             if (entity == null) throw new DalnoroException(OperationResultStatus.InputDataInvalid_EzReasonIsNull);
             // Validation runs before the context is created, so invalid input throws without
             // opening a connection.
-            Validator.Validate(entity);
+            ValidateInput(entity);
             using (var dataLayer = new DalnoroEntities())
             using (var oversComponent = new OversComponent(dataLayer, CreateSharedParameters()))
             {
@@ -228,7 +228,7 @@ namespace Dalnoro.Service
         {
             // Same order as EzReasonAdd: null check, then validation, then the context is opened.
             if (entity == null) throw new DalnoroException(OperationResultStatus.InputDataInvalid_EzReasonIsNull);
-            Validator.Validate(entity);
+            ValidateInput(entity);
             using (var dataLayer = new DalnoroEntities())
             using (var oversComponent = new OversComponent(dataLayer, CreateSharedParameters()))
             {
