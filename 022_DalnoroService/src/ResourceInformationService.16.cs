@@ -30,7 +30,7 @@ namespace Dalnoro.Service
             DtoConvertedHelper.CheckAndCreatePersianDateTime(out date, persianYear, persianMonth, persianDay);
             // The component is built on this context, so the nested usings dispose the component
             // first and the context after it.
-            using (var dBContext = DBContext.CreateDalnoroEntities())
+            using (var dBContext = new DalnoroEntities())
             using (var calendarComponent = CalendarComponent.CreateInstance(dBContext, GetSharedParameters()))
             {
                 // The range starts and ends on the same date, so only that one day is read. With
@@ -59,7 +59,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequiredAttribute]
         public List<DtoCalendarStandardFormat> CalendarEdit(List<DtoCalendarStandardFormat> allCalendarEntries)
         {
-            using (var dBContext = DBContext.CreateDalnoroEntities())
+            using (var dBContext = new DalnoroEntities())
             using (var calendarComponent = CalendarComponent.CreateInstance(dBContext, GetSharedParameters()))
             {
                 // DTOs are mapped to entities for the component, and the result is mapped back, so
@@ -76,7 +76,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequiredAttribute]
         public void CalendarChangeStatusOfSpecificDay(List<int> updateableItems, DateTime date, DayStatusEmployeeWorkProgramEnumeration dayStatus, UpdateCalenTypeEnumeration updateType)
         {
-            using (var dBContext = DBContext.CreateDalnoroEntities())
+            using (var dBContext = new DalnoroEntities())
             using (var calendarComponent = CalendarComponent.CreateInstance(dBContext, GetSharedParameters()))
             {
                 // The incoming DateTime is turned into a Persian date here, because the component
@@ -97,7 +97,7 @@ namespace Dalnoro.Service
                 throw ThrowExceptions(OperationResultStatus.InputNullArgument);
             }
 
-            using (var dBContext = DBContext.CreateDalnoroEntities())
+            using (var dBContext = new DalnoroEntities())
             using (var hospitalProductivityComponent = HospitalProductivityComponent.CreateInstance(dBContext, GetSharedParameters()))
             {
                 // Mapped to entities, edited as one batch, then mapped back so the caller sees the
@@ -117,7 +117,7 @@ namespace Dalnoro.Service
                 throw ThrowExceptions(OperationResultStatus.InputNullArgument);
             }
 
-            using (var dBContext = DBContext.CreateDalnoroEntities())
+            using (var dBContext = new DalnoroEntities())
             using (var hospitalProductivityComponent = HospitalProductivityComponent.CreateInstance(dBContext, GetSharedParameters()))
             {
                 // Returns the edited record as the component returns it, which can differ from the
@@ -139,7 +139,7 @@ namespace Dalnoro.Service
                 throw ThrowExceptions(OperationResultStatus.InputNullArgument);
             }
 
-            using (var dBContext = DBContext.CreateDalnoroEntities())
+            using (var dBContext = new DalnoroEntities())
             using (var hospitalProductivityComponent = HospitalProductivityComponent.CreateInstance(dBContext, GetSharedParameters()))
             {
                 // Cast turns the DTO predicate into one over the HospitalProductivity entity, so
@@ -162,7 +162,7 @@ namespace Dalnoro.Service
             // database round trip.
             predicate.Validate();
 
-            using (var dBContext = DBContext.CreateDalnoroEntities())
+            using (var dBContext = new DalnoroEntities())
             using (var hospitalProductivityComponent = HospitalProductivityComponent.CreateInstance(dBContext, GetSharedParameters()))
             {
                 // Runs the same query as HospitalProductivityGetList but maps each record to the
@@ -181,7 +181,7 @@ namespace Dalnoro.Service
                 throw ThrowExceptions(OperationResultStatus.InputNullArgument);
             }
 
-            using (var dBContext = DBContext.CreateDalnoroEntities())
+            using (var dBContext = new DalnoroEntities())
             using (var hospitalProductivityComponent = HospitalProductivityComponent.CreateInstance(dBContext, GetSharedParameters()))
             {
                     // Uses the same cast predicate as the list methods, so the count covers the
@@ -198,7 +198,7 @@ namespace Dalnoro.Service
         [PersianTextRequiredAttribute]
         public List<DtoYearlyHospitalProductivity> HospitalProductvityCaculateYearProductvity(int yearPersian)
         {
-            using (var dBContext = DBContext.CreateDalnoroEntities())
+            using (var dBContext = new DalnoroEntities())
             using (var hospitalProductivityComponent = HospitalProductivityComponent.CreateInstance(dBContext, GetSharedParameters()))
             {
                 // Uses the overload without a branch code, so the result is not limited to any
@@ -215,7 +215,7 @@ namespace Dalnoro.Service
         [PersianTextRequiredAttribute]
         public List<DtoYearlyHospitalProductivity> HospitalProductvityCaculateYearProductvityForBranch(int yearPersian, int branchCode)
         {
-            using (var dBContext = DBContext.CreateDalnoroEntities())
+            using (var dBContext = new DalnoroEntities())
             using (var hospitalProductivityComponent = HospitalProductivityComponent.CreateInstance(dBContext, GetSharedParameters()))
             {
                 // The branch code is passed straight to the component, which applies the branch
@@ -234,7 +234,7 @@ namespace Dalnoro.Service
                 throw ThrowExceptions(OperationResultStatus.InputNullArgument);
             }
 
-            using (var dBContext = DBContext.CreateDalnoroEntities())
+            using (var dBContext = new DalnoroEntities())
             using (var sampleComponent = SampleComponent.CreateInstance(dBContext, GetSharedParameters()))
             {
                 // Samples use the ConvertSamplesToDtos helper instead of AutoMapper, so any change
@@ -253,7 +253,7 @@ namespace Dalnoro.Service
                 throw ThrowExceptions(OperationResultStatus.InputNullArgument);
             }
 
-            using (var dBContext = DBContext.CreateDalnoroEntities())
+            using (var dBContext = new DalnoroEntities())
             using (var sampleComponent = SampleComponent.CreateInstance(dBContext, GetSharedParameters()))
             {
                 // Counts with the same cast predicate that SampleGetList uses.
@@ -272,7 +272,7 @@ namespace Dalnoro.Service
                 throw ThrowExceptions(OperationResultStatus.InputNullArgument);
             }
 
-            using (var dBContext = DBContext.CreateDalnoroEntities())
+            using (var dBContext = new DalnoroEntities())
             using (var sampleComponent = SampleComponent.CreateInstance(dBContext, GetSharedParameters()))
             {
                 // Returns the sample as stored by the component, converted back, so values set
@@ -292,7 +292,7 @@ namespace Dalnoro.Service
                 throw ThrowExceptions(OperationResultStatus.InputNullArgument);
             }
 
-            using (var dBContext = DBContext.CreateDalnoroEntities())
+            using (var dBContext = new DalnoroEntities())
             using (var sampleComponent = SampleComponent.CreateInstance(dBContext, GetSharedParameters()))
             {
                 // Converted with the same helpers as SampleAdd, so the add and edit replies have

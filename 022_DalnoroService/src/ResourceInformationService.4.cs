@@ -27,8 +27,8 @@ namespace Dalnoro.Service
         {
             // The data context and the component are disposed together when the call ends, so
             // nothing returned may depend on lazy loading afterwards.
-            using (var dataContext = CreateDataContext())
-            using (var searchComponent = CreateEmployeeComponent(dataContext, GetSharedParameters()))
+            using (var dataContext = new DalnoroEntities())
+            using (var searchComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
             {
                 // Search runs against the ViewEmployee projection, so the DTO predicate is cast to
                 // that type before querying.
@@ -61,8 +61,8 @@ namespace Dalnoro.Service
             // than a null reference failure.
             if (predicate == null)
                 throw FaultHelpers.CreateFaultException(DalnoroDefinitions.OperationResultStatus.CriticalError);
-            using (var dataContext = CreateDataContext())
-            using (var searchComponent = CreateEmployeeComponent(dataContext, GetSharedParameters()))
+            using (var dataContext = new DalnoroEntities())
+            using (var searchComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
             {
                 return searchComponent.SearchCount(predicate.Cast<ViewEmployee>());
             }
@@ -73,8 +73,8 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         public DtoEmployee EmployeeGetWithoutSecurity(long cardSerialNumber)
         {
-            using (var dataContext = CreateDataContext())
-            using (var searchComponent = CreateEmployeeComponent(dataContext, GetSharedParameters()))
+            using (var dataContext = new DalnoroEntities())
+            using (var searchComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
             {
                 // Lookup goes by device card id against the Employee entity rather than the view
                 // used by the list methods.
@@ -93,8 +93,8 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
                 throw FaultHelpers.CreateFaultException(DalnoroDefinitions.OperationResultStatus.CriticalError);
-            using (var dataContext = CreateDataContext())
-            using (var searchComponent = CreateEmployeeComponent(dataContext, GetSharedParameters()))
+            using (var dataContext = new DalnoroEntities())
+            using (var searchComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
             {
                 // Counting uses the summary-information shape, so the predicate is cast to
                 // EmployeeSummaryInformation instead of ViewEmployee.
@@ -110,8 +110,8 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
                 throw FaultHelpers.CreateFaultException(DalnoroDefinitions.OperationResultStatus.CriticalError);
-            using (var dataContext = CreateDataContext())
-            using (var searchComponent = CreateEmployeeComponent(dataContext, GetSharedParameters()))
+            using (var dataContext = new DalnoroEntities())
+            using (var searchComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
             {
                 // Summaries cover both original and extra grouping, so one employee's summary
                 // reflects every group they belong to.
@@ -130,9 +130,9 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
                 throw FaultHelpers.CreateFaultException(DalnoroDefinitions.OperationResultStatus.CriticalError);
-            using (var dataContext = CreateDataContext())
+            using (var dataContext = new DalnoroEntities())
 
-            using (var searchComponent = CreateEmployeeComponent(dataContext, GetSharedParameters()))
+            using (var searchComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
             {
                 var output = new List<DtoSpecialEmployeeSummeryInformation>();
 
@@ -180,9 +180,9 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
                 throw FaultHelpers.CreateFaultException(DalnoroDefinitions.OperationResultStatus.CriticalError);
-            using (var dataContext = CreateDataContext())
+            using (var dataContext = new DalnoroEntities())
 
-            using (var searchComponent = CreateEmployeeComponent(dataContext, GetSharedParameters()))
+            using (var searchComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
             {
 
                 var employees = kMapper.Map<List<EmployeeSummaryInformation>, List<DtoSpecialEmployeeSummeryInformation>>(searchComponent.SearchEmployeeSummeryByOriginalAndExtraGrouping(predicate.Cast<ViewEmployee>()));

@@ -27,7 +27,7 @@ namespace Dalnoro.Service
             // Every operation opens its own context and component, and disposes them when the call
             // ends, so no state is kept between calls.
             using (var context = DalnoroEntitiesFactory.Create())
-            using (var component = EntityComponentsFactory.CreateSampleComponent(context, GetSharedParameters()))
+            using (var component = new SampleComponent(context, GetSharedParameters()))
             {
                 component.SampleDelete(sampleCode);
             }
@@ -38,7 +38,7 @@ namespace Dalnoro.Service
         public int SampleGetNextId()
         {
             using (var context = DalnoroEntitiesFactory.Create())
-            using (var component = EntityComponentsFactory.CreateUtilityComponent(context, GetSharedParameters()))
+            using (var component = new UtilityComponent(context, GetSharedParameters()))
             {
                 // Asks the utility component for the next free value of the Code column in the
                 // Sample table.
@@ -51,7 +51,7 @@ namespace Dalnoro.Service
         public bool SampleCheckIdExistent(int id)
         {
             using (var context = DalnoroEntitiesFactory.Create())
-            using (var component = EntityComponentsFactory.CreateUtilityComponent(context, GetSharedParameters()))
+            using (var component = new UtilityComponent(context, GetSharedParameters()))
             {
                 // Checks the Code column of the Sample table, the same column SampleGetNextId
                 // uses.
@@ -163,7 +163,7 @@ namespace Dalnoro.Service
         public List<DtoOverSaveResult> OversSaveBulk(List<DtoOver> overDataForSave)
         {
             using (DalnoroEntities context = DalnoroEntitiesFactory.Create()) 
-            using (var component = EntityComponentsFactory.CreateOversComponent(context, GetSharedParameters()))
+            using (var component = new OversComponent(context, GetSharedParameters()))
             {
                 // The transfer list is mapped to entities before saving, and the component's
                 // results are mapped back to transfer form.
@@ -181,7 +181,7 @@ namespace Dalnoro.Service
             predicate.EnsureArgumentIsNotNull();
 
             using (DalnoroEntities context = DalnoroEntitiesFactory.Create()) 
-            using (var component = EntityComponentsFactory.CreateOversComponent(context, GetSharedParameters()))
+            using (var component = new OversComponent(context, GetSharedParameters()))
             {
                 // Both dates go through PersianAsGregorain before they reach the component, which
                 // therefore receives the converted range.
@@ -197,7 +197,7 @@ namespace Dalnoro.Service
             predicate.EnsureArgumentIsNotNull();
 
             using (DalnoroEntities context = DalnoroEntitiesFactory.Create()) 
-            using (var component = EntityComponentsFactory.CreateOversComponent(context, GetSharedParameters()))
+            using (var component = new OversComponent(context, GetSharedParameters()))
             {
                 // Only records of type Data are deleted. With isStatisticsOnly set, the same call
                 // is still made and its statistics are returned.
@@ -218,7 +218,7 @@ namespace Dalnoro.Service
         public void OversDeleteById(List<int> ids)
         {
             using (DalnoroEntities context = DalnoroEntitiesFactory.Create()) 
-            using (var component = EntityComponentsFactory.CreateOversComponent(context, GetSharedParameters()))
+            using (var component = new OversComponent(context, GetSharedParameters()))
             {
                 // Deletion by id is also limited to records of type Data.
                 component.OversDeleteById(ids, OverDataTypeEnumeration.Data);
@@ -231,7 +231,7 @@ namespace Dalnoro.Service
         public List<DtoOverSaveResult> OversOutOfworkSaveBulk(List<DtoOver> overDataForSave)
         {
             using (DalnoroEntities context = DalnoroEntitiesFactory.Create()) 
-            using (var component = EntityComponentsFactory.CreateOversComponent(context, GetSharedParameters()))
+            using (var component = new OversComponent(context, GetSharedParameters()))
             {
                 // Uses the out-of-work save path of the component instead of the overtime save.
                 return Mapper.Instance.Map<List<OverSaveResult>, List<DtoOverSaveResult>>(component.OversOutOfworkSaveBulk(Mapper.Instance.Map<List<DtoOver>, List<Over>>(overDataForSave)));
@@ -246,7 +246,7 @@ namespace Dalnoro.Service
             predicate.EnsureArgumentIsNotNull();
 
             using (DalnoroEntities context = DalnoroEntitiesFactory.Create()) 
-            using (var component = EntityComponentsFactory.CreateOversComponent(context, GetSharedParameters()))
+            using (var component = new OversComponent(context, GetSharedParameters()))
             {
                 // The predicate and both converted dates apply one outOfWork value to every
                 // matching employee.

@@ -42,8 +42,8 @@ namespace Dalnoro.Service
             predicate.VallidateInput();
             // Each call opens its own admin context and component and disposes both at the end,
             // which matches the PerCall instance mode.
-            using (var dbContext = CreateDbContextForApplicationAdmin())
-            using (var overComponent = CreateOverComponent(dbContext, GetSharedParameters()))
+            using (var dbContext = new DalnoroEntities())
+            using (var overComponent = new OversComponent(dbContext, GetSharedParameters()))
             {
                 // Both dates are passed as .Date, so the time of day the caller sent never reaches
                 // the component. isStatisticsOnly is forwarded unchanged; this method does no
@@ -74,8 +74,8 @@ namespace Dalnoro.Service
         {
             // The ids are forwarded without a null or empty check; the component receives them
             // exactly as sent.
-            using (var dbContext = CreateDbContextForApplicationAdmin())
-            using (var overComponent = CreateOverComponent(dbContext, GetSharedParameters()))
+            using (var dbContext = new DalnoroEntities())
+            using (var overComponent = new OversComponent(dbContext, GetSharedParameters()))
             {
                 overComponent.OversOutOfworkDeleteById(ids, OverDataTypeEnumeration.VerticalOver);
             }
@@ -93,8 +93,8 @@ namespace Dalnoro.Service
             // Cast below would fail on null.
             if (predicate == null)
                 throw ExceptionHelper.GenerateFaultException(OperationResultStatus.ErrorProcessFailed, "در تابع سرویس برای پیدا کردن ورودی هایی که باید تغییر کنند آرگومان نال گرفته شده");
-            using (var dbContext = CreateDbContextForApplicationAdmin())
-            using (var overComponent = CreateOverComponent(dbContext, GetSharedParameters()))
+            using (var dbContext = new DalnoroEntities())
+            using (var overComponent = new OversComponent(dbContext, GetSharedParameters()))
             {
                 return Dalnoro.Service.Mapping.Mapper.Map<List<Over>, List<DtoOver>>(overComponent.OversGetList(predicate.Cast<Over>()));
             }
@@ -114,8 +114,8 @@ namespace Dalnoro.Service
             // limited by the page-size ceiling that the list methods keep. OversGetList does not
             // call VallidateInput here.
             predicate.VallidateInput(p => p.SetMaxRecordCount(int.MaxValue));
-            using (var dbContext = CreateDbContextForApplicationAdmin())
-            using (var overComponent = CreateOverComponent(dbContext, GetSharedParameters()))
+            using (var dbContext = new DalnoroEntities())
+            using (var overComponent = new OversComponent(dbContext, GetSharedParameters()))
             {
                 return overComponent.OversGetCount(predicate.Cast<Over>());
             }
@@ -134,8 +134,8 @@ namespace Dalnoro.Service
             // therefore needs endDate to fall on the following day.
             if (startDate.Date >= endDate.Date)
                 throw ExceptionHelper.GenerateFaultException(OperationResultStatus.ErrorProcessFailed, " تاریخ شروع نمی تواند از تاریخ پایان بزرگتر و یا مساوي آن باشد.");
-            using (var dbContext = CreateDbContextForApplicationAdmin())
-            using (var overComponent = CreateOverComponent(dbContext, GetSharedParameters()))
+            using (var dbContext = new DalnoroEntities())
+            using (var overComponent = new OversComponent(dbContext, GetSharedParameters()))
             {
                 // The type is fixed to VerticalOver here as in every method of this region, so
                 // these operations only ever touch that kind of over record.
@@ -154,8 +154,8 @@ namespace Dalnoro.Service
         {
             if (startDate.Date >= endDate.Date)
                 throw ExceptionHelper.GenerateFaultException(OperationResultStatus.ErrorProcessFailed, " تاریخ شروع نمی تواند از تاریخ پایان بزرگتر و یا مساوي آن باشد.");
-            using (var dbContext = CreateDbContextForApplicationAdmin())
-            using (var overComponent = CreateOverComponent(dbContext, GetSharedParameters()))
+            using (var dbContext = new DalnoroEntities())
+            using (var overComponent = new OversComponent(dbContext, GetSharedParameters()))
             {
                 return overComponent.OversGetCountForEmployeesInInterval(predicate.Cast<EmployeeSummaryInformation>(), startDate.Date, endDate.Date, OverDataTypeEnumeration.VerticalOver);
             }
@@ -174,8 +174,8 @@ namespace Dalnoro.Service
             if (startDate.Date >= endDate.Date)
                 throw ExceptionHelper.GenerateFaultException(OperationResultStatus.ErrorProcessFailed, " تاریخ شروع نمی تواند از تاریخ پایان بزرگتر و یا مساوي آن باشد.");
             predicate.VallidateInput();
-            using (var dbContext = CreateDbContextForApplicationAdmin())
-            using (var overComponent = CreateOverComponent(dbContext, GetSharedParameters()))
+            using (var dbContext = new DalnoroEntities())
+            using (var overComponent = new OversComponent(dbContext, GetSharedParameters()))
             {
                 // No over type is passed here, unlike the other interval methods. Each pair
                 // returned comes straight from the component without mapping.
@@ -203,8 +203,8 @@ namespace Dalnoro.Service
             // groupingField value is passed through as received.
             if (startDate.Date >= endDate.Date)
                 throw ExceptionHelper.GenerateFaultException(OperationResultStatus.ErrorProcessFailed, " تاریخ شروع نمی تواند از تاریخ پایان بزرگتر و یا مساوي آن باشد.");
-            using (var dbContext = CreateDbContextForApplicationAdmin())
-            using (var overComponent = CreateOverComponent(dbContext, GetSharedParameters()))
+            using (var dbContext = new DalnoroEntities())
+            using (var overComponent = new OversComponent(dbContext, GetSharedParameters()))
             {
                 var result = overComponent.OversCalculateSummaryInfo(predicate.Cast<EmployeeSummaryInformation>(), startDate.Date, endDate.Date, groupingField);
                 return result.Map<List<SumOfOversWithFiledGroupingResult>, List<DtoOverSummaryInfo>>();
@@ -226,8 +226,8 @@ namespace Dalnoro.Service
             if (entity == null)
                 throw ExceptionHelper.GenerateFaultException(OperationResultStatus.ErrorProcessFailed, "در تابع سرویس برای ذخیره مور و مام  آرگومان نال گرفته شده");
             entity.VallidateInput();
-            using (var dbContext = CreateDbContextForApplicationAdmin())
-            using (var morMamComponent = CreateMorMamComponent(dbContext, GetSharedParameters()))
+            using (var dbContext = new DalnoroEntities())
+            using (var morMamComponent = new MorMamComponent(dbContext, GetSharedParameters()))
             {
                 // The presence of an id decides between the update or merge path and the add or
                 // delete path; the entity state then chooses within each path.
@@ -268,8 +268,8 @@ namespace Dalnoro.Service
             // fails the whole batch before anything is written. A null element in the list throws
             // here, and an empty list passes through to AddList.
             entities.ForEach(p => p.VallidateInput());                    
-            using (var dbContext = CreateDbContextForApplicationAdmin())
-            using (var morMamComponent = CreateMorMamComponent(dbContext, GetSharedParameters()))
+            using (var dbContext = new DalnoroEntities())
+            using (var morMamComponent = new MorMamComponent(dbContext, GetSharedParameters()))
             {
                 // The whole list is handed to the component in one AddList call. It is split
                 // afterwards into records that saved cleanly and records that saved with warnings,

@@ -20,8 +20,8 @@ namespace Dalnoro.Service
         [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Get, EntityType = EntityTypeEnumeration.Section)]
         public int SectionGetNextId()
         {
-            using (var context = GetEntityContext())
-            using (var component = UtilityComponentFactory.GetInstance(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var component = new UtilityComponent(context, GetSharedParameters()))
             {
                 // The next free number is worked out from the Sec_No column of the Sections table.
                 // Two callers asking at once can be handed the same number, so callers should
@@ -34,8 +34,8 @@ namespace Dalnoro.Service
         [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Get, EntityType = EntityTypeEnumeration.Section)]
         public bool SectionCheckIdExistent(int id)
         {
-            using (var context = GetEntityContext())
-            using (var component = UtilityComponentFactory.GetInstance(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var component = new UtilityComponent(context, GetSharedParameters()))
             {
                 // Reports whether Sec_No already holds this id in Sections, using the same table
                 // and column names as SectionGetNextId; both must change together.
@@ -54,10 +54,10 @@ namespace Dalnoro.Service
             // employees are counted in each section. A missing one is answered with a
             // missing-predicate fault rather than an empty list.
             if (predicateSection == null || predicateEmployee == null)
-                throw CreateMissingDataFaultException(OperationResultStatus.MissingPredicateData);
+                throw HandleServiceException(OperationResultStatus.MissingPredicateData);
 
-            using (var context = GetEntityContext())
-            using (var component = SectionComponentFactory.GetInstance(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var component = new SectionComponent(context, GetSharedParameters()))
                 return Mapper.Map<List<Framework.BusinessBase.Dalnoro.Dto.SectionEmployeeCount>, List<DtoSectionEmployeeCount>>(
                     component.GetSectionEmployeeCount(
                         predicateSection.Cast<Data.Section>(),
@@ -69,8 +69,8 @@ namespace Dalnoro.Service
         [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Get, EntityType = EntityTypeEnumeration.Section)]
         public DtoSectionSummaryInformation SectionGetListForEmployeeSectionHistory(int employeeNumber, DateTime date)
         {
-            using (var context = GetEntityContext())
-            using (var component = SectionComponentFactory.GetInstance(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var component = new SectionComponent(context, GetSharedParameters()))
                 return Mapper.Map<Section, DtoSectionSummaryInformation>(component.GetSectionForEmployeeSectionHistoryByEmpNoAndExtDate(employeeNumber, date.ToPersianDateTypeDate()));
         }
 
@@ -84,10 +84,10 @@ namespace Dalnoro.Service
             // A null predicate is rejected with a missing-predicate fault; a predicate with no
             // conditions is passed on as given.
             if (predicate == null)
-                throw CreateMissingDataFaultException(OperationResultStatus.MissingPredicateData);
+                throw HandleServiceException(OperationResultStatus.MissingPredicateData);
 
-            using (var context = GetEntityContext())
-            using (var component = SpecialGroupComponentFactory.GetInstance(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var component = new SpecialGroupComponent(context, GetSharedParameters()))
                 return
                     Mapper.Map<List<SpecialGroup>, List<DtoSpecialGroup>>(
                         component.GetSpecialGroupList(predicate.Cast<SpecialGroup>()));
@@ -99,10 +99,10 @@ namespace Dalnoro.Service
         public List<DtoSpecialGroupValue> SpecialGroupValueGetList(ServicePredicateBuilder<DtoSpecialGroupValue> predicate)
         {
             if (predicate == null)
-                throw CreateMissingDataFaultException(OperationResultStatus.MissingPredicateData);
+                throw HandleServiceException(OperationResultStatus.MissingPredicateData);
 
-            using (var context = GetEntityContext())
-            using (var component = SpecialGroupComponentFactory.GetInstance(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var component = new SpecialGroupComponent(context, GetSharedParameters()))
                 return
                     Mapper.Map<List<SpecialGroupValue>, List<DtoSpecialGroupValue>>(
                         component.GetSpecialGroupValueList(predicate.Cast<SpecialGroupValue>()));
@@ -114,10 +114,10 @@ namespace Dalnoro.Service
         public int SpecialGroupValueGetCount(ServicePredicateBuilder<DtoSpecialGroupValue> predicate)
         {
             if (predicate == null)
-                throw CreateMissingDataFaultException(OperationResultStatus.MissingPredicateData);
+                throw HandleServiceException(OperationResultStatus.MissingPredicateData);
 
-            using (var context = GetEntityContext())
-            using (var component = SpecialGroupComponentFactory.GetInstance(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var component = new SpecialGroupComponent(context, GetSharedParameters()))
                 return
                     component.GetSpecialGroupValueCount(predicate.Cast<SpecialGroupValue>());
         }
@@ -130,14 +130,14 @@ namespace Dalnoro.Service
             // A null entity is a missing-entity fault, distinct from the missing-predicate fault
             // used by the list calls.
             if (entity == null)
-                throw CreateMissingDataFaultException(OperationResultStatus.MissingEntityData);
+                throw HandleServiceException(OperationResultStatus.MissingEntityData);
 
             // Fields are validated before any context or component is created, so invalid input
             // never reaches the database.
             entity.ValidateFieldsOnEdit();
 
-            using (var context = GetEntityContext())
-            using (var component = SpecialGroupComponentFactory.GetInstance(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var component = new SpecialGroupComponent(context, GetSharedParameters()))
                 return
                     Mapper.Map<SpecialGroup, DtoSpecialGroup>(component.SpecialGroupEdit(Mapper.Map<DtoSpecialGroup, SpecialGroup>(entity)));
         }
@@ -150,15 +150,15 @@ namespace Dalnoro.Service
             // A null list is a fault, but an empty list passes validation and is handed to the
             // component as is.
             if (entities == null)
-                throw CreateMissingDataFaultException(OperationResultStatus.MissingEntityData);
+                throw HandleServiceException(OperationResultStatus.MissingEntityData);
 
             // Every item is validated before the context is opened, so one bad item rejects the
             // whole list and nothing is written.
             foreach (var entity in entities)
                 entity.ValidateFieldsOnEdit();
 
-            using (var context = GetEntityContext())
-            using (var component = SpecialGroupComponentFactory.GetInstance(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var component = new SpecialGroupComponent(context, GetSharedParameters()))
                 return
                     Mapper.Map<List<SpecialGroup>, List<DtoSpecialGroup>>(
                             component.SpecialGroupEditForList(
@@ -171,13 +171,13 @@ namespace Dalnoro.Service
         public DtoSpecialGroupValue SpecialGroupValueSave(DtoSpecialGroupValue entity)
         {
             if (entity == null)
-                throw CreateMissingDataFaultException(OperationResultStatus.MissingEntityData);
+                throw HandleServiceException(OperationResultStatus.MissingEntityData);
 
             // The same edit-time validation runs for both add and edit.
             entity.ValidateFieldsOnEdit();
 
-            using (var context = GetEntityContext())
-            using (var component = SpecialGroupComponentFactory.GetInstance(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var component = new SpecialGroupComponent(context, GetSharedParameters()))
                 return
                     Mapper.Map<SpecialGroupValue, DtoSpecialGroupValue>(
                         entity.SpecialGroupValueId == 0
@@ -192,8 +192,8 @@ namespace Dalnoro.Service
         [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Delete, EntityType = EntityTypeEnumeration.SpecialGroup)]
         public void SpecialGroupDeleteValue(int serial)
         {
-            using (var context = GetEntityContext())
-            using (var component = SpecialGroupComponentFactory.GetInstance(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var component = new SpecialGroupComponent(context, GetSharedParameters()))
                 component.SpecialGroupValueDelete(serial);
         }
         /// <summary>
@@ -204,8 +204,8 @@ namespace Dalnoro.Service
         [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Edit, EntityType = EntityTypeEnumeration.SpecialGroup)]
         public void SpecialGroupMergeValue(int sourceSpecialGroupValueId, int destinationSpecialGroupValueId)
         {
-            using (var context = GetEntityContext())
-            using (var component = SpecialGroupComponentFactory.GetInstance(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var component = new SpecialGroupComponent(context, GetSharedParameters()))
 
                 component.SpecialGroupValueMerge(sourceSpecialGroupValueId, destinationSpecialGroupValueId);
         }
@@ -222,10 +222,10 @@ namespace Dalnoro.Service
         {
 
             if (predicate == null)
-                throw CreateMissingDataFaultException(OperationResultStatus.MissingPredicateData);
+                throw HandleServiceException(OperationResultStatus.MissingPredicateData);
 
-            using (var context = GetEntityContext())
-            using (var component = EmpTypeComponentFactory.GetInstance(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var component = new EmpTypeComponent(context, GetSharedParameters()))
                 return Mapper.Map<List<EmpType>, List<DtoEmpType>>(component.GetEmpTypesList(predicate.Cast<EmpType>()));
         }
 
@@ -235,14 +235,14 @@ namespace Dalnoro.Service
         public List<DtoEmpTypeSummaryInformation> EmpTypeSummaryInformationGetList(ServicePredicateBuilder<DtoEmpType> predicate)
         {
             if (predicate == null)
-                throw CreateMissingDataFaultException(OperationResultStatus.MissingPredicateData);
+                throw HandleServiceException(OperationResultStatus.MissingPredicateData);
 
             // The summary list only includes employee types whose SpecialGroupValue path is not
             // null; this adds to the caller's predicate object itself, so a reused predicate
             // carries the extra path into later calls.
             predicate.NotNullPaths.Add(EmpTypeFieldsEnumeration.SpecialGroupValue.ToString());
-            using (var context = GetEntityContext())
-            using (var component = EmpTypeComponentFactory.GetInstance(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var component = new EmpTypeComponent(context, GetSharedParameters()))
                 return Mapper.Map<List<EmpType>, List<DtoEmpTypeSummaryInformation>>(component.GetEmpTypesList(predicate.Cast<EmpType>()));
         }
     }
