@@ -26,7 +26,7 @@ namespace Dalnoro.Service
         {
             // Every operation opens its own context and component, and disposes them when the call
             // ends, so no state is kept between calls.
-            using (var context = DalnoroEntitiesFactory.Create())
+            using (var context = new DalnoroEntities())
             using (var component = new SampleComponent(context, GetSharedParameters()))
             {
                 component.SampleDelete(sampleCode);
@@ -37,7 +37,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public int SampleGetNextId()
         {
-            using (var context = DalnoroEntitiesFactory.Create())
+            using (var context = new DalnoroEntities())
             using (var component = new UtilityComponent(context, GetSharedParameters()))
             {
                 // Asks the utility component for the next free value of the Code column in the
@@ -50,7 +50,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public bool SampleCheckIdExistent(int id)
         {
-            using (var context = DalnoroEntitiesFactory.Create())
+            using (var context = new DalnoroEntities())
             using (var component = new UtilityComponent(context, GetSharedParameters()))
             {
                 // Checks the Code column of the Sample table, the same column SampleGetNextId
@@ -162,7 +162,7 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         public List<DtoOverSaveResult> OversSaveBulk(List<DtoOver> overDataForSave)
         {
-            using (DalnoroEntities context = DalnoroEntitiesFactory.Create()) 
+            using (DalnoroEntities context = new DalnoroEntities()) 
             using (var component = new OversComponent(context, GetSharedParameters()))
             {
                 // The transfer list is mapped to entities before saving, and the component's
@@ -180,7 +180,7 @@ namespace Dalnoro.Service
             // without opening a context.
             predicate.EnsureArgumentIsNotNull();
 
-            using (DalnoroEntities context = DalnoroEntitiesFactory.Create()) 
+            using (DalnoroEntities context = new DalnoroEntities()) 
             using (var component = new OversComponent(context, GetSharedParameters()))
             {
                 // Both dates go through PersianAsGregorain before they reach the component, which
@@ -196,7 +196,7 @@ namespace Dalnoro.Service
         {
             predicate.EnsureArgumentIsNotNull();
 
-            using (DalnoroEntities context = DalnoroEntitiesFactory.Create()) 
+            using (DalnoroEntities context = new DalnoroEntities()) 
             using (var component = new OversComponent(context, GetSharedParameters()))
             {
                 // Only records of type Data are deleted. With isStatisticsOnly set, the same call
@@ -217,7 +217,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public void OversDeleteById(List<int> ids)
         {
-            using (DalnoroEntities context = DalnoroEntitiesFactory.Create()) 
+            using (DalnoroEntities context = new DalnoroEntities()) 
             using (var component = new OversComponent(context, GetSharedParameters()))
             {
                 // Deletion by id is also limited to records of type Data.
@@ -230,7 +230,7 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         public List<DtoOverSaveResult> OversOutOfworkSaveBulk(List<DtoOver> overDataForSave)
         {
-            using (DalnoroEntities context = DalnoroEntitiesFactory.Create()) 
+            using (DalnoroEntities context = new DalnoroEntities()) 
             using (var component = new OversComponent(context, GetSharedParameters()))
             {
                 // Uses the out-of-work save path of the component instead of the overtime save.
@@ -245,7 +245,7 @@ namespace Dalnoro.Service
         {
             predicate.EnsureArgumentIsNotNull();
 
-            using (DalnoroEntities context = DalnoroEntitiesFactory.Create()) 
+            using (DalnoroEntities context = new DalnoroEntities()) 
             using (var component = new OversComponent(context, GetSharedParameters()))
             {
                 // The predicate and both converted dates apply one outOfWork value to every
