@@ -7,7 +7,7 @@ namespace Dalnoro.Service
     using global::ServiceShared.WcfCustomization;
 
     using Dalnoro.Common;
-    using Dalnoro.Data.Reader;
+    using Dalnoro.Business.Shared.Logic;
     using Dalnoro.ServiceShared;
     using Dalnoro.ServiceShared.Dto.Dalnoro;
     using Dalnoro.SharedConcepts.Dto;
@@ -21,22 +21,22 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         public void AddEvent(List<DtoAutoCalcEventWithMonthFlag> eventData)
         {
-            // A null or empty batch returns at once without touching the reader.
+            // A null or empty batch returns at once without touching the live calculation module.
             if (CollectionHelper.IsCollectionNullOrEmpty(eventData))
             {
                 return;
             }
 
-            // The whole batch goes to the reader in one call.
-            new DalnoroReader().AddEvent(
+            // The whole batch goes to the live calculation module in one call.
+            NewLiveMadule.Instance.AddEmployeeEventWithMonthFlag(
                 eventData.Select(dto =>
                 {
-                    // Only Guid and Value are copied; any other members of the incoming item are
-                    // not passed to the reader.
+                    // Only Emp_No and MonthFlag are copied; any other members of the incoming item
+                    // are not passed on.
                     var dest = new AutoCalcEventWithMonthFlag();
 
-                    dest.Guid = dto.Guid;
-                    dest.Value = dto.Value;
+                    dest.Emp_No = dto.Emp_No;
+                    dest.MonthFlag = dto.MonthFlag;
 
                     return dest;
                 }).ToList());
