@@ -36,14 +36,14 @@ namespace Dalnoro.Service
       // component expects. The count operations below build it the same way, so a count and its
       // list agree on which rows match.
       var pagingData    = this.GetPagingData(filter, sort, currentPage);
-      var groupComponent = new NewGroupComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var groupComponent = new NewGroupComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       return Mapper.Map<List<DtoGroup>>(groupComponent.GetGroupListAsDtoGroup(pagingData));
     }
     [PersianTextRequired]
     [ApplicationAndUserInformationRequired]
     public List<DtoGroupSummaryInformation> GroupGetCurrentUserEmployeesGroup()
     {
-      var component = new NewGroupComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var component = new NewGroupComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       return Mapper.Map<List<DtoGroupSummaryInformation>>(component.GetSummaryInformationCurrentUserEmployeesGoup());
     }
     [PersianTextRequired]
@@ -52,7 +52,7 @@ namespace Dalnoro.Service
       CurrentPageInfo currentPage)
         {
             var pagingData = this.GetPagingData(filter, sort, currentPage);
-            var component = new NewGroupComponent(new UnitOfWork(), new RepositoryFactory(), this);
+            var component = new NewGroupComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
             return Mapper.Map<List<DtoGroupSummaryInformation>>(component.GetSummaryInformationListAsDtoSumamryInformation(pagingData));
         }
         [PersianTextRequired]
@@ -63,7 +63,7 @@ namespace Dalnoro.Service
         // The sort and page arguments are passed along here as well, keeping the signature
         // identical to GroupGetList, even though only the number of matches is returned.
         var pagingData = this.GetPagingData(filter, sort, currentPage);
-        var groupComponent = new NewGroupComponent(new UnitOfWork(), new RepositoryFactory(), this);
+        var groupComponent = new NewGroupComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
         return groupComponent.GetGroupCount(pagingData);
     }
     [ApplicationAndUserInformationRequired]
@@ -72,25 +72,25 @@ namespace Dalnoro.Service
       CurrentPageInfo currentPage)
     {
       var pagingData = this.GetPagingData(filter, sort, currentPage);
-      var groupComponent = new NewGroupComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var groupComponent = new NewGroupComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       return groupComponent.GetGroupListForGroupNumber(pagingData);
     }
     [ApplicationAndUserInformationRequired]
     public DtoGroup GroupAdd(DtoGroup entity)
     {
-      var groupComponent = new NewGroupComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var groupComponent = new NewGroupComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       return Mapper.Map<DtoGroup>(groupComponent.Add(Mapper.Map<Group>(entity)));
     }
     [ApplicationAndUserInformationRequired]
     public DtoGroup GroupEdit(DtoGroup entity)
     {
-      var groupComponent = new NewGroupComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var groupComponent = new NewGroupComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       return Mapper.Map<DtoGroup>(groupComponent.Edit(Mapper.Map<Group>(entity)));
     }
     [ApplicationAndUserInformationRequired]
     public void GroupDelete(short groupNumber)
     {
-      var groupComponent = new NewGroupComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var groupComponent = new NewGroupComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       groupComponent.Delete(groupNumber);
     }
     /// <summary>
@@ -103,7 +103,7 @@ namespace Dalnoro.Service
     {
       using (var context = new DalnoroEntities())
       {
-        var utilityComponent = new UtilityComponent(context, this);
+        var utilityComponent = new UtilityComponent(context, GetCurrentCallParamaters());
         return utilityComponent.GetNextId<Int16>("Groups", "Grp_No");
       }
     }
@@ -115,14 +115,14 @@ namespace Dalnoro.Service
     {
       using (var context = new DalnoroEntities())
       {
-        var utilityComponent = new UtilityComponent(context, this);
+        var utilityComponent = new UtilityComponent(context, GetCurrentCallParamaters());
         return utilityComponent.CheckIdExistent("Groups", "Grp_No", id);
       }
     }
     [ApplicationAndUserInformationRequired]
     public DtoGroupCycleProgram GroupEditCycleProgram(DtoGroupCycleProgram entity)
     {
-      var cycleComponent = new NewGroupComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var cycleComponent = new NewGroupComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       return Mapper.Map<DtoGroupCycleProgram>(cycleComponent.EditGroupCycleProgram(Mapper.Map<GroupCycleProgram>(entity)));
     }
     [ApplicationAndUserInformationRequired]
@@ -132,7 +132,7 @@ namespace Dalnoro.Service
       CurrentPageInfo currentPage)
     {
       var pagingData = this.GetPagingData(filter, sort, currentPage);
-      var cycleComponent = new NewGroupComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var cycleComponent = new NewGroupComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       return Mapper.Map<List<DtoGroupCycleProgram>>(cycleComponent.GetGroupListForCycleProgram(pagingData));
     }
     [ApplicationAndUserInformationRequired]
@@ -143,26 +143,26 @@ namespace Dalnoro.Service
         // This operation uses the older GroupComponent over a DalnoroEntities context that the using
         // block disposes. Mapping happens inside the block, so the result is built before the
         // context is closed.
-        var grpShiftComponent = new GroupComponent(context, this);
+        var grpShiftComponent = new GroupComponent(context, GetCurrentCallParamaters());
         return Mapper.Map<DtoWorkDataGroupWorkProgram>(grpShiftComponent.GetWorkDataGroupWorkPrograms(groupNumber, intervals));
       }
     }
     [ApplicationAndUserInformationRequired]
     public void GrpShiftAdd(List<DtoGrpShiftStandardFormat> allGrpShiftEntries)
     {
-      var component = new NewGroupComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var component = new NewGroupComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       component.Add(Mapper.Map<List<GrpShiftStandardFormat>>(allGrpShiftEntries));
     }
     [ApplicationAndUserInformationRequired]
     public List<DtoGrpShiftStandardFormat> GrpShiftEdit(List<DtoGrpShiftStandardFormat> allGrpShiftEntries)
     {
-      var grpShiftComponent = new NewGroupComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var grpShiftComponent = new NewGroupComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       return Mapper.Map<List<DtoGrpShiftStandardFormat>>(grpShiftComponent.Edit(Mapper.Map<List<GrpShiftStandardFormat>>(allGrpShiftEntries)));
     }
     [ApplicationAndUserInformationRequired]
     public OperationResultStatus GrpShiftContinueInNewYear(Int16 groupNumber ,int targetYear)
     {
-      var grpShiftComponent = new NewGroupComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var grpShiftComponent = new NewGroupComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       // targetYear is shifted down by 621 before it reaches the component, so the component
       // receives a value 621 lower than the caller sent. For example, a targetYear of 2024 arrives
       // as 1403. Callers and the component must agree on which side of this shift each value sits,
@@ -172,7 +172,7 @@ namespace Dalnoro.Service
     [ApplicationAndUserInformationRequired]
     public List<Int16> GrpShiftContinueInNewYearForBranch(int branchCode, int targetYear)
     {
-      var grpShiftComponent = new NewGroupComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var grpShiftComponent = new NewGroupComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       // The same 621 offset as the single-group variant is applied here, so both entry points hand
       // the component years on the same scale. The returned list holds Int16 values produced by
       // the component for the branch.
@@ -182,7 +182,7 @@ namespace Dalnoro.Service
     [ApplicationAndUserInformationRequired]
     public List<DtoGrpShiftStandardFormat> GrpShiftGetListWithIntervalForSpecificGroup(Int16 groupNumber, DateTime startDate, DateTime endDate)
     {
-      var grpShiftComponent = new NewGroupComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var grpShiftComponent = new NewGroupComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       var groupNumbersAsList = new List<Int16>();
       groupNumbersAsList.Add(groupNumber);
       // The component takes a list of group numbers, so the single group is wrapped in a
@@ -210,7 +210,7 @@ namespace Dalnoro.Service
     [ApplicationAndUserInformationRequired]
     public DtoShift HpShiftGetShift(int shiftId)
     {
-      var hpShiftComponent = new NewShiftComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var hpShiftComponent = new NewShiftComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       return Mapper.Map<DtoShift>(hpShiftComponent.Get(shiftId));
     }
     [ApplicationAndUserInformationRequired]
@@ -219,7 +219,7 @@ namespace Dalnoro.Service
       CurrentPageInfo currentPage)
     {
       var pagingData = this.GetPagingData(filter, sort, currentPage);
-      var hpShiftComponent = new NewShiftComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var hpShiftComponent = new NewShiftComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       return Mapper.Map<List<DtoHpShift>>(hpShiftComponent.GetHpShiftListAsDtoHpShift(pagingData));
     }
     [ApplicationAndUserInformationRequired]
@@ -228,47 +228,47 @@ namespace Dalnoro.Service
       CurrentPageInfo currentPage)
     {
       var pagingData = this.GetPagingData(filter, sort, currentPage);
-      var hpShiftComponent = new NewShiftComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var hpShiftComponent = new NewShiftComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       return hpShiftComponent.GetHpShiftCount(pagingData);
     }
     [ApplicationAndUserInformationRequired]
     [PersianTextRequired]
     public List<DtoShift> ShiftGetList(ShiftSearchParams param)
     {
-      var component = new NewShiftComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var component = new NewShiftComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       var searchInfo = new ShiftSearchInformation();
       // ShiftSearchParams is unpacked into ShiftSearchInformation. The paging data is built from
-      // its filter, sort and page, and the extended, section and branch information is passed
-      // along unchanged. param must not be null, because its members are read directly.
-      searchInfo.PagingData = this.GetPagingData(param.Filter, param.Sort, param.CurrentPage);
-      searchInfo.ExtendedInfo = param.ExtendedInfo;
-      searchInfo.SectionInfo = param.SectionInfo;
-        searchInfo.BranchInfo = param.BranchInfo;
+      // its filter, sorts and page, and the part, rest-part and overtime flags are passed along
+      // unchanged. param must not be null, because its members are read directly.
+      searchInfo.SearchInfo = this.GetPagingData(param.Filter, param.Sorts, param.CurrentPage);
+      searchInfo.GetShiftPart = param.GetShiftPart;
+      searchInfo.GetShiftRestPart = param.GetShiftRestPart;
+        searchInfo.GetOverTime = param.GetOverTime;
       return Mapper.Map<List<DtoShift>>(component.GetList(searchInfo));
     }
     [PersianTextRequired]
     [ApplicationAndUserInformationRequired]
     public List<DtoShiftSummaryInformation> ShiftSummaryInformationGetList(ShiftSearchParams param)
     {
-      var component = new NewShiftComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var component = new NewShiftComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       var searchInfo = new ShiftSearchInformation();
-      searchInfo.PagingData = this.GetPagingData(param.Filter, param.Sort, param.CurrentPage);
-      searchInfo.ExtendedInfo = param.ExtendedInfo;
-      searchInfo.SectionInfo = param.SectionInfo;
-        searchInfo.BranchInfo = param.BranchInfo;
+      searchInfo.SearchInfo = this.GetPagingData(param.Filter, param.Sorts, param.CurrentPage);
+      searchInfo.GetShiftPart = param.GetShiftPart;
+      searchInfo.GetShiftRestPart = param.GetShiftRestPart;
+        searchInfo.GetOverTime = param.GetOverTime;
       return Mapper.Map<List<DtoShiftSummaryInformation>>(component.GetSummaryInformationList(searchInfo));
     }
     [ApplicationAndUserInformationRequired]
     [PersianTextRequired]
     public List<DtoShiftSummaryInformation> ShiftSummaryInformationGetListForSection(ShiftSearchParams param,int sectionNumber)
     {
-      var component = new NewShiftComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var component = new NewShiftComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       var searchInfo = new ShiftSearchInformation();
-      // sectionNumber is passed separately from SectionInfo, so the component receives both.
-      searchInfo.PagingData = this.GetPagingData(param.Filter, param.Sort, param.CurrentPage);
-      searchInfo.ExtendedInfo = param.ExtendedInfo;
-      searchInfo.SectionInfo = param.SectionInfo;
-        searchInfo.BranchInfo = param.BranchInfo;
+      // sectionNumber is passed separately from the search information, so the component receives both.
+      searchInfo.SearchInfo = this.GetPagingData(param.Filter, param.Sorts, param.CurrentPage);
+      searchInfo.GetShiftPart = param.GetShiftPart;
+      searchInfo.GetShiftRestPart = param.GetShiftRestPart;
+        searchInfo.GetOverTime = param.GetOverTime;
       return Mapper.Map<List<DtoShiftSummaryInformation>>(component.GetSummaryInformationListForSection(searchInfo, sectionNumber));
     }
     [PersianTextRequired]
@@ -277,14 +277,14 @@ namespace Dalnoro.Service
       CurrentPageInfo currentPage)
     {
       var pagingData = this.GetPagingData(filter, sort, currentPage);
-      var shiftComponent = new NewShiftComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var shiftComponent = new NewShiftComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       return shiftComponent.GetShiftCount(pagingData);
     }
 
     [ApplicationAndUserInformationRequired]
     public DtoWorkDataShiftDayRelatedInfo ShiftGetDayRelatedInfo(int shiftNumber, DateTime dateTime)
     {
-      var shiftComponent = new NewShiftComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var shiftComponent = new NewShiftComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       // pagingData is built by hand here instead of through GetPagingData, so no client sort or
       // current-page settings apply to this lookup.
       var pagingData = new PagingData<ShiftFilter, ShiftSortEnumeration>();
@@ -308,25 +308,25 @@ namespace Dalnoro.Service
       CurrentPageInfo currentPage)
     {
       var pagingData = this.GetPagingData(filter, sort, currentPage);
-      var shiftComponent = new NewShiftComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var shiftComponent = new NewShiftComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       return shiftComponent.GetShiftListForShiftNumber(pagingData);
     }
     [ApplicationAndUserInformationRequired]
     public DtoShift ShiftAdd(DtoShift entity)
     {
-      var hpShiftComponent = new NewShiftComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var hpShiftComponent = new NewShiftComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       return Mapper.Map<DtoShift>(hpShiftComponent.Add(Mapper.Map<Shift>(entity)));
     }
     [ApplicationAndUserInformationRequired]
     public DtoShift ShiftEdit(DtoShift entity)
     {
-      var hpShiftComponent = new NewShiftComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var hpShiftComponent = new NewShiftComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       return Mapper.Map<DtoShift>(hpShiftComponent.Edit(Mapper.Map<Shift>(entity)));
     }
     [ApplicationAndUserInformationRequired]
     public void ShiftChangeNumber(Int16 oldShiftNumber, Int16 newShiftNumber, bool deactiveShift)
     {
-      var hpShiftComponent = new NewShiftComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var hpShiftComponent = new NewShiftComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       // deactiveShift is forwarded to the component as-is. How the old number is handled after the
       // change is decided there.
       hpShiftComponent.ChangeNumber(oldShiftNumber, newShiftNumber, deactiveShift);
@@ -334,7 +334,7 @@ namespace Dalnoro.Service
     [ApplicationAndUserInformationRequired]
     public DtoShiftDependancy ShiftDelete(Int16 shiftNumber)
     {
-      var hpShiftComponent = new NewShiftComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var hpShiftComponent = new NewShiftComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       // Delete returns a dependency object instead of void, which lets the component report what
       // refers to the shift.
       return Mapper.Map<DtoShiftDependancy>(hpShiftComponent.Delete(shiftNumber));
@@ -348,7 +348,7 @@ namespace Dalnoro.Service
     {
       using (var context = new DalnoroEntities())
       {
-        var utilityComponent = new UtilityComponent(context, this);
+        var utilityComponent = new UtilityComponent(context, GetCurrentCallParamaters());
         return utilityComponent.GetNextId<Int16>("Shifts", "Shift_No");
       }
     }
@@ -360,7 +360,7 @@ namespace Dalnoro.Service
     {
       using (var context = new DalnoroEntities())
       {
-        var utilityComponent = new UtilityComponent(context, this);
+        var utilityComponent = new UtilityComponent(context, GetCurrentCallParamaters());
         return utilityComponent.CheckIdExistent("Shifts", "Shift_No", id);
       }
     }
@@ -377,27 +377,27 @@ namespace Dalnoro.Service
     [ApplicationAndUserInformationRequired]
     public void BranchCardEditSysActive(List<DtoBranchCardSysActive> entities)
     {
-        var component = new NewCardComponent(new UnitOfWork(), new RepositoryFactory(), this);
+        var component = new NewCardComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
         component.EditSysActive(Mapper.Map<List<BranchCardSysActive>>(entities));
     }
 
     [ApplicationAndUserInformationRequired]
     public void BranchCardEditRepActive(List<DtoBranchCardRepActive> entities)
     {
-        var component = new NewCardComponent(new UnitOfWork(), new RepositoryFactory(), this);
+        var component = new NewCardComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
         component.EditRepActive(Mapper.Map<List<BranchCardRepActive>>(entities));
     }
 
     [ApplicationAndUserInformationRequired]
     public List<DtoBranchCard> BranchCardEditForList(List<DtoBranchCard> entities)
     {
-        var component = new NewCardComponent(new UnitOfWork(), new RepositoryFactory(), this);
+        var component = new NewCardComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
         return Mapper.Map<List<DtoBranchCard>>(component.EditForList(Mapper.Map<List<BranchCard>>(entities)));
     }
     [ApplicationAndUserInformationRequired]
     public List<DtoBranchCard> BranchCardGetCertificationCards(List<int> branchCodes, PermitTypeEnumeration? permitType, bool? isActive)
     {
-        var component = new NewCardComponent(new UnitOfWork(), new RepositoryFactory(), this);
+        var component = new NewCardComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
         return Mapper.Map<List<DtoBranchCard>>(component.CardGetCertification(branchCodes, permitType, isActive));
     }
 
@@ -405,42 +405,42 @@ namespace Dalnoro.Service
     [ApplicationAndUserInformationRequired]
     public List<DtoBranchCard> BranchCardGetList(BranchCardSearchParams param)
     {
-      var component = new NewCardComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var component = new NewCardComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       var searchInfo = new BranchCardSearchInformation();
-      // PermitType travels beside the paging data, so list and count apply the same permit
-      // restriction when given the same parameters.
-      searchInfo.PagingData = this.GetPagingData(param.Filter, param.Sort, param.CurrentPage);
-      searchInfo.ExtendedInfo = param.ExtendedInfo;
-      searchInfo.PermitType = param.PermitType;
+      // The card-type flags travel beside the paging data, so list and count read the same
+      // related data when given the same parameters.
+      searchInfo.SearchInfo = this.GetPagingData(param.Filter, param.Sorts, param.CurrentPage);
+      searchInfo.GetCardType = param.GetCardType;
+      searchInfo.GetWorkflowCardType = param.GetWorkflowCardType;
         return Mapper.Map<List<DtoBranchCard>>(component.BranchCardGetList(searchInfo));
     }
     [PersianTextRequired]
     [ApplicationAndUserInformationRequired]
     public int BranchCardGetCount(BranchCardSearchParams param)
     {
-      var component = new NewCardComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var component = new NewCardComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       var searchInfo = new BranchCardSearchInformation();
-      searchInfo.PagingData = this.GetPagingData(param.Filter, param.Sort, param.CurrentPage);
-      searchInfo.ExtendedInfo = param.ExtendedInfo;
-      searchInfo.PermitType = param.PermitType;
+      searchInfo.SearchInfo = this.GetPagingData(param.Filter, param.Sorts, param.CurrentPage);
+      searchInfo.GetCardType = param.GetCardType;
+      searchInfo.GetWorkflowCardType = param.GetWorkflowCardType;
       return component.BranchCardGetCount(searchInfo);
     }
     [PersianTextRequired]
     [ApplicationAndUserInformationRequired]
     public List<DtoCard> CardGetList(CardSearchParams param)
     {
-      var component = new NewCardComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var component = new NewCardComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       var searchInfo = new CardSearchInformation();
-      searchInfo.PagingData = this.GetPagingData(param.Filter, param.Sort, param.CurrentPage);
-      searchInfo.ExtendedInfo = param.ExtendedInfo;
-      searchInfo.CardTypeInfo = param.CardTypeInfo;
+      searchInfo.SearchInfo = this.GetPagingData(param.Filter, param.Sorts, param.CurrentPage);
+      searchInfo.GetCardType = param.GetCardType;
+      searchInfo.GetWorkflowCardType = param.GetWorkflowCardType;
       return Mapper.Map<List<DtoCard>>(component.CardGetList(searchInfo));
     }
     [ApplicationAndUserInformationRequired]
     [PersianTextRequired]
     public List<DtoCardType> CardTypeEdit(List<DtoCardType> entities)
     {
-      var cardComponent = new NewCardComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var cardComponent = new NewCardComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       return Mapper.Map<List<DtoCardType>>(cardComponent.CardTypeEdit(Mapper.Map<List<CardType>>(entities)));
     }
     [PersianTextRequired]
@@ -449,7 +449,7 @@ namespace Dalnoro.Service
       CurrentPageInfo currentPage)
     {
       var pagingData = this.GetPagingData(filter, sort, currentPage);
-      var component = new NewCardComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var component = new NewCardComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       return Mapper.Map<List<DtoCardType>>(component.CardTypeGetList(pagingData));
     }
     [PersianTextRequired]
@@ -457,14 +457,14 @@ namespace Dalnoro.Service
     public int CardTypeGetCount(CardTypeFilter filter, List<SortInfo<CardTypeSortEnumeration>> sort, CurrentPageInfo currentPage)
     {
       var pagingData = this.GetPagingData(filter, sort, currentPage);
-      var component = new NewCardComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var component = new NewCardComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       return component.CardTypeGetCount(pagingData);
     }   
     [ApplicationAndUserInformationRequired]
     [PersianTextRequired]
     public List<DtoWorkflowCardType> WorkflowCardTypeEdit(List<DtoWorkflowCardType> entities)
     {
-      var cardComponent = new NewCardComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var cardComponent = new NewCardComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       return Mapper.Map<List<DtoWorkflowCardType>>(cardComponent.WorkflowCardTypeEdit(Mapper.Map<List<WorkflowCardType>>(entities)));
     }
     [PersianTextRequired]
@@ -473,7 +473,7 @@ namespace Dalnoro.Service
       List<SortInfo<NewWorkflowCardTypeSortEnumeration>> sort, CurrentPageInfo currentPage)
     {
       var pagingData = this.GetPagingData(filter, sort, currentPage);
-      var component = new NewCardComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var component = new NewCardComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       return Mapper.Map<List<DtoWorkflowCardType>>(component.WorkflowCardTypeGetList(pagingData));
     }
     /// <summary>
@@ -485,7 +485,7 @@ namespace Dalnoro.Service
       CurrentPageInfo currentPage)
     {
       var pagingData = this.GetPagingData(filter, sort, currentPage);
-      var cardManualComponent = new CardManualComponent(new UnitOfWork(), new RepositoryFactory(), this);
+      var cardManualComponent = new CardManualComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
       return Mapper.Map<List<DtoEzReason>>(cardManualComponent.SearchEzReason(pagingData));
     }
         [PersianTextRequired]
@@ -493,7 +493,7 @@ namespace Dalnoro.Service
       CurrentPageInfo currentPage)
         {
             var pagingData = this.GetPagingData(filter, sort, currentPage);
-            var cardManualComponent = new CardManualComponent(new UnitOfWork(), new RepositoryFactory(), this);
+            var cardManualComponent = new CardManualComponent(GetDalnoroRepositoryFactory(), GetSharedRepositoryFactory(), GetCurrentCallParamaters());
             return cardManualComponent.EzReasonGetCount(pagingData);
         }
     }
