@@ -5,6 +5,7 @@ using System.Reflection;
 using System.ServiceModel;
 using AutoMapper;
 using Dalnoro.Business.Dalnoro.Dto;
+using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Business.Dalnoro.HelperAndUtilities;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;

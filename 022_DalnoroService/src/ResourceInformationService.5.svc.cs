@@ -13,6 +13,7 @@ using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using MD.PersianDateTime;
 
 
@@ -92,7 +93,7 @@ namespace Dalnoro.Service
             // A null predicate is rejected with a fault before any context is opened; otherwise
             // Cast below would fail on null.
             if (predicate == null)
-                throw ExceptionHelper.GenerateFaultException(OperationResultStatus.ErrorProcessFailed, "در تابع سرویس برای پیدا کردن ورودی هایی که باید تغییر کنند آرگومان نال گرفته شده");
+                throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.ErrorProcessFailed, "در تابع سرویس برای پیدا کردن ورودی هایی که باید تغییر کنند آرگومان نال گرفته شده");
             using (var dbContext = new DalnoroEntities())
             using (var overComponent = new OversComponent(dbContext, GetSharedParameters()))
             {
@@ -109,7 +110,7 @@ namespace Dalnoro.Service
         public int OversGetCount(ServicePredicateBuilder<DtoOver> predicate)
         {
             if (predicate == null)
-                throw ExceptionHelper.GenerateFaultException(OperationResultStatus.ErrorProcessFailed, "در تابع سرویس برای پیدا کردن ورودی هایی که باید تغییر کنند آرگومان نال گرفته شده");
+                throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.ErrorProcessFailed, "در تابع سرویس برای پیدا کردن ورودی هایی که باید تغییر کنند آرگومان نال گرفته شده");
             // Before validation the record cap is raised to int.MaxValue, so a count is never
             // limited by the page-size ceiling that the list methods keep. OversGetList does not
             // call VallidateInput here.
@@ -133,7 +134,7 @@ namespace Dalnoro.Service
             // calendar day are rejected even if the end time is later. A one-day interval
             // therefore needs endDate to fall on the following day.
             if (startDate.Date >= endDate.Date)
-                throw ExceptionHelper.GenerateFaultException(OperationResultStatus.ErrorProcessFailed, " تاریخ شروع نمی تواند از تاریخ پایان بزرگتر و یا مساوي آن باشد.");
+                throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.ErrorProcessFailed, " تاریخ شروع نمی تواند از تاریخ پایان بزرگتر و یا مساوي آن باشد.");
             using (var dbContext = new DalnoroEntities())
             using (var overComponent = new OversComponent(dbContext, GetSharedParameters()))
             {
@@ -153,7 +154,7 @@ namespace Dalnoro.Service
         public int OversGetCountForEmployeesInInterval(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime startDate, DateTime endDate)
         {
             if (startDate.Date >= endDate.Date)
-                throw ExceptionHelper.GenerateFaultException(OperationResultStatus.ErrorProcessFailed, " تاریخ شروع نمی تواند از تاریخ پایان بزرگتر و یا مساوي آن باشد.");
+                throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.ErrorProcessFailed, " تاریخ شروع نمی تواند از تاریخ پایان بزرگتر و یا مساوي آن باشد.");
             using (var dbContext = new DalnoroEntities())
             using (var overComponent = new OversComponent(dbContext, GetSharedParameters()))
             {
@@ -172,7 +173,7 @@ namespace Dalnoro.Service
             // The same order check as the list and count methods, applied before predicate
             // validation, so an invalid range fails before the predicate is examined.
             if (startDate.Date >= endDate.Date)
-                throw ExceptionHelper.GenerateFaultException(OperationResultStatus.ErrorProcessFailed, " تاریخ شروع نمی تواند از تاریخ پایان بزرگتر و یا مساوي آن باشد.");
+                throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.ErrorProcessFailed, " تاریخ شروع نمی تواند از تاریخ پایان بزرگتر و یا مساوي آن باشد.");
             predicate.VallidateInput();
             using (var dbContext = new DalnoroEntities())
             using (var overComponent = new OversComponent(dbContext, GetSharedParameters()))
@@ -202,7 +203,7 @@ namespace Dalnoro.Service
             // The interval is checked and truncated to dates as in the other interval queries; the
             // groupingField value is passed through as received.
             if (startDate.Date >= endDate.Date)
-                throw ExceptionHelper.GenerateFaultException(OperationResultStatus.ErrorProcessFailed, " تاریخ شروع نمی تواند از تاریخ پایان بزرگتر و یا مساوي آن باشد.");
+                throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.ErrorProcessFailed, " تاریخ شروع نمی تواند از تاریخ پایان بزرگتر و یا مساوي آن باشد.");
             using (var dbContext = new DalnoroEntities())
             using (var overComponent = new OversComponent(dbContext, GetSharedParameters()))
             {
@@ -224,7 +225,7 @@ namespace Dalnoro.Service
             // A null entity is rejected with a fault before validation, since VallidateInput is
             // called on the instance.
             if (entity == null)
-                throw ExceptionHelper.GenerateFaultException(OperationResultStatus.ErrorProcessFailed, "در تابع سرویس برای ذخیره مور و مام  آرگومان نال گرفته شده");
+                throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.ErrorProcessFailed, "در تابع سرویس برای ذخیره مور و مام  آرگومان نال گرفته شده");
             entity.VallidateInput();
             using (var dbContext = new DalnoroEntities())
             using (var morMamComponent = new MorMamComponent(dbContext, GetSharedParameters()))
@@ -263,7 +264,7 @@ namespace Dalnoro.Service
         {
             // A null list is rejected with a fault before ForEach would dereference it.
             if (entities == null)
-                throw ExceptionHelper.GenerateFaultException(OperationResultStatus.ErrorProcessFailed, "در تابع سرویس برای ذخیره مور و مام فکس  آرگومان نال گرفته شده");  
+                throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.ErrorProcessFailed, "در تابع سرویس برای ذخیره مور و مام فکس  آرگومان نال گرفته شده");  
             // Every entity is validated before a database context is opened, so one invalid entry
             // fails the whole batch before anything is written. A null element in the list throws
             // here, and an empty list passes through to AddList.
