@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using MD.PersianDateTime;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
@@ -12,7 +13,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
     /// period and another for the days after it. Day positions are a Place plus an Index, and Index
     /// counts from 0 within whichever array Place names.
     /// </summary>
-    public class CalculationHourlyEmployeeWorkData
+    public partial class CalculationHourlyEmployeeWorkData
     {
         #region Private Fields
 
@@ -135,7 +136,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 var specData = GetEmpYearSpec(1);
                 if (specData == null)
                     return 0;
-                return specData.Value;
+                return specData.SpecCodeValue;
             }
             set
             {
@@ -143,7 +144,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 // and the getter keeps returning 0.
                 var specData = GetEmpYearSpec(1);
                 if (specData != null)
-                    specData.Value = value;
+                    specData.SpecCodeValue = value;
             }
         }
 
@@ -153,14 +154,14 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             {
                 var specData = GetEmpYearSpec(2);
                 if (specData != null)
-                    return specData.Value;
+                    return specData.SpecCodeValue;
                 return 0;
             }
             set
             {
                 var specData = GetEmpYearSpec(2);
                 if (specData != null)
-                    specData.Value = value;
+                    specData.SpecCodeValue = value;
             }
         }
 
@@ -170,14 +171,14 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             {
                 var specData = GetEmpYearSpec(3);
                 if (specData != null)
-                    return specData.Value;
+                    return specData.SpecCodeValue;
                 return 0;
             }
             set
             {
                 var specData = GetEmpYearSpec(3);
                 if (specData != null)
-                    specData.Value = value;
+                    specData.SpecCodeValue = value;
             }
         }
 
@@ -187,14 +188,14 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             {
                 var specData = GetEmpYearSpec(4);
                 if (specData != null)
-                    return specData.Value;
+                    return specData.SpecCodeValue;
                 return 0;
             }
             set
             {
                 var specData = GetEmpYearSpec(4);
                 if (specData != null)
-                    specData.Value = value;
+                    specData.SpecCodeValue = value;
             }
         }
 
@@ -204,14 +205,14 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             {
                 var specData = GetEmpYearSpec(5);
                 if (specData != null)
-                    return specData.Value;
+                    return specData.SpecCodeValue;
                 return 0;
             }
             set
             {
                 var specData = GetEmpYearSpec(5);
                 if (specData != null)
-                    specData.Value = value;
+                    specData.SpecCodeValue = value;
             }
         }
 
@@ -221,14 +222,14 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             {
                 var specData = GetEmpYearSpec(6);
                 if (specData != null)
-                    return specData.Value;
+                    return specData.SpecCodeValue;
                 return 0;
             }
             set
             {
                 var specData = GetEmpYearSpec(6);
                 if (specData != null)
-                    specData.Value = value;
+                    specData.SpecCodeValue = value;
             }
         }
 
@@ -238,14 +239,14 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             {
                 var specData = GetEmpYearSpec(7);
                 if (specData != null)
-                    return specData.Value;
+                    return specData.SpecCodeValue;
                 return 0;
             }
             set
             {
                 var specData = GetEmpYearSpec(7);
                 if (specData != null)
-                    specData.Value = value;
+                    specData.SpecCodeValue = value;
             }
         }
 
@@ -255,14 +256,14 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             {
                 var specData = GetEmpYearSpec(8);
                 if (specData != null)
-                    return specData.Value;
+                    return specData.SpecCodeValue;
                 return 0;
             }
             set
             {
                 var specData = GetEmpYearSpec(8);
                 if (specData != null)
-                    specData.Value = value;
+                    specData.SpecCodeValue = value;
             }
         }
 
@@ -272,14 +273,14 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             {
                 var specData = GetEmpYearSpec(9);
                 if (specData != null)
-                    return specData.Value;
+                    return specData.SpecCodeValue;
                 return 0;
             }
             set
             {
                 var specData = GetEmpYearSpec(9);
                 if (specData != null)
-                    specData.Value = value;
+                    specData.SpecCodeValue = value;
             }
         }
 
@@ -289,7 +290,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             {
                 var specData = GetEmpYearSpec(10);
                 if (specData != null)
-                    return specData.Value;
+                    return specData.SpecCodeValue;
                 return 0;
             }
             set
@@ -297,7 +298,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
 
                 var specData = GetEmpYearSpec(10);
                 if (specData != null)
-                    specData.Value = value;
+                    specData.SpecCodeValue = value;
             }
         }
 
@@ -394,7 +395,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             {
                 // There is no range check here. An index outside the array throws from
                 // GetInIntervalData.
-                var currentCalcIndex = CurrentStates.CalculationDayCurrentIndex;
+                var currentCalcIndex = CurrentStates.CurrentDayCalcIndex;
                 if (!currentCalcIndex.HasValue)
                 {
                     return null;
@@ -407,7 +408,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                var currentCalcIndex = CurrentStates.CalculationDayPreviousIndex;
+                var currentCalcIndex = CurrentStates.PreviousDayCalcIndex;
                 if (!currentCalcIndex.HasValue)
                 {
                     return null;
@@ -419,17 +420,17 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         public CalculationDayPositionInfo GetRealNextDay(CalculationDayPositionInfo currentPosition)
         {
             var nextDayPosition = new CalculationDayPositionInfo();
-            var currentIndex = currentPosition.Index;
+            var currentIndex = currentPosition.DayIndex;
             var nextIndex = currentIndex + 1;
-            var currentPlace = currentPosition.Place;
+            var currentPlace = currentPosition.DayPlaceEnumeration;
             switch (currentPlace)
             {
-                case CalculationDayPlaceEnumeration.BeforeInterval:
+                case CalculationDayPlaceEnumeration.InBeforeIntervalData:
                     // Only Place is set here. Index keeps whatever value a new
                     // CalculationDayPositionInfo starts with.
-                    nextDayPosition.Place = CalculationDayPlaceEnumeration.InInterval;
+                    nextDayPosition.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InIntervalData;
                     break;
-                case CalculationDayPlaceEnumeration.InInterval:
+                case CalculationDayPlaceEnumeration.InIntervalData:
                     // For an out-of-range index, the returned position keeps the default Place and
                     // Index of a new object.
                     if (IsIndexValidForInInterval(currentIndex))
@@ -438,31 +439,31 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                         // after-interval days exist. Otherwise the result is NotFound.
                         if (nextIndex < _inIntervalData.Length)
                         {
-                            nextDayPosition.Place = CalculationDayPlaceEnumeration.InInterval;
-                            nextDayPosition.Index = nextIndex;
+                            nextDayPosition.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InIntervalData;
+                            nextDayPosition.DayIndex = nextIndex;
                         }
                         else if (_afterIntervalData.Any())
                         {
-                            nextDayPosition.Place = CalculationDayPlaceEnumeration.AfterInterval;
-                            nextDayPosition.Index = 0;
+                            nextDayPosition.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InAfterIntervalData;
+                            nextDayPosition.DayIndex = 0;
                         }
                         else
                         {
-                            nextDayPosition.Place = CalculationDayPlaceEnumeration.NotFound;
+                            nextDayPosition.DayPlaceEnumeration = CalculationDayPlaceEnumeration.NotFound;
                         }
                     }
                     break;
-                case CalculationDayPlaceEnumeration.AfterInterval:
+                case CalculationDayPlaceEnumeration.InAfterIntervalData:
                     if (IsIndexValidForAfterInterval(currentIndex))
                     {
                         if (nextIndex < _afterIntervalData.Length)
                         {
-                            nextDayPosition.Place = CalculationDayPlaceEnumeration.AfterInterval;
-                            nextDayPosition.Index = nextIndex;
+                            nextDayPosition.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InAfterIntervalData;
+                            nextDayPosition.DayIndex = nextIndex;
                         }
                         else
                         {
-                            nextDayPosition.Place = CalculationDayPlaceEnumeration.NotFound;
+                            nextDayPosition.DayPlaceEnumeration = CalculationDayPlaceEnumeration.NotFound;
                         }
                     }
                     break;
@@ -474,43 +475,43 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         public CalculationDayPositionInfo GetRealPreviousDay(CalculationDayPositionInfo currentPosition)
         {
             var previousDayPosition = new CalculationDayPositionInfo();
-            var currentIndex = currentPosition.Index;
+            var currentIndex = currentPosition.DayIndex;
             var previousIndex = currentIndex - 1;
-            var currentPlace = currentPosition.Place;
+            var currentPlace = currentPosition.DayPlaceEnumeration;
             switch (currentPlace)
             {
-                case CalculationDayPlaceEnumeration.BeforeInterval:
-                    previousDayPosition.Place = CalculationDayPlaceEnumeration.InInterval;
+                case CalculationDayPlaceEnumeration.InBeforeIntervalData:
+                    previousDayPosition.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InIntervalData;
                     break;
-                case CalculationDayPlaceEnumeration.InInterval:
+                case CalculationDayPlaceEnumeration.InIntervalData:
                     if (IsIndexValidForInInterval(currentIndex))
                     {
                         if (previousIndex >= 0)
                         {
-                            previousDayPosition.Place = CalculationDayPlaceEnumeration.InInterval;
-                            previousDayPosition.Index = previousIndex;
+                            previousDayPosition.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InIntervalData;
+                            previousDayPosition.DayIndex = previousIndex;
                         }
                         else
                         {
                             // No index is set for a day before the interval, so it carries no
                             // offset.
-                            previousDayPosition.Place = CalculationDayPlaceEnumeration.BeforeInterval;
+                            previousDayPosition.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InBeforeIntervalData;
                         }
                     }
                     break;
-                case CalculationDayPlaceEnumeration.AfterInterval:
+                case CalculationDayPlaceEnumeration.InAfterIntervalData:
                     if (IsIndexValidForAfterInterval(currentIndex))
                     {
                         if (previousIndex >= 0)
                         {
-                            previousDayPosition.Place = CalculationDayPlaceEnumeration.AfterInterval;
-                            previousDayPosition.Index = previousIndex;
+                            previousDayPosition.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InAfterIntervalData;
+                            previousDayPosition.DayIndex = previousIndex;
                         }
                         else
                         {
-                            previousDayPosition.Place = CalculationDayPlaceEnumeration.InInterval;
+                            previousDayPosition.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InIntervalData;
                             // The day before after-interval day 0 is the last in-interval day.
-                            previousDayPosition.Index =  _inIntervalData.Length - 1;
+                            previousDayPosition.DayIndex =  _inIntervalData.Length - 1;
                         }
                     }
                     break;
@@ -524,16 +525,16 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             var locationData = new CalculationDayPositionInfo();
             if (indexOfDay < 0)
             {
-                locationData.Place = CalculationDayPlaceEnumeration.BeforeInterval;
+                locationData.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InBeforeIntervalData;
             }
             else if (indexOfDay >= 0 && indexOfDay < _inIntervalData.Length)
             {
-                locationData.Place = CalculationDayPlaceEnumeration.InInterval;
-                locationData.Index = indexOfDay;
+                locationData.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InIntervalData;
+                locationData.DayIndex = indexOfDay;
             }
             else if (_afterIntervalData.Any() == false)
             {
-                locationData.Place = CalculationDayPlaceEnumeration.NotFound;
+                locationData.DayPlaceEnumeration = CalculationDayPlaceEnumeration.NotFound;
             }
             else
             {
@@ -542,12 +543,12 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 var indexInAfter = indexOfDay - _inIntervalData.Length;
                 if (indexInAfter < _afterIntervalData.Length)
                 {
-                    locationData.Place = CalculationDayPlaceEnumeration.AfterInterval;
-                    locationData.Index = indexInAfter;
+                    locationData.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InAfterIntervalData;
+                    locationData.DayIndex = indexInAfter;
                 }
                 else
                 {
-                    locationData.Place = CalculationDayPlaceEnumeration.NotFound;
+                    locationData.DayPlaceEnumeration = CalculationDayPlaceEnumeration.NotFound;
                 }
             }
             return locationData;
@@ -558,8 +559,8 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             var locationData = new CalculationDayPositionInfo();
             if (indexOfDay >= 0 && indexOfDay < _afterIntervalData.Length)
             {
-                locationData.Place = CalculationDayPlaceEnumeration.AfterInterval;
-                locationData.Index = indexOfDay;
+                locationData.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InAfterIntervalData;
+                locationData.DayIndex = indexOfDay;
             }
             else
             {
@@ -575,7 +576,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             var locationData = new CalculationDayPositionInfo
             {
-                Place = CalculationDayPlaceEnumeration.NotFound
+                DayPlaceEnumeration = CalculationDayPlaceEnumeration.NotFound
             };
 
 
@@ -585,11 +586,11 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             // example, if slot 0 is the 1st of the month, the 4th gives 3. At least one
             // in-interval day must be set, or reading slot 0 throws.
             var dayDistance =
-                (int) (dateTimePersian - _inIntervalData[0].DateTimePersian).TotalDays;
+                (int) (dateTimePersian - _inIntervalData[0].DatePersian).TotalDays;
             if (IsIndexValidForInInterval(dayDistance))
             {
-                locationData.Index = dayDistance;
-                locationData.Place = CalculationDayPlaceEnumeration.InInterval;
+                locationData.DayIndex = dayDistance;
+                locationData.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InIntervalData;
             }
             return locationData;
         }
@@ -598,11 +599,11 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             PersianDateTime dateTimePersian)
         {
             CalculationDayPositionInfo locationData = FindInIntervalIndexBaseOnDate(dateTimePersian);
-            if (locationData.Place != CalculationDayPlaceEnumeration.InInterval)
+            if (locationData.DayPlaceEnumeration != CalculationDayPlaceEnumeration.InIntervalData)
             {
                 return null;
             }
-            return GetInIntervalData(locationData.Index);
+            return GetInIntervalData(locationData.DayIndex);
         }
 
         public int DistanceOfTwoDay(CalculationDayPositionInfo firstPosition,
@@ -615,46 +616,46 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 return -1;
             }
             var sum = 0;
-            switch (firstPosition.Place)
+            switch (firstPosition.DayPlaceEnumeration)
             {
                 case CalculationDayPlaceEnumeration.NotFound:
                     sum = 0;
                     break;
-                case CalculationDayPlaceEnumeration.BeforeInterval:
-                    switch (secondPosition.Place)
+                case CalculationDayPlaceEnumeration.InBeforeIntervalData:
+                    switch (secondPosition.DayPlaceEnumeration)
                     {
                         case CalculationDayPlaceEnumeration.NotFound:
                             // Swapping the arguments lands in the NotFound branch, so any pair
                             // that includes NotFound gives 0.
                             sum = DistanceOfTwoDay(secondPosition, firstPosition);
                             break;
-                        case CalculationDayPlaceEnumeration.BeforeInterval:
-                            sum = Math.Abs(firstPosition.Index - secondPosition.Index);
+                        case CalculationDayPlaceEnumeration.InBeforeIntervalData:
+                            sum = Math.Abs(firstPosition.DayIndex - secondPosition.DayIndex);
                             break;
-                        case CalculationDayPlaceEnumeration.InInterval:
+                        case CalculationDayPlaceEnumeration.InIntervalData:
                             // The count is the in-interval index plus the array length minus the
                             // before-interval index. With 30 days, a before index of 0 and an in
                             // index of 5 give 35.
-                            sum = secondPosition.Index +
-                                  (_inIntervalData.Length - firstPosition.Index);
+                            sum = secondPosition.DayIndex +
+                                  (_inIntervalData.Length - firstPosition.DayIndex);
                             break;
                         // A BeforeInterval/AfterInterval pair, and any pair whose first position
                         // is AfterInterval, leaves the sum at 0.
-                        case CalculationDayPlaceEnumeration.AfterInterval:
+                        case CalculationDayPlaceEnumeration.InAfterIntervalData:
                             break;
                     }
                     break;
-                case CalculationDayPlaceEnumeration.InInterval:
-                    switch (secondPosition.Place)
+                case CalculationDayPlaceEnumeration.InIntervalData:
+                    switch (secondPosition.DayPlaceEnumeration)
                     {
                         case CalculationDayPlaceEnumeration.NotFound:
                             sum = DistanceOfTwoDay(secondPosition, firstPosition);
                             break;
-                        case CalculationDayPlaceEnumeration.BeforeInterval:
+                        case CalculationDayPlaceEnumeration.InBeforeIntervalData:
                             sum = DistanceOfTwoDay(secondPosition, firstPosition);
                             break;
-                        case CalculationDayPlaceEnumeration.InInterval:
-                            sum = Math.Abs(firstPosition.Index - secondPosition.Index);
+                        case CalculationDayPlaceEnumeration.InIntervalData:
+                            sum = Math.Abs(firstPosition.DayIndex - secondPosition.DayIndex);
                             break;
                     }
                     break;
@@ -675,7 +676,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 {
                     // Dictionary.Add throws on a duplicate key. Two in-interval days with the same
                     // date, or a second call without ClearDictionaryByDate, will throw.
-                    _dayPersianIndexDictionary.Add(_inIntervalData[i].DateTimePersian.DateWithoutTime(), i);
+                    _dayPersianIndexDictionary.Add(_inIntervalData[i].DatePersian.ToShortDateInt(), i);
                 }
             }
         }
@@ -689,7 +690,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                     // This replaces the in/out data of the day whose date matches. Dates outside
                     // the period are ignored, and so is every call made before
                     // SetDictionaryByDate.
-                    _inIntervalData[_dayPersianIndexDictionary[datePersian]].SetDayInOut =dataFileP;
+                    _inIntervalData[_dayPersianIndexDictionary[datePersian]].DataFilesP = dataFileP;
                 }
             }
         }
@@ -726,132 +727,28 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             get { return _systemBranchConfig; }
         }
 
-        public MorMamTimeData ExtractMorMamData(CalculationHourlyDayRelatedDataInInterval dayWorkData)
-        {
-            // A day with errors stops the calculation with its first error instead of returning
-            // data.
-            if (dayWorkData.HasError)
-            {
-                var firstError = dayWorkData.CheckError().First();
-                var message = $"Invalid Day In Process Of Mor Mam Calculation {dayWorkData.DateTimePersian.ToLongDateString()}";
-                throw new CalculationException(firstError, message);
-            }
-            if (dayWorkData.HasFlag(CalculationProcessFlags.DayStatusIsHoliday))
-            {
-                var morMamDataForHoliday = new MorMamTimeData {WorkInHoliday = false};
-                return morMamDataForHoliday;
-            }
-            var morMamData = new MorMamTimeData();
-            // CMaxShabkari and CMinShabkari read the day chosen by CurrentStates, not dayWorkData.
-            // The values therefore depend on the current index as well as on the day passed in.
-            morMamData.TotalRequiredWorkTime = CMaxShabkari + CMinShabkari;
-            morMamData.WorkInAllWorkTime = false;
-            morMamData.TotalWorkTime = CMaxShabkari;
-            return morMamData;
-        }
-        public MorMamTimeData ExtractMorMamDataBaseOnInIntervalIndex(int dayIndex)
-        {
-            return ExtractMorMamData(GetInIntervalData(dayIndex));
-        }
-        public MorMamTimeData ExtractMorMamDataBaseOnCalculationIndex(int dayIndex)
-        {
-            return ExtractMorMamData(GetInIntervalData(CalculationIndexesInInterval[dayIndex]));
-        }
-        public MorMamTimeData ExtractMorMamDataForCurrentDay()
-        {
-            return ExtractMorMamData(CurrentDayWorkData);
-        }
-
-        public AbsentTimeData ExtractGhData(CalculationHourlyDayRelatedDataInInterval dayWorkData)
-        {
-            if (dayWorkData.HasError)
-            {
-                var firstError = dayWorkData.CheckError().First();
-                var message = $"Invalid Day In Process Of Gh Calculation {dayWorkData.DateTimePersian.ToLongDateString()}";
-                throw new CalculationException(firstError, message);
-            }
-            // Days flagged to be ignored return before ExtractMorMamData, so they never reach its
-            // error check.
-            if (dayWorkData.HasFlag(CalculationProcessFlags.CalculationIgnorePresenceDay))
-            {
-                var absentData = new AbsentTimeData {WorkInIgnoreDay = false};
-                return absentData;
-            }
-            var morMamData = ExtractMorMamData(dayWorkData);
-            var defaultStatus = new AbsentTimeData();
-            // The absent time is taken from the TotalWorkTime computed by ExtractMorMamData for
-            // the same day.
-            defaultStatus.AbsentTime = morMamData.TotalWorkTime;
-            defaultStatus.HasAbsentTime = false;
-            defaultStatus.JobleStatus = DayStatusEmployeeWorkProgramEnumeration.NotRegistered;
-            defaultStatus.WorkInIgnoreDay = false;
-            return defaultStatus;
-        }
-        public AbsentTimeData ExtractGhDataBaseOnInIntervalIndex(int dayIndex)
-        {
-            return ExtractGhData(GetInIntervalData(dayIndex));
-        }
-        public AbsentTimeData ExtractGhDataBaseOnCalculationIndex(int dayIndex)
-        {   
-            return ExtractGhData(GetInIntervalData(CalculationIndexesInInterval[dayIndex]));
-        }
-        public AbsentTimeData ExtractGhDataForCurrentDay()
-        {
-            return ExtractGhData(CurrentDayWorkData);
-        }
-
-        public int CMinShabkari
-        {
-            get
-            {
-                // This needs CalculationDayCurrentIndex to be set. Otherwise CurrentDayWorkData is
-                // null and the flag check throws. Holidays and days off count as 0 minutes.
-                if (CurrentDayWorkData.HasFlag(CalculationProcessFlags.DayStatusIsHoliday) ||
-                    CurrentDayWorkData.HasFlag(CalculationProcessFlags.DayStatusDayOff))
-                {
-                    return 0;
-                }
-                // This also needs SystemBranchConfig to be set before it is read.
-                return CurrentDayWorkData.DateTimePersian.MinDayCeilMinuteStandard(
-                    SystemBranchConfig.FactorDecreaseTimeShabkariStart);
-            }
-        }
-
-        public int CMaxShabkari
-        {
-            get
-            {
-                if (CurrentDayWorkData.HasFlag(CalculationProcessFlags.DayStatusIsHoliday) ||
-                    CurrentDayWorkData.HasFlag(CalculationProcessFlags.DayStatusDayOff))
-                {
-                    return 0;
-                }
-                return CurrentDayWorkData.DateTimePersian.MinDayStandard();
-            }
-        }
-
         /// <summary>
-        /// Spec values are held in minutes. These show them through MinuteToShowFormat.
+        /// Spec values are held in minutes. These show them through ConvertMinutesToTimeDuration.
         /// </summary>
-        public int SpecCode1ValueShowFormat => SpecCode1Value.MinuteToShowFormat();
+        public int SpecCode1ValueShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SpecCode1Value);
 
-        public int SpecCode2ValueShowFormat => SpecCode2Value.MinuteToShowFormat();
+        public int SpecCode2ValueShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SpecCode2Value);
 
-        public int SpecCode3ValueShowFormat => SpecCode3Value.MinuteToShowFormat();
+        public int SpecCode3ValueShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SpecCode3Value);
 
-        public int SpecCode4ValueShowFormat => SpecCode4Value.MinuteToShowFormat();
+        public int SpecCode4ValueShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SpecCode4Value);
 
-        public int SpecCode5ValueShowFormat => SpecCode5Value.MinuteToShowFormat();
+        public int SpecCode5ValueShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SpecCode5Value);
 
-        public int SpecCode6ValueShowFormat => SpecCode6Value.MinuteToShowFormat();
+        public int SpecCode6ValueShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SpecCode6Value);
 
-        public int SpecCode7ValueShowFormat => SpecCode7Value.MinuteToShowFormat();
+        public int SpecCode7ValueShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SpecCode7Value);
 
-        public int SpecCode8ValueShowFormat => SpecCode8Value.MinuteToShowFormat();
+        public int SpecCode8ValueShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SpecCode8Value);
 
-        public int SpecCode9ValueShowFormat => SpecCode9Value.MinuteToShowFormat();
+        public int SpecCode9ValueShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SpecCode9Value);
 
-        public int SpecCode10ValueShowFormat => SpecCode10Value.MinuteToShowFormat();
+        public int SpecCode10ValueShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SpecCode10Value);
 
         public bool HasEmployeeLevelError => _employeeSystemLevelErrors.Any();
 
@@ -863,7 +760,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 {
                     // Every slot must be filled before this is read, because a null day throws
                     // here.
-                    return _inIntervalData.Any(cee => cee.HasError);
+                    return _inIntervalData.Any(cee => cee.HasError());
                 }
                 return false;
             }
@@ -888,7 +785,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 var errors = new List<OperationResultStatus>();
                 foreach (var processErrors in _employeeSystemLevelErrors)
                 {
-                    errors.Add(processErrors);
+                    errors.Add((OperationResultStatus)processErrors);
                 }
                 return errors.ToArray();
             }
@@ -901,13 +798,13 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 if (_inIntervalData != null)
                 {
                     return
-                        _inIntervalData.Where(cee => cee.HasError)
+                        _inIntervalData.Where(cee => cee.HasError())
                             .Select(
                                 cee =>
                                 {
                                     var eachdayError = new CalculationDayErrorInfo();
-                                    eachdayError.CalculationDayErrors = cee.CheckError();
-                                    eachdayError.DateTimePersian = cee.DateTimePersian;
+                                    eachdayError.Errors = cee.DaySystemLevelErrors;
+                                    eachdayError.Date = cee.DatePersian;
                                     return eachdayError;
                                 })
                             .ToArray();
@@ -920,7 +817,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             // A flag is stored once however often it is added. The capacity of 5 is only the
             // starting size.
-            _flags.AddIfNotContains(processFlags);
+            _flags.AddOnce(processFlags);
         }
 
         public CalculationProcessFlags[] GetFlags()
@@ -940,12 +837,12 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 if (_inIntervalData != null)
                 {
                     return
-                        _inIntervalData.Where(cee => cee.GetFlags().Any())
+                        _inIntervalData.Where(cee => cee.HasFlag())
                             .Select(cee =>
                             {
                                 var eachDayFlags = new CalculationDayFlagInfo();
-                                eachDayFlags.CalculationDayFlags = cee.GetFlags();
-                                eachDayFlags.DateTimePersian = cee.DateTimePersian;
+                                eachDayFlags.Flags = cee.GetCurrentDayFlags();
+                                eachDayFlags.Date = cee.DatePersian;
                                 return eachDayFlags;
                             })
                             .ToArray();

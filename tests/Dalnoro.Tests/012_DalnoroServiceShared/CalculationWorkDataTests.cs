@@ -1,0 +1,73 @@
+using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using MD.PersianDateTime;
+using Xunit;
+
+namespace Dalnoro.Tests.ServiceShared
+{
+    public class CalculationWorkDataTests
+    {
+        private static CalculationDayPositionInfo At(CalculationDayPlaceEnumeration place, int index)
+        {
+            return new CalculationDayPositionInfo { DayPlaceEnumeration = place, DayIndex = index };
+        }
+
+        [Fact]
+        public void DayWalkCrossesFromBeforeToInToAfterAndADateFindsItsInIntervalDay()
+        {
+            var workData = new CalculationEmployeeWorkData(1, 2, 1);
+            for (var i = 0; i < 2; i++)
+                workData.SetInIntervalData(new CalculationDayRelatedDataInInterval { DatePersian = new PersianDateTime(1405, 1, 10 + i) }, i);
+
+            var next = workData.GetRealNextDay(At(CalculationDayPlaceEnumeration.InBeforeIntervalData, 0));
+            Assert.Equal(At(CalculationDayPlaceEnumeration.InIntervalData, 0), next);
+            next = workData.GetRealNextDay(At(CalculationDayPlaceEnumeration.InIntervalData, 1));
+            Assert.Equal(At(CalculationDayPlaceEnumeration.InAfterIntervalData, 0), next);
+            var previous = workData.GetRealPreviousDay(At(CalculationDayPlaceEnumeration.InIntervalData, 0));
+            Assert.Equal(At(CalculationDayPlaceEnumeration.InBeforeIntervalData, 0), previous);
+
+            Assert.Equal(At(CalculationDayPlaceEnumeration.InIntervalData, 1), workData.FindInIntervalIndexBaseOnDate(new PersianDateTime(1405, 1, 11)));
+            Assert.Equal(CalculationDayPlaceEnumeration.NotFound, workData.FindInIntervalIndexBaseOnDate(new PersianDateTime(1405, 1, 12)).DayPlaceEnumeration);
+
+            Assert.Null(workData.CurrentDayWorkData);
+            workData.CurrentStates.CurrentDayIndex = 1;
+            Assert.Equal(new PersianDateTime(1405, 1, 11), workData.CurrentDayWorkData.DatePersian);
+        }
+
+        [Fact]
+        public void FinalDayFiguresAreCopiedFromTempAndShownAsPackedHourMinute()
+        {
+            var temp = new CalculationDailyWorkParameterTemp { Delay = 75, Kasr = 30, CountDelay = 1, HasService = true };
+            var final = new CalculationDailyWorkParameterFinal(temp);
+            Assert.Equal(75, final.Delay);
+            Assert.Equal(1, final.CountDelay);
+            Assert.True(final.HasService);
+            Assert.Equal(1015, final.DelayShowFormat);
+            Assert.Equal(30, final.KasrShowFormat);
+        }
+
+        [Fact]
+        public void HourlyProcessedFilesGoToTheDayOfTheirDateAndDayErrorsAndFlagsNameTheirDays()
+        {
+            var workData = new CalculationHourlyEmployeeWorkData(2, 0);
+            for (var i = 0; i < 2; i++)
+                workData.SetInIntervalData(new CalculationHourlyDayRelatedDataInInterval { DatePersian = new PersianDateTime(1405, 1, 10 + i) }, i);
+            var files = new[] { new CalculationDataFileInfo() };
+
+            workData.SetDayProcessedDataFile(14050111, files);
+            Assert.Null(workData.GetInIntervalData(1).DataFilesP);
+            workData.SetDictionaryByDate();
+            workData.SetDayProcessedDataFile(14050111, files);
+            Assert.Same(files, workData.GetInIntervalData(1).DataFilesP);
+
+            Assert.False(workData.HasError);
+            workData.GetInIntervalData(1).AddError(CalculationProcessErrors.CalculationStatusAssignedShiftToEmployeeIsNotValid);
+            workData.GetInIntervalData(0).AddFalg(CalculationProcessFlags.DayStatusDayOff);
+            Assert.True(workData.HasError);
+            Assert.Equal(new PersianDateTime(1405, 1, 11), Assert.Single(workData.DayErrors).Date);
+            var dayFlags = Assert.Single(workData.DayFlags);
+            Assert.Equal(new PersianDateTime(1405, 1, 10), dayFlags.Date);
+            Assert.Equal(new[] { CalculationProcessFlags.DayStatusDayOff }, dayFlags.Flags);
+        }
+    }
+}
