@@ -14,10 +14,8 @@ namespace Dalnoro.Service
     using System.Linq.Expressions;
     using System;
     using Business.Dalnoro.HelperAndUtilities;
-    using AutoMapper;
+    using global::AutoMapper;
 
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall, Namespace = "http://www.vendorsite.example/IResourceInformationService", ConcurrencyMode = ConcurrencyMode.Multiple, Name = "IResourceInformationService")]
-    [HandleServiceException]
     public partial class ResourceInformationService : IResourceInformationService, IActivityLogger
     {
         #region Service Methods
