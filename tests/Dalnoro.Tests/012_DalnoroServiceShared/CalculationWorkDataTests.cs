@@ -69,5 +69,22 @@ namespace Dalnoro.Tests.ServiceShared
             Assert.Equal(new PersianDateTime(1405, 1, 10), dayFlags.Date);
             Assert.Equal(new[] { CalculationProcessFlags.DayStatusDayOff }, dayFlags.Flags);
         }
+
+        [Fact]
+        public void AnEmployeeHasAnErrorOfItsOwnOrOnAnyInIntervalDayAndItsErrorsAreOperationStatuses()
+        {
+            var workData = new NewCalculationEmployeeWorkData(0, 2, 0);
+            workData.SetInIntervalData(new NewCalculationDayRelatedDataInInterval(), 0);
+            workData.SetInIntervalData(new NewCalculationDayRelatedDataInInterval(), 1);
+            Assert.False(workData.HasError);
+
+            workData.GetInIntervalData(1).AddError(CalculationProcessErrors.CalculationStatusAssignedShiftToEmployeeIsNotValid);
+            Assert.True(workData.HasDayRelatedError);
+            Assert.False(workData.HasEmployeeLevelError);
+            Assert.True(workData.HasError);
+
+            workData.AddError(CalculationProcessErrors.CalculationStatusAssignedShiftToEmployeeIsNotValid);
+            Assert.Equal(new[] { CalculationProcessErrors.CalculationStatusAssignedShiftToEmployeeIsNotValid.Convert() }, workData.EmployeeSystemLevelErrors);
+        }
     }
 }

@@ -785,7 +785,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 var errors = new List<OperationResultStatus>();
                 foreach (var processErrors in _employeeSystemLevelErrors)
                 {
-                    errors.Add((OperationResultStatus)processErrors);
+                    errors.Add(processErrors.Convert());
                 }
                 return errors.ToArray();
             }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
 {
@@ -14,127 +15,13 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
     /// </summary>
     public partial class NewCalculationEmployeeWorkData
     {
-        /// <summary>
-        /// Returns the employee's own surplus time only while the current calculation part is
-        /// PartType and a source record exists; otherwise it falls back to the automatic value held
-        /// in CalculationInfo.
-        /// </summary>
-        public int CMazadTime
-        {
-            get
-            {
-                // Group 0 reads from PeriodCalculationInfo, and every other group reads from
-                // EmployeeBasicInfo. The same choice is repeated in each CMazad getter and in
-                // CEz_Type, so change them together.
-                NewCalculationGroupDayRelatedInfo employeePeriodCalculationInfo = 0 == (int)GroupInfo.GroupId ? PeriodCalculationInfo : EmployeeBasicInfo;
-
-                // The null check matters because either source may be unset. A null source quietly
-                // uses the automatic value instead of throwing.
-                if ((int)CalculationInfo.CalculationPart == (int)eCalculationPart.PartType && employeePeriodCalculationInfo != null)
-                {
-                    return employeePeriodCalculationInfo.CMazadTime;
-                }
-
-                return CalculationInfo.CMazadAutoInchargeTime;
-
-            }            
-        }
-
-        /// <summary>
-        /// Same selection rule as CMazadTime, but it is keyed to PartR and falls back to
-        /// CMazadAutoInchargeTimeR.
-        /// </summary>
-        public int CMazadTimeR
-        {
-            get
-            {
-                NewCalculationGroupDayRelatedInfo employeePeriodCalculationInfo = 0 == (int)GroupInfo.GroupId ? PeriodCalculationInfo : EmployeeBasicInfo;
-
-                if ((int)CalculationInfo.CalculationPart == (int) eCalculationPart.PartR && employeePeriodCalculationInfo != null)
-                {
-                    return employeePeriodCalculationInfo.CMazadTimeR;
-                }
-
-                return CalculationInfo.CMazadAutoInchargeTimeR;
-
-            }            
-        }
-
-        /// <summary>
-        /// Same selection rule as CMazadTime, but it is keyed to PartRz and falls back to
-        /// CMazadAutoInchargeTimeRz.
-        /// </summary>
-        public int CMazadTimeRz
-        {
-            get
-            {
-                NewCalculationGroupDayRelatedInfo employeePeriodCalculationInfo = 0 == (int)GroupInfo.GroupId ? PeriodCalculationInfo : EmployeeBasicInfo;
-
-                if ((int)CalculationInfo.CalculationPart ==(int) eCalculationPart.PartRz && employeePeriodCalculationInfo != null)
-                {
-                    return employeePeriodCalculationInfo.CMazadTimeRz;
-                }
-
-                return CalculationInfo.CMazadAutoInchargeTimeRz;
-
-            }            
-        }
-
-        /// <summary>
-        /// Display form of CMazadTime. The value is recomputed on every read, so it follows any
-        /// change in the calculation part or the group.
-        /// </summary>
-        public int CMazadTimeShowFormat
-        {
-            get
-            {
-                return ConvertMinutesToHourMinutes(CMazadTime);
-            }            
-        }
-
-        public int CMazadTimeRShowFormat
-        {
-            get
-            {
-                return ConvertMinutesToHourMinutes(CMazadTimeR);
-            }            
-        }
-
-        public int CMazadTimeRzShowFormat
-        {
-            get
-            {
-                return ConvertMinutesToHourMinutes(CMazadTimeRz);
-            }           
-        }
-
-        /// <summary>
-        /// Coefficient type, chosen like the surplus times. The employee's value is used only
-        /// during PartCoeficient, and otherwise the automatic type is used.
-        /// </summary>
-        public short CEz_Type
-        {
-            get
-            {
-                NewCalculationGroupDayRelatedInfo employeePeriodCalculationInfo = 0 == (int)GroupInfo.GroupId ? PeriodCalculationInfo : EmployeeBasicInfo;
-
-                if ((int)CalculationInfo.CalculationPart == (int)eCalculationPart.PartCoeficient && employeePeriodCalculationInfo != null)
-                {
-                    return employeePeriodCalculationInfo.CEz_Type;
-                }
-
-                return CalculationInfo.CEz_AutoinchargeType;
-
-            }            
-        }
-
         public int SpecCode1ValueShowFormat
         {
             get
             {
                 // The cast to int truncates any fractional part and overflows outside the int
                 // range before the value is formatted.
-                return ConvertMinutesToHourMinutes((int)SpecCode1Value);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((int)SpecCode1Value);
             }
         }
 
@@ -142,7 +29,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return ConvertMinutesToHourMinutes((int)SpecCode2Value);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((int)SpecCode2Value);
             }
         }
 
@@ -150,7 +37,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return ConvertMinutesToHourMinutes((int) SpecCode3Value );
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((int)SpecCode3Value);
             }
         }
 
@@ -158,7 +45,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return ConvertMinutesToHourMinutes((int)SpecCode4Value );
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((int)SpecCode4Value);
             }
         }
 
@@ -166,7 +53,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return ConvertMinutesToHourMinutes((int)SpecCode5Value);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((int)SpecCode5Value);
             }
         }
 
@@ -174,7 +61,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return ConvertMinutesToHourMinutes((int)SpecCode6Value);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((int)SpecCode6Value);
             }
         }
 
@@ -182,7 +69,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return ConvertMinutesToHourMinutes((int)SpecCode7Value);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((int)SpecCode7Value);
             }
         }
 
@@ -190,7 +77,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return ConvertMinutesToHourMinutes((int)SpecCode8Value);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((int)SpecCode8Value);
             }
         }
 
@@ -198,7 +85,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return ConvertMinutesToHourMinutes((int)SpecCode9Value);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((int)SpecCode9Value);
             }
         }
 
@@ -206,46 +93,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return ConvertMinutesToHourMinutes((int)SpecCode10Value);
-            }
-        }
-
-        /// <summary>
-        /// The result is whole days only, using integer division. For example, 1000 remaining with
-        /// WorkDayTime 440 gives 2. A WorkDayTime of 0 throws DivideByZeroException whenever a
-        /// remainder exists.
-        /// </summary>
-        public int RemianKardexAtEndDateDayCount
-        {
-            get
-            {
-                if (RemianKardexAtEndDate != null)
-                    return RemianKardexAtEndDate.Value / WorkDayTime;
-                return 0;
-            }
-        }
-
-        /// <summary>
-        /// True unless the check is enabled and every day has a non-null, empty DataFiles array. A
-        /// null day list counts as having data.
-        /// </summary>
-        public bool HasDataFile
-        {
-            get
-            {
-                bool res = true;
-
-                if (!IgnoreDataFileCheck)
-                {
-                    // A day with null DataFiles makes All false, so one such day keeps the result
-                    // true.
-                    if (dayDataInInterval != null && dayDataInInterval.All(itr => (itr.DataFiles != null) && (itr.DataFiles.Length == 0)))
-                    {
-                        res = false;
-                    }
-                }
-
-                return res;
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((int)SpecCode10Value);
             }
         }
 
@@ -273,7 +121,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 {
                     // Day-level errors live on each day item, not in employeeErrors, so HasError
                     // has to check both.
-                    return dayDataInInterval.Any(itr => itr.HasError);
+                    return dayDataInInterval.Any(itr => itr.HasError());
                 }
                 return false;
             }
@@ -311,31 +159,10 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 var tmp = new List<OperationResultStatus>();
                 foreach (var e in employeeErrors)
                 {
-                    tmp.Add(e);
+                    tmp.Add(e.Convert());
                 }
 
                 return tmp.ToArray();
-            }
-        }
-
-        public NewCalculationDayErrorInfo[] DayErrors
-        {
-            get
-            {
-                if (dayDataInInterval != null)
-                {
-                    // Only the date and the export state are copied, not the error details. The
-                    // result is empty rather than null when there are no days.
-                    return dayDataInInterval.Where(itr => itr.HasError).
-                        Select(itr =>
-                        {
-                            var erri = new NewCalculationDayErrorInfo();
-                            erri.CalcDate = itr.CalcDate;
-                            erri.ExportedToFile = itr.ExportedToFile;
-                            return erri;
-                        }).ToArray();
-                }
-                return new NewCalculationDayErrorInfo[] {  };
             }
         }
 
@@ -356,24 +183,5 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             return employeeFlags.Contains(flag);
         }
 
-        public CalculationDayFlagInfo[] DayFlags
-        {
-            get
-            {
-                if (dayDataInInterval != null)
-                {
-                    // Each entry holds the day's flag array and its export state but no date.
-                    return dayDataInInterval.Where(itr => itr.HasFlag()).
-                        Select(itr =>
-                        {
-                            var flag = new CalculationDayFlagInfo();
-                            flag.Flags = itr.GetFlags();
-                            flag.ExportedToFile = itr.ExportedToFile;
-                            return flag;
-                        }).ToArray();
-                }
-                return new CalculationDayFlagInfo[] { };
-            }
-        }
     }
 }
