@@ -13,7 +13,7 @@ namespace Dalnoro.Tests.ServiceShared
         }
 
         [Fact]
-        public void DayWalkCrossesFromBeforeToInToAfterAndADateFindsItsInIntervalDay()
+        public void DayWalkCrossesFromBeforeToInToAfterADateFindsItsDayAndADayErrorNamesItsDate()
         {
             var workData = new CalculationEmployeeWorkData(1, 2, 1);
             for (var i = 0; i < 2; i++)
@@ -32,6 +32,12 @@ namespace Dalnoro.Tests.ServiceShared
             Assert.Null(workData.CurrentDayWorkData);
             workData.CurrentStates.CurrentDayIndex = 1;
             Assert.Equal(new PersianDateTime(1405, 1, 11), workData.CurrentDayWorkData.DatePersian);
+
+            workData.GetInIntervalData(1).AddError(CalculationProcessErrors.CalculationStatusAssignedShiftToEmployeeIsNotValid);
+            var dayError = Assert.Single(workData.DayErrors);
+            Assert.Equal(new PersianDateTime(1405, 1, 11), dayError.Date);
+            Assert.Equal(new[] { CalculationProcessErrors.CalculationStatusAssignedShiftToEmployeeIsNotValid.Convert() }, dayError.Errors);
+            Assert.True(workData.HasError);
         }
 
         [Fact]
