@@ -92,5 +92,13 @@ namespace Dalnoro.Tests.ServiceShared
             workData.AddError(CalculationProcessErrors.CalculationStatusAssignedShiftToEmployeeIsNotValid);
             Assert.Equal(new[] { CalculationProcessErrors.CalculationStatusAssignedShiftToEmployeeIsNotValid.Convert() }, workData.EmployeeSystemLevelErrors);
         }
+
+        [Fact]
+        public void AShiftPastTwentyFourHoursEndsNextDayAndAShiftPartEndsOneSecondBeforeTheNextStarts()
+        {
+            Assert.False(new CalculationShiftDayRelatedInfo { End_Time = 24 * 3600 }.IsInNextDay);
+            Assert.True(new CalculationShiftDayRelatedInfo { End_Time = 25 * 3600 }.IsInNextDay);
+            Assert.Equal(12 * 3600 - 1, new CalculationShiftPartDayRelatedInfo { End_Time = 12 * 3600 }.EndTime);
+        }
     }
 }
