@@ -5,7 +5,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
 {
     // Members written against another version of the code (MorMamTimeData/AbsentTimeData members, day
-    // DateInfo Pre/PostMinutes, MidNightFreeIntervalMinutes, GetHumanReadableData stand nowhere); kept
+    // DateInfo Pre/PostMinutes, MidNightFreeIntervalMinutes stand nowhere); kept
     // out of the build (see README).
     public partial class NewCalculationHourlyEmployeeWorkData
     {
@@ -122,17 +122,5 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 return CurrentStates.ClosingMidNight120900;
             }
         }
-
-        //HelpingFunctionsOfSpecialData
-        public int SpecCode1ValueShowFormat => SpecCode1Value.GetHumanReadableData();
-        public int SpecCode2ValueShowFormat => SpecCode2Value.GetHumanReadableData();
-        public int SpecCode3ValueShowFormat => SpecCode3Value.GetHumanReadableData();
-        public int SpecCode4ValueShowFormat => SpecCode4Value.GetHumanReadableData();
-        public int SpecCode5ValueShowFormat => SpecCode5Value.GetHumanReadableData();
-        public int SpecCode6ValueShowFormat => SpecCode6Value.GetHumanReadableData();
-        public int SpecCode7ValueShowFormat => SpecCode7Value.GetHumanReadableData();
-        public int SpecCode8ValueShowFormat => SpecCode8Value.GetHumanReadableData();
-        public int SpecCode9ValueShowFormat => SpecCode9Value.GetHumanReadableData();
-        public int SpecCode10ValueShowFormat => SpecCode10Value.GetHumanReadableData();
     }
 }

@@ -1,3 +1,4 @@
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -864,5 +865,17 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 return new NewCalculationDayFlagInfo[0];
             }
         }
+
+        //HelpingFunctionsOfSpecialData
+        public int SpecCode1ValueShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SpecCode1Value);
+        public int SpecCode2ValueShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SpecCode2Value);
+        public int SpecCode3ValueShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SpecCode3Value);
+        public int SpecCode4ValueShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SpecCode4Value);
+        public int SpecCode5ValueShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SpecCode5Value);
+        public int SpecCode6ValueShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SpecCode6Value);
+        public int SpecCode7ValueShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SpecCode7Value);
+        public int SpecCode8ValueShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SpecCode8Value);
+        public int SpecCode9ValueShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SpecCode9Value);
+        public int SpecCode10ValueShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SpecCode10Value);
     }
 }
