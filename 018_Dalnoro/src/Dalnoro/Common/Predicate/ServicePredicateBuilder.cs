@@ -46,6 +46,23 @@ namespace Dalnoro.Common.Predicate
             return this;
         }
 
+        /// <summary>ANDs a condition on one property (selector, operator, value) into the criteria.</summary>
+        public ServicePredicateBuilder<T> And<TValue>(System.Linq.Expressions.Expression<Func<T, TValue>> selector, OperatorEnum op, object value)
+        {
+            return AddCriteria(Criteria<T>.Create(selector, op, value));
+        }
+
+        /// <summary>ANDs a condition written as an expression into the criteria.</summary>
+        public ServicePredicateBuilder<T> And(System.Linq.Expressions.Expression<Func<T, bool>> expression)
+        {
+            return AddCriteria(Criteria<T>.Create().And(expression));
+        }
+
+        public Criteria<T> GetCriteria()
+        {
+            return Criteria;
+        }
+
         public ServicePredicateBuilder<TOther> Cast<TOther>()
         {
             return new ServicePredicateBuilder<TOther>
