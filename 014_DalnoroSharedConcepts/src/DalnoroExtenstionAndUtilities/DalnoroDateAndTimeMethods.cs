@@ -117,7 +117,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
         /// Hour and minute keep the sign of the input. C# division truncates toward zero, so -1030
         /// gives [-1, -30].
         /// </summary>
-        public static int[] ExtractHourAndMinute(int timeDuration)
+        public static int[] ExtractHourAndMinute(this int timeDuration)
         {
             var places = new int[2];
             places[0] = timeDuration / 1000; //Hour
@@ -130,7 +130,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
         /// The returned array holds the minute first and then the hour, which is the reverse of the
         /// int overload.
         /// </summary>
-        public static int[] ExtractHourAndMinute(string timeDuration)
+        public static int[] ExtractHourAndMinute(this string timeDuration)
         {
             var hourString = timeDuration.Substring(0, timeDuration.IndexOf(":", StringComparison.Ordinal) + 1);
             int hour;
@@ -277,7 +277,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
         /// If parsing fails, the method still returns whatever TryParse left in the out value
         /// instead of null. "08:30" parses to 830, which is not hour*1000+minute.
         /// </summary>
-        public static int? ConvertTimeDurationStringToInt(string timeDuration)
+        public static int? ConvertTimeDurationStringToInt(this string timeDuration)
         {
             if (string.IsNullOrEmpty(timeDuration))
                 return null;
@@ -587,14 +587,14 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
             return timeArray;
         }
 
-        public static string GetTimeSpanStringOfTwoTimes(int startTime, int endTime, int addedDay)
+        public static string GetTimeSpanStringOfTwoTimes(this int startTime, int endTime, int addedDay = 0)
         {
             var timeSpan = GetTimeSpanOfTwoTimes(startTime, endTime, addedDay);
             var startTimeSpan = new TimeSpan(timeSpan[0], timeSpan[1], timeSpan[2], 0);
             return string.Format("{0:000}:{1:00}", Math.Floor(startTimeSpan.TotalHours), startTimeSpan.Minutes);
         }
 
-        public static string GetTimeSpanStringOfTwoTimes(string startTime, string endTime, int addedDay)
+        public static string GetTimeSpanStringOfTwoTimes(this string startTime, string endTime, int addedDay = 0)
         {
             var timeSpan = GetTimeSpanOfTwoTimes(startTime, endTime, addedDay);
             var startTimeSpan = new TimeSpan(timeSpan[0], timeSpan[1], timeSpan[2], 0);
@@ -955,7 +955,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
             return ConvertIntPersianDateToString(numericPersianDate.Value);
         }
 
-        public static int? ConvertPersianDateStringToInt(string persianDate)
+        public static int? ConvertPersianDateStringToInt(this string persianDate)
         {
             if (string.IsNullOrEmpty(persianDate)) return null;
             // Accepts '/' or '-' between the date parts.
