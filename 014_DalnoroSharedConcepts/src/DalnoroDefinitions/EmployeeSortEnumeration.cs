@@ -38,6 +38,13 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
 
         [EnumMember]
         [WebExpositor(ResourceId="Sec_No")]
-        SectionTitle = 8
+        SectionTitle = 8,
+
+        // Names 019 uses that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        EmployeeNumberSortTypeAsc = 9,
+
+        [EnumMember]
+        EmployeeReferenceCode = 10
     }
 }
