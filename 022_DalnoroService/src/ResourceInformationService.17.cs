@@ -6,14 +6,12 @@ namespace Dalnoro.Service
     using System.Linq;
     using System.Linq.Expressions;
     using System.ServiceModel;
-    using AutoMapper;
+    using global::AutoMapper;
     using Dalnoro.Business.Dalnoro.Dto;
     using Dalnoro.Business.Dalnoro.EntityComponents;
     using Dalnoro.Common;
     using Dalnoro.Common.Predicate;
     using Dalnoro.Data;
-    using Dalnoro.ServiceShared.DataContracts;
-    using Dalnoro.ServiceShared.ServiceContracts;
     using Dalnoro.SharedConcepts;
     using Dalnoro.SharedConcepts.Dto;
     using MD.PersianDateTime;
