@@ -89,7 +89,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
 		{
 			// The cached pick list is cleared before the remote call, so it is reset even if the
 			// add or edit then throws.
-			CachedParams.AllPositionsSelectListItems = new List<KeyValuePair<int, string>>();
+			CachedParams.AllPositionsSelectListItems = null;
 			if (edit == false)
 				await _resourceInformationServiceClient.PositionAddAsync(dtoPosition);
 			else
@@ -125,7 +125,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
 		public async Task PositionDeleteAsync(int positionNumber)
 		{
 			// Cache is cleared first; a failed delete still leaves it empty.
-			CachedParams.AllPositionsSelectListItems = new List<KeyValuePair<int, string>>();
+			CachedParams.AllPositionsSelectListItems = null;
 			await _resourceInformationServiceClient.PositionDeleteAsync(positionNumber);
 		}
 	}

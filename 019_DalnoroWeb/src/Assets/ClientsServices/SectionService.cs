@@ -1,6 +1,7 @@
 using AutoMapper;
 using Dalnoro.Common.Predicate;
 using Dalnoro.ServiceProxy.ResourceInformationService;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Web.Models;
 using MD.PersianDateTime;
@@ -188,6 +189,36 @@ namespace Dalnoro.Web.Assets.ClientsServices
         }
 
         /// <summary>
+        /// The sections as a tree: a section hangs under its TFather when that section is in the
+        /// list, otherwise it is a root. Each section gets its own employee count. A section is
+        /// placed once (_resourceDistinctSections), so a loop in the TFather chain cannot repeat it.
+        /// </summary>
+        private List<SectionModel> CreateSectionHierarchyForRadeh(List<SectionModel> sections, List<DtoSectionEmployeeCount> employeeCounts)
+        {
+            var counts = (employeeCounts ?? new List<DtoSectionEmployeeCount>()).GroupBy(c => c.Sec_No).ToDictionary(g => g.Key, g => g.Sum(c => c.EmployeeCount));
+            var bySecNo = sections.GroupBy(s => s.Sec_No).ToDictionary(g => g.Key, g => g.First());
+            foreach (var section in bySecNo.Values)
+            {
+                section.EmployeesCount = counts.TryGetValue(section.Sec_No, out var count) ? count : 0;
+                section.Childrens = new List<SectionModel>();
+            }
+            var roots = new List<SectionModel>();
+            foreach (var section in bySecNo.Values)
+            {
+                if (_resourceDistinctSections.Contains(section.Sec_No)) continue;
+                _resourceDistinctSections.Add(section.Sec_No);
+                if (section.TFather.HasValue && section.TFather.Value != section.Sec_No && bySecNo.TryGetValue(section.TFather.Value, out var parent))
+                {
+                    section.ParentSection = parent;
+                    parent.Childrens.Add(section);
+                }
+                else
+                    roots.Add(section);
+            }
+            return roots;
+        }
+
+        /// <summary>
         /// گرفتن تعداد افراد شاغل در هر واحد سازمانی
         /// </summary>
         public List<DtoSectionEmployeeCount> SectionGetEmployeeCount(List<int> sectionNumbers, bool containsHourlyContract, bool onlyHourlyContract)
@@ -271,10 +302,10 @@ namespace Dalnoro.Web.Assets.ClientsServices
 
             Dalnoro.SharedConcepts.Dto.DtoUserActivity userActivity = new DtoUserActivity
             {
-                ActionType =  edit ? "CHANGE" : "ADD",
-                EntityType = "Resource",
+                ActionType =  edit ? (int)ActionTypeEnumeration.Edit : (int)ActionTypeEnumeration.New,
+                EntityType = (int)EntityTypeEnumeration.Section,
                 EntityId = dto.Sec_No,
-                MenuCode = "1390010"
+                MenuCode = 1390010
             };
             var result = await _userActivityService.SaveAsync(userActivity);
         }
