@@ -49,7 +49,7 @@ namespace Dalnoro.Web.Controllers
                 sortingString = cyvatraGridViewModel.SortingString;
             }
 
-            ServicePredicateBuilder<DtoSpecialGroup> servicePredicate = MdsGridViewHelper.CreateGridViewCriteria<DtoSpecialGroup>(filteringString, sortingString, pageNumber, BasePaginationData.RowsOfPage, new System.Collections.Generic.List<string>());
+            ServicePredicateBuilder<DtoSpecialGroup> servicePredicate = MdsGridViewHelper.CreateGridViewCriteria<DtoSpecialGroup>(filteringString, sortingString, pageNumber, MdsGridViewHelper.MaxItemPerPage, new System.Collections.Generic.List<string>());
 
             // Paging needs a stable order; GroupCode is the default when the client sent no sort.
             if (servicePredicate.SortCondition == null)
@@ -73,7 +73,7 @@ namespace Dalnoro.Web.Controllers
             // No total count is fetched. foundItems is 0 when page 1 holds fewer than RowsOfPage
             // rows, and -1 when the page is full or not the first one, so the paging helpers are
             // told the total is unknown rather than given a number.
-            if (dtoSpecialGroups.Count >= BasePaginationData.RowsOfPage || (pageNumber != 1))
+            if (dtoSpecialGroups.Count >= MdsGridViewHelper.MaxItemPerPage || (pageNumber != 1))
                 foundItems = -1;
 
             MdsKnockoutGridViewModel cyvatraKnockoutGridViewModel = new MdsKnockoutGridViewModel
@@ -94,8 +94,8 @@ namespace Dalnoro.Web.Controllers
 
             cyvatraKnockoutGridViewModel.FoundItems = foundItems.ToMoneyFormat();
             cyvatraKnockoutGridViewModel.CurrentPage = pageNumber;
-            cyvatraKnockoutGridViewModel.TotalPages = MdsGridViewHelper.GetCountOfPage(foundItems, BasePaginationData.RowsOfPage);
-            cyvatraKnockoutGridViewModel.ItemsPerPage = BasePaginationData.RowsOfPage;
+            cyvatraKnockoutGridViewModel.TotalPages = MdsGridViewHelper.GetCountOfPage(foundItems, MdsGridViewHelper.MaxItemPerPage);
+            cyvatraKnockoutGridViewModel.ItemsPerPage = MdsGridViewHelper.MaxItemPerPage;
             cyvatraKnockoutGridViewModel.Paging = MdsGridViewHelper.GetPaging(foundItems, pageNumber, cyvatraKnockoutGridViewModel.TotalPages);
 
             return cyvatraKnockoutGridViewModel;
@@ -194,7 +194,7 @@ namespace Dalnoro.Web.Controllers
                 sortingString = cyvatraGridViewModel.SortingString;
             }
 
-            ServicePredicateBuilder<DtoSpecialGroupValue> servicePredicate = MdsGridViewHelper.CreateGridViewCriteria<DtoSpecialGroupValue>(filteringString, sortingString, pageNumber, BasePaginationData.RowsOfPage, new System.Collections.Generic.List<string>());
+            ServicePredicateBuilder<DtoSpecialGroupValue> servicePredicate = MdsGridViewHelper.CreateGridViewCriteria<DtoSpecialGroupValue>(filteringString, sortingString, pageNumber, MdsGridViewHelper.MaxItemPerPage, new System.Collections.Generic.List<string>());
 
             if (servicePredicate.SortCondition == null)
             {
@@ -215,7 +215,7 @@ namespace Dalnoro.Web.Controllers
             }
 
             int foundItems = 0;
-            if (dtoSpecialGroupValues.Count >= BasePaginationData.RowsOfPage || (pageNumber != 1))
+            if (dtoSpecialGroupValues.Count >= MdsGridViewHelper.MaxItemPerPage || (pageNumber != 1))
                 foundItems = -1;
 
             MdsKnockoutGridViewModel cyvatraKnockoutGridViewModel = new MdsKnockoutGridViewModel
@@ -236,8 +236,8 @@ namespace Dalnoro.Web.Controllers
 
             cyvatraKnockoutGridViewModel.FoundItems = foundItems.ToMoneyFormat();
             cyvatraKnockoutGridViewModel.CurrentPage = pageNumber;
-            cyvatraKnockoutGridViewModel.TotalPages = MdsGridViewHelper.GetCountOfPage(foundItems, BasePaginationData.RowsOfPage);
-            cyvatraKnockoutGridViewModel.ItemsPerPage = BasePaginationData.RowsOfPage;
+            cyvatraKnockoutGridViewModel.TotalPages = MdsGridViewHelper.GetCountOfPage(foundItems, MdsGridViewHelper.MaxItemPerPage);
+            cyvatraKnockoutGridViewModel.ItemsPerPage = MdsGridViewHelper.MaxItemPerPage;
             cyvatraKnockoutGridViewModel.Paging = MdsGridViewHelper.GetPaging(foundItems, pageNumber, cyvatraKnockoutGridViewModel.TotalPages);
 
             return cyvatraKnockoutGridViewModel;
