@@ -91,23 +91,6 @@ namespace Dalnoro.Web.Assets.ClientsServices
             }
         }
 
-        public async Task<Models.EmployeeNextAndPreviousModel> EmployeeGetNextAndPreviousWithFilterAsync(int employeeNumber,
-                                                                                                         int sortType,
-                                                                                                         EmployeeNextAndPreviousFilterType filter)
-        {
-            // An undefined sort value falls back to sorting by reference code, so the cast below
-            // always yields a defined member of the enumeration.
-            if (!Enum.IsDefined(typeof(EmployeeSortEnumeration), sortType))
-            {
-                sortType = (int)EmployeeSortEnumeration.EmployeeReferenceCode;
-            }
-
-            // Remote faults are not caught here and propagate to the caller; the result is mapped
-            // to the web model as returned.
-            DtoEmployeeNextAndPrevious result =
-                await resourceInformationClient.EmployeeGetNextAndPreviousWithFilterAsync(employeeNumber, (EmployeeSortEnumeration)sortType, filter);
-            return mapper.Map<DtoEmployeeNextAndPrevious, EmployeeNextAndPreviousModel>(result);
-        }
         #endregion Queries
     }
 }

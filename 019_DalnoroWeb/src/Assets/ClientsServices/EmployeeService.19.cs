@@ -80,29 +80,6 @@ namespace Dalnoro.Web.Assets.ClientsServices
             }
         }
 
-        public async Task SaveEmployeeAsync(DtoEmployee employee, int employeeId, bool isEdit, int menuCode)
-        {
-            // A non-positive employeeId is passed to the edit call as null rather than as the raw
-            // value; the add path never uses it.
-            int? id = employeeId > 0 ? employeeId : (int?)null;
-
-            if (isEdit)
-                await resourceInformationClient.EmployeeEditAsync(employee, id);
-            else
-                await resourceInformationClient.EmployeeAddAsync(employee);
-
-            // The log entry is written only after the add or edit call returns. Its EntityId comes
-            // from employee.Emp_No, not from employeeId.
-            DtoUserActivity userActivity = new DtoUserActivity
-            {
-                ActionType = isEdit ? "Update" : "Insert",
-                EntityType = ActivityLogService.Employee,
-                EntityId = employee.Emp_No,
-                MenuCode = menuCode
-            };
-
-            userActivity = await userActivityService.SaveAsync(userActivity);
-        }
     }
 
 }

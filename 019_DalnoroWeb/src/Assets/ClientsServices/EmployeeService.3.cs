@@ -18,9 +18,6 @@ namespace Dalnoro.Web.Assets.ClientsServices {
         #endregion
 
         #region EmployeeGetListForEmpYearSpecAsync (Employee)
-        public async Task<List<DtoEmpYearSummaryInformation>> EmployeeGetListForEmpYearSpecAsync(ServicePredicateBuilder<DtoEmployee> servicePredicateBuilder,int specCode, int persianYear) {
-            return await resourceInformationClient.EmployeeGetListForEmpYearSpecAsync(servicePredicateBuilder,specCode,persianYear);
-        }
         #endregion
         #region EmployeeGetAllEmpYearSpecAsync (Employee)
         #endregion
@@ -29,26 +26,10 @@ namespace Dalnoro.Web.Assets.ClientsServices {
 
         #region EmployeeGetListForImageAndThumbnailAsync (Employee)
 
-        /// <summary>
-        /// Returns the service result as-is; null is not checked here, so callers must handle
-        /// whatever the service returns for an unknown employee number.
-        /// </summary>
-        public async Task<DtoEmployeeImageAndThumbnail> EmployeeExtendedInfoGetListForImageAndThumbnailAsync(int empno)
-        {
-            return await resourceInformationClient.EmployeeExtendedInfoGetListForImageAndThumbnailAsync(empno);
-        }
 
         #endregion
         #region EmployeeSaveForImageAndThumbnailAsync (Employee)
 
-        /// <summary>
-        /// Named without the Async suffix although it is awaitable; callers still need to await it
-        /// for faults to surface.
-        /// </summary>
-        public async Task EmployeeExtendedInfoSaveForImageAndThumbnail(DtoEmployeeImageAndThumbnail dtoEmployeeImageAndThumbnail)
-        {
-            await resourceInformationClient.EmployeeExtendedInfoSaveForImageAndThumbnailAsync(dtoEmployeeImageAndThumbnail);
-        }
 
         #endregion
 
@@ -60,10 +41,6 @@ namespace Dalnoro.Web.Assets.ClientsServices {
 
 
         #region EmployeeGetCountForIsUniqueProductivityAsync (Employee)
-        public async Task<int> EmployeeGetCountForIsUniqueProductivityAsync()
-        {
-            return await resourceInformationClient.EmployeeGetCountForIsUniqueProductivityAsync();
-        }
 
         #endregion
 
@@ -114,11 +91,6 @@ namespace Dalnoro.Web.Assets.ClientsServices {
             return 0;
         }
 
-        public async Task<List<DtoEmployeeIsCutHistory>> EmployeeGetListHistoryIsCutAsync(
-            int Emp_No)
-        {
-            return await resourceInformationClient.EmployeeGetListHistoryIsCutAsync(Emp_No);
-        }
 
         #endregion
 

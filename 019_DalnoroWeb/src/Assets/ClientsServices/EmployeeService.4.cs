@@ -24,15 +24,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
                 .EmployeeGetShiftTypeSumWithConfigAsync(servicePredicateBuilder, startDate, endDate, config);
         }
 
-        public async Task<List<LogEmployeeInfoForEditModel>> GetHistoryRecordsOfEmployee(int empno)
-        {
-            return await resourceInformationClient.GetHistoryRecordsOfEmployeeAsync(empno);
-        }
 
-        public async Task<List<EmploymentHistoryModel>> EmployeeGetEmploymentHistoryAsync(int empno)
-        {
-            return await resourceInformationClient.EmployeeGetEmploymentHistoryAsync(empno);
-        }
 
         public async Task<List<DtoViewLogEmployee>> EmployeeGetListForLogEmployeeAsync(ServicePredicateBuilder<DtoViewLogEmployee> servicePredicateBuilder)
         {
@@ -173,26 +165,8 @@ namespace Dalnoro.Web.Assets.ClientsServices
             await resourceInformationClient.EmployeeFileSendFileByEmailAsync(fileName, messageSubject, messageBody);
         }
         
-        /// <summary>
-        /// Deletion is by file name alone and has no catch, so a failed delete throws to the
-        /// caller.
-        /// </summary>
-        public async Task EmployeeFileDelete(string fileName)
-        {
-            await resourceInformationClient.EmployeeFileDeleteAsync(fileName);
-        }
 
-        public async Task<DtoEmployee> GetFullEmployeeByEmpNoAsync(int empno)
-        {
-            var result = await resourceInformationClient.GetFullEmployeeByEmpNoAsync(empno);
-            return result;
-        }
 
-        public async Task<DtoEmployeeSummaryInformation> GetEmployeeByEmpNoAsync(int empNo)
-        {
-            var result = await resourceInformationClient.GetEmployeeByEmpNoAsync(empNo);
-            return result;
-        }
 
         /// <summary>
         /// This method has no try/catch, unlike the other synchronous lookups, so service faults
