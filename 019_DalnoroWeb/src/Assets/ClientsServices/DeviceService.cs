@@ -73,7 +73,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
         }
         public async Task<List<DtoDevice>> DevicesGetAllAsync()
         {
-            var result = await hardwareClient.DevicesGetAllAsync();
+            var result = await hardwareClient.DeviceGetListAsync(new ServicePredicateBuilder<DtoDevice> { Criteria = Criteria<DtoDevice>.True() });
             return result;
         }
 
@@ -104,14 +104,14 @@ namespace Dalnoro.Web.Assets.ClientsServices
 
         public async Task<DtoDevice> GetDeviceByNumberAsync(int deviceCode)
         {
-            var result = await hardwareClient.GetDeviceByNumberAsync(deviceCode);
+            var result = (await hardwareClient.DeviceGetListAsync(new ServicePredicateBuilder<DtoDevice> { Criteria = Criteria<DtoDevice>.True().And(q => q.DeviceNumber, OperatorEnum.Equal, deviceCode) })).FirstOrDefault();
 
             return result;
         }
 
         public async Task<DtoDevice> SaveDeviceAsync(DtoDevice dtoDevice, bool edit)
         {
-            return await hardwareClient.SaveDeviceAsync(dtoDevice, edit);
+            return edit ? await hardwareClient.DeviceEditAsync(dtoDevice) : await hardwareClient.DeviceAddAsync(dtoDevice);
         }
 
         public List<DtoEmployeeSummaryInformation> DeviceGetAllEmployeeSummaryInfo(List<int> deviceNumbers)
@@ -125,7 +125,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
                 // employee enrolled on two devices appears twice. An empty deviceNumbers gives an
                 // empty list.
                 return result
-                    .SelectMany(clockEmployeeSummaryInfo => clockEmployeeSummaryInfo.DeviceEmployeeSummaryInfo)
+                    .SelectMany(clockEmployeeSummaryInfo => clockEmployeeSummaryInfo.EmployeeSummaryInfo)
                     .Distinct()
                     .ToList();
             }
@@ -203,23 +203,6 @@ namespace Dalnoro.Web.Assets.ClientsServices
             }
         }
 
-        public async Task<DtoClockAttentanceRecordsCount> DeviceSaveAttendanceAsync()
-        {
-            var result = await hardwareClient.DeviceSaveAttendanceAsync();
-
-            return result;
-        }
-        /// <summary>
-        /// Returns one result per employee, so a partial failure shows up in individual entries
-        /// rather than as an exception.
-        /// </summary>
-        public async Task<List<DtoClockEmployeeOperationResult>> DeviceEnrollUserListFromDatabaseAsync(int deviceNumber,
-            List<int> empNo)
-        {
-            var result = await hardwareClient.DeviceEnrollUserListFromDatabaseAsync(deviceNumber, empNo);
-
-            return result;
-        }
 
         #endregion Methods
     }
