@@ -27,10 +27,6 @@ namespace Dalnoro.Web.Assets.ClientsServices
             return await hardwareClient.DeviceReadFromFileAsync(bytes, fileType);
         }
         
-        public async Task<DtoClockOperationResult> DeviceTestConnectionAsync(int deviceId)
-        {
-            return await hardwareClient.DeviceTestConnectionAsync(deviceId);
-        }
 
         public async Task<List<DtoDeviceDeactiveTime>> DeviceDeactiveTimeSaveAsync(List<DtoDeviceDeactiveTime> dtoDeviceDeactiveTimes)
         {
@@ -43,14 +39,6 @@ namespace Dalnoro.Web.Assets.ClientsServices
             return await hardwareClient.DeviceReadoutDataAsync(deviceNumber, starTime, endTime);
         }
 
-        /// <summary>
-        /// With no device number, the readout covers all devices in the range, unlike the overload
-        /// above.
-        /// </summary>
-        public async Task<DtoClocknReadoutDataResult> DeviceReadoutDataAsync(DateTime starTime, DateTime endTime)
-        {
-            return await hardwareClient.DeviceReadoutDataAsync(starTime, endTime);
-        }
 
         public async Task<DtoDevice> DeviceEditFunctionKeyAsync(DtoDevice dtoDevice)
         {
@@ -70,11 +58,6 @@ namespace Dalnoro.Web.Assets.ClientsServices
             return string.Format("{0}_{1}_{2}", cacheKeyPrefix, deviceNumber, fieldType);
         }
 
-        public async Task<List<DtoDeviceSpecialCard>> DeviceSpecialCardGetListAsync(
-            int deviceNumber, DeviceSpecialCardsFieldEnumeration fieldEnumeration)
-        {
-            return await hardwareClient.DeviceSpecialCardGetListAsync(deviceNumber, fieldEnumeration);
-        }
 
         public async Task DeviceSaveSpecialCardAsync(int deviceNumber,
             List<DtoDeviceSpecialCard> dtoDeviceSpecialCards, DeviceSpecialCardsFieldEnumeration fieldEnumeration)

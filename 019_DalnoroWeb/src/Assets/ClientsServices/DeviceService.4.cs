@@ -116,22 +116,6 @@ namespace Dalnoro.Web.Assets.ClientsServices
             return result;
         }
 
-        public async Task<DtoClockAttentanceRecordsCount> DeviceAutoConnectSingleDeviceAsync(int deviceId)
-        {
-            try
-            {
-                // The call is scoped to the current UserId and returns a list; only the first
-                // count is used, or null when it is empty.
-                var result = await hardwareClient.DeviceAutoConnectSingleDeviceAsync(UserId, deviceId);
-                return result.FirstOrDefault();
-            }
-            catch (Exception e)
-            {
-                TranslateFault(e);
-            }
-
-            return null;
-        }
 
         public async Task<bool> DeviceCheckIdExistentAsync(int departmentPersonIdentity)
         {
