@@ -58,10 +58,6 @@ namespace Support
         /// </summary>
         internal static global::Dalnoro.Web.Models.PresenceAbsenceReportModel Value;
     }
-    internal sealed class EmpYearSpecControllerTypeHandle
-    {
-        internal static global::System.RuntimeTypeHandle GetTypeHandle() => typeof(global::Dalnoro.Web.Controllers.EmpYearSpecController).TypeHandle;
-    }
     internal sealed class ReceptionViewModelHolder
     {
         internal static global::Dalnoro.Web.Models.ReceptionViewModel Value;
@@ -292,10 +288,6 @@ namespace Support
         /// Three nulls give "", never null.
         /// </summary>
         internal static string Concat(string first, string second, string third) => first + second + third;
-    }
-    internal sealed class KardexListHolder
-    {
-        internal static global::System.Collections.Generic.List<global::Dalnoro.SharedConcepts.Dto.DtoKardex> Value;
     }
     internal sealed class ShiftPredicateBuilderHolder
     {
