@@ -25,15 +25,15 @@ namespace Dalnoro.Service
             // employee component is built over both. The using blocks dispose the component first,
             // then the Self context, then the Dalnoro context, so the component never outlives the
             // contexts it was given.
-            using (var dalnoro = ObjectContextUtility.GetDalnoroDataObjectContext())
+            using (var dalnoro = new DalnoroEntities())
             {
-                using (var self = ObjectContextUtility.GetSelfDataObjectContext())
+                using (var self = new SelfEntities())
                 {
-                    using (var entityComponent = ComponentFactory.CreateSelfEmployeeComponent(self, dalnoro, GetSharedParameters()))
+                    using (var entityComponent = new SelfEmployeeComponent(self, dalnoro, GetSharedParameters()))
                     {
                         // The mapping runs inside the using blocks, so the entity list is fully
                         // converted to DTOs while the contexts are still open.
-                        return Mapper.Engine.Map<List<SelfEmployeeMinHozoor>, List<DtoSelfEmployeeMinHozoor>>(entityComponent.GetListForMinHozoor(predicate.Cast<SelfEmployee>()));
+                        return Mapper.Map<List<SelfEmployeeMinHozoor>, List<DtoSelfEmployeeMinHozoor>>(entityComponent.GetListForMinHozoor(predicate.Cast<SelfEmployee>()));
                     }
                 }
             }
@@ -44,11 +44,11 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired()]
         public Int32 EmployeeGetCountForMinHozoor(ServicePredicateBuilder<DtoSelfEmployee> predicate)
         {
-            using (var dalnoro = ObjectContextUtility.GetDalnoroDataObjectContext())
+            using (var dalnoro = new DalnoroEntities())
             {
-                using (var self = ObjectContextUtility.GetSelfDataObjectContext())
+                using (var self = new SelfEntities())
                 {
-                    using (var entityComponent = ComponentFactory.CreateSelfEmployeeComponent(self, dalnoro, GetSharedParameters()))
+                    using (var entityComponent = new SelfEmployeeComponent(self, dalnoro, GetSharedParameters()))
                     {
                         // The count uses the same cast predicate as the matching list call, so a
                         // client can page the list against this total.
@@ -61,16 +61,16 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired()]
         public Boolean EmployeeSaveForMinHozoor(List<DtoSelfEmployeeMinHozoor> itemsForSave)
         {
-            using (var dalnoro = ObjectContextUtility.GetDalnoroDataObjectContext())
+            using (var dalnoro = new DalnoroEntities())
             {
-                using (var self = ObjectContextUtility.GetSelfDataObjectContext())
+                using (var self = new SelfEntities())
                 {
-                    using (var entityComponent = ComponentFactory.CreateSelfEmployeeComponent(self, dalnoro, GetSharedParameters()))
+                    using (var entityComponent = new SelfEmployeeComponent(self, dalnoro, GetSharedParameters()))
                     {
                         // The incoming DTOs are mapped to entities before the save, so the
                         // component only ever receives SelfEmployeeMinHozoor objects. The returned
                         // flag is passed back to the client unchanged.
-                        return entityComponent.SaveForMinHozoor(Mapper.Engine.Map<List<DtoSelfEmployeeMinHozoor>, List<SelfEmployeeMinHozoor>>(itemsForSave));
+                        return entityComponent.SaveForMinHozoor(Mapper.Map<List<DtoSelfEmployeeMinHozoor>, List<SelfEmployeeMinHozoor>>(itemsForSave));
                     }
                 }
             }
@@ -80,11 +80,11 @@ namespace Dalnoro.Service
         [PersianTextRequired()]
         public Boolean EmployeeBulkSaveForMinHozoor(ServicePredicateBuilder<DtoSelfEmployee> predicate, List<KeyValuePair<String, Object>> fieldAndValueForUpdate)
         {
-            using (var dalnoro = ObjectContextUtility.GetDalnoroDataObjectContext())
+            using (var dalnoro = new DalnoroEntities())
             {
-                using (var self = ObjectContextUtility.GetSelfDataObjectContext())
+                using (var self = new SelfEntities())
                 {
-                    using (var entityComponent = ComponentFactory.CreateSelfEmployeeComponent(self, dalnoro, GetSharedParameters()))
+                    using (var entityComponent = new SelfEmployeeComponent(self, dalnoro, GetSharedParameters()))
                     {
                         return entityComponent.BulkSaveForMinHozoor(predicate.Cast<SelfEmployee>(), fieldAndValueForUpdate);
                     }
@@ -96,13 +96,13 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired()]
         public List<DtoSelfEmployeeDevice> EmployeeGetListForDevice(ServicePredicateBuilder<DtoSelfEmployee> predicate)
         {
-            using (var dalnoro = ObjectContextUtility.GetDalnoroDataObjectContext())
+            using (var dalnoro = new DalnoroEntities())
             {
-                using (var self = ObjectContextUtility.GetSelfDataObjectContext())
+                using (var self = new SelfEntities())
                 {
-                    using (var entityComponent = ComponentFactory.CreateSelfEmployeeComponent(self, dalnoro, GetSharedParameters()))
+                    using (var entityComponent = new SelfEmployeeComponent(self, dalnoro, GetSharedParameters()))
                     {
-                        return Mapper.Engine.Map<List<SelfEmployeeDevice>, List<DtoSelfEmployeeDevice>>(entityComponent.GetListForDevice(predicate.Cast<SelfEmployee>()));
+                        return Mapper.Map<List<SelfEmployeeDevice>, List<DtoSelfEmployeeDevice>>(entityComponent.GetListForDevice(predicate.Cast<SelfEmployee>()));
                     }
                 }
             }
@@ -112,11 +112,11 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired()]
         public Int32 EmployeeGetCountForDevice(ServicePredicateBuilder<DtoSelfEmployee> predicate)
         {
-            using (var dalnoro = ObjectContextUtility.GetDalnoroDataObjectContext())
+            using (var dalnoro = new DalnoroEntities())
             {
-                using (var self = ObjectContextUtility.GetSelfDataObjectContext())
+                using (var self = new SelfEntities())
                 {
-                    using (var entityComponent = ComponentFactory.CreateSelfEmployeeComponent(self, dalnoro, GetSharedParameters()))
+                    using (var entityComponent = new SelfEmployeeComponent(self, dalnoro, GetSharedParameters()))
                     {
                         return entityComponent.GetCountForDevice(predicate.Cast<SelfEmployee>());
                     }
@@ -127,15 +127,15 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired()]
         public Boolean EmployeeSaveForDevice(List<DtoSelfEmployeeDevice> itemsForSave)
         {
-            using (var dalnoro = ObjectContextUtility.GetDalnoroDataObjectContext())
+            using (var dalnoro = new DalnoroEntities())
             {
-                using (var self = ObjectContextUtility.GetSelfDataObjectContext())
+                using (var self = new SelfEntities())
                 {
-                    using (var entityComponent = ComponentFactory.CreateSelfEmployeeComponent(self, dalnoro, GetSharedParameters()))
+                    using (var entityComponent = new SelfEmployeeComponent(self, dalnoro, GetSharedParameters()))
                     {
                         // Mirrors the minimum-presence save: DTOs are mapped to SelfEmployeeDevice
                         // entities first and the component's result is returned as is.
-                        return entityComponent.SaveForDevice(Mapper.Engine.Map<List<DtoSelfEmployeeDevice>, List<SelfEmployeeDevice>>(itemsForSave));
+                        return entityComponent.SaveForDevice(Mapper.Map<List<DtoSelfEmployeeDevice>, List<SelfEmployeeDevice>>(itemsForSave));
                     }
                 }
             }
@@ -145,11 +145,11 @@ namespace Dalnoro.Service
         [PersianTextRequired()]
         public Boolean EmployeeBulkSaveForDevice(ServicePredicateBuilder<DtoSelfEmployee> predicate, List<KeyValuePair<String, Object>> fieldAndValueForUpdate)
         {
-            using (var dalnoro = ObjectContextUtility.GetDalnoroDataObjectContext())
+            using (var dalnoro = new DalnoroEntities())
             {
-                using (var self = ObjectContextUtility.GetSelfDataObjectContext())
+                using (var self = new SelfEntities())
                 {
-                    using (var entityComponent = ComponentFactory.CreateSelfEmployeeComponent(self, dalnoro, GetSharedParameters()))
+                    using (var entityComponent = new SelfEmployeeComponent(self, dalnoro, GetSharedParameters()))
                     {
                         return entityComponent.BulkSaveForDevice(predicate.Cast<SelfEmployee>(), fieldAndValueForUpdate);
                     }
@@ -162,15 +162,15 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired()]
         public bool EmployeeSaveForPreSaleAssistant(DtoSelfEmployeePreSaleAssistant preSaleAssistant)
         {
-            using (var dalnoro = ObjectContextUtility.GetDalnoroDataObjectContext())
+            using (var dalnoro = new DalnoroEntities())
             {
-                using (var self = ObjectContextUtility.GetSelfDataObjectContext())
+                using (var self = new SelfEntities())
                 {
-                    using (var entityComponent = ComponentFactory.CreateSelfEmployeeComponent(self, dalnoro, GetSharedParameters()))
+                    using (var entityComponent = new SelfEmployeeComponent(self, dalnoro, GetSharedParameters()))
                     {
                         // A single pre-sale assistant record is mapped and saved per call, unlike
                         // the list-based saves above.
-                        return entityComponent.SaveForPreSaleAssistant(Mapper.Engine.Map<DtoSelfEmployeePreSaleAssistant, SelfEmployeePreSaleAssistant>(preSaleAssistant));
+                        return entityComponent.SaveForPreSaleAssistant(Mapper.Map<DtoSelfEmployeePreSaleAssistant, SelfEmployeePreSaleAssistant>(preSaleAssistant));
                     }
                 }
             }
@@ -180,15 +180,15 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired()]
         public Int32 EmployeeBulkSaveForUserDeviceCardId(List<DtoSelfEmployee> employees)
         {
-            using (var dalnoro = ObjectContextUtility.GetDalnoroDataObjectContext())
+            using (var dalnoro = new DalnoroEntities())
             {
-                using (var self = ObjectContextUtility.GetSelfDataObjectContext())
+                using (var self = new SelfEntities())
                 {
-                    using (var entityComponent = ComponentFactory.CreateSelfEmployeeComponent(self, dalnoro, GetSharedParameters()))
+                    using (var entityComponent = new SelfEmployeeComponent(self, dalnoro, GetSharedParameters()))
                     {
                         // Only the mapped employee list is passed; the component decides which of
                         // its fields it writes.
-                        return entityComponent.BulkSaveForUserDeviceCardId(Mapper.Engine.Map<List<DtoSelfEmployee>, List<SelfEmployee>>(employees));
+                        return entityComponent.BulkSaveForUserDeviceCardId(Mapper.Map<List<DtoSelfEmployee>, List<SelfEmployee>>(employees));
                     }
                 }
             }
@@ -207,13 +207,13 @@ namespace Dalnoro.Service
                 .And(row => row.ProducerNo == producerNumber)
                 .And(row => row.EnrollStandard == enrollStandard);
 
-            using (var dalnoro = ObjectContextUtility.GetDalnoroDataObjectContext())
+            using (var dalnoro = new DalnoroEntities())
             {
-                using (var self = ObjectContextUtility.GetSelfDataObjectContext())
+                using (var self = new SelfEntities())
                 {
-                    using (var entityComponent = ComponentFactory.CreateSelfEmployeeComponent(self, dalnoro, GetSharedParameters()))
+                    using (var entityComponent = new SelfEmployeeComponent(self, dalnoro, GetSharedParameters()))
                     {
-                        return Mapper.Engine.Map<List<SelfEmployeeTemplate>, List<DtoSelfEmployeeTemplate>>(entityComponent.GetListForEmployeeTemplate(predicate));
+                        return Mapper.Map<List<SelfEmployeeTemplate>, List<DtoSelfEmployeeTemplate>>(entityComponent.GetListForEmployeeTemplate(predicate));
                     }
                 }
             }
@@ -227,16 +227,16 @@ namespace Dalnoro.Service
             // Only this device-template query validates the incoming predicate before using it;
             // the other operations pass their predicate straight to the component after casting.
             UtilityComponent.ValidatePredicate(predicate);
-            using (var dalnoro = ObjectContextUtility.GetDalnoroDataObjectContext())
+            using (var dalnoro = new DalnoroEntities())
             {
-                using (var self = ObjectContextUtility.GetSelfDataObjectContext())
+                using (var self = new SelfEntities())
                 {
-                    using (var entityComponent = ComponentFactory.CreateSelfEmployeeComponent(self, dalnoro, GetSharedParameters()))
+                    using (var entityComponent = new SelfEmployeeComponent(self, dalnoro, GetSharedParameters()))
                     {
                         // The producer, enroll type and enroll standard enumerations go to the
                         // component unchanged, while the predicate is recast from DtoSelfEmployee
                         // to SelfEmployee so it can run against the entity set.
-                        return Mapper.Engine.Map<List<SelfEmployeeDevice>, List<DtoSelfEmployeeDevice>>(entityComponent.GetListForEmployeeTemplateDevice(predicate.Cast<SelfEmployee>(), producer, enrollType, enrollStandard));
+                        return Mapper.Map<List<SelfEmployeeDevice>, List<DtoSelfEmployeeDevice>>(entityComponent.GetListForEmployeeTemplateDevice(predicate.Cast<SelfEmployee>(), producer, enrollType, enrollStandard));
                     }
                 }
             }

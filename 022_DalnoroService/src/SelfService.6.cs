@@ -36,9 +36,9 @@ namespace Dalnoro.Service
             // Every account operation opens both a Dalnoro and a Self unit of work scope, because the
             // account component is built over both contexts; the using blocks dispose the
             // component first and then the two scopes in reverse order.
-            using (var dalnoroDbContext = UnitOfWorkScopeProvider.CreateDalnoroUnitOfWorkScope())
-            using (var selfDbContext = UnitOfWorkScopeProvider.CreateSelfUnitOfWorkScope())
-            using (var component = SelfAccountComponentProvider.CreateSelfAccountComponent(selfDbContext, dalnoroDbContext, GetSharedParameters()))
+            using (var dalnoroDbContext = new DalnoroEntities())
+            using (var selfDbContext = new SelfEntities())
+            using (var component = new SelfAccountComponent(selfDbContext, dalnoroDbContext, GetSharedParameters()))
             {
                 component.UserAddToSelfUser(userIds);
             }
@@ -55,9 +55,9 @@ namespace Dalnoro.Service
         {
             // Login check requires only application information, not user information, since no
             // user is known before the credentials are checked.
-            using (var dalnoroDbContext = UnitOfWorkScopeProvider.CreateDalnoroUnitOfWorkScope())
-            using (var selfDbContext = UnitOfWorkScopeProvider.CreateSelfUnitOfWorkScope())
-            using (var component = SelfAccountComponentProvider.CreateSelfAccountComponent(selfDbContext, dalnoroDbContext, GetSharedParameters()))
+            using (var dalnoroDbContext = new DalnoroEntities())
+            using (var selfDbContext = new SelfEntities())
+            using (var component = new SelfAccountComponent(selfDbContext, dalnoroDbContext, GetSharedParameters()))
             {
                 // The component returns a SelfUser entity, or null when no user matches, and the
                 // mapper turns it into a DtoSelfUser.
@@ -74,9 +74,9 @@ namespace Dalnoro.Service
         public DtoSelfUser UserCheckWithActvieDirectoryUsername(string username)
         {
             // Like the password check, this lookup needs only application information.
-            using (var dalnoroDbContext = UnitOfWorkScopeProvider.CreateDalnoroUnitOfWorkScope())
-            using (var selfDbContext = UnitOfWorkScopeProvider.CreateSelfUnitOfWorkScope())
-            using (var component = SelfAccountComponentProvider.CreateSelfAccountComponent(selfDbContext, dalnoroDbContext, GetSharedParameters()))
+            using (var dalnoroDbContext = new DalnoroEntities())
+            using (var selfDbContext = new SelfEntities())
+            using (var component = new SelfAccountComponent(selfDbContext, dalnoroDbContext, GetSharedParameters()))
             {
                 return _mapper.Map<Data.SelfUser, DtoSelfUser>(component.UserCheckWithActvieDirectoryUsername(username));
             }
@@ -89,9 +89,9 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequiredAttribute]
         public DtoSelfUser UserGetWithUsername(string username)
         {
-            using (var dalnoroDbContext = UnitOfWorkScopeProvider.CreateDalnoroUnitOfWorkScope())
-            using (var selfDbContext = UnitOfWorkScopeProvider.CreateSelfUnitOfWorkScope())
-            using (var component = SelfAccountComponentProvider.CreateSelfAccountComponent(selfDbContext, dalnoroDbContext, GetSharedParameters()))
+            using (var dalnoroDbContext = new DalnoroEntities())
+            using (var selfDbContext = new SelfEntities())
+            using (var component = new SelfAccountComponent(selfDbContext, dalnoroDbContext, GetSharedParameters()))
             {
                 return _mapper.Map<Data.SelfUser, DtoSelfUser>(component.UserGetWithUsername(username));
             }
@@ -103,9 +103,9 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequiredAttribute]
         public DtoSelfUser UserGetWithActvieDirectoryUsername(string username)
         {
-            using (var dalnoroDbContext = UnitOfWorkScopeProvider.CreateDalnoroUnitOfWorkScope())
-            using (var selfDbContext = UnitOfWorkScopeProvider.CreateSelfUnitOfWorkScope())
-            using (var component = SelfAccountComponentProvider.CreateSelfAccountComponent(selfDbContext, dalnoroDbContext, GetSharedParameters()))
+            using (var dalnoroDbContext = new DalnoroEntities())
+            using (var selfDbContext = new SelfEntities())
+            using (var component = new SelfAccountComponent(selfDbContext, dalnoroDbContext, GetSharedParameters()))
             {
                 return _mapper.Map<Data.SelfUser, DtoSelfUser>(component.UserGetWithActvieDirectoryUsername(username));
             }
@@ -119,9 +119,9 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequiredAttribute]
         public List<DtoSelfUser> UserGetList(ServicePredicateBuilder<DtoSelfUser> predicate)
         {
-            using (var dalnoroDbContext = UnitOfWorkScopeProvider.CreateDalnoroUnitOfWorkScope())
-            using (var selfDbContext = UnitOfWorkScopeProvider.CreateSelfUnitOfWorkScope())
-            using (var component = SelfAccountComponentProvider.CreateSelfAccountComponent(selfDbContext, dalnoroDbContext, GetSharedParameters()))
+            using (var dalnoroDbContext = new DalnoroEntities())
+            using (var selfDbContext = new SelfEntities())
+            using (var component = new SelfAccountComponent(selfDbContext, dalnoroDbContext, GetSharedParameters()))
             {
                 // The service predicate built on DtoSelfUser is cast to the SelfUser entity type
                 // so the component can filter entities.
@@ -137,9 +137,9 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequiredAttribute]
         public int UserGetCount(ServicePredicateBuilder<DtoSelfUser> predicate)
         {
-            using (var dalnoroDbContext = UnitOfWorkScopeProvider.CreateDalnoroUnitOfWorkScope())
-            using (var selfDbContext = UnitOfWorkScopeProvider.CreateSelfUnitOfWorkScope())
-            using (var component = SelfAccountComponentProvider.CreateSelfAccountComponent(selfDbContext, dalnoroDbContext, GetSharedParameters()))
+            using (var dalnoroDbContext = new DalnoroEntities())
+            using (var selfDbContext = new SelfEntities())
+            using (var component = new SelfAccountComponent(selfDbContext, dalnoroDbContext, GetSharedParameters()))
             {
                 // Uses the same predicate cast as UserGetList, so a count and a list built from
                 // one predicate refer to the same rows.
@@ -161,9 +161,9 @@ namespace Dalnoro.Service
         {
             // The component returns business SelfUserAccessInfo objects, and these are mapped to
             // the DTO type for the caller.
-            using (var dalnoroDbContext = UnitOfWorkScopeProvider.CreateDalnoroUnitOfWorkScope())
-            using (var selfDbContext = UnitOfWorkScopeProvider.CreateSelfUnitOfWorkScope())
-            using (var component = SelfAccountComponentProvider.CreateSelfAccountComponent(selfDbContext, dalnoroDbContext, GetSharedParameters()))
+            using (var dalnoroDbContext = new DalnoroEntities())
+            using (var selfDbContext = new SelfEntities())
+            using (var component = new SelfAccountComponent(selfDbContext, dalnoroDbContext, GetSharedParameters()))
             {
                 return _mapper.Map<List<Dalnoro.Business.Self.Dto.SelfUserAccessInfo>, List<DtoSelfUserAccessInfo>>(component.UserGetListForUserAccessSetting(predicate.Cast<Data.SelfUser>()));
             }
@@ -178,9 +178,9 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         public int UserGetCountForUserAccessSetting(ServicePredicateBuilder<DtoSelfUser> predicate)
         {
-            using (var dalnoroDbContext = UnitOfWorkScopeProvider.CreateDalnoroUnitOfWorkScope())
-            using (var selfDbContext = UnitOfWorkScopeProvider.CreateSelfUnitOfWorkScope())
-            using (var component = SelfAccountComponentProvider.CreateSelfAccountComponent(selfDbContext, dalnoroDbContext, GetSharedParameters()))
+            using (var dalnoroDbContext = new DalnoroEntities())
+            using (var selfDbContext = new SelfEntities())
+            using (var component = new SelfAccountComponent(selfDbContext, dalnoroDbContext, GetSharedParameters()))
             {
                 // Uses the same cast predicate as UserGetListForUserAccessSetting.
                 return component.UserGetCountForUserAccessSetting(predicate.Cast<Data.SelfUser>());
@@ -200,9 +200,9 @@ namespace Dalnoro.Service
             if (itemsForSave == null)
                 throw ThrowDetailedServiceFault(OperationResultStatus.InputItemIsNull);
 
-            using (var dalnoroDbContext = UnitOfWorkScopeProvider.CreateDalnoroUnitOfWorkScope())
-            using (var selfDbContext = UnitOfWorkScopeProvider.CreateSelfUnitOfWorkScope())
-            using (var component = SelfAccountComponentProvider.CreateSelfAccountComponent(selfDbContext, dalnoroDbContext, GetSharedParameters()))
+            using (var dalnoroDbContext = new DalnoroEntities())
+            using (var selfDbContext = new SelfEntities())
+            using (var component = new SelfAccountComponent(selfDbContext, dalnoroDbContext, GetSharedParameters()))
             {
                 // Only users with at least one selected access code are collected, so this list
                 // can be shorter than itemsForSave, or empty.
@@ -242,9 +242,9 @@ namespace Dalnoro.Service
             // This operation carries no ApplicationRequired or
             // ApplicationAndUserInformationRequired attribute, unlike the other operations in this
             // service.
-            using (var dalnoroDbContext = UnitOfWorkScopeProvider.CreateDalnoroUnitOfWorkScope())
-            using (var selfDbContext = UnitOfWorkScopeProvider.CreateSelfUnitOfWorkScope())
-            using (var component = SelfMorMamComponentProvider.CreateSelfMorMamComponent(selfDbContext, dalnoroDbContext, GetSharedParameters()))
+            using (var dalnoroDbContext = new DalnoroEntities())
+            using (var selfDbContext = new SelfEntities())
+            using (var component = new SelfMorMamComponent(selfDbContext, dalnoroDbContext, GetSharedParameters()))
             {
                 // The date goes through ToManProperty before the component counts, so the
                 // component receives the converted value, not the raw DateTime.
@@ -265,8 +265,8 @@ namespace Dalnoro.Service
         public List<DtoCalendarStandardFormat> CalendarGetWithInterval(List<int> branchCodes, DateTime startDate, DateTime endDate)
         {
             // Calendar lookup needs only the Dalnoro scope; no Self scope is opened.
-            using (var dalnoroDbContext = UnitOfWorkScopeProvider.CreateDalnoroUnitOfWorkScope())
-            using (var component = CalendarComponentProvider.CreateCalendarComponentt(dalnoroDbContext, GetSharedParameters()))
+            using (var dalnoroDbContext = new DalnoroEntities())
+            using (var component = new CalendarComponent(dalnoroDbContext, GetSharedParameters()))
             {
                 // Both ends of the range go through the same ToManProperty conversion, and the
                 // component result is materialised with ToList so AutoMapper maps a concrete list.
@@ -290,7 +290,7 @@ namespace Dalnoro.Service
             // Unlike the other operations, the visit card operations build their own SelfEntities
             // context and unit of work inline, and nothing here wraps them in using blocks, so
             // disposal is not done in this method.
-            var component = SelfVisitCardComponentProvider.CreateSelfVisitCardComponent(new SelfVisitCardRepository(new SelfUnitOfWork(new Data.SelfEntities())), GetSharedParameters());
+            var component = new SelfVisitCardComponent(new SelfVisitCardRepository(new SelfUnitOfWork(new Data.SelfEntities())), GetSharedParameters());
             // Filter, sort and page information are combined by BuildPagingData before the
             // component sees them, and the entity list is converted to DtoVisitCard afterwards.
             return component.GetList(BuildPagingData(filter, sort, currentPage)).ConvertoToDto<Data.SelfVisitCard, DtoVisitCard>();
@@ -309,7 +309,7 @@ namespace Dalnoro.Service
         {
             // Same inline construction as VisitCardGetList, but the component returns
             // SelfVisitCardExtended rows, which are converted to DtoVisitCardExtended.
-            var component = SelfVisitCardComponentProvider.CreateSelfVisitCardComponent(new SelfVisitCardRepository(new SelfUnitOfWork(new Data.SelfEntities())), GetSharedParameters());
+            var component = new SelfVisitCardComponent(new SelfVisitCardRepository(new SelfUnitOfWork(new Data.SelfEntities())), GetSharedParameters());
             return component.GetExtendedList(BuildPagingData(filter, sort, currentPage)).ConvertoToDto<SelfVisitCardExtended, DtoVisitCardExtended>();
         }
 
@@ -326,7 +326,7 @@ namespace Dalnoro.Service
         {
             // The sort and page arguments are passed along with the filter, the same way as in the
             // list operations.
-            var component = SelfVisitCardComponentProvider.CreateSelfVisitCardComponent(new SelfVisitCardRepository(new SelfUnitOfWork(new Data.SelfEntities())), GetSharedParameters());
+            var component = new SelfVisitCardComponent(new SelfVisitCardRepository(new SelfUnitOfWork(new Data.SelfEntities())), GetSharedParameters());
             return component.GetCount(BuildPagingData(filter, sort, currentPage));
         }
 
@@ -337,7 +337,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequiredAttribute]
         public void VisitCardDeliver(DtoVisitCard entity)
         {
-            var component = SelfVisitCardComponentProvider.CreateSelfVisitCardComponent(new SelfVisitCardRepository(new SelfUnitOfWork(new Data.SelfEntities())), GetSharedParameters());
+            var component = new SelfVisitCardComponent(new SelfVisitCardRepository(new SelfUnitOfWork(new Data.SelfEntities())), GetSharedParameters());
             // The incoming DTO is converted to a SelfVisitCard entity before the component updates
             // it, so a null entity reaches ConvertToEntity without any check here.
             component.VisitCardDeliver(entity.ConvertToEntity<DtoVisitCard, Data.SelfVisitCard>());
@@ -349,7 +349,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public void VisitCardDeliverFood(long visitCardNumber, int deliveredCount)
         {
-            var component = SelfVisitCardComponentProvider.CreateSelfVisitCardComponent(new SelfVisitCardRepository(new SelfUnitOfWork(new Data.SelfEntities())), GetSharedParameters());
+            var component = new SelfVisitCardComponent(new SelfVisitCardRepository(new SelfUnitOfWork(new Data.SelfEntities())), GetSharedParameters());
             // The card number and delivered count are passed through unchanged; any range or sign
             // check on deliveredCount is left to the component.
             component.VisitCardDeliverFood(visitCardNumber, deliveredCount);
