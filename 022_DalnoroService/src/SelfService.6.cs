@@ -4,6 +4,7 @@ using System.Linq;
 using System.ServiceModel;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
+using Dalnoro.Data;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
