@@ -29,8 +29,8 @@ namespace Dalnoro.Service
             // Each call opens its own Dalnoro and Self contexts and a component over both; the using
             // blocks dispose the component first and the contexts last, in reverse order of
             // creation, so nothing is shared between calls.
-            using (var dalnoroEntities = DbContextCreator.GetDalnoroEntities())
-            using (var selfEntities = DbContextCreator.GetSelfEntities())
+            using (var dalnoroEntities = new DalnoroEntities())
+            using (var selfEntities = new SelfEntities())
             using (var employeeComponent = new ZaltaVelSelfEmployeeComponent(selfEntities, dalnoroEntities, GetSharedParameters()))
             {
                 // The component returns business SelfEmployeeMinHozoor items; they are mapped to
@@ -49,8 +49,8 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         public int EmployeeGetCountForMinHozoor(ServicePredicateBuilder<DtoSelfEmployee> predicate)
         {
-            using (var dalnoroEntities = DbContextCreator.GetDalnoroEntities())
-            using (var selfEntities = DbContextCreator.GetSelfEntities())
+            using (var dalnoroEntities = new DalnoroEntities())
+            using (var selfEntities = new SelfEntities())
             using (var employeeComponent = new ZaltaVelSelfEmployeeComponent(selfEntities, dalnoroEntities, GetSharedParameters()))
             {
                 // The count uses the same cast filter as the list method, so both agree on which
@@ -66,8 +66,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public bool EmployeeSaveForMinHozoor(List<DtoSelfEmployeeMinHozoor> itemsForSave)
         {
-            using (var dalnoroEntities = DbContextCreator.GetDalnoroEntities())
-            using (var selfEntities = DbContextCreator.GetSelfEntities())
+            using (var dalnoroEntities = new DalnoroEntities())
+            using (var selfEntities = new SelfEntities())
             using (var employeeComponent = new ZaltaVelSelfEmployeeComponent(selfEntities, dalnoroEntities, GetSharedParameters()))
             {
                 // Incoming Dtos are mapped to business items before saving; the bool result comes
@@ -85,8 +85,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public bool EmployeeBulkSaveForMinHozoor(ServicePredicateBuilder<DtoSelfEmployee> predicate, List<KeyValuePair<string, object>> fieldAndValueForUpdate)
         {
-            using (var dalnoroEntities = DbContextCreator.GetDalnoroEntities())
-            using (var selfEntities = DbContextCreator.GetSelfEntities())
+            using (var dalnoroEntities = new DalnoroEntities())
+            using (var selfEntities = new SelfEntities())
             using (var employeeComponent = new ZaltaVelSelfEmployeeComponent(selfEntities, dalnoroEntities, GetSharedParameters()))
             {
                 // The filter arrives typed on DtoSelfEmployee and is cast to Data.SelfEmployee so
@@ -104,8 +104,8 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         public List<DtoSelfEmployeeDevice> EmployeeGetListForDevice(ServicePredicateBuilder<DtoSelfEmployee> predicate)
         {
-            using (var dalnoroEntities = DbContextCreator.GetDalnoroEntities())
-            using (var selfEntities = DbContextCreator.GetSelfEntities())
+            using (var dalnoroEntities = new DalnoroEntities())
+            using (var selfEntities = new SelfEntities())
             using (var employeeComponent = new ZaltaVelSelfEmployeeComponent(selfEntities, dalnoroEntities, GetSharedParameters()))
             {
                 // The device list follows the attendance list pattern, with its own business and
@@ -123,8 +123,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public int EmployeeGetCountForDevice(ServicePredicateBuilder<DtoSelfEmployee> predicate)
         {
-            using (var dalnoroEntities = DbContextCreator.GetDalnoroEntities())
-            using (var selfEntities = DbContextCreator.GetSelfEntities())
+            using (var dalnoroEntities = new DalnoroEntities())
+            using (var selfEntities = new SelfEntities())
             using (var employeeComponent = new ZaltaVelSelfEmployeeComponent(selfEntities, dalnoroEntities, GetSharedParameters()))
             {
                 // The count uses the same cast filter as the device list method.
@@ -139,8 +139,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public bool EmployeeSaveForDevice(List<DtoSelfEmployeeDevice> itemsForSave)
         {
-            using (var dalnoroEntities = DbContextCreator.GetDalnoroEntities())
-            using (var selfEntities = DbContextCreator.GetSelfEntities())
+            using (var dalnoroEntities = new DalnoroEntities())
+            using (var selfEntities = new SelfEntities())
             using (var employeeComponent = new ZaltaVelSelfEmployeeComponent(selfEntities, dalnoroEntities, GetSharedParameters()))
             {
                 // Device items are mapped to business items before the component saves them.
@@ -157,8 +157,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public bool EmployeeBulkSaveForDevice(ServicePredicateBuilder<DtoSelfEmployee> predicate, List<KeyValuePair<string, object>> fieldAndValueForUpdate)
         {
-            using (var dalnoroEntities = DbContextCreator.GetDalnoroEntities())
-            using (var selfEntities = DbContextCreator.GetSelfEntities())
+            using (var dalnoroEntities = new DalnoroEntities())
+            using (var selfEntities = new SelfEntities())
             using (var employeeComponent = new ZaltaVelSelfEmployeeComponent(selfEntities, dalnoroEntities, GetSharedParameters()))
             {
                 // Same shape as the attendance bulk update: the cast filter selects the rows and
@@ -175,8 +175,8 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         public bool EmployeeSaveForPreSaleAssistant(DtoSelfEmployeePreSaleAssistant preSaleAssistant)
         {
-            using (var dalnoroEntities = DbContextCreator.GetDalnoroEntities())
-            using (var selfEntities = DbContextCreator.GetSelfEntities())
+            using (var dalnoroEntities = new DalnoroEntities())
+            using (var selfEntities = new SelfEntities())
             using (var employeeComponent = new ZaltaVelSelfEmployeeComponent(selfEntities, dalnoroEntities, GetSharedParameters()))
             {
                 // A single item is mapped, not a list, so the component receives one business
@@ -194,8 +194,8 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         public DtoEmployeeNextAndPrevious EmployeeGetNextAndPrevious(int currentEmployeeNumber, EmployeeSortEnumeration sortField)
         {
-            using (var dalnoroEntities = DbContextCreator.GetDalnoroEntities())
-            using (var selfEntities = DbContextCreator.GetSelfEntities())
+            using (var dalnoroEntities = new DalnoroEntities())
+            using (var selfEntities = new SelfEntities())
             using (var employeeComponent = new ZaltaVelSelfEmployeeComponent(selfEntities, dalnoroEntities, GetSharedParameters()))
             {
                 // The component works on employee numbers and the chosen sort field; the business
@@ -212,8 +212,8 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         public int EmployeeBulkSaveForUserDeviceCardId(List<DtoSelfEmployee> employees)
         {
-            using (var dalnoroEntities = DbContextCreator.GetDalnoroEntities())
-            using (var selfEntities = DbContextCreator.GetSelfEntities())
+            using (var dalnoroEntities = new DalnoroEntities())
+            using (var selfEntities = new SelfEntities())
             using (var employeeComponent = new ZaltaVelSelfEmployeeComponent(selfEntities, dalnoroEntities, GetSharedParameters()))
             {
                 // Unlike the other save methods, the Dtos are mapped straight to the
@@ -245,8 +245,8 @@ namespace Dalnoro.Service
                 .Where(row => row.ProducerNo, OperatorEnum.EqualTo, producerNumber)
                 .Where(row => row.EnrollStandard, OperatorEnum.EqualTo, enrollStandard);
 
-            using (var dalnoroEntities = DbContextCreator.GetDalnoroEntities())
-            using (var selfEntities = DbContextCreator.GetSelfEntities())
+            using (var dalnoroEntities = new DalnoroEntities())
+            using (var selfEntities = new SelfEntities())
             using (var employeeComponent = new ZaltaVelSelfEmployeeComponent(selfEntities, dalnoroEntities, GetSharedParameters()))
             {
                 // The template entities are mapped to Dtos while the contexts are still open.

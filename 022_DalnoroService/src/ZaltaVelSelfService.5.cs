@@ -1,6 +1,7 @@
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Business.Self.ZaltaVelEntityComponent;
 using Dalnoro.Common.Predicate;
+using Dalnoro.Data;
 using Dalnoro.ServiceShared;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
@@ -30,13 +31,13 @@ namespace Dalnoro.Service
             predicate.ValidatePredicate();
             // The dalnoro context is opened before the self context. The using blocks therefore
             // dispose the self context first and the dalnoro context last.
-            using (var dalnoroContext = ZaltaVelContextFactory.CreateZaltaVelContext())
-            using (var selfContext = ZaltaVelContextFactory.CreatePwSelfContext())
+            using (var dalnoroContext = new DalnoroEntities())
+            using (var selfContext = new SelfEntities())
             {
                 // Each call builds its own pair of contexts and its own component. Nothing is
                 // shared between concurrent calls under the per-call instance mode declared on the
                 // class.
-                var zaltaVelSelfEmployeeDeviceComponent = ZaltaVelSelfEmployeeComponentFactory.CreateZaltaVelSelfEmployeeComponent
+                var zaltaVelSelfEmployeeDeviceComponent = new ZaltaVelSelfEmployeeComponent
                     (selfContext, dalnoroContext, GetSharedParameters());
                 try
                 {
@@ -64,10 +65,10 @@ namespace Dalnoro.Service
         {
             // Validation comes first here for the same reason as in the list operation.
             predicate.ValidatePredicate();
-            using (var dalnoroContext = ZaltaVelContextFactory.CreateZaltaVelContext())
-            using (var selfContext = ZaltaVelContextFactory.CreatePwSelfContext())
+            using (var dalnoroContext = new DalnoroEntities())
+            using (var selfContext = new SelfEntities())
             {
-                var zaltaVelSelfEmployeeDeviceComponent = ZaltaVelSelfEmployeeComponentFactory.CreateZaltaVelSelfEmployeeComponent
+                var zaltaVelSelfEmployeeDeviceComponent = new ZaltaVelSelfEmployeeComponent
                     (selfContext, dalnoroContext, GetSharedParameters());
                 try
                 {
@@ -88,10 +89,10 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public void EmployeeTemplateSave(List<DtoSelfEmployeeTemplate> entitiesForSave)
         {
-            using (var dalnoroContext = ZaltaVelContextFactory.CreateZaltaVelContext())
-            using (var selfContext = ZaltaVelContextFactory.CreatePwSelfContext())
+            using (var dalnoroContext = new DalnoroEntities())
+            using (var selfContext = new SelfEntities())
             {
-                var zaltaVelSelfEmployeeComponent = ZaltaVelSelfEmployeeComponentFactory.CreateZaltaVelSelfEmployeeComponent
+                var zaltaVelSelfEmployeeComponent = new ZaltaVelSelfEmployeeComponent
                     (selfContext, dalnoroContext, GetSharedParameters());
                 try
                 {
@@ -109,10 +110,10 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoTemplateSummery> EmployeeTemplateSummeryDetail(List<int> employeeNumbers)
         {
-            using (var dalnoroContext = ZaltaVelContextFactory.CreateZaltaVelContext())
-            using (var selfContext = ZaltaVelContextFactory.CreatePwSelfContext())
+            using (var dalnoroContext = new DalnoroEntities())
+            using (var selfContext = new SelfEntities())
             {
-                var zaltaVelSelfEmployeeComponent = ZaltaVelSelfEmployeeComponentFactory.CreateZaltaVelSelfEmployeeComponent
+                var zaltaVelSelfEmployeeComponent = new ZaltaVelSelfEmployeeComponent
                     (selfContext, dalnoroContext, GetSharedParameters());
                 try
                 {
@@ -133,10 +134,10 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public bool DeviceIpExistInAttendance(string ip)
         {
-            using (var dalnoroContext = ZaltaVelContextFactory.CreateZaltaVelContext())
-            using (var selfContext = ZaltaVelContextFactory.CreatePwSelfContext())
+            using (var dalnoroContext = new DalnoroEntities())
+            using (var selfContext = new SelfEntities())
             {
-                var zaltaVelSelfDeviceComponent = ZaltaVelSelfDeviceComponentFactory.CreateZaltaVelSelfDeviceComponent
+                var zaltaVelSelfDeviceComponent = new ZaltaVelSelfDeviceComponent
                     (selfContext, dalnoroContext, GetSharedParameters());
                 try
                 {
@@ -155,10 +156,10 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoCheckSelfDataFile> DataOrganizerBatchCheckForShift(List<DtoCheckSelfDataFile> entities)
         {
-            using (var dalnoroContext = ZaltaVelContextFactory.CreateZaltaVelContext())
-            using (var selfContext = ZaltaVelContextFactory.CreatePwSelfContext())
+            using (var dalnoroContext = new DalnoroEntities())
+            using (var selfContext = new SelfEntities())
             {
-                var zaltaVelSelfOrganizerComponent = ZaltaVelSelfOrganizerComponentFactory.CreateZaltaVelSelfOrganizerComponent
+                var zaltaVelSelfOrganizerComponent = new ZaltaVelSelfOrganizerComponent
                     (selfContext, dalnoroContext, GetSharedParameters());
                 try
                 {
@@ -175,10 +176,10 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoCheckSelfDataFile> DataOrganizerCheckHozourByDataFileCount(List<DtoCheckSelfDataFile> entities)
         {
-            using (var dalnoroContext = ZaltaVelContextFactory.CreateZaltaVelContext())
-            using (var selfContext = ZaltaVelContextFactory.CreatePwSelfContext())
+            using (var dalnoroContext = new DalnoroEntities())
+            using (var selfContext = new SelfEntities())
             {
-                var zaltaVelSelfOrganizerComponent = ZaltaVelSelfOrganizerComponentFactory.CreateZaltaVelSelfOrganizerComponent
+                var zaltaVelSelfOrganizerComponent = new ZaltaVelSelfOrganizerComponent
                     (selfContext, dalnoroContext, GetSharedParameters());
                 try
                 {
@@ -202,10 +203,10 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public int DataOrganizerGetShiftAtDateTime(int employeeNumber, System.DateTime? date)
         {
-            using (var dalnoroContext = ZaltaVelContextFactory.CreateZaltaVelContext())
-            using (var selfContext = ZaltaVelContextFactory.CreatePwSelfContext())
+            using (var dalnoroContext = new DalnoroEntities())
+            using (var selfContext = new SelfEntities())
             {
-                var zaltaVelSelfOrganizerComponent = ZaltaVelSelfOrganizerComponentFactory.CreateZaltaVelSelfOrganizerComponent
+                var zaltaVelSelfOrganizerComponent = new ZaltaVelSelfOrganizerComponent
                     (selfContext, dalnoroContext, GetSharedParameters());
                 try
                 {
@@ -225,10 +226,10 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public DtoSelfDataOrganizerEmployeeShiftInfoInSpecificDateTime DataOrganizerGetPersonnelShiftAtSpecificDateAndTime(int employeeNumber, System.DateTime? date)
         {
-            using (var dalnoroContext = ZaltaVelContextFactory.CreateZaltaVelContext())
-            using (var selfContext = ZaltaVelContextFactory.CreatePwSelfContext())
+            using (var dalnoroContext = new DalnoroEntities())
+            using (var selfContext = new SelfEntities())
             {
-                var zaltaVelSelfOrganizerComponent = ZaltaVelSelfOrganizerComponentFactory.CreateZaltaVelSelfOrganizerComponent
+                var zaltaVelSelfOrganizerComponent = new ZaltaVelSelfOrganizerComponent
                     (selfContext, dalnoroContext, GetSharedParameters());
                 try
                 {
@@ -246,10 +247,10 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<Dalnoro.SharedConcepts.SelfDto.DtoSelfShiftAndMorInDateInfoResult> DataOrganizerGetPersonnelShiftAndDailyPermitAtDateTime(int empNo, List<SharedConcepts.SelfDto.DtoSelfCheckShiftAndMorInDate> checkShiftAndMorInDates)
         {
-            using (var dalnoroContext = ZaltaVelContextFactory.CreateZaltaVelContext())
-            using (var selfContext = ZaltaVelContextFactory.CreatePwSelfContext())
+            using (var dalnoroContext = new DalnoroEntities())
+            using (var selfContext = new SelfEntities())
             {
-                var zaltaVelSelfOrganizerComponent = ZaltaVelSelfOrganizerComponentFactory.CreateZaltaVelSelfOrganizerComponent
+                var zaltaVelSelfOrganizerComponent = new ZaltaVelSelfOrganizerComponent
                     (selfContext, dalnoroContext, GetSharedParameters());
                 try
                 {
@@ -267,10 +268,10 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public bool DataOrganizerIsPersonelPresent(int employeeNumber, System.DateTime? date)
         {
-            using (var dalnoroContext = ZaltaVelContextFactory.CreateZaltaVelContext())
-            using (var selfContext = ZaltaVelContextFactory.CreatePwSelfContext())
+            using (var dalnoroContext = new DalnoroEntities())
+            using (var selfContext = new SelfEntities())
             {
-                var zaltaVelSelfOrganizerComponent = ZaltaVelSelfOrganizerComponentFactory.CreateZaltaVelSelfOrganizerComponent
+                var zaltaVelSelfOrganizerComponent = new ZaltaVelSelfOrganizerComponent
                     (selfContext, dalnoroContext, GetSharedParameters());
                 try
                 {
@@ -286,10 +287,10 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<int> DataOrganizerGetPresentPersonel(System.DateTime? date)
         {
-            using (var dalnoroContext = ZaltaVelContextFactory.CreateZaltaVelContext())
-            using (var selfContext = ZaltaVelContextFactory.CreatePwSelfContext())
+            using (var dalnoroContext = new DalnoroEntities())
+            using (var selfContext = new SelfEntities())
             {
-                var zaltaVelSelfOrganizerComponent = ZaltaVelSelfOrganizerComponentFactory.CreateZaltaVelSelfOrganizerComponent
+                var zaltaVelSelfOrganizerComponent = new ZaltaVelSelfOrganizerComponent
                     (selfContext, dalnoroContext, GetSharedParameters());
                 try
                 {
@@ -306,10 +307,10 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public PersonelByShiftResult DataOrganizerIsPersonelAllowdByShift(int employeeNumber, System.DateTime? date, int term)
         {
-            using (var dalnoroContext = ZaltaVelContextFactory.CreateZaltaVelContext())
-            using (var selfContext = ZaltaVelContextFactory.CreatePwSelfContext())
+            using (var dalnoroContext = new DalnoroEntities())
+            using (var selfContext = new SelfEntities())
             {
-                var zaltaVelSelfOrganizerComponent = ZaltaVelSelfOrganizerComponentFactory.CreateZaltaVelSelfOrganizerComponent
+                var zaltaVelSelfOrganizerComponent = new ZaltaVelSelfOrganizerComponent
                     (selfContext, dalnoroContext, GetSharedParameters());
                 try
                 {

@@ -29,7 +29,7 @@ namespace Dalnoro.Service
             // context, and a component that uses both. The using blocks dispose them in reverse
             // order, so the component is gone before either context.
             using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
-            using (SelfEntities selfEntities = SelfEntitiesFactory.CreateContext())
+            using (SelfEntities selfEntities = new SelfEntities())
             using (ZaltaVelSelfOrganizerComponent component = new ZaltaVelSelfOrganizerComponent(selfEntities, dalnoroEntities, GetSharedParameters()))
             {
                 // A null date passes through as a null PersianDateTime?, leaving the component to
@@ -43,7 +43,7 @@ namespace Dalnoro.Service
         public List<DtoSelfDataOrganizerEmployeeShiftInfo> DataOrganizerGetPersonelShift(List<int> employeeNumbers, DateTime? date)
         {
             using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
-            using (SelfEntities selfEntities = SelfEntitiesFactory.CreateContext())
+            using (SelfEntities selfEntities = new SelfEntities())
             using (ZaltaVelSelfOrganizerComponent component = new ZaltaVelSelfOrganizerComponent(selfEntities, dalnoroEntities, GetSharedParameters()))
             {
                 // The third argument is fixed at false for every caller of this operation. Null
@@ -61,7 +61,7 @@ namespace Dalnoro.Service
             bool loadMorMam, bool loadOver, bool loadDataFiles)
         {
             using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
-            using (SelfEntities selfEntities = SelfEntitiesFactory.CreateContext())
+            using (SelfEntities selfEntities = new SelfEntities())
             using (ZaltaVelSelfOrganizerComponent component = new ZaltaVelSelfOrganizerComponent(selfEntities, dalnoroEntities, GetSharedParameters()))
             {
                 // Both bounds are required here, so no null date reaches the component. Each flag
@@ -77,7 +77,7 @@ namespace Dalnoro.Service
         public List<int> DataFileEmployeeNumbersWithAttendance(DateTime? date)
         {
             using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
-            using (SelfEntities selfEntities = SelfEntitiesFactory.CreateContext())
+            using (SelfEntities selfEntities = new SelfEntities())
             using (ZaltaVelSelfDataFileComponent component = new ZaltaVelSelfDataFileComponent(selfEntities, dalnoroEntities, GetSharedParameters()))
             {
                 return component.DataFileEmployeeNumbersWithAttendance(date == null ? (PersianDateTime?)null : new PersianDateTime(date.Value));
@@ -88,7 +88,7 @@ namespace Dalnoro.Service
         public bool DataFileHasEmployeeAttendance(int employeeNumber, DateTime? date)
         {
             using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
-            using (SelfEntities selfEntities = SelfEntitiesFactory.CreateContext())
+            using (SelfEntities selfEntities = new SelfEntities())
             using (ZaltaVelSelfDataFileComponent component = new ZaltaVelSelfDataFileComponent(selfEntities, dalnoroEntities, GetSharedParameters()))
             {
                 return component.DataFileHasEmployeeAttendance(employeeNumber, date == null ? (PersianDateTime?)null : new PersianDateTime(date.Value));
@@ -99,7 +99,7 @@ namespace Dalnoro.Service
         public List<DtoSelfDataFile> DataFilesGetAtDate(List<int> employeeNumbers, DateTime date)
         {
             using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
-            using (SelfEntities selfEntities = SelfEntitiesFactory.CreateContext())
+            using (SelfEntities selfEntities = new SelfEntities())
             using (ZaltaVelSelfDataFileComponent component = new ZaltaVelSelfDataFileComponent(selfEntities, dalnoroEntities, GetSharedParameters()))
             {
                 // Entries from the component are converted through
@@ -145,7 +145,7 @@ namespace Dalnoro.Service
         public List<DtoSelfUser> UserGetList(ServicePredicateBuilder<DtoSelfUser> predicate)
         {
             using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
-            using (SelfEntities selfEntities = SelfEntitiesFactory.CreateContext())
+            using (SelfEntities selfEntities = new SelfEntities())
             using (SelfAccountComponent component = new SelfAccountComponent(selfEntities, dalnoroEntities, GetSharedParameters()))
             {
                 // The service-side predicate over DtoSelfUser is cast to a predicate over the
@@ -159,7 +159,7 @@ namespace Dalnoro.Service
         public int UserGetCount(ServicePredicateBuilder<DtoSelfUser> predicate)
         {
             using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
-            using (SelfEntities selfEntities = SelfEntitiesFactory.CreateContext())
+            using (SelfEntities selfEntities = new SelfEntities())
             using (SelfAccountComponent component = new SelfAccountComponent(selfEntities, dalnoroEntities, GetSharedParameters()))
             {
                 // The count uses the same cast predicate as UserGetList, so a count and a list
@@ -178,7 +178,7 @@ namespace Dalnoro.Service
         public int MorMamGetCountInDate(DateTime date)
         {
             using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
-            using (SelfEntities selfEntities = SelfEntitiesFactory.CreateContext())
+            using (SelfEntities selfEntities = new SelfEntities())
             using (ZaltaVelSelfMorMamComponent component = new ZaltaVelSelfMorMamComponent(selfEntities, dalnoroEntities, GetSharedParameters()))
             {
                 return component.MorMamGetCountInDate(new PersianDateTime(date));
