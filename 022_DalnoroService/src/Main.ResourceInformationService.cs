@@ -26,8 +26,8 @@ namespace Dalnoro.Service
             // The data context and the component are both disposed when the method ends; the
             // result is mapped to DTOs inside the using block, so nothing reads the context after
             // disposal.
-            using (DalnoroEntities dataContext = DataContextFactory.CreateDataContext())
-            using (EmployeeComponent employeeComponent = ComponentFactory.CreateEmployeeComponent(dataContext, GetSharedParameters()))
+            using (DalnoroEntities dataContext = new DalnoroEntities())
+            using (EmployeeComponent employeeComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
             {
                 // The filter is mapped into the business type before the call, and the business
                 // result is mapped back to DTOs for the service contract.
@@ -45,8 +45,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoEmpGrp> EmpGrpChangeGroupOfEmployee(DtoEmpGrp entity)
         {
-            using (DalnoroEntities dataContext = DataContextFactory.CreateDataContext())
-            using (EmployeeComponent employeeComponent = ComponentFactory.CreateEmployeeComponent(dataContext, GetSharedParameters()))
+            using (DalnoroEntities dataContext = new DalnoroEntities())
+            using (EmployeeComponent employeeComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
             {
                 // The component returns a list of EmpGrp rows rather than a single row, so one
                 // change may touch several group records for the employee.
@@ -62,8 +62,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public void EmpGrpDelete(int id)
         {
-            using (DalnoroEntities dataContext = DataContextFactory.CreateDataContext())
-            using (EmployeeComponent employeeComponent = ComponentFactory.CreateEmployeeComponent(dataContext, GetSharedParameters()))
+            using (DalnoroEntities dataContext = new DalnoroEntities())
+            using (EmployeeComponent employeeComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
             {
                 employeeComponent.EmpGrpDelete(id);
             }
@@ -75,8 +75,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoEmpGrp> EmpGrpsGetList(ServicePredicateBuilder<DtoEmpGrp> predicate)
         {
-            using (DalnoroEntities dataContext = DataContextFactory.CreateDataContext())
-            using (EmployeeComponent employeeComponent = ComponentFactory.CreateEmployeeComponent(dataContext, GetSharedParameters()))
+            using (DalnoroEntities dataContext = new DalnoroEntities())
+            using (EmployeeComponent employeeComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
             {
                 // The predicate is cast to the business entity type, so filter property names must
                 // match EmpGrp members.
@@ -105,8 +105,8 @@ namespace Dalnoro.Service
                 properties.AddRange(new string[] { "Employee", "Section" });
             }
 
-            using (DalnoroEntities dataContext = DataContextFactory.CreateDataContext())
-            using (EmployeeComponent employeeComponent = ComponentFactory.CreateEmployeeComponent(dataContext, GetSharedParameters()))
+            using (DalnoroEntities dataContext = new DalnoroEntities())
+            using (EmployeeComponent employeeComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
             {
                 // Maps to the extended DTO, which carries Employee and Section data as well as the
                 // basic EmpGrp fields.
@@ -124,8 +124,8 @@ namespace Dalnoro.Service
             if (predicate == null)
                 throw ClientException.GetException(OperationResultStatus.InvalidOperation);
 
-            using (DalnoroEntities dataContext = DataContextFactory.CreateDataContext())
-            using (EmployeeComponent employeeComponent = ComponentFactory.CreateEmployeeComponent(dataContext, GetSharedParameters()))
+            using (DalnoroEntities dataContext = new DalnoroEntities())
+            using (EmployeeComponent employeeComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
             {
                  return employeeComponent.EmpGrpsGetCount(predicate.Cast<EmpGrp>());
             }
@@ -136,8 +136,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoEmployeeGroup> EmpGrpsGetInInterval(List<int> employeeNumbers, DateTime startDate, DateTime endDate, bool checkSecurity = true)
         {
-            using (DalnoroEntities dataContext = DataContextFactory.CreateDataContext())
-            using (EmployeeComponent employeeComponent = ComponentFactory.CreateEmployeeComponent(dataContext, GetSharedParameters()))
+            using (DalnoroEntities dataContext = new DalnoroEntities())
+            using (EmployeeComponent employeeComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
             {
                 // The checkSecurity argument is not passed on: the component is always called with
                 // true, so callers cannot turn the check off through this method.
@@ -152,8 +152,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public void EmpGrpChangeInInterval(int employeNumber, List<DtoEmpGrpChangeData> changeData)
         {
-            using (DalnoroEntities dataContext = DataContextFactory.CreateDataContext())
-            using (EmployeeComponent employeeComponent = ComponentFactory.CreateEmployeeComponent(dataContext, GetSharedParameters()))
+            using (DalnoroEntities dataContext = new DalnoroEntities())
+            using (EmployeeComponent employeeComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
             {
                 // The change list is mapped as a whole and applied to the one employee given by
                 // employeNumber.
@@ -177,8 +177,8 @@ namespace Dalnoro.Service
             // validation predicate
             predicate.Validate();
 
-            using (DalnoroEntities dataContext = DataContextFactory.CreateDataContext())
-            using (EmployeeComponent employeeComponent = ComponentFactory.CreateEmployeeComponent(dataContext, GetSharedParameters()))
+            using (DalnoroEntities dataContext = new DalnoroEntities())
+            using (EmployeeComponent employeeComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
             {
                 // The predicate filters ViewEmployee rows, and only the matching employee numbers
                 // go to the statistics query, so it works on numbers and not on the filter.
@@ -200,8 +200,8 @@ namespace Dalnoro.Service
         {
             // This method has no null check on predicate, unlike the other predicate-taking
             // methods.
-            using (DalnoroEntities dataContext = DataContextFactory.CreateDataContext())
-            using (EmployeeComponent employeeComponent = ComponentFactory.CreateEmployeeComponent(dataContext, GetSharedParameters()))
+            using (DalnoroEntities dataContext = new DalnoroEntities())
+            using (EmployeeComponent employeeComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
             {
                 // The component already returns the DTO type, so no mapping step is needed here.
                 return employeeComponent.EmployeeDaysInGroupStatistics(predicate.Cast<ViewEmployee>(), grpNos, startDate.Date, endDate.Date);
@@ -217,8 +217,8 @@ namespace Dalnoro.Service
         {
             // The password is passed unchanged to the account component and is used for the
             // accounts this call creates; the returned int comes straight from the component.
-            using (DalnoroEntities dataContext = DataContextFactory.CreateDataContext())
-            using (AccountComponent accountComponent = ComponentFactory.CreateAccountComponent(dataContext, GetSharedParameters()))
+            using (DalnoroEntities dataContext = new DalnoroEntities())
+            using (AccountComponent accountComponent = new AccountComponent(dataContext, GetSharedParameters()))
                 return accountComponent.UserCreateBulk(applicationEnum, onlyUda, baseOnNationalCode, password);
         }
 
@@ -228,8 +228,8 @@ namespace Dalnoro.Service
         {
             // Returns the count from the account component, which gives the number of users not
             // yet defined.
-            using (DalnoroEntities dataContext = DataContextFactory.CreateDataContext())
-            using (AccountComponent accountComponent = ComponentFactory.CreateAccountComponent(dataContext, GetSharedParameters()))
+            using (DalnoroEntities dataContext = new DalnoroEntities())
+            using (AccountComponent accountComponent = new AccountComponent(dataContext, GetSharedParameters()))
                 return accountComponent.UserCountOfUserNotDefined();
         }
 
@@ -238,8 +238,8 @@ namespace Dalnoro.Service
         public void UserChangeActivation(List<Guid> userIds, bool isActive)
         {
             // The same isActive value is applied to every id in the list.
-            using (DalnoroEntities dataContext = DataContextFactory.CreateDataContext())
-            using (AccountComponent accountComponent = ComponentFactory.CreateAccountComponent(dataContext, GetSharedParameters()))
+            using (DalnoroEntities dataContext = new DalnoroEntities())
+            using (AccountComponent accountComponent = new AccountComponent(dataContext, GetSharedParameters()))
                 accountComponent.UserChangeActivation(userIds, isActive);
         }
     }

@@ -8,6 +8,7 @@ using ServiceShared.WcfCustomization;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
+using Dalnoro.Service.AutoMapper;
 
 namespace Dalnoro.Service
 {
@@ -24,8 +25,8 @@ namespace Dalnoro.Service
             , EntityType = EntityTypeEnumeration.EmployeeFile)]
         public DtoEmployeeFileInfo EmployeeFileGetEmployeeFile(string fileName)
         {
-            using (var context = DependencyResolver.GetEntityModel())
-            using (EmployeeComponent employeeBusiness = DependencyResolver.GetEmployeeBusiness(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (EmployeeComponent employeeBusiness = new EmployeeComponent(context, GetSharedParameters()))
             {
                 var employeeFile = employeeBusiness.EmployeeFileGetEmployeeFile(fileName);
                 // An unknown file name gives a null reply to the client rather than a fault, so
@@ -51,8 +52,8 @@ namespace Dalnoro.Service
             , EntityType = EntityTypeEnumeration.EmployeeFile)]
         public void EmployeeFileSendFileByEmail(string fileName, string messageSubject, string messageBody)
         {
-            using (var context = DependencyResolver.GetEntityModel())
-            using (EmployeeComponent employeeBusiness = DependencyResolver.GetEmployeeBusiness(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (EmployeeComponent employeeBusiness = new EmployeeComponent(context, GetSharedParameters()))
             {
                 // Subject and body are passed through unchanged; any check on the address or the
                 // file is left to the employee component.
@@ -70,8 +71,8 @@ namespace Dalnoro.Service
             , EntityType = EntityTypeEnumeration.EmployeeFile)]
         public void EmployeeDeleteFile(string fileName)
         {
-            using (var context = DependencyResolver.GetEntityModel())
-            using (EmployeeComponent employeeBusiness = DependencyResolver.GetEmployeeBusiness(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (EmployeeComponent employeeBusiness = new EmployeeComponent(context, GetSharedParameters()))
             {
                 employeeBusiness.EmployeeDeleteFile(fileName);
             }
@@ -83,13 +84,13 @@ namespace Dalnoro.Service
             , EntityType = EntityTypeEnumeration.LogEmployee)]
         public List<DtoLogEmployeeInfoForEdit> LogEmployeeForEditInfo(int employeeNumber)
         {
-            using (var context = DependencyResolver.GetEntityModel())
-            using (EmployeeComponent employeeBusiness = DependencyResolver.GetEmployeeBusiness(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (EmployeeComponent employeeBusiness = new EmployeeComponent(context, GetSharedParameters()))
             {
                 // The business result is mapped with BizMapper, so a map from
                 // LogEmployeeInfoForEdit to DtoLogEmployeeInfoForEdit must be configured there or
                 // the call fails at run time.
-                return DependencyResolver.BizMapper.Map<List<Dalnoro.Business.Dalnoro.Dto.LogEmployeeInfoForEdit>, List<DtoLogEmployeeInfoForEdit>>(employeeBusiness.LogEmployeeForEditInfo(employeeNumber));
+                return AutoMapperProvider.MapperProvider.Map<List<Dalnoro.Business.Dalnoro.Dto.LogEmployeeInfoForEdit>, List<DtoLogEmployeeInfoForEdit>>(employeeBusiness.LogEmployeeForEditInfo(employeeNumber));
             }
         }
 
@@ -99,13 +100,13 @@ namespace Dalnoro.Service
             , EntityType = EntityTypeEnumeration.LogEmployee)]
         public List<DtoEmployeeStatistics> EmployeeGetStatistics(EmployeeStatisticsFieldEnumeration field, System.DateTime date)
         {
-            using (var context = DependencyResolver.GetEntityModel())
-            using (EmployeeComponent employeeBusiness = DependencyResolver.GetEmployeeBusiness(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (EmployeeComponent employeeBusiness = new EmployeeComponent(context, GetSharedParameters()))
             {
                 // The client sends a Gregorian DateTime, but the business layer is queried with
                 // the value returned by ConvertDateToShamsi, so every date-taking operation here
                 // must convert before the call and never pass the raw date through.
-                return DependencyResolver.BizMapper.Map<List<Dalnoro.Business.Dalnoro.Dto.EmployeeStatisticsResult>, List<DtoEmployeeStatistics>>
+                return AutoMapperProvider.MapperProvider.Map<List<Dalnoro.Business.Dalnoro.Dto.EmployeeStatisticsResult>, List<DtoEmployeeStatistics>>
                     (employeeBusiness.EmployeeGetStatistics(field,ConvertDateToShamsi(date)));
             }
         }
@@ -116,13 +117,13 @@ namespace Dalnoro.Service
             , EntityType = EntityTypeEnumeration.LogEmployee)]
         public List<DtoLogEmployeeSummaryInformation> EmployeeGetListForEmployeeInSection(System.DateTime date, List<int> sectionNumbers)
         {
-            using (var context = DependencyResolver.GetEntityModel())
-            using (EmployeeComponent employeeBusiness = DependencyResolver.GetEmployeeBusiness(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (EmployeeComponent employeeBusiness = new EmployeeComponent(context, GetSharedParameters()))
             {
                 // The list of section numbers goes to the business layer unchanged; how an empty
                 // or null list is handled is decided there.
                 List<ViewLogEmployeeSummaryInformation> dataList = employeeBusiness.EmployeeGetListForEmployeeInSection(ConvertDateToShamsi(date), sectionNumbers);
-                return DependencyResolver.BizMapper.Map<List<ViewLogEmployeeSummaryInformation>, List<DtoLogEmployeeSummaryInformation>>(dataList);
+                return AutoMapperProvider.MapperProvider.Map<List<ViewLogEmployeeSummaryInformation>, List<DtoLogEmployeeSummaryInformation>>(dataList);
             }
         }
 
@@ -132,13 +133,13 @@ namespace Dalnoro.Service
             , EntityType = EntityTypeEnumeration.LogEmployee)]
         public List<DtoLogEmployeeSummaryInformation> EmployeeGetListForEmployment(System.DateTime date)
         {
-            using (var context = DependencyResolver.GetEntityModel())
-            using (EmployeeComponent employeeBusiness = DependencyResolver.GetEmployeeBusiness(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (EmployeeComponent employeeBusiness = new EmployeeComponent(context, GetSharedParameters()))
             {
                 // This returns who is employed on the converted date and uses the same
                 // summary-view-to-DTO map as the section query above.
                 List<ViewLogEmployeeSummaryInformation> dataList = employeeBusiness.EmployeeGetListForEmployment(ConvertDateToShamsi(date));
-                return DependencyResolver.BizMapper.Map<List<ViewLogEmployeeSummaryInformation>, List<DtoLogEmployeeSummaryInformation>>(dataList);
+                return AutoMapperProvider.MapperProvider.Map<List<ViewLogEmployeeSummaryInformation>, List<DtoLogEmployeeSummaryInformation>>(dataList);
             }
         }
 
@@ -148,15 +149,15 @@ namespace Dalnoro.Service
             , EntityType = EntityTypeEnumeration.LogEmployee)]
         public List<Dalnoro.SharedConcepts.Dto.DtoIsCutPersonelInfo> EmployeeGetListForNotEmployeeInInterval(ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployee> predicate, System.DateTime startDate, System.DateTime endDate)
         {
-            using (var context = DependencyResolver.GetEntityModel())
-            using (EmployeeComponent employeeBusiness = DependencyResolver.GetEmployeeBusiness(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (EmployeeComponent employeeBusiness = new EmployeeComponent(context, GetSharedParameters()))
             {
                 // The predicate is written by the client against DtoEmployee and is recast to
                 // ViewEmployee before it reaches the business layer, so any property the client
                 // filters on must exist under the same name on the data view.
                 List<Dalnoro.Framework.BusinessBase.Dalnoro.Dto.IsCutPersonelInfo> dataList = employeeBusiness.EmployeeGetListForNotEmployeeInInterval(predicate.Cast<Dalnoro.Data.ViewEmployee>(),
                     ConvertDateToShamsi(startDate), ConvertDateToShamsi(endDate));
-                return DependencyResolver.BizMapper.Map<List<Dalnoro.Framework.BusinessBase.Dalnoro.Dto.IsCutPersonelInfo>,
+                return AutoMapperProvider.MapperProvider.Map<List<Dalnoro.Framework.BusinessBase.Dalnoro.Dto.IsCutPersonelInfo>,
                     List<Dalnoro.SharedConcepts.Dto.DtoIsCutPersonelInfo>>(dataList);
             }
         }
@@ -170,14 +171,14 @@ namespace Dalnoro.Service
         [DoLogging(EnableLogging = true, LogEverything = true, EntityType = EntityTypeEnumeration.LogEmployee, ActionType = ActionTypeEnumeration.Select)]
         public List<DtoIsCutPersonelInfo> EmployeeGetListForNotEmployeeInDate(ServicePredicateBuilder<DtoEmployee> predicate, System.DateTime date)
         {
-            using (var context = DependencyResolver.GetEntityModel())
-            using (EmployeeComponent employeeBusiness = DependencyResolver.GetEmployeeBusiness(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (EmployeeComponent employeeBusiness = new EmployeeComponent(context, GetSharedParameters()))
             {
                 // This is the single-date form of the interval query above, returning staff not
                 // employed on that day.
                 List<Dalnoro.Framework.BusinessBase.Dalnoro.Dto.IsCutPersonelInfo> dataList = employeeBusiness.EmployeeGetListForNotEmployeeInDate(predicate.Cast<Dalnoro.Data.ViewEmployee>(),
                     ConvertDateToShamsi(date));
-                return DependencyResolver.BizMapper.Map<List<Dalnoro.Framework.BusinessBase.Dalnoro.Dto.IsCutPersonelInfo>,
+                return AutoMapperProvider.MapperProvider.Map<List<Dalnoro.Framework.BusinessBase.Dalnoro.Dto.IsCutPersonelInfo>,
                     List<DtoIsCutPersonelInfo>>(dataList);
             }
         }
@@ -188,14 +189,14 @@ namespace Dalnoro.Service
             , EntityType = EntityTypeEnumeration.LogEmployee)]
         public List<DtoViewLogEmployee> EmployeeGetListForLogEmployee(ServicePredicateBuilder<DtoViewLogEmployee> predicate)
         {
-            using (var context = DependencyResolver.GetEntityModel())
-            using (EmployeeComponent employeeBusiness = DependencyResolver.GetEmployeeBusiness(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (EmployeeComponent employeeBusiness = new EmployeeComponent(context, GetSharedParameters()))
             {
                 // The same predicate recasting applies here, from DtoViewLogEmployee to
                 // ViewLogEmployee, so the two types must keep matching member names for the filter
                 // to translate.
                 List<ViewLogEmployee> resultList = employeeBusiness.EmployeeGetListForLogEmployee(predicate.Cast<ViewLogEmployee>());
-                return DependencyResolver.BizMapper.Map<List<ViewLogEmployee>, List<DtoViewLogEmployee>>(resultList);
+                return AutoMapperProvider.MapperProvider.Map<List<ViewLogEmployee>, List<DtoViewLogEmployee>>(resultList);
             }
         }
 
@@ -205,11 +206,11 @@ namespace Dalnoro.Service
             , EntityType = EntityTypeEnumeration.LogEmployee)]
         public List<DtoViewLogEmployee> EmployeeGetListForLogEmployeeAtDate(System.DateTime date, ServicePredicateBuilder<DtoViewLogEmployee> predicate)
         {
-            using (var context = DependencyResolver.GetEntityModel())
-            using (EmployeeComponent employeeBusiness = DependencyResolver.GetEmployeeBusiness(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (EmployeeComponent employeeBusiness = new EmployeeComponent(context, GetSharedParameters()))
             {
                 List<ViewLogEmployee> resultList = employeeBusiness.EmployeeGetListForLogEmployeeAtDate(ConvertDateToShamsi(date), predicate.Cast<ViewLogEmployee>());
-                return DependencyResolver.BizMapper.Map<List<ViewLogEmployee>, List<DtoViewLogEmployee>>(resultList);
+                return AutoMapperProvider.MapperProvider.Map<List<ViewLogEmployee>, List<DtoViewLogEmployee>>(resultList);
             }
         }
 
@@ -220,12 +221,12 @@ namespace Dalnoro.Service
         public List<DtoLogEmployeeSummaryInformation> EmployeeGetListForLogEmployeeSummaryInformationAtDate(System.DateTime date,
             ServicePredicateBuilder<DtoLogEmployeeSummaryInformation> predicate)
         {
-            using (var context = DependencyResolver.GetEntityModel())
-            using (EmployeeComponent employeeBusiness = DependencyResolver.GetEmployeeBusiness(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (EmployeeComponent employeeBusiness = new EmployeeComponent(context, GetSharedParameters()))
             {
                 List<ViewLogEmployeeSummaryInformation> resultList = employeeBusiness.EmployeeGetListForLogEmployeeSummaryInformationAtDate(ConvertDateToShamsi(date),
                     predicate.Cast<ViewLogEmployeeSummaryInformation>());
-                return DependencyResolver.BizMapper.Map<List<ViewLogEmployeeSummaryInformation>, List<DtoLogEmployeeSummaryInformation>>(resultList);
+                return AutoMapperProvider.MapperProvider.Map<List<ViewLogEmployeeSummaryInformation>, List<DtoLogEmployeeSummaryInformation>>(resultList);
             }
         }
 
@@ -236,15 +237,15 @@ namespace Dalnoro.Service
         public List<DtoLogEmployeeSummaryInformation> EmployeeGetListForLogEmployeeSummaryInformationWithFullPredicateAtDate(System.DateTime date,
             ServicePredicateBuilder<DtoViewLogEmployee> predicate)
         {
-            using (var context = DependencyResolver.GetEntityModel())
-            using (EmployeeComponent employeeBusiness = DependencyResolver.GetEmployeeBusiness(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (EmployeeComponent employeeBusiness = new EmployeeComponent(context, GetSharedParameters()))
             {
                 // Unlike the summary query above, this predicate is built against the full
                 // DtoViewLogEmployee and recast to ViewLogEmployee, while the result is still the
                 // summary view; that is what separates the "WithFullPredicate" operation.
                 List<ViewLogEmployeeSummaryInformation> resultList = employeeBusiness.EmployeeGetListForLogEmployeeSummaryInformationWithFullPredicateAtDate(ConvertDateToShamsi(date),
                     predicate.Cast<ViewLogEmployee>());
-                return DependencyResolver.BizMapper.Map<List<ViewLogEmployeeSummaryInformation>, List<DtoLogEmployeeSummaryInformation>>(resultList);
+                return AutoMapperProvider.MapperProvider.Map<List<ViewLogEmployeeSummaryInformation>, List<DtoLogEmployeeSummaryInformation>>(resultList);
             }
         }
 
@@ -256,11 +257,11 @@ namespace Dalnoro.Service
         {
             // The context is typed here as DalnoroEntities, which is the type the resolver returns in
             // the other operations as well.
-            using (DalnoroEntities context = DependencyResolver.GetEntityModel())
-            using (EmployeeComponent businessInstance = DependencyResolver.GetEmployeeBusiness(context, GetSharedParameters()))
+            using (DalnoroEntities context = new DalnoroEntities())
+            using (EmployeeComponent businessInstance = new EmployeeComponent(context, GetSharedParameters()))
             {
                 List<Dalnoro.Framework.BusinessBase.Dalnoro.Dto.EmploymentHistory> resultList = businessInstance.EmployeeGetEmploymentHistory(employeeNumber);
-                return DependencyResolver.BizMapper.Map<List<Dalnoro.Framework.BusinessBase.Dalnoro.Dto.EmploymentHistory>, List<DtoEmploymentHistory>>(resultList);
+                return AutoMapperProvider.MapperProvider.Map<List<Dalnoro.Framework.BusinessBase.Dalnoro.Dto.EmploymentHistory>, List<DtoEmploymentHistory>>(resultList);
             }
         }
     }

@@ -13,6 +13,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
 using ServiceShared.WcfCustomization;
 using Dalnoro.Common.Predicate;
+using Dalnoro.Service.AutoMapper;
 
 namespace Dalnoro.Service
 {
@@ -31,12 +32,12 @@ namespace Dalnoro.Service
             // Each call opens its own context and component, and both are disposed at the end of
             // the call. This matches the PerCall instance mode, and no state is kept between
             // requests.
-            using (var context = Factory.Db())
-            using (var groupComponent = Factory.Component.GroupComponent(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var groupComponent = new GroupComponent(context, GetSharedParameters()))
             {
                 // Entries are mapped from DTOs to business objects before the component sees them,
                 // so the component never receives service contracts.
-                groupComponent.GrpShiftAdd(Factory.Mapper.Map<List<DtoGrpShiftStandardFormat>, List<GrpShiftStandardFormat>>(allGrpShiftEntries));
+                groupComponent.GrpShiftAdd(AutoMapperProvider.MapperProvider.Map<List<DtoGrpShiftStandardFormat>, List<GrpShiftStandardFormat>>(allGrpShiftEntries));
             }
         }
 
@@ -47,15 +48,15 @@ namespace Dalnoro.Service
             if (allGrpShiftEntries == null)
                 throw new DatabaseException(OperationResultStatus.InputListIsNull.ToPersianText());
 
-            using (var context = Factory.Db())
-            using (var groupComponent = Factory.Component.GroupComponent(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var groupComponent = new GroupComponent(context, GetSharedParameters()))
             {
                 // The edit result is mapped back to DTOs, so the caller gets what the component
                 // returned rather than its own input list.
                 return
-                    Factory.Mapper.Map<List<GrpShiftStandardFormat>, List<DtoGrpShiftStandardFormat>>(
+                    AutoMapperProvider.MapperProvider.Map<List<GrpShiftStandardFormat>, List<DtoGrpShiftStandardFormat>>(
                         groupComponent.GrpShiftEdit(
-                            Factory.Mapper.Map<List<DtoGrpShiftStandardFormat>, List<GrpShiftStandardFormat>>(allGrpShiftEntries)));
+                            AutoMapperProvider.MapperProvider.Map<List<DtoGrpShiftStandardFormat>, List<GrpShiftStandardFormat>>(allGrpShiftEntries)));
             }
         }
 
@@ -63,8 +64,8 @@ namespace Dalnoro.Service
          ApplicationAndUserInformationRequired]
         public OperationResultStatus GrpShiftContinueInNewYear(short groupNumber, int targetYear)
         {
-            using (var context = Factory.Db())
-            using (var groupComponent = Factory.Component.GroupComponent(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var groupComponent = new GroupComponent(context, GetSharedParameters()))
             {
                 // The component is given the year before the target, so a call with targetYear
                 // 1402 passes 1401 as the year that is carried over.
@@ -76,8 +77,8 @@ namespace Dalnoro.Service
          ApplicationAndUserInformationRequired]
         public List<short> GrpShiftContinueInNewYearForBranch(int branchCode, int targetYear)
         {
-            using (var context = Factory.Db())
-            using (var groupComponent = Factory.Component.GroupComponent(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var groupComponent = new GroupComponent(context, GetSharedParameters()))
             {
                 // As with the single-group version, the year passed on is targetYear - 1. The
                 // returned shorts come straight from the component for the whole branch.
@@ -89,8 +90,8 @@ namespace Dalnoro.Service
          ApplicationAndUserInformationRequired, PersianTextRequired]
         public List<DtoGrpShiftStandardFormat> GrpShiftGetListWithIntervalForSpecificGroup(short groupNumber, DateTime startDate, DateTime endDate)
         {
-            using (var context = Factory.Db())
-            using (var groupComponent = Factory.Component.GroupComponent(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var groupComponent = new GroupComponent(context, GetSharedParameters()))
             {
                 // The component filters by a list of groups, so the single group is wrapped in a
                 // one-element list.
@@ -98,7 +99,7 @@ namespace Dalnoro.Service
                 // Both ends are converted with AsSystemDateTime before they reach the component,
                 // whether they came from a client or from the Persian-year overload.
                 var result = groupComponent.GrpShiftGetListWithInterval(groupNumbers, startDate.AsSystemDateTime(), endDate.AsSystemDateTime());
-                return Factory.Mapper.Map<List<GrpShiftStandardFormat>, List<DtoGrpShiftStandardFormat>>(result);
+                return AutoMapperProvider.MapperProvider.Map<List<GrpShiftStandardFormat>, List<DtoGrpShiftStandardFormat>>(result);
             }
         }
 
@@ -132,14 +133,14 @@ namespace Dalnoro.Service
 
             entity.GroupIdentity.Number = entity.GroupIdentity.Number;
 
-            using (var context = Factory.Db())
-            using (var cardComponent = Factory.Component.CardComponent(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var cardComponent = new CardComponent(context, GetSharedParameters()))
             {
                 // The single card is wrapped in a one-element list so it can share the list-based
                 // edit with BranchCardEditForList. Only the first returned card is mapped back,
                 // and that is the default value when the component returns an empty list.
-                return Factory.Mapper.Map<BranchCard, DtoBranchCard>
-                    (cardComponent.BranchCardEdit(Factory.Mapper.Map<List<DtoBranchCard>, List<BranchCard>>(new List<DtoBranchCard> { entity })).FirstOrDefault());
+                return AutoMapperProvider.MapperProvider.Map<BranchCard, DtoBranchCard>
+                    (cardComponent.BranchCardEdit(AutoMapperProvider.MapperProvider.Map<List<DtoBranchCard>, List<BranchCard>>(new List<DtoBranchCard> { entity })).FirstOrDefault());
             }
         }
 
@@ -147,10 +148,10 @@ namespace Dalnoro.Service
          ApplicationAndUserInformationRequired, PersianTextRequired]
         public void BranchCardEditSysActive(List<DtoBranchCardSysActive> entities)
         {
-            using (var context = Factory.Db())
-            using (var cardComponent = Factory.Component.CardComponent(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var cardComponent = new CardComponent(context, GetSharedParameters()))
             {
-                cardComponent.BranchCardSysActiveEdit(Factory.Mapper.Map<List<DtoBranchCardSysActive>, List<BranchCardSysActive>>(entities));
+                cardComponent.BranchCardSysActiveEdit(AutoMapperProvider.MapperProvider.Map<List<DtoBranchCardSysActive>, List<BranchCardSysActive>>(entities));
             }
         }
 
@@ -158,10 +159,10 @@ namespace Dalnoro.Service
          ApplicationAndUserInformationRequired, PersianTextRequired]
         public void BranchCardEditRepActive(List<DtoBranchCardRepActive> entities)
         {
-            using (var context = Factory.Db())
-            using (var cardComponent = Factory.Component.CardComponent(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var cardComponent = new CardComponent(context, GetSharedParameters()))
             {
-                cardComponent.BranchCardRepActiveEdit(Factory.Mapper.Map<List<DtoBranchCardRepActive>, List<BranchCardRepActive>>(entities));
+                cardComponent.BranchCardRepActiveEdit(AutoMapperProvider.MapperProvider.Map<List<DtoBranchCardRepActive>, List<BranchCardRepActive>>(entities));
             }
         }
 
@@ -174,14 +175,14 @@ namespace Dalnoro.Service
 
             entities.ForEach(w => w.GroupIdentity.Number = w.GroupIdentity.Number);
 
-            using (var context = Factory.Db())
-            using (var cardComponent = Factory.Component.CardComponent(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var cardComponent = new CardComponent(context, GetSharedParameters()))
             {
                 // All cards go to the component in one call, and the mapped result is returned in
                 // the component's order.
-                var result = cardComponent.BranchCardEdit(Factory.Mapper.Map<List<DtoBranchCard>, List<BranchCard>>(entities));
+                var result = cardComponent.BranchCardEdit(AutoMapperProvider.MapperProvider.Map<List<DtoBranchCard>, List<BranchCard>>(entities));
 
-                return Factory.Mapper.Map<List<BranchCard>, List<DtoBranchCard>>(result);
+                return AutoMapperProvider.MapperProvider.Map<List<BranchCard>, List<DtoBranchCard>>(result);
             }
         }
 
@@ -193,12 +194,12 @@ namespace Dalnoro.Service
             if (predicate == null)
                 throw new DatabaseException(OperationResultStatus.InputListIsNull.ToPersianText());
 
-            using (var context = Factory.Db())
-            using (var cardComponent = Factory.Component.CardComponent(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var cardComponent = new CardComponent(context, GetSharedParameters()))
             {
                 // Cast re-targets the client's DtoBranchCard predicate to BranchCard, so the
                 // filter runs against the business type.
-                return Factory.Mapper.Map<List<BranchCard>, List<DtoBranchCard>>
+                return AutoMapperProvider.MapperProvider.Map<List<BranchCard>, List<DtoBranchCard>>
                     (cardComponent.BranchCardGetList(predicate.Cast<BranchCard>()));
             }
         }
@@ -207,13 +208,13 @@ namespace Dalnoro.Service
          ApplicationAndUserInformationRequired, PersianTextRequired]
         public List<DtoBranchCard> BranchCardGetCertificationCards(List<int> branchCodes, PermitTypeEnumeration? permitType, Boolean? isActive)
         {
-            using (var context = Factory.Db())
-            using (var cardComponent = Factory.Component.CardComponent(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var cardComponent = new CardComponent(context, GetSharedParameters()))
             {
                 // The branch list, permit type and isActive are passed on unchanged. How null
                 // filters are treated is decided by the component.
                 var result = cardComponent.BranchCardGetCertificationCards(branchCodes, permitType, isActive);
-                return Factory.Mapper.Map<List<BranchCard>, List<DtoBranchCard>>(result);
+                return AutoMapperProvider.MapperProvider.Map<List<BranchCard>, List<DtoBranchCard>>(result);
             }
         }
 
@@ -226,8 +227,8 @@ namespace Dalnoro.Service
             if (predicate == null)
                 throw new DatabaseException(OperationResultStatus.InputListIsNull.ToPersianText());
 
-            using (var context = Factory.Db())
-            using (var cardComponent = Factory.Component.CardComponent(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var cardComponent = new CardComponent(context, GetSharedParameters()))
             {
                 return cardComponent.BranchCardGetCount(predicate.Cast<BranchCard>());
             }

@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.Service.AutoMapper;
 
 namespace Dalnoro.Service
 {
@@ -35,12 +36,12 @@ namespace Dalnoro.Service
                 // The component is built on the same context as this call and is disposed before
                 // the context, since the inner using block closes first; it must not be kept past
                 // this block.
-                using (var lEmployeeComponent = ComponentFactory.CreateEditorEmployeeComponent(lDalnoroEntities, GetSharedParameters()))
+                using (var lEmployeeComponent = new EmployeeComponent(lDalnoroEntities, GetSharedParameters()))
                 {
                     // The incoming contract objects are mapped to business objects before saving,
                     // so a new field on the contract is only saved if the mapping for this pair of
                     // types carries it.
-                    return lEmployeeComponent.EmployeeSaveForProductivityAndKasrEsth(AutoMapperProvider.Instance.Map<List<Dalnoro.SharedConcepts.Dto.DtoEmployeeProductivityAndKasrEsth>, List<Dalnoro.Business.Dalnoro.Dto.EmployeeProductivityAndKasrEsth>>(itemsForSave));
+                    return lEmployeeComponent.EmployeeSaveForProductivityAndKasrEsth(AutoMapperProvider.MapperProvider.Map<List<Dalnoro.SharedConcepts.Dto.DtoEmployeeProductivityAndKasrEsth>, List<Dalnoro.Business.Dalnoro.Dto.EmployeeProductivityAndKasrEsth>>(itemsForSave));
                 }
             }
         }
@@ -58,7 +59,7 @@ namespace Dalnoro.Service
             // here; whatever the component does with them decides the outcome.
             using (var lDalnoroEntities = new DalnoroEntities())
             {
-                using (var lEmployeeComponent = ComponentFactory.CreateEditorEmployeeComponent(lDalnoroEntities, GetSharedParameters()))
+                using (var lEmployeeComponent = new EmployeeComponent(lDalnoroEntities, GetSharedParameters()))
                 {
                     // The predicate is written against the contract employee type and is cast to
                     // the data view before use, so every property it filters on must also exist on
@@ -85,11 +86,11 @@ namespace Dalnoro.Service
         {
             using (var lDalnoroEntities = new DalnoroEntities())
             {
-                using (var lEmployeeComponent = ComponentFactory.CreateEditorEmployeeComponent(lDalnoroEntities, GetSharedParameters()))
+                using (var lEmployeeComponent = new EmployeeComponent(lDalnoroEntities, GetSharedParameters()))
                 {
                     // The business results are mapped back to the contract type before they leave
                     // the service, so callers never receive data-layer objects.
-                    return AutoMapperProvider.Instance.Map<List<Dalnoro.Business.Dalnoro.Dto.EmployeeEstehSaveForBulkSave>, List<Dalnoro.SharedConcepts.Dto.DtoEmployeeEstehSave>>(lEmployeeComponent.EmployeeGetListForEstehSaveMain(predicate.Cast<Dalnoro.Data.ViewEmployee>()));
+                    return AutoMapperProvider.MapperProvider.Map<List<Dalnoro.Business.Dalnoro.Dto.EmployeeEstehSaveForBulkSave>, List<Dalnoro.SharedConcepts.Dto.DtoEmployeeEstehSave>>(lEmployeeComponent.EmployeeGetListForEstehSaveMain(predicate.Cast<Dalnoro.Data.ViewEmployee>()));
                 }
             }
         }
@@ -105,7 +106,7 @@ namespace Dalnoro.Service
         {
             using (var lDalnoroEntities = new DalnoroEntities())
             {
-                using (var lEmployeeComponent = ComponentFactory.CreateEditorEmployeeComponent(lDalnoroEntities, GetSharedParameters()))
+                using (var lEmployeeComponent = new EmployeeComponent(lDalnoroEntities, GetSharedParameters()))
                 {
                     return lEmployeeComponent.EmployeeGetCountForEstehSaveMain(predicate.Cast<Dalnoro.Data.ViewEmployee>());
                 }
@@ -123,12 +124,12 @@ namespace Dalnoro.Service
 
             using (var lDalnoroEntities = new DalnoroEntities())
             {
-                using (var lEmployeeComponent = ComponentFactory.CreateEditorEmployeeComponent(lDalnoroEntities, GetSharedParameters()))
+                using (var lEmployeeComponent = new EmployeeComponent(lDalnoroEntities, GetSharedParameters()))
                 {
                     // The contract list is mapped to the bulk-save business type, which is also
                     // the type the list read returns, so a read result can be edited and sent
                     // straight back.
-                    return lEmployeeComponent.EmployeeSaveForEstehSaveMain(AutoMapperProvider.Instance.Map<List<Dalnoro.SharedConcepts.Dto.DtoEmployeeEstehSave>, List<Dalnoro.Business.Dalnoro.Dto.EmployeeEstehSaveForBulkSave>>(itemsForSave));
+                    return lEmployeeComponent.EmployeeSaveForEstehSaveMain(AutoMapperProvider.MapperProvider.Map<List<Dalnoro.SharedConcepts.Dto.DtoEmployeeEstehSave>, List<Dalnoro.Business.Dalnoro.Dto.EmployeeEstehSaveForBulkSave>>(itemsForSave));
                 }
             }
         }
@@ -144,7 +145,7 @@ namespace Dalnoro.Service
         {
             using (var lDalnoroEntities = new DalnoroEntities())
             {
-                using (var lEmployeeComponent = ComponentFactory.CreateEditorEmployeeComponent(lDalnoroEntities, GetSharedParameters()))
+                using (var lEmployeeComponent = new EmployeeComponent(lDalnoroEntities, GetSharedParameters()))
                 {
                     // The integer goes to the component unchanged; any range check on it is left
                     // to the component.
@@ -166,11 +167,11 @@ namespace Dalnoro.Service
         {
             using (var lDalnoroEntities = new DalnoroEntities())
             {
-                using (var lEmployeeComponent = ComponentFactory.CreateEditorEmployeeComponent(lDalnoroEntities, GetSharedParameters()))
+                using (var lEmployeeComponent = new EmployeeComponent(lDalnoroEntities, GetSharedParameters()))
                 {
                     // The list and its save share one business type in both mapping directions, so
                     // a mapping change must be made for both.
-                    return AutoMapperProvider.Instance.Map<List<Dalnoro.Business.Dalnoro.Dto.EmployeeIsUniqueProductivity>, List<Dalnoro.SharedConcepts.Dto.DtoEmployeeIsUniqueProductivity>>(lEmployeeComponent.EmployeeGetListForIsUniqueProductivity(predicate.Cast<Dalnoro.Data.ViewEmployee>()));
+                    return AutoMapperProvider.MapperProvider.Map<List<Dalnoro.Business.Dalnoro.Dto.EmployeeIsUniqueProductivity>, List<Dalnoro.SharedConcepts.Dto.DtoEmployeeIsUniqueProductivity>>(lEmployeeComponent.EmployeeGetListForIsUniqueProductivity(predicate.Cast<Dalnoro.Data.ViewEmployee>()));
                 }
             }
         }
@@ -186,7 +187,7 @@ namespace Dalnoro.Service
         {
             using (var lDalnoroEntities = new DalnoroEntities())
             {
-                using (var lEmployeeComponent = ComponentFactory.CreateEditorEmployeeComponent(lDalnoroEntities, GetSharedParameters()))
+                using (var lEmployeeComponent = new EmployeeComponent(lDalnoroEntities, GetSharedParameters()))
                 {
                     return lEmployeeComponent.EmployeeGetCountForIsUniqueProductivityBulkSave(predicate.Cast<Dalnoro.Data.ViewEmployee>());
                 }
@@ -205,9 +206,9 @@ namespace Dalnoro.Service
 
             using (var lDalnoroEntities = new DalnoroEntities())
             {
-                using (var lEmployeeComponent = ComponentFactory.CreateEditorEmployeeComponent(lDalnoroEntities, GetSharedParameters()))
+                using (var lEmployeeComponent = new EmployeeComponent(lDalnoroEntities, GetSharedParameters()))
                 {
-                    return lEmployeeComponent.EmployeeSaveForIsUniqueProductivity(AutoMapperProvider.Instance.Map<List<Dalnoro.SharedConcepts.Dto.DtoEmployeeIsUniqueProductivity>, List<Dalnoro.Business.Dalnoro.Dto.EmployeeIsUniqueProductivity>>(itemsForSave));
+                    return lEmployeeComponent.EmployeeSaveForIsUniqueProductivity(AutoMapperProvider.MapperProvider.Map<List<Dalnoro.SharedConcepts.Dto.DtoEmployeeIsUniqueProductivity>, List<Dalnoro.Business.Dalnoro.Dto.EmployeeIsUniqueProductivity>>(itemsForSave));
                 }
             }
         }
@@ -219,7 +220,7 @@ namespace Dalnoro.Service
         {
             using (var lDalnoroEntities = new DalnoroEntities())
             {
-                using (var lEmployeeComponent = ComponentFactory.CreateEditorEmployeeComponent(lDalnoroEntities, GetSharedParameters()))
+                using (var lEmployeeComponent = new EmployeeComponent(lDalnoroEntities, GetSharedParameters()))
                 {
                     // The same name and value pair form as the productivity bulk save; the
                     // component decides which names it accepts.
@@ -243,9 +244,9 @@ namespace Dalnoro.Service
             // disposed before the context.
             using (var lDalnoroEntities = new DalnoroEntities())
             {
-                using (var lEmployeeComponent = ComponentFactory.CreateEditorEmployeeComponent(lDalnoroEntities, GetSharedParameters()))
+                using (var lEmployeeComponent = new EmployeeComponent(lDalnoroEntities, GetSharedParameters()))
                 {
-                    return AutoMapperProvider.Instance.Map<List<Dalnoro.Business.Dalnoro.Dto.EmployeeJobran>, List<Dalnoro.SharedConcepts.Dto.DtoEmployeeJobran>>(lEmployeeComponent.EmployeeGetListForJobran(predicate.Cast<Dalnoro.Data.ViewEmployee>()));
+                    return AutoMapperProvider.MapperProvider.Map<List<Dalnoro.Business.Dalnoro.Dto.EmployeeJobran>, List<Dalnoro.SharedConcepts.Dto.DtoEmployeeJobran>>(lEmployeeComponent.EmployeeGetListForJobran(predicate.Cast<Dalnoro.Data.ViewEmployee>()));
                 }
             }
         }
@@ -257,7 +258,7 @@ namespace Dalnoro.Service
         {
             using (var lDalnoroEntities = new DalnoroEntities())
             {
-                using (var lEmployeeComponent = ComponentFactory.CreateEditorEmployeeComponent(lDalnoroEntities, GetSharedParameters()))
+                using (var lEmployeeComponent = new EmployeeComponent(lDalnoroEntities, GetSharedParameters()))
                 {
                     return lEmployeeComponent.EmployeeGetCountForJobran(predicate.Cast<Dalnoro.Data.ViewEmployee>());
                 }
@@ -275,9 +276,9 @@ namespace Dalnoro.Service
 
             using (var lDalnoroEntities = new DalnoroEntities())
             {
-                using (var lEmployeeComponent = ComponentFactory.CreateEditorEmployeeComponent(lDalnoroEntities, GetSharedParameters()))
+                using (var lEmployeeComponent = new EmployeeComponent(lDalnoroEntities, GetSharedParameters()))
                 {
-                    return lEmployeeComponent.EmployeeSaveForJobran(AutoMapperProvider.Instance.Map<List<Dalnoro.SharedConcepts.Dto.DtoEmployeeJobran>, List<Dalnoro.Business.Dalnoro.Dto.EmployeeJobran>>(itemsForSave));
+                    return lEmployeeComponent.EmployeeSaveForJobran(AutoMapperProvider.MapperProvider.Map<List<Dalnoro.SharedConcepts.Dto.DtoEmployeeJobran>, List<Dalnoro.Business.Dalnoro.Dto.EmployeeJobran>>(itemsForSave));
                 }
             }
         }
@@ -289,7 +290,7 @@ namespace Dalnoro.Service
         {
             using (var lDalnoroEntities = new DalnoroEntities())
             {
-                using (var lEmployeeComponent = ComponentFactory.CreateEditorEmployeeComponent(lDalnoroEntities, GetSharedParameters()))
+                using (var lEmployeeComponent = new EmployeeComponent(lDalnoroEntities, GetSharedParameters()))
                 {
                     // The bulk save returns the component's result directly; no count of changed
                     // rows is reported to the caller.
@@ -314,11 +315,11 @@ namespace Dalnoro.Service
         {
             using (var lDalnoroEntities = new DalnoroEntities())
             {
-                using (var lEmployeeComponent = ComponentFactory.CreateEditorEmployeeComponent(lDalnoroEntities, GetSharedParameters()))
+                using (var lEmployeeComponent = new EmployeeComponent(lDalnoroEntities, GetSharedParameters()))
                 {
                     // The read results are mapped to the contract type before they are returned,
                     // like the other list reads.
-                    return AutoMapperProvider.Instance.Map<List<Dalnoro.Business.Dalnoro.Dto.EmployeeEndDate>, List<Dalnoro.SharedConcepts.Dto.DtoEmployeeEndDate>>(lEmployeeComponent.EmployeeGetListForEndDate(predicate.Cast<Dalnoro.Data.ViewEmployee>()));
+                    return AutoMapperProvider.MapperProvider.Map<List<Dalnoro.Business.Dalnoro.Dto.EmployeeEndDate>, List<Dalnoro.SharedConcepts.Dto.DtoEmployeeEndDate>>(lEmployeeComponent.EmployeeGetListForEndDate(predicate.Cast<Dalnoro.Data.ViewEmployee>()));
                 }
             }
         }

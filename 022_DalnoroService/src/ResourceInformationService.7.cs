@@ -26,9 +26,9 @@ namespace Dalnoro.Service
         {
             // Each operation opens its own data context and disposes it on return, so no state is
             // shared between calls.
-            using (var dataContext = AppManager.CreateDataContext())
+            using (var dataContext = new DalnoroEntities())
             {
-                using (var employeeComponent = AppManager.CreateComponent<EmployeeComponent>(dataContext, GetSharedParameters()))
+                using (var employeeComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
                 {
                     // The DTO predicate is cast to the ViewEmployee view, so its criteria must be
                     // expressible against that view. A null predicate is not checked here.
@@ -46,9 +46,9 @@ namespace Dalnoro.Service
             // Fails with a required-parameter fault before opening a data context. An empty list
             // is not rejected and is passed on to SaveForEndDate.
             if (itemsForSave == null) throw FaultExceptionHelper.ParameterIsRequired("itemsForSave");
-            using (var dataContext = AppManager.CreateDataContext())
+            using (var dataContext = new DalnoroEntities())
             {
-                using (var employeeComponent = AppManager.CreateComponent<EmployeeComponent>(dataContext, GetSharedParameters()))
+                using (var employeeComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
                 {
                     // Maps the DTOs to EmployeeEndDate entities. The component's bool result is
                     // returned to the caller unchanged.
@@ -62,9 +62,9 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public bool EmployeeBulkSaveForEndDate(ServicePredicateBuilder<DtoEmployee> predicate , List<KeyValuePair<string, object>> fieldAndValueForUpdate)
         {
-            using (var dataContext = AppManager.CreateDataContext())
+            using (var dataContext = new DalnoroEntities())
             {
-                using (var employeeComponent = AppManager.CreateComponent<EmployeeComponent>(dataContext, GetSharedParameters()))
+                using (var employeeComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
                 {
                     // The field/value pairs are handed to the component without checks here.
                     // Whatever matching and validation of field names happens is done by
@@ -79,9 +79,9 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoEmployeeMazadMor> EmployeeGetListForMazadMor(ServicePredicateBuilder<DtoEmployee> predicate)
         {
-            using (var dataContext = AppManager.CreateDataContext())
+            using (var dataContext = new DalnoroEntities())
             {
-                using (var employeeComponent = AppManager.CreateComponent<EmployeeComponent>(dataContext, GetSharedParameters()))
+                using (var employeeComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
                 {
                     // Maps the full-information entities to DtoEmployeeMazadMor. The shape of the
                     // result is defined by the AutoMapper configuration.
@@ -95,9 +95,9 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public int EmployeeGetCountForMazadMor(ServicePredicateBuilder<DtoEmployee> predicate)
         {
-            using (var dataContext = AppManager.CreateDataContext())
+            using (var dataContext = new DalnoroEntities())
             {
-                using (var employeeComponent = AppManager.CreateComponent<EmployeeComponent>(dataContext, GetSharedParameters()))
+                using (var employeeComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
                 {
                     return employeeComponent.GetCountForMazadMor(predicate.Cast<ViewEmployee>());
                 }
@@ -108,9 +108,9 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public void EmployeeChangeShiftOfPersonel(int firstEmployeeNumber, int secondEmployeeNumber, int shiftChangeDate, int dayCount)
         {
-            using (var dataContext = AppManager.CreateDataContext())
+            using (var dataContext = new DalnoroEntities())
             {
-                using (var employeeComponent = AppManager.CreateComponent<EmployeeComponent>(dataContext, GetSharedParameters()))
+                using (var employeeComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
                 {
                     // Passing true marks this as the general swap.
                     // EmployeeChangeShiftForOnlySelfPersonnel makes the same call with false, and
@@ -124,9 +124,9 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public void EmployeeChangeShiftForOnlySelfPersonnel(int firstEmployeeNumber, int secondEmployeeNumber, int shiftChangeDate, int dayCount)
         {
-            using (var dataContext = AppManager.CreateDataContext())
+            using (var dataContext = new DalnoroEntities())
             {
-                using (var employeeComponent = AppManager.CreateComponent<EmployeeComponent>(dataContext, GetSharedParameters()))
+                using (var employeeComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
                 {
                     // Identical to EmployeeChangeShiftOfPersonel except that the last argument is
                     // false.
@@ -140,9 +140,9 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public int EmployeeGetNextId()
         {
-            using (var dataContext = AppManager.CreateDataContext())
+            using (var dataContext = new DalnoroEntities())
             {
-                using (var utilityComponent = AppManager.CreateComponent<UtilityComponent>(dataContext, GetSharedParameters()))
+                using (var utilityComponent = new UtilityComponent(dataContext, GetSharedParameters()))
                 {
                     // Asks for the next value of Emp_No in the Employee table. Nothing is reserved
                     // by this call, so the number can still be taken before the caller saves it.
@@ -155,9 +155,9 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public bool EmployeeCheckIdExistent(int id)
         {
-            using (var dataContext = AppManager.CreateDataContext())
+            using (var dataContext = new DalnoroEntities())
             {
-                using (var utilityComponent = AppManager.CreateComponent<UtilityComponent>(dataContext, GetSharedParameters()))
+                using (var utilityComponent = new UtilityComponent(dataContext, GetSharedParameters()))
                 {
                     // Checks Emp_No in Employee. EmployeeCheckPersNumberExistent below checks the
                     // separate personnel number instead.
@@ -170,9 +170,9 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public bool EmployeeCheckPersNumberExistent(long pers_No)
         {
-            using (var dataContext = AppManager.CreateDataContext())
+            using (var dataContext = new DalnoroEntities())
             {
-                using (var employeeComponent = AppManager.CreateComponent<EmployeeComponent>(dataContext, GetSharedParameters()))
+                using (var employeeComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
                 {
                     // Checks the personnel number, which is a long, through the employee component
                     // rather than the generic utility lookup.
@@ -186,9 +186,9 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoEmployeeSummaryInformation> EmployeeGetListForEmployeeInGroupAtDate(DateTime date, List<short> groupNumbers)
         {
-            using (var dataContext = AppManager.CreateDataContext())
+            using (var dataContext = new DalnoroEntities())
             {
-                using (var employeeComponent = AppManager.CreateComponent<EmployeeComponent>(dataContext, GetSharedParameters()))
+                using (var employeeComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
                 {
                     // The date is converted to its integer form before querying, so any
                     // time-of-day part carries no weight unless ToInteger uses it.
@@ -209,9 +209,9 @@ namespace Dalnoro.Service
             // Shared parameters are read once here and passed to the component, where the other
             // operations call GetSharedParameters inline.
             var sharedparameter = GetSharedParameters();
-            using (var dataContext = AppManager.CreateDataContext())
+            using (var dataContext = new DalnoroEntities())
             {
-                using (var employeeComponent = AppManager.CreateComponent<EmployeeComponent>(dataContext, sharedparameter))
+                using (var employeeComponent = new EmployeeComponent(dataContext, sharedparameter))
                 {
                     // Resolves the predicate to employee numbers first. The shift lookup below
                     // takes numbers rather than a predicate, and the same list later fixes the
@@ -233,9 +233,9 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoEmployee> EmployeeGetListNotSysActiveApplied(ServicePredicateBuilder<DtoEmployee> predicate)
         {
-            using (var dataContext = AppManager.CreateDataContext())
+            using (var dataContext = new DalnoroEntities())
             {
-                using (var employeeComponent = AppManager.CreateComponent<EmployeeComponent>(dataContext, GetSharedParameters()))
+                using (var employeeComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
                 {
                     // Passes null and true as fixed arguments. The count operation below uses the
                     // same pair so that list and count stay consistent.
@@ -253,9 +253,9 @@ namespace Dalnoro.Service
             // Rejects a null predicate with a fault before any data context is opened.
             if (predicate == null) throw FaultExceptionHelper.ParameterIsRequired("predicate");
 
-            using (var dataContext = AppManager.CreateDataContext())
+            using (var dataContext = new DalnoroEntities())
             {
-                using (var employeeComponent = AppManager.CreateComponent<EmployeeComponent>(dataContext, GetSharedParameters()))
+                using (var employeeComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
                 {
                     // Uses the same fixed arguments as EmployeeGetListNotSysActiveApplied, so the
                     // count matches that list.
