@@ -9,6 +9,7 @@ using Dalnoro.Data;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Business.Dalnoro;
 using Dalnoro.Business.Dalnoro.Dto;
+using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Common.Predicate;
 using AutoMapper;
 using Dalnoro.Common;
@@ -50,11 +51,11 @@ namespace Dalnoro.Service
             // The caller gets a fault rather than an empty list.
             if (predicate == null)
             {
-                throw ExceptionBuilder.GenerateAndTraceException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
+                throw new DalnoroDefinitions.DalnoroException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
             }
 
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var productComponent = ComponentFactory.CreateProductComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var productComponent = new ProductComponent(dalnoroDB, SharedParameters))
             {
                 // ToList runs the query while the context is still open. Mapping a deferred query
                 // after the using block ends would touch a disposed context.
@@ -77,11 +78,11 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
             {
-                throw ExceptionBuilder.GenerateAndTraceException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
+                throw new DalnoroDefinitions.DalnoroException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
             }
 
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var productComponent = ComponentFactory.CreateProductComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var productComponent = new ProductComponent(dalnoroDB, SharedParameters))
             {
                 // QuerySummaryInformation already returns a list, so there is no ToList before
                 // mapping.
@@ -104,11 +105,11 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
             {
-                throw ExceptionBuilder.GenerateAndTraceException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
+                throw new DalnoroDefinitions.DalnoroException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
             }
 
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var productComponent = ComponentFactory.CreateProductComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var productComponent = new ProductComponent(dalnoroDB, SharedParameters))
             {
                 // The count uses the same cast predicate as the list queries, so a client can page
                 // with matching filters.
@@ -128,8 +129,8 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         public List<DtoProductSummaryInformation> GetIPTProducts()
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var productComponent = ComponentFactory.CreateProductComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var productComponent = new ProductComponent(dalnoroDB, SharedParameters))
             {
                 // This has no predicate; the component decides which products are included.
                 return productComponent.GetIPTProducts().Map<List<ProductSummaryInformation>, List<DtoProductSummaryInformation>>();
@@ -155,11 +156,11 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
             {
-                throw ExceptionBuilder.GenerateAndTraceException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
+                throw new DalnoroDefinitions.DalnoroException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
             }
 
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // The query is materialized with ToList before mapping, so it executes while the
                 // context is still alive.
@@ -182,11 +183,11 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
             {
-                throw ExceptionBuilder.GenerateAndTraceException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
+                throw new DalnoroDefinitions.DalnoroException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
             }
 
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 return deviceComponent.GetCount(predicate.Cast<Device>());
             }
@@ -207,14 +208,14 @@ namespace Dalnoro.Service
         {
             if (entity == null)
             {
-                throw ExceptionBuilder.GenerateAndTraceException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
+                throw new DalnoroDefinitions.DalnoroException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
             }
 
             // Validation runs before the context is created, so invalid input never opens a
             // database connection.
             entity.CheckValidation();
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // The DTO is mapped to an entity and passed to Add. The entity the component
                 // returns is mapped back, so the caller sees whatever values the component set on
@@ -239,13 +240,13 @@ namespace Dalnoro.Service
         {
             if (entity == null)
             {
-                throw ExceptionBuilder.GenerateAndTraceException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
+                throw new DalnoroDefinitions.DalnoroException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
             }
 
             // As in DeviceAdd, validation runs before any context is opened.
             entity.CheckValidation();
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // The returned DTO comes from the entity that Edit returns, not from the input, so
                 // the caller gets any values the component changed.
@@ -265,8 +266,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public void DeviceDelete(int deviceNumber)
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // Deletion is by device number alone; what happens to related records is decided
                 // by the component.
@@ -285,8 +286,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public int DeviceGetNextId()
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var utilityComponent = ComponentFactory.CreateUtilityComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var utilityComponent = new UtilityComponent(dalnoroDB, SharedParameters))
             {
                 // The table and column are named as strings. Renaming the Devices table or the
                 // DeviceNumber column breaks this at run time, not at compile time.
@@ -306,8 +307,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public bool DeviceCheckIdExistent(int deviceNumber)
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var utilityComponent = ComponentFactory.CreateUtilityComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var utilityComponent = new UtilityComponent(dalnoroDB, SharedParameters))
             {
                 // This uses the same string-named table and column as DeviceGetNextId, so both
                 // must change together.
@@ -330,12 +331,12 @@ namespace Dalnoro.Service
         {
             if (entity == null)
             {
-                throw ExceptionBuilder.GenerateAndTraceException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
+                throw new DalnoroDefinitions.DalnoroException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
             }
             // Validation runs before the component touches the device record.
             entity.CheckValidation();
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // Only the function-key data is edited, through EditFunctionKey. The result is
                 // mapped from the entity the component returns.
@@ -361,11 +362,11 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
             {
-                throw ExceptionBuilder.GenerateAndTraceException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
+                throw new DalnoroDefinitions.DalnoroException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
             }
 
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // The special cards are returned as a list by the component and mapped while the
                 // context is open.
@@ -389,11 +390,11 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
             {
-                throw ExceptionBuilder.GenerateAndTraceException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
+                throw new DalnoroDefinitions.DalnoroException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
             }
 
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // This counts with the same cast predicate as DeviceSpecialCardGetList.
                 return deviceComponent.GetCountOfSpecialCards(predicate.Cast<DeviceSpecialCard>());
@@ -413,8 +414,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public void DeviceSaveSpecialCard(int deviceNumber, List<DtoDeviceSpecialCard> entities, DalnoroDefinitions.DeviceSpecialCardsFieldEnumeration filedForSave)
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 deviceComponent.SaveSpecialCards(deviceNumber, entities.Map<List<DtoDeviceSpecialCard>, List<DeviceSpecialCard>>(), filedForSave);
             }
@@ -440,11 +441,11 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
             {
-                throw ExceptionBuilder.GenerateAndTraceException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
+                throw new DalnoroDefinitions.DalnoroException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
             }
 
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var gateComponent = ComponentFactory.CreateGateComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var gateComponent = new GateComponent(dalnoroDB, SharedParameters))
             {
                 // Query already returns a list here, unlike Device and Product, so no ToList is
                 // needed before mapping.
@@ -467,11 +468,11 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
             {
-                throw ExceptionBuilder.GenerateAndTraceException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
+                throw new DalnoroDefinitions.DalnoroException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
             }
 
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var gateComponent = ComponentFactory.CreateGateComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var gateComponent = new GateComponent(dalnoroDB, SharedParameters))
             {
                 return gateComponent.GetCount(predicate.Cast<Gate>());
             }
@@ -492,13 +493,13 @@ namespace Dalnoro.Service
         {
             if (entity == null)
             {
-                throw ExceptionBuilder.GenerateAndTraceException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
+                throw new DalnoroDefinitions.DalnoroException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
             }
 
             // Invalid gates are rejected before the database is opened.
             entity.CheckValidation();
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var gateComponent = ComponentFactory.CreateGateComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var gateComponent = new GateComponent(dalnoroDB, SharedParameters))
             {
                 var device = gateComponent.Add(Mapper.Map<DtoGate, Gate>(entity));
                 return Mapper.Map<Gate, DtoGate>(device);
@@ -520,13 +521,13 @@ namespace Dalnoro.Service
         {
             if (entity == null)
             {
-                throw ExceptionBuilder.GenerateAndTraceException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
+                throw new DalnoroDefinitions.DalnoroException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
             }
 
             // The gate is validated before the database is opened.
             entity.CheckValidation();
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var gateComponent = ComponentFactory.CreateGateComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var gateComponent = new GateComponent(dalnoroDB, SharedParameters))
             {
                 var gate = gateComponent.Edit(Mapper.Map<DtoGate, Gate>(entity));
                 return Mapper.Map<Gate, DtoGate>(gate);
@@ -544,8 +545,8 @@ namespace Dalnoro.Service
            EntityType = DalnoroDefinitions.EntityTypeEnumeration.درب)]
         public void GateDelete(int gateNumber)
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var gateComponent = ComponentFactory.CreateGateComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var gateComponent = new GateComponent(dalnoroDB, SharedParameters))
             {
                 // Deletion is by gate number alone; any effect on related data comes from the
                 // component.
@@ -564,8 +565,8 @@ namespace Dalnoro.Service
             EntityType = DalnoroDefinitions.EntityTypeEnumeration.درب)]
         public int GateGetNextId()
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var utilityComponent = ComponentFactory.CreateUtilityComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var utilityComponent = new UtilityComponent(dalnoroDB, SharedParameters))
             {
                 // The table and column are named as strings. Renaming Gates or GateId breaks this
                 // at run time.
@@ -585,8 +586,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public bool GateCheckIdExistent(int id)
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var utilityComponent = ComponentFactory.CreateUtilityComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var utilityComponent = new UtilityComponent(dalnoroDB, SharedParameters))
             {
                 // This must use the same table and column names as GateGetNextId.
                 return utilityComponent.CheckIdExistent("Gates", "GateId", id);
@@ -608,8 +609,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public DtoClockOperationResult DeviceSendFunctionKey(int deviceNumber)
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // Function keys are sent to the clock; the clock outcome is returned as a mapped
                 // result rather than thrown.
@@ -630,8 +631,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoClockSetDateAndTimeResult> DeviceSetDateAndTime(List<int> deviceNumbers)
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // Device numbers are forwarded unchecked, and the mapped list carries one result
                 // per entry the component returns.
@@ -653,8 +654,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoClockOperationResult> DeviceTestConnection(List<int> deviceNumbers)
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // Results come back as a list so failures can be reported per device.
                 var operationResult = deviceComponent.TestConnection(deviceNumbers);
@@ -676,8 +677,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public DtoClockEmployeeOperationResult DeviceDownloadAndSaveUser(int employeeNumber, int deviceNumber)
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // The user's data is downloaded from the device and saved; the per-employee
                 // outcome is returned.
@@ -700,8 +701,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoClockUserInfo> DeviceGetClockUserInfos(int employeeNumber, int? deviceNumber)
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // A null device number is passed through unchanged; how it is treated is up to the
                 // component.
@@ -723,8 +724,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public DtoClockEmployeeOperationResult DeviceTransferUserBetweenDevices(int employeeNumber, int sourceDeviceNumber, int destinationDeviceNumber)
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // The source and destination device numbers are forwarded in that order; swapping
                 // them reverses the transfer.
@@ -745,8 +746,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public DtoClockEmployeeOperationResult DeviceEnrollUserFromDatabase(int deviceNumber, int employeeNumber)
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // The user is enrolled on the device from data held in the database.
                 var operationResult = deviceComponent.EnrollUserFromDatabase(deviceNumber, employeeNumber);
@@ -768,8 +769,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoClockEmployeeOperationResult> DeviceSendUserToDevice(int deviceNumber, List<int> employeeNumbers, bool overwrite)
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // The overwrite flag is passed to the component unchanged. The result is a list,
                 // one entry per operation result the component returns.
@@ -792,8 +793,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoClockEmployeeOperationResult> DeviceSetUserPhoto(int deviceNumber, List<int> employeeNumbers)
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // Photos for the listed employees are sent to one device, with one result per
                 // returned entry.
@@ -816,8 +817,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public DtoClockEmployeeOperationResult DeviceDeleteUser(int deviceNumber, int employeeNumber)
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // The user is removed from one device only.
                 var operationResult = deviceComponent.DeleteUser(deviceNumber, employeeNumber);
@@ -838,8 +839,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoClockOperationResult> DeviceClearAllUsers(List<int> deviceNumbers)
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // This clears users on every listed device. The results are mapped per device as
                 // the component returns them.
@@ -861,8 +862,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoClockAttentanceRecordsCount> DeviceSaveAttendance(List<int> deviceNumbers)
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // Attendance read from the listed devices is saved. The record counts the
                 // component returns are mapped to the caller.
@@ -884,8 +885,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoClockEmployeeSummaryInfo> DeviceGetAllEmployeeSummaryInfo(List<int> deviceNumbers)
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 var operationResult = deviceComponent.GetAllEmployeeSummaryInfo(deviceNumbers);
                 return Mapper.Map<List<ClockEmployeeSummaryInfo>, List<DtoClockEmployeeSummaryInfo>>(operationResult);
@@ -905,8 +906,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public DtoClockEmployeeSummaryInfo DeviceGetAllEmployeeSummaryInfoWithTemplateStatus(int deviceNumber)
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // A single device's summary, including template status, is returned as one object.
                 var operationResult = deviceComponent.GetAllEmployeeSummaryInfoWithTemplateStatus(deviceNumber);
@@ -927,8 +928,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public DtoDeviceStatistics DeviceGetStatistics(int deviceNumber)
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 List<int> deviceNumbers = new List<int>();
                 deviceNumbers.Add(deviceNumber);
@@ -954,8 +955,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public DtoClockOperationResult DeviceSendValidInValidEmployees(int deviceNumber, bool isValidList)
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // The flag decides which list is sent to the device, valid or invalid employees.
                 var operationResult = deviceComponent.SendValidInValidEmployees(deviceNumber, isValidList);
@@ -976,8 +977,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public DtoClockOperationResult DeviceSendWithoutFinger(int deviceNumber)
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // The device number alone is forwarded; what is sent is decided by the component.
                 var operationResult = deviceComponent.SendWithoutFinger(deviceNumber);
@@ -1000,8 +1001,8 @@ namespace Dalnoro.Service
                                                                 DateTime startDate,
                                                                 DateTime endDate)
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // The date range is passed to the component as received; no check here that
                 // startDate is not after endDate.
@@ -1024,8 +1025,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public DtoFileDataResult DeviceReadFromFile(byte[] bytesOfData, DalnoroDefinitions.DeviceFileTypeEnumeration fileType)
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var dataFileComponent = ComponentFactory.CreateDataFileComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var dataFileComponent = new DataFileComponent(dalnoroDB, SharedParameters))
             {
                 // The raw file bytes and their declared type are handed to the data file
                 // component. This method does no null or size check.
@@ -1047,8 +1048,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public DtoClockOperationResult DeviceChangePassword(int deviceNumber, string oldPassword, string newPassword)
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // Both passwords are forwarded unchecked. Note that the method is marked
                 // LogEverything.
@@ -1074,8 +1075,8 @@ namespace Dalnoro.Service
                                                                 , byte monthToDecrease
                                                                 , byte dayToDecrease)
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // All four adjustments are bytes, so each value is limited to 0 through 255 by the
                 // contract.
@@ -1096,8 +1097,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public DtoClockAttentanceRecordsCount DeviceDownloadAndSaveAttendanceByWebService()
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // This takes no arguments; which devices and web service are used is decided
                 // inside the component.
@@ -1119,8 +1120,8 @@ namespace Dalnoro.Service
         public DtoClocknReadoutDataResult DeviceReadoutWebService(DateTime startDate
                                                                 , DateTime endDate)
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // The date range is forwarded unchecked, as in DeviceReadoutData.
                 var operationResult = deviceComponent.ReadoutWebService(startDate, endDate);
@@ -1141,8 +1142,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public DtoClockEmployeeSummaryInfo GetEmployeesCardNumberFromDevice(int deviceNumber)
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // Card numbers read from the device come back inside a summary info object.
                 var operationResult = deviceComponent.GetEmployeesCardNumberFromDevice(deviceNumber);
@@ -1173,11 +1174,11 @@ namespace Dalnoro.Service
             // null, so an empty list reaches its component.
             if (CollectionHelper.IsCollectionNullOrEmpty(summaryInformation))
             {
-                throw ExceptionBuilder.GenerateAndTraceException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
+                throw new DalnoroDefinitions.DalnoroException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
             }
 
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var employeeComponent = ComponentFactory.CreateEmployeeComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var employeeComponent = new EmployeeComponent(dalnoroDB, SharedParameters))
             {
                 // The returned integer is whatever SaveEmployeeDevice returns, unmapped.
                 return employeeComponent.SaveEmployeeDevice(Mapper.Map<List<DtoEmployeeSummaryInformation>, List<EmployeeSummaryInformation>>(summaryInformation));
@@ -1205,11 +1206,11 @@ namespace Dalnoro.Service
             // Only null is rejected; an empty list is passed on to the component.
             if (entitiesForSave == null)
             {
-                throw ExceptionBuilder.GenerateAndTraceException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
+                throw new DalnoroDefinitions.DalnoroException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
             }
 
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var employeeComponent = ComponentFactory.CreateEmployeeComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var employeeComponent = new EmployeeComponent(dalnoroDB, SharedParameters))
             {
                 // The saved templates are mapped back, so the caller sees the values the component
                 // stored.
@@ -1233,10 +1234,10 @@ namespace Dalnoro.Service
             // component.
             if (idsOfEmployeeTemplates == null)
             {
-                throw ExceptionBuilder.GenerateAndTraceException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
+                throw new DalnoroDefinitions.DalnoroException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
             }
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var employeeComponent = ComponentFactory.CreateEmployeeComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var employeeComponent = new EmployeeComponent(dalnoroDB, SharedParameters))
             {
                 employeeComponent.DeleteEmployeeTemplate(idsOfEmployeeTemplates);
             }
@@ -1257,11 +1258,11 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
             {
-                throw ExceptionBuilder.GenerateAndTraceException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
+                throw new DalnoroDefinitions.DalnoroException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
             }
 
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var employeeComponent = ComponentFactory.CreateEmployeeComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var employeeComponent = new EmployeeComponent(dalnoroDB, SharedParameters))
             {
                 // QueryEmployeeTemplates returns a list, mapped while the context is open.
                 return employeeComponent.QueryEmployeeTemplates(predicate.Cast<EmployeeTemplate>()).Map<List<EmployeeTemplate>, List<DtoEmployeeTemplate>>();
@@ -1283,11 +1284,11 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
             {
-                throw ExceptionBuilder.GenerateAndTraceException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
+                throw new DalnoroDefinitions.DalnoroException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
             }
 
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var employeeComponent = ComponentFactory.CreateEmployeeComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var employeeComponent = new EmployeeComponent(dalnoroDB, SharedParameters))
             {
                 // This counts with the same cast predicate as EmployeeTemplateGetList.
                 return employeeComponent.GetCountEmployeeTemplates(predicate.Cast<EmployeeTemplate>());
@@ -1306,8 +1307,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoTemplateSummery> TemplateGetSummery()
         {
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var employeeComponent = ComponentFactory.CreateEmployeeComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var employeeComponent = new EmployeeComponent(dalnoroDB, SharedParameters))
             {
                 // The component result is returned as is, with no mapping, so GetTemplateSummery
                 // must already return DTO objects.
@@ -1332,11 +1333,11 @@ namespace Dalnoro.Service
             // so calls to them are not activity-logged.
             if (predicate == null)
             {
-                throw ExceptionBuilder.GenerateAndTraceException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
+                throw new DalnoroDefinitions.DalnoroException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
             }
 
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // The list is mapped while the context is open.
                 return deviceComponent.QueryDeviceDeactiveTimes(predicate.Cast<DeviceDeactiveTime>()).Map<List<DeviceDeactiveTime>, List<DtoDeviceDeactiveTime>>();
@@ -1354,11 +1355,11 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
             {
-                throw ExceptionBuilder.GenerateAndTraceException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
+                throw new DalnoroDefinitions.DalnoroException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
             }
 
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // This counts with the same predicate type as DeviceDeactiveTimeGetList.
                 return deviceComponent.GetCountDeviceDeactiveTimes(predicate.Cast<DeviceDeactiveTime>());
@@ -1376,11 +1377,11 @@ namespace Dalnoro.Service
             // Only null is rejected; an empty list is handed to the component.
             if (entity == null)
             {
-                throw ExceptionBuilder.GenerateAndTraceException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
+                throw new DalnoroDefinitions.DalnoroException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
             }
 
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var deviceComponent = ComponentFactory.CreateDeviceComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var deviceComponent = new DeviceComponent(dalnoroDB, SharedParameters))
             {
                 // The saved entities are mapped back, so the caller receives the values the
                 // component stored.
@@ -1406,11 +1407,11 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
             {
-                throw ExceptionBuilder.GenerateAndTraceException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
+                throw new DalnoroDefinitions.DalnoroException(DalnoroDefinitions.OperationResultStatus.بدون_نتیجه);
             }
 
-            using (var dalnoroDB = ContextFactory.CreateDalnoroEntities())
-            using (var employeeComponent = ComponentFactory.CreateEmployeeComponent(dalnoroDB, SharedParameters))
+            using (var dalnoroDB = new DalnoroEntities())
+            using (var employeeComponent = new EmployeeComponent(dalnoroDB, SharedParameters))
             {
                 // The predicate arrives built against DtoEmployee but is cast to ViewEmployee.
                 // Property names used in the filter must exist on the view for the cast to work.
@@ -1440,9 +1441,8 @@ namespace Dalnoro.Service
         {
             get
             {
-                // The DtoDevice type argument only selects the CoreService generic instance. The
-                // parameters returned do not depend on the device type.
-                return CoreService<DtoDevice>.GetSharedParameters(OperationContext.Current);
+                // The parameters of the caller whose call is being served.
+                return Assets.AppCache.GetCurrentCallParameters();
             }
         }
     }
