@@ -27,7 +27,7 @@ namespace Dalnoro.Service
         {
             // Each call owns its own context and component; both are disposed when the using block
             // ends, even if the component throws.
-            using (DalnoroEntities context = DalnoroDbContext.GetNativeContext())
+            using (DalnoroEntities context = new DalnoroEntities())
             using (WorkflowCardComponent card = new WorkflowCardComponent(context, CreateSharedParameters()))
                 return card.GetByCardNo(cardNo);
         }
@@ -36,7 +36,7 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         public List<DtoWorkflowCard> GetActiveCards()
         {
-            using (DalnoroEntities context = DalnoroDbContext.GetNativeContext())
+            using (DalnoroEntities context = new DalnoroEntities())
             using (WorkflowCardComponent card = new WorkflowCardComponent(context, CreateSharedParameters()))
                 return card.GetActiveCards();
         }
@@ -45,7 +45,7 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         public List<DtoWorkflowEmployeeInfoWithRole> GetQualifiedOrDisqualifiedAccessCardEmployee(QualifiedOrDisqualifiedAccessCardEmployeeFilter filter)
         {
-            using (DalnoroEntities context = DalnoroDbContext.GetNativeContext())
+            using (DalnoroEntities context = new DalnoroEntities())
             using (WorkflowCardComponent card = new WorkflowCardComponent(context, CreateSharedParameters()))
                 return card.GetQualifiedOrDisqualifiedAccessCardEmployee(filter);
         }
@@ -53,7 +53,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public bool InsertEmployeeNotAccessCard(List<DtoGeneralKeyPairValue> keyPairValues)
         {
-            using (DalnoroEntities context = DalnoroDbContext.GetNativeContext())
+            using (DalnoroEntities context = new DalnoroEntities())
             using (WorkflowCardComponent card = new WorkflowCardComponent(context, CreateSharedParameters()))
                 return card.InsertEmployeeNotAccessCard(keyPairValues);
         }
@@ -61,7 +61,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public bool DeleteEmployeeNotAccessCard(List<DtoGeneralKeyPairValue> keyPairValues)
         {
-            using (DalnoroEntities context = DalnoroDbContext.GetNativeContext())
+            using (DalnoroEntities context = new DalnoroEntities())
             using (WorkflowCardComponent card = new WorkflowCardComponent(context, CreateSharedParameters()))
                 return card.DeleteEmployeeNotAccessCard(keyPairValues);
         }
@@ -73,7 +73,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public bool InsertOrDeleteAllEmployeeNotAccessCard(short cardNo, bool shouldInserted)
         {
-            using (DalnoroEntities context = DalnoroDbContext.GetNativeContext())
+            using (DalnoroEntities context = new DalnoroEntities())
             using (WorkflowCardComponent card = new WorkflowCardComponent(context, CreateSharedParameters()))
                 return card.InsertOrDeleteAllEmployeeNotAccessCard(cardNo, shouldInserted);
         }
@@ -82,7 +82,7 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         public List<DtoCommonCardsStatistics> GetCommonCardsStatistics(short cardNo)
         {
-            using (DalnoroEntities context = DalnoroDbContext.GetNativeContext())
+            using (DalnoroEntities context = new DalnoroEntities())
             using (WorkflowCardComponent card = new WorkflowCardComponent(context, CreateSharedParameters()))
                 return card.GetCommonCardsStatisticsByFilter(cardNo);
         }
@@ -94,7 +94,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public bool SyncEmployeeNotAccessCard(short sourceCard, short destinationCard)
         {
-            using (DalnoroEntities context = DalnoroDbContext.GetNativeContext())
+            using (DalnoroEntities context = new DalnoroEntities())
             using (WorkflowCardComponent card = new WorkflowCardComponent(context, CreateSharedParameters()))
                 return card.SyncEmployeeNotAccessCard(sourceCard, destinationCard);
         }
@@ -109,7 +109,7 @@ namespace Dalnoro.Service
             // created.
             if (entity == null)
                 throw DalnoroDoEvents.ErrorMessage(OperationResultStatus.EntityIsNull);
-            using (DalnoroEntities context = DalnoroDbContext.GetNativeContext())
+            using (DalnoroEntities context = new DalnoroEntities())
             using (ParamFileComponent paramFile = new ParamFileComponent(context, CreateSharedParameters()))
             {
                 // The DTO is mapped to a BranchConfig for the edit, and the edited entity is
@@ -121,7 +121,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public DtoParamFile ParamFileForYearAndMonthWithNearestReplace(List<int> branchCodes, int persianYear, int persianMonth)
         {
-            using (DalnoroEntities context = DalnoroDbContext.GetNativeContext())
+            using (DalnoroEntities context = new DalnoroEntities())
             using (ParamFileComponent paramFile = new ParamFileComponent(context, CreateSharedParameters()))
             {
                 PersianDateTime fromDate = new PersianDateTime(persianYear, persianMonth, 1);
@@ -144,7 +144,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoBranchConfigLogo> ParamFileGetLogo(List<int> branchCodes)
         {
-            using (DalnoroEntities context = DalnoroDbContext.GetNativeContext())
+            using (DalnoroEntities context = new DalnoroEntities())
             using (ParamFileComponent paramFile = new ParamFileComponent(context, CreateSharedParameters()))
             {
                 // Child branches are included only when the ReturnChildern setting is exactly 1;
@@ -161,7 +161,7 @@ namespace Dalnoro.Service
         /// </summary>
         public DtoDalnoroConfig ParamFileGetDalnoroConfig()
         {
-            using (DalnoroEntities context = DalnoroDbContext.GetNativeContext())
+            using (DalnoroEntities context = new DalnoroEntities())
             using (ParamFileComponent paramFile = new ParamFileComponent(context, CreateSharedParameters()))
             {
                 // The stored configuration row is mapped first, then these fields are overwritten
@@ -191,7 +191,7 @@ namespace Dalnoro.Service
             // Property validation runs before any context is opened, so an invalid entity fails
             // without touching the database.
             DtoValidation.ValidateProperties(entity);
-            using (DalnoroEntities context = DalnoroDbContext.GetNativeContext())
+            using (DalnoroEntities context = new DalnoroEntities())
             using (AccountComponent account = new AccountComponent(context, CreateSharedParameters()))
             {
                 return Mapper.Map<User, DtoUser>(account.Edit(Mapper.Map<DtoUser, User>(entity)));
@@ -205,7 +205,7 @@ namespace Dalnoro.Service
             // A null predicate is rejected up front, since it is cast to the entity type below.
             if (predicate == null)
                 throw DalnoroDoEvents.ErrorMessage(OperationResultStatus.PredicateIsNull);
-            using (DalnoroEntities context = DalnoroDbContext.GetNativeContext())
+            using (DalnoroEntities context = new DalnoroEntities())
             using (AccountComponent account = new AccountComponent(context, CreateSharedParameters()))
             {
                 // The DTO predicate is cast to the User entity type so the filter runs against
@@ -221,7 +221,7 @@ namespace Dalnoro.Service
         [ApplicationRequired]
         public bool UserVerifyInUsernamePasswordModeBoolean(string username, string password)
         {
-            using (DalnoroEntities context = DalnoroDbContext.GetNativeContext())
+            using (DalnoroEntities context = new DalnoroEntities())
             using (AccountComponent account = new AccountComponent(context, CreateSharedParameters()))
                 return account.VerifyInUsernamePasswordMode(username, password) == OperationResultStatus.Successful;
         }
@@ -233,7 +233,7 @@ namespace Dalnoro.Service
         [ApplicationRequired]
         public OperationResultStatus UserVerifyInUsernamePasswordModeStatus(string username, string password)
         {
-            using (DalnoroEntities context = DalnoroDbContext.GetNativeContext())
+            using (DalnoroEntities context = new DalnoroEntities())
             using (AccountComponent account = new AccountComponent(context, CreateSharedParameters()))
                 return account.VerifyInUsernamePasswordMode(username, password);
         }

@@ -15,6 +15,7 @@ using Dalnoro.SharedConcepts.DtoMobile;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.WorkflowDto;
 using ServiceShared.WcfCustomization;
+using Dalnoro.Service.AutoMapper;
 
 #endregion
 
@@ -37,7 +38,7 @@ namespace Dalnoro.Service
                     if (resultStatus != OperationResultStatus.Successful)
                         throw new FaultException<Fault>(resultStatus);
 
-                    var mapper = AutoMapperHelper.GetMapper();
+                    var mapper = AutoMapperProvider.MapperProvider;
                     const string EntitiesPath = "UserFunctions";
 
                     var result = mapper.Map<User, DtoUser>(accountComponent.UserGetByUsername(username, new List<string>
@@ -123,7 +124,7 @@ namespace Dalnoro.Service
                     if (resultStatus != OperationResultStatus.Successful)
                         throw new FaultException<Fault>(resultStatus);
 
-                    var mapper = AutoMapperHelper.GetMapper();
+                    var mapper = AutoMapperProvider.MapperProvider;
                     const string EntitiesPath = "UserFunctions";
 
                     var result = mapper.Map<User, DtoUser>(accountComponent.UserGetByUsername(username, new List<string>
@@ -219,7 +220,7 @@ namespace Dalnoro.Service
                 try
                 {
                     var lstResult = accountComponent.UserExtendedInformationGetListByFilter(predicate.Cast<User>());
-                    return AutoMapperHelper.GetMapper().Map<List<UserExtendedInformation>, List<DtoUserExtendedInformation>>(lstResult);
+                    return AutoMapperProvider.MapperProvider.Map<List<UserExtendedInformation>, List<DtoUserExtendedInformation>>(lstResult);
                 }
                 finally
                 {
@@ -248,7 +249,7 @@ namespace Dalnoro.Service
                 {
                     const string EntityPath = "UserFunctions";
 
-                    var mapper = AutoMapperHelper.GetMapper();
+                    var mapper = AutoMapperProvider.MapperProvider;
                     var result = mapper.Map<User, DtoUser>(accountComponent.UserGetByUsername(username, new List<string>                                                                                                   
                                                                                                        {
                                                                                                            EntityPath,
@@ -341,9 +342,9 @@ namespace Dalnoro.Service
                 var accountComponent = new AccountComponent(entityContext, CreateSharedParameters());
                 try
                 {
-                    var data = AutoMapperHelper.GetMapper().Map<DtoUserActivity, UserActivity>(entity);
+                    var data = AutoMapperProvider.MapperProvider.Map<DtoUserActivity, UserActivity>(entity);
                     var result = accountComponent.UserActivityAdd(data);
-                    entity = AutoMapperHelper.GetMapper().Map<UserActivity, DtoUserActivity>(result);
+                    entity = AutoMapperProvider.MapperProvider.Map<UserActivity, DtoUserActivity>(result);
                     return entity;
                 }
                 finally
@@ -401,7 +402,7 @@ namespace Dalnoro.Service
                 try
                 {
                     var result = workflowEmployeeComponent.GetListWithFilter(predicate.Cast<WorkflowEmployeeSummaryInformation>());
-                    return AutoMapperHelper.GetMapper().Map<List<WorkflowEmployeeSummaryInformation>, List<DtoWorkflowEmployeeSummaryInformation>>(result);
+                    return AutoMapperProvider.MapperProvider.Map<List<WorkflowEmployeeSummaryInformation>, List<DtoWorkflowEmployeeSummaryInformation>>(result);
                 }
                 finally
                 {
@@ -427,7 +428,7 @@ namespace Dalnoro.Service
                 try
                 {
                     var result = workflowEmployeeComponent.GetEmployeesByFilterNotActiveAndApplied(predicate.Cast<WorkflowEmployeeSummaryInformation>(), sysActive, isCut);
-                    return AutoMapperHelper.GetMapper().Map<List<WorkflowEmployeeSummaryInformation>, List<DtoWorkflowEmployeeSummaryInformation>>(result);
+                    return AutoMapperProvider.MapperProvider.Map<List<WorkflowEmployeeSummaryInformation>, List<DtoWorkflowEmployeeSummaryInformation>>(result);
                 }
                 finally
                 {

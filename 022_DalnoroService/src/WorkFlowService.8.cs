@@ -6,6 +6,7 @@ using Dalnoro.Business.Dalnoro.Dto;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Business.Workflow.EntityComponents;
 using Dalnoro.Common;
+using Dalnoro.Data;
 using MD.PersianDateTime;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.SharedConcepts.Dto;
@@ -27,7 +28,7 @@ namespace Dalnoro.Service
         {
             // Each call opens its own entity context and component. The nested usings dispose the
             // component before the context it was built on.
-            using (var entity = EntityService.CreateEntity())
+            using (var entity = new DalnoroEntities())
             using (var component = new CalculationEngineComponent(entity, CreateSharedParameters()))
                 return component.EmployeeGetWorkParametersByDateAndEmployeeNumbers(employeeNumbers,
                     startDate.ToDateTime(), endDate.ToDateTime());
@@ -36,7 +37,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoCalendarStandardFormat> CalendarGetWithInterval(List<int> branchCodes, DateTime startDate, DateTime endDate)
         {
-            using (var entity = EntityService.CreateEntity())
+            using (var entity = new DalnoroEntities())
             using (var component = new CalendarComponent(entity, CreateSharedParameters()))
                 return Mapper.Map<List<CalendarStandardFormat>, List<DtoCalendarStandardFormat>>(
                     component.GetWithInterval(branchCodes, startDate.ToDateTime(), endDate.ToDateTime()).ToList());
@@ -45,7 +46,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoCalendarStandardFormat> CalendarGetWithPersianYearAndMonth(List<int> branchCodes, int persianYear, int persianMonth)
         {
-            using (var entity = EntityService.CreateEntity())
+            using (var entity = new DalnoroEntities())
             using (var component = new CalendarComponent(entity, CreateSharedParameters()))
             {
                 PersianDateTime persianStartDate;
@@ -68,7 +69,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoCalendarStandardFormat> CalendarGetWithPersianYear(List<int> branchCodes, int persianYear)
         {
-            using (var entity = EntityService.CreateEntity())
+            using (var entity = new DalnoroEntities())
             using (var component = new CalendarComponent(entity, CreateSharedParameters()))
             {
                 // This covers the whole Persian year. The start is built from the year alone, and
@@ -85,7 +86,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public DayStatusCalenEnumeration CalendarGetDayStatus(List<int> branchCodes, int persianYear, int persianMonth, int persianDay)
         {
-            using (var entity = EntityService.CreateEntity())
+            using (var entity = new DalnoroEntities())
             using (var component = new CalendarComponent(entity, CreateSharedParameters()))
             {
                 // This is the fallback when the calendar has no entry for the requested day.
@@ -110,7 +111,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoKartableManagerStatistics> GetKartableStatistics(DateTime startDate, DateTime endDate, DateTime periodStartDate, RequestStatisticsType statisticsType)
         {
-            using (var entity = EntityService.CreateEntity())
+            using (var entity = new DalnoroEntities())
             using (var component = new RequestComponent(entity, CreateSharedParameters()))
                 return component.GetRequestCountForManagerKartableGroupedByBranchCode(startDate, endDate,
                     periodStartDate, statisticsType);
@@ -119,7 +120,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoOverTimeRequestByEzReason> GetOverTimeRequestByEzReason(DateTime startDate, DateTime endDate, List<int> requestStatuses, List<int> ezReasonIds, DateTime periodStartDate)
         {
-            using (var entity = EntityService.CreateEntity())
+            using (var entity = new DalnoroEntities())
             using (var component = new RequestComponent(entity, CreateSharedParameters()))
                 return component.GetOverTimeRequestByEzReason(startDate, endDate, requestStatuses,
                     ezReasonIds, periodStartDate);
@@ -128,7 +129,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoOverTimeRequestRequestStatus> GetOverTimeRequestByRequestStatus(DateTime startDate, DateTime endDate, List<int> requestStatuses, List<int> ezReasonIds, DateTime periodStartDate)
         {
-            using (var entity = EntityService.CreateEntity())
+            using (var entity = new DalnoroEntities())
             using (var component = new RequestComponent(entity, CreateSharedParameters()))
                 return component.GetOverTimeRequestByRequestStatus(startDate, endDate, requestStatuses,
                     ezReasonIds, periodStartDate);
@@ -137,7 +138,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoRequestCountByWorkflowCardType> GetRequestCountByWorkflowCardType(DateTime startDate, DateTime endDate, int branchCode)
         {
-            using (var entity = EntityService.CreateEntity())
+            using (var entity = new DalnoroEntities())
             using (var component = new RequestComponent(entity, CreateSharedParameters()))
                 return component.GetRequestCountByWorkflowCardType(startDate, endDate, branchCode);
         }
@@ -150,7 +151,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired, PersianTextRequired]
         public List<DtoRequest> GetRequest(RequestFilter filter, CurrentPageInfo pageInfo, List<RequestSort> sorts)
         {
-            using (var entity = EntityService.CreateEntity())
+            using (var entity = new DalnoroEntities())
             using (var component = new RequestComponent(entity, CreateSharedParameters()))
             {
                 // The filter and page info are stored before sorting is configured. The component
@@ -177,7 +178,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired, PersianTextRequired]
         public List<DtoMobileRequest> GetRequests(RequestFilter filter, CurrentPageInfo pageInfo, List<RequestSort> sorts)
         {
-            using (var entity = EntityService.CreateEntity())
+            using (var entity = new DalnoroEntities())
             using (var component = new RequestComponent(entity, CreateSharedParameters()))
                 return component.GetRequests(filter, pageInfo, sorts);
         }
@@ -189,7 +190,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired, PersianTextRequired]
         public List<DtoMobileRequest> GetRequestsForWarden(RequestFilter filter, CurrentPageInfo pageInfo, List<RequestSort> sorts)
         {
-            using (var entity = EntityService.CreateEntity())
+            using (var entity = new DalnoroEntities())
             using (var component = new RequestComponent(entity, CreateSharedParameters()))
                 return component.GetRequestsForWarden(filter, pageInfo, sorts);
         }
@@ -197,7 +198,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired, PersianTextRequired]
         public int GetRequestCount(RequestFilter filter)
         {
-            using (var entity = EntityService.CreateEntity())
+            using (var entity = new DalnoroEntities())
             using (var component = new RequestComponent(entity, CreateSharedParameters()))
                 return component.GetRequestCount(filter);
         }
@@ -209,7 +210,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired, PersianTextRequired]
         public int GetRequestCountForWarden(RequestFilter filter)
         {
-            using (var entity = EntityService.CreateEntity())
+            using (var entity = new DalnoroEntities())
             using (var component = new RequestComponent(entity, CreateSharedParameters()))
                 return component.GetRequestCountForWarden(filter);
         }
@@ -221,7 +222,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired, PersianTextRequired]
         public DtoResult Insert(DtoMobileRequestForSave dmr)
         {
-            using (var entity = EntityService.CreateEntity())
+            using (var entity = new DalnoroEntities())
             using (var component = new RequestComponent(entity, CreateSharedParameters()))
             {
                 var result = new DtoResult();
@@ -258,7 +259,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public DtoRequestInfo GetDataById(int requestId)
         {
-            using (var entity = EntityService.CreateEntity())
+            using (var entity = new DalnoroEntities())
             using (var component = new RequestComponent(entity, CreateSharedParameters()))
                 return component.GetDataById(requestId);
         }
