@@ -12,6 +12,7 @@ using Dalnoro.Data;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared.WcfCustomization;
+using Dalnoro.Service.AutoMapper;
 
 namespace Dalnoro.Service
 {
@@ -30,12 +31,12 @@ namespace Dalnoro.Service
 
             // The context and component last only for this call; the list is fully mapped before
             // they are disposed.
-            using (var context = DataAccessUtility.CreateContext())
-            using (var component = FactoryComponent.CreateComponent<GroupComponent>(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var component = new GroupComponent(context, GetSharedParameters()))
             {
 
                 //تبدیل لیست وحدت به لیست دی تی او <- لیست موجودیت های وحدت
-                var entities = UnityMapperContainer.Instance.Resolve<IMapper>()
+                var entities = AutoMapperProvider.MapperProvider
                     //تبدیل موجودیت به دی تی او
                     .Map<List<Group>, List<DtoGroupSummaryInformation>>(component.GetList(predicate.Cast<Group>()));
 
@@ -51,8 +52,8 @@ namespace Dalnoro.Service
             if (predicate == null)
                 throw new FaultException<OperationResultStatus>(OperationResultStatus.AmountsAreNotValid);
 
-            using (var context = DataAccessUtility.CreateContext())
-            using (var component = FactoryComponent.CreateComponent<GroupComponent>(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var component = new GroupComponent(context, GetSharedParameters()))
             {
                 // The count uses the same predicate cast as the list calls, so count and list
                 // match for one filter.
@@ -78,8 +79,8 @@ namespace Dalnoro.Service
             .Or()
             .PairWith(gp => gp.Type == GroupDefinition.ProductionOperations);
 
-            using (var context = DataAccessUtility.CreateContext())
-            using (var component = FactoryComponent.CreateComponent<GroupComponent>(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var component = new GroupComponent(context, GetSharedParameters()))
             {
                 var result = component.GetListForGroupNumber(predicate.Cast<Group>());
 
@@ -98,12 +99,12 @@ namespace Dalnoro.Service
             // Checked before a context is opened, so invalid input never reaches the data layer.
             entity.ValidateProperties();
 
-            using (var context = DataAccessUtility.CreateContext())
-            using (var component = FactoryComponent.CreateComponent<GroupComponent>(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var component = new GroupComponent(context, GetSharedParameters()))
             {
                 // Maps the DTO to an entity, adds it, and maps the stored entity back so the
                 // caller sees the values as saved.
-                return UnityMapperContainer.Instance.Resolve<IMapper>().Map<Group, DtoGroup>(component.Add(UnityMapperContainer.Instance.Resolve<IMapper>().Map<DtoGroup, Group>(entity)));
+                return AutoMapperProvider.MapperProvider.Map<Group, DtoGroup>(component.Add(AutoMapperProvider.MapperProvider.Map<DtoGroup, Group>(entity)));
 
             }
         }//DtoGroup GroupAdd()
@@ -118,11 +119,11 @@ namespace Dalnoro.Service
 
             entity.ValidateProperties();
 
-            using (var context = DataAccessUtility.CreateContext())
-            using (var component = FactoryComponent.CreateComponent<GroupComponent>(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var component = new GroupComponent(context, GetSharedParameters()))
             {
                 // Same round trip as GroupAdd, but through Edit.
-                return UnityMapperContainer.Instance.Resolve<IMapper>().Map<Group, DtoGroup>(component.Edit(UnityMapperContainer.Instance.Resolve<IMapper>().Map<DtoGroup, Group>(entity)));
+                return AutoMapperProvider.MapperProvider.Map<Group, DtoGroup>(component.Edit(AutoMapperProvider.MapperProvider.Map<DtoGroup, Group>(entity)));
             }
         }//DtoGroup GroupEdit()
 
@@ -132,8 +133,8 @@ namespace Dalnoro.Service
         [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Delete, EntityType = EntityTypeEnumeration.Group)]
         public void GroupDelete(short groupNumber)
         {
-            using (var context = DataAccessUtility.CreateContext())
-            using (var component = FactoryComponent.CreateComponent<GroupComponent>(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var component = new GroupComponent(context, GetSharedParameters()))
             {
                 // A delete with no null check; groupNumber is a value type and is handed straight
                 // to the component.
@@ -146,8 +147,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public short GroupGetNextGroupNumber()
         {
-            using (var context = DataAccessUtility.CreateContext())
-            using (var component = FactoryComponent.CreateComponent<UtilityComponent>(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var component = new UtilityComponent(context, GetSharedParameters()))
             {
                 // Next free Grp_No from the Groups table; the value is read here and not reserved,
                 // so two callers can get the same number.
@@ -159,8 +160,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public bool GroupCheckIdExistent(short id)
         {
-            using (var context = DataAccessUtility.CreateContext())
-            using (var component = FactoryComponent.CreateComponent<UtilityComponent>(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var component = new UtilityComponent(context, GetSharedParameters()))
             {
                 // Checks Grp_No in Groups directly, apart from the group component's filters.
                 return component.CheckIdExistent<short>("Groups", "Grp_No", id);
@@ -182,7 +183,7 @@ namespace Dalnoro.Service
 
             // The mapped entity is changed further below, so the shift slots sent by the client
             // win over anything the mapper set.
-            var entityGroup = UnityMapperContainer.Instance.Resolve<IMapper>().Map<DtoGroupCycleProgram, Group>(entity);
+            var entityGroup = AutoMapperProvider.MapperProvider.Map<DtoGroupCycleProgram, Group>(entity);
 
             #region Copy the values of list to entity group shift
             // Slots are only overwritten when ids were sent; a null or empty ShiftsIds leaves
@@ -211,8 +212,8 @@ namespace Dalnoro.Service
             }
             #endregion
 
-            using (var context = DataAccessUtility.CreateContext())
-            using (var component = FactoryComponent.CreateComponent<GroupComponent>(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var component = new GroupComponent(context, GetSharedParameters()))
             {
                 var groups = new List<Group>();
                 // Edit returns one group; it is wrapped in a list only to reuse the shared
@@ -233,8 +234,8 @@ namespace Dalnoro.Service
             if (predicate == null)
                 throw new FaultException<OperationResultStatus>(OperationResultStatus.AmountsAreNotValid);
 
-            using (var context = DataAccessUtility.CreateContext())
-            using (var component = FactoryComponent.CreateComponent<GroupComponent>(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var component = new GroupComponent(context, GetSharedParameters()))
             {
                 return ConvertGroupsToCyclePrograms(component.GetList(predicate.Cast<Group>()));
             }
@@ -250,7 +251,7 @@ namespace Dalnoro.Service
 
             foreach (var gp in groups)
             {
-                var dto = UnityMapperContainer.Instance.Resolve<IMapper>().Map<Group, DtoGroupCycleProgram>(gp);
+                var dto = AutoMapperProvider.MapperProvider.Map<Group, DtoGroupCycleProgram>(gp);
 
                 // Every converted item carries the same employer details from StaticValues.
                 dto.EmployerDetails = StaticValues.Employer;
@@ -293,12 +294,12 @@ namespace Dalnoro.Service
         public DtoWorkDataGroupWorkProgram GrpShiftGetGroupWorkProgram(short groupNumber, List<DtoDateInterval> intervals)
         {
             // No null check on intervals; it goes to GetWorkProgram as given.
-            using (var context = DataAccessUtility.CreateContext())
-            using (var component = FactoryComponent.CreateComponent<GroupComponent>(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var component = new GroupComponent(context, GetSharedParameters()))
             {
                 // The work program is built by the component for the given date ranges and only
                 // mapped to its DTO here.
-                return UnityMapperContainer.Instance.Resolve<IMapper>().Map<WorkDataGroupWorkProgram, DtoWorkDataGroupWorkProgram>(component.GetWorkProgram(groupNumber, intervals));
+                return AutoMapperProvider.MapperProvider.Map<WorkDataGroupWorkProgram, DtoWorkDataGroupWorkProgram>(component.GetWorkProgram(groupNumber, intervals));
             }
         }
         #endregion GetCycleProgram CRUD

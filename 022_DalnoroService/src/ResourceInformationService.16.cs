@@ -15,6 +15,7 @@ namespace Dalnoro.Service
     using System;
     using System.Linq;
     using System.ServiceModel;
+    using Dalnoro.Service.AutoMapper;
 
     public partial class ResourceInformationService : IResourceInformationService
     {
@@ -64,7 +65,7 @@ namespace Dalnoro.Service
             {
                 // DTOs are mapped to entities for the component, and the result is mapped back, so
                 // both AutoMapper maps must exist for this pair of types.
-                return AutoMapperConfiguration.Mapper.Map<List<DtoCalendarStandardFormat>>(calendarComponent.BulkEdit(AutoMapperConfiguration.Mapper.Map<List<DtoCalendarStandardFormat>, List<CalendarStandardFormat>>(allCalendarEntries)));
+                return AutoMapperProvider.MapperProvider.Map<List<DtoCalendarStandardFormat>>(calendarComponent.BulkEdit(AutoMapperProvider.MapperProvider.Map<List<DtoCalendarStandardFormat>, List<CalendarStandardFormat>>(allCalendarEntries)));
             }
         }
 
@@ -94,7 +95,7 @@ namespace Dalnoro.Service
             // opens a connection.
             if (allEntities == null)
             {
-                throw ThrowExceptions(OperationResultStatus.InputNullArgument);
+                throw HandleServiceException(OperationResultStatus.InputNullArgument);
             }
 
             using (var dBContext = new DalnoroEntities())
@@ -102,7 +103,7 @@ namespace Dalnoro.Service
             {
                 // Mapped to entities, edited as one batch, then mapped back so the caller sees the
                 // values as they are after the edit.
-                return AutoMapperConfiguration.Mapper.Map<List<DtoHospitalProductivity>>(hospitalProductivityComponent.BulkEdit(AutoMapperConfiguration.Mapper.Map<List<HospitalProductivity>>(allEntities)));
+                return AutoMapperProvider.MapperProvider.Map<List<DtoHospitalProductivity>>(hospitalProductivityComponent.BulkEdit(AutoMapperProvider.MapperProvider.Map<List<HospitalProductivity>>(allEntities)));
             }
         }
 
@@ -114,7 +115,7 @@ namespace Dalnoro.Service
             // Null input is rejected before any database work starts.
             if (entity == null)
             {
-                throw ThrowExceptions(OperationResultStatus.InputNullArgument);
+                throw HandleServiceException(OperationResultStatus.InputNullArgument);
             }
 
             using (var dBContext = new DalnoroEntities())
@@ -122,7 +123,7 @@ namespace Dalnoro.Service
             {
                 // Returns the edited record as the component returns it, which can differ from the
                 // input.
-                return AutoMapperConfiguration.Mapper.Map<DtoHospitalProductivity>(hospitalProductivityComponent.Edit(AutoMapperConfiguration.Mapper.Map<HospitalProductivity>(entity)));
+                return AutoMapperProvider.MapperProvider.Map<DtoHospitalProductivity>(hospitalProductivityComponent.Edit(AutoMapperProvider.MapperProvider.Map<HospitalProductivity>(entity)));
             }
         }
 
@@ -136,7 +137,7 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
             {
-                throw ThrowExceptions(OperationResultStatus.InputNullArgument);
+                throw HandleServiceException(OperationResultStatus.InputNullArgument);
             }
 
             using (var dBContext = new DalnoroEntities())
@@ -144,7 +145,7 @@ namespace Dalnoro.Service
             {
                 // Cast turns the DTO predicate into one over the HospitalProductivity entity, so
                 // filters must name members that exist on both types.
-                return AutoMapperConfiguration.Mapper.Map<List<DtoHospitalProductivity>>(hospitalProductivityComponent.RetrieveList(predicate.Cast<HospitalProductivity>()));
+                return AutoMapperProvider.MapperProvider.Map<List<DtoHospitalProductivity>>(hospitalProductivityComponent.RetrieveList(predicate.Cast<HospitalProductivity>()));
             }
         }
 
@@ -155,7 +156,7 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
             {
-                throw ThrowExceptions(OperationResultStatus.InputNullArgument);
+                throw HandleServiceException(OperationResultStatus.InputNullArgument);
             }
 
             // The predicate is validated before the context is opened, so a bad predicate costs no
@@ -167,7 +168,7 @@ namespace Dalnoro.Service
             {
                 // Runs the same query as HospitalProductivityGetList but maps each record to the
                 // summary DTO instead of the full one.
-                return AutoMapperConfiguration.Mapper.Map<List<DtoHospitalProductivitySummaryInformation>>(hospitalProductivityComponent.RetrieveList(predicate.Cast<HospitalProductivity>()));
+                return AutoMapperProvider.MapperProvider.Map<List<DtoHospitalProductivitySummaryInformation>>(hospitalProductivityComponent.RetrieveList(predicate.Cast<HospitalProductivity>()));
             }
         }
 
@@ -178,7 +179,7 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
             {
-                throw ThrowExceptions(OperationResultStatus.InputNullArgument);
+                throw HandleServiceException(OperationResultStatus.InputNullArgument);
             }
 
             using (var dBContext = new DalnoroEntities())
@@ -203,7 +204,7 @@ namespace Dalnoro.Service
             {
                 // Uses the overload without a branch code, so the result is not limited to any
                 // branch.
-                return AutoMapperConfiguration.Mapper.Map<List<DtoYearlyHospitalProductivity>>(hospitalProductivityComponent.CaculateYearProductvty(yearPersian));
+                return AutoMapperProvider.MapperProvider.Map<List<DtoYearlyHospitalProductivity>>(hospitalProductivityComponent.CaculateYearProductvty(yearPersian));
             }
         }
 
@@ -220,7 +221,7 @@ namespace Dalnoro.Service
             {
                 // The branch code is passed straight to the component, which applies the branch
                 // limit.
-                return AutoMapperConfiguration.Mapper.Map<List<DtoYearlyHospitalProductivity>>(hospitalProductivityComponent.CaculateYearProductvty(yearPersian, branchCode));
+                return AutoMapperProvider.MapperProvider.Map<List<DtoYearlyHospitalProductivity>>(hospitalProductivityComponent.CaculateYearProductvty(yearPersian, branchCode));
             }
         }
 
@@ -231,7 +232,7 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
             {
-                throw ThrowExceptions(OperationResultStatus.InputNullArgument);
+                throw HandleServiceException(OperationResultStatus.InputNullArgument);
             }
 
             using (var dBContext = new DalnoroEntities())
@@ -250,7 +251,7 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
             {
-                throw ThrowExceptions(OperationResultStatus.InputNullArgument);
+                throw HandleServiceException(OperationResultStatus.InputNullArgument);
             }
 
             using (var dBContext = new DalnoroEntities())
@@ -269,7 +270,7 @@ namespace Dalnoro.Service
             // Null input is rejected before a database context is created.
             if (entity == null)
             {
-                throw ThrowExceptions(OperationResultStatus.InputNullArgument);
+                throw HandleServiceException(OperationResultStatus.InputNullArgument);
             }
 
             using (var dBContext = new DalnoroEntities())
@@ -289,7 +290,7 @@ namespace Dalnoro.Service
             // Null input is rejected before any database work starts.
             if (entity == null)
             {
-                throw ThrowExceptions(OperationResultStatus.InputNullArgument);
+                throw HandleServiceException(OperationResultStatus.InputNullArgument);
             }
 
             using (var dBContext = new DalnoroEntities())

@@ -10,6 +10,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared.WcfCustomization;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
+using Dalnoro.Service.AutoMapper;
 
 namespace Dalnoro.Service
 {
@@ -47,7 +48,7 @@ namespace Dalnoro.Service
                     // is saved to the employee record directly.
                     if (logId.HasValue)
                     {
-                        var viewLogEmployee = AutoMapperConfiguration.Configure().Map<DtoEmployee, ViewLogEmployee>(entity);
+                        var viewLogEmployee = AutoMapperProvider.MapperProvider.Map<DtoEmployee, ViewLogEmployee>(entity);
                         // The log entry is tied to the given log id after mapping; mapping alone
                         // does not set it.
                         viewLogEmployee.SetLogInformation(logId.Value);
@@ -59,7 +60,7 @@ namespace Dalnoro.Service
                         // so the saved Employee carries the approved information rather than
                         // whatever the caller sent for those properties.
                         entity.OverrideApprovedInformationPropertyValues(entity.GetApprovedInformation());
-                        employeeComponent.Save(AutoMapperConfiguration.Configure().Map<DtoEmployee, Employee>(entity));
+                        employeeComponent.Save(AutoMapperProvider.MapperProvider.Map<DtoEmployee, Employee>(entity));
                     }
                 }
             }
@@ -140,7 +141,7 @@ namespace Dalnoro.Service
                 {
                     // Entity results are mapped to DTOs while the context is still open, before
                     // the using blocks dispose it.
-                    return AutoMapperConfiguration.Configure().Map<List<EmployeeOversLimitation>, List<DtoEmployeeOversLimitation>>(employeeComponent.EmployeeGetListForOversLimitation(predicate.Cast<ViewEmployee>()));
+                    return AutoMapperProvider.MapperProvider.Map<List<EmployeeOversLimitation>, List<DtoEmployeeOversLimitation>>(employeeComponent.EmployeeGetListForOversLimitation(predicate.Cast<ViewEmployee>()));
                 }
             }
         }
@@ -181,7 +182,7 @@ namespace Dalnoro.Service
             {
                 using (var employeeComponent = new EmployeeComponent(dalnoroEntities, GetSharedParameters()))
                 {
-                    return employeeComponent.EmployeeSaveForOversLimitation(AutoMapperConfiguration.Configure().Map<List<DtoEmployeeOversLimitation>, List<EmployeeOversLimitation>>(itemsForSave));
+                    return employeeComponent.EmployeeSaveForOversLimitation(AutoMapperProvider.MapperProvider.Map<List<DtoEmployeeOversLimitation>, List<EmployeeOversLimitation>>(itemsForSave));
                 }
             }
         }
@@ -220,7 +221,7 @@ namespace Dalnoro.Service
             {
                 using (var employeeComponent = new EmployeeComponent(dalnoroEntities, GetSharedParameters()))
                 {
-                    return AutoMapperConfiguration.Configure().Map<List<EmployeeFixKar>, List<DtoEmployeeFixKar>>(employeeComponent.EmployeeGetListForFixKar(predicate.Cast<ViewEmployee>()));
+                    return AutoMapperProvider.MapperProvider.Map<List<EmployeeFixKar>, List<DtoEmployeeFixKar>>(employeeComponent.EmployeeGetListForFixKar(predicate.Cast<ViewEmployee>()));
                 }
             }
         }
@@ -260,7 +261,7 @@ namespace Dalnoro.Service
             {
                 using (var employeeComponent = new EmployeeComponent(dalnoroEntities, GetSharedParameters()))
                 {
-                    return employeeComponent.EmployeeSaveForFixKar(AutoMapperConfiguration.Configure().Map<List<DtoEmployeeFixKar>, List<EmployeeFixKar>>(itemsForSave));
+                    return employeeComponent.EmployeeSaveForFixKar(AutoMapperProvider.MapperProvider.Map<List<DtoEmployeeFixKar>, List<EmployeeFixKar>>(itemsForSave));
                 }
             }
         }
@@ -298,7 +299,7 @@ namespace Dalnoro.Service
             {
                 using (var employeeComponent = new EmployeeComponent(dalnoroEntities, GetSharedParameters()))
                 {
-                    return AutoMapperConfiguration.Configure().Map<List<EmployeePeldavia>, List<DtoEmployeePeldavia>>(employeeComponent.EmployeeGetListForPeldavia(predicate.Cast<ViewEmployee>()));
+                    return AutoMapperProvider.MapperProvider.Map<List<EmployeePeldavia>, List<DtoEmployeePeldavia>>(employeeComponent.EmployeeGetListForPeldavia(predicate.Cast<ViewEmployee>()));
                 }
             }
         }
@@ -315,7 +316,7 @@ namespace Dalnoro.Service
             {
                 using (var employeeComponent = new EmployeeComponent(dalnoroEntities, GetSharedParameters()))
                 {
-                    return AutoMapperConfiguration.Configure().Map<List<EmployeePeldaviaHistory>, List<DtoEmployeePeldaviaHistory>>(employeeComponent.EmployeeGetPeldaviaHistory(employeeNumber));
+                    return AutoMapperProvider.MapperProvider.Map<List<EmployeePeldaviaHistory>, List<DtoEmployeePeldaviaHistory>>(employeeComponent.EmployeeGetPeldaviaHistory(employeeNumber));
                 }
             }
         }
@@ -355,7 +356,7 @@ namespace Dalnoro.Service
             {
                 using (var employeeComponent = new EmployeeComponent(dalnoroEntities, GetSharedParameters()))
                 {
-                    return employeeComponent.EmployeeSaveForPeldavia(AutoMapperConfiguration.Configure().Map<List<DtoEmployeePeldavia>, List<EmployeePeldavia>>(itemsForSave));
+                    return employeeComponent.EmployeeSaveForPeldavia(AutoMapperProvider.MapperProvider.Map<List<DtoEmployeePeldavia>, List<EmployeePeldavia>>(itemsForSave));
                 }
             }
         }

@@ -10,6 +10,7 @@ using ServiceShared.WcfCustomization;
 using Dalnoro.SharedConcepts.Dto;
 using ServiceShared;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.Service.AutoMapper;
 
 namespace Dalnoro.Service
 {
@@ -33,13 +34,13 @@ namespace Dalnoro.Service
                 // SaveRecords sorts the input into saved, duplicated, invalid-user and
                 // invalid-device lists. Each list is mapped back separately so the caller can see
                 // why a record was not stored.
-                var result = component.SaveRecords(AutoMapperConfig.Mapper.Map<List<DtoDataFile>, List<DataFile>>(entities));
+                var result = component.SaveRecords(AutoMapperProvider.MapperProvider.Map<List<DtoDataFile>, List<DataFile>>(entities));
 
                 var dataResult = new DtoSaveDataFileResult();
-                dataResult.ResultList = AutoMapperConfig.Mapper.Map<List<DataFile>, List<DtoDataFile>>(result.ResultList);
-                dataResult.DuplicatedRecords = AutoMapperConfig.Mapper.Map<List<DataFile>, List<DtoDataFile>>(result.DuplicatedRecords);
-                dataResult.InvalidUser = AutoMapperConfig.Mapper.Map<List<DataFile>, List<DtoDataFile>>(result.InvalidUser);
-                dataResult.InvalidDeviceNumber = AutoMapperConfig.Mapper.Map<List<DataFile>, List<DtoDataFile>>(result.InvalidDeviceNumber);
+                dataResult.ResultList = AutoMapperProvider.MapperProvider.Map<List<DataFile>, List<DtoDataFile>>(result.ResultList);
+                dataResult.DuplicatedRecords = AutoMapperProvider.MapperProvider.Map<List<DataFile>, List<DtoDataFile>>(result.DuplicatedRecords);
+                dataResult.InvalidUser = AutoMapperProvider.MapperProvider.Map<List<DataFile>, List<DtoDataFile>>(result.InvalidUser);
+                dataResult.InvalidDeviceNumber = AutoMapperProvider.MapperProvider.Map<List<DataFile>, List<DtoDataFile>>(result.InvalidDeviceNumber);
                 return dataResult;
             }
         }
@@ -55,7 +56,7 @@ namespace Dalnoro.Service
             {
                 // Only status and duration are changed for the listed records. Nothing is returned
                 // to the caller.
-                component.SaveStatusAndDurationForDataFiles(AutoMapperConfig.Mapper.Map<List<DtoDataFileAndStatus>, List<DataFileAndStatus>>(entities));
+                component.SaveStatusAndDurationForDataFiles(AutoMapperProvider.MapperProvider.Map<List<DtoDataFileAndStatus>, List<DataFileAndStatus>>(entities));
             }
         }
 
@@ -69,8 +70,8 @@ namespace Dalnoro.Service
             {
                 // The saved entries are mapped back and returned, so the caller sees them as
                 // stored.
-                var result = component.SaveAttendance(AutoMapperConfig.Mapper.Map<List<DtoAttendanceInformation>, List<AttendanceInformation>>(entities));
-                return AutoMapperConfig.Mapper.Map<List<AttendanceInformation>, List<DtoAttendanceInformation>>(result);
+                var result = component.SaveAttendance(AutoMapperProvider.MapperProvider.Map<List<DtoAttendanceInformation>, List<AttendanceInformation>>(entities));
+                return AutoMapperProvider.MapperProvider.Map<List<AttendanceInformation>, List<DtoAttendanceInformation>>(result);
             }
         }
 
@@ -93,7 +94,7 @@ namespace Dalnoro.Service
             using (var db = new DalnoroEntities())
             using (var component = new DataFileComponent(db, GetSharedParameters()))
             {
-                return AutoMapperConfig.Mapper.Map<List<DataFile>, List<DtoDataFile>>(component.GetCollection(ot));
+                return AutoMapperProvider.MapperProvider.Map<List<DataFile>, List<DtoDataFile>>(component.GetCollection(ot));
             }
 
         }
@@ -159,7 +160,7 @@ namespace Dalnoro.Service
             using (var db = new DalnoroEntities())
             using (var component = new DataFileComponent(db, GetSharedParameters()))
             {
-                return AutoMapperConfig.Mapper.Map<List<DataFile>, List<DtoDataFile>>(component.GetCollection(ot));
+                return AutoMapperProvider.MapperProvider.Map<List<DataFile>, List<DtoDataFile>>(component.GetCollection(ot));
             }
 
         }
@@ -180,7 +181,7 @@ namespace Dalnoro.Service
                 // the query runs.
                 var eList = eComponent.GetCollection(predicate.Cast<EmployeeSummaryInformation>());
                 var result =
-                    AutoMapperConfig.Mapper.Map<List<LogDataFile>, List<DtoLogDataFile>>(dfComponent.GetLogs(eList, new MD.PersianDateTime.PersianDateTime(startDate).ToDateTime(),
+                    AutoMapperProvider.MapperProvider.Map<List<LogDataFile>, List<DtoLogDataFile>>(dfComponent.GetLogs(eList, new MD.PersianDateTime.PersianDateTime(startDate).ToDateTime(),
                         new MD.PersianDateTime.PersianDateTime(endDate).ToDateTime(), changeType)).OrderByDescending(row => row.CreationDateTime);
 
                 // The join keeps only logs whose EmployeeNumber matches an element of eList. A log

@@ -39,7 +39,7 @@ namespace Dalnoro.Service
             // context is disposed last. The predicate is converted from the DTO type to the entity
             // type so the count runs against the EzReason entity.
             using (var context = ModelHelper.CreateEntities())
-            using (var dalnoroComponent = EntityComponentFactory.GetOversComponent(context, GetSharedParameters()))
+            using (var dalnoroComponent = new OversComponent(context, GetSharedParameters()))
                 return dalnoroComponent.EzReasonGetCount(predicate.Cast<EzReason>());
         }
         #endregion
@@ -51,7 +51,7 @@ namespace Dalnoro.Service
         public List<DtoWorkflowAction> GetAction(WorkflowActionFilter filter, List<ActionSort> sorts)
         {
             using (var context = ModelHelper.CreateEntities())
-            using (var workflow = EntityComponentFactory.GetWorkflowActionComponent(context, GetSharedParameters()))
+            using (var workflow = new WorkflowActionComponent(context, GetSharedParameters()))
             {
                 // The filter is set before any sorts are added. The page setting means all
                 // matching actions are returned, not a single page.
@@ -104,7 +104,7 @@ namespace Dalnoro.Service
         {
             var parameters = GetSharedParameters();
             using (var contex = ModelHelper.CreateEntities())
-            using (var component = EntityComponentFactory.GetAccountComponent(contex, parameters))
+            using (var component = new AccountComponent(contex, parameters))
             {
                 // Looks up the calling user by the id in the shared parameters, so the survey list
                 // below can be limited to that user's access level.
@@ -193,7 +193,7 @@ namespace Dalnoro.Service
             // Filter, sorts and page info are combined into one paging object, so the page size
             // and position come from the caller.
             using (var context = ModelHelper.CreateEntities())
-            using (var dalnoroComponent = EntityComponentFactory.GetLocationComponent(context, GetSharedParameters()))
+            using (var dalnoroComponent = new LocationComponent(context, GetSharedParameters()))
                 return dalnoroComponent.LocationGetList(BuildFilteredSortedPagingData<LocationFilter, LocationSortEnumeration>(filter, sorts, pageInfo));
         }
 
@@ -204,7 +204,7 @@ namespace Dalnoro.Service
         {
             // The count uses the filter alone, with no paging or sorts applied.
             using (var context = ModelHelper.CreateEntities())
-            using (var dalnoroComponent = EntityComponentFactory.GetLocationComponent(context, GetSharedParameters()))
+            using (var dalnoroComponent = new LocationComponent(context, GetSharedParameters()))
                 return dalnoroComponent.LocationGetCount(filter);
         }
 
@@ -216,7 +216,7 @@ namespace Dalnoro.Service
             // The DTO is passed to the component unmapped, and the component's returned DTO is
             // sent back to the caller.
             using (var context = ModelHelper.CreateEntities())
-            using (var dalnoroComponent = EntityComponentFactory.GetLocationComponent(context, GetSharedParameters()))
+            using (var dalnoroComponent = new LocationComponent(context, GetSharedParameters()))
                 return dalnoroComponent.Add(entity);
         }
 
@@ -227,7 +227,7 @@ namespace Dalnoro.Service
         {
             // The component's boolean result is returned to the caller as is.
             using (var context = ModelHelper.CreateEntities())
-            using (var dalnoroComponent = EntityComponentFactory.GetLocationComponent(context, GetSharedParameters()))
+            using (var dalnoroComponent = new LocationComponent(context, GetSharedParameters()))
                 return dalnoroComponent.Edit(entity);
         }
 
@@ -237,7 +237,7 @@ namespace Dalnoro.Service
         {
             // The component's boolean result for the delete is returned to the caller as is.
             using (var context = ModelHelper.CreateEntities())
-            using (var dalnoroComponent = EntityComponentFactory.GetLocationComponent(context, GetSharedParameters()))
+            using (var dalnoroComponent = new LocationComponent(context, GetSharedParameters()))
                 return dalnoroComponent.Delete(id);
         }
         #endregion

@@ -23,7 +23,7 @@ namespace Dalnoro.Service
         {
             // Each call opens its own context and component and disposes both before returning, so
             // no state is shared between requests.
-            using (DalnoroEntities entities = CurrentContext.Create())
+            using (DalnoroEntities entities = new DalnoroEntities())
             {
                 using (var component = new EmployeeComponent(entities, GetSharedParameters()))
                 {
@@ -39,7 +39,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired, PersianTextRequired]
         public List<DtoEmployeeExtendedInfo> EmployeeExtendedInfoGetList(ServicePredicateBuilder<DtoEmployeeExtendedInfo> predicate)
         {
-            using (DalnoroEntities entities = CurrentContext.Create())
+            using (DalnoroEntities entities = new DalnoroEntities())
             {
                 using (EmployeeComponent component = new EmployeeComponent(entities, GetSharedParameters()))
                 {
@@ -60,7 +60,7 @@ namespace Dalnoro.Service
             // Returns an input-validation status rather than a data error when no filter is
             // supplied, so a null predicate never reaches Cast.
             if (predicate == null) throw new AuthorizationException(OperationResultStatus.ErrorInInputValidation);
-            using (DalnoroEntities entities = CurrentContext.Create())
+            using (DalnoroEntities entities = new DalnoroEntities())
             {
                 using (EmployeeComponent component = new EmployeeComponent(entities, GetSharedParameters()))
                 {
@@ -76,7 +76,7 @@ namespace Dalnoro.Service
         public void EmployeeExtendedInfoSaveForImageAndThumbnail(List<DtoEmployeeImageAndThumbnail> entities)
         {
             // The context is named entities2 because the parameter already uses the name entities.
-            using (DalnoroEntities entities2 = CurrentContext.Create())
+            using (DalnoroEntities entities2 = new DalnoroEntities())
             {
                 using (EmployeeComponent component = new EmployeeComponent(entities2, GetSharedParameters()))
                 {
@@ -93,7 +93,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public void EmployeeExtendedInfoSaveForSignatureImg(List<DtoEmployeeSignatureImg> entities)
         {
-            using (DalnoroEntities entities2 = CurrentContext.Create())
+            using (DalnoroEntities entities2 = new DalnoroEntities())
             {
                 using (EmployeeComponent component = new EmployeeComponent(entities2, GetSharedParameters()))
                 {
@@ -117,7 +117,7 @@ namespace Dalnoro.Service
             // Every item is validated before a context is opened. One invalid item stops the whole
             // batch, and nothing in the list is saved.
             yearSpecsForSave.ForEach(x => x.Validate());
-            using (DalnoroEntities entities = CurrentContext.Create())
+            using (DalnoroEntities entities = new DalnoroEntities())
             {
                 using (EmployeeComponent component = new EmployeeComponent(entities, GetSharedParameters()))
                 {
@@ -137,7 +137,7 @@ namespace Dalnoro.Service
         public List<DtoEmpYearSummaryInformation> EmployeeGetListForEmpYearSpecSummaryInformations(ServicePredicateBuilder<DtoEmployee> predicate, int specCode, int yearPersian)
         {
             if (predicate == null) throw new AuthorizationException(OperationResultStatus.ThereIsNoDataForThisAction);
-            using (DalnoroEntities entities = CurrentContext.Create())
+            using (DalnoroEntities entities = new DalnoroEntities())
             {
                 using (EmployeeComponent component = new EmployeeComponent(entities, GetSharedParameters()))
                 {
@@ -155,7 +155,7 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         public List<DtoEmpYearSpec> EmployeeGetAllEmpYearSpec(int emp_No, int persianYear)
         {
-            using (DalnoroEntities entities = CurrentContext.Create())
+            using (DalnoroEntities entities = new DalnoroEntities())
             {
                 using (EmployeeComponent component = new EmployeeComponent(entities, GetSharedParameters()))
                 {
@@ -177,7 +177,7 @@ namespace Dalnoro.Service
             // contents, so an empty filter cannot reach a bulk write that would touch every
             // employee.
             predicate.ValidateIsNotNull();
-            using (DalnoroEntities entities = CurrentContext.Create())
+            using (DalnoroEntities entities = new DalnoroEntities())
             {
                 using (EmployeeComponent component = new EmployeeComponent(entities, GetSharedParameters()))
                 {
@@ -198,7 +198,7 @@ namespace Dalnoro.Service
             // The builder was already checked for null. This also checks its contents before the
             // copy runs against the employees it selects.
             predicate.ValidateIsNotNull();
-            using (DalnoroEntities entities = CurrentContext.Create())
+            using (DalnoroEntities entities = new DalnoroEntities())
             {
                 using (EmployeeComponent component = new EmployeeComponent(entities, GetSharedParameters()))
                 {
@@ -215,7 +215,7 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         public List<DtoEmpShiftStandardFormat> EmpShiftGetList(List<int> employeeNumbers, System.DateTime startDate, System.DateTime endDate, bool checkSecurity = true)
         {
-            using (DalnoroEntities entities = CurrentContext.Create())
+            using (DalnoroEntities entities = new DalnoroEntities())
             {
                 using (EmployeeComponent component = new EmployeeComponent(entities, GetSharedParameters()))
                 {
@@ -233,7 +233,7 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         public List<DtoEmpShiftStandardFormat> EmpShiftSave(List<DtoEmpShiftStandardFormat> allEmpShiftEntries)
         {
-            using (DalnoroEntities entities = CurrentContext.Create())
+            using (DalnoroEntities entities = new DalnoroEntities())
             {
                 using (EmployeeComponent component = new EmployeeComponent(entities, GetSharedParameters()))
                 {
@@ -251,7 +251,7 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         public List<DtoEmployeeSummaryInformation> EmpShiftCopyForAnother(ServicePredicateBuilder<DtoEmployee> predicate, DtoEmpShiftCopyFilter copyFilter)
         {
-            using (DalnoroEntities entities = CurrentContext.Create())
+            using (DalnoroEntities entities = new DalnoroEntities())
             {
                 using (EmployeeComponent component = new EmployeeComponent(entities, GetSharedParameters()))
                 {

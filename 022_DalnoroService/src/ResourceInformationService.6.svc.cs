@@ -14,6 +14,7 @@ using System.Linq;
 using Dalnoro.Common;
 using System.Data.Entity;
 using Dalnoro.Business.Dalnoro.Dto;
+using Dalnoro.Service.AutoMapper;
 
 namespace Dalnoro.Service
 {
@@ -43,7 +44,7 @@ namespace Dalnoro.Service
                 {
                     // The DTO predicate is cast to the entity type so the component can filter
                     // Message rows. The results are then mapped back to DTOs.
-                    var lst = ObjectMapperManager.DefaultInstance.Map<List<Message>, List<DtoMessage>>(cls.MessageGetList(predicate.Cast<Message>()));
+                    var lst = AutoMapperProvider.MapperProvider.Map<List<Message>, List<DtoMessage>>(cls.MessageGetList(predicate.Cast<Message>()));
                     // An empty or null result is returned at once, with no cache lookup.
                     if (CollectionHelper.IsCollectionNullOrEmpty(lst))
                         return lst;
@@ -100,7 +101,7 @@ namespace Dalnoro.Service
                 {
                     // The DTO is mapped to an entity, sent through the component, and the saved
                     // entity is mapped back for the caller.
-                    return ObjectMapperManager.DefaultInstance.Map<Message, DtoMessage>(cls.MessageSend(ObjectMapperManager.DefaultInstance.Map<DtoMessage, Message>(entity)));
+                    return AutoMapperProvider.MapperProvider.Map<Message, DtoMessage>(cls.MessageSend(AutoMapperProvider.MapperProvider.Map<DtoMessage, Message>(entity)));
                 }
             }
         }
@@ -142,8 +143,8 @@ namespace Dalnoro.Service
                 // An Id above zero is treated as an existing record and edited. Zero or a negative
                 // Id creates a new record. The result of either call is mapped back, so the caller
                 // gets the stored state.
-                return ObjectMapperManager.DefaultInstance.Map<PartTime, DtoPartTime>((entity.Id > 0) ? cls.Edit(ObjectMapperManager.DefaultInstance.Map<DtoPartTime, PartTime>(entity))
-                        : cls.Add(ObjectMapperManager.DefaultInstance.Map<DtoPartTime, PartTime>(entity)));
+                return AutoMapperProvider.MapperProvider.Map<PartTime, DtoPartTime>((entity.Id > 0) ? cls.Edit(AutoMapperProvider.MapperProvider.Map<DtoPartTime, PartTime>(entity))
+                        : cls.Add(AutoMapperProvider.MapperProvider.Map<DtoPartTime, PartTime>(entity)));
             }
         }
 
@@ -164,7 +165,7 @@ namespace Dalnoro.Service
             using (var karadb = new DalnoroEntities())
             using (var cls = new PartTimeComponent(karadb, GetSharedParameters()))
             {
-                return ObjectMapperManager.DefaultInstance.Map<List<PartTime>, List<DtoPartTime>>(cls.PartTimeGetList(predicate.Cast<PartTime>()));
+                return AutoMapperProvider.MapperProvider.Map<List<PartTime>, List<DtoPartTime>>(cls.PartTimeGetList(predicate.Cast<PartTime>()));
             }
         }
 
@@ -193,7 +194,7 @@ namespace Dalnoro.Service
                 // The employee predicate is cast to ViewEmployee, so the summary is filtered on
                 // the employee view. The year and month are given in the Persian calendar.
                 var lst = cls.PartTimeKarkerd(predicate.Cast<ViewEmployee>(), persianYear, persianMonth);
-                return ObjectMapperManager.DefaultInstance.Map<List<PartTimeKarkard>, List<DtoPartTimeKarkard>>(lst);
+                return AutoMapperProvider.MapperProvider.Map<List<PartTimeKarkard>, List<DtoPartTimeKarkard>>(lst);
             }
         }
 
@@ -209,7 +210,7 @@ namespace Dalnoro.Service
             using (var karadb = new DalnoroEntities())
             using (var cls = new RadehComponent(karadb, GetSharedParameters()))
             {
-                return ObjectMapperManager.DefaultInstance.Map<List<Radeh>, List<DtoRadeh>>(cls.RadehGetList(predicate.Cast<Radeh>()));
+                return AutoMapperProvider.MapperProvider.Map<List<Radeh>, List<DtoRadeh>>(cls.RadehGetList(predicate.Cast<Radeh>()));
             }
         }
     }

@@ -9,6 +9,7 @@ namespace Dalnoro.Service
     using global::ServiceShared.WcfCustomization;
     using SharedConcepts.Dto;
     using SharedConcepts.DalnoroDefinitions;
+    using Dalnoro.Service.AutoMapper;
 
     public partial class ResourceInformationService : IResourceInformationService, IActivityLogger
     {
@@ -33,7 +34,7 @@ namespace Dalnoro.Service
             // client a status value rather than a raw NullReferenceException.
             if (predicate == null)
             {
-                throw GeneralExceptionHandler(OperationResultStatus.NullParameterNotAcceptable);
+                throw HandleServiceException(OperationResultStatus.NullParameterNotAcceptable);
             }
 
             using (var entities = new DalnoroEntities())
@@ -42,7 +43,7 @@ namespace Dalnoro.Service
                 // The predicate is built against DtoPosition and recast to Position so the filter
                 // runs on the entity set. The results are mapped back to DTOs inside the using,
                 // while the context is still alive.
-                return AutomapperConfig.Mapper.Map<List<Position>, List<DtoPosition>>(positionComponent.GetList(predicate.Cast<Position>()));
+                return AutoMapperProvider.MapperProvider.Map<List<Position>, List<DtoPosition>>(positionComponent.GetList(predicate.Cast<Position>()));
             }
         }
 
@@ -57,7 +58,7 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
             {
-                throw GeneralExceptionHandler(OperationResultStatus.NullParameterNotAcceptable);
+                throw HandleServiceException(OperationResultStatus.NullParameterNotAcceptable);
             }
 
             using (var entities = new DalnoroEntities())
@@ -79,7 +80,7 @@ namespace Dalnoro.Service
         {
             if (entity == null)
             {
-                throw GeneralExceptionHandler(OperationResultStatus.NullParameterNotAcceptable);
+                throw HandleServiceException(OperationResultStatus.NullParameterNotAcceptable);
             }
 
             // The explicit null check above comes first, so a null entity reports
@@ -92,7 +93,7 @@ namespace Dalnoro.Service
                 // The DTO is mapped to an entity, stored by the component, and mapped back. The
                 // caller therefore receives what the component returned, not a copy of its own
                 // input.
-                return AutomapperConfig.Mapper.Map<Position, DtoPosition>(positionComponent.Add(AutomapperConfig.Mapper.Map<DtoPosition, Position>(entity)));
+                return AutoMapperProvider.MapperProvider.Map<Position, DtoPosition>(positionComponent.Add(AutoMapperProvider.MapperProvider.Map<DtoPosition, Position>(entity)));
             }
         }
 
@@ -106,7 +107,7 @@ namespace Dalnoro.Service
         {
             if (entity == null)
             {
-                throw GeneralExceptionHandler(OperationResultStatus.NullParameterNotAcceptable);
+                throw HandleServiceException(OperationResultStatus.NullParameterNotAcceptable);
             }
 
             Validate.TypeAndNotNull(entity);
@@ -116,7 +117,7 @@ namespace Dalnoro.Service
             {
                 // Same round trip as PositionAdd. The component's Edit result, not the incoming
                 // DTO, decides what goes back to the client.
-                return AutomapperConfig.Mapper.Map<Position, DtoPosition>(positionComponent.Edit(AutomapperConfig.Mapper.Map<DtoPosition, Position>(entity)));
+                return AutoMapperProvider.MapperProvider.Map<Position, DtoPosition>(positionComponent.Edit(AutoMapperProvider.MapperProvider.Map<DtoPosition, Position>(entity)));
             }
         }
 
@@ -148,7 +149,7 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
             {
-                throw GeneralExceptionHandler(OperationResultStatus.NullParameterNotAcceptable);
+                throw HandleServiceException(OperationResultStatus.NullParameterNotAcceptable);
             }
 
             using (var entities = new DalnoroEntities())
@@ -157,7 +158,7 @@ namespace Dalnoro.Service
                 // Summaries reuse the full PositionComponent.GetList query and differ only in the
                 // AutoMapper target. A filter here may therefore use any DtoPosition member, even
                 // one the summary type does not carry.
-                return AutomapperConfig.Mapper.Map<List<Position>, List<DtoPositionSummaryInformation>>(positionComponent.GetList(predicate.Cast<Position>()));
+                return AutoMapperProvider.MapperProvider.Map<List<Position>, List<DtoPositionSummaryInformation>>(positionComponent.GetList(predicate.Cast<Position>()));
             }
         }
 
@@ -212,14 +213,14 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
             {
-                throw GeneralExceptionHandler(OperationResultStatus.NullParameterNotAcceptable);
+                throw HandleServiceException(OperationResultStatus.NullParameterNotAcceptable);
             }
 
             using (var entities = new DalnoroEntities())
             using (var serviceComponent = new ServiceComponent(entities, GetSharedParameters()))
             {
                 // Same recast-and-map pattern as the position list, using Service and DtoService.
-                return AutomapperConfig.Mapper.Map<List<Service>, List<DtoService>>(serviceComponent.GetList(predicate.Cast<Service>()));
+                return AutoMapperProvider.MapperProvider.Map<List<Service>, List<DtoService>>(serviceComponent.GetList(predicate.Cast<Service>()));
             }
         }
 
@@ -234,7 +235,7 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
             {
-                throw GeneralExceptionHandler(OperationResultStatus.NullParameterNotAcceptable);
+                throw HandleServiceException(OperationResultStatus.NullParameterNotAcceptable);
             }
 
             using (var entities = new DalnoroEntities())
@@ -242,7 +243,7 @@ namespace Dalnoro.Service
             {
                 // Like the position summaries, this runs the full Service query and narrows only
                 // in the mapping.
-                return AutomapperConfig.Mapper.Map<List<Service>, List<DtoServiceSummaryInformation>>(serviceComponent.GetList(predicate.Cast<Service>()));
+                return AutoMapperProvider.MapperProvider.Map<List<Service>, List<DtoServiceSummaryInformation>>(serviceComponent.GetList(predicate.Cast<Service>()));
             }
         }
 
@@ -257,7 +258,7 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
             {
-                throw GeneralExceptionHandler(OperationResultStatus.NullParameterNotAcceptable);
+                throw HandleServiceException(OperationResultStatus.NullParameterNotAcceptable);
             }
 
             using (var entities = new DalnoroEntities())
@@ -280,7 +281,7 @@ namespace Dalnoro.Service
         {
             if (entity == null)
             {
-                throw GeneralExceptionHandler(OperationResultStatus.NullParameterNotAcceptable);
+                throw HandleServiceException(OperationResultStatus.NullParameterNotAcceptable);
             }
 
             // The null check comes first so a null entity gets the specific status value before
@@ -292,7 +293,7 @@ namespace Dalnoro.Service
             {
                 // The returned DTO comes from the component's result, so values set while adding
                 // are sent back to the caller.
-                return AutomapperConfig.Mapper.Map<Service, DtoService>(serviceComponent.Add(AutomapperConfig.Mapper.Map<DtoService, Service>(entity)));
+                return AutoMapperProvider.MapperProvider.Map<Service, DtoService>(serviceComponent.Add(AutoMapperProvider.MapperProvider.Map<DtoService, Service>(entity)));
             }
         }
 
@@ -307,7 +308,7 @@ namespace Dalnoro.Service
         {
             if (entity == null)
             {
-                throw GeneralExceptionHandler(OperationResultStatus.NullParameterNotAcceptable);
+                throw HandleServiceException(OperationResultStatus.NullParameterNotAcceptable);
             }
 
             Validate.TypeAndNotNull(entity);
@@ -316,7 +317,7 @@ namespace Dalnoro.Service
             using (var serviceComponent = new ServiceComponent(entities, GetSharedParameters()))
             {
                 // The caller gets the component's edited entity mapped back, not its own input.
-                return AutomapperConfig.Mapper.Map<Service, DtoService>(serviceComponent.Edit(AutomapperConfig.Mapper.Map<DtoService, Service>(entity)));
+                return AutoMapperProvider.MapperProvider.Map<Service, DtoService>(serviceComponent.Edit(AutoMapperProvider.MapperProvider.Map<DtoService, Service>(entity)));
             }
         }
 

@@ -19,8 +19,8 @@ namespace Dalnoro.Service
     {
         public DtoSelfParamFile ParamFileGetSelfParams(int branchCode)
         {
-            using (DalnoroEntities dalnoroEntities = cDalnoroEntities.GetDalnoroEntities())
-            using (SelfEntities selfContext = cSelfEntities.GetSelfEntities())
+            using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
+            using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfParamFileComponent component =
                 new ZaltaVelSelfParamFileComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
@@ -49,8 +49,8 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
                 throw new DalnoroException(OperationResultStatus.RecivedPredicateIsNull);
-            using (DalnoroEntities dalnoroEntities = cDalnoroEntities.GetDalnoroEntities())
-            using (SelfEntities selfContext = cSelfEntities.GetSelfEntities())
+            using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
+            using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfShiftComponent component = new ZaltaVelSelfShiftComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
                 return DtoMapper.CreateMapper().Map<List<SelfShift>, List<DtoSelfShift>>(component.GetList(predicate.Cast<SelfShift>()));
@@ -63,8 +63,8 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
                 throw new DalnoroException(OperationResultStatus.RecivedPredicateIsNull);
-            using (DalnoroEntities dalnoroEntities = cDalnoroEntities.GetDalnoroEntities())
-            using (SelfEntities selfContext = cSelfEntities.GetSelfEntities())
+            using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
+            using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfShiftComponent component = new ZaltaVelSelfShiftComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
                 return component.GetCount(predicate.Cast<SelfShift>());
@@ -77,8 +77,8 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
                 throw new DalnoroException(OperationResultStatus.RecivedPredicateIsNull);
-            using (DalnoroEntities dalnoroEntities = cDalnoroEntities.GetDalnoroEntities())
-            using (SelfEntities selfContext = cSelfEntities.GetSelfEntities())
+            using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
+            using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfShiftComponent component = new ZaltaVelSelfShiftComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
                 return component.GetListForSelfShiftNumber(predicate.Cast<SelfShift>());
@@ -90,8 +90,8 @@ namespace Dalnoro.Service
         {
             if (entity == null)
                 throw new DalnoroException(OperationResultStatus.RecivedEntityIsNull);
-            using (DalnoroEntities dalnoroEntities = cDalnoroEntities.GetDalnoroEntities())
-            using (SelfEntities selfContext = cSelfEntities.GetSelfEntities())
+            using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
+            using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfShiftComponent component = new ZaltaVelSelfShiftComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
                 return DtoMapper.CreateMapper().Map<SelfShift, DtoSelfShift>(component.Edit(DtoMapper.CreateMapper().Map<DtoSelfShift, SelfShift>(entity)));
@@ -101,8 +101,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoSelfSection> SectionGetList(ServicePredicateBuilder<DtoSelfSection> predicate)
         {
-            using (DalnoroEntities dalnoroEntities = cDalnoroEntities.GetDalnoroEntities())
-            using (SelfEntities selfContext = cSelfEntities.GetSelfEntities())
+            using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
+            using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfSectionComponent component = new ZaltaVelSelfSectionComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
                 return DtoMapper.CreateMapper().Map<List<SelfSection>, List<DtoSelfSection>>(component.GetList(predicate.Cast<SelfSection>()));
@@ -112,8 +112,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public int SectionGetCount(ServicePredicateBuilder<DtoSelfSection> predicate)
         {
-            using (DalnoroEntities dalnoroEntities = cDalnoroEntities.GetDalnoroEntities())
-            using (SelfEntities selfContext = cSelfEntities.GetSelfEntities())
+            using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
+            using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfSectionComponent component = new ZaltaVelSelfSectionComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
                 return component.GetCount(predicate.Cast<SelfSection>());
@@ -123,8 +123,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public DtoSelfEmployee EmployeeAddMehmanCard(DtoSelfEmployee entity)
         {
-            using (DalnoroEntities dalnoroEntities = cDalnoroEntities.GetDalnoroEntities())
-            using (SelfEntities selfContext = cSelfEntities.GetSelfEntities())
+            using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
+            using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfEmployeeComponent component = new ZaltaVelSelfEmployeeComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
                 return DtoMapper.CreateMapper().Map<SelfEmployee, DtoSelfEmployee>(component.AddMehmanCard(DtoMapper.CreateMapper().Map<DtoSelfEmployee, SelfEmployee>(entity)));
@@ -134,8 +134,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public DtoSelfEmployee EmployeeEdit(DtoSelfEmployee entity)
         {
-            using (DalnoroEntities dalnoroEntities = cDalnoroEntities.GetDalnoroEntities())
-            using (SelfEntities selfContext = cSelfEntities.GetSelfEntities())
+            using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
+            using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfEmployeeComponent component = new ZaltaVelSelfEmployeeComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
                 return DtoMapper.CreateMapper().Map<SelfEmployee, DtoSelfEmployee>(component.Edit(DtoMapper.CreateMapper().Map<DtoSelfEmployee, SelfEmployee>(entity)));
@@ -146,8 +146,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoEmployeeImageAndThumbnail> EmployeeGetImageAndThumbnail(List<int> employeeNumbers)
         {
-            using (DalnoroEntities dalnoroEntities = cDalnoroEntities.GetDalnoroEntities())
-            using (SelfEntities selfContext = cSelfEntities.GetSelfEntities())
+            using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
+            using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfEmployeeComponent component = new ZaltaVelSelfEmployeeComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
                 return component.GetWithPhotoList(employeeNumbers);
@@ -158,8 +158,8 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         public List<DtoSelfEmployee> EmployeeGetList(ServicePredicateBuilder<DtoSelfEmployee> predicate)
         {
-            using (DalnoroEntities dalnoroEntities = cDalnoroEntities.GetDalnoroEntities())
-            using (SelfEntities selfContext = cSelfEntities.GetSelfEntities())
+            using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
+            using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfEmployeeComponent component = new ZaltaVelSelfEmployeeComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
                 return DtoMapper.CreateMapper().Map<List<SelfEmployee>, List<DtoSelfEmployee>>(component.GetList(predicate.Cast<SelfEmployee>()));
@@ -172,7 +172,7 @@ namespace Dalnoro.Service
         {
             using (DalnoroEntities dalnoroEntities = cDalnoroEntities
                 .GetDalnoroEntities())
-            using (SelfEntities selfContext = cSelfEntities.GetSelfEntities())
+            using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfEmployeeComponent component = new ZaltaVelSelfEmployeeComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
                 return DtoMapper.CreateMapper().Map<List<SelfEmployee>, List<DtoSelfEmployee>>(component.GetListWithNotFilter(predicate.Cast<SelfEmployee>()));
@@ -183,8 +183,8 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         public List<DtoSelfEmployee> EmployeeGetMehmanCard(ServicePredicateBuilder<DtoSelfEmployee> predicate)
         {
-            using (DalnoroEntities dalnoroEntities = cDalnoroEntities.GetDalnoroEntities())
-            using (SelfEntities selfContext = cSelfEntities.GetSelfEntities())
+            using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
+            using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfEmployeeComponent component = new ZaltaVelSelfEmployeeComponent(selfContext, dalnoroEntities, GetSharedParameters()))
                 return DtoMapper.CreateMapper().Map<List<SelfEmployee>, List<DtoSelfEmployee>>(component.GetMehmanCard(predicate.Cast<SelfEmployee>()));
         }
@@ -193,8 +193,8 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         public List<DtoSelfEmployeeSummaryInformation> EmployeeGetListForEmployeeSummaryInfo(ServicePredicateBuilder<DtoSelfEmployee> predicate)
         {
-            using (DalnoroEntities dalnoroEntities = cDalnoroEntities.GetDalnoroEntities())
-            using (SelfEntities selfContext = cSelfEntities.GetSelfEntities())
+            using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
+            using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfEmployeeComponent component = new ZaltaVelSelfEmployeeComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
                 return DtoMapper.CreateMapper()
