@@ -12,6 +12,7 @@ using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
 using ServiceShared.WcfCustomization;
+using Dalnoro.Service.AutoMapper;
 
 namespace Dalnoro.Service {
     public partial class ResourceInformationService : IResourceInformationService, IActivityLogger {
@@ -26,7 +27,7 @@ namespace Dalnoro.Service {
             using (var k = new DalnoroEntities()) {
                 using (var c = new DataFileComponent(k, GetSharedParameters())) {
                     return
-                        DalnoroMapper.Map<List<DataFile>, List<DtoDataFile>>(c.DataFileGetList(predicate.Cast<DataFile>()));
+                        AutoMapperProvider.MapperProvider.Map<List<DataFile>, List<DtoDataFile>>(c.DataFileGetList(predicate.Cast<DataFile>()));
                 }
             }
         }
@@ -57,9 +58,9 @@ namespace Dalnoro.Service {
                 using (var component = new ParamFileComponent(k, GetSharedParameters())) {
                     // The same DTO is mapped three times, into the monthly, yearly and branch
                     // config entities, and the component saves them together.
-                    var ramezanInformation = DalnoroMapper.Map<DtoParamFile, ParamFileMonthly>(entity);
-                    var yearsieInformation = DalnoroMapper.Map<DtoParamFile, ParamFileYearly>(entity);
-                    component.ParamFileSave(ramezanInformation, yearsieInformation, DalnoroMapper.Map<DtoParamFile, BranchConfig>(entity));
+                    var ramezanInformation = AutoMapperProvider.MapperProvider.Map<DtoParamFile, ParamFileMonthly>(entity);
+                    var yearsieInformation = AutoMapperProvider.MapperProvider.Map<DtoParamFile, ParamFileYearly>(entity);
+                    component.ParamFileSave(ramezanInformation, yearsieInformation, AutoMapperProvider.MapperProvider.Map<DtoParamFile, BranchConfig>(entity));
                     // The incoming DTO is returned unchanged, so values set by the save, such as
                     // generated keys, are not reflected back to the caller.
                     return entity;
@@ -76,7 +77,7 @@ namespace Dalnoro.Service {
                 throw new Exception(OperationResultStatus.NullPropertyFound.Translate());
             using (var k = new DalnoroEntities()) {
                 using (var component = new ParamFileComponent(k, GetSharedParameters())) {
-                    component.SavePayrollInfo(DalnoroMapper.Map<DtoPayrollInfo, BranchConfig>(entity));
+                    component.SavePayrollInfo(AutoMapperProvider.MapperProvider.Map<DtoPayrollInfo, BranchConfig>(entity));
                 }
             }
         }

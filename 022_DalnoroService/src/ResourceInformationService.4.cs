@@ -13,6 +13,7 @@ namespace Dalnoro.Service
     using Dalnoro.Business.Dalnoro.EntityComponents;
     using MD.PersianDateTime;
     using Dalnoro.Business.Dalnoro.Dto;
+    using Dalnoro.Service.AutoMapper;
     using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 
@@ -32,7 +33,7 @@ namespace Dalnoro.Service
             {
                 // Search runs against the ViewEmployee projection, so the DTO predicate is cast to
                 // that type before querying.
-                var output = kMapper.Map<List<ViewEmployee>, List<DtoEmployee>>(searchComponent.SearchList(predicate.Cast<ViewEmployee>()));
+                var output = AutoMapperProvider.MapperProvider.Map<List<ViewEmployee>, List<DtoEmployee>>(searchComponent.SearchList(predicate.Cast<ViewEmployee>()));
 
                 // Original groups are fetched in one call for all listed ids instead of one query
                 // per employee.
@@ -60,7 +61,7 @@ namespace Dalnoro.Service
             // A missing predicate is reported to the WCF caller as a CriticalError fault rather
             // than a null reference failure.
             if (predicate == null)
-                throw FaultHelpers.CreateFaultException(DalnoroDefinitions.OperationResultStatus.CriticalError);
+                throw HandleServiceException(DalnoroDefinitions.OperationResultStatus.CriticalError);
             using (var dataContext = new DalnoroEntities())
             using (var searchComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
             {
@@ -82,7 +83,7 @@ namespace Dalnoro.Service
                 predicate.And(c => c.UserDeviceCardId == cardSerialNumber);
                 // If no employee has this card, FirstOrDefault yields null and that null is passed
                 // to the mapper.
-                return kMapper.Map<Employee, DtoEmployee>(searchComponent.SearchList(predicate).FirstOrDefault());
+                return AutoMapperProvider.MapperProvider.Map<Employee, DtoEmployee>(searchComponent.SearchList(predicate).FirstOrDefault());
             }
         }
 
@@ -92,7 +93,7 @@ namespace Dalnoro.Service
         public int EmployeeGetCountWithSummaryPredicate(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate)
         {
             if (predicate == null)
-                throw FaultHelpers.CreateFaultException(DalnoroDefinitions.OperationResultStatus.CriticalError);
+                throw HandleServiceException(DalnoroDefinitions.OperationResultStatus.CriticalError);
             using (var dataContext = new DalnoroEntities())
             using (var searchComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
             {
@@ -109,14 +110,14 @@ namespace Dalnoro.Service
         public List<DtoEmployeeSummaryInformation> EmployeeGetListSummaryInformation(ServicePredicateBuilder<DtoEmployee> predicate)
         {
             if (predicate == null)
-                throw FaultHelpers.CreateFaultException(DalnoroDefinitions.OperationResultStatus.CriticalError);
+                throw HandleServiceException(DalnoroDefinitions.OperationResultStatus.CriticalError);
             using (var dataContext = new DalnoroEntities())
             using (var searchComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
             {
                 // Summaries cover both original and extra grouping, so one employee's summary
                 // reflects every group they belong to.
                 var output = searchComponent.SearchEmployeeSummeryByOriginalAndExtraGrouping(predicate.Cast<ViewEmployee>());
-                var result = kMapper.Map<List<EmployeeSummaryInformation>, List<DtoEmployeeSummaryInformation>>(output);
+                var result = AutoMapperProvider.MapperProvider.Map<List<EmployeeSummaryInformation>, List<DtoEmployeeSummaryInformation>>(output);
                 return result;
             }
         }
@@ -129,14 +130,14 @@ namespace Dalnoro.Service
         public List<DtoSpecialEmployeeSummeryInformation> SpecialEmployeeGetListSummaryInformation(ServicePredicateBuilder<DtoEmployee> predicate, int persianYear, bool JustNoWorkCalendar = false)
         {
             if (predicate == null)
-                throw FaultHelpers.CreateFaultException(DalnoroDefinitions.OperationResultStatus.CriticalError);
+                throw HandleServiceException(DalnoroDefinitions.OperationResultStatus.CriticalError);
             using (var dataContext = new DalnoroEntities())
 
             using (var searchComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
             {
                 var output = new List<DtoSpecialEmployeeSummeryInformation>();
 
-                var employees = kMapper.Map<List<EmployeeSummaryInformation>, List<DtoSpecialEmployeeSummeryInformation>>(searchComponent.SearchEmployeeSummeryByOriginalAndExtraGrouping(predicate.Cast<ViewEmployee>()));
+                var employees = AutoMapperProvider.MapperProvider.Map<List<EmployeeSummaryInformation>, List<DtoSpecialEmployeeSummeryInformation>>(searchComponent.SearchEmployeeSummeryByOriginalAndExtraGrouping(predicate.Cast<ViewEmployee>()));
                 // A null or empty search result returns an empty list, not null, and skips the
                 // entry-date lookup entirely.
                 if (employees.IsCollectionNullOrEmpty())
@@ -179,13 +180,13 @@ namespace Dalnoro.Service
         public int SpecialEmployeeGetListSummaryInformationCount(ServicePredicateBuilder<DtoEmployee> predicate, int persianYear, bool JustNoWorkCalendar = false)
         {
             if (predicate == null)
-                throw FaultHelpers.CreateFaultException(DalnoroDefinitions.OperationResultStatus.CriticalError);
+                throw HandleServiceException(DalnoroDefinitions.OperationResultStatus.CriticalError);
             using (var dataContext = new DalnoroEntities())
 
             using (var searchComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
             {
 
-                var employees = kMapper.Map<List<EmployeeSummaryInformation>, List<DtoSpecialEmployeeSummeryInformation>>(searchComponent.SearchEmployeeSummeryByOriginalAndExtraGrouping(predicate.Cast<ViewEmployee>()));
+                var employees = AutoMapperProvider.MapperProvider.Map<List<EmployeeSummaryInformation>, List<DtoSpecialEmployeeSummeryInformation>>(searchComponent.SearchEmployeeSummeryByOriginalAndExtraGrouping(predicate.Cast<ViewEmployee>()));
                 // A null or empty search result counts as zero without querying entry dates.
                 if (employees.IsCollectionNullOrEmpty())
                     return 0;

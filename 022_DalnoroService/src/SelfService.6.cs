@@ -17,6 +17,7 @@ using Dalnoro.Business.Self.Dto;
 using Dalnoro.Business.Self.EntityComponent;
 using Dalnoro.Business.Shared.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.Service.AutoMapper;
 
 namespace Dalnoro.Service
 {
@@ -62,7 +63,7 @@ namespace Dalnoro.Service
             {
                 // The component returns a SelfUser entity, or null when no user matches, and the
                 // mapper turns it into a DtoSelfUser.
-                return _mapper.Map<Data.SelfUser, DtoSelfUser>(component.UserCheckWithUsernameAndPassword(username, password));
+                return AutoMapperProvider.MapperProvider.Map<Data.SelfUser, DtoSelfUser>(component.UserCheckWithUsernameAndPassword(username, password));
             }
         }
 
@@ -79,7 +80,7 @@ namespace Dalnoro.Service
             using (var selfDbContext = new SelfEntities())
             using (var component = new SelfAccountComponent(selfDbContext, dalnoroDbContext, GetSharedParameters()))
             {
-                return _mapper.Map<Data.SelfUser, DtoSelfUser>(component.UserCheckWithActvieDirectoryUsername(username));
+                return AutoMapperProvider.MapperProvider.Map<Data.SelfUser, DtoSelfUser>(component.UserCheckWithActvieDirectoryUsername(username));
             }
         }
 
@@ -94,7 +95,7 @@ namespace Dalnoro.Service
             using (var selfDbContext = new SelfEntities())
             using (var component = new SelfAccountComponent(selfDbContext, dalnoroDbContext, GetSharedParameters()))
             {
-                return _mapper.Map<Data.SelfUser, DtoSelfUser>(component.UserGetWithUsername(username));
+                return AutoMapperProvider.MapperProvider.Map<Data.SelfUser, DtoSelfUser>(component.UserGetWithUsername(username));
             }
         }
 
@@ -108,7 +109,7 @@ namespace Dalnoro.Service
             using (var selfDbContext = new SelfEntities())
             using (var component = new SelfAccountComponent(selfDbContext, dalnoroDbContext, GetSharedParameters()))
             {
-                return _mapper.Map<Data.SelfUser, DtoSelfUser>(component.UserGetWithActvieDirectoryUsername(username));
+                return AutoMapperProvider.MapperProvider.Map<Data.SelfUser, DtoSelfUser>(component.UserGetWithActvieDirectoryUsername(username));
             }
         }
         #region List
@@ -126,7 +127,7 @@ namespace Dalnoro.Service
             {
                 // The service predicate built on DtoSelfUser is cast to the SelfUser entity type
                 // so the component can filter entities.
-                return _mapper.Map<List<Data.SelfUser>, List<DtoSelfUser>>(component.UserGetList(predicate.Cast<Data.SelfUser>()));
+                return AutoMapperProvider.MapperProvider.Map<List<Data.SelfUser>, List<DtoSelfUser>>(component.UserGetList(predicate.Cast<Data.SelfUser>()));
             }
         }
 
@@ -166,7 +167,7 @@ namespace Dalnoro.Service
             using (var selfDbContext = new SelfEntities())
             using (var component = new SelfAccountComponent(selfDbContext, dalnoroDbContext, GetSharedParameters()))
             {
-                return _mapper.Map<List<Dalnoro.Business.Self.Dto.SelfUserAccessInfo>, List<DtoSelfUserAccessInfo>>(component.UserGetListForUserAccessSetting(predicate.Cast<Data.SelfUser>()));
+                return AutoMapperProvider.MapperProvider.Map<List<Dalnoro.Business.Self.Dto.SelfUserAccessInfo>, List<DtoSelfUserAccessInfo>>(component.UserGetListForUserAccessSetting(predicate.Cast<Data.SelfUser>()));
             }
         }
 
@@ -271,7 +272,7 @@ namespace Dalnoro.Service
             {
                 // Both ends of the range go through the same ToManProperty conversion, and the
                 // component result is materialised with ToList so AutoMapper maps a concrete list.
-                return _mapper.Map<List<CalendarStandardFormat>, List<DtoCalendarStandardFormat>>(component.GetCalendarsForBranchesWithIntervalAsStandardFormat(branchCodes, startDate.ToManProperty(), endDate.ToManProperty()).ToList());
+                return AutoMapperProvider.MapperProvider.Map<List<CalendarStandardFormat>, List<DtoCalendarStandardFormat>>(component.GetCalendarsForBranchesWithIntervalAsStandardFormat(branchCodes, startDate.ToManProperty(), endDate.ToManProperty()).ToList());
             }
         }
         #endregion

@@ -8,6 +8,7 @@ using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.SelfDto;
 using ServiceShared.WcfCustomization;
+using Dalnoro.Service.AutoMapper;
 
 namespace Dalnoro.Service
 {
@@ -24,7 +25,7 @@ namespace Dalnoro.Service
             using (ZaltaVelSelfParamFileComponent component =
                 new ZaltaVelSelfParamFileComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
-                return DtoMapper.Map(component);
+                return AutoMapperProvider.MapperProvider.Map(component);
             }
         }
 
@@ -53,7 +54,7 @@ namespace Dalnoro.Service
             using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfShiftComponent component = new ZaltaVelSelfShiftComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
-                return DtoMapper.CreateMapper().Map<List<SelfShift>, List<DtoSelfShift>>(component.GetList(predicate.Cast<SelfShift>()));
+                return AutoMapperProvider.MapperProvider.Map<List<SelfShift>, List<DtoSelfShift>>(component.GetList(predicate.Cast<SelfShift>()));
             }
         }
 
@@ -94,7 +95,7 @@ namespace Dalnoro.Service
             using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfShiftComponent component = new ZaltaVelSelfShiftComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
-                return DtoMapper.CreateMapper().Map<SelfShift, DtoSelfShift>(component.Edit(DtoMapper.CreateMapper().Map<DtoSelfShift, SelfShift>(entity)));
+                return AutoMapperProvider.MapperProvider.Map<SelfShift, DtoSelfShift>(component.Edit(AutoMapperProvider.MapperProvider.Map<DtoSelfShift, SelfShift>(entity)));
             }
         }
 
@@ -105,7 +106,7 @@ namespace Dalnoro.Service
             using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfSectionComponent component = new ZaltaVelSelfSectionComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
-                return DtoMapper.CreateMapper().Map<List<SelfSection>, List<DtoSelfSection>>(component.GetList(predicate.Cast<SelfSection>()));
+                return AutoMapperProvider.MapperProvider.Map<List<SelfSection>, List<DtoSelfSection>>(component.GetList(predicate.Cast<SelfSection>()));
             }
         }
 
@@ -127,7 +128,7 @@ namespace Dalnoro.Service
             using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfEmployeeComponent component = new ZaltaVelSelfEmployeeComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
-                return DtoMapper.CreateMapper().Map<SelfEmployee, DtoSelfEmployee>(component.AddMehmanCard(DtoMapper.CreateMapper().Map<DtoSelfEmployee, SelfEmployee>(entity)));
+                return AutoMapperProvider.MapperProvider.Map<SelfEmployee, DtoSelfEmployee>(component.AddMehmanCard(AutoMapperProvider.MapperProvider.Map<DtoSelfEmployee, SelfEmployee>(entity)));
             }
         }
 
@@ -138,7 +139,7 @@ namespace Dalnoro.Service
             using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfEmployeeComponent component = new ZaltaVelSelfEmployeeComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
-                return DtoMapper.CreateMapper().Map<SelfEmployee, DtoSelfEmployee>(component.Edit(DtoMapper.CreateMapper().Map<DtoSelfEmployee, SelfEmployee>(entity)));
+                return AutoMapperProvider.MapperProvider.Map<SelfEmployee, DtoSelfEmployee>(component.Edit(AutoMapperProvider.MapperProvider.Map<DtoSelfEmployee, SelfEmployee>(entity)));
             }
         }
 
@@ -162,7 +163,7 @@ namespace Dalnoro.Service
             using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfEmployeeComponent component = new ZaltaVelSelfEmployeeComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
-                return DtoMapper.CreateMapper().Map<List<SelfEmployee>, List<DtoSelfEmployee>>(component.GetList(predicate.Cast<SelfEmployee>()));
+                return AutoMapperProvider.MapperProvider.Map<List<SelfEmployee>, List<DtoSelfEmployee>>(component.GetList(predicate.Cast<SelfEmployee>()));
             }
         }
 
@@ -175,7 +176,7 @@ namespace Dalnoro.Service
             using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfEmployeeComponent component = new ZaltaVelSelfEmployeeComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
-                return DtoMapper.CreateMapper().Map<List<SelfEmployee>, List<DtoSelfEmployee>>(component.GetListWithNotFilter(predicate.Cast<SelfEmployee>()));
+                return AutoMapperProvider.MapperProvider.Map<List<SelfEmployee>, List<DtoSelfEmployee>>(component.GetListWithNotFilter(predicate.Cast<SelfEmployee>()));
             }
         }
 
@@ -186,7 +187,7 @@ namespace Dalnoro.Service
             using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
             using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfEmployeeComponent component = new ZaltaVelSelfEmployeeComponent(selfContext, dalnoroEntities, GetSharedParameters()))
-                return DtoMapper.CreateMapper().Map<List<SelfEmployee>, List<DtoSelfEmployee>>(component.GetMehmanCard(predicate.Cast<SelfEmployee>()));
+                return AutoMapperProvider.MapperProvider.Map<List<SelfEmployee>, List<DtoSelfEmployee>>(component.GetMehmanCard(predicate.Cast<SelfEmployee>()));
         }
 
         [ApplicationAndUserInformationRequired]
@@ -197,7 +198,7 @@ namespace Dalnoro.Service
             using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfEmployeeComponent component = new ZaltaVelSelfEmployeeComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
-                return DtoMapper.CreateMapper()
+                return AutoMapperProvider.MapperProvider
                     .Map<List<Business.Self.Dto.SelfEmployeeSummaryInformation>, List<DtoSelfEmployeeSummaryInformation>>(
                         component.GetListForEmployeeSummaryInfo(predicate.Cast<SelfEmployee>()));
             }
