@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Globalization;
 
 namespace Dalnoro.Web {
-    public static class ExtensionMethods {
+    public static partial class ExtensionMethods {
         /// <summary>
         /// The text as an int, as Convert.ToInt32 reads it: null gives 0, other text that is not
         /// a number throws FormatException.
