@@ -68,7 +68,7 @@ namespace Dalnoro.Web.Controllers
             // The search criteria are passed to the helper as strings; with no explicit sort
             // requested, the grid falls back to ordering by Code, so paging is always over a
             // stable order.
-            var predicate = MdsGridViewHelper.CreateGridViewCriteria<DtoSample>(searchCriteria, sortingCriteria, page, GlobalVariables.NumberOfRowsInJqueryGridView, new List<string>());
+            var predicate = MdsGridViewHelper.CreateGridViewCriteria<DtoSample>(searchCriteria, sortingCriteria, page, MdsGridViewHelper.MaxItemPerPage, new List<string>());
             if (predicate.SortCondition == null)
             {
                 predicate.SortCondition = SortCondition<DtoSample>.OrderBy(q => q.Code);
@@ -91,7 +91,7 @@ namespace Dalnoro.Web.Controllers
             // The count query is skipped when the first page is not full, since the total then
             // cannot exceed one page. The count stays 0 in that case, so FoundItems, TotalPages
             // and Paging are all built from 0 on a short first page.
-            if (data.Count >= GlobalVariables.NumberOfRowsInJqueryGridView || page != 1)
+            if (data.Count >= MdsGridViewHelper.MaxItemPerPage || page != 1)
             {
                 numberOfItems = await _sampleService.SampleGetCountAsync(predicate);
             }
@@ -141,8 +141,8 @@ namespace Dalnoro.Web.Controllers
             }
             mdsKnockoutGridViewModel.FoundItems = numberOfItems.ToMoneyFormat();
             mdsKnockoutGridViewModel.CurrentPage = page;
-            mdsKnockoutGridViewModel.TotalPages = MdsGridViewHelper.GetCountOfPage(numberOfItems, GlobalVariables.NumberOfRowsInJqueryGridView);
-            mdsKnockoutGridViewModel.ItemsPerPage = GlobalVariables.NumberOfRowsInJqueryGridView;
+            mdsKnockoutGridViewModel.TotalPages = MdsGridViewHelper.GetCountOfPage(numberOfItems, MdsGridViewHelper.MaxItemPerPage);
+            mdsKnockoutGridViewModel.ItemsPerPage = MdsGridViewHelper.MaxItemPerPage;
             mdsKnockoutGridViewModel.Paging = MdsGridViewHelper.GetPaging(numberOfItems, page, mdsKnockoutGridViewModel.TotalPages);
 
             return mdsKnockoutGridViewModel;
@@ -153,109 +153,6 @@ namespace Dalnoro.Web.Controllers
             // Shifts is serialized for the view's client script; it is read through the Shifts
             // member rather than the _shifts field.
             model.AllShiftsInJsonFormat = JsonConvert.SerializeObject(Shifts);
-        }
-
-        /// <summary>
-        /// Shows the sample management view.
-        /// </summary>
-        [AuthorizeUser(Permissions = new[] { (int)PermissionsNameEnumeration.Pge_Sample })]
-        public async Task<ActionResult> Index()
-        {
-            // The new-sample form is prefilled with the next free code, but that code is not
-            // reserved; a concurrent save can take it, which the duplicate check on post reports.
-            var model = new SampleManagementModel
-            {
-                Sample = new SampleModel
-                {
-                    IsNewForm = true,
-                    Code = await _sampleService.SampleGetNextIdAsync(),
-                    Shifts = new List<short>()
-                },
-
-                GridViewModel = await GridViewModel()
-            };
-
-            CreateViewData(model);
-            return View(model);
-        }
-
-        /// <summary>
-        /// Saves a new or edited sample.
-        /// </summary>
-        [HttpPost]
-        [AjaxOnly]
-        [AuthorizeUser(Permissions = new[] { (int)PermissionsNameEnumeration.Pge_Sample })]
-        [ValidateAntiForgeryToken]
-        public async Task<JsonResult> Index(SampleManagementModel model)
-        {
-            ClearTempDate();
-            // Only new samples are checked for an existing code; an edit keeps its code and would
-            // always match itself.
-            var duplicate = model.Sample.IsNewForm && await _sampleService.SampleCheckIdExistentAsync(model.Sample.Code);
-            if (duplicate)
-            {
-                ModelState.AddModelError("", string.Format(Resources.DuplicateErrorMessage, Resources.Code));
-            }
-            // The duplicate error is added before this check so it is returned together with any
-            // binding or validation errors in one response.
-            if (!ModelState.IsValid)
-            {
-                return Json(GetModelStateErrors(ModelState));
-            }
-            var dtoSampleAdd = new DtoSampleStandardFormat();
-            // Both branches map the posted sample onto a DTO; the edit branch maps onto an
-            // existing instance instead of creating a new one.
-            if (model.Sample.IsNewForm)
-                dtoSampleAdd = _mapper.Map<SampleModel, DtoSampleStandardFormat>(model.Sample);
-            else
-                dtoSampleAdd = _mapper.Map(model.Sample, dtoSampleAdd);
-            try
-            {
-                // A failed save is turned into model-state errors and returned as the same JSON
-                // error shape as validation failures, so the client handles both alike.
-                await _sampleService.SampleSaveAsync(dtoSampleAdd, model.Sample.IsNewForm ? AddOrEdit.Add : AddOrEdit.Edit);
-                return Json(new { success = true, responseText = string.Format(Resources.SuccessSaveMessage, model.Sample.Title) });
-            }
-            catch (Exception e)
-            {
-                WebExceptionHelper.FillModelStateWithExceptionMessages(e, ModelState);
-            }
-            return Json(GetModelStateErrors(ModelState));
-        }
-
-        /// <summary>
-        /// Grids the view data.
-        /// </summary>
-        /// <param name="page">The page.</param>
-        /// <param name="searchCriteria">The search criteria.</param>
-        /// <param name="sortingCriteria">The sorting criteria.</param>
-        [HttpPost]
-        [AuthorizeUser(Permissions = new[] { (int)PermissionsNameEnumeration.Pge_Sample })]
-        public async Task<JsonResult> GridViewData(int page, string searchCriteria, string sortingCriteria)
-        {
-            // Page numbers of zero or below are normalized to 1 before building the grid.
-            return Json(await GridViewModel(page <= 0 ? 1 : page, searchCriteria, sortingCriteria));
-        }
-
-        /// <summary>
-        /// Actions when user delete a item of data
-        /// </summary>
-        [HttpPost]
-        [AuthorizeUser(Permissions = new[] { (int)PermissionsNameEnumeration.Pge_Sample })]
-        [AjaxOnly]
-        public async Task<JsonResult> Delete(int id)
-        {
-            try
-            {
-                await _sampleService.SampleDeleteAsync(id);
-                return Json(true);
-            }
-            catch (Exception e)
-            {
-                // A failed delete returns an error object instead of true, so the client must
-                // check the result type rather than rely on an HTTP error.
-                return Json(WebExceptionHelper.GetModelErrorOfExceptionForJson(e));
-            }
         }
 
         /// <summary>

@@ -11,5 +11,8 @@ namespace Dalnoro.Web.Models
         public int Code { get; set; }
         public string Title { get; set; }
         public short SampleType { get; set; }
+
+        /// <summary>True for a sample being added, false once it is loaded for editing.</summary>
+        public bool IsNewForm { get; set; }
     }
 }
