@@ -96,8 +96,9 @@ namespace Dalnoro.Web
     {
         Single = 1,
         Double = 2,
-        // Names the other parts use that this enumeration lacked; their numbers are new.
-        Range = 3
+        // Names the other parts use that this enumeration lacked: the range-slider helpers' Range
+        // (a from-to slider with a draggable interval) is the Double slider.
+        Range = Double
     }
 
     public enum ReportType7Enum : short

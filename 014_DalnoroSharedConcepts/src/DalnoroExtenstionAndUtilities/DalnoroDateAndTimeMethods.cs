@@ -127,22 +127,22 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
         }
 
         /// <summary>
-        /// The returned array holds the minute first and then the hour, which is the reverse of the
-        /// int overload.
+        /// "HH:MM" as [hour, minute], as the int overload gives them and as every caller reads
+        /// them; a part that is not a number reads 0.
         /// </summary>
         public static int[] ExtractHourAndMinute(this string timeDuration)
         {
-            var hourString = timeDuration.Substring(0, timeDuration.IndexOf(":", StringComparison.Ordinal) + 1);
+            var hourString = timeDuration.Substring(0, timeDuration.IndexOf(":", StringComparison.Ordinal));
             int hour;
             var hourResult = hourString.TryParse(out hour);
 
-            var minuteString = timeDuration.Substring(timeDuration.IndexOf(":", StringComparison.Ordinal));
+            var minuteString = timeDuration.Substring(timeDuration.IndexOf(":", StringComparison.Ordinal) + 1);
             int minute;
             var minuteResult = minuteString.TryParse(out minute);
 
             var places = new int[2];
-            places[0] = minute;
-            places[1] = hour;
+            places[0] = hour;
+            places[1] = minute;
 
             return places;
         }

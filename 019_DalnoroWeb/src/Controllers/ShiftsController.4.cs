@@ -95,7 +95,7 @@ namespace Dalnoro.Web.Controllers
                 // Only this failure path sets a non-default status code. A client can tell a
                 // failed delete from a successful one by status alone, while the other actions
                 // here report errors in the body only.
-                Response.StatusCode = StatusCodes.ExceptionCode;
+                Response.StatusCode = (int)System.Net.HttpStatusCode.InternalServerError;
                 return Json(WebExceptionHelper.GetModelErrorOfExceptionForJson(ex));
             }
         }
