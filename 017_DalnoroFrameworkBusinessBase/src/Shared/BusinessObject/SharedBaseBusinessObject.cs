@@ -8,6 +8,11 @@ public class SharedBaseBusinessObject
 {
 	protected SqlConnection Connection;
 
+	/// <summary>
+	/// The command timeout, in seconds, of the queries run on Connection; null is the provider's default.
+	/// </summary>
+	protected int? CommandTimeout;
+
 	protected string currentCultureName=string.Empty;
 
 	protected string currentUiCultureName=string.Empty;
@@ -15,6 +20,31 @@ public class SharedBaseBusinessObject
 	public SharedBaseBusinessObject (SqlConnection connection)
 	{
 	Connection=connection;
+	}
+
+	/// <summary>
+	/// The transaction begun on Connection by BeginTransaction, until Commit.
+	/// </summary>
+	protected SqlTransaction Transaction;
+
+	/// <summary>
+	/// Opens Connection unless it is open already.
+	/// </summary>
+	protected void OpenConnection ()
+	{
+		if (Connection.State != System.Data.ConnectionState.Open)
+			Connection.Open ();
+	}
+
+	protected void BeginTransaction ()
+	{
+		Transaction = Connection.BeginTransaction ();
+	}
+
+	protected void Commit ()
+	{
+		Transaction.Commit ();
+		Transaction = null;
 	}
 	 public string CreatePaging (string sql, string sortValue, int pageNumber, int pageSize)
         {

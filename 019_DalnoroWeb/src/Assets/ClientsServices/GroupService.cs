@@ -1,4 +1,5 @@
 using Dalnoro.ServiceProxy.ResourceInformationService;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Web.Models;
 using System;
@@ -81,8 +82,8 @@ namespace Dalnoro.Web.Assets.ClientsServices
                 }
                 var dtoUserActivity = new DtoUserActivity
                 {
-                    ActionType = (isEdit) ? (byte)EnumAction.Edit : (byte)EnumAction.Add,
-                    EntityType = (byte)EnumEntityType.Group,
+                    ActionType = (isEdit) ? (byte)ActionTypeEnumeration.Edit : (byte)ActionTypeEnumeration.New,
+                    EntityType = (byte)EntityTypeEnumeration.Group,
                     EntityId = dtoGroup.Grp_No,
                     MenuCode = menuCode
                 };
@@ -101,7 +102,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
             {
                 var criteria = new Common.Predicate.ServicePredicateBuilder<DtoGroup>
                 {
-                    Criteria = Common.Predicate.Criteria<DtoGroup>.True().And(q => q.Grp_No, Common.Predicate.OperatorEnum.Equals, groupNumber),
+                    Criteria = Common.Predicate.Criteria<DtoGroup>.True().And(q => q.Grp_No, Common.Predicate.OperatorEnum.Equal, groupNumber),
                     IncludedNavigationPropertiesExpression = new List<System.Linq.Expressions.Expression<Func<DtoGroup, object>>>()
                 };
                 // Goes through GroupGetListAsync, which already turns a fault into null.
@@ -177,7 +178,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
             {
                 var criteria = new Common.Predicate.ServicePredicateBuilder<DtoGroup>
                 {
-                    Criteria = Common.Predicate.Criteria<DtoGroup>.True().And(q => q.Grp_No, Common.Predicate.OperatorEnum.Equals, groupNumber),
+                    Criteria = Common.Predicate.Criteria<DtoGroup>.True().And(q => q.Grp_No, Common.Predicate.OperatorEnum.Equal, groupNumber),
 
                 };
                 // The cycle-program read uses the group filter but returns cycle-program DTOs.

@@ -1,0 +1,80 @@
+using System;
+using Dalnoro.Data;
+using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using ServiceShared;
+using ServiceShared.EntityFrameworkBase;
+using ServiceShared.ServiceLayerShared;
+using Xunit;
+
+namespace Dalnoro.Tests.FrameworkBusinessBase
+{
+    public class BusinessObjectRefusalTests
+    {
+        private static DalnoroEntities NewContext()
+        {
+            TestAppConfig.Use();
+            return new DalnoroEntities("Data Source=localhost;Initial Catalog=Dalnoro;Integrated Security=True");
+        }
+
+        [Fact]
+        public void CardTypesAreNeitherAddedNorRemoved()
+        {
+            var businessObject = new CardTypeBusinessObject(NewContext());
+
+            foreach (Action write in new Action[]
+                     {
+                         () => businessObject.Add(new CardType()),
+                         () => businessObject.Delete(new CardType())
+                     })
+            {
+                var refusal = Assert.Throws<OperationResultFailureException>(write);
+                Assert.Equal(new[] { OperationResultStatus.ErrorFound }, refusal.OperationResult.GetErrors());
+            }
+        }
+
+        [Fact]
+        public void DeletingNoEntityIsRefusedWithTheStatusEachObjectNames()
+        {
+            var context = NewContext();
+
+            var hpShift = Assert.Throws<DalnoroException>(() => new HpShiftBusinessObject(context).Delete((HpShift)null));
+            Assert.Equal(new[] { OperationResultStatus.CanNotDeleteIsnullObject }, hpShift.OperationResult.GetErrors());
+
+            var product = Assert.Throws<DalnoroException>(() => new ProductBusinessObject(context).Delete((Product)null));
+            Assert.Equal(new[] { OperationResultStatus.NullParameter }, product.OperationResult.GetErrors());
+        }
+
+        [Fact]
+        public void ChangeLogNeedsTheCallersUserAndApplication()
+        {
+            var context = NewContext();
+
+            var noUser = Assert.Throws<InputParameterValidationException>(
+                () => new LogChangeDataBusinessObject(context, new SharedParameters { ApplicationType = ApplicationEnum.WebDalnoro }));
+            Assert.Equal(new[] { OperationResultStatus.MethodUsageInvalid }, noUser.OperationResult.GetErrors());
+
+            var noApplication = Assert.Throws<InputParameterValidationException>(
+                () => new LogChangeDataBusinessObject(context, new SharedParameters { UserSerial = Guid.NewGuid() }));
+            Assert.Equal(new[] { OperationResultStatus.MethodUsageInvalid }, noApplication.OperationResult.GetErrors());
+        }
+
+        [Fact]
+        public void ShiftLogBatchCarriesTheCallersUserAndTheShiftAsLiterals()
+        {
+            var user = Guid.NewGuid();
+            var logShift = new LogShiftBusinessObject(NewContext(), new SharedParameters
+            {
+                UserSerial = user, ApplicationType = ApplicationEnum.WebDalnoro, Username = "O'Neil"
+            });
+
+            var batch = logShift.GetInsertCommandForLogShift(new Shift { Shift_No = 42 }, ChangeTypesForLog.Update);
+
+            Assert.Contains("'" + user + "'", batch);
+            Assert.Contains("N'O''Neil'", batch);
+            Assert.Matches(@"'\d{4}-\d{2}-\d{2}T\d{2}:\d{2}:\d{2}\.\d{3}'", batch);
+            Assert.Contains("INSERT INTO LogShifts", batch);
+            Assert.Contains("42", batch);
+        }
+    }
+}
