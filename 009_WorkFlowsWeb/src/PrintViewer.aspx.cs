@@ -54,7 +54,7 @@ namespace WorkFlows.Web
         void FillEditSections()
         {
             var data = WorkFlowsDatabase.Instance.WFEmpRoleSection.
-                Get(Mc.UserData.EmpNo, roleEnumeration: RoleEnumeration.Manager);
+                Get(Mc.UserData.EmpNo, role: RoleEnumeration.Manager);
             EditSections.DataSource = data;
             EditSections.DataTextField = "Title";
             EditSections.DataValueField = "Sec_No";

@@ -31,7 +31,7 @@ namespace WorkFlows.Web.Employee
         /// </summary>
         private void LoadEditSections()
         {
-            var dsSection = WorkFlowsDatabase.Instance.Sections.GetSubsetSection(UserData.EmpNo); //بخش های ذیل مجموعه          
+            var dsSection = WorkFlowsDatabase.Instance.Sections.GetSubsetSection(Mc.UserData.EmpNo); //بخش های ذیل مجموعه          
             var drSectionAll = dsSection.NewRow();
             drSectionAll["SEC_NO"] = 0;
             drSectionAll["TITLE"] = "همه";
@@ -259,7 +259,7 @@ namespace WorkFlows.Web.Employee
             }
             return
                 showAll
-                    ? WorkFlowsDatabase.Instance.DataFile.GetDataByDate(Edit_Date.Date, UserData.EmpNo.ToString(), secList, ref maxCol)
+                    ? WorkFlowsDatabase.Instance.DataFile.GetDataByDate(Edit_Date.Date, Mc.UserData.EmpNo.ToString(), secList, ref maxCol)
                     : WorkFlowsDatabase.Instance.DataFile.GetDataByDate(Edit_Date.Date, "-1", secList, ref maxCol);
         }
 

@@ -73,10 +73,10 @@ namespace WorkFlows.Web.UC
 
             if (!string.IsNullOrEmpty(GrdEmployee.CurrentSortExpression))
             {
-                sortExpresssion = GrdEmployee.CurrentSortExpression + (GrdEmployee.CurrentSortDirection == WebControlUtility.SortExpression.Asc ? " ASC" : " DESC");
+                sortExpresssion = GrdEmployee.CurrentSortExpression + (GrdEmployee.CurrentSortDirection == SortDirection.Ascending ? " ASC" : " DESC");
             }
 
-            dataSource = WorkFlowsDatabase.Instance.Requests.GetPagingData("WF_GetEmployee_VI", "WF_GetEmployee_VI.EMP_NO", sortExpresssion, GrdEmployee.PageIndex, GrdEmployee.PageSize, "*", where, out serverCount);
+            dataSource = WorkFlowsDatabase.Instance.Requests.GetPagingData("WF_GetEmployee_VI", "WF_GetEmployee_VI.EMP_NO", sortExpresssion, GrdEmployee.PageIndex, GrdEmployee.PageSize, "*", where, ref serverCount);
 
             GrdEmployee.FilterExpression = "";
 

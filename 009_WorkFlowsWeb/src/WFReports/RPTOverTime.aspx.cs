@@ -55,7 +55,7 @@ namespace WorkFlows.Web.WFReports
 
         private void ShowReport()
         {
-            var reasons = SelectEzReason1.SeletedReasonCode;
+            var reasons = UC.SelectEzReason.SeletedReasonCode;
             var status = chbRequestStatus.Items.Cast<ListItem>().Where(li => li.Selected).Select(c => StringMethods.ToInt32(c.Value)).ToList();
             var statusTitle = chbRequestStatus.Items.Cast<ListItem>().Where(li => li.Selected).Select(c => c.Text).ToList();
             var reqTitle = string.Empty;
