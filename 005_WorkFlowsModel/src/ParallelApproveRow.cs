@@ -8,7 +8,7 @@ namespace WorkFlows.Model
     /// approval stands (Finalize: null while pending, true approved, false rejected).
     /// </summary>
     [Serializable]
-    public class ParallelApproveRow : BaseCls
+    public partial class ParallelApproveRow : BaseCls
     {
         public ParallelApproveRow(DataRow dr)
         {
@@ -25,6 +25,7 @@ namespace WorkFlows.Model
             IsDaily = !(dr["IsDay"] is DBNull) && Convert.ToBoolean(dr["IsDay"]);
             CardType = CastInt(dr["CardType"]);
             CardTitle = dr["CardTitle"].ToString();
+            ModiDate = CastDateTimeNullable(dr["Modi_Date"]);
         }
 
         public int ParallelApproveEmp_No { get; set; }
@@ -39,5 +40,6 @@ namespace WorkFlows.Model
         public bool IsDaily { get; set; }
         public int CardType { get; set; }
         public string CardTitle { get; set; }
+        public DateTime? ModiDate { get; set; }
     }
 }

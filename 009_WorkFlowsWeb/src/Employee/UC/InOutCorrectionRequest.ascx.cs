@@ -6,6 +6,7 @@ using Dalnoro.SharedConcepts.WorkflowDefinitions;
 using WorkFlows.Model;
 using WorkFlows.Tools;
 using WorkFlows.SqlDal;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 
 namespace WorkFlows.Web.Employee.UC
 {
@@ -110,7 +111,7 @@ namespace WorkFlows.Web.Employee.UC
         {
             if (sender is BulletedList bl && e is BulletedListEventArgs bea && bl.Items.Count > 0)
             {
-                EditOldTime.Text = bl.Items[bea.Index].Value.PadLeft(4, '0').ToTimeFormat();
+                EditOldTime.Text = bl.Items[bea.Index].Value.PadLeft(4, '0').ConvertToTimeFormat();
             }
             ucSelectDataFile.Visible = false;
             ScriptManager.RegisterClientScriptBlock(Page, Page.GetType(), ClientID + "Key12", "SetVisibleTaradod(null);", true);
