@@ -62,8 +62,8 @@ namespace SelleZo.CollectMonitoring.Tests
                 Assert.Equal(42, receiver.Record.UserId);
                 Assert.Equal(ClockVerifyModeEnumeration.Face, receiver.Record.VerifyMode);
                 Assert.Equal(ConnectionTypeEnumeration.TrustonUniUbi, receiver.Record.IoRetriveCode);
-                Assert.Equal(at.ToPersianDateInt(), receiver.Record.Date);
-                Assert.Equal(at.Hour * 100 + at.Minute, receiver.Record.Time);
+                Assert.Equal(at.ConvertToIntPersianDate(), receiver.Record.Date);
+                Assert.Equal(at.GetDalnoroTime(), receiver.Record.Time);
                 Assert.Equal(1, receiver.Record.IoType);
             }
             finally

@@ -1,9 +1,8 @@
 using System;
-using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 
 namespace SelleZo.Devices.Driver
 {
-    /// <summary>Conversions of the clocks' time stamps to the stored date and time.</summary>
+    /// <summary>Conversions of the clocks' time stamps.</summary>
     public static class DeviceExtentions
     {
         private static readonly DateTime UnixEpoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
@@ -12,18 +11,6 @@ namespace SelleZo.Devices.Driver
         public static DateTime ConvertFromUnixTimestamp(double seconds)
         {
             return UnixEpoch.AddSeconds(seconds).ToLocalTime();
-        }
-
-        /// <summary>The stored date: the Persian date as yyyyMMdd.</summary>
-        public static int ToDalnoroDate(this DateTime dateTime)
-        {
-            return dateTime.ToPersianDateInt();
-        }
-
-        /// <summary>The stored time: hhmm.</summary>
-        public static int ToDalnoroTime(this DateTime dateTime)
-        {
-            return dateTime.Hour * 100 + dateTime.Minute;
         }
     }
 }
