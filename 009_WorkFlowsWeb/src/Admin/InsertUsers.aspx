@@ -1,0 +1,5 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="WorkFlows.Web.Admin.InsertUsers" MasterPageFile="~/MasterPageWF.master" %>
+<%@ Register Assembly="WorkFlows.Web" Namespace="WorkFlows.Web" TagPrefix="web" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+        <web:MainCls ID="_mc" runat="server" />
+</asp:Content>

@@ -1,0 +1,8 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="WorkFlows.Web._Default" MasterPageFile="~/MasterPageWF.master" %>
+<%@ Register Assembly="WorkFlows.Web" Namespace="WorkFlows.Web" TagPrefix="web" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+        <div id="divLeft" runat="server"></div>
+        <div id="divQuotation" runat="server"></div>
+        <asp:Repeater ID="newsRepeater" runat="server" />
+        <web:MainCls ID="_mc" runat="server" />
+</asp:Content>
