@@ -37,8 +37,8 @@ namespace Dalnoro.Report
                 var familyNameDataColumn = table.Columns.Add(nameof(DtoEmployeeSummaryInformation.FamilyName));
                 var sectionTitleDataColumn = table.Columns.Add(nameof(DtoEmployeeSummaryInformation.SectionTitle));
                 var shiftNoDataColumn = table.Columns.Add("Shift_No");
-                var timeDataColumn = table.Columns.Add(nameof(DtoEnteranceDataFile.Time));
-                var description = table.Columns.Add(nameof(DtoEnteranceDataFile.Description));
+                var timeDataColumn = table.Columns.Add(nameof(DtoCalculationDataFile.Time));
+                var description = table.Columns.Add("Description");
                 var cellsList = new System.Collections.Generic.List<ReportCell>
                 {
                     new ReportCell(){DataBoundName="Line", Width=1},
@@ -46,8 +46,8 @@ namespace Dalnoro.Report
                     new ReportCell(){DataBoundName=nameof(DtoEmployeeSummaryInformation.NameFamily),HorAlignment=StiTextHorAlignment.Center,Width=15, FooterAction="Count"},
                     new ReportCell(){DataBoundName=nameof(DtoEmployeeSummaryInformation.SectionTitle), HorAlignment=StiTextHorAlignment.Center,Width=15},
                     new ReportCell(){DataBoundName="Shift_No",Width=8},
-                    new ReportCell(){DataBoundName=nameof(DtoEnteranceDataFile.Time),Width=10,Title="آخرین تردد"},
-                    new ReportCell(){DataBoundName=nameof(DtoEnteranceDataFile.Description),Width=40,DockStyle=StiDockStyle.Fill},
+                    new ReportCell(){DataBoundName=nameof(DtoCalculationDataFile.Time),Width=10,Title="آخرین تردد"},
+                    new ReportCell(){DataBoundName="Description",Width=40,DockStyle=StiDockStyle.Fill},
                 };
 
                 // Restricts the overtime query to the employee numbers of the first length
