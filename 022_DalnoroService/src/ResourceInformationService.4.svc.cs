@@ -5,6 +5,7 @@ using System.Reflection;
 using System.ServiceModel;
 using AutoMapper;
 using Dalnoro.Business.Dalnoro.Dto;
+using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Business.Dalnoro.HelperAndUtilities;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
@@ -26,8 +27,8 @@ namespace Dalnoro.Service
         {
             // Every operation opens its own context and component, and disposes them when the call
             // ends, so no state is kept between calls.
-            using (var context = DalnoroEntitiesFactory.Create())
-            using (var component = EntityComponentsFactory.CreateSampleComponent(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var component = new SampleComponent(context, GetSharedParameters()))
             {
                 component.SampleDelete(sampleCode);
             }
@@ -37,8 +38,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public int SampleGetNextId()
         {
-            using (var context = DalnoroEntitiesFactory.Create())
-            using (var component = EntityComponentsFactory.CreateUtilityComponent(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var component = new UtilityComponent(context, GetSharedParameters()))
             {
                 // Asks the utility component for the next free value of the Code column in the
                 // Sample table.
@@ -50,8 +51,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public bool SampleCheckIdExistent(int id)
         {
-            using (var context = DalnoroEntitiesFactory.Create())
-            using (var component = EntityComponentsFactory.CreateUtilityComponent(context, GetSharedParameters()))
+            using (var context = new DalnoroEntities())
+            using (var component = new UtilityComponent(context, GetSharedParameters()))
             {
                 // Checks the Code column of the Sample table, the same column SampleGetNextId
                 // uses.
@@ -162,8 +163,8 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         public List<DtoOverSaveResult> OversSaveBulk(List<DtoOver> overDataForSave)
         {
-            using (DalnoroEntities context = DalnoroEntitiesFactory.Create()) 
-            using (var component = EntityComponentsFactory.CreateOversComponent(context, GetSharedParameters()))
+            using (DalnoroEntities context = new DalnoroEntities()) 
+            using (var component = new OversComponent(context, GetSharedParameters()))
             {
                 // The transfer list is mapped to entities before saving, and the component's
                 // results are mapped back to transfer form.
@@ -180,8 +181,8 @@ namespace Dalnoro.Service
             // without opening a context.
             predicate.EnsureArgumentIsNotNull();
 
-            using (DalnoroEntities context = DalnoroEntitiesFactory.Create()) 
-            using (var component = EntityComponentsFactory.CreateOversComponent(context, GetSharedParameters()))
+            using (DalnoroEntities context = new DalnoroEntities()) 
+            using (var component = new OversComponent(context, GetSharedParameters()))
             {
                 // Both dates go through PersianAsGregorain before they reach the component, which
                 // therefore receives the converted range.
@@ -196,8 +197,8 @@ namespace Dalnoro.Service
         {
             predicate.EnsureArgumentIsNotNull();
 
-            using (DalnoroEntities context = DalnoroEntitiesFactory.Create()) 
-            using (var component = EntityComponentsFactory.CreateOversComponent(context, GetSharedParameters()))
+            using (DalnoroEntities context = new DalnoroEntities()) 
+            using (var component = new OversComponent(context, GetSharedParameters()))
             {
                 // Only records of type Data are deleted. With isStatisticsOnly set, the same call
                 // is still made and its statistics are returned.
@@ -217,8 +218,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public void OversDeleteById(List<int> ids)
         {
-            using (DalnoroEntities context = DalnoroEntitiesFactory.Create()) 
-            using (var component = EntityComponentsFactory.CreateOversComponent(context, GetSharedParameters()))
+            using (DalnoroEntities context = new DalnoroEntities()) 
+            using (var component = new OversComponent(context, GetSharedParameters()))
             {
                 // Deletion by id is also limited to records of type Data.
                 component.OversDeleteById(ids, OverDataTypeEnumeration.Data);
@@ -230,8 +231,8 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         public List<DtoOverSaveResult> OversOutOfworkSaveBulk(List<DtoOver> overDataForSave)
         {
-            using (DalnoroEntities context = DalnoroEntitiesFactory.Create()) 
-            using (var component = EntityComponentsFactory.CreateOversComponent(context, GetSharedParameters()))
+            using (DalnoroEntities context = new DalnoroEntities()) 
+            using (var component = new OversComponent(context, GetSharedParameters()))
             {
                 // Uses the out-of-work save path of the component instead of the overtime save.
                 return Mapper.Instance.Map<List<OverSaveResult>, List<DtoOverSaveResult>>(component.OversOutOfworkSaveBulk(Mapper.Instance.Map<List<DtoOver>, List<Over>>(overDataForSave)));
@@ -245,8 +246,8 @@ namespace Dalnoro.Service
         {
             predicate.EnsureArgumentIsNotNull();
 
-            using (DalnoroEntities context = DalnoroEntitiesFactory.Create()) 
-            using (var component = EntityComponentsFactory.CreateOversComponent(context, GetSharedParameters()))
+            using (DalnoroEntities context = new DalnoroEntities()) 
+            using (var component = new OversComponent(context, GetSharedParameters()))
             {
                 // The predicate and both converted dates apply one outOfWork value to every
                 // matching employee.
