@@ -7,7 +7,7 @@ namespace ServiceShared.DeviceConcepts
 	/// Biometric template sent over WCF; both members serialize, and TemplateData may be null.
 	/// </summary>
 	[DataContract]
-	public class DtoBaseTemplate
+	public partial class DtoBaseTemplate
 	{
 		#region Fields
 

@@ -19,5 +19,11 @@ namespace ServiceShared.DeviceConcepts
         /// Serial number of the terminal (DriverDorviNex copies it into each record).
         /// </summary>
         public string SerialNumber { get; set; }
+
+        /// <summary>
+        /// Whether the terminal's password/finger verification is in use; a driver then reads and
+        /// writes finger templates too (DriverTrustOneUniUbi).
+        /// </summary>
+        public bool IsDeviceVerificationModePasswordEnabled { get; set; }
     }
 }

@@ -11,5 +11,10 @@ namespace ServiceShared.DeviceConcepts
         /// Firmware information value the terminal reports (DriverZk.TestConnection).
         /// </summary>
         public short firmwareVersion;
+
+        /// <summary>
+        /// Number of users the terminal holds (DriverTrustOneUniUbi.TestConnection).
+        /// </summary>
+        public short userCount;
     }
 }

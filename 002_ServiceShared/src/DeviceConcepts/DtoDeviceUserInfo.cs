@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 namespace ServiceShared.DeviceConcepts
 {
     [DataContract]
-    public class DtoDeviceUserInfo
+    public partial class DtoDeviceUserInfo
     {
         /// <summary>
         /// DataContractSerializer does not run this constructor on deserialization, so received

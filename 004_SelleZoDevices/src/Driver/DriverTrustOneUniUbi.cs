@@ -9,6 +9,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Dalnoro.Common;
 using Dalnoro.SharedConcepts;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using SelleZo.ServiceShared;
 using SelleZo.ServiceShared.Definitions;
 using SelleZo.ServiceShared.Definitions.TrustOneUniUbi;
@@ -16,6 +17,7 @@ using SelleZo.ServiceShared.WebApiHelper;
 using ServiceShared.DeviceConcepts;
 using ServiceShared.ServiceLayerShared;
 using DeviceUserInfo = ServiceShared.DeviceConcepts.DtoDeviceUserInfo;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace SelleZo.Devices.Driver
 {
@@ -24,7 +26,7 @@ namespace SelleZo.Devices.Driver
     /// authenticates by sending the device communication key as "pass", either in the query string,
     /// a URL-encoded form or a JSON body.
     /// </summary>
-    public sealed class DriverTrustOneUniUbi : BaseDriver
+    public sealed partial class DriverTrustOneUniUbi : BaseDriver
     {
         private readonly string mAddress;
 
@@ -36,7 +38,7 @@ namespace SelleZo.Devices.Driver
         {
             // The trailing slash matters: endpoint names such as "setTime" or "person/find" are
             // appended as relative paths to this base address.
-            mAddress = $"http://{deviceInfo.DeviceNetworkAddress}:{deviceInfo.DeviceCommPort}/";
+            mAddress = $"http://{DeviceInfo.Ip}:{DeviceInfo.TcpPort}/";
         }
 
         /// <summary>
@@ -48,19 +50,19 @@ namespace SelleZo.Devices.Driver
         {
             get
             {
-                var deviceModel = deviceInfo.DeviceModel;
-                return deviceModel == DalnoroDefinitions.DeviceModelEnumeration.TrustOneUface2
-                       || deviceModel == DalnoroDefinitions.DeviceModelEnumeration.TrustOneUface3
-                       || deviceModel == DalnoroDefinitions.DeviceModelEnumeration.TrustOneUface5
-                       || deviceModel == DalnoroDefinitions.DeviceModelEnumeration.TrustOneUface7;
+                var deviceModel = DeviceInfo.ProductNumberEnumeration;
+                return deviceModel == DalnoroDefinitions.ProductsEnumeration.TrustOneUface2
+                       || deviceModel == DalnoroDefinitions.ProductsEnumeration.TrustOneUface3
+                       || deviceModel == DalnoroDefinitions.ProductsEnumeration.TrustOneUface5
+                       || deviceModel == DalnoroDefinitions.ProductsEnumeration.TrustOneUface7;
             }
         }
 
         public override bool SetDateTime(DateTime dateTime)
         {
-            if (IsDeviceLogEnabled)
+            if (LoggingSystem.LoggingEnabled)
             {
-                LoggingSystem.DebugLogMessage($"Start set time for device number {deviceInfo.DeviceNumber}");
+                LoggingSystem.Debug($"Start set time for device number {DeviceInfo.MachineNumber}", string.Empty);
             }
 
             // The clock expects milliseconds since the Unix epoch, so the seconds value is scaled
@@ -71,7 +73,7 @@ namespace SelleZo.Devices.Driver
             var timeStamp = deviceDateTimeInTrustOneFormat.ToString(CultureInfo.InvariantCulture);
             var trustOneDatetime = new TrustOneDateTime
             {
-                pass = deviceInfo.DeviceCommunicationKey,
+                pass = DeviceInfo.CommunicationPassword,
                 timeStamp = timeStamp
             };
 
@@ -81,7 +83,7 @@ namespace SelleZo.Devices.Driver
                 // carries the timestamp string into this form and is never posted itself.
                 var requestUrlEncoded = new Dictionary<string, string>
                 {
-                    {"pass", deviceInfo.DeviceCommunicationKey},
+                    {"pass", DeviceInfo.CommunicationPassword},
                     {"timeStamp", trustOneDatetime.timeStamp},
                 };
                 return webApiConnection.PostAsUrlEncoded<TrustOneBaseReturnClass<String>>
@@ -98,7 +100,7 @@ namespace SelleZo.Devices.Driver
             using WebApiConnection webApiConnection = new WebApiConnection(mAddress);
             IsDeviceConnected =
                  webApiConnection.Get<TrustOneBaseReturnClass<TrustOneDeviceInformation>>(
-                    $"device/information?pass={deviceInfo.DeviceCommunicationKey}").IsSucceed;
+                    $"device/information?pass={DeviceInfo.CommunicationPassword}").IsSucceed;
             return IsDeviceConnected;
         }
 
@@ -109,9 +111,6 @@ namespace SelleZo.Devices.Driver
 
         public override DtoDeviceInfoTestLink TestConnection()
         {
-            // The result is not used, but the call still runs before the connection flag is
-            // checked.
-            var isDomainUserExists = IsDomainUserExists();
             // With no prior successful Connect, an empty result is returned, which leaves
             // IsSucceed at its default.
             if (!IsDeviceConnected)
@@ -119,9 +118,9 @@ namespace SelleZo.Devices.Driver
                 return new DtoDeviceInfoTestLink();
             }
             var deviceInformation = GetDeviceInfo();
-            var dtoDeviceInfoTestLink = new DtoDeviceInfoTestLink() { IsSucceed = IsDeviceConnected };
+            var dtoDeviceInfoTestLink = new DtoDeviceInfoTestLink() { IsConnected = IsDeviceConnected };
 
-            dtoDeviceInfoTestLink.sysCode = deviceInfo.DeviceNumber.ToString();
+            dtoDeviceInfoTestLink.sysCode = DeviceInfo.MachineNumber.ToString();
             // The cast to short wraps silently if the device reports more than 32767 people.
             dtoDeviceInfoTestLink.userCount = (short)GetUserCount();
             // deviceTime comes back in milliseconds, so it is divided by 1000 before the
@@ -150,7 +149,7 @@ namespace SelleZo.Devices.Driver
         {
 
             // With no previous fetch date, the window covers the last month up to now.
-            var startDate = deviceInfo.LastFetchDate ?? DateTime.Now.AddMonths(-1);
+            var startDate = DeviceInfo.LastReadTime ?? DateTime.Now.AddMonths(-1);
             var endDate = DateTime.Now;
 
             // The header-length constant is passed in the validDays position. GetDataByRangeDates
@@ -202,7 +201,7 @@ namespace SelleZo.Devices.Driver
                 // A single request asks for at most 1000 records (length=1000), and there is no
                 // paging. Any records beyond 1000 in the range are not returned. personId=-1 means
                 // all people.
-                var requestUrl = Uri.EscapeUriString($"newFindRecords?pass={deviceInfo.DeviceCommunicationKey}&personId=-1&order=1&length=1000&startTime={startDateString}&endTime={endDateString}");
+                var requestUrl = Uri.EscapeUriString($"newFindRecords?pass={DeviceInfo.CommunicationPassword}&personId=-1&order=1&length=1000&startTime={startDateString}&endTime={endDateString}");
                 var returnInfo = webApiConnection.Get<TrustOneBaseReturnClass<TrustOneAttendanceRecords>>(requestUrl);
                 if (!returnInfo.IsSucceed)
                 {
@@ -214,9 +213,7 @@ namespace SelleZo.Devices.Driver
                     // replaced before the integer parse. The same conversion is used for every
                     // error code in this class.
                     throw new InputParameterValidationException(
-                        ConverterHelper.ToInt32(returnInfo.ReturnCode.Replace('_', '-')),
-                        deviceInfo.DeviceProducer,
-                        deviceInfo.DeviceName,
+                        ExceptionUtilities.CreateVeryNormalException(returnInfo.ReturnCode.Replace('_', '-').ToInt32(), DeviceInfo.ProducerEnum, DeviceInfo.ProductNumberEnumeration),
                         $"Readout data from device and get error: {returnInfo.Message} the url is: {safeQuery}");
                 }
                 // A missing Items list is treated as no records rather than as an error.
@@ -238,7 +235,7 @@ namespace SelleZo.Devices.Driver
         {
 
             var deviceCommunicationKey = new TrustOneDeleteUser();
-            deviceCommunicationKey.pass = deviceInfo.DeviceCommunicationKey;
+            deviceCommunicationKey.pass = DeviceInfo.CommunicationPassword;
             deviceCommunicationKey.id = userId.ToString();
             using (var webApiConnection = new WebApiConnection(mAddress))
             {
@@ -256,7 +253,7 @@ namespace SelleZo.Devices.Driver
         {
 
             var mTrustOneDeleteUser = new TrustOneDeleteUser();
-            mTrustOneDeleteUser.pass = deviceInfo.DeviceCommunicationKey;
+            mTrustOneDeleteUser.pass = DeviceInfo.CommunicationPassword;
             mTrustOneDeleteUser.id = "-1";
 
             using (var webApiConnection = new WebApiConnection(mAddress))
@@ -273,7 +270,7 @@ namespace SelleZo.Devices.Driver
             using var webApiConnection = new WebApiConnection(mAddress);
             // Return is dereferenced without a success check. A failed lookup whose Return is null
             // throws here instead of producing an empty user.
-            var result = webApiConnection.Get<TrustOneBaseReturnClass<List<TrustOneUserInfo>>>(string.Format("person/find?pass={0}&id={1}", deviceInfo.DeviceCommunicationKey, userId)).Return.FirstOrDefault();
+            var result = webApiConnection.Get<TrustOneBaseReturnClass<List<TrustOneUserInfo>>>(string.Format("person/find?pass={0}&id={1}", DeviceInfo.CommunicationPassword, userId)).Return.FirstOrDefault();
 
             // An unknown id yields an empty DeviceUserInfo, not null. Found users are converted
             // with their templates downloaded.
@@ -309,10 +306,10 @@ namespace SelleZo.Devices.Driver
                 string userCardId = string.Empty;
                 // A card number is sent only when it is exactly 10 numeric characters and not an
                 // all-zero card. Anything else clears the card on the device.
-                if (!string.IsNullOrEmpty(item.V_ExtraData) && item.V_ExtraData.Length == 10 &&
-                    !Extensions.IsZeroCard(item.V_ExtraData, false) && Extensions.IsNumeric(item.V_ExtraData))
+                var cardText = item.CardId.ToString();
+                if (cardText.Length == 10)
                 {
-                    userCardId = item.V_ExtraData;
+                    userCardId = cardText;
                 }
                 else
                 {
@@ -321,14 +318,14 @@ namespace SelleZo.Devices.Driver
 
                 var convertedUser = new TrustOneSendUser
                 {
-                    pass = deviceInfo.DeviceCommunicationKey,
+                    pass = DeviceInfo.CommunicationPassword,
                     person =
                         new TrustOneCreateUser
                         {
-                            organizationName = item.V_LastName,
-                            id = item.V_UserID.ToString(),
-                            name = item.V_FirstName > 32 && item.V_FirstName != item.V_UserID ? item.V_FirstName.ToString() : string.Empty,
-                            iDNumber = item.V_UserID.ToString(),
+                            organizationName = item.LastName,
+                            id = item.UserId.ToString(),
+                            name = !string.IsNullOrEmpty(item.FirstName) && item.FirstName != item.UserId.ToString() ? item.FirstName : string.Empty,
+                            iDNumber = item.UserId.ToString(),
                             pwdHash = string.Empty,
                             phone = string.Empty,
                             authority = 0,
@@ -343,10 +340,10 @@ namespace SelleZo.Devices.Driver
 
                 // Permissions default to 1, and the verify mode then raises the ones it needs to
                 // 2. Reading users back treats 2 as enabled.
-                SetDeviceFingerVerificationValue((DalnoroDefinitions.ClockVerifyModeEnumeration)item.V_ClockVerifyMode, convertedUser.person);
+                SetDeviceFingerVerificationValue((DalnoroDefinitions.ClockVerifyModeEnumeration)item.AuthenticationType, convertedUser.person);
                 // When the password/finger option is off, fingerprint permission is forced back to
                 // 1 whatever the verify mode set.
-                if (!deviceInfo.IsDeviceVerificationModePasswordEnabled)
+                if (!DeviceInfo.IsDeviceVerificationModePasswordEnabled)
                 {
                     convertedUser.person.fingerPermission = 1;
                 }
@@ -371,15 +368,15 @@ namespace SelleZo.Devices.Driver
                         continue;
                     }
 
-                    if (IsDeviceLogEnabled)
+                    if (LoggingSystem.LoggingEnabled)
                     {
                         LoggingSystem.LogData("Error while send user", result);
                     }
 
                     response.Add(new DtoDeviceEmployeeOperationResult
                     {
-                        employeeCode = Convert.ToUInt32(item.person.id),
-                        status = ConvertTrustOneResultToDeviceGeneralResult(result.ReturnCode)
+                        Emp_No = Convert.ToUInt32(item.person.id),
+                        Result = ConvertTrustOneResultToDeviceGeneralResult(result.ReturnCode)
                     });
                 }
                 return response;
@@ -392,7 +389,7 @@ namespace SelleZo.Devices.Driver
             using (WebApiConnection webApiConnection = new WebApiConnection(mAddress))
             {
                 var result = webApiConnection
-                    .Get<TrustOneBaseReturnClass<List<TrustOneUserInfo>>>($"person/find?pass={deviceInfo.DeviceCommunicationKey}&id=-1").Return;
+                    .Get<TrustOneBaseReturnClass<List<TrustOneUserInfo>>>($"person/find?pass={DeviceInfo.CommunicationPassword}&id=-1").Return;
                 if (CollectionHelper.IsCollectionNullOrEmpty(result))
                 {
                     return new List<uint>();
@@ -420,26 +417,18 @@ namespace SelleZo.Devices.Driver
             return Convert.ToInt32(GetDeviceInfo().fingerCount); 
         }
 
-        public override int GetRecordCount()
-        {
-            // This returns the RecordCount value from the base class and makes no device call.
-            return Convert.ToInt32(RecordCount);
-        }
-
         public override List<DtoDeviceUserLiteInfo> GetAllUserLiteInfos()
         {
             var result = new List<DtoDeviceUserLiteInfo>();
             using (var webApiConnection = new WebApiConnection(mAddress))
             {
                var responseFromDevice = webApiConnection
-                   .Get<TrustOneBaseReturnClass<List<TrustOneUserInfo>>>($"person/find?pass={deviceInfo.DeviceCommunicationKey}&id=-1");
+                   .Get<TrustOneBaseReturnClass<List<TrustOneUserInfo>>>($"person/find?pass={DeviceInfo.CommunicationPassword}&id=-1");
                 // Checking response of device
                 if (!responseFromDevice.IsSucceed)
                 {
                     throw new InputParameterValidationException(
-                        ConverterHelper.ToInt32(responseFromDevice.ReturnCode.Replace('_', '-')),
-                        deviceInfo.DeviceProducer,
-                        deviceInfo.DeviceName,
+                        ExceptionUtilities.CreateVeryNormalException(responseFromDevice.ReturnCode.Replace('_', '-').ToInt32(), DeviceInfo.ProducerEnum, DeviceInfo.ProductNumberEnumeration),
                         $"Get users from device and get error: {responseFromDevice.Message}");
                 }
 
@@ -452,8 +441,8 @@ namespace SelleZo.Devices.Driver
                 result.AddRange(responseFromDevice.Return
                     .Select(convertUserItem => new DtoDeviceUserLiteInfo
                     {
-                        userIdFromDevice = Convert.ToInt32(convertUserItem.id),
-                        username = Extensions.CorrectPersianCharacters(
+                        UserId = Convert.ToInt32(convertUserItem.id),
+                        FirstName = CommonExtensions.PersianCharsToUnicode(
                             !String.IsNullOrEmpty(convertUserItem.name)
                                 ? convertUserItem.name
                                 : string.Empty),
@@ -470,23 +459,19 @@ namespace SelleZo.Devices.Driver
             // SetPoorPersonnelProfiles.
             var transmittedUsers = guestUserInfos.Select(x => new DtoDeviceUserInfo
             {
-                V_ClockVerifyMode = x.clockVerifyMode,
-                V_UserID = x.userId,
-                V_FirstName = x.firstName,
-                V_LastName = x.lastName,
-                V_Privilege = DalnoroDefinitions.ClockPrivilegeEnumeration.User,
-                V_SetSimpleInfo = true,
-                V_CardId = x.cardId.HasValue ? (uint)x.cardId.Value : x.userId
+                AuthenticationType = x.AuthenticationType,
+                UserId = x.UserId,
+                FirstName = x.FullName,
+                Privilege = DalnoroDefinitions.ClockPrivilegeEnumeration.User,
+                SetSimpleInfo = true,
+                CardId = x.UserDeviceCard.HasValue ? (uint)x.UserDeviceCard.Value : x.UserId
             }).ToList();
             return SetPoorPersonnelProfiles(transmittedUsers, true);
         }
 
         private DalnoroDefinitions.OperationResultStatus ConvertTrustOneResultToDeviceGeneralResult(string result)
         {
-            return ErrorCodeHelper.ConvertToOperationResultStatus(
-                ConverterHelper.ToInt32(result.Replace('_', '-')),
-                deviceInfo.DeviceProducer,
-                deviceInfo.DeviceName);
+            return ExceptionUtilities.CreateVeryNormalException(result.Replace('_', '-').ToInt32(), DeviceInfo.ProducerEnum, DeviceInfo.ProductNumberEnumeration);
         }
 
         /// <summary>
@@ -499,7 +484,7 @@ namespace SelleZo.Devices.Driver
             {
                 var responseFromDevice = webApiConnection
                         .Get<TrustOneBaseReturnClass<TrustOneDeviceInformation>>(
-                            $"device/information?pass={deviceInfo.DeviceCommunicationKey}");
+                            $"device/information?pass={DeviceInfo.CommunicationPassword}");
                 return responseFromDevice.Return;
             }
         }
@@ -513,22 +498,22 @@ namespace SelleZo.Devices.Driver
         private void TrustOneSetFactionUsers(DeviceUserInfo userInfo)
         {
 
-            if (CollectionHelper.IsCollectionNullOrEmpty(userInfo.V_FaceTemplates))
+            if (CollectionHelper.IsCollectionNullOrEmpty(userInfo.FaceDataList))
             {
                 return;
             }
             using WebApiConnection webApiConnection = new WebApiConnection(mAddress);
             Dictionary<string, string> FaceData = new Dictionary<string, string>
             {
-                {"pass", deviceInfo.DeviceCommunicationKey},
-                {"personId",  userInfo.V_UserID.ToString()},
+                {"pass", DeviceInfo.CommunicationPassword},
+                {"personId",  userInfo.UserId.ToString()},
             };
             var webApiResult = webApiConnection.PostAsUrlEncoded<TrustOneBaseReturnClass<string>>("face/deletePerson", FaceData);
             for (var offset = 0; 
-                offset < userInfo.V_FaceTemplates.Count;
+                offset < userInfo.FaceDataList.Count;
                 offset += 1)
             {
-                var faceTemplate = Convert.ToBase64String(userInfo.V_FaceTemplates[offset].TemplateData);
+                var faceTemplate = Convert.ToBase64String(userInfo.FaceDataList[offset].TemplateData);
 
                 // Only the first five templates are sent. Later ones and empty ones are skipped,
                 // and empty data gives a zero-length Base64 string.
@@ -538,22 +523,20 @@ namespace SelleZo.Devices.Driver
                 }
                 var requestData = new TrustOneSetUserFace()
                 {
-                    pass = deviceInfo.DeviceCommunicationKey,
-                    personId = userInfo.V_UserID.ToString(),
+                    pass = DeviceInfo.CommunicationPassword,
+                    personId = userInfo.UserId.ToString(),
                     feature = faceTemplate,
                     faceId = Guid.NewGuid().ToString().Replace("-", "")
                 };
-                if (IsDeviceLogEnabled)
+                if (LoggingSystem.LoggingEnabled)
                 {
-                    LoggingSystem.DebugLogSerialized($"UserId: {requestData.personId}, FaceId: {requestData.faceId}", "User face identification data");
+                    LoggingSystem.Debug($"UserId: {requestData.personId}, FaceId: {requestData.faceId}", "User face identification data");
                 }
                 var result = webApiConnection.PostAsJson<TrustOneBaseReturnClass<TrustOneReturnSetUserFace>>("face", requestData);
                 if (!result.IsSucceed)
                 {
                     throw new InputParameterValidationException(
-                        ConverterHelper.ToInt32(result.ReturnCode.Replace('_', '-')),
-                        deviceInfo.DeviceProducer,
-                        deviceInfo.DeviceName,
+                        ExceptionUtilities.CreateVeryNormalException(result.ReturnCode.Replace('_', '-').ToInt32(), DeviceInfo.ProducerEnum, DeviceInfo.ProductNumberEnumeration),
                         $"Sending user template data to device and get error: {result.Message}");
                 }
             }
@@ -565,34 +548,34 @@ namespace SelleZo.Devices.Driver
         /// </summary>
         private void TrustOneSetUserFingerTemplateData(DeviceUserInfo userInfo)
         {
-            if (!deviceInfo.IsDeviceVerificationModePasswordEnabled || CollectionHelper.IsCollectionNullOrEmpty(userInfo.V_FingerTemplates))
+            if (!DeviceInfo.IsDeviceVerificationModePasswordEnabled || CollectionHelper.IsCollectionNullOrEmpty(userInfo.FingerDataList))
             {
                 return;
             }
 
             using WebApiConnection webApiConnection = new WebApiConnection(mAddress);
             var webApiResult = webApiConnection.Get<TrustOneBaseReturnClass<List<TrustOneGetUserFaces>>>
-                (string.Format("person/featureInfo?pass={0}&personId={1}&type=2", deviceInfo.DeviceCommunicationKey, userInfo.V_UserID));
+                (string.Format("person/featureInfo?pass={0}&personId={1}&type=2", DeviceInfo.CommunicationPassword, userInfo.UserId));
             if (webApiResult.IsSucceed && CollectionHelper.IsCollectionNotNullOrEmpty(webApiResult.Return))
             {
                 foreach (var userFace in webApiResult.Return)
                 {
                     Dictionary<string, string> FingerData = new Dictionary<string, string>
                     {
-                        {"pass", deviceInfo.DeviceCommunicationKey},
+                        {"pass", DeviceInfo.CommunicationPassword},
                         {"faceId",  userFace.faceId.ToString()},
                     };
                    var deleteFingerResult = webApiConnection.PostAsUrlEncoded<TrustOneBaseReturnClass<string>>("face/delete", FingerData);
                 }
             }
 
-            for (int offset = 0; offset < userInfo.V_FingerTemplates.Count; offset += 1)
+            for (int offset = 0; offset < userInfo.FingerDataList.Count; offset += 1)
             {
                 // Finger templates travel as UTF-8 text, not Base64. ExtractFingerFiles reverses
                 // this with UTF8.GetBytes, so the round trip only holds for data that is valid
                 // UTF-8.
                 var fingerTemplate =
-                    Encoding.UTF8.GetString(userInfo.V_FingerTemplates[offset].TemplateData);
+                    Encoding.UTF8.GetString(userInfo.FingerDataList[offset].TemplateData);
 
                 // Only the first ten finger templates are sent, and empty ones are skipped.
                 if (offset + 1 > 10 || fingerTemplate.Length < 1)
@@ -604,25 +587,23 @@ namespace SelleZo.Devices.Driver
                 
                 Dictionary<string, string> FingerData = new Dictionary<string, string>
                 {
-                    {"pass", deviceInfo.DeviceCommunicationKey},
-                    {"personId",  userInfo.V_UserID.ToString()},
+                    {"pass", DeviceInfo.CommunicationPassword},
+                    {"personId",  userInfo.UserId.ToString()},
                     {"feature",  fingerTemplate},
                     {"faceId", faceId},
                     {"type", "2"},
                 };
-                if (IsDeviceLogEnabled)
+                if (LoggingSystem.LoggingEnabled)
                 {
-                    LoggingSystem.DebugLogSerialized(
-                        $"UserId: {userInfo.V_UserID}, FingerId: {faceId}",
+                    LoggingSystem.Debug(
+                        $"UserId: {userInfo.UserId}, FingerId: {faceId}",
                         "User finger identification data");
                 }
                 var result = webApiConnection.PostAsUrlEncoded<TrustOneBaseReturnClass<TrustOneReturnSetUserFace>>("face/featureReg", FingerData);
                 if (!result.IsSucceed)
                 {
                     throw new InputParameterValidationException(
-                        ConverterHelper.ToInt32(result.ReturnCode.Replace('_', '-')),
-                        deviceInfo.DeviceProducer,
-                        deviceInfo.DeviceName,
+                        ExceptionUtilities.CreateVeryNormalException(result.ReturnCode.Replace('_', '-').ToInt32(), DeviceInfo.ProducerEnum, DeviceInfo.ProductNumberEnumeration),
                         $"Sending user template data to device and get error: {result.Message}");
                 }
             }
@@ -632,20 +613,20 @@ namespace SelleZo.Devices.Driver
         {
             var finalDeviceUserInfo = new DeviceUserInfo()
             {
-                V_UserID = Convert.ToUInt32(trustOneUser.id),
-                V_FirstName = trustOneUser.firstName,
-                V_LastName = trustOneUser.lastName,
-                V_SetSimpleInfo = true,
-                V_Privilege = DalnoroDefinitions.ClockPrivilegeEnumeration.User,
-                V_ClockVerifyMode = (int)ConvertTrustOneClockVerifyModelToEnum(trustOneUser)
+                UserId = Convert.ToUInt32(trustOneUser.id),
+                FirstName = trustOneUser.firstName,
+                LastName = trustOneUser.lastName,
+                SetSimpleInfo = true,
+                Privilege = DalnoroDefinitions.ClockPrivilegeEnumeration.User,
+                AuthenticationType = (int)ConvertTrustOneClockVerifyModelToEnum(trustOneUser)
             };
 
             if (!isTemplatesRequired)
             {
                 // Without templates, only the counts are fetched: one call for faces and one for
                 // fingers.
-                finalDeviceUserInfo.V_FaceCount = GetAllFacesUrlForUser(trustOneUser.id, true).Count;
-                finalDeviceUserInfo.V_FingerCount = GetAllFacesUrlForUser(trustOneUser.id, false).Count;
+                finalDeviceUserInfo.NumberOfFace = GetAllFacesUrlForUser(trustOneUser.id, true).Count;
+                finalDeviceUserInfo.NumberOfFinger = GetAllFacesUrlForUser(trustOneUser.id, false).Count;
                 return finalDeviceUserInfo;
             }
 
@@ -655,14 +636,14 @@ namespace SelleZo.Devices.Driver
                 var faces = ExtractFacesFiles(trustOneUser.id);
                 if (CollectionHelper.IsCollectionNotNullOrEmpty(faces))
                 {
-                    finalDeviceUserInfo.V_FaceTemplates.AddRange(ConvertFaceDataToUserData(faces, Convert.ToUInt32(trustOneUser.id)));
-                    finalDeviceUserInfo.V_FaceCount = finalDeviceUserInfo.V_FaceTemplates.Count;
+                    finalDeviceUserInfo.FaceDataList.AddRange(ConvertFaceDataToUserData(faces, Convert.ToUInt32(trustOneUser.id)));
+                    finalDeviceUserInfo.NumberOfFace = finalDeviceUserInfo.FaceDataList.Count;
                 }
             }
         
             // Finger templates are read only when the password/finger option is on and the
             // fingerprint flag is requested. Otherwise the user is returned with faces only.
-            if (!deviceInfo.IsDeviceVerificationModePasswordEnabled || !enrollType.HasFlag(DalnoroDefinitions.EnrollTypeEnumeration.FingerPrint))
+            if (!DeviceInfo.IsDeviceVerificationModePasswordEnabled || !enrollType.HasFlag(DalnoroDefinitions.EnrollTypeEnumeration.FingerPrint))
             {
                 return finalDeviceUserInfo;
             }
@@ -670,8 +651,8 @@ namespace SelleZo.Devices.Driver
             person = ExtractFingerFiles(trustOneUser.id);
             if (CollectionHelper.IsCollectionNotNullOrEmpty(person))
             {
-                finalDeviceUserInfo.V_FingerTemplates.AddRange(ConvertFingerDataToUserData(person, Convert.ToUInt32(trustOneUser.id)));
-                finalDeviceUserInfo.V_FingerCount = finalDeviceUserInfo.V_FingerTemplates.Count;
+                finalDeviceUserInfo.FingerDataList.AddRange(ConvertFingerDataToUserData(person, Convert.ToUInt32(trustOneUser.id)));
+                finalDeviceUserInfo.NumberOfFinger = finalDeviceUserInfo.FingerDataList.Count;
             }
 
             return finalDeviceUserInfo;
@@ -683,9 +664,9 @@ namespace SelleZo.Devices.Driver
             return faces.Select((face, index) => new DtoDeviceFaceData
             {
                 TemplateData = face,
-                Index = index,
+                FaceIndex = index,
                 UserId = userIdFromDevice,
-                Size = face.Length,
+                Length = face.Length,
                 VerificationMode = (uint) DalnoroDefinitions.ClockVerifyModeEnumeration.Face
             });
         }
@@ -695,7 +676,7 @@ namespace SelleZo.Devices.Driver
             return fingerPrint.Select((fingers, index) => new DtoDeviceFingerData
             {
                 TemplateData = fingers,
-                Index = index,
+                FingerIndex = index,
                 UserId = userIdFromDevice,
                 VerificationMode = (uint) DalnoroDefinitions.ClockVerifyModeEnumeration.Fp
             });
@@ -707,22 +688,21 @@ namespace SelleZo.Devices.Driver
             // Only passed records whose orgName is numeric are kept. orgName carries the employee
             // code, while personId becomes deviceCode.
             foreach (var attendanceItem in attendances.FindAll(x =>
-                                        x.isPassed && Extensions.IsNumeric(x.orgName)))
+                                        x.isPassed && DeviceExtentions.IsNumeric(x.orgName)))
             {
                 var convertedTime = ConvertTickToDateTime(attendanceItem.time);
 
                 var userItem = new DtoDeviceAttendanceRecord()
                 {
-                    deviceCode = Convert.ToInt32(attendanceItem.personId),
-                    employeeCode = Convert.ToUInt32(attendanceItem.orgName),
-                    clockVerifyMode = ConvertDeviceToDalnoroVerifyMode((DeviceVerificationMode)attendanceItem.deviceVerificationMode),
-                    status = attendanceItem.status == null ? 0 : (int) attendanceItem.status,
-                    machineDeviceNumber = (int) deviceInfo.DeviceNumber,
-                    hour = Convert.ToInt32(convertedTime.Hour),
-                    minute = Convert.ToInt32(convertedTime.Minute),
-                    dateTime = convertedTime,
-                    connectionType = (DalnoroDefinitions.ConnectionTypeEnumeration)deviceInfo.DeviceConnectionType,
-                    deviceProducer = (DalnoroDefinitions.ProducerEnumeration) deviceInfo.DeviceProducer
+                    UserId = Convert.ToInt64(attendanceItem.personId),
+                    VerifyMode = ConvertDeviceToDalnoroVerifyMode((DeviceVerificationMode)attendanceItem.deviceVerificationMode),
+                    IoType = attendanceItem.status == null ? 0 : (int) attendanceItem.status,
+                    DeviceNumber = (int) DeviceInfo.MachineNumber,
+                    Date = convertedTime.ConvertToIntPersianDate(),
+                    Time = convertedTime.GetDalnoroTime(),
+                    StandardDateTime = convertedTime,
+                    IoRetriveCode = (DalnoroDefinitions.ConnectionTypeEnumeration)DeviceInfo.ConnectionTypeEnum,
+                    ProducerEnum = (DalnoroDefinitions.ProducerEnumeration) DeviceInfo.ProducerEnum
                 };
 
                 yield return userItem;
@@ -912,7 +892,7 @@ namespace SelleZo.Devices.Driver
 
             using (WebClient wc = new WebClient())
             {
-                wc.Credentials = new NetworkCredential("admin", deviceInfo.DeviceCommunicationKey);
+                wc.Credentials = new NetworkCredential("admin", DeviceInfo.CommunicationPassword);
                 foreach (var url in urls)
                 {
                     result.Add(wc.DownloadData(url.FeaturePath));
@@ -923,10 +903,10 @@ namespace SelleZo.Devices.Driver
 
         private byte[] SendFingerUsingfTP(string url )
         {
-            var host = $"ftp://{deviceInfo.DeviceNetworkAddress}:10005";
+            var host = $"ftp://{DeviceInfo.Ip}:10005";
             url = url.Replace(host, "/data");
             using var httpClient = new WebApiConnection(mAddress);
-            return httpClient.Get($"download/image?pass={deviceInfo.DeviceCommunicationKey}&filename={url}");
+            return httpClient.GetFile($"download/image?pass={DeviceInfo.CommunicationPassword}&filename={url}");
         }
 
         private List<byte[]> ExtractFingerFiles(string userId)
@@ -952,17 +932,17 @@ namespace SelleZo.Devices.Driver
             {
                 var data = new TrustOneGetUserFace
                 {
-                    pass = deviceInfo.DeviceCommunicationKey,
+                    pass = DeviceInfo.CommunicationPassword,
                     personId = userId
                 };
                 responseFromDevice = webApiConnection
                     .PostAsJson<TrustOneBaseReturnClass<List<TrustOneGetUserFaces>>>("face/find", data);
             }
-            else if (deviceInfo.IsDeviceVerificationModePasswordEnabled)
+            else if (DeviceInfo.IsDeviceVerificationModePasswordEnabled)
             {
                 responseFromDevice = webApiConnection
                     .Get<TrustOneBaseReturnClass<List<TrustOneGetUserFaces>>>($"person/featureInfo?pass=" +
-                    $"{deviceInfo.DeviceCommunicationKey}&personId={userId}&type=2");
+                    $"{DeviceInfo.CommunicationPassword}&personId={userId}&type=2");
             }
             
             return responseFromDevice != null && responseFromDevice.IsSucceed && CollectionHelper.IsCollectionNotNullOrEmpty(responseFromDevice.Return)
@@ -999,7 +979,7 @@ namespace SelleZo.Devices.Driver
             using (var webApiConnection = new WebApiConnection(mAddress))
             {
                 var responseFromDevice = await webApiConnection
-                    .GetAsync<TrustOneBaseReturnClass<List<TrustOneUserInfo>>>($"person/find?pass={deviceInfo.DeviceCommunicationKey}&id=-1")
+                    .GetAsync<TrustOneBaseReturnClass<List<TrustOneUserInfo>>>($"person/find?pass={DeviceInfo.CommunicationPassword}&id=-1")
                     .ConfigureAwait(false);
                 if (!responseFromDevice.IsSucceed || CollectionHelper.IsCollectionNullOrEmpty(responseFromDevice.Return))
                 {
@@ -1020,17 +1000,17 @@ namespace SelleZo.Devices.Driver
                             {
                                 var userInfo = new DeviceUserInfo
                                 {
-                                    V_UserID = Convert.ToUInt32(trustOneUser.id),
-                                    V_FirstName = trustOneUser.firstName,
-                                    V_LastName = trustOneUser.lastName,
-                                    V_SetSimpleInfo = true,
-                                    V_Privilege = DalnoroDefinitions.ClockPrivilegeEnumeration.User,
-                                    V_ClockVerifyMode = (int)ConvertTrustOneClockVerifyModelToEnum(trustOneUser)
+                                    UserId = Convert.ToUInt32(trustOneUser.id),
+                                    FirstName = trustOneUser.firstName,
+                                    LastName = trustOneUser.lastName,
+                                    SetSimpleInfo = true,
+                                    Privilege = DalnoroDefinitions.ClockPrivilegeEnumeration.User,
+                                    AuthenticationType = (int)ConvertTrustOneClockVerifyModelToEnum(trustOneUser)
                                 };
 
                                 var faceRequest = new TrustOneGetUserFace
                                 {
-                                    pass = deviceInfo.DeviceCommunicationKey,
+                                    pass = DeviceInfo.CommunicationPassword,
                                     personId = trustOneUser.id
                                 };
                                 var faces = await userConnection
@@ -1038,18 +1018,18 @@ namespace SelleZo.Devices.Driver
                                     .ConfigureAwait(false);
                                 if (faces.IsSucceed && CollectionHelper.IsCollectionNotNullOrEmpty(faces.Return))
                                 {
-                                    userInfo.V_FaceCount = faces.Return.Count;
+                                    userInfo.NumberOfFace = faces.Return.Count;
                                 }
 
-                                if (deviceInfo.IsDeviceVerificationModePasswordEnabled)
+                                if (DeviceInfo.IsDeviceVerificationModePasswordEnabled)
                                 {
                                     var fingers = await userConnection
                                         .GetAsync<TrustOneBaseReturnClass<List<TrustOneGetUserFaces>>>(
-                                            $"person/featureInfo?pass={deviceInfo.DeviceCommunicationKey}&personId={trustOneUser.id}&type=2")
+                                            $"person/featureInfo?pass={DeviceInfo.CommunicationPassword}&personId={trustOneUser.id}&type=2")
                                         .ConfigureAwait(false);
                                     if (fingers.IsSucceed && CollectionHelper.IsCollectionNotNullOrEmpty(fingers.Return))
                                     {
-                                        userInfo.V_FingerCount = fingers.Return.Count;
+                                        userInfo.NumberOfFinger = fingers.Return.Count;
                                     }
                                 }
 
@@ -1058,7 +1038,7 @@ namespace SelleZo.Devices.Driver
                         }
                         catch (Exception e)
                         {
-                            LoggingSystem.LogException(e, $"Error fetching data for user {trustOneUser.id}");
+                            LoggingSystem.LogError(e, $"Error fetching data for user {trustOneUser.id}");
                         }
                     }
                     finally
@@ -1070,7 +1050,7 @@ namespace SelleZo.Devices.Driver
 
             var users = fetchedUsers.ToList();
             // Users with neither faces nor fingers are dropped from the result.
-            users.RemoveAll(user => user.V_FaceCount == 0 && user.V_FingerCount == 0);
+            users.RemoveAll(user => user.NumberOfFace == 0 && user.NumberOfFinger == 0);
             return users;
         }
 

@@ -1,5 +1,6 @@
 using SelleZo.Devices.Driver;
 using Dalnoro.Common;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.ServiceProxy.MonitoringServiceReference;
 using Newtonsoft.Json;
 using ServiceShared.DeviceConcepts;
@@ -31,8 +32,8 @@ namespace SelleZo.CollectMonitoring.Controllers
                     IoRetriveCode = Dalnoro.SharedConcepts.DalnoroDefinitions.ConnectionTypeEnumeration.TrustonUniUbi,
                     VerifyMode = DriverTrustOneUniUbi.ConvertDeviceToDalnoroVerifyMode((DriverTrustOneUniUbi.DeviceVerificationMode)realTimeRecord.Model.ToInt()),
                     StandardDateTime = dateTime,
-                    Date = dateTime.ToDalnoroDate(),
-                    Time = dateTime.ToDalnoroTime(),
+                    Date = dateTime.ConvertToIntPersianDate(),
+                    Time = dateTime.GetDalnoroTime(),
                     DeviceNumber = 0,
                     IoType = realTimeRecord.Attendance?.AttendanceId ?? 0
                 };

@@ -515,7 +515,21 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         RestaurantPW1851 = 106,
 
         [EnumMember]
-        RestaurantPW1851F = 107
+        RestaurantPW1851F = 107,
+
+        // The numbers below are new: the TrustOne face clocks whose firmware takes local times
+        // (DriverTrustOneUniUbi).
+        [EnumMember]
+        TrustOneUface2 = 108,
+
+        [EnumMember]
+        TrustOneUface3 = 109,
+
+        [EnumMember]
+        TrustOneUface5 = 110,
+
+        [EnumMember]
+        TrustOneUface7 = 111
     }
 
     /// <summary>

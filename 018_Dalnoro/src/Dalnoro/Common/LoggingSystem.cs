@@ -12,7 +12,7 @@ namespace Dalnoro.Common
     /// Each level goes to its own named log4net logger, so the configuration can route errors,
     /// info, warnings, debug data and incoming requests to separate appenders.
     /// </summary>
-    public static class LoggingSystem
+    public static partial class LoggingSystem
     {
         private static readonly ILog ErrorLogger;
 
