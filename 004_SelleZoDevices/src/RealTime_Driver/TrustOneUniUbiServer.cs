@@ -52,7 +52,7 @@ namespace SelleZo.Devices.RealTime_Driver
                     apiResult = wc.PostAsJson<TrustOneBaseReturnClass<string>>("setIdentifyCallBack", apiSet);
                 if (!WebApiProtocolExtension.IsOperationDone(apiResult))
                 {
-                    LoggingSystem.Log("{0} device with ip: {1} in {2} not go to online because: {3} with error code: {4}",device.Id,device.Ip,GetDeviceConcepts(device.DeviceType),apiResult.message,apiResult.returnCode);
+                    LoggingSystem.Log("{0} device with ip: {1} in {2} not go to online because: {3} with error code: {4}",device.Id,device.Ip,GetDeviceConcepts(device.DeviceType),apiResult.Message,apiResult.ReturnCode);
                     return false;
                 }
                 // This index is computed but not used; registering the same IP again adds a second

@@ -180,4 +180,47 @@ namespace SelleZo.ServiceShared.Definitions.TrustOneUniUbi
         [JsonProperty("path")]
         public string FeaturePath { get; set; }
     }
+
+    /// <summary>
+    /// Body of setIdentifyCallBack: where the clock posts each recognition; an empty address stops
+    /// the posts (TrustOneUniUbiServer).
+    /// </summary>
+    public class TrustOneSetIdentifyCallBack
+    {
+        [JsonProperty("pass")]
+        public string Pass { get; set; }
+
+        [JsonProperty("callbackUrl")]
+        public string Address { get; set; }
+    }
+
+    /// <summary>
+    /// Body of newDeleteRecords: the records of a person (-1: everybody) up to EndTime
+    /// (yyyy-MM-dd HH:mm:ss) (TrustOneUniUbiServer).
+    /// </summary>
+    public class TrustOneDeleteRecord
+    {
+        [JsonProperty("pass")]
+        public string Pass { get; set; }
+
+        [JsonProperty("personId")]
+        public string Uid { get; set; }
+
+        [JsonProperty("recordNumber")]
+        public string RecordNumber { get; set; }
+
+        [JsonProperty("endTime")]
+        public string EndTime { get; set; }
+    }
+
+    public static class WebApiProtocolExtension
+    {
+        /// <summary>
+        /// True when the clock answered and reported success.
+        /// </summary>
+        public static bool IsOperationDone<T>(TrustOneBaseReturnClass<T> result)
+        {
+            return result != null && result.IsSucceed;
+        }
+    }
 }
