@@ -6,6 +6,9 @@ namespace Dalnoro.SharedConcepts.WorkflowDto
     [DataContract]
     public class DtoWorkflowLimitManager
     {
+        /// <summary>The limit row's key; 0 for a row not stored yet.</summary>
+        [DataMember]
+        public int Id { get; set; }
         [DataMember]
         public int Sec_No { get; set; }
         [DataMember]

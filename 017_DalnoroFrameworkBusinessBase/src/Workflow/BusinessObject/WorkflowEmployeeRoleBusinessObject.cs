@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text;
 using Dapper;
 using Dalnoro.Common;
+using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DtoMobile;
@@ -192,7 +193,7 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
             // it, so the logging step below works on that Id.
             if (Search(new WorkflowEmployeeRoleFilter
             {
-                EmployeeNumbers = new List<int> { workflowEmployeeRole.EmployeeNumber },
+                EmployeeNumbers = new List<int> { workflowEmployeeRole.Emp_No },
                 RoleIds = new List<int> { workflowEmployeeRole.RoleId }
             }).FirstOrDefault() == null)
             {
@@ -374,7 +375,7 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
         {
             // RoleId is required because it chooses which assignment the LEFT JOIN looks for.
             // Without it an empty list is returned.
-            if (filter == null || filter.RoleId == null)
+            if (filter == null || filter.RoleIdEqual == null)
             {
                 return new List<DtoWorkflowEmployeeInfoWithRole>();
             }
@@ -386,63 +387,63 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
                                              FROM   WF_GetEmployee_VI wgev
                                                     LEFT OUTER JOIN WF_EmployeeRole wr
                                                          ON  wr.Emp_No = wgev.Emp_No
-                                                         AND wr.RoleId = " + (int)filter.RoleId + @"
-                                             WHERE  wr.Id IS " + (filter.IsFree ? string.Empty : "NOT") + " NULL";
+                                                         AND wr.RoleId = " + (int)filter.RoleIdEqual + @"
+                                             WHERE  wr.Id IS " + (filter.GetFree ? string.Empty : "NOT") + " NULL";
 
             var queryBuilder = new StringBuilder(query);
 
             //Employee Numbers:
-            if (filter.EmployeeNumbers.IsCollectionNotNullOrEmpty())
+            if (filter.EmpNos.IsCollectionNotNullOrEmpty())
             {
                 const string separator = ", ";
-                var values = filter.EmployeeNumbers.Select(x => $"{x}");
+                var values = filter.EmpNos.Select(x => $"{x}");
                 var temp = string.Join(separator, values);
                 queryBuilder.Append($" AND wgev.Emp_No IN ({temp})");
             }
 
-            if (!string.IsNullOrWhiteSpace(filter.NameLike))
+            if (!string.IsNullOrWhiteSpace(filter.Name))
             {
                 // The % signs on both sides make this a contains match, so "ali" matches any name
                 // with "ali" anywhere in it.
-                queryBuilder.Append($" AND wgev.Name LIKE {$"%{filter.NameLike}%".ToSqlString()}");
+                queryBuilder.Append($" AND wgev.Name LIKE {$"%{filter.Name}%".ToSqlValue()}");
             }
 
-            if (!string.IsNullOrWhiteSpace(filter.FamilyLike))
+            if (!string.IsNullOrWhiteSpace(filter.Family))
             {
-                queryBuilder.Append($" AND wgev.Family LIKE {$"%{filter.FamilyLike}%".ToSqlString()}");
+                queryBuilder.Append($" AND wgev.Family LIKE {$"%{filter.Family}%".ToSqlValue()}");
             }
 
-            if (!string.IsNullOrWhiteSpace(filter.FullNameLike))
+            if (!string.IsNullOrWhiteSpace(filter.FullName))
             {
-                queryBuilder.Append($" AND wgev.FullName LIKE {$"%{filter.FullNameLike}%".ToSqlString()}");
+                queryBuilder.Append($" AND wgev.FullName LIKE {$"%{filter.FullName}%".ToSqlValue()}");
             }
 
             //Section Numbers:
-            if (filter.SectionNumbers.IsCollectionNotNullOrEmpty())
+            if (filter.Sec_No.IsCollectionNotNullOrEmpty())
             {
                 const string separator = ", ";
-                var values = filter.SectionNumbers.Select(x => $"{x}");
+                var values = filter.Sec_No.Select(x => $"{x}");
                 var temp = string.Join(separator, values);
                 queryBuilder.Append($" AND wgev.Sec_No IN ({temp})");
             }
 
-            if (!string.IsNullOrWhiteSpace(filter.SectionTitleLike))
+            if (!string.IsNullOrWhiteSpace(filter.Title))
             {
-                queryBuilder.Append($" AND wgev.Title LIKE {$"%{filter.SectionTitleLike}%".ToSqlString()}");
+                queryBuilder.Append($" AND wgev.Title LIKE {$"%{filter.Title}%".ToSqlValue()}");
             }
 
             //WF_SpecialKartabl:
-            if (filter.WFSpecialKartabl != null)
+            if (filter.WF_SpecialKartablEqual != null)
             {
                 // These two conditions are added only when a value is given. A null value means no
                 // filtering on that column.
-                queryBuilder.Append($" AND wgev.WF_SpecialKartabl = {(filter.WFSpecialKartabl).ToSqlString()}");
+                queryBuilder.Append($" AND wgev.WF_SpecialKartabl = {(filter.WF_SpecialKartablEqual).ToSqlValue()}");
             }
 
             //Manager:
-            if (filter.ManagerNumber != null)
+            if (filter.ManagerEmp_No != null)
             {
-                queryBuilder.Append($" AND wgev.ManagerEmp_No = {(filter.ManagerNumber).ToSqlString()}");
+                queryBuilder.Append($" AND wgev.ManagerEmp_No = {(filter.ManagerEmp_No).ToSqlValue()}");
             }
 
             return Connection.Query<DtoWorkflowEmployeeInfoWithRole>(queryBuilder.ToString(), null, null, true, CommandTimeout, CommandType.Text)
@@ -477,31 +478,31 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
                                             string.Join(",", filter.EmployeeRoleIds),
                                             @")
                                              WHERE  wre.EmployeeRoleId IS",
-                                            filter.IsFree ?string.Empty:" NOT",
+                                            filter.GetFree ?string.Empty:" NOT",
                                         " NULL"
             }.ToList();
 
             var queryBuilder = new StringBuilder(string.Concat(query));
 
-            if (!string.IsNullOrWhiteSpace(filter.EmployeeNumberLike))
+            if (!string.IsNullOrWhiteSpace(filter.EmpNoLike))
             {
-                queryBuilder.Append($"\nAND wgev.Emp_No LIKE {$"%{filter.EmployeeNumberLike}%".ToSqlString()}");
+                queryBuilder.Append($"\nAND wgev.Emp_No LIKE {$"%{filter.EmpNoLike}%".ToSqlValue()}");
             }
 
-            if (!string.IsNullOrWhiteSpace(filter.FullNameLike))
+            if (!string.IsNullOrWhiteSpace(filter.FullName))
             {
-                queryBuilder.Append($"\nAND wgev.FullName LIKE {$"%{filter.FullNameLike}%".ToSqlString()}");
+                queryBuilder.Append($"\nAND wgev.FullName LIKE {$"%{filter.FullName}%".ToSqlValue()}");
             }
 
-            if (!string.IsNullOrWhiteSpace(filter.SectionTitleLike))
+            if (!string.IsNullOrWhiteSpace(filter.Title))
             {
-                queryBuilder.Append($"\nAND wgev.Title LIKE {$"%{filter.SectionTitleLike}%".ToSqlString()}");
+                queryBuilder.Append($"\nAND wgev.Title LIKE {$"%{filter.Title}%".ToSqlValue()}");
             }
 
             // For free candidates of DelegateSectionAuthority, employees already linked to any
             // RoleId 2 assignment with AccessDomain 1 are also removed. A person covered that way
             // is then never offered again.
-            if (filter.IsFree && role == RoleEnumeration.DelegateSectionAuthority)
+            if (filter.GetFree && role == RoleEnumeration.DelegateSectionAuthority)
             {
                 queryBuilder.AppendLine();
 
@@ -636,26 +637,26 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
                                                         string.Join(",", filter.EmployeeRoleIds),
                                                         @")
                                              WHERE  wrs.EmployeeRoleId IS ",
-                                                        filter.IsFree ? string.Empty : "NOT",
+                                                        filter.GetFree ? string.Empty : "NOT",
                                                         " NULL"
             }.ToList();
 
             var queryBuilder = new StringBuilder(string.Concat(query));
 
-            if (!string.IsNullOrWhiteSpace(filter.SectionNumberLike))
+            if (!string.IsNullOrWhiteSpace(filter.SecNoLike))
             {
-                queryBuilder.Append($"\nAND s.Sec_No LIKE {$"%{filter.SectionNumberLike}%".ToSqlString()}");
+                queryBuilder.Append($"\nAND s.Sec_No LIKE {$"%{filter.SecNoLike}%".ToSqlValue()}");
             }
 
-            if (!string.IsNullOrWhiteSpace(filter.TitleLike))
+            if (!string.IsNullOrWhiteSpace(filter.Title))
             {
-                queryBuilder.Append($"\nAND s.Title LIKE {$"%{filter.TitleLike}%".ToSqlString()}");
+                queryBuilder.Append($"\nAND s.Title LIKE {$"%{filter.Title}%".ToSqlValue()}");
             }
 
             // For free sections of DelegateSectionAuthority, sections already linked to any RoleId
             // 2 assignment with AccessDomain 0 are also removed. This mirrors the employee case,
             // which uses AccessDomain 1.
-            if (filter.IsFree && role == RoleEnumeration.DelegateSectionAuthority)
+            if (filter.GetFree && role == RoleEnumeration.DelegateSectionAuthority)
             {
                 queryBuilder.AppendLine();
 
@@ -966,7 +967,7 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
             // Limit managers are replaced only for LimitManager roles that come with a non-empty
             // list. An empty list keeps the existing ones.
             if (workflowEmployeeRole.RoleId != (int)RoleEnumeration.LimitManager
-                || workflowEmployeeRole.LimitManagers.IsCollectionNullOrEmpty())
+                || workflowEmployeeRole.WorkflowLimitManager.IsCollectionNullOrEmpty())
             {
                 return;
             }
@@ -975,16 +976,16 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
 
             // The employee's existing limit manager rows are cleared before the new set is added.
             // The 0 and the employee number are passed as they stand.
-            var isDeleted = limitManagerBusinessObject.Delete(0, workflowEmployeeRole.EmployeeNumber);
+            var isDeleted = limitManagerBusinessObject.DeleteLimitManager(0, workflowEmployeeRole.Emp_No);
 
-            foreach (var item in workflowEmployeeRole.LimitManagers)
+            foreach (var item in workflowEmployeeRole.WorkflowLimitManager)
             {
                 // Setting Id to 0 makes each item a new row. The manager is always forced to the
                 // role's employee, whatever the item carried.
                 item.Id = 0;
-                item.ManagerEmployeeNumber = workflowEmployeeRole.EmployeeNumber;
+                item.ManagerEmp_No = workflowEmployeeRole.Emp_No;
 
-                var isEmpSet = limitManagerBusinessObject.Add(item);
+                var isEmpSet = limitManagerBusinessObject.InsertLimitManager(item);
             }
         }
 

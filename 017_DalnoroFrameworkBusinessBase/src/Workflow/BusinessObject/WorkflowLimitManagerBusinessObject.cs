@@ -1,12 +1,5 @@
 using Dapper;
 using Dalnoro.Common;
-using Dalnoro.Data.Component.Helper;
-using Dalnoro.Framework.DataAccess;
-using Dalnoro.Framework.TableCommon.Models;
-using Dalnoro.SharedConcepts.Objects.Org.Org.Section;
-using Dalnoro.SharedConcepts.Objects.Shared;
-using Dalnoro.SharedConcepts.Objects.WF.Workflow;
-using Dalnoro.SharedConcepts.Objects.WF.WF_Validation;
 using Dalnoro.SharedConcepts.WorkflowDto;
 using System.Collections.Generic;
 using System;
@@ -14,9 +7,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Data;
 using System.Data.Entity.Validation;
-using Dalnoro.Framework.Common;
 using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
-using Dalnoro.Framework.EntityConfiguration.BaseObject;
 
 namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
 {

@@ -37,6 +37,14 @@ namespace Dalnoro.Common
             return string.IsNullOrWhiteSpace(value);
         }
 
+        /// <summary>The text without the given ending, where it ends so (" a OR" less "OR" is " a ").</summary>
+        public static string TrimEnd(this string value, string ending)
+        {
+            return value != null && !string.IsNullOrEmpty(ending) && value.EndsWith(ending, StringComparison.Ordinal)
+                ? value.Substring(0, value.Length - ending.Length)
+                : value;
+        }
+
         /// <summary>True when the value is null or nothing is left of it after trimming.</summary>
         public static bool IsNullOrWhiteSpaceTrim(this string value)
         {
