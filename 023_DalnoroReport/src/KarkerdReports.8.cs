@@ -84,9 +84,9 @@ namespace Dalnoro.Report
                 DataTable calculationEmployeeInEzafeList = new DataTable("calculationEmployeeInEzafeList");
                 // Column names must match the DataBoundName values in reportCells and the keys
                 // written into each row, or the cells bind to nothing.
-                calculationEmployeeInEzafeList.Columns.Add(DtoCalculationEmployeeDayAttendance.Property.Emp_No, typeof(Int32));
-                calculationEmployeeInEzafeList.Columns.Add(DtoEmployeeInformation.Property.NameFamily);
-                calculationEmployeeInEzafeList.Columns.Add(DtoEmployeeInformation.Property.FamilyName);
+                calculationEmployeeInEzafeList.Columns.Add(nameof(DtoCalculationEmployeeDayAttendance.Emp_No), typeof(Int32));
+                calculationEmployeeInEzafeList.Columns.Add(nameof(DtoEmployeeSummaryInformation.NameFamily));
+                calculationEmployeeInEzafeList.Columns.Add(nameof(DtoEmployeeSummaryInformation.FamilyName));
                 calculationEmployeeInEzafeList.Columns.Add("SectionTitle");
                 calculationEmployeeInEzafeList.Columns.Add("CardTitle");
                 calculationEmployeeInEzafeList.Columns.Add("Date");
@@ -95,9 +95,9 @@ namespace Dalnoro.Report
                 //ایجاد ستون ها
                 var reportCells = new List<ReportCell>
                                   {
-                                      new ReportCell {DataBoundName = BaseDataColumns.Line, Width = 20},
-                                      new ReportCell {DataBoundName = DtoCalculationEmployeeDayAttendance.Property.Emp_No, Width = 50},
-                                      new ReportCell {DataBoundName = DtoEmployeeInformation.Property.NameFamily, HorAlignment = StiTextHorAlignment.Right, Width = 120},
+                                      new ReportCell {DataBoundName = "Line", Width = 20},
+                                      new ReportCell {DataBoundName = nameof(DtoCalculationEmployeeDayAttendance.Emp_No), Width = 50},
+                                      new ReportCell {DataBoundName = nameof(DtoEmployeeSummaryInformation.NameFamily), HorAlignment = StiTextHorAlignment.Right, Width = 120},
                                       new ReportCell {DataBoundName = "SectionTitle", HorAlignment = StiTextHorAlignment.Right, Width = 130},
                                       new ReportCell {DataBoundName = "CardTitle", HorAlignment = StiTextHorAlignment.Right, Width = 130},
                                       new ReportCell {DataBoundName = "Date", Width = 40},

@@ -5,6 +5,7 @@ using System.ServiceModel;
 using System.Text;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Report;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.Dto;
 using Stimulsoft.Report;
 using Xunit;
@@ -26,6 +27,9 @@ namespace Dalnoro.Tests.DalnoroReport
         {
             [OperationContract]
             List<DtoCalculationEmployeeInEzafe> KarkerdGetEmployeeInEzafe(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime date, int time);
+
+            [OperationContract]
+            List<DtoCalculationEmployeeDayAttendance> KarkerdEmployeeWithCertificateWithoutReturn(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime startDate, DateTime endDate, List<CardNumberEnumeration> cards);
         }
 
         [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
@@ -48,10 +52,20 @@ namespace Dalnoro.Tests.DalnoroReport
                     new DtoCalculationEmployeeInEzafe { Emp_No = 7, Shift_No = 2, ErrorsAndFlags = new DtoCalculationErrorsAndFlags(), EnteranceDataFile = new DtoCalculationDataFile { Time = 1730 } }
                 };
             }
+
+            public List<DtoCalculationEmployeeDayAttendance> KarkerdEmployeeWithCertificateWithoutReturn(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime startDate, DateTime endDate, List<CardNumberEnumeration> cards)
+            {
+                // Ali left on a certificate at 08:00 and 12:15 and did not come back.
+                return new List<DtoCalculationEmployeeDayAttendance>
+                {
+                    new DtoCalculationEmployeeDayAttendance { Emp_No = 8, Date = 14030113, ErrorsAndFlags = new DtoCalculationErrorsAndFlags(),
+                        DataFiles = new[] { new DtoCalculationDataFile { Time = 800 }, new DtoCalculationDataFile { Time = 1215 } } }
+                };
+            }
         }
 
-        [Fact]
-        public void TheInOvertimeReportListsWhoIsStillInWithTheirLastPunch()
+        /// <summary>The report's text (CSV) as the two services above answer it.</summary>
+        private static string Run(Func<KarkerdReports, StiReport> report)
         {
             TestAppConfig.Use();
             var services = new Services();
@@ -63,21 +77,34 @@ namespace Dalnoro.Tests.DalnoroReport
             karkard.Open();
             try
             {
-                var report = new KarkerdReports(new DtoUser { BranchCode = 1 }, false)
-                    .GetEmployeeInEzafe(new ServicePredicateBuilder<DtoEmployeeSummaryInformation>(), new DateTime(2024, 4, 1), 1800, "In overtime", "");
-
                 var stream = new MemoryStream();
-                report.ExportDocument(StiExportFormat.Csv, stream);
-                var text = Encoding.UTF8.GetString(stream.ToArray());
-
-                Assert.Contains(text.Split('\n'), l => l.Contains("Sara") && l.Contains("17:30"));
-                Assert.DoesNotContain("Ali", text);
+                report(new KarkerdReports(new DtoUser { BranchCode = 1 }, false)).ExportDocument(StiExportFormat.Csv, stream);
+                return Encoding.UTF8.GetString(stream.ToArray());
             }
             finally
             {
                 karkard.Close();
                 resource.Close();
             }
+        }
+
+        [Fact]
+        public void TheInOvertimeReportListsWhoIsStillInWithTheirLastPunch()
+        {
+            var text = Run(r => r.GetEmployeeInEzafe(new ServicePredicateBuilder<DtoEmployeeSummaryInformation>(), new DateTime(2024, 4, 1), 1800, "In overtime", ""));
+
+            Assert.Contains(text.Split('\n'), l => l.Contains("Sara") && l.Contains("17:30"));
+            Assert.DoesNotContain("Ali", text);
+        }
+
+        [Fact]
+        public void TheNoReturnReportShowsTheDayAndTheLastPunchOfWhoLeftOnACertificate()
+        {
+            var text = Run(r => r.GetEmployeeWithCertificateWithoutReturn(new ServicePredicateBuilder<DtoEmployeeSummaryInformation>(), new DateTime(2024, 4, 1), new DateTime(2024, 4, 1),
+                new List<DtoBranchCard> { new DtoBranchCard { Card_No = 1 } }, "Without return", ""));
+
+            Assert.Contains(text.Split('\n'), l => l.Contains("Ali") && l.Contains("1403/01/13") && l.Contains("12:15") && !l.Contains("08:00"));
+            Assert.DoesNotContain("Sara", text);
         }
     }
 }
