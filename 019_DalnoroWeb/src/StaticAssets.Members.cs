@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Web.Mvc;
+using Dalnoro.Common;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Web
 {
@@ -11,6 +13,27 @@ namespace Dalnoro.Web
         /// Culture of the site's resource strings; null uses the thread's UI culture.
         /// </summary>
         public static CultureInfo CurrentCultureInfo { get; set; }
+
+        /// <summary>
+        /// The card types; Value is the type's number, Text its title from the site's resources
+        /// (the member's WebExpositor resource id, else its name).
+        /// </summary>
+        public static List<SelectListItem> CardTypeSelectListItems
+        {
+            get
+            {
+                return System.Enum.GetValues(typeof(CardTypeEnumeration)).Cast<CardTypeEnumeration>()
+                    .Select(cardType => new SelectListItem
+                    {
+                        Value = ((short)cardType).ToString(),
+                        Text = ResourcesHelper.GetMessageFromResource(
+                            typeof(CardTypeEnumeration).GetField(cardType.ToString())
+                                .GetCustomAttributes(typeof(WebExpositorAttribute), false).OfType<WebExpositorAttribute>()
+                                .Select(attribute => attribute.ResourceId).FirstOrDefault() ?? cardType.ToString())
+                    })
+                    .ToList();
+            }
+        }
 
         /// <summary>True for an absolute http or https address.</summary>
         public static bool IsValidUrl(string url)

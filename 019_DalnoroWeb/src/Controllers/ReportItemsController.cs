@@ -162,7 +162,7 @@ namespace Dalnoro.Web.Controllers
                 // Rep_Active flags; when it is missing or fails to load, the flags stay as they
                 // are.
                 sortedCards = _userProfileService.GetSettingValue<List<short>>((WebUserProfileSettingCodesEnumeration)(short)WebUserProfileSettingCode,
-                    ApplicationEnum.Web) ?? new List<short>();
+                    ApplicationEnum.WebDalnoro) ?? new List<short>();
                 if (sortedCards.Count > 0)
                 {
                     //all cards are inactive when sorted ones exist 
