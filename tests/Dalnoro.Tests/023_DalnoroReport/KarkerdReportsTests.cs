@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.ServiceModel;
+using System.Text;
+using Dalnoro.Common.Predicate;
+using Dalnoro.Report;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.SharedConcepts.Dto;
+using Stimulsoft.Report;
+using Xunit;
+
+namespace Dalnoro.Tests.DalnoroReport
+{
+    public class KarkerdReportsTests
+    {
+        // The operations the in-overtime report reads, as 022's services declare them.
+        [ServiceContract(Namespace = "http://www.contracts.example/IResourceInformationService", Name = "IResourceInformationService")]
+        public interface IEmployeeService
+        {
+            [OperationContract]
+            List<DtoEmployeeSummaryInformation> EmployeeGetListSummaryInformationWithSummaryPredicate(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate);
+        }
+
+        [ServiceContract(Namespace = "http://www.contracts.example/IKarkardService", Name = "IKarkardService")]
+        public interface IInEzafeService
+        {
+            [OperationContract]
+            List<DtoCalculationEmployeeInEzafe> KarkerdGetEmployeeInEzafe(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime date, int time);
+
+            [OperationContract]
+            List<DtoCalculationEmployeeDayAttendance> KarkerdEmployeeWithCertificateWithoutReturn(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime startDate, DateTime endDate, List<CardNumberEnumeration> cards);
+        }
+
+        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
+        public class Services : IEmployeeService, IInEzafeService
+        {
+            public List<DtoEmployeeSummaryInformation> EmployeeGetListSummaryInformationWithSummaryPredicate(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate)
+            {
+                return new List<DtoEmployeeSummaryInformation>
+                {
+                    new DtoEmployeeSummaryInformation { Emp_No = 7, NameFamily = "Sara Karimi" },
+                    new DtoEmployeeSummaryInformation { Emp_No = 8, NameFamily = "Ali Rad" },
+                };
+            }
+
+            public List<DtoCalculationEmployeeInEzafe> KarkerdGetEmployeeInEzafe(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime date, int time)
+            {
+                // Only Sara is still in after her shift; her last punch was at 17:30.
+                return new List<DtoCalculationEmployeeInEzafe>
+                {
+                    new DtoCalculationEmployeeInEzafe { Emp_No = 7, Shift_No = 2, ErrorsAndFlags = new DtoCalculationErrorsAndFlags(), EnteranceDataFile = new DtoCalculationDataFile { Time = 1730 } }
+                };
+            }
+
+            public List<DtoCalculationEmployeeDayAttendance> KarkerdEmployeeWithCertificateWithoutReturn(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime startDate, DateTime endDate, List<CardNumberEnumeration> cards)
+            {
+                // Ali left on a certificate at 08:00 and 12:15 and did not come back.
+                return new List<DtoCalculationEmployeeDayAttendance>
+                {
+                    new DtoCalculationEmployeeDayAttendance { Emp_No = 8, Date = 14030113, ErrorsAndFlags = new DtoCalculationErrorsAndFlags(),
+                        DataFiles = new[] { new DtoCalculationDataFile { Time = 800 }, new DtoCalculationDataFile { Time = 1215 } } }
+                };
+            }
+        }
+
+        /// <summary>The report's text (CSV) as the two services above answer it.</summary>
+        private static string Run(Func<KarkerdReports, StiReport> report)
+        {
+            TestAppConfig.Use();
+            var services = new Services();
+            var resource = new ServiceHost(services);
+            resource.AddServiceEndpoint(typeof(IEmployeeService), new BasicHttpBinding(), "http://127.0.0.1:28554/Dalnoro/ResourceInformationService/");
+            var karkard = new ServiceHost(services);
+            karkard.AddServiceEndpoint(typeof(IInEzafeService), new BasicHttpBinding(), "http://127.0.0.1:28555/Dalnoro/KarkardService/");
+            resource.Open();
+            karkard.Open();
+            try
+            {
+                var stream = new MemoryStream();
+                report(new KarkerdReports(new DtoUser { BranchCode = 1 }, false)).ExportDocument(StiExportFormat.Csv, stream);
+                return Encoding.UTF8.GetString(stream.ToArray());
+            }
+            finally
+            {
+                karkard.Close();
+                resource.Close();
+            }
+        }
+
+        [Fact]
+        public void TheInOvertimeReportListsWhoIsStillInWithTheirLastPunch()
+        {
+            var text = Run(r => r.GetEmployeeInEzafe(new ServicePredicateBuilder<DtoEmployeeSummaryInformation>(), new DateTime(2024, 4, 1), 1800, "In overtime", ""));
+
+            Assert.Contains(text.Split('\n'), l => l.Contains("Sara") && l.Contains("17:30"));
+            Assert.DoesNotContain("Ali", text);
+        }
+
+        [Fact]
+        public void TheNoReturnReportShowsTheDayAndTheLastPunchOfWhoLeftOnACertificate()
+        {
+            var text = Run(r => r.GetEmployeeWithCertificateWithoutReturn(new ServicePredicateBuilder<DtoEmployeeSummaryInformation>(), new DateTime(2024, 4, 1), new DateTime(2024, 4, 1),
+                new List<DtoBranchCard> { new DtoBranchCard { Card_No = 1 } }, "Without return", ""));
+
+            Assert.Contains(text.Split('\n'), l => l.Contains("Ali") && l.Contains("1403/01/13") && l.Contains("12:15") && !l.Contains("08:00"));
+            Assert.DoesNotContain("Sara", text);
+        }
+    }
+}
