@@ -14,7 +14,6 @@ using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using DalnoroExceptions = Dalnoro.Common.DalnoroExceptions;
 using ServiceShared.WcfCustomization;
 #endregion
 
