@@ -23,7 +23,7 @@ namespace Dalnoro.Service
         {
             // The context and component are disposed when the call ends, so each call works on its
             // own context.
-            using (var db = DalnoroEntities.GetDalnoroEntities())
+            using (var db = new DalnoroEntities())
             using (var serviceComponent = new OversComponent(db, CreateSharedParameters()))
             {
                 OversComponent component=serviceComponent;
@@ -42,7 +42,7 @@ namespace Dalnoro.Service
         {
             // The incoming DTOs are mapped to entities, saved as one batch, and one result comes
             // back per saved item, mapped back to DTOs.
-            using (var db = DalnoroEntities.GetDalnoroEntities())
+            using (var db = new DalnoroEntities())
             using (var serviceComponent = new OversComponent(db, CreateSharedParameters()))
                 return Mapper.Map<List<OverSaveResult>, List<DtoOverSaveResult>>
                 (serviceComponent.OversOutOfWorkSaveBulk(Mapper.Map<List<DtoOver>, List<Over>>(overDataForSave)));
@@ -59,7 +59,7 @@ namespace Dalnoro.Service
             // Bulk saving by filter requires a filter on employee properties. This throws before
             // any database work, so an empty filter never reaches the component.
             predicate.ThrowIfEmployeeProperyIsUsedWhereClauseNull();
-            using (var db = DalnoroEntities.GetDalnoroEntities())
+            using (var db = new DalnoroEntities())
             using (var serviceComponent = new OversComponent(db, CreateSharedParameters()))
             return Mapper.Map<List<OverSaveResult>, List<DtoOverSaveResult>>
             (serviceComponent.OversOutOfworkSaveBulkWithPredicate( predicate.Cast<EmployeeSummaryInformation>(), startDate.AsTime(),endDate.AsTime(), outOfWork));
@@ -70,7 +70,7 @@ namespace Dalnoro.Service
         public List<DtoOverSaveResult> OversOutOfworkSaveForEmployeeInInterval(int employeeNumber, DateTime startDate, DateTime endDate, int outOfWork)
         {
             // No interval or employee check is made here. Any validation is left to the component.
-            using (var db = DalnoroEntities.GetDalnoroEntities())
+            using (var db = new DalnoroEntities())
             using (var serviceComponent = new OversComponent(db, CreateSharedParameters()))
             return Mapper.Map<List<OverSaveResult>, List<DtoOverSaveResult>>
             (serviceComponent.OversOutOfworkSaveForEmployeeInInterval(employeeNumber, startDate.AsTime(), endDate.AsTime(), outOfWork));
@@ -79,7 +79,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public void OversOutOfWorkDelete(int id)
         {
-            using (var db = DalnoroEntities.GetDalnoroEntities())
+            using (var db = new DalnoroEntities())
             using (var serviceComponent = new OversComponent(db, CreateSharedParameters()))
             {
                 OversComponent component=serviceComponent;
@@ -98,7 +98,7 @@ namespace Dalnoro.Service
             // The predicate is checked for null here because Cast below needs an instance. A null
             // predicate is reported to the caller as an illegal value, not a null reference fault.
             if (predicate == null) throw ServiceExceptionHelper.GetServiceException(OperationResultStatus.IllegalValueWasGivenToOperationMethod);
-            using (var db = DalnoroEntities.GetDalnoroEntities())
+            using (var db = new DalnoroEntities())
             using (var serviceComponent = new OversComponent(db, CreateSharedParameters()))
             return Mapper.Map<List<Over>, List<DtoOver>>
             (serviceComponent.OversGetList(predicate.Cast<Over>()));
@@ -112,7 +112,7 @@ namespace Dalnoro.Service
             // true result rejects the interval before any database context is opened.
             if (DateInformationHelper.IsEndDateStampAfterStartDateForSlectStatement(ref startDate, ref endDate))
                 throw ServiceExceptionHelper.GetServiceException(OperationResultStatus.BusinessRuleConflicted_InvalidDateInterval);
-            using (var db = DalnoroEntities.GetDalnoroEntities())
+            using (var db = new DalnoroEntities())
             using (var serviceComponent = new OversComponent(db, CreateSharedParameters()))
             return Mapper.Map<List<Over>, List<DtoOver>>
             (serviceComponent.OversGetListForEmployeesInInterval(predicate.Cast<EmployeeSummaryInformation>(), startDate.AsTime(), endDate.AsTime(),false));
@@ -126,7 +126,7 @@ namespace Dalnoro.Service
             // passed on in their changed form.
             if (DateInformationHelper.IsEndDateStampAfterStartDateForSlectStatement(ref startDate, ref endDate))
                 throw ServiceExceptionHelper.GetServiceException(OperationResultStatus.BusinessRuleConflicted_InvalidDateInterval);
-            using (var db = DalnoroEntities.GetDalnoroEntities())
+            using (var db = new DalnoroEntities())
             using (var serviceComponent = new OversComponent(db, CreateSharedParameters()))
             return Mapper.Map<List<SumOfOversWithFiledGroupingResult>, List<DtoOverSummaryInfo>>
             (serviceComponent.OversCalculateSummaryInfo(predicate.Cast<EmployeeSummaryInformation>(), startDate.AsTime(), endDate.AsTime(),groupingField));
@@ -140,7 +140,7 @@ namespace Dalnoro.Service
             // helper leaves behind.
             if (DateInformationHelper.IsEndDateStampAfterStartDateForSlectStatement(ref startDate, ref endDate))
                 throw ServiceExceptionHelper.GetServiceException(OperationResultStatus.BusinessRuleConflicted_InvalidDateInterval);
-            using (var db = DalnoroEntities.GetDalnoroEntities())
+            using (var db = new DalnoroEntities())
             using (var serviceComponent = new OversComponent(db, CreateSharedParameters()))
             return serviceComponent.OversGetCountForEmployeesInInterval(predicate.Cast<EmployeeSummaryInformation>(), startDate.AsTime(),endDate.AsTime(), false);
         }
@@ -156,7 +156,7 @@ namespace Dalnoro.Service
             // Counting per employee requires a filter on employee properties. This call throws
             // rather than counting across every employee.
             predicate.ThrowIfEmployeeProperyIsUsedWhereClauseNull();
-            using (var db = DalnoroEntities.GetDalnoroEntities())
+            using (var db = new DalnoroEntities())
             using (var serviceComponent = new OversComponent(db, CreateSharedParameters()))
             return serviceComponent.OversGetCountForEmployeesInIntervalSepratedByEmployee(predicate.Cast<EmployeeSummaryInformation>(), startDate.AsTime(), endDate.AsTime());
         }
@@ -169,7 +169,7 @@ namespace Dalnoro.Service
         {
             // The saved entity is mapped back and returned, so the caller gets whatever the
             // component sets during the save.
-            using (var db = DalnoroEntities.GetDalnoroEntities())
+            using (var db = new DalnoroEntities())
             using (var serviceComponent = new OversComponent(db, CreateSharedParameters()))
                 return  Mapper.Map<OverTime, DtoOverTime>(serviceComponent.OverTimeSave(Mapper.Map<DtoOverTime, OverTime>(entity)));
         }
@@ -179,7 +179,7 @@ namespace Dalnoro.Service
         public int OverTimeDeleteByPredicate(ServicePredicateBuilder<DtoOverTime> predicate)
         {
             // Returns the number the component reports for the predicate-based delete.
-            using (var db = DalnoroEntities.GetDalnoroEntities())
+            using (var db = new DalnoroEntities())
             using (var serviceComponent = new OversComponent(db, CreateSharedParameters()))
             return serviceComponent.OverTimeDeleteByPredicate(predicate.Cast<OverTime>());
         }
@@ -188,7 +188,7 @@ namespace Dalnoro.Service
         public void OverTimeDeleteById(List<int> ids)
         {
             // The ids list is handed over as is. Empty or duplicate ids are left to the component.
-            using (var db = DalnoroEntities.GetDalnoroEntities())
+            using (var db = new DalnoroEntities())
             using (var serviceComponent = new OversComponent(db, CreateSharedParameters()))
                 serviceComponent.OverTimeDeleteById(ids);
         }
@@ -199,7 +199,7 @@ namespace Dalnoro.Service
         {
             // A null predicate is rejected before the context is opened, as in OversGetList.
             if (predicate == null) throw ServiceExceptionHelper.GetServiceException(OperationResultStatus.IllegalValueWasGivenToOperationMethod);
-            using (var db = DalnoroEntities.GetDalnoroEntities())
+            using (var db = new DalnoroEntities())
             using (var serviceComponent = new OversComponent(db, CreateSharedParameters()))
             return Mapper.Map<List<OverTime>, List<DtoOverTime>>
             (serviceComponent.OverTimeGetList(predicate.Cast<OverTime>()));
@@ -211,7 +211,7 @@ namespace Dalnoro.Service
         {
             // A null predicate is rejected before the context is opened, as in OversGetList.
             if (predicate == null) throw ServiceExceptionHelper.GetServiceException(OperationResultStatus.IllegalValueWasGivenToOperationMethod);
-            using (var db = DalnoroEntities.GetDalnoroEntities())
+            using (var db = new DalnoroEntities())
             using (var serviceComponent = new OversComponent(db, CreateSharedParameters()))
             return serviceComponent.OverTimeGetCount(predicate.Cast<OverTime>());
         }
