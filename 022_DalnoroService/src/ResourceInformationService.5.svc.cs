@@ -13,6 +13,7 @@ using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using MD.PersianDateTime;
 
 
@@ -42,8 +43,8 @@ namespace Dalnoro.Service
             predicate.VallidateInput();
             // Each call opens its own admin context and component and disposes both at the end,
             // which matches the PerCall instance mode.
-            using (var dbContext = CreateDbContextForApplicationAdmin())
-            using (var overComponent = CreateOverComponent(dbContext, GetSharedParameters()))
+            using (var dbContext = new DalnoroEntities())
+            using (var overComponent = new OversComponent(dbContext, GetSharedParameters()))
             {
                 // Both dates are passed as .Date, so the time of day the caller sent never reaches
                 // the component. isStatisticsOnly is forwarded unchanged; this method does no
@@ -74,8 +75,8 @@ namespace Dalnoro.Service
         {
             // The ids are forwarded without a null or empty check; the component receives them
             // exactly as sent.
-            using (var dbContext = CreateDbContextForApplicationAdmin())
-            using (var overComponent = CreateOverComponent(dbContext, GetSharedParameters()))
+            using (var dbContext = new DalnoroEntities())
+            using (var overComponent = new OversComponent(dbContext, GetSharedParameters()))
             {
                 overComponent.OversOutOfworkDeleteById(ids, OverDataTypeEnumeration.VerticalOver);
             }
@@ -92,9 +93,9 @@ namespace Dalnoro.Service
             // A null predicate is rejected with a fault before any context is opened; otherwise
             // Cast below would fail on null.
             if (predicate == null)
-                throw ExceptionHelper.GenerateFaultException(OperationResultStatus.ErrorProcessFailed, "در تابع سرویس برای پیدا کردن ورودی هایی که باید تغییر کنند آرگومان نال گرفته شده");
-            using (var dbContext = CreateDbContextForApplicationAdmin())
-            using (var overComponent = CreateOverComponent(dbContext, GetSharedParameters()))
+                throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.ErrorProcessFailed, "در تابع سرویس برای پیدا کردن ورودی هایی که باید تغییر کنند آرگومان نال گرفته شده");
+            using (var dbContext = new DalnoroEntities())
+            using (var overComponent = new OversComponent(dbContext, GetSharedParameters()))
             {
                 return Dalnoro.Service.Mapping.Mapper.Map<List<Over>, List<DtoOver>>(overComponent.OversGetList(predicate.Cast<Over>()));
             }
@@ -109,13 +110,13 @@ namespace Dalnoro.Service
         public int OversGetCount(ServicePredicateBuilder<DtoOver> predicate)
         {
             if (predicate == null)
-                throw ExceptionHelper.GenerateFaultException(OperationResultStatus.ErrorProcessFailed, "در تابع سرویس برای پیدا کردن ورودی هایی که باید تغییر کنند آرگومان نال گرفته شده");
+                throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.ErrorProcessFailed, "در تابع سرویس برای پیدا کردن ورودی هایی که باید تغییر کنند آرگومان نال گرفته شده");
             // Before validation the record cap is raised to int.MaxValue, so a count is never
             // limited by the page-size ceiling that the list methods keep. OversGetList does not
             // call VallidateInput here.
             predicate.VallidateInput(p => p.SetMaxRecordCount(int.MaxValue));
-            using (var dbContext = CreateDbContextForApplicationAdmin())
-            using (var overComponent = CreateOverComponent(dbContext, GetSharedParameters()))
+            using (var dbContext = new DalnoroEntities())
+            using (var overComponent = new OversComponent(dbContext, GetSharedParameters()))
             {
                 return overComponent.OversGetCount(predicate.Cast<Over>());
             }
@@ -133,9 +134,9 @@ namespace Dalnoro.Service
             // calendar day are rejected even if the end time is later. A one-day interval
             // therefore needs endDate to fall on the following day.
             if (startDate.Date >= endDate.Date)
-                throw ExceptionHelper.GenerateFaultException(OperationResultStatus.ErrorProcessFailed, " تاریخ شروع نمی تواند از تاریخ پایان بزرگتر و یا مساوي آن باشد.");
-            using (var dbContext = CreateDbContextForApplicationAdmin())
-            using (var overComponent = CreateOverComponent(dbContext, GetSharedParameters()))
+                throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.ErrorProcessFailed, " تاریخ شروع نمی تواند از تاریخ پایان بزرگتر و یا مساوي آن باشد.");
+            using (var dbContext = new DalnoroEntities())
+            using (var overComponent = new OversComponent(dbContext, GetSharedParameters()))
             {
                 // The type is fixed to VerticalOver here as in every method of this region, so
                 // these operations only ever touch that kind of over record.
@@ -153,9 +154,9 @@ namespace Dalnoro.Service
         public int OversGetCountForEmployeesInInterval(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime startDate, DateTime endDate)
         {
             if (startDate.Date >= endDate.Date)
-                throw ExceptionHelper.GenerateFaultException(OperationResultStatus.ErrorProcessFailed, " تاریخ شروع نمی تواند از تاریخ پایان بزرگتر و یا مساوي آن باشد.");
-            using (var dbContext = CreateDbContextForApplicationAdmin())
-            using (var overComponent = CreateOverComponent(dbContext, GetSharedParameters()))
+                throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.ErrorProcessFailed, " تاریخ شروع نمی تواند از تاریخ پایان بزرگتر و یا مساوي آن باشد.");
+            using (var dbContext = new DalnoroEntities())
+            using (var overComponent = new OversComponent(dbContext, GetSharedParameters()))
             {
                 return overComponent.OversGetCountForEmployeesInInterval(predicate.Cast<EmployeeSummaryInformation>(), startDate.Date, endDate.Date, OverDataTypeEnumeration.VerticalOver);
             }
@@ -172,10 +173,10 @@ namespace Dalnoro.Service
             // The same order check as the list and count methods, applied before predicate
             // validation, so an invalid range fails before the predicate is examined.
             if (startDate.Date >= endDate.Date)
-                throw ExceptionHelper.GenerateFaultException(OperationResultStatus.ErrorProcessFailed, " تاریخ شروع نمی تواند از تاریخ پایان بزرگتر و یا مساوي آن باشد.");
+                throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.ErrorProcessFailed, " تاریخ شروع نمی تواند از تاریخ پایان بزرگتر و یا مساوي آن باشد.");
             predicate.VallidateInput();
-            using (var dbContext = CreateDbContextForApplicationAdmin())
-            using (var overComponent = CreateOverComponent(dbContext, GetSharedParameters()))
+            using (var dbContext = new DalnoroEntities())
+            using (var overComponent = new OversComponent(dbContext, GetSharedParameters()))
             {
                 // No over type is passed here, unlike the other interval methods. Each pair
                 // returned comes straight from the component without mapping.
@@ -202,9 +203,9 @@ namespace Dalnoro.Service
             // The interval is checked and truncated to dates as in the other interval queries; the
             // groupingField value is passed through as received.
             if (startDate.Date >= endDate.Date)
-                throw ExceptionHelper.GenerateFaultException(OperationResultStatus.ErrorProcessFailed, " تاریخ شروع نمی تواند از تاریخ پایان بزرگتر و یا مساوي آن باشد.");
-            using (var dbContext = CreateDbContextForApplicationAdmin())
-            using (var overComponent = CreateOverComponent(dbContext, GetSharedParameters()))
+                throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.ErrorProcessFailed, " تاریخ شروع نمی تواند از تاریخ پایان بزرگتر و یا مساوي آن باشد.");
+            using (var dbContext = new DalnoroEntities())
+            using (var overComponent = new OversComponent(dbContext, GetSharedParameters()))
             {
                 var result = overComponent.OversCalculateSummaryInfo(predicate.Cast<EmployeeSummaryInformation>(), startDate.Date, endDate.Date, groupingField);
                 return result.Map<List<SumOfOversWithFiledGroupingResult>, List<DtoOverSummaryInfo>>();
@@ -224,10 +225,10 @@ namespace Dalnoro.Service
             // A null entity is rejected with a fault before validation, since VallidateInput is
             // called on the instance.
             if (entity == null)
-                throw ExceptionHelper.GenerateFaultException(OperationResultStatus.ErrorProcessFailed, "در تابع سرویس برای ذخیره مور و مام  آرگومان نال گرفته شده");
+                throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.ErrorProcessFailed, "در تابع سرویس برای ذخیره مور و مام  آرگومان نال گرفته شده");
             entity.VallidateInput();
-            using (var dbContext = CreateDbContextForApplicationAdmin())
-            using (var morMamComponent = CreateMorMamComponent(dbContext, GetSharedParameters()))
+            using (var dbContext = new DalnoroEntities())
+            using (var morMamComponent = new MorMamComponent(dbContext, GetSharedParameters()))
             {
                 // The presence of an id decides between the update or merge path and the add or
                 // delete path; the entity state then chooses within each path.
@@ -263,13 +264,13 @@ namespace Dalnoro.Service
         {
             // A null list is rejected with a fault before ForEach would dereference it.
             if (entities == null)
-                throw ExceptionHelper.GenerateFaultException(OperationResultStatus.ErrorProcessFailed, "در تابع سرویس برای ذخیره مور و مام فکس  آرگومان نال گرفته شده");  
+                throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.ErrorProcessFailed, "در تابع سرویس برای ذخیره مور و مام فکس  آرگومان نال گرفته شده");  
             // Every entity is validated before a database context is opened, so one invalid entry
             // fails the whole batch before anything is written. A null element in the list throws
             // here, and an empty list passes through to AddList.
             entities.ForEach(p => p.VallidateInput());                    
-            using (var dbContext = CreateDbContextForApplicationAdmin())
-            using (var morMamComponent = CreateMorMamComponent(dbContext, GetSharedParameters()))
+            using (var dbContext = new DalnoroEntities())
+            using (var morMamComponent = new MorMamComponent(dbContext, GetSharedParameters()))
             {
                 // The whole list is handed to the component in one AddList call. It is split
                 // afterwards into records that saved cleanly and records that saved with warnings,
