@@ -3,7 +3,6 @@ using Dalnoro.Common.Predicate;
 using Dalnoro.ServiceProxy.HardwareServiceReference;
 using Dalnoro.ServiceProxy.MonitoringServiceReference;
 using Dalnoro.ServiceProxy.ResourceInformationService;
-using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Web.Models;
