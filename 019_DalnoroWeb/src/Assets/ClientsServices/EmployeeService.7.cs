@@ -9,27 +9,6 @@ namespace Dalnoro.Web.Assets.ClientsServices
 {
     public partial class EmployeeService : BaseService
     {
-        /// <summary>
-        /// Returns the floating-type rows matching wherePredicate, or a fallback list when the
-        /// remote read fails.
-        /// </summary>
-        public async Task<List<DtoEmployeeFloatingType>> GetFloatingTypeEmployeesAsync
-            (ServicePredicateBuilder<DtoEmployee> wherePredicate)
-        {
-            try
-            {
-                return await resourceInformationClient.EmployeeGetListForFloatingTypeAsync(wherePredicate);
-            }
-            catch (Exception x)
-            {
-                // TranslateFault reports the failure first; if it returns, the method falls back
-                // to the shared fallback list instead of rethrowing.
-                TranslateFault(x);
-                // The fallback is a shared list from EmployeeFloatingTypeListStore, not a fresh
-                // one per call, so a caller that edits it changes what later failed reads return.
-                return EmployeeFloatingTypeListStore.EmployeeFloatingTypes;
-            }
-        }
 
         /// <summary>
         /// Unlike the read methods, the save methods catch nothing, so a remote failure reaches the
@@ -48,19 +27,6 @@ namespace Dalnoro.Web.Assets.ClientsServices
             await resourceInformationClient.EmployeeBulkSaveForEndDateAsync(wherePredicate, fieldsForUpdate);
         }
 
-        public async Task<List<DtoEmployeeIsUniqueProductivity>> GetForIsUniqueProductivityAsync
-            (ServicePredicateBuilder<DtoEmployee> wherePredicate)
-        {
-            try
-            {
-                return await resourceInformationClient.EmployeeGetListForIsUniqueProductivityAsync(wherePredicate);
-            }
-            catch (Exception x)
-            {
-                TranslateFault(x);
-                return UniqueProductivityListHolder.UniqueProductivities;
-            }
-        }
 
         public async Task UpdateAsync(List<DtoEmployeeIsUniqueProductivity> fieldsForUpdate)
         {
@@ -68,47 +34,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
         }
 
 
-        public async Task<List<DtoEmployeeEstehSave>> GetForEstehSaveAsync
-            (ServicePredicateBuilder<DtoEmployee> wherePredicate)
-        {
-            try
-            {
-                return await resourceInformationClient.EmployeeGetListForEstehSaveMainAsync(wherePredicate);
-            }
-            catch (Exception x)
-            {
-                TranslateFault(x);
-                return EmployeeEstehSaveListHolder2.Value;
-            }
-        }
 
-        public async Task<List<DtoEmployeeEndDate>> GetForEndDateAsync
-            (ServicePredicateBuilder<DtoEmployee> wherePredicate)
-        {
-            try
-            {
-                return await resourceInformationClient.EmployeeGetListForEndDateAsync(wherePredicate);
-            }
-            catch (Exception x)
-            {
-                TranslateFault(x);
-                return EmployeeEndDateListHolder.Value;
-            }
-        }
 
-        public async Task<int> CountAsync(ServicePredicateBuilder<DtoEmployee> wherePredicate)
-        {
-            try
-            {
-                return await resourceInformationClient.EmployeeCountAsync(wherePredicate);
-            }
-            catch (Exception x)
-            {
-                TranslateFault(x);
-                // A failed count yields -1, never a valid count, so callers can tell a failure
-                // from an empty result of 0.
-                return -1;
-            }
-        }
     }
 }
