@@ -1,0 +1,487 @@
+using AutoMapper;
+using Dalnoro.SharedConcepts.Dto;
+using Dalnoro.Web.Assets.ClientsServices;
+using Dalnoro.Web.Filters;
+using Dalnoro.Web.Models;
+using MD.PersianDateTime.Standard;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Web;
+using System.Web.Mvc;
+
+namespace Dalnoro.Web.Controllers
+{
+    // Stays out of the build: its pages and data actions ask for ServiceLocator.Employee_Tradod_Permission and
+    // Employee_Tradod_GroupChange, permission numbers of another version that no part holds; their helpers
+    // read members of that version too (TradodViewModelModel, DtoPishmadKarkard, GetSpecificDayExpands,
+    // CalculationOneEmployeeKarkardModel.Id/Year/Month, MdsKnockoutGridViewModel.Data/HasNextPage...).
+    public partial class TradodController
+    {
+        /// <summary>
+        /// GET action: renders the monthly attendance page for employee id, year y, month m and
+        /// filter st; every parameter may be omitted and then defaults to zero.
+        /// </summary>
+        [AuthorizeUser(Permissions = new[] { ServiceLocator.Employee_Tradod_Permission })]
+        public async Task<ActionResult> Index(int id = 0, int y = 0, int m = 0, int st = 0)
+        {
+            // Only the year is tested, so a request with y <= 0 has its month replaced as well,
+            // even when m was given; a positive y with m = 0 keeps the zero month.
+            if (y <= 0)
+            {
+                y = PersianDateTime.Now.Year;
+                m = PersianDateTime.Now.Month;
+            }
+
+            ViewBag.Id = id;
+            ViewBag.Year = y;
+            ViewBag.Month = m;
+            // Negative st values are clamped to zero before they reach the view.
+            ViewBag.St = st > 0 ? st : 0;
+
+            // Placeholder model so the view always has non-null lists; the year list stays as
+            // given only when the employee list comes back empty.
+            var model = new TradodViewModel
+            {
+                Branches = new List<DtoBranch>(),
+                Years = new[] { 1401 }.ToList(),
+                Persons = new List<DtoPerson>()
+            };
+
+            var persons = await employeeService.GetEmployees();
+
+            // Only employees with CanExecuteRoute reach the view; the mapped DtoPerson is
+            // discarded and the original entity is returned, so the entity itself is what the list
+            // holds.
+            model.Persons = persons.Where(c => c.CanExecuteRoute).Select(c =>
+            {
+                mapper.Map(c, mapper.Map<DtoPerson>(c));
+                return c;
+            }).ToList();
+
+            if (persons.Any())
+            {
+                // The branch and year lists use the full employee list, not the CanExecuteRoute
+                // subset, so branches of hidden employees can still appear.
+                var branchIds = persons.Select(c => c.BranchId);
+                var branches = await serviceProvider.GetBranches();
+                model.Branches = branches.Where(c => branchIds.Contains(c.Id)).Select(c => new DtoBranch() { Id = c.Id, Ccptitle = c.Ccptitle }).ToList();
+                // Years come from data files not flagged as deleted; duplicates across employees
+                // are removed by Distinct.
+                model.Years = persons.Select(c => c.DataFile.Where(d => d.Delflag == LogicalEnum.False).Select(d => d.Year)).SelectMany(c => c).Distinct().ToList();
+            }
+            // Guarantees at least one year so that model.Years[0] below cannot throw on an empty
+            // list.
+            if (model.Years.Count <= 0)
+                model.Years.Add(PersianDateTime.Now.Year);
+
+            var years = dataFileService.GetYears();
+            // Adds years known to the data-file service but not yet listed; zero and negative
+            // years are skipped.
+            foreach (var element in years.Where(c => !model.Years.Contains(c)))
+            {
+                if (element > 0)
+                    model.Years.Add(element);
+            }
+            // Newest year first, so index 0 below is the latest year.
+            model.Years = model.Years.OrderByDescending(c => c).ToList();
+            // y was already replaced with the current year when it was <= 0, so this branch is
+            // reached only if PersianDateTime.Now.Year is not positive.
+            if (y <= 0)
+            {
+                y = model.Years[0];
+                ViewBag.Year = y;
+            }
+            HandleIsProductionDates(id, y, m, model);
+            // These caches are static, so they are shared by every request and rebuilt on each
+            // GET; concurrent requests overwrite each other's lists.
+            groupNumberCache = new List<short>();
+            dateCache = new List<short>();
+            shiftCodeCache = new List<short>();
+
+            foreach (var element in (await oversService.GetOvers(null, null)).Where(c => c.DO_Over == SpecialDayStatus.Off).ToArray())
+            {
+                if (!string.IsNullOrWhiteSpace(element.Decription))
+                {
+                    // Digits are normalised to Latin and slashes removed before Convert.ToInt16; a
+                    // description that still holds other characters, or whose value falls outside
+                    // the Int16 range, throws and fails the whole action.
+                    groupNumberCache.Add(Convert.ToInt16(element.Decription.ConvertToEnDigit().Replace("/", "")));
+                }
+            }
+            if (groupNumberCache.Count > 0)
+            {
+                // Keeps cached values whose decimal text ends in "0102" or "0103".
+                dateCache = groupNumberCache.Where(c => c.ToString().EndsWith("0102") || c.ToString().EndsWith("0103")).ToList();
+            }
+
+            var tradodOverView = await cardService.GetTradodOverView(id, y, m, st);
+
+            ViewBag.encoded = tradodOverView.Encoded;
+            model.TradodEncrypted = tradodOverView.Encoded;
+
+            model.TradodOverView = tradodOverView;
+            
+            // Day sorting runs only when at least one Off special day with a description was
+            // found.
+            if (groupNumberCache.Count > 0)
+            {
+                HandleSpecialDays(model, tradodOverView);
+            }
+
+            return View("Index", model);
+        }
+
+        /// <summary>
+        /// AJAX POST that builds the grid rows for the month; any failure is logged and returned as
+        /// a notification message instead of an error page.
+        /// </summary>
+        [HttpPost]
+        [ValidateAntiForgeryToken]
+        [AuthorizeUser(Permissions = new[] { ServiceLocator.Employee_Tradod_Permission }, NeedAjaxWrittenPermission = true)]
+        [AjaxOnly]
+        public async Task<ActionResult> Index(TradodViewModel model)
+        {
+            var y = model.Year;
+            var m = model.Month;
+
+            try
+            {
+                // The count is taken first so that an empty month returns only the breadcrumb
+                // without loading row data.
+                model.Result.TotalCount = await cardService.Count(model.Id, y, m, model.St);
+                if (model.Result.TotalCount > 0)
+                {
+                    var result = await cardService.GetTradodDataForIndex(model.Id, y, m, model.St);
+                    if (result.IsSucceed)
+                    {
+                        if (result.Data.Length > 0)
+                        {
+
+                            DightCalcTimePersonData[] calcTimePersonResult;
+                            // Test-calculation data is loaded only for a single selected employee;
+                            // for the all-employee view an empty array makes every day fall into
+                            // the no-test-data branch.
+                            if (model.Id > 0)
+                            {
+                                var ids = result.Data.Select(c => c.Ccpcard);
+                                // The card range is taken from Min and Max of the returned rows,
+                                // so any cards lying between them are included too.
+                                var testTimeData = await cardService.GetCalcTestTimePersonData(y, m, ids.Min(), ids.Max());
+                                calcTimePersonResult = testTimeData;
+                            }
+                            else
+                                calcTimePersonResult = new DightCalcTimePersonData[0];
+
+                            var tradodTableRows = result.Data.Select((c, index) =>
+                            {
+                                // The mapped TradodViewModelModel is discarded; only c is changed
+                                // below.
+                                mapper.Map(c, mapper.Map<TradodViewModelModel>(c));
+
+                                // EmpType must fit in a byte; Convert.ToByte throws on larger
+                                // values.
+                                c.EmpTypetitle = EnumHelper.GetDescription((EmpType)Convert.ToByte(c.EmpType));
+
+                                if (c.DataFiles.Length > 0)
+                                {
+                                    var holidays = employeeService.GetHolidaysByPersonnelCode(c.Ccpperss, (short)y, (short)m);
+                                    // The loop bound is cast to short, so more than 32767 data
+                                    // files would overflow to a negative bound and skip the loop.
+                                    for (var i = 0; i < (short)c.DataFiles.Length; i++)
+                                    {
+                                        if (calcTimePersonResult.Any(k => k.DyfId == c.DataFiles[i].Dyfid))
+                                        {
+                                            // Single throws if the test data holds two entries for
+                                            // the same DyfId.
+                                            c.DataFiles[i].Dyfedit = calcTimePersonResult.Where(k => k.DyfId == c.DataFiles[i].Dyfid).Select(k => k.FtId).Single();
+                                            // Test data is flagged only on days that are not
+                                            // already production.
+                                            c.DataFiles[i].HasTestData = !c.DataFiles[i].IsProduction;
+                                        }
+                                        else
+                                        {
+                                            c.DataFiles[i].Dyfedit = 0;
+                                            c.DataFiles[i].HasTestData = false;
+                                        }
+
+                                        // Runs for every day; it returns two empty strings unless
+                                        // the month is a production month.
+                                        var pishmadeKarkard = HandlePishmadKarkard(y, m, c.Ccpperss, holidays, c.DataFiles[i]);
+                                        // Highlights the selected day only when the card, year and
+                                        // month match the request and the day number equals its
+                                        // position plus one, so the files must be ordered one per
+                                        // day from day 1.
+                                        if (Convert.ToInt32(c.DataFiles[i].Ccpcard) == Convert.ToInt32(model.Id) && Convert.ToInt32(c.DataFiles[i].Dyfyear) == Convert.ToInt32(y) && Convert.ToInt32(c.DataFiles[i].Dyfmonth) == Convert.ToInt32(m) && Convert.ToInt32(c.DataFiles[i].Dyfday) == Convert.ToInt32(i + 1))
+                                        {
+                                            c.DataFiles[i].HtmlCssClassSelectedDay += " " + "selectedRow";
+                                        }
+                                        else
+                                        {
+                                            if (c.DataFiles[i].IsProduction)
+                                                c.DataFiles[i].HtmlCssClassSelectedDay += " " + "productionRow";
+                                            else
+                                                c.DataFiles[i].HtmlCssClassSelectedDay += " " + "testRow";
+                                        }
+                                        // Mission details are loaded for both paid and unpaid
+                                        // mission days; the day number passed is the array
+                                        // position plus one.
+                                        if(((TimSpecialDay)Convert.ToByte(c.DataFiles[i].DyfSpecialDay)).In(TimSpecialDay.Inmission, TimSpecialDay.NoPriceInmission))
+                                        {
+                                            c.DataFiles[i].MissionDayDetalies = FindInMission(c.Ccpperss, Convert.ToInt32(y), Convert.ToInt32(m), i + 1);
+                                        }
+
+                                        // Both the title and the details must be non-blank before
+                                        // either is shown.
+                                        if(!string.IsNullOrWhiteSpace(pishmadeKarkard.Item1) && !string.IsNullOrWhiteSpace(pishmadeKarkard.Item2))
+                                        {
+                                            c.DataFiles[i].PishmadTitel = pishmadeKarkard.Item1;
+                                            c.DataFiles[i].PishmadKarkardDetalies = pishmadeKarkard.Item2;
+                                        }
+                                    }
+                                }
+
+                                return c;
+                            }).ToArray();
+
+                            return HandleCard(result.Encoded, tradodTableRows, calcTimePersonResult);
+                        }
+
+                        return Json(new { _mdsBreadCrumb = AppUrls.GetViewData(ViewData) }, JsonRequestBehavior.AllowGet);
+                    }
+
+                    // Reached when the service reports failure; the catch below turns this into
+                    // the user message.
+                    throw new Exception(GridError.LoadDataError.ToStringEnum(GeneralResource.ResourceManager));
+                }
+
+                return Json(new { _mdsBreadCrumb = AppUrls.GetViewData(ViewData) }, JsonRequestBehavior.AllowGet);
+            }
+            catch(Exception error)
+            {
+                ExceptionHandling.Logger.LogError(error);
+
+                Messages.Message = error.Message;
+                return Notify();
+            }
+        }
+
+        [HttpPost]
+        [AuthorizeUser(Permissions = new[] { ServiceLocator.Employee_Tradod_Permission })]
+        [AjaxOnly]
+        public async Task<JsonResult> GetTradodData(int id = 0, int y = 0, int m = 0, int st = 0)
+        {
+            var result = await cardService.GetTradodData(id, y, m, st);
+
+            return Json(new { _result = result }, JsonRequestBehavior.AllowGet);
+        }
+
+        [HttpPost]
+        [AuthorizeUser(Permissions = new[] { ServiceLocator.Employee_Tradod_Permission, ServiceLocator.Employee_Tradod_GroupChange })]
+        [AjaxOnly]
+        public async Task<JsonResult> ChangeGroup(short groupNumber, int[] dates)
+        {
+            return HandleValidateGroup(await cardService.ChangeGroup((short)AppUrls.SessionData.Menu.MenuItemId, dates, groupNumber));
+        }
+
+        [HttpPost]
+        [AuthorizeUser(Permissions = new[] { ServiceLocator.Employee_Tradod_Permission })]
+        [AjaxOnly]
+        public async Task<JsonResult> GetDataFileLog(int id, int year, int month)
+        {
+            var result = await cardService.GetDataFileLog(id, year, month);
+            return Json(new
+            {
+                _mdsBreadCrumb = AppUrls.GetViewData(ViewData),
+                _result = result
+            }, JsonRequestBehavior.AllowGet);
+        }
+
+        [HttpPost]
+        [AuthorizeUser(Permissions = new[] { ServiceLocator.Employee_Tradod_Permission })]
+        [AjaxOnly]
+        public async Task<JsonResult> MovementsTroubleshooting(int id, int year, int month)
+        {
+            var result = await oversService.MovementsTroubleshooting(id, year, month);
+            return Json(new
+            {
+                _mdsBreadCrumb = AppUrls.GetViewData(ViewData),
+                _result = result
+            }, JsonRequestBehavior.AllowGet);
+        }
+
+        [HttpPost]
+        [AuthorizeUser(Permissions = new[] { ServiceLocator.Employee_Tradod_Permission })]
+        [AjaxOnly]
+        public async Task<JsonResult> GetKarkard(int id, int empType, int year, int month)
+        {
+            // With id <= 0 the status is treated as failed, which leads to the branch below.
+            var r = id > 0 ? await dataFileService.GetCalculationDataStatus(year, new[] {month}, id, empType) : new Dtoresult { IsSucceed = false, Data = "" }; 
+            // When the status is neither failed nor Text11, the calculation and summary both run
+            // in the background and the client gets sc = false with the Text10 message.
+            if (r.IsSucceed && r.Data != CalcDataStatusResource.Text11)
+            {
+                RunCalculationForEmployeeKarkard(new Models.CalculationOneEmployeeKarkardModel {  Id = id, EmpType = empType, Year = year, Month = month });
+                return Json(new { sc = false, m = CalcDataStatusResource.Text10 }, JsonRequestBehavior.AllowGet);
+            }
+
+            // In this branch the summary is requested right away, without waiting for the
+            // background calculation, so it may reflect data from before the recalculation.
+            RunCalculationForEmployee(new Models.CalculationOneEmployeeKarkardModel {  Id = id, EmpType = empType, Year = year, Month = month });
+            await cardService.GetSummaryReportForTradod(id, year, month);
+            return Json(new { sc = true }, JsonRequestBehavior.AllowGet);
+        }
+
+        [AuthorizeUser(Permissions = new[] { ServiceLocator.Employee_Tradod_GroupChange })]
+        public async Task<ActionResult> SpecificDay(string id = "")
+        {
+            return View("SpecificDay");
+        }
+
+        private void HandleSpecialDays(TradodViewModel model, TradodViewModelModel tradodOverView)
+        {
+            var ccpcards = tradodOverView.Data.Select(c => c.Ccpcard).ToList();
+            // Sorting applies to every row, but only when at least one row's card id matches a
+            // visible employee id.
+            if(model.Persons.Any(c => ccpcards.Contains(c.Id)))
+            {
+                foreach (var element in tradodOverView.Data)
+                {
+                    SortDataFiles(element.DataFiles);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Sets RouteIsProductionDatesRoom only when id, year and month are all positive and the id
+        /// belongs to a visible employee; otherwise the model keeps its default.
+        /// </summary>
+        private void HandleIsProductionDates(int id, int y, int m, TradodViewModel model)
+        {
+            if (id > 0 && y > 0 && m > 0 && model.Persons.Any(c => c.Id == id))
+            {
+                // Single throws if the visible list holds the same id twice.
+                var personSelected = model.Persons.Single(c => c.Id == id);
+                model.RouteIsProductionDatesRoom = Operator.IsCardsProduction(personSelected.DataFile, y, m);
+            }
+        }
+
+        /// <summary>
+        /// Orders each day's nested data files by DyfDay in place, replacing each inner array.
+        /// </summary>
+        private static void SortDataFiles(DtoWorkDataDayRelatedInfo[] result)
+        {
+            for (int i = 0; i < result.Length; i++)
+            {
+                var dayData = result[i];
+                dayData.DataFiles = dayData.DataFiles.OrderBy(c => c.DyfDay).ToArray();
+            }
+        }
+
+        private string FindInMission(int personeli, int year, int month, int day)
+        {
+            return empShiftsService.FindInMission(personeli, year, month, day);
+        }
+        /// <summary>
+        /// Returns (title, details) of the pre-made work record for one day, or two empty strings
+        /// when y or m is null or the month is not production.
+        /// </summary>
+        private Tuple<string,string> HandlePishmadKarkard(int? y, int? m, int personeli, List<DateTime> holidays, DtoWorkDataDataFileInfo info)
+        {
+            if (y != null && m != null && WorkDataTablePortionHelper.IsProduction((short)y, (short)m))
+            {
+                // The day comes from the data file, not from y and m; an invalid Persian date
+                // throws here.
+                var input = new DtoPishmadKarkard(personeli, new PersianDateTime(Convert.ToInt32(info.Dyfyear), Convert.ToInt32(info.Dyfmonth), Convert.ToInt32(info.Dyfday)).ToDateTime());
+                var result = karkardService.DtoPishmadKarkard(input, holidays);
+                return new Tuple<string, string>(result.PishmadKarkardTitel, result.PishmadKarkardDetalies);
+            }
+            return new Tuple<string, string>(string.Empty, string.Empty);
+        }
+
+        /// <summary>
+        /// Fire-and-forget: the calculation runs first and the summary report is requested after it
+        /// completes; exceptions in this task are not observed by the caller.
+        /// </summary>
+        private Task RunCalculationForEmployeeKarkard(Models.CalculationOneEmployeeKarkardModel model)
+        {
+            return System.Threading.Tasks.Task.Run(async () =>
+            {
+                await CalculateEmployeeKarkardAsync(model);
+                await cardService.GetSummaryReportForTradod(model.Id, model.Year, model.Month);
+            });
+        }
+
+        private Task RunCalculationForEmployee(Models.CalculationOneEmployeeKarkardModel model)
+        {
+            // Fire-and-forget; the caller does not await completion.
+            return System.Threading.Tasks.Task.Run(() => CalculateEmployeeKarkardAsync(model));
+        }
+
+        private async Task CalculateEmployeeKarkardAsync(Models.CalculationOneEmployeeKarkardModel model)
+        {
+            await utilityService.CalculationOneEmployeeKarkard(model.Id, model.EmpType, model.Year, model.Month);
+        }
+        private async Task ApplyBranchCardsForDay(Models.CalculationOneEmployeeKarkardModel model, List<DtoBranchCard> diffCards, int index, bool sendNotice)
+        {
+            await utilityService.CalculationOneEmployeeKarkard(model.Id, model.EmpType, model.Year, model.Month, diffCards, index, sendNotice);
+        }
+        private async Task ApplyBranchCards(Models.CalculationOneEmployeeKarkardModel model, List<DtoBranchCard> diffCards)
+        {
+            await utilityService.CalculationOneEmployeeKarkard(model.Id, model.EmpType, model.Year, model.Month, diffCards, false);
+        }
+
+        private async Task<MdsKnockoutGridViewModel> GetKnockoutGrid(string id = "", int page = 1, string sort = "", string mode = "")
+        {
+            var onePoint = new MdsKnockoutGridViewModel
+            {
+                Data = new object[0],
+                Persian = XSession.Current.Persian,
+                HasNextPage = false
+            };
+
+            // An empty or unparsable id yields an empty grid with zero count.
+            if (string.IsNullOrWhiteSpace(id))
+            {
+                onePoint.HasNextPage = false;
+                onePoint.TotalCount = 0;
+                onePoint.Data = new DtoTradodInSpecificDayData[0];
+                return onePoint;
+            }
+
+            DateTime currentDate;
+            if (!(DateTime.TryParse(id, out currentDate)))
+            {
+                onePoint.HasNextPage = false;
+                onePoint.TotalCount = 0;
+                onePoint.Data = new DtoTradodInSpecificDayData[0];
+                return onePoint;
+            }
+
+            var dtN = currentDate.ToPersianDateTime();
+
+            // When no data exists for the given day, the previous day and then the next day are
+            // tried, each one Persian calendar day away.
+            var jobs = karkardService.GetSpecificDayExpands(currentDate);
+
+            if (jobs == null) 
+            {
+                jobs = karkardService.GetSpecificDayExpands(dtN.AddDays(-1).ToDateTime());
+                if (jobs == null)
+                {
+                    jobs = karkardService.GetSpecificDayExpands(dtN.AddDays(1).ToDateTime());
+
+                    if (jobs == null)
+                    {
+                        Messages.Message = "داده ای یافت نشد";
+                        return onePoint;
+                    }
+                }
+            }
+
+            // The grid is returned with empty data even when jobs were found.
+            return onePoint;
+        }
+    }
+}
