@@ -4,9 +4,8 @@ using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 namespace SelleZo.Devices.Driver
 {
     /// <summary>
-    /// The clock's verification codes and their meaning here, which the collect program (008) uses
-    /// on the records the clock posts. The rest of the driver (DriverTrustOneUniUbi.cs) is written
-    /// against another version of the device DTOs and stays out of the build.
+    /// The clock's verification codes and their meaning here, which the driver's records and the
+    /// collect program (008) use on the records the clock posts.
     /// </summary>
     public sealed partial class DriverTrustOneUniUbi : BaseDriver
     {
