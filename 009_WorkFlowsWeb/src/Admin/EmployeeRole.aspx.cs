@@ -5,6 +5,7 @@ using Dalnoro.SharedConcepts;
 using System.Data;
 using WorkFlows.Tools;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
+using WorkflowDefinitions = Dalnoro.SharedConcepts.WorkflowDefinitions;
 
 namespace WorkFlows.Web.Admin
 {
