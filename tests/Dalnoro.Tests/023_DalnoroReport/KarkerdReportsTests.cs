@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.ServiceModel;
 using System.Text;
@@ -20,6 +21,12 @@ namespace Dalnoro.Tests.DalnoroReport
         {
             [OperationContract]
             List<DtoEmployeeSummaryInformation> EmployeeGetListSummaryInformationWithSummaryPredicate(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate);
+
+            [OperationContract]
+            List<DtoEmployeeSummaryInformation> EmployeeGetListSummaryInformationWithNoFilter(ServicePredicateBuilder<DtoEmployee> predicate);
+
+            [OperationContract]
+            DtoParamFile ParamFileForYearAndMonthWithNearestReplace(List<int> branchCodes, int persianYear, int persianMonth);
         }
 
         [ServiceContract(Namespace = "http://www.contracts.example/IKarkardService", Name = "IKarkardService")]
@@ -29,12 +36,38 @@ namespace Dalnoro.Tests.DalnoroReport
             List<DtoCalculationEmployeeInEzafe> KarkerdGetEmployeeInEzafe(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime date, int time);
 
             [OperationContract]
+            DataTable KarkerdGetSummaryStatus(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime startDate, DateTime endDate, bool isView, List<CardNumberEnumeration> fields, bool doKardexSaveProcess, bool reportIsCutPersonel);
+
+            [OperationContract]
             List<DtoCalculationEmployeeDayAttendance> KarkerdEmployeeWithCertificateWithoutReturn(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime startDate, DateTime endDate, List<CardNumberEnumeration> cards);
         }
 
         [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
         public class Services : IEmployeeService, IInEzafeService
         {
+            public List<CardNumberEnumeration> SummaryFields;
+
+            public List<DtoEmployeeSummaryInformation> EmployeeGetListSummaryInformationWithNoFilter(ServicePredicateBuilder<DtoEmployee> predicate)
+            {
+                return EmployeeGetListSummaryInformationWithSummaryPredicate(null);
+            }
+
+            public DtoParamFile ParamFileForYearAndMonthWithNearestReplace(List<int> branchCodes, int persianYear, int persianMonth)
+            {
+                return new DtoParamFile();
+            }
+
+            public DataTable KarkerdGetSummaryStatus(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime startDate, DateTime endDate, bool isView, List<CardNumberEnumeration> fields, bool doKardexSaveProcess, bool reportIsCutPersonel)
+            {
+                SummaryFields = fields;
+                // Sara's month: 120 minutes on the requested card.
+                var table = new DataTable("summary");
+                table.Columns.Add("Emp_No", typeof(int));
+                table.Columns.Add("CardNumber2", typeof(int));
+                table.Rows.Add(7, 120);
+                return table;
+            }
+
             public List<DtoEmployeeSummaryInformation> EmployeeGetListSummaryInformationWithSummaryPredicate(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate)
             {
                 return new List<DtoEmployeeSummaryInformation>
@@ -65,10 +98,10 @@ namespace Dalnoro.Tests.DalnoroReport
         }
 
         /// <summary>The report's text (CSV) as the two services above answer it.</summary>
-        private static string Run(Func<KarkerdReports, StiReport> report)
+        private static string Run(Func<KarkerdReports, StiReport> report, Services services = null)
         {
             TestAppConfig.Use();
-            var services = new Services();
+            services = services ?? new Services();
             var resource = new ServiceHost(services);
             resource.AddServiceEndpoint(typeof(IEmployeeService), new BasicHttpBinding(), "http://127.0.0.1:28554/Dalnoro/ResourceInformationService/");
             var karkard = new ServiceHost(services);
@@ -105,6 +138,19 @@ namespace Dalnoro.Tests.DalnoroReport
 
             Assert.Contains(text.Split('\n'), l => l.Contains("Ali") && l.Contains("1403/01/13") && l.Contains("12:15") && !l.Contains("08:00"));
             Assert.DoesNotContain("Sara", text);
+        }
+
+        [Fact]
+        public void TheMonthlySummaryAsksForTheChosenCardsAndShowsEachInItsColumn()
+        {
+            var services = new Services();
+            var text = Run(r => r.GetSummeryPerMonth(new ServicePredicateBuilder<DtoEmployeeSummaryInformation>(),
+                new List<DtoBranchCard> { new DtoBranchCard { Card_No = 2, Title = "Overwork" } },
+                new DateTime(2024, 3, 20), new DateTime(2024, 4, 19), false, false, "Summary", "", true, false), services);
+
+            Assert.Equal(new List<CardNumberEnumeration> { CardNumberEnumeration.OverworkWithoutCertification }, services.SummaryFields);
+            Assert.Contains("Overwork", text);
+            Assert.Contains(text.Split('\n'), l => l.Contains("Sara") && l.Contains("120"));
         }
     }
 }
