@@ -36,6 +36,9 @@ namespace Dalnoro.Tests.DalnoroReport
             List<DtoCalculationEmployeeInEzafe> KarkerdGetEmployeeInEzafe(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime date, int time);
 
             [OperationContract]
+            List<DtoCalculationEmployeeInShift> KarkerdGetEmployeeInShift(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime startDate, DateTime endDate, short shift_No);
+
+            [OperationContract]
             DataTable KarkerdGetSummaryStatus(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime startDate, DateTime endDate, bool isView, List<CardNumberEnumeration> fields, bool doKardexSaveProcess, bool reportIsCutPersonel);
 
             [OperationContract]
@@ -55,6 +58,15 @@ namespace Dalnoro.Tests.DalnoroReport
             public DtoParamFile ParamFileForYearAndMonthWithNearestReplace(List<int> branchCodes, int persianYear, int persianMonth)
             {
                 return new DtoParamFile();
+            }
+
+            public List<DtoCalculationEmployeeInShift> KarkerdGetEmployeeInShift(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime startDate, DateTime endDate, short shift_No)
+            {
+                // In shift 3 Ali was on duty 20 days, present on 18, with 4 holidays.
+                return new List<DtoCalculationEmployeeInShift>
+                {
+                    new DtoCalculationEmployeeInShift { Emp_No = 8, ErrorsAndFlags = new DtoCalculationErrorsAndFlags(), CountMovazaf = 20, CountPresentInMovazaf = 18, CountHoliday = 4 }
+                };
             }
 
             public DataTable KarkerdGetSummaryStatus(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime startDate, DateTime endDate, bool isView, List<CardNumberEnumeration> fields, bool doKardexSaveProcess, bool reportIsCutPersonel)
@@ -151,6 +163,15 @@ namespace Dalnoro.Tests.DalnoroReport
             Assert.Equal(new List<CardNumberEnumeration> { CardNumberEnumeration.OverworkWithoutCertification }, services.SummaryFields);
             Assert.Contains("Overwork", text);
             Assert.Contains(text.Split('\n'), l => l.Contains("Sara") && l.Contains("120"));
+        }
+
+        [Fact]
+        public void TheShiftReportCountsEachEmployeesDutyPresentAndHolidayDays()
+        {
+            var text = Run(r => r.GetEmployeeInShift(new ServicePredicateBuilder<DtoEmployeeSummaryInformation>(), new DateTime(2024, 3, 20), new DateTime(2024, 4, 19), 3, "In shift", ""));
+
+            Assert.Contains(text.Split('\n'), l => l.Contains("Ali") && l.Contains("20") && l.Contains("18") && l.Contains("4"));
+            Assert.DoesNotContain("Sara", text);
         }
     }
 }
