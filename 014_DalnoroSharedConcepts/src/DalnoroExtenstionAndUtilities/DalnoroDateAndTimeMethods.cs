@@ -161,7 +161,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
         /// The hour part is padded to at least three digits, so 8030 gives "008:30". The sign is
         /// taken from the whole value.
         /// </summary>
-        public static string ConvertTimeDurationToString(int timeDuration)
+        public static string ConvertTimeDurationToString(this int timeDuration)
         {
             var places = ExtractHourAndMinute(timeDuration);
             return string.Format(timeDuration < 0 ? "-{0:000}:{1:00}" : "{0:000}:{1:00}", Math.Abs(places[0]), Math.Abs(places[1]));
@@ -305,7 +305,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
                 : string.Format("{0:D3}:{1:D2}", hour, minute);
         }
 
-        public static string ConvertMinutesToTimeString(int minutes)
+        public static string ConvertMinutesToTimeString(this int minutes)
         {
             var hour = Math.Abs(minutes) / 60;
             var minute = Math.Abs(minutes) % 60;
@@ -1299,7 +1299,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
         /// Splits a minute balance into whole days of estehDayTime minutes plus hours and minutes.
         /// Negative balances are printed with the sign after the day count.
         /// </summary>
-        public static string ConvertRemainCardexToString(int remainCardexValue, int estehDayTime)
+        public static string ConvertRemainCardexToString(this int remainCardexValue, int estehDayTime)
         {
             var remainCardex = remainCardexValue % estehDayTime;
             var day = remainCardexValue / estehDayTime;
