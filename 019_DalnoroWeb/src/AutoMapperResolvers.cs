@@ -23,7 +23,7 @@ namespace Dalnoro.Web
     /// <summary>
     /// در این کلاس متدهایی قرار دارند که در کلاس پروفایلر به کار می روند
     ///</summary>
-    public static class AutoMapperResolvers
+    public static partial class AutoMapperResolvers
     {
         /// <summary>
         /// Resolves the PropertyInfo from a lambda like x =&gt; x.Prop. It rejects method calls,
@@ -89,117 +89,11 @@ namespace Dalnoro.Web
             }
         }
 
-        static MethodInfo fGetEquivalentInDaysMethodInfo { get; set; }
         /// <summary>
         /// All the lazily cached MethodInfo properties below look up public static methods on this
         /// class by nameof. Renaming a target method keeps its lookup in step.
         /// </summary>
         static readonly Type classType = typeof(AutoMapperResolvers);
-        public static MethodInfo GetEquivalentInDaysMethodInfo
-        {
-            get
-            {
-                if (fGetEquivalentInDaysMethodInfo != null) { return fGetEquivalentInDaysMethodInfo; }
-                else
-                {
-                    // GetMethod by name alone would fail with an ambiguity error if an overload of
-                    // this method were added.
-                    fGetEquivalentInDaysMethodInfo = classType.GetMethod(nameof(ConvertTimeDurationToDayHourMinuteEquivalentString), BindingFlags.Public | BindingFlags.Static);
-                    return fGetEquivalentInDaysMethodInfo;
-                }
-            }
-        }
-        /// <summary>
-        /// Returns an empty string when the first three parts of the day breakdown are all zero or
-        /// less. The ", HH:MM" suffix is added only when part 3 is positive.
-        /// </summary>
-        public static string ConvertTimeDurationToDayHourMinuteEquivalentString(int timeDuration)
-        {
-            var result = timeDuration.GetEquivalentInDaysForTimeDuration();
-            // This empty check ignores part 3, so a duration whose only non-zero part is part 3
-            // still returns empty.
-            if (result[0] <= 0 && result[1] <= 0 && result[2] <= 0) { return string.Empty; }
-            if (result[3] > 0)
-            { return string.Format("{0} {1} {2}, {3:00}:{4:00}", Resources.Equivalent, result[0], Resources.Day, result[2], result[3]).ToCurrentCultureNumber(); }
-
-            return string.Format("{0} {1} {2}", Resources.Equivalent, result[0], Resources.Day).ToCurrentCultureNumber();
-        }
-
-        static MethodInfo fGetNullableEquivalentInDaysMethodInfo { get; set; }
-        public static MethodInfo GetNullableEquivalentInDaysMethodInfo
-        {
-            get
-            {
-                if (fGetNullableEquivalentInDaysMethodInfo != null) { return fGetNullableEquivalentInDaysMethodInfo; }
-                else
-                {
-                    fGetNullableEquivalentInDaysMethodInfo = classType.GetMethod(nameof(ConvertNullableTimeDurationToDayHourMinuteEquivalentString), BindingFlags.Static | BindingFlags.Public);
-                    return fGetNullableEquivalentInDaysMethodInfo;
-                }
-            }
-        }
-        /// <summary>
-        /// Same output as the non-nullable version; a null input gives an empty string.
-        /// </summary>
-        public static string ConvertNullableTimeDurationToDayHourMinuteEquivalentString(int? timeDuration)
-        {
-            if (timeDuration.HasValue == false) { return string.Empty; }
-            var result = timeDuration.Value.GetEquivalentInDaysForTimeDuration();
-            if (result[0] <= 0 && result[1] <= 0 && result[2] <= 0) { return string.Empty; }
-            if (result[3] > 0)
-            { return string.Format("{0} {1} {2}, {3:00}:{4:00}", Resources.Equivalent, result[0], Resources.Day, result[2], result[3]).ToCurrentCultureNumber(); }
-
-            return string.Format("{0} {1} {2}", Resources.Equivalent, result[0], Resources.Day).ToCurrentCultureNumber();
-        }
-
-        static MethodInfo fGetEquivalentInHourMinuteMethodInfo { get; set; }
-        public static MethodInfo GetEquivalentInHourMinuteMethodInfo
-        {
-            get
-            {
-                if (fGetEquivalentInHourMinuteMethodInfo != null) { return fGetEquivalentInHourMinuteMethodInfo; }
-                else
-                {
-                    fGetEquivalentInHourMinuteMethodInfo = classType.GetMethod(nameof(ConvertDayCountToHourMinuteEquivalentString), BindingFlags.Public | BindingFlags.Static);
-                    return fGetEquivalentInHourMinuteMethodInfo;
-                }
-            }
-        }
-        /// <summary>
-        /// Returns empty whenever part 1 of the breakdown is zero or less, even if part 0 is
-        /// positive.
-        /// </summary>
-        public static string ConvertDayCountToHourMinuteEquivalentString(int dayCount)
-        {
-            var result = dayCount.GetEquivalentInHourMinute();
-            if (result[1] <= 0) { return string.Empty; }
-            return string.Format("{0} {1:00}:{2:00}", Resources.Equivalent, result[0], result[1]).ToCurrentCultureNumber();
-        }
-
-        static MethodInfo fGetNullableEquivalentInHourMinuteMethodInfo { get; set; }
-        public static MethodInfo GetNullableEquivalentInHourMinuteMethodInfo
-        {
-            get
-            {
-                if (fGetNullableEquivalentInHourMinuteMethodInfo != null) { return fGetNullableEquivalentInHourMinuteMethodInfo; }
-                else
-                {
-                    fGetNullableEquivalentInHourMinuteMethodInfo = classType.GetMethod(nameof(ConvertNullableDayCountToHourMinuteEquivalentString), BindingFlags.Public | BindingFlags.Static);
-                    return fGetNullableEquivalentInHourMinuteMethodInfo;
-                }
-            }
-        }
-        /// <summary>
-        /// Same as the non-nullable version; null gives an empty string.
-        /// </summary>
-        public static string ConvertNullableDayCountToHourMinuteEquivalentString(int? dayCount)
-        {
-            if (dayCount.HasValue == false) { return string.Empty; }
-            var result = dayCount.Value.GetEquivalentInHourMinute();
-            if (result[1] <= 0) { return string.Empty; }
-            return string.Format("{0} {1:00}:{2:00}", Resources.Equivalent, result[0], result[1]).ToCurrentCultureNumber();
-        }
-
         static MethodInfo fConvertIntTimeToStringMethodInfo { get; set; }
         public static MethodInfo ConvertIntTimeToStringMethodInfo
         {
@@ -225,7 +119,7 @@ namespace Dalnoro.Web
             // When isTotalMinutes is true, the input is first turned into a duration from a minute
             // count. Otherwise the input is already in the packed form that ExtractHourAndMinute
             // splits.
-            int[] hourAndMinute = isTotalMinutes ? ConvertMinutesToTimeDuration(numericPersianTime).ExtractHourAndMinute() : numericPersianTime.ExtractHourAndMinute();
+            int[] hourAndMinute = isTotalMinutes ? numericPersianTime.ConvertMinutesToTimeDuration().ExtractHourAndMinute() : numericPersianTime.ExtractHourAndMinute();
             digitNumber = digitNumber <= 0 ? 2 : digitNumber;
             string formattedPersianTime;
             // Builds a format such as "{0:000}" for digitNumber 3, so hour 5 becomes "005".
@@ -310,7 +204,7 @@ namespace Dalnoro.Web
         /// The span between two times is computed by GetTimeSpanStringOfTwoTimes; this method adds
         /// nothing on top.
         /// </summary>
-        public static string GetTimeInterval(int startTime, int endTime) => startTime.GetTimeSpanStringOfTwoTimes(endTime);
+        public static string GetTimeInterval(int startTime, int endTime) => startTime.GetTimeSpanStringOfTwoTimes(endTime, 0);
 
         static MethodInfo fConvertIntDateToStringMethodInfo { get; set; }
         public static MethodInfo ConvertIntDateToStringMethodInfo
@@ -572,7 +466,7 @@ namespace Dalnoro.Web
         }
 
         /// <summary>
-        /// Serializes each weekday's 24 hourly flags T1 to T24 as Hours pairs keyed 1 to 24. A null
+        /// Serializes each weekday's 24 hourly flags Hour1 to Hour24 as Hours pairs keyed 1 to 24. A null
         /// or empty week gives an empty string, not "[]".
         /// </summary>
         public static string AllowedTimesToJsonFormat(DtoUserAccessGroup dtoUserAccessGroup)
@@ -582,37 +476,37 @@ namespace Dalnoro.Web
             foreach (var item in dtoUserAccessGroup.UagWeekTimes)
             {
                 AllowedTimesJsonFormatModel temp = new AllowedTimesJsonFormatModel { Hours = new List<KeyValuePair<int, bool>>(), DayOfWeek = item.DayOfWeek };
-                temp.Hours.Add(new KeyValuePair<int, bool>(1, item.T1));
-                temp.Hours.Add(new KeyValuePair<int, bool>(2, item.T2));
-                temp.Hours.Add(new KeyValuePair<int, bool>(3, item.T3));
-                temp.Hours.Add(new KeyValuePair<int, bool>(4, item.T4));
-                temp.Hours.Add(new KeyValuePair<int, bool>(5, item.T5));
-                temp.Hours.Add(new KeyValuePair<int, bool>(6, item.T6));
-                temp.Hours.Add(new KeyValuePair<int, bool>(7, item.T7));
-                temp.Hours.Add(new KeyValuePair<int, bool>(8, item.T8));
-                temp.Hours.Add(new KeyValuePair<int, bool>(9, item.T9));
-                temp.Hours.Add(new KeyValuePair<int, bool>(10, item.T10));
-                temp.Hours.Add(new KeyValuePair<int, bool>(11, item.T11));
-                temp.Hours.Add(new KeyValuePair<int, bool>(12, item.T12));
-                temp.Hours.Add(new KeyValuePair<int, bool>(13, item.T13));
-                temp.Hours.Add(new KeyValuePair<int, bool>(14, item.T14));
-                temp.Hours.Add(new KeyValuePair<int, bool>(15, item.T15));
-                temp.Hours.Add(new KeyValuePair<int, bool>(16, item.T16));
-                temp.Hours.Add(new KeyValuePair<int, bool>(17, item.T17));
-                temp.Hours.Add(new KeyValuePair<int, bool>(18, item.T18));
-                temp.Hours.Add(new KeyValuePair<int, bool>(19, item.T19));
-                temp.Hours.Add(new KeyValuePair<int, bool>(20, item.T20));
-                temp.Hours.Add(new KeyValuePair<int, bool>(21, item.T21));
-                temp.Hours.Add(new KeyValuePair<int, bool>(22, item.T22));
-                temp.Hours.Add(new KeyValuePair<int, bool>(23, item.T23));
-                temp.Hours.Add(new KeyValuePair<int, bool>(24, item.T24));
+                temp.Hours.Add(new KeyValuePair<int, bool>(1, item.Hour1));
+                temp.Hours.Add(new KeyValuePair<int, bool>(2, item.Hour2));
+                temp.Hours.Add(new KeyValuePair<int, bool>(3, item.Hour3));
+                temp.Hours.Add(new KeyValuePair<int, bool>(4, item.Hour4));
+                temp.Hours.Add(new KeyValuePair<int, bool>(5, item.Hour5));
+                temp.Hours.Add(new KeyValuePair<int, bool>(6, item.Hour6));
+                temp.Hours.Add(new KeyValuePair<int, bool>(7, item.Hour7));
+                temp.Hours.Add(new KeyValuePair<int, bool>(8, item.Hour8));
+                temp.Hours.Add(new KeyValuePair<int, bool>(9, item.Hour9));
+                temp.Hours.Add(new KeyValuePair<int, bool>(10, item.Hour10));
+                temp.Hours.Add(new KeyValuePair<int, bool>(11, item.Hour11));
+                temp.Hours.Add(new KeyValuePair<int, bool>(12, item.Hour12));
+                temp.Hours.Add(new KeyValuePair<int, bool>(13, item.Hour13));
+                temp.Hours.Add(new KeyValuePair<int, bool>(14, item.Hour14));
+                temp.Hours.Add(new KeyValuePair<int, bool>(15, item.Hour15));
+                temp.Hours.Add(new KeyValuePair<int, bool>(16, item.Hour16));
+                temp.Hours.Add(new KeyValuePair<int, bool>(17, item.Hour17));
+                temp.Hours.Add(new KeyValuePair<int, bool>(18, item.Hour18));
+                temp.Hours.Add(new KeyValuePair<int, bool>(19, item.Hour19));
+                temp.Hours.Add(new KeyValuePair<int, bool>(20, item.Hour20));
+                temp.Hours.Add(new KeyValuePair<int, bool>(21, item.Hour21));
+                temp.Hours.Add(new KeyValuePair<int, bool>(22, item.Hour22));
+                temp.Hours.Add(new KeyValuePair<int, bool>(23, item.Hour23));
+                temp.Hours.Add(new KeyValuePair<int, bool>(24, item.Hour24));
                 result.Add(temp);
             }
             return JsonConvert.SerializeObject(result);
         }
         /// <summary>
         /// This is the reverse of AllowedTimesToJsonFormat: each Hours key k is written to property
-        /// "T{k}" through reflection. Blank JSON gives null rather than an empty list.
+        /// "Hour{k}" through reflection. Blank JSON gives null rather than an empty list.
         /// </summary>
         public static List<DtoUagWeekTime> AllowedTimesJsonFormatToObject(UserAccessGroupModel userAccessGroupModel)
         {
@@ -625,9 +519,9 @@ namespace Dalnoro.Web
                 DtoUagWeekTime tempDto = new DtoUagWeekTime { DayOfWeek = item.DayOfWeek };
                 foreach (var hour in item.Hours)
                 {
-                    // The key must match an existing T property. Keys outside 1 to 24 would make
+                    // The key must match an existing Hour property. Keys outside 1 to 24 would make
                     // GetProperty return null.
-                    var prop = dtoUagWeekTimeType.GetProperty($"T{hour.Key}");
+                    var prop = dtoUagWeekTimeType.GetProperty($"Hour{hour.Key}");
                     prop.SetValue(tempDto, hour.Value);
                 }
                 result.Add(tempDto);
@@ -705,9 +599,9 @@ namespace Dalnoro.Web
         {
             switch (src.CardexAutoIncType)
             {
-                case 2: return int.Parse(string.Format("{0}{1:00}", src.AutoIncPerYearInHours, src.AutoIncPerYearInMinute));
-                case 1: return int.Parse(string.Format("{0}{1:00}", src.AutoIncPerMonthInHours, src.AutoIncPerMonthInMinute));
-                case 0: return int.Parse(string.Format("{0}{1:00}", src.AutoIncPerDayInMinute, src.AutoIncPerDayInSecond));
+                case 2: return src.AutoIncPerYearTime;
+                case 1: return src.AutoIncPerMonthTime;
+                case 0: return src.AutoIncPerDayTime;
                 default: return 0;
             }
         }
@@ -1010,7 +904,7 @@ namespace Dalnoro.Web
             int? kasrEsthInMinutes = src.KasrEsthTimeFormatted.ConvertTimeDurationStringToInt();
             switch (src.Emp_Type)
             {
-                case EmployeeModel.HOURLY:  // ساعتی
+                case (int)Dalnoro.SharedConcepts.EmployeeTypeEnum.HourlyManPower:  // ساعتی
                     dest.Sabet_Ez = sabetKarkardInMinutes.HasValue ? sabetKarkardInMinutes.Value : 0;
                     dest.Kasr_Esth = kasrEsthInMinutesForHourly.HasValue ? kasrEsthInMinutesForHourly.Value : 0;
                     break;
