@@ -1,11 +1,13 @@
 using AutoMapper;
 using AutoMapper.Execution;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DtoMobile;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Models.WorkFlow;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Web.Mvc;
 using System.Xml.Serialization;
@@ -19,260 +21,224 @@ namespace Dalnoro.Web
 
 
             CreateMap<DtoAttendanceMonitoring, AttendanceMonitoringModel>()
-                .ForMember(dest => dest.EmpNoText, opt => opt.MapFrom(src => src.EmpNo.ToString()));
+                .ForMember(dest => dest.EmpNoString, opt => opt.MapFrom(src => src.EmpNo.ToString()));
 
             CreateMap<DtoDataFile, AttendanceMonitoringModel>()
-                .ForMember(dest => dest.UserName, opt => opt.MapFrom(src => string.IsNullOrEmpty(src.IpAddressList) ? "" : src.IpAddressList.Split(';').ToList()[0]))
-                .ForMember(dest => dest.IpAddress, opt => opt.MapFrom(src => string.IsNullOrEmpty(src.IpAddressList) ? "" : src.IpAddressList.Split(';').Skip(1).ToList().FirstOrDefault()))
-                .ForMember(dest => dest.FileCreatedCalendarDate, opt => opt.MapFrom(src => src.CreationDateTime))
-                .ForMember(dest => dest.ImportedOperation, opt => opt.MapFrom(src => src.ReferenceRnd));
+                .ForMember(dest => dest.EmpNo, opt => opt.MapFrom(src => src.Emp_No))
+                .ForMember(dest => dest.PersianDateTime, opt => opt.MapFrom(src => AutoMapperResolvers.ConvertIntDateToString(src.Date)))
+                .ForMember(dest => dest.TimeString, opt => opt.MapFrom(src => src.Time.ToTimeFormat()))
+                .ForMember(dest => dest.NameFamily, opt => opt.MapFrom(src => src.FullName));
 
             CreateMap<DtoCalendarStandardFormat, CalendarHolidaysModel>()
-                .ForMember(dest => dest.HolidayDescription, opt => opt.MapFrom(src => string.IsNullOrEmpty(src.DayComment) ? "" : src.DayComment));
+                .ForMember(dest => dest.StatusTitle, opt => opt.MapFrom(src => AutoMapperResolvers.GetDayStatusTitle(src)))
+                .ForMember(dest => dest.StatusShortTitle, opt => opt.MapFrom(src => AutoMapperResolvers.GetDayStatusShortTitle(src)));
 
-            // In every SelectListItem map, Selected follows the item's enabled or active flag, not
-            // the user's selection, and Value is the code as text.
+            // In every SelectListItem map Value is the code as text. Selected follows the item's
+            // active flag where it has one (cards); otherwise it is left for the page to set.
             CreateMap<CardNameValueModel, SelectListItem>()
-                .ForMember(dest => dest.Value, opt => opt.MapFrom(src => src.Code.ToString()))
-                .ForMember(dest => dest.Selected, opt => opt.MapFrom(src => src.Enabled))
-                .ForMember(dest => dest.Text, opt => opt.MapFrom(src => src.Name.ToString()));
+                .ForMember(dest => dest.Value, opt => opt.MapFrom(src => src.CardNo.ToString()))
+                .ForMember(dest => dest.Selected, opt => opt.MapFrom(src => src.IsActive))
+                .ForMember(dest => dest.Text, opt => opt.MapFrom(src => src.Title));
 
-            // An empty or null list text gives an empty list rather than null. Otherwise the
-            // entries are split on ';'.
+            // The pairing's clock times are shown as time text in the current culture's digits.
             CreateMap<DtoTestAttendancePairing, TestAttendancePairingModel>()
-                .ForMember(dest => dest.EmpAttPairingListText, opt => opt.MapFrom(src => (string.IsNullOrEmpty(src.TextAEmpAttPairingList) ? new List<string>() : src.TextAEmpAttPairingList.Split(';').ToList())));
+                .ForMember(dest => dest.AttendanceTimesFormatted, opt => opt.MapFrom(src => AutoMapperResolvers.ConvertIntTimeListStringTimeList(src.AttendanceTime, false, 0, false, false, false, true)));
 
 
             CreateMap<DtoDeviceStatistics, DeviceStatisticsModel>()
-                .ForMember(dest => dest.DeviceDescription, opt => opt.MapFrom(src => string.IsNullOrEmpty(src.DeviceDescription) ? "" : src.DeviceDescription))
-                .ForMember(dest => dest.DeviceLocation, opt => opt.MapFrom(src => string.IsNullOrEmpty(src.DeviceLocation) ? "" : src.DeviceLocation))
-                .ForMember(dest => dest.IpAddress, opt => opt.MapFrom(src => string.IsNullOrEmpty(src.IpAddress) ? "" : src.IpAddress))
-                .ForMember(dest => dest.LastEmployeeTurn, opt => opt.MapFrom(src => src.LastEmployeeTurn == null ? "" : src.LastEmployeeTurn.Value.ToString()))
+                .ForMember(dest => dest.CountOfUsersString, opt => opt.MapFrom(src => src.CountOfUsers.ToMoneyFormat()))
+                .ForMember(dest => dest.CountOfFAccesstring, opt => opt.MapFrom(src => src.CountOfFaces.ToMoneyFormat()))
+                .ForMember(dest => dest.CountOfFingersString, opt => opt.MapFrom(src => src.CountOfFingers.ToMoneyFormat()))
+                .ForMember(dest => dest.CountOfUnreadAttendanceString, opt => opt.MapFrom(src => src.CountOfUnreadAttendance.ToMoneyFormat()))
                 ;
 
 
             CreateMap<DtoDevice, SelectListItem>()
-                .ForMember(dest => dest.Value, opt => opt.MapFrom(src => src.Code.ToString()))
-                .ForMember(dest => dest.Selected, opt => opt.MapFrom(src => src.Enabled))
-                .ForMember(dest => dest.Text, opt => opt.MapFrom(src => src.Description.ToString()));
+                .ForMember(dest => dest.Value, opt => opt.MapFrom(src => src.DeviceNumber.ToString()))
+                .ForMember(dest => dest.Selected, opt => opt.Ignore())
+                .ForMember(dest => dest.Text, opt => opt.MapFrom(src => src.Title));
 
-            CreateMap<DtoDeviceSpecialCard, DeviceSpecialCardModel>()
-                .ForMember(dest => dest.IsJustInput, opt => opt.MapFrom(src => src.IsJustInput))
-                .ForMember(dest => dest.IsJustOutput, opt => opt.MapFrom(src => src.IsJustOutput));
+            CreateMap<DtoDeviceSpecialCard, DeviceSpecialCardModel>();
 
 
-            // Both members read the same EmpNo. Which neighbour it stands for depends on
-            // IsNextExist or IsPreviousExist, and any flag value other than 1 gives an empty
-            // string.
+            // A missing next or previous employee gives 0.
             CreateMap<DtoEmployeeNextAndPrevious, EmployeeNextAndPreviousModel>()
-                .ForMember(dest => dest.NextEmpNo, opt => opt.MapFrom(src => src.IsNextExist == 1 ? src.EmpNo.ToString() : ""))
-                .ForMember(dest => dest.PreviousEmpNo, opt => opt.MapFrom(src => src.IsPreviousExist == 1 ? src.EmpNo.ToString() : ""));
+                .ForMember(dest => dest.NextEmpNo, opt => opt.MapFrom(src => src.NextEmployeeNumber ?? 0))
+                .ForMember(dest => dest.PreviousEmpNo, opt => opt.MapFrom(src => src.PreviousEmployeeNumber ?? 0));
 
 
             CreateMap<DtoEmployee, DtoEmployeeSummaryInformation>()
-                .ForMember(dest => dest.EmpNoText, opt => opt.MapFrom(src => src.EmpNo.ToString()))
-                .ForMember(dest => dest.PersonalCodeText, opt => opt.MapFrom(src => string.IsNullOrEmpty(src.PersonalCode) || src.PersonalCode == "1111111110" ? "" : src.PersonalCode))
-                .ForMember(dest => dest.NameAndFirstName, opt => opt.MapFrom(src => src.Name + ' ' +  src.FirstName))
-                .ForMember(dest => dest.EmpNoPersonalCodeAndFirstName, opt => opt.MapFrom(src => src.EmpNo.ToString() + ' ' + src.Name + ' ' + src.FirstName));
+                .ForMember(dest => dest.EmpNoAndFullName, opt => opt.MapFrom(src => src.Emp_No.ToString() + ' ' + src.Name + ' ' + src.Family));
 
 
-            CreateMap<DtoEmployee, EmployeeModel>()
-               .ForMember(dest => dest.UniqueCardNo, opt => opt.MapFrom(src => src.UniqueCardNo == 0 || src.UniqueCardNo == 1 ? false : true));
+            CreateMap<DtoEmployee, EmployeeModel>();
 
 
 
             CreateMap<DtoEmployeeIsCutHistory, EmployeeLogIsCutViewModel>()
-                .ForMember(dest => dest.IsCutText, opt => opt.MapFrom(src => ClassDateTime.GetEmployeeStatus(src.IsCut == true)));
+                .ForMember(dest => dest.PersianChangeDate, opt => opt.MapFrom(src => AutoMapperResolvers.ConvertDateTimeToString(src.ChangeDate).ToCurrentCultureNumber()));
               
 
             CreateMap<DtoEmpType, EmpTypeViewModel>()
-                .ForMember(dest => dest.VisitValueType, opt => opt.MapFrom(src => EnumVisitTime.GetVisitTimeEnum(src.VisitFlag)))
-                .ForMember(dest => dest.SilentStartTime, opt => opt.MapFrom(src => (src.SilentStartTime == null ? "00:00:00" : src.SilentStartTime)))
-                .ForMember(dest => dest.SilentStopTime, opt => opt.MapFrom(src => (src.SilentStopTime == null ? "00:00:00" : src.SilentStopTime)))
-                .ForMember(dest => dest.StartDate, opt => opt.MapFrom(src => (src.StartDate == 0 ? 14000101 : src.StartDate)))
-                .ForMember(dest => dest.ExpireDate, opt => opt.MapFrom(src => (src.ExpireDate == 0 ? 14000101 : src.ExpireDate)))
                ;
 
 
-            // VisitValueType is converted back to the VisitFlag form by an overload of the same
-            // helper used in the forward map, so the two maps have to stay in step.
-            CreateMap<EmpTypeViewModel, DtoEmpType>()
-                .ForMember(dest => dest.VisitFlag, opt => opt.MapFrom(src => EnumVisitTime.GetVisitTimeEnum(src.VisitValueType)))
-                .ForMember(dest => dest.SilentStartTime, opt => opt.MapFrom(src => src.SilentStartTime == null ? "" : src.SilentStartTime.ToString()))
-                .ForMember(dest => dest.SilentStopTime, opt => opt.MapFrom(src => src.SilentStopTime == null ? "" : src.SilentStopTime.ToString()));
+            CreateMap<EmpTypeViewModel, DtoEmpType>();
 
 
 
 
             CreateMap<DtoEmpType, SelectListItem>()
-                .ForMember(dest => dest.Value, opt => opt.MapFrom(src => src.EmpTypeCode.ToString()))
-                .ForMember(dest => dest.Text, opt => opt.MapFrom(src => src.Name.ToString()))
-                .ForMember(dest => dest.Selected, opt => opt.MapFrom(src => src.Active));
+                .ForMember(dest => dest.Value, opt => opt.MapFrom(src => src.EmpType_No.ToString()))
+                .ForMember(dest => dest.Text, opt => opt.MapFrom(src => src.Title))
+                .ForMember(dest => dest.Selected, opt => opt.Ignore());
 
             CreateMap<EmpTypeModel, SelectListItem>()
-                .ForMember(dest => dest.Value, opt => opt.MapFrom(src => src.EmpTypeCode.ToString()))
-                .ForMember(dest => dest.Text, opt => opt.MapFrom(src => src.Name.ToString()))
-                .ForMember(dest => dest.Selected, opt => opt.MapFrom(src => src.Active));
+                .ForMember(dest => dest.Value, opt => opt.MapFrom(src => src.EmpType_No.ToString()))
+                .ForMember(dest => dest.Text, opt => opt.MapFrom(src => src.Title))
+                .ForMember(dest => dest.Selected, opt => opt.Ignore());
 
 
-            CreateMap<DtoEmpGrp, EmpGrpsModel>()
-                .ForMember(dest => dest.ActiveStatusText, opt => opt.MapFrom(src => ClassDateTime.GetExpireStatus(src.Active == false)))
-                .ForMember(dest => dest.EmpTypeName, opt => opt.MapFrom(src => src.EmpTypeName));
+            CreateMap<DtoEmpGrp, EmpGrpsModel>();
 
             CreateMap<DtoGate, SelectListItem>()
-                .ForMember(dest => dest.Value, opt => opt.MapFrom(src => src.Code.ToString()))
-                .ForMember(dest => dest.Selected, opt => opt.MapFrom(src => src.Enabled))
+                .ForMember(dest => dest.Value, opt => opt.MapFrom(src => src.GateId.ToString()))
+                .ForMember(dest => dest.Selected, opt => opt.Ignore())
                 .ForMember(dest => dest.Text, opt => opt.MapFrom(src => src.Description.ToString()));
 
-            CreateMap<GateModel, DtoGate>()
-                .ForMember(dest => dest.Enabled, opt => opt.MapFrom(src => src.Enabled));
+            CreateMap<GateModel, DtoGate>();
             CreateMap<GroupModel, DtoGroup>();
             CreateMap<GroupCycleProgramModel, DtoGroupCycleProgram>();
 
 
             CreateMap<DtoGrade, SelectListItem>()
-                .ForMember(dest => dest.Value, opt => opt.MapFrom(src => src.Code.ToString()))
-                .ForMember(dest => dest.Selected, opt => opt.MapFrom(src => src.Enabled))
-                .ForMember(dest => dest.Text, opt => opt.MapFrom(src => src.Description.ToString()));
+                .ForMember(dest => dest.Value, opt => opt.MapFrom(src => src.Grade_No.ToString()))
+                .ForMember(dest => dest.Selected, opt => opt.Ignore())
+                .ForMember(dest => dest.Text, opt => opt.MapFrom(src => src.Title));
 
             CreateMap<GradeModel, SelectListItem>()
-                .ForMember(dest => dest.Value, opt => opt.MapFrom(src => src.Code.ToString()))
-                .ForMember(dest => dest.Selected, opt => opt.MapFrom(src => src.Enabled))
-                .ForMember(dest => dest.Text, opt => opt.MapFrom(src => src.Description.ToString()));
+                .ForMember(dest => dest.Value, opt => opt.MapFrom(src => src.Grade_No.ToString()))
+                .ForMember(dest => dest.Selected, opt => opt.Ignore())
+                .ForMember(dest => dest.Text, opt => opt.MapFrom(src => src.Title));
 
 
-            // Booleans go back to the DTO as 1 or 0.
-            CreateMap<ParamFileModel, DtoParamFile>()
-                .ForMember(dest => dest.ParamValue, opt => opt.MapFrom(src => src.ParamValue ? 1 : 0));
+            CreateMap<ParamFileModel, DtoParamFile>();
 
 
             CreateMap<DtoProductSummaryInformation, SelectListItem>()
-                .ForMember(dest => dest.Value, opt => opt.MapFrom(src => src.Code.ToString()))
-                .ForMember(dest => dest.Selected, opt => opt.MapFrom(src => src.Enabled))
-                .ForMember(dest => dest.Text, opt => opt.MapFrom(src => src.Description.ToString()));
+                .ForMember(dest => dest.Value, opt => opt.MapFrom(src => src.ProductNumber.ToString()))
+                .ForMember(dest => dest.Selected, opt => opt.Ignore())
+                .ForMember(dest => dest.Text, opt => opt.MapFrom(src => src.Title));
 
 
 
-            CreateMap<ServiceModel, DtoService>()
-                .ForMember(dest => dest.Enabled, opt => opt.MapFrom(src => src.Enabled));
+            CreateMap<ServiceModel, DtoService>();
 
 
-            CreateMap<DtoSection, SectionModel>()
-                .ForMember(dest => dest.ActiveStatusText, opt => opt.MapFrom(src => ClassDateTime.GetExpireStatus(src.Enabled == false)));
+            CreateMap<DtoSection, SectionModel>();
 
-            CreateMap<DtoSection, SectionViewModel>()
-                .ForMember(dest => dest.ActiveStatusText, opt => opt.MapFrom(src => ClassDateTime.GetExpireStatus(src.Enabled == false)));
+            CreateMap<DtoSection, SectionViewModel>();
 
 
 
-            CreateMap<DtoSectionExtendedInformation, SectionModel>()
-                .ForMember(dest => dest.ActiveStatusText, opt => opt.MapFrom(src => ClassDateTime.GetExpireStatus(src.Enabled == false)))
-                .ForMember(dest => dest.CardNoOfSection, opt => opt.MapFrom(src => src.CardNoOfSection));
+            CreateMap<DtoSectionExtendedInformation, SectionModel>();
 
 
-            // IsBarCard goes back to the DTO as 1 or 0.
-            CreateMap<SectionModel, DtoSection>()
-                .ForMember(dest => dest.IsBarCard, opt => opt.MapFrom(src => src.IsBarCard ? 1 : 0));
+            CreateMap<SectionModel, DtoSection>();
 
 
 
 
-            // The static Mapper is called inside the map. It only works once the global
-            // configuration that includes this profile has been initialized, and it relies on the
-            // DtoSpecialGroupValue to SelectListItem map registered next.
+            // The group's values become drop-down items (Id as value, the value text as text).
             CreateMap<DtoSpecialGroup, SpecialGroupModel>()
-                .ForMember(dest => dest.specialGroupPairValues, opt => opt.MapFrom(src => AutoMapper.Mapper.Map<List<SelectListItem>>(src.SpecialGroupPairValues)));
+                .ForMember(dest => dest.SpecialGroupValueSelectListItems, opt => opt.MapFrom(src => AutoMapperResolvers.GetSelectListItemsFromValues(src)));
 
             CreateMap<DtoSpecialGroupValue, SelectListItem>()
-                .ForMember(dest => dest.Value, opt => opt.MapFrom(src => src.Code.ToString()))
-                .ForMember(dest => dest.Selected, opt => opt.MapFrom(src => src.Enabled))
-                .ForMember(dest => dest.Text, opt => opt.MapFrom(src => src.Description.ToString()));
-            CreateMap<DtoSample, SelectListItem>()
                 .ForMember(dest => dest.Value, opt => opt.MapFrom(src => src.Id.ToString()))
-                .ForMember(dest => dest.Selected, opt => opt.MapFrom(src => (src.Enabled)))
-                .ForMember(dest => dest.Text, opt => opt.MapFrom(src => src.Description.ToString()));
+                .ForMember(dest => dest.Selected, opt => opt.Ignore())
+                .ForMember(dest => dest.Text, opt => opt.MapFrom(src => src.Value));
+            CreateMap<DtoSample, SelectListItem>()
+                .ForMember(dest => dest.Value, opt => opt.MapFrom(src => src.Code.ToString()))
+                .ForMember(dest => dest.Selected, opt => opt.Ignore())
+                .ForMember(dest => dest.Text, opt => opt.MapFrom(src => src.Title));
 
             CreateMap<SampleModel, SelectListItem>()
                 .ForMember(dest => dest.Value, opt => opt.MapFrom(src => src.Code.ToString()))
-                .ForMember(dest => dest.Selected, opt => opt.MapFrom(src => src.Enabled))
-                .ForMember(dest => dest.Text, opt => opt.MapFrom(src => src.Description.ToString()));
+                .ForMember(dest => dest.Selected, opt => opt.Ignore())
+                .ForMember(dest => dest.Text, opt => opt.MapFrom(src => src.Title));
 
 
-            // In this DTO Enabled is numeric. Any value other than zero counts as enabled.
-            CreateMap<DtoShift, ShiftModel>()
-                .ForMember(dest => dest.Enabled, opt => opt.MapFrom(src => src.Enabled != 0));
+            CreateMap<DtoShift, ShiftModel>();
 
 
-            // The stored time string is reshaped for the view's date-time field. The rest-part
-            // start time below goes through the same conversion.
+            // The part's length is worked out from its start and end; rest parts use the same rule.
             CreateMap<DtoShiftPart, ShiftPartModel>()
-                .ForMember(dest => dest.ShiftStartTime, opt => opt.MapFrom(src => ClassExtensions.TimeStringToDateTimeString(src.ShiftStartTime)));
+                .ForMember(dest => dest.ShiftPartTime, opt => opt.MapFrom(src => AutoMapperResolvers.GetTimeInterval(src.Start_Time, src.End_Time)));
 
             CreateMap<DtoShiftRestPart, ShiftRestPartModel>()
-                .ForMember(dest => dest.ShiftRestPartStartTime, opt => opt.MapFrom(src => ClassExtensions.TimeStringToDateTimeString(src.ShiftRestPartStartTime)));
+                .ForMember(dest => dest.ShiftRestPartTime, opt => opt.MapFrom(src => AutoMapperResolvers.GetTimeInterval(src.Start_Time, src.End_Time)));
 
-            // Enabled equal to 0 gives the expired status text, the same rule the ShiftModel map
-            // uses for false.
+            // The shift number is also shown in the current culture's digits.
             CreateMap<DtoShift, ShiftSummaryInformationModel>()
-                .ForMember(dest => dest.ActiveStatusText, opt => opt.MapFrom(src => ClassDateTime.GetExpireStatus(src.Enabled == 0)));
+                .ForMember(dest => dest.PersianShiftNo, opt => opt.MapFrom(src => src.Shift_No.ToCurrentCultureNumber()));
 
 
             CreateMap<DtoShiftSummaryInformation, ShiftSummaryInformationModel>()
-                .ForMember(dest => dest.ActiveStatusText, opt => opt.MapFrom(src => ClassDateTime.GetExpireStatus(src.Enabled == 0)));
+                .ForMember(dest => dest.PersianShiftNo, opt => opt.MapFrom(src => src.Shift_No.ToCurrentCultureNumber()));
 
 
             CreateMap<ShiftSummaryInformationModel, SelectListItem>()
-                .ForMember(dest => dest.Value, opt => opt.MapFrom(src => src.Code.ToString()))
-                .ForMember(dest => dest.Text, opt => opt.MapFrom(src => src.Description));
+                .ForMember(dest => dest.Value, opt => opt.MapFrom(src => src.Shift_No.ToString()))
+                .ForMember(dest => dest.Text, opt => opt.MapFrom(src => src.Title));
 
 
-            // Turns the boolean into 1 or 0, but the map declared below for the same type pair
-            // takes precedence.
-            CreateMap<UserModel, DtoUser>()
-                .ForMember(dest => dest.LockFlag, opt => opt.MapFrom(src => src.LockFlag ? 1 : 0));
+            // The map declared below for the same type pair takes precedence.
+            CreateMap<UserModel, DtoUser>();
 
             // The second CreateMap for the same UserModel to DtoUser pair is the one that ends up
-            // registered, so the LockFlag conversion above is not part of the final map and
-            // Password is left untouched on the target.
+            // registered, so Password is left untouched on the target.
             CreateMap<UserModel, DtoUser>()
                 .ForMember(dest => dest.Password, opt => opt.Ignore());
 
 
             CreateMap<DtoUserAccessGroup, SelectListItem>()
-                .ForMember(dest => dest.Selected, opt => opt.MapFrom(src => src.Enabled))
-                .ForMember(dest => dest.Text, opt => opt.MapFrom(src => src.Name))
-                .ForMember(dest => dest.Value, opt => opt.MapFrom(src => src.Code.ToString()));
+                .ForMember(dest => dest.Selected, opt => opt.Ignore())
+                .ForMember(dest => dest.Text, opt => opt.MapFrom(src => src.Title))
+                .ForMember(dest => dest.Value, opt => opt.MapFrom(src => src.Id.ToString()));
 
             CreateMap<UserAccessGroupModel, SelectListItem>()
-                .ForMember(dest => dest.Selected, opt => opt.MapFrom(src => src.Enabled))
-                .ForMember(dest => dest.Text, opt => opt.MapFrom(src => src.Name))
-                .ForMember(dest => dest.Value, opt => opt.MapFrom(src => src.Code.ToString()));
+                .ForMember(dest => dest.Selected, opt => opt.Ignore())
+                .ForMember(dest => dest.Text, opt => opt.MapFrom(src => src.Title))
+                .ForMember(dest => dest.Value, opt => opt.MapFrom(src => src.Id.ToString()));
 
 
 
             CreateMap<DtoUserAccessGroup, UserAccessGroupModel>()
-                .ForMember(dest => dest.ActiveStatusText, opt => opt.MapFrom(src => ClassDateTime.GetExpireStatus(src.Enabled == 0)));
+                .ForMember(dest => dest.AllowedTimesInJsonFormat, opt => opt.MapFrom(src => AutoMapperResolvers.AllowedTimesToJsonFormat(src)));
 
-            // The week time is built from the default start and finish spans on the model and is
-            // not copied from any matching member.
+            // The week times are read back from the page's allowed-times JSON, which the map above
+            // writes from them.
             CreateMap<UserAccessGroupModel, DtoUserAccessGroup>()
-               .ForMember(dest => dest.UagWeekTime, opt => opt.MapFrom(src => ClassUserAccessGroup.SetWeekCodeAndNoEmptyTime(src.DefaultStart_TimeSpan, src.DefaultFinish_TimeSpan)));
+                .ForMember(dest => dest.UagWeekTimes, opt => opt.MapFrom(src => AutoMapperResolvers.AllowedTimesJsonFormatToObject(src)));
 
 
 
 
-            // The request time is taken from the web server's local clock at mapping time, so
-            // whatever the client sends is not used.
+            // The posted dates are parsed with the invariant culture; an empty end date stays null.
             CreateMap<SaveGroupRequestModel, DtoMobileRequestForSave>()
-                .ForMember(dest => dest.RequestDateTime, opt => opt.MapFrom(src => DateTime.Now));
+                .ForMember(dest => dest.Emp_No, opt => opt.MapFrom(src => src.EmpNo))
+                .ForMember(dest => dest.Card_No, opt => opt.MapFrom(src => (short)src.CardNo))
+                .ForMember(dest => dest.Distination, opt => opt.MapFrom(src => src.Destination))
+                .ForMember(dest => dest.StartDate, opt => opt.MapFrom(src => DateTime.Parse(src.StartDate, CultureInfo.InvariantCulture)))
+                .ForMember(dest => dest.EndDate, opt => opt.MapFrom(src => string.IsNullOrEmpty(src.EndDate) ? (DateTime?)null : DateTime.Parse(src.EndDate, CultureInfo.InvariantCulture)));
 
 
 
             // Runs after every map above is registered, so a null source member on any map in this
-            // profile becomes an empty string. Members that are not strings still get string.Empty
-            // as their substitute, so a new map with a nullable non-string member can fail at
-            // mapping time and not at registration.
-            ForAllMaps((typeMap, map) => map.ForAllMembers(o => o.NullSubstitute(string.Empty)));
+            // profile becomes an empty string. Only string members take it: AutoMapper compiles the
+            // substitute into each member's plan, and string.Empty cannot stand for a number or a
+            // list, so on those members the whole configuration would fail as it is sealed.
+            ForAllMaps((typeMap, map) => map.ForAllMembers(o => { if ((o.DestinationMember as System.Reflection.PropertyInfo)?.PropertyType == typeof(string)) o.NullSubstitute(string.Empty); }));
         }
     }
 }

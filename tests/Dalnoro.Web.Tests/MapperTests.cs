@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Web.Mvc;
+using AutoMapper;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Web.Models;
 using Xunit;
@@ -20,6 +22,27 @@ namespace Dalnoro.Web.Tests
             Assert.Equal(3, day.DayOfWeek);
             Assert.True(day.Hour1 && day.Hour10 && day.Hour24);
             Assert.False(day.Hour2 || day.Hour9 || day.Hour11 || day.Hour23);
+        }
+
+        /// <summary>The profile the site's start loads: DTOs reach their view models under the members they really have.</summary>
+        [Fact]
+        public void SiteProfile_MapsDtosToViewModels()
+        {
+            Dalnoro.Tests.TestAppConfig.Use();
+            var mapper = new MapperConfiguration(cfg => cfg.AddProfiles(typeof(MvcApplication).Assembly)).CreateMapper();
+
+            var gate = mapper.Map<SelectListItem>(new DtoGate { GateId = 7, Title = "North", Description = "North gate" });
+            Assert.Equal("7", gate.Value);
+            Assert.Equal("North gate", gate.Text);
+
+            var next = mapper.Map<EmployeeNextAndPreviousModel>(new DtoEmployeeNextAndPrevious { NextEmployeeNumber = 12 });
+            Assert.Equal(12, next.NextEmpNo);
+            Assert.Equal(0, next.PreviousEmpNo);
+
+            var group = mapper.Map<UserAccessGroupModel>(new DtoUserAccessGroup { Id = 3, Title = "Day", UagWeekTimes = new List<DtoUagWeekTime> { new DtoUagWeekTime { DayOfWeek = 1, Hour9 = true } } });
+            var back = mapper.Map<DtoUserAccessGroup>(group);
+            Assert.Equal("Day", back.Title);
+            Assert.True(Assert.Single(back.UagWeekTimes).Hour9);
         }
     }
 }
