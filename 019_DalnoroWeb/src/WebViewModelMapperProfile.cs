@@ -135,13 +135,17 @@ namespace Dalnoro.Web
             CreateMap<ServiceModel, DtoService>();
 
 
-            CreateMap<DtoSection, SectionModel>();
+            // A section without a parent gets an empty parent title.
+            CreateMap<DtoSection, SectionModel>()
+                .ForMember(dest => dest.ParentSectionTitle, opt => opt.MapFrom(src => src.ParentSection.Title));
 
-            CreateMap<DtoSection, SectionViewModel>();
+            CreateMap<DtoSection, SectionViewModel>()
+                .ForMember(dest => dest.ParentSectionTitle, opt => opt.MapFrom(src => src.ParentSection.Title));
 
 
 
-            CreateMap<DtoSectionExtendedInformation, SectionModel>();
+            CreateMap<DtoSectionExtendedInformation, SectionModel>()
+                .ForMember(dest => dest.ParentSectionTitle, opt => opt.MapFrom(src => src.ParentSection.Title));
 
 
             CreateMap<SectionModel, DtoSection>();
