@@ -30,7 +30,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task<int> UserCreateBulkAsync(Dalnoro.SharedConcepts.DalnoroDefinitions.ApplicationEnum applicationEnum, Dalnoro.SharedConcepts.DalnoroDefinitions.OnlyUdaEnumeration onlyUda, bool baseOnNationalCode, string password) {
-            return base.Channel.UserCreateBulkAsync(applicationEnum, onlyUda, baseOnNationalCode, password);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserCreateBulk(applicationEnum, onlyUda, baseOnNationalCode, password));
         }
         
         public void UserChangeActivation(System.Collections.Generic.List<System.Guid> userIds, bool isActive) {
@@ -38,7 +38,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task UserChangeActivationAsync(System.Collections.Generic.List<System.Guid> userIds, bool isActive) {
-            return base.Channel.UserChangeActivationAsync(userIds, isActive);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserChangeActivation(userIds, isActive));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoNewDalnoroUser> UserGetList(Dalnoro.SharedConcepts.FilterDefinition.NewUserFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.NewUserSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage, bool getUserGates, bool getUserCards, bool getUserSections, bool getUserEmployees, bool getUserFunctions) {
@@ -46,7 +46,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoNewDalnoroUser>> UserGetListAsync(Dalnoro.SharedConcepts.FilterDefinition.NewUserFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.NewUserSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage, bool getUserGates, bool getUserCards, bool getUserSections, bool getUserEmployees, bool getUserFunctions) {
-            return base.Channel.UserGetListAsync(filter, sort, currentPage, getUserGates, getUserCards, getUserSections, getUserEmployees, getUserFunctions);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserGetList(filter, sort, currentPage, getUserGates, getUserCards, getUserSections, getUserEmployees, getUserFunctions));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoNewDalnoroUserSummary> UserSummaryInformationGetList(Dalnoro.SharedConcepts.FilterDefinition.NewUserFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.NewUserSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
@@ -54,7 +54,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoNewDalnoroUserSummary>> UserSummaryInformationGetListAsync(Dalnoro.SharedConcepts.FilterDefinition.NewUserFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.NewUserSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
-            return base.Channel.UserSummaryInformationGetListAsync(filter, sort, currentPage);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserSummaryInformationGetList(filter, sort, currentPage));
         }
         
         public int UserGetCount(Dalnoro.SharedConcepts.FilterDefinition.NewUserFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.NewUserSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
@@ -62,7 +62,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task<int> UserGetCountAsync(Dalnoro.SharedConcepts.FilterDefinition.NewUserFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.NewUserSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
-            return base.Channel.UserGetCountAsync(filter, sort, currentPage);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserGetCount(filter, sort, currentPage));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoNewDalnoroUserSummary> UserGetListWithEmployeeSearch(Dalnoro.SharedConcepts.FilterDefinition.NewUserFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.NewUserSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
@@ -70,7 +70,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoNewDalnoroUserSummary>> UserGetListWithEmployeeSearchAsync(Dalnoro.SharedConcepts.FilterDefinition.NewUserFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.NewUserSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
-            return base.Channel.UserGetListWithEmployeeSearchAsync(filter, sort, currentPage);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserGetListWithEmployeeSearch(filter, sort, currentPage));
         }
         
         public void UserChangePassword(string username, string password) {
@@ -78,7 +78,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task UserChangePasswordAsync(string username, string password) {
-            return base.Channel.UserChangePasswordAsync(username, password);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserChangePassword(username, password));
         }
         
         public void ChangePasswordByUser(string username, string oldPassword, string newPassword) {
@@ -86,7 +86,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task ChangePasswordByUserAsync(string username, string oldPassword, string newPassword) {
-            return base.Channel.ChangePasswordByUserAsync(username, oldPassword, newPassword);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ChangePasswordByUser(username, oldPassword, newPassword));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoNewDalnoroUser UserAdd(Dalnoro.SharedConcepts.Dto.DtoNewDalnoroUser entity) {
@@ -94,7 +94,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoNewDalnoroUser> UserAddAsync(Dalnoro.SharedConcepts.Dto.DtoNewDalnoroUser entity) {
-            return base.Channel.UserAddAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserAdd(entity));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoNewDalnoroUser UserEdit(Dalnoro.SharedConcepts.Dto.DtoNewDalnoroUser entity) {
@@ -102,7 +102,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoNewDalnoroUser> UserEditAsync(Dalnoro.SharedConcepts.Dto.DtoNewDalnoroUser entity) {
-            return base.Channel.UserEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserEdit(entity));
         }
         
         public void UserDelete(System.Guid userId) {
@@ -110,7 +110,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task UserDeleteAsync(System.Guid userId) {
-            return base.Channel.UserDeleteAsync(userId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserDelete(userId));
         }
         
         public bool UserVerifyInUsernamePasswordModeBoolean(string username, string password) {
@@ -118,7 +118,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task<bool> UserVerifyInUsernamePasswordModeBooleanAsync(string username, string password) {
-            return base.Channel.UserVerifyInUsernamePasswordModeBooleanAsync(username, password);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserVerifyInUsernamePasswordModeBoolean(username, password));
         }
         
         public Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus UserVerifyInUsernamePasswordModeStatus(string username, string password) {
@@ -126,7 +126,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus> UserVerifyInUsernamePasswordModeStatusAsync(string username, string password) {
-            return base.Channel.UserVerifyInUsernamePasswordModeStatusAsync(username, password);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserVerifyInUsernamePasswordModeStatus(username, password));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoNewDalnoroUser UserVerifyInUsernamePasswordMode(string username, string password) {
@@ -134,7 +134,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoNewDalnoroUser> UserVerifyInUsernamePasswordModeAsync(string username, string password) {
-            return base.Channel.UserVerifyInUsernamePasswordModeAsync(username, password);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserVerifyInUsernamePasswordMode(username, password));
         }
         
         public bool UserVerifyInActiveDirectoryModeBoolean(string username) {
@@ -142,7 +142,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task<bool> UserVerifyInActiveDirectoryModeBooleanAsync(string username) {
-            return base.Channel.UserVerifyInActiveDirectoryModeBooleanAsync(username);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserVerifyInActiveDirectoryModeBoolean(username));
         }
         
         public Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus UserVerifyInActiveDirectoryModeStatus(string username) {
@@ -150,7 +150,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus> UserVerifyInActiveDirectoryModeStatusAsync(string username) {
-            return base.Channel.UserVerifyInActiveDirectoryModeStatusAsync(username);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserVerifyInActiveDirectoryModeStatus(username));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoNewDalnoroUser UserVerifyInActiveDirectoryMode(string username) {
@@ -158,7 +158,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoNewDalnoroUser> UserVerifyInActiveDirectoryModeAsync(string username) {
-            return base.Channel.UserVerifyInActiveDirectoryModeAsync(username);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserVerifyInActiveDirectoryMode(username));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoNewDalnoroUser UserGetByUsername(string username) {
@@ -166,7 +166,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoNewDalnoroUser> UserGetByUsernameAsync(string username) {
-            return base.Channel.UserGetByUsernameAsync(username);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserGetByUsername(username));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoNewUserExpireDate> UserGetListForExpireDate(Dalnoro.SharedConcepts.FilterDefinition.NewUserFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.NewUserSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
@@ -174,7 +174,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoNewUserExpireDate>> UserGetListForExpireDateAsync(Dalnoro.SharedConcepts.FilterDefinition.NewUserFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.NewUserSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
-            return base.Channel.UserGetListForExpireDateAsync(filter, sort, currentPage);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserGetListForExpireDate(filter, sort, currentPage));
         }
         
         public bool UserSaveForExpireDate(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoNewUserExpireDate> itemsForSave) {
@@ -182,7 +182,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task<bool> UserSaveForExpireDateAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoNewUserExpireDate> itemsForSave) {
-            return base.Channel.UserSaveForExpireDateAsync(itemsForSave);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserSaveForExpireDate(itemsForSave));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoNewUserAccessInfo> UserGetListForUserAccessSetting(Dalnoro.SharedConcepts.FilterDefinition.NewUserFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.NewUserSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
@@ -190,7 +190,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoNewUserAccessInfo>> UserGetListForUserAccessSettingAsync(Dalnoro.SharedConcepts.FilterDefinition.NewUserFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.NewUserSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
-            return base.Channel.UserGetListForUserAccessSettingAsync(filter, sort, currentPage);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserGetListForUserAccessSetting(filter, sort, currentPage));
         }
         
         public int UserGetCountForUserAccessSetting(Dalnoro.SharedConcepts.FilterDefinition.NewUserFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.NewUserSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
@@ -198,7 +198,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task<int> UserGetCountForUserAccessSettingAsync(Dalnoro.SharedConcepts.FilterDefinition.NewUserFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.NewUserSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
-            return base.Channel.UserGetCountForUserAccessSettingAsync(filter, sort, currentPage);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserGetCountForUserAccessSetting(filter, sort, currentPage));
         }
         
         public bool UserSaveForUserAccessSetting(System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoUserAccessForSet> itemsForSave) {
@@ -206,7 +206,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task<bool> UserSaveForUserAccessSettingAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoUserAccessForSet> itemsForSave) {
-            return base.Channel.UserSaveForUserAccessSettingAsync(itemsForSave);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserSaveForUserAccessSetting(itemsForSave));
         }
         
         public bool UserBulkSaveForUserAccessSetting(Dalnoro.SharedConcepts.FilterDefinition.NewUserFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.NewUserSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage, System.Collections.Generic.List<short> applicationSettings) {
@@ -214,7 +214,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task<bool> UserBulkSaveForUserAccessSettingAsync(Dalnoro.SharedConcepts.FilterDefinition.NewUserFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.NewUserSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage, System.Collections.Generic.List<short> applicationSettings) {
-            return base.Channel.UserBulkSaveForUserAccessSettingAsync(filter, sort, currentPage, applicationSettings);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserBulkSaveForUserAccessSetting(filter, sort, currentPage, applicationSettings));
         }
         
         public bool UserSaveForUserApplicationAccess(System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoUserAccessForSet> itemsForSave) {
@@ -222,7 +222,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task<bool> UserSaveForUserApplicationAccessAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoUserAccessForSet> itemsForSave) {
-            return base.Channel.UserSaveForUserApplicationAccessAsync(itemsForSave);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserSaveForUserApplicationAccess(itemsForSave));
         }
         
         public bool UserBulkSaveForUserApplicationAccess(Dalnoro.SharedConcepts.FilterDefinition.NewUserFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.NewUserSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage, System.Collections.Generic.List<short> applicationSettings) {
@@ -230,7 +230,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task<bool> UserBulkSaveForUserApplicationAccessAsync(Dalnoro.SharedConcepts.FilterDefinition.NewUserFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.NewUserSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage, System.Collections.Generic.List<short> applicationSettings) {
-            return base.Channel.UserBulkSaveForUserApplicationAccessAsync(filter, sort, currentPage, applicationSettings);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserBulkSaveForUserApplicationAccess(filter, sort, currentPage, applicationSettings));
         }
         
         public bool VerifyUserAndApplication(System.Guid userId, string username, Dalnoro.SharedConcepts.DalnoroDefinitions.ApplicationEnum applicationEnum) {
@@ -238,7 +238,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task<bool> VerifyUserAndApplicationAsync(System.Guid userId, string username, Dalnoro.SharedConcepts.DalnoroDefinitions.ApplicationEnum applicationEnum) {
-            return base.Channel.VerifyUserAndApplicationAsync(userId, username, applicationEnum);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.VerifyUserAndApplication(userId, username, applicationEnum));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoUserAccessGroup UserAccessGroupAdd(Dalnoro.SharedConcepts.Dto.DtoUserAccessGroup entity) {
@@ -246,7 +246,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoUserAccessGroup> UserAccessGroupAddAsync(Dalnoro.SharedConcepts.Dto.DtoUserAccessGroup entity) {
-            return base.Channel.UserAccessGroupAddAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserAccessGroupAdd(entity));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoUserAccessGroup UserAccessGroupEdit(Dalnoro.SharedConcepts.Dto.DtoUserAccessGroup entity) {
@@ -254,7 +254,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoUserAccessGroup> UserAccessGroupEditAsync(Dalnoro.SharedConcepts.Dto.DtoUserAccessGroup entity) {
-            return base.Channel.UserAccessGroupEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserAccessGroupEdit(entity));
         }
         
         public void UserAccessGroupMerge(int sourceAccessGroupId, int destinationAccessGroupId) {
@@ -262,7 +262,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task UserAccessGroupMergeAsync(int sourceAccessGroupId, int destinationAccessGroupId) {
-            return base.Channel.UserAccessGroupMergeAsync(sourceAccessGroupId, destinationAccessGroupId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserAccessGroupMerge(sourceAccessGroupId, destinationAccessGroupId));
         }
         
         public void UserAccessGroupDelete(int id) {
@@ -270,7 +270,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task UserAccessGroupDeleteAsync(int id) {
-            return base.Channel.UserAccessGroupDeleteAsync(id);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserAccessGroupDelete(id));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoUserAccessGroup> UserAccessGroupGetList(Dalnoro.SharedConcepts.FilterDefinition.UserAccessGroupFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.UserAccessGroupSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
@@ -278,7 +278,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoUserAccessGroup>> UserAccessGroupGetListAsync(Dalnoro.SharedConcepts.FilterDefinition.UserAccessGroupFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.UserAccessGroupSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
-            return base.Channel.UserAccessGroupGetListAsync(filter, sort, currentPage);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserAccessGroupGetList(filter, sort, currentPage));
         }
         
         public int UserAccessGroupGetCount(Dalnoro.SharedConcepts.FilterDefinition.UserAccessGroupFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.UserAccessGroupSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
@@ -286,7 +286,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task<int> UserAccessGroupGetCountAsync(Dalnoro.SharedConcepts.FilterDefinition.UserAccessGroupFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.UserAccessGroupSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
-            return base.Channel.UserAccessGroupGetCountAsync(filter, sort, currentPage);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserAccessGroupGetCount(filter, sort, currentPage));
         }
         
         public void UserActivitySave(Dalnoro.SharedConcepts.Dto.DtoUserActivity entity) {
@@ -294,7 +294,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task UserActivitySaveAsync(Dalnoro.SharedConcepts.Dto.DtoUserActivity entity) {
-            return base.Channel.UserActivitySaveAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserActivitySave(entity));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoUserActivity> UserActivityGetList(Dalnoro.SharedConcepts.FilterDefinition.UserActivityFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.UserActivitySortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
@@ -302,7 +302,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoUserActivity>> UserActivityGetListAsync(Dalnoro.SharedConcepts.FilterDefinition.UserActivityFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.UserActivitySortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
-            return base.Channel.UserActivityGetListAsync(filter, sort, currentPage);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserActivityGetList(filter, sort, currentPage));
         }
         
         public void UserProfileSave(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoUserProfile> userProfiles) {
@@ -310,7 +310,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task UserProfileSaveAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoUserProfile> userProfiles) {
-            return base.Channel.UserProfileSaveAsync(userProfiles);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserProfileSave(userProfiles));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoUserProfile> UserProfileGetList(Dalnoro.SharedConcepts.FilterDefinition.UserProfileFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.UserProfileSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
@@ -318,7 +318,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoUserProfile>> UserProfileGetListAsync(Dalnoro.SharedConcepts.FilterDefinition.UserProfileFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.UserProfileSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
-            return base.Channel.UserProfileGetListAsync(filter, sort, currentPage);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserProfileGetList(filter, sort, currentPage));
         }
         
         public int UserProfileGetCount(Dalnoro.SharedConcepts.FilterDefinition.UserProfileFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.UserProfileSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
@@ -326,7 +326,7 @@ namespace Dalnoro.ServiceProxy.DalnoroAccountServiceReference {
         }
         
         public System.Threading.Tasks.Task<int> UserProfileGetCountAsync(Dalnoro.SharedConcepts.FilterDefinition.UserProfileFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.UserProfileSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
-            return base.Channel.UserProfileGetCountAsync(filter, sort, currentPage);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserProfileGetCount(filter, sort, currentPage));
         }
     }
 }

@@ -30,7 +30,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoGroup>> GroupGetListAsync(Dalnoro.SharedConcepts.FilterDefinition.GroupFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.GroupSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
-            return base.Channel.GroupGetListAsync(filter, sort, currentPage);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GroupGetList(filter, sort, currentPage));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoGroupSummaryInformation> GroupGetCurrentUserEmployeesGroup() {
@@ -38,7 +38,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoGroupSummaryInformation>> GroupGetCurrentUserEmployeesGroupAsync() {
-            return base.Channel.GroupGetCurrentUserEmployeesGroupAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GroupGetCurrentUserEmployeesGroup());
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoGroupSummaryInformation> GroupSummaryInformationGetList(Dalnoro.SharedConcepts.FilterDefinition.GroupFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.GroupSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
@@ -46,7 +46,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoGroupSummaryInformation>> GroupSummaryInformationGetListAsync(Dalnoro.SharedConcepts.FilterDefinition.GroupFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.GroupSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
-            return base.Channel.GroupSummaryInformationGetListAsync(filter, sort, currentPage);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GroupSummaryInformationGetList(filter, sort, currentPage));
         }
         
         public int GroupGetCount(Dalnoro.SharedConcepts.FilterDefinition.GroupFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.GroupSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
@@ -54,7 +54,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<int> GroupGetCountAsync(Dalnoro.SharedConcepts.FilterDefinition.GroupFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.GroupSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
-            return base.Channel.GroupGetCountAsync(filter, sort, currentPage);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GroupGetCount(filter, sort, currentPage));
         }
         
         public System.Collections.Generic.List<short> GroupGetListForGroupNumber(Dalnoro.SharedConcepts.FilterDefinition.GroupFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.GroupSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
@@ -62,7 +62,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<short>> GroupGetListForGroupNumberAsync(Dalnoro.SharedConcepts.FilterDefinition.GroupFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.GroupSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
-            return base.Channel.GroupGetListForGroupNumberAsync(filter, sort, currentPage);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GroupGetListForGroupNumber(filter, sort, currentPage));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoGroup GroupAdd(Dalnoro.SharedConcepts.Dto.DtoGroup entity) {
@@ -70,7 +70,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoGroup> GroupAddAsync(Dalnoro.SharedConcepts.Dto.DtoGroup entity) {
-            return base.Channel.GroupAddAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GroupAdd(entity));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoGroup GroupEdit(Dalnoro.SharedConcepts.Dto.DtoGroup entity) {
@@ -78,7 +78,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoGroup> GroupEditAsync(Dalnoro.SharedConcepts.Dto.DtoGroup entity) {
-            return base.Channel.GroupEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GroupEdit(entity));
         }
         
         public void GroupDelete(short groupNumber) {
@@ -86,7 +86,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task GroupDeleteAsync(short groupNumber) {
-            return base.Channel.GroupDeleteAsync(groupNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GroupDelete(groupNumber));
         }
         
         public short GroupGetNextGroupNumber() {
@@ -94,7 +94,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<short> GroupGetNextGroupNumberAsync() {
-            return base.Channel.GroupGetNextGroupNumberAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GroupGetNextGroupNumber());
         }
         
         public bool GroupCheckIdExistent(short id) {
@@ -102,7 +102,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<bool> GroupCheckIdExistentAsync(short id) {
-            return base.Channel.GroupCheckIdExistentAsync(id);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GroupCheckIdExistent(id));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoGroupCycleProgram GroupEditCycleProgram(Dalnoro.SharedConcepts.Dto.DtoGroupCycleProgram entity) {
@@ -110,7 +110,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoGroupCycleProgram> GroupEditCycleProgramAsync(Dalnoro.SharedConcepts.Dto.DtoGroupCycleProgram entity) {
-            return base.Channel.GroupEditCycleProgramAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GroupEditCycleProgram(entity));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoGroupCycleProgram> GroupGetListForCycleProgram(Dalnoro.SharedConcepts.FilterDefinition.GroupFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.GroupSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
@@ -118,7 +118,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoGroupCycleProgram>> GroupGetListForCycleProgramAsync(Dalnoro.SharedConcepts.FilterDefinition.GroupFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.GroupSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
-            return base.Channel.GroupGetListForCycleProgramAsync(filter, sort, currentPage);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GroupGetListForCycleProgram(filter, sort, currentPage));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoWorkDataGroupWorkProgram GrpShiftGetGroupWorkProgram(short groupNumber, System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoDateInterval> intervals) {
@@ -126,7 +126,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoWorkDataGroupWorkProgram> GrpShiftGetGroupWorkProgramAsync(short groupNumber, System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoDateInterval> intervals) {
-            return base.Channel.GrpShiftGetGroupWorkProgramAsync(groupNumber, intervals);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GrpShiftGetGroupWorkProgram(groupNumber, intervals));
         }
         
         public void GrpShiftAdd(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoGrpShiftStandardFormat> allGrpShiftEntries) {
@@ -134,7 +134,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task GrpShiftAddAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoGrpShiftStandardFormat> allGrpShiftEntries) {
-            return base.Channel.GrpShiftAddAsync(allGrpShiftEntries);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GrpShiftAdd(allGrpShiftEntries));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoGrpShiftStandardFormat> GrpShiftEdit(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoGrpShiftStandardFormat> allGrpShiftEntries) {
@@ -142,7 +142,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoGrpShiftStandardFormat>> GrpShiftEditAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoGrpShiftStandardFormat> allGrpShiftEntries) {
-            return base.Channel.GrpShiftEditAsync(allGrpShiftEntries);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GrpShiftEdit(allGrpShiftEntries));
         }
         
         public Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus GrpShiftContinueInNewYear(short groupNumber, int targetYear) {
@@ -150,7 +150,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus> GrpShiftContinueInNewYearAsync(short groupNumber, int targetYear) {
-            return base.Channel.GrpShiftContinueInNewYearAsync(groupNumber, targetYear);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GrpShiftContinueInNewYear(groupNumber, targetYear));
         }
         
         public System.Collections.Generic.List<short> GrpShiftContinueInNewYearForBranch(int branchCode, int targetYear) {
@@ -158,7 +158,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<short>> GrpShiftContinueInNewYearForBranchAsync(int branchCode, int targetYear) {
-            return base.Channel.GrpShiftContinueInNewYearForBranchAsync(branchCode, targetYear);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GrpShiftContinueInNewYearForBranch(branchCode, targetYear));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoGrpShiftStandardFormat> GrpShiftGetListWithIntervalForSpecificGroup(short groupNumber, System.DateTime startDate, System.DateTime endDate) {
@@ -166,7 +166,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoGrpShiftStandardFormat>> GrpShiftGetListWithIntervalForSpecificGroupAsync(short groupNumber, System.DateTime startDate, System.DateTime endDate) {
-            return base.Channel.GrpShiftGetListWithIntervalForSpecificGroupAsync(groupNumber, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GrpShiftGetListWithIntervalForSpecificGroup(groupNumber, startDate, endDate));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoGrpShiftStandardFormat> GrpShiftGetListWithPersianYearForSpecificGroup(short groupNumber, int persianYear, int persianStartMonth, int persianEndMonth) {
@@ -174,7 +174,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoGrpShiftStandardFormat>> GrpShiftGetListWithPersianYearForSpecificGroupAsync(short groupNumber, int persianYear, int persianStartMonth, int persianEndMonth) {
-            return base.Channel.GrpShiftGetListWithPersianYearForSpecificGroupAsync(groupNumber, persianYear, persianStartMonth, persianEndMonth);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GrpShiftGetListWithPersianYearForSpecificGroup(groupNumber, persianYear, persianStartMonth, persianEndMonth));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoShift HpShiftGetShift(int shiftId) {
@@ -182,7 +182,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoShift> HpShiftGetShiftAsync(int shiftId) {
-            return base.Channel.HpShiftGetShiftAsync(shiftId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.HpShiftGetShift(shiftId));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoHpShift> HpShiftGetList(Dalnoro.SharedConcepts.FilterDefinition.HpShiftFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.HpShiftSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
@@ -190,7 +190,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoHpShift>> HpShiftGetListAsync(Dalnoro.SharedConcepts.FilterDefinition.HpShiftFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.HpShiftSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
-            return base.Channel.HpShiftGetListAsync(filter, sort, currentPage);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.HpShiftGetList(filter, sort, currentPage));
         }
         
         public int HpShiftGetCount(Dalnoro.SharedConcepts.FilterDefinition.HpShiftFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.HpShiftSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
@@ -198,7 +198,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<int> HpShiftGetCountAsync(Dalnoro.SharedConcepts.FilterDefinition.HpShiftFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.HpShiftSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
-            return base.Channel.HpShiftGetCountAsync(filter, sort, currentPage);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.HpShiftGetCount(filter, sort, currentPage));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoShift> ShiftGetList(Dalnoro.SharedConcepts.FilterDefinition.ShiftSearchParams param) {
@@ -206,7 +206,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoShift>> ShiftGetListAsync(Dalnoro.SharedConcepts.FilterDefinition.ShiftSearchParams param) {
-            return base.Channel.ShiftGetListAsync(param);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ShiftGetList(param));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoShiftSummaryInformation> ShiftSummaryInformationGetList(Dalnoro.SharedConcepts.FilterDefinition.ShiftSearchParams param) {
@@ -214,7 +214,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoShiftSummaryInformation>> ShiftSummaryInformationGetListAsync(Dalnoro.SharedConcepts.FilterDefinition.ShiftSearchParams param) {
-            return base.Channel.ShiftSummaryInformationGetListAsync(param);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ShiftSummaryInformationGetList(param));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoShiftSummaryInformation> ShiftSummaryInformationGetListForSection(Dalnoro.SharedConcepts.FilterDefinition.ShiftSearchParams param, int sectionNumber) {
@@ -222,7 +222,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoShiftSummaryInformation>> ShiftSummaryInformationGetListForSectionAsync(Dalnoro.SharedConcepts.FilterDefinition.ShiftSearchParams param, int sectionNumber) {
-            return base.Channel.ShiftSummaryInformationGetListForSectionAsync(param, sectionNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ShiftSummaryInformationGetListForSection(param, sectionNumber));
         }
         
         public int ShiftGetCount(Dalnoro.SharedConcepts.FilterDefinition.ShiftFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.ShiftSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
@@ -230,7 +230,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<int> ShiftGetCountAsync(Dalnoro.SharedConcepts.FilterDefinition.ShiftFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.ShiftSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
-            return base.Channel.ShiftGetCountAsync(filter, sort, currentPage);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ShiftGetCount(filter, sort, currentPage));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoWorkDataShiftDayRelatedInfo ShiftGetDayRelatedInfo(int shiftNumber, System.DateTime dateTime) {
@@ -238,7 +238,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoWorkDataShiftDayRelatedInfo> ShiftGetDayRelatedInfoAsync(int shiftNumber, System.DateTime dateTime) {
-            return base.Channel.ShiftGetDayRelatedInfoAsync(shiftNumber, dateTime);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ShiftGetDayRelatedInfo(shiftNumber, dateTime));
         }
         
         public System.Collections.Generic.List<short> ShiftGetListForShiftNumber(Dalnoro.SharedConcepts.FilterDefinition.ShiftFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.ShiftSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
@@ -246,7 +246,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<short>> ShiftGetListForShiftNumberAsync(Dalnoro.SharedConcepts.FilterDefinition.ShiftFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.ShiftSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
-            return base.Channel.ShiftGetListForShiftNumberAsync(filter, sort, currentPage);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ShiftGetListForShiftNumber(filter, sort, currentPage));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoShift ShiftAdd(Dalnoro.SharedConcepts.Dto.DtoShift entity) {
@@ -254,7 +254,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoShift> ShiftAddAsync(Dalnoro.SharedConcepts.Dto.DtoShift entity) {
-            return base.Channel.ShiftAddAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ShiftAdd(entity));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoShift ShiftEdit(Dalnoro.SharedConcepts.Dto.DtoShift entity) {
@@ -262,7 +262,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoShift> ShiftEditAsync(Dalnoro.SharedConcepts.Dto.DtoShift entity) {
-            return base.Channel.ShiftEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ShiftEdit(entity));
         }
         
         public void ShiftChangeNumber(short oldShiftNumber, short newShiftNumber, bool deactiveShift) {
@@ -270,7 +270,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task ShiftChangeNumberAsync(short oldShiftNumber, short newShiftNumber, bool deactiveShift) {
-            return base.Channel.ShiftChangeNumberAsync(oldShiftNumber, newShiftNumber, deactiveShift);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ShiftChangeNumber(oldShiftNumber, newShiftNumber, deactiveShift));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoShiftDependancy ShiftDelete(short shiftNumber) {
@@ -278,7 +278,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoShiftDependancy> ShiftDeleteAsync(short shiftNumber) {
-            return base.Channel.ShiftDeleteAsync(shiftNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ShiftDelete(shiftNumber));
         }
         
         public short ShiftGetNextShiftNumber() {
@@ -286,7 +286,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<short> ShiftGetNextShiftNumberAsync() {
-            return base.Channel.ShiftGetNextShiftNumberAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ShiftGetNextShiftNumber());
         }
         
         public bool ShiftCheckIdExistent(short id) {
@@ -294,7 +294,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<bool> ShiftCheckIdExistentAsync(short id) {
-            return base.Channel.ShiftCheckIdExistentAsync(id);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ShiftCheckIdExistent(id));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoBranchCard BranchCardEdit(Dalnoro.SharedConcepts.Dto.DtoBranchCard entity) {
@@ -302,7 +302,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoBranchCard> BranchCardEditAsync(Dalnoro.SharedConcepts.Dto.DtoBranchCard entity) {
-            return base.Channel.BranchCardEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.BranchCardEdit(entity));
         }
         
         public void BranchCardEditSysActive(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoBranchCardSysActive> entities) {
@@ -310,7 +310,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task BranchCardEditSysActiveAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoBranchCardSysActive> entities) {
-            return base.Channel.BranchCardEditSysActiveAsync(entities);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.BranchCardEditSysActive(entities));
         }
         
         public void BranchCardEditRepActive(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoBranchCardRepActive> entities) {
@@ -318,7 +318,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task BranchCardEditRepActiveAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoBranchCardRepActive> entities) {
-            return base.Channel.BranchCardEditRepActiveAsync(entities);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.BranchCardEditRepActive(entities));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoBranchCard> BranchCardEditForList(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoBranchCard> entities) {
@@ -326,7 +326,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoBranchCard>> BranchCardEditForListAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoBranchCard> entities) {
-            return base.Channel.BranchCardEditForListAsync(entities);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.BranchCardEditForList(entities));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoBranchCard> BranchCardGetCertificationCards(System.Collections.Generic.List<int> branchCodes, Dalnoro.SharedConcepts.DalnoroDefinitions.PermitTypeEnumeration? permitType, bool? isActive) {
@@ -334,7 +334,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoBranchCard>> BranchCardGetCertificationCardsAsync(System.Collections.Generic.List<int> branchCodes, Dalnoro.SharedConcepts.DalnoroDefinitions.PermitTypeEnumeration? permitType, bool? isActive) {
-            return base.Channel.BranchCardGetCertificationCardsAsync(branchCodes, permitType, isActive);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.BranchCardGetCertificationCards(branchCodes, permitType, isActive));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoBranchCard> BranchCardGetList(Dalnoro.SharedConcepts.FilterDefinition.BranchCardSearchParams param) {
@@ -342,7 +342,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoBranchCard>> BranchCardGetListAsync(Dalnoro.SharedConcepts.FilterDefinition.BranchCardSearchParams param) {
-            return base.Channel.BranchCardGetListAsync(param);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.BranchCardGetList(param));
         }
         
         public int BranchCardGetCount(Dalnoro.SharedConcepts.FilterDefinition.BranchCardSearchParams param) {
@@ -350,7 +350,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<int> BranchCardGetCountAsync(Dalnoro.SharedConcepts.FilterDefinition.BranchCardSearchParams param) {
-            return base.Channel.BranchCardGetCountAsync(param);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.BranchCardGetCount(param));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCard> CardGetList(Dalnoro.SharedConcepts.FilterDefinition.CardSearchParams param) {
@@ -358,7 +358,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCard>> CardGetListAsync(Dalnoro.SharedConcepts.FilterDefinition.CardSearchParams param) {
-            return base.Channel.CardGetListAsync(param);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.CardGetList(param));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCardType> CardTypeEdit(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCardType> entities) {
@@ -366,7 +366,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCardType>> CardTypeEditAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCardType> entities) {
-            return base.Channel.CardTypeEditAsync(entities);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.CardTypeEdit(entities));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCardType> CardTypeGetList(Dalnoro.SharedConcepts.FilterDefinition.CardTypeFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.CardTypeSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
@@ -374,7 +374,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCardType>> CardTypeGetListAsync(Dalnoro.SharedConcepts.FilterDefinition.CardTypeFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.CardTypeSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
-            return base.Channel.CardTypeGetListAsync(filter, sort, currentPage);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.CardTypeGetList(filter, sort, currentPage));
         }
         
         public int CardTypeGetCount(Dalnoro.SharedConcepts.FilterDefinition.CardTypeFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.CardTypeSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
@@ -382,7 +382,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<int> CardTypeGetCountAsync(Dalnoro.SharedConcepts.FilterDefinition.CardTypeFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.CardTypeSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
-            return base.Channel.CardTypeGetCountAsync(filter, sort, currentPage);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.CardTypeGetCount(filter, sort, currentPage));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowCardType> WorkflowCardTypeEdit(System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowCardType> entities) {
@@ -390,7 +390,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowCardType>> WorkflowCardTypeEditAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowCardType> entities) {
-            return base.Channel.WorkflowCardTypeEditAsync(entities);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.WorkflowCardTypeEdit(entities));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowCardType> WorkflowCardTypeGetList(Dalnoro.SharedConcepts.FilterDefinition.NewWorkflowCardTypeFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.NewWorkflowCardTypeSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
@@ -398,7 +398,7 @@ namespace Dalnoro.ServiceProxy.DalnoroServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowCardType>> WorkflowCardTypeGetListAsync(Dalnoro.SharedConcepts.FilterDefinition.NewWorkflowCardTypeFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.NewWorkflowCardTypeSortEnumeration>> sort, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo currentPage) {
-            return base.Channel.WorkflowCardTypeGetListAsync(filter, sort, currentPage);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.WorkflowCardTypeGetList(filter, sort, currentPage));
         }
     }
 }

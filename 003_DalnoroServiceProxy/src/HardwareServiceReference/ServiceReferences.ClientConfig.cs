@@ -30,7 +30,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoProduct>> ProductGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoProduct> predicate) {
-            return base.Channel.ProductGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ProductGetList(predicate));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoProductSummaryInformation> ProductGetListForSummaryInformation(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoProduct> predicate) {
@@ -38,7 +38,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoProductSummaryInformation>> ProductGetListForSummaryInformationAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoProduct> predicate) {
-            return base.Channel.ProductGetListForSummaryInformationAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ProductGetListForSummaryInformation(predicate));
         }
         
         public int ProductGetCount(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoProduct> predicate) {
@@ -46,7 +46,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<int> ProductGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoProduct> predicate) {
-            return base.Channel.ProductGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ProductGetCount(predicate));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoProductSummaryInformation> GetIPTProducts() {
@@ -54,7 +54,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoProductSummaryInformation>> GetIPTProductsAsync() {
-            return base.Channel.GetIPTProductsAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetIPTProducts());
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoDevice> DeviceGetList(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoDevice> predicate) {
@@ -62,7 +62,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoDevice>> DeviceGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoDevice> predicate) {
-            return base.Channel.DeviceGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceGetList(predicate));
         }
         
         public int DeviceGetCount(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoDevice> predicate) {
@@ -70,7 +70,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<int> DeviceGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoDevice> predicate) {
-            return base.Channel.DeviceGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceGetCount(predicate));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoDevice DeviceAdd(Dalnoro.SharedConcepts.Dto.DtoDevice entity) {
@@ -78,7 +78,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoDevice> DeviceAddAsync(Dalnoro.SharedConcepts.Dto.DtoDevice entity) {
-            return base.Channel.DeviceAddAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceAdd(entity));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoDevice DeviceEdit(Dalnoro.SharedConcepts.Dto.DtoDevice entity) {
@@ -86,7 +86,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoDevice> DeviceEditAsync(Dalnoro.SharedConcepts.Dto.DtoDevice entity) {
-            return base.Channel.DeviceEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceEdit(entity));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoDevice DeviceEditFunctionKey(Dalnoro.SharedConcepts.Dto.DtoDevice entity) {
@@ -94,7 +94,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoDevice> DeviceEditFunctionKeyAsync(Dalnoro.SharedConcepts.Dto.DtoDevice entity) {
-            return base.Channel.DeviceEditFunctionKeyAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceEditFunctionKey(entity));
         }
         
         public void DeviceDelete(int deviceNumber) {
@@ -102,7 +102,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task DeviceDeleteAsync(int deviceNumber) {
-            return base.Channel.DeviceDeleteAsync(deviceNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceDelete(deviceNumber));
         }
         
         public int DeviceGetNextId() {
@@ -110,7 +110,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<int> DeviceGetNextIdAsync() {
-            return base.Channel.DeviceGetNextIdAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceGetNextId());
         }
         
         public bool DeviceCheckIdExistent(int deviceNumber) {
@@ -118,7 +118,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<bool> DeviceCheckIdExistentAsync(int deviceNumber) {
-            return base.Channel.DeviceCheckIdExistentAsync(deviceNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceCheckIdExistent(deviceNumber));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoDeviceSpecialCard> DeviceSpecialCardGetList(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoDeviceSpecialCard> predicate) {
@@ -126,7 +126,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoDeviceSpecialCard>> DeviceSpecialCardGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoDeviceSpecialCard> predicate) {
-            return base.Channel.DeviceSpecialCardGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceSpecialCardGetList(predicate));
         }
         
         public int DeviceSpecialCardGetCount(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoDeviceSpecialCard> predicate) {
@@ -134,7 +134,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<int> DeviceSpecialCardGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoDeviceSpecialCard> predicate) {
-            return base.Channel.DeviceSpecialCardGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceSpecialCardGetCount(predicate));
         }
         
         public void DeviceSaveSpecialCard(int deviceNumber, System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoDeviceSpecialCard> entities, Dalnoro.SharedConcepts.DalnoroDefinitions.DeviceSpecialCardsFieldEnumeration filedForSave) {
@@ -142,7 +142,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task DeviceSaveSpecialCardAsync(int deviceNumber, System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoDeviceSpecialCard> entities, Dalnoro.SharedConcepts.DalnoroDefinitions.DeviceSpecialCardsFieldEnumeration filedForSave) {
-            return base.Channel.DeviceSaveSpecialCardAsync(deviceNumber, entities, filedForSave);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceSaveSpecialCard(deviceNumber, entities, filedForSave));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoGate> GateGetList(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoGate> conditions) {
@@ -150,7 +150,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoGate>> GateGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoGate> conditions) {
-            return base.Channel.GateGetListAsync(conditions);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GateGetList(conditions));
         }
         
         public int GateGetCount(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoGate> conditions) {
@@ -158,7 +158,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<int> GateGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoGate> conditions) {
-            return base.Channel.GateGetCountAsync(conditions);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GateGetCount(conditions));
         }
         
         public int GateGetNextId() {
@@ -166,7 +166,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<int> GateGetNextIdAsync() {
-            return base.Channel.GateGetNextIdAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GateGetNextId());
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoGate GateAdd(Dalnoro.SharedConcepts.Dto.DtoGate entity) {
@@ -174,7 +174,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoGate> GateAddAsync(Dalnoro.SharedConcepts.Dto.DtoGate entity) {
-            return base.Channel.GateAddAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GateAdd(entity));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoGate GateEdit(Dalnoro.SharedConcepts.Dto.DtoGate entity) {
@@ -182,7 +182,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoGate> GateEditAsync(Dalnoro.SharedConcepts.Dto.DtoGate entity) {
-            return base.Channel.GateEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GateEdit(entity));
         }
         
         public void GateDelete(int gateNumber) {
@@ -190,7 +190,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task GateDeleteAsync(int gateNumber) {
-            return base.Channel.GateDeleteAsync(gateNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GateDelete(gateNumber));
         }
         
         public bool GateCheckIdExistent(int id) {
@@ -198,7 +198,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<bool> GateCheckIdExistentAsync(int id) {
-            return base.Channel.GateCheckIdExistentAsync(id);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GateCheckIdExistent(id));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoClockOperationResult DeviceSendFunctionKey(int deviceNumber) {
@@ -206,7 +206,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoClockOperationResult> DeviceSendFunctionKeyAsync(int deviceNumber) {
-            return base.Channel.DeviceSendFunctionKeyAsync(deviceNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceSendFunctionKey(deviceNumber));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoClockSetDateAndTimeResult> DeviceSetDateAndTime(System.Collections.Generic.List<int> deviceNumbers) {
@@ -214,7 +214,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoClockSetDateAndTimeResult>> DeviceSetDateAndTimeAsync(System.Collections.Generic.List<int> deviceNumbers) {
-            return base.Channel.DeviceSetDateAndTimeAsync(deviceNumbers);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceSetDateAndTime(deviceNumbers));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoClockOperationResult> DeviceTestConnection(System.Collections.Generic.List<int> deviceNumbers) {
@@ -222,7 +222,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoClockOperationResult>> DeviceTestConnectionAsync(System.Collections.Generic.List<int> deviceNumbers) {
-            return base.Channel.DeviceTestConnectionAsync(deviceNumbers);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceTestConnection(deviceNumbers));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoClockEmployeeOperationResult DeviceTransferUserBetweenDevices(int employeeNumber, int sourceDeviceNumber, int destinationDeviceNumber) {
@@ -230,7 +230,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoClockEmployeeOperationResult> DeviceTransferUserBetweenDevicesAsync(int employeeNumber, int sourceDeviceNumber, int destinationDeviceNumber) {
-            return base.Channel.DeviceTransferUserBetweenDevicesAsync(employeeNumber, sourceDeviceNumber, destinationDeviceNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceTransferUserBetweenDevices(employeeNumber, sourceDeviceNumber, destinationDeviceNumber));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoClockEmployeeOperationResult> DeviceSendUserToDevice(int deviceNumber, System.Collections.Generic.List<int> employeeNumbers, bool overwrite) {
@@ -238,7 +238,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoClockEmployeeOperationResult>> DeviceSendUserToDeviceAsync(int deviceNumber, System.Collections.Generic.List<int> employeeNumbers, bool overwrite) {
-            return base.Channel.DeviceSendUserToDeviceAsync(deviceNumber, employeeNumbers, overwrite);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceSendUserToDevice(deviceNumber, employeeNumbers, overwrite));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoClockEmployeeOperationResult> DeviceSetUserPhoto(int deviceNumber, System.Collections.Generic.List<int> employeeNumbers) {
@@ -246,7 +246,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoClockEmployeeOperationResult>> DeviceSetUserPhotoAsync(int deviceNumber, System.Collections.Generic.List<int> employeeNumbers) {
-            return base.Channel.DeviceSetUserPhotoAsync(deviceNumber, employeeNumbers);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceSetUserPhoto(deviceNumber, employeeNumbers));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoClockEmployeeOperationResult DeviceEnrollUserFromDatabase(int deviceNumber, int employeeNumber) {
@@ -254,7 +254,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoClockEmployeeOperationResult> DeviceEnrollUserFromDatabaseAsync(int deviceNumber, int employeeNumber) {
-            return base.Channel.DeviceEnrollUserFromDatabaseAsync(deviceNumber, employeeNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceEnrollUserFromDatabase(deviceNumber, employeeNumber));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoClockEmployeeOperationResult DeviceDownloadAndSaveUser(int employeeNumber, int deviceNumber) {
@@ -262,7 +262,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoClockEmployeeOperationResult> DeviceDownloadAndSaveUserAsync(int employeeNumber, int deviceNumber) {
-            return base.Channel.DeviceDownloadAndSaveUserAsync(employeeNumber, deviceNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceDownloadAndSaveUser(employeeNumber, deviceNumber));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoClockUserInfo> DeviceGetClockUserInfos(int employeeNumber, Nullable<int> deviceNumber) {
@@ -270,7 +270,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoClockUserInfo>> DeviceGetClockUserInfosAsync(int employeeNumber, Nullable<int> deviceNumber) {
-            return base.Channel.DeviceGetClockUserInfosAsync(employeeNumber, deviceNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceGetClockUserInfos(employeeNumber, deviceNumber));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoClockAttentanceRecordsCount> DeviceSaveAttendance(System.Collections.Generic.List<int> deviceNumbers) {
@@ -278,7 +278,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoClockAttentanceRecordsCount>> DeviceSaveAttendanceAsync(System.Collections.Generic.List<int> deviceNumbers) {
-            return base.Channel.DeviceSaveAttendanceAsync(deviceNumbers);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceSaveAttendance(deviceNumbers));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoClockEmployeeSummaryInfo> DeviceGetAllEmployeeSummaryInfo(System.Collections.Generic.List<int> deviceNumbers) {
@@ -286,7 +286,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoClockEmployeeSummaryInfo>> DeviceGetAllEmployeeSummaryInfoAsync(System.Collections.Generic.List<int> deviceNumbers) {
-            return base.Channel.DeviceGetAllEmployeeSummaryInfoAsync(deviceNumbers);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceGetAllEmployeeSummaryInfo(deviceNumbers));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoClockEmployeeSummaryInfo DeviceGetAllEmployeeSummaryInfoWithTemplateStatus(int deviceNumber) {
@@ -294,7 +294,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoClockEmployeeSummaryInfo> DeviceGetAllEmployeeSummaryInfoWithTemplateStatusAsync(int deviceNumber) {
-            return base.Channel.DeviceGetAllEmployeeSummaryInfoWithTemplateStatusAsync(deviceNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceGetAllEmployeeSummaryInfoWithTemplateStatus(deviceNumber));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoClockEmployeeOperationResult DeviceDeleteUser(int deviceNumber, int employeeNumber) {
@@ -302,7 +302,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoClockEmployeeOperationResult> DeviceDeleteUserAsync(int deviceNumber, int employeeNumber) {
-            return base.Channel.DeviceDeleteUserAsync(deviceNumber, employeeNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceDeleteUser(deviceNumber, employeeNumber));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoClockOperationResult> DeviceClearAllUsers(System.Collections.Generic.List<int> deviceNumbers) {
@@ -310,7 +310,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoClockOperationResult>> DeviceClearAllUsersAsync(System.Collections.Generic.List<int> deviceNumbers) {
-            return base.Channel.DeviceClearAllUsersAsync(deviceNumbers);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceClearAllUsers(deviceNumbers));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoClockOperationResult DeviceSendValidInValidEmployees(int deviceNumber, bool isValidList) {
@@ -318,7 +318,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoClockOperationResult> DeviceSendValidInValidEmployeesAsync(int deviceNumber, bool isValidList) {
-            return base.Channel.DeviceSendValidInValidEmployeesAsync(deviceNumber, isValidList);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceSendValidInValidEmployees(deviceNumber, isValidList));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoClocknReadoutDataResult DeviceReadoutData(int deviceNumber, System.DateTime startDate, System.DateTime endDate) {
@@ -326,7 +326,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoClocknReadoutDataResult> DeviceReadoutDataAsync(int deviceNumber, System.DateTime startDate, System.DateTime endDate) {
-            return base.Channel.DeviceReadoutDataAsync(deviceNumber, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceReadoutData(deviceNumber, startDate, endDate));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoFileDataResult DeviceReadFromFile(byte[] bytesOfData, Dalnoro.SharedConcepts.DalnoroDefinitions.DeviceFileTypeEnumeration fileType) {
@@ -334,7 +334,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoFileDataResult> DeviceReadFromFileAsync(byte[] bytesOfData, Dalnoro.SharedConcepts.DalnoroDefinitions.DeviceFileTypeEnumeration fileType) {
-            return base.Channel.DeviceReadFromFileAsync(bytesOfData, fileType);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceReadFromFile(bytesOfData, fileType));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoClockOperationResult DeviceChangePassword(int deviceNumber, string oldPassword, string newPassword) {
@@ -342,7 +342,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoClockOperationResult> DeviceChangePasswordAsync(int deviceNumber, string oldPassword, string newPassword) {
-            return base.Channel.DeviceChangePasswordAsync(deviceNumber, oldPassword, newPassword);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceChangePassword(deviceNumber, oldPassword, newPassword));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoClockOperationResult DeviceSendWithoutFinger(int deviceNumber) {
@@ -350,7 +350,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoClockOperationResult> DeviceSendWithoutFingerAsync(int deviceNumber) {
-            return base.Channel.DeviceSendWithoutFingerAsync(deviceNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceSendWithoutFinger(deviceNumber));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoClockOperationResult DeviceSetToBackwardOrForwardClock(int deviceNumber, byte monthToIncrease, byte dayToIncrease, byte monthToDecrease, byte dayToDecrease) {
@@ -358,7 +358,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoClockOperationResult> DeviceSetToBackwardOrForwardClockAsync(int deviceNumber, byte monthToIncrease, byte dayToIncrease, byte monthToDecrease, byte dayToDecrease) {
-            return base.Channel.DeviceSetToBackwardOrForwardClockAsync(deviceNumber, monthToIncrease, dayToIncrease, monthToDecrease, dayToDecrease);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceSetToBackwardOrForwardClock(deviceNumber, monthToIncrease, dayToIncrease, monthToDecrease, dayToDecrease));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoClockAttentanceRecordsCount DeviceDownloadAndSaveAttendanceByWebService() {
@@ -366,7 +366,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoClockAttentanceRecordsCount> DeviceDownloadAndSaveAttendanceByWebServiceAsync() {
-            return base.Channel.DeviceDownloadAndSaveAttendanceByWebServiceAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceDownloadAndSaveAttendanceByWebService());
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoClocknReadoutDataResult DeviceReadoutWebService(System.DateTime startDate, System.DateTime endDate) {
@@ -374,7 +374,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoClocknReadoutDataResult> DeviceReadoutWebServiceAsync(System.DateTime startDate, System.DateTime endDate) {
-            return base.Channel.DeviceReadoutWebServiceAsync(startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceReadoutWebService(startDate, endDate));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoClockEmployeeSummaryInfo GetEmployeesCardNumberFromDevice(int deviceNumber) {
@@ -382,7 +382,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoClockEmployeeSummaryInfo> GetEmployeesCardNumberFromDeviceAsync(int deviceNumber) {
-            return base.Channel.GetEmployeesCardNumberFromDeviceAsync(deviceNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetEmployeesCardNumberFromDevice(deviceNumber));
         }
         
         public int EmployeeSaveDeviceCardId(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> summaryInformation) {
@@ -390,7 +390,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<int> EmployeeSaveDeviceCardIdAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> summaryInformation) {
-            return base.Channel.EmployeeSaveDeviceCardIdAsync(summaryInformation);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeSaveDeviceCardId(summaryInformation));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeTemplate> EmployeeTemplateSave(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeTemplate> entitiesForSave) {
@@ -398,7 +398,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeTemplate>> EmployeeTemplateSaveAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeTemplate> entitiesForSave) {
-            return base.Channel.EmployeeTemplateSaveAsync(entitiesForSave);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeTemplateSave(entitiesForSave));
         }
         
         public void EmployeeTemplateDelete(System.Collections.Generic.List<int> idsOfEmployeeTemplates) {
@@ -406,7 +406,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task EmployeeTemplateDeleteAsync(System.Collections.Generic.List<int> idsOfEmployeeTemplates) {
-            return base.Channel.EmployeeTemplateDeleteAsync(idsOfEmployeeTemplates);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeTemplateDelete(idsOfEmployeeTemplates));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeTemplate> EmployeeTemplateGetList(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeTemplate> predicate) {
@@ -414,7 +414,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeTemplate>> EmployeeTemplateGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeTemplate> predicate) {
-            return base.Channel.EmployeeTemplateGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeTemplateGetList(predicate));
         }
         
         public int EmployeeTemplateGetCount(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeTemplate> predicate) {
@@ -422,7 +422,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<int> EmployeeTemplateGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeTemplate> predicate) {
-            return base.Channel.EmployeeTemplateGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeTemplateGetCount(predicate));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoTemplateSummery> TemplateGetSummery() {
@@ -430,7 +430,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoTemplateSummery>> TemplateGetSummeryAsync() {
-            return base.Channel.TemplateGetSummeryAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.TemplateGetSummery());
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoDeviceStatistics DeviceGetStatistics(int deviceNumber) {
@@ -438,7 +438,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoDeviceStatistics> DeviceGetStatisticsAsync(int deviceNumber) {
-            return base.Channel.DeviceGetStatisticsAsync(deviceNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceGetStatistics(deviceNumber));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> EmployeeGetListForDevice(int deviceNumber, Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployee> predicate) {
@@ -446,7 +446,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation>> EmployeeGetListForDeviceAsync(int deviceNumber, Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployee> predicate) {
-            return base.Channel.EmployeeGetListForDeviceAsync(deviceNumber, predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListForDevice(deviceNumber, predicate));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoDeviceDeactiveTime> DeviceDeactiveTimeGetList(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoDeviceDeactiveTime> predicate) {
@@ -454,7 +454,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoDeviceDeactiveTime>> DeviceDeactiveTimeGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoDeviceDeactiveTime> predicate) {
-            return base.Channel.DeviceDeactiveTimeGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceDeactiveTimeGetList(predicate));
         }
         
         public int DeviceDeactiveTimeGetCount(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoDeviceDeactiveTime> predicate) {
@@ -462,7 +462,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<int> DeviceDeactiveTimeGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoDeviceDeactiveTime> predicate) {
-            return base.Channel.DeviceDeactiveTimeGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceDeactiveTimeGetCount(predicate));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoDeviceDeactiveTime> DeviceDeactiveTimeSave(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoDeviceDeactiveTime> entity) {
@@ -470,7 +470,7 @@ namespace Dalnoro.ServiceProxy.HardwareServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoDeviceDeactiveTime>> DeviceDeactiveTimeSaveAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoDeviceDeactiveTime> entity) {
-            return base.Channel.DeviceDeactiveTimeSaveAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeviceDeactiveTimeSave(entity));
         }
     }
 }

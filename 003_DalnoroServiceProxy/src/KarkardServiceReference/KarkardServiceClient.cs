@@ -33,7 +33,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Data.DataTable> KarkerdGetSummaryInfoAsync(System.Collections.Generic.List<int> listForFilter, int startYearPersian, int startMonthPersian, int endYearPersian, int endMonthPersian, System.Collections.Generic.List<Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration> fields, bool groupByYearAndMonth, bool groupByMainField, bool groupByYear, Dalnoro.SharedConcepts.DalnoroDefinitions.KarkerdGroupingFieldEnumeration groupingType, Dalnoro.SharedConcepts.DalnoroDefinitions.KarkerdFunctionEnumeration functionType) {
-            return base.Channel.KarkerdGetSummaryInfoAsync(listForFilter, startYearPersian, startMonthPersian, endYearPersian, endMonthPersian, fields, groupByYearAndMonth, groupByMainField, groupByYear, groupingType, functionType);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.KarkerdGetSummaryInfo(listForFilter, startYearPersian, startMonthPersian, endYearPersian, endMonthPersian, fields, groupByYearAndMonth, groupByMainField, groupByYear, groupingType, functionType));
         }
         
         public System.Data.DataTable KarkerdGetFormerAttendanceTable(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, int startYearPersian, int startMonthPersian, int endYearPersian, int endMonthPersian) {
@@ -41,7 +41,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Data.DataTable> KarkerdGetFormerAttendanceTableAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, int startYearPersian, int startMonthPersian, int endYearPersian, int endMonthPersian) {
-            return base.Channel.KarkerdGetFormerAttendanceTableAsync(predicate, startYearPersian, startMonthPersian, endYearPersian, endMonthPersian);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.KarkerdGetFormerAttendanceTable(predicate, startYearPersian, startMonthPersian, endYearPersian, endMonthPersian));
         }
         
         public System.Data.DataTable KarkerdGetControlReport(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, int yearPersian, int monthPersian, System.Collections.Generic.List<Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration> fields, Dalnoro.SharedConcepts.Dto.DtoKarkardControlCondition condition) {
@@ -49,7 +49,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Data.DataTable> KarkerdGetControlReportAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, int yearPersian, int monthPersian, System.Collections.Generic.List<Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration> fields, Dalnoro.SharedConcepts.Dto.DtoKarkardControlCondition condition) {
-            return base.Channel.KarkerdGetControlReportAsync(predicate, yearPersian, monthPersian, fields, condition);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.KarkerdGetControlReport(predicate, yearPersian, monthPersian, fields, condition));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoKarkerd> KarkerdGetPreviousList(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoKarkerd> predicate) {
@@ -57,7 +57,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoKarkerd>> KarkerdGetPreviousListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoKarkerd> predicate) {
-            return base.Channel.KarkerdGetPreviousListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.KarkerdGetPreviousList(predicate));
         }
         
         public int KarkerdGetPreviousCount(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoKarkerd> predicate) {
@@ -65,7 +65,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<int> KarkerdGetPreviousCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoKarkerd> predicate) {
-            return base.Channel.KarkerdGetPreviousCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.KarkerdGetPreviousCount(predicate));
         }
         
         public string GetEmployeeMonthKarkard(System.Collections.Generic.List<int> employees, int year, int month, int branchCode) {
@@ -73,7 +73,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<string> GetEmployeeMonthKarkardAsync(System.Collections.Generic.List<int> employees, int year, int month, int branchCode) {
-            return base.Channel.GetEmployeeMonthKarkardAsync(employees, year, month, branchCode);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetEmployeeMonthKarkard(employees, year, month, branchCode));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoPartTimeKarkardItem> GetPartTimeKarkardSummaryInfo(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, int startYearPersian, int startMonthPersian, int endYearPersian, int endMonthPersian, Dalnoro.SharedConcepts.DalnoroDefinitions.PartTimeKarkerdGroupingFieldEnumeration groupingType) {
@@ -81,7 +81,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoPartTimeKarkardItem>> GetPartTimeKarkardSummaryInfoAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, int startYearPersian, int startMonthPersian, int endYearPersian, int endMonthPersian, Dalnoro.SharedConcepts.DalnoroDefinitions.PartTimeKarkerdGroupingFieldEnumeration groupingType) {
-            return base.Channel.GetPartTimeKarkardSummaryInfoAsync(predicate, startYearPersian, startMonthPersian, endYearPersian, endMonthPersian, groupingType);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetPartTimeKarkardSummaryInfo(predicate, startYearPersian, startMonthPersian, endYearPersian, endMonthPersian, groupingType));
         }
         
         public void KarkerdGetSummaryStatusSaveOnly(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, bool doKardexSaveProcess, bool reportIsCutPersonel) {
@@ -89,7 +89,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task KarkerdGetSummaryStatusSaveOnlyAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, bool doKardexSaveProcess, bool reportIsCutPersonel) {
-            return base.Channel.KarkerdGetSummaryStatusSaveOnlyAsync(predicate, startDate, endDate, doKardexSaveProcess, reportIsCutPersonel);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.KarkerdGetSummaryStatusSaveOnly(predicate, startDate, endDate, doKardexSaveProcess, reportIsCutPersonel));
         }
         
         public byte[] KarkerdGetSummaryExcelFile(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, Dalnoro.SharedConcepts.Dto.DtoCalculationSummaryStatusExcelInfo excelInfo, System.DateTime startDate, System.DateTime endDate, bool reportIsCutPersonel) {
@@ -97,7 +97,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<byte[]> KarkerdGetSummaryExcelFileAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, Dalnoro.SharedConcepts.Dto.DtoCalculationSummaryStatusExcelInfo excelInfo, System.DateTime startDate, System.DateTime endDate, bool reportIsCutPersonel) {
-            return base.Channel.KarkerdGetSummaryExcelFileAsync(predicate, excelInfo, startDate, endDate, reportIsCutPersonel);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.KarkerdGetSummaryExcelFile(predicate, excelInfo, startDate, endDate, reportIsCutPersonel));
         }
         
         public void KarkerdGetSummaryStatusForHourlyContractSaveOnly(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, bool isSummaryReportOnly, bool reduceFoodTime) {
@@ -105,7 +105,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task KarkerdGetSummaryStatusForHourlyContractSaveOnlyAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, bool isSummaryReportOnly, bool reduceFoodTime) {
-            return base.Channel.KarkerdGetSummaryStatusForHourlyContractSaveOnlyAsync(predicate, startDate, endDate, isSummaryReportOnly, reduceFoodTime);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.KarkerdGetSummaryStatusForHourlyContractSaveOnly(predicate, startDate, endDate, isSummaryReportOnly, reduceFoodTime));
         }
         
         public void HandworkBulkSave(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployee> predicate, int yearPersian, int monthPersian, Dalnoro.SharedConcepts.Dto.DtoHandwork handworkForSave) {
@@ -113,7 +113,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task HandworkBulkSaveAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployee> predicate, int yearPersian, int monthPersian, Dalnoro.SharedConcepts.Dto.DtoHandwork handworkForSave) {
-            return base.Channel.HandworkBulkSaveAsync(predicate, yearPersian, monthPersian, handworkForSave);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.HandworkBulkSave(predicate, yearPersian, monthPersian, handworkForSave));
         }
         
         public System.Data.DataTable KarkerdGetSummaryStatus(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, bool isView, System.Collections.Generic.List<Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration> fields, bool doKardexSaveProcess, bool reportIsCutPersonel) {
@@ -121,7 +121,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Data.DataTable> KarkerdGetSummaryStatusAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, bool isView, System.Collections.Generic.List<Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration> fields, bool doKardexSaveProcess, bool reportIsCutPersonel) {
-            return base.Channel.KarkerdGetSummaryStatusAsync(predicate, startDate, endDate, isView, fields, doKardexSaveProcess, reportIsCutPersonel);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.KarkerdGetSummaryStatus(predicate, startDate, endDate, isView, fields, doKardexSaveProcess, reportIsCutPersonel));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationHourlyResult> KarkerdGetSummaryStatusForHourlyContract(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, bool isView, bool isSummaryReportOnly, bool reduceFoodTime) {
@@ -129,7 +129,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationHourlyResult>> KarkerdGetSummaryStatusForHourlyContractAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, bool isView, bool isSummaryReportOnly, bool reduceFoodTime) {
-            return base.Channel.KarkerdGetSummaryStatusForHourlyContractAsync(predicate, startDate, endDate, isView, isSummaryReportOnly, reduceFoodTime);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.KarkerdGetSummaryStatusForHourlyContract(predicate, startDate, endDate, isView, isSummaryReportOnly, reduceFoodTime));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationAttendance> KarkerdGetAttendance(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, bool getDataFile, bool reportCompleteWorks) {
@@ -137,7 +137,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationAttendance>> KarkerdGetAttendanceAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, bool getDataFile, bool reportCompleteWorks) {
-            return base.Channel.KarkerdGetAttendanceAsync(predicate, startDate, endDate, getDataFile, reportCompleteWorks);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.KarkerdGetAttendance(predicate, startDate, endDate, getDataFile, reportCompleteWorks));
         }
         
         public System.Data.DataSet KarkerdGetDailyWork(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, System.Collections.Generic.List<Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration> fieldsDailyWork, bool isView, int dataFileCount, bool reportMonthlyParams, bool excludeEmptyDataFiles) {
@@ -145,7 +145,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Data.DataSet> KarkerdGetDailyWorkAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, System.Collections.Generic.List<Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration> fieldsDailyWork, bool isView, int dataFileCount, bool reportMonthlyParams, bool excludeEmptyDataFiles) {
-            return base.Channel.KarkerdGetDailyWorkAsync(predicate, startDate, endDate, fieldsDailyWork, isView, dataFileCount, reportMonthlyParams, excludeEmptyDataFiles);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.KarkerdGetDailyWork(predicate, startDate, endDate, fieldsDailyWork, isView, dataFileCount, reportMonthlyParams, excludeEmptyDataFiles));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationEzafeInDate> KarkerdGetEzafeInDate(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime date, System.Nullable<int> minimumEzafe, System.Nullable<int> maximumEzafe, bool returnIo, bool calculateUnusedOvers) {
@@ -153,7 +153,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationEzafeInDate>> KarkerdGetEzafeInDateAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime date, System.Nullable<int> minimumEzafe, System.Nullable<int> maximumEzafe, bool returnIo, bool calculateUnusedOvers) {
-            return base.Channel.KarkerdGetEzafeInDateAsync(predicate, date, minimumEzafe, maximumEzafe, returnIo, calculateUnusedOvers);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.KarkerdGetEzafeInDate(predicate, date, minimumEzafe, maximumEzafe, returnIo, calculateUnusedOvers));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationEmployeeHozour> KarkerdGetHozourTime(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate) {
@@ -161,7 +161,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationEmployeeHozour>> KarkerdGetHozourTimeAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate) {
-            return base.Channel.KarkerdGetHozourTimeAsync(predicate, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.KarkerdGetHozourTime(predicate, startDate, endDate));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationEmployeeHozourIntervalInfo> KarkerdGetEmployeeHozourInInterval(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime date, int startTime, int endTime, bool onlyPresentEmployees, bool reportHourlyMorMamUser) {
@@ -169,7 +169,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationEmployeeHozourIntervalInfo>> KarkerdGetEmployeeHozourInIntervalAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime date, int startTime, int endTime, bool onlyPresentEmployees, bool reportHourlyMorMamUser) {
-            return base.Channel.KarkerdGetEmployeeHozourInIntervalAsync(predicate, date, startTime, endTime, onlyPresentEmployees, reportHourlyMorMamUser);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.KarkerdGetEmployeeHozourInInterval(predicate, date, startTime, endTime, onlyPresentEmployees, reportHourlyMorMamUser));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationEmployeeInEzafe> KarkerdGetEmployeeInEzafe(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime date, int time) {
@@ -177,7 +177,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationEmployeeInEzafe>> KarkerdGetEmployeeInEzafeAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime date, int time) {
-            return base.Channel.KarkerdGetEmployeeInEzafeAsync(predicate, date, time);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.KarkerdGetEmployeeInEzafe(predicate, date, time));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationEmployeeInShift> KarkerdGetEmployeeInShift(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, short shift_No) {
@@ -185,7 +185,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationEmployeeInShift>> KarkerdGetEmployeeInShiftAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, short shift_No) {
-            return base.Channel.KarkerdGetEmployeeInShiftAsync(predicate, startDate, endDate, shift_No);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.KarkerdGetEmployeeInShift(predicate, startDate, endDate, shift_No));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationDailyTrubleshooting> KarkerdDailyTroubleshooting(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, bool filterManualWork, bool filterCompleteWork, System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationDailyTrubleshootingCondition> conditions) {
@@ -193,7 +193,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationDailyTrubleshooting>> KarkerdDailyTroubleshootingAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, bool filterManualWork, bool filterCompleteWork, System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationDailyTrubleshootingCondition> conditions) {
-            return base.Channel.KarkerdDailyTroubleshootingAsync(predicate, startDate, endDate, filterManualWork, filterCompleteWork, conditions);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.KarkerdDailyTroubleshooting(predicate, startDate, endDate, filterManualWork, filterCompleteWork, conditions));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationDailyTrubleshooting> KarkerdDailyTroubleshootingFullPreficate(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployee> predicate, System.DateTime startDate, System.DateTime endDate, bool filterManualWork, bool filterCompleteWork, System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationDailyTrubleshootingCondition> conditions) {
@@ -201,7 +201,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationDailyTrubleshooting>> KarkerdDailyTroubleshootingFullPreficateAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployee> predicate, System.DateTime startDate, System.DateTime endDate, bool filterManualWork, bool filterCompleteWork, System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationDailyTrubleshootingCondition> conditions) {
-            return base.Channel.KarkerdDailyTroubleshootingFullPreficateAsync(predicate, startDate, endDate, filterManualWork, filterCompleteWork, conditions);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.KarkerdDailyTroubleshootingFullPreficate(predicate, startDate, endDate, filterManualWork, filterCompleteWork, conditions));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationMonthlyTrubleshooting> KarkerdMonthlyTroubleshooting(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, bool filterManualWork, bool filterCompleteWork, Dalnoro.SharedConcepts.Dto.DtoCalculationMonthlyTrubleshootingCondition condition) {
@@ -209,7 +209,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationMonthlyTrubleshooting>> KarkerdMonthlyTroubleshootingAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, bool filterManualWork, bool filterCompleteWork, Dalnoro.SharedConcepts.Dto.DtoCalculationMonthlyTrubleshootingCondition condition) {
-            return base.Channel.KarkerdMonthlyTroubleshootingAsync(predicate, startDate, endDate, filterManualWork, filterCompleteWork, condition);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.KarkerdMonthlyTroubleshooting(predicate, startDate, endDate, filterManualWork, filterCompleteWork, condition));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationEmployeeHozourInDay> KarkerdGetHozourTimeInDay(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, System.Nullable<int> minShiftHozour, System.Nullable<int> maxShiftHozour, System.Nullable<int> minEzafeHozour, System.Nullable<int> maxEzafeHozour) {
@@ -217,7 +217,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationEmployeeHozourInDay>> KarkerdGetHozourTimeInDayAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, System.Nullable<int> minShiftHozour, System.Nullable<int> maxShiftHozour, System.Nullable<int> minEzafeHozour, System.Nullable<int> maxEzafeHozour) {
-            return base.Channel.KarkerdGetHozourTimeInDayAsync(predicate, startDate, endDate, minShiftHozour, maxShiftHozour, minEzafeHozour, maxEzafeHozour);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.KarkerdGetHozourTimeInDay(predicate, startDate, endDate, minShiftHozour, maxShiftHozour, minEzafeHozour, maxEzafeHozour));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationHourlyStatistics> KarkerdHourlyCertificationStatistics(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate) {
@@ -225,7 +225,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationHourlyStatistics>> KarkerdHourlyCertificationStatisticsAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate) {
-            return base.Channel.KarkerdHourlyCertificationStatisticsAsync(predicate, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.KarkerdHourlyCertificationStatistics(predicate, startDate, endDate));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationHourlyList> KarkerdHourlyCertificationList(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, System.Nullable<int> minDuration, System.Nullable<int> maxDuration, System.Collections.Generic.List<Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration> cards) {
@@ -233,7 +233,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationHourlyList>> KarkerdHourlyCertificationListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, System.Nullable<int> minDuration, System.Nullable<int> maxDuration, System.Collections.Generic.List<Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration> cards) {
-            return base.Channel.KarkerdHourlyCertificationListAsync(predicate, startDate, endDate, minDuration, maxDuration, cards);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.KarkerdHourlyCertificationList(predicate, startDate, endDate, minDuration, maxDuration, cards));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoCalculationOneEmployeeTrubleshooting KarkerdSingleEmployeeAbsentAndIncompleteState(int employeeNumber, System.DateTime startDate, System.DateTime endDate) {
@@ -241,7 +241,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoCalculationOneEmployeeTrubleshooting> KarkerdSingleEmployeeAbsentAndIncompleteStateAsync(int employeeNumber, System.DateTime startDate, System.DateTime endDate) {
-            return base.Channel.KarkerdSingleEmployeeAbsentAndIncompleteStateAsync(employeeNumber, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.KarkerdSingleEmployeeAbsentAndIncompleteState(employeeNumber, startDate, endDate));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoCalculationOneEmployeeKarkard KarkerdSingleEmployeeKarkard(int employeeNumber, System.DateTime startDate, System.DateTime endDate) {
@@ -249,7 +249,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoCalculationOneEmployeeKarkard> KarkerdSingleEmployeeKarkardAsync(int employeeNumber, System.DateTime startDate, System.DateTime endDate) {
-            return base.Channel.KarkerdSingleEmployeeKarkardAsync(employeeNumber, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.KarkerdSingleEmployeeKarkard(employeeNumber, startDate, endDate));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationEmployeeDayAttendance> KarkerdEmployeeWithCertificateWithoutReturn(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, System.Collections.Generic.List<Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration> cards) {
@@ -257,7 +257,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationEmployeeDayAttendance>> KarkerdEmployeeWithCertificateWithoutReturnAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, System.Collections.Generic.List<Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration> cards) {
-            return base.Channel.KarkerdEmployeeWithCertificateWithoutReturnAsync(predicate, startDate, endDate, cards);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.KarkerdEmployeeWithCertificateWithoutReturn(predicate, startDate, endDate, cards));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeDateWorkInfo> KarkardGetAttendanceReport(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, int startTime, int endTime, bool manualDataFile, bool applyTimeIndependently, System.Collections.Generic.List<short> shiftNumbers, System.Collections.Generic.List<int> deviceIds, Dalnoro.SharedConcepts.DalnoroDefinitions.DataFileTypeEnumeration typeOfDataFile, Dalnoro.SharedConcepts.DalnoroDefinitions.DataFileEvenOddEnumeration dataFileEvenOdd) {
@@ -265,7 +265,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeDateWorkInfo>> KarkardGetAttendanceReportAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, int startTime, int endTime, bool manualDataFile, bool applyTimeIndependently, System.Collections.Generic.List<short> shiftNumbers, System.Collections.Generic.List<int> deviceIds, Dalnoro.SharedConcepts.DalnoroDefinitions.DataFileTypeEnumeration typeOfDataFile, Dalnoro.SharedConcepts.DalnoroDefinitions.DataFileEvenOddEnumeration dataFileEvenOdd) {
-            return base.Channel.KarkardGetAttendanceReportAsync(predicate, startDate, endDate, startTime, endTime, manualDataFile, applyTimeIndependently, shiftNumbers, deviceIds, typeOfDataFile, dataFileEvenOdd);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.KarkardGetAttendanceReport(predicate, startDate, endDate, startTime, endTime, manualDataFile, applyTimeIndependently, shiftNumbers, deviceIds, typeOfDataFile, dataFileEvenOdd));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeWorkDataSummaryInfo> EmployeeGetWorkProgramSummaryInfo(System.Collections.Generic.List<int> employeeNumbers, System.DateTime startDate, System.DateTime endDate) {
@@ -273,7 +273,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeWorkDataSummaryInfo>> EmployeeGetWorkProgramSummaryInfoAsync(System.Collections.Generic.List<int> employeeNumbers, System.DateTime startDate, System.DateTime endDate) {
-            return base.Channel.EmployeeGetWorkProgramSummaryInfoAsync(employeeNumbers, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetWorkProgramSummaryInfo(employeeNumbers, startDate, endDate));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoIoControlResult> KarkardControlIo(System.Collections.Generic.List<int> employeeNumbers, Dalnoro.SharedConcepts.DalnoroDefinitions.DalnoroIoControlEnumeration controlStatus) {
@@ -281,7 +281,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoIoControlResult>> KarkardControlIoAsync(System.Collections.Generic.List<int> employeeNumbers, Dalnoro.SharedConcepts.DalnoroDefinitions.DalnoroIoControlEnumeration controlStatus) {
-            return base.Channel.KarkardControlIoAsync(employeeNumbers, controlStatus);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.KarkardControlIo(employeeNumbers, controlStatus));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoHandwork HandworkSave(Dalnoro.SharedConcepts.Dto.DtoHandwork entity) {
@@ -289,7 +289,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoHandwork> HandworkSaveAsync(Dalnoro.SharedConcepts.Dto.DtoHandwork entity) {
-            return base.Channel.HandworkSaveAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.HandworkSave(entity));
         }
         
         public void HandworkDelete(int id) {
@@ -297,7 +297,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task HandworkDeleteAsync(int id) {
-            return base.Channel.HandworkDeleteAsync(id);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.HandworkDelete(id));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoHandwork HandworkGetForEmployeeInMonth(int employeeNumber, int yearPersian, int monthPersian) {
@@ -305,7 +305,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoHandwork> HandworkGetForEmployeeInMonthAsync(int employeeNumber, int yearPersian, int monthPersian) {
-            return base.Channel.HandworkGetForEmployeeInMonthAsync(employeeNumber, yearPersian, monthPersian);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.HandworkGetForEmployeeInMonth(employeeNumber, yearPersian, monthPersian));
         }
         
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> HandworkGetListEmployees(Dalnoro.Common.Predicate.Criteria<Dalnoro.SharedConcepts.Dto.DtoHandwork> criteria) {
@@ -313,7 +313,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation>> HandworkGetListEmployeesAsync(Dalnoro.Common.Predicate.Criteria<Dalnoro.SharedConcepts.Dto.DtoHandwork> criteria) {
-            return base.Channel.HandworkGetListEmployeesAsync(criteria);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.HandworkGetListEmployees(criteria));
         }
 
         public List<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> HandworkGetEmployeesWithNoRecord(int persianYear, int persianMonth)
@@ -323,14 +323,14 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
 
         public System.Threading.Tasks.Task<List<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation>> HandworkGetEmployeesWithNoRecordAsync(int persianYear, int persianMonth)
         {
-            return base.Channel.HandworkGetEmployeesWithNoRecordAsync(persianYear, persianMonth);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.HandworkGetEmployeesWithNoRecord(persianYear, persianMonth));
         }
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoPayStructure> PayrollGetListPayStructure(int branchCode, System.Nullable<Dalnoro.SharedConcepts.DalnoroDefinitions.PayFormatEnumeration> payFormat) {
             return base.Channel.PayrollGetListPayStructure(branchCode, payFormat);
         }
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoPayStructure>> PayrollGetListPayStructureAsync(int branchCode, System.Nullable<Dalnoro.SharedConcepts.DalnoroDefinitions.PayFormatEnumeration> payFormat) {
-            return base.Channel.PayrollGetListPayStructureAsync(branchCode, payFormat);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.PayrollGetListPayStructure(branchCode, payFormat));
         }
         
         public void PayrollSaveStructure(Dalnoro.SharedConcepts.Dto.DtoPayStructureRelatedData payStructureData) {
@@ -338,7 +338,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task PayrollSaveStructureAsync(Dalnoro.SharedConcepts.Dto.DtoPayStructureRelatedData payStructureData) {
-            return base.Channel.PayrollSaveStructureAsync(payStructureData);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.PayrollSaveStructure(payStructureData));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoPayrollFile PayrollMakeFile(int yearPersian, int monthPersian, System.Collections.Generic.List<int> sectionNumbers) {
@@ -346,7 +346,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoPayrollFile> PayrollMakeFileAsync(int yearPersian, int monthPersian, System.Collections.Generic.List<int> sectionNumbers) {
-            return base.Channel.PayrollMakeFileAsync(yearPersian, monthPersian, sectionNumbers);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.PayrollMakeFile(yearPersian, monthPersian, sectionNumbers));
         }
         
         public void PayrollValidateStructure(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoPayStructure> payStructureData) {
@@ -354,7 +354,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task PayrollValidateStructureAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoPayStructure> payStructureData) {
-            return base.Channel.PayrollValidateStructureAsync(payStructureData);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.PayrollValidateStructure(payStructureData));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoPayrollFieldCollection PayrollGetFields(int branchCode) {
@@ -362,7 +362,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoPayrollFieldCollection> PayrollGetFieldsAsync(int branchCode) {
-            return base.Channel.PayrollGetFieldsAsync(branchCode);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.PayrollGetFields(branchCode));
         }
         
         public string TestMethod(int branchCode) {
@@ -370,7 +370,7 @@ namespace Dalnoro.ServiceProxy.KarkardServiceReference {
         }
         
         public System.Threading.Tasks.Task<string> TestMethodAsync(int branchCode) {
-            return base.Channel.TestMethodAsync(branchCode);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.TestMethod(branchCode));
         }
     }
 }

@@ -35,7 +35,7 @@ namespace Dalnoro.ServiceProxy.MonitoringServiceReference {
         }
         
         public System.Threading.Tasks.Task ActivationAutoCollectAsync(int branchCode, bool isActive, Dalnoro.SharedConcepts.DalnoroDefinitions.ApplicationEnum application) {
-            return base.Channel.ActivationAutoCollectAsync(branchCode, isActive, application);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ActivationAutoCollect(branchCode, isActive, application));
         }
         
         public Dalnoro.SharedConcepts.Dto.DtoAutoCollectInfo IsInAutoCollectState(int branchCode) {
@@ -43,7 +43,7 @@ namespace Dalnoro.ServiceProxy.MonitoringServiceReference {
         }
         
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoAutoCollectInfo> IsInAutoCollectStateAsync(int branchCode) {
-            return base.Channel.IsInAutoCollectStateAsync(branchCode);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.IsInAutoCollectState(branchCode));
         }
         
         public void Test(int branchCode) {
@@ -51,7 +51,7 @@ namespace Dalnoro.ServiceProxy.MonitoringServiceReference {
         }
         
         public System.Threading.Tasks.Task TestAsync(int branchCode) {
-            return base.Channel.TestAsync(branchCode);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.Test(branchCode));
         }
         
         public void ResetCache(System.Nullable<Dalnoro.SharedConcepts.DalnoroDefinitions.CacheTypeEnumeration> cacheType) {
@@ -59,7 +59,7 @@ namespace Dalnoro.ServiceProxy.MonitoringServiceReference {
         }
         
         public System.Threading.Tasks.Task ResetCacheAsync(System.Nullable<Dalnoro.SharedConcepts.DalnoroDefinitions.CacheTypeEnumeration> cacheType) {
-            return base.Channel.ResetCacheAsync(cacheType);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ResetCache(cacheType));
         }
         
         public void RealTimeRecordReceive(DtoDeviceAttendanceRecord attendanceRecord, string ip) {
@@ -67,7 +67,7 @@ namespace Dalnoro.ServiceProxy.MonitoringServiceReference {
         }
         
         public System.Threading.Tasks.Task RealTimeRecordReceiveAsync(DtoDeviceAttendanceRecord attendanceRecord, string ip) {
-            return base.Channel.RealTimeRecordReceiveAsync(attendanceRecord, ip);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.RealTimeRecordReceive(attendanceRecord, ip));
         }
         
         public string GetSignalRUrl() {
@@ -75,7 +75,7 @@ namespace Dalnoro.ServiceProxy.MonitoringServiceReference {
         }
         
         public System.Threading.Tasks.Task<string> GetSignalRUrlAsync() {
-            return base.Channel.GetSignalRUrlAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetSignalRUrl());
         }
     }
 }

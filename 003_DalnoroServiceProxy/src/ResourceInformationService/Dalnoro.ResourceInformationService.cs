@@ -10,7 +10,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         public System.Threading.Tasks.Task<bool> UserSaveForExpireDateAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoUserExpireDate> itemsForSave) {
             // Unlike its neighbours, this save is shown only in asynchronous form here. The bool
             // comes back through the task, and a fault is raised only on await.
-            return base.Channel.UserSaveForExpireDateAsync(itemsForSave);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserSaveForExpireDate(itemsForSave));
         }
         
         /// <summary>
@@ -26,7 +26,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoUserAccessInfo>> UserGetListForUserAccessSettingAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoUser> predicate) {
             // Results or faults come through the task.
-            return base.Channel.UserGetListForUserAccessSettingAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserGetListForUserAccessSetting(predicate));
         }
         
         public int UserGetCountForUserAccessSetting(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoUser> predicate) {
@@ -37,7 +37,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         
         public System.Threading.Tasks.Task<int> UserGetCountForUserAccessSettingAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoUser> predicate) {
             // The count arrives through the task.
-            return base.Channel.UserGetCountForUserAccessSettingAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserGetCountForUserAccessSetting(predicate));
         }
         
         /// <summary>
@@ -54,7 +54,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         public System.Threading.Tasks.Task<bool> UserSaveForUserAccessSettingAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoUserAccessForSet> itemsForSave) {
             // Communication failures are raised when the task is awaited, not returned as false.
-            return base.Channel.UserSaveForUserAccessSettingAsync(itemsForSave);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserSaveForUserAccessSetting(itemsForSave));
         }
         
         /// <summary>
@@ -71,7 +71,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         public System.Threading.Tasks.Task<bool> UserBulkSaveForUserAccessSettingAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoUser> predicate, System.Collections.Generic.List<short> applicationSettings) {
             // Faults from the bulk save appear when the task is awaited.
-            return base.Channel.UserBulkSaveForUserAccessSettingAsync(predicate, applicationSettings);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserBulkSaveForUserAccessSetting(predicate, applicationSettings));
         }
         
         /// <summary>
@@ -88,7 +88,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         public System.Threading.Tasks.Task<bool> UserSaveForUserApplicationAccessAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoUserAccessForSet> itemsForSave) {
             // Same as the blocking version. The bool arrives through the task.
-            return base.Channel.UserSaveForUserApplicationAccessAsync(itemsForSave);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserSaveForUserApplicationAccess(itemsForSave));
         }
         
         /// <summary>
@@ -105,7 +105,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         public System.Threading.Tasks.Task<bool> UserBulkSaveForUserApplicationAccessAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoUser> predicate, System.Collections.Generic.List<short> applicationSettings) {
             // The result or fault is available only through the task.
-            return base.Channel.UserBulkSaveForUserApplicationAccessAsync(predicate, applicationSettings);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserBulkSaveForUserApplicationAccess(predicate, applicationSettings));
         }
         
         /// <summary>
@@ -121,7 +121,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.Dictionary<string, int>> UserAccessStatisticsAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoUser> predicate) {
             // The dictionary is available once the task completes.
-            return base.Channel.UserAccessStatisticsAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserAccessStatistics(predicate));
         }
         
         /// <summary>
@@ -137,7 +137,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         public System.Threading.Tasks.Task SessionAddAsync(Dalnoro.SharedConcepts.GeneralDefinitions.DtoSession session) {
             // The task completes with no value.
-            return base.Channel.SessionAddAsync(session);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SessionAdd(session));
         }
         
         /// <summary>
@@ -154,7 +154,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         public System.Threading.Tasks.Task SessionRemoveAsync(string sessionId) {
             // Faults are rethrown on await.
-            return base.Channel.SessionRemoveAsync(sessionId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SessionRemove(sessionId));
         }
         
         /// <summary>
@@ -170,7 +170,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         public System.Threading.Tasks.Task SessionUpdateAsync(Dalnoro.SharedConcepts.GeneralDefinitions.DtoSession session) {
             // Await the task to observe faults.
-            return base.Channel.SessionUpdateAsync(session);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SessionUpdate(session));
         }
         
         /// <summary>
@@ -186,7 +186,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         public System.Threading.Tasks.Task SessionBulkRemoveAsync(Dalnoro.SharedConcepts.FilterDefinition.SessionFilter filter) {
             // Faults surface on await.
-            return base.Channel.SessionBulkRemoveAsync(filter);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SessionBulkRemove(filter));
         }
         
         /// <summary>
@@ -202,7 +202,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoSession>> SessionsGetListAsync(Dalnoro.SharedConcepts.FilterDefinition.SessionFilter filter) {
             // The list is available once the task completes.
-            return base.Channel.SessionsGetListAsync(filter);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SessionsGetList(filter));
         }
         
         /// <summary>
@@ -220,7 +220,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoHospitalProductivity>> HospitalProductivityBulkEditAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoHospitalProductivity> allEntities) {
             // Await before reading the list. Faults are raised at that point.
-            return base.Channel.HospitalProductivityBulkEditAsync(allEntities);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.HospitalProductivityBulkEdit(allEntities));
         }
         
         /// <summary>
@@ -237,7 +237,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoHospitalProductivity> HospitalProductivityEditAsync(Dalnoro.SharedConcepts.Dto.DtoHospitalProductivity entity) {
             // The edited copy is available only after the task completes.
-            return base.Channel.HospitalProductivityEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.HospitalProductivityEdit(entity));
         }
         
         /// <summary>
@@ -251,7 +251,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// یک لیست از اطلاعات بهره‌وری بیمارستان را بر مبنای فیلتر بازمیگرداند
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoHospitalProductivity>> HospitalProductivityGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoHospitalProductivity> predicate) {
-            return base.Channel.HospitalProductivityGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.HospitalProductivityGetList(predicate));
         }
         
         /// <summary>
@@ -265,7 +265,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// یک لیست از اطلاعات خلاصه بهره‌وری بیمارستان را بر مبنای فیلتر بازمیگرداند
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoHospitalProductivitySummaryInformation>> HospitalProductivitySummaryInformationGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoHospitalProductivity> predicate) {
-            return base.Channel.HospitalProductivitySummaryInformationGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.HospitalProductivitySummaryInformationGetList(predicate));
         }
         
         /// <summary>
@@ -279,7 +279,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// تعداد اطلاعات بهره‌وری بیمارستان بر مبنای فیلتر را باز میگرداند
         /// </summary>
         public System.Threading.Tasks.Task<int> HospitalProductivityGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoHospitalProductivity> predicate) {
-            return base.Channel.HospitalProductivityGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.HospitalProductivityGetCount(predicate));
         }
         
         /// <summary>
@@ -295,7 +295,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoYearlyHospitalProductivity>> HospitalProductvityCaculateYearProductvityAsync(int yearPersian) {
             // Results or faults come through the task.
-            return base.Channel.HospitalProductvityCaculateYearProductvityAsync(yearPersian);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.HospitalProductvityCaculateYearProductvity(yearPersian));
         }
         
         /// <summary>
@@ -311,7 +311,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoYearlyHospitalProductivity>> HospitalProductvityCaculateYearProductvityForBranchAsync(int yearPersian, int branchCode) {
             // Results or faults come through the task.
-            return base.Channel.HospitalProductvityCaculateYearProductvityForBranchAsync(yearPersian, branchCode);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.HospitalProductvityCaculateYearProductvityForBranch(yearPersian, branchCode));
         }
         
         /// <summary>
@@ -330,7 +330,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOverSaveResult>> OversSaveBulkAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOver> overDataForSave) {
             // The caller's list must not be changed while the task is pending, because
             // serialization may still be reading it.
-            return base.Channel.OversSaveBulkAsync(overDataForSave);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OversSaveBulk(overDataForSave));
         }
         
         /// <summary>
@@ -349,7 +349,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOverSaveResult>> OversSaveBulkWithPredicateAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, Nullable<int> overTime, Nullable<int> prevTime, Nullable<int> bainTime, Nullable<int> afterTime) {
             // Same forwarding as the blocking version. A service fault or timeout does not throw
             // at this call; it surfaces when the returned task is awaited.
-            return base.Channel.OversSaveBulkWithPredicateAsync(predicate, startDate, endDate, overTime, prevTime, bainTime, afterTime);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OversSaveBulkWithPredicate(predicate, startDate, endDate, overTime, prevTime, bainTime, afterTime));
         }
         
         /// <summary>
@@ -368,7 +368,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoOverDeleteInIntervalResult> OversDeleteInIntervalAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, bool isStatisticsOnly) {
             // Failures are reported through the returned task, not by this call. The caller must
             // await it before relying on the result object.
-            return base.Channel.OversDeleteInIntervalAsync(predicate, startDate, endDate, isStatisticsOnly);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OversDeleteInInterval(predicate, startDate, endDate, isStatisticsOnly));
         }
         
         /// <summary>
@@ -385,7 +385,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         public System.Threading.Tasks.Task OversDeleteByIdAsync(System.Collections.Generic.List<int> ids) {
             // The delete is confirmed only when the task completes without a fault.
-            return base.Channel.OversDeleteByIdAsync(ids);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OversDeleteById(ids));
         }
         
         /// <summary>
@@ -402,7 +402,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOverSaveResult>> OversOutOfworkSaveBulkAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOver> overDataForSave) {
             // Results and faults both arrive through the returned task.
-            return base.Channel.OversOutOfworkSaveBulkAsync(overDataForSave);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OversOutOfworkSaveBulk(overDataForSave));
         }
         
         /// <summary>
@@ -419,7 +419,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOverSaveResult>> OversOutOfworkSaveBulkWithPredicateAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, int outOfWork) {
             // Results or faults come through the task.
-            return base.Channel.OversOutOfworkSaveBulkWithPredicateAsync(predicate, startDate, endDate, outOfWork);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OversOutOfworkSaveBulkWithPredicate(predicate, startDate, endDate, outOfWork));
         }
         
         /// <summary>
@@ -438,7 +438,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoOverDeleteInIntervalResult> OversOutOfworkDeleteInIntervalAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, bool isStatisticsOnly) {
             // Any exception from the channel is stored in the returned task, so a caller that does
             // not await it never sees a failed delete.
-            return base.Channel.OversOutOfworkDeleteInIntervalAsync(predicate, startDate, endDate, isStatisticsOnly);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OversOutOfworkDeleteInInterval(predicate, startDate, endDate, isStatisticsOnly));
         }
         
         /// <summary>
@@ -455,7 +455,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         public System.Threading.Tasks.Task OversOutOfworkDeleteByIdAsync(System.Collections.Generic.List<int> ids) {
             // The task completes with no value. Any fault is rethrown when it is awaited.
-            return base.Channel.OversOutOfworkDeleteByIdAsync(ids);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OversOutOfworkDeleteById(ids));
         }
         
         /// <summary>
@@ -469,7 +469,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// لیستی از اطلاعات اضافه کاری را بر مبنای فیلتر بازمی گرداند
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOver>> OversGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoOver> predicate) {
-            return base.Channel.OversGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OversGetList(predicate));
         }
         
         /// <summary>
@@ -483,7 +483,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// تعداد اطلاعات اضافه کاری را بر مبنای فیلتر بازمی گرداند
         /// </summary>
         public System.Threading.Tasks.Task<int> OversGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoOver> predicate) {
-            return base.Channel.OversGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OversGetCount(predicate));
         }
         
         /// <summary>
@@ -497,7 +497,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// لیستی از اطلاعات اضافه کاری را بر مبنای فیلتر بازمی گرداند
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOver>> OversGetListForEmployeesInIntervalAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate) {
-            return base.Channel.OversGetListForEmployeesInIntervalAsync(predicate, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OversGetListForEmployeesInInterval(predicate, startDate, endDate));
         }
         
         /// <summary>
@@ -511,7 +511,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// محاسبه تعداد بر مبنای فیلتر و بازه زمانی
         /// </summary>
         public System.Threading.Tasks.Task<int> OversGetCountForEmployeesInIntervalAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate) {
-            return base.Channel.OversGetCountForEmployeesInIntervalAsync(predicate, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OversGetCountForEmployeesInInterval(predicate, startDate, endDate));
         }
         
         /// <summary>
@@ -528,7 +528,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<int, int>>> OversGetCountForEmployeesInIntervalSepratedByEmployeeAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate) {
             // Results or faults come through the task.
-            return base.Channel.OversGetCountForEmployeesInIntervalSepratedByEmployeeAsync(predicate, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OversGetCountForEmployeesInIntervalSepratedByEmployee(predicate, startDate, endDate));
         }
         
         /// <summary>
@@ -545,7 +545,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOverSummaryInfo>> OversCalculateSummaryInfoAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, Dalnoro.SharedConcepts.DalnoroDefinitions.GeoupingFieldForOverSumEnumeration groupingField) {
             // Results or faults come through the task.
-            return base.Channel.OversCalculateSummaryInfoAsync(predicate, startDate, endDate, groupingField);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OversCalculateSummaryInfo(predicate, startDate, endDate, groupingField));
         }
         
         /// <summary>
@@ -562,7 +562,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoMorMamSaveResult> MorMamAddListAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoMor_Mam> entities) {
             // Awaiting the task yields the batch result, or rethrows the service fault.
-            return base.Channel.MorMamAddListAsync(entities);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MorMamAddList(entities));
         }
         
         /// <summary>
@@ -579,7 +579,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoMor_Mam>> MorMamAddManualIncreamentAndDecreamentListAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoMor_Mam> entities) {
             // The returned task carries either the saved list or the fault.
-            return base.Channel.MorMamAddManualIncreamentAndDecreamentListAsync(entities);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MorMamAddManualIncreamentAndDecreamentList(entities));
         }
         
         /// <summary>
@@ -596,7 +596,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoMor_Mam> MorMamSaveAsync(Dalnoro.SharedConcepts.Dto.DtoMor_Mam entity) {
             // Available once the task completes.
-            return base.Channel.MorMamSaveAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MorMamSave(entity));
         }
         
         /// <summary>
@@ -614,7 +614,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         public System.Threading.Tasks.Task MorMamDeleteAsync(long refNumber) {
             // The task completes with no value. Await it to learn whether the delete raised a
             // fault.
-            return base.Channel.MorMamDeleteAsync(refNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MorMamDelete(refNumber));
         }
         
         /// <summary>
@@ -634,7 +634,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
             // Same arguments as the blocking call, in the same order. The channel matches
             // parameters by position in the contract, so the order must stay aligned with the
             // interface.
-            return base.Channel.MorMamAddBulkWithPredicateAsync(predicate, startDate, endDate, cardNumberEnum, checkAttendance);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MorMamAddBulkWithPredicate(predicate, startDate, endDate, cardNumberEnum, checkAttendance));
         }
         
         /// <summary>
@@ -652,7 +652,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoMorMamDeleteInIntervalResult> MorMamDeleteInIntervalAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployee> predicate, System.DateTime startDate, System.DateTime endDate, Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration cardNumberEnum, bool isStatisticsOnly) {
             // A fault from the service is observed only when this task is awaited.
-            return base.Channel.MorMamDeleteInIntervalAsync(predicate, startDate, endDate, cardNumberEnum, isStatisticsOnly);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MorMamDeleteInInterval(predicate, startDate, endDate, cardNumberEnum, isStatisticsOnly));
         }
         
         /// <summary>
@@ -666,7 +666,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// لیست مرخصی و ماموریت را بر مبنای فیلتر بازمی گرداند
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoMor_Mam>> MorMamGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoMor_Mam> predicate) {
-            return base.Channel.MorMamGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MorMamGetList(predicate));
         }
         
         /// <summary>
@@ -680,7 +680,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// بازگشت مرخصی و ماموریت های روزانه
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoMor_Mam>> MorMamGetListForDailyMorMamAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoMor_Mam> predicate) {
-            return base.Channel.MorMamGetListForDailyMorMamAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MorMamGetListForDailyMorMam(predicate));
         }
         
         /// <summary>
@@ -694,7 +694,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// تعداد اطلاعات مرخصی و ماموریت را بر مبنای فیلتر بازمی گرداند
         /// </summary>
         public System.Threading.Tasks.Task<int> MorMamGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoMor_Mam> predicate) {
-            return base.Channel.MorMamGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MorMamGetCount(predicate));
         }
         
         /// <summary>
@@ -708,7 +708,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// تعداد رکوردهای مربوط به مرخصی و ماموریت روزانه
         /// </summary>
         public System.Threading.Tasks.Task<int> MorMamGetCountForDailyMorMamAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoMor_Mam> predicate) {
-            return base.Channel.MorMamGetCountForDailyMorMamAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MorMamGetCountForDailyMorMam(predicate));
         }
         
         /// <summary>
@@ -722,7 +722,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// بازگشت مرخصی و ماموریت های روزانه همپوشان با بازه زمانی
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoMor_Mam>> MorMamGetListForDailyMorMamOverlappedWithIntervalAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate) {
-            return base.Channel.MorMamGetListForDailyMorMamOverlappedWithIntervalAsync(predicate, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MorMamGetListForDailyMorMamOverlappedWithInterval(predicate, startDate, endDate));
         }
         
         /// <summary>
@@ -738,7 +738,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoMor_Mam>> MorMamGetListForDailyMorMamOverlappedWithIntervalWithCardFilterAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, System.Collections.Generic.List<Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration> cardNumbers) {
             // Results or faults come through the task.
-            return base.Channel.MorMamGetListForDailyMorMamOverlappedWithIntervalWithCardFilterAsync(predicate, startDate, endDate, cardNumbers);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MorMamGetListForDailyMorMamOverlappedWithIntervalWithCardFilter(predicate, startDate, endDate, cardNumbers));
         }
         
     }

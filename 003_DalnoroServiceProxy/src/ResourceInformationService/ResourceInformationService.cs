@@ -368,7 +368,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
     
     public partial class ResourceInformationServiceClient : System.ServiceModel.ClientBase<IResourceInformationService>, IResourceInformationService {
         public System.Threading.Tasks.Task<System.Collections.Generic.List<DtoEmployeeOversLimitation>> EmployeeGetListForOversLimitationAsync(ServicePredicateBuilder<DtoEmployee> predicate) {
-            return base.Channel.EmployeeGetListForOversLimitationAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListForOversLimitation(predicate));
         }
         
         public int EmployeeGetCountForOversLimitation(ServicePredicateBuilder<DtoEmployee> predicate) {
@@ -376,7 +376,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
         
         public System.Threading.Tasks.Task<int> EmployeeGetCountForOversLimitationAsync(ServicePredicateBuilder<DtoEmployee> predicate) {
-            return base.Channel.EmployeeGetCountForOversLimitationAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetCountForOversLimitation(predicate));
         }
         
         public bool EmployeeSaveForOversLimitation(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeOversLimitation> itemsForSave) {
@@ -384,7 +384,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
         
         public System.Threading.Tasks.Task<bool> EmployeeSaveForOversLimitationAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeOversLimitation> itemsForSave) {
-            return base.Channel.EmployeeSaveForOversLimitationAsync(itemsForSave);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeSaveForOversLimitation(itemsForSave));
         }
         
         public bool EmployeeBulkSaveForOversLimitation(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate) {
@@ -392,7 +392,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
         
         public System.Threading.Tasks.Task<bool> EmployeeBulkSaveForOversLimitationAsync(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate) {
-            return base.Channel.EmployeeBulkSaveForOversLimitationAsync(predicate, fieldAndValueForUpdate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeBulkSaveForOversLimitation(predicate, fieldAndValueForUpdate));
         }
 
         public List<DtoEmployeeFixKar> EmployeeGetListForFixKar(ServicePredicateBuilder<DtoEmployee> predicate) {
@@ -400,7 +400,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
 
         public System.Threading.Tasks.Task<List<DtoEmployeeFixKar>> EmployeeGetListForFixKarAsync(ServicePredicateBuilder<DtoEmployee> predicate) {
-            return base.Channel.EmployeeGetListForFixKarAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListForFixKar(predicate));
         }
 
         public int EmployeeGetCountForFixKar(ServicePredicateBuilder<DtoEmployee> predicate) {
@@ -408,7 +408,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
 
         public System.Threading.Tasks.Task<int> EmployeeGetCountForFixKarAsync(ServicePredicateBuilder<DtoEmployee> predicate) {
-            return base.Channel.EmployeeGetCountForFixKarAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetCountForFixKar(predicate));
         }
 
         public bool EmployeeSaveForFixKar(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeFixKar> itemsForSave) {
@@ -416,7 +416,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
 
         public System.Threading.Tasks.Task<bool> EmployeeSaveForFixKarAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeFixKar> itemsForSave) {
-            return base.Channel.EmployeeSaveForFixKarAsync(itemsForSave);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeSaveForFixKar(itemsForSave));
         }
 
         public bool EmployeeBulkSaveForFixKar(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate) {
@@ -424,7 +424,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
 
         public System.Threading.Tasks.Task<bool> EmployeeBulkSaveForFixKarAsync(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate) {
-            return base.Channel.EmployeeBulkSaveForFixKarAsync(predicate, fieldAndValueForUpdate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeBulkSaveForFixKar(predicate, fieldAndValueForUpdate));
         }
 
         public List<DtoEmployeePeldavia> EmployeeGetListForPeldavia(ServicePredicateBuilder<DtoEmployee> predicate) {
@@ -432,7 +432,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
 
         public System.Threading.Tasks.Task<List<DtoEmployeePeldavia>> EmployeeGetListForPeldaviaAsync(ServicePredicateBuilder<DtoEmployee> predicate) {
-            return base.Channel.EmployeeGetListForPeldaviaAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListForPeldavia(predicate));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeePeldaviaHistory> EmployeeGetPeldaviaHistory(int employeeNumber) {
@@ -440,7 +440,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeePeldaviaHistory>> EmployeeGetPeldaviaHistoryAsync(int employeeNumber) {
-            return base.Channel.EmployeeGetPeldaviaHistoryAsync(employeeNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetPeldaviaHistory(employeeNumber));
         }
         
         public int EmployeeGetCountForPeldavia(ServicePredicateBuilder<DtoEmployee> predicate) {
@@ -448,7 +448,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
         
         public System.Threading.Tasks.Task<int> EmployeeGetCountForPeldaviaAsync(ServicePredicateBuilder<DtoEmployee> predicate) {
-            return base.Channel.EmployeeGetCountForPeldaviaAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetCountForPeldavia(predicate));
         }
         
         public bool EmployeeSaveForPeldavia(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeePeldavia> itemsForSave) {
@@ -456,7 +456,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
         
         public System.Threading.Tasks.Task<bool> EmployeeSaveForPeldaviaAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeePeldavia> itemsForSave) {
-            return base.Channel.EmployeeSaveForPeldaviaAsync(itemsForSave);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeSaveForPeldavia(itemsForSave));
         }
         
         public bool EmployeeBulkSaveForPeldavia(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate) {
@@ -464,7 +464,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
         
         public System.Threading.Tasks.Task<bool> EmployeeBulkSaveForPeldaviaAsync(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate) {
-            return base.Channel.EmployeeBulkSaveForPeldaviaAsync(predicate, fieldAndValueForUpdate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeBulkSaveForPeldavia(predicate, fieldAndValueForUpdate));
         }
 
         public List<DtoEmployeeFloatingInformation> EmployeeGetListForFloatingInformation(ServicePredicateBuilder<DtoEmployee> predicate) {
@@ -472,7 +472,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
 
         public System.Threading.Tasks.Task<List<DtoEmployeeFloatingInformation>> EmployeeGetListForFloatingInformationAsync(ServicePredicateBuilder<DtoEmployee> predicate) {
-            return base.Channel.EmployeeGetListForFloatingInformationAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListForFloatingInformation(predicate));
         }
 
         public int EmployeeGetCountForFloatingInformation(ServicePredicateBuilder<DtoEmployee> predicate) {
@@ -480,7 +480,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
 
         public System.Threading.Tasks.Task<int> EmployeeGetCountForFloatingInformationAsync(ServicePredicateBuilder<DtoEmployee> predicate) {
-            return base.Channel.EmployeeGetCountForFloatingInformationAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetCountForFloatingInformation(predicate));
         }
 
         public bool EmployeeSaveForFloatingInformation(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeFloatingInformation> itemsForSave) {
@@ -488,7 +488,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
 
         public System.Threading.Tasks.Task<bool> EmployeeSaveForFloatingInformationAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeFloatingInformation> itemsForSave) {
-            return base.Channel.EmployeeSaveForFloatingInformationAsync(itemsForSave);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeSaveForFloatingInformation(itemsForSave));
         }
 
         public bool EmployeeBulkSaveForFloatingInformation(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate) {
@@ -496,7 +496,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
 
         public System.Threading.Tasks.Task<bool> EmployeeBulkSaveForFloatingInformationAsync(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate) {
-            return base.Channel.EmployeeBulkSaveForFloatingInformationAsync(predicate, fieldAndValueForUpdate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeBulkSaveForFloatingInformation(predicate, fieldAndValueForUpdate));
         }
 
         public List<DtoEmployeeFloatingType> EmployeeGetListForFloatingType(ServicePredicateBuilder<DtoEmployee> predicate) {
@@ -504,7 +504,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
 
         public System.Threading.Tasks.Task<List<DtoEmployeeFloatingType>> EmployeeGetListForFloatingTypeAsync(ServicePredicateBuilder<DtoEmployee> predicate) {
-            return base.Channel.EmployeeGetListForFloatingTypeAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListForFloatingType(predicate));
         }
 
         public int EmployeeGetCountForFloatingType(ServicePredicateBuilder<DtoEmployee> predicate) {
@@ -512,7 +512,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
 
         public System.Threading.Tasks.Task<int> EmployeeGetCountForFloatingTypeAsync(ServicePredicateBuilder<DtoEmployee> predicate) {
-            return base.Channel.EmployeeGetCountForFloatingTypeAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetCountForFloatingType(predicate));
         }
 
         public bool EmployeeSaveForFloatingType(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeFloatingType> itemsForSave) {
@@ -520,7 +520,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
 
         public System.Threading.Tasks.Task<bool> EmployeeSaveForFloatingTypeAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeFloatingType> itemsForSave) {
-            return base.Channel.EmployeeSaveForFloatingTypeAsync(itemsForSave);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeSaveForFloatingType(itemsForSave));
         }
 
         public bool EmployeeBulkSaveForFloatingType(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate) {
@@ -528,7 +528,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
 
         public System.Threading.Tasks.Task<bool> EmployeeBulkSaveForFloatingTypeAsync(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate) {
-            return base.Channel.EmployeeBulkSaveForFloatingTypeAsync(predicate, fieldAndValueForUpdate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeBulkSaveForFloatingType(predicate, fieldAndValueForUpdate));
         }
 
         public List<DtoEmployeeMazadAndKasrEsth> EmployeeGetListForMazadAndKasrEsth(ServicePredicateBuilder<DtoEmployee> predicate) {
@@ -536,7 +536,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
 
         public System.Threading.Tasks.Task<List<DtoEmployeeMazadAndKasrEsth>> EmployeeGetListForMazadAndKasrEsthAsync(ServicePredicateBuilder<DtoEmployee> predicate) {
-            return base.Channel.EmployeeGetListForMazadAndKasrEsthAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListForMazadAndKasrEsth(predicate));
         }
 
         public int EmployeeGetCountForMazadAndKasrEsth(ServicePredicateBuilder<DtoEmployee> predicate) {
@@ -544,7 +544,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
 
         public System.Threading.Tasks.Task<int> EmployeeGetCountForMazadAndKasrEsthAsync(ServicePredicateBuilder<DtoEmployee> predicate) {
-            return base.Channel.EmployeeGetCountForMazadAndKasrEsthAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetCountForMazadAndKasrEsth(predicate));
         }
         
         public bool EmployeeSaveForMazadAndKasrEsth(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeMazadAndKasrEsth> itemsForSave) {
@@ -552,7 +552,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
         
         public System.Threading.Tasks.Task<bool> EmployeeSaveForMazadAndKasrEsthAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeMazadAndKasrEsth> itemsForSave) {
-            return base.Channel.EmployeeSaveForMazadAndKasrEsthAsync(itemsForSave);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeSaveForMazadAndKasrEsth(itemsForSave));
         }
         
         public bool EmployeeBulkSaveForMazadAndKasrEsth(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate) {
@@ -560,7 +560,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
         
         public System.Threading.Tasks.Task<bool> EmployeeBulkSaveForMazadAndKasrEsthAsync(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate) {
-            return base.Channel.EmployeeBulkSaveForMazadAndKasrEsthAsync(predicate, fieldAndValueForUpdate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeBulkSaveForMazadAndKasrEsth(predicate, fieldAndValueForUpdate));
         }
 
         public List<DtoEmployeeProductivityAndKasrEsth> EmployeeGetListForProductivityAndKasrEsth(ServicePredicateBuilder<DtoEmployee> predicate) {
@@ -568,7 +568,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
 
         public System.Threading.Tasks.Task<List<DtoEmployeeProductivityAndKasrEsth>> EmployeeGetListForProductivityAndKasrEsthAsync(ServicePredicateBuilder<DtoEmployee> predicate) {
-            return base.Channel.EmployeeGetListForProductivityAndKasrEsthAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListForProductivityAndKasrEsth(predicate));
         }
 
         public int EmployeeGetCountForProductivityAndKasrEsth(ServicePredicateBuilder<DtoEmployee> predicate) {
@@ -576,7 +576,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
 
         public System.Threading.Tasks.Task<int> EmployeeGetCountForProductivityAndKasrEsthAsync(ServicePredicateBuilder<DtoEmployee> predicate) {
-            return base.Channel.EmployeeGetCountForProductivityAndKasrEsthAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetCountForProductivityAndKasrEsth(predicate));
         }
         
         public bool EmployeeSaveForProductivityAndKasrEsth(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeProductivityAndKasrEsth> itemsForSave) {
@@ -584,7 +584,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
         
         public System.Threading.Tasks.Task<bool> EmployeeSaveForProductivityAndKasrEsthAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeProductivityAndKasrEsth> itemsForSave) {
-            return base.Channel.EmployeeSaveForProductivityAndKasrEsthAsync(itemsForSave);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeSaveForProductivityAndKasrEsth(itemsForSave));
         }
         
         public bool EmployeeBulkSaveForProductivityAndKasrEsth(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate) {
@@ -592,7 +592,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
         
         public System.Threading.Tasks.Task<bool> EmployeeBulkSaveForProductivityAndKasrEsthAsync(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate) {
-            return base.Channel.EmployeeBulkSaveForProductivityAndKasrEsthAsync(predicate, fieldAndValueForUpdate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeBulkSaveForProductivityAndKasrEsth(predicate, fieldAndValueForUpdate));
         }
 
         public List<DtoEmployeeEstehSave> EmployeeGetListForEstehSaveMain(ServicePredicateBuilder<DtoEmployee> predicate) {
@@ -600,7 +600,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
 
         public System.Threading.Tasks.Task<List<DtoEmployeeEstehSave>> EmployeeGetListForEstehSaveMainAsync(ServicePredicateBuilder<DtoEmployee> predicate) {
-            return base.Channel.EmployeeGetListForEstehSaveMainAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListForEstehSaveMain(predicate));
         }
         
         public int EmployeeGetCountForEstehSaveMain(ServicePredicateBuilder<DtoEmployee> predicate) {
@@ -608,7 +608,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
         
         public System.Threading.Tasks.Task<int> EmployeeGetCountForEstehSaveMainAsync(ServicePredicateBuilder<DtoEmployee> predicate) {
-            return base.Channel.EmployeeGetCountForEstehSaveMainAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetCountForEstehSaveMain(predicate));
         }
         
         public bool EmployeeSaveForEstehSaveMain(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeEstehSave> itemsForSave) {
@@ -616,7 +616,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
         
         public System.Threading.Tasks.Task<bool> EmployeeSaveForEstehSaveMainAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeEstehSave> itemsForSave) {
-            return base.Channel.EmployeeSaveForEstehSaveMainAsync(itemsForSave);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeSaveForEstehSaveMain(itemsForSave));
         }
         
         public bool EmployeeBulkSaveForEstehSaveMain(ServicePredicateBuilder<DtoEmployee> predicate, int esteSaveValue) {
@@ -624,7 +624,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
         
         public System.Threading.Tasks.Task<bool> EmployeeBulkSaveForEstehSaveMainAsync(ServicePredicateBuilder<DtoEmployee> predicate, int esteSaveValue) {
-            return base.Channel.EmployeeBulkSaveForEstehSaveMainAsync(predicate, esteSaveValue);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeBulkSaveForEstehSaveMain(predicate, esteSaveValue));
         }
 
         public List<DtoEmployeeJobran> EmployeeGetListForJobran(ServicePredicateBuilder<DtoEmployee> predicate) {
@@ -632,7 +632,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
 
         public System.Threading.Tasks.Task<List<DtoEmployeeJobran>> EmployeeGetListForJobranAsync(ServicePredicateBuilder<DtoEmployee> predicate) {
-            return base.Channel.EmployeeGetListForJobranAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListForJobran(predicate));
         }
 
         public int EmployeeGetCountForJobran(ServicePredicateBuilder<DtoEmployee> predicate) {
@@ -640,7 +640,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
 
         public System.Threading.Tasks.Task<int> EmployeeGetCountForJobranAsync(ServicePredicateBuilder<DtoEmployee> predicate) {
-            return base.Channel.EmployeeGetCountForJobranAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetCountForJobran(predicate));
         }
 
         public bool EmployeeSaveForJobran(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeJobran> itemsForSave) {
@@ -648,7 +648,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
 
         public System.Threading.Tasks.Task<bool> EmployeeSaveForJobranAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeJobran> itemsForSave) {
-            return base.Channel.EmployeeSaveForJobranAsync(itemsForSave);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeSaveForJobran(itemsForSave));
         }
 
         public bool EmployeeBulkSaveForJobran(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate) {
@@ -656,7 +656,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
 
         public System.Threading.Tasks.Task<bool> EmployeeBulkSaveForJobranAsync(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate) {
-            return base.Channel.EmployeeBulkSaveForJobranAsync(predicate, fieldAndValueForUpdate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeBulkSaveForJobran(predicate, fieldAndValueForUpdate));
         }
         
         public List<DtoEmployeeEndDate> EmployeeGetListForEndDate(ServicePredicateBuilder<DtoEmployee> predicate) {
@@ -664,7 +664,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
         
         public System.Threading.Tasks.Task<List<DtoEmployeeEndDate>> EmployeeGetListForEndDateAsync(ServicePredicateBuilder<DtoEmployee> predicate) {
-            return base.Channel.EmployeeGetListForEndDateAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListForEndDate(predicate));
         }
         
         public int EmployeeGetCountForEndDate(ServicePredicateBuilder<DtoEmployee> predicate) {
@@ -672,7 +672,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
         
         public System.Threading.Tasks.Task<int> EmployeeGetCountForEndDateAsync(ServicePredicateBuilder<DtoEmployee> predicate) {
-            return base.Channel.EmployeeGetCountForEndDateAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetCountForEndDate(predicate));
         }
         
         public bool EmployeeSaveForEndDate(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeEndDate> itemsForSave) {
@@ -680,7 +680,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
         
         public System.Threading.Tasks.Task<bool> EmployeeSaveForEndDateAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeEndDate> itemsForSave) {
-            return base.Channel.EmployeeSaveForEndDateAsync(itemsForSave);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeSaveForEndDate(itemsForSave));
         }
         
         public bool EmployeeBulkSaveForEndDate(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate) {
@@ -688,7 +688,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
         
         public System.Threading.Tasks.Task<bool> EmployeeBulkSaveForEndDateAsync(ServicePredicateBuilder<DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate) {
-            return base.Channel.EmployeeBulkSaveForEndDateAsync(predicate, fieldAndValueForUpdate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeBulkSaveForEndDate(predicate, fieldAndValueForUpdate));
         }
     }
 }

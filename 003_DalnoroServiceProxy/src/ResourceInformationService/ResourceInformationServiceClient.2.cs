@@ -22,7 +22,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
             // The channel's task is handed back without being awaited, so any fault, timeout or
             // communication error is raised when the caller awaits it, not when this method
             // returns.
-            return base.Channel.PersonGetCountAsync(filter);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.PersonGetCount(filter));
         }
         
         /// <summary>
@@ -40,7 +40,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoPerson> PersonAddAsync(Dalnoro.SharedConcepts.Dto.DtoPerson entity)
         {
-            return base.Channel.PersonAddAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.PersonAdd(entity));
         }
         
         /// <summary>
@@ -58,7 +58,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<bool> PersonEditAsync(Dalnoro.SharedConcepts.Dto.DtoPerson entity)
         {
-            return base.Channel.PersonEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.PersonEdit(entity));
         }
         
         /// <summary>
@@ -76,7 +76,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<bool> PersonDeleteAsync(string id)
         {
-            return base.Channel.PersonDeleteAsync(id);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.PersonDelete(id));
         }
         
         /// <summary>
@@ -95,7 +95,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoGuestCar>> GuestCarGetListAsync(Dalnoro.SharedConcepts.FilterDefinition.GuestCarFilter filter, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo pageInfo, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.GuestCarSortEnumeration>> sorts)
         {
-            return base.Channel.GuestCarGetListAsync(filter, pageInfo, sorts);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GuestCarGetList(filter, pageInfo, sorts));
         }
         
         /// <summary>
@@ -113,7 +113,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<int> GuestCarGetCountAsync(Dalnoro.SharedConcepts.FilterDefinition.GuestCarFilter filter)
         {
-            return base.Channel.GuestCarGetCountAsync(filter);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GuestCarGetCount(filter));
         }
         
         /// <summary>
@@ -129,7 +129,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoGuestCar> GuestCarAddAsync(Dalnoro.SharedConcepts.Dto.DtoGuestCar entity)
         {
-            return base.Channel.GuestCarAddAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GuestCarAdd(entity));
         }
         
         /// <summary>
@@ -145,7 +145,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<bool> GuestCarEditAsync(Dalnoro.SharedConcepts.Dto.DtoGuestCar entity)
         {
-            return base.Channel.GuestCarEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GuestCarEdit(entity));
         }
         
         /// <summary>
@@ -162,7 +162,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<bool> GuestCarDeleteAsync(int id)
         {
-            return base.Channel.GuestCarDeleteAsync(id);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GuestCarDelete(id));
         }
         
         /// <summary>
@@ -180,7 +180,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoIncludedItem>> IncludedItemGetListAsync(Dalnoro.SharedConcepts.FilterDefinition.IncludedItemFilter filter, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo pageInfo, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.IncludedItemSortEnumeration>> sorts)
         {
-            return base.Channel.IncludedItemGetListAsync(filter, pageInfo, sorts);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.IncludedItemGetList(filter, pageInfo, sorts));
         }
         
         /// <summary>
@@ -196,7 +196,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<int> IncludedItemGetCountAsync(Dalnoro.SharedConcepts.FilterDefinition.IncludedItemFilter filter)
         {
-            return base.Channel.IncludedItemGetCountAsync(filter);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.IncludedItemGetCount(filter));
         }
         
         /// <summary>
@@ -212,7 +212,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoIncludedItem> IncludedItemAddAsync(Dalnoro.SharedConcepts.Dto.DtoIncludedItem entity)
         {
-            return base.Channel.IncludedItemAddAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.IncludedItemAdd(entity));
         }
         
         /// <summary>
@@ -228,7 +228,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<bool> IncludedItemEditAsync(Dalnoro.SharedConcepts.Dto.DtoIncludedItem entity)
         {
-            return base.Channel.IncludedItemEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.IncludedItemEdit(entity));
         }
         
         /// <summary>
@@ -244,7 +244,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<bool> IncludedItemDeleteAsync(int id)
         {
-            return base.Channel.IncludedItemDeleteAsync(id);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.IncludedItemDelete(id));
         }
         
         /// <summary>
@@ -262,7 +262,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task SendMailAsync(string toAddress, string subject, string body)
         {
-            return base.Channel.SendMailAsync(toAddress, subject, body);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SendMail(toAddress, subject, body));
         }
         
         /// <summary>
@@ -280,7 +280,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task SendSmsAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoShortMessageContent> shortMessageContents)
         {
-            return base.Channel.SendSmsAsync(shortMessageContents);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SendSms(shortMessageContents));
         }
         
         /// <summary>
@@ -298,7 +298,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoMessage>> MessageGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoMessage> predicate, bool GetUnread)
         {
-            return base.Channel.MessageGetListAsync(predicate, GetUnread);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MessageGetList(predicate, GetUnread));
         }
         
         /// <summary>
@@ -316,7 +316,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<int> MessageGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoMessage> predicate)
         {
-            return base.Channel.MessageGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MessageGetCount(predicate));
         }
         
         /// <summary>
@@ -348,7 +348,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         {
             // The same service-side validations apply here. A rejection surfaces when the returned
             // task is awaited.
-            return base.Channel.MessageAddAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MessageAdd(entity));
         }
         
         /// <summary>
@@ -366,7 +366,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task MarkMessageAsReadAsync(long messageId)
         {
-            return base.Channel.MarkMessageAsReadAsync(messageId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MarkMessageAsRead(messageId));
         }
         
         /// <summary>
@@ -383,7 +383,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task MessageDeleteAsync(long messageId)
         {
-            return base.Channel.MessageDeleteAsync(messageId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MessageDelete(messageId));
         }
         
         /// <summary>
@@ -401,7 +401,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoShift> ShiftEditAsync(Dalnoro.SharedConcepts.Dto.DtoShift entity)
         {
-            return base.Channel.ShiftEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ShiftEdit(entity));
         }
         
         /// <summary>
@@ -419,7 +419,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoShiftDependancy> ShiftDeleteAsync(short shiftNumber)
         {
-            return base.Channel.ShiftDeleteAsync(shiftNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ShiftDelete(shiftNumber));
         }
         
         /// <summary>
@@ -437,7 +437,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<short> ShiftGetNextShiftNumberAsync()
         {
-            return base.Channel.ShiftGetNextShiftNumberAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ShiftGetNextShiftNumber());
         }
         
         /// <summary>
@@ -455,7 +455,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<bool> ShiftCheckIdExistentAsync(short id)
         {
-            return base.Channel.ShiftCheckIdExistentAsync(id);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ShiftCheckIdExistent(id));
         }
         
         /// <summary>
@@ -474,7 +474,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task ShiftChangeNumberAsync(short oldShiftNumber, short newShiftNumber, bool deactiveShift)
         {
-            return base.Channel.ShiftChangeNumberAsync(oldShiftNumber, newShiftNumber, deactiveShift);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ShiftChangeNumber(oldShiftNumber, newShiftNumber, deactiveShift));
         }
         
         /// <summary>
@@ -495,7 +495,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         {
             // The byte array is available only after the task completes, and any fault is raised
             // on await.
-            return base.Channel.GetTimeSheetExcelAsync(predicate, startDate, endDate, config, excelInfo);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetTimeSheetExcel(predicate, startDate, endDate, config, excelInfo));
         }
         
         /// <summary>
@@ -512,7 +512,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoSampleStandardFormat>> SampleGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoSample> predicate)
         {
-            return base.Channel.SampleGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SampleGetList(predicate));
         }
         
         /// <summary>
@@ -530,7 +530,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<int> SampleGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoSample> predicate)
         {
-            return base.Channel.SampleGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SampleGetCount(predicate));
         }
         
         /// <summary>
@@ -547,7 +547,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoSampleStandardFormat> SampleAddAsync(Dalnoro.SharedConcepts.Dto.DtoSampleStandardFormat entity)
         {
-            return base.Channel.SampleAddAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SampleAdd(entity));
         }
         
         /// <summary>
@@ -563,7 +563,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoSampleStandardFormat> SampleEditAsync(Dalnoro.SharedConcepts.Dto.DtoSampleStandardFormat entity)
         {
-            return base.Channel.SampleEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SampleEdit(entity));
         }
         
         /// <summary>
@@ -580,7 +580,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task SampleDeleteAsync(int sampleCode)
         {
-            return base.Channel.SampleDeleteAsync(sampleCode);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SampleDelete(sampleCode));
         }
         
         /// <summary>
@@ -598,7 +598,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<int> SampleGetNextIdAsync()
         {
-            return base.Channel.SampleGetNextIdAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SampleGetNextId());
         }
         
         /// <summary>
@@ -615,7 +615,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<bool> SampleCheckIdExistentAsync(int id)
         {
-            return base.Channel.SampleCheckIdExistentAsync(id);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SampleCheckIdExistent(id));
         }
         
         /// <summary>
@@ -631,7 +631,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoUserAccessGroup> UserAccessGroupAddAsync(Dalnoro.SharedConcepts.Dto.DtoUserAccessGroup entity)
         {
-            return base.Channel.UserAccessGroupAddAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserAccessGroupAdd(entity));
         }
         
         /// <summary>
@@ -647,7 +647,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoUserAccessGroup> UserAccessGroupEditAsync(Dalnoro.SharedConcepts.Dto.DtoUserAccessGroup entity)
         {
-            return base.Channel.UserAccessGroupEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserAccessGroupEdit(entity));
         }
         
         /// <summary>
@@ -665,7 +665,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task UserAccessGroupMergeAsync(int sourceAccessGroupId, int destinationAccessGroupId)
         {
-            return base.Channel.UserAccessGroupMergeAsync(sourceAccessGroupId, destinationAccessGroupId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserAccessGroupMerge(sourceAccessGroupId, destinationAccessGroupId));
         }
         
         /// <summary>
@@ -682,7 +682,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task UserAccessGroupDeleteAsync(int id)
         {
-            return base.Channel.UserAccessGroupDeleteAsync(id);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserAccessGroupDelete(id));
         }
         
         /// <summary>
@@ -698,7 +698,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoUserAccessGroup>> UserAccessGroupGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoUserAccessGroup> predicate)
         {
-            return base.Channel.UserAccessGroupGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserAccessGroupGetList(predicate));
         }
         
         /// <summary>
@@ -714,7 +714,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<int> UserAccessGroupGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoUserAccessGroup> predicate)
         {
-            return base.Channel.UserAccessGroupGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserAccessGroupGetCount(predicate));
         }
         
         /// <summary>
@@ -731,7 +731,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoUserActivity> UserActivitySaveAsync(Dalnoro.SharedConcepts.Dto.DtoUserActivity entity)
         {
-            return base.Channel.UserActivitySaveAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserActivitySave(entity));
         }
         
         /// <summary>
@@ -747,7 +747,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoUserActivity>> UserActivityGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoUserActivity> predicate)
         {
-            return base.Channel.UserActivityGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserActivityGetList(predicate));
         }
         
         /// <summary>
@@ -763,7 +763,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<int> UserActivityGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoUserActivity> predicate)
         {
-            return base.Channel.UserActivityGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserActivityGetCount(predicate));
         }
         
         /// <summary>
@@ -780,7 +780,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoUserActivityDetail> UserActivityGetDetailAsync(int id)
         {
-            return base.Channel.UserActivityGetDetailAsync(id);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserActivityGetDetail(id));
         }
         
         /// <summary>
@@ -798,7 +798,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoUserProfile>> UserProfileSaveAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoUserProfile> userProfiles)
         {
-            return base.Channel.UserProfileSaveAsync(userProfiles);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserProfileSave(userProfiles));
         }
         
         /// <summary>
@@ -814,7 +814,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoUserProfile>> UserProfileGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoUserProfile> predicate)
         {
-            return base.Channel.UserProfileGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserProfileGetList(predicate));
         }
         
         /// <summary>
@@ -830,7 +830,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<int> UserProfileGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoUserProfile> predicate)
         {
-            return base.Channel.UserProfileGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserProfileGetCount(predicate));
         }
         
         /// <summary>
@@ -846,7 +846,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<bool> VerifyUserAndApplicationAsync(System.Guid userId, string username, Dalnoro.SharedConcepts.DalnoroDefinitions.ApplicationEnum applicationEnum)
         {
-            return base.Channel.VerifyUserAndApplicationAsync(userId, username, applicationEnum);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.VerifyUserAndApplication(userId, username, applicationEnum));
         }
         
         /// <summary>
@@ -864,7 +864,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<int> UserCreateBulkAsync(Dalnoro.SharedConcepts.DalnoroDefinitions.ApplicationEnum applicationEnum, Dalnoro.SharedConcepts.DalnoroDefinitions.OnlyUdaEnumeration onlyUda, bool baseOnNationalCode, string password)
         {
-            return base.Channel.UserCreateBulkAsync(applicationEnum, onlyUda, baseOnNationalCode, password);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserCreateBulk(applicationEnum, onlyUda, baseOnNationalCode, password));
         }
         
         /// <summary>
@@ -881,7 +881,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<int> UserCountOfUserNotDefinedAsync()
         {
-            return base.Channel.UserCountOfUserNotDefinedAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserCountOfUserNotDefined());
         }
         
         /// <summary>
@@ -897,7 +897,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoUser>> UserGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoUser> predicate)
         {
-            return base.Channel.UserGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserGetList(predicate));
         }
         
         /// <summary>
@@ -913,7 +913,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<int> UserGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoUser> predicate)
         {
-            return base.Channel.UserGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserGetCount(predicate));
         }
         
         /// <summary>
@@ -930,7 +930,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoUserSummaryInformation>> UserSummaryInformationGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoUser> predicate)
         {
-            return base.Channel.UserSummaryInformationGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserSummaryInformationGetList(predicate));
         }
         
         /// <summary>
@@ -947,7 +947,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoUserExtendedInformation>> UserExtendedInformationGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoUser> predicate)
         {
-            return base.Channel.UserExtendedInformationGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserExtendedInformationGetList(predicate));
         }
         
         /// <summary>
@@ -963,7 +963,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoUser> UserAddAsync(Dalnoro.SharedConcepts.Dto.DtoUser entity)
         {
-            return base.Channel.UserAddAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserAdd(entity));
         }
         
         /// <summary>
@@ -979,7 +979,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoUser> UserEditAsync(Dalnoro.SharedConcepts.Dto.DtoUser entity)
         {
-            return base.Channel.UserEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserEdit(entity));
         }
         
         /// <summary>
@@ -997,7 +997,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task UserDeleteAsync(System.Guid userId)
         {
-            return base.Channel.UserDeleteAsync(userId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserDelete(userId));
         }
         
         /// <summary>
@@ -1015,7 +1015,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task UserChangeActivationAsync(System.Collections.Generic.List<System.Guid> userIds, bool isActive)
         {
-            return base.Channel.UserChangeActivationAsync(userIds, isActive);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserChangeActivation(userIds, isActive));
         }
         
         /// <summary>
@@ -1033,7 +1033,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<bool> UserVerifyInUsernamePasswordModeBooleanAsync(string username, string password)
         {
-            return base.Channel.UserVerifyInUsernamePasswordModeBooleanAsync(username, password);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserVerifyInUsernamePasswordModeBoolean(username, password));
         }
         
         /// <summary>
@@ -1050,7 +1050,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus> UserVerifyInUsernamePasswordModeStatusAsync(string username, string password)
         {
-            return base.Channel.UserVerifyInUsernamePasswordModeStatusAsync(username, password);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserVerifyInUsernamePasswordModeStatus(username, password));
         }
         
         /// <summary>
@@ -1067,7 +1067,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoUser> UserVerifyInUsernamePasswordModeAsync(string username, string password)
         {
-            return base.Channel.UserVerifyInUsernamePasswordModeAsync(username, password);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserVerifyInUsernamePasswordMode(username, password));
         }
         
         /// <summary>
@@ -1084,7 +1084,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<bool> UserVerifyInActiveDirectoryModeBooleanAsync(string username)
         {
-            return base.Channel.UserVerifyInActiveDirectoryModeBooleanAsync(username);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserVerifyInActiveDirectoryModeBoolean(username));
         }
         
         /// <summary>
@@ -1101,7 +1101,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus> UserVerifyInActiveDirectoryModeStatusAsync(string username)
         {
-            return base.Channel.UserVerifyInActiveDirectoryModeStatusAsync(username);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserVerifyInActiveDirectoryModeStatus(username));
         }
         
         /// <summary>
@@ -1118,7 +1118,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoUser> UserVerifyInActiveDirectoryModeAsync(string username)
         {
-            return base.Channel.UserVerifyInActiveDirectoryModeAsync(username);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserVerifyInActiveDirectoryMode(username));
         }
         
         /// <summary>
@@ -1136,7 +1136,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task UserChangePasswordAsync(string username, string password)
         {
-            return base.Channel.UserChangePasswordAsync(username, password);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserChangePassword(username, password));
         }
         
         /// <summary>
@@ -1154,7 +1154,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task ChangePasswordByUserAsync(string username, string oldPassword, string newPassword)
         {
-            return base.Channel.ChangePasswordByUserAsync(username, oldPassword, newPassword);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ChangePasswordByUser(username, oldPassword, newPassword));
         }
         
         /// <summary>
@@ -1171,7 +1171,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoUser> UserGetByUsernameAsync(string username)
         {
-            return base.Channel.UserGetByUsernameAsync(username);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserGetByUsername(username));
         }
         
         /// <summary>
@@ -1189,7 +1189,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoUserExpireDate>> UserGetListForExpireDateAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoUser> predicate)
         {
-            return base.Channel.UserGetListForExpireDateAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserGetListForExpireDate(predicate));
         }
         
         /// <summary>

@@ -20,7 +20,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task EmployeeChangeShiftForOnlySelfPersonnelAsync(int firstEmployeeNumber, int secondEmployeeNumber, int shiftChangeDate, int dayCount)
         {
-            return base.Channel.EmployeeChangeShiftForOnlySelfPersonnelAsync(firstEmployeeNumber, secondEmployeeNumber, shiftChangeDate, dayCount);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeChangeShiftForOnlySelfPersonnel(firstEmployeeNumber, secondEmployeeNumber, shiftChangeDate, dayCount));
         }
         
         /// <summary>
@@ -38,7 +38,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<SharedConcepts.Dto.DtoEmployeeSummaryInformation>> EmployeeGetListForEmployeeInGroupAtDateAsync(System.DateTime date, System.Collections.Generic.List<short> groupNumbers)
         {
-            return base.Channel.EmployeeGetListForEmployeeInGroupAtDateAsync(date, groupNumbers);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListForEmployeeInGroupAtDate(date, groupNumbers));
         }
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<SharedConcepts.Dto.DtoEmployeeSummaryInformation>> EmployeeGetListForEmployeeInShiftAtDateAsync(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployee> predicate, int shiftNumber, System.DateTime date)
         {
-            return base.Channel.EmployeeGetListForEmployeeInShiftAtDateAsync(predicate, shiftNumber, date);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListForEmployeeInShiftAtDate(predicate, shiftNumber, date));
         }
 
         /// <summary>
@@ -66,7 +66,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<SharedConcepts.Dto.DtoEmployee>> EmployeeGetListNotSysActiveAppliedAsync(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployee> predicate)
         {
-            return base.Channel.EmployeeGetListNotSysActiveAppliedAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListNotSysActiveApplied(predicate));
         }
 
         /// <summary>
@@ -80,7 +80,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<int> EmployeeGetCountNotSysActiveAppliedAsync(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployee> predicate)
         {
-            return base.Channel.EmployeeGetCountNotSysActiveAppliedAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetCountNotSysActiveApplied(predicate));
         }
 
         public System.Collections.Generic.List<SharedConcepts.Dto.DtoEmployeeSummaryInformation> EmployeeGetListSummaryInformationNotSysActiveApplied(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployee> predicate)
@@ -90,7 +90,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<SharedConcepts.Dto.DtoEmployeeSummaryInformation>> EmployeeGetListSummaryInformationNotSysActiveAppliedAsync(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployee> predicate)
         {
-            return base.Channel.EmployeeGetListSummaryInformationNotSysActiveAppliedAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListSummaryInformationNotSysActiveApplied(predicate));
         }
 
         /// <summary>
@@ -104,7 +104,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         
         public System.Threading.Tasks.Task<System.Collections.Generic.List<SharedConcepts.Dto.DtoEmployeeSummaryInformation>> EmployeeGetListSummaryInformationWithSummaryPredicateNotSysActiveAppliedAsync(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate)
         {
-            return base.Channel.EmployeeGetListSummaryInformationWithSummaryPredicateNotSysActiveAppliedAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListSummaryInformationWithSummaryPredicateNotSysActiveApplied(predicate));
         }
 
         public System.Collections.Generic.List<SharedConcepts.Dto.DtoEmployeeSysActive> EmployeeGetListForSysActive(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployee> predicate)
@@ -118,7 +118,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<SharedConcepts.Dto.DtoEmployeeSysActive>> EmployeeGetListForSysActiveAsync(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployee> predicate)
         {
-            return base.Channel.EmployeeGetListForSysActiveAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListForSysActive(predicate));
         }
 
         /// <summary>
@@ -132,7 +132,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<int> EmployeeGetCountForSysActiveAsync(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployee> predicate)
         {
-            return base.Channel.EmployeeGetCountForSysActiveAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetCountForSysActive(predicate));
         }
 
         /// <summary>
@@ -146,7 +146,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<bool> EmployeeSaveForSysActiveAsync(System.Collections.Generic.List<SharedConcepts.Dto.DtoEmployeeSysActive> itemsForSave)
         {
-            return base.Channel.EmployeeSaveForSysActiveAsync(itemsForSave);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeSaveForSysActive(itemsForSave));
         }
 
         /// <summary>
@@ -167,7 +167,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<bool> EmployeeBulkSaveForSysActiveAsync(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployee> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate)
         {
-            return base.Channel.EmployeeBulkSaveForSysActiveAsync(predicate, fieldAndValueForUpdate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeBulkSaveForSysActive(predicate, fieldAndValueForUpdate));
         }
 
         /// <summary>
@@ -181,7 +181,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<SharedConcepts.Dto.DtoEmployee>> EmployeeGetListWithNoFilterAsync(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployee> predicate)
         {
-            return base.Channel.EmployeeGetListWithNoFilterAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListWithNoFilter(predicate));
         }
 
         /// <summary>
@@ -195,7 +195,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<int> EmployeeGetCountWithSummaryPredicateWithNoFilterAsync(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate)
         {
-            return base.Channel.EmployeeGetCountWithSummaryPredicateWithNoFilterAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetCountWithSummaryPredicateWithNoFilter(predicate));
         }
 
         /// <summary>
@@ -209,7 +209,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<int> EmployeeGetCountWithNoFilterAsync(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployee> predicate)
         {
-            return base.Channel.EmployeeGetCountWithNoFilterAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetCountWithNoFilter(predicate));
         }
 
         /// <summary>
@@ -223,7 +223,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<int>> EmployeeGetListForEmployeeNumberWithNoFilterAsync(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployee> predicate)
         {
-            return base.Channel.EmployeeGetListForEmployeeNumberWithNoFilterAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListForEmployeeNumberWithNoFilter(predicate));
         }
 
         /// <summary>
@@ -237,7 +237,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<int>> EmployeeGetListEmployeeNumberWithSummaryPredicateWithNoFilterAsync(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate)
         {
-            return base.Channel.EmployeeGetListEmployeeNumberWithSummaryPredicateWithNoFilterAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListEmployeeNumberWithSummaryPredicateWithNoFilter(predicate));
         }
 
         public System.Collections.Generic.List<SharedConcepts.Dto.DtoEmployeeSummaryInformation> EmployeeGetListSummaryInformationWithNoFilter(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployee> predicate)
@@ -247,7 +247,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<SharedConcepts.Dto.DtoEmployeeSummaryInformation>> EmployeeGetListSummaryInformationWithNoFilterAsync(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployee> predicate)
         {
-            return base.Channel.EmployeeGetListSummaryInformationWithNoFilterAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListSummaryInformationWithNoFilter(predicate));
         }
 
         public System.Collections.Generic.List<SharedConcepts.Dto.DtoEmployeeSummaryInformation> EmployeeGetListSummaryInformationWithSummaryPredicateWithNoFilter(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate)
@@ -257,7 +257,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<SharedConcepts.Dto.DtoEmployeeSummaryInformation>> EmployeeGetListSummaryInformationWithSummaryPredicateWithNoFilterAsync(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate)
         {
-            return base.Channel.EmployeeGetListSummaryInformationWithSummaryPredicateWithNoFilterAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListSummaryInformationWithSummaryPredicateWithNoFilter(predicate));
         }
 
         /// <summary>
@@ -271,7 +271,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<SharedConcepts.Dto.DtoEmployeeIsCut>> EmployeeGetListForIsCutAsync(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployee> predicate)
         {
-            return base.Channel.EmployeeGetListForIsCutAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListForIsCut(predicate));
         }
 
         public int EmployeeGetCountForIsCut(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployee> predicate)
@@ -281,7 +281,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<int> EmployeeGetCountForIsCutAsync(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployee> predicate)
         {
-            return base.Channel.EmployeeGetCountForIsCutAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetCountForIsCut(predicate));
         }
 
         public bool EmployeeSaveForIsCut(SharedConcepts.Dto.DtoEmployeeIsCut entity)
@@ -295,7 +295,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<bool> EmployeeSaveForIsCutAsync(SharedConcepts.Dto.DtoEmployeeIsCut entity)
         {
-            return base.Channel.EmployeeSaveForIsCutAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeSaveForIsCut(entity));
         }
 
         /// <summary>
@@ -309,7 +309,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<SharedConcepts.Dto.DtoEmployeeReemployment>> EmployeeGetListForReemploymentAsync(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployee> predicate)
         {
-            return base.Channel.EmployeeGetListForReemploymentAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListForReemployment(predicate));
         }
 
         public int EmployeeGetCountForReemployment(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployee> predicate)
@@ -319,7 +319,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<int> EmployeeGetCountForReemploymentAsync(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployee> predicate)
         {
-            return base.Channel.EmployeeGetCountForReemploymentAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetCountForReemployment(predicate));
         }
 
         public bool EmployeeSaveForReemployment(SharedConcepts.Dto.DtoEmployeeReemployment entity)
@@ -333,7 +333,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task<bool> EmployeeSaveForReemploymentAsync(SharedConcepts.Dto.DtoEmployeeReemployment entity)
         {
-            return base.Channel.EmployeeSaveForReemploymentAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeSaveForReemployment(entity));
         }
 
         /// <summary>
@@ -348,7 +348,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<SharedConcepts.Dto.DtoEmployeeDevice>> EmployeeGetListForDeviceForTemplateAsync(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, SharedConcepts.DalnoroDefinitions.ProducerEnumeration producer, SharedConcepts.DalnoroDefinitions.EnrollTypeEnumeration enrollType, SharedConcepts.DalnoroDefinitions.EnrollStandardEnumeration enrollStandard)
         {
-            return base.Channel.EmployeeGetListForDeviceForTemplateAsync(predicate, producer, enrollType, enrollStandard);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListForDeviceForTemplate(predicate, producer, enrollType, enrollStandard));
         }
 
         /// <summary>
@@ -362,7 +362,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<int> EmployeeGetCountForDeviceForTemplateAsync(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, SharedConcepts.DalnoroDefinitions.ProducerEnumeration producer, SharedConcepts.DalnoroDefinitions.EnrollTypeEnumeration enrollType, SharedConcepts.DalnoroDefinitions.EnrollStandardEnumeration enrollStandard)
         {
-            return base.Channel.EmployeeGetCountForDeviceForTemplateAsync(predicate, producer, enrollType, enrollStandard);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetCountForDeviceForTemplate(predicate, producer, enrollType, enrollStandard));
         }
 
         /// <summary>
@@ -376,7 +376,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<SharedConcepts.Dto.DtoEmployeeDevice>> EmployeeGetListForDeviceAsync(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate)
         {
-            return base.Channel.EmployeeGetListForDeviceAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListForDevice(predicate));
         }
 
         /// <summary>
@@ -390,7 +390,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<int> EmployeeGetCountForDeviceAsync(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate)
         {
-            return base.Channel.EmployeeGetCountForDeviceAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetCountForDevice(predicate));
         }
 
         /// <summary>
@@ -404,7 +404,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<bool> EmployeeSaveForDeviceAsync(System.Collections.Generic.List<SharedConcepts.Dto.DtoEmployeeDevice> itemsForSave)
         {
-            return base.Channel.EmployeeSaveForDeviceAsync(itemsForSave);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeSaveForDevice(itemsForSave));
         }
 
         /// <summary>
@@ -418,7 +418,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<bool> EmployeeBulkSaveForDeviceAsync(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> fieldAndValueForUpdate)
         {
-            return base.Channel.EmployeeBulkSaveForDeviceAsync(predicate, fieldAndValueForUpdate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeBulkSaveForDevice(predicate, fieldAndValueForUpdate));
         }
 
         /// <summary>
@@ -432,7 +432,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<SharedConcepts.Dto.DtoEmployeeFileList> EmployeeFileGetFilesAndEmailInfoAsync(int employeeNumber)
         {
-            return base.Channel.EmployeeFileGetFilesAndEmailInfoAsync(employeeNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeFileGetFilesAndEmailInfo(employeeNumber));
         }
 
         /// <summary>
@@ -446,7 +446,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<SharedConcepts.Dto.DtoEmployeeFileInfo> EmployeeFileGetEmployeeFileAsync(string fileName)
         {
-            return base.Channel.EmployeeFileGetEmployeeFileAsync(fileName);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeFileGetEmployeeFile(fileName));
         }
 
         /// <summary>
@@ -464,7 +464,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public System.Threading.Tasks.Task EmployeeFileSendFileByEmailAsync(string fileName, string messageSubject, string messageBody)
         {
-            return base.Channel.EmployeeFileSendFileByEmailAsync(fileName, messageSubject, messageBody);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeFileSendFileByEmail(fileName, messageSubject, messageBody));
         }
 
         /// <summary>
@@ -478,7 +478,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task EmployeeDeleteFileAsync(string fileName)
         {
-            return base.Channel.EmployeeDeleteFileAsync(fileName);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeDeleteFile(fileName));
         }
 
         /// <summary>
@@ -492,7 +492,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<SharedConcepts.Dto.DtoLogEmployeeInfoForEdit>> LogEmployeeForEditInfoAsync(int employeeNumber)
         {
-            return base.Channel.LogEmployeeForEditInfoAsync(employeeNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.LogEmployeeForEditInfo(employeeNumber));
         }
 
         /// <summary>
@@ -506,7 +506,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<SharedConcepts.Dto.DtoEmployeeStatistics>> EmployeeGetStatisticsAsync(SharedConcepts.DalnoroDefinitions.EmployeeStatisticsFieldEnumeration field, System.DateTime date)
         {
-            return base.Channel.EmployeeGetStatisticsAsync(field, date);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetStatistics(field, date));
         }
 
         /// <summary>
@@ -520,7 +520,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<SharedConcepts.Dto.DtoLogEmployeeSummaryInformation>> EmployeeGetListForEmployeeInSectionAsync(System.DateTime date, System.Collections.Generic.List<int> sectionNumbers)
         {
-            return base.Channel.EmployeeGetListForEmployeeInSectionAsync(date, sectionNumbers);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListForEmployeeInSection(date, sectionNumbers));
         }
 
         /// <summary>
@@ -534,7 +534,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<SharedConcepts.Dto.DtoLogEmployeeSummaryInformation>> EmployeeGetListForEmploymentAsync(System.DateTime date)
         {
-            return base.Channel.EmployeeGetListForEmploymentAsync(date);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListForEmployment(date));
         }
 
         /// <summary>
@@ -548,7 +548,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<SharedConcepts.Dto.DtoIsCutPersonelInfo>> EmployeeGetListForNotEmployeeInIntervalAsync(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployee> predicate, System.DateTime startDate, System.DateTime endDate)
         {
-            return base.Channel.EmployeeGetListForNotEmployeeInIntervalAsync(predicate, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListForNotEmployeeInInterval(predicate, startDate, endDate));
         }
 
         /// <summary>
@@ -562,7 +562,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<SharedConcepts.Dto.DtoIsCutPersonelInfo>> EmployeeGetListForNotEmployeeInDateAsync(ServicePredicateBuilder<SharedConcepts.Dto.DtoEmployee> predicate, System.DateTime date)
         {
-            return base.Channel.EmployeeGetListForNotEmployeeInDateAsync(predicate, date);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListForNotEmployeeInDate(predicate, date));
         }
 
         /// <summary>
@@ -576,7 +576,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<SharedConcepts.Dto.DtoViewLogEmployee>> EmployeeGetListForLogEmployeeAsync(ServicePredicateBuilder<SharedConcepts.Dto.DtoViewLogEmployee> predicate)
         {
-            return base.Channel.EmployeeGetListForLogEmployeeAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListForLogEmployee(predicate));
         }
 
         /// <summary>
@@ -590,7 +590,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<SharedConcepts.Dto.DtoViewLogEmployee>> EmployeeGetListForLogEmployeeAtDateAsync(System.DateTime date, ServicePredicateBuilder<SharedConcepts.Dto.DtoViewLogEmployee> predicate)
         {
-            return base.Channel.EmployeeGetListForLogEmployeeAtDateAsync(date, predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListForLogEmployeeAtDate(date, predicate));
         }
 
         /// <summary>
@@ -604,7 +604,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoLogEmployeeSummaryInformation>> EmployeeGetListForLogEmployeeSummaryInformationAtDateAsync(System.DateTime date, ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoLogEmployeeSummaryInformation> predicate)
         {
-            return base.Channel.EmployeeGetListForLogEmployeeSummaryInformationAtDateAsync(date, predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListForLogEmployeeSummaryInformationAtDate(date, predicate));
         }
 
         /// <summary>
@@ -618,7 +618,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoLogEmployeeSummaryInformation>> EmployeeGetListForLogEmployeeSummaryInformationWithFullPredicateAtDateAsync(System.DateTime date, ServicePredicateBuilder<SharedConcepts.Dto.DtoViewLogEmployee> predicate)
         {
-            return base.Channel.EmployeeGetListForLogEmployeeSummaryInformationWithFullPredicateAtDateAsync(date, predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListForLogEmployeeSummaryInformationWithFullPredicateAtDate(date, predicate));
         }
     }
 }

@@ -15,7 +15,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         public System.Threading.Tasks.Task BranchCardEditRepActiveAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoBranchCardRepActive> entities) {
             // The Task is returned without being awaited, so a transport or service fault shows up
             // only when the caller awaits the Task. Nothing is reported at the moment of the call.
-            return base.Channel.BranchCardEditRepActiveAsync(entities);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.BranchCardEditRepActive(entities));
         }
         
         /// <summary>
@@ -36,7 +36,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="entities">مجموعه مجوزهای کارت جری ایجاد شده که ویرایش گردیده اند</param>
         /// <returns>روگذر اشیایی از جنس مجموعه مجوزهای کارت جری ایجاد شده</returns>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoBranchCard>> BranchCardEditForListAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoBranchCard> entities) {
-            return base.Channel.BranchCardEditForListAsync(entities);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.BranchCardEditForList(entities));
         }
         
         /// <summary>
@@ -57,7 +57,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="predicate">شرط‌های فراخوانی اطلاعات مجوز کارت جری ایجاد شده</param>
         /// <returns>روگذر اشیائی از جنس مجوز کارت جری ایجاد شده</returns>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoBranchCard>> BranchCardGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoBranchCard> predicate) {
-            return base.Channel.BranchCardGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.BranchCardGetList(predicate));
         }
 
         /// <summary>
@@ -82,7 +82,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="isActive">وضعیت فعال بودن مجوز</param>
         /// <returns>روگذر اشیائی از جنس مجوز کارت جری ایجاد شده</returns>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoBranchCard>> BranchCardGetCertificationCardsAsync(System.Collections.Generic.List<int> branchCodes, Dalnoro.SharedConcepts.DalnoroDefinitions.PermitTypeEnumeration? permitType, bool? isActive) {
-            return base.Channel.BranchCardGetCertificationCardsAsync(branchCodes, permitType, isActive);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.BranchCardGetCertificationCards(branchCodes, permitType, isActive));
         }
         
         /// <summary>
@@ -102,7 +102,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="predicate">شرط‌های فراخوانی اطلاعات مجوز کارت جری ایجاد شده</param>
         /// <returns>روگذر عدد صحیح تعداد نهایی رکوردها</returns>
         public System.Threading.Tasks.Task<int> BranchCardGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoBranchCard> predicate) {
-            return base.Channel.BranchCardGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.BranchCardGetCount(predicate));
         }
         
         /// <summary>
@@ -122,7 +122,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="predicate">شرط‌های فراخوانی اطلاعات کارت تعریف شده</param>
         /// <returns>روگذر اشیائی از جنس کارت تعریف شده</returns>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCard>> CardGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoCard> predicate) {
-            return base.Channel.CardGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.CardGetList(predicate));
         }
 
         /// <summary>
@@ -142,7 +142,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="entities">مجموعه نوع کارت‌هایی که ویرایش گردیده اند</param>
         /// <returns>روگذر اشیایی از جنس مجموعه نوع کارت‌ها</returns>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCardType>> CardTypeEditAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCardType> entities) {
-            return base.Channel.CardTypeEditAsync(entities);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.CardTypeEdit(entities));
         }
         
         /// <summary>
@@ -160,7 +160,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="predicate">شرط‌های فراخوانی اطلاعات نوع کارت</param>
         /// <returns>روگذر اشیائی از جنس نوع کارت</returns>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCardType>> CardTypeGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoCardType> predicate) {
-            return base.Channel.CardTypeGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.CardTypeGetList(predicate));
         }
         
         /// <summary>
@@ -178,7 +178,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="predicate">شرط‌های فراخوانی اطلاعات نوع کارت</param>
         /// <returns>روگذر عدد صحیح تعداد نهایی رکوردها</returns>
         public System.Threading.Tasks.Task<int> CardTypeGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoCardType> predicate) {
-            return base.Channel.CardTypeGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.CardTypeGetCount(predicate));
         }
 
         /// <summary>
@@ -202,7 +202,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="endDate">تاریخ میلادی پایان</param>
         /// <returns>روگذر مجموعه اشیائی از جنس روزهای تقویم</returns>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalendarStandardFormat>> CalendarGetWithIntervalAsync(System.Collections.Generic.List<int> branchCodes, System.DateTime startDate, System.DateTime endDate) {
-            return base.Channel.CalendarGetWithIntervalAsync(branchCodes, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.CalendarGetWithInterval(branchCodes, startDate, endDate));
         }
         
         /// <summary>
@@ -227,7 +227,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="persianMonth">ماه شمسی موردنظر</param>
         /// <returns>روگذر مجموعه اشیائی از جنس روزهای تقویم</returns>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalendarStandardFormat>> CalendarGetWithPersianYearAndMonthAsync(System.Collections.Generic.List<int> branchCodes, int persianYear, int persianMonth) {
-            return base.Channel.CalendarGetWithPersianYearAndMonthAsync(branchCodes, persianYear, persianMonth);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.CalendarGetWithPersianYearAndMonth(branchCodes, persianYear, persianMonth));
         }
         
         /// <summary>
@@ -249,7 +249,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="persianYear">سال شمسی موردنظر</param>
         /// <returns>روگذر مجموعه اشیائی از جنس روزهای تقویم</returns>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalendarStandardFormat>> CalendarGetWithPersianYearAsync(System.Collections.Generic.List<int> branchCodes, int persianYear) {
-            return base.Channel.CalendarGetWithPersianYearAsync(branchCodes, persianYear);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.CalendarGetWithPersianYear(branchCodes, persianYear));
         }
         
         /// <summary>
@@ -276,7 +276,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="persianDay">روز شمسی موردنظر</param>
         /// <returns>روگذر شمارشی از داده‌های سرویس مرکزی حضور و غیاب جهت تعریف وضعیت روزهای تقویم</returns>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.DalnoroDefinitions.DayStatusCalenEnumeration> CalendarGetDayStatusAsync(System.Collections.Generic.List<int> branchCodes, int persianYear, int persianMonth, int persianDay) {
-            return base.Channel.CalendarGetDayStatusAsync(branchCodes, persianYear, persianMonth, persianDay);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.CalendarGetDayStatus(branchCodes, persianYear, persianMonth, persianDay));
         }
 
         /// <summary>
@@ -296,7 +296,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="allCalendarEntries">اطلاعات تقویم ورودی جهت ویرایش در پایگاه داده</param>
         /// <returns>مجموعه اطلاعات تقویم ویرایش شده</returns>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalendarStandardFormat>> CalendarEditAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalendarStandardFormat> allCalendarEntries) {
-            return base.Channel.CalendarEditAsync(allCalendarEntries);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.CalendarEdit(allCalendarEntries));
         }
         
         /// <summary>
@@ -320,7 +320,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="dayStatus">وضعیت روز موردنظر</param>
         /// <param name="updateType">نوع وضعیت بروزرسانی</param>
         public System.Threading.Tasks.Task CalendarChangeStatusOfSpecificDayAsync(System.Collections.Generic.List<int> updateableItems, System.DateTime date, Dalnoro.SharedConcepts.DalnoroDefinitions.DayStatusEmployeeWorkProgramEnumeration dayStatus, Dalnoro.SharedConcepts.DalnoroDefinitions.UpdateCalenTypeEnumeration updateType) {
-            return base.Channel.CalendarChangeStatusOfSpecificDayAsync(updateableItems, date, dayStatus, updateType);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.CalendarChangeStatusOfSpecificDay(updateableItems, date, dayStatus, updateType));
         }
 
         /// <summary>
@@ -340,7 +340,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="shiftId">شماره کد شیفت موردنظر</param>
         /// <returns>شیف مشخصات شیفت موردنظر</returns>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoShift> HpShiftGetShiftAsync(int shiftId) {
-            return base.Channel.HpShiftGetShiftAsync(shiftId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.HpShiftGetShift(shiftId));
         }
         
         /// <summary>
@@ -360,7 +360,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="predicate">شرط‌های فراخوانی اطلاعات شیفت انتصابی مدیریت پرسنلی</param>
         /// <returns>روگذر اشیائی از جنس شیفت انتصابی مدیریت پرسنلی</returns>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoHpShift>> HpShiftGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoHpShift> predicate) {
-            return base.Channel.HpShiftGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.HpShiftGetList(predicate));
         }
         
         /// <summary>
@@ -378,7 +378,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="predicate">شرط‌های فراخوانی اطلاعات شیفت انتصابی مدیریت پرسنلی</param>
         /// <returns>روگذر عدد صحیح تعداد نهایی رکوردها</returns>
         public System.Threading.Tasks.Task<int> HpShiftGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoHpShift> predicate) {
-            return base.Channel.HpShiftGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.HpShiftGetCount(predicate));
         }
         
         /// <summary>
@@ -398,7 +398,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="predicate">شرط‌های فراخوانی اطلاعات شیفت</param>
         /// <returns>روگذر اشیائی از جنس شیفت</returns>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoShift>> ShiftGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoShift> predicate) {
-            return base.Channel.ShiftGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ShiftGetList(predicate));
         }
 
         /// <summary>
@@ -419,7 +419,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="predicate">معیارهای دریافت اطلاعات مربوطه</param>
         /// <returns>لیستی از اطلاعات خلاصه شیفت‌ها بر اساس شماره واحدهای انتخاب شده حضور و غیاب</returns>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoShiftSummaryInformation>> ShiftSummaryInformationGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoShift> predicate) {
-            return base.Channel.ShiftSummaryInformationGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ShiftSummaryInformationGetList(predicate));
         }
 
         /// <summary>
@@ -441,7 +441,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="sectionNumber">شماره بخش موردنظر</param>
         /// <returns>لیستی از اطلاعات خلاصه شیفت‌ها بر اساس شماره واحدهای انتخاب شده حضور و غیاب و بر اساس شماره بخش انتخابی</returns>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoShiftSummaryInformation>> ShiftSummaryInformationGetListForSectionAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoShift> predicate, System.Collections.Generic.List<int> sectionNumber) {
-            return base.Channel.ShiftSummaryInformationGetListForSectionAsync(predicate, sectionNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ShiftSummaryInformationGetListForSection(predicate, sectionNumber));
         }
         
         /// <summary>
@@ -459,7 +459,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="predicate">شرط‌های فراخوانی اطلاعات شیفت</param>
         /// <returns>روگذر عدد صحیح تعداد نهایی رکوردها</returns>
         public System.Threading.Tasks.Task<int> ShiftGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoShift> predicate) {
-            return base.Channel.ShiftGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ShiftGetCount(predicate));
         }
         
         /// <summary>
@@ -482,7 +482,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="dateTime">تاریخ و زمان جار</param>
         /// <returns>نمونه اطلاعات شیفت روزانه پس از اعمال منطق محاسبه شیفت روزانه</returns>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoWorkDataShiftDayRelatedInfo> ShiftGetDayRelatedInfoAsync(int shiftNumber, System.DateTime dateTime) {
-            return base.Channel.ShiftGetDayRelatedInfoAsync(shiftNumber, dateTime);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ShiftGetDayRelatedInfo(shiftNumber, dateTime));
         }
         
         /// <summary>
@@ -502,7 +502,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="predicate">شرط‌های فراخوانی اطلاعات شیفت</param>
         /// <returns>فهرستی ار شماره‌های شیفت موجود</returns>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<short>> ShiftGetListForShiftNumberAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoShift> predicate) {
-            return base.Channel.ShiftGetListForShiftNumberAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ShiftGetListForShiftNumber(predicate));
         }
         
         /// <summary>
@@ -522,7 +522,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="entity">اطلاعات تکمیل شده شیفت</param>
         /// <returns>روگذر ساختاری حاوی اطلاعات شیفت ایجاد شده</returns>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoShift> ShiftAddAsync(Dalnoro.SharedConcepts.Dto.DtoShift entity) {
-            return base.Channel.ShiftAddAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ShiftAdd(entity));
         }
 
         /// <summary>
@@ -546,7 +546,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="endDate">تاریخ پایان جستجو</param>
         /// <returns>لیست اطلاعات حضور و غیاب مجازی‌سازی شده کارکنان موردنظر</returns>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoTestAttendancePairing>> TestMethodAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployee> predicate, System.DateTime startDate, System.DateTime endDate) {
-            return base.Channel.TestMethodAsync(predicate, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.TestMethod(predicate, startDate, endDate));
         }
         
         /// <summary>
@@ -571,7 +571,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="password">کلمه عبور موردنظر برای این مجموعه</param>
         /// <returns>روگذر ساختاری حاوی اطلاعات مجموعه واحد حضور و غیاب ایجاد شده</returns>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoBranch> BranchAddAsync(Dalnoro.SharedConcepts.Dto.DtoBranch entity, string username, string password) {
-            return base.Channel.BranchAddAsync(entity, username, password);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.BranchAdd(entity, username, password));
         }
         
         /// <summary>
@@ -590,7 +590,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="entity">اطلاعات تکمیل شده مجموعه</param>
         /// <returns>روگذر ساختاری حاوی اطلاعات مجموعه واحد حضور و غیاب ویرایش شده</returns>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoBranch> BranchEditAsync(Dalnoro.SharedConcepts.Dto.DtoBranch entity) {
-            return base.Channel.BranchEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.BranchEdit(entity));
         }
         
         /// <summary>
@@ -610,7 +610,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="conditions">شرط‌های آرایش دهی مورد استفاده جهت واکشی اطلاعات</param>
         /// <returns>فهرست اطلاعات مجموعه‌های واحد حضور و غیاب متناسب با شروط ورودی</returns>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoBranch>> BranchGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoBranch> conditions) {
-            return base.Channel.BranchGetListAsync(conditions);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.BranchGetList(conditions));
         }
         
         /// <summary>
@@ -628,7 +628,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="conditions">شرط‌های آرایش دهی مورد استفاده جهت واکشی اطلاعات</param>
         /// <returns>تعداد کل نتایج واکشی متناسب با شروط ورودی</returns>
         public System.Threading.Tasks.Task<int> BranchGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoBranch> conditions) {
-            return base.Channel.BranchGetCountAsync(conditions);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.BranchGetCount(conditions));
         }
         
         /// <summary>
@@ -646,7 +646,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         /// <returns>شماره کد بعدی در فرم ایجاد اطلاعات شماره کد مجموعه‌های واحد حضور و غیاب</returns>
         public System.Threading.Tasks.Task<int> BranchGetNextIdAsync() {
-            return base.Channel.BranchGetNextIdAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.BranchGetNextId());
         }
         
         /// <summary>
@@ -666,7 +666,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="id">شماره کد مجموعه موردنظر</param>
         /// <returns>نتیجه بررسی</returns>
         public System.Threading.Tasks.Task<bool> BranchCheckIdExistentAsync(int id) {
-            return base.Channel.BranchCheckIdExistentAsync(id);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.BranchCheckIdExistent(id));
         }
 
         /// <summary>
@@ -686,7 +686,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="empNo">شماره پرسنلی موردنظر</param>
         /// <returns>عنوان مجموعه حضور و غیاب تحت پوشش یک پرسنل موردنظر</returns>
         public System.Threading.Tasks.Task<string> GetEmployeeBranchTitleAsync(long empNo) {
-            return base.Channel.GetEmployeeBranchTitleAsync(empNo);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetEmployeeBranchTitle(empNo));
         }
         
         /// <summary>
@@ -704,7 +704,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="conditions">شرط‌های آرایش دهی مورد استفاده جهت واکشی اطلاعات</param>
         /// <returns>فهرست اطلاعات پایه‌های استخدامی متناسب با شروط ورودی</returns>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoGrade>> GradeGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoGrade> conditions) {
-            return base.Channel.GradeGetListAsync(conditions);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GradeGetList(conditions));
         }
         
         /// <summary>
@@ -724,7 +724,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="conditions">شرط‌های آرایش دهی مورد استفاده جهت واکشی اطلاعات</param>
         /// <returns>فهرست اطلاعات خلاصه پایه‌های استخدامی متناسب با شروط ورودی</returns>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoGradeSummaryInformation>> GradeSummaryInformationGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoGrade> conditions) {
-            return base.Channel.GradeSummaryInformationGetListAsync(conditions);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GradeSummaryInformationGetList(conditions));
         }
         
         /// <summary>
@@ -742,7 +742,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="conditions">شرط‌های آرایش دهی مورد استفاده جهت واکشی اطلاعات</param>
         /// <returns>تعداد کل نتایج واکشی متناسب با شروط ورودی</returns>
         public System.Threading.Tasks.Task<int> GradeGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoGrade> conditions) {
-            return base.Channel.GradeGetCountAsync(conditions);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GradeGetCount(conditions));
         }
         
         /// <summary>
@@ -759,7 +759,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         /// <returns>شماره پایه استخدامی بعدی در فرم ایجاد اطلاعات پایه‌های استخدامی</returns>
         public System.Threading.Tasks.Task<int> GradeGetNextIdAsync() {
-            return base.Channel.GradeGetNextIdAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GradeGetNextId());
         }
         
         /// <summary>
@@ -779,7 +779,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="entity">اطلاعات تکمیل شده پایه استخدامی</param>
         /// <returns>روگذر ساختاری حاوی اطلاعات پایه ایجاد شده بهمراه شماره نسخه رکورد</returns>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoGrade> GradeAddAsync(Dalnoro.SharedConcepts.Dto.DtoGrade entity) {
-            return base.Channel.GradeAddAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GradeAdd(entity));
         }
         
         /// <summary>
@@ -799,7 +799,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="entity">اطلاعات تکمیل شده پایه استخدامی که قرار است ویرایش گردد</param>
         /// <returns>روگذر ساختاری حاوی اطلاعات پایه ایجاد ویرایش شده بهمراه شماره نسخه رکورد</returns>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoGrade> GradeEditAsync(Dalnoro.SharedConcepts.Dto.DtoGrade entity) {
-            return base.Channel.GradeEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GradeEdit(entity));
         }
         
         /// <summary>
@@ -817,7 +817,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         /// <param name="gradeNumber">شماره کد پایه استخدامی که قرار است حذف گردد</param>
         public System.Threading.Tasks.Task GradeDeleteAsync(int gradeNumber) {
-            return base.Channel.GradeDeleteAsync(gradeNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GradeDelete(gradeNumber));
         }
         
         /// <summary>
@@ -835,7 +835,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="id">شماره کد پایه استخدامی موردنظر</param>
         /// <returns>نتیجه بررسی</returns>
         public System.Threading.Tasks.Task<bool> GradeCheckIdExistentAsync(int id) {
-            return base.Channel.GradeCheckIdExistentAsync(id);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GradeCheckIdExistent(id));
         }
         
         /// <summary>
@@ -853,7 +853,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="conditions">شرط‌های آرایش دهی مورد استفاده جهت واکشی اطلاعات</param>
         /// <returns>فهرست اطلاعات پست‌های سازمانی متناسب با شروط ورودی</returns>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoPosition>> PositionGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoPosition> conditions) {
-            return base.Channel.PositionGetListAsync(conditions);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.PositionGetList(conditions));
         }
         
         /// <summary>
@@ -873,7 +873,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="conditions">شرط‌های آرایش دهی مورد استفاده جهت واکشی اطلاعات</param>
         /// <returns>فهرست اطلاعات خلاصه پست‌های سازمانی متناسب با شروط ورودی</returns>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoPositionSummaryInformation>> PositionSummaryInformationGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoPosition> conditions) {
-            return base.Channel.PositionSummaryInformationGetListAsync(conditions);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.PositionSummaryInformationGetList(conditions));
         }
         
         /// <summary>
@@ -891,7 +891,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="conditions">شرط‌های آرایش دهی مورد استفاده جهت واکشی اطلاعات</param>
         /// <returns>تعداد کل نتایج واکشی متناسب با شروط ورودی</returns>
         public System.Threading.Tasks.Task<int> PositionGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoPosition> conditions) {
-            return base.Channel.PositionGetCountAsync(conditions);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.PositionGetCount(conditions));
         }
         
         /// <summary>
@@ -911,7 +911,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="entity">اطلاعات تکمیل شده از پست سازمانی</param>
         /// <returns>روگذر ساختاری حاوی اطلاعات از پست سازمانی ایجاد شده</returns>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoPosition> PositionAddAsync(Dalnoro.SharedConcepts.Dto.DtoPosition entity) {
-            return base.Channel.PositionAddAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.PositionAdd(entity));
         }
         
         /// <summary>
@@ -929,7 +929,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="entity">اطلاعات تکمیل شده از پست سازمانی که قرار است ویرایش گردد</param>
         /// <returns>روگذر ساختاری حاوی اطلاعات از پست سازمانی ایجاد ویرایش شده</returns>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoPosition> PositionEditAsync(Dalnoro.SharedConcepts.Dto.DtoPosition entity) {
-            return base.Channel.PositionEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.PositionEdit(entity));
         }
         
         /// <summary>
@@ -946,7 +946,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         /// <param name="positionNumber">شماره کد پست سازمانی که قرار است حذف گردد</param>
         public System.Threading.Tasks.Task PositionDeleteAsync(int positionNumber) {
-            return base.Channel.PositionDeleteAsync(positionNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.PositionDelete(positionNumber));
         }
         
         /// <summary>
@@ -963,7 +963,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         /// <returns>شماره کد بعدی در فرم ایجاد اطلاعات شماره کد پست‌های سازمانی</returns>
         public System.Threading.Tasks.Task<int> PositionGetNextIdAsync() {
-            return base.Channel.PositionGetNextIdAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.PositionGetNextId());
         }
         
         /// <summary>
@@ -981,7 +981,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="id">شماره کد پست سازمانی موردنظر</param>
         /// <returns>نتیجه بررسی</returns>
         public System.Threading.Tasks.Task<bool> PositionCheckIdExistentAsync(int id) {
-            return base.Channel.PositionCheckIdExistentAsync(id);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.PositionCheckIdExistent(id));
         }
         
         /// <summary>
@@ -999,7 +999,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="conditions">شرط‌های آرایش دهی مورد استفاده جهت واکشی اطلاعات</param>
         /// <returns>فهرست اطلاعات خدمات متناسب با شروط ورودی</returns>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoService>> ServiceGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoService> conditions) {
-            return base.Channel.ServiceGetListAsync(conditions);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ServiceGetList(conditions));
         }
         
         /// <summary>
@@ -1019,7 +1019,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="conditions">شرط‌های آرایش دهی مورد استفاده جهت واکشی اطلاعات</param>
         /// <returns>فهرست اطلاعات خلاصه خدمات متناسب با شروط ورودی</returns>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoServiceSummaryInformation>> ServiceGetSummaryInformationListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoService> conditions) {
-            return base.Channel.ServiceGetSummaryInformationListAsync(conditions);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ServiceGetSummaryInformationList(conditions));
         }
         
         /// <summary>
@@ -1036,7 +1036,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         /// <returns>شماره کد بعدی در فرم ایجاد اطلاعات شماره کد خدمات</returns>
         public System.Threading.Tasks.Task<int> ServiceGetNextIdAsync() {
-            return base.Channel.ServiceGetNextIdAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ServiceGetNextId());
         }
         
         /// <summary>
@@ -1054,7 +1054,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="conditions">شرط‌های آرایش دهی مورد استفاده جهت واکشی اطلاعات</param>
         /// <returns>تعداد کل نتایج واکشی متناسب با شروط ورودی</returns>
         public System.Threading.Tasks.Task<int> ServiceGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoService> conditions) {
-            return base.Channel.ServiceGetCountAsync(conditions);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ServiceGetCount(conditions));
         }
         
         /// <summary>
@@ -1074,7 +1074,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="entity">اطلاعات تکمیل شده خدمت</param>
         /// <returns>روگذر ساختاری حاوی اطلاعات خدمت ایجاد شده</returns>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoService> ServiceAddAsync(Dalnoro.SharedConcepts.Dto.DtoService entity) {
-            return base.Channel.ServiceAddAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ServiceAdd(entity));
         }
         
         /// <summary>
@@ -1092,7 +1092,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="entity">اطلاعات تکمیل شده خدمت که قرار است ویرایش گردد</param>
         /// <returns>روگذر ساختاری حاوی اطلاعات خدمت ایجاد ویرایش شده</returns>
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoService> ServiceEditAsync(Dalnoro.SharedConcepts.Dto.DtoService entity) {
-            return base.Channel.ServiceEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ServiceEdit(entity));
         }
         
         /// <summary>
@@ -1109,7 +1109,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         /// <param name="serviceNumber">شماره کد خدمت که قرار است حذف گردد</param>
         public System.Threading.Tasks.Task ServiceDeleteAsync(int serviceNumber) {
-            return base.Channel.ServiceDeleteAsync(serviceNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ServiceDelete(serviceNumber));
         }
         
         /// <summary>
@@ -1127,7 +1127,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="id">شماره کد خدمت موردنظر</param>
         /// <returns>نتیجه بررسی</returns>
         public System.Threading.Tasks.Task<bool> ServiceCheckIdExistentAsync(int id) {
-            return base.Channel.ServiceCheckIdExistentAsync(id);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ServiceCheckIdExistent(id));
         }
         
         /// <summary>
@@ -1145,7 +1145,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         /// <returns>شماره کد بعدی در فرم ایجاد اطلاعات شماره کد بخش‌ها</returns>
         public System.Threading.Tasks.Task<int> SectionGetNextIdAsync() {
-            return base.Channel.SectionGetNextIdAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SectionGetNextId());
         }
         
         /// <summary>
@@ -1163,7 +1163,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="conditions">شرط‌های آرایش دهی مورد استفاده جهت واکشی اطلاعات</param>
         /// <returns>فهرست اطلاعات بخش متناسب با شروط ورودی</returns>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoSection>> SectionGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoSection> conditions) {
-            return base.Channel.SectionGetListAsync(conditions);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SectionGetList(conditions));
         }
         
         /// <summary>
@@ -1183,7 +1183,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="predicate">شرط‌های آرایش دهی مورد استفاده جهت واکشی اطلاعات</param>
         /// <returns>فهرست اطلاعات بسط یافته بخشی با شرایط تعطیلی متناسب با شروط ورودی</returns>
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoSectionExtendedInformation>> SectionExtendedInformationGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoSection> predicate) {
-            return base.Channel.SectionExtendedInformationGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SectionExtendedInformationGetList(predicate));
         }
         
         /// <summary>
@@ -1203,7 +1203,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// <param name="predicate">شرط‌های آرایش دهی مورد استفاده جهت واکشی اطلاعات</param>
         /// <returns>تعداد کل نتایج واکشی متناسب با شروط ورودی</returns>
         public System.Threading.Tasks.Task<int> SectionGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoSection> predicate) {
-            return base.Channel.SectionGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SectionGetCount(predicate));
         }
         
         /// <summary>

@@ -18,7 +18,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoSectionSummaryInformation>> SectionSummaryInformationGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoSection> conditions) {
             // Only the asynchronous form of this operation exists in this part of the class.
             // Callers must await the returned task, or a service fault will go unobserved.
-            return base.Channel.SectionSummaryInformationGetListAsync(conditions);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SectionSummaryInformationGetList(conditions));
         }
 		/// <summary>
 		/// This call blocks the calling thread until the service replies. From a UI thread, prefer

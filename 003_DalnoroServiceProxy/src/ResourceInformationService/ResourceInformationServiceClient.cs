@@ -46,7 +46,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task ParamFileSaveLogoAsync(Dalnoro.SharedConcepts.Dto.DtoBranchConfigLogo entity)
         {
-            return base.Channel.ParamFileSaveLogoAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ParamFileSaveLogo(entity));
         }
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoBranchConfigLogo> ParamFileGetLogo(System.Collections.Generic.List<int> branchCodes)
         {
@@ -54,7 +54,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoBranchConfigLogo>> ParamFileGetLogoAsync(System.Collections.Generic.List<int> branchCodes)
         {
-            return base.Channel.ParamFileGetLogoAsync(branchCodes);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ParamFileGetLogo(branchCodes));
         }
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoBranchConfigLogo> ParamFileGetLogoWithoutSecurity(System.Collections.Generic.List<int> branchCodes)
         {
@@ -62,7 +62,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoBranchConfigLogo>> ParamFileGetLogoWithoutSecurityAsync(System.Collections.Generic.List<int> branchCodes)
         {
-            return base.Channel.ParamFileGetLogoWithoutSecurityAsync(branchCodes);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ParamFileGetLogoWithoutSecurity(branchCodes));
         }
         public byte[] ParamFileGetHoldingLogo()
         {
@@ -70,7 +70,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<byte[]> ParamFileGetHoldingLogoAsync()
         {
-            return base.Channel.ParamFileGetHoldingLogoAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ParamFileGetHoldingLogo());
         }
         public void ParamFileUpdateHoldingLogo(byte[] logo)
         {
@@ -78,7 +78,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task ParamFileUpdateHoldingLogoAsync(byte[] logo)
         {
-            return base.Channel.ParamFileUpdateHoldingLogoAsync(logo);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ParamFileUpdateHoldingLogo(logo));
         }
         public Dalnoro.SharedConcepts.Dto.DtoDalnoroConfig ParamFileGetDalnoroConfig()
         {
@@ -86,7 +86,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoDalnoroConfig> ParamFileGetDalnoroConfigAsync()
         {
-            return base.Channel.ParamFileGetDalnoroConfigAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ParamFileGetDalnoroConfig());
         }
         public Dalnoro.SharedConcepts.Dto.DtoDalnoroConfig ParamFileGetLoggingConfiguration()
         {
@@ -94,7 +94,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoDalnoroConfig> ParamFileGetLoggingConfigurationAsync()
         {
-            return base.Channel.ParamFileGetLoggingConfigurationAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ParamFileGetLoggingConfiguration());
         }
         public void ParamFileUpdateLoggingConfiguration(Dalnoro.SharedConcepts.Dto.DtoDalnoroConfig config)
         {
@@ -102,7 +102,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task ParamFileUpdateLoggingConfigurationAsync(Dalnoro.SharedConcepts.Dto.DtoDalnoroConfig config)
         {
-            return base.Channel.ParamFileUpdateLoggingConfigurationAsync(config);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ParamFileUpdateLoggingConfiguration(config));
         }
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoLoggingStatistics> GetLoggingStatistics()
         {
@@ -110,7 +110,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoLoggingStatistics>> GetLoggingStatisticsAsync()
         {
-            return base.Channel.GetLoggingStatisticsAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetLoggingStatistics());
         }
         public void GeneralChangeKardexStartDateForAllBranches(System.DateTime date)
         {
@@ -118,7 +118,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task GeneralChangeKardexStartDateForAllBranchesAsync(System.DateTime date)
         {
-            return base.Channel.GeneralChangeKardexStartDateForAllBranchesAsync(date);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GeneralChangeKardexStartDateForAllBranches(date));
         }
         public Dalnoro.SharedConcepts.Dto.DtoSoftwareInformation GetSoftwareInformation()
         {
@@ -126,7 +126,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoSoftwareInformation> GetSoftwareInformationAsync()
         {
-            return base.Channel.GetSoftwareInformationAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetSoftwareInformation());
         }
         public void CheckSubscriptionCode(string subscriptionCode)
         {
@@ -134,7 +134,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task CheckSubscriptionCodeAsync(string subscriptionCode)
         {
-            return base.Channel.CheckSubscriptionCodeAsync(subscriptionCode);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.CheckSubscriptionCode(subscriptionCode));
         }
         public void ResetCache()
         {
@@ -142,7 +142,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task ResetCacheAsync()
         {
-            return base.Channel.ResetCacheAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ResetCache());
         }
         public void ResetCacheById(Dalnoro.SharedConcepts.DalnoroDefinitions.CacheTypeEnumeration cacheType, System.Nullable<long> oldkey, System.Nullable<long> newKey)
         {
@@ -150,7 +150,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task ResetCacheByIdAsync(Dalnoro.SharedConcepts.DalnoroDefinitions.CacheTypeEnumeration cacheType, System.Nullable<long> oldkey, System.Nullable<long> newKey)
         {
-            return base.Channel.ResetCacheByIdAsync(cacheType, oldkey, newKey);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ResetCacheById(cacheType, oldkey, newKey));
         }
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoShortMessageSendResult> SendMessage(System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoShortMessage> messages)
         {
@@ -158,7 +158,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoShortMessageSendResult>> SendMessageAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoShortMessage> messages)
         {
-            return base.Channel.SendMessageAsync(messages);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SendMessage(messages));
         }
         public void SaveFeedback(Dalnoro.SharedConcepts.Dto.DtoCustomer.DtoSaveCustomerFeedback feedbackData)
         {
@@ -166,7 +166,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task SaveFeedbackAsync(Dalnoro.SharedConcepts.Dto.DtoCustomer.DtoSaveCustomerFeedback feedbackData)
         {
-            return base.Channel.SaveFeedbackAsync(feedbackData);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SaveFeedback(feedbackData));
         }
         public Dalnoro.SharedConcepts.Dto.DtoPartTime PartTimeSave(Dalnoro.SharedConcepts.Dto.DtoPartTime entity)
         {
@@ -174,7 +174,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoPartTime> PartTimeSaveAsync(Dalnoro.SharedConcepts.Dto.DtoPartTime entity)
         {
-            return base.Channel.PartTimeSaveAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.PartTimeSave(entity));
         }
         public void PartTimeDelete(int id)
         {
@@ -182,7 +182,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task PartTimeDeleteAsync(int id)
         {
-            return base.Channel.PartTimeDeleteAsync(id);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.PartTimeDelete(id));
         }
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoPartTime> PartTimeGetList(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoPartTime> predicate)
         {
@@ -190,7 +190,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoPartTime>> PartTimeGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoPartTime> predicate)
         {
-            return base.Channel.PartTimeGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.PartTimeGetList(predicate));
         }
         public int PartTimeGetCount(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoPartTime> predicate)
         {
@@ -198,7 +198,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<int> PartTimeGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoPartTime> predicate)
         {
-            return base.Channel.PartTimeGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.PartTimeGetCount(predicate));
         }
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoPartTimeKarkard> PartTimeKarkerd(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployee> predicate, int persianYear, int persianMonth)
         {
@@ -206,7 +206,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoPartTimeKarkard>> PartTimeKarkerdAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployee> predicate, int persianYear, int persianMonth)
         {
-            return base.Channel.PartTimeKarkerdAsync(predicate, persianYear, persianMonth);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.PartTimeKarkerd(predicate, persianYear, persianMonth));
         }
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRadeh> RadehGetList(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoRadeh> predicate)
         {
@@ -214,7 +214,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRadeh>> RadehGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoRadeh> predicate)
         {
-            return base.Channel.RadehGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.RadehGetList(predicate));
         }
         public int RadehGetCount(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoRadeh> predicate)
         {
@@ -222,7 +222,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<int> RadehGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoRadeh> predicate)
         {
-            return base.Channel.RadehGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.RadehGetCount(predicate));
         }
         public Dalnoro.SharedConcepts.Dto.DtoRadeh RadehAdd(Dalnoro.SharedConcepts.Dto.DtoRadeh entity)
         {
@@ -230,7 +230,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoRadeh> RadehAddAsync(Dalnoro.SharedConcepts.Dto.DtoRadeh entity)
         {
-            return base.Channel.RadehAddAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.RadehAdd(entity));
         }
         public Dalnoro.SharedConcepts.Dto.DtoRadeh RadehEdit(Dalnoro.SharedConcepts.Dto.DtoRadeh entity)
         {
@@ -238,7 +238,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoRadeh> RadehEditAsync(Dalnoro.SharedConcepts.Dto.DtoRadeh entity)
         {
-            return base.Channel.RadehEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.RadehEdit(entity));
         }
         public void RadehDelete(int gateNumber)
         {
@@ -246,7 +246,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task RadehDeleteAsync(int gateNumber)
         {
-            return base.Channel.RadehDeleteAsync(gateNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.RadehDelete(gateNumber));
         }
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoNotification> NotificationGetListForEmployeeInDate(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoNotification> predicate, int employeeNumber, System.Nullable<System.DateTime> date)
         {
@@ -254,7 +254,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoNotification>> NotificationGetListForEmployeeInDateAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoNotification> predicate, int employeeNumber, System.Nullable<System.DateTime> date)
         {
-            return base.Channel.NotificationGetListForEmployeeInDateAsync(predicate, employeeNumber, date);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.NotificationGetListForEmployeeInDate(predicate, employeeNumber, date));
         }
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoNotificationSummaryInfo> NotificationGetListSummaryInfoForEmployeeInDate(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoNotification> predicate, int employeeNumber, System.Nullable<System.DateTime> date)
         {
@@ -262,7 +262,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoNotificationSummaryInfo>> NotificationGetListSummaryInfoForEmployeeInDateAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoNotification> predicate, int employeeNumber, System.Nullable<System.DateTime> date)
         {
-            return base.Channel.NotificationGetListSummaryInfoForEmployeeInDateAsync(predicate, employeeNumber, date);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.NotificationGetListSummaryInfoForEmployeeInDate(predicate, employeeNumber, date));
         }
         public int NotificationGetCountForEmployeeInDate(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoNotification> predicate, int employeeNumber, System.Nullable<System.DateTime> date)
         {
@@ -270,7 +270,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<int> NotificationGetCountForEmployeeInDateAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoNotification> predicate, int employeeNumber, System.Nullable<System.DateTime> date)
         {
-            return base.Channel.NotificationGetCountForEmployeeInDateAsync(predicate, employeeNumber, date);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.NotificationGetCountForEmployeeInDate(predicate, employeeNumber, date));
         }
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoNotification> NotificationGetList(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoNotification> predicate)
         {
@@ -278,7 +278,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoNotification>> NotificationGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoNotification> predicate)
         {
-            return base.Channel.NotificationGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.NotificationGetList(predicate));
         }
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoNotificationSummaryInfo> NotificationGetListSummaryInfo(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoNotification> predicate)
         {
@@ -286,7 +286,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoNotificationSummaryInfo>> NotificationGetListSummaryInfoAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoNotification> predicate)
         {
-            return base.Channel.NotificationGetListSummaryInfoAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.NotificationGetListSummaryInfo(predicate));
         }
         public int NotificationGetCount(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoNotification> predicate)
         {
@@ -294,7 +294,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<int> NotificationGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoNotification> predicate)
         {
-            return base.Channel.NotificationGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.NotificationGetCount(predicate));
         }
         public Dalnoro.SharedConcepts.Dto.DtoNotification NotificationSave(Dalnoro.SharedConcepts.Dto.DtoNotification entity, bool hasAttachment)
         {
@@ -302,7 +302,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoNotification> NotificationSaveAsync(Dalnoro.SharedConcepts.Dto.DtoNotification entity, bool hasAttachment)
         {
-            return base.Channel.NotificationSaveAsync(entity, hasAttachment);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.NotificationSave(entity, hasAttachment));
         }
         public void NotificationDelete(int notificationId)
         {
@@ -310,7 +310,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task NotificationDeleteAsync(int notificationId)
         {
-            return base.Channel.NotificationDeleteAsync(notificationId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.NotificationDelete(notificationId));
         }
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEzReason> EzReasonGetList(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEzReason> predicate)
         {
@@ -318,7 +318,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEzReason>> EzReasonGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEzReason> predicate)
         {
-            return base.Channel.EzReasonGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EzReasonGetList(predicate));
         }
         public int EzReasonGetCount(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEzReason> predicate)
         {
@@ -326,7 +326,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<int> EzReasonGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEzReason> predicate)
         {
-            return base.Channel.EzReasonGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EzReasonGetCount(predicate));
         }
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowAction> GetAction(Dalnoro.SharedConcepts.WorkflowDefinitions.WorkflowActionFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDefinitions.ActionSort> sorts)
         {
@@ -334,7 +334,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowAction>> GetActionAsync(Dalnoro.SharedConcepts.WorkflowDefinitions.WorkflowActionFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDefinitions.ActionSort> sorts)
         {
-            return base.Channel.GetActionAsync(filter, sorts);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetAction(filter, sorts));
         }
         public void ServOpinionsSave(Dalnoro.SharedConcepts.Dto.DtoServOpinion entity)
         {
@@ -342,7 +342,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task ServOpinionsSaveAsync(Dalnoro.SharedConcepts.Dto.DtoServOpinion entity)
         {
-            return base.Channel.ServOpinionsSaveAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ServOpinionsSave(entity));
         }
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoSurveyServ> SurveyServGetList(bool isActive)
         {
@@ -350,7 +350,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoSurveyServ>> SurveyServGetListAsync(bool isActive)
         {
-            return base.Channel.SurveyServGetListAsync(isActive);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SurveyServGetList(isActive));
         }
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoSurveyServStatistics> SurveyStatisticsServGetList()
         {
@@ -358,7 +358,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoSurveyServStatistics>> SurveyStatisticsServGetListAsync()
         {
-            return base.Channel.SurveyStatisticsServGetListAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SurveyStatisticsServGetList());
         }
         public int SurveyServGetCount(bool isActive)
         {
@@ -366,7 +366,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<int> SurveyServGetCountAsync(bool isActive)
         {
-            return base.Channel.SurveyServGetCountAsync(isActive);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SurveyServGetCount(isActive));
         }
         public Dalnoro.SharedConcepts.Dto.DtoSurveyServ SurveyServAdd(Dalnoro.SharedConcepts.Dto.DtoSurveyServ entity)
         {
@@ -374,7 +374,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoSurveyServ> SurveyServAddAsync(Dalnoro.SharedConcepts.Dto.DtoSurveyServ entity)
         {
-            return base.Channel.SurveyServAddAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SurveyServAdd(entity));
         }
         public Dalnoro.SharedConcepts.Dto.DtoSurveyServ SurveyServEdit(Dalnoro.SharedConcepts.Dto.DtoSurveyServ entity)
         {
@@ -382,7 +382,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoSurveyServ> SurveyServEditAsync(Dalnoro.SharedConcepts.Dto.DtoSurveyServ entity)
         {
-            return base.Channel.SurveyServEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SurveyServEdit(entity));
         }
         public void SurveyServDelete(int id)
         {
@@ -390,7 +390,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task SurveyServDeleteAsync(int id)
         {
-            return base.Channel.SurveyServDeleteAsync(id);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SurveyServDelete(id));
         }
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoLocation> LocationGetList(Dalnoro.SharedConcepts.FilterDefinition.LocationFilter filter, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo pageInfo, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.LocationSortEnumeration>> sorts)
         {
@@ -398,7 +398,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoLocation>> LocationGetListAsync(Dalnoro.SharedConcepts.FilterDefinition.LocationFilter filter, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo pageInfo, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.LocationSortEnumeration>> sorts)
         {
-            return base.Channel.LocationGetListAsync(filter, pageInfo, sorts);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.LocationGetList(filter, pageInfo, sorts));
         }
         public int LocationGetCount(Dalnoro.SharedConcepts.FilterDefinition.LocationFilter filter)
         {
@@ -406,7 +406,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<int> LocationGetCountAsync(Dalnoro.SharedConcepts.FilterDefinition.LocationFilter filter)
         {
-            return base.Channel.LocationGetCountAsync(filter);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.LocationGetCount(filter));
         }
         public Dalnoro.SharedConcepts.Dto.DtoLocation LocationAdd(Dalnoro.SharedConcepts.Dto.DtoLocation entity)
         {
@@ -414,7 +414,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoLocation> LocationAddAsync(Dalnoro.SharedConcepts.Dto.DtoLocation entity)
         {
-            return base.Channel.LocationAddAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.LocationAdd(entity));
         }
         public bool LocationEdit(Dalnoro.SharedConcepts.Dto.DtoLocation entity)
         {
@@ -422,7 +422,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<bool> LocationEditAsync(Dalnoro.SharedConcepts.Dto.DtoLocation entity)
         {
-            return base.Channel.LocationEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.LocationEdit(entity));
         }
         public bool LocationDelete(int id)
         {
@@ -430,7 +430,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<bool> LocationDeleteAsync(int id)
         {
-            return base.Channel.LocationDeleteAsync(id);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.LocationDelete(id));
         }
         public void InsertEmpLoc(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmpLoc> employeeLocations)
         {
@@ -438,7 +438,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task InsertEmpLocAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmpLoc> employeeLocations)
         {
-            return base.Channel.InsertEmpLocAsync(employeeLocations);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.InsertEmpLoc(employeeLocations));
         }
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmpLoc> GetLocationAuthorizedEmployee(System.Collections.Generic.List<int> ids)
         {
@@ -446,7 +446,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmpLoc>> GetLocationAuthorizedEmployeeAsync(System.Collections.Generic.List<int> ids)
         {
-            return base.Channel.GetLocationAuthorizedEmployeeAsync(ids);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetLocationAuthorizedEmployee(ids));
         }
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoReception> ReceptionGetList(Dalnoro.SharedConcepts.FilterDefinition.ReceptionFilter filter, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo pageInfo, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.ReceptionSortEnumeration>> sorts)
         {
@@ -454,7 +454,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoReception>> ReceptionGetListAsync(Dalnoro.SharedConcepts.FilterDefinition.ReceptionFilter filter, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo pageInfo, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.ReceptionSortEnumeration>> sorts)
         {
-            return base.Channel.ReceptionGetListAsync(filter, pageInfo, sorts);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ReceptionGetList(filter, pageInfo, sorts));
         }
         public int ReceptionGetCount(Dalnoro.SharedConcepts.FilterDefinition.ReceptionFilter filter)
         {
@@ -462,7 +462,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<int> ReceptionGetCountAsync(Dalnoro.SharedConcepts.FilterDefinition.ReceptionFilter filter)
         {
-            return base.Channel.ReceptionGetCountAsync(filter);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ReceptionGetCount(filter));
         }
         public Dalnoro.SharedConcepts.Dto.DtoReception ReceptionAdd(Dalnoro.SharedConcepts.Dto.DtoReception entity)
         {
@@ -470,7 +470,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoReception> ReceptionAddAsync(Dalnoro.SharedConcepts.Dto.DtoReception entity)
         {
-            return base.Channel.ReceptionAddAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ReceptionAdd(entity));
         }
         public bool ReceptionEdit(Dalnoro.SharedConcepts.Dto.DtoReception entity)
         {
@@ -478,7 +478,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<bool> ReceptionEditAsync(Dalnoro.SharedConcepts.Dto.DtoReception entity)
         {
-            return base.Channel.ReceptionEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ReceptionEdit(entity));
         }
         public bool ReceptionDelete(int id)
         {
@@ -486,7 +486,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<bool> ReceptionDeleteAsync(int id)
         {
-            return base.Channel.ReceptionDeleteAsync(id);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ReceptionDelete(id));
         }
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoAttendance> AttendanceGetList(Dalnoro.SharedConcepts.FilterDefinition.AttendanceFilter filter, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo pageInfo, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.AttendanceSortEnumeration>> sorts)
         {
@@ -494,7 +494,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoAttendance>> AttendanceGetListAsync(Dalnoro.SharedConcepts.FilterDefinition.AttendanceFilter filter, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo pageInfo, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.AttendanceSortEnumeration>> sorts)
         {
-            return base.Channel.AttendanceGetListAsync(filter, pageInfo, sorts);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.AttendanceGetList(filter, pageInfo, sorts));
         }
         public int AttendanceGetCount(Dalnoro.SharedConcepts.FilterDefinition.AttendanceFilter filter)
         {
@@ -502,7 +502,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<int> AttendanceGetCountAsync(Dalnoro.SharedConcepts.FilterDefinition.AttendanceFilter filter)
         {
-            return base.Channel.AttendanceGetCountAsync(filter);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.AttendanceGetCount(filter));
         }
         public Dalnoro.SharedConcepts.Dto.DtoAttendance AttendanceAdd(Dalnoro.SharedConcepts.Dto.DtoAttendance entity)
         {
@@ -510,7 +510,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoAttendance> AttendanceAddAsync(Dalnoro.SharedConcepts.Dto.DtoAttendance entity)
         {
-            return base.Channel.AttendanceAddAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.AttendanceAdd(entity));
         }
         public bool AttendanceEdit(Dalnoro.SharedConcepts.Dto.DtoAttendance entity)
         {
@@ -518,7 +518,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<bool> AttendanceEditAsync(Dalnoro.SharedConcepts.Dto.DtoAttendance entity)
         {
-            return base.Channel.AttendanceEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.AttendanceEdit(entity));
         }
         public bool AttendanceDelete(int id)
         {
@@ -526,7 +526,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<bool> AttendanceDeleteAsync(int id)
         {
-            return base.Channel.AttendanceDeleteAsync(id);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.AttendanceDelete(id));
         }
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoPerson> PersonGetList(Dalnoro.SharedConcepts.FilterDefinition.PersonFilter filter, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo pageInfo, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.PersonSortEnumeration>> sorts)
         {
@@ -534,7 +534,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         }
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoPerson>> PersonGetListAsync(Dalnoro.SharedConcepts.FilterDefinition.PersonFilter filter, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo pageInfo, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.PersonSortEnumeration>> sorts)
         {
-            return base.Channel.PersonGetListAsync(filter, pageInfo, sorts);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.PersonGetList(filter, pageInfo, sorts));
         }
     }
 

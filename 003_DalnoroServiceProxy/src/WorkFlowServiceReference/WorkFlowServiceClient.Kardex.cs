@@ -10,7 +10,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoKardex>> MorMamGetKardexAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.Nullable<System.DateTime> startDate, System.Nullable<System.DateTime> endDate)
         {
-            return base.Channel.MorMamGetKardexAsync(predicate, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MorMamGetKardex(predicate, startDate, endDate));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation> MorMamGetRemainKardexAtSpecificDate(System.Collections.Generic.List<int> employeeNumbers, System.DateTime date)
@@ -20,7 +20,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation>> MorMamGetRemainKardexAtSpecificDateAsync(System.Collections.Generic.List<int> employeeNumbers, System.DateTime date)
         {
-            return base.Channel.MorMamGetRemainKardexAtSpecificDateAsync(employeeNumbers, date);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MorMamGetRemainKardexAtSpecificDate(employeeNumbers, date));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation> MorMamGetRemainKardexAtSpecificDateForPredicate(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime date)
@@ -30,7 +30,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation>> MorMamGetRemainKardexAtSpecificDateForPredicateAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime date)
         {
-            return base.Channel.MorMamGetRemainKardexAtSpecificDateForPredicateAsync(predicate, date);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MorMamGetRemainKardexAtSpecificDateForPredicate(predicate, date));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation> MorMamGetRemainKardex(System.Collections.Generic.List<int> employeeNumbers)
@@ -40,7 +40,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation>> MorMamGetRemainKardexAsync(System.Collections.Generic.List<int> employeeNumbers)
         {
-            return base.Channel.MorMamGetRemainKardexAsync(employeeNumbers);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MorMamGetRemainKardex(employeeNumbers));
         }
     }
 }

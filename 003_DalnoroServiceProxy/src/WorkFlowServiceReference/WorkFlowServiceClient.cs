@@ -63,7 +63,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
             // The returned task is not awaited here. Faults, timeouts and communication errors
             // surface when the caller awaits it, not when this method returns. Sync and async
             // calls on one client share the same channel.
-            return base.Channel.MessageGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MessageGetCount(predicate));
         }
 
         public Dalnoro.SharedConcepts.Dto.DtoMessage MessageAdd(Dalnoro.SharedConcepts.Dto.DtoMessage entity)
@@ -76,7 +76,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoMessage> MessageAddAsync(Dalnoro.SharedConcepts.Dto.DtoMessage entity)
         {
-            return base.Channel.MessageAddAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MessageAdd(entity));
         }
 
         public void MarkMessageAsRead(long messageId)
@@ -88,7 +88,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task MarkMessageAsReadAsync(long messageId)
         {
-            return base.Channel.MarkMessageAsReadAsync(messageId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MarkMessageAsRead(messageId));
         }
 
         public void MessageDelete(long messageId)
@@ -98,7 +98,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task MessageDeleteAsync(long messageId)
         {
-            return base.Channel.MessageDeleteAsync(messageId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MessageDelete(messageId));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeHozour> EmployeeCheckHozour(System.Collections.Generic.List<int> employeeNumbers, System.DateTime date)
@@ -110,7 +110,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeHozour>> EmployeeCheckHozourAsync(System.Collections.Generic.List<int> employeeNumbers, System.DateTime date)
         {
-            return base.Channel.EmployeeCheckHozourAsync(employeeNumbers, date);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeCheckHozour(employeeNumbers, date));
         }
 
         public Dalnoro.SharedConcepts.Dto.DtoEmployeePersentAbsentCount EmployeeCheckHozourCount(System.Collections.Generic.List<int> employeeNumbers, System.DateTime date)
@@ -120,7 +120,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoEmployeePersentAbsentCount> EmployeeCheckHozourCountAsync(System.Collections.Generic.List<int> employeeNumbers, System.DateTime date)
         {
-            return base.Channel.EmployeeCheckHozourCountAsync(employeeNumbers, date);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeCheckHozourCount(employeeNumbers, date));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeWorkParameter> EmployeeGetWorkParameters(System.Collections.Generic.List<int> employeeNumbers, System.DateTime startDate, System.DateTime endDate)
@@ -130,7 +130,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeWorkParameter>> EmployeeGetWorkParametersAsync(System.Collections.Generic.List<int> employeeNumbers, System.DateTime startDate, System.DateTime endDate)
         {
-            return base.Channel.EmployeeGetWorkParametersAsync(employeeNumbers, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetWorkParameters(employeeNumbers, startDate, endDate));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalendarStandardFormat> CalendarGetWithInterval(System.Collections.Generic.List<int> branchCodes, System.DateTime startDate, System.DateTime endDate)
@@ -140,7 +140,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalendarStandardFormat>> CalendarGetWithIntervalAsync(System.Collections.Generic.List<int> branchCodes, System.DateTime startDate, System.DateTime endDate)
         {
-            return base.Channel.CalendarGetWithIntervalAsync(branchCodes, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.CalendarGetWithInterval(branchCodes, startDate, endDate));
         }
 
         /// <summary>
@@ -154,7 +154,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalendarStandardFormat>> CalendarGetWithPersianYearAndMonthAsync(System.Collections.Generic.List<int> branchCodes, int persianYear, int persianMonth)
         {
-            return base.Channel.CalendarGetWithPersianYearAndMonthAsync(branchCodes, persianYear, persianMonth);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.CalendarGetWithPersianYearAndMonth(branchCodes, persianYear, persianMonth));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalendarStandardFormat> CalendarGetWithPersianYear(System.Collections.Generic.List<int> branchCodes, int persianYear)
@@ -164,7 +164,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalendarStandardFormat>> CalendarGetWithPersianYearAsync(System.Collections.Generic.List<int> branchCodes, int persianYear)
         {
-            return base.Channel.CalendarGetWithPersianYearAsync(branchCodes, persianYear);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.CalendarGetWithPersianYear(branchCodes, persianYear));
         }
 
         /// <summary>
@@ -178,7 +178,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.DalnoroDefinitions.DayStatusCalenEnumeration> CalendarGetDayStatusAsync(System.Collections.Generic.List<int> branchCodes, int persianYear, int persianMonth, int persianDay)
         {
-            return base.Channel.CalendarGetDayStatusAsync(branchCodes, persianYear, persianMonth, persianDay);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.CalendarGetDayStatus(branchCodes, persianYear, persianMonth, persianDay));
         }
 
         /// <summary>
@@ -192,7 +192,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoKartableManagerStatistics>> GetKartableStatisticsAsync(System.DateTime startDate, System.DateTime endDate, System.DateTime periodStartDate, Dalnoro.SharedConcepts.WorkflowDefinitions.RequestStatisticsType statisticsType)
         {
-            return base.Channel.GetKartableStatisticsAsync(startDate, endDate, periodStartDate, statisticsType);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetKartableStatistics(startDate, endDate, periodStartDate, statisticsType));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoOverTimeRequestByEzReason> GetOverTimeRequestByEzReason(System.DateTime startDate, System.DateTime endDate, System.Collections.Generic.List<int> requestStatuses, System.Collections.Generic.List<int> ezReasonIds, System.DateTime periodStartDate)
@@ -202,7 +202,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoOverTimeRequestByEzReason>> GetOverTimeRequestByEzReasonAsync(System.DateTime startDate, System.DateTime endDate, System.Collections.Generic.List<int> requestStatuses, System.Collections.Generic.List<int> ezReasonIds, System.DateTime periodStartDate)
         {
-            return base.Channel.GetOverTimeRequestByEzReasonAsync(startDate, endDate, requestStatuses, ezReasonIds, periodStartDate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetOverTimeRequestByEzReason(startDate, endDate, requestStatuses, ezReasonIds, periodStartDate));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoOverTimeRequestRequestStatus> GetOverTimeRequestByRequestStatus(System.DateTime startDate, System.DateTime endDate, System.Collections.Generic.List<int> requestStatuses, System.Collections.Generic.List<int> ezReasonIds, System.DateTime periodStartDate)
@@ -212,7 +212,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoOverTimeRequestRequestStatus>> GetOverTimeRequestByRequestStatusAsync(System.DateTime startDate, System.DateTime endDate, System.Collections.Generic.List<int> requestStatuses, System.Collections.Generic.List<int> ezReasonIds, System.DateTime periodStartDate)
         {
-            return base.Channel.GetOverTimeRequestByRequestStatusAsync(startDate, endDate, requestStatuses, ezReasonIds, periodStartDate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetOverTimeRequestByRequestStatus(startDate, endDate, requestStatuses, ezReasonIds, periodStartDate));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoRequestCountByWorkflowCardType> GetRequestCountByWorkflowCardType(System.DateTime startDate, System.DateTime endDate, int branchCode)
@@ -222,7 +222,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoRequestCountByWorkflowCardType>> GetRequestCountByWorkflowCardTypeAsync(System.DateTime startDate, System.DateTime endDate, int branchCode)
         {
-            return base.Channel.GetRequestCountByWorkflowCardTypeAsync(startDate, endDate, branchCode);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetRequestCountByWorkflowCardType(startDate, endDate, branchCode));
         }
 
         /// <summary>
@@ -236,7 +236,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoRequest>> GetRequestAsync(Dalnoro.SharedConcepts.WorkflowDefinitions.RequestFilter filter, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo pageInfo, System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDefinitions.RequestSort> sorts)
         {
-            return base.Channel.GetRequestAsync(filter, pageInfo, sorts);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetRequest(filter, pageInfo, sorts));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoMobileRequest> GetRequests(Dalnoro.SharedConcepts.WorkflowDefinitions.RequestFilter filter, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo pageInfo, System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDefinitions.RequestSort> sorts)
@@ -246,7 +246,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoMobileRequest>> GetRequestsAsync(Dalnoro.SharedConcepts.WorkflowDefinitions.RequestFilter filter, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo pageInfo, System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDefinitions.RequestSort> sorts)
         {
-            return base.Channel.GetRequestsAsync(filter, pageInfo, sorts);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetRequests(filter, pageInfo, sorts));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoMobileRequest> GetRequestsForWarden(Dalnoro.SharedConcepts.WorkflowDefinitions.RequestFilter filter, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo pageInfo, System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDefinitions.RequestSort> sorts)
@@ -256,7 +256,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoMobileRequest>> GetRequestsForWardenAsync(Dalnoro.SharedConcepts.WorkflowDefinitions.RequestFilter filter, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo pageInfo, System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDefinitions.RequestSort> sorts)
         {
-            return base.Channel.GetRequestsForWardenAsync(filter, pageInfo, sorts);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetRequestsForWarden(filter, pageInfo, sorts));
         }
 
         public int GetRequestCount(Dalnoro.SharedConcepts.WorkflowDefinitions.RequestFilter filter)
@@ -266,7 +266,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<int> GetRequestCountAsync(Dalnoro.SharedConcepts.WorkflowDefinitions.RequestFilter filter)
         {
-            return base.Channel.GetRequestCountAsync(filter);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetRequestCount(filter));
         }
 
         public int GetRequestCountForWarden(Dalnoro.SharedConcepts.WorkflowDefinitions.RequestFilter filter)
@@ -276,7 +276,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<int> GetRequestCountForWardenAsync(Dalnoro.SharedConcepts.WorkflowDefinitions.RequestFilter filter)
         {
-            return base.Channel.GetRequestCountForWardenAsync(filter);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetRequestCountForWarden(filter));
         }
 
         /// <summary>
@@ -290,7 +290,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.DtoMobile.DtoResult> InsertAsync(Dalnoro.SharedConcepts.DtoMobile.DtoMobileRequestForSave dmr)
         {
-            return base.Channel.InsertAsync(dmr);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.Insert(dmr));
         }
 
         public Dalnoro.SharedConcepts.DtoMobile.DtoRequestInfo GetDataById(int requestId)
@@ -300,7 +300,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.DtoMobile.DtoRequestInfo> GetDataByIdAsync(int requestId)
         {
-            return base.Channel.GetDataByIdAsync(requestId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetDataById(requestId));
         }
 
         public Dalnoro.SharedConcepts.DtoMobile.DtoResult Update(Dalnoro.SharedConcepts.DtoMobile.DtoMobileRequestForSave dmr)
@@ -310,7 +310,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.DtoMobile.DtoResult> UpdateAsync(Dalnoro.SharedConcepts.DtoMobile.DtoMobileRequestForSave dmr)
         {
-            return base.Channel.UpdateAsync(dmr);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.Update(dmr));
         }
 
         public Dalnoro.SharedConcepts.DtoMobile.DtoRequestFlow GetFlow(int requestId)
@@ -320,7 +320,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.DtoMobile.DtoRequestFlow> GetFlowAsync(int requestId)
         {
-            return base.Channel.GetFlowAsync(requestId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetFlow(requestId));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoMoveUpAndParallelForPrint> GetMoveUpAndParallelForPrint(int requestId)
@@ -330,7 +330,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoMoveUpAndParallelForPrint>> GetMoveUpAndParallelForPrintAsync(int requestId)
         {
-            return base.Channel.GetMoveUpAndParallelForPrintAsync(requestId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetMoveUpAndParallelForPrint(requestId));
         }
 
         public int DeleteRequest(int requestId)
@@ -340,7 +340,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<int> DeleteRequestAsync(int requestId)
         {
-            return base.Channel.DeleteRequestAsync(requestId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeleteRequest(requestId));
         }
 
         /// <summary>
@@ -354,7 +354,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<int> DeleteGroupRequestAsync(System.Collections.Generic.List<int> requestIds)
         {
-            return base.Channel.DeleteGroupRequestAsync(requestIds);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeleteGroupRequest(requestIds));
         }
 
         public Dalnoro.SharedConcepts.DtoMobile.Result.ChartRequests GetChart(Dalnoro.SharedConcepts.DtoMobile.Param.ParamChartData param)
@@ -364,7 +364,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.DtoMobile.Result.ChartRequests> GetChartAsync(Dalnoro.SharedConcepts.DtoMobile.Param.ParamChartData param)
         {
-            return base.Channel.GetChartAsync(param);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetChart(param));
         }
 
         public Dalnoro.SharedConcepts.DtoMobile.Result.ManagerRequests GetByManager(Dalnoro.SharedConcepts.DtoMobile.Param.ParamGetRequestByManager param)
@@ -374,7 +374,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.DtoMobile.Result.ManagerRequests> GetByManagerAsync(Dalnoro.SharedConcepts.DtoMobile.Param.ParamGetRequestByManager param)
         {
-            return base.Channel.GetByManagerAsync(param);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetByManager(param));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoManagerSection> GetSectionByManagerEmpNo(Dalnoro.SharedConcepts.DtoMobile.Param.ParamGetRequestByManager param)
@@ -384,7 +384,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoManagerSection>> GetSectionByManagerEmpNoAsync(Dalnoro.SharedConcepts.DtoMobile.Param.ParamGetRequestByManager param)
         {
-            return base.Channel.GetSectionByManagerEmpNoAsync(param);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetSectionByManagerEmpNo(param));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoMobileRequestForSaveToDalnoro> SaveToDalnoro(System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoMobileRequestForSaveToDalnoro> requests)
@@ -394,7 +394,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoMobileRequestForSaveToDalnoro>> SaveToDalnoroAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoMobileRequestForSaveToDalnoro> requests)
         {
-            return base.Channel.SaveToDalnoroAsync(requests);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SaveToDalnoro(requests));
         }
 
         /// <summary>
@@ -408,7 +408,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoMobileRequest>> GetEmployeeRequestsAsync(int empNo, System.Nullable<bool> isFinalApproved)
         {
-            return base.Channel.GetEmployeeRequestsAsync(empNo, isFinalApproved);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetEmployeeRequests(empNo, isFinalApproved));
         }
 
         /// <summary>
@@ -422,7 +422,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoResult>> SaveGroupAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoMobileRequestForSave> dmrList)
         {
-            return base.Channel.SaveGroupAsync(dmrList);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SaveGroup(dmrList));
         }
 
         public int InsertRevokeRequest(int requestId)
@@ -432,7 +432,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<int> InsertRevokeRequestAsync(int requestId)
         {
-            return base.Channel.InsertRevokeRequestAsync(requestId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.InsertRevokeRequest(requestId));
         }
 
         public int InsertCancelRevokeRequest(int requestId)
@@ -442,7 +442,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<int> InsertCancelRevokeRequestAsync(int requestId)
         {
-            return base.Channel.InsertCancelRevokeRequestAsync(requestId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.InsertCancelRevokeRequest(requestId));
         }
 
         public bool InvertIsWardenCheck(int requestId)
@@ -452,7 +452,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> InvertIsWardenCheckAsync(int requestId)
         {
-            return base.Channel.InvertIsWardenCheckAsync(requestId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.InvertIsWardenCheck(requestId));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoRequestsInProgressForManagers> StatisticsRequestsInProgressForManagers()
@@ -462,7 +462,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoRequestsInProgressForManagers>> StatisticsRequestsInProgressForManagersAsync()
         {
-            return base.Channel.StatisticsRequestsInProgressForManagersAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.StatisticsRequestsInProgressForManagers());
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoMobileReview> GetReview(int requestId)
@@ -472,7 +472,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoMobileReview>> GetReviewAsync(int requestId)
         {
-            return base.Channel.GetReviewAsync(requestId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetReview(requestId));
         }
 
         public int InsertReview(Dalnoro.SharedConcepts.DtoMobile.DtoMobileReviewForSave dmr)
@@ -482,7 +482,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<int> InsertReviewAsync(Dalnoro.SharedConcepts.DtoMobile.DtoMobileReviewForSave dmr)
         {
-            return base.Channel.InsertReviewAsync(dmr);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.InsertReview(dmr));
         }
 
         public int UpdateReview(Dalnoro.SharedConcepts.DtoMobile.DtoMobileReviewForSave dmr)
@@ -492,7 +492,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<int> UpdateReviewAsync(Dalnoro.SharedConcepts.DtoMobile.DtoMobileReviewForSave dmr)
         {
-            return base.Channel.UpdateReviewAsync(dmr);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UpdateReview(dmr));
         }
 
         public void EmployeeMobileDataInsert(Dalnoro.SharedConcepts.DtoMobile.DtoEmployeeMobileData entity)
@@ -502,7 +502,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task EmployeeMobileDataInsertAsync(Dalnoro.SharedConcepts.DtoMobile.DtoEmployeeMobileData entity)
         {
-            return base.Channel.EmployeeMobileDataInsertAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeMobileDataInsert(entity));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowAction> GetAction(Dalnoro.SharedConcepts.WorkflowDefinitions.WorkflowActionFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDefinitions.ActionSort> sorts)
@@ -512,7 +512,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowAction>> GetActionAsync(Dalnoro.SharedConcepts.WorkflowDefinitions.WorkflowActionFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDefinitions.ActionSort> sorts)
         {
-            return base.Channel.GetActionAsync(filter, sorts);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetAction(filter, sorts));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowAction> GetActiveAction(System.Nullable<long> empNo, System.Nullable<Dalnoro.SharedConcepts.WorkflowDefinitions.RoleEnumeration> role)
@@ -522,7 +522,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowAction>> GetActiveActionAsync(System.Nullable<long> empNo, System.Nullable<Dalnoro.SharedConcepts.WorkflowDefinitions.RoleEnumeration> role)
         {
-            return base.Channel.GetActiveActionAsync(empNo, role);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetActiveAction(empNo, role));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowAction> GetActiveActionsForAdmin()
@@ -532,7 +532,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowAction>> GetActiveActionsForAdminAsync()
         {
-            return base.Channel.GetActiveActionsForAdminAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetActiveActionsForAdmin());
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoServOpinion> ServOpinionGetList(Dalnoro.SharedConcepts.FilterDefinition.ServOpinionSearchParams param)
@@ -542,7 +542,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoServOpinion>> ServOpinionGetListAsync(Dalnoro.SharedConcepts.FilterDefinition.ServOpinionSearchParams param)
         {
-            return base.Channel.ServOpinionGetListAsync(param);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ServOpinionGetList(param));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoServOpinion> ServOpinionForOneEmployee(long employeeNumber)
@@ -552,7 +552,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoServOpinion>> ServOpinionForOneEmployeeAsync(long employeeNumber)
         {
-            return base.Channel.ServOpinionForOneEmployeeAsync(employeeNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ServOpinionForOneEmployee(employeeNumber));
         }
 
         public int ServOpinionValueGetCount(Dalnoro.SharedConcepts.FilterDefinition.ServOpinionFilter filter)
@@ -562,7 +562,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<int> ServOpinionValueGetCountAsync(Dalnoro.SharedConcepts.FilterDefinition.ServOpinionFilter filter)
         {
-            return base.Channel.ServOpinionValueGetCountAsync(filter);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ServOpinionValueGetCount(filter));
         }
 
         public void ServOpinionsSave(Dalnoro.SharedConcepts.Dto.DtoServOpinion entity)
@@ -572,7 +572,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task ServOpinionsSaveAsync(Dalnoro.SharedConcepts.Dto.DtoServOpinion entity)
         {
-            return base.Channel.ServOpinionsSaveAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ServOpinionsSave(entity));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoSurveyServ> SurveyServGetList(bool isActive)
@@ -582,7 +582,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoSurveyServ>> SurveyServGetListAsync(bool isActive)
         {
-            return base.Channel.SurveyServGetListAsync(isActive);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SurveyServGetList(isActive));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoSurveyServStatistics> SurveyStatisticsServGetList()
@@ -592,7 +592,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoSurveyServStatistics>> SurveyStatisticsServGetListAsync()
         {
-            return base.Channel.SurveyStatisticsServGetListAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SurveyStatisticsServGetList());
         }
 
         public int SurveyServGetCount(bool isActive)
@@ -602,7 +602,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<int> SurveyServGetCountAsync(bool isActive)
         {
-            return base.Channel.SurveyServGetCountAsync(isActive);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SurveyServGetCount(isActive));
         }
 
         public Dalnoro.SharedConcepts.Dto.DtoSurveyServ SurveyServAdd(Dalnoro.SharedConcepts.Dto.DtoSurveyServ entity)
@@ -612,7 +612,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoSurveyServ> SurveyServAddAsync(Dalnoro.SharedConcepts.Dto.DtoSurveyServ entity)
         {
-            return base.Channel.SurveyServAddAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SurveyServAdd(entity));
         }
 
         public Dalnoro.SharedConcepts.Dto.DtoSurveyServ SurveyServEdit(Dalnoro.SharedConcepts.Dto.DtoSurveyServ entity)
@@ -622,7 +622,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoSurveyServ> SurveyServEditAsync(Dalnoro.SharedConcepts.Dto.DtoSurveyServ entity)
         {
-            return base.Channel.SurveyServEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SurveyServEdit(entity));
         }
 
         public void SurveyServDelete(int id)
@@ -632,7 +632,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task SurveyServDeleteAsync(int id)
         {
-            return base.Channel.SurveyServDeleteAsync(id);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SurveyServDelete(id));
         }
 
         public void VisitCardDeliver(Dalnoro.SharedConcepts.Dto.DtoVisitCard entity)
@@ -642,7 +642,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task VisitCardDeliverAsync(Dalnoro.SharedConcepts.Dto.DtoVisitCard entity)
         {
-            return base.Channel.VisitCardDeliverAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.VisitCardDeliver(entity));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoVehicleType> VehicleTypeGetList()
@@ -652,7 +652,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoVehicleType>> VehicleTypeGetListAsync()
         {
-            return base.Channel.VehicleTypeGetListAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.VehicleTypeGetList());
         }
 
         public bool VehicleTypeUpdate(Dalnoro.SharedConcepts.WorkflowDto.DtoVehicleType vehicleType)
@@ -662,7 +662,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> VehicleTypeUpdateAsync(Dalnoro.SharedConcepts.WorkflowDto.DtoVehicleType vehicleType)
         {
-            return base.Channel.VehicleTypeUpdateAsync(vehicleType);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.VehicleTypeUpdate(vehicleType));
         }
 
         public bool VehicleTypeDelete(int id)
@@ -672,7 +672,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> VehicleTypeDeleteAsync(int id)
         {
-            return base.Channel.VehicleTypeDeleteAsync(id);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.VehicleTypeDelete(id));
         }
 
         public Dalnoro.SharedConcepts.WorkflowDto.DtoVehicleType VehicleTypeAdd(Dalnoro.SharedConcepts.WorkflowDto.DtoVehicleType vehicleType)
@@ -682,7 +682,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.WorkflowDto.DtoVehicleType> VehicleTypeAddAsync(Dalnoro.SharedConcepts.WorkflowDto.DtoVehicleType vehicleType)
         {
-            return base.Channel.VehicleTypeAddAsync(vehicleType);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.VehicleTypeAdd(vehicleType));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoAttachment> GetAttachmentData(int requestId)
@@ -692,7 +692,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoAttachment>> GetAttachmentDataAsync(int requestId)
         {
-            return base.Channel.GetAttachmentDataAsync(requestId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetAttachmentData(requestId));
         }
 
         public int GetAttachmentCountByRequestId(int requestId)
@@ -702,7 +702,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<int> GetAttachmentCountByRequestIdAsync(int requestId)
         {
-            return base.Channel.GetAttachmentCountByRequestIdAsync(requestId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetAttachmentCountByRequestId(requestId));
         }
 
         public Dalnoro.SharedConcepts.DtoMobile.DtoResult InsertAttachment(Dalnoro.SharedConcepts.DtoMobile.Param.ParamAttachment param)
@@ -712,7 +712,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.DtoMobile.DtoResult> InsertAttachmentAsync(Dalnoro.SharedConcepts.DtoMobile.Param.ParamAttachment param)
         {
-            return base.Channel.InsertAttachmentAsync(param);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.InsertAttachment(param));
         }
 
         public int DeleteAttachment(int attachmentId)
@@ -722,7 +722,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<int> DeleteAttachmentAsync(int attachmentId)
         {
-            return base.Channel.DeleteAttachmentAsync(attachmentId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeleteAttachment(attachmentId));
         }
 
         public int DeleteAttachmentByRequestId(int requestId)
@@ -732,7 +732,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<int> DeleteAttachmentByRequestIdAsync(int requestId)
         {
-            return base.Channel.DeleteAttachmentByRequestIdAsync(requestId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeleteAttachmentByRequestId(requestId));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoLocation> LocationGetList(Dalnoro.SharedConcepts.FilterDefinition.LocationFilter filter, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo pageInfo, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.LocationSortEnumeration>> sorts)
@@ -742,7 +742,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoLocation>> LocationGetListAsync(Dalnoro.SharedConcepts.FilterDefinition.LocationFilter filter, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo pageInfo, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.FilterDefinition.LocationSortEnumeration>> sorts)
         {
-            return base.Channel.LocationGetListAsync(filter, pageInfo, sorts);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.LocationGetList(filter, pageInfo, sorts));
         }
 
         public int LocationGetCount(Dalnoro.SharedConcepts.FilterDefinition.LocationFilter filter)
@@ -752,7 +752,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<int> LocationGetCountAsync(Dalnoro.SharedConcepts.FilterDefinition.LocationFilter filter)
         {
-            return base.Channel.LocationGetCountAsync(filter);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.LocationGetCount(filter));
         }
 
         public Dalnoro.SharedConcepts.Dto.DtoLocation LocationAdd(Dalnoro.SharedConcepts.Dto.DtoLocation entity)
@@ -762,7 +762,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoLocation> LocationAddAsync(Dalnoro.SharedConcepts.Dto.DtoLocation entity)
         {
-            return base.Channel.LocationAddAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.LocationAdd(entity));
         }
 
         public bool LocationEdit(Dalnoro.SharedConcepts.Dto.DtoLocation entity)
@@ -772,7 +772,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> LocationEditAsync(Dalnoro.SharedConcepts.Dto.DtoLocation entity)
         {
-            return base.Channel.LocationEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.LocationEdit(entity));
         }
 
         public bool LocationDelete(int id)
@@ -782,7 +782,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> LocationDeleteAsync(int id)
         {
-            return base.Channel.LocationDeleteAsync(id);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.LocationDelete(id));
         }
 
         public void InsertEmpLoc(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmpLoc> employeeLocations)
@@ -792,7 +792,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task InsertEmpLocAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmpLoc> employeeLocations)
         {
-            return base.Channel.InsertEmpLocAsync(employeeLocations);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.InsertEmpLoc(employeeLocations));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmpLoc> GetLocationAuthorizedEmployee(System.Collections.Generic.List<int> ids)
@@ -802,7 +802,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmpLoc>> GetLocationAuthorizedEmployeeAsync(System.Collections.Generic.List<int> ids)
         {
-            return base.Channel.GetLocationAuthorizedEmployeeAsync(ids);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetLocationAuthorizedEmployee(ids));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoSubstitute> SearchSubstitutes(Dalnoro.SharedConcepts.WorkflowDefinitions.SubstituteFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.WorkflowDefinitions.SubstituteSortEnumeration>> sorts, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo pagingData)
@@ -812,7 +812,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoSubstitute>> SearchSubstitutesAsync(Dalnoro.SharedConcepts.WorkflowDefinitions.SubstituteFilter filter, System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.SortInfo<Dalnoro.SharedConcepts.WorkflowDefinitions.SubstituteSortEnumeration>> sorts, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo pagingData)
         {
-            return base.Channel.SearchSubstitutesAsync(filter, sorts, pagingData);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SearchSubstitutes(filter, sorts, pagingData));
         }
 
         public bool UpdateSubstitute(Dalnoro.SharedConcepts.WorkflowDto.DtoSubstitute substitute)
@@ -822,7 +822,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> UpdateSubstituteAsync(Dalnoro.SharedConcepts.WorkflowDto.DtoSubstitute substitute)
         {
-            return base.Channel.UpdateSubstituteAsync(substitute);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UpdateSubstitute(substitute));
         }
 
         public Dalnoro.SharedConcepts.WorkflowDto.DtoSubstitute InsertSubstitute(Dalnoro.SharedConcepts.WorkflowDto.DtoSubstitute substitute)
@@ -832,7 +832,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.WorkflowDto.DtoSubstitute> InsertSubstituteAsync(Dalnoro.SharedConcepts.WorkflowDto.DtoSubstitute substitute)
         {
-            return base.Channel.InsertSubstituteAsync(substitute);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.InsertSubstitute(substitute));
         }
 
         public bool DeleteSubstitute(int id)
@@ -842,7 +842,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> DeleteSubstituteAsync(int id)
         {
-            return base.Channel.DeleteSubstituteAsync(id);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeleteSubstitute(id));
         }
 
         /// <summary>
@@ -856,7 +856,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.DtoMobile.DtoMobileConferment> GetConfermentAsync(double managerEmpNo, int actionId, int secNo)
         {
-            return base.Channel.GetConfermentAsync(managerEmpNo, actionId, secNo);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetConferment(managerEmpNo, actionId, secNo));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoConferment> SearchConferment(Dalnoro.SharedConcepts.WorkflowDefinitions.ConfermentFilter filter)
@@ -866,7 +866,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoConferment>> SearchConfermentAsync(Dalnoro.SharedConcepts.WorkflowDefinitions.ConfermentFilter filter)
         {
-            return base.Channel.SearchConfermentAsync(filter);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SearchConferment(filter));
         }
 
         public Dalnoro.SharedConcepts.WorkflowDto.DtoConferment AddConferment(Dalnoro.SharedConcepts.WorkflowDto.DtoConferment conferment)
@@ -876,7 +876,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.WorkflowDto.DtoConferment> AddConfermentAsync(Dalnoro.SharedConcepts.WorkflowDto.DtoConferment conferment)
         {
-            return base.Channel.AddConfermentAsync(conferment);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.AddConferment(conferment));
         }
 
         public bool DeleteConferment(int id)
@@ -886,7 +886,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> DeleteConfermentAsync(int id)
         {
-            return base.Channel.DeleteConfermentAsync(id);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeleteConferment(id));
         }
 
         public bool UpdateConferment(Dalnoro.SharedConcepts.WorkflowDto.DtoConferment conferment)
@@ -896,7 +896,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> UpdateConfermentAsync(Dalnoro.SharedConcepts.WorkflowDto.DtoConferment conferment)
         {
-            return base.Channel.UpdateConfermentAsync(conferment);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UpdateConferment(conferment));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeRole> GetAllEmployeeRole(Dalnoro.SharedConcepts.WorkflowDefinitions.WorkflowEmployeeRoleFilter filter)
@@ -906,7 +906,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeRole>> GetAllEmployeeRoleAsync(Dalnoro.SharedConcepts.WorkflowDefinitions.WorkflowEmployeeRoleFilter filter)
         {
-            return base.Channel.GetAllEmployeeRoleAsync(filter);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetAllEmployeeRole(filter));
         }
 
         public bool UpdateEmployeeRole(Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeRole employeeRole)
@@ -916,7 +916,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> UpdateEmployeeRoleAsync(Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeRole employeeRole)
         {
-            return base.Channel.UpdateEmployeeRoleAsync(employeeRole);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UpdateEmployeeRole(employeeRole));
         }
 
         public bool DeleteEmployeeRole(Dalnoro.SharedConcepts.WorkflowDefinitions.WorkflowEmployeeRoleFilter filter)
@@ -926,7 +926,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> DeleteEmployeeRoleAsync(Dalnoro.SharedConcepts.WorkflowDefinitions.WorkflowEmployeeRoleFilter filter)
         {
-            return base.Channel.DeleteEmployeeRoleAsync(filter);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeleteEmployeeRole(filter));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoWFEmployeeRole> GetWithManagerNameEmployeeRole(Dalnoro.SharedConcepts.WorkflowDefinitions.WorkflowEmployeeRoleFilter filter)
@@ -936,7 +936,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoWFEmployeeRole>> GetWithManagerNameEmployeeRoleAsync(Dalnoro.SharedConcepts.WorkflowDefinitions.WorkflowEmployeeRoleFilter filter)
         {
-            return base.Channel.GetWithManagerNameEmployeeRoleAsync(filter);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetWithManagerNameEmployeeRole(filter));
         }
 
         public bool DeleteWithOtherRelatedObjectsEmployeeRole(int empNo, Dalnoro.SharedConcepts.WorkflowDefinitions.RoleEnumeration roleId)
@@ -946,7 +946,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> DeleteWithOtherRelatedObjectsEmployeeRoleAsync(int empNo, Dalnoro.SharedConcepts.WorkflowDefinitions.RoleEnumeration roleId)
         {
-            return base.Channel.DeleteWithOtherRelatedObjectsEmployeeRoleAsync(empNo, roleId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeleteWithOtherRelatedObjectsEmployeeRole(empNo, roleId));
         }
 
         public bool IsAccessEmployeeRole(int empNo, Dalnoro.SharedConcepts.WorkflowDefinitions.RoleEnumeration role, Dalnoro.SharedConcepts.DalnoroDefinitions.WF.ActionEnum action)
@@ -956,7 +956,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> IsAccessEmployeeRoleAsync(int empNo, Dalnoro.SharedConcepts.WorkflowDefinitions.RoleEnumeration role, Dalnoro.SharedConcepts.DalnoroDefinitions.WF.ActionEnum action)
         {
-            return base.Channel.IsAccessEmployeeRoleAsync(empNo, role, action);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.IsAccessEmployeeRole(empNo, role, action));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeInfoWithRole> GetListOfEmployeesEmployeeRole(Dalnoro.SharedConcepts.WorkflowDefinitions.FreeAndUnfreeEmployeeRoleFilter filter)
@@ -966,7 +966,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeInfoWithRole>> GetListOfEmployeesEmployeeRoleAsync(Dalnoro.SharedConcepts.WorkflowDefinitions.FreeAndUnfreeEmployeeRoleFilter filter)
         {
-            return base.Channel.GetListOfEmployeesEmployeeRoleAsync(filter);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetListOfEmployeesEmployeeRole(filter));
         }
 
         public Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeRole AddEmployeeRole(Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeRole employeeRole)
@@ -976,7 +976,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeRole> AddEmployeeRoleAsync(Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeRole employeeRole)
         {
-            return base.Channel.AddEmployeeRoleAsync(employeeRole);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.AddEmployeeRole(employeeRole));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoWFEmployeeRole> GetWithManagerCountEmployeeRole(int empNo)
@@ -986,7 +986,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoWFEmployeeRole>> GetWithManagerCountEmployeeRoleAsync(int empNo)
         {
-            return base.Channel.GetWithManagerCountEmployeeRoleAsync(empNo);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetWithManagerCountEmployeeRole(empNo));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeInfoWithRole> GetFreeAndUnFreeEmpRoleEmployee(Dalnoro.SharedConcepts.WorkflowDefinitions.FreeAndUnfreeEmployeeRoleFilter filter, Dalnoro.SharedConcepts.WorkflowDefinitions.RoleEnumeration role)
@@ -996,7 +996,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeInfoWithRole>> GetFreeAndUnFreeEmpRoleEmployeeAsync(Dalnoro.SharedConcepts.WorkflowDefinitions.FreeAndUnfreeEmployeeRoleFilter filter, Dalnoro.SharedConcepts.WorkflowDefinitions.RoleEnumeration role)
         {
-            return base.Channel.GetFreeAndUnFreeEmpRoleEmployeeAsync(filter, role);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetFreeAndUnFreeEmpRoleEmployee(filter, role));
         }
 
         public bool InsertEmpRoleEmployee(System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoGeneralKeyPairValue> keyPairValues)
@@ -1006,7 +1006,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> InsertEmpRoleEmployeeAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoGeneralKeyPairValue> keyPairValues)
         {
-            return base.Channel.InsertEmpRoleEmployeeAsync(keyPairValues);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.InsertEmpRoleEmployee(keyPairValues));
         }
 
         public bool DeleteEmpRoleEmployeeWithEmpNoAndRoleId(int empNo, Dalnoro.SharedConcepts.WorkflowDefinitions.RoleEnumeration roleId)
@@ -1016,7 +1016,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> DeleteEmpRoleEmployeeWithEmpNoAndRoleIdAsync(int empNo, Dalnoro.SharedConcepts.WorkflowDefinitions.RoleEnumeration roleId)
         {
-            return base.Channel.DeleteEmpRoleEmployeeWithEmpNoAndRoleIdAsync(empNo, roleId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeleteEmpRoleEmployeeWithEmpNoAndRoleId(empNo, roleId));
         }
 
         public bool DeleteEmpRoleEmployeeWithEmployeeRoleIdAndEmpNo(System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoGeneralKeyPairValue> keyPairValues)
@@ -1026,7 +1026,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> DeleteEmpRoleEmployeeWithEmployeeRoleIdAndEmpNoAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoGeneralKeyPairValue> keyPairValues)
         {
-            return base.Channel.DeleteEmpRoleEmployeeWithEmployeeRoleIdAndEmpNoAsync(keyPairValues);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeleteEmpRoleEmployeeWithEmployeeRoleIdAndEmpNo(keyPairValues));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoSection> AuthorizedSectionForEmployeeEmpRoleSection(long empNo, System.Nullable<Dalnoro.SharedConcepts.WorkflowDefinitions.RoleEnumeration> role)
@@ -1036,7 +1036,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoSection>> AuthorizedSectionForEmployeeEmpRoleSectionAsync(long empNo, System.Nullable<Dalnoro.SharedConcepts.WorkflowDefinitions.RoleEnumeration> role)
         {
-            return base.Channel.AuthorizedSectionForEmployeeEmpRoleSectionAsync(empNo, role);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.AuthorizedSectionForEmployeeEmpRoleSection(empNo, role));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoSection> GetFreeAndUnFreeEmpRoleSection(Dalnoro.SharedConcepts.WorkflowDefinitions.FreeAndUnfreeSectionRoleFilter filter, Dalnoro.SharedConcepts.WorkflowDefinitions.RoleEnumeration role)
@@ -1046,7 +1046,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoSection>> GetFreeAndUnFreeEmpRoleSectionAsync(Dalnoro.SharedConcepts.WorkflowDefinitions.FreeAndUnfreeSectionRoleFilter filter, Dalnoro.SharedConcepts.WorkflowDefinitions.RoleEnumeration role)
         {
-            return base.Channel.GetFreeAndUnFreeEmpRoleSectionAsync(filter, role);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetFreeAndUnFreeEmpRoleSection(filter, role));
         }
 
         public bool InsertEmpRoleSection(System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoGeneralKeyPairValue> keyPairValues)
@@ -1056,7 +1056,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> InsertEmpRoleSectionAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoGeneralKeyPairValue> keyPairValues)
         {
-            return base.Channel.InsertEmpRoleSectionAsync(keyPairValues);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.InsertEmpRoleSection(keyPairValues));
         }
 
         public bool DeleteEmpRoleSectionWithEmpNoAndRoleId(int empNo, Dalnoro.SharedConcepts.WorkflowDefinitions.RoleEnumeration roleId)
@@ -1066,7 +1066,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> DeleteEmpRoleSectionWithEmpNoAndRoleIdAsync(int empNo, Dalnoro.SharedConcepts.WorkflowDefinitions.RoleEnumeration roleId)
         {
-            return base.Channel.DeleteEmpRoleSectionWithEmpNoAndRoleIdAsync(empNo, roleId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeleteEmpRoleSectionWithEmpNoAndRoleId(empNo, roleId));
         }
 
         public bool DeleteEmpRoleSectionWithEmployeeRoleIdAndSecNo(System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoGeneralKeyPairValue> keyPairValues)
@@ -1076,7 +1076,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> DeleteEmpRoleSectionWithEmployeeRoleIdAndSecNoAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoGeneralKeyPairValue> keyPairValues)
         {
-            return base.Channel.DeleteEmpRoleSectionWithEmployeeRoleIdAndSecNoAsync(keyPairValues);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeleteEmpRoleSectionWithEmployeeRoleIdAndSecNo(keyPairValues));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowAction> GetActionInfoEmpRoleAction(int employeeRoleId, bool isShowAll)
@@ -1086,7 +1086,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowAction>> GetActionInfoEmpRoleActionAsync(int employeeRoleId, bool isShowAll)
         {
-            return base.Channel.GetActionInfoEmpRoleActionAsync(employeeRoleId, isShowAll);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetActionInfoEmpRoleAction(employeeRoleId, isShowAll));
         }
 
         public bool InsertEmpRoleAction(int actionId, int employeeRoleId)
@@ -1096,7 +1096,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> InsertEmpRoleActionAsync(int actionId, int employeeRoleId)
         {
-            return base.Channel.InsertEmpRoleActionAsync(actionId, employeeRoleId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.InsertEmpRoleAction(actionId, employeeRoleId));
         }
 
         public bool DeleteEmpRoleActionWithEmpNoAndRoleId(int empNo, Dalnoro.SharedConcepts.WorkflowDefinitions.RoleEnumeration roleId)
@@ -1106,7 +1106,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> DeleteEmpRoleActionWithEmpNoAndRoleIdAsync(int empNo, Dalnoro.SharedConcepts.WorkflowDefinitions.RoleEnumeration roleId)
         {
-            return base.Channel.DeleteEmpRoleActionWithEmpNoAndRoleIdAsync(empNo, roleId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeleteEmpRoleActionWithEmpNoAndRoleId(empNo, roleId));
         }
 
         public bool DeleteEmpRoleActionWithEmployeeRoleId(int employeeRoleId)
@@ -1116,7 +1116,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> DeleteEmpRoleActionWithEmployeeRoleIdAsync(int employeeRoleId)
         {
-            return base.Channel.DeleteEmpRoleActionWithEmployeeRoleIdAsync(employeeRoleId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeleteEmpRoleActionWithEmployeeRoleId(employeeRoleId));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowLimitManager> GetLimitOfSectionManager(int secNo, int managerEmpNo)
@@ -1126,7 +1126,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowLimitManager>> GetLimitOfSectionManagerAsync(int secNo, int managerEmpNo)
         {
-            return base.Channel.GetLimitOfSectionManagerAsync(secNo, managerEmpNo);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetLimitOfSectionManager(secNo, managerEmpNo));
         }
 
         public bool InsertLimitManager(System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowLimitManager> limitManagers)
@@ -1136,7 +1136,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> InsertLimitManagerAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowLimitManager> limitManagers)
         {
-            return base.Channel.InsertLimitManagerAsync(limitManagers);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.InsertLimitManager(limitManagers));
         }
 
         public Dalnoro.SharedConcepts.Dto.DtoSection SectionEdit(Dalnoro.SharedConcepts.Dto.DtoSection entity)
@@ -1146,7 +1146,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoSection> SectionEditAsync(Dalnoro.SharedConcepts.Dto.DtoSection entity)
         {
-            return base.Channel.SectionEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SectionEdit(entity));
         }
 
         public Dalnoro.SharedConcepts.Dto.DtoSectionSummaryInformation SectionGetListForEmployeeSectionHistory(int employeeNumber, System.DateTime date)
@@ -1156,7 +1156,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoSectionSummaryInformation> SectionGetListForEmployeeSectionHistoryAsync(int employeeNumber, System.DateTime date)
         {
-            return base.Channel.SectionGetListForEmployeeSectionHistoryAsync(employeeNumber, date);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SectionGetListForEmployeeSectionHistory(employeeNumber, date));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoSectionSummaryInformation> GetSectionsForEmployeeRole(int empRoleId)
@@ -1166,7 +1166,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoSectionSummaryInformation>> GetSectionsForEmployeeRoleAsync(int empRoleId)
         {
-            return base.Channel.GetSectionsForEmployeeRoleAsync(empRoleId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetSectionsForEmployeeRole(empRoleId));
         }
 
         public int GetManagerNotExecuteRequestCount(int secNo)
@@ -1176,7 +1176,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<int> GetManagerNotExecuteRequestCountAsync(int secNo)
         {
-            return base.Channel.GetManagerNotExecuteRequestCountAsync(secNo);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetManagerNotExecuteRequestCount(secNo));
         }
 
         public int CountExistParallelRequest(int empNo)
@@ -1186,7 +1186,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<int> CountExistParallelRequestAsync(int empNo)
         {
-            return base.Channel.CountExistParallelRequestAsync(empNo);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.CountExistParallelRequest(empNo));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoParallelApprove> GetAllActiveCardsWithParallelApprove()
@@ -1196,7 +1196,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoParallelApprove>> GetAllActiveCardsWithParallelApproveAsync()
         {
-            return base.Channel.GetAllActiveCardsWithParallelApproveAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetAllActiveCardsWithParallelApprove());
         }
 
         public Dalnoro.SharedConcepts.WorkflowDto.DtoParallelApprove InsertParallelApprove(Dalnoro.SharedConcepts.WorkflowDto.DtoParallelApprove parallelApprove)
@@ -1206,7 +1206,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.WorkflowDto.DtoParallelApprove> InsertParallelApproveAsync(Dalnoro.SharedConcepts.WorkflowDto.DtoParallelApprove parallelApprove)
         {
-            return base.Channel.InsertParallelApproveAsync(parallelApprove);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.InsertParallelApprove(parallelApprove));
         }
 
         public bool UpdateParallelApprove(Dalnoro.SharedConcepts.WorkflowDto.DtoParallelApprove parallelApprove)
@@ -1216,7 +1216,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> UpdateParallelApproveAsync(Dalnoro.SharedConcepts.WorkflowDto.DtoParallelApprove parallelApprove)
         {
-            return base.Channel.UpdateParallelApproveAsync(parallelApprove);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UpdateParallelApprove(parallelApprove));
         }
 
         public void DeleteParallelApproveById(int id)
@@ -1226,7 +1226,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task DeleteParallelApproveByIdAsync(int id)
         {
-            return base.Channel.DeleteParallelApproveByIdAsync(id);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeleteParallelApproveById(id));
         }
 
         public void SetSectionParallelApprove(Dalnoro.SharedConcepts.WorkflowDto.DtoParallelApprove parallelApprove)
@@ -1236,7 +1236,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task SetSectionParallelApproveAsync(Dalnoro.SharedConcepts.WorkflowDto.DtoParallelApprove parallelApprove)
         {
-            return base.Channel.SetSectionParallelApproveAsync(parallelApprove);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SetSectionParallelApprove(parallelApprove));
         }
 
         public void DeleteParallelApproveForSection(int secNo)
@@ -1246,7 +1246,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task DeleteParallelApproveForSectionAsync(int secNo)
         {
-            return base.Channel.DeleteParallelApproveForSectionAsync(secNo);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeleteParallelApproveForSection(secNo));
         }
 
         public Dalnoro.SharedConcepts.Dto.DtoBranchCard CardEdit(Dalnoro.SharedConcepts.Dto.DtoBranchCard entity)
@@ -1256,7 +1256,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoBranchCard> CardEditAsync(Dalnoro.SharedConcepts.Dto.DtoBranchCard entity)
         {
-            return base.Channel.CardEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.CardEdit(entity));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoBranchCard> BranchCardGetList(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoBranchCard> predicate)
@@ -1266,7 +1266,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoBranchCard>> BranchCardGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoBranchCard> predicate)
         {
-            return base.Channel.BranchCardGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.BranchCardGetList(predicate));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoBranchCard> BranchCardGetCertificationCards(System.Collections.Generic.List<int> branchCodes, System.Nullable<Dalnoro.SharedConcepts.DalnoroDefinitions.PermitTypeEnumeration> permitType, System.Nullable<bool> isActive)
@@ -1276,7 +1276,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoBranchCard>> BranchCardGetCertificationCardsAsync(System.Collections.Generic.List<int> branchCodes, System.Nullable<Dalnoro.SharedConcepts.DalnoroDefinitions.PermitTypeEnumeration> permitType, System.Nullable<bool> isActive)
         {
-            return base.Channel.BranchCardGetCertificationCardsAsync(branchCodes, permitType, isActive);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.BranchCardGetCertificationCards(branchCodes, permitType, isActive));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowCardType> WorkflowCardTypeGetList(Dalnoro.SharedConcepts.WorkflowDefinitions.WorkflowCardTypeFilter filter, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo pageInfo, System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDefinitions.WorkflowCardTypeSort> sorts)
@@ -1286,7 +1286,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowCardType>> WorkflowCardTypeGetListAsync(Dalnoro.SharedConcepts.WorkflowDefinitions.WorkflowCardTypeFilter filter, Dalnoro.SharedConcepts.GeneralDefinitions.CurrentPageInfo pageInfo, System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDefinitions.WorkflowCardTypeSort> sorts)
         {
-            return base.Channel.WorkflowCardTypeGetListAsync(filter, pageInfo, sorts);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.WorkflowCardTypeGetList(filter, pageInfo, sorts));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoMobileWfCardType> WorkflowCardTypeGetAll()
@@ -1296,7 +1296,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoMobileWfCardType>> WorkflowCardTypeGetAllAsync()
         {
-            return base.Channel.WorkflowCardTypeGetAllAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.WorkflowCardTypeGetAll());
         }
 
         public bool UpdateWorkflowCardType(Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowCardType wfCardType)
@@ -1306,7 +1306,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> UpdateWorkflowCardTypeAsync(Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowCardType wfCardType)
         {
-            return base.Channel.UpdateWorkflowCardTypeAsync(wfCardType);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UpdateWorkflowCardType(wfCardType));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoMobileCard> GetValidCards(int empNo, bool isDay)
@@ -1316,7 +1316,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoMobileCard>> GetValidCardsAsync(int empNo, bool isDay)
         {
-            return base.Channel.GetValidCardsAsync(empNo, isDay);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetValidCards(empNo, isDay));
         }
 
         /// <summary>
@@ -1330,7 +1330,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.DtoMobile.DtoMobileCard> GetByCardNoAsync(short cardNo)
         {
-            return base.Channel.GetByCardNoAsync(cardNo);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetByCardNo(cardNo));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowCard> GetActiveCards()
@@ -1340,7 +1340,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowCard>> GetActiveCardsAsync()
         {
-            return base.Channel.GetActiveCardsAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetActiveCards());
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeInfoWithRole> GetQualifiedOrDisqualifiedAccessCardEmployee(Dalnoro.SharedConcepts.WorkflowDefinitions.QualifiedOrDisqualifiedAccessCardEmployeeFilter filter)
@@ -1350,7 +1350,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeInfoWithRole>> GetQualifiedOrDisqualifiedAccessCardEmployeeAsync(Dalnoro.SharedConcepts.WorkflowDefinitions.QualifiedOrDisqualifiedAccessCardEmployeeFilter filter)
         {
-            return base.Channel.GetQualifiedOrDisqualifiedAccessCardEmployeeAsync(filter);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetQualifiedOrDisqualifiedAccessCardEmployee(filter));
         }
 
         public bool InsertEmployeeNotAccessCard(System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoGeneralKeyPairValue> keyPairValues)
@@ -1360,7 +1360,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> InsertEmployeeNotAccessCardAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoGeneralKeyPairValue> keyPairValues)
         {
-            return base.Channel.InsertEmployeeNotAccessCardAsync(keyPairValues);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.InsertEmployeeNotAccessCard(keyPairValues));
         }
 
         public bool DeleteEmployeeNotAccessCard(System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoGeneralKeyPairValue> keyPairValues)
@@ -1370,7 +1370,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> DeleteEmployeeNotAccessCardAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoGeneralKeyPairValue> keyPairValues)
         {
-            return base.Channel.DeleteEmployeeNotAccessCardAsync(keyPairValues);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DeleteEmployeeNotAccessCard(keyPairValues));
         }
 
         public bool InsertOrDeleteAllEmployeeNotAccessCard(short cardNo, bool shouldInserted)
@@ -1380,7 +1380,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> InsertOrDeleteAllEmployeeNotAccessCardAsync(short cardNo, bool shouldInserted)
         {
-            return base.Channel.InsertOrDeleteAllEmployeeNotAccessCardAsync(cardNo, shouldInserted);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.InsertOrDeleteAllEmployeeNotAccessCard(cardNo, shouldInserted));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoCommonCardsStatistics> GetCommonCardsStatistics(short cardNo)
@@ -1390,7 +1390,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoCommonCardsStatistics>> GetCommonCardsStatisticsAsync(short cardNo)
         {
-            return base.Channel.GetCommonCardsStatisticsAsync(cardNo);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetCommonCardsStatistics(cardNo));
         }
 
         public bool SyncEmployeeNotAccessCard(short sourceCard, short destinationCard)
@@ -1400,7 +1400,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> SyncEmployeeNotAccessCardAsync(short sourceCard, short destinationCard)
         {
-            return base.Channel.SyncEmployeeNotAccessCardAsync(sourceCard, destinationCard);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SyncEmployeeNotAccessCard(sourceCard, destinationCard));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoBranchConfigLogo> ParamFileGetLogo(System.Collections.Generic.List<int> branchCodes)
@@ -1410,7 +1410,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoBranchConfigLogo>> ParamFileGetLogoAsync(System.Collections.Generic.List<int> branchCodes)
         {
-            return base.Channel.ParamFileGetLogoAsync(branchCodes);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ParamFileGetLogo(branchCodes));
         }
 
         public Dalnoro.SharedConcepts.Dto.DtoParamFile ParamFileForYearAndMonthWithNearestReplace(System.Collections.Generic.List<int> branchCodes, int persianYear, int persianMonth)
@@ -1420,7 +1420,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoParamFile> ParamFileForYearAndMonthWithNearestReplaceAsync(System.Collections.Generic.List<int> branchCodes, int persianYear, int persianMonth)
         {
-            return base.Channel.ParamFileForYearAndMonthWithNearestReplaceAsync(branchCodes, persianYear, persianMonth);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ParamFileForYearAndMonthWithNearestReplace(branchCodes, persianYear, persianMonth));
         }
 
         public Dalnoro.SharedConcepts.Dto.DtoParamFile ParamFileConfigEdit(Dalnoro.SharedConcepts.Dto.DtoParamFile entity)
@@ -1430,7 +1430,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoParamFile> ParamFileConfigEditAsync(Dalnoro.SharedConcepts.Dto.DtoParamFile entity)
         {
-            return base.Channel.ParamFileConfigEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ParamFileConfigEdit(entity));
         }
 
         public Dalnoro.SharedConcepts.Dto.DtoDalnoroConfig ParamFileGetDalnoroConfig()
@@ -1440,7 +1440,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoDalnoroConfig> ParamFileGetDalnoroConfigAsync()
         {
-            return base.Channel.ParamFileGetDalnoroConfigAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ParamFileGetDalnoroConfig());
         }
 
         public Dalnoro.SharedConcepts.Dto.DtoUser UserEdit(Dalnoro.SharedConcepts.Dto.DtoUser entity)
@@ -1450,7 +1450,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoUser> UserEditAsync(Dalnoro.SharedConcepts.Dto.DtoUser entity)
         {
-            return base.Channel.UserEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserEdit(entity));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoUser> UserGetList(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoUser> predicate)
@@ -1460,7 +1460,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoUser>> UserGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoUser> predicate)
         {
-            return base.Channel.UserGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserGetList(predicate));
         }
 
         /// <summary>
@@ -1474,7 +1474,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> UserVerifyInUsernamePasswordModeBooleanAsync(string username, string password)
         {
-            return base.Channel.UserVerifyInUsernamePasswordModeBooleanAsync(username, password);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserVerifyInUsernamePasswordModeBoolean(username, password));
         }
 
         public Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus UserVerifyInUsernamePasswordModeStatus(string username, string password)
@@ -1484,7 +1484,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus> UserVerifyInUsernamePasswordModeStatusAsync(string username, string password)
         {
-            return base.Channel.UserVerifyInUsernamePasswordModeStatusAsync(username, password);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserVerifyInUsernamePasswordModeStatus(username, password));
         }
 
         public Dalnoro.SharedConcepts.Dto.DtoUser UserVerifyInUsernamePasswordMode(string username, string password)
@@ -1494,7 +1494,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoUser> UserVerifyInUsernamePasswordModeAsync(string username, string password)
         {
-            return base.Channel.UserVerifyInUsernamePasswordModeAsync(username, password);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserVerifyInUsernamePasswordMode(username, password));
         }
 
         public bool UserVerifyInActiveDirectoryModeBoolean(string username)
@@ -1504,7 +1504,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<bool> UserVerifyInActiveDirectoryModeBooleanAsync(string username)
         {
-            return base.Channel.UserVerifyInActiveDirectoryModeBooleanAsync(username);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserVerifyInActiveDirectoryModeBoolean(username));
         }
 
         public Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus UserVerifyInActiveDirectoryModeStatus(string username)
@@ -1514,7 +1514,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus> UserVerifyInActiveDirectoryModeStatusAsync(string username)
         {
-            return base.Channel.UserVerifyInActiveDirectoryModeStatusAsync(username);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserVerifyInActiveDirectoryModeStatus(username));
         }
 
         public Dalnoro.SharedConcepts.Dto.DtoUser UserVerifyInActiveDirectoryMode(string username)
@@ -1524,7 +1524,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoUser> UserVerifyInActiveDirectoryModeAsync(string username)
         {
-            return base.Channel.UserVerifyInActiveDirectoryModeAsync(username);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserVerifyInActiveDirectoryMode(username));
         }
 
         /// <summary>
@@ -1538,7 +1538,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task UserChangePasswordAsync(string username, string password)
         {
-            return base.Channel.UserChangePasswordAsync(username, password);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserChangePassword(username, password));
         }
 
         public void ChangePasswordByUser(string username, string oldPassword, string newPassword)
@@ -1548,7 +1548,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task ChangePasswordByUserAsync(string username, string oldPassword, string newPassword)
         {
-            return base.Channel.ChangePasswordByUserAsync(username, oldPassword, newPassword);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ChangePasswordByUser(username, oldPassword, newPassword));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoUserExtendedInformation> UserExtendedInformationGetList(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoUser> predicate)
@@ -1558,7 +1558,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoUserExtendedInformation>> UserExtendedInformationGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoUser> predicate)
         {
-            return base.Channel.UserExtendedInformationGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserExtendedInformationGetList(predicate));
         }
 
         public Dalnoro.SharedConcepts.Dto.DtoUser UserGetByUsername(string username)
@@ -1568,7 +1568,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoUser> UserGetByUsernameAsync(string username)
         {
-            return base.Channel.UserGetByUsernameAsync(username);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserGetByUsername(username));
         }
 
         public Dalnoro.SharedConcepts.DtoMobile.DtoWFUser GetDataByUserName(string userName)
@@ -1578,7 +1578,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.DtoMobile.DtoWFUser> GetDataByUserNameAsync(string userName)
         {
-            return base.Channel.GetDataByUserNameAsync(userName);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetDataByUserName(userName));
         }
 
         public Dalnoro.SharedConcepts.Dto.DtoUserActivity UserActivitySave(Dalnoro.SharedConcepts.Dto.DtoUserActivity entity)
@@ -1588,7 +1588,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoUserActivity> UserActivitySaveAsync(Dalnoro.SharedConcepts.Dto.DtoUserActivity entity)
         {
-            return base.Channel.UserActivitySaveAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserActivitySave(entity));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoUserActivity> UserActivityGetList(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoUserActivity> predicate)
@@ -1598,7 +1598,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoUserActivity>> UserActivityGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoUserActivity> predicate)
         {
-            return base.Channel.UserActivityGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.UserActivityGetList(predicate));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> EmployeeGetList(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> predicate)
@@ -1608,7 +1608,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation>> EmployeeGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> predicate)
         {
-            return base.Channel.EmployeeGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetList(predicate));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> EmployeeGetListNotActiveApplied(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> predicate, System.Nullable<bool> sysActive, System.Nullable<bool> isCut)
@@ -1618,7 +1618,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation>> EmployeeGetListNotActiveAppliedAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> predicate, System.Nullable<bool> sysActive, System.Nullable<bool> isCut)
         {
-            return base.Channel.EmployeeGetListNotActiveAppliedAsync(predicate, sysActive, isCut);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetListNotActiveApplied(predicate, sysActive, isCut));
         }
 
         public System.Collections.Generic.List<int> EmployeeGetEmployeeNumber(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> predicate)
@@ -1628,7 +1628,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<int>> EmployeeGetEmployeeNumberAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> predicate)
         {
-            return base.Channel.EmployeeGetEmployeeNumberAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetEmployeeNumber(predicate));
         }
 
         public System.Collections.Generic.List<int> EmployeeGetEmployeeNumbersDalnoroSecurity(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> predicate, System.Nullable<bool> sysActive, System.Nullable<bool> isCut)
@@ -1638,7 +1638,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<int>> EmployeeGetEmployeeNumbersDalnoroSecurityAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> predicate, System.Nullable<bool> sysActive, System.Nullable<bool> isCut)
         {
-            return base.Channel.EmployeeGetEmployeeNumbersDalnoroSecurityAsync(predicate, sysActive, isCut);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetEmployeeNumbersDalnoroSecurity(predicate, sysActive, isCut));
         }
 
         public System.Collections.Generic.List<int> EmployeeGetEmployeeNumberNotActiveApplied(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> predicate, System.Nullable<bool> sysActive, System.Nullable<bool> isCut)
@@ -1648,7 +1648,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<int>> EmployeeGetEmployeeNumberNotActiveAppliedAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> predicate, System.Nullable<bool> sysActive, System.Nullable<bool> isCut)
         {
-            return base.Channel.EmployeeGetEmployeeNumberNotActiveAppliedAsync(predicate, sysActive, isCut);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetEmployeeNumberNotActiveApplied(predicate, sysActive, isCut));
         }
 
         public int EmployeeGetCount(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> predicate)
@@ -1658,7 +1658,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<int> EmployeeGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> predicate)
         {
-            return base.Channel.EmployeeGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetCount(predicate));
         }
 
         public int EmployeeGetCountNotActiveApplied(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> predicate, System.Nullable<bool> sysActive, System.Nullable<bool> isCut)
@@ -1668,7 +1668,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<int> EmployeeGetCountNotActiveAppliedAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> predicate, System.Nullable<bool> sysActive, System.Nullable<bool> isCut)
         {
-            return base.Channel.EmployeeGetCountNotActiveAppliedAsync(predicate, sysActive, isCut);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetCountNotActiveApplied(predicate, sysActive, isCut));
         }
 
         public void EmployeeExtendedInfoSaveForSignatureImg(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeSignatureImg> entities)
@@ -1678,7 +1678,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task EmployeeExtendedInfoSaveForSignatureImgAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeSignatureImg> entities)
         {
-            return base.Channel.EmployeeExtendedInfoSaveForSignatureImgAsync(entities);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeExtendedInfoSaveForSignatureImg(entities));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoWorkDataEmployeeWorkInfo> EmployeeGetWorkProgram(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate)
@@ -1688,7 +1688,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoWorkDataEmployeeWorkInfo>> EmployeeGetWorkProgramAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate)
         {
-            return base.Channel.EmployeeGetWorkProgramAsync(predicate, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetWorkProgram(predicate, startDate, endDate));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoWorkDataEmployeeWorkInfo> EmployeeGetDayRelatedDataWithoutOversAndEmpYearSpec(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate)
@@ -1698,7 +1698,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoWorkDataEmployeeWorkInfo>> EmployeeGetDayRelatedDataWithoutOversAndEmpYearSpecAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate)
         {
-            return base.Channel.EmployeeGetDayRelatedDataWithoutOversAndEmpYearSpecAsync(predicate, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetDayRelatedDataWithoutOversAndEmpYearSpec(predicate, startDate, endDate));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoWorkDataEmployeeWorkInfo> EmployeeGetDayRelatedDataWithConfig(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, Dalnoro.SharedConcepts.Dto.DtoDataOrganizerConfiguration config)
@@ -1708,7 +1708,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoWorkDataEmployeeWorkInfo>> EmployeeGetDayRelatedDataWithConfigAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, Dalnoro.SharedConcepts.Dto.DtoDataOrganizerConfiguration config)
         {
-            return base.Channel.EmployeeGetDayRelatedDataWithConfigAsync(predicate, startDate, endDate, config);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetDayRelatedDataWithConfig(predicate, startDate, endDate, config));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeImageAndThumbnail> EmployeeExtendedInfoGetListForImageAndThumbnail(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> predicate)
@@ -1718,7 +1718,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeImageAndThumbnail>> EmployeeExtendedInfoGetListForImageAndThumbnailAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> predicate)
         {
-            return base.Channel.EmployeeExtendedInfoGetListForImageAndThumbnailAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeExtendedInfoGetListForImageAndThumbnail(predicate));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeImage> EmployeeExtendedInfoGetListForImage(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> predicate)
@@ -1728,7 +1728,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeImage>> EmployeeExtendedInfoGetListForImageAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> predicate)
         {
-            return base.Channel.EmployeeExtendedInfoGetListForImageAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeExtendedInfoGetListForImage(predicate));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeThumbnail> EmployeeExtendedInfoGetListForThumbnail(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> predicate)
@@ -1738,7 +1738,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeThumbnail>> EmployeeExtendedInfoGetListForThumbnailAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> predicate)
         {
-            return base.Channel.EmployeeExtendedInfoGetListForThumbnailAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeExtendedInfoGetListForThumbnail(predicate));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeSignatureImg> EmployeeExtendedInfoGetListForSignatureImg(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> predicate)
@@ -1748,7 +1748,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeSignatureImg>> EmployeeExtendedInfoGetListForSignatureImgAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> predicate)
         {
-            return base.Channel.EmployeeExtendedInfoGetListForSignatureImgAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeExtendedInfoGetListForSignatureImg(predicate));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> GetEmployeeInfoWithManagerAndClerical()
@@ -1758,7 +1758,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation>> GetEmployeeInfoWithManagerAndClericalAsync()
         {
-            return base.Channel.GetEmployeeInfoWithManagerAndClericalAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetEmployeeInfoWithManagerAndClerical());
         }
 
         /// <summary>
@@ -1772,7 +1772,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> EmployeeGetWithoutSecurityAsync(long cardSerialNumber)
         {
-            return base.Channel.EmployeeGetWithoutSecurityAsync(cardSerialNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetWithoutSecurity(cardSerialNumber));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> EmployeeGetEmployeesWithTemplateInfo(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, int producerNo)
@@ -1782,7 +1782,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation>> EmployeeGetEmployeesWithTemplateInfoAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, int producerNo)
         {
-            return base.Channel.EmployeeGetEmployeesWithTemplateInfoAsync(predicate, producerNo);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetEmployeesWithTemplateInfo(predicate, producerNo));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoProductSummaryInformation> GetIPTProducts()
@@ -1792,7 +1792,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoProductSummaryInformation>> GetIPTProductsAsync()
         {
-            return base.Channel.GetIPTProductsAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetIPTProducts());
         }
 
         public int EmployeeSaveDeviceCardId(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> summaryInformation)
@@ -1802,7 +1802,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<int> EmployeeSaveDeviceCardIdAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> summaryInformation)
         {
-            return base.Channel.EmployeeSaveDeviceCardIdAsync(summaryInformation);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeSaveDeviceCardId(summaryInformation));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoMor_Mam> MorMamGetListForDailyMorMamOverlappedWithInterval(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate)
@@ -1812,7 +1812,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoMor_Mam>> MorMamGetListForDailyMorMamOverlappedWithIntervalAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate)
         {
-            return base.Channel.MorMamGetListForDailyMorMamOverlappedWithIntervalAsync(predicate, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MorMamGetListForDailyMorMamOverlappedWithInterval(predicate, startDate, endDate));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeWorkDataSummaryInfo> EmployeeGetWorkProgramSummaryInfo(System.Collections.Generic.List<int> employeeNumbers, System.DateTime startDate, System.DateTime endDate)
@@ -1822,7 +1822,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeWorkDataSummaryInfo>> EmployeeGetWorkProgramSummaryInfoAsync(System.Collections.Generic.List<int> employeeNumbers, System.DateTime startDate, System.DateTime endDate)
         {
-            return base.Channel.EmployeeGetWorkProgramSummaryInfoAsync(employeeNumbers, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeGetWorkProgramSummaryInfo(employeeNumbers, startDate, endDate));
         }
 
         public Dalnoro.SharedConcepts.Dto.DtoEmployeeFileList EmployeeFileGetFilesAndEmailInfo(int employeeNumber)
@@ -1832,7 +1832,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoEmployeeFileList> EmployeeFileGetFilesAndEmailInfoAsync(int employeeNumber)
         {
-            return base.Channel.EmployeeFileGetFilesAndEmailInfoAsync(employeeNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeFileGetFilesAndEmailInfo(employeeNumber));
         }
 
         public int EmployeeFileGetCount(int employeeNumber)
@@ -1842,7 +1842,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<int> EmployeeFileGetCountAsync(int employeeNumber)
         {
-            return base.Channel.EmployeeFileGetCountAsync(employeeNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeFileGetCount(employeeNumber));
         }
 
         public Dalnoro.SharedConcepts.Dto.DtoEmployeeFileInfo EmployeeFileGetEmployeeFile(string fileName)
@@ -1852,7 +1852,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoEmployeeFileInfo> EmployeeFileGetEmployeeFileAsync(string fileName)
         {
-            return base.Channel.EmployeeFileGetEmployeeFileAsync(fileName);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeFileGetEmployeeFile(fileName));
         }
 
         public void EmployeeFileSendFileByEmail(string fileName, string messageSubject, string messageBody)
@@ -1862,7 +1862,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task EmployeeFileSendFileByEmailAsync(string fileName, string messageSubject, string messageBody)
         {
-            return base.Channel.EmployeeFileSendFileByEmailAsync(fileName, messageSubject, messageBody);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeFileSendFileByEmail(fileName, messageSubject, messageBody));
         }
 
         public void EmployeeDeleteFile(string fileName)
@@ -1872,7 +1872,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task EmployeeDeleteFileAsync(string fileName)
         {
-            return base.Channel.EmployeeDeleteFileAsync(fileName);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmployeeDeleteFile(fileName));
         }
 
         /// <summary>
@@ -1886,7 +1886,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Nullable<long>> MorMamCheckOverlapAsync(int employeeNumber, System.DateTime startDate, System.DateTime endDate, long refNumber)
         {
-            return base.Channel.MorMamCheckOverlapAsync(employeeNumber, startDate, endDate, refNumber);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MorMamCheckOverlap(employeeNumber, startDate, endDate, refNumber));
         }
 
         public int MorMamCalculateDailyTime(int employeeNumber, Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration morMamCardNumber, System.DateTime startDate, System.DateTime endDate)
@@ -1896,7 +1896,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<int> MorMamCalculateDailyTimeAsync(int employeeNumber, Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration morMamCardNumber, System.DateTime startDate, System.DateTime endDate)
         {
-            return base.Channel.MorMamCalculateDailyTimeAsync(employeeNumber, morMamCardNumber, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MorMamCalculateDailyTime(employeeNumber, morMamCardNumber, startDate, endDate));
         }
 
         /// <summary>
@@ -1910,7 +1910,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation>> MorMamCalculateUsedTimeByCardNoAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> employeePredicate, int persianStartDate, int persianEndDate, Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration card)
         {
-            return base.Channel.MorMamCalculateUsedTimeByCardNoAsync(employeePredicate, persianStartDate, persianEndDate, card);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MorMamCalculateUsedTimeByCardNo(employeePredicate, persianStartDate, persianEndDate, card));
         }
 
         public Dalnoro.SharedConcepts.Dto.DtoMor_Mam MorMamSave(Dalnoro.SharedConcepts.Dto.DtoMor_Mam entity)
@@ -1920,7 +1920,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoMor_Mam> MorMamSaveAsync(Dalnoro.SharedConcepts.Dto.DtoMor_Mam entity)
         {
-            return base.Channel.MorMamSaveAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MorMamSave(entity));
         }
 
         public void MorMamBulkDelete(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoMor_Mam> predicate)
@@ -1930,7 +1930,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task MorMamBulkDeleteAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoMor_Mam> predicate)
         {
-            return base.Channel.MorMamBulkDeleteAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MorMamBulkDelete(predicate));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoPersonelMazadMorInformation> MorMamGetPersonelMazadMor(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, int persianYear)
@@ -1940,7 +1940,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoPersonelMazadMorInformation>> MorMamGetPersonelMazadMorAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, int persianYear)
         {
-            return base.Channel.MorMamGetPersonelMazadMorAsync(predicate, persianYear);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MorMamGetPersonelMazadMor(predicate, persianYear));
         }
 
         /// <summary>
@@ -1954,7 +1954,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.DtoMobile.DtoMobileRemainKardexInformation> MorMamGetRemainKardexByEmpNoAsync(int persianDateTimeInt, int empNo)
         {
-            return base.Channel.MorMamGetRemainKardexByEmpNoAsync(persianDateTimeInt, empNo);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MorMamGetRemainKardexByEmpNo(persianDateTimeInt, empNo));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoDataFile> DataFileGetListForEmployeesInInterval(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate)
@@ -1964,7 +1964,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoDataFile>> DataFileGetListForEmployeesInIntervalAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate)
         {
-            return base.Channel.DataFileGetListForEmployeesInIntervalAsync(predicate, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DataFileGetListForEmployeesInInterval(predicate, startDate, endDate));
         }
 
         public void SaveDataFileRecordsMonitoringSystem(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoDataFile> entities)
@@ -1974,7 +1974,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task SaveDataFileRecordsMonitoringSystemAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoDataFile> entities)
         {
-            return base.Channel.SaveDataFileRecordsMonitoringSystemAsync(entities);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SaveDataFileRecordsMonitoringSystem(entities));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoDataFile> DataFileGetListForEmployeeNumbersInInterval(System.Collections.Generic.List<int> employeeNumbers, System.DateTime startDate, System.DateTime endDate)
@@ -1984,7 +1984,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoDataFile>> DataFileGetListForEmployeeNumbersInIntervalAsync(System.Collections.Generic.List<int> employeeNumbers, System.DateTime startDate, System.DateTime endDate)
         {
-            return base.Channel.DataFileGetListForEmployeeNumbersInIntervalAsync(employeeNumbers, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DataFileGetListForEmployeeNumbersInInterval(employeeNumbers, startDate, endDate));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoAttendanceInformation> DataFileSaveAttendance(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoAttendanceInformation> entities)
@@ -1994,7 +1994,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoAttendanceInformation>> DataFileSaveAttendanceAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoAttendanceInformation> entities)
         {
-            return base.Channel.DataFileSaveAttendanceAsync(entities);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DataFileSaveAttendance(entities));
         }
 
         public Dalnoro.SharedConcepts.Dto.DtoDataFile DataFileFindNeareastDataFile(int employeeNumber, System.DateTime date, int tolerance)
@@ -2004,7 +2004,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoDataFile> DataFileFindNeareastDataFileAsync(int employeeNumber, System.DateTime date, int tolerance)
         {
-            return base.Channel.DataFileFindNeareastDataFileAsync(employeeNumber, date, tolerance);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DataFileFindNeareastDataFile(employeeNumber, date, tolerance));
         }
 
         public void OversDelete(int id)
@@ -2014,7 +2014,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task OversDeleteAsync(int id)
         {
-            return base.Channel.OversDeleteAsync(id);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OversDelete(id));
         }
 
         public void OversOutOfWorkDelete(int id)
@@ -2024,7 +2024,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task OversOutOfWorkDeleteAsync(int id)
         {
-            return base.Channel.OversOutOfWorkDeleteAsync(id);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OversOutOfWorkDelete(id));
         }
 
         /// <summary>
@@ -2038,7 +2038,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOverSaveResult>> OversSaveBulkAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOver> overDataForSave)
         {
-            return base.Channel.OversSaveBulkAsync(overDataForSave);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OversSaveBulk(overDataForSave));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOverSaveResult> OversOutOfWorkSaveBulk(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOver> overDataForSave)
@@ -2048,7 +2048,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOverSaveResult>> OversOutOfWorkSaveBulkAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOver> overDataForSave)
         {
-            return base.Channel.OversOutOfWorkSaveBulkAsync(overDataForSave);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OversOutOfWorkSaveBulk(overDataForSave));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOverSaveResult> OversOutOfworkSaveBulkWithPredicate(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, int outOfWork)
@@ -2058,7 +2058,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOverSaveResult>> OversOutOfworkSaveBulkWithPredicateAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, int outOfWork)
         {
-            return base.Channel.OversOutOfworkSaveBulkWithPredicateAsync(predicate, startDate, endDate, outOfWork);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OversOutOfworkSaveBulkWithPredicate(predicate, startDate, endDate, outOfWork));
         }
 
         /// <summary>
@@ -2072,7 +2072,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOverSaveResult>> OversSaveBulkWithPredicateAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, System.Nullable<int> overTime, System.Nullable<int> prevTime, System.Nullable<int> bainTime, System.Nullable<int> afterTime)
         {
-            return base.Channel.OversSaveBulkWithPredicateAsync(predicate, startDate, endDate, overTime, prevTime, bainTime, afterTime);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OversSaveBulkWithPredicate(predicate, startDate, endDate, overTime, prevTime, bainTime, afterTime));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOverSaveResult> OversSaveForEmployeeInInterval(int employeeNumber, System.DateTime startDate, System.DateTime endDate, System.Nullable<int> overTime, System.Nullable<int> prevTime, System.Nullable<int> bainTime, System.Nullable<int> afterTime)
@@ -2082,7 +2082,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOverSaveResult>> OversSaveForEmployeeInIntervalAsync(int employeeNumber, System.DateTime startDate, System.DateTime endDate, System.Nullable<int> overTime, System.Nullable<int> prevTime, System.Nullable<int> bainTime, System.Nullable<int> afterTime)
         {
-            return base.Channel.OversSaveForEmployeeInIntervalAsync(employeeNumber, startDate, endDate, overTime, prevTime, bainTime, afterTime);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OversSaveForEmployeeInInterval(employeeNumber, startDate, endDate, overTime, prevTime, bainTime, afterTime));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOver> OversGetList(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoOver> predicate)
@@ -2092,7 +2092,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOver>> OversGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoOver> predicate)
         {
-            return base.Channel.OversGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OversGetList(predicate));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOver> OversGetListForEmployeesInInterval(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate)
@@ -2102,7 +2102,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOver>> OversGetListForEmployeesInIntervalAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate)
         {
-            return base.Channel.OversGetListForEmployeesInIntervalAsync(predicate, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OversGetListForEmployeesInInterval(predicate, startDate, endDate));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOverSaveResult> OversOutOfworkSaveForEmployeeInInterval(int employeeNumber, System.DateTime startDate, System.DateTime endDate, int outOfWork)
@@ -2112,7 +2112,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOverSaveResult>> OversOutOfworkSaveForEmployeeInIntervalAsync(int employeeNumber, System.DateTime startDate, System.DateTime endDate, int outOfWork)
         {
-            return base.Channel.OversOutOfworkSaveForEmployeeInIntervalAsync(employeeNumber, startDate, endDate, outOfWork);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OversOutOfworkSaveForEmployeeInInterval(employeeNumber, startDate, endDate, outOfWork));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOverSummaryInfo> OversCalculateSummaryInfo(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, Dalnoro.SharedConcepts.DalnoroDefinitions.GeoupingFieldForOverSumEnumeration groupingField)
@@ -2122,7 +2122,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOverSummaryInfo>> OversCalculateSummaryInfoAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, Dalnoro.SharedConcepts.DalnoroDefinitions.GeoupingFieldForOverSumEnumeration groupingField)
         {
-            return base.Channel.OversCalculateSummaryInfoAsync(predicate, startDate, endDate, groupingField);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OversCalculateSummaryInfo(predicate, startDate, endDate, groupingField));
         }
 
         public int OversGetCountForEmployeesInInterval(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate)
@@ -2132,7 +2132,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<int> OversGetCountForEmployeesInIntervalAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate)
         {
-            return base.Channel.OversGetCountForEmployeesInIntervalAsync(predicate, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OversGetCountForEmployeesInInterval(predicate, startDate, endDate));
         }
 
         /// <summary>
@@ -2146,7 +2146,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<int, int>>> OversGetCountForEmployeesInIntervalSepratedByEmployeeAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate)
         {
-            return base.Channel.OversGetCountForEmployeesInIntervalSepratedByEmployeeAsync(predicate, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OversGetCountForEmployeesInIntervalSepratedByEmployee(predicate, startDate, endDate));
         }
 
         public Dalnoro.SharedConcepts.Dto.DtoOverTime OverTimeSave(Dalnoro.SharedConcepts.Dto.DtoOverTime entity)
@@ -2156,7 +2156,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoOverTime> OverTimeSaveAsync(Dalnoro.SharedConcepts.Dto.DtoOverTime entity)
         {
-            return base.Channel.OverTimeSaveAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OverTimeSave(entity));
         }
 
         public int OverTimeDeleteByPredicate(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoOverTime> predicate)
@@ -2166,7 +2166,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<int> OverTimeDeleteByPredicateAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoOverTime> predicate)
         {
-            return base.Channel.OverTimeDeleteByPredicateAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OverTimeDeleteByPredicate(predicate));
         }
 
         public void OverTimeDeleteById(System.Collections.Generic.List<int> ids)
@@ -2176,7 +2176,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task OverTimeDeleteByIdAsync(System.Collections.Generic.List<int> ids)
         {
-            return base.Channel.OverTimeDeleteByIdAsync(ids);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OverTimeDeleteById(ids));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOverTime> OverTimeGetList(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoOverTime> predicate)
@@ -2186,7 +2186,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOverTime>> OverTimeGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoOverTime> predicate)
         {
-            return base.Channel.OverTimeGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OverTimeGetList(predicate));
         }
 
         public int OverTimeGetCount(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoOverTime> predicate)
@@ -2196,7 +2196,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<int> OverTimeGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoOverTime> predicate)
         {
-            return base.Channel.OverTimeGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.OverTimeGetCount(predicate));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoNotification> NotificationGetListForEmployeeInDate(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoNotification> predicate, int employeeNumber, System.Nullable<System.DateTime> date)
@@ -2206,7 +2206,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoNotification>> NotificationGetListForEmployeeInDateAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoNotification> predicate, int employeeNumber, System.Nullable<System.DateTime> date)
         {
-            return base.Channel.NotificationGetListForEmployeeInDateAsync(predicate, employeeNumber, date);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.NotificationGetListForEmployeeInDate(predicate, employeeNumber, date));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoNotificationSummaryInfo> NotificationGetListSummaryInfoForEmployeeInDate(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoNotification> predicate, int employeeNumber, System.Nullable<System.DateTime> date)
@@ -2216,7 +2216,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoNotificationSummaryInfo>> NotificationGetListSummaryInfoForEmployeeInDateAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoNotification> predicate, int employeeNumber, System.Nullable<System.DateTime> date)
         {
-            return base.Channel.NotificationGetListSummaryInfoForEmployeeInDateAsync(predicate, employeeNumber, date);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.NotificationGetListSummaryInfoForEmployeeInDate(predicate, employeeNumber, date));
         }
 
         public int NotificationGetCountForEmployeeInDate(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoNotification> predicate, int employeeNumber, System.Nullable<System.DateTime> date)
@@ -2226,7 +2226,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<int> NotificationGetCountForEmployeeInDateAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoNotification> predicate, int employeeNumber, System.Nullable<System.DateTime> date)
         {
-            return base.Channel.NotificationGetCountForEmployeeInDateAsync(predicate, employeeNumber, date);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.NotificationGetCountForEmployeeInDate(predicate, employeeNumber, date));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoNotification> NotificationGetList(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoNotification> predicate)
@@ -2236,7 +2236,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoNotification>> NotificationGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoNotification> predicate)
         {
-            return base.Channel.NotificationGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.NotificationGetList(predicate));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoNotificationSummaryInfo> NotificationGetListSummaryInfo(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoNotification> predicate)
@@ -2246,7 +2246,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoNotificationSummaryInfo>> NotificationGetListSummaryInfoAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoNotification> predicate)
         {
-            return base.Channel.NotificationGetListSummaryInfoAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.NotificationGetListSummaryInfo(predicate));
         }
 
         public int NotificationGetCount(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoNotification> predicate)
@@ -2256,7 +2256,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<int> NotificationGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoNotification> predicate)
         {
-            return base.Channel.NotificationGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.NotificationGetCount(predicate));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEzReason> EzReasonGetList(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEzReason> predicate)
@@ -2266,7 +2266,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEzReason>> EzReasonGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEzReason> predicate)
         {
-            return base.Channel.EzReasonGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EzReasonGetList(predicate));
         }
 
         public int EzReasonGetCount(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEzReason> predicate)
@@ -2276,7 +2276,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<int> EzReasonGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEzReason> predicate)
         {
-            return base.Channel.EzReasonGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EzReasonGetCount(predicate));
         }
 
         public Dalnoro.SharedConcepts.Dto.DtoEzReason EzReasonAdd(Dalnoro.SharedConcepts.Dto.DtoEzReason entity)
@@ -2286,7 +2286,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoEzReason> EzReasonAddAsync(Dalnoro.SharedConcepts.Dto.DtoEzReason entity)
         {
-            return base.Channel.EzReasonAddAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EzReasonAdd(entity));
         }
 
         public Dalnoro.SharedConcepts.Dto.DtoEzReason EzReasonEdit(Dalnoro.SharedConcepts.Dto.DtoEzReason entity)
@@ -2296,7 +2296,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoEzReason> EzReasonEditAsync(Dalnoro.SharedConcepts.Dto.DtoEzReason entity)
         {
-            return base.Channel.EzReasonEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EzReasonEdit(entity));
         }
 
         public void EzReasonDelete(int ezReasonId)
@@ -2306,7 +2306,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task EzReasonDeleteAsync(int ezReasonId)
         {
-            return base.Channel.EzReasonDeleteAsync(ezReasonId);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EzReasonDelete(ezReasonId));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoDataFile> DataFileGetList(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoDataFile> predicate)
@@ -2316,7 +2316,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoDataFile>> DataFileGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoDataFile> predicate)
         {
-            return base.Channel.DataFileGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.DataFileGetList(predicate));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoShift> ShiftGetList(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoShift> predicate)
@@ -2326,7 +2326,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoShift>> ShiftGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoShift> predicate)
         {
-            return base.Channel.ShiftGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ShiftGetList(predicate));
         }
 
         /// <summary>
@@ -2340,7 +2340,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task SendMailAsync(string toAddress, string subject, string body)
         {
-            return base.Channel.SendMailAsync(toAddress, subject, body);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SendMail(toAddress, subject, body));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmpGrp> EmpGrpChangeGroupOfEmployee(Dalnoro.SharedConcepts.Dto.DtoEmpGrp entity)
@@ -2350,7 +2350,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmpGrp>> EmpGrpChangeGroupOfEmployeeAsync(Dalnoro.SharedConcepts.Dto.DtoEmpGrp entity)
         {
-            return base.Channel.EmpGrpChangeGroupOfEmployeeAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.EmpGrpChangeGroupOfEmployee(entity));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoGroup> GroupGetList(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoGroup> predicate)
@@ -2360,7 +2360,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoGroup>> GroupGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoGroup> predicate)
         {
-            return base.Channel.GroupGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GroupGetList(predicate));
         }
 
         public Dalnoro.SharedConcepts.Dto.DtoSoftwareInformation GetSoftwareInformation()
@@ -2370,7 +2370,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoSoftwareInformation> GetSoftwareInformationAsync()
         {
-            return base.Channel.GetSoftwareInformationAsync();
+            return System.Threading.Tasks.Task.Run(() => base.Channel.GetSoftwareInformation());
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationEmployeeDayAttendance> KarkerdEmployeeWithCertificateWithoutReturn(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, System.Collections.Generic.List<Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration> cards)
@@ -2380,7 +2380,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoCalculationEmployeeDayAttendance>> KarkerdEmployeeWithCertificateWithoutReturnAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, System.Collections.Generic.List<Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration> cards)
         {
-            return base.Channel.KarkerdEmployeeWithCertificateWithoutReturnAsync(predicate, startDate, endDate, cards);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.KarkerdEmployeeWithCertificateWithoutReturn(predicate, startDate, endDate, cards));
         }
 
         /// <summary>
@@ -2393,7 +2393,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoShortMessageSendResult>> SendMessageAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoShortMessage> messages)
         {
-            return base.Channel.SendMessageAsync(messages);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SendMessage(messages));
         }
 
         public void SendSms(System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoShortMessageContent> shortMessageContents)
@@ -2403,7 +2403,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task SendSmsAsync(System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoShortMessageContent> shortMessageContents)
         {
-            return base.Channel.SendSmsAsync(shortMessageContents);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.SendSms(shortMessageContents));
         }
 
         /// <summary>
@@ -2416,7 +2416,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task CheckSubscriptionCodeAsync(string subscriptionCode)
         {
-            return base.Channel.CheckSubscriptionCodeAsync(subscriptionCode);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.CheckSubscriptionCode(subscriptionCode));
         }
 
         /// <summary>
@@ -2430,7 +2430,7 @@ namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoMessage>> MessageGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoMessage> predicate, bool GetUnread)
         {
-            return base.Channel.MessageGetListAsync(predicate, GetUnread);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.MessageGetList(predicate, GetUnread));
         }
     }
 }

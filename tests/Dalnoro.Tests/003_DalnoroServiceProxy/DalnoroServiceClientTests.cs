@@ -54,7 +54,10 @@ namespace Dalnoro.Tests.ServiceProxy
                 try
                 {
                     var day = new DateTime(2024, 3, 20);
-                    var shift = client.ShiftGetDayRelatedInfo(12, day);
+                    // The task form, which the web programs call, reaches the same operation.
+                    var call = client.ShiftGetDayRelatedInfoAsync(12, day);
+                    Assert.True(call.Wait(TimeSpan.FromSeconds(30)));
+                    var shift = call.Result;
 
                     Assert.Equal(day, service.AskedDate);
                     Assert.Equal(12, shift.Shift_No);
