@@ -159,8 +159,8 @@ namespace Dalnoro.Data.Shared
 
                 // This clause is combined with the list clause by AND, so both must hold when both
                 // are set. The number is written into the SQL text as its decimal string.
-                if (filters.GradeNumber != null)
-                    builder.Append(" AND " + prefix + ".[Grade_No] LIKE  " + filters.GradeNumber.Value.ToString());
+                if (filters.GradeNumberLike != null)
+                    builder.Append(" AND " + prefix + ".[Grade_No] LIKE  " + filters.GradeNumberLike.Value.ToString());
                 // A null, empty or whitespace-only title adds no clause. LIKE matches patterns
                 // only if the caller puts wildcards into Title.
                 if (!string.IsNullOrWhiteSpace(filters.Title))

@@ -31,12 +31,12 @@ namespace Dalnoro.Data.Shared
                 if (searchInfo != null)
                 {
                     var whereClause = BuildFilterClause(searchInfo.Filter, "grd");
-                    var orderByClause = GetOrderByClause(searchInfo, SortColumns, String.Empty);
-                    var rowNumberOrderByClause = CreateRowNumerOrderByClause(searchInfo, "tmp", " RowNumber  ");
+                    var orderByClause = searchInfo.GetSortStatement(SortColumns, String.Empty);
+                    var rowNumberOrderByClause = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
                     // The paged template needs the row-number ordering as a third argument. When
                     // PageSize equals AllRecordFetch, the plain select is used and no paging is
                     // applied.
-                    sqlCommand = searchInfo.PageSize != AllRecordFetch
+                    sqlCommand = searchInfo.IsPaged()
                         ? String.Format(CommandSelectWithPaging, whereClause, orderByClause, rowNumberOrderByClause)
                         : String.Format(CommandSelect, whereClause, orderByClause);
                 }
@@ -49,7 +49,7 @@ namespace Dalnoro.Data.Shared
 
                 // The filter object is passed as the parameter source, so the names used in the
                 // built where clause must match GradeFilter properties.
-                return conn.Query<NewGrade>(sqlCommand, searchInfo != null ? searchInfo.Filter : null, null, false,
+                return conn.Query<NewGrade>(sqlCommand, searchInfo != null ? searchInfo.GetParameters() : null, null, false,
                     _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
             }
         }

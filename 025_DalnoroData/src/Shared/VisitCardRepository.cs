@@ -24,13 +24,12 @@ namespace Dalnoro.Data.Shared
                 if (searchInfo != null)
                 {
                     string whereClause = BuildSearchCondition(searchInfo.Filter, "vcd");
-                    string filterClause = ExpressionBuilder.GetExpression(searchInfo, SortColumnMap, "");
+                    string filterClause = searchInfo.GetSortStatement(SortColumnMap, "");
                     // Orders the outer page by the RowNumber column of the "tmp" derived table
                     // that the paged command builds.
-                    string strB = ExpressionBuilder.GetExpression(searchInfo, "tmp", " RowNumber  ");
-                    // A page size of exactly 0xb78 selects the unpaged command, and any other size
-                    // selects the paged one.
-                    if (searchInfo.PagingParameters.PageSize != 0xb78)
+                    string strB = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
+                    // A request without page information selects the unpaged command.
+                    if (searchInfo.IsPaged())
                     {
                         expression = string.Format(CommandSelectWithPaging, new object[] { whereClause, filterClause, strB });
                     }
@@ -40,7 +39,7 @@ namespace Dalnoro.Data.Shared
                     }
                     // The filter object is also the parameter source, so every parameter named in
                     // the WHERE clause must match one of its properties.
-                    return connection.Query<VisitCard>(expression, searchInfo.Filter, null, true, new int?(_connectionFactory.GetCommandTimeout()), CommandType.Text).ToList<VisitCard>();
+                    return connection.Query<VisitCard>(expression, searchInfo.GetParameters(), null, true, new int?(_connectionFactory.GetCommandTimeout()), CommandType.Text).ToList<VisitCard>();
                 }
                 // With no search info the query runs with an empty condition and no ordering,
                 // returning all cards.
@@ -56,10 +55,10 @@ namespace Dalnoro.Data.Shared
                 if (searchInfo != null)
                 {
                     string whereClause = BuildSearchCondition(searchInfo.Filter, "vcd");
-                    string filterClause = ExpressionBuilder.GetExpression(searchInfo, SortColumnMap, "");
-                    string strB = ExpressionBuilder.GetExpression(searchInfo, "tmp", " RowNumber  ");
-                    // Same page size rule as Search, 0xb78 meaning unpaged.
-                    if (searchInfo.PagingParameters.PageSize != 0xb78)
+                    string filterClause = searchInfo.GetSortStatement(SortColumnMap, "");
+                    string strB = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
+                    // Same paging rule as Search.
+                    if (searchInfo.IsPaged())
                     {
                         expression = string.Format(CommandSelectExtendedWithPaging, new object[] { whereClause, filterClause, strB });
                     }
@@ -67,7 +66,7 @@ namespace Dalnoro.Data.Shared
                     {
                         expression = string.Format(CommandSelectExtended, whereClause, filterClause);
                     }
-                    return connection.Query<VisitCardExtended>(expression, searchInfo.Filter, null, true, new int?(_connectionFactory.GetCommandTimeout()), CommandType.Text).ToList<VisitCardExtended>();
+                    return connection.Query<VisitCardExtended>(expression, searchInfo.GetParameters(), null, true, new int?(_connectionFactory.GetCommandTimeout()), CommandType.Text).ToList<VisitCardExtended>();
                 }
                 expression = string.Format(CommandSelectExtended, string.Empty, string.Empty);
                 return connection.Query<VisitCardExtended>(expression, null, null, true, new int?(_connectionFactory.GetCommandTimeout()), CommandType.Text).ToList<VisitCardExtended>();
@@ -120,7 +119,7 @@ namespace Dalnoro.Data.Shared
             // Removes in place from the caller's list every card whose number is at least 0x5f90
             // and whose SCN is set and below 0x5F94, so the caller sees the shortened list
             // afterwards. Cards with no SCN are kept.
-            visitCards.RemoveAll(each => each.VisitCardNo >= 0x5f90 && each.SCN.HasValue && each.SCN.Value < 0x5F94L);
+            visitCards.RemoveAll(each => each.Visit_Card_No >= 0x5f90 && each.SCN.HasValue && each.SCN.Value < 0x5F94L);
             if (visitCards.IsCollectionNullOrEmpty<VisitCard>())
             {
                 // Returns 1 rather than 0 when every card was filtered out, so callers can tell
@@ -132,7 +131,7 @@ namespace Dalnoro.Data.Shared
             {
                 // Values are formatted straight into the SQL text, one UPDATE per remaining card,
                 // all sent as a single batch.
-                builder.Append(string.Format("UPDATE {0} SET {1} = {2} WHERE {3} = {4}", new object[] { "[dbo].[VisitCards]", ScnColumn, visitCard.SCN, VisitCardNoColumn, visitCard.VisitCardNo }));
+                builder.Append(string.Format("UPDATE {0} SET {1} = {2} WHERE {3} = {4}", new object[] { "[dbo].[VisitCards]", ScnColumn, visitCard.SCN, VisitCardNoColumn, visitCard.Visit_Card_No }));
             }
             using (var connection = _connectionFactory.GetConnection())
             {

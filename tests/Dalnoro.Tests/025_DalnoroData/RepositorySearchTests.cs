@@ -129,6 +129,8 @@ namespace Dalnoro.Tests.DalnoroData
             }
             Assert.Contains("GateRepository.Search", paged);
             Assert.Contains("UserAccessGroupRepository.Search", paged);
+            Assert.Contains("GradeRepository.Search", paged);
+            Assert.Contains("VisitCardRepository.SearchExtended", paged);
         }
 
         [Fact]
