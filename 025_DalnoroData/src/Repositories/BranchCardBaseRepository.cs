@@ -272,9 +272,9 @@ namespace Dalnoro.Data.Repositories
                 // Normalises the title criteria to Persian characters before they are tested. This
                 // writes back into the caller's filter object, so the filter is changed after the
                 // call.
-                filter.Title = filter.Title.ToPersian();
-                filter.SubTitle = filter.SubTitle.ToPersian();
-                filter.OneTitle = filter.OneTitle.ToPersian();
+                filter.BranchCardTitle = filter.BranchCardTitle.PersianCharsToUnicode();
+                filter.BranchCardSubTitle = filter.BranchCardSubTitle.PersianCharsToUnicode();
+                filter.BranchCardOneTitle = filter.BranchCardOneTitle.PersianCharsToUnicode();
 
                 // The IN @Ids form relies on Dapper expanding a collection parameter into a list,
                 // so the parameter object must carry an Ids collection. Empty or null collections
@@ -285,14 +285,14 @@ namespace Dalnoro.Data.Repositories
                 if (filter.BranchCodes.IsCollectionNotNullOrEmpty())
                     builder.Append(" AND " + branchCardAccName + ".[BranchCode] IN  @BranchCodes");
 
-                if (filter.Title.IsNotNullOrEmpty())
-                    builder.Append(" AND " + branchCardAccName + ".[Title] LIKE N'%@BranchCardTitle%'");
+                if (filter.BranchCardTitle.IsNotNullOrEmpty())
+                    builder.Append(" AND " + branchCardAccName + ".[Title] LIKE N'%' + @BranchCardTitle + N'%'");
 
-                if (filter.SubTitle.IsNotNullOrEmpty())
-                    builder.Append(" AND " + branchCardAccName + ".[Sub_Title] LIKE N'%@BranchCardSubTitle%'");
+                if (filter.BranchCardSubTitle.IsNotNullOrEmpty())
+                    builder.Append(" AND " + branchCardAccName + ".[Sub_Title] LIKE N'%' + @BranchCardSubTitle + N'%'");
 
-                if (filter.OneTitle.IsNotNullOrEmpty())
-                    builder.Append(" AND " + branchCardAccName + ".[OneTitle] LIKE N'%@BranchCardOneTitle%'");
+                if (filter.BranchCardOneTitle.IsNotNullOrEmpty())
+                    builder.Append(" AND " + branchCardAccName + ".[OneTitle] LIKE N'%' + @BranchCardOneTitle + N'%'");
 
                 // Nullable flags add a condition only when set, so null means "either value"
                 // rather than false.
@@ -318,7 +318,7 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         protected static void ConvertToPersian(NewBranchCard entity)
         {
-            entity.Title = entity.Title.ToPersian();
+            entity.Title = entity.Title.PersianCharsToUnicode();
         }
     }
 }

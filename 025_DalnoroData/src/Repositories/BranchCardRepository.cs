@@ -40,33 +40,33 @@ namespace Dalnoro.Data.Repositories
                 {
                     // The three aliases must match those used inside the SQL templates, or the
                     // generated conditions reference unknown tables.
-                    var statement = BuildWhereClause(searchInfo.Filter, "bc", "c", "ct");
-                    var searchPredicate = SqlSortString.GetSortPredicate(searchInfo, BranchCardBaseRepository.SortColumnMap, "");
-                    var orderBy = searchInfo.GetOrderBy("tmp", " RowNumber  ");
-                    var pagingType = searchInfo.PagingType;
+                    var statement = GetSearchClause(searchInfo.Filter, "bc", "c", "ct");
+                    var searchPredicate = searchInfo.GetSortStatement(BranchCardBaseRepository.SortColumnMap, "");
+                    var orderBy = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
+                    var paged = searchInfo.IsPaged();
 
                     string searchCommand;
 
                     // The join templates are used only when Codes has items. Otherwise the cheaper
                     // single-table command runs.
-                    if (CollectionHelper.IsCollectionNotNullOrEmpty(searchInfo.Filter.Codes))
+                    if (CollectionHelper.IsCollectionNotNullOrEmpty(searchInfo.Filter.CardTypeCodes))
                     {
                         // Only the paging templates take a third placeholder, so orderBy is passed
                         // only to those.
-                        searchCommand = pagingType != SearchTypeEnumeration.WithoutPaging ?
+                        searchCommand = paged ?
                             string.Format(CommandSelectWithJoinWithPaging, statement, searchPredicate, orderBy) :
                             string.Format(CommandSelectWithJoin, statement, searchPredicate);
                     }
                     else
                     {
-                        searchCommand = pagingType != SearchTypeEnumeration.WithoutPaging ?
+                        searchCommand = paged ?
                             string.Format(CommandSelectWithPaging, statement, searchPredicate, orderBy) :
                             string.Format(CommandSelect, statement, searchPredicate);
                     }
 
                     // The filter object doubles as the parameter source. Dapper binds each @Name
                     // in the clause to the filter property with the same name.
-                    var result = myConnection.Query<NewBranchCard>(searchCommand, searchInfo.Filter, commandType: CommandType.Text,
+                    var result = myConnection.Query<NewBranchCard>(searchCommand, searchInfo.GetParameters(), commandType: CommandType.Text,
                                                                    commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
                     return result;
                 }
@@ -87,11 +87,11 @@ namespace Dalnoro.Data.Repositories
         {
             if (searchInfo != null)
             {
-                var statement = BuildWhereClause(searchInfo.Filter, "bc", "c", "ct");
-                var searchPredicate = SqlSortString.GetSortPredicate(searchInfo, BranchCardBaseRepository.SortColumnMap, "");
+                var statement = GetSearchClause(searchInfo.Filter, "bc", "c", "ct");
+                var searchPredicate = searchInfo.GetSortStatement(BranchCardBaseRepository.SortColumnMap, "");
                 // Filter is checked for null here, unlike in Search. The join variant must be
                 // chosen exactly as in Search, or the count and the list disagree.
-                var searchCommand = searchInfo.Filter == null || CollectionHelper.IsCollectionNullOrEmpty(searchInfo.Filter.Codes) ?
+                var searchCommand = searchInfo.Filter == null || CollectionHelper.IsCollectionNullOrEmpty(searchInfo.Filter.CardTypeCodes) ?
                     string.Format(CommandSelectCount, statement, searchPredicate) :
                     string.Format(CommandSelectCountWithJoin, statement, searchPredicate);
 
@@ -128,7 +128,7 @@ namespace Dalnoro.Data.Repositories
             // whole batch before anything is written.
             foreach (var entity in entities)
             {
-                Validate(entity);
+                ConvertToPersian(entity);
             }
 
             // Open connection:
@@ -154,13 +154,13 @@ namespace Dalnoro.Data.Repositories
 
             foreach (var entity in entities)
             {
-                Validate(entity);
+                ConvertToPersian(entity);
             }
 
             // Open connection:
             using (var myConnection = _connectionFactory.GetConnection())
             {
-                myConnection.Execute(CommandUpdate, entities, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
+                myConnection.Execute(CommandInsertShift, entities, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
 

@@ -270,10 +270,10 @@ namespace Dalnoro.Data.Repositories
             if (filter != null)
             {
 				// Trimming writes back into the caller's filter object, so the trimmed value is
-				// also what Dapper binds as @ParamNameFilterValue. A null stays null and adds no
+				// also what Dapper binds as @ParamName. A null stays null and adds no
 				// condition.
-				filter.ParamNameFilterValue = filter.ParamNameFilterValue == null ? filter.ParamNameFilterValue : filter.ParamNameFilterValue.Trim();
-				filter.KarkerdNameFilterValue = filter.KarkerdNameFilterValue == null ? filter.KarkerdNameFilterValue : filter.KarkerdNameFilterValue.Trim();
+				filter.ParamName = filter.ParamName == null ? filter.ParamName : filter.ParamName.Trim();
+				filter.KarkerdName = filter.KarkerdName == null ? filter.KarkerdName : filter.KarkerdName.Trim();
                 
 				// Dapper expands a list bound to "IN @CardNumbers" into one parameter per item,
 				// which is why the parameter has no parentheses. Null or empty collections are
@@ -285,14 +285,11 @@ namespace Dalnoro.Data.Repositories
 				// stays parameterised; any % or _ inside it still act as LIKE wildcards. An empty
 				// string after trimming is not null, so it adds a condition that matches every
 				// non-null ParamName.
-				if (filter.ParamNameFilterValue != null) sb.Append(" AND " + tableAlias +".[ParamName] LIKE " + "'%' + @ParamNameFilterValue + '%'");
-				if (filter.KarkerdNameFilterValue != null) sb.Append(" AND " + tableAlias +".[KarkerdName] LIKE " + "'%' + @KarkerdNameFilterValue + '%'");
-				// The condition checks IsDayFilterValue but binds @IsDay, so the parameter object
-				// passed with the query must carry an IsDay member; the same holds for
-				// IsCertification and IsDaily.
-				if (filter.IsDayFilterValue != null) sb.Append(" AND " + tableAlias +".[IsDay] = @IsDay");
-				if (filter.IsCertificationFilterValue != null) sb.Append(" AND " + tableAlias +".[IsCertification] = @IsCertification");
-				if (filter.IsDailyFilterValue != null) sb.Append(" AND " + tableAlias +".[IsDaily] = @IsDaily");
+				if (filter.ParamName != null) sb.Append(" AND " + tableAlias +".[ParamName] LIKE " + "'%' + @ParamName + '%'");
+				if (filter.KarkerdName != null) sb.Append(" AND " + tableAlias +".[KarkerdName] LIKE " + "'%' + @KarkerdName + '%'");
+				if (filter.IsDay != null) sb.Append(" AND " + tableAlias +".[IsDay] = @IsDay");
+				if (filter.IsCertification != null) sb.Append(" AND " + tableAlias +".[IsCertification] = @IsCertification");
+				if (filter.IsDaily != null) sb.Append(" AND " + tableAlias +".[IsDaily] = @IsDaily");
 
                 // Card-type conditions are appended after the card conditions and use columns of
                 // the joined CardTypes table, so a filter that sets them must be run with one of

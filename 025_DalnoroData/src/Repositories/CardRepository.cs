@@ -24,25 +24,25 @@ namespace Dalnoro.Data.Repositories
                 {
                     // The aliases "c" and "ct" must match the table aliases used in the command
                     // templates.
-                    var whereClause = BuildSearchCondition(searchInfo.SearchObject, "c", "ct");
-                    var withoutPagingWhere = GetWhereClause(searchInfo, CardSortColumns, "");
+                    var whereClause = BuildSearchCondition(searchInfo.Filter, "c", "ct");
+                    var withoutPagingWhere = searchInfo.GetSortStatement(CardSortColumns, "");
                     // The sort is applied to the outer "tmp" set, with RowNumber passed as the
                     // second argument.
-                    var sortClause = searchInfo.GetSortClause("tmp", " RowNumber  ");
-                    var searchType = searchInfo.SearchType;
+                    var sortClause = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
+                    var paged = searchInfo.IsPaged();
 
                     // The card types table is joined only when the filter names card types.
                     // Otherwise the plain templates run and no join rows are produced.
-                    if (searchInfo.SearchObject.IsCardTypesNonEmpty())
+                    if (searchInfo.Filter.IsCardTypesNonEmpty())
                     {
-                        if (searchType != SearchTypeEnumeration.NoPaging)
+                        if (paged)
                             command = string.Format(CommandSelectWithJoinWithPaging, whereClause, withoutPagingWhere, sortClause);
                         else
                             command = string.Format(CommandSelectWithJoin, whereClause, withoutPagingWhere);
                     }
                     else
                     {
-                        if (searchType != SearchTypeEnumeration.NoPaging)
+                        if (paged)
                             command = string.Format(CommandSelectWithPaging, whereClause, withoutPagingWhere, sortClause);
                         else
                             command = string.Format(CommandSelect, whereClause, withoutPagingWhere);
@@ -51,7 +51,7 @@ namespace Dalnoro.Data.Repositories
                     // The filter object is passed as the Dapper parameter object, so its
                     // properties bind to the named parameters that BuildSearchCondition writes
                     // into the SQL text.
-                    return connection.Query<NewCard>(command, searchInfo.SearchObject,
+                    return connection.Query<NewCard>(command, searchInfo.GetParameters(),
                         commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
                 else
@@ -69,20 +69,20 @@ namespace Dalnoro.Data.Repositories
         {
             if (searchInfo != null)
             {
-                var whereClause = BuildSearchCondition(searchInfo.SearchObject, "c", "ct");
-                var withoutPagingWhere = GetWhereClause(searchInfo, CardSortColumns, "");
+                var whereClause = BuildSearchCondition(searchInfo.Filter, "c", "ct");
+                var withoutPagingWhere = searchInfo.GetSortStatement(CardSortColumns, "");
 
                 string command;
 
                 // This must pick the join or plain template by the same test Search uses, so the
                 // count matches the rows a paged listing can return.
-                if (searchInfo.SearchObject.IsCardTypesNonEmpty())
+                if (searchInfo.Filter.IsCardTypesNonEmpty())
                     command = string.Format(CommandSelectCountWithJoin, whereClause, withoutPagingWhere);
                 else
                     command = string.Format(CommandSelectCount, whereClause, withoutPagingWhere);
 
                 using (var connection = _connectionFactory.GetConnection())
-                    return connection.ExecuteScalar<int>(command, searchInfo.SearchObject,
+                    return connection.ExecuteScalar<int>(command, searchInfo.Filter,
                         commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
 

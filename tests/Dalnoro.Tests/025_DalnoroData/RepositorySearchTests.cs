@@ -131,6 +131,8 @@ namespace Dalnoro.Tests.DalnoroData
             Assert.Contains("UserAccessGroupRepository.Search", paged);
             Assert.Contains("GradeRepository.Search", paged);
             Assert.Contains("VisitCardRepository.SearchExtended", paged);
+            Assert.Contains("CardRepository.Search", paged);
+            Assert.Contains("BranchCardRepository.Search", paged);
         }
 
         [Fact]
@@ -166,6 +168,27 @@ namespace Dalnoro.Tests.DalnoroData
             Assert.Equal("x", withTitle.Parameters["SectionTitle"]);
             Assert.Equal(13990101, withTitle.Parameters["EmpDateFrom"]);
             Assert.DoesNotContain("JOIN", factory.Commands[3].Text);
+        }
+
+        [Fact]
+        public void BranchCardsInsertNewRowsAndMatchTitlesAndCardTypesThroughTheirJoin()
+        {
+            var factory = new RecordingFactory();
+            var branchCards = new BranchCardRepository(factory);
+            branchCards.Insert(new List<NewBranchCard> { new NewBranchCard { Card_No = 12, BranchCode = 3, Title = "t" } });
+            branchCards.Search(new PagingData<BranchCardFilter, BranchCardSortEnumeration> { Filter = new BranchCardFilter { BranchCardTitle = "ab" } });
+            new CardRepository(factory).Search(new PagingData<CardFilter, CardSortEnumeration> { Filter = new CardFilter { CardTypeTitle = "m" } });
+
+            var insert = factory.Commands[0];
+            Assert.StartsWith(" INSERT INTO \t\t[dbo].[BranchCards]", insert.Text);
+            Assert.Equal((short)12, insert.Parameters["Card_No"]);
+            // The title pattern wraps the bound value; a title filter alone needs no card join.
+            var search = factory.Commands[1];
+            Assert.Contains("bc.[Title] LIKE N'%' + @BranchCardTitle + N'%'", search.Text);
+            Assert.Equal("ab", search.Parameters["BranchCardTitle"]);
+            Assert.DoesNotContain("JOIN", search.Text);
+            // A card-type condition names ct, so the cards search joins CardTypes.
+            Assert.Contains("INNER JOIN [dbo].[CardTypes] AS ct", factory.Commands[2].Text);
         }
 
         /// <summary>
