@@ -28,7 +28,7 @@ namespace Dalnoro.Data.Repositories
             using(var connection = _connectionFactory.GetConnection())
             {
                 connection.Execute(DeleteSectionShiftSql, new {Sec_No = sectionNumber}
-                    , null, SqlCommandParameters.CommandTimeOut, CommandType.Text);
+                    , null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 if (shiftNumbers.IsCollectionNotNullOrEmpty())
                 {
                     var sectionShifts = new List<NewSectionShift>();
@@ -36,14 +36,14 @@ namespace Dalnoro.Data.Repositories
                     {
                         sectionShifts.Add(new NewSectionShift
                         {
-                            ShiftNumber = shiftNumber,
-                            SectionNumber = sectionNumber
+                            Shift_No = shiftNumber,
+                            Sec_No = sectionNumber
                         }); 
                     }
                     // With a list as the parameter, Dapper runs the insert once per element on
                     // this connection.
                     connection.Execute(InsertSectionShiftSql, sectionShifts
-                        , null, SqlCommandParameters.CommandTimeOut, CommandType.Text);
+                        , null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 }
             }
         }
@@ -56,7 +56,7 @@ namespace Dalnoro.Data.Repositories
             using(var connection = _connectionFactory.GetConnection())
             {
                 return connection.Query<NewSectionShift>(SelectSectionShiftSql, new {Sec_No = sectionNumber}
-            , null, false, SqlCommandParameters.CommandTimeOut, CommandType.Text).ToList();
+            , null, false, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
             }
         }
 

@@ -191,6 +191,20 @@ namespace Dalnoro.Tests.DalnoroData
             Assert.Contains("INNER JOIN [dbo].[CardTypes] AS ct", factory.Commands[2].Text);
         }
 
+        [Fact]
+        public void SectionShiftsAreReplacedByDeletingThenInsertingEachShift()
+        {
+            var factory = new RecordingFactory();
+            new SectionShiftRepository(factory).UpdateSectionShifts(40, new List<short> { 2, 5 });
+
+            Assert.Equal(3, factory.Commands.Count);
+            Assert.Contains("DELETE FROM\t\t[dbo].[SectionShifts]", factory.Commands[0].Text);
+            Assert.Equal(40, factory.Commands[0].Parameters["Sec_No"]);
+            Assert.Contains("INSERT INTO [dbo].[SectionShifts]", factory.Commands[2].Text);
+            Assert.Equal((short)5, factory.Commands[2].Parameters["Shift_No"]);
+            Assert.Equal(40, factory.Commands[2].Parameters["Sec_No"]);
+        }
+
         /// <summary>
         /// Every settable property gets a value, so every condition of the filter is written.
         /// </summary>
