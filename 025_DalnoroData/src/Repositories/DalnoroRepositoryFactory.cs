@@ -62,7 +62,7 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         public IEmpTypeRepository GetEmpTypeRepository()
         {
-            return new EmployeeTypeRepository(_connectionFactory);
+            return new EmpTypeRepository(_connectionFactory);
         }
        
         public ICardTypeRepository GetCardTypeRepository()
@@ -157,7 +157,7 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         public IDalnoroLogEmployeeRepository GetLogEmployeeRepository()
         {
-            return new LogEmployeeRepository(_connectionFactory);
+            return new DalnoroLogEmployeeRepository(_connectionFactory);
         }
 
         public IEmpGrpRepository GetEmpGrpRepository()

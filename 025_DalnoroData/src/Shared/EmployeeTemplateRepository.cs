@@ -35,27 +35,27 @@ namespace Dalnoro.Data.Shared
                 #region args
                 string commandSql;
                 // The filter clause uses the "etmp" alias, and its parameters are bound from
-                // FilterData. The clause and the parameter object must come from the same filter.
-                var subSelect = searchInfo != null ? BuildSearchClause(searchInfo.FilterData, "etmp") : string.Empty;
-                var where = searchInfo != null ? GetWhereClause(searchInfo, SortColumnMap, string.Empty) : string.Empty;
+                // Filter. The clause and the parameter object must come from the same filter.
+                var subSelect = searchInfo != null ? BuildSearchClause(searchInfo.Filter, "etmp") : string.Empty;
+                var where = searchInfo != null ? searchInfo.GetSortStatement(SortColumnMap, string.Empty) : string.Empty;
                 // The order clause is built against the "tmp" alias with " RowNumber  " as its
                 // last argument. The paged commands take it as the third format argument, so it
                 // must stay in step with the order of CommandSelectWithPaging's placeholders.
-                var order = searchInfo != null ? GetOrder(searchInfo, "tmp", " RowNumber  ") : string.Empty;
+                var order = searchInfo != null ? searchInfo.GetRowNumberStatement("tmp", " RowNumber  ") : string.Empty;
                 #endregion
 
                 #region command
                 // Paging is skipped when there is no search info or the page number equals the
                 // no-paging marker. In both cases every matching row is returned and the order
                 // clause is not used.
-                if (searchInfo == null || searchInfo.CurrentPageNumber == (int) FixedDefaults.NO_PAGING_PAGE_NUMBER)
+                if (searchInfo == null || !searchInfo.IsPaged())
                 {
-                    commandSql = StringUtility.FormatCurrentCulture(CommandSelect, subSelect, where);
-                    return connection.Query<NewEmployeeTemplate>(commandSql, searchInfo == null ? null : searchInfo.FilterData, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
+                    commandSql = string.Format(CommandSelect, subSelect, where);
+                    return connection.Query<NewEmployeeTemplate>(commandSql, searchInfo == null ? null : searchInfo.Filter, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
 
-                commandSql = StringUtility.FormatCurrentCulture(CommandSelectWithPaging, subSelect, where, order);
-                return connection.Query<NewEmployeeTemplate>(commandSql, searchInfo.FilterData, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
+                commandSql = string.Format(CommandSelectWithPaging, subSelect, where, order);
+                return connection.Query<NewEmployeeTemplate>(commandSql, searchInfo.GetParameters(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 #endregion
             }
         }
@@ -71,23 +71,23 @@ namespace Dalnoro.Data.Shared
             {
                 #region args
                 string commandSql;
-                var subSelect = searchInfo != null ? BuildSearchClause(searchInfo.FilterData, "etmp") : string.Empty;
-                var where = searchInfo != null ? GetWhereClause(searchInfo, SortColumnMap, string.Empty) : string.Empty;
-                var order = searchInfo != null ? GetOrder(searchInfo, "tmp", " RowNumber  ") : string.Empty;
+                var subSelect = searchInfo != null ? BuildSearchClause(searchInfo.Filter, "etmp") : string.Empty;
+                var where = searchInfo != null ? searchInfo.GetSortStatement(SortColumnMap, string.Empty) : string.Empty;
+                var order = searchInfo != null ? searchInfo.GetRowNumberStatement("tmp", " RowNumber  ") : string.Empty;
                 #endregion
 
                 #region command
-                if (searchInfo == null || searchInfo.CurrentPageNumber == (int) FixedDefaults.NO_PAGING_PAGE_NUMBER)
+                if (searchInfo == null || !searchInfo.IsPaged())
                 {
                     // With no search info the full-row select is used even though summaries are
                     // returned. Dapper fills only the summary members whose names match the
                     // columns.
-                    commandSql = StringUtility.FormatCurrentCulture(searchInfo == null ? CommandSelect : CommandSelectSummary, subSelect, where);
-                    return connection.Query<NewEmployeeTemplateSummary>(commandSql, searchInfo == null ? null : searchInfo.FilterData, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
+                    commandSql = string.Format(searchInfo == null ? CommandSelect : CommandSelectSummary, subSelect, where);
+                    return connection.Query<NewEmployeeTemplateSummary>(commandSql, searchInfo == null ? null : searchInfo.Filter, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
 
-                commandSql = StringUtility.FormatCurrentCulture(CommandSelectSummaryWithPaging, subSelect, where, order);
-                return connection.Query<NewEmployeeTemplateSummary>(commandSql, searchInfo.FilterData, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
+                commandSql = string.Format(CommandSelectSummaryWithPaging, subSelect, where, order);
+                return connection.Query<NewEmployeeTemplateSummary>(commandSql, searchInfo.GetParameters(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 #endregion
             }
         }
@@ -104,12 +104,12 @@ namespace Dalnoro.Data.Shared
             {
                 // The count uses only the filter clause and no sort or paging, so it gives the
                 // total across all pages of the same search.
-                var where = BuildSearchClause(searchInfo.FilterData, "etmp");
+                var where = BuildSearchClause(searchInfo.Filter, "etmp");
                 using (var connection = _connectionFactory.GetConnection())
                 {
-                    var commandSql = StringUtility.FormatCurrentCulture(CommandCount, where);
+                    var commandSql = string.Format(CommandCount, where);
 
-                    count = connection.ExecuteScalar<int>(commandSql, searchInfo.FilterData, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
+                    count = connection.ExecuteScalar<int>(commandSql, searchInfo.GetParameters(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
                 }
             }
             else
@@ -117,7 +117,7 @@ namespace Dalnoro.Data.Shared
                 using (var connection = _connectionFactory.GetConnection())
                 {
                     // With no search info the count uses an empty filter, so every row is counted.
-                    var commandSql = StringUtility.FormatCurrentCulture(CommandCount, string.Empty);
+                    var commandSql = string.Format(CommandCount, string.Empty);
 
                     count = connection.ExecuteScalar<int>(commandSql, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
                 }
@@ -183,18 +183,17 @@ namespace Dalnoro.Data.Shared
                 return new List<NewEmployeeTemplate>();
             }
 
-            // Each entity becomes one composite key: TemplateTypeID, FromDate, ToDate, NumberType
-            // and Number joined with '%', e.g. "3%<from>%<to>%1%42". The dates are formatted with
-            // the current culture, so the key only matches rows whose stored key uses the same
-            // text.
-            var numbers = entities.Select(i => $"{i.TemplateTypeID}%{i.FromDate}%{i.ToDate}%{i.NumberType}%{i.Number}").ToList();
+            // Each entity becomes one composite key in the order CommandSelectWithKey builds it:
+            // Emp_No, TemplateIndex, EnrollStandard, EnrollType and ProducerNo joined with '%',
+            // e.g. "1001%0%1%2%3".
+            var numbers = entities.Select(i => $"{i.Emp_No}%{i.TemplateIndex}%{i.EnrollStandard}%{i.EnrollType}%{i.ProducerNo}").ToList();
             using (var connection = _connectionFactory.GetConnection())
             {
                 // The keys are put into the SQL text itself as one comma-separated list rather
-                // than passed as parameters, so every key must go through GetSValueForSql before
-                // it is joined.
-                var joinedKeys = string.Join(", ", numbers.Select(i => i.GetSValueForSql()));
-                var commandSql = StringUtility.FormatCurrentCulture(CommandSelectWithKey, joinedKeys);
+                // than passed as parameters, so every key is written as a quoted literal
+                // (ToSqlValue) before it is joined.
+                var joinedKeys = string.Join(", ", numbers.Select(i => i.ToSqlValue()));
+                var commandSql = string.Format(CommandSelectWithKey, joinedKeys);
                 return connection.Query<NewEmployeeTemplate>(commandSql, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
             }
         }

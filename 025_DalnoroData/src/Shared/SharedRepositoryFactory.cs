@@ -182,7 +182,7 @@ namespace Dalnoro.Data.Shared
 
         public IEmpBranchRepository GetEmpBranchRepositoryRepository()
         {
-            return new EmployeeBranchRepository(_connectionFactory);
+            return new EmpBranchRepository(_connectionFactory);
         }
 
         public IReportSubtitleRepository GetReportSubtitleRepository()

@@ -11,6 +11,7 @@ using Dalnoro.Data.Assets;
 using Dalnoro.Data.Repositories;
 using Dalnoro.Data.Shared;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
+using NewEmployeeTemplate = Dalnoro.ServiceShared.Dto.Shared.NewEmployeeTemplate;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Xunit;
@@ -133,6 +134,7 @@ namespace Dalnoro.Tests.DalnoroData
             Assert.Contains("VisitCardRepository.SearchExtended", paged);
             Assert.Contains("CardRepository.Search", paged);
             Assert.Contains("BranchCardRepository.Search", paged);
+            Assert.Contains("EmployeeTemplateRepository.SearchSummary", paged);
         }
 
         [Fact]
@@ -203,6 +205,23 @@ namespace Dalnoro.Tests.DalnoroData
             Assert.Contains("INSERT INTO [dbo].[SectionShifts]", factory.Commands[2].Text);
             Assert.Equal((short)5, factory.Commands[2].Parameters["Shift_No"]);
             Assert.Equal(40, factory.Commands[2].Parameters["Sec_No"]);
+        }
+
+        [Fact]
+        public void EmployeeTemplatesAreLookedUpByTheKeyTheirSelectBuilds()
+        {
+            var factory = new RecordingFactory();
+            var templates = new EmployeeTemplateRepository(factory);
+            Assert.Empty(templates.SelectByKey(new List<NewEmployeeTemplate>()));
+            templates.SelectByKey(new List<NewEmployeeTemplate>
+            {
+                new NewEmployeeTemplate { Emp_No = 1001, TemplateIndex = 4, EnrollStandard = 1, EnrollType = 2, ProducerNo = 3 },
+                new NewEmployeeTemplate { Emp_No = 7 }
+            });
+
+            // Only the second call reaches the database; the key follows the select's column order.
+            var command = Assert.Single(factory.Commands);
+            Assert.EndsWith("IN (N'1001%4%1%2%3', N'7%0%0%0%0')", command.Text);
         }
 
         /// <summary>
