@@ -10,13 +10,11 @@ namespace Dalnoro.Data.Shared
     /// <summary>
     /// The operations UserRepository offers to its callers.
     /// </summary>
-    public interface IUserRepository
+    public partial interface IUserRepository
     {
         List<NewUser> Search(PagingData<NewUserFilter, NewUserSortEnumeration> searchInfo);
 
         int GetCount(PagingData<NewUserFilter, NewUserSortEnumeration> searchInfo);
-
-        int Update(List<NewUser> entities);
 
         void Delete(Guid userId);
     }

@@ -12,7 +12,7 @@ using Dalnoro.SharedConcepts.FilterDefinition;
 
 namespace Dalnoro.Data.Shared
 {
-    public class UserRepository : UserBaseRepository, IUserRepository
+    public partial class UserRepository : UserBaseRepository, IUserRepository
     {
         public UserRepository(IConnectionFactory connectionFactory)
             : base(connectionFactory)
@@ -26,11 +26,11 @@ namespace Dalnoro.Data.Shared
             if (searchInfo != null)
             {
                 const string prefixName = "u";
-                var whereClause = CommandHelper.GetWhereClaues(searchInfo.Filter, prefixName, "e", "s");
-                var orderByClause = (CommandHelper.GetOrderByClause(searchInfo, SortColumnMap, string.Empty));
-                var extraOrderByClause = CommandHelper.GetOrderByClause(searchInfo,"tmp", " RowNumber  ");
+                var whereClause = BuildSearchCondition(searchInfo.Filter, prefixName, "e", "s");
+                var orderByClause = searchInfo.GetSortStatement(SortColumnMap, string.Empty);
+                var extraOrderByClause = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
-                if (searchInfo.PageSize == int.MaxValue)
+                if (!searchInfo.IsPaged())
                 {
                     selectCommand = String.Format(CommandSelect, whereClause, orderByClause);
                 }
@@ -43,7 +43,7 @@ namespace Dalnoro.Data.Shared
                     return connection
                         .Query<NewUser>(
                             selectCommand,
-                            searchInfo.Filter,
+                            searchInfo.GetParameters(),
                             commandTimeout: _connectionFactory.GetCommandTimeout(),
                             commandType: CommandType.Text)
                         .ToList();
@@ -69,7 +69,7 @@ namespace Dalnoro.Data.Shared
             if (searchInfo != null)
             {
                 const string prefixName = "u";
-                var whereClause = CommandHelper.GetWhereClaues(searchInfo.Filter, prefixName, "e", "s");
+                var whereClause = BuildSearchCondition(searchInfo.Filter, prefixName, "e", "s");
 
                 selectCommand = String.Format(CommandSelectCount, whereClause);
 
@@ -92,38 +92,6 @@ namespace Dalnoro.Data.Shared
                             commandTimeout: _connectionFactory.GetCommandTimeout(), 
                             commandType: CommandType.Text);
             }
-        }
-
-        public int Update(List<NewUser> entities)
-        {
-            if (CollectionHelper.IsCollectionNullOrEmpty(entities))
-                return 0;
-
-            var stb = new StringBuilder();
-
-            foreach (var t in entities)
-            {
-                stb.Append(String.Format(
-                        CommandUpdateUser,
-                        t.UserId,
-                        t.Version,
-                        t.Username,
-                        t.NickName,
-                        t.Corpus,
-                        t.FirstName,
-                        t.LastName,
-                        t.Birthday,
-                        t.WorkPhone,
-                        t.Phone,
-                        t.CellPhone,
-                        t.Email,
-                        t.Fax)
-                    );
-            }
-            using (var connection = _connectionFactory.GetConnection())
-                return connection.ExecuteScalar<int>(
-                        stb.ToString(),
-                        commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
         }
 
         public void Delete(Guid userId)

@@ -135,6 +135,7 @@ namespace Dalnoro.Tests.DalnoroData
             Assert.Contains("CardRepository.Search", paged);
             Assert.Contains("BranchCardRepository.Search", paged);
             Assert.Contains("EmployeeTemplateRepository.SearchSummary", paged);
+            Assert.Contains("UserRepository.Search", paged);
         }
 
         [Fact]
@@ -222,6 +223,22 @@ namespace Dalnoro.Tests.DalnoroData
             // Only the second call reaches the database; the key follows the select's column order.
             var command = Assert.Single(factory.Commands);
             Assert.EndsWith("IN (N'1001%4%1%2%3', N'7%0%0%0%0')", command.Text);
+        }
+
+        [Fact]
+        public void UsersAreCountedByTheirFlagsWithoutTheAdministrator()
+        {
+            var factory = new RecordingFactory();
+            new UserRepository(factory).GetCount(new PagingData<NewUserFilter, NewUserSortEnumeration>
+            {
+                Filter = new NewUserFilter { HasAllApplication = 5, HasAtLeastOneUserAccessSetting = 2, ExcludeAdmin = true }
+            });
+
+            var count = Assert.Single(factory.Commands);
+            Assert.Contains("AND (u.[ApplicationId] & @HasAllApplication) = @HasAllApplication", count.Text);
+            Assert.Contains("AND (u.[UserAccessSetting] & @HasAtLeastOneUserAccessSetting) <> 0", count.Text);
+            Assert.Contains("AND u.[AccessDomain] <> " + (short)Dalnoro.SharedConcepts.DalnoroDefinitions.AccessDomainEnumeration.Admin, count.Text);
+            Assert.Equal(5, count.Parameters["HasAllApplication"]);
         }
 
         /// <summary>
