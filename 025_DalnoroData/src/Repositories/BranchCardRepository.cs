@@ -41,7 +41,7 @@ namespace Dalnoro.Data.Repositories
                     // The three aliases must match those used inside the SQL templates, or the
                     // generated conditions reference unknown tables.
                     var statement = GetSearchClause(searchInfo.Filter, "bc", "c", "ct");
-                    var searchPredicate = searchInfo.GetSortStatement(BranchCardBaseRepository.SortColumnMap, "");
+                    var searchPredicate = searchInfo.GetSortStatement(BranchCardBaseRepository.SortColumnMap, "bc");
                     var orderBy = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
                     var paged = searchInfo.IsPaged();
 
@@ -88,7 +88,8 @@ namespace Dalnoro.Data.Repositories
             if (searchInfo != null)
             {
                 var statement = GetSearchClause(searchInfo.Filter, "bc", "c", "ct");
-                var searchPredicate = searchInfo.GetSortStatement(BranchCardBaseRepository.SortColumnMap, "");
+                // A count takes no ORDER BY: SQL Server refuses one on a column outside the aggregate.
+                var searchPredicate = string.Empty;
                 // Filter is checked for null here, unlike in Search. The join variant must be
                 // chosen exactly as in Search, or the count and the list disagree.
                 var searchCommand = searchInfo.Filter == null || CollectionHelper.IsCollectionNullOrEmpty(searchInfo.Filter.CardTypeCodes) ?

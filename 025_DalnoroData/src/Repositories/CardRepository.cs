@@ -25,7 +25,7 @@ namespace Dalnoro.Data.Repositories
                     // The aliases "c" and "ct" must match the table aliases used in the command
                     // templates.
                     var whereClause = BuildSearchCondition(searchInfo.Filter, "c", "ct");
-                    var withoutPagingWhere = searchInfo.GetSortStatement(CardSortColumns, "");
+                    var withoutPagingWhere = searchInfo.GetSortStatement(CardSortColumns, "c");
                     // The sort is applied to the outer "tmp" set, with RowNumber passed as the
                     // second argument.
                     var sortClause = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
@@ -70,7 +70,8 @@ namespace Dalnoro.Data.Repositories
             if (searchInfo != null)
             {
                 var whereClause = BuildSearchCondition(searchInfo.Filter, "c", "ct");
-                var withoutPagingWhere = searchInfo.GetSortStatement(CardSortColumns, "");
+                // A count takes no ORDER BY: SQL Server refuses one on a column outside the aggregate.
+                var withoutPagingWhere = string.Empty;
 
                 string command;
 

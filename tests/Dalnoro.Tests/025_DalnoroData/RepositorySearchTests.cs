@@ -179,8 +179,14 @@ namespace Dalnoro.Tests.DalnoroData
             var factory = new RecordingFactory();
             var branchCards = new BranchCardRepository(factory);
             branchCards.Insert(new List<NewBranchCard> { new NewBranchCard { Card_No = 12, BranchCode = 3, Title = "t" } });
-            branchCards.Search(new PagingData<BranchCardFilter, BranchCardSortEnumeration> { Filter = new BranchCardFilter { BranchCardTitle = "ab" } });
+            var byTitle = new PagingData<BranchCardFilter, BranchCardSortEnumeration>
+            {
+                Filter = new BranchCardFilter { BranchCardTitle = "ab" },
+                SortItems = new List<SortInfo<BranchCardSortEnumeration>> { new SortInfo<BranchCardSortEnumeration> { SortItemEnum = BranchCardSortEnumeration.Title } }
+            };
+            branchCards.Search(byTitle);
             new CardRepository(factory).Search(new PagingData<CardFilter, CardSortEnumeration> { Filter = new CardFilter { CardTypeTitle = "m" } });
+            branchCards.GetCount(byTitle);
 
             var insert = factory.Commands[0];
             Assert.StartsWith(" INSERT INTO \t\t[dbo].[BranchCards]", insert.Text);
@@ -190,6 +196,9 @@ namespace Dalnoro.Tests.DalnoroData
             Assert.Contains("bc.[Title] LIKE N'%' + @BranchCardTitle + N'%'", search.Text);
             Assert.Equal("ab", search.Parameters["BranchCardTitle"]);
             Assert.DoesNotContain("JOIN", search.Text);
+            Assert.Contains("ORDER BY bc.[Title]", search.Text);
+            // The count of the same request carries no ORDER BY, which SQL Server refuses there.
+            Assert.DoesNotContain("ORDER BY", factory.Commands[3].Text);
             // A card-type condition names ct, so the cards search joins CardTypes.
             Assert.Contains("INNER JOIN [dbo].[CardTypes] AS ct", factory.Commands[2].Text);
         }
