@@ -25,5 +25,11 @@ namespace ServiceShared.DeviceConcepts
         /// writes finger templates too (DriverTrustOneUniUbi).
         /// </summary>
         public bool IsDeviceVerificationModePasswordEnabled { get; set; }
+
+        /// <summary>
+        /// Id that the terminal's SDK gives the terminal once connected; the driver's later calls name
+        /// the terminal by it (DriverSupremaSdk2.Connect).
+        /// </summary>
+        public int DeviceId { get; set; }
     }
 }

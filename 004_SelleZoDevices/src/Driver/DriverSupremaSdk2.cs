@@ -10,10 +10,12 @@ using System.Runtime.InteropServices;
 using System.Text;
 using Dalnoro.Common;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using SelleZo.ServiceShared;
 using ServiceShared.DeviceConcepts;
 using ServiceShared.DeviceConcepts.Suprema.V2;
 using ServiceShared.ServiceLayerShared;
+using static ServiceShared.DeviceConcepts.Suprema.V2.API;
 
 #endregion
 
@@ -48,7 +50,7 @@ namespace SelleZo.Devices.Driver
             }
             var result = BS2_Initialize(_sdkContext);
             if (result != (int) BS2ErrorCode.BS_SDK_SUCCESS)
-                throw (new InputParameterValidationException(result, deviceInfo.DeviceName, deviceInfo.MacAddress));
+                throw (new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException(result, deviceInfo.ProducerEnum, deviceInfo.ProductNumberEnumeration), "Operation failed"));
         }
 
 
@@ -151,12 +153,12 @@ namespace SelleZo.Devices.Driver
             {
                 throw (new InputParameterValidationException(OperationResultStatus.DeviceConnectionEstablished));
             }
-            var time = Convert.ToUInt32(SharedFunctions.DateTimeToUnixTimestamp(now));
+            var time = Convert.ToUInt32(now.ToUnixTimeStamp());
 
             var res = ProcessDeviceResult(BS2_SetDeviceTime(GetSdkContext(), (uint) DeviceInfo.DeviceId, time));
             if (res != BS2ErrorCode.BS_SDK_SUCCESS)
             {
-                throw (new InputParameterValidationException((int) res, DeviceInfo.DeviceName, DeviceInfo.MacAddress));
+                throw (new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException((int) res, DeviceInfo.ProducerEnum, DeviceInfo.ProductNumberEnumeration), "Operation failed"));
             }
             return true;
         }
@@ -169,33 +171,32 @@ namespace SelleZo.Devices.Driver
                 return new DtoDeviceInfoTestLink();
             }
             var request = new DtoDeviceInfoTestLink();
-            request.SetIsConnected(IsDeviceConnected);
+            request.IsConnected = IsDeviceConnected;
             var deviceId = DeviceInfo.DeviceId;
             request.sysCode = deviceId.ToString();
             request.dateTime = DeviceTime();
-            request.SetMode((short) SupremaMode());
             request.ver = FirmwareVersion();
             return request;
         }
 
         public DateTime? DeviceTime()
         {
-            if (string.IsNullOrEmpty(DeviceInfo.IpAddress) || DeviceInfo.Port < 1 || !IsDeviceConnected)
+            if (string.IsNullOrEmpty(DeviceInfo.Ip) || DeviceInfo.TcpPort < 1 || !IsDeviceConnected)
                 return null;
             var result = BS2_GetDeviceTime(GetSdkContext(), (uint) DeviceInfo.DeviceId, out var time);
             if (ProcessDeviceResult(result) == BS2ErrorCode.BS_SDK_SUCCESS)
             {
-                return SharedFunctions.UnixTimestampToDateTime(time);
+                return DeviceExtentions.ConvertFromUnixTimestamp(time);
             }
             return null;
         }
 
         public string FirmwareVersion()
         {
-            if (string.IsNullOrEmpty(DeviceInfo.IpAddress) || DeviceInfo.Port < 1 || !IsDeviceConnected)
+            if (string.IsNullOrEmpty(DeviceInfo.Ip) || DeviceInfo.TcpPort < 1 || !IsDeviceConnected)
                 return string.Empty;
             BS2Configs info = (BS2Configs) AllocateStructure(typeof(BS2Configs));
-            info.configMask = (uint) ConfigTypeEnumeration.FactoryConfig;
+            info.configMask = (uint) BS2ConfigMaskEnum.FACTORY;
             if (ProcessDeviceResult(BS2_GetConfig(GetSdkContext(), (uint) DeviceInfo.DeviceId, ref info)) !=
                 BS2ErrorCode.BS_SDK_SUCCESS)
             {
@@ -207,16 +208,16 @@ namespace SelleZo.Devices.Driver
 
         public override bool Connect()
         {
-            if ((int) DeviceInfo.ClockCode != (int) ClockCodeEnumeration.SupremaSdk2) return false;
-            if (string.IsNullOrEmpty(DeviceInfo.IpAddress))
+            if (DeviceInfo.ProducerEnum != ProducerEnumeration.Suprema) return false;
+            if (string.IsNullOrEmpty(DeviceInfo.Ip))
             {
                 throw (new InputParameterValidationException(OperationResultStatus.InvalidINI));
             }
-            if (DeviceInfo.Port < 1)
+            if (DeviceInfo.TcpPort < 1)
             {
                 throw (new InputParameterValidationException(OperationResultStatus.InvalidINI));
             }
-            var connectResult = BS2_ConnectDeviceViaIP(GetSdkContext(), DeviceInfo.IpAddress, (ushort) DeviceInfo.Port, out var sdkId);
+            var connectResult = BS2_ConnectDeviceViaIP(GetSdkContext(), DeviceInfo.Ip, (ushort) DeviceInfo.TcpPort, out var sdkId);
             DeviceInfo.DeviceId = (int) sdkId;
             var result = ProcessDeviceResult(connectResult);
             IsDeviceConnected = result == BS2ErrorCode.BS_SDK_SUCCESS;
@@ -228,7 +229,7 @@ namespace SelleZo.Devices.Driver
             var res = ProcessDeviceResult(BS2_DisconnectDevice(GetSdkContext(), (uint) DeviceInfo.DeviceId));
             if (res != BS2ErrorCode.BS_SDK_SUCCESS)
             {
-                throw (new InputParameterValidationException((int) res, DeviceInfo.DeviceName, DeviceInfo.MacAddress, "Unable to Disconnect the device"));
+                throw (new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException((int) res, DeviceInfo.ProducerEnum, DeviceInfo.ProductNumberEnumeration), "Unable to Disconnect the device"));
             }
             IsDeviceConnected = false;
         }
@@ -242,14 +243,14 @@ namespace SelleZo.Devices.Driver
             var res = ProcessDeviceResult(BS2_RemoveAllLog(GetSdkContext(), (uint) DeviceInfo.DeviceId));
             if (res != BS2ErrorCode.BS_SDK_SUCCESS)
             {
-                throw (new InputParameterValidationException((int) res, DeviceInfo.DeviceName, DeviceInfo.MacAddress));
+                throw (new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException((int) res, DeviceInfo.ProducerEnum, DeviceInfo.ProductNumberEnumeration), "Operation failed"));
             }
             return true;
         }
 
         public override List<DtoDeviceAttendanceRecord> GetData()
         {
-            var use = DeviceInfo.LastReadDate;
+            var use = DeviceInfo.LastReadTime;
             var useEncription = use.HasValue ? use.Value : DateTime.Now.AddMonths(-1);
             return GetDataByRangeDates(useEncription, DateTime.Now.AddHours(1), 1);
         }
@@ -268,8 +269,8 @@ namespace SelleZo.Devices.Driver
                 throw (new InputParameterValidationException(OperationResultStatus.InvalidStartDateOrEndDate));
             }
             var ret = new List<DtoDeviceAttendanceRecord>();
-            var startDateVal = Convert.ToUInt32(SharedFunctions.DateTimeToUnixTimestamp(startDate.AddDays(0)));
-            var endDateVal = Convert.ToUInt32(SharedFunctions.DateTimeToUnixTimestamp(endDate));
+            var startDateVal = Convert.ToUInt32(startDate.AddDays(0).ToUnixTimeStamp());
+            var endDateVal = Convert.ToUInt32(endDate.ToUnixTimeStamp());
             if (ProcessDeviceResult(BS2_GetLog(GetSdkContext(), (uint) DeviceInfo.DeviceId, 0,
                     0, out var logData, out var count)) != BS2ErrorCode.BS_SDK_SUCCESS || count < 1)
             {
@@ -293,18 +294,18 @@ namespace SelleZo.Devices.Driver
                 .Where(x => x.dateTime >= startDateVal && x.dateTime <= endDateVal);
             foreach (var ev in selectedEvents)
             {
-                var dt = SharedFunctions.UnixTimestampToDateTime(Convert.ToDouble(ev.dateTime));
+                var dt = DeviceExtentions.ConvertFromUnixTimestamp(Convert.ToDouble(ev.dateTime));
                 ret.Add(new DtoDeviceAttendanceRecord
                 {
-                    employeeNumber = (int) ev.id,
-                    clockDate = SharedFunctions.GetDate(dt),
-                    clockTime = SharedFunctions.GetTime(dt),
-                    annunciatorNumber = DeviceInfo.DeviceId,
-                    clockGrenwich = dt,
-                    terminalId = DeviceInfo.DeviceName,
-                    terminalCode = DeviceInfo.ClockCode,
-                    userCode = Encoding.ASCII.GetString(ev.userID).ToUInt32(),
-                    clockVerifyMode = ProcessEventCode((BS2EventCodeEnum) ev.code)
+                    Id = (int) ev.id,
+                    Date = dt.ConvertToIntPersianDate(),
+                    Time = dt.GetDalnoroTime(),
+                    DeviceNumber = DeviceInfo.MachineNumber,
+                    StandardDateTime = dt,
+                    IoRetriveCode = DeviceInfo.ConnectionTypeEnum,
+                    ProducerEnum = DeviceInfo.ProducerEnum,
+                    UserId = Convert.ToUInt32(Encoding.ASCII.GetString(ev.userID).TrimEnd('\0')),
+                    VerifyMode = ProcessEventCode((BS2EventCodeEnum) ev.code)
                 });
             }
             BS2_ReleaseObject(logData);
@@ -332,7 +333,7 @@ namespace SelleZo.Devices.Driver
             Marshal.FreeHGlobal(p);
             if (res != BS2ErrorCode.BS_SDK_SUCCESS)
             {
-                throw (new InputParameterValidationException((int) res, DeviceInfo.DeviceName, DeviceInfo.MacAddress));
+                throw (new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException((int) res, DeviceInfo.ProducerEnum, DeviceInfo.ProductNumberEnumeration), "Operation failed"));
             }
             byte[] chars = new byte[32];
             p = Marshal.AllocHGlobal(32);
@@ -344,7 +345,7 @@ namespace SelleZo.Devices.Driver
             Marshal.FreeHGlobal(p);
             if (ret != (int) BS2ErrorCode.BS_SDK_SUCCESS)
             {
-                throw (new InputParameterValidationException(ret, DeviceInfo.DeviceName, DeviceInfo.MacAddress));
+                throw (new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException(ret, DeviceInfo.ProducerEnum, DeviceInfo.ProductNumberEnumeration), "Operation failed"));
             }
             return true;
         }
@@ -358,7 +359,7 @@ namespace SelleZo.Devices.Driver
             var res = ProcessDeviceResult(BS2_RemoveAllUser(GetSdkContext(), (uint) DeviceInfo.DeviceId));
             if (res != BS2ErrorCode.BS_SDK_SUCCESS)
             {
-                throw (new InputParameterValidationException((int) res, DeviceInfo.DeviceName, DeviceInfo.MacAddress));
+                throw (new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException((int) res, DeviceInfo.ProducerEnum, DeviceInfo.ProductNumberEnumeration), "Operation failed"));
             }
             return true;
         }
@@ -366,9 +367,9 @@ namespace SelleZo.Devices.Driver
         public override bool SetPersonnelInfo(DtoDeviceUserInfo userInfo)
         {
             var result = SetUser(userInfo, true);
-            if (result.status != 0)
+            if (result.Result != OperationResultStatus.Success)
             {
-                throw (new InputParameterValidationException(result.status));
+                throw (new InputParameterValidationException(result.Result));
             }
             return true;
         }
@@ -381,7 +382,7 @@ namespace SelleZo.Devices.Driver
             foreach (var info in userInfos)
             {
                 var tmp = SetUser(info, true);
-                if (tmp.employeeNumber != info.employeeNumber) continue;
+                if (tmp.Emp_No != info.UserId) continue;
                 result.Add(tmp);
             }
             return result;
@@ -390,7 +391,7 @@ namespace SelleZo.Devices.Driver
         public DtoDeviceEmployeeOperationResult SetUser(DtoDeviceUserInfo userInfo,
             bool setTemplate)
         {
-            if (userInfo.employeeNumber < 1)
+            if (userInfo.UserId < 1)
             {
                 throw (new InputParameterValidationException(OperationResultStatus.InvalidUserId,
                     "Please insert your id."));
@@ -401,20 +402,18 @@ namespace SelleZo.Devices.Driver
             }
             var ret = BS2ErrorCode.BS_SDK_ERROR_CODE_NOT_DEFINED;
             var res = BS2ErrorCode.BS_SDK_ERROR_CODE_NOT_DEFINED;
-            if ((int) DeviceInfo.DeviceModel != (int) SupremaDeviceModelEnumeration.FaceStationF2)
+            if (DeviceInfo.ProductNumberEnumeration != ProductsEnumeration.FaceStationF2)
             {
                 var userList = AllocateAndInitializeArray<BS2UserBlob>(1);
                 Array.Clear(userList[0].user.userID, 0, userList[0].user.userID.Length);
-                var employeeNumber = userInfo.employeeNumber;
+                var employeeNumber = userInfo.UserId;
                 var userBytes = Encoding.UTF8.GetBytes(employeeNumber.ToString());
                 Array.Copy(userBytes, 0, userList[0].user.userID, 0, userBytes.Length);
                 userList[0].setting.startTime = Convert.ToUInt32(
-                    SharedFunctions.DateTimeToUnixTimestamp(
-                        DateTime.Now.AddMonths(-1)));
+                    DateTime.Now.AddMonths(-1).ToUnixTimeStamp());
 
                 userList[0].setting.endTime = Convert.ToUInt32(
-                    SharedFunctions.DateTimeToUnixTimestamp(
-                        DateTime.Now.AddYears(10)));
+                    DateTime.Now.AddYears(10).ToUnixTimeStamp());
 
                 userList[0].setting.fingerAuthMode = (byte) BS2AuthModeEnum.DISABLED;
                 userList[0].setting.cardAuthMode = (byte) BS2AuthModeEnum.CARD_ONLY;
@@ -424,25 +423,25 @@ namespace SelleZo.Devices.Driver
                 userList[0].fingerObjs = IntPtr.Zero;
                 userList[0].cardObjs = IntPtr.Zero;
                 Array.Clear(userList[0].name, 0, userList[0].name.Length);
-                if (userInfo.nameOrLastName.Length > 0)
+                if (userInfo.UserName.Length > 0)
                 {
-                    var nameBytes = Encoding.UTF8.GetBytes(userInfo.nameOrLastName);
+                    var nameBytes = Encoding.UTF8.GetBytes(userInfo.UserName);
                     Array.Copy(nameBytes, 0, userList[0].name, 0, nameBytes.Length);
                 }
                 Array.Clear(userList[0].photo.data, 0, userList[0].photo.data.Length);
-                if (CollectionHelper.IsCollectionNotNullOrEmpty(userInfo.photo))
+                if (CollectionHelper.IsCollectionNotNullOrEmpty(userInfo.EmployeeImage))
                 {
-                    if (userInfo.photo.Length <= userList[0].photo.data.Length)
+                    if (userInfo.EmployeeImage.Length <= userList[0].photo.data.Length)
                     {
-                        userList[0].photo.size = (uint) userInfo.photo.Length;
-                        Array.Copy(userInfo.photo, 0, userList[0].photo.data, 0, userInfo.photo.Length);
+                        userList[0].photo.size = (uint) userInfo.EmployeeImage.Length;
+                        Array.Copy(userInfo.EmployeeImage, 0, userList[0].photo.data, 0, userInfo.EmployeeImage.Length);
                     }
                 }
-                if (userInfo.password.Length > 0)
+                if (userInfo.Password.Length > 0)
                 {
-                    if (userInfo.password.Length < 16)
+                    if (userInfo.Password.Length < 16)
                     {
-                        var passwordPtr = Marshal.StringToHGlobalAnsi(userInfo.password);
+                        var passwordPtr = Marshal.StringToHGlobalAnsi(userInfo.Password);
                         var pinPtr = Marshal.AllocHGlobal(userList[0].pin.Length);
                         if (BS2_MakePinCode(GetSdkContext(), passwordPtr, pinPtr) == (int) BS2ErrorCode.BS_SDK_SUCCESS)
                         {
@@ -454,19 +453,19 @@ namespace SelleZo.Devices.Driver
                 }
                 if (setTemplate)
                 {
-                    if (CollectionHelper.IsCollectionNotNullOrEmpty(userInfo.fingerData))
+                    if (CollectionHelper.IsCollectionNotNullOrEmpty(userInfo.FingerDataList))
                     {
-                        userList[0].user.numFingers = (byte) userInfo.fingerData.Count;
+                        userList[0].user.numFingers = (byte) userInfo.FingerDataList.Count;
                         userList[0].fingerObjs = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(BS2Fingerprint)) *
-                                                                      userInfo.fingerData.Count);
+                                                                      userInfo.FingerDataList.Count);
                         var fingerObjs = userList[0].fingerObjs;
-                        foreach (var finger in userInfo.fingerData)
+                        foreach (var finger in userInfo.FingerDataList)
                         {
-                            Marshal.WriteByte(fingerObjs, Convert.ToByte(finger.finPos));
+                            Marshal.WriteByte(fingerObjs, Convert.ToByte(finger.FingerIndex));
                             fingerObjs = IntPtr.Add(fingerObjs, 1);
                             Marshal.WriteByte(fingerObjs, (byte) BS2TemplateIndexEnum.TEMPLATE_INDEX_0);
                             fingerObjs = IntPtr.Add(fingerObjs, 1);
-                            Marshal.Copy(finger.templateData, 0, fingerObjs, 768);
+                            Marshal.Copy(finger.TemplateData, 0, fingerObjs, 768);
                             fingerObjs = IntPtr.Add(fingerObjs, 768);
                         }
 
@@ -496,28 +495,26 @@ namespace SelleZo.Devices.Driver
                 userList[0].user_photo_obj = IntPtr.Zero;
                 userList[0].faceExObjs = IntPtr.Zero;
                 var encoding = Encoding.UTF8;
-                var temp = userInfo.employeeNumber;
+                var temp = userInfo.UserId;
                 byte[] userBytes = encoding.GetBytes(temp.ToString());
                 Array.Clear(userList[0].user.userID, 0, userList[0].user.userID.Length);
                 Array.Copy(userBytes, userList[0].user.userID, userBytes.Length);
                 Array.Clear(userList[0].name, 0, userList[0].name.Length);
-                if (userInfo.nameOrLastName.Length > 0)
+                if (userInfo.UserName.Length > 0)
                 {
-                    var nameBytes = Encoding.UTF8.GetBytes(userInfo.nameOrLastName);
+                    var nameBytes = Encoding.UTF8.GetBytes(userInfo.UserName);
                     Array.Copy(nameBytes, 0, userList[0].name, 0, nameBytes.Length);
                 }
                 userList[0].setting.startTime = Convert.ToUInt32(
-                    SharedFunctions.DateTimeToUnixTimestamp(
-                        DateTime.Now.AddMonths(-1)));
+                    DateTime.Now.AddMonths(-1).ToUnixTimeStamp());
                 userList[0].setting.endTime = Convert.ToUInt32(
-                    SharedFunctions.DateTimeToUnixTimestamp(
-                        DateTime.Now.AddYears(10)));
+                    DateTime.Now.AddYears(10).ToUnixTimeStamp());
                 Array.Clear(userList[0].pin, 0, userList[0].pin.Length);
-                if (userInfo.password.Length > 0)
+                if (userInfo.Password.Length > 0)
                 {
-                    if (userInfo.password.Length < 16)
+                    if (userInfo.Password.Length < 16)
                     {
-                        var passwordPtr = Marshal.StringToHGlobalAnsi(userInfo.password);
+                        var passwordPtr = Marshal.StringToHGlobalAnsi(userInfo.Password);
                         var pinPtr = Marshal.AllocHGlobal(userList[0].pin.Length);
                         if (BS2_MakePinCode(GetSdkContext(), passwordPtr, pinPtr) == (int) BS2ErrorCode.BS_SDK_SUCCESS)
                         {
@@ -544,13 +541,13 @@ namespace SelleZo.Devices.Driver
                 userList[0].faceObjs = IntPtr.Zero;
                 userList[0].fingerObjs = IntPtr.Zero;
                 userList[0].cardObjs = IntPtr.Zero;
-                if (CollectionHelper.IsCollectionNotNullOrEmpty(userInfo.photo))
+                if (CollectionHelper.IsCollectionNotNullOrEmpty(userInfo.EmployeeImage))
                 {
-                    if (userInfo.photo.Length <= 16384)
+                    if (userInfo.EmployeeImage.Length <= 16384)
                     {
                         uint size;
                         IntPtr buffer;
-                        using (var stream = new MemoryStream(userInfo.photo))
+                        using (var stream = new MemoryStream(userInfo.EmployeeImage))
                         using (var img = new Bitmap(stream))
                         using (var stream1 = new MemoryStream())
                         {
@@ -562,7 +559,7 @@ namespace SelleZo.Devices.Driver
                         }
                         userList[0].user_photo_obj = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(BS2UserPhoto)));
                         var user_photo_obj = userList[0].user_photo_obj;
-                        Marshal.WriteInt32(user_photo_obj, userInfo.photo.Length);
+                        Marshal.WriteInt32(user_photo_obj, userInfo.EmployeeImage.Length);
                         user_photo_obj = IntPtr.Add(user_photo_obj, 4);
                         var imgDataPtr = user_photo_obj;
                         var startPtr = buffer;
@@ -577,27 +574,27 @@ namespace SelleZo.Devices.Driver
                 }
                 if (setTemplate)
                 {
-                    if (CollectionHelper.IsCollectionNotNullOrEmpty(userInfo.fingerData))
+                    if (CollectionHelper.IsCollectionNotNullOrEmpty(userInfo.FingerDataList))
                     {
-                        userList[0].user.numFingers = (byte) userInfo.fingerData.Count;
+                        userList[0].user.numFingers = (byte) userInfo.FingerDataList.Count;
                         userList[0].fingerObjs = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(BS2Fingerprint)) *
-                                                                      userInfo.fingerData.Count);
+                                                                      userInfo.FingerDataList.Count);
                         var fingerObjs = userList[0].fingerObjs;
-                        foreach (var finger in userInfo.fingerData)
+                        foreach (var finger in userInfo.FingerDataList)
                         {
-                            Marshal.WriteByte(fingerObjs, Convert.ToByte(finger.finPos));
+                            Marshal.WriteByte(fingerObjs, Convert.ToByte(finger.FingerIndex));
                             fingerObjs = IntPtr.Add(fingerObjs, 1);
                             Marshal.WriteByte(fingerObjs, (byte) BS2TemplateIndexEnum.TEMPLATE_INDEX_0);
                             fingerObjs = IntPtr.Add(fingerObjs, 1);
-                            Marshal.Copy(finger.templateData, 0, fingerObjs, 768);
+                            Marshal.Copy(finger.TemplateData, 0, fingerObjs, 768);
                             fingerObjs = IntPtr.Add(fingerObjs, 768);
                         }
                     }
-                    if (CollectionHelper.IsCollectionNotNullOrEmpty(userInfo.facedData))
+                    if (CollectionHelper.IsCollectionNotNullOrEmpty(userInfo.FaceDataList))
                     {
                         uint size;
                         IntPtr buffer;
-                        using (var stream = new MemoryStream(userInfo.facedData.First().templateData))
+                        using (var stream = new MemoryStream(userInfo.FaceDataList.First().TemplateData))
                         using (var img = new Bitmap(stream))
                         using (var stream1 = new MemoryStream())
                         {
@@ -648,26 +645,26 @@ namespace SelleZo.Devices.Driver
             {
                 var admin = (BS2AuthOperatorLevel) AllocateStructure(typeof(BS2AuthOperatorLevel));
                 var ptr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(BS2AuthOperatorLevel)));
-                var adminNumber = userInfo.employeeNumber;
+                var adminNumber = userInfo.UserId;
                 var adminBytes = Encoding.UTF8.GetBytes(adminNumber.ToString());
                 Array.Clear(admin.userID, 0, admin.userID.Length);
                 Array.Copy(adminBytes, admin.userID, adminBytes.Length);
-                admin.level = (byte) ((int) userInfo.privilege == (int) PrivilegeEnumeration.Admin
+                admin.level = (byte) (userInfo.Privilege == ClockPrivilegeEnumeration.Admin
                     ? BS2AuthOperatorLevelEnum.ALL
                     : BS2AuthOperatorLevelEnum.ENROLL_USER);
                 Marshal.StructureToPtr(admin, ptr, false);
                 BS2_SetAuthOperatorLevel(GetSdkContext(), (uint) DeviceInfo.DeviceId, ptr, 1);
                 Marshal.FreeHGlobal(ptr);
-                return new DtoDeviceEmployeeOperationResult();
+                return new DtoDeviceEmployeeOperationResult { Result = OperationResultStatus.Success };
             }
 
-            var resultValue = SharedFunctions.GetOperationResultStatus(
-                (int) ((int) DeviceInfo.DeviceModel != (int) SupremaDeviceModelEnumeration.FaceStationF2 ? ret : res),
-                DeviceInfo.DeviceName, DeviceInfo.MacAddress);
+            var resultValue = ExceptionUtilities.CreateVeryNormalException(
+                (int) (DeviceInfo.ProductNumberEnumeration != ProductsEnumeration.FaceStationF2 ? ret : res),
+                DeviceInfo.ProducerEnum, DeviceInfo.ProductNumberEnumeration);
             var result1 = new DtoDeviceEmployeeOperationResult
             {
-                employeeNumber = userInfo.employeeNumber,
-                status = resultValue
+                Emp_No = userInfo.UserId,
+                Result = resultValue
             };
             return result1;
         }
@@ -684,7 +681,7 @@ namespace SelleZo.Devices.Driver
             return ret;
         }
 
-        public override List<DtoDeviceUserInfo> GetAllUserInfos(EnrollTypeEnumeration enrollType) => GetAllUserId().Select(bc => new DtoDeviceUserInfo { employeeNumber = bc }).ToList();
+        public override List<DtoDeviceUserInfo> GetAllUserInfos(EnrollTypeEnumeration enrollType) => GetAllUserId().Select(bc => new DtoDeviceUserInfo { UserId = bc }).ToList();
 
         public override DtoDeviceUserInfo GetUserInfoByUserId(
             uint userId,
@@ -707,7 +704,7 @@ namespace SelleZo.Devices.Driver
             var result = (BS2ErrorCode) BS2_GetUserDatas(GetSdkContext(), (uint) DeviceInfo.DeviceId, p, 1, blobs);
             if (result != BS2ErrorCode.BS_SDK_SUCCESS)
             {
-                throw (new InputParameterValidationException((int) result, DeviceInfo.DeviceName, DeviceInfo.MacAddress));
+                throw (new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException((int) result, DeviceInfo.ProducerEnum, DeviceInfo.ProductNumberEnumeration), "Operation failed"));
             }
             var users = new List<BS2UserHandle>();
             for (var i = 0; i < blobs.Length; i++)
@@ -736,7 +733,7 @@ namespace SelleZo.Devices.Driver
                     blobs[i].faceObjs = IntPtr.Zero;
                     BS2_ReleaseObject(blobs[i].faceObjs);
                 }
-                if ((int) DeviceInfo.DeviceModel == (int) SupremaDeviceModelEnumeration.FaceStationF2 && blobs[i].user.numFaces != 0)
+                if (DeviceInfo.ProductNumberEnumeration == ProductsEnumeration.FaceStationF2 && blobs[i].user.numFaces != 0)
                 {
                     var faceBlobs = new BS2UserFaceExBlob[1];
                     if (BS2_GetUserDatasFaceEx(GetSdkContext(), (uint) DeviceInfo.DeviceId, p, 1, faceBlobs,
@@ -763,9 +760,9 @@ namespace SelleZo.Devices.Driver
                 }
             }
 
-            var info = new DtoDeviceUserInfo { employeeNumber = userId };
+            var info = new DtoDeviceUserInfo { UserId = userId };
 
-            if (enrollType.HasFlag(EnrollTypeEnumeration.Fingerprint))
+            if (enrollType.HasFlag(EnrollTypeEnumeration.FingerPrint))
             {
                 foreach (var user in users)
                 {
@@ -773,11 +770,11 @@ namespace SelleZo.Devices.Driver
                     IEnumerable<BS2Fingerprint> fingers = user.fingerprintList.Where(x => x.data.Any(c => c > 0));
                     foreach (var finger in fingers)
                     {
-                        info.fingerData.Add(new DtoDeviceFingerData
+                        info.FingerDataList.Add(new DtoDeviceFingerData
                         {
-                            userId = user.GetUserId().ToUInt32(),
-                            index = finger.index > 9 ? 9 : fingerIndex,
-                            templateData = finger.data
+                            UserId = Convert.ToUInt32(user.GetUidString()),
+                            FingerIndex = finger.index > 9 ? 9 : fingerIndex,
+                            TemplateData = finger.data
                         });
                         fingerIndex++;
                     }
@@ -789,11 +786,11 @@ namespace SelleZo.Devices.Driver
                 var faces = user.faceList.Where(x => x.data.Any(c => c > 0));
                 foreach (var face in faces)
                 {
-                    info.facedData.Add(new DtoDeviceFaceData
+                    info.FaceDataList.Add(new DtoDeviceFaceData
                     {
-                        userId = user.GetUserId().ToUInt32(),
-                        index = face.templateIndex > 9 ? 9 : face.templateIndex,
-                        templateData = face.data
+                        UserId = Convert.ToUInt32(user.GetUidString()),
+                        FaceIndex = face.templateIndex > 9 ? 9 : face.templateIndex,
+                        TemplateData = face.data
                     });
                 }
             }
@@ -811,13 +808,13 @@ namespace SelleZo.Devices.Driver
             var status = GetDevice(out var userCount, out var userBlobs);
             if (status != BS2ErrorCode.BS_SDK_SUCCESS)
             {
-                throw (new InputParameterValidationException((int) status, DeviceInfo.DeviceName, DeviceInfo.MacAddress));
+                throw (new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException((int) status, DeviceInfo.ProducerEnum, DeviceInfo.ProductNumberEnumeration), "Operation failed"));
             }
 
             for (uint i = 0; i < userCount; i++)
             {
                 var num = Marshal.PtrToStringAnsi(userBlobs, 32).TrimEnd('\0');
-                ret.Add(num.ToUInt32());
+                ret.Add(Convert.ToUInt32(num));
                 userBlobs = IntPtr.Add(userBlobs, 32);
             }
             return ret;

@@ -44,7 +44,7 @@ namespace ServiceShared.DeviceConcepts.Suprema.V2
         }
     }
 
-    public class BS2UserHandle
+    public partial class BS2UserHandle
     {
         public BS2User user;
         public BS2UserSetting setting;
