@@ -11,6 +11,7 @@ using Dalnoro.Data.Assets;
 using Dalnoro.Data.Repositories;
 using Dalnoro.Data.Shared;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
+using NewEmployeeTemplate = Dalnoro.ServiceShared.Dto.Shared.NewEmployeeTemplate;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Xunit;
@@ -129,6 +130,12 @@ namespace Dalnoro.Tests.DalnoroData
             }
             Assert.Contains("GateRepository.Search", paged);
             Assert.Contains("UserAccessGroupRepository.Search", paged);
+            Assert.Contains("GradeRepository.Search", paged);
+            Assert.Contains("VisitCardRepository.SearchExtended", paged);
+            Assert.Contains("CardRepository.Search", paged);
+            Assert.Contains("BranchCardRepository.Search", paged);
+            Assert.Contains("EmployeeTemplateRepository.SearchSummary", paged);
+            Assert.Contains("UserRepository.Search", paged);
         }
 
         [Fact]
@@ -164,6 +171,83 @@ namespace Dalnoro.Tests.DalnoroData
             Assert.Equal("x", withTitle.Parameters["SectionTitle"]);
             Assert.Equal(13990101, withTitle.Parameters["EmpDateFrom"]);
             Assert.DoesNotContain("JOIN", factory.Commands[3].Text);
+        }
+
+        [Fact]
+        public void BranchCardsInsertNewRowsAndMatchTitlesAndCardTypesThroughTheirJoin()
+        {
+            var factory = new RecordingFactory();
+            var branchCards = new BranchCardRepository(factory);
+            branchCards.Insert(new List<NewBranchCard> { new NewBranchCard { Card_No = 12, BranchCode = 3, Title = "t" } });
+            var byTitle = new PagingData<BranchCardFilter, BranchCardSortEnumeration>
+            {
+                Filter = new BranchCardFilter { BranchCardTitle = "ab" },
+                SortItems = new List<SortInfo<BranchCardSortEnumeration>> { new SortInfo<BranchCardSortEnumeration> { SortItemEnum = BranchCardSortEnumeration.Title } }
+            };
+            branchCards.Search(byTitle);
+            new CardRepository(factory).Search(new PagingData<CardFilter, CardSortEnumeration> { Filter = new CardFilter { CardTypeTitle = "m" } });
+            branchCards.GetCount(byTitle);
+
+            var insert = factory.Commands[0];
+            Assert.StartsWith(" INSERT INTO \t\t[dbo].[BranchCards]", insert.Text);
+            Assert.Equal((short)12, insert.Parameters["Card_No"]);
+            // The title pattern wraps the bound value; a title filter alone needs no card join.
+            var search = factory.Commands[1];
+            Assert.Contains("bc.[Title] LIKE N'%' + @BranchCardTitle + N'%'", search.Text);
+            Assert.Equal("ab", search.Parameters["BranchCardTitle"]);
+            Assert.DoesNotContain("JOIN", search.Text);
+            Assert.Contains("ORDER BY bc.[Title]", search.Text);
+            // The count of the same request carries no ORDER BY, which SQL Server refuses there.
+            Assert.DoesNotContain("ORDER BY", factory.Commands[3].Text);
+            // A card-type condition names ct, so the cards search joins CardTypes.
+            Assert.Contains("INNER JOIN [dbo].[CardTypes] AS ct", factory.Commands[2].Text);
+        }
+
+        [Fact]
+        public void SectionShiftsAreReplacedByDeletingThenInsertingEachShift()
+        {
+            var factory = new RecordingFactory();
+            new SectionShiftRepository(factory).UpdateSectionShifts(40, new List<short> { 2, 5 });
+
+            Assert.Equal(3, factory.Commands.Count);
+            Assert.Contains("DELETE FROM\t\t[dbo].[SectionShifts]", factory.Commands[0].Text);
+            Assert.Equal(40, factory.Commands[0].Parameters["Sec_No"]);
+            Assert.Contains("INSERT INTO [dbo].[SectionShifts]", factory.Commands[2].Text);
+            Assert.Equal((short)5, factory.Commands[2].Parameters["Shift_No"]);
+            Assert.Equal(40, factory.Commands[2].Parameters["Sec_No"]);
+        }
+
+        [Fact]
+        public void EmployeeTemplatesAreLookedUpByTheKeyTheirSelectBuilds()
+        {
+            var factory = new RecordingFactory();
+            var templates = new EmployeeTemplateRepository(factory);
+            Assert.Empty(templates.SelectByKey(new List<NewEmployeeTemplate>()));
+            templates.SelectByKey(new List<NewEmployeeTemplate>
+            {
+                new NewEmployeeTemplate { Emp_No = 1001, TemplateIndex = 4, EnrollStandard = 1, EnrollType = 2, ProducerNo = 3 },
+                new NewEmployeeTemplate { Emp_No = 7 }
+            });
+
+            // Only the second call reaches the database; the key follows the select's column order.
+            var command = Assert.Single(factory.Commands);
+            Assert.EndsWith("IN (N'1001%4%1%2%3', N'7%0%0%0%0')", command.Text);
+        }
+
+        [Fact]
+        public void UsersAreCountedByTheirFlagsWithoutTheAdministrator()
+        {
+            var factory = new RecordingFactory();
+            new UserRepository(factory).GetCount(new PagingData<NewUserFilter, NewUserSortEnumeration>
+            {
+                Filter = new NewUserFilter { HasAllApplication = 5, HasAtLeastOneUserAccessSetting = 2, ExcludeAdmin = true }
+            });
+
+            var count = Assert.Single(factory.Commands);
+            Assert.Contains("AND (u.[ApplicationId] & @HasAllApplication) = @HasAllApplication", count.Text);
+            Assert.Contains("AND (u.[UserAccessSetting] & @HasAtLeastOneUserAccessSetting) <> 0", count.Text);
+            Assert.Contains("AND u.[AccessDomain] <> " + (short)Dalnoro.SharedConcepts.DalnoroDefinitions.AccessDomainEnumeration.Admin, count.Text);
+            Assert.Equal(5, count.Parameters["HasAllApplication"]);
         }
 
         /// <summary>
