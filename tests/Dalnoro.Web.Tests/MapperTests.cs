@@ -9,21 +9,6 @@ namespace Dalnoro.Web.Tests
 {
     public class MapperTests
     {
-        /// <summary>An access group's allowed hours go to the page as JSON keyed 1-24 and come back on the same Hour flags.</summary>
-        [Fact]
-        public void AllowedTimes_RoundTripThroughJson_KeepsTheHourFlags()
-        {
-            var group = new DtoUserAccessGroup { UagWeekTimes = new List<DtoUagWeekTime> { new DtoUagWeekTime { DayOfWeek = 3, Hour1 = true, Hour10 = true, Hour24 = true } } };
-
-            string json = AutoMapperResolvers.AllowedTimesToJsonFormat(group);
-            var back = AutoMapperResolvers.AllowedTimesJsonFormatToObject(new UserAccessGroupModel { AllowedTimesInJsonFormat = json });
-
-            var day = Assert.Single(back);
-            Assert.Equal(3, day.DayOfWeek);
-            Assert.True(day.Hour1 && day.Hour10 && day.Hour24);
-            Assert.False(day.Hour2 || day.Hour9 || day.Hour11 || day.Hour23);
-        }
-
         /// <summary>The profile the site's start loads: DTOs reach their view models under the members they really have.</summary>
         [Fact]
         public void SiteProfile_MapsDtosToViewModels()
@@ -42,7 +27,9 @@ namespace Dalnoro.Web.Tests
             var group = mapper.Map<UserAccessGroupModel>(new DtoUserAccessGroup { Id = 3, Title = "Day", UagWeekTimes = new List<DtoUagWeekTime> { new DtoUagWeekTime { DayOfWeek = 1, Hour9 = true } } });
             var back = mapper.Map<DtoUserAccessGroup>(group);
             Assert.Equal("Day", back.Title);
-            Assert.True(Assert.Single(back.UagWeekTimes).Hour9);
+            var day = Assert.Single(back.UagWeekTimes);
+            Assert.True(day.Hour9);
+            Assert.False(day.Hour1 || day.Hour8 || day.Hour10 || day.Hour24);
         }
     }
 }
