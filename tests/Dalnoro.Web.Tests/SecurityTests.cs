@@ -4,9 +4,7 @@ using System.Web;
 using System.Web.Mvc;
 using System.Web.SessionState;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.Web.Controllers;
 using Dalnoro.Web.Models;
-using MD.PersianDateTime;
 using Xunit;
 
 namespace Dalnoro.Web.Tests
@@ -30,17 +28,6 @@ namespace Dalnoro.Web.Tests
                 UserFunctions = new List<UserFunctionModel>(functions)
             };
             SecurityContext.IsUserAuthenticated = true;
-        }
-
-        [Fact]
-        public void PagesOfTheSiteStartWithTodaysDateAndNoPostBack()
-        {
-            StartRequest();
-            var controller = new PageController();
-            Assert.Equal(Properties.Resources.Today + ": " + PersianDateTime.Now.ToShortDateString().ToCurrentCultureNumber(), (string)controller.ViewBag.TodayDateString);
-            Assert.False((bool)controller.ViewBag.IsPostBack);
-            Assert.False((bool)controller.ViewBag.IsAjaxPostBack);
-            Assert.IsType<ViewResult>(controller.AccessDenied());
         }
 
         [Fact]

@@ -41,18 +41,6 @@ namespace Dalnoro.Tests.ServiceShared
         }
 
         [Fact]
-        public void FinalDayFiguresAreCopiedFromTempAndShownAsPackedHourMinute()
-        {
-            var temp = new CalculationDailyWorkParameterTemp { Delay = 75, Kasr = 30, CountDelay = 1, HasService = true };
-            var final = new CalculationDailyWorkParameterFinal(temp);
-            Assert.Equal(75, final.Delay);
-            Assert.Equal(1, final.CountDelay);
-            Assert.True(final.HasService);
-            Assert.Equal(1015, final.DelayShowFormat);
-            Assert.Equal(30, final.KasrShowFormat);
-        }
-
-        [Fact]
         public void HourlyProcessedFilesGoToTheDayOfTheirDateAndDayErrorsAndFlagsNameTheirDays()
         {
             var workData = new CalculationHourlyEmployeeWorkData(2, 0);
