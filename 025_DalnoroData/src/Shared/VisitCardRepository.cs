@@ -28,8 +28,9 @@ namespace Dalnoro.Data.Shared
                     // Orders the outer page by the RowNumber column of the "tmp" derived table
                     // that the paged command builds.
                     string strB = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
-                    // A request without page information selects the unpaged command.
-                    if (searchInfo.IsPaged())
+                    // A page size of exactly 0xb78 selects the unpaged command, and any other size
+                    // selects the paged one.
+                    if (searchInfo.PageInfo.ItemPerPage != 0xb78)
                     {
                         expression = string.Format(CommandSelectWithPaging, new object[] { whereClause, filterClause, strB });
                     }
@@ -57,8 +58,8 @@ namespace Dalnoro.Data.Shared
                     string whereClause = BuildSearchCondition(searchInfo.Filter, "vcd");
                     string filterClause = searchInfo.GetSortStatement(SortColumnMap, "");
                     string strB = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
-                    // Same paging rule as Search.
-                    if (searchInfo.IsPaged())
+                    // Same page size rule as Search, 0xb78 meaning unpaged.
+                    if (searchInfo.PageInfo.ItemPerPage != 0xb78)
                     {
                         expression = string.Format(CommandSelectExtendedWithPaging, new object[] { whereClause, filterClause, strB });
                     }
