@@ -11,6 +11,10 @@ namespace Dalnoro.Web.Controllers
 {
     public partial class EmployeeController : BaseController
     {
+        // The grid keeps its state in the site's default grid cookie and shows the site's page size.
+        private readonly string _gridViewId = string.Empty;
+        private readonly int _itemsPerPage = MdsGridViewHelper.MaxItemPerPage;
+
         #region Index
 
 

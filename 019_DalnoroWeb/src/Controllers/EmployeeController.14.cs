@@ -26,7 +26,7 @@ namespace Dalnoro.Web.Controllers
         /// </summary>
         [HttpPost]
         [ValidateAntiForgeryToken]
-        public async Task<ActionResult> SpecialCalendarEmployees(EmployeeMazadAndKasrEsthModel model, string submit, string removeFilteringIndex)
+        public async Task<ActionResult> SpecialCalendarEmployees(SpecialCalendarEmployeesManagementModel model, string submit, string removeFilteringIndex)
         {
             if (!ModelState.IsValid)
             {

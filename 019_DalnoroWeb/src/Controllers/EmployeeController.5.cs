@@ -126,5 +126,16 @@ namespace Dalnoro.Web.Controllers
             return returnResult;
         }
 
+        /// <summary>
+        /// Keeps the grid's earlier selection and its filter flags in the ViewBag, where
+        /// GetEmployeeGridData and the view read them.
+        /// </summary>
+        private void SetEmployeeGridViewBag(List<int> previousSelectedRowsIds, bool isExportPage, bool isActive, bool isNotCutOrient)
+        {
+            ViewBag.PreviousSelectedRowsIds = previousSelectedRowsIds;
+            ViewBag.IsExportPage = isExportPage;
+            ViewBag.IsActive = isActive;
+            ViewBag.IsNotCutOrient = isNotCutOrient;
+        }
     }
 }
