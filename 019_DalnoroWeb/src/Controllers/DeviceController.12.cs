@@ -45,7 +45,7 @@ namespace Dalnoro.Web.Controllers
                     employeeList = summaryInfo.EmployeeSummaryInfo; 
                 } 
                 // Only the employee numbers are returned, not the full summary records.
-                return Json(employeeList.Select(i => i.EmployeeNo));
+                return Json(employeeList.Select(i => i.Emp_No));
             }
             catch (Exception exception)
             {
@@ -124,11 +124,11 @@ namespace Dalnoro.Web.Controllers
                     // stored short is the combined bit pattern of the chosen options.
                     operationMode = default(DeviceKeyActionEnumeration);
                     if (item.Active)
-                        operationMode |= DeviceKeyActionEnumeration.Inactive;
+                        operationMode |= DeviceKeyActionEnumeration.Active;
                     if (item.PasswordCard)
-                        operationMode |= DeviceKeyActionEnumeration.Card;
+                        operationMode |= DeviceKeyActionEnumeration.CardPassword;
                     if (item.PasswordKey)
-                        operationMode |= DeviceKeyActionEnumeration.Password;
+                        operationMode |= DeviceKeyActionEnumeration.KeyPassword;
                     // The flags are narrowed to short to match the device key fields; values
                     // outside the short range would wrap.
                     intOperationMode = (short)operationMode;

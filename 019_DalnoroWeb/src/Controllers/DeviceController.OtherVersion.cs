@@ -22,32 +22,6 @@ namespace Dalnoro.Web.Controllers
     {
 
         #region KnockoutGrid
-        private static readonly List<int> MessageCodesPrimary = new List<int>
-        {
-            1814,
-            1815,
-            1816,
-            1817,
-            1818
-        };
-        private static readonly List<int> MessageCodesSecondary = new List<int>
-        {
-            1819,
-            1820,
-            1821,
-            1822
-        };
-
-        private static readonly List<int> MessageCodesTertiary = new List<int>
-        {
-            1823,
-            1824,
-            1825,
-            1826,
-            1827
-        };
-
-
         private async Task<MdsKnockoutGridViewModel> LoadGridViewModel(int page = 1, string searchCriteria = "", string sortingCriteria = "")
         {
 

@@ -29,5 +29,30 @@ namespace Dalnoro.Web.Controllers
             this.productService = productService;
             this.paramFileService = paramFileService;
         }
+
+        private static readonly List<int> MessageCodesPrimary = new List<int>
+        {
+            1814,
+            1815,
+            1816,
+            1817,
+            1818
+        };
+        private static readonly List<int> MessageCodesSecondary = new List<int>
+        {
+            1819,
+            1820,
+            1821,
+            1822
+        };
+
+        private static readonly List<int> MessageCodesTertiary = new List<int>
+        {
+            1823,
+            1824,
+            1825,
+            1826,
+            1827
+        };
     }
 }
