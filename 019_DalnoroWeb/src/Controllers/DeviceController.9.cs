@@ -17,28 +17,6 @@ namespace Dalnoro.Web.Controllers
 {
     public partial class DeviceController : BaseController
     {
-        public async Task<JsonResult> EnrollUserList(int deviceId, List<int> employeeIds)
-        {
-            try
-            {
-                var dto =
-                    await
-                        deviceService.DeviceEnrollUserListFromDatabaseAsync(deviceId, employeeIds);
-                int countOfSuccessfulRecords = employeeIds.Count - dto.Count;
-                int countOfFailedRecords = dto.Count;
-                DtoClockOperationResult clockOperationResult = new DtoClockOperationResult();
-                clockOperationResult.ResultMessage = Resources.SuccessOperationMessage;
-                clockOperationResult.ResultMessage = Resources.CountOfSuccessfulRecords + @": " + countOfSuccessfulRecords;
-                clockOperationResult.ResultMessage = string.Concat(clockOperationResult.ResultMessage, @"<br />", Resources.CountOfFailedRecords,
-                    ": ", countOfFailedRecords);
-                return Json(clockOperationResult);
-            }
-            catch (Exception ex)
-            {
-                return Json(WebExceptionHelper.GetModelErrorOfExceptionForJson(ex));
-            }
-        }
-
         public async Task<JsonResult> DownloadAndSaveUser(int deviceId, int userId)
         {
             try

@@ -647,5 +647,29 @@ namespace Dalnoro.Web.Controllers
                 }, JsonRequestBehavior.AllowGet);
             }
         }
+    
+        // From DeviceController.9.cs: enrolling a list of employees asks DeviceService for
+        // DeviceEnrollUserListFromDatabaseAsync, an operation 003's HardwareServiceClient lacks.
+        public async Task<JsonResult> EnrollUserList(int deviceId, List<int> employeeIds)
+        {
+            try
+            {
+                var dto =
+                    await
+                        deviceService.DeviceEnrollUserListFromDatabaseAsync(deviceId, employeeIds);
+                int countOfSuccessfulRecords = employeeIds.Count - dto.Count;
+                int countOfFailedRecords = dto.Count;
+                DtoClockOperationResult clockOperationResult = new DtoClockOperationResult();
+                clockOperationResult.ResultMessage = Resources.SuccessOperationMessage;
+                clockOperationResult.ResultMessage = Resources.CountOfSuccessfulRecords + @": " + countOfSuccessfulRecords;
+                clockOperationResult.ResultMessage = string.Concat(clockOperationResult.ResultMessage, @"<br />", Resources.CountOfFailedRecords,
+                    ": ", countOfFailedRecords);
+                return Json(clockOperationResult);
+            }
+            catch (Exception ex)
+            {
+                return Json(WebExceptionHelper.GetModelErrorOfExceptionForJson(ex));
+            }
+        }
     }
 }

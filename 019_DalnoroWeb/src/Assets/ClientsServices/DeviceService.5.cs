@@ -99,15 +99,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
             }
         }
 
-        /// <summary>
-        /// حذف کاربر از دستگاه
-        /// </summary>
-        public async Task<DtoClockOperationResult> DeviceDeleteUserAsync(int employeeId, int clockId)
-        {
-            // Unlike the other methods, there is no catch here, so a failed delete reaches the
-            // caller as an exception.
-            return await hardwareClient.DeviceDeleteUserAsync(employeeId, clockId);
-        }
+        // DeviceDeleteUserAsync stands in DeviceService.2.cs (the same call, without a catch).
 
         #endregion
     }
