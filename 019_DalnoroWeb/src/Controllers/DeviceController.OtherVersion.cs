@@ -671,5 +671,48 @@ namespace Dalnoro.Web.Controllers
                 return Json(WebExceptionHelper.GetModelErrorOfExceptionForJson(ex));
             }
         }
+    
+        // From DeviceController.7.cs: the set-time reply is read against SharedConceptConstants.StandardResponseOk,
+        // a constant no part holds.
+        #region DeviceSetDateAndTimeAsync
+
+        public async Task<JsonResult> DeviceSetDateAndTime(int deviceId)
+        {
+            try
+            {
+                var serviceReturn = await deviceService.DeviceSetDateAndTimeAsync(deviceId);
+
+                // Results above StandardResponseOk are failures and get the localized error text;
+                // OK or below reports the server time as the clock now set on the device.
+                if (serviceReturn.Result > SharedConceptConstants.StandardResponseOk)
+                {
+                    serviceReturn.ResultMessage =
+                        ErrorMessageResourcesHelper.GetMessageFromResource(serviceReturn.Result);
+                    // AdditionInfo is appended only when it adds something beyond the localized
+                    // message, so the same text never shows twice.
+                    if (!string.IsNullOrWhiteSpace(serviceReturn.AdditionInfo) &&
+                        serviceReturn.AdditionInfo.Trim().Equals(serviceReturn.ResultMessage,
+                            StringComparison.OrdinalIgnoreCase) == false)
+                        serviceReturn.ResultMessage += @"<br /> " + serviceReturn.AdditionInfo;
+                }
+                else
+                {
+                    // ServerDateTime is shown in the Persian calendar, the same way the test reply
+                    // shows the device clock.
+                    serviceReturn.ResultMessage = Resources.DateAndTime + @" " + Resources.Device + @": <br /> "
+                                                  + new PersianDateTime(serviceReturn.ServerDateTime)
+                                                      .ToLongDateTimeString();
+                }
+
+
+                return Json(serviceReturn);
+            }
+            catch (Exception ex)
+            {
+                return Json(WebExceptionHelper.GetModelErrorOfExceptionForJson(ex));
+            }
+        }
+
+        #endregion
     }
 }

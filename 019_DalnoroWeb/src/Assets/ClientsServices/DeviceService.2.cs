@@ -40,10 +40,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
         }
 
 
-        public async Task<DtoDevice> DeviceEditFunctionKeyAsync(DtoDevice dtoDevice)
-        {
-            return await hardwareClient.DeviceEditFunctionKeyAsync(dtoDevice);
-        }
+        // DeviceEditFunctionKeyAsync stands in DeviceService.6.cs (the same call, with its faults translated).
 
         public async Task<DtoClockOperationResult> DeviceSendFunctionKeyAsync(int deviceNumber)
         {

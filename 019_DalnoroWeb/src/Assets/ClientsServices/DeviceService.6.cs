@@ -24,15 +24,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
 
         #region DeviceConstAPIs
 
-        /// <summary>
-        /// تخلیه همه کاربران روی دستگاه
-        /// </summary>
-        public async Task<List<DtoClockOperationResult>> DeviceClearAllUsersAsync(List<int> clockIdsList = null)
-        {
-            // A null list is passed on unchanged to the service call; this method does not decide
-            // which clocks that covers.
-            return await hardwareClient.DeviceClearAllUsersAsync(clockIdsList);
-        }
+        // DeviceClearAllUsersAsync stands in DeviceService.2.cs (the same call).
 
         /// <summary>
         /// تست ارتباط با دستگاه
@@ -72,19 +64,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
             }
         }
 
-        /// <summary>
-        /// گزارش قطعنی یک ساعت
-        /// </summary>
-        /// <param name="destinationClockId">شماره دستگاه مبدا</param>
-        /// <param name="fromDateTime">تاریخ شروع</param>
-        /// <param name="toDateTime">تاریخ پایان</param>
-        public async Task<DtoClocknReadoutDataResult> DeviceReadoutDataAsync(int destinationClockId, DateTime fromDateTime, DateTime toDateTime)
-        {
-
-            // The date range goes to the service as given; this method neither checks that the
-            // start is before the end nor converts time zones.
-            return await hardwareClient.DeviceReadoutDataAsync(destinationClockId, fromDateTime, toDateTime);
-        }
+        // DeviceReadoutDataAsync stands in DeviceService.2.cs (the same call).
 
         /// <summary>
         /// دریافت داده های دستگاه از طریق وب سرویس
@@ -98,16 +78,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
         }
 
 
-        /// <summary>
-        /// ذخیره زمان های غیرفعال بودن دستگاه
-        /// </summary>
-        public async Task<List<DtoDeviceDeactiveTime>> DeviceDeactiveTimeSaveAsync(List<DtoDeviceDeactiveTime> deactiveTimeVMsList)
-        {
-            // The whole list is sent in one call, and the service's returned list is passed back
-            // to the caller as is.
-            var result = await hardwareClient.DeviceDeactiveTimeSaveAsync(deactiveTimeVMsList);
-            return result;
-        }
+        // DeviceDeactiveTimeSaveAsync stands in DeviceService.2.cs (the same call).
 
         #endregion DeviceAPIs
     }
