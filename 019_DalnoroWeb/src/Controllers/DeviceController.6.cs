@@ -15,17 +15,6 @@ namespace Dalnoro.Web.Controllers
 {
     public partial class DeviceController : BaseController
     {
-        /// <summary>
-        /// Returns the grid page as JSON to GET requests too, since JsonRequestBehavior is not set;
-        /// a pageSize of zero or less falls back to 10.
-        /// </summary>
-        public async Task<JsonResult> DeviceGetDataByFilterAsync(int pageSize, string sortField, string filterText)
-        {
-            var gridViewModel = await LoadGridViewModel(pageSize > 0 ? pageSize : 10, sortField, filterText);
-
-            return Json(gridViewModel);
-        }
-
         [HttpPost]
         public async Task<JsonResult> DeleteDevice(int deviceId)
         {
@@ -105,7 +94,7 @@ namespace Dalnoro.Web.Controllers
             {
                 // The action takes DeviceId but passes it as the device number, and AllowAnonymous
                 // lets callers reach it without signing in.
-                var StatisticsDto = await deviceService.DeviceGetStatisticsByDeviceNumberAsync(DeviceId);
+                var StatisticsDto = await deviceService.DeviceGetStatisticsAsync(DeviceId);
 
                 if (StatisticsDto == null)
                 {

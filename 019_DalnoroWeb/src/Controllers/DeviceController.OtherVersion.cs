@@ -714,5 +714,17 @@ namespace Dalnoro.Web.Controllers
         }
 
         #endregion
+    
+        // From DeviceController.6.cs: the page it answers is built by LoadGridViewModel above, this version's grid.
+        /// <summary>
+        /// Returns the grid page as JSON to GET requests too, since JsonRequestBehavior is not set;
+        /// a pageSize of zero or less falls back to 10.
+        /// </summary>
+        public async Task<JsonResult> DeviceGetDataByFilterAsync(int pageSize, string sortField, string filterText)
+        {
+            var gridViewModel = await LoadGridViewModel(pageSize > 0 ? pageSize : 10, sortField, filterText);
+
+            return Json(gridViewModel);
+        }
     }
 }
