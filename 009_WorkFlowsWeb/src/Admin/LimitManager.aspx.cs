@@ -1,4 +1,6 @@
 using System;
+using WorkflowDefinitions = Dalnoro.SharedConcepts.WorkflowDefinitions;
+using Dalnoro.SharedConcepts.WorkflowDto;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -273,7 +275,7 @@ namespace WorkFlows.Web.Admin
             }
 
             // The editor list is read once and reused for every section.
-            List<DtoManagerLimit> lm = ucLimitManager1.GetData();
+            List<DtoWorkflowLimitManager> lm = ucLimitManager1.GetData();
             foreach (DataRow dr in dt.Rows)
             {
                 int secNo = Convert.ToInt32(dr["Sec_No"]);
@@ -343,13 +345,13 @@ namespace WorkFlows.Web.Admin
         /// <summary>
         /// A null list means the limits are read from the editor on the page.
         /// </summary>
-        private void InsertData(int secNo,List<DtoManagerLimit> insertData = null)
+        private void InsertData(int secNo,List<DtoWorkflowLimitManager> insertData = null)
         {
             if (insertData == null)
             {
                 insertData = ucLimitManager1.GetData();
             }
-            foreach (DtoManagerLimit dr in insertData)
+            foreach (DtoWorkflowLimitManager dr in insertData)
 
                 WorkFlowsDatabase.Instance.LimitedManager.Insert(secNo, dr.WF_CardType, dr.LimitDuration, dr.LimitDurationPerMonth, null);
 

@@ -1,4 +1,5 @@
 using System;
+using Dalnoro.SharedConcepts.WorkflowDto;
 using System.Web;
 using WorkFlows.SqlDal;
 using WorkFlows.Model;
@@ -82,7 +83,7 @@ namespace WorkFlows.Web.Admin
 
         void InsertData()
         {
-            foreach (DtoManagerLimit item in ucLimitManager1.GetData())
+            foreach (DtoWorkflowLimitManager item in ucLimitManager1.GetData())
             {
                 WorkFlowsDatabase.Instance.LimitedManager.Insert(-1, item.WF_CardType, item.LimitDuration, item.LimitDurationPerMonth, CurrentManagerEmpNo);
             }

@@ -6,7 +6,7 @@ using MD.PersianDateTime;
 
 namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
 {
-    public static class ExtensionMethods
+    public static partial class ExtensionMethods
     {
         public static string RemoveHtmlTags(this string inputString, string replaceWithString = "")
         {

@@ -53,7 +53,7 @@ namespace WorkFlows.Web.Admin.UC
 			// The user's text is turned into a DataView-style filter that matches alternate Farsi
 			// letter forms. It is also stored in an attribute so the filter survives later
 			// rebinds.
-			var filterExpression = string.IsNullOrEmpty(EditUsername.Text) ? "" : $"({EditUsername.Text.GetFarsiAlternatesFiletr("like", "Username", typeof(string))} )";
+			var filterExpression = string.IsNullOrEmpty(EditUsername.Text) ? "" : $"({UtilitiesTools.GetFarsiAlternatesFiletr(EditUsername.Text, "like", "Username", typeof(string))} )";
 			GrdUsers.FilterExpression = filterExpression;
 			GrdUsers.Attributes["FilterExpression"] = filterExpression;
 			GrdUsers.BindDataSource();
@@ -66,10 +66,9 @@ namespace WorkFlows.Web.Admin.UC
 				try
 				{
 					bool res = false;
-					// The box holds the stored hash after a row is loaded. It is hashed only when
-					// the change box is checked; otherwise the stored value is written back
-					// unchanged, so it must not be hashed twice.
-					var password = Chb_IsChangePass.Checked ? Edit_Password.Text.EncryptPassword(Edit_Username.Text, 12) : Edit_Password.Text;
+					// Users.Update hashes the password (ToSha512) itself, the same way the login
+					// check does, so the text goes to it as it stands.
+					var password = Edit_Password.Text;
 
 					if (string.IsNullOrEmpty(BtnOk.CommandArgument))
 					{

@@ -1,4 +1,5 @@
 using System;
+using Dalnoro.SharedConcepts.WorkflowDto;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
@@ -318,9 +319,9 @@ namespace WorkFlows.Web.Admin.UC
 		/// each row number must match its enum value; a type with no matching visible row is left
 		/// out of the result.
 		/// </summary>
-		public List<DtoManagerLimit> GetData()
+		public List<DtoWorkflowLimitManager> GetData()
 		{
-			List<DtoManagerLimit> list = new List<DtoManagerLimit>();
+			List<DtoWorkflowLimitManager> list = new List<DtoWorkflowLimitManager>();
 			foreach (WFCardTypeEnum cardTypeCode in Enum.GetValues(typeof(WFCardTypeEnum)))
 			{
 				var tr = FindControl("tr" + ((short)cardTypeCode).ToString());
@@ -335,9 +336,9 @@ namespace WorkFlows.Web.Admin.UC
 						if (editControl is TextBox)
 						{
 							var editorM = (editControl as TextBox);
-							list.Add(new DtoManagerLimit
+							list.Add(new DtoWorkflowLimitManager
 							{
-								WF_CardType = (int)cardTypeCode,
+								WF_CardType = (short)cardTypeCode,
 								LimitDuration = editor.Text.Replace(":", "").CastInt(),
 								LimitDurationPerMonth = editorM.Text.CastInt()
 							});
@@ -351,9 +352,9 @@ namespace WorkFlows.Web.Admin.UC
 						if (editControl is TextBox)
 						{
 							var editorM = (editControl as TextBox);
-							list.Add(new DtoManagerLimit
+							list.Add(new DtoWorkflowLimitManager
 							{
-								WF_CardType = (int)cardTypeCode,
+								WF_CardType = (short)cardTypeCode,
 								LimitDuration = (int)editor.Checked.CastShort(),
 								LimitDurationPerMonth = editorM.Text.CastInt()
 							});

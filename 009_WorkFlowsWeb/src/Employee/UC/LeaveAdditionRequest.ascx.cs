@@ -5,6 +5,7 @@ using System.Web.UI.WebControls;
 using System.ServiceModel;
 using WorkFlows.Tools;
 using WorkFlows.SqlDal;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using System.Web;
 
 namespace WorkFlows.Web.Employee.UC
@@ -96,7 +97,7 @@ namespace WorkFlows.Web.Employee.UC
         private void LoadEditEmpNo()
         {
 
-            EditEmpNo.DataSource = WorkFlowsDatabase.Instance.EmployeeManagers.GetPerson(MC.UserData.EmpNo, (int)Dalnoro.SharedConcepts.WorkflowDefinitions.ObjectTypeEnum.Request);
+            EditEmpNo.DataSource = WorkFlowsDatabase.Instance.EmployeeManagers.GetPerson(MC.UserData.EmpNo, (int)Dalnoro.SharedConcepts.DalnoroDefinitions.WF.RequestTypeEnum.LeaveAdditionDeduction);
             EditEmpNo.DataValueField = "EMP_NO";
             EditEmpNo.DataTextField = "FullName";
             EditEmpNo.DataBind();
@@ -287,7 +288,7 @@ namespace WorkFlows.Web.Employee.UC
 
                 if (PageMode == PageModeEnum.New)
                 {
-                    res = MC.RequestInsert(CurrentEmpNo, (int)Dalnoro.SharedConcepts.WorkflowDefinitions.ObjectTypeEnum.Request,
+                    res = MC.RequestInsert(CurrentEmpNo, (int)Dalnoro.SharedConcepts.DalnoroDefinitions.WF.RequestTypeEnum.LeaveAdditionDeduction,
                        Dalnoro.SharedConcepts.DalnoroDefinitions.WF.ActionEnum.F, EditRequestDate.Date, MC.UserData.EmpNo, 5, duration, null,
                        EditDescription.Text, null, null, Dalnoro.SharedConcepts.DalnoroDefinitions.WF.StatusEnum.Normal,
                        Dalnoro.SharedConcepts.DalnoroDefinitions.WF.IoStatusEnum.Unspecified, null, null);
@@ -297,7 +298,7 @@ namespace WorkFlows.Web.Employee.UC
                 else if (PageMode == PageModeEnum.Edit)
                 {
                     res = WorkFlowsDatabase.Instance.Requests.Update(RequestId, CurrentEmpNo,
-                       (int)Dalnoro.SharedConcepts.WorkflowDefinitions.ObjectTypeEnum.Request, Dalnoro.SharedConcepts.DalnoroDefinitions.WF.ActionEnum.F,
+                       (int)Dalnoro.SharedConcepts.DalnoroDefinitions.WF.RequestTypeEnum.LeaveAdditionDeduction, Dalnoro.SharedConcepts.DalnoroDefinitions.WF.ActionEnum.F,
                         EditRequestDate.Date, MC.UserData.EmpNo, 5, EditDescription.Text, null, null,
                          duration);
 
@@ -427,7 +428,7 @@ namespace WorkFlows.Web.Employee.UC
         private void LoadEditGroupEmpNo()
         {
 
-            EditGroupEmpNo.DataSource = WorkFlowsDatabase.Instance.EmployeeManagers.GetPerson(MC.UserData.EmpNo, (int)Dalnoro.SharedConcepts.WorkflowDefinitions.ObjectTypeEnum.Request);
+            EditGroupEmpNo.DataSource = WorkFlowsDatabase.Instance.EmployeeManagers.GetPerson(MC.UserData.EmpNo, (int)Dalnoro.SharedConcepts.DalnoroDefinitions.WF.RequestTypeEnum.LeaveAdditionDeduction);
             EditGroupEmpNo.DataValueField = "EMP_NO";
             EditGroupEmpNo.DataTextField = "FullName";
             EditGroupEmpNo.DataBind();
@@ -451,7 +452,7 @@ namespace WorkFlows.Web.Employee.UC
                         foreach (ListItem lic in MC.SelectEmp)
                         {
                             empNo = Convert.ToInt32(lic.Value);
-                            if (MC.RequestInsert(empNo, (int)Dalnoro.SharedConcepts.WorkflowDefinitions.ObjectTypeEnum.Request,
+                            if (MC.RequestInsert(empNo, (int)Dalnoro.SharedConcepts.DalnoroDefinitions.WF.RequestTypeEnum.LeaveAdditionDeduction,
                                Dalnoro.SharedConcepts.DalnoroDefinitions.WF.ActionEnum.F, EditRequestDate.Date, MC.UserData.EmpNo, 5, duration, null,
                                EditDescription.Text, null, null, Dalnoro.SharedConcepts.DalnoroDefinitions.WF.StatusEnum.Normal,
                                Dalnoro.SharedConcepts.DalnoroDefinitions.WF.IoStatusEnum.Unspecified, null, null) > 0)
@@ -469,7 +470,7 @@ namespace WorkFlows.Web.Employee.UC
                             // Every selected employee is written against the same RequestId, and
                             // each call counts as one success or one failure.
                             if (WorkFlowsDatabase.Instance.Requests.Update(RequestId, empNo,
-                              (int)Dalnoro.SharedConcepts.WorkflowDefinitions.ObjectTypeEnum.Request, Dalnoro.SharedConcepts.DalnoroDefinitions.WF.ActionEnum.J,
+                              (int)Dalnoro.SharedConcepts.DalnoroDefinitions.WF.RequestTypeEnum.LeaveAdditionDeduction, Dalnoro.SharedConcepts.DalnoroDefinitions.WF.ActionEnum.J,
                                EditRequestDate.Date, MC.UserData.EmpNo, 5, EditDescription.Text, null, null,
                                 duration) > 0)
                                 okCnt++;

@@ -1,5 +1,6 @@
 using AjaxControlToolkit;
 using Dalnoro.SharedConcepts;
+using WorkflowDefinitions = Dalnoro.SharedConcepts.WorkflowDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using System;
@@ -63,7 +64,7 @@ namespace WorkFlows.Web.Employee.UC
 
         private void LoadEditEmpNo()
         {
-            EditEmpNo.DataSource = WorkFlowsDatabase.Instance.EmployeeManagers.GetPerson(MC.UserData.EmpNo, (int)FlowType.OvertimeOutOfCard);
+            EditEmpNo.DataSource = WorkFlowsDatabase.Instance.EmployeeManagers.GetPerson(MC.UserData.EmpNo, (int)RequestTypeEnum.OverTimeOutOfCard);
             EditEmpNo.DataValueField = "EMP_NO";
             EditEmpNo.DataTextField = "FullName";
             EditEmpNo.DataBind();
@@ -247,7 +248,7 @@ namespace WorkFlows.Web.Employee.UC
                 // range overlaps an existing one. RequestId is passed so that, when editing, the
                 // request being edited does not count against itself. The message is appended to
                 // lblErr rather than replacing it.
-                if (WorkFlowsDatabase.Instance.Requests.RequestsDailyIsExist(EditStartDate.Date, EditEndDate.Date, CurrentEmpNo, (int)FlowType.OvertimeOutOfCard, RequestId).NullCount > 0)
+                if (WorkFlowsDatabase.Instance.Requests.RequestsDailyIsExist(EditStartDate.Date, EditEndDate.Date, CurrentEmpNo, (int)RequestTypeEnum.OverTimeOutOfCard, RequestId).NullCount > 0)
                 {
                     lblErr.Text += "در بازه انتخابی ، درخواست مجوز اضافه کار خارج از کارت دیگری از جانب شما در حال بررسی می باشد ";
                     return false;
@@ -351,12 +352,12 @@ namespace WorkFlows.Web.Employee.UC
                 var countDay = difDay.ToString(CultureInfo.InvariantCulture);
                 var rId = 0;
                 if (PageMode == PageModeEnum.Insert)
-                    rId = MC.RequestInsert(CurrentEmpNo, (int)FlowType.OvertimeOutOfCard, ActionEnum.OverTimeOutOfCard,
+                    rId = MC.RequestInsert(CurrentEmpNo, (int)RequestTypeEnum.OverTimeOutOfCard, ActionEnum.OverTimeOutOfCard,
                         EditStartDate.Date, MC.UserData.EmpNo, 1, countDay.ToString(), EditEndDate.Date,
                         EditDescription.Text, overTime, null, 0, 0, null,
                         null, null, null, null, null, null, false, "", "", EzReasonId, null, null, null);
                 else if (PageMode == PageModeEnum.Edit)
-                    rId = WorkFlowsDatabase.Instance.Requests.Update(RequestId, CurrentEmpNo, (int)FlowType.OvertimeOutOfCard,
+                    rId = WorkFlowsDatabase.Instance.Requests.Update(RequestId, CurrentEmpNo, (int)RequestTypeEnum.OverTimeOutOfCard,
                         ActionEnum.OverTimeOutOfCard, EditStartDate.Date, MC.UserData.EmpNo, 1, EditDescription.Text,
                         overTime, null, countDay.ToString(), EditEndDate.Date, 0, 0, "", "", null, null, null, null, null, false, "", "", EzReasonId, null, null, null);
                 var err = Common.GetErrorSaveRequest(rId, EditStartDate.Date);
@@ -427,7 +428,7 @@ namespace WorkFlows.Web.Employee.UC
         }
         private void LoadEditGroupEmpNo()
         {
-            EditGroupEmpNo.DataSource = WorkFlowsDatabase.Instance.EmployeeManagers.GetPerson(MC.UserData.EmpNo, (int)FlowType.OvertimeOutOfCard);
+            EditGroupEmpNo.DataSource = WorkFlowsDatabase.Instance.EmployeeManagers.GetPerson(MC.UserData.EmpNo, (int)RequestTypeEnum.OverTimeOutOfCard);
             EditGroupEmpNo.DataValueField = "EMP_NO";
             EditGroupEmpNo.DataTextField = "FullName";
             EditGroupEmpNo.DataBind();
@@ -447,7 +448,7 @@ namespace WorkFlows.Web.Employee.UC
                     foreach (ListItem li in MC.SelectEmp)
                     {
                         var empNo = Convert.ToInt32(li.Value);
-                        var rId = MC.RequestInsert(empNo, (int)FlowType.OvertimeOutOfCard, ActionEnum.OverTimeOutOfCard,
+                        var rId = MC.RequestInsert(empNo, (int)RequestTypeEnum.OverTimeOutOfCard, ActionEnum.OverTimeOutOfCard,
                             EditStartDate.Date, MC.UserData.EmpNo, 1, countDay.ToString(), EditEndDate.Date,
                             EditDescription.Text, overTime, null, 0, 0, null,
                             null, null, null, null, null, null, false, "", "", EzReasonId, null, null, null);

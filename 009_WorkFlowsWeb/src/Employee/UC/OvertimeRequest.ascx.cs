@@ -15,11 +15,12 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.SharedConcepts.WorkflowDefinitions;
-using Action = Dalnoro.SharedConcepts.WorkflowDefinitions.Action;
+using Dalnoro.SharedConcepts.DtoMobile;
+using Action = Dalnoro.SharedConcepts.DalnoroDefinitions.WF.RequestTypeEnum;
 
 namespace WorkFlows.Web.Employee.UC
 {
-    public partial class OvertimeRequest : WorkFlows.Web.UC.BaseUCRequest
+    public partial class OvertimeRequest : WorkFlows.Web.BaseUCRequest
     {
         ListItemCollection _licEmp;
         public string ErrText
@@ -75,7 +76,7 @@ namespace WorkFlows.Web.Employee.UC
         }
         void LoadEditEmpNo()
         {
-            EditEmpNo.DataSource = WorkFlowsDatabase.Instance.EmployeeManagers.GetPerson(MC.UserData.EmpNo, (short)Dalnoro.SharedConcepts.WorkflowDefinitions.Action.OvertimeWarrant);
+            EditEmpNo.DataSource = WorkFlowsDatabase.Instance.EmployeeManagers.GetPerson(MC.UserData.EmpNo, (short)Action.OverTime);
             EditEmpNo.DataValueField = "EMP_NO";
             EditEmpNo.DataTextField = "FullName";
             EditEmpNo.DataBind();
@@ -222,7 +223,7 @@ namespace WorkFlows.Web.Employee.UC
             string v2;
             string tt1;
             string tt2;
-            WorkFlowsDatabase.Instance.Cards.GetCount((int)Action.OvertimeWarrant, CurrentEmpNo, out v1, out v2, out tt1, out tt2);
+            WorkFlowsDatabase.Instance.Cards.GetCount((int)Action.OverTime, CurrentEmpNo, out v1, out v2, out tt1, out tt2);
             lblCountInfo.Text = v1;
             lblCountInfo.ToolTip = tt1;
             lblCountMonthInfo.Text = v2;
@@ -335,7 +336,7 @@ namespace WorkFlows.Web.Employee.UC
         {
             // The current RequestId is passed along with the date range, employee and action. Any
             // non-zero count blocks the save.
-            if (WorkFlowsDatabase.Instance.Requests.RequestsDailyIsExist(EditStartDate.Date, EditEndDate.Date, empNo, (short)Dalnoro.SharedConcepts.WorkflowDefinitions.Action.OvertimeWarrant, this.RequestId).NullCount > 0)
+            if (WorkFlowsDatabase.Instance.Requests.RequestsDailyIsExist(EditStartDate.Date, EditEndDate.Date, empNo, (short)Action.OverTime, this.RequestId).NullCount > 0)
             {
                 errMSG = "در بازه انتخابی ، درخواست مجوز اضافه کار دیگری از جانب شما در حال بررسی می باشد ";
                 return false;
@@ -351,7 +352,7 @@ namespace WorkFlows.Web.Employee.UC
                 return false;
             }
 
-            AccessToApprove acessToApprove = WorkFlowsDatabase.Instance.Requests.ValidateAcessToApproveOverTime(empNo, EditStartDate.Date, EditEndDate.Date, time, (int)Action.OvertimeWarrant, 1000, null);
+            AccessToApprove acessToApprove = WorkFlowsDatabase.Instance.Requests.ValidateAcessToApproveOverTime(empNo, EditStartDate.Date, EditEndDate.Date, time, (int)Action.OverTime, 1000, null);
             if (!acessToApprove.HaveAccessPerMonthAndSection)
             {
                 errMSG = acessToApprove.ErrorMessage;
@@ -505,14 +506,14 @@ namespace WorkFlows.Web.Employee.UC
                     int result = 0;
                     if (PageMode == PageModeEnum.InsertMove)
                     {
-                        result = MC.RequestInsert(CurrentEmpNo, (short)Action.OvertimeWarrant, ActionEnum.OvertimeWarrant, EditStartDate.Date, MC.UserData.EmpNo, 1,
+                        result = MC.RequestInsert(CurrentEmpNo, (short)Action.OverTime, ActionEnum.OvertimeWarrant, EditStartDate.Date, MC.UserData.EmpNo, 1,
                            duration.ToString(), EditEndDate.Date, this.EditDescription.Text, prevTime, afterTime,
                            StatusEnum.Approve, IoStatusEnum.InAdministration, null, null, null, null, null,
                            null, null, false, "", "", EzReasonId, null);
                     }
                     else if (PageMode == PageModeEnum.Edit)
                     {
-                        result = WorkFlowsDatabase.Instance.Requests.Update(RequestId, CurrentEmpNo, (short)Action.OvertimeWarrant, ActionEnum.OvertimeWarrant, EditStartDate.Date, MC.UserData.EmpNo, 1, this.EditDescription.Text, prevTime, afterTime,
+                        result = WorkFlowsDatabase.Instance.Requests.Update(RequestId, CurrentEmpNo, (short)Action.OverTime, ActionEnum.OvertimeWarrant, EditStartDate.Date, MC.UserData.EmpNo, 1, this.EditDescription.Text, prevTime, afterTime,
                             duration.ToString(), EditEndDate.Date, StatusEnum.Approve, IoStatusEnum.InAdministration, "", "", null, null, null,
                             null, null, false, "", "", EzReasonId, null);
                     }
@@ -619,7 +620,7 @@ namespace WorkFlows.Web.Employee.UC
 
         private void LoadEditGroupEmpNo()
         {
-            EditGroupEmpNo.DataSource = WorkFlowsDatabase.Instance.EmployeeManagers.GetPerson(MC.UserData.EmpNo, (short)Dalnoro.SharedConcepts.WorkflowDefinitions.Action.Missions);
+            EditGroupEmpNo.DataSource = WorkFlowsDatabase.Instance.EmployeeManagers.GetPerson(MC.UserData.EmpNo, (short)Action.Mission);
             EditGroupEmpNo.DataValueField = "EMP_NO";
             EditGroupEmpNo.DataTextField = "FullName";
             EditGroupEmpNo.DataBind();
@@ -648,7 +649,7 @@ namespace WorkFlows.Web.Employee.UC
                     int empNo = Convert.ToInt32(li.Value);
                     if (ValidParamForEmployee(empNo, duration, afterTime, prevTime, ref errMSG))
                     {
-                        if (Common.GetErrorSaveRequest(MC.RequestInsert(empNo, (short)Action.OvertimeWarrant, ActionEnum.OvertimeWarrant, EditStartDate.Date, MC.UserData.EmpNo, 1,
+                        if (Common.GetErrorSaveRequest(MC.RequestInsert(empNo, (short)Action.OverTime, ActionEnum.OvertimeWarrant, EditStartDate.Date, MC.UserData.EmpNo, 1,
                        duration.ToString(), EditEndDate.Date, this.EditDescription.Text, prevTime, afterTime,
                        StatusEnum.Approve, IoStatusEnum.InAdministration, null, null, null, null, null,
                        null, null, false, "", "", EzReasonId, null), EditStartDate.Date).IsNotNullOrEmpty())

@@ -77,17 +77,17 @@ namespace WorkFlows.Web.Employee.UC
                     // The literal 2 and the duration string are passed through as they stand. The
                     // duration is "0" when the until-further-notice box is checked, and that "0"
                     // is what ControlBinde reads back as until further notice.
-                    iRetErr = MC.RequestInsert(CurrentEmpNo, (short)Dalnoro.SharedConcepts.WorkflowDefinitions.Action.ShiftReplace,
+                    iRetErr = MC.RequestInsert(CurrentEmpNo, (short)Dalnoro.SharedConcepts.DalnoroDefinitions.WF.RequestTypeEnum.ShiftReplacement,
                                                WorkFlowsDefinitions.ActionEnum.ShiftReplace, EditRequestDate.Date,
                                                MC.UserData.EmpNo, 2,
                                                durationDay.ToString(), endDate, EditDescription.Text, CurrentGrpNo, EditNewGroup.SelectedValue.CastInt());
                 }
                 else if (PageMode == PageModeEnum.Update)
                 {
-                    iRetErr = WorkFlowsDatabase.Instance.Requests.Update(RequestId, CurrentEmpNo, (short)Dalnoro.SharedConcepts.WorkflowDefinitions.Action.ShiftReplace,
+                    iRetErr = WorkFlowsDatabase.Instance.Requests.Update(RequestId, CurrentEmpNo, (short)Dalnoro.SharedConcepts.DalnoroDefinitions.WF.RequestTypeEnum.ShiftReplacement,
                                                                          WorkFlowsDefinitions.ActionEnum.ShiftReplace, EditRequestDate.Date,
                                                                          MC.UserData.EmpNo, 2, EditDescription.Text, CurrentGrpNo, EditNewGroup.SelectedValue.CastInt()
-                                          , durationDay.ToString(), endDate, WorkFlowsDefinitions.StatusEnum.Waiting, WorkFlowsDefinitions.IoStatusEnum.Io);
+                                          , durationDay.ToString(), endDate, WorkFlowsDefinitions.StatusEnum.Wait, WorkFlowsDefinitions.IoStatusEnum.Io);
                 }
                 string Err = Common.GetErrorSaveRequest(iRetErr, EditRequestDate.Date);
 
@@ -179,7 +179,7 @@ namespace WorkFlows.Web.Employee.UC
         }
         private void LoadEditEmpNo()
         {
-            EditEmpNo.DataSource = WorkFlowsDatabase.Instance.EmployeeManagers.GetPerson(MC.UserData.EmpNo, (int)Dalnoro.SharedConcepts.WorkflowDefinitions.Action.ShiftReplace);
+            EditEmpNo.DataSource = WorkFlowsDatabase.Instance.EmployeeManagers.GetPerson(MC.UserData.EmpNo, (int)Dalnoro.SharedConcepts.DalnoroDefinitions.WF.RequestTypeEnum.ShiftReplacement);
             EditEmpNo.DataValueField = "EmpInfo";
             EditEmpNo.DataTextField = "FullName";
             EditEmpNo.DataBind();
@@ -391,7 +391,7 @@ namespace WorkFlows.Web.Employee.UC
         {
             // Each check passes RequestId so the request being edited is not counted as a conflict
             // with itself.
-            if (WorkFlowsDatabase.Instance.EmpGrps.ExistAnotherRequestByDate(empNo, EditRequestDate.Date, durationDay, (int)Dalnoro.SharedConcepts.WorkflowDefinitions.Action.ShiftReplace,RequestId))
+            if (WorkFlowsDatabase.Instance.EmpGrps.ExistAnotherRequestByDate(empNo, EditRequestDate.Date, durationDay, (int)Dalnoro.SharedConcepts.DalnoroDefinitions.WF.RequestTypeEnum.ShiftReplacement,RequestId))
             {
                 errorMSG = "در بازه انتخابی ، درخواست مجوز دیگری از جانب شما در حال بررسی می باشد";
                 return ValidationResult.No;
@@ -432,7 +432,7 @@ namespace WorkFlows.Web.Employee.UC
                     {
                         // Every employee receives the current group of the single selected
                         // employee, CurrentGrpNo, not a group looked up for themselves.
-                        var iRetErr = MC.RequestInsert(empNo, (short)Dalnoro.SharedConcepts.WorkflowDefinitions.Action.ShiftReplace ,
+                        var iRetErr = MC.RequestInsert(empNo, (short)Dalnoro.SharedConcepts.DalnoroDefinitions.WF.RequestTypeEnum.ShiftReplacement ,
                                                    WorkFlowsDefinitions.ActionEnum.ShiftReplace, EditRequestDate.Date,
                                                                   MC.UserData.EmpNo, 2,
                                                    durDay.ToString(), tmpDate, EditDescription.Text,CurrentGrpNo,EditNewGroup.SelectedValue.CastInt());
@@ -457,7 +457,7 @@ namespace WorkFlows.Web.Employee.UC
         #region GroupEmpNo
         private void LoadEditGroupEmpNo()
         {
-            EditGroupEmpNo.DataSource = WorkFlowsDatabase.Instance.EmployeeManagers.GetPerson(MC.UserData.EmpNo, (int)Dalnoro.SharedConcepts.WorkflowDefinitions.Action.ShiftReplace);
+            EditGroupEmpNo.DataSource = WorkFlowsDatabase.Instance.EmployeeManagers.GetPerson(MC.UserData.EmpNo, (int)Dalnoro.SharedConcepts.DalnoroDefinitions.WF.RequestTypeEnum.ShiftReplacement);
             EditGroupEmpNo.DataValueField =  "EMP_NO";
             EditGroupEmpNo.DataTextField = "FullName";
             EditGroupEmpNo.DataBind();

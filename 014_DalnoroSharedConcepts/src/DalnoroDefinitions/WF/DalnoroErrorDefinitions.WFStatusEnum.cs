@@ -65,7 +65,9 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         Waiting = 9,
         // Names the other parts use that this enumeration lacked; their numbers are new.
         NoValue = 10,
-        Unspecified = 11
+        Unspecified = 11,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        Io = 12
     }
 
 

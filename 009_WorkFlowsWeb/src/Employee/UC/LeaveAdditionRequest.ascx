@@ -1,0 +1,31 @@
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="WorkFlows.Web.Employee.UC.LeaveAdditionRequest" %>
+<%@ Register Assembly="WorkFlows.Web" Namespace="AjaxControlToolkit" TagPrefix="ajaxco" %>
+<%@ Register Assembly="WorkFlows.Web" Namespace="WorkFlows.Web" TagPrefix="web" %>
+<%@ Register Src="~/UC/DatePicker.ascx" TagPrefix="uc" TagName="DatePicker" %>
+<div>
+<asp:Label ID="lblParallelApprove" runat="server" />
+<uc:DatePicker ID="EditRequestDate" runat="server" />
+<asp:Label ID="lbl_SubmittedDate" runat="server" />
+<asp:TextBox ID="Edit_SIncDec" runat="server" />
+<ajaxco:MaskedEditExtender ID="MaskedEditExtender2" runat="server" />
+<asp:TextBox ID="Edit_SIncDec_Day" runat="server" />
+<asp:TextBox ID="EditDescription" runat="server" />
+<asp:Label ID="lblEmpNo" runat="server" />
+<asp:DropDownList ID="EditEmpNo" runat="server" />
+<asp:LinkButton ID="showModalPopup" runat="server" />
+<asp:Button ID="hiddenTargetControlForModalPopup" runat="server" />
+<ajaxco:ModalPopupExtender ID="programmaticModalPopup" runat="server" />
+<asp:Panel ID="programmaticPopup" runat="server" />
+<asp:Panel ID="programmaticPopupDragHandle" runat="server" />
+<asp:LinkButton ID="btnCheckAll" runat="server" OnClick="btnCheckAll_Click" />
+<asp:LinkButton ID="btnRevers" runat="server" OnClick="btnRevers_Click" />
+<asp:Panel ID="Container" runat="server" />
+<asp:CheckBoxList ID="EditGroupEmpNo" runat="server" />
+<asp:LinkButton ID="BtnGroupOk" runat="server" />
+<asp:LinkButton ID="BtnGroupCancel" runat="server" />
+<asp:Label ID="lblErr" runat="server" />
+<asp:Button ID="BtnCancel" runat="server" />
+<asp:Button ID="BtnDelete" runat="server" OnClick="BtnDelete_Click" />
+<asp:Button ID="BtnOk" runat="server" OnClick="BtnOk_Click" />
+<web:MainCls ID="_mc" runat="server" />
+</div>
