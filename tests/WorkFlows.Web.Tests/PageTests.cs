@@ -79,5 +79,24 @@ namespace WorkFlows.Web.Tests
             picker.DateSelect = "1400/13/40";
             Assert.False(picker.IsValid);
         }
+
+        [Fact]
+        public void OvertimePageStartsWithBothFormsAndThePopupHidden()
+        {
+            HttpContext.Current = null;
+            var page = new Employee.OvertimeRequest();
+            Request("Employee/OvertimeRequest.aspx");
+            Bind(page);
+            var popup = Field<System.Web.UI.HtmlControls.HtmlGenericControl>(page, "PnlprogrammaticPopup");
+            var overtime = Field<Employee.UC.OvertimeRequest>(page, "OvertimeRequest1");
+            var correction = Field<Employee.UC.InOutTypeCorrectionRequest>(page, "InOutTypeCorrectionRequest1");
+            var requests = Field<Employee.UC.Requests>(page, "Requests1");
+            var caption = Field<Label>(requests, "LblReqCaption");
+            Call(page, "Page_Load", page, EventArgs.Empty);
+            Assert.False(overtime.Visible);
+            Assert.False(correction.Visible);
+            Assert.Equal("display:none", popup.Attributes["style"]);
+            Assert.Equal("درخواستهای اضافه کاری", caption.Text);
+        }
     }
 }

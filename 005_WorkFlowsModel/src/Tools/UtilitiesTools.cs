@@ -63,7 +63,7 @@ namespace WorkFlows.Tools
             return time.ToString(CultureInfo.InvariantCulture).MakeTimeFormat();
         }
 
-        public static string ConvertToTowDigitNumber(int number)
+        public static string ConvertToTowDigitNumber(this int number)
         {
             return number.ToString("00", CultureInfo.InvariantCulture);
         }
@@ -81,7 +81,7 @@ namespace WorkFlows.Tools
         }
 
         /// <summary>Reads an HH:mm time into its HHmm number; false, and the value untouched, when it is not one.</summary>
-        public static bool TimeTryParse(string time, ref int value)
+        public static bool TimeTryParse(this string time, ref int value)
         {
             if (!ValidateTime(time))
                 return false;

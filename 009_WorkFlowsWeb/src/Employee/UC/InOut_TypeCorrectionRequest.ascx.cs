@@ -55,7 +55,7 @@ namespace WorkFlows.Web.Employee.UC
                 // The constant 2 is passed the same way in the Update call below, so Add and Edit
                 // store the same value in that position.
                 result = MC.RequestInsert(CurrentEmpNo,
-                    (short)OperationEnum.TypeInOutCorrection,
+                    (short)RequestTypeEnum.TypeCorrection,
                     ActionEnum.InOutTypeCorrection, EditRequestDate.Date, MC.UserData.EmpNo,
                     2, durationTime.ToString(), null, Edit_Description.Text,
                     startTime, endTime, StatusEnum.NotCheck, IoStatusEnum.CLOSE);
@@ -63,7 +63,7 @@ namespace WorkFlows.Web.Employee.UC
             else if (PageMode == PageModeEnum.Edit)
             {
                 result = WorkFlowsDatabase.Instance.Requests.Update(RequestId,
-                    CurrentEmpNo, (short)OperationEnum.TypeInOutCorrection, ActionEnum.InOutTypeCorrection, EditRequestDate.Date,
+                    CurrentEmpNo, (short)RequestTypeEnum.TypeCorrection, ActionEnum.InOutTypeCorrection, EditRequestDate.Date,
                     MC.UserData.EmpNo, 2, Edit_Description.Text, startTime, endTime, durationTime.ToString());
             }
 

@@ -1,0 +1,13 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="WorkFlows.Web.Employee.OvertimeRequest" MasterPageFile="~/MasterPageWF.master" %>
+<%@ Register Assembly="WorkFlows.Web" Namespace="WorkFlows.Web" TagPrefix="web" %>
+<%@ Register Src="~/Employee/UC/InOut_TypeCorrectionRequest.ascx" TagPrefix="uc" TagName="InOutTypeCorrectionRequest" %>
+<%@ Register Src="~/Employee/UC/OvertimeRequest.ascx" TagPrefix="uc" TagName="OvertimeRequest" %>
+<%@ Register Src="~/Employee/UC/Requests.ascx" TagPrefix="uc" TagName="Requests" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+        <div id="PnlprogrammaticPopup" runat="server"></div>
+        <asp:Label ID="LblDesc" runat="server" />
+        <uc:OvertimeRequest ID="OvertimeRequest1" runat="server" OnCancelUserControl="OvertimeRequest1_CancelUserControl" />
+        <uc:InOutTypeCorrectionRequest ID="InOutTypeCorrectionRequest1" runat="server" OnCancelUserControl="InOutTypeCorrectionRequest1_CancelUserControl" />
+        <uc:Requests ID="Requests1" runat="server" OnShowRequest="Requests1_ShowRequest" />
+        <web:MainCls ID="_mc" runat="server" />
+</asp:Content>

@@ -1,0 +1,28 @@
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="WorkFlows.Web.Employee.UC.InOutTypeCorrectionRequest" %>
+<%@ Register Assembly="WorkFlows.Web" Namespace="AjaxControlToolkit" TagPrefix="ajaxco" %>
+<%@ Register Assembly="WorkFlows.Web" Namespace="WorkFlows.Web" TagPrefix="web" %>
+<%@ Register Src="~/Employee/UC/SelectDataFile.ascx" TagPrefix="uc" TagName="SelectDataFile" %>
+<%@ Register Src="~/UC/DatePicker.ascx" TagPrefix="uc" TagName="DatePicker" %>
+<div>
+<uc:SelectDataFile ID="ucSelectDataFile" runat="server" />
+<asp:Label ID="lblParallelApprove" runat="server" />
+<uc:DatePicker ID="EditRequestDate" runat="server" OnDateChanging="EditRequestDate_DateChanging" />
+<asp:Label ID="lbl_SubmittedDate" runat="server" />
+<asp:TextBox ID="EditStartTime" runat="server" />
+<ajaxco:MaskedEditExtender ID="EditStartTime_MaskedEditExtender" runat="server" />
+<ajaxco:MaskedEditValidator ID="MaskedEditValidator6" runat="server" />
+<asp:Button ID="BtnSowHours" runat="server" OnClick="BtnSowHours_Click" />
+<asp:Label ID="lblDuration" runat="server" />
+<asp:TextBox ID="EditDuration" runat="server" />
+<ajaxco:MaskedEditExtender ID="EditDuration_MaskedEditExtender" runat="server" />
+<ajaxco:MaskedEditValidator ID="EditDuration_MaskedEditValidator" runat="server" />
+<asp:Label ID="lblEndTime" runat="server" />
+<asp:TextBox ID="Edit_Description" runat="server" />
+<asp:Label ID="lblEmpNo" runat="server" />
+<asp:DropDownList ID="EditEmpNo" runat="server" />
+<asp:Label ID="lblErr" runat="server" />
+<asp:Button ID="BtnDelete" runat="server" OnClick="BtnDelete_Click" />
+<asp:Button ID="BtnOk" runat="server" OnClick="BtnOk_Click" />
+<asp:Button ID="BtnCancel" runat="server" OnClick="BtnCancel_Click" />
+<web:MainCls ID="_mc" runat="server" />
+</div>
