@@ -21,7 +21,6 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Stimulsoft.Base.Drawing;
 using Stimulsoft.Report;
-using Stimulsoft.Report.Providers;
 using WorkFlows.Model.Helpers;
 using WorkFlows.SqlDal;
 using WorkFlows.Tools;
