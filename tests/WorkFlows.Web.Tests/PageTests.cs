@@ -98,5 +98,19 @@ namespace WorkFlows.Web.Tests
             Assert.Equal("display:none", popup.Attributes["style"]);
             Assert.Equal("درخواستهای اضافه کاری", caption.Text);
         }
+
+        [Fact]
+        public void VisitorRequestIsNotSavedWithABadStartTime()
+        {
+            var form = new Employee.UC.VisitorRequest();
+            var picker = Field<DatePicker>(form, "EditRequestDate");
+            Field<TextBox>(picker, "AnotherDate2");
+            picker.DateSelect = "1400/01/01";
+            Field<TextBox>(form, "EditStartTime").Text = "10:75";
+            Field<TextBox>(form, "EditDuration").Text = "01:00";
+            var error = Field<Label>(form, "lblErr");
+            Call(form, "BtnOk_Click", form, EventArgs.Empty);
+            Assert.Equal("زمان شروع را صحیح وارد نمایید.", error.Text);
+        }
     }
 }

@@ -41,7 +41,7 @@ namespace WorkFlows.Web.Employee.UC
                 // The visitor's full name, national ID, mobile and guest count are saved in
                 // general request columns. ControlBinde reads them back from the same columns
                 // (DutyTools, DutyTamin, Distination, TransferCost), so keep both places in step.
-                resultId = MC.RequestInsert(MC.UserData.EmpNo, (int)RfStructCodeEnum.VisitorRequest, ActionEnum.Visitor, EditRequestDate.Date, MC.UserData.EmpNo, (int)IoStatusEnum.UnReaded, endTime.ToString(CultureInfo.InvariantCulture), null, Edit_Description.Text, startTime, durationTime, default(StatusEnum), default(IoStatusEnum), null, Edit_Mobile.Text, null, null, null, ((string)Edit_GuestCount.Text).CastInt(), null, false, Edit_FullName.Text, Edit_NationalId.Text, null, Edit_ReserveText1.Text);
+                resultId = MC.RequestInsert(MC.UserData.EmpNo, (int)RequestTypeEnum.VisitorRequest, ActionEnum.Visitor, EditRequestDate.Date, MC.UserData.EmpNo, (int)IoStatusEnum.UnReaded, endTime.ToString(CultureInfo.InvariantCulture), null, Edit_Description.Text, startTime, durationTime, default(StatusEnum), default(IoStatusEnum), null, Edit_Mobile.Text, null, null, null, ((string)Edit_GuestCount.Text).CastInt(), null, false, Edit_FullName.Text, Edit_NationalId.Text, null, Edit_ReserveText1.Text);
                 if (resultId > 0)
                 {
                     // Meal rows are written only after a new request gets a positive id. The edit
@@ -51,7 +51,7 @@ namespace WorkFlows.Web.Employee.UC
             }
             else if (PageMode == PageModeEnum.Edit)
             {
-                resultId = WorkFlowsDatabase.Instance.Requests.Update(RequestId, MC.UserData.EmpNo, (int)RfStructCodeEnum.VisitorRequest, ActionEnum.Visitor, EditRequestDate.Date, MC.UserData.EmpNo, (int)IoStatusEnum.UnReaded, Edit_Description.Text, startTime, durationTime, endTime.ToString(CultureInfo.InvariantCulture), null, default(StatusEnum), default(IoStatusEnum), "", Edit_Mobile.Text, null, null, null, ((string)Edit_GuestCount.Text).CastInt(), null, false, Edit_FullName.Text, Edit_NationalId.Text, null, Edit_ReserveText1.Text);
+                resultId = WorkFlowsDatabase.Instance.Requests.Update(RequestId, MC.UserData.EmpNo, (int)RequestTypeEnum.VisitorRequest, ActionEnum.Visitor, EditRequestDate.Date, MC.UserData.EmpNo, (int)IoStatusEnum.UnReaded, Edit_Description.Text, startTime, durationTime, endTime.ToString(CultureInfo.InvariantCulture), null, default(StatusEnum), default(IoStatusEnum), "", Edit_Mobile.Text, null, null, null, ((string)Edit_GuestCount.Text).CastInt(), null, false, Edit_FullName.Text, Edit_NationalId.Text, null, Edit_ReserveText1.Text);
             }
 
             // An empty message means the save succeeded and the control closes with "OK";

@@ -61,6 +61,8 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         HourlyAssignment = 1103,
         NewShift = 1104,
         Time = 1105,
-        TimeRangeInDay = 1106
+        TimeRangeInDay = 1106,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        VisitorRequest = 1107
     }
 }
