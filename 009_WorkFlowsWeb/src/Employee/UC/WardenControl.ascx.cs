@@ -155,7 +155,7 @@ namespace WorkFlows.Web.Employee.UC
                 // into an "or" pair instead of a single ActionId match.
                 if (Convert.ToInt32(EditAction.SelectedValue) == 5)
                 {
-                    filter += "(ActionId =" + (int)FlowEnum.KarMazaniPos + " or ActionId=" + (int)FlowEnum.Shabkar + ")";
+                    filter += "(ActionId =" + (int)Dalnoro.SharedConcepts.DalnoroDefinitions.WF.ActionEnum.KarMazaniPos + " or ActionId=" + (int)Dalnoro.SharedConcepts.DalnoroDefinitions.WF.ActionEnum.Shabkar + ")";
                 }
                 else
                 {
@@ -284,7 +284,7 @@ namespace WorkFlows.Web.Employee.UC
                 // terms are followed by AND, so the appended role conditions always complete a
                 // valid WHERE clause.
                 filter = filter.IsNotNullOrEmpty()? $"\n Where ({filter}) AND" : "\n WHERE ";
-                filter += $" WF_GetRequest_VI.Emp_No IN (SELECT * FROM dbo.[WF_EmployeeByRole]({MC.UserData.EmpNo},{(int)FlowEnum.Warden})) \n" +
+                filter += $" WF_GetRequest_VI.Emp_No IN (SELECT * FROM dbo.[WF_EmployeeByRole]({MC.UserData.EmpNo},{(int)Dalnoro.SharedConcepts.WorkflowDefinitions.RoleEnumeration.Warden})) \n" +
                          $" AND WF_GetRequest_VI.MiladyStartDate >= GETDATE()-{MC.UserData.Warden.LimitDays} \n" +
                          $" AND WF_GetRequest_VI.ActionId IN (SELECT wera.ActionId FROM WF_EmpRoleAction wera WHERE  wera.EmployeeRoleId = {MC.UserData.Warden.Id})";
             }

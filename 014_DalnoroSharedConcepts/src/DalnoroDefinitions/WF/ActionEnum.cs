@@ -481,6 +481,11 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         [EnumMember]
         تائیدورود = 198,
         [EnumMember]
-        ثبتخروج = 199
+        ثبتخروج = 199,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        KarMazaniPos = 200,
+        [EnumMember]
+        Shabkar = 201
     }
 }
