@@ -8,7 +8,7 @@
         <asp:Panel ID="Panel7" runat="server" />
         <asp:ImageButton ID="BtnExit" runat="server" OnClick="BtnExit_Click" />
         <asp:Panel ID="panSearchEmployee" runat="server" />
-        <uc:SearchEmp ID="UC_SearchEmp1" runat="server" OnSelectedIndexChanged="UC_SearchEmp1_SelectedIndexChanged" AutoPostBack="true" />
+        <uc:SearchEmp ID="UC_SearchEmp1" runat="server" />
         <asp:Label ID="lblSec" runat="server" />
         <asp:DropDownList ID="Edit_Rade" runat="server" />
         <asp:Label ID="lblCurrentManager" runat="server" />

@@ -6,6 +6,6 @@
         <div id="PnlprogrammaticPopup" runat="server"></div>
         <asp:Label ID="LblDesc" runat="server" />
         <uc:InOutTypeCorrectionRequest ID="InOutTypeCorrectionRequest1" runat="server" />
-        <uc:Requests ID="Requests1" runat="server" OnShowRequest="Requests1_ShowRequest" />
+        <uc:Requests ID="Requests1" runat="server" />
         <web:MainCls ID="_mc" runat="server" />
 </asp:Content>

@@ -6,8 +6,8 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
         <div id="PnlprogrammaticPopup" runat="server"></div>
         <asp:Label ID="LblDesc" runat="server" />
-        <uc:OvertimeRequest ID="OvertimeRequest1" runat="server" OnCancelUserControl="OvertimeRequest1_CancelUserControl" />
-        <uc:InOutTypeCorrectionRequest ID="InOutTypeCorrectionRequest1" runat="server" OnCancelUserControl="InOutTypeCorrectionRequest1_CancelUserControl" />
-        <uc:Requests ID="Requests1" runat="server" OnShowRequest="Requests1_ShowRequest" />
+        <uc:OvertimeRequest ID="OvertimeRequest1" runat="server" />
+        <uc:InOutTypeCorrectionRequest ID="InOutTypeCorrectionRequest1" runat="server" />
+        <uc:Requests ID="Requests1" runat="server" />
         <web:MainCls ID="_mc" runat="server" />
 </asp:Content>

@@ -6,7 +6,7 @@
 <div>
 <uc:SelectDataFile ID="ucSelectDataFile" runat="server" />
 <asp:Label ID="lblParallelApprove" runat="server" />
-<uc:DatePicker ID="EditRequestDate" runat="server" OnDateChanging="EditRequestDate_DateChanging" />
+<uc:DatePicker ID="EditRequestDate" runat="server" />
 <asp:Label ID="lbl_SubmittedDate" runat="server" />
 <asp:TextBox ID="EditStartTime" runat="server" />
 <ajaxco:MaskedEditExtender ID="EditStartTime_MaskedEditExtender" runat="server" />

@@ -7,7 +7,7 @@
 <asp:Label ID="lblParallelApprove" runat="server" />
 <asp:Label ID="lbl_SubmittedDate" runat="server" />
 <asp:DropDownList ID="EditEzReason" runat="server" />
-<uc:DatePicker ID="EditStartDate" runat="server" OnDateChanging="EditStartDate_DateChanging" />
+<uc:DatePicker ID="EditStartDate" runat="server" />
 <uc:DatePicker ID="EditEndDate" runat="server" />
 <asp:Label ID="lblOverTime" runat="server" />
 <asp:TextBox ID="EditOverTime" runat="server" />

@@ -8,7 +8,7 @@
 <asp:Label ID="lbl_SubmittedDate" runat="server" />
 <asp:DropDownList ID="EditEzReason" runat="server" />
 <asp:Label ID="lblStartDate" runat="server" />
-<uc:DatePicker ID="EditStartDate" runat="server" OnDateChanging="EditStartDate_DateChanging" />
+<uc:DatePicker ID="EditStartDate" runat="server" />
 <asp:Label ID="lblEndDate" runat="server" />
 <uc:DatePicker ID="EditEndDate" runat="server" />
 <asp:Label ID="lblOverTime" runat="server" />

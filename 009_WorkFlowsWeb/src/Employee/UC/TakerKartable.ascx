@@ -6,9 +6,9 @@
 <%@ Register Src="~/UC/Pager.ascx" TagPrefix="uc" TagName="Pager" %>
 <div>
 <div id="Pnl_Container" runat="server"></div>
-<uc:VisitorRequestForDecision ID="VisitorRequestForDecision" runat="server" OnCancelUserControl="VisitorRequestForDecision_CancelUserControl" />
-<uc:DatePicker ID="EditFromDate" runat="server" OnDateChanging="EditFromDate_DateChanging" />
-<uc:DatePicker ID="EditToDate" runat="server" OnDateChanging="EditToDate_DateChanging" />
+<uc:VisitorRequestForDecision ID="VisitorRequestForDecision" runat="server" />
+<uc:DatePicker ID="EditFromDate" runat="server" />
+<uc:DatePicker ID="EditToDate" runat="server" />
 <td id="tdAction" runat="server"></td>
 <asp:ImageButton ID="BtnAcceptGrp" runat="server" OnClick="BtnAccept_Click" />
 <asp:ImageButton ID="BtnRejectGrp" runat="server" OnClick="BtnReject_Click" />

@@ -6,7 +6,7 @@
 <%@ Register Src="~/UC/Pager.ascx" TagPrefix="uc" TagName="Pager" %>
 <div>
 <div id="Pnl_Container" runat="server"></div>
-<uc:ShowFlow ID="ShowFlowUC" runat="server" OnCancelUserControl="ShowFlowUC_CancelUserControl" />
+<uc:ShowFlow ID="ShowFlowUC" runat="server" />
 <asp:DropDownList ID="EditAction" runat="server" OnSelectedIndexChanged="EditAction_SelectedIndexChanged" AutoPostBack="true" />
 <asp:DropDownList ID="EditSection" runat="server" />
 <asp:DropDownList ID="EditStatus" runat="server" />
