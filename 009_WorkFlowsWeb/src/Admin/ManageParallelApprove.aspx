@@ -10,7 +10,7 @@
         <asp:Panel ID="Panel7" runat="server" />
         <asp:ImageButton ID="BtnExit" runat="server" OnClick="BtnExit_Click" />
         <asp:Panel ID="panSearchEmployee" runat="server" />
-        <uc:SearchEmp ID="UC_SearchEmp1" runat="server" OnSelectedIndexChanged="UC_SearchEmp1_SelectedIndexChanged" AutoPostBack="true" />
+        <uc:SearchEmp ID="UC_SearchEmp1" runat="server" />
         <asp:RadioButtonList ID="rblAccessDomain" runat="server" OnSelectedIndexChanged="rblAccessDomain_SelectedIndexChanged" AutoPostBack="true" />
         <div id="divInfo" runat="server"></div>
         <div id="divParallelForCards" runat="server"></div>

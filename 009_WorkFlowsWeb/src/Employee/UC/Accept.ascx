@@ -3,8 +3,8 @@
 <%@ Register Src="~/UC/DatePicker.ascx" TagPrefix="uc" TagName="DatePicker" %>
 <div>
 <asp:Label ID="lblTitle" runat="server" />
-<uc:DatePicker ID="EditSDate" runat="server" OnDateChanging="EditSDate_DateChanging" />
-<uc:DatePicker ID="EditEDate" runat="server" OnDateChanging="EditEDate_DateChanging" />
+<uc:DatePicker ID="EditSDate" runat="server" />
+<uc:DatePicker ID="EditEDate" runat="server" />
 <asp:TextBox ID="EditDuration" runat="server" />
 <asp:Button ID="btnAccept" runat="server" OnClick="btnAccept_Click" />
 <asp:Label ID="lblerror" runat="server" />

@@ -4,9 +4,9 @@
 <%@ Register Src="~/Employee/UC/SelectDataFile.ascx" TagPrefix="uc" TagName="SelectDataFile" %>
 <%@ Register Src="~/UC/DatePicker.ascx" TagPrefix="uc" TagName="DatePicker" %>
 <div>
-<uc:SelectDataFile ID="ucSelectDataFile" runat="server" OnCancelUserControl="ucSelectDataFile_CancelUserControl" />
+<uc:SelectDataFile ID="ucSelectDataFile" runat="server" />
 <asp:Label ID="lblParallelApprove" runat="server" />
-<uc:DatePicker ID="EditRequestDate" runat="server" OnDateChanging="EditRequestDate_DateChanging" />
+<uc:DatePicker ID="EditRequestDate" runat="server" />
 <asp:Label ID="lbl_SubmittedDate" runat="server" />
 <asp:TextBox ID="EditOldTime" runat="server" />
 <ajaxco:MaskedEditExtender ID="EditOldTime_MaskedEditExtender" runat="server" />

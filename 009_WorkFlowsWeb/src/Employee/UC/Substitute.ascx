@@ -9,7 +9,7 @@
 <asp:Panel ID="Panel7" runat="server" />
 <asp:ImageButton ID="BtnExit" runat="server" OnClick="BtnExit_Click" />
 <asp:Panel ID="panSearchEmployee" runat="server" />
-<uc:SearchEmp ID="UC_SearchEmp1" runat="server" OnSelectedIndexChanged="UC_SearchEmp1_SelectedIndexChanged" AutoPostBack="true" />
+<uc:SearchEmp ID="UC_SearchEmp1" runat="server" />
 <tr id="trManager" runat="server"></tr>
 <asp:Label ID="lblManagerInfo" runat="server" />
 <asp:Button ID="btnSelectManager" runat="server" OnClick="btnSelectManager_Click" />
