@@ -9,6 +9,7 @@ using MD.PersianDateTime;
 
 using Newtonsoft.Json;
 
+using Support;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,6 +18,7 @@ using System.Threading.Tasks;
 using System.Web.Mvc;
 
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using DalnoroExtenstionAndUtilities = Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 
 namespace Dalnoro.Web.Controllers
 {
@@ -67,7 +69,7 @@ namespace Dalnoro.Web.Controllers
 
             // Only a date that passed the MinValue check is stored as the last selected date, so a
             // bad entry never overwrites the saved one.
-            userProfileService.SaveUserSetting<PersianDateTime>(yesterdayWorkingDate, WebUserProfileSettingCodesEnumeration.LastSelectedPersianDate, ApplicationEnum.DalnoroWebApp);
+            userProfileService.SaveUserSetting<PersianDateTime>(yesterdayWorkingDate, WebUserProfileSettingCodesEnumeration.LastSelectedPersianDate, ApplicationEnum.WebDalnoro);
 
             return yesterdayWorkingDate;
         }
@@ -77,7 +79,7 @@ namespace Dalnoro.Web.Controllers
             PersianDateTime yesterdayWorkingDate = PersianDateTime.MinValue;
             try
             {
-                yesterdayWorkingDate = userProfileService.GetSettingValue<PersianDateTime>(WebUserProfileSettingCodesEnumeration.LastSelectedPersianDate, ApplicationEnum.DalnoroWebApp);
+                yesterdayWorkingDate = userProfileService.GetSettingValue<PersianDateTime>(WebUserProfileSettingCodesEnumeration.LastSelectedPersianDate, ApplicationEnum.WebDalnoro);
             }
             catch { }
 
@@ -156,7 +158,7 @@ namespace Dalnoro.Web.Controllers
             };
             // The start and end months are saved together with the year so the month selector can
             // be restored as a unit.
-            userProfileService.SaveUserSetting<Models.MonthSelector2Model>(SelectedModel, WebUserProfileSettingCodesEnumeration.LastSelectedMonth2, ApplicationEnum.DalnoroWebApp);
+            userProfileService.SaveUserSetting<Models.MonthSelector2Model>(SelectedModel, WebUserProfileSettingCodesEnumeration.LastSelectedMonth2, ApplicationEnum.WebDalnoro);
 
             var CombinedReturns = new PersianDateTime[2];
             CombinedReturns[0] = start;
@@ -236,7 +238,7 @@ namespace Dalnoro.Web.Controllers
                     ModelState.AddModelError("", string.Format(Properties.Resources.NotSelectedErrorMessage, Properties.Resources.Item + " " + Properties.Resources.Or + " " + Properties.Resources.License1));
                 }
                 else
-                    userProfileService.SaveUserSetting<ParamFileModel>(ParamFileModelObject, WebUserProfileSettingCode, ApplicationEnum.DalnoroWebApp);
+                    userProfileService.SaveUserSetting<ParamFileModel>(ParamFileModelObject, WebUserProfileSettingCode, ApplicationEnum.WebDalnoro);
             }
             else
             {
@@ -257,25 +259,6 @@ namespace Dalnoro.Web.Controllers
             if (result != HttpStatusCode.OK)
                 throw new Exception("");
         }
-        private static List<Dalnoro.SharedConcepts.Dto.DtoEzReason> FilterEzReasons(string comaSepratedSelectedIndices)
-        {
-            // An empty selection means all cached leave reasons, not none.
-            if (string.IsNullOrWhiteSpace(comaSepratedSelectedIndices))
-                return CachedParams.AllEzReasons.ToList();
-            else
-            {
-                List<Dalnoro.SharedConcepts.Dto.DtoEzReason> selectedReasons = new List<Dalnoro.SharedConcepts.Dto.DtoEzReason>();
-                // The input is a JSON array of reason indices, matched against DtoEzReason.Index
-                // rather than list positions.
-                var Selecteds = JsonConvert.DeserializeObject<List<int>>(comaSepratedSelectedIndices);
-                // An empty JSON array returns an empty list, unlike an empty string, which returns
-                // every reason.
-                if (Selecteds.Count > 0)
-                    selectedReasons = CachedParams.AllEzReasons.Where(ezreason => Selecteds.Contains(ezreason.Index)).ToList();
-                return selectedReasons;
-            }
-        }
-
         private static List<int> ParseIdList(string comaSepratedSelectedIndices)
         {
             // Null here means no filter was chosen, which callers can tell apart from an empty
