@@ -100,7 +100,7 @@ namespace Dalnoro.Web.Controllers
 			foreach (var itemRet in leftData)
 			{
 				rowNumber += 1;
-				var genderTitle = itemRet.Gender == GenderConstants.Female ? Resources.Female : Resources.Male;
+				var genderTitle = itemRet.Gender == (byte)Dalnoro.SharedConcepts.DalnoroDefinitions.GenderEnumeration.Female ? Resources.Female : Resources.Male;
 
 				var item = new Dictionary<object, object>
 	{

@@ -5,8 +5,6 @@ using Support;
 
 namespace Dalnoro.Web.Models
 {
-    using CardTypeValues = CardTypes;
-
     /// <summary>
     /// Overtime filter: only rows whose overtime falls between MinTimeFormatted and
     /// MaxTimeFormatted are reported; the defaults "00:00" and "99:00" leave the range open.
@@ -121,7 +119,7 @@ namespace Dalnoro.Web.Models
     /// Staff on leave or mission on one date; the date is entered as a Persian date string and also
     /// held as a PersianDateTime.
     /// </summary>
-    public class EmployeesInVacationOrMissionReportModel : BaseReportModel
+    public partial class EmployeesInVacationOrMissionReportModel : BaseReportModel
     {
 
         public List<short> CardTypes { get; private set; }
@@ -132,15 +130,6 @@ namespace Dalnoro.Web.Models
 
         public PersianDateTime PersianDate { get; set; }
 
-        /// <summary>
-        /// Fixes the card types this report reads; the private setter keeps callers from replacing
-        /// the list.
-        /// </summary>
-        public EmployeesInVacationOrMissionReportModel()
-        {
-            // Morakhasi, Ezafekari and Mamoriat; order is as listed here.
-            CardTypes = new List<short>() { (short)CardTypeValues.Morakhasi, (short)CardTypeValues.Ezafekari, (short)CardTypeValues.Mamoriat };
-        }
     }
 
     public class KardexEsthInIntervalReportModel : BaseReportModel
@@ -148,19 +137,12 @@ namespace Dalnoro.Web.Models
         public string MmDate { get; set; }
     }
 
-    public class DailyVacationMissionReportModel : BaseReportModel
+    public partial class DailyVacationMissionReportModel : BaseReportModel
     {
         public List<short> CardTypes { get; private set; }
 
         public bool ColumnFor { get; set; }
 
-        /// <summary>
-        /// Same pattern, but this report uses Azadkari instead of Morakhasi.
-        /// </summary>
-        public DailyVacationMissionReportModel()
-        {
-            CardTypes = new List<short>() { (short)CardTypeValues.Azadkari, (short)CardTypeValues.Mamoriat, (short)CardTypeValues.Ezafekari };
-        }
     }
 
     public class KardexEsthReportModel : BaseReportModel
