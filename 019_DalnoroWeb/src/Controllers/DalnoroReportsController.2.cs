@@ -20,105 +20,6 @@ namespace Dalnoro.Web.Controllers
 {
     public partial class DalnoroReportsController : BaseController
     {
-        /// <summary>
-        /// Viewing and editing share permission 131111 on both the form and its post.
-        /// </summary>
-        [AuthorizeUserAttribute(Permissions = new[] { 131111 }, ViewAndEditAreEquals = true)]
-        public ActionResult Karkard()
-        {
-            DailyKarkardReportModel model = CreateDefaultReportModel<DailyKarkardReportModel>();
-            InitializeKarkardReportOptions(model);
-            return View(model);
-        }
-
-        #region Daily Karkard Report
-        [HttpPost]
-        [AuthorizeUserAttribute(Permissions = new[] { 131111 }, ViewAndEditAreEquals = true)]
-        public async Task<ActionResult> Karkard(DailyKarkardReportModel model, string command)
-        {
-            // A command that matches none of the three resource strings leaves Print, ExcelOutput
-            // and ShowReportViewer exactly as they were posted.
-            if (string.Equals(command, ResourcesStrs.Observation, StringComparison.Ordinal))
-            {
-                model.Print = false;
-                model.ExcelOutput = false;
-                model.ShowReportViewer = true;
-            }
-            else if (string.Equals(command, ResourcesStrs.Print, StringComparison.Ordinal))
-            {
-                model.Print = true;
-                model.ExcelOutput = false;
-                model.ShowReportViewer = false;
-            }
-            else if (string.Equals(command, ResourcesStrs.CreateExcelTable, StringComparison.Ordinal))
-            {
-                model.Print = false;
-                model.ExcelOutput = true;
-                model.ShowReportViewer = false;
-            }
-
-            var details = DtoCCPaterRepDetails.CreateInstance(model);
-
-            details.Year = model.Year;
-            details.Month = model.Month;
-
-            // ReportExportTo is Excel whenever Print is false, so the view-only output also
-            // carries Excel here, and ViewReport alone decides whether the viewer opens.
-            details.ReportExportTo = model.Print ? File_types.Print : File_types.Excel;
-            details.SwitchBackOn = AppConfig.Using_Portable;
-            details.ViewReport = model.ShowReportViewer;
-
-            // Any summary option or at least one selected employee switches to the column-style
-            // header. The selection is read as a camel-case JSON list of ints, so the "[]" default
-            // counts as no selection.
-            if (model.ShowSummaryStatus ||
-                model.ReportOnlyPersonsWithMovement ||
-                model.SelectedEmployeesInJsonFormat.FromJson<List<int>>(NewtonsoftNamingStrategyKind.CamelCase).Any())
-            {
-                details.TopDesc = DtoCCPaterRepDetails.CCPaterTopDescKind.ColumnTopDesc;
-                details.ShowSummaryStatus = model.ShowSummaryStatus;
-                details.ReportOnlyPersonsWithMovement = model.ReportOnlyPersonsWithMovement;
-                details.PrintDescriptionColumn = model.PrintDescriptionColumn;
-            }
-            else
-            {
-                details.TopDesc = DtoCCPaterRepDetails.CCPaterTopDescKind.CCTopDesc;
-            }
-
-            // The grouping fields are converted from their posted integers by numeric value alone,
-            // so the model values must line up with CCPaterGroupingKind.
-            details.Grouping = (DtoCCPaterRepDetails.CCPaterGroupingKind)model.PolicyType;
-            details.Group1 = (DtoCCPaterRepDetails.CCPaterGroupingKind)model.Group1;
-            details.Group2 = (DtoCCPaterRepDetails.CCPaterGroupingKind)model.Group2;
-            details.Group3 = (DtoCCPaterRepDetails.CCPaterGroupingKind)model.Group3;
-
-            // Users limited to their own record never get the hourly-contract-only restriction.
-            // This must come before the predicate below is built, because the predicate reads
-            // OnlyHourlyContract.
-            model.OnlyHourlyContract = (SecurityContext.IsOnlySelf) ? false : model.OnlyHourlyContract;
-            // This runs after the header decision above and before the predicate. For self-only
-            // users, the employee-number selection becomes their own number only, whatever was
-            // posted.
-            SetCurrentUserEmployeeFilter(model);
-
-            var employeesPredicate = ServicePredicateBuilderHelper.GetSummaryInformationPredicateOfSelectedEmployees(
-                model.SelectedEmployeesFiltering, model.SelectedEmployeesEmpNoInJsonFormat,
-                model.ContainsHourlyContract, model.OnlyHourlyContract);
-
-
-            // Only the service messages go back to the client, as JSON that GET requests may also
-            // read.
-            var result = await ReportController.GetCCPaterReportAsync(details, employeesPredicate);
-
-            object data = new
-            {
-                message = result.Messages,
-            };
-            return Json(data, JsonRequestBehavior.AllowGet);
-        }
-        #endregion
-
-
         #region Helpers
         private static List<DtoBranchCard> FilterBranchCards(string selectedCardNos)
         {
@@ -130,7 +31,7 @@ namespace Dalnoro.Web.Controllers
                 var cardNos = JsonConvert.DeserializeObject<List<Int16>>(selectedCardNos);
                 if (cardNos.Count > 0)
                 {
-                    result = CachedParams.AllBranchCards.Where(x => cardNos.Contains(x.CardNo)).ToList();
+                    result = CachedParams.AllBranchCards.Where(x => cardNos.Contains(x.Card_No)).ToList();
                 }
             }
 
@@ -266,34 +167,5 @@ namespace Dalnoro.Web.Controllers
             return string.Format(title, param).ToCurrentCultureNumber();
         }
         #endregion
-
-        private void InitializeKarkardReportOptions(DailyKarkardReportModel model)
-        {
-            var currentDate = PersianDateTime.Now;
-            // Sort options depend on the parameter file of the current Persian year and month, not
-            // on the report period.
-            var paramFile = CachedParams.GetParamFile(currentDate.Year, currentDate.Month);
-            model.SortingItems = new List<KeyValuePair<int, string>>()
-            {
-                new KeyValuePair<int, string>((int)AccessToPage.Employee_EmployeesData, CachedParams.EmpNoTitle),
-                new KeyValuePair<int, string>((int)AccessToPage.General_Employee_FamilyAndName, Dalnoro.Web.Properties.Resources.FamilyAndName),
-                new KeyValuePair<int, string>((int)AccessToPage.General_Employee_FullName, Dalnoro.Web.Properties.Resources.FullName)
-            };
-            // National ID sorting is offered only when that parameter file enables the national
-            // code.
-            if (paramFile.NationCodeView)
-                model.SortingItems.Add(new KeyValuePair<int, string>((int)AccessToPage.Contract_Employee_NationalId, Dalnoro.Web.Properties.Resources.NationalId));
-            // No separation options are provided, so the list is empty but never null.
-            model.SeparationItems = new List<KeyValuePair<int, string>>();
-
-            // The summary, movement-only and description flags are reset only on first load, so
-            // values posted back are kept.
-            if (!ViewBag.IsPostBack)
-            {
-                model.ShowSummaryStatus = false;
-                model.ReportOnlyPersonsWithMovement = false;
-                model.PrintDescriptionColumn = false;
-            }
-        }
     }
 }
