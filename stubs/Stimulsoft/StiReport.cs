@@ -87,6 +87,16 @@ namespace Stimulsoft.Report
             IsRendered = true;
         }
 
+        /// <summary>
+        /// Prints on the machine that runs the code. No printer stands behind this stand-in: the report is
+        /// rendered (as the engine does before printing) and its pages go nowhere.
+        /// </summary>
+        public void Print(bool showPrintDialog = true)
+        {
+            if (!IsRendered)
+                Render(false);
+        }
+
         public object Clone()
         {
             var clone = (StiReport)MemberwiseClone();

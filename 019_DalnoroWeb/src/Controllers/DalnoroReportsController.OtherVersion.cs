@@ -162,4 +162,107 @@ namespace Dalnoro.Web.Controllers
             }
         }
     }
+
+    // Also another version's, from DalnoroReportsController.15.cs: the employees-with-a-special-property
+    // page lists its sort and separation items from ReportsNewOrderByItemEnum/ReportsNewGroupByItemEnum
+    // (Dalnoro.CyvatraMainData.ReportsNew, which no part declares) and fills its grid from
+    // ReportsNewPersonnel and DalnoroGridBl.
+    public partial class DalnoroReportsController
+    {
+        private void InitializeReportModel(EmployeesWithSpecialPropertyReportModel model)
+        {
+            // The special status defaults to Filtered only on the first GET; on postback the
+            // user's choice from the form is kept.
+            if (!this.ViewBag.IsPostBack)
+            {
+                //در آغاز ویو پاس داده نمیشود و پیش فرض تنظیم میشود
+                model.SpecialProperty = EmployeeSpecialPropertyEnum.Filtered;
+            }
+
+            // Parameters are read for the current Persian year and month, not the report date, so
+            // the national ID sort option follows today's settings.
+            var persianDateTime = PersianDateTime.Now;
+
+            var paramFile = CachedParams.GetParamFile(persianDateTime.Year, persianDateTime.Month);
+            model.SortingItems = new List<KeyValuePair<int, string>>
+            {
+                new KeyValuePair<int, string>((int) ReportsNewOrderByItemEnum.CodePersonal,
+                    CachedParams.EmpNoTitle),
+                new KeyValuePair<int, string>((int) ReportsNewOrderByItemEnum.CodePersonalAndName,
+                    Properties.Resources.FamilyAndName),
+                new KeyValuePair<int, string>((int) ReportsNewOrderByItemEnum.CodeName,
+                    Properties.Resources.FullName)
+            };
+
+            // National ID is offered as a sort key only when the parameter file allows national
+            // codes to be shown.
+            if (paramFile.NationCodeView)
+                model.SortingItems.Add(new KeyValuePair<int, string>((int) ReportsNewOrderByItemEnum.NationalIdentity,
+                    Properties.Resources.NationalId));
+
+            model.SeparationItems = new List<KeyValuePair<int, string>>
+            {
+                new KeyValuePair<int, string>((int) ReportsNewGroupByItemEnum.None, Properties.Resources.None1),
+                new KeyValuePair<int, string>((int) ReportsNewGroupByItemEnum.Workunit, Properties.Resources.Section),
+                new KeyValuePair<int, string>((int) ReportsNewGroupByItemEnum.Job, Properties.Resources.Group)
+            };
+        }
+
+
+        // GET
+        [AuthorizeUser(Permissions = new[] { 131616 }, ViewAndEditAreEquals = true)]
+        public ActionResult EmployeesWithSpecialProperty()
+        {
+            var model = CreateDefaultReportModel<EmployeesWithSpecialPropertyReportModel>();
+
+            InitializeReportModel(model);
+
+            return View(model);
+        }
+
+
+        [HttpPost]
+        [ValidateAntiForgeryToken]
+        [AuthorizeUser(Permissions = new[] { 131616 }, ViewAndEditAreEquals = true)]
+        public ActionResult EmployeesWithSpecialProperty(EmployeesWithSpecialPropertyReportModel model, string command)
+        {
+            // Runs before validation so the sort and grouping lists are filled again when the view
+            // is redisplayed with errors.
+            InitializeReportModel(model);
+
+            model.PersianDateTime = ParsePersianDate(model.DateFormatted);
+
+            // The returned task is neither awaited nor used by this action.
+            var result = GenerateReportAsync(model.IsReportContinuous, model.GroupById, model.SortDirectionId, model.SortItemId, null);
+
+            if (!ModelState.IsValid)
+                return View(model);
+
+            ApplyReportOutputOptions(command, model);
+
+            // The viewer action reads the model from here after the view renders the report
+            // viewer.
+            TempData[ReportTempDataKey] = model;
+
+            return View(model);
+        }
+
+        private async Task<MdsKnockoutGridViewModel> GetGridDataAsync(int pageIndex = 1, string tableFilterSet = "",
+            string tableSortSet = "")
+        {
+            var model = new MdsKnockoutGridViewModel();
+
+            // Zero means all rows, as the existing comment notes.
+            const int rowCount = 0; //همه
+
+            var personnels = GetEmployeesInfoForSmartGrid(
+                new ReportsNewPersonnel(SecurityContext.GetCurrentUserForReport));
+
+            model.GridData = await DalnoroGridBl.GetListData(personnels, rowCount, pageIndex, model.PageCount, model.RowsCount,
+                tableFilterSet,
+                tableSortSet);
+
+            return model;
+        }
+    }
 }
