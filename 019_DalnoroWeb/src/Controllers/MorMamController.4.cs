@@ -31,8 +31,8 @@ namespace Dalnoro.Web.Controllers
             {
 
                 // The result is dereferenced without a check, so an unknown Emp_No depends on how
-                // GetEmployeeByEmpNoAsync reports a missing employee.
-                var employee = await employeeService.GetEmployeeByEmpNoAsync(submissionModel.MorMamModel.Emp_No);
+                // GetEmployeeByEmpNo reports a missing employee.
+                var employee = employeeService.GetEmployeeByEmpNo(submissionModel.MorMamModel.Emp_No);
 
                 ViewBag.FullName = employee.NameFamily;
                 ViewBag.SectionTitle = employee.SectionTitle;

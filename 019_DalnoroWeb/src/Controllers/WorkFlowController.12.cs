@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
 using Dalnoro.SharedConcepts.DtoMobile;
+using SortEnum = Dalnoro.SharedConcepts.DtoMobile.SortEnum;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
 using Dalnoro.SharedConcepts.WorkflowDefinitions;

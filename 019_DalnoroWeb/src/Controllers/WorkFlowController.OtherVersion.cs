@@ -1,0 +1,461 @@
+using AutoMapper;
+using Dalnoro.SharedConcepts.DtoMobile;
+using Dalnoro.Web.Assets.ClientsServices;
+using Dalnoro.Web.Filters;
+using Dalnoro.Web.Models;
+using MD.PersianDateTime;
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Dynamic;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Web.Mvc;
+using System.Xml.Linq;
+
+namespace Dalnoro.Web.Controllers
+{
+    // Stays out of the build: the actions of WorkFlowController.cs are another version's: the quick request
+    // and cartable pages of a REST workflow client (WorkflowRestClientService.GetRequestsListByGroup/PutCartableAction,
+    // MorMamService.IsFlowRequestSetting/CreateUpdateRequest/RevokeRequest), on view-model members no part holds
+    // (TradodViewModel.SelectedYear/EzReasonItems..., CartableViewModel.RequestList, CartableRequestModel.CreateDate...)
+    // and helpers (Utils, Culture, CurrentUser, CartableFlowEnum, DefaultResult). GetReviewByRequestId and
+    // CancelRevokeRequest stand again in WorkFlowController.8.cs. The fields and constructor stay in
+    // WorkFlowController.cs; the numbered pieces build on them.
+    public partial class WorkFlowController
+    {
+        private async Task ProcessTradodAsync(TradodViewModel model, bool needReload, bool needSetNewView)
+        {
+            model.IsMobile = Request.Browser.IsMobileDevice || Request.UserAgent.NullOrEmpty() is false && Request.UserAgent?.Contains("Turbo Share Client") is true;
+
+            if (model.CalendarType != EnumCalendarType.Shamsi)
+            {
+                model.SelectedYear = model.SelectedYear;
+                model.SelectedMonth = model.SelectedMonth;
+                model.SelectedDate = model.SelectedDate;
+                model.StartSelectedDate = model.StartSelectedDate;
+            }
+            else
+            {
+                model.SelectedYear = PersianDateExtensions.AddYears(model.SelectedYear, 0);
+                model.SelectedMonth = PersianDateExtensions.AddMonths(model.SelectedMonth, 0);
+                model.SelectedDate = PersianDateExtensions.AddDays(model.SelectedDate, 0);
+                model.StartSelectedDate = model.StartSelectedDate != null ? PersianDateExtensions.AddMonths(model.StartSelectedDate.Value, 0) : model.StartSelectedDate;
+            }
+
+            model.PageSize = 10;
+            SelectedTradodViewModel = model;
+        }
+
+        [Filters.AuthorizeUser(Permissions = new[] { 2012 })]
+        public async Task<ActionResult> QuickRequest(int y = 0, int m = 0)
+        {
+            TradodViewModel model = null;
+            int defaultEmployee = 0;
+
+            var employees = await employeeService.GetEmployees();
+            var employee = employees?.FirstOrDefault(e => e.HasAccess);
+
+            var groups = await groupService.GetGroups();
+
+            var dataItems = await dataFileService.GetSelectedDataItems("Dalnoro.tgrs.DataFileName");
+            var defaultDataFile = dataItems.FirstOrDefault(e => e.IsShared)?.Value;
+
+            var paramItems = await paramFileService.GetParamItems();
+            var defaultParam = paramItems.FirstOrDefault(e => e.IsShared)?.Value;
+            var reqTypes = XDocument.Load(Server.MapPath("~/Assets/Internal/Requests.xml")).Root?.Elements().ToList();
+
+            model = new TradodViewModel
+            {
+                EzReasonItems = (await ezReasonService.GetEzReasons())?.OrderByDescending(i => i.Priority).ToSelectListItems() ?? Utils.ItemsNotFoundList,
+                EmployeeItems = employees?.OrderByDescending(c => (c.Id == CurrentUser.EmployeeId || c.HasAccess) && c.IsEnable)?.ToSelectListItems(true) ?? Utils.ItemsNotFoundList,
+                CardItems = (await cardService.GetCards(null, true))?.ToSelectListItems() ?? Utils.ItemsNotFoundList,
+                GetGroupItems = groups?.ToSelectListItems() ?? Utils.ItemsNotFoundList,
+                GroupItems = (await groupService.GetGroups(-1))?.ToSelectListItems() ?? Utils.ItemsNotFoundList,
+                EmployeeId = defaultEmployee > 0
+                    ? defaultEmployee :
+                    Culture.Articles.EmployeeId > 0
+                        ? Culture.Articles.EmployeeId
+                        : employee?.Id ?? 0,
+                DataItems = dataItems?.ToSelectListItems() ?? Utils.ItemsNotFoundList,
+                DataFileName = defaultDataFile,
+                ParamItems = paramItems?.ToSelectListItems() ?? Utils.ItemsNotFoundList,
+                ParamFileName = defaultParam,
+                GroupId = groups?.FirstOrDefault(gr => gr.IsDefault)?.Id ?? 0,
+                ResultLength = await morMamService.GetResultLength(groups?.FirstOrDefault(gr => gr.IsDefault)?.Id ?? 0),
+                SelectedYear = y > 0 ? new PersianDateTime(y, m, 21).ToMiladiDateTime() : DateTime.Now.ToMiladiDateTime(),
+                SelectedMonth = y > 0 ? new PersianDateTime(y, m, 21).ToMiladiDateTime() : DateTime.Now.ToMiladiDateTime(),
+                SelectedDate = DateTime.Now,
+                CalendarType = Culture.Calendar,
+                StartSelectedDate = DateTime.Now,
+                Settings = new Settings
+                {
+                    DefaultCalendarType = EnumCalendarType.Shamsi
+                },
+                SoftwareInformationItems = (await softwareInformationService.GetSoftwareInformations())?.ToSelectListItems() ?? Utils.ItemsNotFoundList,
+                SoftwareRequestTypeItems =  reqTypes?.ToSelectListItems() ?? Utils.ItemsNotFoundList
+            };
+
+            await ProcessTradodAsync(model, true, true);
+
+            return View(model);
+        }
+
+        [HttpPost]
+        [ValidateAntiForgeryToken]
+        [Filters.AuthorizeUser(Permissions = new[] { 2012 })]
+        [Filters.AjaxOnly]
+        public async Task<ActionResult> QuickRequest(TradodViewModel model)
+        {
+            model.IsMobile = Request.Browser.IsMobileDevice || Request.UserAgent.NullOrEmpty() is false && Request.UserAgent?.Contains("Turbo Share Client") is true;
+
+            model.EzReasonItems = (await ezReasonService.GetEzReasons())?.OrderByDescending(i => i.Priority).ToSelectListItems() ?? Utils.ItemsNotFoundList;
+            model.CalendarType = Culture.Calendar;
+
+            var selectedReason = await ezReasonService.GetEzReason(model.EzReasonId);
+            if (selectedReason is not null)
+                model.BuResultType = selectedReason.BuResultType;
+            else
+                TempData["NoRecordMessage"] = model.EzReasonId == -10000 ? "لطفا دلیل تردد را انتخاب کنید" : "اطلاعاتی ثبت نشده یا شناسه نامعتبر است";
+
+            return View("Tradod", model);
+        }
+
+        [HttpPost]
+        [Filters.AjaxOnly]
+        [Filters.AuthorizeUser]
+        public async Task<JsonResult> GetTradodData(int y = 0, int m = 0, int st = 0)
+        {
+            if (m > 0)
+            {
+                var day = Math.Min(DateTime.Now.Day, DateTime.DaysInMonth(y, m));
+                SelectedTradodViewModel.CalendarType = Culture.Calendar;
+                var date = new DateTime(y, m, day).ToShamsi();
+                SelectedTradodViewModel.SelectedYear = new PersianDateTime(date.Year, date.Month, 21).ToMiladiDateTime();
+                SelectedTradodViewModel.SelectedMonth = new PersianDateTime(date.Year, date.Month, 21).ToMiladiDateTime();
+                SelectedTradodViewModel.SelectedDate = new DateTime(y, m, day);
+                SelectedTradodViewModel.StartSelectedDate = new DateTime(y, m, day);
+
+                await ProcessTradodAsync(SelectedTradodViewModel, true, false);
+            }
+
+            var type = (QueryType)st;
+            return Json(new
+            {
+                data = await View("_tradod", Culture.Calendar, type).GetView(this),
+                header = await View("_tradod_header", Culture.Calendar, type).GetView(this)
+            }, JsonRequestBehavior.AllowGet);
+        }
+
+
+        #region کارتابل ********************************************************************************
+
+        [Filters.AuthorizeUser(Permissions = new[] { 2011 })]
+        public async Task<ActionResult> MyCartable(int RS = 0)
+        {
+            var model = new CartableViewModel
+            {
+                RequestList = await workflowRestClientService.GetRequestsListByGroup(Culture.Calendar, $"{Session.SessionID}-{Session.Timeout}"),
+                Statuses = (await workflowRestClientService.GetStatuses()).ToSelectListItems(),
+                RequestStatusId = RS,
+                IsMobile = Request.Browser.IsMobileDevice || Request.UserAgent?.Contains("Turbo Share Client") is true,
+                CalendarType = Culture.Calendar,
+                CreateDate = DateTime.Now,
+                CreateTime = DateTime.Now.TimeOfDay,
+                StartDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1),
+                EndDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).AddMonths(1).AddDays(-1)
+            };
+
+            ViewBag.RequestStatusId = RS;
+            TempData.Remove("RequestStatusId");
+
+            ViewBag.Admin = (await userService.GetUsers()).SingleOrDefault(u => u.Id == CurrentUser.Id)?.Level == 1;
+
+            return View(model);
+        }
+
+        [Filters.AjaxOnly]
+        [Filters.AuthorizeUser(Permissions = new[] { 2011 })]
+        [HttpPost]
+        public async Task<JsonResult> GetCartableGridViewData(int page, string searchCriteria, string sortingCriteria)
+        {
+            var searchList = searchCriteria.Split(',').Select(s => new KeyValuePair<string, string>(s.Split(':').First(), string.Join(":", s.Split(':').Skip(1)))).ToList();
+
+            var model = new CartableViewModel
+            {
+                RequestList = await workflowRestClientService.GetRequestsListByGroup(
+                Culture.Calendar, 
+                $"{Session.SessionID}-{Session.Timeout}",
+                1, 
+                9999,
+                searchList.Count(k => k.Key.Trim() == "CreateDateString") > 0 ? searchList.Single(k => k.Key.Trim() == "CreateDateString").Value.Trim() : "",
+                searchList.Count(k => k.Key.Trim() == "ExecDateString") > 0 ? searchList.Single(k => k.Key.Trim() == "ExecDateString").Value.Trim() : "",
+                searchList.Count(k => k.Key.Trim() == "AdmDateString") > 0 ? searchList.Single(k => k.Key.Trim() == "AdmDateString").Value.Trim() : ""),
+                PageSize = 20
+            };
+
+            model.RequestList = (from c in model.RequestList
+                                 where ((searchList.Count(a => a.Key.Trim() == "Creator") <= 0 || searchList.Single(a => a.Key.Trim() == "Creator").Value.Trim() == "همه" || c.Creator == searchList.Single(a => a.Key.Trim() == "Creator").Value.Trim()) &&
+                                     (searchList.Count(a => a.Key.Trim() == "Status") <= 0 || searchList.Single(a => a.Key.Trim() == "Status").Value.Trim() == "همه" || c.Status == searchList.Single(a => a.Key.Trim() == "Status").Value.Trim()) &&
+                                     (searchList.Count(a => a.Key.Trim() == "Confirmer") <= 0 || searchList.Single(a => a.Key.Trim() == "Confirmer").Value.Trim() == "همه" || c.Confirmer == searchList.Single(a => a.Key.Trim() == "Confirmer").Value.Trim()) &&
+                                     (searchList.Count(a => a.Key.Trim() == "ManagerOpinioner") <= 0 || searchList.Single(a => a.Key.Trim() == "ManagerOpinioner").Value.Trim() == "همه" || c.ManagerOpinionerDisplayName == searchList.Single(a => a.Key.Trim() == "ManagerOpinioner").Value.Trim()) &&
+                                     (searchList.Count(a => a.Key.Trim() == "CreateDateString") <= 0 || string.IsNullOrEmpty(searchList.Single(a => a.Key.Trim() == "CreateDateString").Value.Trim()) || c.CreateDateString == searchList.Single(a => a.Key.Trim() == "CreateDateString").Value.Trim()) &&
+                                     (searchList.Count(a => a.Key.Trim() == "ExecDateString") <= 0 || string.IsNullOrEmpty(searchList.Single(a => a.Key.Trim() == "ExecDateString").Value.Trim()) || c.ExecDateString == searchList.Single(a => a.Key.Trim() == "ExecDateString").Value.Trim()))
+                                 select c).ToList();
+
+            var sortList = sortingCriteria.Split(',').Select(s => new KeyValuePair<string, string>(s.Split(':').First(), s.Split(':').Last())).ToList();
+
+            if (sortList.Count() > 0)
+            {
+                switch (sortList.First().Value)
+                {
+                    case "desc":
+                        model.RequestList = sortList.First().Key == "Id" ? (from i in model.RequestList where i.Id > 0 select i).OrderByDescending(r => r.Id).ToList() :
+                            sortList.First().Key == "CartableOrder" ? (from i in model.RequestList where i.UserIsProccessing select i).OrderBy(r => r.FlowId).ToList() :
+                            sortList.First().Key == "Row" ? (from i in model.RequestList where i.Id > 0 select i).OrderByDescending(r => r.Id).ToList() :
+                            sortList.First().Key == "Creator" ? (from i in model.RequestList where i.Creator != null select i).OrderBy(r => r.Creator).ToList() :
+                            sortList.First().Key == "Status" ? (from i in model.RequestList where i.Status != null select i).OrderBy(r => r.Status).ToList() :
+                            sortList.First().Key == "Confirmer" ? (from i in model.RequestList where i.Confirmer != null select i).OrderBy(r => r.Confirmer).ToList() :
+                            sortList.First().Key == "ManagerOpinionerDisplayName" ? (from i in model.RequestList where i.ManagerOpinionerDisplayName != null select i).OrderBy(r => r.ManagerOpinionerDisplayName).ToList() :
+                            sortList.First().Key == "CreateDateString" ? (from i in model.RequestList where i.CreateDateString != null select i).OrderBy(r => r.CreateDateString).ToList() :
+                            sortList.First().Key == "ExecDateString" ? (from i in model.RequestList where i.ExecDateString != null select i).OrderBy(r => r.ExecDateString).ToList() : model.RequestList;
+                        break;
+                    default:
+                        model.RequestList = sortList.First().Key == "Id" ? (from i in model.RequestList where i.Id > 0 select i).OrderBy(r => r.Id).ToList() :
+                            sortList.First().Key == "CartableOrder" ? (from i in model.RequestList where !i.UserIsProccessing select i).OrderByDescending(r => r.FlowId).ToList() :
+                            sortList.First().Key == "Row" ? (from i in model.RequestList where i.Id > 0 select i).OrderBy(r => r.Id).ToList() :
+                            sortList.First().Key == "Creator" ? (from i in model.RequestList where i.Creator != null select i).OrderByDescending(r => r.Creator).ToList() :
+                            sortList.First().Key == "Status" ? (from i in model.RequestList where i.Status != null select i).OrderByDescending(r => r.Status).ToList() :
+                            sortList.First().Key == "Confirmer" ? (from i in model.RequestList where i.Confirmer != null select i).OrderByDescending(r => r.Confirmer).ToList() :
+                            sortList.First().Key == "ManagerOpinionerDisplayName" ? (from i in model.RequestList where i.ManagerOpinionerDisplayName != null select i).OrderByDescending(r => r.ManagerOpinionerDisplayName).ToList() :
+                            sortList.First().Key == "CreateDateString" ? (from i in model.RequestList where i.CreateDateString != null select i).OrderByDescending(r => r.CreateDateString).ToList() :
+                            sortList.First().Key == "ExecDateString" ? (from i in model.RequestList where i.ExecDateString != null select i).OrderByDescending(r => r.ExecDateString).ToList() : model.RequestList;
+                        break;
+                }
+            }
+            else
+                model.RequestList = model.RequestList.OrderByDescending(r => r.UserIsProccessing).ThenBy(r => r.FlowId).ThenByDescending(r => r.Id).ToList();
+
+            return Json(await RazorExtensions.ViewAsync(this, "GridRequests", model, includeRenderBody: false));
+        }
+
+        [Filters.AjaxOnly]
+        [HttpPost]
+        public async Task<JsonResult> ReadImageRequest(int RequestId)
+        {
+            var myCard = await cardService.GetCards(EnumCardType.MyCard);
+
+            var res = myCard?.OrderByDescending(i => i.LastRecordOrder).ToList()?.FirstOrDefault();
+
+            return Json(new
+            {
+                FileData = await cardService.GetImage(res?.Id ?? 0, res?.TableType ?? 0),
+                RequestDate = DateTime.Now,
+                Reference = await cardService.GetCardReference(res?.Id ?? 0, res?.TableType ?? 0)
+            });
+        }
+
+        private async Task<CartableRequestModel> LoadCartableRequest(string requestScope = "", string requestData = "", int page = 1, int pageSize = 20, int requestStatusId = 0)
+        {
+            var requestTime = requestData.EndsWith(":00") is true ? requestData.TimeConvert(true) : requestData;
+            var isHourly = ConfigurationManager.AppSettings["Dalnoro.tgrs.WorkingType"] == "HourlySticking";
+
+            var jData = (await morMamService.GetMorMamItems(CurrentUser.GroupId.ToString()))?.FirstOrDefault(m => m.Code == 4)?.Data;
+            dynamic abilities = jData != null ? new ExpandoObject().FromJson(jData) : null;
+
+            var cartableRequest = new CartableRequestModel
+            {
+                RequestStatusId = requestStatusId,
+                CreateDateRequestId = requestScope == "এ"
+                    ? CurrentUser.EmployeeId
+                    : Culture.Articles.EmployeeId > 0
+                        ? Culture.Articles.EmployeeId
+                        : CurrentTradodViewModel?.EmployeeItems.OrderByDescending(c => c.Value == CurrentUser.EmployeeId.ToString())?.FirstOrDefault(c => c.Value != "-1")?.Value.ToInt32() ?? 0,
+                ExecDateRequestId = CurrentTradodViewModel?.EmployeeItems.OrderByDescending(c => c.Value == CurrentUser.EmployeeId.ToString()).FirstOrDefault(c => c.Value != "-1")?.Value.ToInt32() ?? 0,
+                CreateDate = DateTime.Now,
+                CreateTime = DateTime.Now.TimeOfDay,
+                ExecDate = DateTime.Now,
+                ExecTime = DateTime.Now.TimeOfDay,
+                Page = (int)(page <= 0 ? CurrentTradodViewModel?.Page : page),
+                PageSize = pageSize,
+                Row = (page - 1) * pageSize,
+                BeginRecordIndex = (page - 1) * pageSize,
+                EndRecordIndex = 20,
+                MonthSearch = -111,
+                NowYearsRangeStart = DateTime.Now.Year,
+                RecordsPerPage = pageSize,
+                RequestScope = 1,
+                UseEmploymentRange = 0,
+                HasAccessToAbsentGrants = abilities?.HasAccessToAbsentGrants ?? false,
+                NotHasAccessToPresentFaults = abilities?.NotHasAccessToPresentFaults ?? false
+            };
+
+            if (isHourly)
+            {
+                if (requestTime is not null)
+                {
+                    if (requestScope == "এ" || CurrentTradodViewModel?.EmployeeId == CurrentUser.EmployeeId)
+                    {
+                        cartableRequest.CreateDateRequestId = CurrentTradodViewModel?.EmployeeId == CurrentUser.EmployeeId ? CurrentTradodViewModel?.EmployeeId ?? 0 : CurrentUser.EmployeeId;
+                        cartableRequest.ExecDateRequestId = CurrentTradodViewModel?.EmployeeId == CurrentUser.EmployeeId ? CurrentTradodViewModel?.EmployeeId ?? 0 : CurrentUser.EmployeeId;
+                        cartableRequest.IsAdmin = false;
+                    }
+                    else
+                    {
+                        cartableRequest.CreateDateRequestId = CurrentTradodViewModel?.EmployeeId ?? 0;
+                        cartableRequest.ExecDateRequestId = CurrentTradodViewModel?.EmployeeId ?? 0;
+                        cartableRequest.IsAdmin = true;
+                    }
+
+                    cartableRequest.CreateDate = CurrentTradodViewModel?.PageDate ?? cartableRequest.CreateDate;
+                    cartableRequest.CreateTime = requestTime;
+                    cartableRequest.ExecDate = CurrentTradodViewModel?.PageDate ?? cartableRequest.CreateDate;
+                    cartableRequest.ExecTime = requestTime;
+                    cartableRequest.IntegreateCreateDateTime = cartableRequest.CreateDate.Date + cartableRequest.CreateTime;
+                    cartableRequest.IntegreateExecDateTime = cartableRequest.ExecDate.Date + cartableRequest.ExecTime;
+                    cartableRequest.FaultTime = requestTime;
+                    cartableRequest.PresenceTime = requestTime;
+                }
+            }
+
+            return cartableRequest;
+        }
+
+        [Filters.AjaxOnly]
+        [Filters.AuthorizeUser(Permissions = new[] { 2011 })]
+        [HttpPost]
+        public async Task<JsonResult> SaveCartableRequest(PostDataModel<List<DtoMobileRequestForSaveToDalnoro>> model)
+        {
+            try
+            {
+                var flowSetting = await morMamService.IsFlowRequestSetting();
+
+                var cartableRequest = await LoadCartableRequest(requestStatusId: RequestStatusId.Pending);
+
+                cartableRequest.RequestReasonId = model.Data.First().RequestReasonId;
+
+                cartableRequest.CartableDescription = flowSetting.First(fs => fs.Code == CartableFlowEnum.I_ChckRequest_SendToOperator.ToInt()).TextValue + "";
+
+                cartableRequest.PresenceTime = model.Data.First().PresenceTime;
+                cartableRequest.FaultTime = model.Data.First().FaultTime;
+
+                cartableRequest.ApproveAdmin = CurrentUser.Level == 1;
+                cartableRequest.IsSupervisorConfirmed = CurrentUser.Level == 2;
+                cartableRequest.IsSuperiorConfirmed = CurrentUser.Id == CurrentUser.DepartmentManagerId;
+                
+                cartableRequest.CreateDate = model.Data.First().CreateDate;
+                cartableRequest.IntegreateCreateDateTime = model.Data.First().IntegreateCreateDateTime;
+                cartableRequest.ExecDate = model.Data.First().ExecDate;
+                cartableRequest.IntegreateExecDateTime = model.Data.First().IntegreateExecDateTime;
+
+                await morMamService.CreateUpdateRequest(cartableRequest);
+
+                var request = await LoadCartableRequest();
+
+                request.CreateDateRequestId = model.Data.First().CreateDateRequestId;
+                request.FilesData = model.FilesData;
+                request.CartableDescription = flowSetting.First(fs => fs.Code == CartableFlowEnum.I_ChckRequest_SendToOperator.ToInt()).TextValue + "";
+
+                var res = await morMamService.CreateUpdateRequest(request);
+
+                await workflowRestClientService.PutCartableAction(new PutCartableActionRequest(res));
+
+                try
+                {
+                    var clearAfterNoticeResult = await morMamService.ClearAfterNotice(res);
+                }
+                catch { }
+
+                return Json(new { Ok = true, res });
+            }
+            catch (Exception ex)
+            {
+                return Json(new { Ok = false, error = ex.Message });
+            }
+        }
+
+        [Filters.AjaxOnly]
+        [Filters.AuthorizeUser]
+        [HttpPost]
+        public async Task<JsonResult> DeleteRequestsGroup(List<int> Items)
+        {
+            var flowSetting = (await morMamService.IsFlowRequestSetting())?.FirstOrDefault(i => i.Code == CartableFlowEnum.E_ChckCancelRequest_SendToOperator.ToInt());
+
+            var request = await LoadCartableRequest();
+
+            request.IDs = string.Join(",", Items);
+            request.CartableDescription = flowSetting?.TextValue + "";
+
+            var res = await morMamService.CreateUpdateRequest(request);
+
+            if(res?.Count > 0)
+            {
+                if (res.All(r => r.Count == 1 && r.FlowId == flowSetting.FlowId))
+                {
+                    await workflowRestClientService.PutCartableAction(new PutCartableActionRequest(res));
+
+                    return Json(new DefaultResult());
+                }
+                else
+                    return Json(DefaultResult.Faild("خطایی در لغو یک یا چند کارتابل به وجود آمده است"));
+            }
+            else
+                return Json(DefaultResult.Faild("خطایی در لغو یک یا چند کارتابل به وجود آمده است"));
+        }
+
+
+        [Filters.AjaxOnly]
+        [HttpGet]
+        [Filters.AuthorizeUser]
+        public async Task<JsonResult> GetReviewByRequestId(int RequestId)
+        {
+            var res = await cardService.GetReviewRequest(RequestId);
+
+            return Json(new DefaultDataResult
+            {
+                Value = RequestId,
+                Data = res
+            }, JsonRequestBehavior.AllowGet);
+        }
+
+        [Filters.AjaxOnly]
+        [HttpPost]
+        [Filters.AuthorizeUser]
+        public async Task<JsonResult> InsertRevokeRequest(int RequestId)
+        {
+            var flowSetting = (await morMamService.IsFlowRequestSetting()).FirstOrDefault(i => i.Code == CartableFlowEnum.E_ChckCancelRequest_SendToOperator.ToInt());
+
+            var request = await LoadCartableRequest();
+
+            request.RequestId = RequestId;
+            request.CartableDescription = "درخواست لغو کارتابل من";
+
+            var res = await morMamService.RevokeRequest(request);
+
+            await workflowRestClientService.PutCartableAction(new PutCartableActionRequest(res));
+
+            return Json(new { Ok = true });
+        }
+
+        [Filters.AjaxOnly]
+        [HttpPost]
+        [Filters.AuthorizeUser]
+        public async Task<JsonResult> CancelRevokeRequest(int RequestId)
+        {
+            var flowSetting = (await morMamService.IsFlowRequestSetting()).FirstOrDefault(i => i.Code == CartableFlowEnum.F_ChckCancelRequest_SendToOperator.ToInt());
+
+            var request = await LoadCartableRequest();
+
+            request.RequestId = RequestId;
+            request.CartableDescription = "لغو درخواست لغو کارتابل" + flowSetting?.TextValue ?? "";
+
+            var res = await morMamService.RevokeRequest(request);
+
+            await workflowRestClientService.PutCartableAction(new PutCartableActionRequest(res));
+
+            return Json(new { Ok = true });
+        }
+
+        #endregion
+    }
+}
