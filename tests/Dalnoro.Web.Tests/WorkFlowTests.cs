@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.ServiceModel;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Routing;
+using System.Web.SessionState;
+using Dalnoro.ServiceProxy.WorkFlowServiceReference;
+using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
+using Dalnoro.SharedConcepts.DtoMobile;
+using Dalnoro.SharedConcepts.DtoMobile.SortEnum;
+using Dalnoro.SharedConcepts.GeneralDefinitions;
+using Dalnoro.SharedConcepts.WorkflowDefinitions;
+using Dalnoro.Web.Assets.ClientsServices;
+using Dalnoro.Web.Controllers;
+using Dalnoro.Web.Models.WorkFlow;
+using Xunit;
+
+namespace Dalnoro.Web.Tests
+{
+    public class WorkFlowTests
+    {
+        // The service side of the one operation the reception page asks, as 022's IWorkFlowService declares it.
+        [ServiceContract(Name = "IWorkFlowService")]
+        public interface IRequestListService
+        {
+            [OperationContract]
+            List<DtoMobileRequest> GetRequests(RequestFilter filter, CurrentPageInfo pageInfo, List<RequestSort> sorts);
+        }
+
+        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
+        public class RequestListService : IRequestListService
+        {
+            public RequestFilter AskedFilter;
+            public CurrentPageInfo AskedPage;
+            public List<RequestSort> AskedSorts;
+
+            public List<DtoMobileRequest> GetRequests(RequestFilter filter, CurrentPageInfo pageInfo, List<RequestSort> sorts)
+            {
+                AskedFilter = filter;
+                AskedPage = pageInfo;
+                AskedSorts = sorts;
+                return new List<DtoMobileRequest> { new DtoMobileRequest { RequestId = 77, ActionId = ActionEnum.Report, StartDate = DateTime.Today } };
+            }
+        }
+
+        [Fact]
+        public void TheReceptionPageListsTheReportsWaitingForApprovalNewestFirstUnderAnEmptyVisitorForm()
+        {
+            var address = new EndpointAddress("http://127.0.0.1:28561/Dalnoro/WorkFlowService/");
+            var service = new RequestListService();
+            var host = new ServiceHost(service);
+            host.AddServiceEndpoint(typeof(IRequestListService), new BasicHttpBinding(), address.Uri);
+            host.Open();
+            try
+            {
+                using (var client = new WorkFlowServiceClient(new BasicHttpBinding(), address))
+                {
+                    var routes = new RouteCollection();
+                    MvcApplication.RegisterRoutes(routes);
+                    var httpContext = new FakeHttpContext(new FakeRequest("~/WorkFlow/Index", "GET"));
+                    var requestContext = new RequestContext(httpContext, routes.GetRouteData(httpContext));
+                    Assert.Equal("WorkFlow", requestContext.RouteData.GetRequiredString("controller"));
+                    var current = new HttpContext(new HttpRequest("", "http://localhost/WorkFlow/Index", ""), new HttpResponse(TextWriter.Null));
+                    SessionStateUtility.AddHttpSessionStateToContext(current, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
+                        new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+                    HttpContext.Current = current;
+
+                    // The page reads only the workflow service, so no other is given.
+                    var controller = new WorkFlowController(null, null, null, null, null, null, null, null, null, null, null,
+                        new WorkflowWCFService(client), null);
+                    controller.ControllerContext = new ControllerContext(requestContext, controller);
+                    // The controller is made inside the request; Mono's System.Net would read the web configuration
+                    // (which a test has none of) while one is current, so the service call runs outside it.
+                    HttpContext.Current = null;
+
+                    var view = Assert.IsType<ViewResult>(controller.Index().Result);
+                    var model = Assert.IsType<ReceiveVisitorViewModel>(view.Model);
+
+                    Assert.Equal(ActionEnum.Report, Assert.Single(service.AskedFilter.ActionList));
+                    Assert.Equal(FinalApprovedEnum.WaitingForApproved, service.AskedFilter.FinalApproved);
+                    Assert.Null(service.AskedFilter.EmpNo);
+                    Assert.Equal(RequestSortEnum.RequestNO, service.AskedSorts[0].SortEnum);
+                    Assert.Equal(SortTypeEnum.Descending, service.AskedSorts[0].SortType);
+                    Assert.Equal(1, service.AskedPage.PageNumber);
+                    Assert.Equal(77, Assert.Single(model.Requests).RequestId);
+                    Assert.Equal(60, model.VisitDurtion);
+                    Assert.Equal("", model.NameFamily);
+                }
+            }
+            finally
+            {
+                host.Close();
+            }
+        }
+    }
+}
