@@ -43,6 +43,12 @@ namespace Dalnoro.Tests.FrameworkBusinessBase
 
             var product = Assert.Throws<DalnoroException>(() => new ProductBusinessObject(context).Delete((Product)null));
             Assert.Equal(new[] { OperationResultStatus.NullParameter }, product.OperationResult.GetErrors());
+
+            var sample = Assert.Throws<InputParameterValidationException>(() => new SampleBusinessObject(context).Delete((Sample)null));
+            Assert.Equal(new[] { OperationResultStatus.InValidInput }, sample.OperationResult.GetErrors());
+
+            var accessGroup = Assert.Throws<InputParameterValidationException>(() => new UserAccessGroupBusinessObject(context).Delete((UserAccessGroup)null));
+            Assert.Equal(new[] { OperationResultStatus.ObjectNotFound }, accessGroup.OperationResult.GetErrors());
         }
 
         [Fact]

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Text;
 using Dapper;
 using Dalnoro.Common;
-using Dalnoro.Framework.BusinessBase.Dalnoro.Data.Helper;
+using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.FilterDefinition;
@@ -162,14 +162,14 @@ WHERE [Id] = @Id";
 			if (searchInfo == null)
 				return Connection.Query<DtoGuestCar>(string.Format(selectGuestCarQuery, string.Empty, string.Empty)).ToList();
 
-			string whereClause = BuildWhereClause(searchInfo.Conditions, "gc");
-			string OrderClaus = searchInfo.ConvertToMsSqlOrderByString(SortColumnMap, "");
-			string pagingClaus = searchInfo.PrepareMsSqlPagingClause("tmp", " RowNumber  ");
-			string query = searchInfo.PageType != PageType.All
+			string whereClause = BuildWhereClause(searchInfo.Filter, "gc");
+			string OrderClaus = searchInfo.GetSortStatement(SortColumnMap, "");
+			string pagingClaus = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
+			string query = searchInfo.IsPaged()
 				? string.Format(selectGuestCarWithPagingQuery, whereClause, OrderClaus, pagingClaus)
 				: string.Format(selectGuestCarQuery, whereClause, OrderClaus);
 
-			return Connection.Query<DtoGuestCar>(query, searchInfo.Conditions).ToList();
+			return Connection.Query<DtoGuestCar>(query, searchInfo.GetParameters()).ToList();
 		}
 
 		/// <summary>
@@ -229,22 +229,22 @@ WHERE [Id] = @Id";
 				whereClaus.AppendLine("AND " + tableName + ".[Usage] IN (" + strUsages + ")");
 			}
 
-			if (!string.IsNullOrWhiteSpace(gcFilter.PlateText))
+			if (!string.IsNullOrWhiteSpace(gcFilter.PlateTextEqual))
 			{
 				whereClaus.AppendLine("AND " + tableName + ".[PlateText] = " +
-									  ("'" + gcFilter.PlateText.NormalizeString()?.Replace("'", "''") + "'"));
+									  ("'" + gcFilter.PlateTextEqual.PersianCharsToUnicode()?.Replace("'", "''") + "'"));
 			}
 
 			if (!string.IsNullOrWhiteSpace(gcFilter.PlateTextLike))
 			{
 				whereClaus.AppendLine("AND " + tableName + ".[PlateText] LIKE " +
-									  ("'%" + gcFilter.PlateTextLike.NormalizeString()?.Replace("'", "''") + "%'"));
+									  ("'%" + gcFilter.PlateTextLike.PersianCharsToUnicode()?.Replace("'", "''") + "%'"));
 			}
 
-			if (!string.IsNullOrWhiteSpace(gcFilter.First))
+			if (!string.IsNullOrWhiteSpace(gcFilter.FirstEqual))
 			{
 				whereClaus.AppendLine("AND " + tableName + ".[First] = " +
-									  ("'" + gcFilter.First.Replace("'", "''") + "'"));
+									  ("'" + gcFilter.FirstEqual.Replace("'", "''") + "'"));
 			}
 
 			if (!string.IsNullOrWhiteSpace(gcFilter.FirstLike))
@@ -253,22 +253,22 @@ WHERE [Id] = @Id";
 									  ("'%" + gcFilter.FirstLike.Replace("'", "''") + "%'"));
 			}
 
-			if (!string.IsNullOrWhiteSpace(gcFilter.Middle))
+			if (!string.IsNullOrWhiteSpace(gcFilter.MiddleEqual))
 			{
 				whereClaus.AppendLine("AND " + tableName + ".[Middle] = " +
-									  ("'" + gcFilter.Middle.NormalizeString()?.Replace("'", "''") + "'"));
+									  ("'" + gcFilter.MiddleEqual.PersianCharsToUnicode()?.Replace("'", "''") + "'"));
 			}
 
 			if (!string.IsNullOrWhiteSpace(gcFilter.MiddleLike))
 			{
 				whereClaus.AppendLine("AND " + tableName + ".[Middle] LIKE " +
-									  ("'%" + gcFilter.MiddleLike.NormalizeString()?.Replace("'", "''") + "%'"));
+									  ("'%" + gcFilter.MiddleLike.PersianCharsToUnicode()?.Replace("'", "''") + "%'"));
 			}
 
-			if (!string.IsNullOrWhiteSpace(gcFilter.Third))
+			if (!string.IsNullOrWhiteSpace(gcFilter.ThirdEqual))
 			{
 				whereClaus.AppendLine("AND " + tableName + ".[Third] = " +
-									  ("'" + gcFilter.Third.Replace("'", "''") + "'"));
+									  ("'" + gcFilter.ThirdEqual.Replace("'", "''") + "'"));
 			}
 
 			if (!string.IsNullOrWhiteSpace(gcFilter.ThirdLike))
@@ -277,28 +277,28 @@ WHERE [Id] = @Id";
 									  ("'%" + gcFilter.ThirdLike.Replace("'", "''") + "%'"));
 			}
 
-			if (!string.IsNullOrWhiteSpace(gcFilter.Color))
+			if (!string.IsNullOrWhiteSpace(gcFilter.ColorEqual))
 			{
 				whereClaus.AppendLine("AND " + tableName + ".[Color] = " +
-									  ("'" + gcFilter.Color.NormalizeString()?.Replace("'", "''") + "'"));
+									  ("'" + gcFilter.ColorEqual.PersianCharsToUnicode()?.Replace("'", "''") + "'"));
 			}
 
 			if (!string.IsNullOrWhiteSpace(gcFilter.ColorLike))
 			{
 				whereClaus.AppendLine("AND " + tableName + ".[Color] LIKE " +
-									  ("'%" + gcFilter.ColorLike.NormalizeString()?.Replace("'", "''") + "%'"));
+									  ("'%" + gcFilter.ColorLike.PersianCharsToUnicode()?.Replace("'", "''") + "%'"));
 			}
 
-			if (!string.IsNullOrWhiteSpace(gcFilter.Brand))
+			if (!string.IsNullOrWhiteSpace(gcFilter.BrandEqual))
 			{
 				whereClaus.AppendLine("AND " + tableName + ".[Brand] = " +
-									  ("'" + gcFilter.Brand.NormalizeString()?.Replace("'", "''") + "'"));
+									  ("'" + gcFilter.BrandEqual.PersianCharsToUnicode()?.Replace("'", "''") + "'"));
 			}
 
 			if (!string.IsNullOrWhiteSpace(gcFilter.BrandLike))
 			{
 				whereClaus.AppendLine("AND " + tableName + ".[Brand] LIKE " +
-									  ("'%" + gcFilter.BrandLike.NormalizeString()?.Replace("'", "''") + "%'"));
+									  ("'%" + gcFilter.BrandLike.PersianCharsToUnicode()?.Replace("'", "''") + "%'"));
 			}
 
 			DateTime? exitDateTimeFrom = gcFilter.ExitDateTimeFrom;
@@ -315,7 +315,7 @@ WHERE [Id] = @Id";
 									  ("'" + exitDateTimeTo.Value + "'") + " AS DATE)");
 			}
 
-			bool? exitDateTimeIsNull = gcFilter.ExitDateTime_IsNull;
+			bool? exitDateTimeIsNull = gcFilter.ExitDateTimeIsNull;
 			if (exitDateTimeIsNull.HasValue)
 			{
 				whereClaus.AppendLine("AND " + tableName + ".[ExitDateTime] IS " +
@@ -331,10 +331,10 @@ WHERE [Id] = @Id";
 		void Normalize(DtoGuestCar guestCar)
 		{
 			if (guestCar == null) return;
-			guestCar.PlateText = guestCar.PlateText.NormalizeString();
-			guestCar.Middle = guestCar.Middle.NormalizeString();
-			guestCar.Color = guestCar.Color.NormalizeString();
-			guestCar.Brand = guestCar.Brand.NormalizeString();
+			guestCar.PlateText = guestCar.PlateText.PersianCharsToUnicode();
+			guestCar.Middle = guestCar.Middle.PersianCharsToUnicode();
+			guestCar.Color = guestCar.Color.PersianCharsToUnicode();
+			guestCar.Brand = guestCar.Brand.PersianCharsToUnicode();
 		}
 	}
 }

@@ -3,7 +3,6 @@ using System.Data.Entity;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared.EntityFrameworkBase;
-using ServiceShared.Utilities;
 
 namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
 {
@@ -39,7 +38,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
         {
             if (entity == null)
             {
-                throw OperationResultStatus.InValidInput.ToException(LocalizationResource.UnableToFindEntity);
+                throw EntityArgumentInvalid(OperationResultStatus.InValidInput);
             }
         }
     }

@@ -63,7 +63,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
             // A null entity is reported as ObjectNotFound rather than as an argument error,
             // matching the other business objects.
             if (entity == null)
-                throw UserExceptions.NullOrEmptyInput(OperationResultStatus.ObjectNotFound);
+                throw EntityArgumentInvalid(OperationResultStatus.ObjectNotFound);
         }
 
         /// <summary>
@@ -75,14 +75,14 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
         {
             // The connection and the ambient transaction both come from the context, so the merge
             // commits or rolls back together with pending work on that context.
-            using (var connection = Context.GetSqlConnection())
+            var connection = this.ExternalService;
             {
                 // Parameter names are taken from the anonymous object's property names, so
                 // renaming these locals changes the names the stored procedure receives.
                 connection.Execute(MERGE_USER_ACCESS_GROUP_SP_NAME,
                     (new {sourceAccessGroupId, destinationAccessGroupId }),
                     commandType: CommandType.StoredProcedure,
-                    transaction: Context.Transaction);
+                    transaction: Context.Database.CurrentTransaction?.UnderlyingTransaction);
             }
         }
     }
