@@ -1,4 +1,5 @@
 using Dapper;
+using Dalnoro.Data;
 using Dalnoro.Common;
 using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
 using Dalnoro.SharedConcepts.Dto;
@@ -167,21 +168,21 @@ WHERE [Id] = @Id";
             {
                 var whereSearch = WhereStatement(searchInfo.Filter, "r");
 
-                var orderByQuery = searchInfo.GetSortString(SortExpressionMap, "");
-                var rowNumberQuery = searchInfo.GetSortString("tmp", " RowNumber  ");
+                var orderByQuery = searchInfo.GetSortStatement(SortExpressionMap, "");
+                var rowNumberQuery = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
                 // A PageSize of int.MaxValue means no paging is wanted. That case uses the plain
                 // query with its ORDER BY and skips the ROW_NUMBER subquery.
-                if (searchInfo.PageSize == int.MaxValue)
+                if (!searchInfo.IsPaged())
                     selectQuery = string.Format(selectReceptionQuery, whereSearch, orderByQuery);
                 else
                     selectQuery = string.Format(selectReceptionWithPagingQuery, whereSearch, orderByQuery, rowNumberQuery);
 
 
-                // The filter object itself is the Dapper parameter source. The @FromEntryDateTime,
-                // @Reason and @WhereTextSearch names in the built WHERE text bind to its
+                // The filter object itself is the Dapper parameter source. The @EntryDateTimeFrom,
+                // @ReasonLike and @GSearch names in the built WHERE text bind to its
                 // properties of the same names.
-                return Connection.Query<DtoReception>(selectQuery, searchInfo.Filter, null, IsSpExecute, CommandTimeout).ToList();
+                return Connection.Query<DtoReception>(selectQuery, searchInfo.GetParameters(), null, IsSpExecute, CommandTimeout).ToList();
             }
             else
             {
@@ -217,56 +218,56 @@ WHERE [Id] = @Id";
             StringBuilder whereState = new StringBuilder();
             // Empty or null lists add nothing, so no empty IN () is produced. The ids are written
             // into the SQL as literals rather than bound as parameters.
-            if (filter.IdList.IsCollectionNotNullOrEmpty())
-                whereState.Append($"AND {tableAlias}.[Id] IN ({string.Join(", ", filter.IdList.Select(i => i))})");
+            if (filter.Ids.IsCollectionNotNullOrEmpty())
+                whereState.Append($"AND {tableAlias}.[Id] IN ({string.Join(", ", filter.Ids.Select(i => i))})");
 
 
-            if (filter.EmpNoList.IsCollectionNotNullOrEmpty())
-                whereState.Append($"AND {tableAlias}.[EmpNo] IN ({string.Join(", ", filter.EmpNoList.Select(i => i))})");
+            if (filter.EmployeeNumbers.IsCollectionNotNullOrEmpty())
+                whereState.Append($"AND {tableAlias}.[EmpNo] IN ({string.Join(", ", filter.EmployeeNumbers.Select(i => i))})");
 
-            if (filter.SecNoList.IsCollectionNotNullOrEmpty())
-                whereState.Append($"AND {tableAlias}.[SecNo] IN ({string.Join(", ", filter.SecNoList.Select(i => i))})");
+            if (filter.SectionNumbers.IsCollectionNotNullOrEmpty())
+                whereState.Append($"AND {tableAlias}.[SecNo] IN ({string.Join(", ", filter.SectionNumbers.Select(i => i))})");
 
-            var fromDate = filter.FromEntryDateTime;
+            var fromDate = filter.EntryDateTimeFrom;
             // Both sides are cast to DATE, so only the day is compared. A To bound at 14:00 still
             // includes entries at 23:00 on that day.
             if (fromDate.HasValue)
-                whereState.Append("AND CAST(" + tableAlias + ".[EntryDateTime] AS DATE) >= CAST(@FromEntryDateTime AS DATE)");
+                whereState.Append("AND CAST(" + tableAlias + ".[EntryDateTime] AS DATE) >= CAST(@EntryDateTimeFrom AS DATE)");
 
-            fromDate = filter.ToEntryDateTime;
+            fromDate = filter.EntryDateTimeTo;
             if (fromDate.HasValue)
-                whereState.Append("AND CAST(" + tableAlias + ".[EntryDateTime] AS DATE) <= CAST(@ToEntryDateTime AS DATE)");
+                whereState.Append("AND CAST(" + tableAlias + ".[EntryDateTime] AS DATE) <= CAST(@EntryDateTimeTo AS DATE)");
 
-            fromDate = filter.FromExitDateTime;
+            fromDate = filter.ExitDateTimeFrom;
             if (fromDate.HasValue)
-                whereState.Append("AND CAST(" + tableAlias + ".[ExitDateTime] AS DATE) >= CAST(@FromExitDateTime AS DATE)");
+                whereState.Append("AND CAST(" + tableAlias + ".[ExitDateTime] AS DATE) >= CAST(@ExitDateTimeFrom AS DATE)");
 
-            fromDate = filter.ToExitDateTime;
+            fromDate = filter.ExitDateTimeTo;
             if (fromDate.HasValue)
-                whereState.Append("AND CAST(" + tableAlias + ".[ExitDateTime] AS DATE) <= CAST(@ToExitDateTime AS DATE)");
+                whereState.Append("AND CAST(" + tableAlias + ".[ExitDateTime] AS DATE) <= CAST(@ExitDateTimeTo AS DATE)");
 
-            if (filter.HaveExitDateTime.HasValue)
-                whereState.Append("AND " + tableAlias + ".[ExitDateTime] IS " + (filter.HaveExitDateTime.Value ? "NULL" : "NOT NULL") + " ");
+            if (filter.ExitDateTimeIsNull.HasValue)
+                whereState.Append("AND " + tableAlias + ".[ExitDateTime] IS " + (filter.ExitDateTimeIsNull.Value ? "NULL" : "NOT NULL") + " ");
 
 
-            if (filter.Reason.IsStringNotNullOrEmpty())
-                whereState.Append("AND " + tableAlias + ".[Reason] LIKE '%' + @Reason + '%'");
+            if (filter.ReasonLike.IsNotNullOrEmpty())
+                whereState.Append("AND " + tableAlias + ".[Reason] LIKE '%' + @ReasonLike + '%'");
 
-            if (filter.CompanyName.IsStringNotNullOrEmpty())
-                whereState.Append("AND " + tableAlias + ".[CompanyName] LIKE '%' + @CompanyName + '%'");
+            if (filter.CompanyNameLike.IsNotNullOrEmpty())
+                whereState.Append("AND " + tableAlias + ".[CompanyName] LIKE '%' + @CompanyNameLike + '%'");
 
-            if (filter.Description.IsStringNotNullOrEmpty())
-                whereState.Append("AND " + tableAlias + ".[Description] LIKE '%' + @Description + '%'");
+            if (filter.DescriptionLike.IsNotNullOrEmpty())
+                whereState.Append("AND " + tableAlias + ".[Description] LIKE '%' + @DescriptionLike + '%'");
 
 
             // Min, exact and max attendance are ANDed independently. Setting both an exact value
             // and a range requires all of them to hold.
-            if (filter.MinNofAttendance.HasValue)
-                whereState.AppendFormat("AND {0}.{1} >= {2}", tableAlias, "[NofAttendance]", filter.MinNofAttendance.Value);
-            if (filter.NofAttendance.HasValue)
-                whereState.AppendFormat("AND {0}.{1} = {2}", tableAlias, "[NofAttendance]", filter.NofAttendance.Value);
-            if (filter.MaxNofAttendance.HasValue)
-                whereState.AppendFormat("AND {0}.{1} <= {2}", tableAlias, "[NofAttendance]", filter.MaxNofAttendance.Value);
+            if (filter.NofAttendanceGreaterThan.HasValue)
+                whereState.AppendFormat("AND {0}.{1} >= {2}", tableAlias, "[NofAttendance]", filter.NofAttendanceGreaterThan.Value);
+            if (filter.NofAttendanceEqual.HasValue)
+                whereState.AppendFormat("AND {0}.{1} = {2}", tableAlias, "[NofAttendance]", filter.NofAttendanceEqual.Value);
+            if (filter.NofAttendanceLessThan.HasValue)
+                whereState.AppendFormat("AND {0}.{1} <= {2}", tableAlias, "[NofAttendance]", filter.NofAttendanceLessThan.Value);
 
             // HasCar is written as a literal 1 or 0 bit value.
             if (filter.HasCar.HasValue)
@@ -274,15 +275,15 @@ WHERE [Id] = @Id";
 
 
             #region WhereTextSearch
-            if (filter.WhereTextSearch.IsStringNullOrEmpty())
+            if (filter.GSearch.IsNullOrEmpty())
                 return whereState.ToString();
             // This block uses the fixed aliases e and s from the joins, whatever tableAlias is.
             // Because both joins are LEFT, a reception with no matching employee makes Name + ' '
             // + Family NULL, so it can still match only through the other OR branches.
-            whereState.Append("AND (e.[Name] + ' ' + e.[Family] LIKE '%' + @WhereTextSearch + '%'");
-            whereState.Append("OR e.[Emp_No] LIKE '%' + @WhereTextSearch + '%'");
-            whereState.Append("OR s.[Title] LIKE '%' + @WhereTextSearch + '%'");
-            whereState.Append("OR " + tableAlias + ".[CompanyName] LIKE '%' + @WhereTextSearch + '%'");
+            whereState.Append("AND (e.[Name] + ' ' + e.[Family] LIKE '%' + @GSearch + '%'");
+            whereState.Append("OR e.[Emp_No] LIKE '%' + @GSearch + '%'");
+            whereState.Append("OR s.[Title] LIKE '%' + @GSearch + '%'");
+            whereState.Append("OR " + tableAlias + ".[CompanyName] LIKE '%' + @GSearch + '%'");
             whereState.Append(")");
 
             #endregion

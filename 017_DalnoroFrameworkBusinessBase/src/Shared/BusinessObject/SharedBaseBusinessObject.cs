@@ -13,6 +13,11 @@ public class SharedBaseBusinessObject
 	/// </summary>
 	protected int? CommandTimeout;
 
+	/// <summary>
+	/// Passed as Dapper's buffered flag: the rows are read in full before the query returns.
+	/// </summary>
+	protected bool IsSpExecute = true;
+
 	protected string currentCultureName=string.Empty;
 
 	protected string currentUiCultureName=string.Empty;

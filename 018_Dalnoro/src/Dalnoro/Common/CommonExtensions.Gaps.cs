@@ -24,5 +24,11 @@ namespace Dalnoro.Common
             int result;
             return value.TryParse(out result);
         }
+
+        /// <summary>The text, or an empty string for null (the business objects store '' rather than NULL).</summary>
+        public static string EmptyIfNull(this string value)
+        {
+            return value ?? string.Empty;
+        }
     }
 }
