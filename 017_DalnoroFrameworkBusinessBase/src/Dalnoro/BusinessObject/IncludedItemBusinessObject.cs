@@ -1,4 +1,5 @@
 using Dapper;
+using Dalnoro.Data;
 using Dalnoro.Common;
 using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
 using Dalnoro.SharedConcepts.FilterDefinition;
@@ -154,19 +155,19 @@ WHERE [Id] = @Id";
             }
 
             //Generate Where String
-            string whereString = BuildFilterClause(searchInfo.FilterData, "ii");
+            string whereString = BuildFilterClause(searchInfo.Filter, "ii");
 
             //Generate OrderKBy String 
-            string orderByString = searchInfo.ConvertEnumToOrderByString(SortColumns, "");
+            string orderByString = searchInfo.GetSortStatement(SortColumns, "");
 
             //Generate Paging String
-            String pagingQuery = searchInfo.ConvertToPagingString("tmp", " RowNumber  ");
+            String pagingQuery = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
             //اگر لازم باشد عملیات صفحه بندی قبل از عملیات جستجو و مرتب سازی قرار می گیرد
-            query = searchInfo.PageLowerBound == 0 ? string.Format(selectIncludedItemQuery, whereString, orderByString)
+            query = !searchInfo.IsPaged() ? string.Format(selectIncludedItemQuery, whereString, orderByString)
                 : string.Format(selectIncludedItemWithPagingQuery, whereString, orderByString, pagingQuery);
 
-            var result = Connection.Query<DtoIncludedItem>(query, searchInfo.FilterData, commandTimeout: CommandTimeout, commandType: System.Data.CommandType.Text).ToList();
+            var result = Connection.Query<DtoIncludedItem>(query, searchInfo.GetParameters(), commandTimeout: CommandTimeout, commandType: System.Data.CommandType.Text).ToList();
 
             return result;
         }
@@ -229,58 +230,58 @@ WHERE [Id] = @Id";
 
             StringBuilder whereText = new StringBuilder();
 
-            if (queryCondition.IdList.IsCollectionNotNullOrEmpty())
+            if (queryCondition.Ids.IsCollectionNotNullOrEmpty())
             {
                 string filter = ", ";
-                string condition = string.Join(filter, queryCondition.IdList.Select(q => q.SqlCorrect()));
+                string condition = string.Join(filter, queryCondition.Ids.Select(q => q.ToSqlValue()));
                 whereText.Append("AND " + tableName + ".[Id] IN (" + condition + ")");
             }
 
-            if (queryCondition.ReceptionIdList.IsCollectionNotNullOrEmpty())
+            if (queryCondition.ReceptionIds.IsCollectionNotNullOrEmpty())
             {
                 string filter = ", ";
-                string condition = string.Join(filter, queryCondition.ReceptionIdList.Select(q => q.SqlCorrect()));
+                string condition = string.Join(filter, queryCondition.ReceptionIds.Select(q => q.ToSqlValue()));
                 whereText.Append("AND " + tableName + ".[ReceptionId] IN (" + condition + ")");
             }
 
-            if (queryCondition.NId.IsNotNullOrEmpty())
+            if (queryCondition.NationalIdEqual.IsNotNullOrEmpty())
             {
-                whereText.Append("AND " + tableName + ".[NId] = " + queryCondition.NId.SqlCorrect());
+                whereText.Append("AND " + tableName + ".[NId] = " + queryCondition.NationalIdEqual.ToSqlValue());
 
             }
-            if (queryCondition.NIdLike.IsNotNullOrEmpty())
+            if (queryCondition.NationalIdLike.IsNotNullOrEmpty())
             {
-                whereText.Append("AND " + tableName + ".[NId] LIKE " + queryCondition.NIdLike.SqlLikeCorrect());
+                whereText.Append("AND " + tableName + ".[NId] LIKE " + ("%" + queryCondition.NationalIdLike + "%").ToSqlValue());
 
             }
 
-            if (queryCondition.Title.IsNotNullOrEmpty())
+            if (queryCondition.TitleEqual.IsNotNullOrEmpty())
             {
-                whereText.Append("AND " + tableName + ".[Title] = " + queryCondition.Title.ReplaceNullByEmptyString().SqlCorrect());
+                whereText.Append("AND " + tableName + ".[Title] = " + queryCondition.TitleEqual.EmptyIfNull().ToSqlValue());
             }
             if (queryCondition.TitleLike.IsNotNullOrEmpty())
             {
-                whereText.Append("AND " + tableName + ".[Title] LIKE " + queryCondition.TitleLike.ReplaceNullByEmptyString().SqlLikeCorrect());
+                whereText.Append("AND " + tableName + ".[Title] LIKE " + ("%" + queryCondition.TitleLike.EmptyIfNull() + "%").ToSqlValue());
             }
 
-            if (queryCondition.CountFrom.HasValue)
+            if (queryCondition.CountGreaterThan.HasValue)
             {
-                whereText.Append(string.Format("AND {0}.{1} >= {2}", tableName, "[Count]", queryCondition.CountFrom.Value));
+                whereText.Append(string.Format("AND {0}.{1} >= {2}", tableName, "[Count]", queryCondition.CountGreaterThan.Value));
             }
 
-            if (queryCondition.Count.HasValue)
+            if (queryCondition.CountEqual.HasValue)
             {
-                whereText.Append(string.Format("AND {0}.{1} = {2}", tableName, "[Count]", queryCondition.Count.Value));
+                whereText.Append(string.Format("AND {0}.{1} = {2}", tableName, "[Count]", queryCondition.CountEqual.Value));
             }
 
-            if (queryCondition.CountTo.HasValue)
+            if (queryCondition.CountLessThan.HasValue)
             {
-                whereText.Append(string.Format("AND {0}.{1} <= {2}", tableName, "[Count]", queryCondition.CountTo.Value));
+                whereText.Append(string.Format("AND {0}.{1} <= {2}", tableName, "[Count]", queryCondition.CountLessThan.Value));
             }
 
             if (queryCondition.DescriptionLike.IsNotNullOrEmpty())
             {
-                whereText.Append("AND " + tableName + ".[Description] LIKE " + queryCondition.DescriptionLike.ReplaceNullByEmptyString().SqlLikeCorrect());
+                whereText.Append("AND " + tableName + ".[Description] LIKE " + ("%" + queryCondition.DescriptionLike.EmptyIfNull() + "%").ToSqlValue());
             }
 
             if (queryCondition.ExitDateTimeFrom != null)
@@ -289,7 +290,7 @@ WHERE [Id] = @Id";
                 string.Format(
                     "AND CAST({0}.[ExitDateTime] AS DATE) >= CAST({1} AS DATE)",
                     tableName,
-                    queryCondition.ExitDateTimeFrom.Value.SqlCorrect()
+                    queryCondition.ExitDateTimeFrom.Value.ToSqlValue()
                 ));
             }
 
@@ -299,27 +300,27 @@ WHERE [Id] = @Id";
                 string.Format(
                     "AND CAST({0}.[ExitDateTime] AS DATE) <= CAST({1} AS DATE)",
                     tableName,
-                    queryCondition.ExitDateTimeTo.Value.SqlCorrect()
+                    queryCondition.ExitDateTimeTo.Value.ToSqlValue()
                 ));
             }
 
-            if (queryCondition.ExitDateTime != null)
+            if (queryCondition.ExitDateTimeIsNull != null)
             {
                 whereText.Append(
                 string.Format(
                     "AND {0}.[ExitDateTime] IS {1}",
                     tableName,
-                    queryCondition.ExitDateTime.Value == true ? "NULL" : "NOT NULL"
+                    queryCondition.ExitDateTimeIsNull.Value == true ? "NULL" : "NOT NULL"
                 ));
             }
 
-            if (queryCondition.QueryString.IsNullOrEmpty())
+            if (queryCondition.GSearch.IsNullOrEmpty())
                 return whereText.ToString();
 
             whereText
-            .Append("AND (" + tableName + ".[NId] LIKE " + queryCondition.QueryString.ReplaceNullByEmptyString().SqlLikeCorrect())
-            .Append("OR " + tableName + ".[Title] LIKE " + queryCondition.QueryString.ReplaceNullByEmptyString().SqlLikeCorrect())
-            .Append("OR p.[FullName] LIKE " + queryCondition.QueryString.ReplaceNullByEmptyString().SqlLikeCorrect() + ")");
+            .Append("AND (" + tableName + ".[NId] LIKE " + ("%" + queryCondition.GSearch.EmptyIfNull() + "%").ToSqlValue())
+            .Append("OR " + tableName + ".[Title] LIKE " + ("%" + queryCondition.GSearch.EmptyIfNull() + "%").ToSqlValue())
+            .Append("OR p.[FullName] LIKE " + ("%" + queryCondition.GSearch.EmptyIfNull() + "%").ToSqlValue() + ")");
             return whereText.ToString();
         }
 
@@ -328,8 +329,8 @@ WHERE [Id] = @Id";
             if (includedItem == null)
                 return;
 
-            includedItem.Title = includedItem.Title.ReplaceNullByEmptyString();
-            includedItem.Description = includedItem.Description.ReplaceNullByEmptyString();
+            includedItem.Title = includedItem.Title.EmptyIfNull();
+            includedItem.Description = includedItem.Description.EmptyIfNull();
         }
     }
 }
