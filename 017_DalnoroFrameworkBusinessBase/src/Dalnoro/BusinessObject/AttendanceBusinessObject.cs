@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 using Dapper;
+using Dalnoro.Data;
 using Dalnoro.Common;
 using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
 using Dalnoro.SharedConcepts.Dto;
@@ -122,17 +123,17 @@ WHERE [Id] = @Id";
             if (searchInfo == null)
                 return Connection.Query<DtoAttendance>(
                     query,
-                    commandTimeout: CommandTimeout.Default,
+                    commandTimeout: CommandTimeout,
                     commandType: CommandType.Text).ToList();
 
-            // A null Condition gives an empty condition, so all rows are matched.
-            var condition = CondsToQuery(searchInfo.Condition, "a");
-            var sort = searchInfo.GetEnglishSortStmt(SortColumns, "");
+            // A null Filter gives an empty condition, so all rows are matched.
+            var condition = CondsToQuery(searchInfo.Filter, "a");
+            var sort = searchInfo.GetSortStatement(SortColumns, "");
             // The alias "tmp" and the column " RowNumber  " must match the derived table and
             // column named in selectAttendanceWithPagingQuery.
-            var rowNumber = searchInfo.GetPagingStmt("tmp", " RowNumber  ");
+            var rowNumber = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
-            if (searchInfo.PagingType != PagingType.NoPaging)
+            if (searchInfo.IsPaged())
             {
                 query = string.Format(selectAttendanceWithPagingQuery, condition, sort, rowNumber);
             }
@@ -141,12 +142,12 @@ WHERE [Id] = @Id";
                 query = string.Format(selectAttendanceQuery, condition, sort);
             }
 
-            // The filter object supplies the Dapper parameters for @NId, @NIdOperation, @StartDate
-            // and @EndDate used in the condition text.
+            // The filter object supplies the Dapper parameters for @NationalIdEqual, @NationalIdLike, @ExitDateTimeFrom
+            // and @ExitDateTimeTo used in the condition text.
             return Connection.Query<DtoAttendance>(
                     query,
-                    searchInfo.Condition,
-                    commandTimeout: CommandTimeout.Default,
+                    searchInfo.GetParameters(),
+                    commandTimeout: CommandTimeout,
                     commandType: CommandType.Text).ToList();
         }
 
@@ -157,7 +158,7 @@ WHERE [Id] = @Id";
                 // A null filter counts every row and binds no parameters.
                 return Connection.ExecuteScalar<int>(
                     string.Format(GetAttendanceCountQuery, string.Empty),
-                    commandTimeout: CommandTimeout.Default,
+                    commandTimeout: CommandTimeout,
                     commandType: CommandType.Text);
             }
 
@@ -165,7 +166,7 @@ WHERE [Id] = @Id";
             return Connection.ExecuteScalar<int>(
                 string.Format(GetAttendanceCountQuery, condition),
                 filter,
-                commandTimeout: CommandTimeout.Default,
+                commandTimeout: CommandTimeout,
                 commandType: CommandType.Text);
         }
         #endregion GetAttendance
@@ -178,7 +179,7 @@ WHERE [Id] = @Id";
             var id = Connection.ExecuteScalar<int>(
                 insertAttendanceQuery,
                 attendance,
-                commandTimeout: CommandTimeout.Default,
+                commandTimeout: CommandTimeout,
                 commandType: CommandType.Text);
 
             // The same instance passed in is changed and returned.
@@ -195,7 +196,7 @@ WHERE [Id] = @Id";
             return Connection.Execute(
                 deleteAttendanceQuery,
                 new {Id = id},
-                commandTimeout: CommandTimeout.Default,
+                commandTimeout: CommandTimeout,
                 commandType: CommandType.Text) > 0;
         }
 
@@ -208,7 +209,7 @@ WHERE [Id] = @Id";
             return Connection.Execute(
                 updateAttendanceQuery,
                 attendance,
-                commandTimeout: CommandTimeout.Default,
+                commandTimeout: CommandTimeout,
                 commandType: CommandType.Text) > 0;
         }
 
@@ -232,43 +233,43 @@ WHERE [Id] = @Id";
             // parameters.
             if (filter.Ids.IsCollectionNotNullOrEmpty())
             {
-                var ids = string.Join(", ", filter.Ids.Select(i => i.ToStr()));
+                var ids = string.Join(", ", filter.Ids.Select(i => i.ToString()));
                 builder.Append("AND " + accName + ".[Id] IN (" + ids + ")");
             }
 
             if (filter.ReceptionIds.IsCollectionNotNullOrEmpty())
             {
-                var receptionIds = string.Join(", ", filter.ReceptionIds.Select(i => i.ToStr()));
+                var receptionIds = string.Join(", ", filter.ReceptionIds.Select(i => i.ToString()));
                 builder.Append("AND " + accName + ".[ReceptionId] IN (" + receptionIds + ")");
             }
 
-            if (filter.VisitCardList.IsCollectionNotNullOrEmpty())
+            if (filter.VisitCardIds.IsCollectionNotNullOrEmpty())
             {
-                var visitCardList = string.Join(", ", filter.VisitCardList.Select(i => i.ToStr()));
+                var visitCardList = string.Join(", ", filter.VisitCardIds.Select(i => i.ToString()));
                 builder.Append("AND " + accName + ".[VisitCard] IN (" + visitCardList + ")");
             }
 
-            if (!string.IsNullOrEmpty(filter.NId))
-                builder.Append("AND " + accName + ".[NId] = @NId");
+            if (!string.IsNullOrEmpty(filter.NationalIdEqual))
+                builder.Append("AND " + accName + ".[NId] = @NationalIdEqual");
 
             // Substring match: the parameter is wrapped in '%' on both sides, so it matches
             // anywhere in NId.
-            if (!string.IsNullOrEmpty(filter.NIdOperation))
-                builder.Append("AND " + accName + ".[NId] LIKE '%' + @NIdOperation + '%'");
+            if (!string.IsNullOrEmpty(filter.NationalIdLike))
+                builder.Append("AND " + accName + ".[NId] LIKE '%' + @NationalIdLike + '%'");
 
             // Both date bounds compare calendar days only, so each end is inclusive. For example,
-            // an EndDate of 10:00 still matches an exit at 23:00 on the same day.
-            if (filter.StartDate != null)
-                builder.Append("AND CAST(" + accName + ".[ExitDateTime] AS DATE) >= CAST(@StartDate AS DATE)");
+            // an ExitDateTimeTo of 10:00 still matches an exit at 23:00 on the same day.
+            if (filter.ExitDateTimeFrom != null)
+                builder.Append("AND CAST(" + accName + ".[ExitDateTime] AS DATE) >= CAST(@ExitDateTimeFrom AS DATE)");
 
-            if (filter.EndDate != null)
-                builder.Append("AND CAST(" + accName + ".[ExitDateTime] AS DATE) <= CAST(@EndDate AS DATE)");
+            if (filter.ExitDateTimeTo != null)
+                builder.Append("AND CAST(" + accName + ".[ExitDateTime] AS DATE) <= CAST(@ExitDateTimeTo AS DATE)");
 
             //تاریخ پایان
             if (filter.ExitDateTimeIsNull.HasValue)
                 builder.Append("AND " + accName + ".[ExitDateTime] IS " + (filter.ExitDateTimeIsNull.Value ? "NULL" : "NOT NULL"));
 
-            return builder.ToStr();
+            return builder.ToString();
         }
         #endregion CondsToQuery
 
