@@ -1,4 +1,5 @@
 using Dapper;
+using Dalnoro.Data;
 using Dalnoro.Common;
 using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
 using Dalnoro.SharedConcepts.Dto;
@@ -90,7 +91,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
         public List<DtoLocation> GetAll(PagingData<LocationFilter, LocationSortEnumeration> pagingData)
         {
             // With no paging data an empty filter is used, so every site is returned.
-            LocationFilter locationFilter=pagingData==null?new LocationFilter():new LocationFilter(pagingData);
+            LocationFilter locationFilter=pagingData==null?new LocationFilter():pagingData.Filter;
 
             var parameters=new DynamicParameters();
 
@@ -181,7 +182,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
             {
                 query.Append("AND [IsActive] = " + (locationFilter.IsActive.Value ? "1" : "0"));
             }
-            if (locationFilter.ControllerId!=null)
+            if (locationFilter.EmpNo!=null)
             {
                 // Keeps a site when this employee has an EmpLocs row for it whose period contains
                 // the current server time; a missing start or end counts as open-ended, so the row
@@ -194,7 +195,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
                     "EmpLocs AS el",
                     "el",
                     "[EmpNo]",
-                    locationFilter.ControllerId,
+                    locationFilter.EmpNo,
                     "el",
                     "[StartDateTime]",
                     "el",
@@ -240,8 +241,8 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
             var query=new StringBuilder("INSERT INTO EmpLocs(EmpNo, LocId, StartDateTime, EndDateTime) VALUES");
             foreach (var tLoc in employeeLocations)
             {
-                var startString = tLoc.StartDateTime.ToString();
-                var endString = tLoc.EndDateTime.ToString();
+                var startString = tLoc.StartDateTime.ToSqlValue();
+                var endString = tLoc.EndDateTime.ToSqlValue();
 
                 query.Append(" ({0}, {1}, {2}, {3}),".Format(tLoc.EmpNo, tLoc.LocId, startString, endString));
             }
