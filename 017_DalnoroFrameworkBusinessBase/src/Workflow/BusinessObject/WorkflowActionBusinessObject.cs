@@ -3,6 +3,9 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
 
     using Dapper;
 
+    using global::Dalnoro.Common;
+    using global::Dalnoro.Data;
+
     using Shared.BusinessObject;
 
     using SharedConcepts.GeneralDefinitions;
@@ -132,7 +135,7 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
               : base(connection)
         {
             // Only these two sort keys are mapped; any other WorkflowActionSortEnumeration value
-            // has no column here for BuildOrderBySection to use.
+            // has no column here for GetSortStatement to use.
             var workflowActionSortDictionary = new Dictionary<WorkflowActionSortEnumeration, string>();
 
             workflowActionSortDictionary.Add(WorkflowActionSortEnumeration.ActionIdAsc, NamedPlaceholderColumnActionId);
@@ -145,13 +148,13 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
         {
             // The WHERE section always starts with "WHERE 1 = 1", so an empty or null filter still
             // yields valid SQL that returns every row.
-            var whereSection = BuildWorkflowActionWhereSection(searchInfo.SearchFilter);
-            var orderBySection = searchInfo.BuildOrderBySection(this._workflowActionSortDictionary);
+            var whereSection = BuildWorkflowActionWhereSection(searchInfo.Filter);
+            var orderBySection = searchInfo.GetSortStatement(this._workflowActionSortDictionary, "");
 
             string sql = string.Format(SelectWorkflowActionWithWhereAndOrderByStatment, whereSection,
                 orderBySection);
 
-            return Connection.Query<DtoWorkflowAction>(sql, commandTimeout: SearchCommandTimeOut,
+            return Connection.Query<DtoWorkflowAction>(sql, commandTimeout: CommandTimeout,
             commandType: CommandType.Text).ToList();
         }
 
@@ -172,7 +175,7 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
                                                                            AND wc.Sys_Active = 1)
                                     ) > 0 ";
 
-            return Connection.Query<DtoWorkflowAction>(sql, commandTimeout: SearchCommandTimeOut, commandType: CommandType.Text).ToList();
+            return Connection.Query<DtoWorkflowAction>(sql, commandTimeout: CommandTimeout, commandType: CommandType.Text).ToList();
         }
 
         public List<DtoWorkflowAction> GetActiveIsPermissionAction(long? empNo = null, RoleEnumeration? role = null)
@@ -235,7 +238,7 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
                             HAVING SUM(CAST(wc.Sys_Active AS TINYINT)) > 0",
                 actionStatement);
 
-            return Connection.Query<DtoWorkflowAction>(sql, commandTimeout: SearchCommandTimeOut, commandType: CommandType.Text).ToList();
+            return Connection.Query<DtoWorkflowAction>(sql, commandTimeout: CommandTimeout, commandType: CommandType.Text).ToList();
         }
 
         private static string BuildWorkflowActionWhereSection(WorkflowActionFilter workflowActionFilter)
@@ -248,17 +251,17 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
             {
                 // The IDs are numeric values joined as literals, e.g. {3, 7} gives "[ActionId] IN
                 // ( 3, 7 )".
-                if (CollectionHelper.IsCollectionNotNullOrEmpty(workflowActionFilter.WorkflowActionIdCollection))
+                if (CollectionHelper.IsCollectionNotNullOrEmpty(workflowActionFilter.ActionIds))
                 {
-                    whereSentence.Append(@" AND " + NamedPlaceholderColumnActionId + @" IN ( " + @"" + string.Join(", ", workflowActionFilter.WorkflowActionIdCollection.Select(actionId => actionId.ToString())) + @" )");
+                    whereSentence.Append(@" AND " + NamedPlaceholderColumnActionId + @" IN ( " + @"" + string.Join(", ", workflowActionFilter.ActionIds.Select(actionId => actionId.ToString())) + @" )");
                 }
 
-                if (StringHelper.IsStringNotNullOrEmpty(workflowActionFilter.Fdesc))
+                if (StringHelper.IsNotNullOrEmpty(workflowActionFilter.FdescLike))
                 {
                     // Single quotes are doubled so the text stays inside the N'...' literal; the
-                    // value is first passed through StringHelper.StringFixer and matched as a
+                    // value is first passed through CommonExtensions.PersianCharsToUnicode and matched as a
                     // substring.
-                    whereSentence.Append(@" AND " + NamedPlaceholderColumnFdesc + @" LIKE N'%" + StringHelper.StringFixer(workflowActionFilter.Fdesc).Replace("'", "''") + @"%'");
+                    whereSentence.Append(@" AND " + NamedPlaceholderColumnFdesc + @" LIKE N'%" + CommonExtensions.PersianCharsToUnicode(workflowActionFilter.FdescLike).Replace("'", "''") + @"%'");
                 }
 
                 var isPermission = workflowActionFilter.IsPermission;

@@ -7,8 +7,6 @@ using System.Text;
 using Dapper;
 using Dalnoro.Common;
 using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
-using Dalnoro.Framework.BusinessBase.Shared.SqlQueries;
-using Dalnoro.SharedConcepts.CommonDefinitions;
 using Dalnoro.SharedConcepts.DtoMobile;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.WorkflowDefinitions;

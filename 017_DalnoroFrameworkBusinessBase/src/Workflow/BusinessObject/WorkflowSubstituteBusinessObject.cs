@@ -8,7 +8,6 @@ using System.Text;
 using Dapper;
 using Dalnoro.Common;
 using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
-using Dalnoro.Framework.BusinessBase.Shared.Utility;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.WorkflowDefinitions;
 using Dalnoro.SharedConcepts.WorkflowDto;
