@@ -9,7 +9,7 @@ namespace Dalnoro.SharedConcepts.WorkflowDefinitions
     /// attribute or callers never receive it.
     /// </summary>
     [DataContract]
-    public class ConfermentFilter
+    public partial class ConfermentFilter
     {
         /// <summary>
         /// The lists are never initialized here, so a filter built or deserialized without them

@@ -1,6 +1,8 @@
 using System;
+using System.Data.SqlClient;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
+using Dalnoro.Framework.BusinessBase.Workflow.BusinessObject;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared;
 using ServiceShared.EntityFrameworkBase;
@@ -81,6 +83,18 @@ namespace Dalnoro.Tests.FrameworkBusinessBase
             Assert.Matches(@"'\d{4}-\d{2}-\d{2}T\d{2}:\d{2}:\d{2}\.\d{3}'", batch);
             Assert.Contains("INSERT INTO LogShifts", batch);
             Assert.Contains("42", batch);
+        }
+
+        [Fact]
+        public void ConfermentExistenceCheckRefusesAMissingOrDisposedConnection()
+        {
+            Assert.Throws<InvalidOperationException>(
+                () => new WorkflowConfermentBusinessObject(null).GetExist(1, 2, 3, DateTime.Today, DateTime.Today));
+
+            var connection = new SqlConnection("Data Source=localhost;Initial Catalog=Dalnoro;Integrated Security=True");
+            connection.Dispose();
+            Assert.Throws<ObjectDisposedException>(
+                () => new WorkflowConfermentBusinessObject(connection).GetExist(1, 2, 3, DateTime.Today, DateTime.Today));
         }
     }
 }

@@ -41,6 +41,24 @@ public class SharedBaseBusinessObject
 			Connection.Open ();
 	}
 
+	/// <summary>
+	/// Throws when Connection has been disposed (a disposed SqlConnection has lost its connection string).
+	/// </summary>
+	protected void CheckDispose ()
+	{
+		if (Connection != null && string.IsNullOrEmpty (Connection.ConnectionString))
+			throw new System.ObjectDisposedException (GetType ().Name);
+	}
+
+	/// <summary>
+	/// Throws when the business object was given no connection.
+	/// </summary>
+	protected void CheckConnection ()
+	{
+		if (Connection == null)
+			throw new System.InvalidOperationException (GetType ().Name + " has no connection.");
+	}
+
 	protected void BeginTransaction ()
 	{
 		Transaction = Connection.BeginTransaction ();

@@ -167,9 +167,9 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
 
 			#region ManagerEmp_No
 
-			if (filter.ManagerEmp_Nos.IsCollectionNotNullOrEmpty())
+			if (filter.ManagerEmpNos.IsCollectionNotNullOrEmpty())
 			{
-				string managerEmp_Nos = string.Join(", ", filter.ManagerEmp_Nos.Select(c => c.ToString()));
+				string managerEmp_Nos = string.Join(", ", filter.ManagerEmpNos.Select(c => c.ToString()));
 				query.Append(" AND " + alias + ".[ManagerEmp_No] IN (" + managerEmp_Nos + ")");
 			}
 
@@ -177,9 +177,9 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
 
 			#region Emp_No
 
-			if (filter.Emp_Nos.IsCollectionNotNullOrEmpty())
+			if (filter.ConfermentEmpNos.IsCollectionNotNullOrEmpty())
 			{
-				string emp_Nos = string.Join(", ", filter.Emp_Nos.Select(c => c.ToString()));
+				string emp_Nos = string.Join(", ", filter.ConfermentEmpNos.Select(c => c.ToString()));
 				query.Append(" AND " + alias + ".[Emp_No] IN (" + emp_Nos + ")");
 			}
 
@@ -187,9 +187,9 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
 
 			#region Sec_No
 
-			if (filter.Sec_Nos.IsCollectionNotNullOrEmpty())
+			if (filter.SecNos.IsCollectionNotNullOrEmpty())
 			{
-				string sec_Nos = string.Join(", ", filter.Sec_Nos.Select(c => c.ToString()));
+				string sec_Nos = string.Join(", ", filter.SecNos.Select(c => c.ToString()));
 				query.Append(" AND " + alias + ".[Sec_No] IN (" + sec_Nos + ")");
 			}
 
@@ -207,9 +207,9 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
 
 			#region WF_CardType
 
-			if (filter.WfCardType.IsCollectionNotNullOrEmpty())
+			if (filter.Wf_CardTypes.IsCollectionNotNullOrEmpty())
 			{
-				string wfCardType = string.Join(", ", filter.WfCardType.Select(c => c.ToString()));
+				string wfCardType = string.Join(", ", filter.Wf_CardTypes.Select(c => c.ToString()));
 				query.Append(" AND " + alias + ".[WF_CardType] IN (" + wfCardType + ")");
 			}
 
@@ -217,15 +217,15 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
 
 			#region StartDate
 
-			// StartDate acts as a lower bound only when IsOverlap is not true. Otherwise it
+			// StartDateFrom acts as a lower bound only when IsOverlap is not true. Otherwise it
 			// belongs to the overlap check below.
-			if (filter.StartDate != null && filter.IsOverlap != true)
+			if (filter.StartDateFrom != null && filter.IsOverlap != true)
             {
-                query.Append("AND "+ alias + ".[StartDate] >= " + ToSqlDate(filter.StartDate.Value));
+                query.Append("AND "+ alias + ".[StartDate] >= " + ToSqlDate(filter.StartDateFrom.Value));
             }
-            if (filter.StartDateFrom != null)
+            if (filter.StartDateEqual != null)
             {
-                query.Append("AND "+ alias + ".[StartDate] = " + ToSqlDate(filter.StartDateFrom.Value));
+                query.Append("AND "+ alias + ".[StartDate] = " + ToSqlDate(filter.StartDateEqual.Value));
             }
             if (filter.StartDateTo != null)
             {
@@ -236,13 +236,13 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
 
 			#region EndDate
 
-			if (filter.EndDate != null)
+			if (filter.EndDateFrom != null)
             {
-                query.Append("AND "+ alias + ".[EndDate] >= " + ToSqlDate(filter.EndDate.Value));
+                query.Append("AND "+ alias + ".[EndDate] >= " + ToSqlDate(filter.EndDateFrom.Value));
             }
-            if (filter.EndDateFrom != null)
+            if (filter.EndDateEqual != null)
             {
-                query.Append("AND "+ alias + ".[EndDate] = " + ToSqlDate(filter.EndDateFrom.Value));
+                query.Append("AND "+ alias + ".[EndDate] = " + ToSqlDate(filter.EndDateEqual.Value));
             }
             // EndDateTo acts as an upper bound only when IsOverlap is not true. Otherwise it
             // belongs to the overlap check below.
@@ -263,10 +263,10 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
 
 			#endregion
 
-            // The overlap check runs only when StartDate and EndDateTo are both set. With
+            // The overlap check runs only when StartDateFrom and EndDateTo are both set. With
             // IsOverlap true, those two values are not used as plain bounds above. So if IsOverlap
             // is true and either value is missing, no condition is added for them.
-            if (filter.IsOverlap == true && filter.StartDate != null && filter.EndDateTo != null)
+            if (filter.IsOverlap == true && filter.StartDateFrom != null && filter.EndDateTo != null)
             {
                 // Overlap test: the later of the two starts must not pass the earlier of the two
                 // ends. Example: a row from 1 to 10 and a range from 10 to 20 give min(10,20)=10
@@ -274,7 +274,7 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
                 // formatted without time, so they are compared from midnight.
                 query.AppendFormat("AND CAST(dbo.MinDate({0}.{1}, '{2:yyyy-MM-dd}') AS FLOAT) - CAST(dbo.MaxDate({3}.{4}, '{5:yyyy-MM-dd}') AS FLOAT) >= 0",
                     alias, EndDate, filter.EndDateTo.Value,
-                    alias, StartDate, filter.StartDate.Value);
+                    alias, StartDate, filter.StartDateFrom.Value);
             }
 
             return query.ToString();
@@ -334,7 +334,7 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
             object[] args = { managerEmp_No, actionId, secNo, endDate, startDate };
             sql = String.Format(sql, args);
 
-            CheckForOpenConnection();
+            OpenConnection();
 
             // Returns the first matching row, or null when none overlaps. If several match, no
             // order decides which one comes back.
