@@ -6,7 +6,7 @@ namespace Dalnoro.SharedConcepts.WorkflowDto
     /// Only DataMember properties go over the wire; a new property needs the attribute too.
     /// </summary>
     [DataContract()]
-    public class DtoSectionSubstitute
+    public partial class DtoSectionSubstitute
     {
         [DataMember()]
         public int SEC_NO { get; set; }

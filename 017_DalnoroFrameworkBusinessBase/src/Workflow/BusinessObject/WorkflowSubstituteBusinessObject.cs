@@ -6,6 +6,7 @@ using System.Globalization;
 using System.Linq;
 using System.Text;
 using Dapper;
+using Dalnoro.Data;
 using Dalnoro.Common;
 using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
@@ -250,7 +251,7 @@ WHERE [" + SubstituteIdDtoName + "] = @" + SubstituteIdDtoName;
         /// <returns></returns>
         public bool IsExistActiveSubstitute(long managerEmpNo, DateTime startDate, DateTime endDate, int substituteId)
         {
-            OpenConnectionIfClosed();
+            OpenConnection();
 
             // Overlap test: min(existing end, new end) minus max(new start, existing start) is
             // zero or more only when the two date ranges share at least one day. Existing 1–10 and
@@ -269,9 +270,9 @@ WHERE [" + SubstituteIdDtoName + "] = @" + SubstituteIdDtoName;
             // before startDate. When substituteId is a real id, that row is left out, so a record
             // being edited is not reported as overlapping itself.
             string extQuery = string.Format(query, managerEmpNo, endDate, startDate,
-                substituteId != Constants.NotFoundInDatabaseId ? string.Format("AND s.{0} NOT IN ({1})", SubstituteIdDtoName, substituteId) : string.Empty);
+                substituteId > 0 ? string.Format("AND s.{0} NOT IN ({1})", SubstituteIdDtoName, substituteId) : string.Empty);
 
-            CloseConnectionIfOpen();
+            Connection.Close();
 
             // Returns true when any row matched; the query selects only the constant 1.
             return CollectionHelper.IsCollectionNotNullOrEmpty
@@ -294,15 +295,15 @@ WHERE [" + SubstituteIdDtoName + "] = @" + SubstituteIdDtoName;
                 searchInfo = new PagingData<SubstituteFilter, SubstituteSortEnumeration>();
             }
 
-            // The filter object is also passed as the Dapper parameter object, so @SecTitle in the
-            // search text is bound from filter.SecTitle.
+            // The filter object is also passed as the Dapper parameter object, so @SecTitleLike in the
+            // search text is bound from filter.SecTitleLike.
             string query = string.Format(_searchQuery, GenerateSearchExpression(searchInfo.Filter, SubstituteTableAlise),
-                SqlServerSearchCommon.GenerateOrderByExpression(searchInfo, sortExpressions, ""));
+                searchInfo.GetSortStatement(sortExpressions, ""));
 
             // buffered: false streams rows, and ToList then reads them all before the method
             // returns.
             return Connection.Query<DtoSubstitute>(query, searchInfo.Filter, commandType: CommandType.Text, buffered: false,
-                commandTimeout: QueryTimeOut).ToList();
+                commandTimeout: CommandTimeout).ToList();
         }
 
         #endregion
@@ -316,7 +317,7 @@ WHERE [" + SubstituteIdDtoName + "] = @" + SubstituteIdDtoName;
         {
             // The passed DTO is changed in place: it receives the generated id and is returned as
             // the same object.
-            int substituteId = Connection.ExecuteScalar<int>(_insertQuery, substitute, commandType: CommandType.Text, commandTimeout: QueryTimeOut);
+            int substituteId = Connection.ExecuteScalar<int>(_insertQuery, substitute, commandType: CommandType.Text, commandTimeout: CommandTimeout);
 
             substitute.SubstituteId = substituteId;
 
@@ -333,7 +334,7 @@ WHERE [" + SubstituteIdDtoName + "] = @" + SubstituteIdDtoName;
         public bool Update(DtoSubstitute substitute)
         {
             // True when at least one row changed. False when no row has that SubstituteId.
-            bool result = Connection.Execute(_updateQuery, substitute, commandType: CommandType.Text, commandTimeout: QueryTimeOut) > 0;
+            bool result = Connection.Execute(_updateQuery, substitute, commandType: CommandType.Text, commandTimeout: CommandTimeout) > 0;
 
             return result;
         }
@@ -348,7 +349,7 @@ WHERE [" + SubstituteIdDtoName + "] = @" + SubstituteIdDtoName;
         public bool Delete(int id)
         {
             // Same rule as Update: false means no row with this id existed.
-            bool result = Connection.Execute(_deleteQuery, new { SubstituteId = id }, commandType: CommandType.Text, commandTimeout: QueryTimeOut) > 0;
+            bool result = Connection.Execute(_deleteQuery, new { SubstituteId = id }, commandType: CommandType.Text, commandTimeout: CommandTimeout) > 0;
 
             return result;
         }
@@ -363,7 +364,7 @@ WHERE [" + SubstituteIdDtoName + "] = @" + SubstituteIdDtoName;
         public List<DtoSectionSubstitute> GetSubsetSections(double empNo)
         {
             IEnumerable<DtoSectionSubstitute> result =
-                Connection.Query<DtoSectionSubstitute>("WF_EMPLOYEE_GetSubstitute", empNo, commandType: CommandType.Text, commandTimeout: QueryTimeOut);
+                Connection.Query<DtoSectionSubstitute>("WF_EMPLOYEE_GetSubstitute", empNo, commandType: CommandType.Text, commandTimeout: CommandTimeout);
 
             // Only sections whose CanSetAsWorkflow flag equals 1 are returned; all others from the
             // procedure are dropped.
@@ -390,11 +391,11 @@ WHERE [" + SubstituteIdDtoName + "] = @" + SubstituteIdDtoName;
                 return string.Empty;
             }
 
-            if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.SubstituteIds))
+            if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.Ids))
             {
                 // The values are numbers turned into text and joined into a comma list for IN, so
                 // one value gives "IN (5)".
-                string param = String.Join(", ", filter.SubstituteIds.Select(i => i.ToString()));
+                string param = String.Join(", ", filter.Ids.Select(i => i.ToString()));
 
                 stringBuilder.Append(string.Concat(new[]
                                      {
@@ -402,9 +403,9 @@ WHERE [" + SubstituteIdDtoName + "] = @" + SubstituteIdDtoName;
                                      }));
             }
 
-            if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.ManagerEmpNo))
+            if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.ManagerEmpNos))
             {
-                string param = String.Join(", ", filter.ManagerEmpNo.Select(i => i.ToString()));
+                string param = String.Join(", ", filter.ManagerEmpNos.Select(i => i.ToString()));
 
                 stringBuilder.Append(string.Concat(new[]
                                      {
@@ -412,9 +413,9 @@ WHERE [" + SubstituteIdDtoName + "] = @" + SubstituteIdDtoName;
                                      }));
             }
 
-            if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.SubstituteEmpNo))
+            if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.SubstituteEmpNos))
             {
-                string param = String.Join(", ", filter.SubstituteEmpNo.Select(i => i.ToString()));
+                string param = String.Join(", ", filter.SubstituteEmpNos.Select(i => i.ToString()));
 
                 stringBuilder.Append(string.Concat(new[]
                                      {
@@ -422,9 +423,9 @@ WHERE [" + SubstituteIdDtoName + "] = @" + SubstituteIdDtoName;
                                      }));
             }
 
-            if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.SecNo))
+            if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.SecNos))
             {
-                string param = String.Join(", ", filter.SecNo.Select(i => i.ToString()));
+                string param = String.Join(", ", filter.SecNos.Select(i => i.ToString()));
 
                 stringBuilder.Append(string.Concat(new[]
                                      {
@@ -432,9 +433,9 @@ WHERE [" + SubstituteIdDtoName + "] = @" + SubstituteIdDtoName;
                                      }));
             }
 
-            if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.EmployeeEmpNo))
+            if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.EmpNos))
             {
-                string param = String.Join(", ", filter.EmployeeEmpNo.Select(i => i.ToString()));
+                string param = String.Join(", ", filter.EmpNos.Select(i => i.ToString()));
 
                 stringBuilder.Append(string.Concat(new[]
                                      {
@@ -442,11 +443,11 @@ WHERE [" + SubstituteIdDtoName + "] = @" + SubstituteIdDtoName;
                                      }));
             }
 
-            if (filter.StartDate != null)
+            if (filter.StartDateFrom != null)
             {
-                // StartDate is a lower bound (>=). Dates are written with the invariant culture in
+                // StartDateFrom is a lower bound (>=). Dates are written with the invariant culture in
                 // a fixed pattern, so the text does not depend on the server thread's culture.
-                stringBuilder.Append("AND " + tableAlias + ".[" + StartDateDtoName + "] >= '" + filter.StartDate.Value.ToString(sqlDateFormat, CultureInfo.InvariantCulture) + "'");
+                stringBuilder.Append("AND " + tableAlias + ".[" + StartDateDtoName + "] >= '" + filter.StartDateFrom.Value.ToString(sqlDateFormat, CultureInfo.InvariantCulture) + "'");
             }
 
             if (filter.StartDateEqual != null)
@@ -455,17 +456,17 @@ WHERE [" + SubstituteIdDtoName + "] = @" + SubstituteIdDtoName;
                 stringBuilder.Append("AND " + tableAlias + ".[" + StartDateDtoName + "] = '" + filter.StartDateEqual.Value.ToString(sqlDateFormat, CultureInfo.InvariantCulture) + "'");
             }
 
-            if (filter.StartDateBigger != null)
+            if (filter.StartDateTo != null)
             {
-                // StartDateBigger adds an upper bound (<=) on StartDate, the opposite direction
+                // StartDateTo adds an upper bound (<=) on StartDate, the opposite direction
                 // from StartDate.
-                stringBuilder.Append("AND " + tableAlias + ".[" + StartDateDtoName + "] <= '" + filter.StartDateBigger.Value.ToString(sqlDateFormat, CultureInfo.InvariantCulture) + "'");
+                stringBuilder.Append("AND " + tableAlias + ".[" + StartDateDtoName + "] <= '" + filter.StartDateTo.Value.ToString(sqlDateFormat, CultureInfo.InvariantCulture) + "'");
             }
 
-            if (filter.EndDate != null)
+            if (filter.EndDateFrom != null)
             {
-                // EndDate is a lower bound (>=) on EndDate.
-                stringBuilder.Append("AND " + tableAlias + ".[" + EndDateDtoName + "] >= '" + filter.EndDate.Value.ToString(sqlDateFormat, CultureInfo.InvariantCulture) + "'");
+                // EndDateFrom is a lower bound (>=) on EndDate.
+                stringBuilder.Append("AND " + tableAlias + ".[" + EndDateDtoName + "] >= '" + filter.EndDateFrom.Value.ToString(sqlDateFormat, CultureInfo.InvariantCulture) + "'");
             }
 
             if (filter.EndDateEqual != null)
@@ -473,18 +474,18 @@ WHERE [" + SubstituteIdDtoName + "] = @" + SubstituteIdDtoName;
                 stringBuilder.Append("AND " + tableAlias + ".[" + EndDateDtoName + "] = '" + filter.EndDateEqual.Value.ToString(sqlDateFormat, CultureInfo.InvariantCulture) + "'");
             }
 
-            if (filter.EndDateBigger != null)
+            if (filter.EndDateTo != null)
             {
-                // EndDateBigger is an upper bound (<=) on EndDate.
-                stringBuilder.Append("AND " + tableAlias + ".[" + EndDateDtoName + "] <= '" + filter.EndDateBigger.Value.ToString(sqlDateFormat, CultureInfo.InvariantCulture) + "'");
+                // EndDateTo is an upper bound (<=) on EndDate.
+                stringBuilder.Append("AND " + tableAlias + ".[" + EndDateDtoName + "] <= '" + filter.EndDateTo.Value.ToString(sqlDateFormat, CultureInfo.InvariantCulture) + "'");
             }
 
             // Whitespace-only titles add no condition. The value itself is bound through the
-            // @SecTitle parameter and wrapped with % on both sides, so it matches anywhere in the
+            // @SecTitleLike parameter and wrapped with % on both sides, so it matches anywhere in the
             // column.
-            if (!string.IsNullOrWhiteSpace(filter.SecTitle))
+            if (!string.IsNullOrWhiteSpace(filter.SecTitleLike))
             {
-                stringBuilder.Append("AND " + tableAlias + ".[NId] LIKE N'%' + @" + SecTitleDtoName + " + N'%'");
+                stringBuilder.Append("AND " + tableAlias + ".[NId] LIKE N'%' + @" + nameof(filter.SecTitleLike) + " + N'%'");
             }
 
             return stringBuilder.ToString();
