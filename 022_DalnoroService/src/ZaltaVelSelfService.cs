@@ -8,6 +8,7 @@ using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.SelfDto;
 using ServiceShared.WcfCustomization;
+using Dalnoro.Service.AutoMapper;
 
 namespace Dalnoro.Service
 {
@@ -19,12 +20,12 @@ namespace Dalnoro.Service
     {
         public DtoSelfParamFile ParamFileGetSelfParams(int branchCode)
         {
-            using (DalnoroEntities dalnoroEntities = cDalnoroEntities.GetDalnoroEntities())
-            using (SelfEntities selfContext = cSelfEntities.GetSelfEntities())
+            using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
+            using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfParamFileComponent component =
                 new ZaltaVelSelfParamFileComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
-                return DtoMapper.Map(component);
+                return AutoMapperProvider.MapperProvider.Map(component);
             }
         }
 
@@ -49,11 +50,11 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
                 throw new DalnoroException(OperationResultStatus.RecivedPredicateIsNull);
-            using (DalnoroEntities dalnoroEntities = cDalnoroEntities.GetDalnoroEntities())
-            using (SelfEntities selfContext = cSelfEntities.GetSelfEntities())
+            using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
+            using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfShiftComponent component = new ZaltaVelSelfShiftComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
-                return DtoMapper.CreateMapper().Map<List<SelfShift>, List<DtoSelfShift>>(component.GetList(predicate.Cast<SelfShift>()));
+                return AutoMapperProvider.MapperProvider.Map<List<SelfShift>, List<DtoSelfShift>>(component.GetList(predicate.Cast<SelfShift>()));
             }
         }
 
@@ -63,8 +64,8 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
                 throw new DalnoroException(OperationResultStatus.RecivedPredicateIsNull);
-            using (DalnoroEntities dalnoroEntities = cDalnoroEntities.GetDalnoroEntities())
-            using (SelfEntities selfContext = cSelfEntities.GetSelfEntities())
+            using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
+            using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfShiftComponent component = new ZaltaVelSelfShiftComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
                 return component.GetCount(predicate.Cast<SelfShift>());
@@ -77,8 +78,8 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
                 throw new DalnoroException(OperationResultStatus.RecivedPredicateIsNull);
-            using (DalnoroEntities dalnoroEntities = cDalnoroEntities.GetDalnoroEntities())
-            using (SelfEntities selfContext = cSelfEntities.GetSelfEntities())
+            using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
+            using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfShiftComponent component = new ZaltaVelSelfShiftComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
                 return component.GetListForSelfShiftNumber(predicate.Cast<SelfShift>());
@@ -90,30 +91,30 @@ namespace Dalnoro.Service
         {
             if (entity == null)
                 throw new DalnoroException(OperationResultStatus.RecivedEntityIsNull);
-            using (DalnoroEntities dalnoroEntities = cDalnoroEntities.GetDalnoroEntities())
-            using (SelfEntities selfContext = cSelfEntities.GetSelfEntities())
+            using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
+            using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfShiftComponent component = new ZaltaVelSelfShiftComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
-                return DtoMapper.CreateMapper().Map<SelfShift, DtoSelfShift>(component.Edit(DtoMapper.CreateMapper().Map<DtoSelfShift, SelfShift>(entity)));
+                return AutoMapperProvider.MapperProvider.Map<SelfShift, DtoSelfShift>(component.Edit(AutoMapperProvider.MapperProvider.Map<DtoSelfShift, SelfShift>(entity)));
             }
         }
 
         [ApplicationAndUserInformationRequired]
         public List<DtoSelfSection> SectionGetList(ServicePredicateBuilder<DtoSelfSection> predicate)
         {
-            using (DalnoroEntities dalnoroEntities = cDalnoroEntities.GetDalnoroEntities())
-            using (SelfEntities selfContext = cSelfEntities.GetSelfEntities())
+            using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
+            using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfSectionComponent component = new ZaltaVelSelfSectionComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
-                return DtoMapper.CreateMapper().Map<List<SelfSection>, List<DtoSelfSection>>(component.GetList(predicate.Cast<SelfSection>()));
+                return AutoMapperProvider.MapperProvider.Map<List<SelfSection>, List<DtoSelfSection>>(component.GetList(predicate.Cast<SelfSection>()));
             }
         }
 
         [ApplicationAndUserInformationRequired]
         public int SectionGetCount(ServicePredicateBuilder<DtoSelfSection> predicate)
         {
-            using (DalnoroEntities dalnoroEntities = cDalnoroEntities.GetDalnoroEntities())
-            using (SelfEntities selfContext = cSelfEntities.GetSelfEntities())
+            using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
+            using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfSectionComponent component = new ZaltaVelSelfSectionComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
                 return component.GetCount(predicate.Cast<SelfSection>());
@@ -123,22 +124,22 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public DtoSelfEmployee EmployeeAddMehmanCard(DtoSelfEmployee entity)
         {
-            using (DalnoroEntities dalnoroEntities = cDalnoroEntities.GetDalnoroEntities())
-            using (SelfEntities selfContext = cSelfEntities.GetSelfEntities())
+            using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
+            using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfEmployeeComponent component = new ZaltaVelSelfEmployeeComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
-                return DtoMapper.CreateMapper().Map<SelfEmployee, DtoSelfEmployee>(component.AddMehmanCard(DtoMapper.CreateMapper().Map<DtoSelfEmployee, SelfEmployee>(entity)));
+                return AutoMapperProvider.MapperProvider.Map<SelfEmployee, DtoSelfEmployee>(component.AddMehmanCard(AutoMapperProvider.MapperProvider.Map<DtoSelfEmployee, SelfEmployee>(entity)));
             }
         }
 
         [ApplicationAndUserInformationRequired]
         public DtoSelfEmployee EmployeeEdit(DtoSelfEmployee entity)
         {
-            using (DalnoroEntities dalnoroEntities = cDalnoroEntities.GetDalnoroEntities())
-            using (SelfEntities selfContext = cSelfEntities.GetSelfEntities())
+            using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
+            using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfEmployeeComponent component = new ZaltaVelSelfEmployeeComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
-                return DtoMapper.CreateMapper().Map<SelfEmployee, DtoSelfEmployee>(component.Edit(DtoMapper.CreateMapper().Map<DtoSelfEmployee, SelfEmployee>(entity)));
+                return AutoMapperProvider.MapperProvider.Map<SelfEmployee, DtoSelfEmployee>(component.Edit(AutoMapperProvider.MapperProvider.Map<DtoSelfEmployee, SelfEmployee>(entity)));
             }
         }
 
@@ -146,8 +147,8 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoEmployeeImageAndThumbnail> EmployeeGetImageAndThumbnail(List<int> employeeNumbers)
         {
-            using (DalnoroEntities dalnoroEntities = cDalnoroEntities.GetDalnoroEntities())
-            using (SelfEntities selfContext = cSelfEntities.GetSelfEntities())
+            using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
+            using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfEmployeeComponent component = new ZaltaVelSelfEmployeeComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
                 return component.GetWithPhotoList(employeeNumbers);
@@ -158,11 +159,11 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         public List<DtoSelfEmployee> EmployeeGetList(ServicePredicateBuilder<DtoSelfEmployee> predicate)
         {
-            using (DalnoroEntities dalnoroEntities = cDalnoroEntities.GetDalnoroEntities())
-            using (SelfEntities selfContext = cSelfEntities.GetSelfEntities())
+            using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
+            using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfEmployeeComponent component = new ZaltaVelSelfEmployeeComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
-                return DtoMapper.CreateMapper().Map<List<SelfEmployee>, List<DtoSelfEmployee>>(component.GetList(predicate.Cast<SelfEmployee>()));
+                return AutoMapperProvider.MapperProvider.Map<List<SelfEmployee>, List<DtoSelfEmployee>>(component.GetList(predicate.Cast<SelfEmployee>()));
             }
         }
 
@@ -172,10 +173,10 @@ namespace Dalnoro.Service
         {
             using (DalnoroEntities dalnoroEntities = cDalnoroEntities
                 .GetDalnoroEntities())
-            using (SelfEntities selfContext = cSelfEntities.GetSelfEntities())
+            using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfEmployeeComponent component = new ZaltaVelSelfEmployeeComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
-                return DtoMapper.CreateMapper().Map<List<SelfEmployee>, List<DtoSelfEmployee>>(component.GetListWithNotFilter(predicate.Cast<SelfEmployee>()));
+                return AutoMapperProvider.MapperProvider.Map<List<SelfEmployee>, List<DtoSelfEmployee>>(component.GetListWithNotFilter(predicate.Cast<SelfEmployee>()));
             }
         }
 
@@ -183,21 +184,21 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         public List<DtoSelfEmployee> EmployeeGetMehmanCard(ServicePredicateBuilder<DtoSelfEmployee> predicate)
         {
-            using (DalnoroEntities dalnoroEntities = cDalnoroEntities.GetDalnoroEntities())
-            using (SelfEntities selfContext = cSelfEntities.GetSelfEntities())
+            using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
+            using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfEmployeeComponent component = new ZaltaVelSelfEmployeeComponent(selfContext, dalnoroEntities, GetSharedParameters()))
-                return DtoMapper.CreateMapper().Map<List<SelfEmployee>, List<DtoSelfEmployee>>(component.GetMehmanCard(predicate.Cast<SelfEmployee>()));
+                return AutoMapperProvider.MapperProvider.Map<List<SelfEmployee>, List<DtoSelfEmployee>>(component.GetMehmanCard(predicate.Cast<SelfEmployee>()));
         }
 
         [ApplicationAndUserInformationRequired]
         [PersianTextRequired]
         public List<DtoSelfEmployeeSummaryInformation> EmployeeGetListForEmployeeSummaryInfo(ServicePredicateBuilder<DtoSelfEmployee> predicate)
         {
-            using (DalnoroEntities dalnoroEntities = cDalnoroEntities.GetDalnoroEntities())
-            using (SelfEntities selfContext = cSelfEntities.GetSelfEntities())
+            using (DalnoroEntities dalnoroEntities = new DalnoroEntities())
+            using (SelfEntities selfContext = new SelfEntities())
             using (ZaltaVelSelfEmployeeComponent component = new ZaltaVelSelfEmployeeComponent(selfContext, dalnoroEntities, GetSharedParameters()))
             {
-                return DtoMapper.CreateMapper()
+                return AutoMapperProvider.MapperProvider
                     .Map<List<Business.Self.Dto.SelfEmployeeSummaryInformation>, List<DtoSelfEmployeeSummaryInformation>>(
                         component.GetListForEmployeeSummaryInfo(predicate.Cast<SelfEmployee>()));
             }
