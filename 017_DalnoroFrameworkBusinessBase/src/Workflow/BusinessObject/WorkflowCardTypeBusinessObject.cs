@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 using Dapper;
+using Dalnoro.Data;
 using Dalnoro.Common;
 using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
 using Dalnoro.SharedConcepts.DtoMobile;
@@ -202,14 +203,14 @@ WHERE [CardTypeCode] = @CardTypeCode";
 
         /// <summary>
         /// Builds the sort-field-to-column map once per type. Registering the same enum value twice
-        /// goes through AddWithCheckingDuplicateKey rather than a plain Add.
+        /// goes through the indexer (the last one stands) rather than a plain Add.
         /// </summary>
         static WorkflowCardTypeBusinessObject()
         {
             Dictionary<WorkflowCardTypeSortEnumeration, string> result = new Dictionary<WorkflowCardTypeSortEnumeration, string>();
 
-            result.AddWithCheckingDuplicateKey(WorkflowCardTypeSortEnumeration.CardTypeCode, IdPropertyExpression);
-            result.AddWithCheckingDuplicateKey(WorkflowCardTypeSortEnumeration.Title, TitlePropertyExpression);
+            result[WorkflowCardTypeSortEnumeration.CardTypeCode] = IdPropertyExpression;
+            result[WorkflowCardTypeSortEnumeration.Title] = TitlePropertyExpression;
 
             ColumnNameForEachSortingField = result;
         }
@@ -219,22 +220,22 @@ WHERE [CardTypeCode] = @CardTypeCode";
             string filterCriteria = GetSearchFilterCriteria(searchInfo.Filter);
             // The empty string is passed as the fallback sort expression. Only CardTypeCode and
             // Title have a column mapping in ColumnNameForEachSortingField.
-            string sortExpression = searchInfo.SortExpression(ColumnNameForEachSortingField, "");
+            string sortExpression = searchInfo.GetSortStatement(ColumnNameForEachSortingField, "");
             // Sort for the outer paged query, built against the derived table "tmp" with "
             // RowNumber  " as its fallback expression; it fills slot {2} of
             // SEARCH_QUERY_WITH_PAGING.
-            string innerQuerySortExpression = searchInfo.SortExpression("tmp", " RowNumber  ");
+            string innerQuerySortExpression = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
             // The two templates take their arguments in different orders: with paging, the sort
             // goes first into ROW_NUMBER() OVER ({0}); without paging, the filter goes first into
             // {0} and the sort follows it in {1}.
-            string searchQuery = searchInfo.SearchType == SearchType.WithPaging
+            string searchQuery = searchInfo.IsPaged()
                 ? string.Format(SEARCH_QUERY_WITH_PAGING, sortExpression, filterCriteria, innerQuerySortExpression)
                 : string.Format(SEARCH_QUERY_WITHOUT_PAGING, filterCriteria, sortExpression);
 
             // Dapper reads unbuffered here, and ToList drains the reader before returning, so the
             // caller gets a fully materialised list.
-            return Connection.Query<DtoWorkflowCardType>(sql: searchQuery, buffered: false, commandTimeout: TimeoutValue, commandType: CommandType.Text).ToList();
+            return Connection.Query<DtoWorkflowCardType>(sql: searchQuery, param: searchInfo.GetParameters(), buffered: false, commandTimeout: CommandTimeout, commandType: CommandType.Text).ToList();
         }
 
         public DtoMobileWfCardType Get(int cardNo, int branchCode)
@@ -269,7 +270,7 @@ WHERE [CardTypeCode] = @CardTypeCode";
                         WHERE c.Card_No={0} AND c.BranchCode = {1}", cardNo, branchCode);
 
             // Returns null when no card matches the given number and branch.
-            return Connection.Query<DtoMobileWfCardType>(query, null, null, true, TimeoutValue).FirstOrDefault();
+            return Connection.Query<DtoMobileWfCardType>(query, null, null, true, CommandTimeout).FirstOrDefault();
         }
 
         public List<DtoMobileWfCardType> GetAllWorkflowCardType()
@@ -286,7 +287,7 @@ WHERE [CardTypeCode] = @CardTypeCode";
                                                               wc.WF_CardType
                                                        HAVING SUM(CAST(wc.Sys_Active AS TINYINT)) > 0)";
 
-            return Connection.Query<DtoMobileWfCardType>(query, null, null, true, TimeoutValue).ToList();
+            return Connection.Query<DtoMobileWfCardType>(query, null, null, true, CommandTimeout).ToList();
         }
 
         public List<DtoMobileWfCardType> GetAllIsPermissionWorkflowCardType()
@@ -301,7 +302,7 @@ WHERE [CardTypeCode] = @CardTypeCode";
             // Dapper binds the @-parameters from the DTO's same-named properties, and CardTypeCode
             // selects the row. Every listed column is overwritten, so any property left unset is
             // written as its default.
-            var result = Connection.Execute(sql: UPDATE_QUERY, param: wfCardType, commandTimeout: TimeoutValue, commandType: CommandType.Text);
+            var result = Connection.Execute(sql: UPDATE_QUERY, param: wfCardType, commandTimeout: CommandTimeout, commandType: CommandType.Text);
 
             // False means no row had the given CardTypeCode; nothing is inserted in that case.
             return result > 0;
@@ -322,25 +323,24 @@ WHERE [CardTypeCode] = @CardTypeCode";
                     // The codes are joined as bare numbers, so codes 3 and 7 become " AND
                     // [CardTypeCode] IN ( 3, 7 )". This branch is skipped for a null or empty
                     // list, which would otherwise produce the invalid "IN (  )".
-                    result.Append(" AND [CardTypeCode] IN ( " + filter.CardTypeCodes.Select(_ => _.ToString()).JoinUsingSeparator(", ") + " )");
+                    result.Append(" AND [CardTypeCode] IN ( " + string.Join(", ", filter.CardTypeCodes.Select(_ => _.ToString())) + " )");
                 }
 
-                if (!StringHelper.IsStringNullOrEmpty(filter.Title))
+                if (!StringHelper.IsNullOrEmpty(filter.Title))
                 {
                     // The title is matched as a substring; single quotes are doubled so a title
                     // like "O'Brien" stays inside the N'...' literal. LIKE wildcards such as % and
                     // _ in the title are not escaped and still act as wildcards.
-                    result.Append(" AND [Title] LIKE N'%" + filter.Title.AvoidNull().Replace("'", "''") + "%'");
+                    result.Append(" AND [Title] LIKE N'%" + filter.Title.EmptyIfNull().Replace("'", "''") + "%'");
                 }
 
                 bool? isPrmission = filter.IsPermission;
 
                 if (isPrmission.HasValue)
                 {
-                    // Appends the bool's own string form, so the SQL literal is whatever
-                    // ToStringOrNull yields for true or false; a null value never reaches here
-                    // because HasValue guards it.
-                    result.Append(" AND [IsPermission] = " + isPrmission.ToStringOrNull());
+                    // Appends the bool as the SQL literal 1 or 0 (ToSqlValue); a null value never
+                    // reaches here because HasValue guards it.
+                    result.Append(" AND [IsPermission] = " + isPrmission.Value.ToSqlValue());
                 }
             }
 
