@@ -96,5 +96,15 @@ namespace Dalnoro.Tests.FrameworkBusinessBase
             Assert.Throws<ObjectDisposedException>(
                 () => new WorkflowConfermentBusinessObject(connection).GetExist(1, 2, 3, DateTime.Today, DateTime.Today));
         }
+
+        [Fact]
+        public void CardAccessListsRefuseAnEmptyRequestWithoutTheDatabase()
+        {
+            var cards = new WorkflowCardBusinessObject(null);
+
+            Assert.Null(cards.GetQualifiedOrDisqualifiedAccessCardEmployee(null));
+            Assert.False(cards.InsertEmployeeNotAccessCard(new System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoGeneralKeyPairValue>()));
+            Assert.False(cards.DeleteEmployeeNotAccessCard(null));
+        }
     }
 }

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Text;
 using Dapper;
 using Dalnoro.Common;
 using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
@@ -113,7 +114,7 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
                     {
                         // Dapper splits each row at CardTypeCode; the columns from there on fill
                         // the card type attached here.
-                        first.CardType = second;
+                        first.WorkFlowCardType = second;
                         return first;
                     },
                     splitOn: "CardTypeCode",
@@ -124,8 +125,8 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
                 .ToList();
 
         /// <summary>
-        /// Lists employees from WF_GetEmployee_VI who are barred from the card when IsQualified is
-        /// false, or not barred when it is true. Returns null, not an empty list, for a null
+        /// Lists employees from WF_GetEmployee_VI who are barred from the card when Disqualified is
+        /// true, or not barred when it is false. Returns null, not an empty list, for a null
         /// filter.
         /// </summary>
         public List<DtoWorkflowEmployeeInfoWithRole> GetQualifiedOrDisqualifiedAccessCardEmployee(
@@ -138,44 +139,43 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
 
             // The leading space keeps "EMP_NO" and "NOT" from running together. The result is
             // "EMP_NO NOT IN" or "EMP_NO IN".
-            var op = filter.IsQualified ? string.Empty : " NOT";
+            var op = filter.Disqualified ? string.Empty : " NOT";
 
             var parameters = new DynamicParameters();
             parameters.Add("CardNo", filter.CardNo);
 
-            var sb =
+            var sb = new StringBuilder(
                 @"SELECT *
                                              FROM   WF_GetEmployee_VI wgev
                                              WHERE  wgev.EMP_NO{0} IN (SELECT era.Emp_No
                                                                                    FROM   WF_EmpNotAccessCards era
                                                                                    WHERE  era.Card_No = @CardNo)"
-                    .FormatText(op)
-                    .ToStringBuilder();
+                    .Format(op));
 
             // Each optional filter adds an AND with a contains-style LIKE. The value is passed as
             // a parameter wrapped in % signs, so "12" matches any employee number containing 12.
-            if (filter.EmpNo.IsNotNullOrDefaultOrWhiteSpace())
+            if (filter.EmpNoLike.HasText())
             {
                 sb.Append("\nAND wgev.Emp_No LIKE @EmpNo");
-                parameters.Add("EmpNo", "%{0}%".FormatText(filter.EmpNo));
+                parameters.Add("EmpNo", "%{0}%".Format(filter.EmpNoLike));
             }
 
-            if (filter.Name.IsNotNullOrDefaultOrWhiteSpace())
+            if (filter.NameLike.HasText())
             {
                 sb.Append("\nAND wgev.Name LIKE @Name");
-                parameters.Add("Name", "%{0}%".FormatText(filter.Name));
+                parameters.Add("Name", "%{0}%".Format(filter.NameLike));
             }
 
-            if (filter.Family.IsNotNullOrDefaultOrWhiteSpace())
+            if (filter.FamilyLike.HasText())
             {
                 sb.Append("\nAND wgev.Family LIKE @Family");
-                parameters.Add("Family", "%{0}%".FormatText(filter.Family));
+                parameters.Add("Family", "%{0}%".Format(filter.FamilyLike));
             }
 
-            if (filter.Title.IsNotNullOrDefaultOrWhiteSpace())
+            if (filter.SectionTitleLike.HasText())
             {
                 sb.Append("\nAND wgev.Title LIKE @Title");
-                parameters.Add("Title", "%{0}%".FormatText(filter.Title));
+                parameters.Add("Title", "%{0}%".Format(filter.SectionTitleLike));
             }
 
             return Connection.Query<DtoWorkflowEmployeeInfoWithRole>(sb.ToString(), parameters).ToList();
@@ -198,7 +198,7 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
             DeleteEmployeeNotAccessCard(keyPairValues);
 
             var parameters = new DynamicParameters();
-            var sb = "INSERT INTO WF_EmpNotAccessCards(Emp_No, Card_No) VALUES".ToStringBuilder();
+            var sb = new StringBuilder("INSERT INTO WF_EmpNotAccessCards(Emp_No, Card_No) VALUES");
 
             var index = 0;
             foreach (var item in keyPairValues)
@@ -206,7 +206,7 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
                 // Each pair gets numbered parameters in one multi-row VALUES list. For three pairs
                 // the SQL is "VALUES (@EmpNo0, @CardNo0), (@EmpNo1, @CardNo1), (@EmpNo2,
                 // @CardNo2)" once the trailing comma is trimmed.
-                sb.Append(" (@EmpNo{0}, @CardNo{0}),".FormatText(index));
+                sb.Append(" (@EmpNo{0}, @CardNo{0}),".Format(index));
                 parameters.Add("EmpNo" + index, item.Value);
                 parameters.Add("CardNo" + index, item.Key);
                 index++;
@@ -229,12 +229,12 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
             }
 
             var parameters = new DynamicParameters();
-            var sb = "DELETE FROM WF_EmpNotAccessCards WHERE".ToStringBuilder();
+            var sb = new StringBuilder("DELETE FROM WF_EmpNotAccessCards WHERE");
 
             var index = 0;
             foreach (var item in keyPairValues)
             {
-                sb.Append(" (Emp_No = @EmpNo{0} AND Card_No = @CardNo{0}) OR".FormatText(index));
+                sb.Append(" (Emp_No = @EmpNo{0} AND Card_No = @CardNo{0}) OR".Format(index));
                 parameters.Add("EmpNo" + index, item.Value);
                 parameters.Add("CardNo" + index, item.Key);
                 index++;
@@ -242,7 +242,7 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
 
             // Strips the trailing "OR" left by the loop. Two pairs give "WHERE (Emp_No = @EmpNo0
             // AND Card_No = @CardNo0) OR (Emp_No = @EmpNo1 AND Card_No = @CardNo1)".
-            var sql = sb.ToString().TrimEnd("OR").AsString();
+            var sql = sb.ToString().TrimEnd("OR");
 
             return Connection.Execute(sql, parameters, commandType: CommandType.Text) > 0;
         }
