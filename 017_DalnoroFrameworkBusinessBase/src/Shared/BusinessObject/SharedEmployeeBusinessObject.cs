@@ -1,4 +1,5 @@
 using Dapper;
+using Dalnoro.Data;
 using Dalnoro.ServiceShared.FilterDefinition;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Common;
@@ -242,13 +243,13 @@ namespace Dalnoro.Framework.BusinessBase.Shared.BusinessObject
 
         #region Sort Dictionary
         /// <summary>
-        /// Maps sort keys to bracketed column names for BuildOrderBy. Only these two enumeration
+        /// Maps sort keys to bracketed column names for GetSortStatement. Only these two enumeration
         /// values have entries here.
         /// </summary>
         private static readonly Dictionary<EmployeeSortEnumeration, string> research_Sort = new Dictionary<EmployeeSortEnumeration, string>()
             {
-                { EmployeeSortEnumeration.sort_Emp_No, FIELD_EMP_NO },
-                { EmployeeSortEnumeration.sort_Pers_No, FIELD_PERS_NO }
+                { EmployeeSortEnumeration.EmployeeNumber, FIELD_EMP_NO },
+                { EmployeeSortEnumeration.PersNumber, FIELD_PERS_NO }
             };
         #endregion
 
@@ -264,14 +265,14 @@ namespace Dalnoro.Framework.BusinessBase.Shared.BusinessObject
             // the paging query. It must therefore be a complete ORDER BY clause that is valid in
             // both places. SQL Server rejects ROW_NUMBER() with an empty OVER, so the paging path
             // needs a non-empty sort.
-            string sortExp = BuildOrderBy(searchInfo, research_Sort, "");
+            string sortExp = searchInfo.GetSortStatement(research_Sort, "");
             // Fills {2} of the paging query, so it is applied to the derived table aliased "tmp".
-            // It is built even when IsReturnAll is set, but only the paging query uses it.
-            string pagingColumnOrder = GetSortExpFieldName(searchInfo, "tmp", " RowNumber  ");
+            // It is built even when the request does not page, but only the paging query uses it.
+            string pagingColumnOrder = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
             string query;
-            // Return-all runs the unpaged query, where {0} is the WHERE clause and {1} is the
+            // An unpaged request runs the unpaged query, where {0} is the WHERE clause and {1} is the
             // ORDER BY. This is the reverse of the placeholder order in the paging query.
-            if (searchInfo.IsReturnAll)
+            if (!searchInfo.IsPaged())
             {
                 // Placeholder order differs from the paging call below, so arguments must not be
                 // swapped between the two formats.
@@ -283,7 +284,7 @@ namespace Dalnoro.Framework.BusinessBase.Shared.BusinessObject
             }
             // buffered: true reads the whole result into memory before returning, and the
             // connection stays open until then. The command timeout is 60 seconds.
-            return Connection.Query<SharedEmployee>(query,
+            return Connection.Query<SharedEmployee>(query, searchInfo.GetParameters(),
                      commandType: System.Data.CommandType.Text, buffered: true, commandTimeout: 60)?.ToList();
         }
         #endregion
@@ -301,10 +302,10 @@ namespace Dalnoro.Framework.BusinessBase.Shared.BusinessObject
             _ = whereFilter.Append(" WHERE 1 = 1 ");
             if (filter != null)
             {
-                if (filter.EmployeeNoList.IsCollectionNotNullOrEmpty())
-                    _ = whereFilter.Append($" AND { FIELD_EMP_NO } IN ( { string.Join(", ", filter.EmployeeNoList.Select(employeeNo => employeeNo.ToString())) } )");
-                if (filter.PersonnelNoList.IsCollectionNotNullOrEmpty())
-                    _ = whereFilter.Append($" AND { FIELD_PERS_NO } IN ( { string.Join(", ", filter.PersonnelNoList.Select(personnelNo => personnelNo.ToString())) } )");
+                if (filter.EmployeeNumbers.IsCollectionNotNullOrEmpty())
+                    _ = whereFilter.Append($" AND { FIELD_EMP_NO } IN ( { string.Join(", ", filter.EmployeeNumbers.Select(employeeNo => employeeNo.ToString())) } )");
+                if (filter.PersNumbers.IsCollectionNotNullOrEmpty())
+                    _ = whereFilter.Append($" AND { FIELD_PERS_NO } IN ( { string.Join(", ", filter.PersNumbers.Select(personnelNo => personnelNo.ToString())) } )");
             }
             return whereFilter.ToString();
         }
