@@ -4,22 +4,15 @@ using System.Linq;
 using System.Text;
 using System.Data.SqlClient;
 using Dapper;
+using Dalnoro.Data;
 using System.Data;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
-using Dalnoro.Data.SharedConcepts.SharedDefinition;
 using Dalnoro.SharedConcepts.FilterDefinition;
-using Dalnoro.SharedConcepts.ValidationDefinition;
 using Dalnoro.Common;
-using Dalnoro.SharedConcepts.EntityDto;
-using DalnoroApplicationEnvironment = Dalnoro.SharedConcepts.DalnoroDefinitions.ApplicationEnvironment;
-using ServiceShared.SpecialTypes;
 using ServiceShared;
-using Dalnoro.Framework.BusinessBase.Shared.EntitConvertors;
-using DalnoroCashed= Dalnoro.SharedConcepts.Caching;
 using System.Transactions;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
-using CashedData = Dalnoro.SharedConcepts.Caching;
 
 
 namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
@@ -202,20 +195,23 @@ WHERE  1 = 1
 			// A null request returns every row, unfiltered and in no set order.
 			if (searchInfo == null)
 			{
-				return Connection.Query<DtoPerson>(sqlScript, commandTimeout: DalnoroApplicationEnvironment.CommandTimeout, commandType: CommandType.Text).ToList();
+				return Connection.Query<DtoPerson>(sqlScript, commandTimeout: CommandTimeout, commandType: CommandType.Text).ToList();
 			}
 
-			var filterClause = CreateFilterStringFromPersonFilter(searchInfo.InputModel, "p");
-			var orderByClause = PersonBusinessObject.SortNames.CreateOrderByStatement(searchInfo.SortBy);
+			var filterClause = CreateFilterStringFromPersonFilter(searchInfo.Filter, "p");
+			var orderByClause = searchInfo.GetSortStatement(PersonBusinessObject.SortNames, "");
 			// Builds the paging condition on the subquery's RowNumber column for the outer query.
-			var rowNumberOrderByClause = searchInfo.CreateOrderByStatement("tmp", " RowNumber  ");
+			var rowNumberOrderByClause = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
-			// Paging type None falls back to the unpaged query, still filtered and sorted.
-			sqlScript = searchInfo.Type != PagingTypeEnumeration.None
+			// A request that does not page falls back to the unpaged query, still filtered and sorted.
+			sqlScript = searchInfo.IsPaged()
 				? String.Format(selectPersonWithPagingQuery, filterClause, orderByClause, rowNumberOrderByClause)
 				: String.Format(selectPersonQuolity, filterClause, orderByClause);
 
-			return Connection.Query<DtoPerson>(sqlScript, CreateParametersFromPersonFilter(searchInfo.InputModel), commandTimeout: DalnoroApplicationEnvironment.CommandTimeout, commandType: CommandType.Text).ToList();
+			var parameters = CreateParametersFromPersonFilter(searchInfo.Filter);
+			// The page's row range (@PagingFirstRow, @PagingLastRow) joins the filter's parameters.
+			parameters.AddDynamicParams(searchInfo.GetParameters());
+			return Connection.Query<DtoPerson>(sqlScript, parameters, commandTimeout: CommandTimeout, commandType: CommandType.Text).ToList();
 		}
 
 		/// <summary>
@@ -229,20 +225,20 @@ WHERE  1 = 1
 			{
 				var scriptDalnoroCompaniesNoFilter = string.Format(spSelectCountPersonWithSpWhere, string.Empty); 
 
-				return Connection.ExecuteScalar<int>(scriptDalnoroCompaniesNoFilter, commandTimeout: DalnoroApplicationEnvironment.CommandTimeout, commandType: CommandType.Text);
+				return Connection.ExecuteScalar<int>(scriptDalnoroCompaniesNoFilter, commandTimeout: CommandTimeout, commandType: CommandType.Text);
 			}
 			
 			var clauseWhere = CreateFilterStringFromPersonFilter(filter, "p");
 
 			var scriptDalnoroCompaniesFilter = string.Format(spSelectCountPersonWithSpWhere, clauseWhere);
 
-			return Connection.ExecuteScalar<int>(scriptDalnoroCompaniesFilter, CreateParametersFromPersonFilter(filter), commandTimeout: DalnoroApplicationEnvironment.CommandTimeout, commandType: CommandType.Text);
+			return Connection.ExecuteScalar<int>(scriptDalnoroCompaniesFilter, CreateParametersFromPersonFilter(filter), commandTimeout: CommandTimeout, commandType: CommandType.Text);
 		}
 
 		private static DynamicParameters CreateParametersFromPersonFilter(PersonFilter filter)
 		{
 			// Passing the filter as a template makes its own properties parameters. The @Gender,
-			// @Bl and @NIds placeholders in the filter clause depend on this; only the LIKE
+			// @IsBlackList and @NationalIds placeholders in the filter clause depend on this; only the LIKE
 			// patterns are added by hand below.
 			var parameters = new DynamicParameters(filter);
 			if (filter == null)
@@ -253,16 +249,16 @@ WHERE  1 = 1
 			// Each pattern is added under the same condition that adds its LIKE clause in
 			// CreateFilterStringFromPersonFilter. Keep the two methods in step, or the SQL will
 			// name a parameter that was never supplied.
-			if (filter.NId.IsNotNullOrEmpty()) parameters.Add("NIdPattern", "%" + filter.NId + "%");
+			if (filter.NationalIdLike.IsNotNullOrEmpty()) parameters.Add("NIdPattern", "%" + filter.NationalIdLike + "%");
 			// Text patterns are lowercased to match the lowercased values stored by
 			// SetCustomValuesForSpecialFields. NId and Mobile are not lowercased because they are
 			// saved unchanged. For example, Name "Ali" becomes "%ali%".
-			if (filter.Name.IsNotNullOrEmpty()) parameters.Add("NamePattern", "%" + filter.Name.ToLower() + "%");
-			if (filter.Family.IsNotNullOrEmpty()) parameters.Add("FamilyPattern", "%" + filter.Family.ToLower() + "%");
-			if (filter.FullName.IsNotNullOrEmpty()) parameters.Add("FullNamePattern", "%" + filter.FullName.ToLower() + "%");
-			if (filter.Mobile.IsNotNullOrEmpty()) parameters.Add("MobilePattern", "%" + filter.Mobile + "%");
-			if (filter.BlReason.IsNotNullOrEmpty()) parameters.Add("BlReasonPattern", "%" + filter.BlReason.ToLower() + "%");
-			if (!string.IsNullOrEmpty(filter.KeyWorkForSearch)) parameters.Add("KeyWorkForSearchPattern", "%" + filter.KeyWorkForSearch.ToLower() + "%");
+			if (filter.NameLike.IsNotNullOrEmpty()) parameters.Add("NamePattern", "%" + filter.NameLike.ToLower() + "%");
+			if (filter.FamilyLike.IsNotNullOrEmpty()) parameters.Add("FamilyPattern", "%" + filter.FamilyLike.ToLower() + "%");
+			if (filter.FullNameLike.IsNotNullOrEmpty()) parameters.Add("FullNamePattern", "%" + filter.FullNameLike.ToLower() + "%");
+			if (filter.MobileLike.IsNotNullOrEmpty()) parameters.Add("MobilePattern", "%" + filter.MobileLike + "%");
+			if (filter.BlackListReasonLike.IsNotNullOrEmpty()) parameters.Add("BlReasonPattern", "%" + filter.BlackListReasonLike.ToLower() + "%");
+			if (!string.IsNullOrEmpty(filter.GSearch)) parameters.Add("KeyWorkForSearchPattern", "%" + filter.GSearch.ToLower() + "%");
 
 			return parameters;
 		}
@@ -274,7 +270,7 @@ WHERE  1 = 1
 			// pattern search.
 			SetCustomValuesForSpecialFields(person);
 
-			var newId = Connection.Execute(this.spInsertPersonQuerry, person, commandTimeout: DalnoroApplicationEnvironment.CommandTimeout,  commandType: CommandType.Text);			
+			var newId = Connection.Execute(this.spInsertPersonQuerry, person, commandTimeout: CommandTimeout,  commandType: CommandType.Text);			
 
 			return person;
 		}
@@ -284,7 +280,7 @@ WHERE  1 = 1
 		/// </summary>
 		public bool Delete(string id)
 		{
-			var result = Connection.Execute(this.spDeletePersonQuerry, new { NId = id }, commandTimeout: DalnoroApplicationEnvironment.CommandTimeout, commandType: CommandType.Text);			
+			var result = Connection.Execute(this.spDeletePersonQuerry, new { NId = id }, commandTimeout: CommandTimeout, commandType: CommandType.Text);			
 			return result > 0;
 		}
 
@@ -294,7 +290,7 @@ WHERE  1 = 1
 			// The same normalisation as Insert, so updated names stay searchable.
 			SetCustomValuesForSpecialFields(person);			
 
-			var result = Connection.Execute(this.spUpdatePersonQuerry, person, commandTimeout: DalnoroApplicationEnvironment.CommandTimeout, commandType: CommandType.Text);
+			var result = Connection.Execute(this.spUpdatePersonQuerry, person, commandTimeout: CommandTimeout, commandType: CommandType.Text);
 
 			// Returns false when no row has the given NId.
 			return result > 0;
@@ -317,29 +313,29 @@ WHERE  1 = 1
 			#region For each value, this set of code will be duplicated
 			var filterQueryBuilder = new StringBuilder();
 			
-				// Emitted only for a non-empty list. Dapper expands IN @NIds into one parameter
+				// Emitted only for a non-empty list. Dapper expands IN @NationalIds into one parameter
 				// per item.
-				if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.NIds))
+				if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.NationalIds))
 				{
-					filterQueryBuilder.AppendFormat("AND {0}.[NId] IN @NIds", tableAlias);
+					filterQueryBuilder.AppendFormat("AND {0}.[NId] IN @NationalIds", tableAlias);
 				}
 							
-				if (filter.NId.IsNotNullOrEmpty())
+				if (filter.NationalIdLike.IsNotNullOrEmpty())
 				{
 					filterQueryBuilder.Append("AND " + tableAlias + ".[NId] LIKE @NIdPattern ");
 				}
 								
-				if (filter.Name.IsNotNullOrEmpty())
+				if (filter.NameLike.IsNotNullOrEmpty())
 				{
 					filterQueryBuilder.Append("AND " + tableAlias + ".[Name] LIKE @NamePattern ");
 				}
 								
-				if (filter.Family.IsNotNullOrEmpty())
+				if (filter.FamilyLike.IsNotNullOrEmpty())
 				{
 					filterQueryBuilder.Append("AND " + tableAlias + ".[Family] LIKE @FamilyPattern ");
 				}
 								
-				if (filter.FullName.IsNotNullOrEmpty())
+				if (filter.FullNameLike.IsNotNullOrEmpty())
 				{
 					filterQueryBuilder.Append("AND " + tableAlias + ".[FullName] LIKE @FullNamePattern ");
 				}
@@ -350,24 +346,24 @@ WHERE  1 = 1
 					filterQueryBuilder.Append("AND " + tableAlias + ".[Gender] = @Gender");
 				}
 								
-				if (filter.Mobile.IsNotNullOrEmpty())
+				if (filter.MobileLike.IsNotNullOrEmpty())
 				{
 					filterQueryBuilder.Append("AND " + tableAlias + ".[Mobile] LIKE @MobilePattern ");
 				}
 								
-				if (filter.Bl!= null)
+				if (filter.IsBlackList!= null)
 				{
-					filterQueryBuilder.Append("AND " + tableAlias + ".[IsBl] = @Bl");
+					filterQueryBuilder.Append("AND " + tableAlias + ".[IsBl] = @IsBlackList");
 				}
 								
-				if (filter.BlReason.IsNotNullOrEmpty())
+				if (filter.BlackListReasonLike.IsNotNullOrEmpty())
 				{
 					filterQueryBuilder.Append("AND " + tableAlias + ".[BlReason] LIKE @BlReasonPattern ");
 				}
 								
 
 				// With no keyword, the clause ends after the field filters.
-				if (string.IsNullOrEmpty(filter.KeyWorkForSearch))
+				if (string.IsNullOrEmpty(filter.GSearch))
 				{
 					return filterQueryBuilder.ToString();
 				}
