@@ -106,5 +106,18 @@ namespace Dalnoro.Tests.FrameworkBusinessBase
             Assert.False(cards.InsertEmployeeNotAccessCard(new System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoGeneralKeyPairValue>()));
             Assert.False(cards.DeleteEmployeeNotAccessCard(null));
         }
+
+        [Fact]
+        public void ShiftBatchWritesTheShiftAndItsPartsAsLiterals()
+        {
+            var shift = new Shift { Shift_No = 7, Title = "O'Day" };
+            shift.ShiftParts.Add(new ShiftPart());
+
+            var batch = new ShiftBusinessObject(NewContext()).GetInsertCommandForShift(shift);
+
+            Assert.Contains("INSERT INTO Shifts", batch);
+            Assert.Contains("N'O''Day'", batch);
+            Assert.Contains("INSERT INTO ShiftParts", batch);
+        }
     }
 }

@@ -3,7 +3,6 @@ using System.Data.Entity;
 using Dalnoro.Data;
 using System;
 using System.Text;
-using ACS.SharedClasses.CommonConstants;
 using Dapper;
 using System.Collections.Generic;
 using System.Linq;
@@ -27,70 +26,70 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
         public string GetInsertCommandForShift(Shift shiftForInsert)
         {
             var sbuilder = new StringBuilder();
-            sbuilder.AppendFormat(INSERT_INTO_SHIFTS_COMMAND_TEXT, shiftForInsert.Shift_No.ToQueryParamString(),
-                shiftForInsert.Title.ToQueryParamString(),
-                shiftForInsert.Shift_Id.ToQueryParamString(),
-                shiftForInsert.HpShiftId.ToQueryParamString(),
-                shiftForInsert.Shift_Type.ToQueryParamString(),
-                shiftForInsert.DelayTime.ToQueryParamString(),
-                shiftForInsert.HurryTime.ToQueryParamString(),
-                shiftForInsert.MaxShiftOver.ToQueryParamString(),
-                shiftForInsert.MaxAbsS.ToQueryParamString(),
-                shiftForInsert.MaxMorS.ToQueryParamString(),
-                shiftForInsert.Start_Time.ToQueryParamString(),
-                shiftForInsert.Start_Time5.ToQueryParamString(),
-                shiftForInsert.Start_TimeRz.ToQueryParamString(),
-                shiftForInsert.Start_Time5Rz.ToQueryParamString(),
-                shiftForInsert.End_Time.ToQueryParamString(),
-                shiftForInsert.End_Time5.ToQueryParamString(),
-                shiftForInsert.End_TimeRz.ToQueryParamString(),
-                shiftForInsert.End_Time5Rz.ToQueryParamString(),
-                shiftForInsert.AddedDay.ToQueryParamString(),
-                shiftForInsert.AddedDay5.ToQueryParamString(),
-                shiftForInsert.AddedDayRz.ToQueryParamString(),
-                shiftForInsert.AddedDay5Rz.ToQueryParamString(),
-                shiftForInsert.Shift_Time.ToQueryParamString(),
-                shiftForInsert.Shift_Time5.ToQueryParamString(),
-                shiftForInsert.Shift_TimeRz.ToQueryParamString(),
-                shiftForInsert.Shift_Time5Rz.ToQueryParamString(),
-                shiftForInsert.Shift_Length.ToQueryParamString(),
-                shiftForInsert.Shift_Length5.ToQueryParamString(),
-                shiftForInsert.Shift_LengthRz.ToQueryParamString(),
-                shiftForInsert.Shift_Length5Rz.ToQueryParamString(),
-                shiftForInsert.Kasr_Gh.ToQueryParamString(),
-                shiftForInsert.Kasr_Gh5.ToQueryParamString(),
-                shiftForInsert.Kasr_GhRz.ToQueryParamString(),
-                shiftForInsert.Kasr_Gh5Rz.ToQueryParamString(),
-                shiftForInsert.Kasr_Bh.ToQueryParamString(),
-                shiftForInsert.Kasr_Bh5.ToQueryParamString(),
-                shiftForInsert.Kasr_BhRz.ToQueryParamString(),
-                shiftForInsert.Kasr_Bh5Rz.ToQueryParamString(),
-                shiftForInsert.Kasr_Bim.ToQueryParamString(),
-                shiftForInsert.Kasr_Bim5.ToQueryParamString(),
-                shiftForInsert.Kasr_BimRz.ToQueryParamString(),
-                shiftForInsert.Kasr_Bim5Rz.ToQueryParamString(),
-                shiftForInsert.MaxPrevOver.ToQueryParamString(),
-                shiftForInsert.MaxBainOver.ToQueryParamString(),
-                shiftForInsert.MaxAfterOver.ToQueryParamString(),
-                shiftForInsert.MinPrevOver.ToQueryParamString(),
-                shiftForInsert.MinBainOver.ToQueryParamString(),
-                shiftForInsert.MinAfterOver.ToQueryParamString(),
-                shiftForInsert.BranchCode.ToQueryParamString(),
-                shiftForInsert.SysActive.ToQueryParamString(),
-                shiftForInsert.AfterOverTimeType.ToQueryParamString(),
-                shiftForInsert.Shift_No.ToQueryParamString()
+            sbuilder.AppendFormat(INSERT_INTO_SHIFTS_COMMAND_TEXT, shiftForInsert.Shift_No.ToSqlValue(),
+                shiftForInsert.Title.ToSqlValue(),
+                shiftForInsert.Shift_Id.ToSqlValue(),
+                shiftForInsert.HpShiftId.ToSqlValue(),
+                shiftForInsert.Shift_Type.ToSqlValue(),
+                shiftForInsert.DelayTime.ToSqlValue(),
+                shiftForInsert.HurryTime.ToSqlValue(),
+                shiftForInsert.MaxShiftOver.ToSqlValue(),
+                shiftForInsert.MaxAbsS.ToSqlValue(),
+                shiftForInsert.MaxMorS.ToSqlValue(),
+                shiftForInsert.Start_Time.ToSqlValue(),
+                shiftForInsert.Start_Time5.ToSqlValue(),
+                shiftForInsert.Start_TimeRz.ToSqlValue(),
+                shiftForInsert.Start_Time5Rz.ToSqlValue(),
+                shiftForInsert.End_Time.ToSqlValue(),
+                shiftForInsert.End_Time5.ToSqlValue(),
+                shiftForInsert.End_TimeRz.ToSqlValue(),
+                shiftForInsert.End_Time5Rz.ToSqlValue(),
+                shiftForInsert.AddedDay.ToSqlValue(),
+                shiftForInsert.AddedDay5.ToSqlValue(),
+                shiftForInsert.AddedDayRz.ToSqlValue(),
+                shiftForInsert.AddedDay5Rz.ToSqlValue(),
+                shiftForInsert.Shift_Time.ToSqlValue(),
+                shiftForInsert.Shift_Time5.ToSqlValue(),
+                shiftForInsert.Shift_TimeRz.ToSqlValue(),
+                shiftForInsert.Shift_Time5Rz.ToSqlValue(),
+                shiftForInsert.Shift_Length.ToSqlValue(),
+                shiftForInsert.Shift_Length5.ToSqlValue(),
+                shiftForInsert.Shift_LengthRz.ToSqlValue(),
+                shiftForInsert.Shift_Length5Rz.ToSqlValue(),
+                shiftForInsert.Kasr_Gh.ToSqlValue(),
+                shiftForInsert.Kasr_Gh5.ToSqlValue(),
+                shiftForInsert.Kasr_GhRz.ToSqlValue(),
+                shiftForInsert.Kasr_Gh5Rz.ToSqlValue(),
+                shiftForInsert.Kasr_Bh.ToSqlValue(),
+                shiftForInsert.Kasr_Bh5.ToSqlValue(),
+                shiftForInsert.Kasr_BhRz.ToSqlValue(),
+                shiftForInsert.Kasr_Bh5Rz.ToSqlValue(),
+                shiftForInsert.Kasr_Bim.ToSqlValue(),
+                shiftForInsert.Kasr_Bim5.ToSqlValue(),
+                shiftForInsert.Kasr_BimRz.ToSqlValue(),
+                shiftForInsert.Kasr_Bim5Rz.ToSqlValue(),
+                shiftForInsert.MaxPrevOver.ToSqlValue(),
+                shiftForInsert.MaxBainOver.ToSqlValue(),
+                shiftForInsert.MaxAfterOver.ToSqlValue(),
+                shiftForInsert.MinPrevOver.ToSqlValue(),
+                shiftForInsert.MinBainOver.ToSqlValue(),
+                shiftForInsert.MinAfterOver.ToSqlValue(),
+                shiftForInsert.BranchCode.ToSqlValue(),
+                shiftForInsert.SysActive.ToSqlValue(),
+                shiftForInsert.AfterOverTimeType.ToSqlValue(),
+                shiftForInsert.Shift_No.ToSqlValue()
                 );
 
             if (CollectionHelper.IsCollectionNotNullOrEmpty(shiftForInsert.ShiftParts))
             {
                 foreach (var sPart in shiftForInsert.ShiftParts)
                 {
-                    sbuilder.AppendFormat(INSERT_INTO_SHIFTPERTS_COMMAND_TEXT, shiftForInsert.Shift_No.ToQueryParamString(),
-                        sPart.DayType.ToQueryParamString(),
-                        sPart.Start_Time.ToQueryParamString(),
-                        sPart.End_Time.ToQueryParamString(),
-                        sPart.DelayTime.ToQueryParamString(),
-                        sPart.HurryTime.ToQueryParamString());
+                    sbuilder.AppendFormat(INSERT_INTO_SHIFTPERTS_COMMAND_TEXT, shiftForInsert.Shift_No.ToSqlValue(),
+                        sPart.DayType.ToSqlValue(),
+                        sPart.Start_Time.ToSqlValue(),
+                        sPart.End_Time.ToSqlValue(),
+                        sPart.DelayTime.ToSqlValue(),
+                        sPart.HurryTime.ToSqlValue());
                 }
             }
 
@@ -98,10 +97,10 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
             {
                 foreach (var rPart in shiftForInsert.ShiftRestParts)
                 {
-                    sbuilder.AppendFormat(INSERT_INTO_SHIFT_REST_PERTS_COMMAND_TEXT, shiftForInsert.Shift_No.ToQueryParamString(),
-                        rPart.DayType.ToQueryParamString(),
-                        rPart.Start_Time.ToQueryParamString(),
-                        rPart.End_Time.ToQueryParamString());
+                    sbuilder.AppendFormat(INSERT_INTO_SHIFT_REST_PERTS_COMMAND_TEXT, shiftForInsert.Shift_No.ToSqlValue(),
+                        rPart.DayType.ToSqlValue(),
+                        rPart.Start_Time.ToSqlValue(),
+                        rPart.End_Time.ToSqlValue());
                 }
             }
 
@@ -110,12 +109,12 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
                 foreach (var overTime in shiftForInsert.ShiftOverTimes)
                 {
                     sbuilder.AppendFormat(INSERT_INTO_SHIFTOVERTIME_COMMAND_TEXT,
-                                shiftForInsert.Shift_No.ToQueryParamString(),
-                                overTime.StartTime.ToQueryParamString(),
-                                overTime.AddedDay.ToQueryParamString(),
-                                overTime.EndTime.ToQueryParamString(),
-                                overTime.EndAddedDay.ToQueryParamString(),
-                                overTime.Mojaz.ToQueryParamString());
+                                shiftForInsert.Shift_No.ToSqlValue(),
+                                overTime.StartTime.ToSqlValue(),
+                                overTime.AddedDay.ToSqlValue(),
+                                overTime.EndTime.ToSqlValue(),
+                                overTime.EndAddedDay.ToSqlValue(),
+                                overTime.Mojaz.ToSqlValue());
                 }
             }
 
@@ -136,57 +135,57 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
         {
             var sbuilder = new StringBuilder();
             sbuilder.AppendFormat(UPDATE_SHIFTS_COMMAND_TEXT,
-                shiftForUpdate.Title.ToQueryParamString(),
-                shiftForUpdate.Shift_Id.ToQueryParamString(),
-                shiftForUpdate.HpShiftId.ToQueryParamString(),
-                shiftForUpdate.Shift_Type.ToQueryParamString(),
-                shiftForUpdate.DelayTime.ToQueryParamString(),
-                shiftForUpdate.HurryTime.ToQueryParamString(),
-                shiftForUpdate.MaxShiftOver.ToQueryParamString(),
-                shiftForUpdate.MaxAbsS.ToQueryParamString(),
-                shiftForUpdate.MaxMorS.ToQueryParamString(),
-                shiftForUpdate.Start_Time.ToQueryParamString(),
-                shiftForUpdate.Start_Time5.ToQueryParamString(),
-                shiftForUpdate.Start_TimeRz.ToQueryParamString(),
-                shiftForUpdate.Start_Time5Rz.ToQueryParamString(),
-                shiftForUpdate.End_Time.ToQueryParamString(),
-                shiftForUpdate.End_Time5.ToQueryParamString(),
-                shiftForUpdate.End_TimeRz.ToQueryParamString(),
-                shiftForUpdate.End_Time5Rz.ToQueryParamString(),
-                shiftForUpdate.AddedDay.ToQueryParamString(),
-                shiftForUpdate.AddedDay5.ToQueryParamString(),
-                shiftForUpdate.AddedDayRz.ToQueryParamString(),
-                shiftForUpdate.AddedDay5Rz.ToQueryParamString(),
-                shiftForUpdate.Shift_Time.ToQueryParamString(),
-                shiftForUpdate.Shift_Time5.ToQueryParamString(),
-                shiftForUpdate.Shift_TimeRz.ToQueryParamString(),
-                shiftForUpdate.Shift_Time5Rz.ToQueryParamString(),
-                shiftForUpdate.Shift_Length.ToQueryParamString(),
-                shiftForUpdate.Shift_Length5.ToQueryParamString(),
-                shiftForUpdate.Shift_LengthRz.ToQueryParamString(),
-                shiftForUpdate.Shift_Length5Rz.ToQueryParamString(),
-                shiftForUpdate.Kasr_Gh.ToQueryParamString(),
-                shiftForUpdate.Kasr_Gh5.ToQueryParamString(),
-                shiftForUpdate.Kasr_GhRz.ToQueryParamString(),
-                shiftForUpdate.Kasr_Gh5Rz.ToQueryParamString(),
-                shiftForUpdate.Kasr_Bh.ToQueryParamString(),
-                shiftForUpdate.Kasr_Bh5.ToQueryParamString(),
-                shiftForUpdate.Kasr_BhRz.ToQueryParamString(),
-                shiftForUpdate.Kasr_Bh5Rz.ToQueryParamString(),
-                shiftForUpdate.Kasr_Bim.ToQueryParamString(),
-                shiftForUpdate.Kasr_Bim5.ToQueryParamString(),
-                shiftForUpdate.Kasr_BimRz.ToQueryParamString(),
-                shiftForUpdate.Kasr_Bim5Rz.ToQueryParamString(),
-                shiftForUpdate.MaxPrevOver.ToQueryParamString(),
-                shiftForUpdate.MaxBainOver.ToQueryParamString(),
-                shiftForUpdate.MaxAfterOver.ToQueryParamString(),
-                shiftForUpdate.MinPrevOver.ToQueryParamString(),
-                shiftForUpdate.MinBainOver.ToQueryParamString(),
-                shiftForUpdate.MinAfterOver.ToQueryParamString(),
-                shiftForUpdate.BranchCode.ToQueryParamString(),
-                shiftForUpdate.SysActive.ToQueryParamString(),
-                shiftForUpdate.AfterOverTimeType.ToQueryParamString(),
-                shiftForUpdate.Shift_No.ToQueryParamString()
+                shiftForUpdate.Title.ToSqlValue(),
+                shiftForUpdate.Shift_Id.ToSqlValue(),
+                shiftForUpdate.HpShiftId.ToSqlValue(),
+                shiftForUpdate.Shift_Type.ToSqlValue(),
+                shiftForUpdate.DelayTime.ToSqlValue(),
+                shiftForUpdate.HurryTime.ToSqlValue(),
+                shiftForUpdate.MaxShiftOver.ToSqlValue(),
+                shiftForUpdate.MaxAbsS.ToSqlValue(),
+                shiftForUpdate.MaxMorS.ToSqlValue(),
+                shiftForUpdate.Start_Time.ToSqlValue(),
+                shiftForUpdate.Start_Time5.ToSqlValue(),
+                shiftForUpdate.Start_TimeRz.ToSqlValue(),
+                shiftForUpdate.Start_Time5Rz.ToSqlValue(),
+                shiftForUpdate.End_Time.ToSqlValue(),
+                shiftForUpdate.End_Time5.ToSqlValue(),
+                shiftForUpdate.End_TimeRz.ToSqlValue(),
+                shiftForUpdate.End_Time5Rz.ToSqlValue(),
+                shiftForUpdate.AddedDay.ToSqlValue(),
+                shiftForUpdate.AddedDay5.ToSqlValue(),
+                shiftForUpdate.AddedDayRz.ToSqlValue(),
+                shiftForUpdate.AddedDay5Rz.ToSqlValue(),
+                shiftForUpdate.Shift_Time.ToSqlValue(),
+                shiftForUpdate.Shift_Time5.ToSqlValue(),
+                shiftForUpdate.Shift_TimeRz.ToSqlValue(),
+                shiftForUpdate.Shift_Time5Rz.ToSqlValue(),
+                shiftForUpdate.Shift_Length.ToSqlValue(),
+                shiftForUpdate.Shift_Length5.ToSqlValue(),
+                shiftForUpdate.Shift_LengthRz.ToSqlValue(),
+                shiftForUpdate.Shift_Length5Rz.ToSqlValue(),
+                shiftForUpdate.Kasr_Gh.ToSqlValue(),
+                shiftForUpdate.Kasr_Gh5.ToSqlValue(),
+                shiftForUpdate.Kasr_GhRz.ToSqlValue(),
+                shiftForUpdate.Kasr_Gh5Rz.ToSqlValue(),
+                shiftForUpdate.Kasr_Bh.ToSqlValue(),
+                shiftForUpdate.Kasr_Bh5.ToSqlValue(),
+                shiftForUpdate.Kasr_BhRz.ToSqlValue(),
+                shiftForUpdate.Kasr_Bh5Rz.ToSqlValue(),
+                shiftForUpdate.Kasr_Bim.ToSqlValue(),
+                shiftForUpdate.Kasr_Bim5.ToSqlValue(),
+                shiftForUpdate.Kasr_BimRz.ToSqlValue(),
+                shiftForUpdate.Kasr_Bim5Rz.ToSqlValue(),
+                shiftForUpdate.MaxPrevOver.ToSqlValue(),
+                shiftForUpdate.MaxBainOver.ToSqlValue(),
+                shiftForUpdate.MaxAfterOver.ToSqlValue(),
+                shiftForUpdate.MinPrevOver.ToSqlValue(),
+                shiftForUpdate.MinBainOver.ToSqlValue(),
+                shiftForUpdate.MinAfterOver.ToSqlValue(),
+                shiftForUpdate.BranchCode.ToSqlValue(),
+                shiftForUpdate.SysActive.ToSqlValue(),
+                shiftForUpdate.AfterOverTimeType.ToSqlValue(),
+                shiftForUpdate.Shift_No.ToSqlValue()
                 );
 
             if (CollectionHelper.IsCollectionNotNullOrEmpty(insertedShiftPart))
@@ -194,12 +193,12 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
                 foreach (var shiftPart in insertedShiftPart)
                 {
                     sbuilder.AppendFormat(INSERT_INTO_SHIFTPERTS_COMMAND_TEXT,
-                        shiftForUpdate.Shift_No.ToQueryParamString(),
-                        shiftPart.DayType.ToQueryParamString(),
-                        shiftPart.Start_Time.ToQueryParamString(),
-                        shiftPart.End_Time.ToQueryParamString(),
-                        shiftPart.DelayTime.ToQueryParamString(),
-                        shiftPart.HurryTime.ToQueryParamString());
+                        shiftForUpdate.Shift_No.ToSqlValue(),
+                        shiftPart.DayType.ToSqlValue(),
+                        shiftPart.Start_Time.ToSqlValue(),
+                        shiftPart.End_Time.ToSqlValue(),
+                        shiftPart.DelayTime.ToSqlValue(),
+                        shiftPart.HurryTime.ToSqlValue());
                 }
             }
 
@@ -208,10 +207,10 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
                 foreach (var shiftRestPart in insertedShiftRestPart)
                 {
                     sbuilder.AppendFormat(INSERT_INTO_SHIFT_REST_PERTS_COMMAND_TEXT,
-                        shiftForUpdate.Shift_No.ToQueryParamString(),
-                        shiftRestPart.DayType.ToQueryParamString(),
-                        shiftRestPart.Start_Time.ToQueryParamString(),
-                        shiftRestPart.End_Time.ToQueryParamString());
+                        shiftForUpdate.Shift_No.ToSqlValue(),
+                        shiftRestPart.DayType.ToSqlValue(),
+                        shiftRestPart.Start_Time.ToSqlValue(),
+                        shiftRestPart.End_Time.ToSqlValue());
                 }
             }
 
@@ -220,12 +219,12 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
                 foreach (var shiftOverTime in insertedShiftOverTime)
                 {
                     sbuilder.AppendFormat(INSERT_INTO_SHIFTOVERTIME_COMMAND_TEXT,
-                        shiftForUpdate.Shift_No.ToQueryParamString(),
-                        shiftOverTime.StartTime.ToQueryParamString(),
-                        shiftOverTime.AddedDay.ToQueryParamString(),
-                        shiftOverTime.EndTime.ToQueryParamString(),
-                        shiftOverTime.EndAddedDay.ToQueryParamString(),
-                        shiftOverTime.Mojaz.ToQueryParamString());
+                        shiftForUpdate.Shift_No.ToSqlValue(),
+                        shiftOverTime.StartTime.ToSqlValue(),
+                        shiftOverTime.AddedDay.ToSqlValue(),
+                        shiftOverTime.EndTime.ToSqlValue(),
+                        shiftOverTime.EndAddedDay.ToSqlValue(),
+                        shiftOverTime.Mojaz.ToSqlValue());
                 }
             }
 
@@ -234,13 +233,13 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
                 foreach (var shiftPart in editededShiftPart)
                 {
                     sbuilder.AppendFormat(UPDATE_SHIFTPARTS_COMMAND_TEXT,
-                        shiftForUpdate.Shift_No.ToQueryParamString(),
-                        shiftPart.DayType.ToQueryParamString(),
-                        shiftPart.Start_Time.ToQueryParamString(),
-                        shiftPart.End_Time.ToQueryParamString(),
-                        shiftPart.DelayTime.ToQueryParamString(),
-                        shiftPart.HurryTime.ToQueryParamString(),
-                        shiftPart.Id.ToQueryParamString());
+                        shiftForUpdate.Shift_No.ToSqlValue(),
+                        shiftPart.DayType.ToSqlValue(),
+                        shiftPart.Start_Time.ToSqlValue(),
+                        shiftPart.End_Time.ToSqlValue(),
+                        shiftPart.DelayTime.ToSqlValue(),
+                        shiftPart.HurryTime.ToSqlValue(),
+                        shiftPart.Id.ToSqlValue());
                 }
             }
             
@@ -249,11 +248,11 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
                 foreach (var shiftRestPart in editedShiftRestPart)
                 {
                     sbuilder.AppendFormat(UPDATE_SHIFT_REST_PARTS_COMMAND_TEXT,
-                        shiftForUpdate.Shift_No.ToQueryParamString(),
-                        shiftRestPart.DayType.ToQueryParamString(),
-                        shiftRestPart.Start_Time.ToQueryParamString(),
-                        shiftRestPart.End_Time.ToQueryParamString(),
-                        shiftRestPart.Id.ToQueryParamString());
+                        shiftForUpdate.Shift_No.ToSqlValue(),
+                        shiftRestPart.DayType.ToSqlValue(),
+                        shiftRestPart.Start_Time.ToSqlValue(),
+                        shiftRestPart.End_Time.ToSqlValue(),
+                        shiftRestPart.Id.ToSqlValue());
                 }
             }
 
@@ -262,13 +261,13 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
                 foreach (var shiftOverTime in editedShiftOverTime)
                 {
                     sbuilder.AppendFormat(UPDATE_SHIFT_OVERTIMES_COMMAND_TEXT,
-                        shiftForUpdate.Shift_No.ToQueryParamString(),
-                        shiftOverTime.StartTime.ToQueryParamString(),
-                        shiftOverTime.AddedDay.ToQueryParamString(),
-                        shiftOverTime.EndTime.ToQueryParamString(),
-                        shiftOverTime.EndAddedDay.ToQueryParamString(),
-                        shiftOverTime.Mojaz.ToQueryParamString(),
-                        shiftOverTime.Id.ToQueryParamString());
+                        shiftForUpdate.Shift_No.ToSqlValue(),
+                        shiftOverTime.StartTime.ToSqlValue(),
+                        shiftOverTime.AddedDay.ToSqlValue(),
+                        shiftOverTime.EndTime.ToSqlValue(),
+                        shiftOverTime.EndAddedDay.ToSqlValue(),
+                        shiftOverTime.Mojaz.ToSqlValue(),
+                        shiftOverTime.Id.ToSqlValue());
                 }
             }
 
@@ -276,7 +275,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
             {
                 foreach (var shiftPart in deletedShiftPart)
                 {
-                    sbuilder.Append(string.Format(DELETE_SHIFTPARTS_COMMAND_TEXT, shiftPart.Id.ToQueryParamString()));
+                    sbuilder.Append(string.Format(DELETE_SHIFTPARTS_COMMAND_TEXT, shiftPart.Id.ToSqlValue()));
                 }
             }
 
@@ -284,7 +283,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
             {
                 foreach (var shiftRestPart in deletedShiftRestPart)
                 {
-                    sbuilder.Append(string.Format(DELETE_SHIFT_REST_PARTS_COMMAND_TEXT, shiftRestPart.Id.ToQueryParamString()));
+                    sbuilder.Append(string.Format(DELETE_SHIFT_REST_PARTS_COMMAND_TEXT, shiftRestPart.Id.ToSqlValue()));
                 }
             }
 
@@ -292,7 +291,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
             {
                 foreach (var shiftOverTime in deletedShiftOverTime)
                 {
-                    sbuilder.Append(string.Format(DELETE_SHIFT_OVERTIMES_COMMAND_TEXT, shiftOverTime.Id.ToQueryParamString()));
+                    sbuilder.Append(string.Format(DELETE_SHIFT_OVERTIMES_COMMAND_TEXT, shiftOverTime.Id.ToSqlValue()));
                 }
             }
             return sbuilder.ToString();
@@ -300,12 +299,12 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
         
         public string GetDeleteCommandForShift(int shiftNumber)
         {
-            return string.Format(DELETE_SHIFTS_COMMAND_TEXT, shiftNumber.ToQueryParamString());
+            return string.Format(DELETE_SHIFTS_COMMAND_TEXT, shiftNumber.ToSqlValue());
         }
 
         public global::Dalnoro.Framework.BusinessBase.Dalnoro.Dto.ShiftCanDeleteResult CanDeleteShift(int shiftNo)
         {
-            using (var connection = new SqlConnection(DbContext.Database.Connection.ConnectionString))
+            using (var connection = new SqlConnection(Context.Database.Connection.ConnectionString))
             {
                 return connection.QueryFirst<global::Dalnoro.Framework.BusinessBase.Dalnoro.Dto.ShiftCanDeleteResult>(CAN_DELETE_PROCEDURE_NAME,
                     new
@@ -324,7 +323,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
 
         public void ChangeShiftNumber(int oldShiftNo, int newShiftNo, bool deactiveShift)
         {
-            using (var connection = new SqlConnection(DbContext.Database.Connection.ConnectionString))
+            using (var connection = new SqlConnection(Context.Database.Connection.ConnectionString))
             {
                 connection.Execute(CHANGE_NUMBER_PROCEDURE_NAME,
                     new
