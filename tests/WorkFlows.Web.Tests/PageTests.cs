@@ -79,5 +79,38 @@ namespace WorkFlows.Web.Tests
             picker.DateSelect = "1400/13/40";
             Assert.False(picker.IsValid);
         }
+
+        [Fact]
+        public void OvertimePageStartsWithBothFormsAndThePopupHidden()
+        {
+            HttpContext.Current = null;
+            var page = new Employee.OvertimeRequest();
+            Request("Employee/OvertimeRequest.aspx");
+            Bind(page);
+            var popup = Field<System.Web.UI.HtmlControls.HtmlGenericControl>(page, "PnlprogrammaticPopup");
+            var overtime = Field<Employee.UC.OvertimeRequest>(page, "OvertimeRequest1");
+            var correction = Field<Employee.UC.InOutTypeCorrectionRequest>(page, "InOutTypeCorrectionRequest1");
+            var requests = Field<Employee.UC.Requests>(page, "Requests1");
+            var caption = Field<Label>(requests, "LblReqCaption");
+            Call(page, "Page_Load", page, EventArgs.Empty);
+            Assert.False(overtime.Visible);
+            Assert.False(correction.Visible);
+            Assert.Equal("display:none", popup.Attributes["style"]);
+            Assert.Equal("درخواستهای اضافه کاری", caption.Text);
+        }
+
+        [Fact]
+        public void VisitorRequestIsNotSavedWithABadStartTime()
+        {
+            var form = new Employee.UC.VisitorRequest();
+            var picker = Field<DatePicker>(form, "EditRequestDate");
+            Field<TextBox>(picker, "AnotherDate2");
+            picker.DateSelect = "1400/01/01";
+            Field<TextBox>(form, "EditStartTime").Text = "10:75";
+            Field<TextBox>(form, "EditDuration").Text = "01:00";
+            var error = Field<Label>(form, "lblErr");
+            Call(form, "BtnOk_Click", form, EventArgs.Empty);
+            Assert.Equal("زمان شروع را صحیح وارد نمایید.", error.Text);
+        }
     }
 }
