@@ -8,6 +8,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 using Dalnoro.Data;
+using Dalnoro.Common.Constants;
 using Dalnoro.Framework.BusinessBase.Shared.Dto;
 
 namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject

@@ -1,5 +1,7 @@
 using Dapper;
 using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
+using Dalnoro.SharedConcepts.Base;
+using Dalnoro.SharedConcepts.BaseDto;
 using Dalnoro.SharedConcepts.DtoMobile;
 using System;
 using System.Collections.Generic;
