@@ -1,6 +1,8 @@
 using System;
+using System.Data.SqlClient;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
+using Dalnoro.Framework.BusinessBase.Workflow.BusinessObject;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared;
 using ServiceShared.EntityFrameworkBase;
@@ -43,6 +45,12 @@ namespace Dalnoro.Tests.FrameworkBusinessBase
 
             var product = Assert.Throws<DalnoroException>(() => new ProductBusinessObject(context).Delete((Product)null));
             Assert.Equal(new[] { OperationResultStatus.NullParameter }, product.OperationResult.GetErrors());
+
+            var sample = Assert.Throws<InputParameterValidationException>(() => new SampleBusinessObject(context).Delete((Sample)null));
+            Assert.Equal(new[] { OperationResultStatus.InValidInput }, sample.OperationResult.GetErrors());
+
+            var accessGroup = Assert.Throws<InputParameterValidationException>(() => new UserAccessGroupBusinessObject(context).Delete((UserAccessGroup)null));
+            Assert.Equal(new[] { OperationResultStatus.ObjectNotFound }, accessGroup.OperationResult.GetErrors());
         }
 
         [Fact]
@@ -75,6 +83,41 @@ namespace Dalnoro.Tests.FrameworkBusinessBase
             Assert.Matches(@"'\d{4}-\d{2}-\d{2}T\d{2}:\d{2}:\d{2}\.\d{3}'", batch);
             Assert.Contains("INSERT INTO LogShifts", batch);
             Assert.Contains("42", batch);
+        }
+
+        [Fact]
+        public void ConfermentExistenceCheckRefusesAMissingOrDisposedConnection()
+        {
+            Assert.Throws<InvalidOperationException>(
+                () => new WorkflowConfermentBusinessObject(null).GetExist(1, 2, 3, DateTime.Today, DateTime.Today));
+
+            var connection = new SqlConnection("Data Source=localhost;Initial Catalog=Dalnoro;Integrated Security=True");
+            connection.Dispose();
+            Assert.Throws<ObjectDisposedException>(
+                () => new WorkflowConfermentBusinessObject(connection).GetExist(1, 2, 3, DateTime.Today, DateTime.Today));
+        }
+
+        [Fact]
+        public void CardAccessListsRefuseAnEmptyRequestWithoutTheDatabase()
+        {
+            var cards = new WorkflowCardBusinessObject(null);
+
+            Assert.Null(cards.GetQualifiedOrDisqualifiedAccessCardEmployee(null));
+            Assert.False(cards.InsertEmployeeNotAccessCard(new System.Collections.Generic.List<Dalnoro.SharedConcepts.GeneralDefinitions.DtoGeneralKeyPairValue>()));
+            Assert.False(cards.DeleteEmployeeNotAccessCard(null));
+        }
+
+        [Fact]
+        public void ShiftBatchWritesTheShiftAndItsPartsAsLiterals()
+        {
+            var shift = new Shift { Shift_No = 7, Title = "O'Day" };
+            shift.ShiftParts.Add(new ShiftPart());
+
+            var batch = new ShiftBusinessObject(NewContext()).GetInsertCommandForShift(shift);
+
+            Assert.Contains("INSERT INTO Shifts", batch);
+            Assert.Contains("N'O''Day'", batch);
+            Assert.Contains("INSERT INTO ShiftParts", batch);
         }
     }
 }
