@@ -13,6 +13,11 @@ public class SharedBaseBusinessObject
 	/// </summary>
 	protected int? CommandTimeout;
 
+	/// <summary>
+	/// Passed as Dapper's buffered flag: the rows are read in full before the query returns.
+	/// </summary>
+	protected bool IsSpExecute = true;
+
 	protected string currentCultureName=string.Empty;
 
 	protected string currentUiCultureName=string.Empty;
@@ -34,6 +39,24 @@ public class SharedBaseBusinessObject
 	{
 		if (Connection.State != System.Data.ConnectionState.Open)
 			Connection.Open ();
+	}
+
+	/// <summary>
+	/// Throws when Connection has been disposed (a disposed SqlConnection has lost its connection string).
+	/// </summary>
+	protected void CheckDispose ()
+	{
+		if (Connection != null && string.IsNullOrEmpty (Connection.ConnectionString))
+			throw new System.ObjectDisposedException (GetType ().Name);
+	}
+
+	/// <summary>
+	/// Throws when the business object was given no connection.
+	/// </summary>
+	protected void CheckConnection ()
+	{
+		if (Connection == null)
+			throw new System.InvalidOperationException (GetType ().Name + " has no connection.");
 	}
 
 	protected void BeginTransaction ()
