@@ -21,12 +21,15 @@ namespace Dalnoro.Web.Tests
 {
     public class WorkFlowTests
     {
-        // The service side of the one operation the reception page asks, as 022's IWorkFlowService declares it.
+        // The service side of the operations the pages here ask, as 022's IWorkFlowService declares them.
         [ServiceContract(Name = "IWorkFlowService")]
         public interface IRequestListService
         {
             [OperationContract]
             List<DtoMobileRequest> GetRequests(RequestFilter filter, CurrentPageInfo pageInfo, List<RequestSort> sorts);
+
+            [OperationContract]
+            List<DtoMobileCard> GetValidCards(int empNo, bool isDay);
         }
 
         [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
@@ -43,56 +46,101 @@ namespace Dalnoro.Web.Tests
                 AskedSorts = sorts;
                 return new List<DtoMobileRequest> { new DtoMobileRequest { RequestId = 77, ActionId = ActionEnum.Report, StartDate = DateTime.Today } };
             }
+
+            public List<string> AskedCards = new List<string>();
+
+            // Employee 1007 may take day cards 1 and 3 and hourly card 2.
+            public List<DtoMobileCard> GetValidCards(int empNo, bool isDay)
+            {
+                AskedCards.Add(empNo + (isDay ? " day" : " hour"));
+                return isDay
+                    ? new List<DtoMobileCard> { new DtoMobileCard { Card_No = 1 }, new DtoMobileCard { Card_No = 3 } }
+                    : new List<DtoMobileCard> { new DtoMobileCard { Card_No = 2 } };
+            }
         }
 
-        [Fact]
-        public void TheReceptionPageListsTheReportsWaitingForApprovalNewestFirstUnderAnEmptyVisitorForm()
+        /// <summary>The controller the site routes ~/WorkFlow/{action} to, over the given workflow client.</summary>
+        private static WorkFlowController WorkFlow(string action, WorkFlowServiceClient client)
         {
-            var address = new EndpointAddress("http://127.0.0.1:28561/Dalnoro/WorkFlowService/");
-            var service = new RequestListService();
+            var routes = new RouteCollection();
+            MvcApplication.RegisterRoutes(routes);
+            var httpContext = new FakeHttpContext(new FakeRequest("~/WorkFlow/" + action, "GET"));
+            var requestContext = new RequestContext(httpContext, routes.GetRouteData(httpContext));
+            Assert.Equal("WorkFlow", requestContext.RouteData.GetRequiredString("controller"));
+            var current = new HttpContext(new HttpRequest("", "http://localhost/WorkFlow/" + action, ""), new HttpResponse(TextWriter.Null));
+            SessionStateUtility.AddHttpSessionStateToContext(current, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
+                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            HttpContext.Current = current;
+
+            // The page reads only the workflow service, so no other is given.
+            var controller = new WorkFlowController(null, null, null, null, null, null, null, null, null, null, null,
+                new WorkflowWCFService(client), null);
+            controller.ControllerContext = new ControllerContext(requestContext, controller);
+            // The controller is made inside the request; Mono's System.Net would read the web configuration
+            // (which a test has none of) while one is current, so the service call runs outside it.
+            HttpContext.Current = null;
+
+            return controller;
+        }
+
+        private static void WithService(RequestListService service, int port, Action<WorkFlowServiceClient> use)
+        {
+            var address = new EndpointAddress("http://127.0.0.1:" + port + "/Dalnoro/WorkFlowService/");
             var host = new ServiceHost(service);
             host.AddServiceEndpoint(typeof(IRequestListService), new BasicHttpBinding(), address.Uri);
             host.Open();
             try
             {
                 using (var client = new WorkFlowServiceClient(new BasicHttpBinding(), address))
-                {
-                    var routes = new RouteCollection();
-                    MvcApplication.RegisterRoutes(routes);
-                    var httpContext = new FakeHttpContext(new FakeRequest("~/WorkFlow/Index", "GET"));
-                    var requestContext = new RequestContext(httpContext, routes.GetRouteData(httpContext));
-                    Assert.Equal("WorkFlow", requestContext.RouteData.GetRequiredString("controller"));
-                    var current = new HttpContext(new HttpRequest("", "http://localhost/WorkFlow/Index", ""), new HttpResponse(TextWriter.Null));
-                    SessionStateUtility.AddHttpSessionStateToContext(current, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
-                        new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
-                    HttpContext.Current = current;
-
-                    // The page reads only the workflow service, so no other is given.
-                    var controller = new WorkFlowController(null, null, null, null, null, null, null, null, null, null, null,
-                        new WorkflowWCFService(client), null);
-                    controller.ControllerContext = new ControllerContext(requestContext, controller);
-                    // The controller is made inside the request; Mono's System.Net would read the web configuration
-                    // (which a test has none of) while one is current, so the service call runs outside it.
-                    HttpContext.Current = null;
-
-                    var view = Assert.IsType<ViewResult>(controller.Index().Result);
-                    var model = Assert.IsType<ReceiveVisitorViewModel>(view.Model);
-
-                    Assert.Equal(ActionEnum.Report, Assert.Single(service.AskedFilter.ActionList));
-                    Assert.Equal(FinalApprovedEnum.WaitingForApproved, service.AskedFilter.FinalApproved);
-                    Assert.Null(service.AskedFilter.EmpNo);
-                    Assert.Equal(RequestSortEnum.RequestNO, service.AskedSorts[0].SortEnum);
-                    Assert.Equal(SortTypeEnum.Descending, service.AskedSorts[0].SortType);
-                    Assert.Equal(1, service.AskedPage.PageNumber);
-                    Assert.Equal(77, Assert.Single(model.Requests).RequestId);
-                    Assert.Equal(60, model.VisitDurtion);
-                    Assert.Equal("", model.NameFamily);
-                }
+                    use(client);
             }
             finally
             {
                 host.Close();
             }
+        }
+
+        [Fact]
+        public void TheReceptionPageListsTheReportsWaitingForApprovalNewestFirstUnderAnEmptyVisitorForm()
+        {
+            var service = new RequestListService();
+            WithService(service, 28561, client =>
+            {
+                var view = Assert.IsType<ViewResult>(WorkFlow("Index", client).Index().Result);
+                var model = Assert.IsType<ReceiveVisitorViewModel>(view.Model);
+
+                Assert.Equal(ActionEnum.Report, Assert.Single(service.AskedFilter.ActionList));
+                Assert.Equal(FinalApprovedEnum.WaitingForApproved, service.AskedFilter.FinalApproved);
+                Assert.Null(service.AskedFilter.EmpNo);
+                Assert.Equal(RequestSortEnum.RequestNO, service.AskedSorts[0].SortEnum);
+                Assert.Equal(SortTypeEnum.Descending, service.AskedSorts[0].SortType);
+                Assert.Equal(1, service.AskedPage.PageNumber);
+                Assert.Equal(77, Assert.Single(model.Requests).RequestId);
+                Assert.Equal(60, model.VisitDurtion);
+                Assert.Equal("", model.NameFamily);
+            });
+        }
+
+        [Fact]
+        public void ACardIsValidOnlyWhenItIsAmongTheEmployeesCardsAndNoCardMeansDayCard1OrHourlyCard8()
+        {
+            var service = new RequestListService();
+            WithService(service, 28564, client =>
+            {
+                var controller = WorkFlow("CheckEmployeeForValidCard", client);
+                CheckEmployeeForValidCardResult Check(int cardNo, bool isDay) =>
+                    Assert.IsType<CheckEmployeeForValidCardResult>(controller.CheckEmployeeForValidCard(
+                        new CheckEmployeeForValidCard { EmpNo = 1007, CardNo = cardNo, IsDay = isDay }).Result.Data);
+
+                Assert.True(Check(0, true).IsValid);
+                Assert.True(Check(3, true).IsValid);
+                Assert.True(Check(2, false).IsValid);
+                var notHis = Check(0, false);
+                Assert.False(notHis.IsValid);
+                Assert.Equal(Dalnoro.Web.Properties.Resources.ErrorMessageInValidCard, notHis.Message);
+                Assert.Null(Check(3, true).Message);
+                Assert.Equal(new[] { "1007 day", "1007 day", "1007 hour", "1007 hour", "1007 day" }, service.AskedCards);
+            });
         }
     }
 }

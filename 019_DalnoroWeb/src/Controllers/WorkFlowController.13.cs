@@ -6,7 +6,6 @@ using Dalnoro.Common.Predicate;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Models.WorkFlow;
 using MD.PersianDateTime;
-using MD.PersianDateTime.Standard;
 using System.Security.AccessControl;
 using System.Security.Principal;
 using ZetaLongPaths;
@@ -84,7 +83,7 @@ namespace Dalnoro.Web.Controllers
 
             }
 
-            var accessableCards = workflowWcfService.GetValidCards(query.EmpNo, query.IsDay).Select(q => q.CardNo).ToList();
+            var accessableCards = workflowWcfService.GetValidCards(query.EmpNo, query.IsDay).Select(q => q.Card_No).ToList();
             if (accessableCards.Contains((short)query.CardNo))
                 result.IsValid = true;
             else
@@ -96,12 +95,6 @@ namespace Dalnoro.Web.Controllers
         {
             query.Permissions = workflowWcfService.WorkflowCardTypeGetAll();
             query.ChangedDataInJsonFormat = string.Empty;
-        }
-
-        public async Task<JsonResult> GetRequestsArchive(int pageNumber, string searchKeyword, string sortKey)
-        {
-            var archiveModel = await LoadRequestsArchive(searchKeyword, sortKey, pageNumber <= 0 ? 1 : pageNumber, 10);
-            return Json(archiveModel.GridViewModel);
         }
     }
 }

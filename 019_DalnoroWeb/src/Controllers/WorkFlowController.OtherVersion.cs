@@ -21,7 +21,8 @@ namespace Dalnoro.Web.Controllers
     // (TradodViewModel.SelectedYear/EzReasonItems..., CartableViewModel.RequestList, CartableRequestModel.CreateDate...)
     // and helpers (Utils, Culture, CurrentUser, CartableFlowEnum, DefaultResult). GetReviewByRequestId and
     // CancelRevokeRequest stand again in WorkFlowController.8.cs. The fields and constructor stay in
-    // WorkFlowController.cs; the numbered pieces build on them.
+    // WorkFlowController.cs; the numbered pieces build on them. GetRequestsArchive, from
+    // WorkFlowController.13.cs, pages through LoadRequestsArchive, which no piece holds.
     public partial class WorkFlowController
     {
         private async Task ProcessTradodAsync(TradodViewModel model, bool needReload, bool needSetNewView)
@@ -457,5 +458,11 @@ namespace Dalnoro.Web.Controllers
         }
 
         #endregion
+
+        public async Task<JsonResult> GetRequestsArchive(int pageNumber, string searchKeyword, string sortKey)
+        {
+            var archiveModel = await LoadRequestsArchive(searchKeyword, sortKey, pageNumber <= 0 ? 1 : pageNumber, 10);
+            return Json(archiveModel.GridViewModel);
+        }
     }
 }
