@@ -20,19 +20,29 @@ namespace Dalnoro.Web
         /// </summary>
         public static List<SelectListItem> CardTypeSelectListItems
         {
-            get
-            {
-                return System.Enum.GetValues(typeof(CardTypeEnumeration)).Cast<CardTypeEnumeration>()
-                    .Select(cardType => new SelectListItem
-                    {
-                        Value = ((short)cardType).ToString(),
-                        Text = ResourcesHelper.GetMessageFromResource(
-                            typeof(CardTypeEnumeration).GetField(cardType.ToString())
-                                .GetCustomAttributes(typeof(WebExpositorAttribute), false).OfType<WebExpositorAttribute>()
-                                .Select(attribute => attribute.ResourceId).FirstOrDefault() ?? cardType.ToString())
-                    })
-                    .ToList();
-            }
+            get { return ShortEnumSelectListItems<CardTypeEnumeration>(); }
+        }
+
+        /// <summary>
+        /// The kardex increment and decrement types, given as CardTypeSelectListItems gives the card types.
+        /// </summary>
+        public static List<SelectListItem> IncTypesSelectListItems
+        {
+            get { return ShortEnumSelectListItems<IncTypeEnumeration>(); }
+        }
+
+        private static List<SelectListItem> ShortEnumSelectListItems<TEnum>() where TEnum : struct
+        {
+            return System.Enum.GetValues(typeof(TEnum)).Cast<TEnum>()
+                .Select(member => new SelectListItem
+                {
+                    Value = System.Convert.ToInt16(member).ToString(),
+                    Text = ResourcesHelper.GetMessageFromResource(
+                        typeof(TEnum).GetField(member.ToString())
+                            .GetCustomAttributes(typeof(WebExpositorAttribute), false).OfType<WebExpositorAttribute>()
+                            .Select(attribute => attribute.ResourceId).FirstOrDefault() ?? member.ToString())
+                })
+                .ToList();
         }
 
         /// <summary>True for an absolute http or https address.</summary>

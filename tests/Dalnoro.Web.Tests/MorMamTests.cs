@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.IO;
 using System.ServiceModel;
 using System.Web;
@@ -7,6 +8,7 @@ using System.Web.Routing;
 using System.Web.SessionState;
 using Dalnoro.Common.Predicate;
 using Dalnoro.ServiceProxy.ResourceInformationService;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Web.Assets.ClientsServices;
 using Dalnoro.Web.Controllers;
@@ -40,6 +42,47 @@ namespace Dalnoro.Web.Tests
             }
         }
 
+        /// <summary>The controller the site routes ~/MorMam/{action} to, with the employee service given.</summary>
+        private static MorMamController MorMam(string action, EmployeeService employeeService)
+        {
+            var routes = new RouteCollection();
+            MvcApplication.RegisterRoutes(routes);
+            var httpContext = new FakeHttpContext(new FakeRequest("~/MorMam/" + action, "GET"));
+            var requestContext = new RequestContext(httpContext, routes.GetRouteData(httpContext));
+            Assert.Equal("MorMam", requestContext.RouteData.GetRequiredString("controller"));
+            var current = new HttpContext(new HttpRequest("", "http://localhost/MorMam/" + action, ""), new HttpResponse(TextWriter.Null));
+            SessionStateUtility.AddHttpSessionStateToContext(current, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
+                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            HttpContext.Current = current;
+
+            // The pages here read no service but the employee one, so no other is given.
+            var controller = new MorMamController(null, null, employeeService, null, null, null, null);
+            controller.ControllerContext = new ControllerContext(requestContext, controller);
+            // Mono's System.Net would read the web configuration (which a test has none of) while a
+            // request is current, so service calls run outside it.
+            HttpContext.Current = null;
+            return controller;
+        }
+
+        [Fact]
+        public void TheManualKardexFormOpensOnTodayAndOffersOnlyTheManualTypesForDeleting()
+        {
+            var part = Assert.IsType<PartialViewResult>(MorMam("GetManualIncrementDecrementKardexInvoice", null).GetManualIncrementDecrementKardexInvoice().Result);
+            Assert.Equal("_ManualIncrementDecrementKardexInvoice", part.ViewName);
+            var model = Assert.IsType<ManualIncrementDecrementKardexModel>(part.Model);
+
+            var today = MD.PersianDateTime.PersianDateTime.Now;
+            Assert.Equal(today.ToShortDateString(), model.SubmitDateFormatted);
+            Assert.Equal(today.ToShortDateInt(), model.TodayIntDate);
+            Assert.True(model.SaveMorMamForExpiredContractEmployees);
+            Assert.Equal(new[]
+                {
+                    IncTypeEnumeration.ManualIncrementReward, IncTypeEnumeration.ManualIncrementCompensationOfQualificationAcknowledgement,
+                    IncTypeEnumeration.ManualDecreaseOfAbsence, IncTypeEnumeration.ManualOtherIncrement, IncTypeEnumeration.ManualDecrementOfLackOfMission,
+                }.OrderBy(type => type),
+                model.DeleteManualIncrementDecrementKardex.IncTypesSelectListItems.Select(item => (IncTypeEnumeration)short.Parse(item.Value)).OrderBy(type => type));
+        }
+
         [Fact]
         public void TheSubmissionPageNamesTheChosenEmployeeAndSectionAndAsksNothingWithoutOne()
         {
@@ -52,22 +95,7 @@ namespace Dalnoro.Web.Tests
             {
                 using (var client = new ResourceInformationServiceClient(new BasicHttpBinding(), address))
                 {
-                    var routes = new RouteCollection();
-                    MvcApplication.RegisterRoutes(routes);
-                    var httpContext = new FakeHttpContext(new FakeRequest("~/MorMam/VeiwMorMamCommonData", "GET"));
-                    var requestContext = new RequestContext(httpContext, routes.GetRouteData(httpContext));
-                    Assert.Equal("MorMam", requestContext.RouteData.GetRequiredString("controller"));
-                    var current = new HttpContext(new HttpRequest("", "http://localhost/MorMam/VeiwMorMamCommonData", ""), new HttpResponse(TextWriter.Null));
-                    SessionStateUtility.AddHttpSessionStateToContext(current, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
-                        new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
-                    HttpContext.Current = current;
-
-                    // The page reads only the employee service, so no other is given.
-                    var controller = new MorMamController(null, null, new EmployeeService(null, client, null), null, null, null, null);
-                    controller.ControllerContext = new ControllerContext(requestContext, controller);
-                    // Mono's System.Net would read the web configuration (which a test has none of) while a
-                    // request is current, so the service call runs outside it.
-                    HttpContext.Current = null;
+                    var controller = MorMam("VeiwMorMamCommonData", new EmployeeService(null, client, null));
 
                     controller.VeiwMorMamCommonData(new DailyMorMamSubmissionManagementModel { MorMamModel = new MorMamModel { Emp_No = 0 } }).Wait();
                     Assert.Equal(0, service.Calls);

@@ -5,14 +5,12 @@ using System.Web.Mvc;
 using AutoMapper;
 using System.Threading.Tasks;
 using System.ServiceModel;
-using ZetaLongPaths;
 using Dalnoro.Web.Models;
 using Dalnoro.Web.Properties;
 using Dalnoro.Common;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
-using StNo = Dalnoro.Common.DalnoroConstantValues.SettingNames;
 
 namespace Dalnoro.Web.Controllers
 {
