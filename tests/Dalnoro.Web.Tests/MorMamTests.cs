@@ -1,11 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.IO;
 using System.ServiceModel;
-using System.Web;
 using System.Web.Mvc;
-using System.Web.Routing;
-using System.Web.SessionState;
 using Dalnoro.Common.Predicate;
 using Dalnoro.ServiceProxy.ResourceInformationService;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
@@ -42,26 +38,10 @@ namespace Dalnoro.Web.Tests
             }
         }
 
-        /// <summary>The controller the site routes ~/MorMam/{action} to, with the employee service given.</summary>
+        // The pages here read no service but the employee one, so no other is given.
         private static MorMamController MorMam(string action, EmployeeService employeeService)
         {
-            var routes = new RouteCollection();
-            MvcApplication.RegisterRoutes(routes);
-            var httpContext = new FakeHttpContext(new FakeRequest("~/MorMam/" + action, "GET"));
-            var requestContext = new RequestContext(httpContext, routes.GetRouteData(httpContext));
-            Assert.Equal("MorMam", requestContext.RouteData.GetRequiredString("controller"));
-            var current = new HttpContext(new HttpRequest("", "http://localhost/MorMam/" + action, ""), new HttpResponse(TextWriter.Null));
-            SessionStateUtility.AddHttpSessionStateToContext(current, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
-                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
-            HttpContext.Current = current;
-
-            // The pages here read no service but the employee one, so no other is given.
-            var controller = new MorMamController(null, null, employeeService, null, null, null, null);
-            controller.ControllerContext = new ControllerContext(requestContext, controller);
-            // Mono's System.Net would read the web configuration (which a test has none of) while a
-            // request is current, so service calls run outside it.
-            HttpContext.Current = null;
-            return controller;
+            return Routed.Controller("MorMam", action, () => new MorMamController(null, null, employeeService, null, null, null, null));
         }
 
         [Fact]
@@ -86,12 +66,8 @@ namespace Dalnoro.Web.Tests
         [Fact]
         public void TheSubmissionPageNamesTheChosenEmployeeAndSectionAndAsksNothingWithoutOne()
         {
-            var address = new EndpointAddress("http://127.0.0.1:28562/Dalnoro/ResourceInformationService/");
             var service = new EmployeeSummaryService();
-            var host = new ServiceHost(service);
-            host.AddServiceEndpoint(typeof(IEmployeeSummaryService), new BasicHttpBinding(), address.Uri);
-            host.Open();
-            try
+            Routed.Hosting<IEmployeeSummaryService>(service, "http://127.0.0.1:28562/Dalnoro/ResourceInformationService/", address =>
             {
                 using (var client = new ResourceInformationServiceClient(new BasicHttpBinding(), address))
                 {
@@ -106,11 +82,7 @@ namespace Dalnoro.Web.Tests
                     Assert.Equal("Sara Rahimi", controller.ViewBag.FullName);
                     Assert.Equal("Finance", controller.ViewBag.SectionTitle);
                 }
-            }
-            finally
-            {
-                host.Close();
-            }
+            });
         }
     }
 }

@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.ServiceModel;
-using System.Web;
 using System.Web.Mvc;
-using System.Web.Routing;
-using System.Web.SessionState;
 using Dalnoro.ServiceProxy.WorkFlowServiceReference;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
 using Dalnoro.SharedConcepts.DtoMobile;
@@ -59,45 +55,20 @@ namespace Dalnoro.Web.Tests
             }
         }
 
-        /// <summary>The controller the site routes ~/WorkFlow/{action} to, over the given workflow client.</summary>
+        // The pages here read only the workflow service, so no other is given.
         private static WorkFlowController WorkFlow(string action, WorkFlowServiceClient client)
         {
-            var routes = new RouteCollection();
-            MvcApplication.RegisterRoutes(routes);
-            var httpContext = new FakeHttpContext(new FakeRequest("~/WorkFlow/" + action, "GET"));
-            var requestContext = new RequestContext(httpContext, routes.GetRouteData(httpContext));
-            Assert.Equal("WorkFlow", requestContext.RouteData.GetRequiredString("controller"));
-            var current = new HttpContext(new HttpRequest("", "http://localhost/WorkFlow/" + action, ""), new HttpResponse(TextWriter.Null));
-            SessionStateUtility.AddHttpSessionStateToContext(current, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
-                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
-            HttpContext.Current = current;
-
-            // The page reads only the workflow service, so no other is given.
-            var controller = new WorkFlowController(null, null, null, null, null, null, null, null, null, null, null,
-                new WorkflowWCFService(client), null);
-            controller.ControllerContext = new ControllerContext(requestContext, controller);
-            // The controller is made inside the request; Mono's System.Net would read the web configuration
-            // (which a test has none of) while one is current, so the service call runs outside it.
-            HttpContext.Current = null;
-
-            return controller;
+            return Routed.Controller("WorkFlow", action, () => new WorkFlowController(null, null, null, null, null, null, null, null, null, null, null,
+                new WorkflowWCFService(client), null));
         }
 
         private static void WithService(RequestListService service, int port, Action<WorkFlowServiceClient> use)
         {
-            var address = new EndpointAddress("http://127.0.0.1:" + port + "/Dalnoro/WorkFlowService/");
-            var host = new ServiceHost(service);
-            host.AddServiceEndpoint(typeof(IRequestListService), new BasicHttpBinding(), address.Uri);
-            host.Open();
-            try
+            Routed.Hosting<IRequestListService>(service, "http://127.0.0.1:" + port + "/Dalnoro/WorkFlowService/", address =>
             {
                 using (var client = new WorkFlowServiceClient(new BasicHttpBinding(), address))
                     use(client);
-            }
-            finally
-            {
-                host.Close();
-            }
+            });
         }
 
         [Fact]
