@@ -22,7 +22,7 @@ namespace Dalnoro.Web.Controllers
         /// </summary>
         [HttpPost]
         public async Task<JsonResult> MorMamBulkSave(
-          MorMamBulkSaveViewModel morMamBulkSaveViewModel)
+          ManualIncrementDecrementKardexModel morMamBulkSaveViewModel)
         {
             // بازیابی پرسنل انتخاب شده
             SelectedEmployeesModel model = new SelectedEmployeesModel()
@@ -107,7 +107,7 @@ namespace Dalnoro.Web.Controllers
                     morMamBulkSaveViewModel.SelectedEmployeesFiltering = morMamBulkSaveViewModel.SelectedEmployeesFiltering.Replace(".", "");
                     // Only the filtering string matters here. The remaining arguments are passed
                     // as fixed values.
-                    CriteriaGridView<DtoEmployeeSummaryInformation> viewGridViewCrietria
+                    ServicePredicateBuilder<DtoEmployeeSummaryInformation> viewGridViewCrietria
                         = MdsGridViewHelper.CreateGridViewCriteria<DtoEmployeeSummaryInformation>(
                             morMamBulkSaveViewModel.SelectedEmployeesFiltering
                             , "", 1, 1, new List<string>());
@@ -123,10 +123,10 @@ namespace Dalnoro.Web.Controllers
                 }
                 try
                 {
-                    // The date is passed in the service's string format. The duplicate save type
+                    // The date is passed as the DateTime the service takes. The duplicate save type
                     // is cast straight from the posted integer to the enumeration.
                     await morMamService.MorMamBulkSaveForManulIncreamentAsync(predicateBuilder,
-                        result.FormatPersianDateForServiceConsumer(),
+                        result.ToDateTime(),
                         num,
                         morMamBulkSaveViewModel.Babat,
                         morMamBulkSaveViewModel.SaveMorMamForExpiredContractEmployees,
@@ -161,7 +161,7 @@ namespace Dalnoro.Web.Controllers
                     // The delete is scoped only by date and increment type. The employee selection
                     // is not passed to it.
                     int result1 = await morMamService.MorMamBulkDeleteByIncTypeAsync(
-                        result.FormatPersianDateForServiceConsumer(),
+                        result.ToDateTime(),
                         morMamBulkSaveViewModel.DeleteManualIncrementDecrementKardex.IncType);
                     int num = result1;
                     // First() requires IncType to have an entry in IncTypesSelectListItems. If

@@ -64,6 +64,11 @@ namespace Dalnoro.Web.Models
         public string SelectedEmployeesEmpNoInJsonFormat { get; set; }
 
         public string SelectedEmployeesFiltering { get; set; }
+
+        /// <summary>
+        /// Which of the form's operations is posted to MorMamBulkSave: "submit", "delete" or "gift".
+        /// </summary>
+        public string OperationType { get; set; }
     }
 
     public class DeleteManualIncrementDecrementKardexModel
