@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
+using System.Web.Mvc.Html;
 using Dalnoro.SharedConcepts.Dto;
 using System.Linq.Expressions;
 using Dalnoro.Common.Predicate;
@@ -46,7 +47,7 @@ namespace Dalnoro.Web.Controllers
                 predicateBuilder.SortCondition = SortCondition<DtoEmployee>.OrderBy(q => q.Family).ThenBy(q => q.Name);
 
             //اگر با آخرین صفحه ای که قبلا مشاهده شده دیگر دیتایی وجود نداشت به صفحه اول می رویم
-            var items = await employeeService.EmployeeGetListForOversLimitationAsync(predicateBuilder);
+            var items = await employeeService.GetForOversLimitationListAsync(predicateBuilder);
             
             // A saved page number can point past the end once rows are removed or the filter
             // narrows, so an empty later page falls back to page 1 and queries again.
@@ -54,7 +55,7 @@ namespace Dalnoro.Web.Controllers
             {
                 page = 1;
                 predicateBuilder.PaginationData.PageNumber = 1;
-                items = await employeeService.EmployeeGetListForOversLimitationAsync(predicateBuilder);
+                items = await employeeService.GetForOversLimitationListAsync(predicateBuilder);
             }
 
             // The count query is skipped only when page 1 holds fewer than 12 rows; then the total
