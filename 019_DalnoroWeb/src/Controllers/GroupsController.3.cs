@@ -16,32 +16,6 @@ namespace Dalnoro.Web.Controllers
     {
         #region index
 
-        public async Task<ActionResult> Index()
-        {
-            // The grid load starts before the form model is built and is awaited afterwards,
-            // letting both proceed together.
-            var gridViewUpdate = LoadGridDataAsync(1, "", "");
-
-
-            GroupsManagementModel model = new GroupsManagementModel();
-            // A blank form for a new group, with type and division defaults preselected.
-            model.Group = new GroupModel
-            {
-                IsNewForm = true,
-                Peldavia_Prsnt = 0,
-                Ez_Type = (short)GroupTypeEnumeration.Ez,
-                Kasr_EsthType = (short)KasrEsthGroupTypeEnumeration.NotDivided
-            };
-
-
-            model.GridViewModel = await gridViewUpdate;
-
-            await SaveGroups(model);
-
-            return View(model);
-        }
-
-
         private async Task<MdsKnockoutGridViewModel> LoadGridDataAsync(int pageNumber, string FilteringString, string SortingString)
         {
             // AJAX calls ignore the arguments and take page, filter and sort from the grid cookie,
