@@ -10,6 +10,14 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
+using Dalnoro.Common;
+using Dalnoro.Common.Predicate;
+using Dalnoro.ServiceProxy;
+using Dalnoro.SharedConcepts;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
+using MD.PersianDateTime;
+using Newtonsoft.Json;
 
 namespace Dalnoro.Web.Controllers
 {
@@ -17,6 +25,9 @@ namespace Dalnoro.Web.Controllers
     // Employee_Tradod_GroupChange, permission numbers of another version that no part holds; their helpers
     // read members of that version too (TradodViewModelModel, DtoPishmadKarkard, GetSpecificDayExpands,
     // CalculationOneEmployeeKarkardModel.Id/Year/Month, MdsKnockoutGridViewModel.Data/HasNextPage...).
+    // ApplyJustifiedDelayAsync, moved here unchanged from TradodController.13.cs, filters the grid's employees
+    // through a CreateGridViewCriteria overload with a JoinKind (a type no part holds) and hands the service
+    // PersianDateTime.MillisecondsAsDateTime(), a member of another version of that library.
     public partial class TradodController
     {
         /// <summary>
@@ -482,6 +493,102 @@ namespace Dalnoro.Web.Controllers
 
             // The grid is returned with empty data even when jobs were found.
             return onePoint;
+        }
+
+        public async System.Threading.Tasks.Task<JsonResult> ApplyJustifiedDelayAsync(JustifiedDelayModel model)
+        {
+            // The date stays at MinValue when parsing fails, so MinValue is treated as a missing
+            // date. Slash and dash are both accepted as separators.
+            var dateasPersian =MD.PersianDateTime.PersianDateTime.MinValue;
+            PersianDateTime.TryParse(model.DateFormatted, out dateasPersian, "\\/|-");
+
+            if (dateasPersian == PersianDateTime.MinValue)
+                ModelState.AddModelError("", string.Format(Properties.Resources.RequiredValidationErrorMessage, Properties.Resources.Date));
+
+
+            var startHour = DalnoroDateAndTimeMethods.ConvertTimeDurationStringToInt(model.StartHour);
+            var endHour = DalnoroDateAndTimeMethods.ConvertTimeDurationStringToInt(model.EndHour);
+            var duration = DalnoroDateAndTimeMethods.ConvertTimeDurationStringToInt(model.Duration);
+            // A missing or unparseable duration defaults to 1.
+            if (!duration.HasValue)
+                duration = 1;
+
+
+            if (!startHour.HasValue)
+                ModelState.AddModelError("", string.Format(Properties.Resources.RequiredValidationErrorMessage, Properties.Resources.StartHour));
+
+            if (!endHour.HasValue)
+                ModelState.AddModelError("", string.Format(Properties.Resources.RequiredValidationErrorMessage, Properties.Resources.EndHour));
+
+            // SelectedCardNo is expected as two numbers joined by a dash, split at the first dash.
+            // For example, "3-7" gives a card number of 3 and a value of 7.
+            var cardNumberStr = model.SelectedCardNo.Substring(0, model.SelectedCardNo.IndexOf("-", StringComparison.Ordinal));
+            var cardNoValueStr = model.SelectedCardNo.Remove(0, model.SelectedCardNo.IndexOf("-", StringComparison.Ordinal) + 1);
+            Int16 cardNumberVal, cardNoValue;
+            var parsedCardNumberVal = Int16.TryParse(cardNumberStr, out cardNumberVal);
+            var parsedCardNoValue = Int16.TryParse(cardNoValueStr, out cardNoValue);
+            // A failed Int16 parse leaves 0, so only negative parts are reported here.
+            if (cardNumberVal < 0 || cardNoValue < 0)
+                ModelState.AddModelError("", string.Format(Properties.Resources.RequiredValidationErrorMessage, Properties.Resources.Type));
+
+            List<int> selectedServiceNumbers = new List<int>();
+            // Malformed service-number JSON is ignored and leaves the list empty. In that case no
+            // service filter is applied.
+            try
+            {
+                if (!string.IsNullOrWhiteSpace(model.SelectedServiceNumbersInJsonFormat))
+                selectedServiceNumbers = JsonConvert.DeserializeObject<List<int>>(model.SelectedServiceNumbersInJsonFormat); 
+            }
+            catch
+            {
+
+            }
+
+            // Every validation error is collected before returning. Past this point startHour and
+            // endHour have values, so the .Value reads below rely on this check.
+            if (!ModelState.IsValid)
+                return Json(GetModelStateErrors(ModelState));
+
+            // The predicate starts as always-true so that filters can be chained with And. With no
+            // employee selection and no service numbers, every employee matches.
+            ServicePredicateBuilder<DtoEmployee> predicate=new ServicePredicateBuilder<DtoEmployee>()
+            {
+                Criteria = Criteria<DtoEmployee>.True()
+            };
+
+
+            if (model.SelectedEmployeesEmpNoInJsonFormat.IsNotNullOrEmpty())
+            {
+                var selectedEmployees = JsonConvert.DeserializeObject<List<int>>(model.SelectedEmployeesEmpNoInJsonFormat);
+                predicate.Criteria = predicate.Criteria.And(a => a.Emp_No, OperatorEnum.In, selectedEmployees);
+            }
+            else if (model.SelectedEmployeesFiltering.IsNotNullOrEmpty())
+            {
+                // The grid filter builds a new predicate that replaces the always-true start. Dots
+                // are stripped from the filter text first.
+                model.SelectedEmployeesFiltering=model.SelectedEmployeesFiltering.Replace(".", "");
+                predicate = MdsGridViewHelper.CreateGridViewCriteria<DtoEmployee>(model.SelectedEmployeesFiltering, "", JoinKind.Left, OperatorEnum.Equal, new List<string>());
+            }
+
+            // The service-number filter is combined with whichever employee filter was chosen
+            // above.
+            if (selectedServiceNumbers.IsCollectionNotNullOrEmpty())
+                predicate.Criteria = predicate.Criteria.And(a => a.ServiceNumber, OperatorEnum.In, selectedServiceNumbers);
+
+            try
+            {
+                var recordCount = await dataFileService.DataFilePutStatusAsync(predicate, dateasPersian.MillisecondsAsDateTime(), startHour.Value, endHour.Value, (CardNumberEnumeration)cardNumberVal, (CardNumberEnumeration)cardNoValue, duration.Value);
+
+                // The record count and resource words are joined, then digits are shown in the
+                // current culture.
+                return Json(new { Result = true, Data = (recordCount + " " + Properties.Resources.Record + " " + Properties.Resources.Change2).ToCurrentCultureNumber() });
+            }
+            catch (Exception ex)
+            {
+                WebExceptionHelper.FillModelStateWithExceptionMessages(ex, ModelState);
+            }
+
+            return Json(GetModelStateErrors(ModelState));
         }
     }
 }
