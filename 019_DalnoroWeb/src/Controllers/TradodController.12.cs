@@ -39,7 +39,7 @@ namespace Dalnoro.Web.Controllers
                 // 26. It only feeds the month name and year in the subject. A month outside 1–12
                 // throws here, and the outer catch handles it.
                 var Now = new PersianDateTime(PersianDateTime.Now.Year, month, 26);
-                var currentEmployee = await employeeService.GetFullEmployeeByEmpNoAsync(empno);
+                var currentEmployee = await employeeService.EmployeeGetEmployeeByIdAsync(empno);
 
                 if (currentEmployee == null)
                     return Json(new { id = empno.ToString(), success = false, name = "کاربر مورد نظر یافت نشد." });
@@ -76,7 +76,7 @@ namespace Dalnoro.Web.Controllers
                             grpname = currentEmployee.Section?.Title,
                             section = currentEmployee.Group?.Title,
                             success = false,
-                            message = ex.GetAllExceptionMessageAsString()
+                            message = WebExceptionHelper.GetAllExceptionMessageAsString(ex)
                         }
                         );
                 }
@@ -97,7 +97,7 @@ namespace Dalnoro.Web.Controllers
             {
                 // This catch covers failures outside the send itself, such as the lookup or an
                 // invalid month. It returns the model error shape instead of the employee shape.
-                return Json(exception.GetModelErrorOfExceptionForJson());
+                return Json(WebExceptionHelper.GetModelErrorOfExceptionForJson(exception));
             }
         }
         /// <summary>
@@ -108,7 +108,7 @@ namespace Dalnoro.Web.Controllers
         {
             try
             {
-                var currentEmployee = await employeeService.GetFullEmployeeByEmpNoAsync(empno);
+                var currentEmployee = await employeeService.EmployeeGetEmployeeByIdAsync(empno);
 
                 if (currentEmployee == null)
                     return Json(new { id = empno.ToString(), success = false, name = "کاربر مورد نظر یافت نشد." });
@@ -151,7 +151,7 @@ namespace Dalnoro.Web.Controllers
                             grpname = currentEmployee.Section?.Title,
                             section = currentEmployee.Group?.Title,
                             success = false,
-                            message = exception.GetAllExceptionMessageAsString()
+                            message = WebExceptionHelper.GetAllExceptionMessageAsString(exception)
                         }
                     );
                 }
@@ -159,7 +159,7 @@ namespace Dalnoro.Web.Controllers
             catch (Exception exception)
             {
                 // This catch covers lookup failures and returns the model error shape.
-                return Json(exception.GetModelErrorOfExceptionForJson());
+                return Json(WebExceptionHelper.GetModelErrorOfExceptionForJson(exception));
             }
 
         }
