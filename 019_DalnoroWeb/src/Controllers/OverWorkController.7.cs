@@ -26,7 +26,7 @@ namespace Dalnoro.Web.Controllers
     {
         #region OverLimit Operations
         [HttpPost]
-        public async Task<ActionResult> OversLimitationEmployees(OversLimitationEmployeesViewModel model, string command)
+        public async Task<ActionResult> OversLimitationEmployees(OversLimitationEmployeesManagementModel model, string command)
         {
             // Invalid input is answered with its errors before anything is read from the model or
             // saved.
@@ -72,7 +72,7 @@ namespace Dalnoro.Web.Controllers
 
                 try
                 {
-                    await employeeService.EmployeeBulkSaveForOversLimitationAsync(gridViewCriteria, PropertyValuePair);
+                    await employeeService.SaveForOversLimitationAsync(gridViewCriteria, PropertyValuePair);
                     return Json(new { Result = true, ActionResultMessages = Resources.SuccessOperationMessage });
                 }
                 catch (Exception ex)
@@ -124,7 +124,7 @@ namespace Dalnoro.Web.Controllers
 
                 try
                 {
-                    await employeeService.EmployeeSaveForOversLimitationAsync(dtoEmployeeOversLimitationList);
+                    await employeeService.SaveForOversLimitationListAsync(dtoEmployeeOversLimitationList);
                     return Json(new { Result = true, ActionResultMessages = Resources.SuccessOperationMessage });
                 }
                 catch (Exception ex)
