@@ -6,6 +6,7 @@ using System.Web.Mvc;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.SharedConcepts.Dto;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
@@ -26,7 +27,7 @@ namespace Dalnoro.Web.Controllers
             ServicePredicateBuilder<DtoEmployee> criteria = null;
             Criteria<DtoEmployee> criteriaToShow = Criteria<DtoEmployee>.True();
             // Only employees whose Is_Uniq equals NotUniq are exported.
-            criteriaToShow = criteriaToShow.And(q => q.Is_Uniq, OperatorEnum.Equal, (short)IsUniqEnum.NotUniq);
+            criteriaToShow = criteriaToShow.And(q => q.Is_Uniq, OperatorEnum.Equal, (short)IsUniqueEnumeration.NotUniq);
 
             if (monthLyShiftForExecl.Emp_No > 0)
                 criteriaToShow.And(q => q.Emp_No, OperatorEnum.Equal, monthLyShiftForExecl.Emp_No);
@@ -62,8 +63,8 @@ namespace Dalnoro.Web.Controllers
 
             // The month bounds come back as Persian dates and are converted to Gregorian before
             // being passed to the service.
-            var fromDate = startAndEndDateOfMounth[0].CastToGregorianDate();
-            var toDate = startAndEndDateOfMounth[1].CastToGregorianDate();
+            var fromDate = startAndEndDateOfMounth[0].ToDateTime();
+            var toDate = startAndEndDateOfMounth[1].ToDateTime();
 
             // MorMam data is loaded for the sheet, while other employee info is skipped.
             var dataConfiguartion = new DtoDataOrganizerConfiguration()
