@@ -10,7 +10,6 @@ using Dalnoro.Common.Predicate;
 using Dalnoro.SharedConcepts.Dto;
 using MD.PersianDateTime;
 using Stimulsoft.Report;
-using Stimulsoft.Report.Web;
 
 namespace Dalnoro.Web.Controllers
 {
