@@ -1,9 +1,5 @@
 using System.Collections.Generic;
-using System.IO;
-using System.Web;
 using System.Web.Mvc;
-using System.Web.Routing;
-using System.Web.SessionState;
 using Dalnoro.Web.Controllers;
 using Dalnoro.Web.Models;
 using Xunit;
@@ -12,24 +8,7 @@ namespace Dalnoro.Web.Tests
 {
     public class OverWorkTests
     {
-        /// <summary>The controller the site routes ~/OverWork/{action} to, in the routed request.</summary>
-        private static OverWorkController OverWork(string action)
-        {
-            var routes = new RouteCollection();
-            MvcApplication.RegisterRoutes(routes);
-            var httpContext = new FakeHttpContext(new FakeRequest("~/OverWork/" + action, "POST"));
-            var requestContext = new RequestContext(httpContext, routes.GetRouteData(httpContext));
-            Assert.Equal("OverWork", requestContext.RouteData.GetRequiredString("controller"));
-
-            var current = new HttpContext(new HttpRequest("", "http://localhost/OverWork/" + action, ""), new HttpResponse(TextWriter.Null));
-            SessionStateUtility.AddHttpSessionStateToContext(current, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
-                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
-            HttpContext.Current = current;
-            // The branch asked here reads no service, so none is given.
-            var controller = new OverWorkController(null, null, null, null, null);
-            controller.ControllerContext = new ControllerContext(requestContext, controller);
-            return controller;
-        }
+        private static OverWorkController OverWork(string action) => Routed.Controller(() => new OverWorkController(null, null, null, null, null), action);
 
         [Fact]
         public void OvertimeLimitsThatFailValidationAreAnsweredWithTheirErrorsAndNotSaved()

@@ -1,8 +1,4 @@
-using System.IO;
-using System.Web;
 using System.Web.Mvc;
-using System.Web.Routing;
-using System.Web.SessionState;
 using Dalnoro.Web.Controllers;
 using Dalnoro.Web.Models;
 using Xunit;
@@ -11,24 +7,7 @@ namespace Dalnoro.Web.Tests
 {
     public class ShiftsTests
     {
-        /// <summary>The controller the site routes ~/Shifts/{action} to, in the routed request.</summary>
-        private static ShiftsController Shifts(string action)
-        {
-            var routes = new RouteCollection();
-            MvcApplication.RegisterRoutes(routes);
-            var httpContext = new FakeHttpContext(new FakeRequest("~/Shifts/" + action, "POST"));
-            var requestContext = new RequestContext(httpContext, routes.GetRouteData(httpContext));
-            Assert.Equal("Shifts", requestContext.RouteData.GetRequiredString("controller"));
-
-            var current = new HttpContext(new HttpRequest("", "http://localhost/Shifts/" + action, ""), new HttpResponse(TextWriter.Null));
-            SessionStateUtility.AddHttpSessionStateToContext(current, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
-                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
-            HttpContext.Current = current;
-            // The action asked here reads no service, so none is given.
-            var controller = new ShiftsController(null, null, null, null, null, null, null);
-            controller.ControllerContext = new ControllerContext(requestContext, controller);
-            return controller;
-        }
+        private static ShiftsController Shifts(string action) => Routed.Controller(() => new ShiftsController(null, null, null, null, null, null, null), action);
 
         [Fact]
         public void ANewShiftPartComesWithItsSliderOfTenMinuteStepsAndTheTimeBetweenItsEnds()

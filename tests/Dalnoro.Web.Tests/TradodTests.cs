@@ -1,10 +1,6 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Web;
 using System.Web.Mvc;
-using System.Web.Routing;
-using System.Web.SessionState;
 using Dalnoro.Web.Controllers;
 using Dalnoro.Web.Models;
 using Xunit;
@@ -13,24 +9,7 @@ namespace Dalnoro.Web.Tests
 {
     public class TradodTests
     {
-        /// <summary>The controller the site routes ~/Tradod/{action} to, in the routed request.</summary>
-        private static TradodController Tradod(string action)
-        {
-            var routes = new RouteCollection();
-            MvcApplication.RegisterRoutes(routes);
-            var httpContext = new FakeHttpContext(new FakeRequest("~/Tradod/" + action, "POST"));
-            var requestContext = new RequestContext(httpContext, routes.GetRouteData(httpContext));
-            Assert.Equal("Tradod", requestContext.RouteData.GetRequiredString("controller"));
-
-            var current = new HttpContext(new HttpRequest("", "http://localhost/Tradod/" + action, ""), new HttpResponse(TextWriter.Null));
-            SessionStateUtility.AddHttpSessionStateToContext(current, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
-                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
-            HttpContext.Current = current;
-            // The branch asked here reads no service, so none is given.
-            var controller = new TradodController(null, null, null, null, null, null, null, null, null, null, null, null, null, null);
-            controller.ControllerContext = new ControllerContext(requestContext, controller);
-            return controller;
-        }
+        private static TradodController Tradod(string action) => Routed.Controller(() => new TradodController(null, null, null, null, null, null, null, null, null, null, null, null, null, null), action);
 
         [Fact]
         public void AnEmptyOrOverLargeBatchOfChangedPermissionsIsRefusedBeforeItIsSaved()

@@ -1,0 +1,36 @@
+using System;
+using System.IO;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Routing;
+using System.Web.SessionState;
+using Xunit;
+
+namespace Dalnoro.Web.Tests
+{
+    internal static class Routed
+    {
+        /// <summary>
+        /// The controller in the request the site routes ~/{Name}/{action} to, with a session; the
+        /// actions asked through it read no service, so the tests build it with none.
+        /// </summary>
+        public static T Controller<T>(Func<T> create, string action, string method = "POST") where T : Controller
+        {
+            var name = typeof(T).Name.Substring(0, typeof(T).Name.Length - "Controller".Length);
+            var routes = new RouteCollection();
+            MvcApplication.RegisterRoutes(routes);
+            var httpContext = new FakeHttpContext(new FakeRequest("~/" + name + "/" + action, method));
+            var requestContext = new RequestContext(httpContext, routes.GetRouteData(httpContext));
+            Assert.Equal(name, requestContext.RouteData.GetRequiredString("controller"));
+
+            var current = new HttpContext(new HttpRequest("", "http://localhost/" + name + "/" + action, ""), new HttpResponse(TextWriter.Null));
+            SessionStateUtility.AddHttpSessionStateToContext(current, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
+                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            HttpContext.Current = current;
+            // Made only now: a controller reads the current request when it is built.
+            var controller = create();
+            controller.ControllerContext = new ControllerContext(requestContext, controller);
+            return controller;
+        }
+    }
+}
