@@ -41,7 +41,7 @@ namespace Dalnoro.Web.Tests
         // The pages here read no service but the employee one, so no other is given.
         private static MorMamController MorMam(string action, EmployeeService employeeService)
         {
-            return Routed.Controller("MorMam", action, () => new MorMamController(null, null, employeeService, null, null, null, null));
+            return Routed.OutsideRequest(() => new MorMamController(null, null, employeeService, null, null, null, null), action);
         }
 
         [Fact]

@@ -9,29 +9,39 @@ using Xunit;
 
 namespace Dalnoro.Web.Tests
 {
-    /// <summary>The site's routed requests and the services its client proxies talk to, for the tests.</summary>
     internal static class Routed
     {
         /// <summary>
-        /// The controller the site routes ~/{controllerName}/{action} to, made inside that request (the base
-        /// controller reads its session). The request is left after: Mono's System.Net would read the web
-        /// configuration (which a test has none of) while one is current, so the service calls run outside it,
-        /// and this assembly's configuration (the site's appSettings) goes first again.
+        /// The controller in the request the site routes ~/{Name}/{action} to, with a session; the
+        /// actions asked through it read no service, so the tests build it with none.
         /// </summary>
-        public static T Controller<T>(string controllerName, string action, Func<T> make) where T : Controller
+        public static T Controller<T>(Func<T> create, string action, string method = "POST") where T : Controller
         {
+            var name = typeof(T).Name.Substring(0, typeof(T).Name.Length - "Controller".Length);
             var routes = new RouteCollection();
             MvcApplication.RegisterRoutes(routes);
-            var httpContext = new FakeHttpContext(new FakeRequest("~/" + controllerName + "/" + action, "GET"));
+            var httpContext = new FakeHttpContext(new FakeRequest("~/" + name + "/" + action, method));
             var requestContext = new RequestContext(httpContext, routes.GetRouteData(httpContext));
-            Assert.Equal(controllerName, requestContext.RouteData.GetRequiredString("controller"));
+            Assert.Equal(name, requestContext.RouteData.GetRequiredString("controller"));
 
-            var current = new HttpContext(new HttpRequest("", "http://localhost/" + controllerName + "/" + action, ""), new HttpResponse(TextWriter.Null));
+            var current = new HttpContext(new HttpRequest("", "http://localhost/" + name + "/" + action, ""), new HttpResponse(TextWriter.Null));
             SessionStateUtility.AddHttpSessionStateToContext(current, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
                 new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
             HttpContext.Current = current;
-            var controller = make();
+            // Made only now: a controller reads the current request when it is built.
+            var controller = create();
             controller.ControllerContext = new ControllerContext(requestContext, controller);
+            return controller;
+        }
+
+        /// <summary>
+        /// The same controller, with the request left once it is made: Mono's System.Net would read the web
+        /// configuration (which a test has none of) while one is current, so the service calls run outside it,
+        /// and this assembly's configuration (the site's appSettings) goes first again.
+        /// </summary>
+        public static T OutsideRequest<T>(Func<T> create, string action) where T : Controller
+        {
+            var controller = Controller(create, action, "GET");
             HttpContext.Current = null;
             Dalnoro.Tests.TestAppConfig.Use();
             return controller;

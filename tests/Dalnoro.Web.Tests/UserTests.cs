@@ -35,8 +35,7 @@ namespace Dalnoro.Web.Tests
                 using (var client = new ResourceInformationServiceClient(new BasicHttpBinding(), address))
                 {
                     // The part reads only the parameter-file service, so no other is given.
-                    var controller = Routed.Controller("User", "GetLoggingConfiguration",
-                        () => new UserController(null, null, null, null, null, null, null, null, new ParamFileService(client, null), null, null));
+                    var controller = Routed.OutsideRequest(() => new UserController(null, null, null, null, null, null, null, null, new ParamFileService(client, null), null, null), "GetLoggingConfiguration");
 
                     var part = Assert.IsType<PartialViewResult>(controller.GetLoggingConfiguration());
                     Assert.Equal("_LoggingConfigurationPartial", part.ViewName);

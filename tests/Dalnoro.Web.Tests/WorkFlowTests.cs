@@ -58,8 +58,8 @@ namespace Dalnoro.Web.Tests
         // The pages here read only the workflow service, so no other is given.
         private static WorkFlowController WorkFlow(string action, WorkFlowServiceClient client)
         {
-            return Routed.Controller("WorkFlow", action, () => new WorkFlowController(null, null, null, null, null, null, null, null, null, null, null,
-                new WorkflowWCFService(client), null));
+            return Routed.OutsideRequest(() => new WorkFlowController(null, null, null, null, null, null, null, null, null, null, null,
+                new WorkflowWCFService(client), null), action);
         }
 
         private static void WithService(RequestListService service, int port, Action<WorkFlowServiceClient> use)
