@@ -1603,6 +1603,9 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions {
         [EnumMember]
         PSPBankCard = 1637,
         [EnumMember]
-        SoftPOS = 1638
+        SoftPOS = 1638,
+        // 009's ShowDataFile names it (CardNoEnum.Escape); the number is new.
+        [EnumMember]
+        Escape = 1639
     }
 }

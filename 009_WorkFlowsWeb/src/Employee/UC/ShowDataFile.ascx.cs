@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Web.UI.WebControls;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using WorkFlows.Model.Enum;
 using WorkFlows.SqlDal;
@@ -86,7 +87,7 @@ namespace WorkFlows.Web.Employee.UC
 
                     // For daily requests, daily missions and escapes, every day from start to end
                     // date is highlighted in the date cell.
-                    if (CurrentRequest.IsDay || CurrentRequest.CardNo == (int)CardNoEnum.DailyMission || CurrentRequest.CardNo == (int)CardNoEnum.Escape)
+                    if (CurrentRequest.IsDay || CurrentRequest.CardNo == (int)CardNumberEnumeration.DailyMission1 || CurrentRequest.CardNo == (int)CardNumberEnumeration.Escape)
                     {
                         for (var day = CurrentRequest.StartDate; day <= CurrentRequest.EndDate; day = day.AddDays(1))
                         {
