@@ -63,11 +63,11 @@ namespace WorkFlows.Web.Employee.UC
 
                 if (String.IsNullOrEmpty(Request.QueryString["RS"]))
                 {
-                    RequestStatus = RequestStatusEnum.Kartabl;
+                    RequestStatus = RequestStatusEnum.InProgress;
                 }
                 RequestStatus = (RequestStatusEnum)Convert.ToInt32(Request.QueryString["RS"]);
                 //در صفحه کارتابل تاریخ و وضعیت درخواست نباید نمایش داده شود
-                trRequestState.Visible = RequestStatus != RequestStatusEnum.Kartabl;
+                trRequestState.Visible = RequestStatus != RequestStatusEnum.InProgress;
                 lblStatus.Text = GetStatusTitle();
 
                 RequestRemovedByZaltavel = "";
@@ -209,13 +209,13 @@ namespace WorkFlows.Web.Employee.UC
             }
             switch (RequestStatus)
             {
-                case RequestStatusEnum.Kartabl:
+                case RequestStatusEnum.InProgress:
                     return "کارتابل";
-                case RequestStatusEnum.Accept:
+                case RequestStatusEnum.Approve:
                     return "درخواست های تایید شده";
                 case RequestStatusEnum.Reject:
                     return "درخواست های رد شده";
-                case RequestStatusEnum.HistoryPass:
+                case RequestStatusEnum.Expire:
                     return "درخواستهای تاریخ گذشته";
                 case RequestStatusEnum.Review:
                     return "درخواست های اظهار نظر شده";
@@ -261,16 +261,16 @@ namespace WorkFlows.Web.Employee.UC
             }
             switch (RequestStatus)
             {
-                case RequestStatusEnum.Kartabl:
+                case RequestStatusEnum.InProgress:
                     GrdList.Columns[ColSelect].Visible = true;
                     break;
-                case RequestStatusEnum.Accept:
+                case RequestStatusEnum.Approve:
                     GrdList.Columns[ColSelect].Visible = false;
                     break;
                 case RequestStatusEnum.Reject:
                     GrdList.Columns[ColSelect].Visible = false;
                     break;
-                case RequestStatusEnum.HistoryPass:
+                case RequestStatusEnum.Expire:
                     GrdList.Columns[ColSelect].Visible = false;
                     break;
                 case RequestStatusEnum.Review:
@@ -574,7 +574,7 @@ namespace WorkFlows.Web.Employee.UC
                         if (MC.StartDate.HasValue)
                         {
                             DateTime start, end;
-                            if (RequestStatus == RequestStatusEnum.Kartabl)
+                            if (RequestStatus == RequestStatusEnum.InProgress)
                             {
                                 start = MC.StartDate.Value;
                                 if (EditFromDate.Date > start)
@@ -597,13 +597,13 @@ namespace WorkFlows.Web.Employee.UC
                             short? acceptCode = null;
                             switch (RequestStatus)
                             {
-                                case RequestStatusEnum.Accept:
+                                case RequestStatusEnum.Approve:
                                     acceptCode = 1;
                                     break;
                                 case RequestStatusEnum.Reject:
                                     acceptCode = 0;
                                     break;
-                                case RequestStatusEnum.Kartabl:
+                                case RequestStatusEnum.InProgress:
                                     acceptCode = null;
                                     break;
                             }
@@ -684,7 +684,7 @@ namespace WorkFlows.Web.Employee.UC
                     else
                     {
                         //اطلاعات درخواست
-                        reqRow.EndDate = currentRow["EndDate"].ToDate();
+                        reqRow.EndDate = currentRow["EndDate"].CastDateTimeNullable();
                         reqRow.WfCardType = currentRow["WF_CardType"].CastInt();
                         reqRow.StartHour = currentRow["StartHour"].ToString().Replace(":", "").CastInt();
                         reqRow.EndHour = currentRow["EndHour"].ToString().Replace(":", "").CastInt();
