@@ -9,6 +9,8 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
     {
         [EnumMember] OnlyView = 1,
         [EnumMember] ViewAndEdit = 2,
-        [EnumMember] OnlyWorkFlow = 3
+        [EnumMember] OnlyWorkFlow = 3,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember] Select = 4
     }
 }

@@ -60,6 +60,11 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         Productivity = 21,
         [EnumMember]
-        switchGroundMorningAndNoon = 22
+        switchGroundMorningAndNoon = 22,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        Manual = 23,
+        [EnumMember]
+        Automatic = 24
     }
 }

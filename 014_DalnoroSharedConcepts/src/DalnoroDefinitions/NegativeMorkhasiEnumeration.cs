@@ -16,6 +16,11 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         WithoutWage,
         [EnumMember]
-        SubmitInKardex
+        SubmitInKardex,
+        // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
+        DoNothing = 4,
+        [EnumMember]
+        CalcDebtAfterXMinDelay = 5
     }
 }

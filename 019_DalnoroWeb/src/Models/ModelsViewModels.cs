@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using Dalnoro.SharedConcepts.Dto;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
 using Support;
 
 namespace Dalnoro.Web.Models
@@ -27,7 +29,7 @@ namespace Dalnoro.Web.Models
         {
             get
             {
-                if (this.ParamFile.Nega_Mor == (int)Nega_Mor.CalcDebtAfterXMinDelay)
+                if (this.ParamFile.Nega_Mor == (int)NegativeMorkhasiEnumeration.CalcDebtAfterXMinDelay)
                     return "collapse in";
                 else
                     return "collapse";
@@ -39,7 +41,7 @@ namespace Dalnoro.Web.Models
             {
                 // Compares Start_Day against a Nega_Mor member, so it is open whenever Start_Day
                 // is greater than that member's numeric value.
-                if (this.ParamFile.Start_Day > (int)Nega_Mor.DoNothing)
+                if (this.ParamFile.Start_Day > (int)NegativeMorkhasiEnumeration.DoNothing)
                     return "collapse in";
                 else
                     return "collapse";
@@ -149,7 +151,7 @@ namespace Dalnoro.Web.Models
             {
                 // Reversed sense: only Manual hides this section, so any other
                 // HospitalProductivity value, known or not, shows it.
-                if (this.ParamFile.HospitalProductivity == (int)HospitalProductivity.Manual)
+                if (this.ParamFile.HospitalProductivity == (int)HospitalProductivityEnumeration.Manual)
                     return "collapse";
                 else
                     return "collapse in";
@@ -171,7 +173,7 @@ namespace Dalnoro.Web.Models
             {
                 // Opposite rule from the one above: only Automatic shows this section, so a value
                 // that is neither Manual nor Automatic shows HpKasr and hides this one.
-                if(this.ParamFile.HospitalProductivity != (int)HospitalProductivity.Automatic)
+                if(this.ParamFile.HospitalProductivity != (int)HospitalProductivityEnumeration.Automatic)
                     return "collapse";
                 else
                     return "collapse in";
@@ -204,7 +206,7 @@ namespace Dalnoro.Web.Models
             {
                 // Same test keyed on ExpireTypeEmployeeRequestInCartable.Day; it agrees with
                 // whichever of the two flags above uses that member's numeric value.
-                return ((ExpireTypeEmployeeRequestInCartable)this.ParamFile.WF_DayExpireType == ExpireTypeEmployeeRequestInCartable.Day) ? this.ParamFile.WF_DayExpire != 0 : this.ParamFile.WF_MonthExpire != 0;
+                return ((WFDayExpireTypeEnum)this.ParamFile.WF_DayExpireType == WFDayExpireTypeEnum.ExpireDay) ? this.ParamFile.WF_DayExpire != 0 : this.ParamFile.WF_MonthExpire != 0;
             }
         }
     }

@@ -844,6 +844,8 @@ namespace Dalnoro.Web.Models
         
         public int WF_ExpireLimitDays { get; set; }
         public int WF_ExpireLimitDays1 { get; set; }
+        public int WF_DayExpire { get; set; }
+        public int WF_MonthExpire { get; set; }
 
         public int WF_CTDeadLine { get; set; }
 

@@ -7,6 +7,7 @@ using System.Web.Mvc;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using Dalnoro.SharedConcepts;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.Web;
 using Support;
 
@@ -52,7 +53,7 @@ namespace Dalnoro.Web.Models
         public bool AccessToWorkflowSystem { get; set; }
     }
 
-    public class UserViewModel
+    public partial class UserViewModel
     {
         public UserModel User { get; set; }
         /// <summary>
@@ -94,31 +95,11 @@ namespace Dalnoro.Web.Models
 
         public bool IsActiveDirectoryEnabled { get; set; }
 
-        /// <summary>
-        /// Expanded only when the edited user is the one held in
-        /// SystemGlobalData.AssignPoliciesUserId; every other user gets the password panel
-        /// collapsed. Like every visibility property below, this reads User, so User must be set
-        /// before the view renders.
-        /// </summary>
-        public string PasswordsVisibilityCssClass
-        {
-            get
-            {
-                Guid currentUserId = this.User.UserId;
-                Guid AssignPoliciesUserId = SystemGlobalData.AssignPoliciesUserId;
-
-                if (currentUserId == AssignPoliciesUserId)
-                    return "collapse in";
-                else
-                    return "collapse";
-            }
-        }
-
         public string SomeSectionsVisibilityCssClass
         {
             get
             {
-                if (User.AccessDomain == ((int)UserAccessDomain.gSelfOnly))
+                if (User.AccessDomain == ((int)AccessDomainEnumeration.OnlySelf))
                     return "collapse in";
                 else
                     return "collapse";
@@ -128,7 +109,7 @@ namespace Dalnoro.Web.Models
         {
             get
             {
-                if (User.AccessDomain == ((int)UserAccessDomain.gSomeEmployees))
+                if (User.AccessDomain == ((int)AccessDomainEnumeration.SomeEmployees))
                     return "collapse in";
                 else
                     return "collapse";
@@ -143,7 +124,7 @@ namespace Dalnoro.Web.Models
         {
             get
             {
-                if (User.AccessLevel == ((int)UserAccessLevel.tSelect))
+                if (User.AccessLevel == ((int)AccessLevelEnumeration.Select))
                     return "collapse in";
                 else
                     return "collapse";
@@ -156,7 +137,7 @@ namespace Dalnoro.Web.Models
             {
                 // Only one of the three AccessTime panels can be expanded at a time. An AccessTime
                 // value outside these three collapses all of them.
-                if (User.AccessTime == ((int)UserAccessTimeDef.tShiftTolerance) )
+                if (User.AccessTime == ((int)AccessTimeEnumeration.InShift) )
                     return "collapse in";
                 else
                     return "collapse";
@@ -167,7 +148,7 @@ namespace Dalnoro.Web.Models
         {
             get
             {
-                if (User.AccessTime == ((int)UserAccessTimeDef.tDayInterval) )
+                if (User.AccessTime == ((int)AccessTimeEnumeration.InDayInterval) )
                     return "collapse in";
                 else
                     return "collapse";
@@ -178,7 +159,7 @@ namespace Dalnoro.Web.Models
         {
             get
             {
-                if (User.AccessTime == ((int)UserAccessTimeDef.tWeekDaysTimeAccess) )
+                if (User.AccessTime == ((int)AccessTimeEnumeration.InWeekDayAccessChart) )
                     return "collapse in";
                 else
                     return "collapse";
@@ -192,7 +173,7 @@ namespace Dalnoro.Web.Models
         {
             get
             {
-                if ((User.AccessDomain == ((int)UserAccessDomain.gSelfOnly)) ||( User.AccessDomain == ((int)UserAccessDomain.gSomeEmployees)))
+                if ((User.AccessDomain == ((int)AccessDomainEnumeration.OnlySelf)) ||( User.AccessDomain == ((int)AccessDomainEnumeration.SomeEmployees)))
                     return "collapse in";
                 else
                     return "collapse";
@@ -219,7 +200,7 @@ namespace Dalnoro.Web.Models
         {
             get
             {
-                if ( User.AccessDomain == ((int)UserAccessDomain.gSelfOnly) )
+                if ( User.AccessDomain == ((int)AccessDomainEnumeration.OnlySelf) )
                     return "";
                 else
                     return "hidden";
@@ -234,7 +215,7 @@ namespace Dalnoro.Web.Models
         {
             get
             {
-                if (!(this.AccessToWorkflowSystem == true) || (User.AccessDomain == ((int)UserAccessDomain.gSelfOnly)) )
+                if (!(this.AccessToWorkflowSystem == true) || (User.AccessDomain == ((int)AccessDomainEnumeration.OnlySelf)) )
                     return "collapse";
                 else
                     return "collapse in";
@@ -249,7 +230,7 @@ namespace Dalnoro.Web.Models
         {
             get
             {
-                if ((User.AccessDomain == ((int)UserAccessDomain.gSelfOnly)) || (User.AccessLevel == ((int)UserAccessLevel.tSelect)))
+                if ((User.AccessDomain == ((int)AccessDomainEnumeration.OnlySelf)) || (User.AccessLevel == ((int)AccessLevelEnumeration.Select)))
                     return "collapse";
                 else
                     return "collapse in";
@@ -264,7 +245,7 @@ namespace Dalnoro.Web.Models
         {
             get
             {
-                if (User.AccessDomain == ((int)UserAccessDomain.gSelfOnly))
+                if (User.AccessDomain == ((int)AccessDomainEnumeration.OnlySelf))
                     return "collapse in";
                 else
                     return "collapse";
@@ -279,7 +260,7 @@ namespace Dalnoro.Web.Models
         {
             get
             {
-                if (!this.AccessToMobileSystem || (User.AccessDomain == ((int)UserAccessDomain.gSelfOnly)))
+                if (!this.AccessToMobileSystem || (User.AccessDomain == ((int)AccessDomainEnumeration.OnlySelf)))
                     return "collapse in";
                 else
                     return "collapse";
@@ -293,7 +274,7 @@ namespace Dalnoro.Web.Models
         {
             get
             {
-                if (this.AccessToMobileSystem || (User.AccessDomain == ((int)UserAccessDomain.gSelfOnly)))
+                if (this.AccessToMobileSystem || (User.AccessDomain == ((int)AccessDomainEnumeration.OnlySelf)))
                     return "collapse in";
                 else
                     return "collapse";
@@ -307,7 +288,7 @@ namespace Dalnoro.Web.Models
         {
             get
             {
-                if (User.AccessDomain == ((int)UserAccessDomain.gSelfOnly))
+                if (User.AccessDomain == ((int)AccessDomainEnumeration.OnlySelf))
                     return "collapse";
                 else
                     return "collapse in";
