@@ -58,6 +58,19 @@ namespace Dalnoro.Web
             return builder;
         }
 
+        /// <summary>
+        /// The grid's criteria on the default page size, ordered by defaultSortColumn (ascending)
+        /// when the sorting string names no column of T.
+        /// </summary>
+        public static ServicePredicateBuilder<T> CreateGridViewCriteria<T>(string filteringString, string sortingString,
+            int pageNumber, string defaultSortColumn, List<string> permissions)
+        {
+            var builder = CreateGridViewCriteria<T>(filteringString, sortingString, pageNumber, MaxItemPerPage, permissions);
+            if (builder.SortCondition == null && HasProperty(typeof(T), defaultSortColumn))
+                builder.SortCondition = new SortCondition<T> { Items = new List<SortItem> { new SortItem { PropertySelector = defaultSortColumn, SortDirection = SortDirection.Ascending } } };
+            return builder;
+        }
+
         /// <summary>The page asked for in the query string ("page", "itemsPerPage"), page 1 of the default size otherwise.</summary>
         public static PaginationData GetPaginationDataFromQueryString()
         {

@@ -58,6 +58,10 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         SelectedCards = 17,
         [EnumMember]
-        Semi = 18
+        Semi = 18,
+        [EnumMember]
+        CarVacation = 19,
+        [EnumMember]
+        MotorcycleVacation = 20
     }
 }

@@ -7,6 +7,7 @@ using AutoMapper;
 using MD.PersianDateTime;
 using Dalnoro.Common.Predicate;
 using Dalnoro.SharedConcepts.Dto;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Web.Assets;
 using Dalnoro.Web.Assets.ClientsServices;
 using Dalnoro.Web.Filters;
@@ -94,36 +95,10 @@ namespace Dalnoro.Web.Controllers
             mdsKnockoutGridViewModel.FoundItems = foundItems.ToMoneyFormat();
             mdsKnockoutGridViewModel.CurrentPage = page;
             mdsKnockoutGridViewModel.TotalPages = MdsGridViewHelper.GetCountOfPage(foundItems);
-            mdsKnockoutGridViewModel.ItemsPerPage = (int)EnumPage.ItemsPerPage;
+            mdsKnockoutGridViewModel.ItemsPerPage = MdsGridViewHelper.MaxItemPerPage;
             mdsKnockoutGridViewModel.Paging = MdsGridViewHelper.GetPaging(foundItems, page, mdsKnockoutGridViewModel.TotalPages);
 
             return mdsKnockoutGridViewModel;
-        }
-
-        [AuthorizeUser(Permissions = new[] { 1616 })]
-        public async Task<ActionResult> Index()
-        {
-            // Both tasks start before either is awaited, so the next-id lookup and the grid query
-            // run concurrently.
-            Task<int> newIdTask = _empTypeService.EmpTypeGetNextIdAsync();
-            Task<MdsKnockoutGridViewModel> gridViewTask = EmpTypeGridViewDataInternal();
-
-            // Defaults for a blank form: the suggested next number, person-data source form and
-            // automatic cardex numbering.
-            EmpTypeManagementModel empTypeManagementModel = new EmpTypeManagementModel
-            {
-                EmpTypeViewModel = new EmpTypeViewModel
-                {
-                    IsNewForm = true,
-                    EmpType_No = await newIdTask,
-                    SavedMorType = (short)MorType.SourceFormForPersonData,
-                    CardexAutoIncType = (byte)DataInputYesNo.Yes,
-                },
-                GridViewModel = await gridViewTask,
-            };
-
-            SetEmpTypeVariables();
-            return View(empTypeManagementModel);
         }
 
         [ValidateAntiForgeryToken]
@@ -175,6 +150,40 @@ namespace Dalnoro.Web.Controllers
 
             model.GridViewModel = await gridViewTask;
             return View(model);
+        }
+
+        /// <summary>
+        /// One page of the employee-type selection dialog (number and title); the hourly-contract
+        /// type (Constants.EmpTypeHourlyContractCode) is listed only when withHourlyContractEmployees is set.
+        /// </summary>
+        private MdsKnockoutGridViewModel SelectableEmpTypesGridViewDataInternal(int page, string searchCriteria, string sortingCriteria, bool withHourlyContractEmployees)
+        {
+            var predicate = MdsGridViewHelper.CreateGridViewCriteria<DtoEmpType>(searchCriteria, sortingCriteria, page);
+            if (!withHourlyContractEmployees)
+                predicate.Criteria = predicate.Criteria.And(q => q.EmpType_No, OperatorEnum.NotEqual, Constants.EmpTypeHourlyContractCode);
+            if (predicate.SortCondition is null)
+                predicate.SortCondition = SortCondition<DtoEmpType>.OrderBy(q => q.EmpType_No);
+
+            var items = _empTypeService.EmpTypeGetList(predicate);
+            int foundItems = items.Count > 0 || page != 1 ? _empTypeService.EmpTypeGetCount(predicate) : 0;
+
+            var model = new MdsKnockoutGridViewModel { Rows = new List<Dictionary<object, object>>() };
+            foreach (var item in items)
+            {
+                model.Rows.Add(new Dictionary<object, object>
+                {
+                    {"EmpType_No", item.EmpType_No},
+                    {"EmpTypeNoString", item.EmpType_No.ToCurrentCultureNumber()},
+                    {"Title", item.Title},
+                });
+            }
+            model.FoundItems = foundItems.ToMoneyFormat();
+            model.CurrentPage = page;
+            model.TotalPages = MdsGridViewHelper.GetCountOfPage(foundItems);
+            model.ItemsPerPage = MdsGridViewHelper.MaxItemPerPage;
+            model.Paging = MdsGridViewHelper.GetPaging(foundItems, page, model.TotalPages);
+            model.SelectedRowsIds = new List<int>();
+            return model;
         }
 
         [HttpPost]

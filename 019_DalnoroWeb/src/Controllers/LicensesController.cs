@@ -1,5 +1,6 @@
 using AutoMapper;
 using Dalnoro.SharedConcepts.Dto;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Web.Assets.ClientsServices;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
@@ -28,8 +29,8 @@ namespace Dalnoro.Web.Controllers
         {
             var dtoBranchCards = await _cardService.GetAllCertificationsCardsAsync();
             var allBranchCards = _mapper.Map<List<BranchCardModel>>(dtoBranchCards);
-            model.MissionBranchCards = allBranchCards.Where(c => c.Card.CardType == (int)FundamentalDefinitions.le_CardType.Mission).ToList();
-            model.VacationBranchCards = allBranchCards.Where(c => c.Card.CardType == (int)FundamentalDefinitions.le_CardType.CarVacation || c.Card.CardType == (int)FundamentalDefinitions.le_CardType.MotorcycleVacation).ToList();
+            model.MissionBranchCards = allBranchCards.Where(c => c.Card.CardType == (int)CardTypeEnumeration.Mission).ToList();
+            model.VacationBranchCards = allBranchCards.Where(c => c.Card.CardType == (int)CardTypeEnumeration.CarVacation || c.Card.CardType == (int)CardTypeEnumeration.MotorcycleVacation).ToList();
             // AllBranchCards is filled only on a post, so the edit loop can match posted ids
             // against freshly loaded cards; a first visit instead starts with an empty "[]" change
             // list.

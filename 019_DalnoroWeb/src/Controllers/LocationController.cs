@@ -112,11 +112,11 @@ namespace Dalnoro.Web.Controllers
 				: new List<int>();
 
 			var criteria = MdsGridViewHelper.CreateGridViewCriteria<DtoEmployeeSummaryInformation>(
-			searchString: searchCriteria,
-			sortCriteria: sortingCriteria,
-			currentPage: page,
-			itemPerPage: 5,
-			defaultSortTerm: new List<string>());
+			filteringString: searchCriteria,
+			sortingString: sortingCriteria,
+			pageNumber: page,
+			itemsPerPage: 5,
+			permissions: new List<string>());
 
 			criteria.Criteria.And(q => q.Sys_Active, OperatorEnum.ANDALSO, true);
 
@@ -166,6 +166,15 @@ namespace Dalnoro.Web.Controllers
 			model.Paging = MdsGridViewHelper.GetPaging(totalTransaction, page, model.TotalPages);
 			model.SelectedRowsIds = new List<int>();
 			return model;
+		}
+
+		/// <summary>Keeps the grid's earlier selection and its filter flags in the ViewBag, where GetGridViewData and the view read them.</summary>
+		private void SetGridViewBagData(List<int> selectedRowsIds, bool containsHourlyContract, bool onlyHourlyContract, bool allEmployees)
+		{
+			ViewBag.PreviousSelectedRowsIds = selectedRowsIds;
+			ViewBag.ContainsHourlyContract = containsHourlyContract;
+			ViewBag.OnlyHourlyContract = onlyHourlyContract;
+			ViewBag.AllEmployees = allEmployees;
 		}
 
 		[HttpPost]

@@ -18,5 +18,7 @@ namespace Dalnoro.Web.Models
         public Int32 AutoIncPerYearTime { get; set; }
         public Int16 SavedMorType { get; set; }
         public Int32 SavedMor { get; set; }
+        /// <summary>True while the form adds a new type (the number is checked for duplicates), false when it edits one.</summary>
+        public bool IsNewForm { get; set; }
     }
 }

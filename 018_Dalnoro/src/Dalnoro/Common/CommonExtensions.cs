@@ -101,6 +101,12 @@ namespace Dalnoro.Common
             return JsonConvert.SerializeObject(value);
         }
 
+        /// <summary>Reads the JSON text back as T (ToJson's other way).</summary>
+        public static T DeserializeObject<T>(this string value)
+        {
+            return JsonConvert.DeserializeObject<T>(value);
+        }
+
         /// <summary>Writes the Arabic forms of yeh and kaf as the Persian ones.</summary>
         public static string PersianCharsToUnicode(this string value)
         {
