@@ -11,5 +11,7 @@ namespace Dalnoro.Web.Models
         public int Grade_No { get; set; }
         public string Title { get; set; }
         public short Sequence { get; set; }
+        /// <summary>True while the form adds a new grade, false when it edits one.</summary>
+        public bool IsNewForm { get; set; }
     }
 }
