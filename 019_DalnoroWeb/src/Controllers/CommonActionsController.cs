@@ -1,3 +1,4 @@
+using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using System;
 using System.Collections;
@@ -25,7 +26,7 @@ using System.Web;
 
 namespace Dalnoro.Web.Controllers
 {
-    public class CommonActionsController : BaseController
+    public partial class CommonActionsController : BaseController
     {
         #region constructor
 
@@ -54,58 +55,6 @@ namespace Dalnoro.Web.Controllers
 
         #region Employee Next And Previous
 
-        [AuthorizeUser,AjaxOnly, HttpPost]
-        public async Task<JsonResult> GetNextPreviousEmpNo(int id, int sort, EmployeeNextAndPreviousFilterType filterType = EmployeeNextAndPreviousFilterType.AllEmployee)
-        {
-            try
-            {
-
-                var empno = id;
-                var info = await _employeeService.GetSummaryEmployeeInformationAsync(empno);
-                var isHourly = info.IsHourly();
-
-                var employeeNextAndPreviousModel = new EmployeeNextAndPreviousModel()
-                {
-                    FilterType = filterType,
-                    SortId = sort
-                };
-
-                // The service fills SelectedEmployees on the model it is given, so the list is
-                // read from this same instance below; a false result is treated as an expired
-                // selection session.
-                bool resultOfEmployeeSessionUpdate = await _employeeService.SetSessionEmployeeListForNextAndPreviousPersonnelDayReport(employeeNextAndPreviousModel);
-
-                if (!resultOfEmployeeSessionUpdate)
-                    throw new DalnoroException(Properties.Resources.ErrorMessageSelectingPersonnelsSessionExpired);
-
-
-                var employees = employeeNextAndPreviousModel.SelectedEmployees.Select(x => x.Emp_No);
-                // For the AllEmployee filter the sequence is passed with true, for any other
-                // filter with false; what this flag does is decided inside
-                // ConvertToShuffleIfNeeded.
-                employees=EnumerableExtentions.ConvertToShuffleIfNeeded(employees, filterType == EmployeeNextAndPreviousFilterType.AllEmployee);
-
-                // Hourly employees under a narrower filter get the list materialised and passed
-                // through again with false, so the next/previous step works on a fixed array.
-                if (isHourly && filterType != EmployeeNextAndPreviousFilterType.AllEmployee)
-                    employees = employees.ToArray().ConvertToShuffleIfNeeded(false);
-
-                // The current employee number is the anchor and sort picks the direction; a null
-                // result means no neighbour was found, which is reported as "no record found"
-                // rather than returning the same employee.
-                var nextprevEmployeeNumber = employees.GetNextOrPreviousElement(sort, empno);
-                if (nextprevEmployeeNumber == null)
-                    throw new DalnoroException(Properties.Resources.ErrorMessageSelectingPersonnelsNoRecordFound);
-
-
-                return Json(nextprevEmployeeNumber.Value);
-            }
-            catch (Exception exception)
-            {
-                return Json(WebExceptionHelper.GetModelErrorOfExceptionForJson(exception));
-            }
-
-        }
         #endregion
 
         #region MonthSelector3
@@ -126,7 +75,7 @@ namespace Dalnoro.Web.Controllers
                         var monthSelector3Model =
                             _userProfileService.GetSettingValue<MonthSelector3Model>(
                                 WebUserProfileSettingCodesEnumeration.MonthSelector3RepotFilteringSetting,
-                                ApplicationEnum.Web);
+                                ApplicationEnum.WebDalnoro);
                         // A saved setting is used only when both years are positive; otherwise
                         // defaults are built below. Errors reading the setting are swallowed so
                         // the picker still renders.
@@ -201,7 +150,7 @@ namespace Dalnoro.Web.Controllers
                         var monthSelector4Model =
                             this._userProfileService.GetSettingValue<MonthSelector4Model>(
                                 WebUserProfileSettingCodesEnumeration.MonthSelector4RepotFilteringSetting,
-                                ApplicationEnum.Web);
+                                ApplicationEnum.WebDalnoro);
                         if (monthSelector4Model != null &&
                             !string.IsNullOrWhiteSpace(monthSelector4Model.MonthSelector4StartDateFormatted) &&
                             !string.IsNullOrWhiteSpace(monthSelector4Model.MonthSelector4EndDateFormatted))
@@ -386,32 +335,6 @@ namespace Dalnoro.Web.Controllers
 
         #region RemainKardex
 
-        [AjaxOnly,AuthorizeUser,HttpPost]
-        public async Task<JsonResult> RemainKardex(int id, int date = 0)
-        {
-            try
-            {
-                // A date of 0 or less leaves onDate null, so the service is asked for the balance
-                // without a specific date and onDate in the result is null.
-                var onDate = date > 0 ? MD.PersianDateTime.PersianDateTime.Parse(date) : new MD.PersianDateTime.PersianDateTime?();
-                var kardex = await this._morMamService.MorMamGetRemainKardexAsync(id, onDate);
-                // When no kardex record comes back both balances are shown as 00:00 in the current
-                // culture's digits rather than failing.
-                return
-                    Json(
-                        new
-                        {
-                            onDate = onDate?.ToShortDateString(),
-                            RemainCardex = kardex != null ? kardex.RemainCardexValueFormatted.ToCurrentCultureNumber() : "00:00".ToCurrentCultureNumber(),
-                            RemainCardexTime = kardex != null ? kardex.RemainCardexTimeValueFormatted.ToCurrentCultureNumber() : "00:00".ToCurrentCultureNumber()
-                        });
-            }
-            catch (Exception exception)
-            {
-                return Json(WebExceptionHelper.GetModelErrorOfExceptionForJson(exception));
-            }
-        }
-
         #endregion
 
         #region GetSelectedEmployeesCount
@@ -436,12 +359,12 @@ namespace Dalnoro.Web.Controllers
                 if (!model.ContainsHourlyContractEmployees && !model.OnlyHourlyContractEmployees)
                 {
                     servicePredicateEmployee.Criteria = servicePredicateEmployee.Criteria.And(p => p.Emp_Type,
-                        OperatorEnum.NotEqual, (int) DalnoroSalaryEmployeeTypes.HourlyContract);
+                        OperatorEnum.NotEqual, (int) EmployeeTypeEnum.Hourly);
                 }
                 if (model.OnlyHourlyContractEmployees)
                 {
                     servicePredicateEmployee.Criteria = servicePredicateEmployee.Criteria.And(p => p.Emp_Type,
-                        OperatorEnum.Equal, (int) DalnoroSalaryEmployeeTypes.HourlyContract);
+                        OperatorEnum.Equal, (int) EmployeeTypeEnum.Hourly);
                 }
 
 
@@ -712,21 +635,6 @@ namespace Dalnoro.Web.Controllers
         #endregion
 
         #region CorporationPhoto
-        /// <summary>
-        /// Reads the logo without user authentication and falls back to the default report logo
-        /// when no logo bytes are stored, so the image request always returns a picture.
-        /// </summary>
-        public async Task<FileContentResult> CorporationPhoto()
-        {
-            var corpParamValues = _paramFileService.ParamFileGetLogoWithOutUserAuthentication((short)ParamFilesEnum.CorporationLogo);
-
-           
-            if (corpParamValues?.Logo == null)
-                return File(DefaultReportLogoInBytes, "image/Jpeg");
-
-            return File(corpParamValues.Logo, "image/Jpeg");
-        }
-
         #endregion
 
 
