@@ -43,142 +43,9 @@ namespace Dalnoro.Web.Controllers
 
 		#region Method
 
-        /// <summary>
-        /// نمایش کارکرد
-        /// </summary>
-        /// <returns></returns>
-        [AuthorizeUser(Permissions = new[] { 1511 })]
-        public async Task<ActionResult> Index(int id = 0, int st = 0, int y = 0, int m = 0)
-        {
-            try
-            {
-                // Without a requested employee, the page redirects to the last employee, month and
-                // sort saved for this user. A saved Id of zero or less leaves the page on id 0.
-                if (id <= 0)
-                {
-                    var lastState = await _userProfileService.GetLastPageDataModelAsync();
-                    if(lastState?.Id > 0)
-                        return RedirectToAction(nameof(Index), new { id = lastState.Id, st = lastState.SortType, m = lastState.Month, y = lastState.Year });
-                }
-            }
-            catch (Exception exception)
-            {
-                // A failed lookup is recorded for display, and the page still renders with the
-                // requested values.
-                WebExceptionHelper.FillModelStateOrTempDataWithExceptionMessages(exception, ModelState, TempData);
-            }
-
-            var model = new KarkardViewModel { SortingType = st, Year = y, Month = m, Karkard = new KarkardModel { Emp_No = id } };
-            
-            await LoadEmployee(model);
-
-            // Only a resolved employee is remembered as the user's last state.
-            if(model.Karkard.Emp_No > 0)
-                await _userProfileService.SaveUserSettingAsync(
-                    new LastPageDataModel
-                    {
-                        Id = model.Karkard.Emp_No, Month = model.Month, Year = model.Year, SortType = model.SortingType
-                    },
-                    WebUserProfileSettingCodesEnumeration.LastState, ApplicationEnum.Dalnoro);
-            return View(model);
-        }
-
-        /// <summary>
-        /// کارکرد ایجکس
-        /// </summary>
-        /// <param name="id"></param>
-        /// <param name="y"></param>
-        /// <param name="m"></param>
-        /// <returns></returns>
-        [HttpPost, AuthorizeUser(Permissions = new[] { 1511 })]
-        public async Task<ActionResult> IndexAjax(int id, int st, int y, int m)
-        {
-            var model = new KarkardViewModel { SortingType = st, Year = y, Month = m, Karkard = new KarkardModel { Emp_No = id } };
-
-            await LoadEmployee(model);
-
-            // Same rule as the page action. Each AJAX navigation updates the remembered employee
-            // and month.
-            if (model.Karkard.Emp_No > 0)
-                await _userProfileService.SaveUserSettingAsync(
-                    new LastPageDataModel
-                    {
-                        Id = model.Karkard.Emp_No,
-                        Month = model.Month,
-                        Year = model.Year,
-                        SortType = model.SortingType
-                    },
-                    WebUserProfileSettingCodesEnumeration.LastState, ApplicationEnum.Dalnoro);
-
-            return Json(model);
-        }
         #endregion
 
         #region Method For Karkard Handwork
-
-        /// <summary>
-        /// کارکرد دستی
-        /// </summary>
-        /// <returns></returns>
-        [AuthorizeUser(Permissions = new[] { 1512 })]
-        public async Task<ActionResult> Manual(int id = 0, int st = 0, int y = 0, int m = 0)
-        {
-            // TempData holds this flag for one following request only. A missing value casts to
-            // null, which is not true, so the saved state is loaded as usual.
-            if ((bool?)TempData[IgnoreLoadLastEmployee] != true)
-            {
-                try
-                {
-                    if (id <= 0)
-                    {
-                        var lastState = await _userProfileService.GetSettingValueAsync<LastPageDataModel>(
-                            WebUserProfileSettingCodesEnumeration.LastState, ApplicationEnum.Dalnoro);
-                        if (lastState?.Id > 0)
-                            return RedirectToAction(nameof(Manual), new { id = lastState.Id, st = lastState.SortType, m = lastState.Month, y = lastState.Year });
-                    }
-                }
-                catch (Exception exception)
-                {
-                    WebExceptionHelper.FillModelStateOrTempDataWithExceptionMessages(exception, ModelState, TempData);
-                }
-            }
-
-            // LoadEmployeeHandwork may change Handwork.Emp_No, so the checks below read the model,
-            // not id.
-            var model = new KarkardManualViewModel { SortingType = st, Handwork = new HandworkModel { Emp_No = id, Year = y, Month = m } };
-            await LoadEmployeeHandwork(model);
-
-            // With no employees available for manual entry, the error page is shown and no last
-            // state is saved.
-            if (model.TotalEmployeesCount == 0)
-            {
-                ViewBag.ErrorMessage = Resources.NoManualKarkardEmployeesFoundErrorMessage;
-                return View("~/Views/Karkard/ManualError.cshtml");
-            }
-            // Reached when no employee id was requested or none was resolved. Redirecting with id
-            // 0 and setting the flag stops the next request from jumping back to the saved
-            // employee.
-            if (id <= 0 || model.Handwork.Emp_No <= 0)
-            {
-                TempData[IgnoreLoadLastEmployee] = true;
-                return RedirectToAction(nameof(Manual), new { id = 0, st = 0, m = 0, y = 0 });
-            }
-
-            // The last state is stored only after an employee was resolved, so a failed load never
-            // overwrites it.
-            if (model.Handwork.Emp_No > 0)
-                await _userProfileService.SaveUserSettingAsync(
-                    new LastPageDataModel
-                    {
-                        Id = model.Handwork.Emp_No,
-                        Month = model.Handwork.Month,
-                        Year = model.Handwork.Year,
-                        SortType = model.SortingType
-                    },
-                    WebUserProfileSettingCodesEnumeration.LastState, ApplicationEnum.Dalnoro);
-
-            return View(model);
-        }
 
         /// <summary>
         /// ذخیرسازی کارکرد دستی
@@ -214,56 +81,6 @@ namespace Dalnoro.Web.Controllers
         }
 
         /// <summary>
-        /// حذف کارکرد دستی
-        /// </summary>
-        /// <returns></returns>
-        [HttpPost, AuthorizeUser(Permissions = new[] { 1512 }), ValidateAntiForgeryToken]
-        public async Task<JsonResult> ManualDelete(int id, int st, int empNo, int y, int m)
-        {
-            try
-            {
-                // After the delete, the list is rebuilt for the same employee, sort and month, so
-                // the client gets the refreshed data in one response.
-                await _karkardService.HandworkDeleteAsync(id);
-                var model = new KarkardManualViewModel { SortingType = st, Handwork = new HandworkModel { Emp_No = empNo, Year = y, Month = m } };
-                await LoadEmployeeHandwork(model);
-                return Json(model);
-            }
-            catch (Exception exception)
-            {
-                // Any failure during the delete or the reload returns an error object instead of
-                // the model.
-                return Json(WebExceptionHelper.GetModelErrorOfExceptionForJson(exception));
-            }
-        }
-
-        /// <summary>
-        /// نمایش اطلاعات کارکرد دستی
-        /// </summary>
-        /// <returns></returns>
-        [HttpPost, AuthorizeUser(Permissions = new[] { 1512 })]
-        public async Task<ActionResult> ManualGetDataAjax(int id, int st, int y, int m)
-        {
-            var model = new KarkardManualViewModel { SortingType = st, Handwork = new HandworkModel { Emp_No = id, Month = m, Year = y } };
-            await LoadEmployeeHandwork(model);
-
-            // Switching employee or month here also updates the remembered state, which Manual
-            // reads when opened without an id.
-            if(model.Handwork.Emp_No > 0)
-                await _userProfileService.SaveUserSettingAsync(
-                    new LastPageDataModel
-                    {
-                        Id = model.Handwork.Emp_No,
-                        Month = model.Handwork.Month,
-                        Year = model.Handwork.Year,
-                        SortType = model.SortingType
-                    },
-                    WebUserProfileSettingCodesEnumeration.LastState, ApplicationEnum.Dalnoro);
-
-            return Json(model);
-        }
-
-        /// <summary>
         /// Reachable only as a child action rendered from a view, never by direct request.
         /// </summary>
         [ChildActionOnly]
@@ -274,7 +91,7 @@ namespace Dalnoro.Web.Controllers
             var isNewColumn = true;
             try
             {
-	            columns = _userProfileService.GetSettingValue<List<KarkardReportsColumns> >(WebUserProfileSettingCodesEnumeration.KarkardReportColumns, ApplicationEnum.Dalnoro);
+	            columns = _userProfileService.GetSettingValue<List<KarkardReportsColumns> >(WebUserProfileSettingCodesEnumeration.KarkardReportColumns, ApplicationEnum.WebDalnoro);
 	            // isNewColumn is true only when a non-empty list was read. A null or empty setting
 	            // leaves it false.
 	            isNewColumn = columns != null && columns.Count > 0;
