@@ -3,6 +3,8 @@
 // The operations of the service contract that carry the leave ledger (DtoKardex) and the remaining
 // leave balance (DtoRemainKardexInformation); they stand apart from the other pieces of the contract
 // so that those build while these DTOs are out of the build.
+using System;
+
 namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
     public partial interface IResourceInformationService {

@@ -1,4 +1,6 @@
 // The client calls of IResourceInformationService.Kardex.cs: the leave ledger and the remaining leave balance.
+using System;
+
 namespace Dalnoro.ServiceProxy.ResourceInformationService {
     public partial class ResourceInformationServiceClient {
 

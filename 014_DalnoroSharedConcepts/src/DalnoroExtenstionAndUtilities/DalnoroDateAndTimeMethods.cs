@@ -51,7 +51,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
 
         #region ConvertFunctions
 
-        public static int? ConvertTimeDurationToMinutes(int? timeDuration)
+        public static int? ConvertTimeDurationToMinutes(this int? timeDuration)
         {
             return timeDuration == null ? (int?)null : ConvertTimeDurationToMinutes(timeDuration.Value);
         }
@@ -642,7 +642,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
             return result;
         }
 
-        public static int[] GetEquivalentInDays(int minutes, int dayLengthMiutes)
+        public static int[] GetEquivalentInDays(this int minutes, int dayLengthMiutes)
         {
             var days = minutes/dayLengthMiutes;
             var remainMinutes = minutes%dayLengthMiutes;
