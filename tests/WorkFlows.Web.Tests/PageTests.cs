@@ -112,5 +112,20 @@ namespace WorkFlows.Web.Tests
             Call(form, "BtnOk_Click", form, EventArgs.Empty);
             Assert.Equal("زمان شروع را صحیح وارد نمایید.", error.Text);
         }
+
+        // The form's own reset leaves 00:00 in the time box; the check that runs before a request
+        // is saved refuses that time.
+        [Fact]
+        public void ForgottenInOutRequestIsNotSavedAtMidnight()
+        {
+            var form = new Employee.UC.ForgottenInOutRequest();
+            var picker = Field<DatePicker>(form, "EditForgetDate");
+            Field<TextBox>(picker, "AnotherDate2");
+            picker.DateSelect = "1400/01/01";
+            Field<TextBox>(form, "EditTime").Text = "00:00";
+            var error = Field<Label>(form, "lblErr");
+            Call(form, "ValidParam", 0, null, 0, (short)0);
+            Assert.Equal("ساعت انجام تردد را صحیح انتخاب نمایید", error.Text);
+        }
     }
 }

@@ -60,7 +60,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
         /// Converts hour*1000+minute to total minutes, so 8030 gives 510. It throws when the minute
         /// part is 60 or more.
         /// </summary>
-        public static int ConvertTimeDurationToMinutes(int timeDuration)
+        public static int ConvertTimeDurationToMinutes(this int timeDuration)
         {
             if (IsMinutePartValid(timeDuration))
                 return (timeDuration/1000)*60 + (timeDuration%1000);
