@@ -5,7 +5,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
         <div id="PnlprogrammaticPopup" runat="server"></div>
         <asp:Label ID="LblDesc" runat="server" />
-        <uc:ForgottenInOutRequest ID="ForgottenInOutRequest1" runat="server" OnCancelUserControl="ForgottenInOutRequest1_CancelUserControl" />
-        <uc:Requests ID="Requests1" runat="server" OnShowRequest="Requests1_ShowRequest" />
+        <uc:ForgottenInOutRequest ID="ForgottenInOutRequest1" runat="server" />
+        <uc:Requests ID="Requests1" runat="server" />
         <web:MainCls ID="_mc" runat="server" />
 </asp:Content>
