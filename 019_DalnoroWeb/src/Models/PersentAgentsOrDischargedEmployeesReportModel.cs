@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Web;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Web.Models
 {
@@ -7,11 +8,13 @@ namespace Dalnoro.Web.Models
     {
         public PersentAgentsOrDischargedEmployeesReportModel()
         {            
-            // Filled once here with three leave kinds, so it is never null after construction.
+            // Filled once here with three leave kinds, so it is never null after construction: leave
+            // with pay, leave without pay (VacationBh) and the other leaves, the card types that stand
+            // for them.
             CardTypes = new List<short> {
-                (short)PersentAgentsOrDischargedEmployeesReportModelFactorsEnum.AnnualLeaveWithAmount,
-                (short)PersentAgentsOrDischargedEmployeesReportModelFactorsEnum.AnnualLeaveWithoutAmount,
-                (short)PersentAgentsOrDischargedEmployeesReportModelFactorsEnum.OtherLeaves
+                (short)CardTypeEnumeration.VacationWithSalary,
+                (short)CardTypeEnumeration.VacationBh,
+                (short)CardTypeEnumeration.Other
             };
         }
 
