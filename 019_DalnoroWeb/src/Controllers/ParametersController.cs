@@ -7,6 +7,8 @@ using Dalnoro.Web.Assets.ClientsServices;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
 using Dalnoro.SharedConcepts.Dto;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
 using MD.PersianDateTime;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Mvc;
@@ -18,7 +20,7 @@ namespace Dalnoro.Web.Controllers
 {
     [AuthorizeUser(Permissions = new[] { 1611 })]
     [AuthorizeUser]
-    public class ParametersController : BaseController
+    public partial class ParametersController : BaseController
     {
         private readonly IMapper _mapper;
         private readonly ParamFileService _paramFileService;
@@ -33,10 +35,11 @@ namespace Dalnoro.Web.Controllers
 
         private async Task PrepareViewBagForYearAndMonthAsync(int year, int month, ParamFileViewModel model)
         {
+            // The meals are on when the branch holds the breakfast, lunch and dinner count cards.
             var CurrentBranchCards = CachedParams.AllActiveCards.Select(s => s.Card_No).ToList();
-            model.IsBreakfastEnable = Convert.ToInt32(CurrentBranchCards.Contains((Int16)DinningServiceHeader.StaticVariables.HeadCode.Breakfast)) == (int)AKA_POS.Engine.DataAccess.YesOrNo.Yes;
-            model.IsLunchEnable = Convert.ToInt32(CurrentBranchCards.Contains((Int16)DinningServiceHeader.StaticVariables.HeadCode.Lunch)) == (int)AKA_POS.Engine.DataAccess.YesOrNo.Yes;
-            model.IsDinerEnable = Convert.ToInt32(CurrentBranchCards.Contains((Int16)DinningServiceHeader.StaticVariables.HeadCode.Dinner)) == (int)AKA_POS.Engine.DataAccess.YesOrNo.Yes;
+            model.IsBreakfastEnable = CurrentBranchCards.Contains((Int16)CardNumberEnumeration.CountBreakfast);
+            model.IsLunchEnable = CurrentBranchCards.Contains((Int16)CardNumberEnumeration.CountLunch);
+            model.IsDinerEnable = CurrentBranchCards.Contains((Int16)CardNumberEnumeration.CountDiner);
             // Any year below 1000, including the default 0, falls back to the current Persian
             // year; out-of-range months fall back to the current Persian month.
             if (year < 1000)
@@ -72,7 +75,7 @@ namespace Dalnoro.Web.Controllers
             }
             catch (Exception ex)
             {
-                Utility.WebExceptionHelper.FillModelStateOrTempDataWithExceptionMessages(ex, this.ModelState, this.TempData);
+                WebExceptionHelper.FillModelStateOrTempDataWithExceptionMessages(ex, this.ModelState, this.TempData);
 
                 item = new DtoParamFile();
             }
@@ -92,7 +95,7 @@ namespace Dalnoro.Web.Controllers
 
             // For day-based expiry, the stored day count moves to WF_ExpireLimitDays1 and
             // WF_ExpireLimitDays is shown as 31.
-            if (model.ParamFile.WF_DayExpireType == DtoParamFile.ConstWorkflow.DayExpireType.Day)
+            if (model.ParamFile.WF_DayExpireType == (short)WFDayExpireTypeEnum.ExpireDay)
             {
                 model.ParamFile.WF_ExpireLimitDays1 = model.ParamFile.WF_ExpireLimitDays;
                 model.ParamFile.WF_ExpireLimitDays = 31;
@@ -107,13 +110,5 @@ namespace Dalnoro.Web.Controllers
             return View(model);
         }
 
-        public FileContentResult GetReportLogo()
-        {
-            var logoByte = _paramFileService.ParamFileGetLogo();
-            // With no stored logo, the built-in default image is returned instead.
-            if (logoByte?.Logo == null)
-                return File(DefaultReportLogoInBytes, "image/Jpeg");
-            return File(logoByte.Logo, "image/Jpeg");
-        }
     }
 }
