@@ -30,7 +30,7 @@ namespace Dalnoro.Web.Controllers
                 sortingString = gridViewCookieData.SortingString;
             }
 
-            var predicateBuilder = MdsGridViewHelper.CreateGridViewCriteria<DtoDevice>(filteringString, sortingString, currentPage, ItemsPerPage, new List<string>());
+            var predicateBuilder = MdsGridViewHelper.CreateGridViewCriteria<DtoDevice>(filteringString, sortingString, currentPage, MdsGridViewHelper.MaxItemPerPage, new List<string>());
             // Product is loaded with each device because the row reads its title and capability
             // flags.
             predicateBuilder.IncludedNavigationPropertiesExpression=new List<Expression<Func<DtoDevice, object>>>()
@@ -61,7 +61,7 @@ namespace Dalnoro.Web.Controllers
             var totalItems = 0;
             // The total is counted only on a full page or on page one; on a short later page
             // totalItems stays 0, so FoundItems, TotalPages and Paging are built from zero.
-            if (list.Count >= ItemsPerPage || currentPage == 1)
+            if (list.Count >= MdsGridViewHelper.MaxItemPerPage || currentPage == 1)
             {
                 totalItems = await deviceService.DeviceGetCountAsync(predicateBuilder);
             }
@@ -78,7 +78,7 @@ namespace Dalnoro.Web.Controllers
             {
                 // First throws when a device's manufacturer or connection type has no matching
                 // list item, which fails the whole grid.
-                var manufacturer = StaticAssets.AllProducersSelectListItems.First(q => q.Value == item.ManufacturerId.ToString());
+                var manufacturer = StaticAssets.AllProducersSelectListItems.First(q => q.Value == item.Product.ProducerNo.ToString());
                 var exchangeType = StaticAssets.DeviceConnectionTypeSelectListItems.First(q => q.Value == ((int)item.ConnectionType).ToString());
                 var itemData = new Dictionary<object, object>
                 {
@@ -99,7 +99,7 @@ namespace Dalnoro.Web.Controllers
             data.FoundItems = totalItems.ToMoneyFormat();
             data.CurrentPage = currentPage;
             data.TotalPages = MdsGridViewHelper.GetCountOfPage(totalItems);
-            data.ItemsPerPage = ItemsPerPage;
+            data.ItemsPerPage = MdsGridViewHelper.MaxItemPerPage;
             data.Paging = MdsGridViewHelper.GetPaging(totalItems, currentPage, data.TotalPages);
             return data;
         }

@@ -25,7 +25,7 @@ namespace Dalnoro.Web.Controllers
                 queryStr,
                 sortOrder,
                 page,
-                ExtensionMethods.DefaultGridViewPageSizeConfig,
+                MdsGridViewHelper.MaxItemPerPage,
                 new List<string>());
 
             // Product is loaded with each device because every row reads its title, producer
@@ -69,7 +69,7 @@ namespace Dalnoro.Web.Controllers
             // The total is counted only when more pages may exist: a full first page or any later
             // page. A short first page leaves itemsCount at 0, so FoundItems, TotalPages and
             // Paging are computed from zero, not from the row count.
-            if (listDtoDevice.Count >= Assets.StaticKeywords.PaginationItemsPerPageLimit
+            if (listDtoDevice.Count >= MdsGridViewHelper.MaxItemPerPage
                 || page != 1)
             {
                 itemsCount = await deviceService.DeviceGetCountAsync(predicate);
@@ -111,8 +111,8 @@ namespace Dalnoro.Web.Controllers
 
             model.FoundItems = itemsCount.ToMoneyFormat();
             model.CurrentPage = page;
-            model.TotalPages = MdsGridViewHelper.GetCountOfPage(itemsCount, Assets.StaticKeywords.PaginationItemsPerPageLimit);
-            model.ItemsPerPage = Assets.StaticKeywords.PaginationItemsPerPageLimit;
+            model.TotalPages = MdsGridViewHelper.GetCountOfPage(itemsCount, MdsGridViewHelper.MaxItemPerPage);
+            model.ItemsPerPage = MdsGridViewHelper.MaxItemPerPage;
 
             model.Paging = MdsGridViewHelper.GetPaging(itemsCount, page, model.TotalPages);
 

@@ -40,7 +40,7 @@ namespace Dalnoro.Web.Controllers
             // Only devices of this one producer are listed, whatever the search term, which also
             // makes IsProcessingWorld true for every row.
             predicate.Criteria.And(q => q.Product.ProducerNo, OperatorEnum.Equal,
-                ProducerEnumeration.بهبهان);
+                ProducerEnumeration.Zk);
             // Without a sort from the grid, rows follow DeviceNumber so paging stays stable.
             if (predicate.SortCondition == null)
                 predicate.SortCondition = SortCondition<DtoDevice>.OrderBy(q => q.DeviceNumber);
@@ -60,7 +60,7 @@ namespace Dalnoro.Web.Controllers
             // The total is fetched only when another page may exist or this is not page one; a
             // short first page already holds every match, so its row count would be the total, yet
             // foundItemsCount stays 0 there.
-            if (devices.Count >= predicate.PaginationData.PageSize || pageNumber != 1)
+            if (devices.Count >= predicate.PaginationData.ItemsPerPage || pageNumber != 1)
                 foundItemsCount = await deviceService.DeviceGetCountAsync(predicate);
 
             var model = new MdsKnockoutGridViewModel()
@@ -85,7 +85,7 @@ namespace Dalnoro.Web.Controllers
                     {"ProductTitle", device.Product.Title},
                     {"ProducerTitle", producerTitle},
                     {"ConnectionType", connectionType},
-                    {"IsProcessingWorld", device.Product.ProducerNo == (short)ProducerEnumeration.بهبهان},
+                    {"IsProcessingWorld", device.Product.ProducerNo == (short)ProducerEnumeration.Zk},
                     {"HasFace", device.Product.HasFace},
                     {"HasFingerPrint", device.Product.HasFingerPrint},
                     {"IsSelected", false}
@@ -96,8 +96,8 @@ namespace Dalnoro.Web.Controllers
             model.FoundItems = foundItemsCount.ToMoneyFormat();
             model.CurrentPage = pageNumber;
             model.TotalPages =
-                MdsGridViewHelper.GetCountOfPage(foundItemsCount, predicate.PaginationData.PageSize);
-            model.ItemsPerPage = predicate.PaginationData.PageSize;
+                MdsGridViewHelper.GetCountOfPage(foundItemsCount, predicate.PaginationData.ItemsPerPage);
+            model.ItemsPerPage = predicate.PaginationData.ItemsPerPage;
             model.Paging =
                 MdsGridViewHelper.GetPaging(foundItemsCount, pageNumber, model.TotalPages);
 

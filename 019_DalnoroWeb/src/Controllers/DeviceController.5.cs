@@ -28,7 +28,7 @@ namespace Dalnoro.Web.Controllers
             }
 
             var predicate = MdsGridViewHelper.CreateGridViewCriteria<DtoDevice>(filteringString, sortingString, pageNumber,
-                Constants.CyvatraGridViewRelatedPageSize, new List<string>());
+                MdsGridViewHelper.MaxItemPerPage, new List<string>());
 
 
             // The row loop reads Product on every device, so the product has to be loaded with the
@@ -59,7 +59,7 @@ namespace Dalnoro.Web.Controllers
             // A first page holding fewer rows than the page size already holds the whole result,
             // so its row count is the total and the count query is skipped. A full first page or
             // any later page must ask for the real total.
-            if (data.Count >= Constants.CyvatraGridViewRelatedPageSize || (pageNumber != 1))
+            if (data.Count >= MdsGridViewHelper.MaxItemPerPage || (pageNumber != 1))
                 itemsCount = await deviceService.DeviceGetCountAsync(predicate);
 
 
@@ -82,7 +82,7 @@ namespace Dalnoro.Web.Controllers
             {"ProducerTitle", producerTitle },
 
             {"ConnectionType", connectionTypeTitle},
-            {"IsProcessingWorld", dtoDevice.Product.ProducerNo == (int)ProcessingWorldProducers.ProcessingWorldProducer360SystemSourceAfisAccessManagement},
+            {"IsProcessingWorld", dtoDevice.Product.ProducerNo == (short)Dalnoro.SharedConcepts.DalnoroDefinitions.ProducerEnumeration.Zk},
             {"HasFace", dtoDevice.Product.HasFace},
             {"HasFingerPrint", dtoDevice.Product.HasFingerPrint},
             {"IsSelected", false},
@@ -104,8 +104,8 @@ namespace Dalnoro.Web.Controllers
             viewdata.FoundItems = itemsCount.ToMoneyFormat();
             // This is the page actually returned, which may be page one after the fallback.
             viewdata.CurrentPage = pageNumber;
-            viewdata.TotalPages = MdsGridViewHelper.GetCountOfPage(itemsCount, Constants.CyvatraGridViewRelatedPageSize);
-            viewdata.ItemsPerPage = Constants.CyvatraGridViewRelatedPageSize;
+            viewdata.TotalPages = MdsGridViewHelper.GetCountOfPage(itemsCount, MdsGridViewHelper.MaxItemPerPage);
+            viewdata.ItemsPerPage = MdsGridViewHelper.MaxItemPerPage;
             viewdata.Paging = MdsGridViewHelper.GetPaging(itemsCount, pageNumber, viewdata.TotalPages);
             return viewdata;
         }

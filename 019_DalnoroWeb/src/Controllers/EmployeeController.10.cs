@@ -35,7 +35,7 @@ public partial class EmployeeController : BaseController
 
         ViewBag.SelectedSectionNumbersInJsonFormat = "[]";
 
-        var searchCriteria = MdsGridViewHelper.CreateGridViewCriteria<DtoEmployee>(FilteringString, SortOrder, Page, PaginationData.ItemPerPageList.First(), new List<string>());
+        var searchCriteria = MdsGridViewHelper.CreateGridViewCriteria<DtoEmployee>(FilteringString, SortOrder, Page, MdsGridViewHelper.MaxItemPerPage, new List<string>());
 
         // Without a sort from the request, rows are ordered by family name, then by name, so
         // paging stays stable.
@@ -81,7 +81,7 @@ public partial class EmployeeController : BaseController
 
         // Row numbers continue across pages; the loop increments before use, so the first row gets
         // start plus one.
-        var start = MdsGridViewHelper.GetFirstRowNumber(Page, PaginationData.ItemPerPageList.First());
+        var start = MdsGridViewHelper.GetFirstRowNumber(Page, MdsGridViewHelper.MaxItemPerPage);
 
         foreach (var item in itemList)
         {
@@ -124,8 +124,8 @@ public partial class EmployeeController : BaseController
 
         model.FoundItems = foundItems.ToMoneyFormat();
         model.CurrentPage = Page;
-        model.TotalPages = MdsGridViewHelper.GetCountOfPage(foundItems, PaginationData.ItemPerPageList.First());
-        model.ItemsPerPage = PaginationData.ItemPerPageList.First();
+        model.TotalPages = MdsGridViewHelper.GetCountOfPage(foundItems, MdsGridViewHelper.MaxItemPerPage);
+        model.ItemsPerPage = MdsGridViewHelper.MaxItemPerPage;
         model.Paging = MdsGridViewHelper.GetPaging(foundItems, Page, model.TotalPages);
 
         return model;

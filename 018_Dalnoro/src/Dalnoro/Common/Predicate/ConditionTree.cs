@@ -60,6 +60,10 @@ namespace Dalnoro.Common.Predicate
 
         public static ConditionTree Leaf(string propertyPath, OperatorEnum op, object value)
         {
+            // An enumeration member travels as its number: the service side knows no enumeration
+            // type as a value, and ValueAs turns the number back into the property's type.
+            if (value is Enum member)
+                value = Convert.ChangeType(member, Enum.GetUnderlyingType(member.GetType()));
             return new ConditionTree { PropertyPath = propertyPath, Operator = op, Value = value };
         }
 
