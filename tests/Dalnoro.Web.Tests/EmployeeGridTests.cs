@@ -1,0 +1,71 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.ServiceModel;
+using Dalnoro.Common.Predicate;
+using Dalnoro.ServiceProxy.ResourceInformationService;
+using Dalnoro.SharedConcepts.Dto;
+using Dalnoro.Web.Assets.ClientsServices;
+using Dalnoro.Web.Controllers;
+using Xunit;
+
+namespace Dalnoro.Web.Tests
+{
+    public class EmployeeGridTests
+    {
+        // The two operations the active-employee grid reads, as 022's IResourceInformationService declares them.
+        [ServiceContract(Namespace = "http://www.contracts.example/IResourceInformationService", Name = "IResourceInformationService")]
+        public interface IEmployeeListService
+        {
+            [OperationContract]
+            List<DtoEmployeeSummaryInformation> EmployeeGetListSummaryInformationWithNoFilter(ServicePredicateBuilder<DtoEmployee> predicate);
+
+            [OperationContract]
+            int EmployeeGetCountWithNoFilter(ServicePredicateBuilder<DtoEmployee> predicate);
+        }
+
+        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
+        public class EmployeeListService : IEmployeeListService
+        {
+            public ServicePredicateBuilder<DtoEmployee> Asked;
+
+            public List<DtoEmployeeSummaryInformation> EmployeeGetListSummaryInformationWithNoFilter(ServicePredicateBuilder<DtoEmployee> predicate)
+            {
+                Asked = predicate;
+                return new List<DtoEmployeeSummaryInformation>
+                {
+                    new DtoEmployeeSummaryInformation { Emp_No = 21, FamilyName = "Karimi Ali", Emp_Date = 14020715, End_Date = null },
+                    new DtoEmployeeSummaryInformation { Emp_No = 34, FamilyName = "Nazari Mina", Emp_Date = 14010101, End_Date = 14101229, IsCut = true },
+                };
+            }
+
+            public int EmployeeGetCountWithNoFilter(ServicePredicateBuilder<DtoEmployee> predicate)
+            {
+                return 14;
+            }
+        }
+
+        [Fact]
+        public void TheEmployeeGridAsksOnlyForActiveEmployeesAndPagesTheCountTheServiceGives()
+        {
+            var service = new EmployeeListService();
+            Routed.Hosting<IEmployeeListService>(service, "http://127.0.0.1:28572/Dalnoro/ResourceInformationService/", address =>
+            {
+                using (var client = new ResourceInformationServiceClient(new BasicHttpBinding(), address))
+                {
+                    var controller = Routed.OutsideRequest(() => new EmployeeController(new EmployeeService(null, client, null),
+                        null, null, null, null, null, null, null, null, null, null, null, null, null, null, null), "GridView");
+
+                    var model = controller.GridView(1, "", "").Result;
+
+                    var keeps = service.Asked.Criteria.ToExpression().Compile();
+                    Assert.True(keeps(new DtoEmployee { Emp_No = 21, Sys_Active = true }));
+                    Assert.False(keeps(new DtoEmployee { Emp_No = 22, Sys_Active = false }));
+                    Assert.Equal(new object[] { "Karimi Ali", "Nazari Mina" }, model.Rows.Select(row => row["FullName"]));
+                    Assert.Equal("", model.Rows[0]["EndDate"]);
+                    Assert.NotEqual("", model.Rows[1]["EndDate"]);
+                    Assert.Equal(2, model.TotalPages);
+                }
+            });
+        }
+    }
+}
