@@ -1,9 +1,12 @@
+using Dalnoro.Common;
 using System.ServiceModel;
 using System.Web.Mvc;
 using Dalnoro.ServiceProxy.ResourceInformationService;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Web.Assets.ClientsServices;
 using Dalnoro.Web.Controllers;
+using Dalnoro.Web.Models;
 using Xunit;
 
 namespace Dalnoro.Web.Tests
@@ -43,6 +46,65 @@ namespace Dalnoro.Web.Tests
                     Assert.Equal(3, config.Id);
                     Assert.True(config.SaveRealTimeData);
                     Assert.Equal("http://localhost/monitor", config.MonitoringUrl);
+                }
+            });
+        }
+
+        // The operations the bulk user creation reads, as 022's IResourceInformationService declares them.
+        [ServiceContract(Namespace = "http://www.contracts.example/IResourceInformationService", Name = "IResourceInformationService")]
+        public interface IUserCreationService
+        {
+            [OperationContract]
+            int UserCountOfUserNotDefined();
+
+            [OperationContract]
+            int UserCreateBulk(ApplicationEnum applicationEnum, OnlyUdaEnumeration onlyUda, bool baseOnNationalCode, string password);
+        }
+
+        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
+        public class UserCreationService : IUserCreationService
+        {
+            public ApplicationEnum Applications;
+            public OnlyUdaEnumeration Accesses;
+            public bool BaseOnNationalCode;
+            public string Password;
+
+            public int UserCountOfUserNotDefined() => 40;
+
+            public int UserCreateBulk(ApplicationEnum applicationEnum, OnlyUdaEnumeration onlyUda, bool baseOnNationalCode, string password)
+            {
+                Applications = applicationEnum;
+                Accesses = onlyUda;
+                BaseOnNationalCode = baseOnNationalCode;
+                Password = password;
+                return 40;
+            }
+        }
+
+        [Fact]
+        public void BulkCreatedUsersGetTheChosenApplicationsAndReportsAndAHashedPassword()
+        {
+            var service = new UserCreationService();
+            Routed.Hosting<IUserCreationService>(service, "http://127.0.0.1:28573/Dalnoro/ResourceInformationService/", address =>
+            {
+                using (var client = new ResourceInformationServiceClient(new BasicHttpBinding(), address))
+                {
+                    var controller = Routed.OutsideRequest(() => new UserController(new UserService(client), null, null, null, null, null, null, null, null, null, null), "Create");
+                    controller.ViewBag.IsPostBack = true;
+
+                    var model = new UserDefineGroupModel
+                    {
+                        AccessToWorkflowSystem = true, AccessToDalnoroMobile = true, AccessToKarkardReport = true,
+                        AccessToTaradod = true, SetUsername = "2", Password = "secret",
+                    };
+                    var view = Assert.IsType<ViewResult>(controller.Create(model).Result);
+
+                    Assert.Same(model, view.Model);
+                    Assert.Equal(40, model.EmpNoCount);
+                    Assert.Equal(ApplicationEnum.WebDalnoro | ApplicationEnum.WebWorkflow | ApplicationEnum.MobileApps, service.Applications);
+                    Assert.Equal(OnlyUdaEnumeration.DailyReport | OnlyUdaEnumeration.AccessToTradModCard, service.Accesses);
+                    Assert.True(service.BaseOnNationalCode);
+                    Assert.Equal("secret".ToSha512(), service.Password);
                 }
             });
         }

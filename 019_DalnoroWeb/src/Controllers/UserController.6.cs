@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using System.Web.Mvc;
 using System.Web.Security;
 using log4net;
+using Dalnoro.Common;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
@@ -50,38 +51,6 @@ namespace Dalnoro.Web.Controllers
 
         #endregion
 
-        #region ------------------- Log
-
-        /// <summary>
-        /// نمایش آمار لاگ ها
-        /// </summary>
-        [AjaxOnly]
-        public virtual async Task<JsonResult> GetLoggingStatistics()
-        {
-            var loggerL = await paramFileService.GetLoggingStatisticsAsync();
-
-            // Each storage type maps to its resource label, and any other value gives an empty
-            // prefix. The converted TypeL is appended, so the label reads as storage type plus log
-            // type.
-            var result =
-                loggerL.Select(x =>
-                    new
-                    {
-                        DomainL = (x.LoggingTypeL == (int)LoggingTypeL.Database ? Resources.LoggingTypeLDatabase :
-                                  (x.LoggingTypeL == (int)LoggingTypeL.File ? Resources.LoggingTypeLFile :
-                                  (x.LoggingTypeL == (int)LoggingTypeL.BothFileAndDatabase ? Resources.LoggingTypeLBoth : "")))
-                                + DomainExtension.ConvertTypeL(x.TypeL),
-                        Count = x.L,
-                        Bytes = x.BytesL,
-                        ClientIP = x.ClientIP,
-                    }
-                    );
-
-            // AllowGet is needed because MVC refuses to return JSON to a GET request without it.
-            return Json(result, JsonRequestBehavior.AllowGet);
-        }
-
-        #endregion
 
         #region Helper Methods
 

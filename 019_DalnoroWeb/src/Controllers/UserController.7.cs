@@ -17,20 +17,20 @@ namespace Dalnoro.Web.Controllers
                 return View(userModel);
             try
             {
-                ApplicationEnum applicationEnum = ApplicationEnum.Default;
+                ApplicationEnum applicationEnum = ApplicationEnum.WebDalnoro;
                 if (userModel.AccessToWorkflowSystem)
-                    applicationEnum |= ApplicationEnum.Workflow;
+                    applicationEnum |= ApplicationEnum.WebWorkflow;
                 if (userModel.AccessToDalnoroMobile)
-                    applicationEnum |= ApplicationEnum.DalnoroMobile;
+                    applicationEnum |= ApplicationEnum.MobileApps;
                 OnlyUdaEnumeration onlyUdaEnumeration = OnlyUdaEnumeration.None;
                 if (userModel.AccessToKarkardReport)
-                    onlyUdaEnumeration |= OnlyUdaEnumeration.Karkard;
+                    onlyUdaEnumeration |= OnlyUdaEnumeration.DailyReport;
                 if (userModel.AccessToDailyPermits)
                     onlyUdaEnumeration |= OnlyUdaEnumeration.DailyPermits;
                 if (userModel.AccessToKardexReport)
                     onlyUdaEnumeration |= OnlyUdaEnumeration.Kardex;
                 if (userModel.AccessToTaradod)
-                    onlyUdaEnumeration |= OnlyUdaEnumeration.Taradod;
+                    onlyUdaEnumeration |= OnlyUdaEnumeration.AccessToTradModCard;
                 var password = !string.IsNullOrEmpty(userModel.Password) ? userModel.Password.ToSha512() : userModel.Password;
                 var createdCount = await userService.UserCreateBulkAsync(applicationEnum, onlyUdaEnumeration,
                     userModel.SetUsername == "2", password);
