@@ -6,6 +6,7 @@ using Dalnoro.ServiceProxy.ResourceInformationService;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.Web.Assets.ClientsServices;
 using Dalnoro.Web.Controllers;
+using Dalnoro.Web.Models;
 using Xunit;
 
 namespace Dalnoro.Web.Tests
@@ -21,6 +22,9 @@ namespace Dalnoro.Web.Tests
 
             [OperationContract]
             int EmployeeGetCountWithNoFilter(ServicePredicateBuilder<DtoEmployee> predicate);
+
+            [OperationContract]
+            bool EmployeeSaveForIsCut(DtoEmployeeIsCut entity);
         }
 
         [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
@@ -42,29 +46,66 @@ namespace Dalnoro.Web.Tests
             {
                 return 14;
             }
+
+            public DtoEmployeeIsCut Cut;
+
+            public bool EmployeeSaveForIsCut(DtoEmployeeIsCut entity)
+            {
+                Cut = entity;
+                return true;
+            }
         }
 
-        [Fact]
-        public void TheEmployeeGridAsksOnlyForActiveEmployeesAndPagesTheCountTheServiceGives()
+        private static void WithEmployees(string action, System.Action<EmployeeController, EmployeeListService> use)
         {
             var service = new EmployeeListService();
             Routed.Hosting<IEmployeeListService>(service, "http://127.0.0.1:28572/Dalnoro/ResourceInformationService/", address =>
             {
                 using (var client = new ResourceInformationServiceClient(new BasicHttpBinding(), address))
+                    use(Routed.OutsideRequest(() => new EmployeeController(new EmployeeService(null, client, null),
+                        null, null, null, null, null, null, null, null, null, null, null, null, null, null, null), action), service);
+            });
+        }
+
+        [Fact]
+        public void TheEmployeeGridAsksOnlyForActiveEmployeesAndPagesTheCountTheServiceGives()
+        {
+            WithEmployees("GridView", (controller, service) =>
+            {
+                var model = controller.GridView(1, "", "").Result;
+
+                var keeps = service.Asked.Criteria.ToExpression().Compile();
+                Assert.True(keeps(new DtoEmployee { Emp_No = 21, Sys_Active = true }));
+                Assert.False(keeps(new DtoEmployee { Emp_No = 22, Sys_Active = false }));
+                Assert.Equal(new object[] { "Karimi Ali", "Nazari Mina" }, model.Rows.Select(row => row["FullName"]));
+                Assert.Equal("", model.Rows[0]["EndDate"]);
+                Assert.NotEqual("", model.Rows[1]["EndDate"]);
+                Assert.Equal(2, model.TotalPages);
+            });
+        }
+
+        [Fact]
+        public void WithNoEmployeeChosenTheLogRecordIsEmptyAndNothingIsLookedUp()
+        {
+            var controller = Routed.Controller(() => new EmployeeController(null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null), "GetNextAndPreviousEmployeeData");
+            var model = Assert.IsType<ViewLogEmployeeModel>(controller.GetNextAndPreviousEmployeeData(0).Result.Data);
+            Assert.Equal(0, model.Id);
+        }
+
+        [Fact]
+        public void CuttingAnEmployeeSavesTheParsedEndDateAndReason()
+        {
+            WithEmployees("SaveEmployeeIsCut", (controller, service) =>
+            {
+                controller.SaveEmployeeIsCut(new EmployeeIsCutViewModel
                 {
-                    var controller = Routed.OutsideRequest(() => new EmployeeController(new EmployeeService(null, client, null),
-                        null, null, null, null, null, null, null, null, null, null, null, null, null, null, null), "GridView");
+                    EmployeeIsCut = new EmployeeIsCutModel { Emp_No = 34, EndDateFormatted = "1402-07-15", Cut_Reason = "Retired" }
+                }).Wait();
 
-                    var model = controller.GridView(1, "", "").Result;
-
-                    var keeps = service.Asked.Criteria.ToExpression().Compile();
-                    Assert.True(keeps(new DtoEmployee { Emp_No = 21, Sys_Active = true }));
-                    Assert.False(keeps(new DtoEmployee { Emp_No = 22, Sys_Active = false }));
-                    Assert.Equal(new object[] { "Karimi Ali", "Nazari Mina" }, model.Rows.Select(row => row["FullName"]));
-                    Assert.Equal("", model.Rows[0]["EndDate"]);
-                    Assert.NotEqual("", model.Rows[1]["EndDate"]);
-                    Assert.Equal(2, model.TotalPages);
-                }
+                Assert.Equal(34, service.Cut.Emp_No);
+                Assert.Equal(14020715, service.Cut.End_Date);
+                Assert.Equal("Retired", service.Cut.Cut_Reason);
+                Assert.True(service.Cut.IsCut);
             });
         }
     }

@@ -10,7 +10,6 @@ using Dalnoro.Web.Properties;
 using System;
 using System.Threading.Tasks;
 using System.Web.Mvc;
-using Authorization = Dalnoro.SharedConcepts.DalnoroDefinitions.Authorization;
 
 namespace Dalnoro.Web.Controllers
 {

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Web.Mvc;
 using DalnoroDto = Dalnoro.SharedConcepts.Dto;
-using DalnoroEnum = Dalnoro.SharedConcepts.Enum;
 using DalnoroModel = Dalnoro.Web.Models;
 using System.Threading.Tasks;
 using Dalnoro.Common.Predicate;

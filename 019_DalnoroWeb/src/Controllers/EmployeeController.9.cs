@@ -14,7 +14,7 @@ namespace Dalnoro.Web.Controllers
     {
         public async Task<JsonResult> GetNextNewEmpNo()
         {
-            int result = await employeeClient.GetNextNewEmpNoAsync();
+            int result = await employeeClient.GetNewEmployeeIdAsync();
 
             return Json( result);
         }
