@@ -25,6 +25,12 @@ namespace Dalnoro.Web.Tests
 
             [OperationContract]
             bool EmployeeSaveForIsCut(DtoEmployeeIsCut entity);
+
+            [OperationContract]
+            List<DtoEmployeeSysActive> EmployeeGetListForSysActive(ServicePredicateBuilder<DtoEmployee> predicate);
+
+            [OperationContract]
+            int EmployeeGetCountForSysActive(ServicePredicateBuilder<DtoEmployee> predicate);
         }
 
         [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
@@ -54,6 +60,18 @@ namespace Dalnoro.Web.Tests
                 Cut = entity;
                 return true;
             }
+
+            public List<int> SysActivePagesAsked = new List<int>();
+
+            public List<DtoEmployeeSysActive> EmployeeGetListForSysActive(ServicePredicateBuilder<DtoEmployee> predicate)
+            {
+                SysActivePagesAsked.Add(predicate.PaginationData.PageNumber);
+                if (predicate.PaginationData.PageNumber > 1)
+                    return new List<DtoEmployeeSysActive>();
+                return new List<DtoEmployeeSysActive> { new DtoEmployeeSysActive { Emp_No = 8, FamilyName = "Sadeghi Reza", IsCut = true, Sys_Active = false } };
+            }
+
+            public int EmployeeGetCountForSysActive(ServicePredicateBuilder<DtoEmployee> predicate) => 1;
         }
 
         private static void WithEmployees(string action, System.Action<EmployeeController, EmployeeListService> use)
@@ -81,6 +99,22 @@ namespace Dalnoro.Web.Tests
                 Assert.Equal("", model.Rows[0]["EndDate"]);
                 Assert.NotEqual("", model.Rows[1]["EndDate"]);
                 Assert.Equal(2, model.TotalPages);
+            });
+        }
+
+        [Fact]
+        public void TheSystemAccessGridFallsBackToItsFirstPageAndShowsEachEmployeesState()
+        {
+            WithEmployees("EmployeeListForSysActiveReloadAjax", (controller, service) =>
+            {
+                var model = controller.EmployeeListForSysActiveReloadAjax(4, "", "").Result;
+
+                Assert.Equal(new[] { 4, 1 }, service.SysActivePagesAsked);
+                Assert.Equal(1, model.CurrentPage);
+                var row = Assert.Single(model.Rows);
+                Assert.Equal(8, row["EmpNo"]);
+                Assert.Equal(true, row["IsCut"]);
+                Assert.Equal(false, row["SysActive"]);
             });
         }
 

@@ -34,7 +34,7 @@ namespace Dalnoro.Web.Controllers
 
                 #endregion
             }
-            var predicate = MdsGridViewHelper.CreateGridViewCriteria<DtoEmployee>(filtering, sorting, pageNumber, BaseConfig.GridViewPageSize, new List<string>());
+            var predicate = MdsGridViewHelper.CreateGridViewCriteria<DtoEmployee>(filtering, sorting, pageNumber, MdsGridViewHelper.MaxItemPerPage, new List<string>());
             // Default order is family then name when the grid sends no sort.
             if (predicate.SortCondition == null)
             {
@@ -68,7 +68,7 @@ namespace Dalnoro.Web.Controllers
             // The count query is skipped when everything fits on page 1; totalEmployeeCount then
             // stays 0, so FoundItems, TotalPages and Paging are built from 0 rather than the
             // number of rows shown.
-            if (employeeList.Count >= BaseConfig.GridViewPageSize || pageNumber != 1)
+            if (employeeList.Count >= MdsGridViewHelper.MaxItemPerPage || pageNumber != 1)
             {
                 totalEmployeeCount = await employeeClient.EmployeeGetCountForSysActiveAsync(predicate);
             }
@@ -83,7 +83,7 @@ namespace Dalnoro.Web.Controllers
 
             // RowNumber continues across pages: the loop increments before use, so the first row
             // gets one more than this value.
-            int firstRowNumber = MdsGridViewHelper.GetFirstRowNumber(pageNumber, BaseConfig.GridViewPageSize);
+            int firstRowNumber = MdsGridViewHelper.GetFirstRowNumber(pageNumber, MdsGridViewHelper.MaxItemPerPage);
             foreach (var item in employeeList)
             {
                 firstRowNumber += 1;
@@ -107,8 +107,8 @@ namespace Dalnoro.Web.Controllers
             // this page.
             model.FoundItems = totalEmployeeCount.ToMoneyFormat();
             model.CurrentPage = pageNumber;
-            model.TotalPages = MdsGridViewHelper.GetCountOfPage(totalEmployeeCount, BaseConfig.GridViewPageSize);
-            model.ItemsPerPage = BaseConfig.GridViewPageSize;
+            model.TotalPages = MdsGridViewHelper.GetCountOfPage(totalEmployeeCount, MdsGridViewHelper.MaxItemPerPage);
+            model.ItemsPerPage = MdsGridViewHelper.MaxItemPerPage;
             model.Paging = MdsGridViewHelper.GetPaging(totalEmployeeCount, pageNumber, model.TotalPages);
 
             return model;
