@@ -28,6 +28,12 @@ namespace Dalnoro.Web
             get { return ShortEnumSelectListItems<ClockPrivilegeEnumeration>(); }
         }
 
+        /// <summary>The floating (jobran) kinds of an employee's working time.</summary>
+        public static List<SelectListItem> FloatingTypeSelectListItem
+        {
+            get { return ShortEnumSelectListItems<FloatingTypeEnumeration>(); }
+        }
+
         /// <summary>A user's access domains.</summary>
         public static List<SelectListItem> AccessDomainSelectListItems
         {

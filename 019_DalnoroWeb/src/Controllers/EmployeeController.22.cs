@@ -27,7 +27,7 @@ namespace Dalnoro.Web.Controllers
                 FilteringString = gridViewCookie.FilteringString;
                 SortingString = gridViewCookie.SortingString;
             }
-            var criteria = MdsGridViewHelper.CreateGridViewCriteria<DtoEmployee>(FilteringString, SortingString, PageNumber, GlobalResources.Dialogs_DefaultItemsPerPage, new List<string>());
+            var criteria = MdsGridViewHelper.CreateGridViewCriteria<DtoEmployee>(FilteringString, SortingString, PageNumber, MdsGridViewHelper.MaxItemPerPage, new List<string>());
             // Family name then given name is the default order, used only when no sort was
             // requested.
             if (criteria.SortCondition == null)
@@ -78,7 +78,7 @@ namespace Dalnoro.Web.Controllers
             // When the first page comes back less than full, it holds every match, so the count
             // call is skipped. Then totalCount stays 0 and the paging and found-items figures are
             // built from 0, not from the rows shown.
-            if (employees.Count >= GlobalResources.Dialogs_DefaultItemsPerPage || PageNumber != 1)
+            if (employees.Count >= MdsGridViewHelper.MaxItemPerPage || PageNumber != 1)
             {
                 // The count uses the same criteria, including any page-one reset, so the total
                 // matches the filter of the rows shown.
@@ -90,8 +90,8 @@ namespace Dalnoro.Web.Controllers
                 FoundItems = totalCount.ToMoneyFormat(),
                 Rows = rows,
                 CurrentPage = PageNumber,
-                TotalPages = MdsGridViewHelper.GetCountOfPage(totalCount, GlobalResources.Dialogs_DefaultItemsPerPage),
-                ItemsPerPage = GlobalResources.Dialogs_DefaultItemsPerPage
+                TotalPages = MdsGridViewHelper.GetCountOfPage(totalCount, MdsGridViewHelper.MaxItemPerPage),
+                ItemsPerPage = MdsGridViewHelper.MaxItemPerPage
             };
             gridModel.Paging = MdsGridViewHelper.GetPaging(totalCount, PageNumber, gridModel.TotalPages);
             return gridModel;
