@@ -8,52 +8,10 @@ namespace Dalnoro.Web.Models
     /// Report options for the control-factor report. The constructor sets nothing, so both lists
     /// below are built on read and the other lists start null.
     /// </summary>
-    public class ControlReportModel : BaseReportModel
+    public partial class ControlReportModel : BaseReportModel
     {
         public ControlReportModel()
         {
-        }
-
-        public List<short> CardTypes
-        {
-            // Every read returns a fresh list, so a caller that edits it cannot change what later
-            // reads return.
-            get
-            {
-                return new List<short>
-                {
-                    (short)ControlReportModelFactorsEnum.ExceedControl,
-                    (short)ControlReportModelFactorsEnum.DeficitControl,
-                    (short)ControlReportModelFactorsEnum.FineControl,
-                    (short)ControlReportModelFactorsEnum.TradodControl,
-                    (short)ControlReportModelFactorsEnum.SignificantFineControl,
-                    (short)ControlReportModelFactorsEnum.DayWorkControl,
-                    (short)ControlReportModelFactorsEnum.DailyRequiredControl,
-                    (short)ControlReportModelFactorsEnum.DailyNotRequiredControl,
-                    (short)ControlReportModelFactorsEnum.HoliDayWorkControl,
-                    (short)ControlReportModelFactorsEnum.OverRequiredTimeControl
-                };
-            }
-        }
-        public List<short> CardNoes
-        {
-            get
-            {
-                // Holds the same ten factors in the same order as CardTypes, and is also rebuilt
-                // on every read.
-                return new List<short>()
-                {   (short)ControlReportModelFactorsEnum.ExceedControl,
-                    (short)ControlReportModelFactorsEnum.DeficitControl,
-                    (short)ControlReportModelFactorsEnum.FineControl,
-                    (short)ControlReportModelFactorsEnum.TradodControl,
-                    (short)ControlReportModelFactorsEnum.SignificantFineControl,
-                    (short)ControlReportModelFactorsEnum.DayWorkControl,
-                    (short)ControlReportModelFactorsEnum.DailyRequiredControl,
-                    (short)ControlReportModelFactorsEnum.DailyNotRequiredControl,
-                    (short)ControlReportModelFactorsEnum.HoliDayWorkControl,
-                    (short)ControlReportModelFactorsEnum.OverRequiredTimeControl
-                };
-            }
         }
 
         [ColumnName("Year")]
