@@ -47,26 +47,8 @@ namespace Dalnoro.Web.Controllers
             PrepareMonthlyTimeShiftModel(model);
             return View(model);
         }
-
-        [HttpPost, ValidateAntiForgeryToken, AuthorizeUser(Permissions = new[] { 131412 }, ViewAndEditAreEquals = true)]
-        public async Task<ActionResult> MonthlyTimeShift(MonthlyTimeShiftReportModel model, string command)
-        {
-            // The model is saved before the redirect so the report action can read it back from
-            // TempData.
-            await SetTempData(model);
-
             #region If
-            // Only these three report types lead to the Stimulsoft report; any other type falls
-            // through and returns no view result.
-            if (model.ReportType == ReportsType5Enum.ShowExceptionalLeave || model.ReportType == ReportsType5Enum.OnlyIncomplete ||
-                model.ReportType == ReportsType5Enum.InCompleteContinuouslyDaysTogether)
-            {
-                return RedirectToAction("MonthlyTimeShiftStimulsoftReport", GetRouteValues(model));
-            }
             #endregion
-
-            return null;
-        }
 
         [HttpPost, AuthorizeUser(Permissions = new[] { 131412 }, ViewAndEditAreEquals = true)]
         public async Task<ActionResult> MonthlyTimeShiftStimulsoftReport()
@@ -109,51 +91,12 @@ namespace Dalnoro.Web.Controllers
             PrepareEmployeesInGroupsModel(model);
             return View(model);
         }
-
-        [HttpPost, ValidateAntiForgeryToken, AuthorizeUser(Permissions = new[] { 131511 }, ViewAndEditAreEquals = true)]
-        public async Task<ActionResult> EmployeesInGroups(EmployeesInGroupsReportModel model, string command)
-        {
-            await SetTempData(model);
-            return RedirectToAction("EmployeesInGroupsStimulsoftReport", GetRouteValues(model));
-        }
-
-        [AuthorizeUser(Permissions = new[] { 131511 }, ViewAndEditAreEquals = true)]
-        public ActionResult EmployeesInGroupsStimulsoftReport()
-        {
-            StiReport report = new StiReport();
-
             #region If
-            // TempData holds the model only for the redirect that follows the POST; a direct visit
-            // or a refresh finds nothing, and the viewer then gets an empty report instead of an
-            // exception.
-            if (!(TempData[ReportTempDataKey] is EmployeesInGroupsReportModel modelCached)) return StiMvcViewer.GetReportSnapshotResult(report);
             #endregion
             #region Predicate
-            var predicate = BuildSelectedEmployeesPredicate(modelCached);
-            var predicateGroup = ServicePredicateBuilderHelper.GetPredicateOfSelectedGroups(modelCached.SelectedGroupsFiltering, modelCached.SelectedGrpNoesInJsonFormat);
             #endregion
-            List<DtoGroup> groups = groupService.GroupGetList(predicateGroup);
-
-            // Apart from the current user and the print flag, the arguments are fixed empty or
-            // false values and are the same as those passed to the other report classes here.
-            Dalnoro.Report.EmployeeReports empReport = new Dalnoro.Report.EmployeeReports(SecurityContext.GetCurrentUserForReport, modelCached.Print, false, false, "",
-                "", false, false, "");
-
-            // The report is limited to the group numbers that passed the group filter. Descending
-            // sort is sent as true; continuous mode prints without page breaks, otherwise a new
-            // page starts at each sorting break.
-            StiReport specialGroupReport = empReport.GetSpecialGroup(predicate, groups.Select(y => y.GroupNo).ToList(), Resources.Menu_131511, "", (modelCached.IsReportContinuous) ? (int)ReportContinuousStateEnum.ContinuouslyPage : (int)ReportContinuousStateEnum.NextPageBySorting, modelCached.ReportsGroupByItemEnum, modelCached.ReportsOrderByItemEnum,
-                (modelCached.SortDirectionEnum == SortDirectionEnum.Descending) ? true : false);
             #region If
-            // Without print, the built report is shown in the viewer; with print, it is printed
-            // and the still-empty report object from the start is returned.
-            if (!modelCached.Print)
-                return StiMvcViewer.GetReportSnapshotResult(specialGroupReport);
-
-            specialGroupReport.Print(modelCached.Print);
             #endregion
-            return StiMvcViewer.GetReportSnapshotResult(report);
-        }
         #endregion Menu_131511 گزارش لیست پرسنل به همراه اطلاعات کارگروههای آنها
 
         #region Menu_131512
@@ -190,51 +133,10 @@ namespace Dalnoro.Web.Controllers
             PreparePresentEmployeesModel(model);
             return View(model);
         }
-
-        [HttpPost, ValidateAntiForgeryToken, AuthorizeUser(Permissions = new[] { 131512 }, ViewAndEditAreEquals = true)]
-        public async Task<ActionResult> PresentEmployeesApartFromShifts(PresentEmployeesApartFromShiftsReportModel model, string command)
-        {
-            await SetTempData(model);
-            return RedirectToAction("PresentEmployeesApartFromShiftsStimulsoftReport", GetRouteValues(model));
-        }
-
-        [AuthorizeUser(Permissions = new[] { 131512 }, ViewAndEditAreEquals = true)]
-        public ActionResult PresentEmployeesApartFromShiftsStimulsoftReport()
-        {
-            // A direct cast, so a missing entry yields null and is handled below, while a model of
-            // another type stored under the same key would throw.
-            PresentEmployeesApartFromShiftsReportModel modelCached = (PresentEmployeesApartFromShiftsReportModel)TempData[ReportTempDataKey];
             #region If
-            if (modelCached == null)
-            {
-                StiReport report1 = new StiReport();
-                return StiMvcViewer.GetReportSnapshotResult(report1);
-            }
             #endregion
             #region Predicate
-            var predicate = BuildSelectedEmployeesPredicate(modelCached);
             #endregion
-            Dalnoro.Report.KarkerdReports kaRe = new Dalnoro.Report.KarkerdReports(SecurityContext.GetCurrentUserForReport, modelCached.Print, false, false, "",
-                "", false, false, "");
-            // Persian start and end dates are converted to Gregorian for the query, and "hh:mm"
-            // duration strings to integers, e.g. "00:01" becomes the value for one minute.
-            StiReport report = kaRe.GetHozourTimeInDay(predicate, modelCached.StartPersianDateTime.ConvertToGeorgianDate(), modelCached.EndPersianDateTime.ConvertToGeorgianDate(), (modelCached.MinShiftHozour).ConvertTimeDurationStringToInt(),
-                (modelCached.MaxShiftHozour).ConvertTimeDurationStringToInt(), (modelCached.MinEzafeHozour).ConvertTimeDurationStringToInt(),
-                (modelCached.MaxEzafeHozour).ConvertTimeDurationStringToInt(), Resources.Menu_131512,
-                FormatDateRange(modelCached.StartPersianDateTime, modelCached.EndPersianDateTime), (modelCached.IsReportContinuous) ? (int)ReportContinuousStateEnum.ContinuouslyPage : (int)ReportContinuousStateEnum.NextPageBySorting, modelCached.ReportsGroupByItemEnum,
-                modelCached.ReportsOrderByItemEnum, (modelCached.SortDirectionEnum == SortDirectionEnum.Descending) ? true : false);
-            // When printing, the report goes to the printer here and the viewer receives an empty
-            // report, so the page never renders the printed content a second time.
-            if (modelCached.Print)
-            {
-                report.Print(modelCached.Print);
-                StiReport report1 = new StiReport();
-
-                return StiMvcViewer.GetReportSnapshotResult(report1);
-            }
-
-            return StiMvcViewer.GetReportSnapshotResult(report);
-        }
 
         #endregion Menu_131512 گزارش لیست پرسنلی که حضور آنان خارج از شیفت
 

@@ -16,7 +16,7 @@ namespace Dalnoro.Web.Controllers
     public partial class DalnoroReportsController : BaseController
     {
         #region Action
-        [AuthorizeUser(Permissions = new[] { (int)AccessControlMenus.HappyBirthdayFile_Reports_EmployeesInShifts }, ViewAndEditAreEquals = true)]
+        [AuthorizeUser(Permissions = new[] { 131513 }, ViewAndEditAreEquals = true)]
         public async Task<ActionResult> EmployeesInShift()
         {
             MovedEmployeesInShiftsReportModel model = CreateDefaultReportModel<MovedEmployeesInShiftsReportModel>();
@@ -25,69 +25,6 @@ namespace Dalnoro.Web.Controllers
             model.ReportType = ReportsType2Enum.Never;
             InitMovedEmployeesInShiftsItems(model);
             return View(model);
-        }
-
-        [ValidateAntiForgeryToken]
-        [AuthorizeUser(Permissions = new[] { (int)AccessControlMenus.HappyBirthdayFile_Reports_EmployeesInShifts }, ViewAndEditAreEquals = true)]
-        [HttpPost]
-        public async Task<ActionResult> EmployeesInShift(EmployeesInShiftReportModel model, string command)
-        {
-            // Only the Stimulsoft command is handled. The model is parked in TempData and the
-            // client is sent to the report action, which reads it on the next request; any other
-            // command throws.
-            if (command == nameof(ViewType.Stimulsoft))
-            {
-                const string reportTempDataName = ReportTempDataKey;
-                TempData[reportTempDataName] = model;
-                return CreateJson(new { IsSucceed = true, RedirectAddress = Url.Action(nameof(EmployeesInShiftStimulsoftReport), new { reportTempDataName }) });
-            }
-
-            throw new ArgumentException(Resources.InvalidRequest);
-        }
-
-        [AuthorizeUser(Permissions = new[] { (int)AccessControlMenus.HappyBirthdayFile_Reports_EmployeesInShifts }, ViewAndEditAreEquals = true)]
-        public async Task<ActionResult> EmployeesInShiftStimulsoftReport()
-        {
-            // The model is read under this key, so it must match the key the POST action stored it
-            // under.
-            const string reportTempDataName = "ReportTempDataName";
-            var model = TempData[reportTempDataName] as EmployeesInShiftReportModel;
-            // The model is null when the TempData entry was already consumed or expired, or holds
-            // another model type; an empty report is shown instead of failing.
-            if (model == null)
-                return Dalnoro.Common.Helper.StimulsoftReportHelper.CreateEmptyStimulsoftReport();
-
-            var officeId = SecurityContext.User.OfficeId;
-            List<int> organizationPostIds;
-            List<DtoEmpCurPost> dtoEmpCurPostsForEditRecord;
-            // The post IDs and current-post list come back through out parameters and are not used
-            // by this report; only the filter is passed on.
-            var serviceFilter = CreateFilterForGetEmployeeSummaryInformations(officeId, null, model, out organizationPostIds, out dtoEmpCurPostsForEditRecord);
-
-            var report = new EmpGrpReports(SecurityContext.GetCurrentUserForReport, model.Print,
-                IsZDarContent, IsZAssignLocDescInColumn, SubUnitTitle, GroupingPartTitle, IsFilterByActiveEmplyeesOnly, IsJobDescInColumn, "");
-            // Keep retains the TempData entry past this request; without it the entry is dropped
-            // once read here, and a later request for the same report would get no model and fall
-            // back to the empty report.
-            TempData.Keep(reportTempDataName);
-            StiReport finalReport = report.GetInInterval(serviceFilter,
-                model.FromPersianDateTime.PersianDateTimeToStringPersian(),
-                model.ToPersianDateTime.PersianDateTimeToStringPersian(), ReportTtl,
-                ReportTitleHelper.ReportDateAndTime(model.FromPersianDateTime, model.ToPersianDateTime),
-                model.ReportType == ReportsType2Enum.ByDate, (model.IsReportContinuous ? 1 : 0) == (int)ReportsIsContinuousEnum.Continuous);
-
-            // When printing, the report goes straight to the printer and the viewer receives an
-            // empty report.
-            if (model.Print)
-            {
-                // The argument is true exactly when the Automatic member's value is nonzero;
-                // changing that enum value changes whether the print dialog is skipped.
-                finalReport.Print(Convert.ToBoolean((int)ReportsIsAutoPrintEnum.Automatic));
-                // After printing, an empty report is returned so the viewer does not render the
-                // same report a second time.
-                return Dalnoro.Web.Helper.StimulsoftReportHelper.CreateEmptyStimulsoftReport();
-            }
-            return Dalnoro.Web.Helper.StimulsoftReportHelper.CreateStimulsoftReport(finalReport);
         }
 
         private static void InitMovedEmployeesInShiftsItems(MovedEmployeesInShiftsReportModel model)
@@ -115,7 +52,7 @@ namespace Dalnoro.Web.Controllers
             };
         }
 
-        [AuthorizeUser(Permissions = new[] { (int)AccessControlMenus.HappyBirthdayFile_Reports_MovedEmployeesInShifts }, ViewAndEditAreEquals = true)]
+        [AuthorizeUser(Permissions = new[] { 131514 }, ViewAndEditAreEquals = true)]
         public ActionResult MovedEmployeesInShifts()
         {
             MovedEmployeesInShiftsReportModel model = CreateDefaultReportModel<MovedEmployeesInShiftsReportModel>();
@@ -123,55 +60,6 @@ namespace Dalnoro.Web.Controllers
             model.ReportType = ReportsType2Enum.AtDate;
             InitMovedEmployeesInShiftsItems(model);
             return View(model);
-        }
-
-        [ValidateAntiForgeryToken]
-        [AuthorizeUser(Permissions = new[] { (int)AccessControlMenus.HappyBirthdayFile_Reports_MovedEmployeesInShifts }, ViewAndEditAreEquals = true)]
-        [HttpPost]
-        public async Task<ActionResult> MovedEmployeesInShifts(MovedEmployeesInShiftsReportModel model, string command)
-        {
-            // Only the Stimulsoft command is handled; the model travels to the report action
-            // through TempData.
-            if (command == nameof(ViewType.Stimulsoft))
-            {
-                const string reportTempDataName = ReportTempDataKey;
-                TempData[reportTempDataName] = model;
-                return CreateJson(new { IsSucceed = true, RedirectAddress = Url.Action(nameof(MovedEmployeesInShiftsStimulsoftReport), new { reportTempDataName }) });
-            }
-
-            throw new ArgumentException(Resources.InvalidRequest);
-        }
-
-        [AuthorizeUser(Permissions = new[] { (int)AccessControlMenus.HappyBirthdayFile_Reports_MovedEmployeesInShifts }, ViewAndEditAreEquals = true)]
-        public ActionResult MovedEmployeesInShiftsStimulsoftReport()
-        {
-            // A missing or mismatched model yields an empty viewer snapshot rather than an error.
-            var model = TempData[ReportTempDataKey] as MovedEmployeesInShiftsReportModel;
-            if (model == null)
-                return StiMvcViewer.GetReportSnapshotResult(new StiReport());
-
-            ServicePredicateBuilder<DtoEmployeeSummaryInformation> serviceFilter = BuildSelectedEmployeesPredicate(model);
-
-            var report = new EmpGrpReports(SecurityContext.GetCurrentUserForReport, model.Print,
-                IsZDarContent, IsZAssignLocDescInColumn, SubUnitTitle, GroupingPartTitle,
-                IsFilterByActiveEmplyeesOnly, IsJobDescInColumn, "");
-            // The last argument is true only for the Continuous layout; ByDate selects a per-date
-            // layout.
-            StiReport finalReport = report.GetInInterval(serviceFilter,
-                model.StartPersianDateTime.PersianDateTimeToStringPersian(),
-                model.EndPersianDateTime.PersianDateTimeToStringPersian(),
-                Resources.Menu_131514,
-                FormatDateRange(model.StartPersianDateTime, model.EndPersianDateTime),
-                model.ReportType == ReportsType2Enum.ByDate, (model.IsReportContinuous ? 1 : 0) == (int)ReportsIsContinuousEnum.Continuous);
-            // When printing, the report goes straight to the printer and the viewer receives an
-            // empty snapshot.
-            if (model.Print)
-            {
-                finalReport.Print(Convert.ToBoolean((int)ReportsIsAutoPrintEnum.Automatic));
-                return StiMvcViewer.GetReportSnapshotResult(new StiReport());
-            }
-
-            return StiMvcViewer.GetReportSnapshotResult(finalReport);
         }
 
         private void InitAttendanceInSpecificHourItems(AttendanceInSpecificHourReportModel model)
@@ -202,63 +90,12 @@ namespace Dalnoro.Web.Controllers
                 model.ReportType = ReportsType4Enum.ByOrderingViewDateForEachId;
         }
 
-        [AuthorizeUser(Permissions = new[] { (int)AccessControlMenus.HappyBirthdayFile_Reports_AttendanceInSpecificHour }, ViewAndEditAreEquals = true)]
+        [AuthorizeUser(Permissions = new[] { 131316 }, ViewAndEditAreEquals = true)]
         public ActionResult AttendanceInSpecificHour()
         {
             AttendanceInSpecificHourReportModel model = CreateDefaultReportModel<AttendanceInSpecificHourReportModel>();
             InitAttendanceInSpecificHourItems(model);
             return View(model);
-        }
-
-        [ValidateAntiForgeryToken]
-        [AuthorizeUser(Permissions = new[] { (int)AccessControlMenus.HappyBirthdayFile_Reports_AttendanceInSpecificHour }, ViewAndEditAreEquals = true)]
-        [HttpPost]
-        public async Task<ActionResult> AttendanceInSpecificHour(AttendanceInSpecificHourReportModel model, string command)
-        {
-            // Only the Stimulsoft command is handled; the model travels to the report action
-            // through TempData.
-            if (command == Dalnoro.Web.Enums.ViewType.Stimulsoft.ToString())
-            {
-                const string reportTempDataName = ReportTempDataKey;
-                TempData[reportTempDataName] = model;
-                return Json(new { IsSucceed = true, RedirectAddress = Url.Action(nameof(AttendanceInSpecificHourStimulsoftReport), new { reportTempDataName }) });
-            }
-
-            throw new ArgumentException(Dalnoro.Web.Properties.Resources.InvalidRequest);
-        }
-
-        [AuthorizeUser(Permissions = new[] { (int)AccessControlMenus.HappyBirthdayFile_Reports_AttendanceInSpecificHour }, ViewAndEditAreEquals = true)]
-        public ActionResult AttendanceInSpecificHourStimulsoftReport()
-        {
-            // A missing or mismatched model yields an empty viewer snapshot rather than an error.
-            var model = TempData[ReportTempDataKey] as AttendanceInSpecificHourReportModel;
-            if (model == null)
-                return StiMvcViewer.GetReportSnapshotResult(new StiReport());
-
-            ServicePredicateBuilder<DtoEmployeeSummaryInformation> serviceFilter = BuildSelectedEmployeesPredicate(model);
-
-            var report = new KarkerdReports(SecurityContext.GetCurrentUserForReport, model.Print,
-                IsZDarContent, IsZAssignLocDescInColumn, SubUnitTitle, GroupingPartTitle,
-                IsFilterByActiveEmplyeesOnly, IsJobDescInColumn, "");
-            // The same hour is passed as both start and end, so the interval collapses to a single
-            // instant on the chosen date.
-            StiReport finalReport = report.GetEmployeeHozourInInterval(serviceFilter,
-                        model.PersianDateTime.PersianDateTimeToStringPersian(), model.Time, model.Time,
-                        model.ReportType == ReportsType4Enum.ByOrderingViewDateForEachId,
-                        model.ReportPersonnelsWithExitPermit, Resources.Menu_131316,
-                        model.PersianDateTime.ToString(),
-                        (model.IsReportContinuous ? 1 : 0) == (int)ReportsIsContinuousEnum.Continuous,
-                        model.ReportsGroupByItemEnum, model.ReportsOrderByItemEnum,
-                        model.SortDirectionEnum == SortDirectionEnum.Ascending);
-            // When printing, the report goes straight to the printer and the viewer receives an
-            // empty snapshot.
-            if (model.Print)
-            {
-                finalReport.Print(Convert.ToBoolean((int)ReportsIsAutoPrintEnum.Automatic));
-                return StiMvcViewer.GetReportSnapshotResult(new StiReport());
-            }
-            else
-                return StiMvcViewer.GetReportSnapshotResult(finalReport);
         }
 
         private static void InitPersencePersonnelsInIntervalItems(PersencePersonnelsInIntervalReportModel model)
@@ -286,7 +123,7 @@ namespace Dalnoro.Web.Controllers
             };
         }
 
-        [AuthorizeUser(Permissions = new[] { (int)AccessControlMenus.HappyBirthdayFile_Reports_PersencePersonnelsInInterval }, ViewAndEditAreEquals = true)]
+        [AuthorizeUser(Permissions = new[] { 131317 }, ViewAndEditAreEquals = true)]
         public ActionResult PersencePersonnelsInInterval()
         {
             PersencePersonnelsInIntervalReportModel model = CreateDefaultReportModel<PersencePersonnelsInIntervalReportModel>();

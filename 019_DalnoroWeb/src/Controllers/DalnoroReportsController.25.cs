@@ -37,35 +37,6 @@ namespace Dalnoro.Web.Controllers
         }
 
         [HttpPost]
-        public async Task<ActionResult> KardexEsthReport(KardexEsthReportModel model, string reportName)
-        {
-            var task = GenerateReportAsync(model);
-
-            SetKardexEsthOptions(model);
-
-            // The third argument is true only when Month is below the Month status code. The
-            // returned array holds the start date at index 0 and the end date at index 1.
-            var dates = GetPersianDateRange(model.StartDate, model.EndDate, (model.Month < (byte)MonthRecordStatusEnumeration.Month), WebUserProfileSettingCodesEnumeration.StartDateOfKardex);
-
-            model.StartPersianDateTime = dates[0];
-
-            model.EndPersianDateTime = dates[1];
-
-            ViewBag.StartDateOfKardex = PersianDateTime.Parse(model.StartDate).ToShortDateInt();
-
-            var reportTask = GenerateReportAsync(model.IsReportContinuous, model.GroupById, model.SortDirectionId, model.SortItemId, null);
-
-            await task;
-
-            if (ModelState.IsValid)
-                return View(model);
-
-            ApplyReportOutputOptions(reportName, model);
-            TempData[ReportTempDataKey] = model;
-            return View(model);
-        }
-
-        [HttpPost]
         public async Task<ActionResult> RemainKardexReport(RemainKardexReportModel model, string reportName, bool humanResourceVersion = false)
         {
             // The HR version fixes the time bounds to a wide constant range, so any user-entered
@@ -113,9 +84,9 @@ namespace Dalnoro.Web.Controllers
             }
             else
             {
-                model.MaxTimeTotalMinutes = maxtimetotalmunuts.Value.ConvertTimeDurationToMinutes();
+                model.MaxTimeTotalMinutes = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(maxtimetotalmunuts.Value);
 
-                model.MinTimeTotalMinutes = mintimetotalmunuts.Value.ConvertTimeDurationToMinutes();
+                model.MinTimeTotalMinutes = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(mintimetotalmunuts.Value);
             }
 
             var reportTask = GenerateReportAsync(model.IsReportContinuous, model.GroupById, model.SortDirectionId, model.SortItemId, null);

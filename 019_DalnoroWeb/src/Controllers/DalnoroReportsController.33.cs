@@ -11,6 +11,7 @@ using Stimulsoft.Report;
 using Stimulsoft.Report.Mvc;
 using Dalnoro.Report;
 using System.Threading.Tasks;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Web.Controllers
 {
@@ -45,7 +46,7 @@ namespace Dalnoro.Web.Controllers
                 (short)reportModel.SelectedShiftNumber,
                 Properties.Resources.Menu_131513 + "\r\n ( " + shiftSummary?.Title + " )",
                 FormatDateRange(reportModel.StartPersianDateTime, reportModel.EndPersianDateTime),
-                isReportContinuous: reportModel.IsReportContinuous, groupByItemEnum: reportModel.ReportsGroupByItemEnum, orderByItemEnum: reportModel.ReportsOrderByItemEnum, sortAscending: (int)reportModel.SortDirectionEnum == 1);
+                pageBreakAfterPerInfo: reportModel.IsReportContinuous, reportsGroupByItem: reportModel.ReportsGroupByItemEnum, reportsOrderByItem: reportModel.ReportsOrderByItemEnum, ascending: (int)reportModel.SortDirectionEnum == 1);
             // When printing is requested the report is sent to the printer and the viewer gets an
             // empty snapshot instead of the filled report.
             if (reportModel.Print)
@@ -60,7 +61,7 @@ namespace Dalnoro.Web.Controllers
         {
             // Started without awaiting so the data load runs while the model items and date range
             // are prepared below.
-            var prepareTask = LoadReportDataAsync(reportModel);
+            var prepareTask = GenerateReportAsync(reportModel);
             InitMovedEmployeesInShiftsItems(reportModel);
 
             // A Month below 1 is passed as the flag choosing the range from the start and end
@@ -87,7 +88,7 @@ namespace Dalnoro.Web.Controllers
 
         public async Task<ActionResult> AttendanceInSpecificHour(AttendanceInSpecificHourReportModel reportModel, string errorMessage)
         {
-            var prepareTask = LoadReportDataAsync(reportModel);
+            var prepareTask = GenerateReportAsync(reportModel);
             InitAttendanceInSpecificHourItems(reportModel);
 
             // The parsed date is taken as the day's start; hour and minute are added below to form

@@ -131,7 +131,7 @@ namespace Dalnoro.Web.Controllers
             FillSitInEmployeeReportItems(sitInEmployeeReportModel);
 
             // Both sides are cast to short so the report type is matched by its numeric value.
-            if ((short)sitInEmployeeReportModel.ReportType == (short)DalnoroReports.SitInEmployeeInterval)
+            if ((short)sitInEmployeeReportModel.ReportType == (short)ReportType8Enum.SitInEmployeesInInterval)
             {
                 // Only the interval report type uses a start and end date; the month test (below
                 // 7) is passed as a flag together with the maximum payment year setting.

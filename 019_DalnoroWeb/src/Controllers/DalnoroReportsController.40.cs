@@ -14,7 +14,6 @@ using Stimulsoft.Report.Dictionary;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
 using Newtonsoft.Json;
-using Stimulsoft.Report.Web;
 
 
 
@@ -37,7 +36,7 @@ namespace Dalnoro.Web.Controllers
 
             // The first parameter is read as a month only when model.Month is below 10; otherwise
             // StartDate and EndDate are taken as dates.
-            PersianDateTime[] items = this.ConvertYearAndMonthOrDateRangeToPersianDateTimeItems(model.StartDate, model.EndDate, startDateParameterIsMonth: (model.Month < 10), WebUserProfileSettingCodesEnumeration.AmareHozoorGhiabConvertTimeToMinutesInKarkardReport, 1000);
+            PersianDateTime[] items = this.GetPersianDateRange(model.StartDate, model.EndDate, startDateParameterIsMonth: (model.Month < 10), WebUserProfileSettingCodesEnumeration.AmareHozoorGhiabConvertTimeToMinutesInKarkardReport, 1000);
             model.StartPersianDateTime = items[0];
             model.EndPersianDateTime = items[1];
 

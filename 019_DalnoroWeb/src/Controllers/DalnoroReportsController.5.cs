@@ -40,11 +40,11 @@ namespace Dalnoro.Web.Controllers
             var predicate = BuildSelectedEmployeesPredicate(model);
             var reports = new KarkerdReports(SecurityContext.GetCurrentUserForReport, model.Print, false, false, "", "", false, false, "");
             var report1 = reports.GetEzafeInDate(
-                   predicate, model.PersianDateTime.ToShortDateString(), model.MinTimeTotalMinutes,
+                   predicate, model.PersianDateTime.ToDateTime(), model.MinTimeTotalMinutes,
                 model.MaxTimeTotalMinutes,
                 model.ReportMovements, model.NotDoneOverWorkLicenses, model.IllegalOverWorks, Resources.Menu_131116, Resources.Date + " " + model.PersianDateTime.ToShortDateString(),
                 model.IsReportContinuous, model.ReportsGroupByItemEnum, model.ReportsOrderByItemEnum,
-                model.SortDirectionEnum == SortDirectionEnum.Ascendant ? true : false);
+                model.SortDirectionEnum == SortDirection.Ascending ? true : false);
             // In print mode the report is sent to the printer and the viewer receives an empty
             // report, so the page does not show the printed content as well.
             if (model.Print)
@@ -66,35 +66,6 @@ namespace Dalnoro.Web.Controllers
             return View(model);
         }
 
-        [ValidateAntiForgeryToken]
-        [AuthorizeUser(ViewAndEditAreEquals = true, Permissions = new[] { 131117 })]
-        [HttpPost]
-        public async Task<ActionResult> OverWorkLicenses(OverWorkLicensesReportModel model, string command)
-        {
-            AjaxControlResult<OverWorkLicensesReportModel> jsonObj = new AjaxControlResult<OverWorkLicensesReportModel>(false, "");
-
-            ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate = await GetPredicateForPost(model);
-
-            KarkerdReports reports = new KarkerdReports(SecurityContext.GetCurrentUserForReport, model.PrintReport, false, false, "", "", false, false, "");
-            var report = reports.GetOvers(predicate, model.StartPersianDateTime.ToShortDateString(), model.EndPersianDateTime.ToShortDateString());
-
-            if (report != null)
-            {
-                // The model is kept in TempData so the following viewer request can rebuild the
-                // same report; without it the viewer returns an empty snapshot.
-                TempData[ReportTempDataKey] = model;
-
-                // The JSON result tells the client to open the viewer, which then calls the
-                // matching StimulsoftReport action.
-                return Json(reports.GetReportMvcResult(model.PrintReport));
-            }
-            else
-            {
-                jsonObj.Message = Resources.UnknownError;
-                return Json(jsonObj);
-            }
-        }
-
         [AuthorizeUser(ViewAndEditAreEquals = true, Permissions = new[] { 131117 })]
         public ActionResult OverWorkLicensesStimulsoftReport()
         {
@@ -112,7 +83,7 @@ namespace Dalnoro.Web.Controllers
             OverReports reports = new OverReports(SecurityContext.GetCurrentUserForReport, model.Print, false, false, "", "", false, false, "");
             // A sort direction of 0 is treated as ascending, matching the explicit Ascendant check
             // in the overtime-on-date report.
-            var report = reports.Get(predicate, model.StartPersianDateTime.ToShortDateString(), model.EndPersianDateTime.ToShortDateString(),
+            var report = reports.Get(predicate, model.StartPersianDateTime.ToDateTime(), model.EndPersianDateTime.ToDateTime(),
                 Resources.Menu_131117, FormatDateRange(model.StartPersianDateTime, model.EndPersianDateTime), model.IsReportContinuous, (ReportsGroupByItemEnum)model.ReportsGroupByItemEnum, (ReportsOrderByItemEnum)model.ReportsOrderByItemEnum, (int)model.SortDirectionEnum == 0);
             // Printing sends the report out and hands the viewer an empty snapshot in its place.
             if (model.Print)
@@ -161,96 +132,6 @@ namespace Dalnoro.Web.Controllers
             model.Month = m;
             PreparePresenceAbsenceModel(model);
             return View(model);
-        }
-
-        [ValidateAntiForgeryToken]
-        [AuthorizeUser(ViewAndEditAreEquals = true, Permissions = new[] { 131118 })]
-        [HttpPost]
-        public async Task<ActionResult> PresenceAbsence(PresenceAbsenceReportModel model, string command)
-        {
-            // On a first post the month is set to the current Persian month and mission days,
-            // holidays, incomplete movements and vacations are all marked, overriding whatever the
-            // form sent.
-            if (ViewBag.IsPostBack != true)
-            {
-                model.Month = PersianDateTime.Now.Month;
-                model.SpecifyMissionDays = true;
-                model.SpecifyHolidays = true;
-                model.SpecifyIncompleteMovement = true;
-                model.SpecifyVacations = true;
-            }
-
-            AjaxControlResult<PresenceAbsenceReportModel> jsonObj = new AjaxControlResult<PresenceAbsenceReportModel>(false, "");
-
-
-            // The same defaults are already applied above under the same condition, so this block
-            // only re-asserts them before the predicate is built.
-            if (ViewBag.IsPostBack != true)
-            {
-                model.Month = PersianDateTime.Now.Month;
-                model.SpecifyMissionDays = true;
-                model.SpecifyHolidays = true;
-                model.SpecifyIncompleteMovement = true;
-                model.SpecifyVacations = true;
-
-            }
-
-            ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate = await GetPredicateForPost(model);
-
-            KarkerdReports reports = new KarkerdReports(SecurityContext.GetCurrentUserForReport, model.PrintReport, false, false, "", "", false, false, "");
-            var report = reports.GetListForAttendance(predicate, model.StartPersianDateTime.ToShortDateString(),
-                model.EndPersianDateTime.ToShortDateString(), model.SpecifyHolidays, model.SpecifyMissionDays, model.SpecifyVacations
-                , model.SpecifyIncompleteMovement, model.ShowAttendance, model.ReportMultiMonthsOperationColumns, model.ReportAllCompeletePersonel);
-
-            if (report != null)
-            {
-                // The model is stored in TempData only when a report was produced; the viewer
-                // action reads it once, and a second request without a new post finds it gone and
-                // gets an empty report.
-                TempData[ReportTempDataKey] = model;
-
-                return Json(reports.GetReportMvcResult(model.PrintReport));
-            }
-            else
-            {
-                jsonObj.Message = Resources.UnknownError;
-                return Json(jsonObj);
-            }
-        }
-
-
-        [AuthorizeUser(ViewAndEditAreEquals = true, Permissions = new[] { 131118 })]
-        public ActionResult PresenceAbsenceStimulsoftReport()
-        {
-
-            PresenceAbsenceReportModel model = TempData[ReportTempDataKey] as PresenceAbsenceReportModel;
-
-            if (model == null)
-            {
-                StiReport emptyReport = new StiReport();
-                return StiMvcViewer.GetReportSnapshotResult(emptyReport);
-            }
-
-            ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate = BuildSelectedEmployeesPredicate(model);
-
-            KarkerdReports reports = new KarkerdReports(SecurityContext.GetCurrentUserForReport, model.Print, false, false, "", "", false, false, "");
-            var report = reports.GetListForAttendance(predicate, model.StartPersianDateTime.ToShortDateString(),
-                model.EndPersianDateTime.ToShortDateString(), model.SpecifyHolidays, model.SpecifyMissionDays, model.SpecifyVacations
-                ,
-                model.SpecifyIncompleteMovement,
-                model.ShowAttendance,
-                model.ReportMultiMonthsOperationColumns,
-                model.ReportAllCompeletePersonel,
-                Resources.Menu_131118, FormatDateRange(model.StartPersianDateTime, model.EndPersianDateTime), model.IsReportContinuous, model.ReportsGroupByItemEnum, model.ReportsOrderByItemEnum, (int)model.SortDirectionEnum == 0, false);
-            // Printing sends the report out and hands the viewer an empty snapshot in its place.
-            if (model.Print)
-            {
-                report.Print(false);
-                StiReport report1 = new StiReport();
-                return StiMvcViewer.GetReportSnapshotResult(report1);
-            }
-
-            return StiMvcViewer.GetReportSnapshotResult(report);
         }
 
         /// <summary>
@@ -304,39 +185,6 @@ namespace Dalnoro.Web.Controllers
             model.MinTimeFormatted = "-999:00";
             PrepareRemainKardexModel(model);
             return View(model);
-        }
-
-
-        [ValidateAntiForgeryToken]
-        [AuthorizeUser(ViewAndEditAreEquals = true, Permissions = new[] { 131211 })]
-        [HttpPost]
-        public async Task<ActionResult> RemainKardex(RemainKardexReportModel model, string command, bool allReport = false)
-        {
-            AjaxControlResult<RemainKardexReportModel> jsonObj = new AjaxControlResult<RemainKardexReportModel>(false, "");
-
-            ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate = null;
-            // When allReport is set, no employee predicate is built and null is passed to
-            // GetRemainKardex, so the report is not narrowed to selected employees.
-            if (!allReport)
-                predicate = await GetPredicateForPost(model);
-
-            KarkerdReports reports = new KarkerdReports(SecurityContext.GetCurrentUserForReport, model.PrintReport, false, false, "", "", false, false, "");
-
-            var report = reports.GetRemainKardex((!allReport) ? predicate : null, model.PersianDateTime.ToShortDateString(), model.MinTimeTotalMinutes,
-               model.MaxTimeTotalMinutes);
-
-            if (report != null)
-            {
-                // TempData holds the model for one follow-up read by the report viewer request.
-                TempData[ReportTempDataKey] = model;
-
-                return Json(reports.GetReportMvcResult(model.PrintReport));
-            }
-            else
-            {
-                jsonObj.Message = Resources.UnknownError;
-                return Json(jsonObj);
-            }
         }
 
         /// <summary>

@@ -19,42 +19,7 @@ namespace Dalnoro.Web.Controllers
     public partial class DalnoroReportsController : BaseController
     {
         #region Snapshot Results
-
         #region KarkardReports
-
-        /// <summary>
-        /// بازگرداندن یک پاسخ حاوی گزارش  مانده ی کارت تردد
-        /// </summary>
-        [AuthorizeUser(Permissions = new int[] { (int)UserPermissionKeysValue.Reports_RemainKardex }, ViewAndEditAreEquals = true)]
-        public ActionResult RemainKardexStimulsoftReport()
-        {
-            var reportModel = (RemainKardexReportModel)TempData[ReportTempDataKey];
-
-            // Without a model in TempData an empty report is returned so the viewer still renders.
-            if (reportModel == default(RemainKardexReportModel))
-            {
-                StiReport reportNil = new StiReport();
-
-                return StiMvcViewer.GetReportSnapshotResult(reportNil);
-            }
-
-            var filter = BuildSelectedEmployeesPredicate(reportModel);
-
-            MorMamReports report = new MorMamReports(SecurityContext.GetCurrentUserForReport, reportModel.Print, ParamFile.IsExemptFromVacation, ParamFile.IsExemptFromMission, "1", "1", ParamFile.IsLunchInTransit, ParamFile.IsRestInTransit, "1");
-
-            StiReport finalReport = report.GetRemainKardexAtSpecificDate(filter, reportModel.PersianDateTime.ToDateTimeSql(), Resources.Menu_131211, $"{Resources.Date} {reportModel.PersianDateTime.ToShortDateString()}", reportModel.MinTimeTotalMinutes, reportModel.MaxTimeTotalMinutes, (reportModel.IsReportContinuous ? 1 : 0) == 1, reportModel.ReportsGroupByItemEnum, reportModel.ReportsOrderByItemEnum, reportModel.SortDirectionEnum == SortDirection.Descending);
-
-            if (reportModel.Print)
-            {
-                // In print mode the report goes straight to the printer and the viewer receives
-                // only an empty report.
-                finalReport.Print(false);
-                StiReport reportPrint = new StiReport();
-                return StiMvcViewer.GetReportSnapshotResult(reportPrint);
-            }
-
-            return StiMvcViewer.GetReportSnapshotResult(finalReport);
-        }
 
         /// <summary>
         /// fill 
@@ -102,7 +67,6 @@ namespace Dalnoro.Web.Controllers
                 }
             }
 
-
             // With a shifted financial year the latest year offered is one less than the current
             // year.
             ViewBag.MaxYear = (financialYear != 0101) ? (year - 1) : (year);
@@ -144,7 +108,7 @@ namespace Dalnoro.Web.Controllers
         /// <summary>
         /// export mazad mor
         /// </summary>
-        [AuthorizeUser(Permissions = new int[] { (int)UserPermissionKeysValue.Reports_EmployeeMazadMor }, ViewAndEditAreEquals = true)]
+        [AuthorizeUser(Permissions = new int[] { 131212 }, ViewAndEditAreEquals = true)]
         public ActionResult MazadMor()
         {
             // The model must be filled before the view renders, because the view reads the sort,

@@ -1,3 +1,4 @@
+using Dalnoro.Common.Predicate;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -73,7 +74,7 @@ namespace Dalnoro.Web.Controllers
                 (model.IsReportContinuous? 1 : 0) ==
                 1,
                 model.ReportsGroupByItemEnum, model.ReportsOrderByItemEnum,
-                (int)model.SortDirectionEnum == (int)SortDirectionEnum.Descending);
+                (int)model.SortDirectionEnum == (int)SortDirection.Descending);
             if (model.Print)
             {
                 // Printing goes to the printer without a dialog; the viewer still needs a snapshot
@@ -110,12 +111,12 @@ namespace Dalnoro.Web.Controllers
             // national id is added only when the parameter file allows it to be shown.
             model.SortingItems = new List<KeyValuePair<int, string>>()
             {
-               new KeyValuePair<int, string>((int)SortingItems.EmpNo,CachedParams.EmpNoTitle),
-               new KeyValuePair<int, string>((int)SortingItems.FamilyAndName,Resources.FamilyAndName),
-               new KeyValuePair<int, string>((int)SortingItems.FirstAndLast,Resources.FullName)
+               new KeyValuePair<int, string>((int)ReportsOrderByItemEnum.EmpNo,CachedParams.EmpNoTitle),
+               new KeyValuePair<int, string>((int)ReportsOrderByItemEnum.FamilyAndName,Resources.FamilyAndName),
+               new KeyValuePair<int, string>((int)ReportsOrderByItemEnum.FullName,Resources.FullName)
             };
             if (paramFile.NationCodeView)
-                model.SortingItems.Add(new KeyValuePair<int, string>((int)SortingItems.NationalId, Resources.NationalId));
+                model.SortingItems.Add(new KeyValuePair<int, string>((int)ReportsOrderByItemEnum.NationCode, Resources.NationalId));
             // This report offers no grouping choices, so the list is left empty rather than null
             // for the view.
             model.SeparationItems = new List<KeyValuePair<int, string>>();
@@ -133,57 +134,6 @@ namespace Dalnoro.Web.Controllers
             return View(model);
         }
 
-        [ValidateAntiForgeryToken]
-        [AuthorizeUser(Permissions =
-                new[] { 131213 },
-            ViewAndEditAreEquals = true)]
-        [HttpPost]
-        public async Task<ActionResult> KardexEsth(KardexEsthReportModel model, string command)
-        {
-            TempData[ReportTempDataKey] = model;
-            if (command == "process")
-            {
-                return await Task.Run(() =>
-                {
-                    return Redirect(nameof(KardexEsthStimulsoftReport));
-                });
-            }
-            return null;
-        }
-
-        [AuthorizeUser(Permissions =
-                new[] { 131213 },
-            ViewAndEditAreEquals = true)]
-        public ActionResult KardexEsthStimulsoftReport()
-        {
-            KardexEsthReportModel model = (KardexEsthReportModel)TempData[DalnoroReportsController.ReportTempDataKey];
-            if (model == null)
-            {
-                //فقط برای جلوگیری از خطا در هنگام صدور گزارش به صورت اتوماتیک  
-                var nilReport = new StiReport();
-                return StiMvcViewer.GetReportSnapshotResult(nilReport);
-            }
-            var predicate = BuildSelectedEmployeesPredicate(model);
-            var mmReport = new MorMamReports(SecurityContext.GetCurrentUserForReport, model.Print, false, false, "",
-               "", false, false, "");
-            // Dates go to the report as integers built from the Persian start and end; the title
-            // is the menu text and the subtitle is the formatted range.
-            var report = mmReport.GetKardex(predicate,
-                model.StartPersianDateTime.ToDateTimeInt(),
-                model.EndPersianDateTime.ToDateTimeInt(), Resources.Menu_131213,
-                FormatDateRange(model.StartPersianDateTime, model.EndPersianDateTime),
-                (model.IsReportContinuous? 1 : 0) ==
-                1, (ReportsGroupByItemEnum)model.ReportsGroupByItemEnum,
-                model.ReportsOrderByItemEnum, (int)model.SortDirectionEnum == (int)SortDirectionEnum.Descending);
-            if (model.Print)
-            {
-                report.Print(false);
-                var nilReport = new StiReport();
-                return StiMvcViewer.GetReportSnapshotResult(nilReport);
-            }
-            return StiMvcViewer.GetReportSnapshotResult(report);
-        }
-
         #endregion Kardex
 
         #region KardexEsthInInterval
@@ -197,19 +147,19 @@ namespace Dalnoro.Web.Controllers
             model.MmDate = PersianDateTime.Parse(paramFile.M_M_Date).ToShortDateString();
             model.SortingItems = new List<KeyValuePair<int, string>>()
             {
-               new KeyValuePair<int, string>((int)SortingItems.EmpNo,CachedParams.EmpNoTitle),
-               new KeyValuePair<int, string>((int)SortingItems.FamilyAndName,Resources.FamilyAndName),
-               new KeyValuePair<int, string>((int)SortingItems.FirstAndLast,Resources.FullName)
+               new KeyValuePair<int, string>((int)ReportsOrderByItemEnum.EmpNo,CachedParams.EmpNoTitle),
+               new KeyValuePair<int, string>((int)ReportsOrderByItemEnum.FamilyAndName,Resources.FamilyAndName),
+               new KeyValuePair<int, string>((int)ReportsOrderByItemEnum.FullName,Resources.FullName)
             };
             if (paramFile.NationCodeView)
-                model.SortingItems.Add(new KeyValuePair<int, string>((int)SortingItems.NationalId,
+                model.SortingItems.Add(new KeyValuePair<int, string>((int)ReportsOrderByItemEnum.NationCode,
                     Resources.NationalId));
             // Only None and Section are offered as grouping here, while the daily list also offers
             // team and license type.
             model.SeparationItems = new List<KeyValuePair<int, string>>()
             {
-               new KeyValuePair<int, string>((int) SeparationItems.None, Resources.None1),
-               new KeyValuePair<int, string>((int)SeparationItems.Section, Resources.Section)
+               new KeyValuePair<int, string>((int)ReportsGroupByItemEnum.None, Resources.None1),
+               new KeyValuePair<int, string>((int)ReportsGroupByItemEnum.Section, Resources.Section)
             };
         }
 
@@ -265,11 +215,11 @@ namespace Dalnoro.Web.Controllers
             var mmReport = new MorMamReports(SecurityContext.GetCurrentUserForReport, model.Print, false, false, "",
                "", false, false, "");
             var report = mmReport.GetKardexSummary(predicate,
-                   model.StartPersianDateTime.ToDateTimeInt(),
-                    model.EndPersianDateTime.ToDateTimeInt(), Resources.Menu_131214,
+                   model.StartPersianDateTime.ToDateTime(),
+                    model.EndPersianDateTime.ToDateTime(), Resources.Menu_131214,
                    reportParams,
                   (model.IsReportContinuous? 1 : 0) == 1, model.ReportsGroupByItemEnum,
-                  model.ReportsOrderByItemEnum, (int)model.SortDirectionEnum == (int)SortDirectionEnum.Descending);
+                  model.ReportsOrderByItemEnum, (int)model.SortDirectionEnum == (int)SortDirection.Descending);
 
             if (model.Print)
             {
@@ -294,21 +244,21 @@ namespace Dalnoro.Web.Controllers
             var paramFile = CachedParams.GetParamFile(pc.Year, pc.Month);
             model.SortingItems = new List<KeyValuePair<int, string>>()
             {
-               new KeyValuePair<int, string>((int)SortingItems.EmpNo,CachedParams.EmpNoTitle),
-               new KeyValuePair<int, string>((int)SortingItems.FamilyAndName,Resources.FamilyAndName),
-               new KeyValuePair<int, string>((int)SortingItems.FirstAndLast,Resources.FullName)
+               new KeyValuePair<int, string>((int)ReportsOrderByItemEnum.EmpNo,CachedParams.EmpNoTitle),
+               new KeyValuePair<int, string>((int)ReportsOrderByItemEnum.FamilyAndName,Resources.FamilyAndName),
+               new KeyValuePair<int, string>((int)ReportsOrderByItemEnum.FullName,Resources.FullName)
             };
             if (paramFile.NationCodeView)
-                model.SortingItems.Add(new KeyValuePair<int, string>((int)SortingItems.NationalId,
+                model.SortingItems.Add(new KeyValuePair<int, string>((int)ReportsOrderByItemEnum.NationCode,
                     Resources.NationalId));
             // Four grouping choices; the license type label is built from two resource words
             // joined by a space.
             model.SeparationItems = new List<KeyValuePair<int, string>>()
             {
-               new KeyValuePair<int, string>((int) SeparationItems.None, Resources.None1),
-               new KeyValuePair<int, string>((int)SeparationItems.Section, Resources.Section),
-               new KeyValuePair<int, string>((int)SeparationItems.Team, Resources.Group),
-               new KeyValuePair<int, string>((int)SeparationItems.HomeEmp, Resources.Type + " " + Resources.License)
+               new KeyValuePair<int, string>((int)ReportsGroupByItemEnum.None, Resources.None1),
+               new KeyValuePair<int, string>((int)ReportsGroupByItemEnum.Section, Resources.Section),
+               new KeyValuePair<int, string>((int)ReportsGroupByItemEnum.Group, Resources.Group),
+               new KeyValuePair<int, string>((int)ReportsGroupByItemEnum.EmpType, Resources.Type + " " + Resources.License)
             };
         }
 
@@ -320,26 +270,6 @@ namespace Dalnoro.Web.Controllers
             var model = CreateDefaultReportModel<DailyVacationMissionReportModel>();
             SetDailyVacationMissionOptions(model);
             return View(model);
-        }
-
-        [ValidateAntiForgeryToken]
-        [AuthorizeUser(Permissions =
-                new[] { 131215 },
-            ViewAndEditAreEquals = true)]
-        [HttpPost]
-        public async Task<ActionResult> DailyVacationMission(DailyVacationMissionReportModel model, string command)
-        {
-            // Saves the posted model for the next request; the report action named in the redirect
-            // has to read it from TempData.
-            TempData[ReportTempDataKey] = model;
-            if (command == "process")
-            {
-                return await Task.Run(() =>
-                {
-                    return Redirect(nameof(DailyVacationMissionStimulsoftReport));
-                });
-            }
-            return null;
         }
 
         #endregion DailyVacationMission

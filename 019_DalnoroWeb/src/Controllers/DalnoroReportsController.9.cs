@@ -1,12 +1,10 @@
 namespace Dalnoro.Web.Controllers
 {
-    using ClsCASAuthentication;
+    using Dalnoro.Report.Base;
     using Dalnoro.Common.Predicate;
     using Dalnoro.Report;
     using Dalnoro.ServiceProxy;
     using Dalnoro.SharedConcepts.Dto;
-    using Dalnoro.SharedConcepts.Predicates;
-    using Dalnoro.SharedConcepts.Utility;
     using Dalnoro.Web.Filters;
     using Dalnoro.Web.Models;
     using MD.PersianDateTime;
@@ -45,10 +43,10 @@ namespace Dalnoro.Web.Controllers
                 model.SortingItems.Add(new KeyValuePair<int, string>((int)ReportsOrderByItemEnum.NationalCode, Resources.NationalId));
             // Only this report offers grouping by type and license. Its label joins two resources
             // with a space.
-            model.SeparationItems = new List<KeyValuePair<int, string>> { new KeyValuePair<int, string>((int)ReportsGroupByItemEnum.AllSeparation, Resources.None1), new KeyValuePair<int, string>((int)ReportsGroupByItemEnum.Section, Resources.Section), new KeyValuePair<int, string>((int)ReportsGroupByItemEnum.Group, Resources.Group), new KeyValuePair<int, string>((int)ReportsGroupByItemEnum.TypeAndLicense, Resources.Type + " " + Resources.License) };
+            model.SeparationItems = new List<KeyValuePair<int, string>> { new KeyValuePair<int, string>((int)ReportsGroupByItemEnum.None, Resources.None1), new KeyValuePair<int, string>((int)ReportsGroupByItemEnum.Section, Resources.Section), new KeyValuePair<int, string>((int)ReportsGroupByItemEnum.Group, Resources.Group), new KeyValuePair<int, string>((int)ReportsGroupByItemEnum.EmpType, Resources.Type + " " + Resources.License) };
         }
 
-        [AuthorizeUser(Permissions = new[] { Permission.HourlyCertificationReport }, ViewAndEditAreEquals = true)]
+        [AuthorizeUser(Permissions = new[] { 131218 }, ViewAndEditAreEquals = true)]
         public ActionResult HourlyPermitsInInterval()
         {
             var model = CreateDefaultReportModel<HourlyPermitsInIntervalReportModel>();
@@ -59,7 +57,7 @@ namespace Dalnoro.Web.Controllers
         }
 
         [ValidateAntiForgeryToken]
-        [AuthorizeUser(Permissions = new[] { Permission.HourlyCertificationReport }, ViewAndEditAreEquals = true)]
+        [AuthorizeUser(Permissions = new[] { 131218 }, ViewAndEditAreEquals = true)]
         [HttpPost]
         public async Task<ActionResult> HourlyPermitsInInterval(HourlyPermitsInIntervalReportModel model, string command)
         {
@@ -72,51 +70,6 @@ namespace Dalnoro.Web.Controllers
                 TempData[ReportTempDataKey] = model;
                 return RedirectToAction("HourlyPermitsInIntervalStimulsoftReport");
             });
-        }
-
-        [AuthorizeUser(Permissions = new[] { Permission.HourlyCertificationReport }, ViewAndEditAreEquals = true)]
-        [HttpPost]
-        public ActionResult HourlyPermitsInIntervalStimulsoftReport()
-        {
-            // TempData keeps the model for one read only. A reload, or opening this action
-            // directly, finds nothing here and gets the empty report below.
-            var model = (HourlyPermitsInIntervalReportModel)TempData[ReportTempDataKey];
-
-            // With no model there are no filters to build a query from, so an empty report
-            // snapshot is returned.
-            if (model == null)
-            {
-                var report = new StiReport();
-                return StiMvcViewer.GetReportSnapshotResult(report);
-            }
-
-            var parentPredicate = BuildSelectedEmployeesPredicate(model);
-
-            // The card filter is resolved from the posted JSON list of card numbers and the chosen
-            // card types before the report is built.
-            List<DtoBranchCard> selectedCards = GetDtoBranchCardByCardNos(model.CardTypes, model.SelectedCardNos1InJsonFormat, true);
-
-            var klkardReport = new KarkerdReports(SecurityContext.GetCurrentUserForReport, model.Print,
-                                                       true, false, string.Empty, string.Empty, false, false, "");
-
-            // The Persian start and end dates are converted to DateTime for the query. The same
-            // pair is formatted separately for the report's date range caption.
-            var resultForReport = klkardReport.GetHourlyCertification(parentPredicate, model.StartPersianDateTime.ToDateTime(),
-                                                                         model.EndPersianDateTime.ToDateTime(), selectedCards, model.StartTime,
-                                                                         model.EndTime, Resources.Menu_131218, FormatDateRange(model.StartPersianDateTime, model.EndPersianDateTime),
-                                                                         model.IsReportContinuous, model.ReportsGroupByItemEnum, model.ReportsOrderByItemEnum,
-                                                                         model.SortDirectionEnum == SortDirectionEnum.ASC);
-
-            // When Print is set, the report is printed by Print(false) and the viewer gets an
-            // empty snapshot, so the report is not also shown on screen.
-            if (model.Print)
-            {
-                resultForReport.Print(false);
-                var report = new StiReport();
-                return StiMvcViewer.GetReportSnapshotResult(report);
-            }
-            return StiMvcViewer.GetReportSnapshotResult(resultForReport);
-
         }
 
         /// <summary>
@@ -132,10 +85,10 @@ namespace Dalnoro.Web.Controllers
             if (file.NationCodeView)
                 model.SortingItems.Add(new KeyValuePair<int, string>((int)ReportsOrderByItemEnum.NationalCode, Resources.NationalId));
             // The grouping list stops at Group; type and license is not offered here.
-            model.SeparationItems = new List<KeyValuePair<int, string>> { new KeyValuePair<int, string>((int)ReportsGroupByItemEnum.AllSeparation, Resources.None1), new KeyValuePair<int, string>((int)ReportsGroupByItemEnum.Section, Resources.Section), new KeyValuePair<int, string>((int)ReportsGroupByItemEnum.Group, Resources.Group) };
+            model.SeparationItems = new List<KeyValuePair<int, string>> { new KeyValuePair<int, string>((int)ReportsGroupByItemEnum.None, Resources.None1), new KeyValuePair<int, string>((int)ReportsGroupByItemEnum.Section, Resources.Section), new KeyValuePair<int, string>((int)ReportsGroupByItemEnum.Group, Resources.Group) };
         }
 
-        [AuthorizeUser(Permissions = new[] { Permission.HourlyCertificationReport_simple }, ViewAndEditAreEquals = true)]
+        [AuthorizeUser(Permissions = new[] { 131219 }, ViewAndEditAreEquals = true)]
         public ActionResult HourlyPermitsStatistics()
         {
             var model = CreateDefaultReportModel<HourlyPermitsStatisticsReportModel>();
@@ -146,7 +99,7 @@ namespace Dalnoro.Web.Controllers
         }
 
         [ValidateAntiForgeryToken]
-        [AuthorizeUser(Permissions = new[] { Permission.HourlyCertificationReport_simple }, ViewAndEditAreEquals = true)]
+        [AuthorizeUser(Permissions = new[] { 131219 }, ViewAndEditAreEquals = true)]
         [HttpPost]
         public async Task<ActionResult> HourlyPermitsStatistics(HourlyPermitsStatisticsReportModel model, string command)
         {
@@ -157,7 +110,7 @@ namespace Dalnoro.Web.Controllers
             });
         }
 
-        [AuthorizeUser(Permissions = new[] { Permission.HourlyCertificationReport_simple }, ViewAndEditAreEquals = true)]
+        [AuthorizeUser(Permissions = new[] { 131219 }, ViewAndEditAreEquals = true)]
         public ActionResult HourlyPermitsStatisticsStimulsoftReport()
         {
             var model = (HourlyPermitsStatisticsReportModel)TempData[ReportTempDataKey];
@@ -178,7 +131,7 @@ namespace Dalnoro.Web.Controllers
             var resultForReport = klkardReport.GetHourlyCertificationStatistics(parentPredicate, model.StartPersianDateTime.ToDateTime(),
                                                                          model.EndPersianDateTime.ToDateTime(), Resources.Menu_131219, FormatDateRange(model.StartPersianDateTime, model.EndPersianDateTime),
                                                                          model.IsReportContinuous, model.ReportsGroupByItemEnum, model.ReportsOrderByItemEnum,
-                                                                         model.SortDirectionEnum == SortDirectionEnum.ASC);
+                                                                         model.SortDirectionEnum == SortDirection.Ascending);
 
             if (model.Print)
             {
@@ -207,7 +160,7 @@ namespace Dalnoro.Web.Controllers
             model.SeparationItems = null;
         }
 
-        [AuthorizeUser(Permissions = new[] { Permission.UsedYearlyVacationReport }, ViewAndEditAreEquals = true)]
+        [AuthorizeUser(Permissions = new[] { 131223 }, ViewAndEditAreEquals = true)]
         public ActionResult UsedYearlyVacations()
         {
             var model = CreateDefaultReportModel<UsedYearlyVacationsReportModel>();
@@ -219,7 +172,7 @@ namespace Dalnoro.Web.Controllers
         }
 
         [ValidateAntiForgeryToken]
-        [AuthorizeUser(Permissions = new[] { Permission.UsedYearlyVacationReport }, ViewAndEditAreEquals = true)]
+        [AuthorizeUser(Permissions = new[] { 131223 }, ViewAndEditAreEquals = true)]
         [HttpPost]
         public async Task<ActionResult> UsedYearlyVacations(UsedYearlyVacationsReportModel model, string command)
         {
@@ -230,7 +183,7 @@ namespace Dalnoro.Web.Controllers
             });
         }
 
-        [AuthorizeUser(Permissions = new[] { Permission.UsedYearlyVacationReport }, ViewAndEditAreEquals = true)]
+        [AuthorizeUser(Permissions = new[] { 131223 }, ViewAndEditAreEquals = true)]
         public ActionResult UsedYearlyVacationsStimulsoftReport()
         {
             var model = (UsedYearlyVacationsReportModel)TempData[ReportTempDataKey];
@@ -276,7 +229,7 @@ namespace Dalnoro.Web.Controllers
             model.SeparationItems = null;
         }
 
-        [AuthorizeUser(Permissions = new[] { Permission.MormamHourlyWithoutReturn }, ViewAndEditAreEquals = true)]
+        [AuthorizeUser(Permissions = new[] { 131224 }, ViewAndEditAreEquals = true)]
         public ActionResult HourlyMormamWithoutReturn()
         {
             var model = CreateDefaultReportModel<HourlyMormamWithoutReturnReportModel>();
@@ -287,7 +240,7 @@ namespace Dalnoro.Web.Controllers
         }
 
         [ValidateAntiForgeryToken]
-        [AuthorizeUser(Permissions = new[] { Permission.MormamHourlyWithoutReturn }, ViewAndEditAreEquals = true)]
+        [AuthorizeUser(Permissions = new[] { 131224 }, ViewAndEditAreEquals = true)]
         [HttpPost]
         public async Task<ActionResult> HourlyMormamWithoutReturn(HourlyMormamWithoutReturnReportModel model, string command)
         {

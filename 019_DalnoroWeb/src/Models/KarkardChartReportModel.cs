@@ -6,7 +6,7 @@ namespace Dalnoro.Web.Models
     /// <summary>
     /// Parameters and prepared chart models for worked-hours charts.
     /// </summary>
-    public class KarkardChartReportModel : BaseReportModel
+    public partial class KarkardChartReportModel : BaseReportModel
     {
         #region ctor(s)
         public KarkardChartReportModel()
@@ -31,26 +31,6 @@ namespace Dalnoro.Web.Models
         public ChartType1Enum ChartType { [DebuggerStepThrough] get => _chartType; [DebuggerStepThrough] set => _chartType = value; }
         public ReportsType6Enum ReportType { [DebuggerStepThrough] get => _reportType; [DebuggerStepThrough] set => _reportType = value; }
         public ChartSeperationEnum ChartSeparation { [DebuggerStepThrough] get => _chartSeparation; [DebuggerStepThrough] set => _chartSeparation = value; }
-        /// <summary>
-        /// Derived from ReportType: Insufficient and Nobat_Kari map to their own chart kinds, and
-        /// every other value, including ones added later, falls back to Karkard.
-        /// </summary>
-        public ChartTypeEnum ChartTypeEnum
-        {
-            [DebuggerStepThrough]
-            get
-            {
-                switch (ReportType)
-                {
-                    case ReportsType6Enum.Insufficient:
-                        return ChartTypeEnum.Insufficient;
-                    case ReportsType6Enum.Nobat_Kari:
-                        return ChartTypeEnum.Nobat_Kari;
-                    default:
-                        return ChartTypeEnum.Karkard;
-                }
-            }
-        }
         /// <summary>
         /// Both chart models stay null until assigned; which one is read is expected to follow
         /// ChartType.
