@@ -30,7 +30,7 @@ namespace Dalnoro.Web.Controllers
             }
 
             ServicePredicateBuilder<DtoMor_Mam> predicatesWithPagingInfo;
-            predicatesWithPagingInfo = MdsGridViewHelper.CreateGridViewCriteria<DtoMor_Mam>(filteringString, sortingString, pageNumber, CmbCountOfItemsPerPageDefualtSize, new List<string>());
+            predicatesWithPagingInfo = MdsGridViewHelper.CreateGridViewCriteria<DtoMor_Mam>(filteringString, sortingString, pageNumber, MdsGridViewHelper.MaxItemPerPage, new List<string>());
 
             // you only can query own items
             predicatesWithPagingInfo.Criteria = predicatesWithPagingInfo.Criteria.And(q => q.UserId, OperatorEnum.Equal, SecurityContext.CurrentUser.UserId);
@@ -70,7 +70,7 @@ namespace Dalnoro.Web.Controllers
             int totalRecords = 0;
             // The count query runs only when there may be more than one page: either the page came
             // back full or this is not page 1. Otherwise totalRecords stays 0.
-            if (dtoMorMams.Count >= CmbCountOfItemsPerPageDefualtSize || pageNumber != 1)
+            if (dtoMorMams.Count >= MdsGridViewHelper.MaxItemPerPage || pageNumber != 1)
             {
                 totalRecords = await morMamService.MorMamGetCountForDailyMorMamAsync(predicatesWithPagingInfo);
             }
@@ -89,7 +89,7 @@ namespace Dalnoro.Web.Controllers
             foreach (var s in morMamModels)
             {
                 // A request whose branch ID has no card gets an empty title instead of failing.
-                DtoBranchCard branchCard = branchCards.FirstOrDefault(q => q.Mor_Mam_Branch_ID == s.Mor_Mam_Branch_ID);
+                DtoBranchCard branchCard = branchCards.FirstOrDefault(q => q.Card_No == s.Type && q.BranchCode == SecurityContext.CurrentUser.BranchCode);
                 Dictionary<object, object> row = new Dictionary<object, object>
                 {
                     ["RowNumber"] = (++rowCounter).ToCurrentCultureNumber(),
@@ -110,8 +110,8 @@ namespace Dalnoro.Web.Controllers
 
             mdsKnockoutGridView.FoundItems = totalRecords.ToMoneyFormat();
             mdsKnockoutGridView.CurrentPage = pageNumber;
-            mdsKnockoutGridView.TotalPages = MdsGridViewHelper.GetCountOfPage(totalRecords, CmbCountOfItemsPerPageDefualtSize);
-            mdsKnockoutGridView.ItemsPerPage = CmbCountOfItemsPerPageDefualtSize;
+            mdsKnockoutGridView.TotalPages = MdsGridViewHelper.GetCountOfPage(totalRecords, MdsGridViewHelper.MaxItemPerPage);
+            mdsKnockoutGridView.ItemsPerPage = MdsGridViewHelper.MaxItemPerPage;
             mdsKnockoutGridView.Paging = MdsGridViewHelper.GetPaging(totalRecords, pageNumber, mdsKnockoutGridView.TotalPages);
             return mdsKnockoutGridView;
         }

@@ -79,8 +79,8 @@ namespace Dalnoro.Web.Controllers
                         day = startDate.Day,
                         month = startDate.Month,
 
-                        dayname = startDate.DayOfWeek == DayOfWeek.Friday ? Dalnoro.Web.Properties.Resources.Friday1 : startDate.Month.ToCurrentCultureNumber() + "/" + startDate.Day.ToCurrentCultureNumber(),
-                        DayIsHoliday = startDate.DayOfWeek == DayOfWeek.Friday,
+                        dayname = startDate.DayOfWeek == PersianDayOfWeek.Friday ? Dalnoro.Web.Properties.Resources.Friday1 : startDate.Month.ToCurrentCultureNumber() + "/" + startDate.Day.ToCurrentCultureNumber(),
+                        DayIsHoliday = startDate.DayOfWeek == PersianDayOfWeek.Friday,
                         DayNameRaw = dayN,
                         DayNumber = startDate.ToShortDateInt(),
                         DayStatus = day == null? (short)0:(short) day.DayStatus

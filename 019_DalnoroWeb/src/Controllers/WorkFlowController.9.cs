@@ -107,12 +107,5 @@ namespace Dalnoro.Web.Controllers
                 m_SuccessResult = isSuccess
             });
         }
-
-        public async Task<ActionResult> StatisticChartRequestGrid(string fromDate, string toDate, int chartType)
-        {
-            var chartModel = await FillChartGridView(fromDate, toDate, chartType, 0, 0, 0, 10, 1);
-
-            return View(chartModel);
-        }
     }
 }

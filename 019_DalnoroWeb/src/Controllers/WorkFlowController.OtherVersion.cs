@@ -466,3 +466,19 @@ namespace Dalnoro.Web.Controllers
         }
     }
 }
+
+namespace Dalnoro.Web.Controllers
+{
+    // Moved here unchanged from WorkFlowController.9.cs: the chart grid page fills its model through
+    // FillChartGridView, which stands only in WorkFlowController.2.cs, a piece of another version
+    // (DateTimePickerSplit, GetClientDefnitions, DtoChartCounts...) that stays out.
+    public partial class WorkFlowController
+    {
+        public async Task<ActionResult> StatisticChartRequestGrid(string fromDate, string toDate, int chartType)
+        {
+            var chartModel = await FillChartGridView(fromDate, toDate, chartType, 0, 0, 0, 10, 1);
+
+            return View(chartModel);
+        }
+    }
+}
