@@ -67,6 +67,8 @@ namespace Dalnoro.Web
 
         public static List<KeyValuePair<int, string>> AllEmpTypesKeyValuePairs
         {
+            // Read from the service once and kept until an assignment clears it.
+            get => allEmpTypesKeyValuePairs ?? (allEmpTypesKeyValuePairs = MyDependencyResolver.Get<EmpTypeService>().GetAllEmpTypes());
             // Any assignment clears both the key/value list and the select list built from it, so
             // the two always empty together.
             set

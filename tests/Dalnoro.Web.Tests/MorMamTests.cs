@@ -84,5 +84,21 @@ namespace Dalnoro.Web.Tests
                 }
             });
         }
+        [Fact]
+        public void AKardexDateWithinTheLastThreeMonthsIsRefusedAndAnOlderOneIsHandedToTheService()
+        {
+            var controller = Routed.Controller(() => new MorMamController(null, null, null, null, null, null, null), "ChangeMorMamDate");
+            var now = MD.PersianDateTime.PersianDateTime.Now;
+            var mainDate = now.AddMonths(-12);
+            System.Web.HttpContext.Current.Session[string.Format("ParamFile_{0}_{1}", now.Year, now.Month)] = new DtoParamFile { M_M_Date_Main = mainDate.ToShortDateInt() };
+
+            // Within the last three months: refused with its own message before the service is asked (there is none).
+            var recent = Assert.IsType<ModelError>(controller.ChangeMorMamDate(null, now.AddMonths(-1).ToShortDateString(), null).Result.Data);
+            Assert.Equal(Dalnoro.Web.Properties.Resources.MmDateMustBeLessThan3ManthsAgo ?? "", recent.ErrorMessage);
+
+            // Far enough back and after the main date: handed to the parameter service, here absent, so its fault comes back.
+            var handedOn = Assert.IsType<ModelError>(controller.ChangeMorMamDate(null, now.AddMonths(-6).ToShortDateString(), null).Result.Data);
+            Assert.NotEqual(recent.ErrorMessage, handedOn.ErrorMessage);
+        }
     }
 }

@@ -25,7 +25,7 @@ namespace Dalnoro.Web.Controllers
         public async Task<ActionResult> EstehSave()
         {
             var estehSaveViewModel = new EstehSaveViewModel();
-            var gridViewModel = await BuildEstehGridModelAsync(1, "", "");
+            var gridViewModel = await PrepareGridData(1, "", "");
             estehSaveViewModel.GridViewModel = gridViewModel;
             // An empty JSON array, so a post without edits deserializes to an empty list.
             estehSaveViewModel.EstehSaveInJsonFormat = "[]";
@@ -128,41 +128,6 @@ namespace Dalnoro.Web.Controllers
 
         }
 
-        [HttpPost, ValidateInput(false)]
-        public async Task<JsonResult> MorMamMakeKardexZero(string searchKeyJson, string changeMorMamDate, string customTimeString, string summaryActionUrl)
-        {
-            try
-            {
-                var criteria = MdsGridViewHelper.CreateGridViewCriteria<DtoEmployee>(searchKeyJson, "", "",
-                    DalnoroEntityListCategory.DefaultListCategory, new List<string>() { });
-
-                var myNow = PersianDateTime.Now;
-                var myParamFile = CachedParams.GetParamFile(myNow.Year, myNow.Month);
-                var mmDateMain = PersianDateTime.Parse(myParamFile.M_M_Date_Main);
-                // Same lower-bound check as ChangeMorMamDate, but no three-month upper bound is
-                // applied before resetting balances.
-                var changeMorMamDateFromView = PersianDateTime.Parse(changeMorMamDate, "\\/|-");
-
-                if (changeMorMamDateFromView <= mmDateMain)
-                    return Json(new ModelError(string.Format(Resources.ThisDateMustBeBiggerThanThatDateErrorMessage, Resources.M_M_Date, Resources.M_M_Date_Main)));
-
-                // Either value may be null when its string does not parse; no check is made here
-                // before passing it on.
-                var mor = DalnoroDateAndTimeMethods.ConvertTimeDurationStringToInt(customTimeString);
-                // The time string is read from summaryActionUrl and passed as mam, while
-                // customTimeString becomes mor; the service receives mam before mor.
-                var mam = DalnoroDateAndTimeMethods.ConvertTimeDurationStringToInt(summaryActionUrl);
-
-                await morMamService.MorMamMakeKardexZeroAsync(criteria, changeMorMamDateFromView, mam, mor);
-
-                return Json(true);
-            }
-            catch (Exception e)
-            {
-                return Json(WebExceptionHelper.GetModelErrorOfExceptionForJson(e));
-            }
-
-        }
         #endregion
     }
 }

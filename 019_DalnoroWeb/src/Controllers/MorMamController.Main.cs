@@ -6,6 +6,7 @@ using System.Web.Mvc;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
 using Dalnoro.SharedConcepts.Dto;
+using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
 
 namespace Dalnoro.Web.Controllers
@@ -30,7 +31,7 @@ namespace Dalnoro.Web.Controllers
             }
 
             var criteria = MdsGridViewHelper.CreateGridViewCriteria<DtoEmployee>(filteringString, sortingString,
-                pageNumber, DefaultCountListPerPage, new List<string>());
+                pageNumber, MdsGridViewHelper.MaxItemPerPage, new List<string>());
 
             // Without a sort from the grid, rows are ordered by employee number, then family name,
             // so paging stays stable.
@@ -61,7 +62,7 @@ namespace Dalnoro.Web.Controllers
             var count = 0;
             // A full first page shorter than the page size means the list is the whole result, so
             // the count query is skipped and count stays 0; any other page needs the real total.
-            if (list.Count >= DefaultCountListPerPage || pageNumber != 1)
+            if (list.Count >= MdsGridViewHelper.MaxItemPerPage || pageNumber != 1)
             {
                 count = await employeeService.GetEmployeeCountAsync(criteria);
             }
@@ -71,7 +72,7 @@ namespace Dalnoro.Web.Controllers
 
             var gridViewModel = new MdsKnockoutGridViewModel { Rows = new List<Dictionary<object, object>>() };
             var employeeViewModel = mapper.Map<List<EmployeeEstehSaveModel>>(list);
-            var firstRowNo = MdsGridViewHelper.GetFirstRowNumber(pageNumber, DefaultCountListPerPage);
+            var firstRowNo = MdsGridViewHelper.GetFirstRowNumber(pageNumber, MdsGridViewHelper.MaxItemPerPage);
             foreach (var item in employeeViewModel)
             {
                 firstRowNo += 1;
@@ -79,7 +80,7 @@ namespace Dalnoro.Web.Controllers
                 // An unknown type or section code gives a default pair, so the cell value is null.
                 var empTypeKeyValue = allEmployeesType.FirstOrDefault(q => q.Key == item.Emp_Type);
                 var sectionTitleKeyValue =
-                    sectionsListItems.FirstOrDefault(q => q.Key == item.Section_Code);
+                    sectionsListItems.FirstOrDefault(q => q.Key == item.Sec_No);
 
                 // A zero time is shown as an empty cell rather than a formatted zero.
                 var esteS_SAVE_MAIN_TIME_FORMATTED =
@@ -105,8 +106,8 @@ namespace Dalnoro.Web.Controllers
 
             gridViewModel.FoundItems = count.ToMoneyFormat();
             gridViewModel.CurrentPage = pageNumber;
-            gridViewModel.TotalPages = MdsGridViewHelper.GetCountOfPage(count, DefaultCountListPerPage);
-            gridViewModel.ItemsPerPage = DefaultCountListPerPage;
+            gridViewModel.TotalPages = MdsGridViewHelper.GetCountOfPage(count, MdsGridViewHelper.MaxItemPerPage);
+            gridViewModel.ItemsPerPage = MdsGridViewHelper.MaxItemPerPage;
             gridViewModel.Paging = MdsGridViewHelper.GetPaging(count, pageNumber, gridViewModel.TotalPages);
 
             return gridViewModel;
