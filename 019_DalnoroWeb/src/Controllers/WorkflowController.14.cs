@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using System.Web.Mvc;
 using Dalnoro.Common;
 using Dalnoro.SharedConcepts.Dto;
+using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
 using Dalnoro.SharedConcepts.WorkflowDto;
 using Dalnoro.Web.Filters;
 using Dalnoro.Web.Models;
@@ -61,8 +62,9 @@ namespace Dalnoro.Web.Controllers
             if (data.ParamFile.WF_MamCntrTitle1CheckBox)
                 dto.WF_MamCntrTitle1 = data.ParamFile.WF_MamCntrTitle1;
             dto.WF_ExpireLimitDays = data.ParamFile.WF_ExpireLimitDays;
-            // Type "m" takes the limit from the second input, replacing the value set just above.
-            if (data.ParamFile.WF_DayExpireType == "m")
+            // A day-based expiry ("m" in the other version) takes the limit from the second input,
+            // replacing the value set just above.
+            if (data.ParamFile.WF_DayExpireType == (short)WFDayExpireTypeEnum.ExpireDay)
                 dto.WF_ExpireLimitDays = data.ParamFile.WF_ExpireLimitDays1;
 
             try

@@ -1,0 +1,85 @@
+using System.ServiceModel;
+using System.Web;
+using System.Web.Mvc;
+using Dalnoro.ServiceProxy.WorkFlowServiceReference;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
+using Dalnoro.SharedConcepts.Dto;
+using Dalnoro.SharedConcepts.DtoMobile;
+using Dalnoro.Web.Assets.ClientsServices;
+using Dalnoro.Web.Controllers;
+using Dalnoro.Web.Models;
+using Xunit;
+
+namespace Dalnoro.Web.Tests
+{
+    public class WorkFlowPiecesTests
+    {
+        private static void SignIn(AccessDomainEnumeration domain, ApplicationEnum applications)
+        {
+            HttpContext.Current.Session["UserSecurityContextSessionName"] = new UserModel { AccessDomain = (short)domain, ApplicationId = (int)applications };
+            SecurityContext.IsUserAuthenticated = true;
+        }
+
+        private static object Member(JsonResult result, string name) => result.Data.GetType().GetProperty(name).GetValue(result.Data);
+
+        [Fact]
+        public void AReviewIsTakenOnlyFromAUserOfTheWebWorkflowOrAnAdminAndOnlyForARequest()
+        {
+            var controller = Routed.Controller(() => new WorkFlowController(null, null, null, null, null, null, null, null, null, null, null, null, null), "SaveMobileReview");
+
+            SignIn(AccessDomainEnumeration.SomeEmployees, ApplicationEnum.WebDalnoro);
+            Assert.Equal(true, Member(controller.SaveMobileReview(new DtoMobileReviewForSave { RequestID = 5 }).Result, "Error"));
+
+            SignIn(AccessDomainEnumeration.SomeEmployees, ApplicationEnum.WebDalnoro | ApplicationEnum.WebWorkflow);
+            Assert.Equal(false, Member(controller.SaveMobileReview(new DtoMobileReviewForSave()).Result, "m_SuccessResult"));
+
+            SignIn(AccessDomainEnumeration.Admin, ApplicationEnum.WebDalnoro);
+            Assert.Equal(false, Member(controller.SaveMobileReview(new DtoMobileReviewForSave()).Result, "m_SuccessResult"));
+        }
+        // The operation the settings page saves through, as 022's IWorkFlowService declares it.
+        [ServiceContract(Name = "IWorkFlowService")]
+        public interface ISettingsService
+        {
+            [OperationContract]
+            DtoParamFile ParamFileConfigEdit(DtoParamFile entity);
+        }
+
+        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
+        public class SettingsService : ISettingsService
+        {
+            public DtoParamFile Saved;
+
+            public DtoParamFile ParamFileConfigEdit(DtoParamFile entity)
+            {
+                Saved = entity;
+                return entity;
+            }
+        }
+
+        [Fact]
+        public void ADayBasedExpirySavesTheDayCountOfTheSecondInputAndTheToleranceAsDigits()
+        {
+            var service = new SettingsService();
+            Routed.Hosting<ISettingsService>(service, "http://127.0.0.1:28565/Dalnoro/WorkFlowService/", address =>
+            {
+                using (var client = new WorkFlowServiceClient(new BasicHttpBinding(), address))
+                {
+                    var controller = Routed.OutsideRequest(() => new WorkFlowController(null, null, null, null, null, null, null, null, null, null, null,
+                        new WorkflowWCFService(client), null), "ParamFile");
+                    ParamFileViewModel Posted(WFDayExpireTypeEnum type) => new ParamFileViewModel
+                    {
+                        ParamFile = new ParamFileModel { WF_DayExpireType = (short)type, WF_ExpireLimitDays = 31, WF_ExpireLimitDays1 = 5, WF_ToleranceFormatted = "01:30" }
+                    };
+
+                    controller.ParamFile(Posted(WFDayExpireTypeEnum.ExpireDay)).Wait();
+                    Assert.Equal(5, service.Saved.WF_ExpireLimitDays);
+                    Assert.Equal(130, service.Saved.WF_Tolerance);
+
+                    controller.ParamFile(Posted(WFDayExpireTypeEnum.ExpireMonth)).Wait();
+                    Assert.Equal(31, service.Saved.WF_ExpireLimitDays);
+                }
+            });
+        }
+    }
+}
