@@ -73,6 +73,11 @@ namespace Dalnoro.Web
 
             CreateMap<DtoEmployee, EmployeeModel>();
 
+            // The saved leave balances come as packed durations and show as hhh:mm (negative with a sign).
+            CreateMap<DtoEmployeeEstehSave, EmployeeEstehSaveModel>()
+                .ForMember(dest => dest.EstehSaveMainTimeFormatted, opt => opt.MapFrom(src => src.Esteh_Save_Main.ConvertTimeDurationToString()))
+                .ForMember(dest => dest.EstehSaveTimeFormatted, opt => opt.MapFrom(src => src.Esteh_Save.ConvertTimeDurationToString()));
+
 
 
             CreateMap<DtoEmployeeIsCutHistory, EmployeeLogIsCutViewModel>()
