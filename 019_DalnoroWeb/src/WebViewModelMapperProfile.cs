@@ -73,6 +73,12 @@ namespace Dalnoro.Web
 
             CreateMap<DtoEmployee, EmployeeModel>();
 
+            // A leave or mission's dates come as yyyyMMdd Persian numbers; the grids show them as dates.
+            CreateMap<DtoMor_Mam, MorMamModel>()
+                .ForMember(dest => dest.StartDateFormatted, opt => opt.MapFrom(src => DalnoroDateAndTimeMethods.ConvertIntPersianDateToString(src.S_Date)))
+                .ForMember(dest => dest.EndDateFormatted, opt => opt.MapFrom(src => DalnoroDateAndTimeMethods.ConvertIntPersianDateToString(src.E_Date ?? 0)))
+                .ForMember(dest => dest.IssueDateFormatted, opt => opt.MapFrom(src => DalnoroDateAndTimeMethods.ConvertIntPersianDateToString(src.Issue_Date)));
+
             // The saved leave balances come as packed durations and show as hhh:mm (negative with a sign).
             CreateMap<DtoEmployeeEstehSave, EmployeeEstehSaveModel>()
                 .ForMember(dest => dest.EstehSaveMainTimeFormatted, opt => opt.MapFrom(src => src.Esteh_Save_Main.ConvertTimeDurationToString()))

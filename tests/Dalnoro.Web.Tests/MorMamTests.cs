@@ -100,5 +100,41 @@ namespace Dalnoro.Web.Tests
             var handedOn = Assert.IsType<ModelError>(controller.ChangeMorMamDate(null, now.AddMonths(-6).ToShortDateString(), null).Result.Data);
             Assert.NotEqual(recent.ErrorMessage, handedOn.ErrorMessage);
         }
+        // The list operation a leave is looked up through, as 022's IResourceInformationService declares it.
+        [ServiceContract(Namespace = "http://www.contracts.example/IResourceInformationService", Name = "IResourceInformationService")]
+        public interface IMorMamListService
+        {
+            [OperationContract]
+            List<DtoMor_Mam> MorMamGetList(ServicePredicateBuilder<DtoMor_Mam> predicate);
+        }
+
+        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
+        public class MorMamListService : IMorMamListService
+        {
+            public List<DtoMor_Mam> MorMamGetList(ServicePredicateBuilder<DtoMor_Mam> predicate)
+            {
+                return new List<DtoMor_Mam> { new DtoMor_Mam { RefNumber = 9, Emp_No = 1017, S_Date = 14030105, Issue_Date = 14030101 } };
+            }
+        }
+
+        [Fact]
+        public void ALeaveIsShownWithItsPersianStartAndIssueDatesAndNoEndDateWhenItHasNone()
+        {
+            Routed.Hosting<IMorMamListService>(new MorMamListService(), "http://127.0.0.1:28566/Dalnoro/ResourceInformationService/", address =>
+            {
+                using (var client = new ResourceInformationServiceClient(new BasicHttpBinding(), address))
+                {
+                    Dalnoro.Tests.TestAppConfig.Use();
+                    var mapper = new AutoMapper.MapperConfiguration(cfg => cfg.AddProfiles(typeof(MvcApplication).Assembly)).CreateMapper();
+                    var controller = Routed.OutsideRequest(() => new MorMamController(new MorMamService(client, null), null, null, null, null, mapper, null), "GetMorMam");
+
+                    var leave = Assert.IsType<MorMamModel>(controller.GetMorMam(9).Result.Data);
+                    Assert.Equal(1017, leave.Emp_No);
+                    Assert.Equal("1403/01/05", leave.StartDateFormatted);
+                    Assert.Equal("1403/01/01", leave.IssueDateFormatted);
+                    Assert.Equal("", leave.EndDateFormatted);
+                }
+            });
+        }
     }
 }
