@@ -34,7 +34,7 @@ namespace Dalnoro.Data.Shared
 			// A null or empty list is rejected here. InsertNewLog accepts an empty list and simply
 			// writes nothing.
 			if (entities.IsCollectionNullOrEmpty())
-				throw ExceptionHelper.ExecptionThrower(OperationResultStatus.InvalidServiceLayerMessage);
+				throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.InvalidServiceLayerMessage);
 			// One INSERT is appended per entity with no separator between them. Each statement is
 			// a complete INSERT, so a batch of several entities is still valid T-SQL.
 			var commands = new StringBuilder();
@@ -45,14 +45,14 @@ namespace Dalnoro.Data.Shared
 				var xEntities = OtherUtilityMethods.SerializeAsXml(entity);
 				// Arguments map to placeholders {0}..{8} in column order. UserId and ApplicationId
 				// are read with .Value, so a null in either throws InvalidOperationException.
-				// DateTime.Now is formatted with the current culture.
+				// The template leaves {0}, {4} and {5} unquoted: the Guid, the date and the type name go in as literals.
 				commands.Append(String.Format(InsertCommand,
-					 sharedParamteres.UserSerial.Value,
+					 sharedParamteres.UserSerial.Value.ToSqlValue(),
 					 (int)sharedParamteres.ApplicationType.Value,
 					 OtherUtilityMethods.Quote(sharedParamteres.Username),
 					 (short)changeType,
-					 DateTime.Now,
-					 typeof(T).ToString(),
+					 DateTime.Now.ToSqlValue(),
+					 OtherUtilityMethods.Quote(typeof(T).ToString()),
 					 OtherUtilityMethods.Quote(contextDescription),
 					 OtherUtilityMethods.Quote(additionalInformation),
 					 OtherUtilityMethods.Quote(xEntities)));
@@ -90,7 +90,7 @@ namespace Dalnoro.Data.Shared
 			if (DalnoroContext.IsSuperUser())
 				return;
 			if (entities == null)
-				throw ExceptionHelper.ExecptionThrower(OperationResultStatus.InvalidServiceLayerMessage);
+				throw ExceptionHelper.CreateDalnoroException(OperationResultStatus.InvalidServiceLayerMessage);
 			var entitiesInLog = new List<LogChangeData>();
 			foreach (var entity in entities)
 			{
