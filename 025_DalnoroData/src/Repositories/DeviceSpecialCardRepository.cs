@@ -29,13 +29,13 @@ namespace Dalnoro.Data.Repositories
                 // one round trip and the values are formatted into the SQL text rather than sent
                 // as Dapper parameters.
                 sql.Append(string.Format(CommandInsert,
-                    GenerateSqlParameterIntValueString(row.DeviceId),
-                    GenerateSqlParameterLongValueString(row.Id),
-                    GenerateSqlParameterIntValueString(row.DeviceTypeId),
-                    GenerateSqlParameterIntValueString(row.KeyConfigurationCategoryId),
-                    GenerateSqlParameterIntValueString(row.ProfileClientId),
-                    GenerateSqlParameterIntValueString((int)row.WorkerType),
-                    GenerateSqlParameterIntValueString(row.MasterDeviceId)));
+                    row.Emp_No.ToSqlValue(),
+                    row.DeviceNumber.ToSqlValue(),
+                    row.Password.ToSqlValue(),
+                    row.WithoutFP.ToSqlValue(),
+                    row.Unauthorized.ToSqlValue(),
+                    row.FingerPrint.ToSqlValue(),
+                    row.Face.ToSqlValue()));
             }
             using (var cnn = _connectionFactory.GetConnection())
             {
@@ -50,25 +50,15 @@ namespace Dalnoro.Data.Repositories
         }
         public void Update(List<NewDeviceSpecialCard> entities)
         {
-            var sql = new StringBuilder();
-            foreach (var row in entities)
-            {
-                // The argument order must match the placeholders in CommandUpdate: Id and DeviceId
-                // come last because they identify the row, while the first five are the columns
-                // being set.
-                sql.Append(string.Format(CommandUpdate,
-                    GenerateSqlParameterIntValueString(row.DeviceTypeId),
-                    GenerateSqlParameterIntValueString(row.KeyConfigurationCategoryId),
-                    GenerateSqlParameterIntValueString(row.ProfileClientId),
-                    GenerateSqlParameterIntValueString((int)row.WorkerType),
-                    GenerateSqlParameterIntValueString(row.MasterDeviceId),
-                    GenerateSqlParameterLongValueString(row.Id),
-                    GenerateSqlParameterIntValueString(row.DeviceId)));
-            }
+            // The argument order must match the placeholders in CommandUpdate: the device and the
+            // employee come last because they identify the row, while the first five are the
+            // columns being set. Those five are prefixes glued onto the column-named parameters,
+            // which Dapper binds from each row in turn.
+            var sql = string.Format(CommandUpdate, "@", "@", "@", "@", "@", "@DeviceNumber", "@Emp_No");
             using (var cnn = _connectionFactory.GetConnection())
             {
-                cnn.Execute(sql.ToString(),
-                    null,
+                cnn.Execute(sql,
+                    entities,
                     null,
                     _connectionFactory.GetCommandTimeout(),
                     CommandType.Text);
@@ -79,10 +69,9 @@ namespace Dalnoro.Data.Repositories
             var sql = new StringBuilder();
             foreach (var row in entities)
             {
-                // CommandDelete is joined by concatenation, not string.Format, so the two
-                // identifying values are placed after it, Id first and DeviceId second.
-                sql.Append(CommandDelete + GenerateSqlParameterLongValueString(row.Id) +
-                    GenerateSqlParameterIntValueString((int)row.DeviceId));
+                // The two identifying values fill CommandDelete, the device first and the
+                // employee second.
+                sql.Append(string.Format(CommandDelete, row.DeviceNumber.ToSqlValue(), row.Emp_No.ToSqlValue()));
             }
             using (var cnn = _connectionFactory.GetConnection())
             {
@@ -103,12 +92,12 @@ namespace Dalnoro.Data.Repositories
             if (searchInfo != null)
             {
                 var whereClause = BuildWhereClause(searchInfo.Filter, "dsc");
-                var orderByClause = GenerateOrderByClause(searchInfo, SortColumnNames, string.Empty);
-                var sortExperssion = GenerateSortExperssion(searchInfo, "tmp", " RowNumber  ");
+                var orderByClause = searchInfo.GetSortStatement(SortColumnNames, string.Empty);
+                var sortExperssion = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
-                // A null RowsCountToReturn selects the plain query, so only the paged variant uses
+                // An unpaged request selects the plain query, so only the paged variant uses
                 // the RowNumber sort expression built above.
-                sql = searchInfo.RowsCountToReturn == null
+                sql = !searchInfo.IsPaged()
                     ? string.Format(CommandSelect, whereClause, orderByClause)
                     : string.Format(CommandSelectWithPaging, whereClause, orderByClause, sortExperssion);
 
@@ -117,9 +106,9 @@ namespace Dalnoro.Data.Repositories
                     // The filter object is passed as Dapper parameters, so the where clause built
                     // for alias "dsc" refers to its members by name.
                     return cnn.Query<NewDeviceSpecialCard>(sql,
-                        searchInfo.Filter,
+                        searchInfo.GetParameters(),
                          null,
-                        searchInfo.RowsCountToReturn != null,
+                        searchInfo.IsPaged(),
                          _connectionFactory.GetCommandTimeout(),
                         CommandType.Text).ToList();
                 }

@@ -26,13 +26,13 @@ namespace Dalnoro.Data.Repositories
                 if (searchInfo != null)
                 {
                     var condition = BuildSearchClause(searchInfo.Filter, "ldf");
-                    var orderClause = searchInfo.OrderColumn2Sql(SortColumnNames, "");
-                    var num = searchInfo.GetFirstRowIndex("tmp", " RowNumber  ");
-                    command = (searchInfo.FetchAll
+                    var orderClause = searchInfo.GetSortStatement(SortColumnNames, "");
+                    var num = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
+                    command = (!searchInfo.IsPaged()
                                    ? string.Format(CommandSelect, condition, orderClause)
                                    : string.Format(CommandSelectWithPaging, condition, orderClause, num));
 
-                    var entities = connection.Query<NewLogDataFile>(command, searchInfo.Filter, commandType: CommandType.Text,
+                    var entities = connection.Query<NewLogDataFile>(command, searchInfo.GetParameters(), commandType: CommandType.Text,
                                                                      commandTimeout: _connectionFactory.GetCommandTimeout()).
                         ToList();
                     return entities;
@@ -90,23 +90,22 @@ namespace Dalnoro.Data.Repositories
             {
                 PrepareNewLogDataFile(entity);
                 command.Append(string.Format(CommandInsert,
-                                            entity.EmployeeNumber,
-                                            entity.DatePersian,
-                                            entity.Time,
-                                            entity.Status,
-                                            entity.WorkingWithMachine,
-                                            entity.Location,
-                                            entity.SourceType,
-                                            entity.SourceLocation,
-                                            entity.SourceStatus,
-                                            entity.SourceBarCode,
-                                            entity.SourceValue,
-                                            entity.CreatorKeyReference,
-                                            entity.CreatorNickNameReference,
-                                            entity.UpdatorKeyReference,
-                                            entity.UpdatorNickNameReference,
-                                            entity.Creation,
-                                            entity.Version));
+                                            entity.UserId.ToSqlValue(),
+                                            entity.ApplicationId,
+                                            entity.Username.ToSqlValue(),
+                                            entity.AddictionInformation.ToSqlValue(),
+                                            entity.EditDate,
+                                            entity.EditTime,
+                                            entity.IoDate,
+                                            entity.Emp_No,
+                                            entity.OldTime.ToSqlValue(),
+                                            entity.NewTime.ToSqlValue(),
+                                            entity.OldDuration.ToSqlValue(),
+                                            entity.NewDuration.ToSqlValue(),
+                                            entity.OldStatus.ToSqlValue(),
+                                            entity.NewStatus.ToSqlValue(),
+                                            entity.OldPrevDay.ToSqlValue(),
+                                            entity.NewPrevDay.ToSqlValue()));
             }
             return command.ToString();
         }

@@ -33,32 +33,13 @@ namespace Dalnoro.Data.Shared
                 return;
             }
 
-            var sqlCommandBuilder = new StringBuilder();
-
-
-            foreach (var current in entities)
-            {
-                sqlCommandBuilder.Append(string.Format(CommandInsert,
-                    current.EmployeeNumber,
-                    current.YearCode,
-                    current.SpecCode,
-                    current.Month,
-                    current.SpecValue,
-                    current.IsDefault,
-                    current.InsuranceType,
-                    current.ExtraValue,
-                    current.IsCalculateInSalary,
-                    current.IsIndividualSpec   ,
-                    current.PrivateSpecValue,
-                    current.TaxType,
-                    current.IsTaxable,
-                    current.IsInsurable,
-                        current.IsEditable) );
-            };
+            // CommandInsert's placeholders are prefixes glued onto the column-named parameters,
+            // which Dapper binds from each entity in turn.
+            var sqlCommand = string.Format(CommandInsert, Enumerable.Repeat<object>("@", 15).ToArray());
 
             using (var connection = _connectionFactory.GetConnection())
             {
-                connection.ExecuteScalar(sqlCommandBuilder.ToString(), null, null, _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
+                connection.Execute(sqlCommand, entities, null, _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
             }
 
 
@@ -77,22 +58,7 @@ namespace Dalnoro.Data.Shared
 
             foreach (var current in entities)
             {
-                sqlCommandBuilder.Append(string.Format(CommandUpdate,
-                    current.Month,
-                    current.SpecValue,
-                    current.IsDefault,
-                    current.InsuranceType,
-                    current.ExtraValue,
-                    current.IsCalculateInSalary,
-                    current.IsIndividualSpec,
-                    current.PrivateSpecValue,
-                    current.TaxType,
-                    current.IsTaxable,
-                    current.IsInsurable,
-                    current.IsEditable,
-                    current.EmployeeNumber,
-                    current.YearCode,
-                    current.SpecCode)); 
+                sqlCommandBuilder.Append(string.Format(CommandUpdate, KeyedValues(current)));
             };
 
             using (var connection = _connectionFactory.GetConnection())
@@ -116,10 +82,7 @@ namespace Dalnoro.Data.Shared
 
             foreach (var current in entities)
             {
-                sqlCommandBuilder.Append(string.Format(CommandDelete,
-                    current.EmployeeNumber,
-                    current.YearCode,
-                    current.SpecCode));
+                sqlCommandBuilder.Append(string.Format(CommandDelete, KeyedValues(current)));
             };
 
             using (var connection = _connectionFactory.GetConnection())
@@ -138,13 +101,13 @@ namespace Dalnoro.Data.Shared
             if (searchInfo != null)
             {
                 var whereClause = BuildWhereClause(searchInfo.Filter, "eysp");
-                var orderByClause = BuildSortExpression(searchInfo, SortColumns, "");
+                var orderByClause = searchInfo.GetSortStatement(SortColumns, "");
 
                 sqlCommand = string.Format(CommandSelect, whereClause, orderByClause);
 
                 using (var connection = _connectionFactory.GetConnection())
                 {
-                    result = connection.Query<NewEmpYearSpec>(sqlCommand, searchInfo.Filter, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
+                    result = connection.Query<NewEmpYearSpec>(sqlCommand, searchInfo.GetParameters(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
             }
             else
@@ -166,7 +129,7 @@ namespace Dalnoro.Data.Shared
                 return new List<NewEmpYearSpec>();
             }
 
-            var criteria = string.Join(",", entities.Select(e => $"'{e.EmployeeNumber}%{e.YearCode}%{e.SpecCode}'"));
+            var criteria = "(" + string.Join(",", entities.Select(e => string.Format(EmpYearSpecKey, e.Emp_No, e.SpecCode, e.Year))) + ")";
 
             using (var connection = _connectionFactory.GetConnection())
             {
@@ -191,11 +154,11 @@ namespace Dalnoro.Data.Shared
                     CommandProcedureBulkUpdateForYearSpec,
                     new
                     {
-                        UserId = sharedParamteres.GuidUserId,
-                        IpAddress = sharedParamteres.IpAdress,
-                        ApplicationId = sharedParamteres.Application,
-                        ActionType = (int)ActionTypeEnum.Edit,
-                        EntityType = (int)EntityTypeEnum.EmpYearSpec,
+                        UserId = sharedParamteres.UserSerial,
+                        Username = sharedParamteres.Username,
+                        ApplicationId = (int?)sharedParamteres.ApplicationType,
+                        ChangeTypeForUpdate = (int)ChangeTypesForLog.Update,
+                        ChangeTypeForInsert = (int)ChangeTypesForLog.Insert,
                         AdditionalInformation = additionalInformation,
                         EmployeeNumbers = employeeNumbersCount,
                         SpecCode = specCode,
@@ -205,9 +168,23 @@ namespace Dalnoro.Data.Shared
                         DefaultValue = defaultValue
                     },
                     commandTimeout: _connectionFactory.GetCommandTimeout(),
-                    commandType : CommandType.Text);
+                    commandType : CommandType.StoredProcedure);
             }
 
+        }
+
+        /// <summary>
+        /// The argument list CommandUpdate and CommandDelete share: M1 to M12, then Emp_No,
+        /// SpecCode and Year, which pick the row.
+        /// </summary>
+        private static object[] KeyedValues(NewEmpYearSpec current)
+        {
+            return new object[]
+            {
+                current.M1, current.M2, current.M3, current.M4, current.M5, current.M6,
+                current.M7, current.M8, current.M9, current.M10, current.M11, current.M12,
+                current.Emp_No, current.SpecCode, current.Year
+            };
         }
 
         #endregion

@@ -12,6 +12,7 @@ using Dalnoro.Data.Repositories;
 using Dalnoro.Data.Shared;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using NewEmployeeTemplate = Dalnoro.ServiceShared.Dto.Shared.NewEmployeeTemplate;
+using NewEmpYearSpec = Dalnoro.ServiceShared.Dto.Shared.NewEmpYearSpec;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Xunit;
@@ -248,6 +249,47 @@ namespace Dalnoro.Tests.DalnoroData
             Assert.Contains("AND (u.[UserAccessSetting] & @HasAtLeastOneUserAccessSetting) <> 0", count.Text);
             Assert.Contains("AND u.[AccessDomain] <> " + (short)Dalnoro.SharedConcepts.DalnoroDefinitions.AccessDomainEnumeration.Admin, count.Text);
             Assert.Equal(5, count.Parameters["HasAllApplication"]);
+        }
+
+        [Fact]
+        public void WritesFillTheirTablesTemplatesWithThisVersionsMembers()
+        {
+            var factory = new RecordingFactory();
+            var logInsert = new LogDataFileRepository(factory).GetInsertCommand(new List<NewLogDataFile>
+            {
+                new NewLogDataFile { UserId = Guid.Empty, ApplicationId = 2, Username = " ali ", AddictionInformation = "it's", EditDate = 14000101, EditTime = 930, IoDate = 14000102, Emp_No = 55, NewTime = 800, OldPrevDay = true }
+            });
+            var cards = new DeviceSpecialCardRepository(factory);
+            var card = new NewDeviceSpecialCard { Emp_No = 55, DeviceNumber = 3, Password = "12", Face = true };
+            cards.Insert(new List<NewDeviceSpecialCard> { card });
+            cards.Update(new List<NewDeviceSpecialCard> { card, card });
+            cards.Delete(new List<NewDeviceSpecialCard> { card });
+            var specs = new EmpYearSpecRepository(factory);
+            var spec = new NewEmpYearSpec { Emp_No = 55, SpecCode = 4, Year = 1400, M1 = 10, M12 = 120 };
+            specs.Insert(new List<NewEmpYearSpec> { spec });
+            specs.Update(new List<NewEmpYearSpec> { spec });
+            specs.BulkUpdate(new List<long> { 5, 6 }, 4, 1, 1400, 9, null, new global::ServiceShared.SharedParameters { Username = "u" }, "why");
+
+            // The log entry takes its 16 columns in the template's order, text quoted and trimmed.
+            Assert.Contains("'00000000-0000-0000-0000-000000000000'\n , 2\n , N'ali'\n , N'it''s'\n , 14000101\n , 930\n , 14000102\n , 55\n , NULL\n , 800\n", logInsert.Replace("\r", ""));
+            Assert.Contains(", 1\n , NULL\n )", logInsert.Replace("\r", ""));
+            var insert = factory.Commands[0];
+            Assert.Contains("55\n , 3\n , N'12'\n , 0\n , 0\n , 0\n , 1\n )", insert.Text);
+            // Each updated card is one command with its own bound values, keyed by device and employee.
+            Assert.Equal(new[] { 3, 3 }, factory.Commands.Skip(1).Take(2).Select(c => (int)c.Parameters["DeviceNumber"]));
+            Assert.Contains("[Password] = @Password", factory.Commands[1].Text);
+            Assert.EndsWith("WHERE [DeviceNumber]= @DeviceNumber\n\tAND [Emp_No]= @Emp_No", factory.Commands[1].Text);
+            Assert.EndsWith("WHERE [DeviceNumber]= 3\n\tAND [Emp_No]= 55", factory.Commands[3].Text);
+            Assert.Contains("@Emp_No\n , @SpecCode", factory.Commands[4].Text);
+            Assert.Equal(120, factory.Commands[4].Parameters["M12"]);
+            Assert.Contains("[M1] = 10\n", factory.Commands[5].Text);
+            Assert.Contains("[M12] = 120\n WHERE \n   [Emp_No] = 55\n  AND [SpecCode] = 4\n  AND [Year] = 1400", factory.Commands[5].Text);
+            // The bulk change runs the procedure with the caller and both change types bound.
+            var bulk = factory.Commands[6];
+            Assert.Equal("dalnoro_emp_BulkUpdateForYearSpec", bulk.Text);
+            Assert.Equal("5,6", bulk.Parameters["EmployeeNumbers"]);
+            Assert.Equal("u", bulk.Parameters["Username"]);
+            Assert.Equal((int)Dalnoro.SharedConcepts.DalnoroDefinitions.ChangeTypesForLog.Update, bulk.Parameters["ChangeTypeForUpdate"]);
         }
 
         /// <summary>
