@@ -40,29 +40,32 @@ namespace Dalnoro.Data.Repositories
             var commandInsert = new StringBuilder();
             foreach (var entity in entities)
             {
-                LogOversBaseRepository.CommandHookForAutoNumericValues(entity);
                 commandInsert.Append(string.Format(CommandInsert,
-                  entity.InsertedRadarId.ToSqlLiteral(),
-                  entity.CurrentApplication.ToSqlLiteral(),
-                  entity.CurrentApplicationClientId.ToSqlLiteral(),
-                  entity.ChangeType.ToSqlLiteral(),
-                  entity.ChangeDate.ToSqlLiteral(),
-                  entity.Description.ToSqlLiteral(),
-                  entity.Altitude.ToSqlLiteral(),
-                  entity.AircraftData_Lat.ToSqlLiteral(),
-                  entity.AircraftData_Lon.ToSqlLiteral(),
-                  entity.Heading.ToSqlLiteral(),
-                  entity.Kind.ToSqlLiteral(),
-                  entity.Name.ToSqlLiteral(),
-                  entity.Radar_Lat.ToSqlLiteral(),
-                  entity.Radar_Lon.ToSqlLiteral(),
-                  entity.Speed.ToSqlLiteral(),
-                  entity.Time.ToSqlLiteral()));
+                  entity.UserId.ToSqlValue(),
+                  entity.ApplicationId.ToSqlValue(),
+                  entity.Username.ToSqlValue(),
+                  entity.ChangeType.ToSqlValue(),
+                  entity.ChangeDate.ToSqlValue(),
+                  entity.AdditionalInformation.ToSqlValue(),
+                  entity.OverId.ToSqlValue(),
+                  entity.Emp_No.ToSqlValue(),
+                  entity.OverTime.ToSqlValue(),
+                  entity.PrevTime.ToSqlValue(),
+                  entity.BainTime.ToSqlValue(),
+                  entity.AfterTime.ToSqlValue(),
+                  entity.IssueDate.ToSqlValue(),
+                  entity.OverDate.ToSqlValue(),
+                  entity.OverDateStandard.ToSqlValue(),
+                  entity.OutOfWork.ToSqlValue()));
             }
 
             return commandInsert.ToString();
         }
 
+        /// <summary>
+        /// The log of a change to the given overs, by the caller in sharedParameters; UserId and
+        /// ApplicationType are read with .Value, so both must be set.
+        /// </summary>
         public string GetInsertCommand(List<NewOver> entities, SharedParameters sharedParameters,
             ChangeTypesForLog changeType)
         {
@@ -70,22 +73,22 @@ namespace Dalnoro.Data.Repositories
             foreach (var entity in entities)
             {
                 commandInsert.Append(string.Format(CommandInsert,
-                    sharedParameters.InsertedRadarId.Value.ToSqlLiteral(),
-                    sharedParameters.CurrentApplication.Value.ToSqlLiteral(),
-                    sharedParameters.CurrentApplicationClientId.ToSqlLiteral(),
-                    ((int)changeType).ToSqlLiteral(),
-                    DateTime.Now.ToSqlLiteral(),
-                    string.Empty.ToSqlLiteral(),
-                    entity.Altitude.ToSqlLiteral(),
-                    entity.AircraftData_Lat.ToSqlLiteral(),
-                    entity.AircraftData_Lon.ToSqlLiteral(),
-                    entity.Heading.ToSqlLiteral(),
-                    entity.Kind.ToSqlLiteral(),
-                    entity.Name.ToSqlLiteral(),
-                    entity.Radar_Lat.ToSqlLiteral(),
-                    entity.Radar_Lon.ToSqlLiteral(),
-                    entity.Speed.ToSqlLiteral(),
-                    entity.Time.ToSqlLiteral()));
+                    sharedParameters.UserSerial.Value.ToSqlValue(),
+                    ((int)sharedParameters.ApplicationType.Value).ToSqlValue(),
+                    sharedParameters.Username.ToSqlValue(),
+                    ((short)changeType).ToSqlValue(),
+                    DateTime.Now.ToSqlValue(),
+                    string.Empty.ToSqlValue(),
+                    entity.Id.ToSqlValue(),
+                    entity.Emp_No.ToSqlValue(),
+                    entity.OverTime.ToSqlValue(),
+                    entity.PrevTime.ToSqlValue(),
+                    entity.BainTime.ToSqlValue(),
+                    entity.AfterTime.ToSqlValue(),
+                    entity.IssueDate.ToSqlValue(),
+                    entity.OverDate.ToSqlValue(),
+                    entity.OverDateStandard.ToSqlValue(),
+                    entity.OutOfWork.ToSqlValue()));
             }
 
             return commandInsert.ToString();
@@ -108,29 +111,31 @@ namespace Dalnoro.Data.Repositories
             });
         }
 
+        /// <summary>
+        /// For an over inserted just before in the same batch: its OverId is that insert's
+        /// @@IDENTITY, so the entity's own OverId is not sent.
+        /// </summary>
         public string GetInsertCommandForPreviousInsert(List<NewLogOver> entities)
         {
             var commandInsert = new StringBuilder();
             foreach (var entity in entities)
             {
-                LogOversBaseRepository.CommandHookForAutoNumericValues(entity);
-                commandInsert.Append(string.Format(CommandInsert,
-                    entity.InsertedRadarId.ToSqlLiteral(),
-                    entity.CurrentApplication.ToSqlLiteral(),
-                    entity.CurrentApplicationClientId.ToSqlLiteral(),
-                    entity.ChangeType.ToSqlLiteral(),
-                    entity.ChangeDate.ToSqlLiteral(),
-                    entity.Description.ToSqlLiteral(),
-                    entity.Altitude.ToSqlLiteral(),
-                    entity.AircraftData_Lat.ToSqlLiteral(),
-                    entity.AircraftData_Lon.ToSqlLiteral(),
-                    entity.Heading.ToSqlLiteral(),
-                    entity.Kind.ToSqlLiteral(),
-                    entity.Name.ToSqlLiteral(),
-                    entity.Radar_Lat.ToSqlLiteral(),
-                    entity.Radar_Lon.ToSqlLiteral(),
-                    entity.Speed.ToSqlLiteral(),
-                    entity.Time.ToSqlLiteral()));
+                commandInsert.Append(string.Format(CommandInsertForPreviousInsert,
+                    entity.UserId.ToSqlValue(),
+                    entity.ApplicationId.ToSqlValue(),
+                    entity.Username.ToSqlValue(),
+                    entity.ChangeType.ToSqlValue(),
+                    entity.ChangeDate.ToSqlValue(),
+                    entity.AdditionalInformation.ToSqlValue(),
+                    entity.Emp_No.ToSqlValue(),
+                    entity.OverTime.ToSqlValue(),
+                    entity.PrevTime.ToSqlValue(),
+                    entity.BainTime.ToSqlValue(),
+                    entity.AfterTime.ToSqlValue(),
+                    entity.IssueDate.ToSqlValue(),
+                    entity.OverDate.ToSqlValue(),
+                    entity.OverDateStandard.ToSqlValue(),
+                    entity.OutOfWork.ToSqlValue()));
             }
             return commandInsert.ToString();
         }

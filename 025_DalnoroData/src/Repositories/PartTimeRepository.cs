@@ -27,7 +27,7 @@ namespace Dalnoro.Data.Repositories
         #region functions
 
         /// <summary>
-        /// Builds the delete text by formatting each key into CommandDelete after AddSqlQuote, so
+        /// Builds the delete text by formatting each key into CommandDelete as a SQL literal, so
         /// the values become part of the command text.
         /// </summary>
         private static string CreateDeleteString(List<NewPartTime> entities)
@@ -35,9 +35,9 @@ namespace Dalnoro.Data.Repositories
             var sb = new StringBuilder();
             foreach (var i in entities)
             {
-                // One delete statement is appended per entity, keyed on employee, section and
-                // date; all of them are sent as a single batch in Delete.
-                sb.Append(string.Format(CommandDelete, i.EmployeeNumber.AddSqlQuote(), i.SectionNumber.AddSqlQuote(), i.DateTime.AddSqlQuote()));
+                // One delete statement is appended per entity, keyed on employee, year and
+                // month; all of them are sent as a single batch in Delete.
+                sb.Append(string.Format(CommandDelete, i.Emp_No.ToSqlValue(), i.Year.ToSqlValue(), i.Month.ToSqlValue()));
             }
             return sb.ToString();
         }
@@ -92,11 +92,11 @@ namespace Dalnoro.Data.Repositories
             {
                 var whereClause = BuildFilterClause(searchInfo.Filter, "pt");
                 // The sort columns come from SortColumnNames and are given no alias.
-                var orderByClause = GetOrderByClause(searchInfo, SortColumnNames, "");
+                var orderByClause = searchInfo.GetSortStatement(SortColumnNames, "");
 
                 using (var connection = _connectionFactory.GetOpenConnection())
                 {
-                    var items = connection.Query<NewPartTime>(string.Format(CommandSelect, whereClause, orderByClause), searchInfo.Filter, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
+                    var items = connection.Query<NewPartTime>(string.Format(CommandSelect, whereClause, orderByClause), searchInfo.GetParameters(), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
                     return items;
                 }
             }
@@ -154,24 +154,7 @@ namespace Dalnoro.Data.Repositories
         {
             // The argument order must match the placeholder order in CommandInsert; moving one
             // value shifts every column after it.
-            var whereClause = string.Format(CommandInsert, entity.Priority.AddSqlQuote(), entity.EmployeeNumber.AddSqlQuote(), entity.SectionNumber.AddSqlQuote(), entity.DateTime.AddSqlQuote(),
-                entity.TimeBegin.AddSqlQuote(),
-                entity.TimeEnd.AddSqlQuote(),
-                entity.TypeBegin.AddSqlQuote(),
-                entity.TypeEnd.AddSqlQuote(),
-                entity.MinutesLate.AddSqlQuote(),
-                entity.MinutesLateExcusable.AddSqlQuote(),
-                entity.MinutesLateUnexcusable.AddSqlQuote(),
-                entity.MinutesTime1.AddSqlQuote(),
-                entity.MinutesTime2.AddSqlQuote(),
-                entity.MinutesTime3.AddSqlQuote(),
-                entity.MinutesOverTime.AddSqlQuote(),
-                entity.MinutesOverTime120.AddSqlQuote(),
-                entity.MinutesHoliday.AddSqlQuote(),
-                entity.MinutesLeave.AddSqlQuote(),
-                entity.MinutesMissionInDay.AddSqlQuote(),
-                entity.MinutesMissionShift.AddSqlQuote(),
-                entity.MinutesTotalWork.AddSqlQuote());
+            var whereClause = string.Format(CommandInsert, KeyAndValues(entity));
             return whereClause;
         }
 
@@ -181,30 +164,27 @@ namespace Dalnoro.Data.Repositories
 
         public string GetUpdateCommandWithKey(NewPartTime entity)
         {
-            // The measured fields come first and the key (employee, section, date) last, matching
+            // The measured fields come first and the key (employee, year, month) last, matching
             // CommandUpdate, where the key forms the where condition; the key itself is never
             // changed.
-            var whereClause = string.Format(CommandUpdate, entity.TimeBegin.AddSqlQuote(),
-                entity.TimeEnd.AddSqlQuote(),
-                entity.TypeBegin.AddSqlQuote(),
-                entity.TypeEnd.AddSqlQuote(),
-                entity.MinutesLate.AddSqlQuote(),
-                entity.MinutesLateExcusable.AddSqlQuote(),
-                entity.MinutesLateUnexcusable.AddSqlQuote(),
-                entity.MinutesTime1.AddSqlQuote(),
-                entity.MinutesTime2.AddSqlQuote(),
-                entity.MinutesTime3.AddSqlQuote(),
-                entity.MinutesOverTime.AddSqlQuote(),
-                entity.MinutesOverTime120.AddSqlQuote(),
-                entity.MinutesHoliday.AddSqlQuote(),
-                entity.MinutesLeave.AddSqlQuote(),
-                entity.MinutesMissionInDay.AddSqlQuote(),
-                entity.MinutesMissionShift.AddSqlQuote(),
-                entity.MinutesTotalWork.AddSqlQuote(),
-                entity.EmployeeNumber.AddSqlQuote(),
-                entity.SectionNumber.AddSqlQuote(),
-                entity.DateTime.AddSqlQuote());
+            var keyAndValues = KeyAndValues(entity);
+            var whereClause = string.Format(CommandUpdate, keyAndValues.Skip(3).Concat(keyAndValues.Take(3)).ToArray());
             return whereClause;
+        }
+
+        /// <summary>
+        /// The key (employee, year, month) and then the 17 values, in CommandInsert's column order,
+        /// as SQL literals.
+        /// </summary>
+        private static object[] KeyAndValues(NewPartTime entity)
+        {
+            return new object[]
+            {
+                entity.Emp_No, entity.Year, entity.Month, entity.Movazaf, entity.Sabet, entity.Hozoor,
+                entity.R_Mam, entity.R_Mor, entity.R_Bh, entity.S_Mam, entity.S_Mor, entity.S_Bh,
+                entity.Breakfast, entity.Lunch, entity.Diner, entity.Karkard, entity.R2T_Mam,
+                entity.R2T_Mor, entity.Ezafe_T, entity.Mazad
+            }.Select(value => (object)value.ToSqlValue()).ToArray();
         }
 
         /// <summary>
@@ -228,13 +208,13 @@ namespace Dalnoro.Data.Repositories
         {
             var stringBuilder = new StringBuilder();
 
-            // Each key is written as employee, section and date separated by '%', and every key is
+            // Each key is written as employee, year and month separated by '%', and every key is
             // preceded by a comma, so the string starts with a comma and an empty list sends an
             // empty string to the procedure.
             foreach (var i in items)
             {
                 stringBuilder.Append(",");
-                stringBuilder.Append(string.Format("{0}%{1}%{2}", i.EmployeeNumber, i.SectionNumber, i.DateTime));
+                stringBuilder.Append(string.Format("{0}%{1}%{2}", i.Emp_No, i.Year, i.Month));
             }
 
             using (var connection = _connectionFactory.GetOpenConnection())
@@ -264,8 +244,8 @@ namespace Dalnoro.Data.Repositories
 
             // Both ends are folded into single period numbers so the month range can be compared
             // as one value each, so a range crossing a year boundary still bounds correctly.
-            var startYearMonth = PersianPeriodCalculations.GetPersianPeriodNumber(startYearPersian, startMonthPersian);
-            var endYearMonth = PersianPeriodCalculations.GetPersianPeriodNumber(endYearPersian, endMonthPersian);
+            var startYearMonth = startYearPersian * 100 + startMonthPersian;
+            var endYearMonth = endYearPersian * 100 + endMonthPersian;
 
             using (var connection = _connectionFactory.GetOpenConnection())
             {
