@@ -4,7 +4,7 @@ using Dalnoro.Data.Assets;
 using Dapper;
 namespace Dalnoro.Data.Repositories
 {
-    public abstract class LogMorMamBaseRepository
+    public abstract partial class LogMorMamBaseRepository
     {
         protected readonly IConnectionFactory _connectionFactory;
 
@@ -146,17 +146,5 @@ namespace Dalnoro.Data.Repositories
  , [Inc_Type] AS Inc_Type
 	FROM [dbo].[Mor_Mam] AS mm
  	WHERE  			[RefNumber] IN ({6})";
-        internal static void AddLogMorMamParameters(NewLogMorMam setLogMorMam)
-        {
-            setLogMorMam.ChangeDate = setLogMorMam.ChangeDate.ToPersianDateStringify();
-            setLogMorMam.Issue_Date = setLogMorMam.Issue_Date.ToPersianDateStringify();
-            setLogMorMam.S_DateStandard = setLogMorMam.S_DateStandard.ToPersianDateStringify();
-            setLogMorMam.E_DateStandard = setLogMorMam.E_DateStandard.ToPersianDateStringify();
-        }
-        internal static void AddMorMamParameters(NewMorMam setMorMam)
-        {
-            setMorMam.LastModifyDate = setMorMam.LastModifyDate.ToPersianDateStringify();
-            setMorMam.Issue_Date = setMorMam.Issue_Date.ToPersianDateStringify();
-        }
     }
 }

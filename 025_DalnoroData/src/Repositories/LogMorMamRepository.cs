@@ -53,28 +53,7 @@ namespace Dalnoro.Data.Repositories
 
         public string GetInsertCommand(NewLogMorMam entity)
         {
-            AddLogMorMamParameters(entity);
-            return String.Format(CommandInsert
-                                    , entity.DatabaseId
-                                    , entity.Application
-                                    , EscapeSqlText(entity.Username)
-                                    , EscapeSqlText(entity.AdditionalInfo)
-                                    , entity.ChangeDate
-                                    , entity.ChangeType
-                                    , entity.MorMamId
-                                    , entity.ProgramId
-                    , entity.MediaType
-                    , entity.PartNo
-                    , entity.SeasonNo
-                    , entity.Duration
-                    , entity.StandardDuration
-                    , entity.CChannel
-                    , EscapeSqlText(entity.LastUpdateDate)
-                    , entity.Repetition
-                    , entity.ProgramType
-                    , EscapeSqlText(entity.ProgramTypeCode)
-                    , entity.Available
-                                 );
+            return String.Format(CommandInsert, LogValues(entity, true));
         }
 
         public string GetInsertCommand(List<NewMorMam> entities, SharedParameters sharedParameters, DalnoroDefinitions.ChangeTypesForLog changeType)
@@ -86,63 +65,49 @@ namespace Dalnoro.Data.Repositories
             }
             return command.ToString();
         }
+        /// <summary>
+        /// The log of a change to the leave or mission, by the caller in sharedParameters; UserId
+        /// and ApplicationType are read with .Value, so both must be set.
+        /// </summary>
         public string GetInsertCommand(NewMorMam entity, SharedParameters sharedParameters, DalnoroDefinitions.ChangeTypesForLog changeType)
         {
-            AddMorMamParameters(entity);
-            return String.Format(CommandInsert
-                                    , sharedParameters.DatabaseId.Value
-                                    , sharedParameters.Application.Value
-                                    , EscapeSqlText(sharedParameters.Username)
-                                    , string.Empty //additionalInfo
-                                    , DateTime.Now
-                                    , (int)changeType
-                                    , entity.MorMamId
-                                    , entity.ProgramId
-                                    , entity.MediaType
-                                    , entity.PartNo
-                                    , entity.SeasonNo
-                                    , entity.Duration
-                                    , entity.StandardDuration
-                                    , entity.CChannel
-                                    , EscapeSqlText(entity.LastUpdateDate)
-                                    , entity.Repetition
-                                    , entity.ProgramType
-                                    , EscapeSqlText(entity.ProgramTypeCode)
-                                    , entity.Available
-                                    );
+            return String.Format(CommandInsert, LogValues(new NewLogMorMam
+            {
+                UserId = sharedParameters.UserSerial.Value,
+                ApplicationId = (int)sharedParameters.ApplicationType.Value,
+                Username = sharedParameters.Username,
+                AdditionalInformation = string.Empty,
+                ChangeDate = DateTime.Now,
+                ChangeType = (short)changeType,
+                RefNumber = entity.RefNumber,
+                Emp_No = entity.Emp_No,
+                S_Date = entity.S_Date,
+                S_DateStandard = entity.S_DateStandard,
+                E_Date = entity.E_Date,
+                E_DateStandard = entity.E_DateStandard,
+                Requested = entity.Requested,
+                StandardRequested = entity.StandardRequested,
+                SerialNumber = entity.SerialNumber,
+                Issue_Date = entity.Issue_Date,
+                Type = entity.Type,
+                Babat = entity.Babat,
+                Inc_Type = entity.Inc_Type
+            }, true));
         }
 
+        /// <summary>
+        /// For a leave or mission inserted just before in the same batch: its RefNumber is that
+        /// insert's @@IDENTITY, so the entity's own RefNumber is not sent.
+        /// </summary>
         public string GetInsertCommandForPreviousInsert(NewLogMorMam entity)
         {
-            AddLogMorMamParameters(entity);
-            return String.Format(CommandInsertForPreviousInsert
-                                    , entity.DatabaseId
-                                    , entity.Application
-                                    , EscapeSqlText(entity.Username)
-                                    , EscapeSqlText(entity.AdditionalInfo)
-                                    , entity.ChangeDate
-                                    , entity.ChangeType
-                                    , entity.MorMamId
-                                    , entity.ProgramId
-                                    , entity.MediaType
-                                    , entity.PartNo
-                                    , entity.SeasonNo
-                                    , entity.Duration
-                                    , entity.StandardDuration
-                                    , entity.CChannel
-                                    , EscapeSqlText(entity.LastUpdateDate)
-                                    , entity.Repetition
-                                    , entity.ProgramType
-                                    , EscapeSqlText(entity.ProgramTypeCode)
-                                    , entity.Available
-                                 );
+            return String.Format(CommandInsertForPreviousInsert, LogValues(entity, false));
         }
         public string GetInsertCommandForPreviousInsert(List<NewLogMorMam> entities)
         {
             var command = new StringBuilder();
             foreach (var newLogMorMam in entities)
             {
-                AddLogMorMamParameters(newLogMorMam);
                 command.Append(this.GetInsertCommandForPreviousInsert(newLogMorMam));
 			}
 			return command.ToString();
@@ -156,15 +121,36 @@ namespace Dalnoro.Data.Repositories
         {
             var refNumberList = string.Join(", ", refNumbers).EmptyIfNull();
             return String.Format(CommandInsertById
-                                    , refNumberList
-                                    , sharedParameters.DatabaseId
-                                    , (short)(sharedParameters.Application)
-                                    , EscapeSqlText(sharedParameters.Username)
-                                    , EscapeSqlText(additionalInfo)
-                                    , changeDate
+                                    , sharedParameters.UserSerial.ToSqlValue()
+                                    , ((int?)sharedParameters.ApplicationType).ToSqlValue()
+                                    , sharedParameters.Username.ToSqlValue()
+                                    , additionalInfo.ToSqlValue()
+                                    , changeDate.ToSqlValue()
                                     , (short)changeType
-                                    , string.Empty
+                                    , refNumberList
                                     );
+        }
+
+        /// <summary>
+        /// The log row's values in CommandInsert's column order, as SQL literals; without the
+        /// RefNumber for CommandInsertForPreviousInsert, which takes it from @@IDENTITY.
+        /// </summary>
+        private static object[] LogValues(NewLogMorMam entity, bool withRefNumber)
+        {
+            var values = new List<object>
+            {
+                entity.UserId, entity.ApplicationId, entity.Username, entity.AdditionalInformation,
+                entity.ChangeDate, entity.ChangeType
+            };
+            if (withRefNumber)
+                values.Add(entity.RefNumber);
+            values.AddRange(new object[]
+            {
+                entity.Emp_No, entity.S_Date, entity.S_DateStandard, entity.E_Date, entity.E_DateStandard,
+                entity.Requested, entity.StandardRequested, entity.SerialNumber, entity.Issue_Date,
+                entity.Type, entity.Babat, entity.Inc_Type
+            });
+            return values.Select(value => (object)value.ToSqlValue()).ToArray();
         }
 
         private static string EscapeSqlText(string value)

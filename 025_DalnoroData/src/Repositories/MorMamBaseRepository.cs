@@ -10,7 +10,7 @@ using System.Linq;
 
 namespace Dalnoro.Data.Repositories
 {
-    public abstract class MorMamBaseRepository
+    public abstract partial class MorMamBaseRepository
     {
         protected MorMamBaseRepository(IConnectionFactory connectionFactory)
         {
@@ -313,8 +313,8 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         internal static void BindNewMorMam(NewMorMam newMorMam)
          {
-             newMorMam.StartDateStandard = ClassConvertor.ToDBValue(newMorMam.StartDate);
-             newMorMam.StandardRequested = ClassConvertor.ToDBValue(newMorMam.Requested);
+             newMorMam.S_DateStandard = newMorMam.S_Date.ConvertIntToStandardPersianDate();
+             newMorMam.StandardRequested = newMorMam.Requested.ToStandardTime();
          }
 
         /// <summary>
@@ -339,24 +339,22 @@ namespace Dalnoro.Data.Repositories
                         + String.Join(comaDelimited, refNums)
                         + " )");
                 }
-                if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.EmpNos))
+                if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.EmployeeNumbers))
                 {
                     string comaDelimited = ", ";
-                    IEnumerable<string> empNos = filter.EmpNos.Select(ee => ee.ToString());
+                    IEnumerable<string> empNos = filter.EmployeeNumbers.Select(ee => ee.ToString());
                     searchString.Append(" AND "
                         + mmSpecifier
                         + ".[Emp_No] IN  ( "
                         + String.Join(comaDelimited, empNos)
                         + " )");
                 }
-                if (filter.EmpNo != null)
+                if (filter.EmployeeNumberLike != null)
                 {
-                    // The value goes in as text from GetSqlParameterString and not as a named
-                    // parameter; LIKE without a wildcard here acts as a match on that text.
+                    // LIKE without a wildcard here acts as a match on the number's text.
                     searchString.Append(" AND "
                         + mmSpecifier
-                        + ".[Emp_No] LIKE  "
-                        + ClassHelper.GetSqlParameterString(filter.EmpNo.Value));
+                        + ".[Emp_No] LIKE  @EmployeeNumberLike");
                 }
                 if (((filter.StartDateFrom != null)))
                 {
@@ -370,9 +368,9 @@ namespace Dalnoro.Data.Repositories
                 }
                 // Null means no condition. True keeps only rows with no end date, and false keeps
                 // only rows that have one.
-                if (filter.IsUnit != null)
+                if (filter.EndDateIsNull != null)
                 {
-                    if (filter.IsUnit == true)
+                    if (filter.EndDateIsNull == true)
                     {
                         searchString.Append(" AND " + mmSpecifier + ".[E_Date] IS NULL ");
                     }
@@ -397,15 +395,10 @@ namespace Dalnoro.Data.Repositories
                 {
                     searchString.Append(" AND " + mmSpecifier + ".[Issue_Date] <= @IssueDateTo");
                 }
-                if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.OperatorIds))
+                if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.UserIds))
                 {
-                    string comaDelimited = ", ";
-                    IEnumerable<string> userIds = filter.OperatorIds.Select(ee => ee.ToString());
-                    searchString.Append(" AND "
-                        + mmSpecifier
-                        + ".[UserId] IN  ( "
-                        + String.Join(comaDelimited, userIds)
-                        + " )");
+                    // The operators' ids are Guids, bound as a list like the types below.
+                    searchString.Append(" AND " + mmSpecifier + ".[UserId] IN @UserIds");
                 }
                 if (CollectionHelper.IsCollectionNotNullOrEmpty(filter.MorMamIncTypes))
                 {
@@ -434,22 +427,15 @@ namespace Dalnoro.Data.Repositories
                         searchString.Append(" ) ");
                     }
                 }
-                if (((filter.HourlyOverlapDateFrom != null)))
-                {
-                    if ((filter.HourlyOverlapDateTo != null))
-                    {
-                        // Hourly overlap matches rows with no end date, an hourly type, a nonzero
-                        // Inc_Type, and a start inside the inclusive range; both bounds must be
-                        // set or nothing is added.
-                        searchString.Append(" AND " + mmSpecifier + ".[E_Date] IS NULL ");
-
-                        searchString.Append(" AND " + mmSpecifier + ".[Type]" + " = {0} ".FormatString((int)KardexType.Hourly));
-                        searchString.Append(" AND " + mmSpecifier + ".[Inc_Type] != 0 ");
-                        searchString.Append(" AND " + mmSpecifier + ".[S_Date] BETWEEN @HourlyOverlapDateFrom AND @HourlyOverlapDateTo");
-                    }
-                }
+                AppendHourlyOverlapClause(filter, mmSpecifier, searchString);
             }
             return searchString.ToString();
         }
+
+        /// <summary>
+        /// The hourly-overlap condition; its hourly kardex type stands in
+        /// MorMamBaseRepository.OtherVersion.cs, which is not built, so the condition is not added.
+        /// </summary>
+        static partial void AppendHourlyOverlapClause(MorMamFilter filter, string mmSpecifier, StringBuilder searchString);
     }
 }

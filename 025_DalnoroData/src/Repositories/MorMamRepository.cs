@@ -32,14 +32,14 @@ namespace Dalnoro.Data.Repositories
         {
 
           string filterCondition = BuildWhereClause(searchInfo.Filter, "mm");
-          string sortCondition = searchInfo.ExtractOrderByCondition(SortColumnMap, "");
-          string orderByCondition = searchInfo.ExtractOrderByCondition("tmp", " RowNumber  ");
+          string sortCondition = searchInfo.GetSortStatement(SortColumnMap, "");
+          string orderByCondition = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
-          command = searchInfo.PageSize != RequestManager.GetAllCode ?
+          command = searchInfo.IsPaged() ?
                             string.Format(CommandSelectWithPaging, filterCondition, sortCondition, orderByCondition)
                             : string.Format(CommandSelect, filterCondition, sortCondition);
 
-          return conn.Query<NewMorMam>(command, searchInfo.Filter, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
+          return conn.Query<NewMorMam>(command, searchInfo.GetParameters(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
 
         }
 
@@ -119,21 +119,21 @@ namespace Dalnoro.Data.Repositories
     {
       BindNewMorMam(entity);
 
-      return string.Format(CommandInsert,
-                entity.EmployeeNumber.To(),
-                entity.SDate.To(),
-                entity.Value.To(),
-                entity.IncType.To(),
-                entity.Type.To(),
-                entity.Description.To(),
-                entity.ChargeReferenceNumber.To(),
-                entity.Status.To(),
-                entity.TemporaryId.To(),
-                entity.EnumKardexStartMode.To(),
-                entity.ActualWork.To(),
-                entity.IsFromKardex.To(),
-                entity.ExchangeReferenceNumber.To(),
-                entity.Requested.To());
+      return string.Format(CommandInsert, ColumnValues(entity).ToArray());
+    }
+
+    /// <summary>
+    /// The row's values in CommandInsert's column order (Emp_No to LastModifyDate), as SQL
+    /// literals; CommandUpdateWithId takes the same list and then the RefNumber.
+    /// </summary>
+    private static List<object> ColumnValues(NewMorMam entity)
+    {
+      return new List<object>
+      {
+        entity.Emp_No, entity.S_Date, entity.S_DateStandard, entity.E_Date, entity.E_DateStandard,
+        entity.Requested, entity.StandardRequested, entity.SerialNumber, entity.Issue_Date,
+        entity.Type, entity.Babat, entity.Inc_Type, entity.UserId, entity.LastModifyDate
+      }.Select(value => (object)value.ToSqlValue()).ToList();
     }
 
     public string GetUpdateCommandWithRefNumber(List<NewMorMam> entities)
@@ -150,48 +150,27 @@ namespace Dalnoro.Data.Repositories
     {
       BindNewMorMam(entity);
 
-      return string.Format(CommandUpdateWithId,
-                entity.EmployeeNumber.To(),
-                entity.SDate.To(),
-                entity.Value.To(),
-                entity.IncType.To(),
-                entity.Type.To(),
-                entity.Description.To(),
-                entity.ChargeReferenceNumber.To(),
-                entity.Status.To(),
-                entity.TemporaryId.To(),
-                entity.EnumKardexStartMode.To(),
-                entity.ActualWork.To(),
-                entity.IsFromKardex.To(),
-                entity.ExchangeReferenceNumber.To(),
-                entity.Requested.To(),
-                entity.RefNumber.To());
+      var values = ColumnValues(entity);
+      values.Add(entity.RefNumber.ToSqlValue());
+      return string.Format(CommandUpdateWithId, values.ToArray());
     }
 
     public string GetUpdateRequestedCommandWithRefNumber(NewMorMam entity, bool updateIssueDate)
     {
       BindNewMorMam(entity);
 
+      // The requested amount, Babat, Inc_Type and the audit fields, then (with updateIssueDate)
+      // the issue date, and last the RefNumber of the row.
+      var values = new List<object>
+      {
+        entity.Requested, entity.StandardRequested, entity.Babat, entity.Inc_Type, entity.UserId,
+        entity.LastModifyDate
+      };
       if (updateIssueDate)
-        return string.Format(CommandRequestedWithIdAndIssueDate,
-                               entity.Description.To(),
-                               entity.ChargeReferenceNumber.To(),
-                               entity.ActualWork.To(),
-                               entity.IsFromKardex.To(),
-                               entity.ExchangeReferenceNumber.To(),
-                               entity.Requested.To(),
-                               entity.TemporaryId.To(),
-                               entity.RefNumber.To());
-      else
-        return string.Format(CommandUpdateWithId,
-                               entity.Description.To(),
-                               entity.ChargeReferenceNumber.To(),
-                               entity.ActualWork.To(),
-                               entity.IsFromKardex.To(),
-                               entity.ExchangeReferenceNumber.To(),
-                               entity.Requested.To(),
-                               entity.TemporaryId.To(),
-                               entity.RefNumber.To());
+        values.Add(entity.Issue_Date);
+      values.Add(entity.RefNumber);
+      return string.Format(updateIssueDate ? CommandRequestedWithIdAndIssueDate : CommandRequestedWithId,
+                           values.Select(value => (object)value.ToSqlValue()).ToArray());
     }
 
     public string GetDeleteCommandWithRefNumber(List<long> refNumbers)
@@ -270,14 +249,16 @@ namespace Dalnoro.Data.Repositories
 
         var sqlParameters = new
         {
-          CardNumberEsth = Convert.ToInt16(EnumAuto.AutoMorMam.CardRecord),
+          // The kardex's own rows: type 57 with no end date, as CommandDeleteHourlyMorMam
+          // deletes them; their Inc_Type tells the kind of increment or decrement.
+          CardNumberEsth = Convert.ToInt16(CardNumberEnumeration.DailyEstehghaghi),
           StartDate = startDate,
           EndDate = endDate,
-          TypeAutoInc = Convert.ToInt16(EnumAuto.IncrementOrDecrement.AutoIncrement),
-          TypeJanbaz = Convert.ToInt16(EnumAuto.IncrementOrDecrement.Janbaz),
-          TypeScript = Convert.ToInt16(EnumAuto.IncrementOrDecrement.Script),
-          TypeHourlySh = Convert.ToInt16(EnumAuto.IncrementOrDecrement.HourlySh),
-          TypeKasr = Convert.ToInt16(EnumAuto.IncrementOrDecrement.Kasr),
+          TypeAutoInc = Convert.ToInt16(IncTypeEnumeration.AutomaticIncreament),
+          TypeJanbaz = Convert.ToInt16(IncTypeEnumeration.JanbazIncreament),
+          TypeScript = Convert.ToInt16(IncTypeEnumeration.ScriptIncreament),
+          TypeHourlySh = Convert.ToInt16(IncTypeEnumeration.HourlyVacationDecrement),
+          TypeKasr = Convert.ToInt16(IncTypeEnumeration.KasrDecrement),
         };
 
         return conn.Query<NewMorMam>(command, sqlParameters, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
@@ -286,9 +267,11 @@ namespace Dalnoro.Data.Repositories
 
     public int MorMamBulkDelete(List<long> allRefNumbersToDelete, SharedParameters sharedParameters, string additionalInformation)
     {
+      // -1 stands for "no number": an empty list deletes nothing, and the delete is not
+      // made by a numbered user.
       if (CollectionHelper.IsCollectionNullOrEmpty(allRefNumbersToDelete))
       {
-        return GeneralHelper.InvalidNumber;
+        return -1;
       }
       var refNumbers = string.Join(",", allRefNumbersToDelete.Select(refNumber => refNumber.ToString()));
 
@@ -297,10 +280,10 @@ namespace Dalnoro.Data.Repositories
         return conn.QueryFirstOrDefault<int?>(CommandProcedureBulkDelete,
           new
           {
-            DeleteUniqueId = sharedParameters.Id.Value,
-            DeleteUserName = sharedParameters.UserName,
-            DeleteApplication = (int)sharedParameters.Application,
-            DeleteUserId = GeneralHelper.InvalidNumber,
+            DeleteUniqueId = sharedParameters.UserSerial.Value,
+            DeleteUserName = sharedParameters.Username,
+            DeleteApplication = (int)sharedParameters.ApplicationType,
+            DeleteUserId = -1,
             DeleteDescription = additionalInformation,
             RefNumbers = refNumbers
           }, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.StoredProcedure).GetValueOrDefault();
@@ -311,7 +294,7 @@ namespace Dalnoro.Data.Repositories
     {
       string employeeNumbersText = string.Join(",", employeeNumbers);
 
-      return string.Format(CommandDeleteHourlyMorMam, employeeNumbersText, datePersianInt.To(), ((Int16)incType).To());
+      return string.Format(CommandDeleteHourlyMorMam, employeeNumbersText, datePersianInt.ToSqlValue(), ((Int16)incType).ToSqlValue());
     }
 
 

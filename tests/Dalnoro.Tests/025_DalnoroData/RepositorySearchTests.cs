@@ -292,6 +292,38 @@ namespace Dalnoro.Tests.DalnoroData
             Assert.Equal((int)Dalnoro.SharedConcepts.DalnoroDefinitions.ChangeTypesForLog.Update, bulk.Parameters["ChangeTypeForUpdate"]);
         }
 
+        [Fact]
+        public void LeaveAndMissionRowsAndTheirLogsKeepTheirColumnsInOrder()
+        {
+            var factory = new RecordingFactory();
+            var morMams = new MorMamRepository(factory);
+            var leave = new NewMorMam { RefNumber = 41, Emp_No = 55, S_Date = 14020315, Requested = 130, Type = 57, Babat = "b", Inc_Type = 2 };
+            var insert = morMams.GetInsertCommand(leave);
+            var requested = morMams.GetUpdateRequestedCommandWithRefNumber(leave, false);
+            var requestedAndIssue = morMams.GetUpdateRequestedCommandWithRefNumber(new NewMorMam { RefNumber = 41, S_Date = 14020315, Issue_Date = 14020301 }, true);
+            morMams.Search(new PagingData<MorMamFilter, MorMamSortEnumeration>
+            {
+                Filter = new MorMamFilter { EmployeeNumbers = new List<long> { 5, 6 }, EndDateIsNull = true, UserIds = new List<Guid> { Guid.Empty } }
+            });
+            var log = new LogMorMamRepository(factory).GetInsertCommand(leave,
+                new global::ServiceShared.SharedParameters { UserSerial = Guid.Empty, Username = "u", ApplicationType = Dalnoro.SharedConcepts.DalnoroDefinitions.ApplicationEnum.MobileApps },
+                Dalnoro.SharedConcepts.DalnoroDefinitions.ChangeTypesForLog.Delete);
+
+            // The standard forms are stored beside the entered ones: the day of 1402/03/15 and
+            // 01:30 as 90 minutes.
+            Assert.Contains(" 55\n , 14020315\n , '2023-06-05T00:00:00.000'\n , NULL\n , NULL\n , 130\n , 90\n , NULL\n , 0\n , 57\n , N'b'\n , 2\n", insert);
+            Assert.EndsWith("WHERE [RefNumber] = 41", requested);
+            Assert.DoesNotContain("Issue_Date", requested);
+            Assert.Contains("[Issue_Date] = 14020301\n WHERE [RefNumber] = 41", requestedAndIssue);
+            var search = factory.Commands.Single();
+            Assert.Contains("mm.[Emp_No] IN  ( 5, 6 )", search.Text);
+            Assert.Contains("mm.[E_Date] IS NULL", search.Text);
+            Assert.Contains("mm.[UserId] IN (@UserIds1)", search.Text);
+            // The log row names the caller and the change, then the leave's own columns.
+            Assert.Contains(", N'u'\n , N''\n", log.Replace("\r", ""));
+            Assert.Contains(" , 41\n , 55\n , 14020315\n", log.Replace("\r", ""));
+        }
+
         /// <summary>
         /// Every settable property gets a value, so every condition of the filter is written.
         /// </summary>
