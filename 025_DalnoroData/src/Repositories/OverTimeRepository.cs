@@ -13,8 +13,8 @@ using Dalnoro.SharedConcepts.FilterDefinition;
 namespace Dalnoro.Data.Repositories
 {
     /// <summary>
-    /// Overtime records are stored per pay cycle and employee. Records are addressed either by
-    /// identity id or by the (cycleId, employeeId) key.
+    /// Overtime records are stored per employee and date. Records are addressed either by
+    /// identity id or by the (Emp_No, OverDate) key.
     /// </summary>
     public class OverTimeRepository : OverTimeBaseRepository, IOverTimeRepository
     {
@@ -42,19 +42,19 @@ namespace Dalnoro.Data.Repositories
                     // Maps the requested sort enum to columns through SortColumnMap for the inner
                     // ordering. sortOrder then orders the outer "tmp" rows by RowNumber, so pages
                     // come back in the same order.
-                    string listOrder = searchInfo.GetOrderString(SortColumnMap, "");
-                    string sortOrder = searchInfo.GetSortOrderString("tmp", " RowNumber  ");
+                    string listOrder = searchInfo.GetSortStatement(SortColumnMap, "");
+                    string sortOrder = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
-                    // Only a limited page size uses the paging command, which also takes the
-                    // RowNumber sort order. NoLimitation returns every match, ordered only by
+                    // Only a paged request uses the paging command, which also takes the
+                    // RowNumber sort order. Otherwise every match returns, ordered only by
                     // listOrder.
-                    query = searchInfo.PageSize != GeneralPageSizeEnumeration.NoLimitation
+                    query = searchInfo.IsPaged()
                         ? string.Format(CommandSelectWithPaging, filter, listOrder, sortOrder)
                         : string.Format(CommandSelect, filter, listOrder);
 
                     // The filter object is also the parameter source, so any parameter named in
                     // the built condition must match a property of OverTimeFilter.
-                    return conn.Query<NewOverTime>(query, searchInfo.Filter,
+                    return conn.Query<NewOverTime>(query, searchInfo.GetParameters(),
                         commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
                 else
@@ -83,14 +83,14 @@ namespace Dalnoro.Data.Repositories
                 {
                     string filter = BuildSearchCondition(searchInfo.Filter, "ovt");
 
-                    string listOrder = searchInfo.GetOrderString(SortColumnMap, "");
-                    string sortOrder = searchInfo.GetSortOrderString("tmp", " RowNumber  ");
+                    string listOrder = searchInfo.GetSortStatement(SortColumnMap, "");
+                    string sortOrder = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
-                    query = searchInfo.PageSize != GeneralPageSizeEnumeration.NoLimitation
+                    query = searchInfo.IsPaged()
                         ? string.Format(CommandSelectSummaryWithPaging, filter, listOrder, sortOrder)
                         : string.Format(CommandSelectSummary, filter, listOrder);
 
-                    return conn.Query<NewOverTimeSummary>(query, searchInfo.Filter,
+                    return conn.Query<NewOverTimeSummary>(query, searchInfo.GetParameters(),
                         commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
                 else
@@ -105,11 +105,11 @@ namespace Dalnoro.Data.Repositories
         
         public List<NewOverTime> SearchWithKey(List<NewOverTime> entities)
         {
-            // Each key is written as "cycleId%employeeId" and keys are comma-joined for the
-            // procedure. For example cycle 12 with employees 345 and 346 gives "12%345,12%346". An
-            // empty list sends an empty string.
+            // Each key is written as "employee%date" and keys are comma-joined for the
+            // procedure. For example employee 345 on 14020101 gives "345%14020101". An empty list
+            // sends an empty string.
             string keysFilter = String.Join(",",
-                entities.Select(ent => String.Format("{0}%{1}", ent.cycleId, ent.employeeId)));
+                entities.Select(ent => String.Format(OverTimeDictionaryKey, ent.Emp_No, ent.OverDate)));
 
             using (IDbConnection conn = _connectionFactory.GetConnection())
             {
@@ -181,7 +181,7 @@ namespace Dalnoro.Data.Repositories
                     // Reads the table's latest identity value right after each single-row insert,
                     // so rows go in one statement at a time and each entity's id is set in list
                     // order before the next insert runs.
-                    en.id = conn.ExecuteScalar<int>(" SELECT  IDENT_CURRENT('[dbo].[OverTime]')");
+                    en.Id = conn.ExecuteScalar<int>(" SELECT  IDENT_CURRENT('[dbo].[OverTime]')");
                 }
             }
         }
@@ -242,23 +242,10 @@ namespace Dalnoro.Data.Repositories
         private static string GetInsertString(NewOverTime en)
         {
             // The argument order must follow the placeholders in CommandInsert.
-            return string.Format(CommandInsert,
-                 GetSafeValue(en.cycleId),
-                GetSafeValue(en.employeeId),
-                GetSafeValue(en.overTimeHours),
-                GetSafeValue(en.thursday1Hours),
-                GetSafeValue(en.thursday2Hours),
-                GetSafeValue(en.thursday3Hours),
-                GetSafeValue(en.friday1Hours),
-                GetSafeValue(en.friday2Hours),
-                GetSafeValue(en.friday3Hours),
-                GetSafeValue(en.holiday1Hours),
-                GetSafeValue(en.holiday2Hours),
-                GetSafeValue(en.holiday3Hours),
-                GetSafeValue(en.month)
-                );
+            return string.Format(CommandInsert, SqlValues(en.Emp_No, en.OverDate, en.OverDateStandard,
+                en.StartTime, en.AddedDay, en.EndTime, en.EndAddedDay, en.Mojaz, en.EzReasonId, en.IssueDate,
+                en.UserId, en.LastModifyDate, en.Description));
         }
-
         private static string GetUpdateWithIdString(List<NewOverTime> entities)
         {
             StringBuilder resualt = new StringBuilder();
@@ -266,51 +253,29 @@ namespace Dalnoro.Data.Repositories
             {
                 // The argument order must follow the placeholders in CommandUpdateWithId, with id
                 // last for the match condition.
-                resualt.Append(string.Format(CommandUpdateWithId,
-                GetSafeValue(en.cycleId),
-                GetSafeValue(en.employeeId),
-                GetSafeValue(en.overTimeHours),
-                GetSafeValue(en.thursday1Hours),
-                GetSafeValue(en.thursday2Hours),
-                GetSafeValue(en.thursday3Hours),
-                GetSafeValue(en.friday1Hours),
-                GetSafeValue(en.friday2Hours),
-                GetSafeValue(en.friday3Hours),
-                GetSafeValue(en.holiday1Hours),
-                GetSafeValue(en.holiday2Hours),
-                GetSafeValue(en.holiday3Hours),
-                GetSafeValue(en.month),
-                GetSafeValue(en.id)));
+                resualt.Append(string.Format(CommandUpdateWithId, SqlValues(en.Emp_No, en.OverDate,
+                    en.OverDateStandard, en.StartTime, en.AddedDay, en.EndTime, en.EndAddedDay, en.Mojaz,
+                    en.EzReasonId, en.IssueDate, en.UserId, en.LastModifyDate, en.Description, en.Id)));
             }
-
             return resualt.ToString();
         }
-
         private static string GetUpdateWithKeyString(List<NewOverTime> entities)
         {
             StringBuilder resualt = new StringBuilder();
             foreach (NewOverTime en in entities)
             {
-                // Updating by key changes only the weekday, holiday and month columns. cycleId and
-                // employeeId come last because they fill the match condition, and overTimeHours is
-                // left as it is.
-                resualt.Append(string.Format(CommandUpdateWithKey,
-                GetSafeValue(en.thursday1Hours),
-                GetSafeValue(en.thursday2Hours),
-                GetSafeValue(en.thursday3Hours),
-                GetSafeValue(en.friday1Hours),
-                GetSafeValue(en.friday2Hours),
-                GetSafeValue(en.friday3Hours),
-                GetSafeValue(en.holiday1Hours),
-                GetSafeValue(en.holiday2Hours),
-                GetSafeValue(en.holiday3Hours),
-                GetSafeValue(en.month),
-                GetSafeValue(en.cycleId),
-                GetSafeValue(en.employeeId)
-                ));
+                // Updating by key leaves the employee and the date as they are: they come last
+                // because they fill the match condition.
+                resualt.Append(string.Format(CommandUpdateWithKey, SqlValues(en.StartTime, en.AddedDay,
+                    en.EndTime, en.EndAddedDay, en.Mojaz, en.EzReasonId, en.IssueDate, en.UserId,
+                    en.LastModifyDate, en.Description, en.Emp_No, en.OverDate)));
             }
-
             return resualt.ToString();
+        }
+
+        private static object[] SqlValues(params object[] values)
+        {
+            return values.Select(value => (object)value.ToSqlValue()).ToArray();
         }
 
         private static string GetDeleteWithIdString(List<int> Ids)
@@ -320,16 +285,14 @@ namespace Dalnoro.Data.Repositories
         }
 
         /// <summary>
-        /// One delete statement per entity, matched on cycleId and employeeId.
+        /// One delete statement per entity, matched on employee and date.
         /// </summary>
         private static string GetDeleteWithKeyString(List<NewOverTime> entities)
         {
             StringBuilder resualt = new StringBuilder();
             foreach (NewOverTime en in entities)
             {
-                resualt.Append(string.Format(CommandDeleteWithKey,
-               GetSafeValue(en.cycleId),
-                GetSafeValue(en.employeeId)));
+                resualt.Append(string.Format(CommandDeleteWithKey, SqlValues(en.Emp_No, en.OverDate)));
             }
 
             return resualt.ToString();

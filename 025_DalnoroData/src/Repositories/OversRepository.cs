@@ -28,10 +28,10 @@ namespace Dalnoro.Data.Repositories
                 if (searchInfo != null)
                 {
                     var whereClause = BuildSearchCondition(searchInfo.Filter, "ov");
-                    string selectClause = FieldSet.Keys.SelectMany(x => x.Select) != null ? string.Join(",", FieldSet.Keys.SelectMany(x => x.Select)) : "";
-                    var orderBy = GetOrderBy(searchInfo.SortEnumeration, "tmp", " RowNumber  ");
-                    command = searchInfo.PagingType == PagingSystemEnumeration.EmployeeSalaryList ? string.Format(CommandSelectWithPaging, whereClause, selectClause, orderBy) : string.Format(CommandSelect, whereClause, selectClause);
-                    return conn.Query<NewOver>(command, searchInfo.Filter, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
+                    string orderByClause = searchInfo.GetSortStatement(SortColumnMap, "");
+                    var orderBy = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
+                    command = searchInfo.IsPaged() ? string.Format(CommandSelectWithPaging, whereClause, orderByClause, orderBy) : string.Format(CommandSelect, whereClause, orderByClause);
+                    return conn.Query<NewOver>(command, searchInfo.GetParameters(), null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
                 }
                 else
                 {
@@ -44,7 +44,7 @@ namespace Dalnoro.Data.Repositories
         public List<NewOver> SearchWithKey(List<NewOver> entities)
         {
 
-            string keys = string.Join(",", entities.Select(x => string.Format("{0}%{1}", x.Description, x.Number)));
+            string keys = string.Join(",", entities.Select(x => string.Format(OverDictionaryKey, x.Emp_No, x.OverDate)));
             using (var conn = _connectionFactory.GetConnection())
             {
                 return conn.Query<NewOver>(CommandProcedureOverSelectByKey, new { Keys = keys }, null, true, _connectionFactory.GetCommandTimeout(), CommandType.StoredProcedure).ToList();
@@ -94,7 +94,7 @@ namespace Dalnoro.Data.Repositories
                 var whereClause = BuildSearchCondition(searchInfo.Filter, "ov");
                 using (var conn = _connectionFactory.GetConnection())
                 {
-                    return conn.ExecuteScalar<int>(String.Format(this.CommandSelectCount, whereClause), searchInfo.Filter, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
+                    return conn.ExecuteScalar<int>(String.Format(CommandSelectCount, whereClause), searchInfo.Filter, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 }
             }
             else
@@ -102,7 +102,7 @@ namespace Dalnoro.Data.Repositories
                 using (var conn = _connectionFactory.GetConnection())
                 {
 
-                    return conn.ExecuteScalar<int>(String.Format(this.CommandSelectCount, string.Empty), null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
+                    return conn.ExecuteScalar<int>(String.Format(CommandSelectCount, string.Empty), null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 }
             }
         }
@@ -166,19 +166,9 @@ namespace Dalnoro.Data.Repositories
         }
         public string GetInsertCommand(NewOver entity)
         {
-            return string.Format(CommandInsert,
-                FormatValue(entity.Description),
-                FormatValue(entity.DocDatePersian),
-                FormatValue(entity.DocDateTime),
-                FormatValue(entity.DocNum),
-                FormatValue(entity.FiscalYearPersian),
-                FormatValue(entity.FiscalYear),
-                FormatValue(entity.OverPeriod),
-                FormatValue(entity.OverPeriodGroup),
-                FormatValue(entity.Number),
-                FormatValue(entity.From),
-                FormatValue(entity.To)
-                );
+            return string.Format(CommandInsert, FormatValues(entity.Emp_No, entity.OverTime, entity.PrevTime,
+                entity.BainTime, entity.AfterTime, entity.IssueDate, entity.UserId, entity.LastModifyDate,
+                entity.OverDate, entity.OverDateStandard, entity.OutOfWork));
         }
 
         public string GetUpdateCommandWithId(List<NewOver> entities)
@@ -186,17 +176,7 @@ namespace Dalnoro.Data.Repositories
             StringBuilder sb = new StringBuilder();
             foreach (var entity in entities)
             {
-                sb.Append(string.Format(CommandUpdateWithId,
-                    FormatValue(entity.DocDatePersian),
-                    FormatValue(entity.DocDateTime),
-                    FormatValue(entity.DocNum),
-                    FormatValue(entity.FiscalYearPersian),
-                    FormatValue(entity.FiscalYear),
-                    FormatValue(entity.OverPeriod),
-                    FormatValue(entity.OverPeriodGroup),
-                    FormatValue(entity.To),
-                    FormatValue(entity.Id)
-                    ));
+                sb.Append(string.Format(CommandUpdateWithId, UpdatedValues(entity, entity.Id)));
             }
             return sb.ToString();
         }
@@ -206,20 +186,23 @@ namespace Dalnoro.Data.Repositories
             StringBuilder sb = new StringBuilder();
             foreach (var entity in entities)
             {
-                sb.Append(string.Format(CommandUpdateWithId,
-                    FormatValue(entity.DocDatePersian),
-                    FormatValue(entity.DocDateTime),
-                    FormatValue(entity.DocNum),
-                    FormatValue(entity.FiscalYearPersian),
-                    FormatValue(entity.FiscalYear),
-                    FormatValue(entity.OverPeriod),
-                    FormatValue(entity.OverPeriodGroup),
-                    FormatValue(entity.To),
-                    FormatValue(entity.Description),
-                    FormatValue(entity.Number)
-                    ));
+                sb.Append(string.Format(CommandUpdateWithKey, UpdatedValues(entity, entity.Emp_No, entity.OverDate)));
             }
             return sb.ToString();
+        }
+
+        /// <summary>
+        /// The values both update forms set, {0} to {7}, followed by the row's id or key.
+        /// </summary>
+        private static object[] UpdatedValues(NewOver entity, params object[] rowKey)
+        {
+            return FormatValues(new object[] { entity.OverTime, entity.PrevTime, entity.BainTime, entity.AfterTime,
+                entity.IssueDate, entity.UserId, entity.LastModifyDate, entity.OutOfWork }.Concat(rowKey).ToArray());
+        }
+
+        private static object[] FormatValues(params object[] values)
+        {
+            return values.Select(value => (object)value.ToSqlValue()).ToArray();
         }
 
 
@@ -232,10 +215,7 @@ namespace Dalnoro.Data.Repositories
             StringBuilder sb = new StringBuilder();
             foreach (var entity in entities)
             {
-                sb.Append(string.Format(CommandDeleteWithKey,
-                   FormatValue(entity.Description),
-                   FormatValue(entity.Number)
-                   ));
+                sb.Append(string.Format(CommandDeleteWithKey, FormatValues(entity.Emp_No, entity.OverDate)));
             }
             return sb.ToString();
         }
