@@ -211,7 +211,7 @@ namespace Dalnoro.Data.Repositories
 
         protected const string CommandUpdateWithId = @" UPDATE		[dbo].[DataFile]
  SET 
-   ,[Time] = {0}
+   [Time] = {0}
    ,[Status] = {1}
    ,[Modify] = {2}
    ,[Direction] = {3}
@@ -227,7 +227,7 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         protected const string CommandUpdateWithKey = @" UPDATE		[dbo].[DataFile]
  SET 
-   ,[Time] = {0}
+   [Time] = {0}
    ,[Status] = {1}
    ,[Modify] = {2}
    ,[Direction] = {3}
@@ -251,7 +251,7 @@ namespace Dalnoro.Data.Repositories
 
         protected const string CommandUpdatePrevDayWithKey = @" UPDATE		[dbo].[DataFile]
  SET 
-   ,[PrevDay] = {0}
+   [PrevDay] = {0}
  WHERE 
    [Emp_No] = {1}
    AND [Date] = {2}

@@ -26,14 +26,13 @@ namespace Dalnoro.Data.Repositories
                 {
                     string whereClause = BuildFilterClause(searchInfo.Filter, "df");
 
-                    string sortClause = GetOrderBy(searchInfo.SortEnum.ToString(), searchInfo.SortInformation.Descending, "");
-                    string sortClause2 = GetOrderBy(searchInfo.SortEnum.ToString(), searchInfo.SortInformation.Descending, "tmp", " RowNumber  ");
-                    if (searchInfo.SortEnum != Dalnoro.SharedConcepts.FilterDefinition.DataFileSortEnumeration.RowNumber)
+                    string sortClause = searchInfo.GetSortStatement(SortColumnNames, "");
+                    string sortClause2 = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
+                    if (searchInfo.IsPaged())
                         command = string.Format(CommandSelectWithPaging, whereClause, sortClause, sortClause2);
                     else
                         command = string.Format(CommandSelect, whereClause, sortClause);
-
-                    return connection.Query<NewDataFile>(command, searchInfo.Filter, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
+                    return connection.Query<NewDataFile>(command, searchInfo.GetParameters(), null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
                 }
                 //Use for getting all items 
                     command = string.Format(CommandSelect, string.Empty, string.Empty);
@@ -43,18 +42,18 @@ namespace Dalnoro.Data.Repositories
         }
         public List<NewDataFile> SearchWithKey(List<NewDataFile> entities)
         {
-            var param = string.Join(",", entities.Select(c => $"{c.EmployeeNumber}%{c.Date}%{c.Time}"));
+            var param = string.Join(",", entities.Select(c => $"{c.Emp_No}%{c.Date}%{c.Time}"));
             using (var connection = _connectionFactory.GetConnection())
             {
-                return connection.Query<NewDataFile>(CommandProcedureSelectByKey, new { items = param }, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
+                return connection.Query<NewDataFile>(CommandProcedureSelectByKey, new { items = param }, null, true, _connectionFactory.GetCommandTimeout(), CommandType.StoredProcedure).ToList();
             }
         }
         public List<NewDataFile> SearchWithEmployeeNumberAndDate(List<NewDataFileSelectionDataForEmployeeAndDate> entities)
         {
-            var param = string.Join(",", entities.Distinct().Select(c => $"{c.EmployeeNumber}%{c.Date}"));
+            var param = string.Join(",", entities.Distinct().Select(c => $"{c.Emp_No}%{c.Date}"));
             using (var connection = _connectionFactory.GetConnection())
             {
-                return connection.Query<NewDataFile>(CommandProcedureSelectByEmployeeNumberAndDate, new { items = param }, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
+                return connection.Query<NewDataFile>(CommandProcedureSelectByEmployeeNumberAndDate, new { items = param }, null, true, _connectionFactory.GetCommandTimeout(), CommandType.StoredProcedure).ToList();
             }
         }
         public List<NewDataFileExtendedInfo> SearchDataFileExtendedWithKey(List<long> ids)
@@ -114,19 +113,10 @@ namespace Dalnoro.Data.Repositories
             StringBuilder commandBuiler = new StringBuilder();
             foreach (var dataFileInfo in entities)
             {
-                commandBuiler.Append(string.Format(CommandInsert,
-                   SharedFunctions.GetDataBaseValue(dataFileInfo.EmployeeNumber),//0 EmployeeNumber
-                   SharedFunctions.GetDataBaseValue(dataFileInfo.Date),//1 Date
-                   SharedFunctions.GetDataBaseValue(dataFileInfo.Time),//2 Time
-                   SharedFunctions.GetDataBaseValue(dataFileInfo.FingerId1),//3 FingerId1
-                   SharedFunctions.GetDataBaseValue(dataFileInfo.FingerId2),//4 FingerId2
-                   SharedFunctions.GetDataBaseValue(dataFileInfo.ECode),//5 ECode
-                   SharedFunctions.GetDataBaseValue(dataFileInfo.EventCode),//6 EventCode
-                   SharedFunctions.GetDataBaseValue(dataFileInfo.Gate),//7 Gate
-                   SharedFunctions.GetDataBaseValue(dataFileInfo.Authentication),//8 Authentication
-                   SharedFunctions.GetDataBaseValue(dataFileInfo.Card),//9 Card
-                   SharedFunctions.GetDataBaseValue(isInvalid)//10 IsInvalid
-                ));
+                commandBuiler.Append(string.Format(CommandInsert, SqlValues(
+                   dataFileInfo.Emp_No, dataFileInfo.Date, dataFileInfo.Time, dataFileInfo.Status, dataFileInfo.Modify,
+                   dataFileInfo.Direction, dataFileInfo.ApplicationId, dataFileInfo.DeviceNumber, dataFileInfo.Duration,
+                   dataFileInfo.PrevDay, isInvalid)));
             }
             using (var connection = _connectionFactory.GetConnection())
             {
@@ -145,19 +135,10 @@ namespace Dalnoro.Data.Repositories
             StringBuilder commandBuiler = new StringBuilder();
             foreach (var dataFileInfo in entities)
             {
-                commandBuiler.Append(string.Format(CommandUpdateWithKey,
-                SharedFunctions.GetDataBaseValue(dataFileInfo.Time),
-                SharedFunctions.GetDataBaseValue(dataFileInfo.FingerId1),
-                SharedFunctions.GetDataBaseValue(dataFileInfo.FingerId2),
-                SharedFunctions.GetDataBaseValue(dataFileInfo.ECode),
-                SharedFunctions.GetDataBaseValue(dataFileInfo.EventCode),
-                SharedFunctions.GetDataBaseValue(dataFileInfo.Gate),
-                SharedFunctions.GetDataBaseValue(dataFileInfo.Authentication),
-                SharedFunctions.GetDataBaseValue(dataFileInfo.Card),
-                SharedFunctions.GetDataBaseValue(dataFileInfo.EmployeeNumber),
-                SharedFunctions.GetDataBaseValue(dataFileInfo.Date),
-                SharedFunctions.GetDataBaseValue(dataFileInfo.Time)
-                ));
+                commandBuiler.Append(string.Format(CommandUpdateWithKey, SqlValues(
+                dataFileInfo.Time, dataFileInfo.Status, dataFileInfo.Modify, dataFileInfo.Direction,
+                dataFileInfo.ApplicationId, dataFileInfo.DeviceNumber, dataFileInfo.Duration, dataFileInfo.PrevDay,
+                dataFileInfo.Emp_No, dataFileInfo.Date, dataFileInfo.Time)));
             }
             using (var connection = _connectionFactory.GetConnection())
             {
@@ -176,11 +157,7 @@ namespace Dalnoro.Data.Repositories
             StringBuilder commandBuiler = new StringBuilder();
             foreach (var dataFileInfo in entities)
             {
-                commandBuiler.Append(string.Format(CommandDeleteWithKey,
-                SharedFunctions.GetDataBaseValue(dataFileInfo.EmployeeNumber),
-                SharedFunctions.GetDataBaseValue(dataFileInfo.Date),
-                SharedFunctions.GetDataBaseValue(dataFileInfo.Time)
-                ));
+                commandBuiler.Append(string.Format(CommandDeleteWithKey, SqlValues(dataFileInfo.Emp_No, dataFileInfo.Date, dataFileInfo.Time)));
             }
             using (var connection = _connectionFactory.GetConnection())
             {
@@ -189,7 +166,7 @@ namespace Dalnoro.Data.Repositories
         }
         public string GetUpdateCommandForPrevDay(bool? prevDay, long employeeNumber, int datePersianInt, int time)
         {
-            return string.Format(CommandUpdatePrevDayWithKey, SharedFunctions.GetDataBaseValue(prevDay), SharedFunctions.GetDataBaseValue(employeeNumber), SharedFunctions.GetDataBaseValue(datePersianInt), SharedFunctions.GetDataBaseValue(time));
+            return string.Format(CommandUpdatePrevDayWithKey, SqlValues(prevDay, employeeNumber, datePersianInt, time));
         }
         public string GetInsertCommand(List<NewDataFile> entities)
         {
@@ -203,35 +180,21 @@ namespace Dalnoro.Data.Repositories
         }
         static string BuildInsertCommand(Dalnoro.ServiceShared.Dto.Dalnoro.NewDataFile dataFileInfo)
         {
-            return string.Format(CommandInsert,
-                                   SharedFunctions.GetDataBaseValue(dataFileInfo.EmployeeNumber),//0 EmployeeNumber
-                                   SharedFunctions.GetDataBaseValue(dataFileInfo.Date),//1 Date
-                                   SharedFunctions.GetDataBaseValue(dataFileInfo.Time),//2 Time
-                                   SharedFunctions.GetDataBaseValue(dataFileInfo.FingerId1),//3 FingerId1
-                                   SharedFunctions.GetDataBaseValue(dataFileInfo.FingerId2),//4 FingerId2
-                                   SharedFunctions.GetDataBaseValue(dataFileInfo.ECode),//5 ECode
-                                   SharedFunctions.GetDataBaseValue(dataFileInfo.EventCode),//6 EventCode
-                                   SharedFunctions.GetDataBaseValue(dataFileInfo.Gate),//7 Gate
-                                   SharedFunctions.GetDataBaseValue(dataFileInfo.Authentication),//8 Authentication
-                                   SharedFunctions.GetDataBaseValue(dataFileInfo.Card)//9 Card
-                               );
+            // Every column but IsInvalid, which only InsertDataFileU sets.
+            return string.Format(CommandInsertDataFileU, SqlValues(
+                   dataFileInfo.Emp_No, dataFileInfo.Date, dataFileInfo.Time, dataFileInfo.Status, dataFileInfo.Modify,
+                   dataFileInfo.Direction, dataFileInfo.ApplicationId, dataFileInfo.DeviceNumber, dataFileInfo.Duration,
+                   dataFileInfo.PrevDay));
         }
         public string GetUpdateCommandWithId(List<NewDataFile> entities)
         {
             StringBuilder commandBuiler = new StringBuilder();
             foreach (var dataFileInfo in entities)
             {
-                commandBuiler.Append(string.Format(CommandUpdateWithId,
-                SharedFunctions.GetDataBaseValue(dataFileInfo.Time),
-                SharedFunctions.GetDataBaseValue(dataFileInfo.FingerId1),
-                SharedFunctions.GetDataBaseValue(dataFileInfo.FingerId2),
-                SharedFunctions.GetDataBaseValue(dataFileInfo.ECode),
-                SharedFunctions.GetDataBaseValue(dataFileInfo.EventCode),
-                SharedFunctions.GetDataBaseValue(dataFileInfo.Gate),
-                SharedFunctions.GetDataBaseValue(dataFileInfo.Authentication),
-                SharedFunctions.GetDataBaseValue(dataFileInfo.Card),
-                SharedFunctions.GetDataBaseValue(dataFileInfo.Id)
-                ));
+                commandBuiler.Append(string.Format(CommandUpdateWithId, SqlValues(
+                dataFileInfo.Time, dataFileInfo.Status, dataFileInfo.Modify, dataFileInfo.Direction,
+                dataFileInfo.ApplicationId, dataFileInfo.DeviceNumber, dataFileInfo.Duration, dataFileInfo.PrevDay,
+                dataFileInfo.Id)));
             }
 
             return commandBuiler.ToString();
@@ -241,11 +204,16 @@ namespace Dalnoro.Data.Repositories
             return string.Format(CommandDeleteWithId, string.Join(",", ids));
         }
 
+        private static object[] SqlValues(params object[] values)
+        {
+            return values.Select(value => (object)value.ToSqlValue()).ToArray();
+        }
+
         public NewDataFileInsertFromUnknownResult DataFileInsertFromUnknown(List<long> employeeNumbers)
         {
             using (var connection = _connectionFactory.GetConnection())
             {
-                return connection.QueryFirstOrDefault<NewDataFileInsertFromUnknownResult>(CommandProcedureInsertForUnknown, new { items = string.Join(",", employeeNumbers) }, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
+                return connection.QueryFirstOrDefault<NewDataFileInsertFromUnknownResult>(CommandProcedureInsertForUnknown, new { items = string.Join(",", employeeNumbers) }, null, _connectionFactory.GetCommandTimeout(), CommandType.StoredProcedure);
             }
         }
     }
