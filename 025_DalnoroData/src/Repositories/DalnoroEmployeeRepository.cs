@@ -28,10 +28,10 @@ namespace Dalnoro.Data.Repositories
 			if (searchInfo != null)
 			{
 				var whereConditions = BuildEmployeeFilter(searchInfo.Filter, currentState, "e", "s", "et", "grd", "p", "g", "spgv1", "spgv2", "spgv3", "spgv4", "spgv5");
-				var groupSection = GenerateGroupByPart(searchInfo, SortColumnNames, string.Empty);
-				var orderColumns = GenerateOrderColumns(searchInfo, "tmp", " RowNumber  ");
+				var groupSection = searchInfo.GetSortStatement(SortColumnNames, string.Empty);
+				var orderColumns = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
-				if (searchInfo.RowNumberStart != Constant.AllRows)
+				if (searchInfo.IsPaged())
 				{
 					command =
 						string.Format
@@ -51,7 +51,7 @@ namespace Dalnoro.Data.Repositories
 									.Query<NewDalnoroEmployeeSummary>
 										(
 											command,
-											searchInfo.Filter,
+											searchInfo.GetParameters(),
 											commandTimeout: _connectionFactory.GetCommandTimeout(),
 											commandType: System.Data.CommandType.Text
 										)
@@ -81,10 +81,10 @@ namespace Dalnoro.Data.Repositories
 			if (searchInfo != null)
 			{
 				var whereConditions = BuildEmployeeFilter(searchInfo.Filter, currentState, "e", "s", "et", "grd", "p", "g", "spgv1", "spgv2", "spgv3", "spgv4", "spgv5");
-				var groupSection = GenerateGroupByPart(searchInfo, SortColumnNames, string.Empty);
-				var orderColumns = GenerateOrderColumns(searchInfo, "tmp", " RowNumber  ");
+				var groupSection = searchInfo.GetSortStatement(SortColumnNames, string.Empty);
+				var orderColumns = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
-				if (searchInfo.RowNumberStart != Constant.AllRows)
+				if (searchInfo.IsPaged())
 				{
 					command =
 						string.Format
@@ -104,7 +104,7 @@ namespace Dalnoro.Data.Repositories
 									.Query<NewDalnoroEmployeeSummarySp>
 										(
 											command,
-											searchInfo.Filter,
+											searchInfo.GetParameters(),
 											commandTimeout: _connectionFactory.GetCommandTimeout(),
 											commandType: System.Data.CommandType.Text
 										)
@@ -132,7 +132,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder selectStatement = new StringBuilder();
 			selectStatement.Append(currentState ? "[dbo].dalnoro_emp_EmployeeStateAtDate(NULL) AS e" : "[dbo].[Employee] AS e");
 			var isWhere = false;
-			if (!currentState && NeedToAddEmployeeTypeHistoryJoin())
+			if (!currentState && AppSettings.HideNonCorpSections)
 			{
 				selectStatement.Append(CommandJoinSection);
 				isWhere = true;
@@ -146,10 +146,10 @@ namespace Dalnoro.Data.Repositories
 					selectStatement.Append(CreateWhereStatement(searchInfo?.Filter, isWhere));
 				}
 
-				var groupSection = GenerateGroupByPart(searchInfo, SortColumnNames, string.Empty);
-				var orderColumns = GenerateOrderColumns(searchInfo, "tmp", " RowNumber  ");
+				var groupSection = searchInfo.GetSortStatement(SortColumnNames, string.Empty);
+				var orderColumns = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
-				if (searchInfo?.RowNumberStart != Constant.AllRows)
+				if (searchInfo.IsPaged())
 				{
 					command =
 							string.Format
@@ -174,7 +174,7 @@ namespace Dalnoro.Data.Repositories
 									.Query<NewDalnoroEmployee>
 									(
 										command,
-										searchInfo?.Filter,
+										searchInfo.GetParameters(),
 										commandTimeout: _connectionFactory.GetCommandTimeout(),
 										commandType: System.Data.CommandType.Text
 									)
@@ -202,7 +202,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder selectStatement = new StringBuilder();
 			selectStatement.Append(currentState ? "[dbo].dalnoro_emp_EmployeeStateAtDate(NULL) AS e" : "[dbo].[Employee] AS e");
 			var isWhere = false;
-			if (!currentState && NeedToAddEmployeeTypeHistoryJoin())
+			if (!currentState && AppSettings.HideNonCorpSections)
 			{
 				selectStatement.Append(CommandJoinSection);
 				isWhere = true;
@@ -216,10 +216,10 @@ namespace Dalnoro.Data.Repositories
 					selectStatement.Append(CreateWhereStatement(searchInfo?.Filter, isWhere));
 				}
 
-				var groupSection = GenerateGroupByPart(searchInfo, SortColumnNames, string.Empty);
-				var orderColumns = GenerateOrderColumns(searchInfo, "tmp", " RowNumber  ");
+				var groupSection = searchInfo.GetSortStatement(SortColumnNames, string.Empty);
+				var orderColumns = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
-				if (searchInfo?.RowNumberStart != Constant.AllRows)
+				if (searchInfo.IsPaged())
 				{
 					command =
 							string.Format
@@ -244,7 +244,7 @@ namespace Dalnoro.Data.Repositories
 									.Query<long>
 									(
 										command,
-										searchInfo?.Filter,
+										searchInfo.GetParameters(),
 										commandTimeout: _connectionFactory.GetCommandTimeout(),
 										commandType: System.Data.CommandType.Text
 									)
@@ -271,7 +271,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder selectStatement = new StringBuilder();
 			selectStatement.Append(currentState ? "[dbo].dalnoro_emp_EmployeeStateAtDate(NULL) AS e" : "[dbo].[Employee] AS e");
 			var isWhere = false;
-			if (!currentState && NeedToAddEmployeeTypeHistoryJoin())
+			if (!currentState && AppSettings.HideNonCorpSections)
 			{
 				selectStatement.Append(CommandJoinSection);
 				isWhere = true;
@@ -291,7 +291,7 @@ namespace Dalnoro.Data.Repositories
 									.ExecuteScalar<int>
 									(
 										string.Format(CommandSelectCount, whereConditions, selectStatement.ToString()),
-										searchInfo?.Filter,
+										searchInfo.GetParameters(),
 										commandTimeout: _connectionFactory.GetCommandTimeout(),
 										commandType: System.Data.CommandType.Text
 									);
@@ -320,7 +320,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdateOverLimitation, item.OverLimitation, item.OverLimitationHour, item.OverLimitationMinute, item.OverLimitationDay, item.OverLimitationAmount, item.OverLimitationPercent, item.Id));
+				updateCommand.Append(string.Format(CommandUpdateOverLimitation, SqlValues(item.Prev_BNOver, item.After_BNOver, item.Bain_BNOver, item.Holiday_BNOver, item.MinHolidOver, item.MaxHolidOver, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -339,7 +339,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdateFixKar, item.FixKar, item.Id));
+				updateCommand.Append(string.Format(CommandUpdateFixKar, SqlValues(item.Fix_Kar, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -358,7 +358,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdatePeldavia, item.Peldavia, item.Id));
+				updateCommand.Append(string.Format(CommandUpdatePeldavia, SqlValues(item.Peldavia_Prsnt, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -377,7 +377,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdateMazadAndKasrEsth, item.Mazad, item.MazadHour, item.MazadMinute, item.MazadAmount, item.KasrEsth, item.InsurancExemptionForm, item.InsurancExemptionTo, item.InsurancExemptionFrom, item.Id));
+				updateCommand.Append(string.Format(CommandUpdateMazadAndKasrEsth, SqlValues(item.Ez_Type, item.Mazad_Time, item.Mazad_TimeR, item.Mazad_TimeRz, item.Kasr_Esth, item.Holiday_KasrEsth, item.Kasr_EsthType, item.Holiday_KasrBh, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -396,7 +396,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdateMazadAndKasrEsth, item.EstehSaveMain, item.EstehSaveMainHour, item.Id));
+				updateCommand.Append(string.Format(CommandUpdateEstehSaveMain, SqlValues(item.Esteh_Save_Main, item.Esteh_Save, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -415,7 +415,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdateEjbari, item.Ejbari, item.Id));
+				updateCommand.Append(string.Format(CommandUpdateEjbari, SqlValues(item.Ejbari_Mor, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -434,7 +434,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdateJobran, item.Jobran, item.JobranHour, item.Id));
+				updateCommand.Append(string.Format(CommandUpdateJobran, SqlValues(item.RJobran, item.MJobran, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -453,7 +453,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdateFloatingInformation, item.BaseOvertime, item.StartDateDuty, item.EndDateDuty, item.WorkingDayMonth, item.WorkingDayOvertime, item.MaximumFloatingHours, item.Id));
+				updateCommand.Append(string.Format(CommandUpdateFloatingInformation, SqlValues(item.DelayFloatingTime, item.HurryFloatingTime, item.ExitFloatingTime, item.MaxFloatingTime, item.MaxFloatingCount, item.FloatingToMor, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -472,7 +472,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdateFloatingType, item.FloatingType, item.FloatingValue, item.Id));
+				updateCommand.Append(string.Format(CommandUpdateFloatingType, SqlValues(item.FloatingType, item.FloatingState, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -491,7 +491,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdateSysActive, item.SysActive, item.Id));
+				updateCommand.Append(string.Format(CommandUpdateSysActive, SqlValues(item.Sys_Active, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -510,7 +510,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdateKasrEsthAndBh, item.KasrEsth, item.InsurancExemptionForm, item.InsurancExemptionTo, item.InsurancExemptionFrom, item.Id));
+				updateCommand.Append(string.Format(CommandUpdateKasrEsthAndBh, SqlValues(item.Kasr_Esth, item.Holiday_KasrEsth, item.Kasr_EsthType, item.Holiday_KasrBh, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -529,7 +529,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdateKasrEsthAndBhAndHospitalProductivity, item.KasrEsth, item.InsurancExemptionForm, item.InsurancExemptionTo, item.InsurancExemptionFrom, item.HospitalProductivity, item.Id));
+				updateCommand.Append(string.Format(CommandUpdateKasrEsthAndBhAndHospitalProductivity, SqlValues(item.Kasr_Esth, item.Holiday_KasrEsth, item.Kasr_EsthType, item.Holiday_KasrBh, item.HospitalProductivityId, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -548,7 +548,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdateKasrEsthAndBhAndWorkHistory, item.KasrEsth, item.InsurancExemptionForm, item.InsurancExemptionTo, item.InsurancExemptionFrom, item.BeneficiaryCorporationCode, item.BeneficiaryIdentityNo, item.WorkHistory, item.Id));
+				updateCommand.Append(string.Format(CommandUpdateKasrEsthAndBhAndWorkHistory, SqlValues(item.Kasr_Esth, item.Holiday_KasrEsth, item.Kasr_EsthType, item.Holiday_KasrBh, item.MonthOfKhedmat, item.HardWorkPercent, item.UnusualTurnShiftTime, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -567,7 +567,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdateEndDate, item.EndDate, item.Id));
+				updateCommand.Append(string.Format(CommandUpdateEndDate, SqlValues(item.End_Date, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -586,7 +586,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdateIsCut, item.EndDate, item.IsCut ? "1" : "0", item.Id));
+				updateCommand.Append(string.Format(CommandUpdateIsCut, SqlValues(item.End_Date, item.Cut_Reason, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -605,7 +605,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdateReemployment, item.Reemployment, item.Id));
+				updateCommand.Append(string.Format(CommandUpdateReemployment, SqlValues(item.Emp_Date, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -625,7 +625,7 @@ namespace Dalnoro.Data.Repositories
 										CommandEmployeeGetRole,
 										new { employeeNumber },
 										commandTimeout: _connectionFactory.GetCommandTimeout(),
-										commandType: System.Data.CommandType.Text
+										commandType: System.Data.CommandType.StoredProcedure
 									);
 				if (roleId.HasValue)
 				{
@@ -636,67 +636,67 @@ namespace Dalnoro.Data.Repositories
 			return role;
 		}
 
+		private static object[] SqlValues(params object[] values)
+		{
+			return values.Select(value => (object)value.ToSqlValue()).ToArray();
+		}
+
 		private static string CreateWhereStatement(NewEmployeeFilter newEmployeeFilter, bool valueFromCall)
 		{
 			StringBuilder whereStatement = new StringBuilder();
 
+			// A join is added for each condition of the filter that names a joined table's
+			// alias; the section may already be joined (valueFromCall) for the non-corporate
+			// sections' condition.
 			if (!valueFromCall)
 			{
-				if (CollectionHelper.IsCollectionNotNullOrEmpty(newEmployeeFilter.SectionIds))
+				if (!string.IsNullOrWhiteSpace(newEmployeeFilter.SectionTitle) || CollectionHelper.IsCollectionNotNullOrEmpty(newEmployeeFilter.BranchCodes))
 				{
 					whereStatement.Append(CommandJoinSection);
 				}
 			}
 
-			if (!valueFromCall)
-			{
-				if (CollectionHelper.IsCollectionNotNullOrEmpty(newEmployeeFilter.SectionCodes))
-				{
-					whereStatement.Append(CommandJoinSection);
-				}
-			}
-
-			if (CollectionHelper.IsCollectionNotNullOrEmpty(newEmployeeFilter.EmployeeTypeIds))
+			if (!string.IsNullOrWhiteSpace(newEmployeeFilter.EmpTypeTitle))
 			{
 				whereStatement.Append(CommandJoinEmpType);
 			}
 
-			if (CollectionHelper.IsCollectionNotNullOrEmpty(newEmployeeFilter.GradeIds))
+			if (!string.IsNullOrWhiteSpace(newEmployeeFilter.GradeTitle))
 			{
 				whereStatement.Append(CommandJoinGrade);
 			}
 
-			if (CollectionHelper.IsCollectionNotNullOrEmpty(newEmployeeFilter.PositionIds))
+			if (!string.IsNullOrWhiteSpace(newEmployeeFilter.PositionTitle))
 			{
 				whereStatement.Append(CommandJoinPosition);
 			}
 
-			if (CollectionHelper.IsCollectionNotNullOrEmpty(newEmployeeFilter.GroupIds))
+			if (!string.IsNullOrWhiteSpace(newEmployeeFilter.GroupTitle))
 			{
 				whereStatement.Append(CommandJoinGroup);
 			}
 
-			if (CollectionHelper.IsCollectionNotNullOrEmpty(newEmployeeFilter.SpecialGroup1Ids))
+			if (!string.IsNullOrWhiteSpace(newEmployeeFilter.SpecialGroup1Value))
 			{
 				whereStatement.Append(CommandJoinSpecialGroup1);
 			}
 
-			if (CollectionHelper.IsCollectionNotNullOrEmpty(newEmployeeFilter.SpecialGroup2Ids))
+			if (!string.IsNullOrWhiteSpace(newEmployeeFilter.SpecialGroup2Value))
 			{
 				whereStatement.Append(CommandJoinSpecialGroup2);
 			}
 
-			if (CollectionHelper.IsCollectionNotNullOrEmpty(newEmployeeFilter.SpecialGroup3Ids))
+			if (!string.IsNullOrWhiteSpace(newEmployeeFilter.SpecialGroup3Value))
 			{
 				whereStatement.Append(CommandJoinSpecialGroup3);
 			}
 
-			if (CollectionHelper.IsCollectionNotNullOrEmpty(newEmployeeFilter.SpecialGroup4Ids))
+			if (!string.IsNullOrWhiteSpace(newEmployeeFilter.SpecialGroup4Value))
 			{
 				whereStatement.Append(CommandJoinSpecialGroup4);
 			}
 
-			if (CollectionHelper.IsCollectionNotNullOrEmpty(newEmployeeFilter.SpecialGroup5Ids))
+			if (!string.IsNullOrWhiteSpace(newEmployeeFilter.SpecialGroup5Value))
 			{
 				whereStatement.Append(CommandJoinSpecialGroup5);
 			}
