@@ -35,75 +35,17 @@ namespace Dalnoro.Data.Repositories
                 // The shift row is written before its parts, rest parts and overtimes, so child
                 // rows are inserted after the parent they refer to. Each parameter name carries
                 // the "i_" prefix, which must match the stored procedure's parameter names.
-                connection.Execute(CommandInsertShift,
-                   new
-                   {
-                       i_ShiftNo = entity.ShiftNo,
-                       i_ShiftName = entity.ShiftName,
-                       i_ShiftCode = entity.ShiftCode,
-                       i_PreviousShiftCode = entity.PreviousShiftCode,
-                       i_OrderNo = entity.OrderNo,
-                       i_Active = entity.Active,
-                       i_Job_Type = entity.Job_Type,
-                       i_Class1_shomareh = entity.Class1_shomareh,
-                       i_Class1_daghighe = entity.Class1_daghighe,
-                       i_Class2_shomareh = entity.Class2_shomareh,
-                       i_Class2_daghighe = entity.Class2_daghighe,
-                       i_Dakhel_shomareh = entity.Dakhel_shomareh,
-                       i_Dakhel_daghighe = entity.Dakhel_daghighe,
-                       i_Miss_shomareh = entity.Miss_shomareh,
-                       i_Miss_daghighe = entity.Miss_daghighe,
-                       i_MorkhasAstelham_shomareh = entity.MorkhasAstelham_shomareh,
-                       i_MorkhasAstelham_daghighe = entity.MorkhasAstelham_daghighe,
-                       i_Mamuriat_shomareh = entity.Mamuriat_shomareh,
-                       i_Mamuriat_daghighe = entity.Mamuriat_daghighe,
-                       i_Ezafekari_shomareh = entity.Ezafekari_shomareh,
-                       i_Ezafekari_daghighe = entity.Ezafekari_daghighe,
-                       i_StartMissTime = entity.StartMissTime,
-                       i_EndMissTime = entity.EndMissTime,
-                       i_ExitDelayMinut = entity.ExitDelayMinut,
-                       i_BreakExit = entity.BreakExit,
-                       i_SarpareshGroup = entity.SarpareshGroup,
-                       i_TatilOrHoliday = entity.TatilOrHoliday,
-                       i_OldTatilOrHoliday = entity.OldTatilOrHoliday,
-                       i_TatilOrHoliday2 = entity.TatilOrHoliday2,
-                       i_TatilOrHoliday3 = entity.TatilOrHoliday3
-                       ,i_TatilOrHoliday4 = entity.TatilOrHoliday4
-                       ,i_Ot3_Shomareh = entity.Ot3_Shomareh
-                       ,i_Ot3_Daghighe = entity.Ot3_Daghighe
-                       ,i_Ot4_Shomareh = entity.Ot4_Shomareh
-                       ,i_Ot4_Daghighe = entity.Ot4_Daghighe
-                       ,i_Ot5_Shomareh = entity.Ot5_Shomareh
-                       ,i_Ot5_Daghighe = entity.Ot5_Daghighe
-                       ,i_Ot6_Shomareh = entity.Ot6_Shomareh
-                       ,i_Ot6_Daghighe = entity.Ot6_Daghighe
-                       ,i_Ot7_Shomareh = entity.Ot7_Shomareh
-                       ,i_Ot7_Daghighe = entity.Ot7_Daghighe
-                       ,i_Ot8_Shomareh = entity.Ot8_Shomareh
-                       ,i_Ot8_Daghighe = entity.Ot8_Daghighe
-                       ,i_Ot9_Shomareh = entity.Ot9_Shomareh
-                       ,i_Ot9_Daghighe = entity.Ot9_Daghighe
-                       ,i_Ot10_Shomareh = entity.Ot10_Shomareh
-                       ,i_Ot10_Daghighe = entity.Ot10_Daghighe
-                       ,i_Ot11_Shomareh = entity.Ot11_Shomareh
-                       ,i_Ot11_Daghighe = entity.Ot11_Daghighe
-                       ,i_OvertimeHour = entity.OvertimeHour
-                       ,i_OvertimeDayOff = entity.OvertimeDayOff
-                       ,i_OvertimeDayOff2 = entity.OvertimeDayOff2
-                       ,i_OvertimeDayOff3 = entity.OvertimeDayOff3
-                       ,i_OvertimeDayOff4 = entity.OvertimeDayOff4
-
-                   }, commandType: CommandType.StoredProcedure, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory));
+                connection.Execute(CommandInsertShift, entity, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
 
                 // Dapper runs the command once for each element when it is given a list, so every
                 // part becomes its own call to the stored procedure. A null or empty list skips
                 // the call entirely.
                 if (CollectionHelper.IsCollectionNotNullOrEmpty(entity.ShiftParts))
-                    connection.Execute(CommandInsertShiftPart, entity.ShiftParts, commandType: CommandType.StoredProcedure, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory));
+                    connection.Execute(CommandInsertShiftPart, entity.ShiftParts, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                 if (CollectionHelper.IsCollectionNotNullOrEmpty(entity.ShiftRestParts))
-                    connection.Execute(CommandInsertShiftRestPart, entity.ShiftRestParts, commandType: CommandType.StoredProcedure, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory));
+                    connection.Execute(CommandInsertShiftRestPart, entity.ShiftRestParts, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                 if (CollectionHelper.IsCollectionNotNullOrEmpty(entity.ShiftOverTimes))
-                    connection.Execute(CommandInsertShiftOverTime, entity.ShiftOverTimes, commandType: CommandType.StoredProcedure, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory));
+                    connection.Execute(CommandInsertShiftOverTime, entity.ShiftOverTimes, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
 
@@ -123,91 +65,34 @@ namespace Dalnoro.Data.Repositories
             {
                 // The shift row is updated first, and its child lists are applied afterwards on
                 // the same connection.
-                connection.Execute(CommandUpdateShift,
-                   new
-                   {
-                       i_ShiftNo = entity.ShiftNo,
-                       i_ShiftName = entity.ShiftName,
-                       i_ShiftCode = entity.ShiftCode,
-                       i_PreviousShiftCode = entity.PreviousShiftCode,
-                       i_OrderNo = entity.OrderNo,
-                       i_Active = entity.Active,
-                       i_Job_Type = entity.Job_Type,
-                       i_Class1_shomareh = entity.Class1_shomareh,
-                       i_Class1_daghighe = entity.Class1_daghighe,
-                       i_Class2_shomareh = entity.Class2_shomareh,
-                       i_Class2_daghighe = entity.Class2_daghighe,
-                       i_Dakhel_shomareh = entity.Dakhel_shomareh,
-                       i_Dakhel_daghighe = entity.Dakhel_daghighe,
-                       i_Miss_shomareh = entity.Miss_shomareh,
-                       i_Miss_daghighe = entity.Miss_daghighe,
-                       i_MorkhasAstelham_shomareh = entity.MorkhasAstelham_shomareh,
-                       i_MorkhasAstelham_daghighe = entity.MorkhasAstelham_daghighe,
-                       i_Mamuriat_shomareh = entity.Mamuriat_shomareh,
-                       i_Mamuriat_daghighe = entity.Mamuriat_daghighe,
-                       i_Ezafekari_shomareh = entity.Ezafekari_shomareh,
-                       i_Ezafekari_daghighe = entity.Ezafekari_daghighe,
-                       i_StartMissTime = entity.StartMissTime,
-                       i_EndMissTime = entity.EndMissTime,
-                       i_ExitDelayMinut = entity.ExitDelayMinut,
-                       i_BreakExit = entity.BreakExit,
-                       i_SarpareshGroup = entity.SarpareshGroup,
-                       i_TatilOrHoliday = entity.TatilOrHoliday,
-                       i_OldTatilOrHoliday = entity.OldTatilOrHoliday,
-                       i_TatilOrHoliday2 = entity.TatilOrHoliday2,
-                       i_TatilOrHoliday3 = entity.TatilOrHoliday3
-                       ,i_TatilOrHoliday4 = entity.TatilOrHoliday4
-                       ,i_Ot3_Shomareh = entity.Ot3_Shomareh
-                       ,i_Ot3_Daghighe = entity.Ot3_Daghighe
-                       ,i_Ot4_Shomareh = entity.Ot4_Shomareh
-                       ,i_Ot4_Daghighe = entity.Ot4_Daghighe
-                       ,i_Ot5_Shomareh = entity.Ot5_Shomareh
-                       ,i_Ot5_Daghighe = entity.Ot5_Daghighe
-                       ,i_Ot6_Shomareh = entity.Ot6_Shomareh
-                       ,i_Ot6_Daghighe = entity.Ot6_Daghighe
-                       ,i_Ot7_Shomareh = entity.Ot7_Shomareh
-                       ,i_Ot7_Daghighe = entity.Ot7_Daghighe
-                       ,i_Ot8_Shomareh = entity.Ot8_Shomareh
-                       ,i_Ot8_Daghighe = entity.Ot8_Daghighe
-                       ,i_Ot9_Shomareh = entity.Ot9_Shomareh
-                       ,i_Ot9_Daghighe = entity.Ot9_Daghighe
-                       ,i_Ot10_Shomareh = entity.Ot10_Shomareh
-                       ,i_Ot10_Daghighe = entity.Ot10_Daghighe
-                       ,i_Ot11_Shomareh = entity.Ot11_Shomareh
-                       ,i_Ot11_Daghighe = entity.Ot11_Daghighe
-                       ,i_OvertimeHour = entity.OvertimeHour
-                       ,i_OvertimeDayOff = entity.OvertimeDayOff
-                       ,i_OvertimeDayOff2 = entity.OvertimeDayOff2
-                       ,i_OvertimeDayOff3 = entity.OvertimeDayOff3
-                       ,i_OvertimeDayOff4 = entity.OvertimeDayOff4
-                   }, commandType: CommandType.StoredProcedure, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory));
+                connection.Execute(CommandUpdateShift, entity, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
 
                 // The part lists are applied in a fixed order: added, then edited, then deleted.
                 // Each list is skipped when it is null or empty, so callers pass only what
                 // changed.
                 if (CollectionHelper.IsCollectionNotNullOrEmpty(addedShiftParts))
-                    connection.Execute(CommandInsertShiftPart, addedShiftParts, commandType: CommandType.StoredProcedure, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory));
+                    connection.Execute(CommandInsertShiftPart, addedShiftParts, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                 if (CollectionHelper.IsCollectionNotNullOrEmpty(editedShiftParts))
-                    connection.Execute(CommandUpdateShiftPart, editedShiftParts, commandType: CommandType.StoredProcedure, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory));
+                    connection.Execute(CommandUpdateShiftPart, editedShiftParts, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                 if (CollectionHelper.IsCollectionNotNullOrEmpty(deletedShiftParts))
-                    connection.Execute(CommandDeleteShiftPart, deletedShiftParts, commandType: CommandType.StoredProcedure, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory));
+                    connection.Execute(CommandDeleteShiftPart, deletedShiftParts, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
 
                 // Rest parts follow the same added, edited, deleted order, one procedure call per
                 // element.
                 if (CollectionHelper.IsCollectionNotNullOrEmpty(addedShiftRestParts))
-                    connection.Execute(CommandInsertShiftRestPart, addedShiftRestParts, commandType: CommandType.StoredProcedure, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory));
+                    connection.Execute(CommandInsertShiftRestPart, addedShiftRestParts, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                 if (CollectionHelper.IsCollectionNotNullOrEmpty(editedShiftRestParts))
-                    connection.Execute(CommandUpdateShiftRestPart, editedShiftRestParts, commandType: CommandType.StoredProcedure, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory));
+                    connection.Execute(CommandUpdateShiftRestPart, editedShiftRestParts, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                 if (CollectionHelper.IsCollectionNotNullOrEmpty(deletedShiftRestParts))
-                    connection.Execute(CommandDeleteShiftRestPart, deletedShiftRestParts, commandType: CommandType.StoredProcedure, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory));
+                    connection.Execute(CommandDeleteShiftRestPart, deletedShiftRestParts, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
 
                 // Overtime rows follow the same order and run after parts and rest parts.
                 if (CollectionHelper.IsCollectionNotNullOrEmpty(addedShiftOverTimes))
-                    connection.Execute(CommandInsertShiftOverTime, addedShiftOverTimes, commandType: CommandType.StoredProcedure, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory));
+                    connection.Execute(CommandInsertShiftOverTime, addedShiftOverTimes, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                 if (CollectionHelper.IsCollectionNotNullOrEmpty(editedShiftOverTimes))
-                    connection.Execute(CommandUpdateShiftOverTime, editedShiftOverTimes, commandType: CommandType.StoredProcedure, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory));
+                    connection.Execute(CommandUpdateShiftOverTime, editedShiftOverTimes, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                 if (CollectionHelper.IsCollectionNotNullOrEmpty(deletedShiftOverTimes))
-                    connection.Execute(CommandDeleteShiftOverTime, deletedShiftOverTimes, commandType: CommandType.StoredProcedure, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory));
+                    connection.Execute(CommandDeleteShiftOverTime, deletedShiftOverTimes, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
 
@@ -219,8 +104,8 @@ namespace Dalnoro.Data.Repositories
         {
             using (IDbConnection connection = _connectionFactory.GetConnection())
                 connection.Execute(CommandDeleteShift,
-                    param: new { shiftNumber },
-                    commandType: CommandType.StoredProcedure, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory)
+                    param: new { Shift_No = shiftNumber },
+                    commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()
                     );
         }
         /// <summary>
@@ -236,14 +121,14 @@ namespace Dalnoro.Data.Repositories
                 if (searchInfo != null)
                 {
                     string whereStatement = ShiftBaseRepository.BuildSearchClause(searchInfo.Filter, "s");
-                    string orderStatement = searchInfo.FillOrderStatement(ShiftBaseRepository.SortColumnNames, String.Empty);
+                    string orderStatement = searchInfo.GetSortStatement(ShiftBaseRepository.SortColumnNames, String.Empty);
                     // The second ordering is applied to the outer paged result, named "tmp", and
                     // falls back to RowNumber. This keeps the page in the same order as the inner
                     // row numbering; for example, rows 21 to 40 stay sorted as they were numbered.
-                    string tempOrderClause = searchInfo.FillOrderStatement("tmp", " RowNumber  ");
-                    // Paging is used unless ReturnAll is exactly true, so a null ReturnAll still
-                    // pages. Only the paging template takes the third format argument.
-                    string sql = (searchInfo.ReturnAll != true) ?
+                    string tempOrderClause = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
+                    // Paging is used when the request pages. Only the paging template takes the
+                    // third format argument.
+                    string sql = searchInfo.IsPaged() ?
                        String.Format(CommandSelectShiftWithPaging, whereStatement, orderStatement, tempOrderClause) :
                        String.Format(CommandSelectShift, whereStatement, orderStatement);
 
@@ -251,14 +136,14 @@ namespace Dalnoro.Data.Repositories
                     // clause refers to, so the clause and this object must stay in step. Only the
                     // filtered and paged rows come back, so the child queries below load children
                     // just for those shifts.
-                    result = connection.Query<NewShift>(sql, searchInfo.Filter, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory), commandType: CommandType.StoredProcedure).ToList();
+                    result = connection.Query<NewShift>(sql, searchInfo.GetParameters(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
                 else
                 {
                     // With no search info, both format slots are empty, so there is no filter and
                     // no ordering, and all shifts are returned unpaged.
                     String sql = String.Format(CommandSelectShift, string.Empty, string.Empty);
-                    result = connection.Query<NewShift>(sql, null, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory), commandType: CommandType.StoredProcedure).ToList();
+                    result = connection.Query<NewShift>(sql, null, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
                 // With no shifts returned, no child query runs and the empty list is returned as
                 // is.
@@ -267,34 +152,34 @@ namespace Dalnoro.Data.Repositories
                     // The shift numbers of the returned page are collected once and reused for
                     // each child query. This limits the child rows to the shifts actually
                     // returned.
-                    List<short> filteredShiftNoes = result.Select(m => m.ShiftNo).ToList();
+                    List<short> filteredShiftNoes = result.Select(m => m.Shift_No).ToList();
 
                     if (getOverTime)
                     {
                         // Children are matched back to their shift in memory by ShiftNo. A shift
                         // with no matching rows gets an empty list rather than null.
-                        List<NewShiftOverTime> overTimeResult = connection.Query<NewShiftOverTime>(CommandSelectShiftOverTime, new { filteredShiftNoes }, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory), commandType: CommandType.StoredProcedure).ToList();
+                        List<NewShiftOverTime> overTimeResult = connection.Query<NewShiftOverTime>(CommandSelectShiftOverTime, new { ShiftNumbers = filteredShiftNoes }, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                         foreach (NewShift shift in result)
                         {
                             // This scans the whole child list once for each shift, so the cost
                             // grows with page size times child count.
-                            shift.ShiftOverTimes = overTimeResult.Where(m => m.ShiftNo == shift.ShiftNo).ToList();
+                            shift.ShiftOverTimes = overTimeResult.Where(m => m.Shift_No == shift.Shift_No).ToList();
                         }
                     }
                     if (getShiftPart)
                     {
-                        List<NewShiftPart> shiftPartResult = connection.Query<NewShiftPart>(CommandSelectShiftPart, new { filteredShiftNoes }, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory), commandType: CommandType.StoredProcedure).ToList();
+                        List<NewShiftPart> shiftPartResult = connection.Query<NewShiftPart>(CommandSelectShiftPart, new { ShiftNumbers = filteredShiftNoes }, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                         foreach (NewShift shift in result)
                         {
-                            shift.ShiftParts = shiftPartResult.Where(m => m.ShiftNo == shift.ShiftNo).ToList();
+                            shift.ShiftParts = shiftPartResult.Where(m => m.Shift_No == shift.Shift_No).ToList();
                         }
                     }
                     if (getShiftRestPart)
                     {
-                        List<NewShiftRestPart> shiftRestPartResult = connection.Query<NewShiftRestPart>(CommandSelectShiftRestPart, new { filteredShiftNoes }, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory), commandType: CommandType.StoredProcedure).ToList();
+                        List<NewShiftRestPart> shiftRestPartResult = connection.Query<NewShiftRestPart>(CommandSelectShiftRestPart, new { ShiftNumbers = filteredShiftNoes }, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                         foreach (NewShift shift in result)
                         {
-                            shift.ShiftRestParts = shiftRestPartResult.Where(m => m.ShiftNo == shift.ShiftNo).ToList();
+                            shift.ShiftRestParts = shiftRestPartResult.Where(m => m.Shift_No == shift.Shift_No).ToList();
                         }
                     }
                 }
@@ -313,48 +198,48 @@ namespace Dalnoro.Data.Repositories
                 if (searchInfo != null)
                 {
                     string whereStatement = ShiftBaseRepository.BuildSearchClause(searchInfo.Filter, "s");
-                    string orderStatement = searchInfo.FillOrderStatement(ShiftBaseRepository.SortColumnNames, String.Empty);
-                    string tempOrderClause = searchInfo.FillOrderStatement("tmp", " RowNumber  ");
-                    string sql = (searchInfo.ReturnAll != true) ?
+                    string orderStatement = searchInfo.GetSortStatement(ShiftBaseRepository.SortColumnNames, String.Empty);
+                    string tempOrderClause = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
+                    string sql = searchInfo.IsPaged() ?
                        String.Format(CommandSelectShiftSummaryInfoWithPaging, whereStatement, orderStatement, tempOrderClause) :
                        String.Format(CommandSelectShiftSummaryInfo, whereStatement, orderStatement);
 
                     // The filter object supplies the values for the parameters in the where
                     // clause.
-                    result = connection.Query<NewShiftSummaryInfo>(sql, searchInfo.Filter, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory), commandType: CommandType.StoredProcedure).ToList();
+                    result = connection.Query<NewShiftSummaryInfo>(sql, searchInfo.GetParameters(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
                 else
                 {
                     String sql = String.Format(CommandSelectShift, string.Empty, string.Empty);
-                    result = connection.Query<NewShiftSummaryInfo>(sql, null, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory), commandType: CommandType.StoredProcedure).ToList();
+                    result = connection.Query<NewShiftSummaryInfo>(sql, null, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                 }
                 if (CollectionHelper.IsCollectionNotNullOrEmpty(result))
                 {
                     // The same numbers of the returned shifts limit each child query.
-                    List<short> filteredShiftNoes = result.Select(m => m.ShiftNo).ToList();
+                    List<short> filteredShiftNoes = result.Select(m => m.Shift_No).ToList();
 
                     if (getOverTime)
                     {
-                        List<NewShiftOverTime> overTimeResult = connection.Query<NewShiftOverTime>(CommandSelectShiftOverTime, new { filteredShiftNoes }, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory), commandType: CommandType.StoredProcedure).ToList();
+                        List<NewShiftOverTime> overTimeResult = connection.Query<NewShiftOverTime>(CommandSelectShiftOverTime, new { ShiftNumbers = filteredShiftNoes }, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                         foreach (NewShiftSummaryInfo shift in result)
                         {
-                            shift.ShiftOverTimes = overTimeResult.Where(m => m.ShiftNo == shift.ShiftNo).ToList();
+                            shift.ShiftOverTimes = overTimeResult.Where(m => m.Shift_No == shift.Shift_No).ToList();
                         }
                     }
                     if (getShiftPart)
                     {
-                        List<NewShiftPart> shiftPartResult = connection.Query<NewShiftPart>(CommandSelectShiftPart, new { filteredShiftNoes }, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory), commandType: CommandType.StoredProcedure).ToList();
+                        List<NewShiftPart> shiftPartResult = connection.Query<NewShiftPart>(CommandSelectShiftPart, new { ShiftNumbers = filteredShiftNoes }, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                         foreach (NewShiftSummaryInfo shift in result)
                         {
-                            shift.ShiftParts = shiftPartResult.Where(m => m.ShiftNo == shift.ShiftNo).ToList();
+                            shift.ShiftParts = shiftPartResult.Where(m => m.Shift_No == shift.Shift_No).ToList();
                         }
                     }
                     if (getShiftRestPart)
                     {
-                        List<NewShiftRestPart> shiftRestPartResult = connection.Query<NewShiftRestPart>(CommandSelectShiftRestPart, new { filteredShiftNoes }, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory), commandType: CommandType.StoredProcedure).ToList();
+                        List<NewShiftRestPart> shiftRestPartResult = connection.Query<NewShiftRestPart>(CommandSelectShiftRestPart, new { ShiftNumbers = filteredShiftNoes }, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text).ToList();
                         foreach (NewShiftSummaryInfo shift in result)
                         {
-                            shift.ShiftRestParts = shiftRestPartResult.Where(m => m.ShiftNo == shift.ShiftNo).ToList();
+                            shift.ShiftRestParts = shiftRestPartResult.Where(m => m.Shift_No == shift.Shift_No).ToList();
                         }
                     }
                 }
@@ -378,7 +263,7 @@ namespace Dalnoro.Data.Repositories
                 sql = String.Format(ShiftCommandSelectCount, whereStatement, string.Empty, string.Empty);
                 using (IDbConnection connection = _connectionFactory.GetConnection())
                 {
-                    result = connection.ExecuteScalar<int>(sql, searchInfo.Filter, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory), commandType: CommandType.StoredProcedure);
+                    result = connection.ExecuteScalar<int>(sql, searchInfo.GetParameters(), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
                 }
             }
             else
@@ -387,7 +272,7 @@ namespace Dalnoro.Data.Repositories
                 sql = String.Format(ShiftCommandSelectCount, string.Empty, string.Empty, string.Empty); ;
                 using (IDbConnection connection = _connectionFactory.GetConnection())
                 {
-                    result = connection.ExecuteScalar<int>(sql, null, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory), commandType: CommandType.StoredProcedure);
+                    result = connection.ExecuteScalar<int>(sql, null, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
                 }
             }
             return result;
@@ -408,7 +293,7 @@ namespace Dalnoro.Data.Repositories
                         baseDayshiftsPart2FieldB = "D",
                         baseDayshiftsPart3Name = "Sh"
                     }
-                    , commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory), commandType: CommandType.StoredProcedure
+                    , commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.StoredProcedure
                     );
 
         }
@@ -430,7 +315,7 @@ namespace Dalnoro.Data.Repositories
                     baseDayshiftsPart2FieldA = "D",
                     baseDayshiftsPart2FieldB = "D",
                     baseDayshiftsPart3Name = "Sh"
-                }, commandTimeout: DbSettingService.GetCommandTimeOut(_connectionFactory), commandType: CommandType.StoredProcedure);
+                }, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.StoredProcedure);
             }
         }
     }
