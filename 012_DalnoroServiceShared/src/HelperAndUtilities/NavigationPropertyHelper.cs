@@ -15,7 +15,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities
             // Collections are emptied in place rather than replaced with null. Any other holder of
             // the same collection instance also sees it empty afterwards, so pass a copy if the
             // loaded graph is still needed. A null collection is skipped.
-            var branchGates = entity.BranchGates;
+            var branchGates = entity.Gates;
             if (branchGates != null)
                 branchGates.Clear();
             var branchCards = entity.BranchCards;
@@ -116,25 +116,25 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities
         {
             entity.Branch = null;
             entity.UserAccessGroup = null;
-            // CreatorUser is a DtoUser too. Nulling it keeps the creator's own references from
+            // ParentUser (the creator) is a DtoUser too. Nulling it keeps the creator's own references from
             // travelling with this user.
-            entity.CreatorUser = null;
+            entity.ParentUser = null;
             var recoveries = entity.Recoveries;
             if (recoveries != null)
                 recoveries.Clear();
-            var createdUsers = entity.CreatedUsers;
+            var createdUsers = entity.ChildUsers;
             if (createdUsers != null)
                 createdUsers.Clear();
-            var createdActivities = entity.CreatedActivities;
+            var createdActivities = entity.UserActivities;
             if (createdActivities != null)
                 createdActivities.Clear();
-            var createdProfiles = entity.CreatedProfiles;
+            var createdProfiles = entity.UserProfiles;
             if (createdProfiles != null)
                 createdProfiles.Clear();
-            var createdHandools = entity.CreatedHandools;
+            var createdHandools = entity.Handworks;
             if (createdHandools != null)
                 createdHandools.Clear();
-            var createdOvers = entity.CreatedOvers;
+            var createdOvers = entity.Overs;
             if (createdOvers != null)
                 createdOvers.Clear();
             // Only each UserSections item's Section reference is cleared. The items and the

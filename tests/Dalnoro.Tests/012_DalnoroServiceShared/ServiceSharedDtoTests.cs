@@ -97,5 +97,26 @@ namespace Dalnoro.Tests.ServiceShared
             var hourLong = new NewShiftRestPart { Start_Time = 12000, End_Time = 13030 };
             Assert.Equal(1030, hourLong.ShiftRestPartDuration);
         }
+
+        [Fact]
+        public void UserGoesWithoutItsCreatorAndCreatedRecordsButKeepsItsSectionLinks()
+        {
+            var link = new Dalnoro.SharedConcepts.Dto.DtoUserSection { Section = new Dalnoro.SharedConcepts.Dto.DtoSection() };
+            var user = new Dalnoro.SharedConcepts.Dto.DtoUser
+            {
+                ParentUser = new Dalnoro.SharedConcepts.Dto.DtoUser(),
+                ChildUsers = new System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoUser> { new Dalnoro.SharedConcepts.Dto.DtoUser() },
+                Overs = new System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoOver> { new Dalnoro.SharedConcepts.Dto.DtoOver() },
+                UserSections = new System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoUserSection> { link }
+            };
+
+            Dalnoro.ServiceShared.HelperAndUtilities.NavigationPropertyHelper.NullNavigationProperty(user);
+
+            Assert.Null(user.ParentUser);
+            Assert.Empty(user.ChildUsers);
+            Assert.Empty(user.Overs);
+            Assert.Same(link, Assert.Single(user.UserSections));
+            Assert.Null(link.Section);
+        }
     }
 }

@@ -68,6 +68,24 @@ namespace Dalnoro.Tests.FrameworkBusinessBase
         }
 
         [Fact]
+        public void GroupLogNeedsTheCallersUserAndApplicationAndAGroup()
+        {
+            var context = NewContext();
+
+            Assert.Throws<InputParameterValidationException>(
+                () => new LogGroupBusinessObject(context, new SharedParameters { ApplicationType = ApplicationEnum.WebDalnoro }));
+            Assert.Throws<InputParameterValidationException>(
+                () => new LogGroupBusinessObject(context, new SharedParameters { UserSerial = Guid.NewGuid() }));
+
+            var log = new LogGroupBusinessObject(context, new SharedParameters
+            {
+                UserSerial = Guid.NewGuid(), ApplicationType = ApplicationEnum.WebDalnoro, Username = "admin"
+            });
+            var noGroup = Assert.Throws<ServiceLayerException>(() => log.InsertLog(null, ChangeTypesForLog.Update));
+            Assert.Equal(new[] { OperationResultStatus.ParameterToBeLoggedCannotBeNull }, noGroup.Detail.GetErrors());
+        }
+
+        [Fact]
         public void ShiftLogBatchCarriesTheCallersUserAndTheShiftAsLiterals()
         {
             var user = Guid.NewGuid();

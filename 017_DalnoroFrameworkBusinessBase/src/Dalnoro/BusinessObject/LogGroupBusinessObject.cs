@@ -33,12 +33,12 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
                         OperationResultStatus.InvalidDataForRequestedOperation
                     });
             }
-            if (!sharedParamteres.ConnectedUserId.HasValue)
+            if (!sharedParamteres.UserSerial.HasValue)
             {
                 throw new InputParameterValidationException(
                     OperationResultStatus.InvalidDataForRequestedOperation);
             }
-            if (!sharedParamteres.ApplicationId.HasValue)
+            if (!sharedParamteres.ApplicationType.HasValue)
             {
                 throw new InputParameterValidationException(
                     OperationResultStatus.InvalidDataForRequestedOperation);
@@ -59,7 +59,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
         /// </summary>
         public void InsertLog(Group entity, ChangeTypesForLog changeType)
         {
-            if (IsLogIgnored)
+            if (ConfigurationValues.DontLogChanges)
             {
                 return;
             }
@@ -70,13 +70,13 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
             // Copies the matching properties from the group onto a new LogGroup. The audit fields
             // below are set afterwards, so they override anything the copy put there.
             var logGroup = DalnoroReflectionHelper.OverWriteAllValues<Group, LogGroup>(entity);
-            logGroup.UserId = _sharedParamteres.ConnectedUserId.Value;
+            logGroup.UserId = _sharedParamteres.UserSerial.Value;
             // ChangeDate uses local server time, not UTC.
-            logGroup.ApplicationId = (int)_sharedParamteres.ApplicationId.Value;
+            logGroup.ApplicationId = (int)_sharedParamteres.ApplicationType.Value;
             logGroup.ChangeDate = DateTime.Now;
             // ToString throws if ConnectedUsername is null, because the constructor never checks
             // it.
-            logGroup.Username = _sharedParamteres.ConnectedUsername.ToString();
+            logGroup.Username = _sharedParamteres.Username.ToString();
             logGroup.ChangeType = (short)changeType; ;
             logGroup.AdditionalInformation = string.Empty;
             // ReSharper disable once UnusedVariable
