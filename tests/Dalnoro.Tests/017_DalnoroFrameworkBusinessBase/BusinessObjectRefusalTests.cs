@@ -51,6 +51,9 @@ namespace Dalnoro.Tests.FrameworkBusinessBase
 
             var accessGroup = Assert.Throws<InputParameterValidationException>(() => new UserAccessGroupBusinessObject(context).Delete((UserAccessGroup)null));
             Assert.Equal(new[] { OperationResultStatus.ObjectNotFound }, accessGroup.OperationResult.GetErrors());
+
+            var karkerd = Assert.Throws<InputParameterValidationException>(() => new KarkerdBusinessObject(context).Delete((Karkerd)null));
+            Assert.Equal(new[] { OperationResultStatus.InvalidParameter }, karkerd.OperationResult.GetErrors());
         }
 
         [Fact]

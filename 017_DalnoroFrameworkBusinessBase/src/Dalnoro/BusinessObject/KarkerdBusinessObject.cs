@@ -57,7 +57,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
         {
             if (entity == null)
             {
-                throw DalnoroOperationResult.EntityIsNull(OperationResultStatus.InvalidParameter);
+                throw EntityArgumentInvalid(OperationResultStatus.InvalidParameter);
             }
         }
 
@@ -124,16 +124,16 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
                                 commandType: CommandType.StoredProcedure);
 
                 //Set Result
-                resultCollection.SAbs = outputParameters.Get<string>("@S_Abs");
-                resultCollection.R2TEsth = outputParameters.Get<string>("@R2T_Esth");
-                resultCollection.EzPay = outputParameters.Get<string>("@Ez_Pay");
-                resultCollection.TotalW = outputParameters.Get<string>("@Total_W");
-                resultCollection.R2TBim = outputParameters.Get<string>("@R2T_Bim");
-                resultCollection.R2TBh = outputParameters.Get<string>("@R2T_Bh");
-                resultCollection.R2TAbs = outputParameters.Get<string>("@R2T_Abs");
-                resultCollection.RMam = outputParameters.Get<string>("@R_Mam");
-                resultCollection.HolidayW = outputParameters.Get<string>("@Holiday_W");
-                resultCollection.R2TEste = outputParameters.Get<string>("@R2T_Este");
+                resultCollection.S_Abs = outputParameters.Get<string>("@S_Abs");
+                resultCollection.R2T_Esth = outputParameters.Get<string>("@R2T_Esth");
+                resultCollection.Ez_Pay = outputParameters.Get<string>("@Ez_Pay");
+                resultCollection.Total_W = outputParameters.Get<string>("@Total_W");
+                resultCollection.R2T_Bim = outputParameters.Get<string>("@R2T_Bim");
+                resultCollection.R2T_Bh = outputParameters.Get<string>("@R2T_Bh");
+                resultCollection.R2T_Abs = outputParameters.Get<string>("@R2T_Abs");
+                resultCollection.R_Mam = outputParameters.Get<string>("@R_Mam");
+                resultCollection.Holiday_W = outputParameters.Get<string>("@Holiday_W");
+                resultCollection.R2T_Este = outputParameters.Get<string>("@R2T_Este");
                 resultCollection.Shabkari = outputParameters.Get<string>("@Shabkari");
                 resultCollection.Counter4 = outputParameters.Get<string>("@Counter4");
                 resultCollection.Counter5 = outputParameters.Get<string>("@Counter5");
@@ -142,7 +142,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
                 resultCollection.Timer5 = outputParameters.Get<string>("@Timer5");
                 resultCollection.Timer6 = outputParameters.Get<string>("@Timer6");
                 resultCollection.Friday = outputParameters.Get<string>("@Friday");
-                resultCollection.Pers_No = persNumber;
+                resultCollection.Per_No = persNumber;
             }
 
             return resultCollection;
