@@ -21,6 +21,16 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
 {
     public static partial class OtherUtilityMethods
     {
+        /// <summary>
+        /// The table an entity type is stored in: its TableName constant where the entity declares
+        /// one (Device gives "Devices"), else the type's own name.
+        /// </summary>
+        public static string GetDbTableName(this Type entityType)
+        {
+            var tableName = entityType.GetField("TableName", BindingFlags.Public | BindingFlags.Static);
+            return tableName != null && tableName.IsLiteral ? (string)tableName.GetRawConstantValue() : entityType.Name;
+        }
+
         public static string SerializeAsXml<T>(this T dataToSerialize)
         {
             if (dataToSerialize == null) return string.Empty;

@@ -89,6 +89,26 @@ namespace Dalnoro.Tests.FrameworkBusinessBase
         }
 
         [Fact]
+        public void SharedChangeLogCommandCarriesTheCallerTheTableAndTheEntity()
+        {
+            var user = Guid.NewGuid();
+            var parameters = new SharedParameters { UserSerial = user, ApplicationType = ApplicationEnum.WebDalnoro, Username = "O'Neil" };
+
+            var command = Dalnoro.Framework.BusinessBase.Shared.BusinessObject.SharedLogChangeDataBusinessObject
+                .GetInsertCommand(new Device { Title = "Gate 1" }, ChangeTypesForLog.Update, parameters);
+
+            Assert.Contains("N'" + user + "'", command);
+            Assert.Contains("N'O''Neil'", command);
+            Assert.Contains("N'Devices'", command);
+            Assert.Contains("<Title>Gate 1</Title>", command);
+
+            Assert.Throws<InputParameterValidationException>(
+                () => new Dalnoro.Framework.BusinessBase.Shared.BusinessObject.SharedLogChangeDataBusinessObject(null, new SharedParameters { ApplicationType = ApplicationEnum.WebDalnoro }));
+            var log = new Dalnoro.Framework.BusinessBase.Shared.BusinessObject.SharedLogChangeDataBusinessObject(null, parameters);
+            Assert.Throws<InputParameterValidationException>(() => log.InsertNewLog((System.Collections.Generic.List<Device>)null, ChangeTypesForLog.Insert));
+        }
+
+        [Fact]
         public void ShiftLogBatchCarriesTheCallersUserAndTheShiftAsLiterals()
         {
             var user = Guid.NewGuid();

@@ -59,12 +59,12 @@ public class SharedLogChangeDataBusinessObject : SharedBaseBusinessObject
 			{
 				throw new InputParameterValidationException (new[] { OperationResultStatus.InputParameterValidationError, OperationResultStatus.SharedParametersOnLogChangeDataNotSpecified });
 			}
-			var userId = sharedParameters.UserIdAsNullable;
+			var userId = sharedParameters.UserSerial;
 			if (!userId.HasValue)
 			{
 				throw new InputParameterValidationException (OperationResultStatus.SharedParametersOnLogChangeDataNotSpecified);
 			}
-			var applicationId = sharedParameters.ApplicationIdAsNullable;
+			var applicationId = sharedParameters.ApplicationType;
 			if (!applicationId.HasValue)
 			{
 				throw new InputParameterValidationException (OperationResultStatus.ApplicationIdNotSpecified);
@@ -74,26 +74,26 @@ public class SharedLogChangeDataBusinessObject : SharedBaseBusinessObject
 		
 		public static string GetInsertCommand<T> (T entity, string additionalInformation, string contextDescription, ChangeTypesForLog changeType, SharedParameters sharedParamteres)
 		{
-			if (LogChangeData.IsDisabled)
+			if (ConfigurationValues.DontLogChanges)
 			{
 				return string.Empty;
 			}
 			if (entity == null)
 			{
-				throw new NullReferenceException (OperationResultStatus.InputParameterValidationError);
+				throw new InputParameterValidationException (OperationResultStatus.InputParameterValidationError);
 			}
 			var entityP = OtherUtilityMethods.SerializeAsXml (entity);
 			return string.Format (
 			                                              InsertCommand,
-			                                               sharedParamteres.UserIdAsNullable.GetValueOrDefault ().ToString ().SqlValueStringAddQuote (),
-			                                               (int)sharedParamteres.ApplicationIdAsNullable.GetValueOrDefault (),
-			                                               (sharedParamteres.Username ?? string.Empty).SqlValueStringAddQuote (),
+			                                               sharedParamteres.UserSerial.GetValueOrDefault ().ToString ().ToSqlValue (),
+			                                               (int)sharedParamteres.ApplicationType.GetValueOrDefault (),
+			                                               (sharedParamteres.Username ?? string.Empty).ToSqlValue (),
 			                                               (short)changeType,
-			                                               System.DateTime.Now.ToString ("s", CultureInfo.InvariantCulture).SqlValueStringAddQuote (),
-			                                               typeof (T).GetDbTableName ().SqlValueStringAddQuote (),
-			                                               (contextDescription ?? string.Empty).SqlValueStringAddQuote (),
-			                                               (additionalInformation ?? string.Empty).SqlValueStringAddQuote (),
-			                                               entityP.SqlValueStringAddQuote () );
+			                                               System.DateTime.Now.ToString ("s", CultureInfo.InvariantCulture).ToSqlValue (),
+			                                               typeof (T).GetDbTableName ().ToSqlValue (),
+			                                               (contextDescription ?? string.Empty).ToSqlValue (),
+			                                               (additionalInformation ?? string.Empty).ToSqlValue (),
+			                                               entityP.ToSqlValue () );
 		}
 
 		public static string GetInsertCommand<T> (T entity, ChangeTypesForLog changeType, SharedParameters sharedParameters)
@@ -103,13 +103,13 @@ public class SharedLogChangeDataBusinessObject : SharedBaseBusinessObject
 		
 		public void InsertNewLog<T> (List<T> entities,  string additionalInformation, string contextDescription, ChangeTypesForLog changeType)
 		{
-			if (LogChangeData.IsDisabled)
+			if (ConfigurationValues.DontLogChanges)
 			{
 				return;
 			}
 			if (entities == null)
 			{
-				throw new NullReferenceException (OperationResultStatus.InputParameterValidationError);
+				throw new InputParameterValidationException (OperationResultStatus.InputParameterValidationError);
 			}	
 			
 			var dataList = entities.Select (
@@ -117,26 +117,24 @@ public class SharedLogChangeDataBusinessObject : SharedBaseBusinessObject
 			                                 	new LogChangeData
 			                                 	{
 			                                 		AdditionalInformation = (additionalInformation ?? string.Empty),
-			                                 		ApplicationId = (int)_sharedParameters.ApplicationIdAsNullable.GetValueOrDefault (),
+			                                 		ApplicationId = (int)_sharedParameters.ApplicationType.GetValueOrDefault (),
 			                                 		ContextDescription = (contextDescription ?? string.Empty),
 			                                 		CurrentData = OtherUtilityMethods.SerializeAsXml (item),
 			                                 		ChangeType = (short)changeType,
-			                                 		UserId = _sharedParameters.UserIdAsNullable.GetValueOrDefault (),
+			                                 		UserId = _sharedParameters.UserSerial.GetValueOrDefault (),
 			                                 		TableName = typeof (T).GetDbTableName (),
 			                                 		ChangeDate = System.DateTime.Now,
 			                                 		Username = (_sharedParameters.Username ?? string.Empty)
 			                                 	}
 			                                 ).ToList ();
 			
-			using (SqlConnection connection = SqlFilterCreator.CreateDalnoroConnection ())
-			{
-				connection.Execute (LogChangeDataInsertCommand, dataList, null, SqlFilterCreator.CommandTimeout, CommandType.Text);
-			}
+			// The rows go through the business object's own connection (and its transaction, if one is begun).
+			Connection.Execute (LogChangeDataInsertCommand, dataList, Transaction, CommandTimeout, CommandType.Text);
 		}
 
 		public void InsertNewLog<T> (List<T> entities,  ChangeTypesForLog changeType)
 		{
-			if (LogChangeData.IsDisabled)
+			if (ConfigurationValues.DontLogChanges)
 			{
 				return;
 			}
