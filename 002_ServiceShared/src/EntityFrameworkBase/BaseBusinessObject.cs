@@ -249,6 +249,17 @@ namespace ServiceShared.EntityFrameworkBase
         }
 
         /// <summary>
+        /// The exception for an operation the business object refuses, raised with the given status
+        /// and written to the error log (titled with the business object's name) first.
+        /// </summary>
+        protected DalnoroException LogAndReturlException(OperationResultStatus status)
+        {
+            var exception = new DalnoroException(status);
+            Dalnoro.Common.DalnoroLog.DalnoroLogError(exception, this.GetType().Name);
+            return exception;
+        }
+
+        /// <summary>
         /// The exception for an entity that the operation needs and does not find, raised with the given status.
         /// </summary>
         protected static DalnoroException EntityNotFoundByKeyException(OperationResultStatus status)

@@ -52,6 +52,9 @@ namespace Dalnoro.Tests.FrameworkBusinessBase
             var accessGroup = Assert.Throws<InputParameterValidationException>(() => new UserAccessGroupBusinessObject(context).Delete((UserAccessGroup)null));
             Assert.Equal(new[] { OperationResultStatus.ObjectNotFound }, accessGroup.OperationResult.GetErrors());
 
+            var partTime = Assert.Throws<DalnoroException>(() => new PartTimeBusinessObject(context).Delete((PartTime)null));
+            Assert.Equal(new[] { OperationResultStatus.SupervisorCodeNotFound }, partTime.OperationResult.GetErrors());
+
             var karkerd = Assert.Throws<InputParameterValidationException>(() => new KarkerdBusinessObject(context).Delete((Karkerd)null));
             Assert.Equal(new[] { OperationResultStatus.InvalidParameter }, karkerd.OperationResult.GetErrors());
         }
@@ -106,6 +109,20 @@ namespace Dalnoro.Tests.FrameworkBusinessBase
                 () => new Dalnoro.Framework.BusinessBase.Shared.BusinessObject.SharedLogChangeDataBusinessObject(null, new SharedParameters { ApplicationType = ApplicationEnum.WebDalnoro }));
             var log = new Dalnoro.Framework.BusinessBase.Shared.BusinessObject.SharedLogChangeDataBusinessObject(null, parameters);
             Assert.Throws<InputParameterValidationException>(() => log.InsertNewLog((System.Collections.Generic.List<Device>)null, ChangeTypesForLog.Insert));
+        }
+
+        [Fact]
+        public void PartTimeUpdateKeysTheRowByEmployeeYearAndMonth()
+        {
+            var partTime = new PartTime { Emp_No = 1234, Year = 1402, Month = 7, R_Mam = 3, Ezafe_T = 5 };
+
+            var insert = PartTimeBusinessObject.GetPartTimeInsertCommand(partTime);
+            var update = PartTimeBusinessObject.GetPartTimeUpdateCommand(partTime);
+
+            Assert.Contains("(1234 --<Emp_No", insert);
+            Assert.Contains(",3 --<R_Mam", insert);
+            Assert.Contains(",5 --<Ezafe_T", insert);
+            Assert.Matches(@"WHERE\s+\[Emp_No\] =\s+1234\s+AND \[Year\] =\s+1402\s+AND \[Month\] =\s+7;", update);
         }
 
         [Fact]

@@ -4,8 +4,6 @@ using Dapper;
 using System.Linq;
 using Dalnoro.Common;
 using Dalnoro.Data;
-using Dalnoro.Framework.BusinessBase.Dapper;
-using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject.Base;
 using ServiceShared.EntityFrameworkBase;
 using System.Data.SqlClient;
 using ServiceShared;
@@ -87,7 +85,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
         /// </summary>
         public List<PartTimeSelectByKeyResult> GetPartTimeeByKey(string condition)
         {
-            using (var connection = DatabaseFactory.CreateConnection(Connectionstring))
+            using (var connection = new SqlConnection(DapperConnectionString))
             {
                 return connection.Query<PartTimeSelectByKeyResult>(
                     SelectByKeyProcedureName
@@ -116,7 +114,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
             var startPersianYearMonthIntegerCode = startYearPersian * 100 + startMonthPersian;
             var endPersianYearMonthIntegerCode = endYearPersian * 100 + endMonthPersian;
 
-            using (var connection = DatabaseFactory.CreateConnection(this.Connectionstring))
+            using (var connection = new SqlConnection(this.DapperConnectionString))
             {
                 string sqlQuery;
                 // Every value other than Employee, including any added later, groups by section
@@ -147,25 +145,25 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
         {
             var sqlStatement = InsertCommandFormat;
 
-            return string.Format(sqlStatement, entity.EmpNo
+            return string.Format(sqlStatement, entity.Emp_No
             , entity.Year
             , entity.Month
             , entity.Movazaf
             , entity.Sabet
             , entity.Hozoor
-            , entity.RMam
-            , entity.RMor
-            , entity.RBh
-            , entity.SMam
-            , entity.SMor
-            , entity.SBh
+            , entity.R_Mam
+            , entity.R_Mor
+            , entity.R_Bh
+            , entity.S_Mam
+            , entity.S_Mor
+            , entity.S_Bh
             , entity.Breakfast
             , entity.Lunch
             , entity.Diner
             , entity.Karkard
-            , entity.R2TMam
-            , entity.R2TMor
-            , entity.EzafeT
+            , entity.R2T_Mam
+            , entity.R2T_Mor
+            , entity.Ezafe_T
             , entity.Mazad
             , entity.BranchCode
             );
@@ -178,27 +176,27 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
             // EmpNo, Year and Month appear twice, first as new values and again as the WHERE key,
             // so an update cannot move a record to another employee or month; the row that matches
             // is overwritten with its own key.
-            return string.Format(sqlStatement, entity.EmpNo
+            return string.Format(sqlStatement, entity.Emp_No
             , entity.Year
             , entity.Month
             , entity.Movazaf
             , entity.Sabet
             , entity.Hozoor
-            , entity.RMam
-            , entity.RMor
-            , entity.RBh
-            , entity.SMam
-            , entity.SMor
-            , entity.SBh
+            , entity.R_Mam
+            , entity.R_Mor
+            , entity.R_Bh
+            , entity.S_Mam
+            , entity.S_Mor
+            , entity.S_Bh
             , entity.Breakfast
             , entity.Lunch
             , entity.Diner
             , entity.Karkard
-            , entity.R2TMam
-            , entity.R2TMor
-            , entity.EzafeT
+            , entity.R2T_Mam
+            , entity.R2T_Mor
+            , entity.Ezafe_T
             , entity.Mazad
-            , entity.EmpNo
+            , entity.Emp_No
             , entity.Year
             , entity.Month);
         }
