@@ -126,6 +126,22 @@ namespace Dalnoro.Tests.FrameworkBusinessBase
         }
 
         [Fact]
+        public void OverDeletionLogCarriesTheCallerAndTheDeletedOver()
+        {
+            var user = Guid.NewGuid();
+            var over = new Over { Id = 77, Emp_No = 1234, OverDate = 14020710, OverTime = null, BranchCode = 2 };
+
+            var command = LogOverBusinessObject.GetLogOversInsertCommandWithCurrentSharedParametersForDelete(over,
+                new SharedParameters { UserSerial = user, ApplicationType = ApplicationEnum.WebDalnoro, Username = "admin" });
+
+            Assert.Matches(@"'" + user + @"'\s+-- UserId", command);
+            Assert.Matches(@"N'admin'\s+-- Username", command);
+            Assert.Matches(@", 3\s+-- ChangeType", command);
+            Assert.Matches(@", 77\s+-- OverId", command);
+            Assert.Matches(@", NULL\s+-- OverTime", command);
+        }
+
+        [Fact]
         public void ShiftLogBatchCarriesTheCallersUserAndTheShiftAsLiterals()
         {
             var user = Guid.NewGuid();

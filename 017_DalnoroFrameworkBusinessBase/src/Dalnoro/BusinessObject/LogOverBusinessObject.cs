@@ -117,50 +117,50 @@ VALUES
         #region Methods
 
         public static string GetLogOversInsertCommand(LogOver logOverInfo) {
-            return string.Format(INSERT_SCRIPT_FROM_Over, logOverInfo.UserId.ToSqlColumnValue(),
-                                 logOverInfo.ApplicationId.ToSqlColumnValue(),
-                                 logOverInfo.Username.ToSqlColumnValue(),
-                                 logOverInfo.ChangeType.ToSqlColumnValue(),
-                                 logOverInfo.ChangeDate.ToSqlColumnValue(),
-                                 logOverInfo.AdditionalInformation.ToSqlColumnValue(),
-                                 logOverInfo.OverId.ToSqlColumnValue(), logOverInfo.Emp_No.ToSqlColumnValue(),
-                                 logOverInfo.OverDate.ToSqlColumnValue(),
-                                 logOverInfo.OverDateStandard.ToSqlColumnValue(), logOverInfo.OverTime.ToSqlColumnValue(),
-                                 logOverInfo.PrevTime.ToSqlColumnValue(),
-                                 logOverInfo.BainTime.ToSqlColumnValue(), logOverInfo.AfterTime.ToSqlColumnValue(),
-                                 logOverInfo.IssueDate.ToSqlColumnValue(), logOverInfo.OutOfWork.ToSqlColumnValue(),
-                                 logOverInfo.BranchCode.ToSqlColumnValue());
+            return string.Format(INSERT_SCRIPT_FROM_Over, logOverInfo.UserId.ToSqlValue(),
+                                 logOverInfo.ApplicationId.ToSqlValue(),
+                                 logOverInfo.Username.ToSqlValue(),
+                                 logOverInfo.ChangeType.ToSqlValue(),
+                                 logOverInfo.ChangeDate.ToSqlValue(),
+                                 logOverInfo.AdditionalInformation.ToSqlValue(),
+                                 logOverInfo.OverId.ToSqlValue(), logOverInfo.Emp_No.ToSqlValue(),
+                                 logOverInfo.OverDate.ToSqlValue(),
+                                 logOverInfo.OverDateStandard.ToSqlValue(), logOverInfo.OverTime.ToSqlValue(),
+                                 logOverInfo.PrevTime.ToSqlValue(),
+                                 logOverInfo.BainTime.ToSqlValue(), logOverInfo.AfterTime.ToSqlValue(),
+                                 logOverInfo.IssueDate.ToSqlValue(), logOverInfo.OutOfWork.ToSqlValue(),
+                                 logOverInfo.BranchCode.ToSqlValue());
         }
 
         public static string GetLogOversInsertCommandForPreviousInsertedOver(LogOver logOverInfo) {
-            return string.Format(INSERT_SCRIPT_FROM_PREV_INSERTED_Over, logOverInfo.UserId.ToSqlColumnValue(),
-                                 logOverInfo.ApplicationId.ToSqlColumnValue(),
-                                 logOverInfo.Username.ToSqlColumnValue(),
-                                 logOverInfo.ChangeType.ToSqlColumnValue(),
-                                 logOverInfo.ChangeDate.ToSqlColumnValue(),
-                                 logOverInfo.AdditionalInformation.ToSqlColumnValue(),
-                                 logOverInfo.Emp_No.ToSqlColumnValue(),
-                                 logOverInfo.OverDate.ToSqlColumnValue(),
-                                 logOverInfo.OverDateStandard.ToSqlColumnValue(),
-                                 logOverInfo.OverTime.ToSqlColumnValue(),
-                                 logOverInfo.PrevTime.ToSqlColumnValue(),
-                                 logOverInfo.BainTime.ToSqlColumnValue(), logOverInfo.AfterTime.ToSqlColumnValue(),
-                                 logOverInfo.IssueDate.ToSqlColumnValue(), logOverInfo.OutOfWork.ToSqlColumnValue(),
-                                 logOverInfo.BranchCode.ToSqlColumnValue());
+            return string.Format(INSERT_SCRIPT_FROM_PREV_INSERTED_Over, logOverInfo.UserId.ToSqlValue(),
+                                 logOverInfo.ApplicationId.ToSqlValue(),
+                                 logOverInfo.Username.ToSqlValue(),
+                                 logOverInfo.ChangeType.ToSqlValue(),
+                                 logOverInfo.ChangeDate.ToSqlValue(),
+                                 logOverInfo.AdditionalInformation.ToSqlValue(),
+                                 logOverInfo.Emp_No.ToSqlValue(),
+                                 logOverInfo.OverDate.ToSqlValue(),
+                                 logOverInfo.OverDateStandard.ToSqlValue(),
+                                 logOverInfo.OverTime.ToSqlValue(),
+                                 logOverInfo.PrevTime.ToSqlValue(),
+                                 logOverInfo.BainTime.ToSqlValue(), logOverInfo.AfterTime.ToSqlValue(),
+                                 logOverInfo.IssueDate.ToSqlValue(), logOverInfo.OutOfWork.ToSqlValue(),
+                                 logOverInfo.BranchCode.ToSqlValue());
         }
 
         public static string GetLogOversInsertCommandWithCurrentSharedParametersForDelete(Over overInfo, SharedParameters sharedParameters) {
-            return string.Format(INSERT_SCRIPT_FROM_Over, sharedParameters.CurrentUserId.Value.ToSqlColumnValue(),
-                                 ((short)sharedParameters.ApplicationId.Value).ToSqlColumnValue(),
-                                 sharedParameters.CurrentUserIdentifier.ToString().ToSqlColumnValue(),
-                                 ((short)ChangeTypeEnum.Delete).ToSqlColumnValue(), DateTime.Now.ToSqlColumnValue(), string.Empty.ToSqlColumnValue(),
-                                 overInfo.Id.ToSqlColumnValue(), overInfo.Emp_No.ToSqlColumnValue(),
-                                 overInfo.OverDate.ToSqlColumnValue(),
-                                 overInfo.OverDateStandard.ToSqlColumnValue(), overInfo.OverTime.ToSqlColumnValue(),
-                                 overInfo.PrevTime.ToSqlColumnValue(),
-                                 overInfo.BainTime.ToSqlColumnValue(), overInfo.AfterTime.ToSqlColumnValue(),
-                                 overInfo.IssueDate.ToSqlColumnValue(), overInfo.OutOfWork.ToSqlColumnValue(),
-                                 overInfo.BranchCode.ToSqlColumnValue());
+            return string.Format(INSERT_SCRIPT_FROM_Over, sharedParameters.UserSerial.Value.ToSqlValue(),
+                                 ((short)sharedParameters.ApplicationType.Value).ToSqlValue(),
+                                 sharedParameters.Username.ToString().ToSqlValue(),
+                                 ((short)ChangeTypesForLog.Delete).ToSqlValue(), DateTime.Now.ToSqlValue(), string.Empty.ToSqlValue(),
+                                 overInfo.Id.ToSqlValue(), overInfo.Emp_No.ToSqlValue(),
+                                 overInfo.OverDate.ToSqlValue(),
+                                 overInfo.OverDateStandard.ToSqlValue(), overInfo.OverTime.ToSqlValue(),
+                                 overInfo.PrevTime.ToSqlValue(),
+                                 overInfo.BainTime.ToSqlValue(), overInfo.AfterTime.ToSqlValue(),
+                                 overInfo.IssueDate.ToSqlValue(), overInfo.OutOfWork.ToSqlValue(),
+                                 overInfo.BranchCode.ToSqlValue());
         }
 
         #endregion
