@@ -142,6 +142,25 @@ namespace Dalnoro.Tests.FrameworkBusinessBase
         }
 
         [Fact]
+        public void OverScriptsStoreTheGregorianDateAndLogADeletion()
+        {
+            var over = new Over { Id = 77, Emp_No = 1234, OverDate = 14020710 };
+            var overs = new OverBusinessObject(NewContext(), new SharedParameters
+            {
+                UserSerial = Guid.NewGuid(), ApplicationType = ApplicationEnum.WebDalnoro, Username = "admin"
+            });
+
+            Assert.Matches(@"'2023-10-02T00:00:00\.000'\s+-- OverDateStandard", OverBusinessObject.GetOverInsertCommand(over));
+
+            var delete = overs.GetDeleteByIdCommand(over, true);
+            Assert.StartsWith("DELETE FROM dbo.Overs WHERE  Id = 77; ", delete);
+            Assert.Contains("INSERT INTO dbo.LogOvers", delete);
+
+            var missing = Assert.Throws<DalnoroException>(() => overs.Delete((Over)null));
+            Assert.Equal(new[] { OperationResultStatus.IdentifierNotFound }, missing.OperationResult.GetErrors());
+        }
+
+        [Fact]
         public void ShiftLogBatchCarriesTheCallersUserAndTheShiftAsLiterals()
         {
             var user = Guid.NewGuid();

@@ -59,18 +59,18 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
             entity.OverDateStandard = entity.OverDate.ToGregorianDateTime();
             // IssueDate is reset on every update as well as on insert, so it records the last
             // save, not the first.
-            entity.IssueDate = DateTimeOffset.Now;
+            entity.IssueDate = PersianDateTime.Now.ToInteger();
             // UserId.Value throws when the shared parameters carry no user, so saving needs a
             // known user.
-            entity.UserId = _sharedParameters.UserId.Value;
+            entity.UserId = _sharedParameters.UserSerial.Value;
         }
 
         protected override void BeforeUpdateOrSaveChanges(Over entity)
         {
             // OverDateStandard is recomputed so it stays in step with an edited OverDate.
             entity.OverDateStandard = entity.OverDate.ToGregorianDateTime();
-            entity.IssueDate = DateTimeOffset.Now;
-            entity.UserId = _sharedParameters.UserId.Value;
+            entity.IssueDate = PersianDateTime.Now.ToInteger();
+            entity.UserId = _sharedParameters.UserSerial.Value;
         }
 
         protected override void BeforeRemoveOrDelete(Over entity)
@@ -79,7 +79,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
             // identifier.
             if (entity == null)
             {
-                throw new DataOperationException(OperationResultStatus.IdentifierNotFound);
+                throw EntityNotFoundByKeyException(OperationResultStatus.IdentifierNotFound);
             }
         }
 
@@ -187,7 +187,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
 
             if (getLogCommand)
             {
-                builder.Append(Dalnoro.BusinessObject.LogData.ConvertToInsertCommand(overInfo,this._sharedParameters));
+                builder.Append(LogOverBusinessObject.GetLogOversInsertCommandWithCurrentSharedParametersForDelete(overInfo, this._sharedParameters));
             }
 
             return builder.ToString();
@@ -197,32 +197,32 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
         {
             return string.Format(
                 dalnoroOver_Update,
-                overInfo.OverTime.ValueForDatabaseParamiterBind(),
-                overInfo.PrevTime.ValueForDatabaseParamiterBind(),
-                overInfo.BainTime.ValueForDatabaseParamiterBind(), 
-                overInfo.AfterTime.ValueForDatabaseParamiterBind(),
-                overInfo.OutOfWork.ValueForDatabaseParamiterBind() ,
-                overInfo.UserId.ValueForDatabaseParamiterBind(),
-                overInfo.LastModifyDate.ValueForDatabaseParamiterBind(),
-                overInfo.Id.ValueForDatabaseParamiterBind()
+                overInfo.OverTime.ToSqlValue(),
+                overInfo.PrevTime.ToSqlValue(),
+                overInfo.BainTime.ToSqlValue(), 
+                overInfo.AfterTime.ToSqlValue(),
+                overInfo.OutOfWork.ToSqlValue() ,
+                overInfo.UserId.ToSqlValue(),
+                overInfo.LastModifyDate.ToSqlValue(),
+                overInfo.Id.ToSqlValue()
                );
         }
 
         public static string GetOverInsertCommand(Over overInfo)
         {
             return string.Format(dalnoroOver_Insert,
-                                 overInfo.Emp_No.ValueForDatabaseParamiterBind(),
-                                 overInfo.OverDate.ValueForDatabaseParamiterBind(),
-                                 overInfo.OverDate.ToGregorianDateTime().Date.ValueForDatabaseParamiterBind(),
-                                 overInfo.OverTime.ValueForDatabaseParamiterBind(),
-                                 overInfo.PrevTime.ValueForDatabaseParamiterBind(),
-                                 overInfo.BainTime.ValueForDatabaseParamiterBind(),
-                                 overInfo.AfterTime.ValueForDatabaseParamiterBind(),
-                                 overInfo.IssueDate.ValueForDatabaseParamiterBind(),
-                                 overInfo.UserId.ValueForDatabaseParamiterBind(),
-                                 overInfo.LastModifyDate.ValueForDatabaseParamiterBind(),
-                                 overInfo.OutOfWork.ValueForDatabaseParamiterBind(),
-                                 overInfo.BranchCode.ValueForDatabaseParamiterBind());
+                                 overInfo.Emp_No.ToSqlValue(),
+                                 overInfo.OverDate.ToSqlValue(),
+                                 overInfo.OverDate.ToGregorianDateTime().Date.ToSqlValue(),
+                                 overInfo.OverTime.ToSqlValue(),
+                                 overInfo.PrevTime.ToSqlValue(),
+                                 overInfo.BainTime.ToSqlValue(),
+                                 overInfo.AfterTime.ToSqlValue(),
+                                 overInfo.IssueDate.ToSqlValue(),
+                                 overInfo.UserId.ToSqlValue(),
+                                 overInfo.LastModifyDate.ToSqlValue(),
+                                 overInfo.OutOfWork.ToSqlValue(),
+                                 overInfo.BranchCode.ToSqlValue());
         }
     }
 }
