@@ -21,14 +21,14 @@ namespace Dalnoro.Business.Workflow.EntityComponents
         public WorkflowActionComponent(DalnoroEntities database, SharedParameters sharedParameter)
             : base(database, sharedParameter)
         {
-            var connection = _databaseEntities.Database.Connection as IDbConnection;
+            var connection = _databaseEntities.Database.Connection as System.Data.SqlClient.SqlConnection;
             _actionBusinessObject = new WorkflowActionBusinessObject(connection);
         }
 
 
         public List<DtoWorkflowAction> SearchInWorkflowAction(PagingData<WorkflowActionFilter, WorkflowActionSortEnumeration> searchInfo)
         {
-            return _actionBusinessObject.SearchInWorkflowAction(searchInfo);
+            return _actionBusinessObject.SearchWorkflowAction(searchInfo);
         }
 
         /// <summary>
