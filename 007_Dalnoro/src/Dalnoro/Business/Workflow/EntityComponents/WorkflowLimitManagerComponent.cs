@@ -13,7 +13,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
     /// <summary>
     /// Handler of Limit Manager
     /// </summary>
-    public class WorkflowLimitManagerComponent : BaseComponent
+    public partial class WorkflowLimitManagerComponent : BaseComponent
     {
         /// <summary>
         /// Business Object
@@ -30,33 +30,6 @@ namespace Dalnoro.Business.Workflow.EntityComponents
         {
             var sqlConnection = GConnection.ConnectionString();
             _workflow = new WorkflowLimitManagerBusinessObject(sqlConnection);
-        }
-
-
-        /// <summary>
-        /// Gets Workflow Card Type Limit For Section And Manager
-        /// </summary>
-        /// <param name="secNo"> Section Number </param>
-        /// <param name="managerEmpNo"> Manager Employee Number </param>
-        /// <returns>
-        /// List of Workflow Limit Manager Entities
-        /// </returns>
-        public List<DtoWorkflowLimitManager> GetWorkflowCardTypeLimitForSectionAndManager(int secNo, long managerEmpNo)
-        {
-            // The current user's section is read from the account cache. It is passed as the third
-            // argument together with the requested section.
-            var component = new AccountComponent(_databaseEntities, SharedParameter);
-            try
-            {
-                var userCache = component.GetUserCache();
-
-                return _workflow.GetWorkflowCardTypeLimitForSectionAndManager(secNo, managerEmpNo, userCache.SecNo);
-            }
-            finally
-            {
-                // Runs even if reading the user cache or the query throws.
-                component?.Dispose();
-            }
         }
 
 
@@ -100,11 +73,11 @@ namespace Dalnoro.Business.Workflow.EntityComponents
             if (CollectionHelper.IsCollectionNullOrEmpty(limitManagers))
                 return false;
 
-            // Old rows are deleted using only the first item's CardType and ExportManagerLimit.
+            // Old rows are deleted using only the first item's Sec_No and ManagerEmp_No.
             // Every item in the list is expected to share those values, or other rows stay in
             // place.
             var first = limitManagers.First();
-            bool DeteleOltTransactions = _workflow.DeleteLimitManager(first.CardType, first.ExportManagerLimit);
+            bool DeteleOltTransactions = _workflow.DeleteLimitManager(first.Sec_No, first.ManagerEmp_No);
 
             // Inserts run one by one after the delete. Their individual results are not checked,
             // so true is returned whenever the list was non-empty.
