@@ -1,8 +1,11 @@
+using System;
 using System.Collections.Generic;
 using Dalnoro.Business.Workflow.EntityComponents;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.WorkflowDto;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared;
+using ServiceShared.ServiceLayerShared;
 using Xunit;
 
 namespace Dalnoro.Tests.Dalnoro007
@@ -19,6 +22,23 @@ namespace Dalnoro.Tests.Dalnoro007
                 // Both return before the section's old limits are deleted, so no database is needed.
                 Assert.False(component.InsertLimitManager(null));
                 Assert.False(component.InsertLimitManager(new List<DtoWorkflowLimitManager>()));
+            }
+        }
+
+        [Fact]
+        public void CardsOfTheCurrentUsersBranchNeedTheUsersCachedProfile()
+        {
+            TestAppConfig.Use();
+            using (var context = new DalnoroEntities())
+            {
+                // No current user, and a current user the users' cache does not hold: both stop
+                // before any card is read.
+                foreach (var parameters in new[] { new SharedParameters(), new SharedParameters { UserSerial = Guid.NewGuid() } })
+                using (var component = new WorkflowCardComponent(context, parameters))
+                {
+                    var error = Assert.Throws<InputParameterValidationException>(() => component.GetActiveCards());
+                    Assert.Equal(new[] { OperationResultStatus.UnExpectedError }, error.OperationResult.GetErrors());
+                }
             }
         }
     }

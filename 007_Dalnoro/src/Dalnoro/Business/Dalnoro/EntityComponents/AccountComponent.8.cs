@@ -254,28 +254,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             return true;
         }
 
-        internal UserCache GetUserCache()
-        {
-            var currentUserId = UserId;
-            if (!currentUserId.HasValue)
-            {
-                throw new InputParameterValidationException(OperationResultStatus.UnExpectedError);
-            }
-
-            // CurrentUserId is read again here, and the lookup uses this second value.
-            currentUserId = UserId;
-            var userCache = FindUserCacheById(currentUserId.Value);
-
-            // A current user with no cached profile is treated as an unexpected error, not as an
-            // empty result.
-            if (userCache == null)
-            {
-                throw new InputParameterValidationException(OperationResultStatus.UnExpectedError);
-            }
-
-            return userCache;
-        }
-
         /// <summary>
         /// Get User UserSection
         /// </summary>

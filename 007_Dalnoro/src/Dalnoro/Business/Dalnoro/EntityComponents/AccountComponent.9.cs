@@ -40,19 +40,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         }
         //-------------------------user data cache
 
-        internal UserCache FindUserCacheById(Guid userId)
-        {
-            return this.SelectUserCaches(t => t.UserId == userId).FirstOrDefault();
-        }
-
         internal UserCache FindUserCacheByKey(Guid userId)
         {
             return this.SelectUserCachesChecked(t => t.UserId == userId).FirstOrDefault();
-        }
-
-        internal List<UserCache> SelectUserCaches(Expression<Func<UserCache, bool>> predicate)
-        {
-            return CacheController.UsersCache.AsQueryable().Where(predicate).ToList();
         }
 
         internal List<UserCache> SelectUserCachesChecked(Expression<Func<UserCache, bool>> predicate)

@@ -54,7 +54,7 @@ namespace Dalnoro.Business.Shared.Cache
                 cache.AddOrUpdate(user);
         }
 
-        private static UserCache ToUserCache(User user)
+        internal static UserCache ToUserCache(User user)
         {
             return new UserCache
             {

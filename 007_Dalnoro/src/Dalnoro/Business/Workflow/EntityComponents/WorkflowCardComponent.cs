@@ -12,7 +12,7 @@ using ServiceShared;
 namespace Dalnoro.Business.Workflow.EntityComponents
 {
     /// <summary>
-    /// Card-type and card operations share one connection from PersianDateHelper.GetConnection(),
+    /// Card-type and card operations share one connection from GConnection.ConnectionString(),
     /// created once per component instance.
     /// </summary>
     public class WorkflowCardComponent : BaseComponent
@@ -30,7 +30,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
         
         public WorkflowCardComponent(DalnoroEntities database, SharedParameters sharedParameter) : base(database, sharedParameter)
         {
-            var connection = PersianDateHelper.GetConnection();
+            var connection = GConnection.ConnectionString();
             _wfCardBusinessObject = new WorkflowCardTypeBusinessObject(connection);
             _wfCardTypeBusinessObject = new WorkflowCardBusinessObject(connection);
         }
@@ -42,29 +42,29 @@ namespace Dalnoro.Business.Workflow.EntityComponents
         /// </summary>
         private UserCache GetCacheUser()
         {
-            using (var workflowFlowService = new AccountComponent(Entities, SharedParameter))
+            using (var workflowFlowService = new AccountComponent(Database, SharedParameter))
                 return workflowFlowService.GetUserCache();
         }
         
         
         /// <summary>
-        /// The card is resolved for the current user's employee long code, so the same card number
-        /// can give different results per user.
+        /// The card is resolved for the current user's branch, so the same card number can give
+        /// different results per user.
         /// </summary>
         public DtoMobileWfCardType GetWorkflowCard(int cardNo)
         {
             var userData = GetCacheUser();
-            return _wfCardBusinessObject.Get(cardNo, userData.User.CurrentEmployeeLongCode);
+            return _wfCardBusinessObject.Get(cardNo, userData.BranchCode);
         }
 
         public List<DtoMobileWfCardType> GetAllWorkflowCardType()
         {
-            return _wfCardBusinessObject.GetAll();
+            return _wfCardBusinessObject.GetAllWorkflowCardType();
         }
 
         public bool UpdateWorkflowCardType(DtoWorkflowCardType wfCardType)
         {
-            return _wfCardBusinessObject.Update(wfCardType);
+            return _wfCardBusinessObject.UpdateCardType(wfCardType);
         }
 
 
@@ -72,24 +72,24 @@ namespace Dalnoro.Business.Workflow.EntityComponents
                                          WorkflowCardTypeSortEnumeration>
                                          searchInfo)
         {
-            return _wfCardBusinessObject.Search(searchInfo);
+            return _wfCardBusinessObject.SearchWorkflowCardType(searchInfo);
         }
 
         #endregion
 
         #region  WorkflowCard
         /// <summary>
-        /// Validity is filtered by the caller's employee long code, not by empNo alone.
+        /// Validity is filtered by the caller's branch, not by empNo alone.
         /// </summary>
         public List<DtoMobileCard> GetValidCards(int empNo,bool isDay)
         {
             var userData = GetCacheUser();
-            return _wfCardTypeBusinessObject.GetValidCardsForReport(empNo, isDay, userData.User.CurrentEmployeeLongCode);
+            return _wfCardTypeBusinessObject.GetValidCards(empNo, isDay, userData.BranchCode);
         }
         public DtoMobileCard GetByCardNo(short cardNo)
         {
             var userData = GetCacheUser();
-            return _wfCardTypeBusinessObject.GetByCardNo(cardNo, userData.User.CurrentEmployeeLongCode);
+            return _wfCardTypeBusinessObject.GetByCardNo(cardNo, userData.BranchCode);
         }
 
 
@@ -100,7 +100,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
         public List<DtoWorkflowCard> GetActiveCards()
         {
             var userData = GetCacheUser();
-            return _wfCardTypeBusinessObject.GetActiveCards(userData.User.CurrentEmployeeLongCode);
+            return _wfCardTypeBusinessObject.GetActiveCards(userData.BranchCode);
         }
 
         public DtoWFEmpNotAccessCards GetNotAccessCard(long empNo, int cardNo)

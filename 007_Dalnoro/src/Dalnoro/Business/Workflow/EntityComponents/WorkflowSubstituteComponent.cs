@@ -13,7 +13,7 @@ using ServiceShared;
 
 namespace Dalnoro.Business.Workflow.EntityComponents
 {
-    public class WorkflowSubstituteComponent : BaseComponent
+    public partial class WorkflowSubstituteComponent : BaseComponent
     {
         private readonly WorkflowSubstituteBusinessObject _substituteBusinessObject;
 
@@ -23,7 +23,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
         /// </summary>
         public WorkflowSubstituteComponent(DalnoroEntities database, SharedParameters currentCallSharedParameter) : base(database, currentCallSharedParameter)
         {
-            var connection = _databaseEntities.Database.Connection as IDbConnection;
+            var connection = _databaseEntities.Database.Connection as System.Data.SqlClient.SqlConnection;
             _substituteBusinessObject = new WorkflowSubstituteBusinessObject(connection);
         }
 
@@ -32,94 +32,9 @@ namespace Dalnoro.Business.Workflow.EntityComponents
             return _substituteBusinessObject.Search(pagingData);
         }
 
-        public bool Update(DtoSubstitute substitute)
-        {
-            // History fields are stamped before the transaction opens, so they are set even if the
-            // write fails.
-            this.SetHistoryInfoForCurrentUser(substitute);
-            using (var transaction = new TransactionScope(this.GetConnection()))
-            {
-                var result = _substituteBusinessObject.Update(substitute);
-                transaction.Complete();
-                return result;
-            }
-        }
-
-        public DtoSubstitute Insert(DtoSubstitute substitute)
-        {
-            this.SetHistoryInfoForCurrentUser(substitute);
-            using (var transaction = new TransactionScope(this.GetConnection()))
-            {
-                var insertedSubstitute = _substituteBusinessObject.Insert(substitute);
-                var updateBusiness = new WorkflowEmployeeRoleComponent(_databaseEntities, CurrentCallSharedParameter);
-
-                var data = new DtoWorkflowEmployeeRole();
-                data.EmployeeRoleId = substitute.EmployeeRoleId;
-                data.SubstituteEmployeeNo = substitute.EmployeeNo;
-                data.EndDate = substitute.EndDate;
-                data.StartDate = substitute.StartDate;
-                data.RoleId = (int)substitute.Role;
-
-
-                var result = updateBusiness.Update(data);
-
-
-                var sectionResult = new SectionComponent(_databaseEntities, CurrentCallSharedParameter)
-                    .Update(substitute.SectionId, (int?)substitute.EmployeeNo);
-
-                transaction.Complete();
-
-                return insertedSubstitute;
-            }
-
-        }
-
-        public bool Delete(int id)
-        {
-            var substituteBusinessObject = _substituteBusinessObject;
-            var pageData = new PagingData<SubstituteFilter, SubstituteSortEnumeration>().NullableSetFilterAndSort();
-            pageData.Filters.Ids = new List<int>();
-            pageData.Filters.Ids.Add(id);
-
-            var substitute = substituteBusinessObject.Search(pageData).FirstOrDefault();
-
-            if (substitute == null)
-                return false;
-            substitute.IsDeleted = true;
-
-            using (var transaction = new TransactionScope(this.GetConnection()))
-            {
-                var delete = substituteBusinessObject.Update(substitute);
-                var updated = new WorkflowEmployeeRoleComponent(_databaseEntities, CurrentCallSharedParameter)
-                    .UpdateSubstituteByEmployeeNo(substitute.EmployeeNo, (RoleEnumeration)substitute.Role);
-
-                int? sectionId = null;
-                var sections = new SectionComponent(_databaseEntities, CurrentCallSharedParameter).GetSectionByEmployeeNo(substitute.EmployeeNo);
-                // Only the first unit linked to this employee is cleared. If none is linked, a
-                // null unit id is passed on.
-                var section = new SectionComponent(_databaseEntities, CurrentCallSharedParameter)
-                      .Update(sections.FirstOrDefault() != null
-                          ? sections.FirstOrDefault().Id
-                          : sectionId, sectionId);
-
-                transaction.Complete();
-                return true;
-            }
-        }
-
         public List<DtoSectionSubstitute> GetSubsetSections(double empNo)
         {
             return _substituteBusinessObject.GetSubsetSections(empNo);
         }
-
-
-        private bool IsValid(long employeeNumber, DateTime startDate, DateTime endDate, int employeeId)
-        {
-
-            var isValid = _substituteBusinessObject.IsValid(employeeNumber, startDate, endDate, employeeId);
-            return isValid;
-
-        }
-
     }
 }
