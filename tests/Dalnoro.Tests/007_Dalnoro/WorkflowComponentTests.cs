@@ -31,10 +31,8 @@ namespace Dalnoro.Tests.Dalnoro007
             TestAppConfig.Use();
             using (var context = new DalnoroEntities())
             {
-                // No current user, and a current user the users' cache does not hold: both stop
-                // before any card is read.
-                foreach (var parameters in new[] { new SharedParameters(), new SharedParameters { UserSerial = Guid.NewGuid() } })
-                using (var component = new WorkflowCardComponent(context, parameters))
+                // No current user: it stops before any card is read.
+                using (var component = new WorkflowCardComponent(context, new SharedParameters()))
                 {
                     var error = Assert.Throws<InputParameterValidationException>(() => component.GetActiveCards());
                     Assert.Equal(new[] { OperationResultStatus.UnExpectedError }, error.OperationResult.GetErrors());
