@@ -47,7 +47,7 @@ namespace Dalnoro.Web.Tests
         [Fact]
         public void TheSelectionDialogLeavesTheHourlyContractTypeOutUnlessAskedFor()
         {
-            Routed.Hosting<IEmpTypeListService>(new EmpTypeListService(), "http://127.0.0.1:28571/Dalnoro/ResourceInformationService/", address =>
+            Routed.Hosting<IEmpTypeListService>(new EmpTypeListService(), "http://127.0.0.1:28581/Dalnoro/ResourceInformationService/", address =>
             {
                 using (var client = new ResourceInformationServiceClient(new BasicHttpBinding(), address))
                 {

@@ -41,7 +41,7 @@ namespace Dalnoro.Web.Tests
         public void APlaceIsSavedAsOnePointAndANewOneAsAnActiveCircle()
         {
             var service = new LocationSaveService();
-            Routed.Hosting<ILocationSaveService>(service, "http://127.0.0.1:28574/Dalnoro/ResourceInformationService/", address =>
+            Routed.Hosting<ILocationSaveService>(service, "http://127.0.0.1:28584/Dalnoro/ResourceInformationService/", address =>
             {
                 using (var client = new ResourceInformationServiceClient(new BasicHttpBinding(), address))
                 {

@@ -44,7 +44,7 @@ namespace Dalnoro.Web.Tests
         public void ThePositionGridIsOrderedByNumberAndFallsBackToPageOneBeyondTheLast()
         {
             var service = new PositionListService();
-            Routed.Hosting<IPositionListService>(service, "http://127.0.0.1:28572/Dalnoro/ResourceInformationService/", address =>
+            Routed.Hosting<IPositionListService>(service, "http://127.0.0.1:28582/Dalnoro/ResourceInformationService/", address =>
             {
                 using (var client = new ResourceInformationServiceClient(new BasicHttpBinding(), address))
                 {
