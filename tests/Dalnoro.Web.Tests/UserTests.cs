@@ -108,5 +108,47 @@ namespace Dalnoro.Web.Tests
                 }
             });
         }
+
+        // The operation the manager's section list reads, as 022's IResourceInformationService declares it.
+        [ServiceContract(Namespace = "http://www.contracts.example/IResourceInformationService", Name = "IResourceInformationService")]
+        public interface ISectionListService
+        {
+            [OperationContract]
+            System.Collections.Generic.List<DtoSection> SectionGetList(Dalnoro.Common.Predicate.ServicePredicateBuilder<DtoSection> conditions);
+        }
+
+        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
+        public class SectionListService : ISectionListService
+        {
+            public Dalnoro.Common.Predicate.ServicePredicateBuilder<DtoSection> Asked;
+
+            public System.Collections.Generic.List<DtoSection> SectionGetList(Dalnoro.Common.Predicate.ServicePredicateBuilder<DtoSection> conditions)
+            {
+                Asked = conditions;
+                return new System.Collections.Generic.List<DtoSection> { new DtoSection { Sec_No = 12, Title = "Finance", ManagerEmp_No = 501 } };
+            }
+        }
+
+        [Fact]
+        public void AManagersSectionsAreThoseHeManagesInSectionOrder()
+        {
+            var service = new SectionListService();
+            Routed.Hosting<ISectionListService>(service, "http://127.0.0.1:28591/Dalnoro/Sections/", address =>
+            {
+                using (var client = new ResourceInformationServiceClient(new BasicHttpBinding(), address))
+                {
+                    var controller = Routed.OutsideRequest(() => new UserController(null, null, null, null, null, null, null, null, null, null, new SectionService(null, client, null)), "GetSectionsForManagerSection");
+
+                    var result = controller.GetSectionsForManagerSection(501).Result;
+                    var sections = Assert.IsType<System.Collections.Generic.List<DtoSection>>(Assert.IsType<JsonResult>(result).Data);
+
+                    Assert.Equal("Finance", Assert.Single(sections).Title);
+                    var keeps = service.Asked.Criteria.ToExpression().Compile();
+                    Assert.True(keeps(new DtoSection { ManagerEmp_No = 501 }));
+                    Assert.False(keeps(new DtoSection { ManagerEmp_No = 502 }));
+                    Assert.Equal("Sec_No", Assert.Single(service.Asked.SortCondition.Items).PropertySelector);
+                }
+            });
+        }
     }
 }

@@ -30,14 +30,5 @@ namespace Dalnoro.Web.Controllers
 			return Json(sections, JsonRequestBehavior.AllowGet);
 		}
 		#endregion
-
-		#region ClientLogStatistics
-		private PropertyCountRecord<string, int, long, string> CreateFromDtoLoggingStatistics(DtoLoggingStatistics L)
-		{
-			// Constructor argument order is name, key, count, then display text.
-			return new PropertyCountRecord<string, int, long, string>(L.PropertyName, L.KeyColumn, L.TotalCount, GetLoggingValueText(L));
-		}
-
-		#endregion
 	}
 }

@@ -6,10 +6,13 @@ using Dalnoro.Web.Properties;
 
 namespace Dalnoro.Web.Controllers
 {
-    // Stays out of the build: moved unchanged from UserController.6.cs. It reads DtoLoggingStatistics
-    // as another version gives it (LoggingTypeL, TypeL, L, BytesL, ClientIP), the LoggingTypeL
-    // enumeration and DomainExtension.ConvertTypeL, which no part holds, and resource texts
-    // (LoggingTypeLDatabase/File/Both) the site's strings lack.
+    // Stays out of the build: the log-statistics members of the numbered pieces, moved unchanged.
+    // GetLoggingStatistics (from UserController.6.cs) reads DtoLoggingStatistics as another version
+    // gives it (LoggingTypeL, TypeL, L, BytesL, ClientIP), the LoggingTypeL enumeration and
+    // DomainExtension.ConvertTypeL, which no part holds, and resource texts (LoggingTypeLDatabase/
+    // File/Both) the site's strings lack; CreateFromDtoLoggingStatistics (from UserController.3.cs)
+    // builds a PropertyCountRecord, a type no part holds, through GetLoggingValueText, which stands
+    // only in UserController.OtherVersion.cs.
     public partial class UserController
     {
         #region ------------------- Log
@@ -44,5 +47,14 @@ namespace Dalnoro.Web.Controllers
         }
 
         #endregion
+
+		#region ClientLogStatistics
+		private PropertyCountRecord<string, int, long, string> CreateFromDtoLoggingStatistics(DtoLoggingStatistics L)
+		{
+			// Constructor argument order is name, key, count, then display text.
+			return new PropertyCountRecord<string, int, long, string>(L.PropertyName, L.KeyColumn, L.TotalCount, GetLoggingValueText(L));
+		}
+
+		#endregion
     }
 }
