@@ -10,6 +10,7 @@ namespace Dalnoro.Web.Controllers
     using Dalnoro.Common.Predicate;
 
     using Dalnoro.SharedConcepts;
+    using Dalnoro.SharedConcepts.DalnoroDefinitions;
     using Dalnoro.SharedConcepts.Dto;
     using Dalnoro.SharedConcepts.DtoMobile;
     using Dalnoro.SharedConcepts.WorkflowDto;
@@ -31,7 +32,7 @@ namespace Dalnoro.Web.Controllers
         public ActionResult GetActions()
         {
             List<DtoWorkflowAction> result = new List<DtoWorkflowAction>();
-            if (SecurityContext.CurrentUser.AccessDomain == (int)UserAccessConcept.Admin || (SecurityContext.CurrentUser.WF_AccessDomain == (int)WF_Admin.AccessDomain))
+            if (SecurityContext.CurrentUser.AccessDomain == (int)AccessDomainEnumeration.Admin || (SecurityContext.CurrentUser.WF_AccessDomain == (int)WfAccessDomainEnumeration.Admin))
             {
                 result = workflowService.GetActiveActionsForAdmin();
             }
@@ -55,7 +56,7 @@ namespace Dalnoro.Web.Controllers
 
                 SortCondition = SortCondition<DtoSection>.OrderBy(x => x.Sec_No)
             };
-            if (SecurityContext.CurrentUser.AccessDomain == (int)UserAccessConcept.Admin || (SecurityContext.CurrentUser.WF_AccessDomain == (int)WF_Admin.AccessDomain))
+            if (SecurityContext.CurrentUser.AccessDomain == (int)AccessDomainEnumeration.Admin || (SecurityContext.CurrentUser.WF_AccessDomain == (int)WfAccessDomainEnumeration.Admin))
             {
                 result = sectionService.SectionSummaryInformationGetList(predicate);
             }
