@@ -98,52 +98,98 @@ namespace Dalnoro.Web.Tests
         [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
         public class UserProfileStore : IUserProfileService
         {
-            public readonly System.Collections.Concurrent.BlockingCollection<DtoUserProfile> Saved = new System.Collections.Concurrent.BlockingCollection<DtoUserProfile>();
+            public readonly System.Collections.Concurrent.ConcurrentQueue<DtoUserProfile> Saved = new System.Collections.Concurrent.ConcurrentQueue<DtoUserProfile>();
 
             public List<DtoUserProfile> UserProfileSave(List<DtoUserProfile> userProfiles)
             {
-                userProfiles.ForEach(Saved.Add);
+                userProfiles.ForEach(Saved.Enqueue);
                 return userProfiles;
             }
         }
 
         private static readonly Guid UserId = new Guid("5e0c1c2a-7a51-4f5e-9b1d-2f6a0c3d4e17");
 
-        [Fact]
-        public void AReportAskedForAMonthCoversThatMonthAsTheParameterFileStartsItAndHandsItToTheViewer()
+        /// <summary>
+        /// A report post in a request whose session holds the signed-in user and this month's parameter
+        /// file (its months start on the 21st); the user's settings are kept through store.
+        /// </summary>
+        private static void Posting(string action, Action<DalnoroReportsController> post, Action<UserProfileStore> kept)
         {
             Dalnoro.Tests.TestAppConfig.Use();
             var store = new UserProfileStore();
-            Routed.Hosting<IUserProfileService>(store, "http://127.0.0.1:28571/Dalnoro/ResourceInformationService/", address =>
+            Routed.Hosting<IUserProfileService>(store, "http://127.0.0.1:28597/Dalnoro/ResourceInformationService/", address =>
             {
                 using (var client = new ResourceInformationServiceClient(new BasicHttpBinding(), address))
                 {
-                    var controller = Routed.Controller(() => new DalnoroReportsController(null, null, new UserProfileService(null, client), null, null, null, null, null), "WorkflowsFlowReport");
+                    var controller = Routed.Controller(() => new DalnoroReportsController(null, null, new UserProfileService(null, client), null, null, null, null, null), action);
                     var now = PersianDateTime.Now;
-                    // The signed-in user and this month's parameter file (its months start on the 21st), as the
-                    // session holds them once read.
                     HttpContext.Current.Session["UserSecurityContextSessionName"] = new UserModel { UserId = UserId };
                     HttpContext.Current.Session[string.Format("ParamFile_{0}_{1}", now.Year, now.Month)] = new DtoParamFile { Start_Day = 21 };
                     HttpContext.Current.Session["EmpNoTitleSessionName"] = "No.";
-                    var model = (WorkflowReportModel)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(WorkflowReportModel));
-                    // A month below 10 makes the start field name the month.
-                    model.Month = 2;
-                    model.StartDate = "1403/02/10";
-
-                    Assert.IsType<ViewResult>(controller.WorkflowsFlowReport(model, null).Result);
-
-                    Assert.Equal(new PersianDateTime(1403, 3, 21), model.StartPersianDateTime);
-                    Assert.Equal(new PersianDateTime(1403, 4, 20), model.EndPersianDateTime);
-                    Assert.Same(model, controller.TempData["ReportTempDataName"]);
-                    // The range is kept under the setting code the report names (the sorting box goes beside it).
-                    DtoUserProfile kept;
-                    do
-                        Assert.True(store.Saved.TryTake(out kept, 10000));
-                    while (kept.SettingCode != (short)WebUserProfileSettingCodesEnumeration.AmareHozoorGhiabConvertTimeToMinutesInKarkardReport);
-                    Assert.Equal(UserId, kept.UserId);
-                    Assert.Contains("1403/03/21", kept.SettingValue);
+                    post(controller);
+                    kept(store);
                 }
             });
+        }
+
+        private static T Posted<T>() where T : BaseReportModel
+        {
+            // BaseReportModel's constructor reads an embedded constant this build does not carry.
+            return (T)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(T));
+        }
+
+        /// <summary>The setting kept under code, as its JSON text (the sorting box is kept beside it).</summary>
+        private static string Setting(UserProfileStore store, WebUserProfileSettingCodesEnumeration code)
+        {
+            DtoUserProfile kept = null;
+            for (var wait = 0; kept == null && wait < 100; wait++, System.Threading.Thread.Sleep(100))
+                kept = System.Linq.Enumerable.FirstOrDefault(store.Saved, profile => profile.SettingCode == (short)code);
+            Assert.NotNull(kept);
+            Assert.Equal(UserId, kept.UserId);
+            return kept.SettingValue;
+        }
+
+        [Fact]
+        public void AReportAskedForAMonthCoversThatMonthAsTheParameterFileStartsItAndHandsItToTheViewer()
+        {
+            var model = Posted<WorkflowReportModel>();
+            // A month below 10 makes the start field name the month.
+            model.Month = 2;
+            model.StartDate = "1403/02/10";
+            Posting("WorkflowsFlowReport", controller =>
+            {
+                Assert.IsType<ViewResult>(controller.WorkflowsFlowReport(model, null).Result);
+                Assert.Same(model, controller.TempData["ReportTempDataName"]);
+            }, store => Assert.Contains("1403/03/21", Setting(store, WebUserProfileSettingCodesEnumeration.AmareHozoorGhiabConvertTimeToMinutesInKarkardReport)));
+
+            Assert.Equal(new PersianDateTime(1403, 3, 21), model.StartPersianDateTime);
+            Assert.Equal(new PersianDateTime(1403, 4, 20), model.EndPersianDateTime);
+        }
+
+        [Fact]
+        public void TheSelectiveKarkardReportRunsFromTheFirstMonthOfOneYearToTheLastOfTheNextAndKeepsItsColumns()
+        {
+            var model = Posted<SelectiveKarkardReportModel>();
+            model.StartYear = 1402;
+            model.StartMonth = 11;
+            model.EndYear = 1403;
+            model.EndMonth = 2;
+            model.SelectedKarkardReportsColumns1InJsonFormat = "[{\"CardNo\":62,\"Title\":\"Overtime\",\"IsSelected\":true}]";
+            Posting("SelectiveKarkard", controller =>
+            {
+                Assert.IsType<ViewResult>(controller.SelectiveKarkard(model, null).Result);
+                Assert.Same(model, controller.TempData["ReportTempDataName"]);
+            }, store =>
+            {
+                Assert.Contains("\"CardNo\":62", Setting(store, WebUserProfileSettingCodesEnumeration.SelectiveKarkardReportColumns));
+                Assert.Contains("\"MonthSelector3EndYear\":1403", Setting(store, WebUserProfileSettingCodesEnumeration.MonthSelector3State));
+            });
+
+            Assert.Equal(new PersianDateTime(1402, 11, 1), model.StartPersianDateTime);
+            Assert.Equal(new PersianDateTime(1403, 2, 1), model.EndPersianDateTime);
+            // Only the employee number and the section are offered to separate by.
+            Assert.Null(model.SortingItems);
+            Assert.Equal(new[] { 1, 2 }, model.SeparationItems.ConvertAll(item => item.Key));
         }
     }
 }
