@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 using System.Security;
 using System.Threading.Tasks;
+using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
+using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.Web.Models;
@@ -33,7 +35,7 @@ namespace Dalnoro.Web.Controllers
             var servicePredicateBuilder = MdsGridViewHelper.CreateGridViewCriteria<DtoEmployee>(filteringString, sortingString, pageNumber);
 
             // Only permanent (Fix) employees are listed, whatever filter the grid sends.
-            servicePredicateBuilder.Criteria = servicePredicateBuilder.Criteria.And(q => q.Emp_Type == (byte)FixOrContract.Fix);
+            servicePredicateBuilder.Criteria = servicePredicateBuilder.Criteria.And(q => q.Emp_Type == (byte)EmployeeTypeEnum.Official);
 
             if (servicePredicateBuilder.SortCondition is null)
             {
@@ -55,7 +57,7 @@ namespace Dalnoro.Web.Controllers
             // The count query runs only when the total cannot be inferred. That is page 1 when it
             // holds fewer rows than a full page, or any later page. When a full first page is
             // returned, rowCount stays 0.
-            if (employees.Count < Constants.ItemsPerGridPage || pageNumber > 1)
+            if (employees.Count < MdsGridViewHelper.MaxItemPerPage || pageNumber > 1)
             {
                 rowCount = employeeService.GetEmployeeCount(servicePredicateBuilder);
             }
@@ -93,23 +95,11 @@ namespace Dalnoro.Web.Controllers
 
             employeeMazadMorModel.CurrentPage = pageNumber;
             employeeMazadMorModel.TotalPages = MdsGridViewHelper.GetCountOfPage(rowCount);
-            employeeMazadMorModel.ItemsPerPage = Constants.ItemsPerGridPage;
+            employeeMazadMorModel.ItemsPerPage = MdsGridViewHelper.MaxItemPerPage;
             employeeMazadMorModel.Paging = MdsGridViewHelper.GetPaging(rowCount, pageNumber, employeeMazadMorModel.TotalPages);
 
             return employeeMazadMorModel;
         }
 
-        [Secured]
-        public async Task<ActionResult> Index()
-        {
-            var decreaseMazadManagementModel = new DecreaseMazadManagementModel()
-            {
-                AreRecordsAddable = CyvatraIdentityExtensionMethods.CheckIsAllowedOrAnonymous((CyvatraIdentity)User.Identity, AllowedFeatures.AREQDM1),
-                AreRecordsRemovable = CyvatraIdentityExtensionMethods.CheckIsAllowedOrAnonymous((CyvatraIdentity)User.Identity, AllowedFeatures.AREQDR1),
-                DecreaseMazadRows = await MorSummaryGet(1, string.Empty, string.Empty)
-            };
-
-            return View(decreaseMazadManagementModel);
-        }
     }
 }

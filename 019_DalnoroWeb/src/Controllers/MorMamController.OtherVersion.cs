@@ -867,3 +867,25 @@ namespace Dalnoro.Web.Controllers
         }
     }
 }
+
+namespace Dalnoro.Web.Controllers
+{
+    // Moved here unchanged from MorMamController.16.cs: the compulsory-overtime page asks [Secured] and
+    // CyvatraIdentity's allowed features, another product's sign-in, and fills DecreaseMazadManagementModel
+    // members that model lacks (AreRecordsAddable, DecreaseMazadRows).
+    public partial class MorMamController
+    {
+        [Secured]
+        public async Task<ActionResult> Index()
+        {
+            var decreaseMazadManagementModel = new DecreaseMazadManagementModel()
+            {
+                AreRecordsAddable = CyvatraIdentityExtensionMethods.CheckIsAllowedOrAnonymous((CyvatraIdentity)User.Identity, AllowedFeatures.AREQDM1),
+                AreRecordsRemovable = CyvatraIdentityExtensionMethods.CheckIsAllowedOrAnonymous((CyvatraIdentity)User.Identity, AllowedFeatures.AREQDR1),
+                DecreaseMazadRows = await MorSummaryGet(1, string.Empty, string.Empty)
+            };
+
+            return View(decreaseMazadManagementModel);
+        }
+    }
+}
