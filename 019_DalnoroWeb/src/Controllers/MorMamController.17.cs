@@ -31,7 +31,7 @@ namespace Dalnoro.Web.Controllers
                 // A failure here still renders the page: the error goes to ModelState or TempData
                 // and the model is returned with the year set but no grid.
                 decreaseMazadManagementModel.GridViewModel =
-                    await BuildMazadGridModelAsync(2568, "", "");
+                    await MorSummaryGet(2568, "", "");
             }
             catch (Exception ex)
             {
@@ -73,26 +73,5 @@ namespace Dalnoro.Web.Controllers
         }
 
 
-        [AcceptVerbs(HttpVerbs.Post)]
-        [ValidateInput(false)]
-        public async Task<JsonResult> LoadPermitMoghayer([DataSourceRequest] int id, [DataSourceRequest] string gridViewFilteringString, [DataSourceRequest] string currentSorting)
-        {
-            try
-            {
-                // A page number of zero or below is treated as page 1; any positive number is
-                // passed through unchanged.
-                var gridViewModel = await BuildMazadGridModelAsync(id <= 0 ? 1 : id, gridViewFilteringString, currentSorting);
-
-                return Json(gridViewModel);
-            }
-            catch (Exception ex)
-            {
-                // Only ModelState is filled here, since this is a JSON reload where TempData would
-                // not be shown.
-                WebExceptionHelper.FillModelStateWithExceptionMessages(ex, ModelState);
-            }
-
-            return Json(GetModelStateErrors(ModelState));
-        }
     }
 }

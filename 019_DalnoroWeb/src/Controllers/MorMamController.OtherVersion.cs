@@ -889,3 +889,33 @@ namespace Dalnoro.Web.Controllers
         }
     }
 }
+
+namespace Dalnoro.Web.Controllers
+{
+    // Moved here unchanged from MorMamController.17.cs: its parameters are bound through Kendo's
+    // [DataSourceRequest], a grid library not served here.
+    public partial class MorMamController
+    {
+        [AcceptVerbs(HttpVerbs.Post)]
+        [ValidateInput(false)]
+        public async Task<JsonResult> LoadPermitMoghayer([DataSourceRequest] int id, [DataSourceRequest] string gridViewFilteringString, [DataSourceRequest] string currentSorting)
+        {
+            try
+            {
+                // A page number of zero or below is treated as page 1; any positive number is
+                // passed through unchanged.
+                var gridViewModel = await BuildMazadGridModelAsync(id <= 0 ? 1 : id, gridViewFilteringString, currentSorting);
+
+                return Json(gridViewModel);
+            }
+            catch (Exception ex)
+            {
+                // Only ModelState is filled here, since this is a JSON reload where TempData would
+                // not be shown.
+                WebExceptionHelper.FillModelStateWithExceptionMessages(ex, ModelState);
+            }
+
+            return Json(GetModelStateErrors(ModelState));
+        }
+    }
+}
