@@ -324,6 +324,47 @@ namespace Dalnoro.Tests.DalnoroData
             Assert.Contains(" , 41\n , 55\n , 14020315\n", log.Replace("\r", ""));
         }
 
+        [Fact]
+        public void KeyedWritesNameTheirRowsByThisVersionsKeys()
+        {
+            var factory = new RecordingFactory();
+            var overs = new OversRepository(factory);
+            var over = new NewOver { Id = 9, Emp_No = 55, OverDate = 14020315, OverTime = 130 };
+            var overInsert = overs.GetInsertCommand(over);
+            var overByKey = overs.GetUpdateCommandWithKey(new List<NewOver> { over });
+            var overTimes = new OverTimeRepository(factory);
+            overTimes.DeleteWithKey(new List<NewOverTime> { new NewOverTime { Emp_No = 55, OverDate = 14020315 } });
+            var dataFiles = new DataFileRepository(factory);
+            var record = new NewDataFile { Id = 3, Emp_No = 55, Date = 14020315, Time = 800, Status = 1, PrevDay = true };
+            var recordInsert = dataFiles.GetInsertCommand(new List<NewDataFile> { record });
+            var recordUpdate = dataFiles.GetUpdateCommandWithId(new List<NewDataFile> { record });
+            new DalnoroEmployeeRepository(factory).UpdateIsCut(new List<NewDalnoroEmployee> { new NewDalnoroEmployee { Emp_No = 55, End_Date = 14020401, Cut_Reason = "left" } });
+            var partTime = new PartTimeRepository(factory).GetUpdateCommandWithKey(new NewPartTime { Emp_No = 55, Year = 1402, Month = 3, Movazaf = 1, Mazad = 17 });
+            new ShiftRepository(factory).Insert(new NewShift { Shift_No = 4, Title = "a", ShiftParts = new List<NewShiftPart> { new NewShiftPart { Shift_No = 4, DayType = 1 } } });
+
+            Assert.Contains("VALUES ( 55 , 130 ,", Flat(overInsert));
+            Assert.EndsWith("WHERE [Emp_No] = 55 AND [OverDate] = 14020315", Flat(overByKey));
+            Assert.EndsWith("WHERE [Emp_No] = 55 AND [OverDate] = 14020315", Flat(factory.Commands[0].Text).TrimEnd());
+            // The plain insert leaves IsInvalid to the table; both forms write Status and PrevDay.
+            Assert.DoesNotContain("IsInvalid", recordInsert);
+            Assert.Contains("( 55 , 14020315 , 800 , 1 , 0 , 0 , 0 , NULL , 0 , 1 )", Flat(recordInsert));
+            Assert.Contains("SET [Time] = 800 ,[Status] = 1", Flat(recordUpdate));
+            Assert.EndsWith("WHERE [Id] = 3", Flat(recordUpdate));
+            var isCut = Flat(factory.Commands[1].Text);
+            Assert.Contains("[End_Date] = 14020401 , [Cut_Reason] = N'left' WHERE [Emp_No] = 55;", isCut);
+            Assert.EndsWith("[Mazad] = 17 WHERE [Emp_No]= 55 AND [Year]= 1402 AND [Month]= 3", Flat(partTime));
+            // The shift and then its part, each bound by its own @ names.
+            Assert.Equal((short)4, factory.Commands[2].Parameters["Shift_No"]);
+            Assert.Equal("a", factory.Commands[2].Parameters["Title"]);
+            Assert.Contains("[dbo].[ShiftParts]", factory.Commands[3].Text);
+            Assert.Equal((short)1, factory.Commands[3].Parameters["DayType"]);
+        }
+
+        private static string Flat(string sql)
+        {
+            return Regex.Replace(sql, @"\s+", " ");
+        }
+
         /// <summary>
         /// Every settable property gets a value, so every condition of the filter is written.
         /// </summary>
