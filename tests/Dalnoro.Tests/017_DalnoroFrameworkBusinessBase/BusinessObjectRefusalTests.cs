@@ -51,6 +51,12 @@ namespace Dalnoro.Tests.FrameworkBusinessBase
 
             var accessGroup = Assert.Throws<InputParameterValidationException>(() => new UserAccessGroupBusinessObject(context).Delete((UserAccessGroup)null));
             Assert.Equal(new[] { OperationResultStatus.ObjectNotFound }, accessGroup.OperationResult.GetErrors());
+
+            var partTime = Assert.Throws<DalnoroException>(() => new PartTimeBusinessObject(context).Delete((PartTime)null));
+            Assert.Equal(new[] { OperationResultStatus.SupervisorCodeNotFound }, partTime.OperationResult.GetErrors());
+
+            var karkerd = Assert.Throws<InputParameterValidationException>(() => new KarkerdBusinessObject(context).Delete((Karkerd)null));
+            Assert.Equal(new[] { OperationResultStatus.InvalidParameter }, karkerd.OperationResult.GetErrors());
         }
 
         [Fact]
@@ -65,6 +71,93 @@ namespace Dalnoro.Tests.FrameworkBusinessBase
             var noApplication = Assert.Throws<InputParameterValidationException>(
                 () => new LogChangeDataBusinessObject(context, new SharedParameters { UserSerial = Guid.NewGuid() }));
             Assert.Equal(new[] { OperationResultStatus.MethodUsageInvalid }, noApplication.OperationResult.GetErrors());
+        }
+
+        [Fact]
+        public void GroupLogNeedsTheCallersUserAndApplicationAndAGroup()
+        {
+            var context = NewContext();
+
+            Assert.Throws<InputParameterValidationException>(
+                () => new LogGroupBusinessObject(context, new SharedParameters { ApplicationType = ApplicationEnum.WebDalnoro }));
+            Assert.Throws<InputParameterValidationException>(
+                () => new LogGroupBusinessObject(context, new SharedParameters { UserSerial = Guid.NewGuid() }));
+
+            var log = new LogGroupBusinessObject(context, new SharedParameters
+            {
+                UserSerial = Guid.NewGuid(), ApplicationType = ApplicationEnum.WebDalnoro, Username = "admin"
+            });
+            var noGroup = Assert.Throws<ServiceLayerException>(() => log.InsertLog(null, ChangeTypesForLog.Update));
+            Assert.Equal(new[] { OperationResultStatus.ParameterToBeLoggedCannotBeNull }, noGroup.Detail.GetErrors());
+        }
+
+        [Fact]
+        public void SharedChangeLogCommandCarriesTheCallerTheTableAndTheEntity()
+        {
+            var user = Guid.NewGuid();
+            var parameters = new SharedParameters { UserSerial = user, ApplicationType = ApplicationEnum.WebDalnoro, Username = "O'Neil" };
+
+            var command = Dalnoro.Framework.BusinessBase.Shared.BusinessObject.SharedLogChangeDataBusinessObject
+                .GetInsertCommand(new Device { Title = "Gate 1" }, ChangeTypesForLog.Update, parameters);
+
+            Assert.Contains("N'" + user + "'", command);
+            Assert.Contains("N'O''Neil'", command);
+            Assert.Contains("N'Devices'", command);
+            Assert.Contains("<Title>Gate 1</Title>", command);
+
+            Assert.Throws<InputParameterValidationException>(
+                () => new Dalnoro.Framework.BusinessBase.Shared.BusinessObject.SharedLogChangeDataBusinessObject(null, new SharedParameters { ApplicationType = ApplicationEnum.WebDalnoro }));
+            var log = new Dalnoro.Framework.BusinessBase.Shared.BusinessObject.SharedLogChangeDataBusinessObject(null, parameters);
+            Assert.Throws<InputParameterValidationException>(() => log.InsertNewLog((System.Collections.Generic.List<Device>)null, ChangeTypesForLog.Insert));
+        }
+
+        [Fact]
+        public void PartTimeUpdateKeysTheRowByEmployeeYearAndMonth()
+        {
+            var partTime = new PartTime { Emp_No = 1234, Year = 1402, Month = 7, R_Mam = 3, Ezafe_T = 5 };
+
+            var insert = PartTimeBusinessObject.GetPartTimeInsertCommand(partTime);
+            var update = PartTimeBusinessObject.GetPartTimeUpdateCommand(partTime);
+
+            Assert.Contains("(1234 --<Emp_No", insert);
+            Assert.Contains(",3 --<R_Mam", insert);
+            Assert.Contains(",5 --<Ezafe_T", insert);
+            Assert.Matches(@"WHERE\s+\[Emp_No\] =\s+1234\s+AND \[Year\] =\s+1402\s+AND \[Month\] =\s+7;", update);
+        }
+
+        [Fact]
+        public void OverDeletionLogCarriesTheCallerAndTheDeletedOver()
+        {
+            var user = Guid.NewGuid();
+            var over = new Over { Id = 77, Emp_No = 1234, OverDate = 14020710, OverTime = null, BranchCode = 2 };
+
+            var command = LogOverBusinessObject.GetLogOversInsertCommandWithCurrentSharedParametersForDelete(over,
+                new SharedParameters { UserSerial = user, ApplicationType = ApplicationEnum.WebDalnoro, Username = "admin" });
+
+            Assert.Matches(@"'" + user + @"'\s+-- UserId", command);
+            Assert.Matches(@"N'admin'\s+-- Username", command);
+            Assert.Matches(@", 3\s+-- ChangeType", command);
+            Assert.Matches(@", 77\s+-- OverId", command);
+            Assert.Matches(@", NULL\s+-- OverTime", command);
+        }
+
+        [Fact]
+        public void OverScriptsStoreTheGregorianDateAndLogADeletion()
+        {
+            var over = new Over { Id = 77, Emp_No = 1234, OverDate = 14020710 };
+            var overs = new OverBusinessObject(NewContext(), new SharedParameters
+            {
+                UserSerial = Guid.NewGuid(), ApplicationType = ApplicationEnum.WebDalnoro, Username = "admin"
+            });
+
+            Assert.Matches(@"'2023-10-02T00:00:00\.000'\s+-- OverDateStandard", OverBusinessObject.GetOverInsertCommand(over));
+
+            var delete = overs.GetDeleteByIdCommand(over, true);
+            Assert.StartsWith("DELETE FROM dbo.Overs WHERE  Id = 77; ", delete);
+            Assert.Contains("INSERT INTO dbo.LogOvers", delete);
+
+            var missing = Assert.Throws<DalnoroException>(() => overs.Delete((Over)null));
+            Assert.Equal(new[] { OperationResultStatus.IdentifierNotFound }, missing.OperationResult.GetErrors());
         }
 
         [Fact]
