@@ -161,6 +161,17 @@ namespace Dalnoro.Tests.FrameworkBusinessBase
         }
 
         [Fact]
+        public void BranchMoveTakesItsGregorianDateFromThePersianOneBeforeTheSave()
+        {
+            var move = new EmpBranch { Emp_No = 1234, Date = 14020710, DateStandard = new DateTime(2000, 1, 1) };
+
+            // No SQL Server here: the save fails after the hook has run.
+            Assert.ThrowsAny<Exception>(() => new EmpBranchesBusinessObject(NewContext()).Add(move));
+
+            Assert.Equal(new DateTime(2023, 10, 2), move.DateStandard);
+        }
+
+        [Fact]
         public void ShiftLogBatchCarriesTheCallersUserAndTheShiftAsLiterals()
         {
             var user = Guid.NewGuid();

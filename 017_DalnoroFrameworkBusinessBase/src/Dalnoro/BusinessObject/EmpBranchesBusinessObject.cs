@@ -28,14 +28,14 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
         protected override void BeforeAddOrInsert(EmpBranch entity)
         {
             InsertCommonColumns(entity);
-            // Time is recomputed from Date on every save through the Persian calendar, so any Time
-            // set by the caller is replaced.
-            entity.Time = entity.Date.ToPersianDateTime().GetPersianDateTime().ToDateTime();
+            // DateStandard is recomputed from Date on every save through the Persian calendar, so
+            // any DateStandard set by the caller is replaced.
+            entity.DateStandard = entity.Date.ToGregorianDateTime();
         }
         protected override void BeforeUpdateOrSaveChanges(EmpBranch entity)
         {
             InsertCommonColumns(entity);
-            entity.Time = entity.Date.ToPersianDateTime().GetPersianDateTime().ToDateTime();
+            entity.DateStandard = entity.Date.ToGregorianDateTime();
         }
 
         private const string InsertCommandPassableParameters = @"INSERT INTO EmpBranches				
