@@ -115,10 +115,11 @@ namespace Dalnoro.ServiceInstaller
             // with.
             LogSystemInitData();
 
-            // Cache jobs share one scheduler instance; OnStop stops the same three on it.
+            // Cache jobs share one scheduler instance; OnStop stops the same four on it.
             ConfigCacheUpdater.Start(CacheUpdateScheduler.Instance);
             EmployeeCacheUpdater.Start(CacheUpdateScheduler.Instance);
             MobileUserCacheUpdater.Start(CacheUpdateScheduler.Instance);
+            UserCacheUpdater.Start(CacheUpdateScheduler.Instance);
         }
 
         protected override void OnStop()
@@ -164,6 +165,7 @@ namespace Dalnoro.ServiceInstaller
             ConfigCacheUpdater.Stop(CacheUpdateScheduler.Instance);
             EmployeeCacheUpdater.Stop(CacheUpdateScheduler.Instance);
             MobileUserCacheUpdater.Stop(CacheUpdateScheduler.Instance);
+            UserCacheUpdater.Stop(CacheUpdateScheduler.Instance);
         }
 
         #endregion
