@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Linq.Expressions;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared.CacheManagment;
@@ -33,28 +34,33 @@ namespace Dalnoro.Business.Shared.Cache
             scheduler.Cancel(JobName);
         }
 
-        /// <summary>
-        /// Reads all users first, so a failed read leaves the cache as it was.
-        /// </summary>
         private static void Reload()
         {
             const int mobileApps = (int)ApplicationEnum.MobileApps;
+            ReloadUsers(cache, u => (u.ApplicationId & mobileApps) == mobileApps);
+        }
+
+        /// <summary>
+        /// Reads all users first, so a failed read leaves the cache as it was.
+        /// </summary>
+        internal static void ReloadUsers(ICacheManager<UserCache> target, Expression<Func<User, bool>> filter)
+        {
             List<UserCache> users;
             using (var context = new DalnoroEntities())
             {
                 users = context.Users.AsNoTracking()
-                    .Where(u => (u.ApplicationId & mobileApps) == mobileApps)
+                    .Where(filter)
                     .ToList()
                     .Select(ToUserCache)
                     .ToList();
             }
 
-            cache.Clear();
+            target.Clear();
             foreach (var user in users)
-                cache.AddOrUpdate(user);
+                target.AddOrUpdate(user);
         }
 
-        internal static UserCache ToUserCache(User user)
+        private static UserCache ToUserCache(User user)
         {
             return new UserCache
             {

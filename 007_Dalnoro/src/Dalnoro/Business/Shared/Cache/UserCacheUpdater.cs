@@ -1,7 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Linq;
-using Dalnoro.Data;
 using ServiceShared.CacheManagment;
 
 namespace Dalnoro.Business.Shared.Cache
@@ -32,22 +29,9 @@ namespace Dalnoro.Business.Shared.Cache
             scheduler.Cancel(JobName);
         }
 
-        /// <summary>
-        /// Reads all users first, so a failed read leaves the cache as it was.
-        /// </summary>
         private static void Reload()
         {
-            List<UserCache> users;
-            using (var context = new DalnoroEntities())
-            {
-                users = context.Users.AsNoTracking().ToList()
-                    .Select(MobileUserCacheUpdater.ToUserCache)
-                    .ToList();
-            }
-
-            cache.Clear();
-            foreach (var user in users)
-                cache.AddOrUpdate(user);
+            MobileUserCacheUpdater.ReloadUsers(cache, u => true);
         }
     }
 }
