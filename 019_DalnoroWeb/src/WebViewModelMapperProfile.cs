@@ -249,6 +249,16 @@ namespace Dalnoro.Web
 
 
 
+            // The role list counts the chosen actions itself (CountPermissions); the access text and
+            // the chosen ids are the edit form's, which the service's role does not carry. The dates
+            // are written in the current culture, as StartPersianDateTime1/EndPersianDateTime1 read them.
+            CreateMap<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowEmployeeRole, WorkflowEmployeeRoleViewModel>()
+                .ForMember(dest => dest.StartDate, opt => opt.MapFrom(src => src.StartDate.HasValue ? src.StartDate.Value.ToString() : null))
+                .ForMember(dest => dest.EndDate, opt => opt.MapFrom(src => src.EndDate.HasValue ? src.EndDate.Value.ToString() : null))
+                .ForMember(dest => dest.CountPermissions, opt => opt.Ignore())
+                .ForMember(dest => dest.AccessPermissions, opt => opt.Ignore())
+                .ForMember(dest => dest.SelectedActionIds, opt => opt.Ignore());
+
             // Runs after every map above is registered, so a null source member on any map in this
             // profile becomes an empty string. Only string members take it: AutoMapper compiles the
             // substitute into each member's plan, and string.Empty cannot stand for a number or a
