@@ -18,6 +18,7 @@ namespace Dalnoro.Web
     {
 		public WebViewModelMapperProfile()
         {
+            MapForms();
 
 
             CreateMap<DtoAttendanceMonitoring, AttendanceMonitoringModel>()
