@@ -17,7 +17,7 @@ namespace Dalnoro.Web.Controllers
         public async Task<ActionResult> Index()
         {
             ChangeShiftViewModel model = new ChangeShiftViewModel { Day = EmbeddedDataReader.ReadInt32(58456), DateFormatted = PersianDateTime.Now.ToShortDateString() };
-            await ProcessChangeShiftAsync(model);
+            await ChangeActionListAsync(model);
             return View(model);
         }
 
@@ -28,7 +28,7 @@ namespace Dalnoro.Web.Controllers
         {
             // Runs before the validity check so the model is prepared the same way the GET page
             // prepares it, then validation errors are returned as JSON.
-            await ProcessChangeShiftAsync(model);
+            await ChangeActionListAsync(model);
 
             if (!ModelState.IsValid)
                 return Json(GetModelStateErrors(ModelState));

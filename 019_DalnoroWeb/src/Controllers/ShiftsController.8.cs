@@ -22,13 +22,13 @@ namespace Dalnoro.Web.Controllers
         {
             var model = new ChangeShiftViewModel { Day = EmbeddedDataReader.GetConstant(58740) };
             model.DateFormatted = MD.PersianDateTime.PersianDateTime.Now.ToShortDateString();
-            await ApplyShiftChange(model);
+            await ChangeActionListAsync(model);
             return View(model);
         }
 
         public async Task<JsonResult> AjaxChangePersonelShift(ChangeShiftViewModel model)
         {
-            await ApplyShiftChange(model);
+            await ChangeActionListAsync(model);
             model.Day = EmbeddedDataReader.GetConstant(58772);
 
             if (!ModelState.IsValid)
