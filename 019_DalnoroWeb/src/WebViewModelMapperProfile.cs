@@ -79,6 +79,8 @@ namespace Dalnoro.Web
                 .ForMember(dest => dest.EndDateFormatted, opt => opt.MapFrom(src => DalnoroDateAndTimeMethods.ConvertIntPersianDateToString(src.E_Date ?? 0)))
                 .ForMember(dest => dest.IssueDateFormatted, opt => opt.MapFrom(src => DalnoroDateAndTimeMethods.ConvertIntPersianDateToString(src.Issue_Date)));
 
+            CreateMap<DtoCard, CardModel>();
+
             // The saved leave balances come as packed durations and show as hhh:mm (negative with a sign).
             CreateMap<DtoEmployeeEstehSave, EmployeeEstehSaveModel>()
                 .ForMember(dest => dest.EstehSaveMainTimeFormatted, opt => opt.MapFrom(src => src.Esteh_Save_Main.ConvertTimeDurationToString()))
