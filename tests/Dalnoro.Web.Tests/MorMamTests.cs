@@ -113,12 +113,12 @@ namespace Dalnoro.Web.Tests
         {
             public List<DtoMor_Mam> MorMamGetList(ServicePredicateBuilder<DtoMor_Mam> predicate)
             {
-                return new List<DtoMor_Mam> { new DtoMor_Mam { RefNumber = 9, Emp_No = 1017, S_Date = 14030105, Issue_Date = 14030101 } };
+                return new List<DtoMor_Mam> { new DtoMor_Mam { RefNumber = 9, Emp_No = 1017, S_Date = 14030105, Issue_Date = 14030101, Card = new DtoCard { Card_No = 4 } } };
             }
         }
 
         [Fact]
-        public void ALeaveIsShownWithItsPersianStartAndIssueDatesAndNoEndDateWhenItHasNone()
+        public void ALeaveIsShownWithItsCardAndPersianStartAndIssueDatesAndNoEndDateWhenItHasNone()
         {
             Routed.Hosting<IMorMamListService>(new MorMamListService(), "http://127.0.0.1:28566/Dalnoro/ResourceInformationService/", address =>
             {
@@ -133,6 +133,7 @@ namespace Dalnoro.Web.Tests
                     Assert.Equal("1403/01/05", leave.StartDateFormatted);
                     Assert.Equal("1403/01/01", leave.IssueDateFormatted);
                     Assert.Equal("", leave.EndDateFormatted);
+                    Assert.Equal(4, leave.Card.Card_No);
                 }
             });
         }
