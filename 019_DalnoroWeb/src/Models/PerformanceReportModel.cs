@@ -9,6 +9,12 @@ using Support;
 
 namespace Dalnoro.Web.Models
 {
+    public partial class PerformanceReportModel : BaseReportModel
+    {
+        public List<BranchCardModel> KarkardFactors { get; set; }
+        public short SelectedKarkardFactor { get; set; }
+    }
+
     public class PersencePersonnelsInIntervalReportModel : BaseReportModel
     {
         /// <summary>
@@ -30,6 +36,31 @@ namespace Dalnoro.Web.Models
         public string MinTimeFormatted1 { get; set; }
         public int MinTime1 { get; set; }
         public ReportsType4Enum ReportType { get; set; }
+    }
+
+    public partial class HourlyPermitsInIntervalReportModel : BaseReportModel
+    {
+        private readonly List<short> _cardTypes;
+        public List<System.Int16> CardTypes
+        {
+            // This returns the same list built in the constructor. Changes a caller makes to it
+            // stay with this instance, unlike the getters in PerformanceReportModel.
+            get { return _cardTypes; }
+        }
+        /// <summary>
+        /// The defaults "00:00" and "24:00" of this field and EndTimeFormatted cover the whole day
+        /// until the user narrows them.
+        /// </summary>
+        [ColumnName("StartHour")]
+        [SettingMetadata(MinValueWarning = -1, MaxValueWarning = 25, DefaultValue = "00:00")]
+        [TimeValidation]
+        public string StartTimeFormatted { get; set; }
+        public int StartTime { get; set; }
+        [SettingMetadata(MinValueWarning = -1, MaxValueWarning = 25, DefaultValue = "24:00")]
+        [TimeValidation]
+        [ColumnName("EndHour")]
+        public string EndTimeFormatted { get; set; }
+        public int EndTime { get; set; }
     }
 
     public class AttendanceInSpecificHourReportModel : BaseReportModel
