@@ -320,7 +320,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdateOverLimitation, SqlValues(item.Prev_BNOver, item.After_BNOver, item.Bain_BNOver, item.Holiday_BNOver, item.MinHolidOver, item.MaxHolidOver, item.Emp_No)));
+				updateCommand.Append(string.Format(CommandUpdateOverLimitation, SqlLiteralExtensions.ToSqlValues(item.Prev_BNOver, item.After_BNOver, item.Bain_BNOver, item.Holiday_BNOver, item.MinHolidOver, item.MaxHolidOver, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -339,7 +339,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdateFixKar, SqlValues(item.Fix_Kar, item.Emp_No)));
+				updateCommand.Append(string.Format(CommandUpdateFixKar, SqlLiteralExtensions.ToSqlValues(item.Fix_Kar, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -358,7 +358,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdatePeldavia, SqlValues(item.Peldavia_Prsnt, item.Emp_No)));
+				updateCommand.Append(string.Format(CommandUpdatePeldavia, SqlLiteralExtensions.ToSqlValues(item.Peldavia_Prsnt, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -377,7 +377,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdateMazadAndKasrEsth, SqlValues(item.Ez_Type, item.Mazad_Time, item.Mazad_TimeR, item.Mazad_TimeRz, item.Kasr_Esth, item.Holiday_KasrEsth, item.Kasr_EsthType, item.Holiday_KasrBh, item.Emp_No)));
+				updateCommand.Append(string.Format(CommandUpdateMazadAndKasrEsth, SqlLiteralExtensions.ToSqlValues(item.Ez_Type, item.Mazad_Time, item.Mazad_TimeR, item.Mazad_TimeRz, item.Kasr_Esth, item.Holiday_KasrEsth, item.Kasr_EsthType, item.Holiday_KasrBh, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -396,7 +396,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdateEstehSaveMain, SqlValues(item.Esteh_Save_Main, item.Esteh_Save, item.Emp_No)));
+				updateCommand.Append(string.Format(CommandUpdateEstehSaveMain, SqlLiteralExtensions.ToSqlValues(item.Esteh_Save_Main, item.Esteh_Save, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -415,7 +415,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdateEjbari, SqlValues(item.Ejbari_Mor, item.Emp_No)));
+				updateCommand.Append(string.Format(CommandUpdateEjbari, SqlLiteralExtensions.ToSqlValues(item.Ejbari_Mor, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -434,7 +434,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdateJobran, SqlValues(item.RJobran, item.MJobran, item.Emp_No)));
+				updateCommand.Append(string.Format(CommandUpdateJobran, SqlLiteralExtensions.ToSqlValues(item.RJobran, item.MJobran, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -453,7 +453,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdateFloatingInformation, SqlValues(item.DelayFloatingTime, item.HurryFloatingTime, item.ExitFloatingTime, item.MaxFloatingTime, item.MaxFloatingCount, item.FloatingToMor, item.Emp_No)));
+				updateCommand.Append(string.Format(CommandUpdateFloatingInformation, SqlLiteralExtensions.ToSqlValues(item.DelayFloatingTime, item.HurryFloatingTime, item.ExitFloatingTime, item.MaxFloatingTime, item.MaxFloatingCount, item.FloatingToMor, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -472,7 +472,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdateFloatingType, SqlValues(item.FloatingType, item.FloatingState, item.Emp_No)));
+				updateCommand.Append(string.Format(CommandUpdateFloatingType, SqlLiteralExtensions.ToSqlValues(item.FloatingType, item.FloatingState, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -491,7 +491,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdateSysActive, SqlValues(item.Sys_Active, item.Emp_No)));
+				updateCommand.Append(string.Format(CommandUpdateSysActive, SqlLiteralExtensions.ToSqlValues(item.Sys_Active, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -510,7 +510,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdateKasrEsthAndBh, SqlValues(item.Kasr_Esth, item.Holiday_KasrEsth, item.Kasr_EsthType, item.Holiday_KasrBh, item.Emp_No)));
+				updateCommand.Append(string.Format(CommandUpdateKasrEsthAndBh, SqlLiteralExtensions.ToSqlValues(item.Kasr_Esth, item.Holiday_KasrEsth, item.Kasr_EsthType, item.Holiday_KasrBh, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -529,7 +529,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdateKasrEsthAndBhAndHospitalProductivity, SqlValues(item.Kasr_Esth, item.Holiday_KasrEsth, item.Kasr_EsthType, item.Holiday_KasrBh, item.HospitalProductivityId, item.Emp_No)));
+				updateCommand.Append(string.Format(CommandUpdateKasrEsthAndBhAndHospitalProductivity, SqlLiteralExtensions.ToSqlValues(item.Kasr_Esth, item.Holiday_KasrEsth, item.Kasr_EsthType, item.Holiday_KasrBh, item.HospitalProductivityId, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -548,7 +548,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdateKasrEsthAndBhAndWorkHistory, SqlValues(item.Kasr_Esth, item.Holiday_KasrEsth, item.Kasr_EsthType, item.Holiday_KasrBh, item.MonthOfKhedmat, item.HardWorkPercent, item.UnusualTurnShiftTime, item.Emp_No)));
+				updateCommand.Append(string.Format(CommandUpdateKasrEsthAndBhAndWorkHistory, SqlLiteralExtensions.ToSqlValues(item.Kasr_Esth, item.Holiday_KasrEsth, item.Kasr_EsthType, item.Holiday_KasrBh, item.MonthOfKhedmat, item.HardWorkPercent, item.UnusualTurnShiftTime, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -567,7 +567,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdateEndDate, SqlValues(item.End_Date, item.Emp_No)));
+				updateCommand.Append(string.Format(CommandUpdateEndDate, SqlLiteralExtensions.ToSqlValues(item.End_Date, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -586,7 +586,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdateIsCut, SqlValues(item.End_Date, item.Cut_Reason, item.Emp_No)));
+				updateCommand.Append(string.Format(CommandUpdateIsCut, SqlLiteralExtensions.ToSqlValues(item.End_Date, item.Cut_Reason, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -605,7 +605,7 @@ namespace Dalnoro.Data.Repositories
 			StringBuilder updateCommand = new StringBuilder(string.Empty);
 			foreach (var item in entities)
 			{
-				updateCommand.Append(string.Format(CommandUpdateReemployment, SqlValues(item.Emp_Date, item.Emp_No)));
+				updateCommand.Append(string.Format(CommandUpdateReemployment, SqlLiteralExtensions.ToSqlValues(item.Emp_Date, item.Emp_No)));
 			}
 
 			using (var connection = _connectionFactory.GetConnection())
@@ -636,10 +636,6 @@ namespace Dalnoro.Data.Repositories
 			return role;
 		}
 
-		private static object[] SqlValues(params object[] values)
-		{
-			return values.Select(value => (object)value.ToSqlValue()).ToArray();
-		}
 
 		private static string CreateWhereStatement(NewEmployeeFilter newEmployeeFilter, bool valueFromCall)
 		{

@@ -113,7 +113,7 @@ namespace Dalnoro.Data.Repositories
             StringBuilder commandBuiler = new StringBuilder();
             foreach (var dataFileInfo in entities)
             {
-                commandBuiler.Append(string.Format(CommandInsert, SqlValues(
+                commandBuiler.Append(string.Format(CommandInsert, SqlLiteralExtensions.ToSqlValues(
                    dataFileInfo.Emp_No, dataFileInfo.Date, dataFileInfo.Time, dataFileInfo.Status, dataFileInfo.Modify,
                    dataFileInfo.Direction, dataFileInfo.ApplicationId, dataFileInfo.DeviceNumber, dataFileInfo.Duration,
                    dataFileInfo.PrevDay, isInvalid)));
@@ -135,7 +135,7 @@ namespace Dalnoro.Data.Repositories
             StringBuilder commandBuiler = new StringBuilder();
             foreach (var dataFileInfo in entities)
             {
-                commandBuiler.Append(string.Format(CommandUpdateWithKey, SqlValues(
+                commandBuiler.Append(string.Format(CommandUpdateWithKey, SqlLiteralExtensions.ToSqlValues(
                 dataFileInfo.Time, dataFileInfo.Status, dataFileInfo.Modify, dataFileInfo.Direction,
                 dataFileInfo.ApplicationId, dataFileInfo.DeviceNumber, dataFileInfo.Duration, dataFileInfo.PrevDay,
                 dataFileInfo.Emp_No, dataFileInfo.Date, dataFileInfo.Time)));
@@ -157,7 +157,7 @@ namespace Dalnoro.Data.Repositories
             StringBuilder commandBuiler = new StringBuilder();
             foreach (var dataFileInfo in entities)
             {
-                commandBuiler.Append(string.Format(CommandDeleteWithKey, SqlValues(dataFileInfo.Emp_No, dataFileInfo.Date, dataFileInfo.Time)));
+                commandBuiler.Append(string.Format(CommandDeleteWithKey, SqlLiteralExtensions.ToSqlValues(dataFileInfo.Emp_No, dataFileInfo.Date, dataFileInfo.Time)));
             }
             using (var connection = _connectionFactory.GetConnection())
             {
@@ -166,7 +166,7 @@ namespace Dalnoro.Data.Repositories
         }
         public string GetUpdateCommandForPrevDay(bool? prevDay, long employeeNumber, int datePersianInt, int time)
         {
-            return string.Format(CommandUpdatePrevDayWithKey, SqlValues(prevDay, employeeNumber, datePersianInt, time));
+            return string.Format(CommandUpdatePrevDayWithKey, SqlLiteralExtensions.ToSqlValues(prevDay, employeeNumber, datePersianInt, time));
         }
         public string GetInsertCommand(List<NewDataFile> entities)
         {
@@ -181,7 +181,7 @@ namespace Dalnoro.Data.Repositories
         static string BuildInsertCommand(Dalnoro.ServiceShared.Dto.Dalnoro.NewDataFile dataFileInfo)
         {
             // Every column but IsInvalid, which only InsertDataFileU sets.
-            return string.Format(CommandInsertDataFileU, SqlValues(
+            return string.Format(CommandInsertDataFileU, SqlLiteralExtensions.ToSqlValues(
                    dataFileInfo.Emp_No, dataFileInfo.Date, dataFileInfo.Time, dataFileInfo.Status, dataFileInfo.Modify,
                    dataFileInfo.Direction, dataFileInfo.ApplicationId, dataFileInfo.DeviceNumber, dataFileInfo.Duration,
                    dataFileInfo.PrevDay));
@@ -191,7 +191,7 @@ namespace Dalnoro.Data.Repositories
             StringBuilder commandBuiler = new StringBuilder();
             foreach (var dataFileInfo in entities)
             {
-                commandBuiler.Append(string.Format(CommandUpdateWithId, SqlValues(
+                commandBuiler.Append(string.Format(CommandUpdateWithId, SqlLiteralExtensions.ToSqlValues(
                 dataFileInfo.Time, dataFileInfo.Status, dataFileInfo.Modify, dataFileInfo.Direction,
                 dataFileInfo.ApplicationId, dataFileInfo.DeviceNumber, dataFileInfo.Duration, dataFileInfo.PrevDay,
                 dataFileInfo.Id)));
@@ -204,10 +204,6 @@ namespace Dalnoro.Data.Repositories
             return string.Format(CommandDeleteWithId, string.Join(",", ids));
         }
 
-        private static object[] SqlValues(params object[] values)
-        {
-            return values.Select(value => (object)value.ToSqlValue()).ToArray();
-        }
 
         public NewDataFileInsertFromUnknownResult DataFileInsertFromUnknown(List<long> employeeNumbers)
         {

@@ -150,7 +150,7 @@ namespace Dalnoro.Data.Repositories
                 entity.Requested, entity.StandardRequested, entity.SerialNumber, entity.Issue_Date,
                 entity.Type, entity.Babat, entity.Inc_Type
             });
-            return values.Select(value => (object)value.ToSqlValue()).ToArray();
+            return SqlLiteralExtensions.ToSqlValues(values.ToArray());
         }
 
         private static string EscapeSqlText(string value)

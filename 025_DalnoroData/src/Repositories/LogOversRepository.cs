@@ -40,23 +40,7 @@ namespace Dalnoro.Data.Repositories
             var commandInsert = new StringBuilder();
             foreach (var entity in entities)
             {
-                commandInsert.Append(string.Format(CommandInsert,
-                  entity.UserId.ToSqlValue(),
-                  entity.ApplicationId.ToSqlValue(),
-                  entity.Username.ToSqlValue(),
-                  entity.ChangeType.ToSqlValue(),
-                  entity.ChangeDate.ToSqlValue(),
-                  entity.AdditionalInformation.ToSqlValue(),
-                  entity.OverId.ToSqlValue(),
-                  entity.Emp_No.ToSqlValue(),
-                  entity.OverTime.ToSqlValue(),
-                  entity.PrevTime.ToSqlValue(),
-                  entity.BainTime.ToSqlValue(),
-                  entity.AfterTime.ToSqlValue(),
-                  entity.IssueDate.ToSqlValue(),
-                  entity.OverDate.ToSqlValue(),
-                  entity.OverDateStandard.ToSqlValue(),
-                  entity.OutOfWork.ToSqlValue()));
+                commandInsert.Append(string.Format(CommandInsert, LogValues(entity, true)));
             }
 
             return commandInsert.ToString();
@@ -120,24 +104,30 @@ namespace Dalnoro.Data.Repositories
             var commandInsert = new StringBuilder();
             foreach (var entity in entities)
             {
-                commandInsert.Append(string.Format(CommandInsertForPreviousInsert,
-                    entity.UserId.ToSqlValue(),
-                    entity.ApplicationId.ToSqlValue(),
-                    entity.Username.ToSqlValue(),
-                    entity.ChangeType.ToSqlValue(),
-                    entity.ChangeDate.ToSqlValue(),
-                    entity.AdditionalInformation.ToSqlValue(),
-                    entity.Emp_No.ToSqlValue(),
-                    entity.OverTime.ToSqlValue(),
-                    entity.PrevTime.ToSqlValue(),
-                    entity.BainTime.ToSqlValue(),
-                    entity.AfterTime.ToSqlValue(),
-                    entity.IssueDate.ToSqlValue(),
-                    entity.OverDate.ToSqlValue(),
-                    entity.OverDateStandard.ToSqlValue(),
-                    entity.OutOfWork.ToSqlValue()));
+                commandInsert.Append(string.Format(CommandInsertForPreviousInsert, LogValues(entity, false)));
             }
             return commandInsert.ToString();
+        }
+
+        /// <summary>
+        /// The log row's values in CommandInsert's column order, as SQL literals; without the
+        /// OverId for CommandInsertForPreviousInsert, which takes it from @@IDENTITY.
+        /// </summary>
+        private static object[] LogValues(NewLogOver entity, bool withOverId)
+        {
+            var values = new List<object>
+            {
+                entity.UserId, entity.ApplicationId, entity.Username, entity.ChangeType, entity.ChangeDate,
+                entity.AdditionalInformation
+            };
+            if (withOverId)
+                values.Add(entity.OverId);
+            values.AddRange(new object[]
+            {
+                entity.Emp_No, entity.OverTime, entity.PrevTime, entity.BainTime, entity.AfterTime,
+                entity.IssueDate, entity.OverDate, entity.OverDateStandard, entity.OutOfWork
+            });
+            return SqlLiteralExtensions.ToSqlValues(values.ToArray());
         }
     }
 }

@@ -170,7 +170,7 @@ namespace Dalnoro.Data.Repositories
         values.Add(entity.Issue_Date);
       values.Add(entity.RefNumber);
       return string.Format(updateIssueDate ? CommandRequestedWithIdAndIssueDate : CommandRequestedWithId,
-                           values.Select(value => (object)value.ToSqlValue()).ToArray());
+                           SqlLiteralExtensions.ToSqlValues(values.ToArray()));
     }
 
     public string GetDeleteCommandWithRefNumber(List<long> refNumbers)

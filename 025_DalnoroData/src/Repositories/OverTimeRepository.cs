@@ -242,7 +242,7 @@ namespace Dalnoro.Data.Repositories
         private static string GetInsertString(NewOverTime en)
         {
             // The argument order must follow the placeholders in CommandInsert.
-            return string.Format(CommandInsert, SqlValues(en.Emp_No, en.OverDate, en.OverDateStandard,
+            return string.Format(CommandInsert, SqlLiteralExtensions.ToSqlValues(en.Emp_No, en.OverDate, en.OverDateStandard,
                 en.StartTime, en.AddedDay, en.EndTime, en.EndAddedDay, en.Mojaz, en.EzReasonId, en.IssueDate,
                 en.UserId, en.LastModifyDate, en.Description));
         }
@@ -253,7 +253,7 @@ namespace Dalnoro.Data.Repositories
             {
                 // The argument order must follow the placeholders in CommandUpdateWithId, with id
                 // last for the match condition.
-                resualt.Append(string.Format(CommandUpdateWithId, SqlValues(en.Emp_No, en.OverDate,
+                resualt.Append(string.Format(CommandUpdateWithId, SqlLiteralExtensions.ToSqlValues(en.Emp_No, en.OverDate,
                     en.OverDateStandard, en.StartTime, en.AddedDay, en.EndTime, en.EndAddedDay, en.Mojaz,
                     en.EzReasonId, en.IssueDate, en.UserId, en.LastModifyDate, en.Description, en.Id)));
             }
@@ -266,17 +266,13 @@ namespace Dalnoro.Data.Repositories
             {
                 // Updating by key leaves the employee and the date as they are: they come last
                 // because they fill the match condition.
-                resualt.Append(string.Format(CommandUpdateWithKey, SqlValues(en.StartTime, en.AddedDay,
+                resualt.Append(string.Format(CommandUpdateWithKey, SqlLiteralExtensions.ToSqlValues(en.StartTime, en.AddedDay,
                     en.EndTime, en.EndAddedDay, en.Mojaz, en.EzReasonId, en.IssueDate, en.UserId,
                     en.LastModifyDate, en.Description, en.Emp_No, en.OverDate)));
             }
             return resualt.ToString();
         }
 
-        private static object[] SqlValues(params object[] values)
-        {
-            return values.Select(value => (object)value.ToSqlValue()).ToArray();
-        }
 
         private static string GetDeleteWithIdString(List<int> Ids)
         {
@@ -292,7 +288,7 @@ namespace Dalnoro.Data.Repositories
             StringBuilder resualt = new StringBuilder();
             foreach (NewOverTime en in entities)
             {
-                resualt.Append(string.Format(CommandDeleteWithKey, SqlValues(en.Emp_No, en.OverDate)));
+                resualt.Append(string.Format(CommandDeleteWithKey, SqlLiteralExtensions.ToSqlValues(en.Emp_No, en.OverDate)));
             }
 
             return resualt.ToString();

@@ -166,7 +166,7 @@ namespace Dalnoro.Data.Repositories
         }
         public string GetInsertCommand(NewOver entity)
         {
-            return string.Format(CommandInsert, FormatValues(entity.Emp_No, entity.OverTime, entity.PrevTime,
+            return string.Format(CommandInsert, SqlLiteralExtensions.ToSqlValues(entity.Emp_No, entity.OverTime, entity.PrevTime,
                 entity.BainTime, entity.AfterTime, entity.IssueDate, entity.UserId, entity.LastModifyDate,
                 entity.OverDate, entity.OverDateStandard, entity.OutOfWork));
         }
@@ -196,14 +196,10 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         private static object[] UpdatedValues(NewOver entity, params object[] rowKey)
         {
-            return FormatValues(new object[] { entity.OverTime, entity.PrevTime, entity.BainTime, entity.AfterTime,
+            return SqlLiteralExtensions.ToSqlValues(new object[] { entity.OverTime, entity.PrevTime, entity.BainTime, entity.AfterTime,
                 entity.IssueDate, entity.UserId, entity.LastModifyDate, entity.OutOfWork }.Concat(rowKey).ToArray());
         }
 
-        private static object[] FormatValues(params object[] values)
-        {
-            return values.Select(value => (object)value.ToSqlValue()).ToArray();
-        }
 
 
         public string GetDeleteCommandWithId(List<int> ids)
@@ -215,7 +211,7 @@ namespace Dalnoro.Data.Repositories
             StringBuilder sb = new StringBuilder();
             foreach (var entity in entities)
             {
-                sb.Append(string.Format(CommandDeleteWithKey, FormatValues(entity.Emp_No, entity.OverDate)));
+                sb.Append(string.Format(CommandDeleteWithKey, SqlLiteralExtensions.ToSqlValues(entity.Emp_No, entity.OverDate)));
             }
             return sb.ToString();
         }

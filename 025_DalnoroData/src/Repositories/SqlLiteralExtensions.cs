@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 
 namespace Dalnoro.Data
 {
@@ -37,6 +38,14 @@ namespace Dalnoro.Data
                 return "0x" + BitConverter.ToString(bytes).Replace("-", string.Empty);
 
             return Convert.ToString(value, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// Each value as its literal, for a template's argument list.
+        /// </summary>
+        public static object[] ToSqlValues(params object[] values)
+        {
+            return values.Select(value => (object)value.ToSqlValue()).ToArray();
         }
     }
 }

@@ -332,6 +332,7 @@ namespace Dalnoro.Tests.DalnoroData
             var over = new NewOver { Id = 9, Emp_No = 55, OverDate = 14020315, OverTime = 130 };
             var overInsert = overs.GetInsertCommand(over);
             var overByKey = overs.GetUpdateCommandWithKey(new List<NewOver> { over });
+            var overLog = new LogOversRepository(factory).GetInsertCommandForPreviousInsert(new NewLogOver { OverId = 9, Emp_No = 55, Username = "u", OverDate = 14020315 });
             var overTimes = new OverTimeRepository(factory);
             overTimes.DeleteWithKey(new List<NewOverTime> { new NewOverTime { Emp_No = 55, OverDate = 14020315 } });
             var dataFiles = new DataFileRepository(factory);
@@ -344,6 +345,8 @@ namespace Dalnoro.Tests.DalnoroData
 
             Assert.Contains("VALUES ( 55 , 130 ,", Flat(overInsert));
             Assert.EndsWith("WHERE [Emp_No] = 55 AND [OverDate] = 14020315", Flat(overByKey));
+            // The log of an over inserted in the same batch takes its id from that insert.
+            Assert.Contains("N'u' , 0 , '0001-01-01T00:00:00.000' , NULL , @@IDENTITY , 55 , NULL", Flat(overLog));
             Assert.EndsWith("WHERE [Emp_No] = 55 AND [OverDate] = 14020315", Flat(factory.Commands[0].Text).TrimEnd());
             // The plain insert leaves IsInvalid to the table; both forms write Status and PrevDay.
             Assert.DoesNotContain("IsInvalid", recordInsert);
