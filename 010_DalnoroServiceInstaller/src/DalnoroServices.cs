@@ -115,11 +115,10 @@ namespace Dalnoro.ServiceInstaller
             // with.
             LogSystemInitData();
 
-            // Cache jobs share one scheduler instance; OnStop stops the same four on it.
+            // Cache jobs share one scheduler instance; OnStop stops the same three on it.
             ConfigCacheUpdater.Start(CacheUpdateScheduler.Instance);
             EmployeeCacheUpdater.Start(CacheUpdateScheduler.Instance);
             MobileUserCacheUpdater.Start(CacheUpdateScheduler.Instance);
-            UserCacheUpdater.Start(CacheUpdateScheduler.Instance);
         }
 
         protected override void OnStop()
@@ -165,7 +164,6 @@ namespace Dalnoro.ServiceInstaller
             ConfigCacheUpdater.Stop(CacheUpdateScheduler.Instance);
             EmployeeCacheUpdater.Stop(CacheUpdateScheduler.Instance);
             MobileUserCacheUpdater.Stop(CacheUpdateScheduler.Instance);
-            UserCacheUpdater.Stop(CacheUpdateScheduler.Instance);
         }
 
         #endregion

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Expressions;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared.CacheManagment;
@@ -34,33 +33,28 @@ namespace Dalnoro.Business.Shared.Cache
             scheduler.Cancel(JobName);
         }
 
-        private static void Reload()
-        {
-            const int mobileApps = (int)ApplicationEnum.MobileApps;
-            ReloadUsers(cache, u => (u.ApplicationId & mobileApps) == mobileApps);
-        }
-
         /// <summary>
         /// Reads all users first, so a failed read leaves the cache as it was.
         /// </summary>
-        internal static void ReloadUsers(ICacheManager<UserCache> target, Expression<Func<User, bool>> filter)
+        private static void Reload()
         {
+            const int mobileApps = (int)ApplicationEnum.MobileApps;
             List<UserCache> users;
             using (var context = new DalnoroEntities())
             {
                 users = context.Users.AsNoTracking()
-                    .Where(filter)
+                    .Where(u => (u.ApplicationId & mobileApps) == mobileApps)
                     .ToList()
                     .Select(ToUserCache)
                     .ToList();
             }
 
-            target.Clear();
+            cache.Clear();
             foreach (var user in users)
-                target.AddOrUpdate(user);
+                cache.AddOrUpdate(user);
         }
 
-        private static UserCache ToUserCache(User user)
+        internal static UserCache ToUserCache(User user)
         {
             return new UserCache
             {
