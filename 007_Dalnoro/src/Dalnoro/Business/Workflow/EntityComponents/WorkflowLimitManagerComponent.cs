@@ -13,7 +13,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
     /// <summary>
     /// Handler of Limit Manager
     /// </summary>
-    public partial class WorkflowLimitManagerComponent : BaseComponent
+    public class WorkflowLimitManagerComponent : BaseComponent
     {
         /// <summary>
         /// Business Object
@@ -30,6 +30,33 @@ namespace Dalnoro.Business.Workflow.EntityComponents
         {
             var sqlConnection = GConnection.ConnectionString();
             _workflow = new WorkflowLimitManagerBusinessObject(sqlConnection);
+        }
+
+
+        /// <summary>
+        /// Gets Workflow Card Type Limit For Section And Manager
+        /// </summary>
+        /// <param name="secNo"> Section Number </param>
+        /// <param name="managerEmpNo"> Manager Employee Number </param>
+        /// <returns>
+        /// List of Workflow Limit Manager Entities
+        /// </returns>
+        public List<DtoWorkflowLimitManager> GetWorkflowCardTypeLimitForSectionAndManager(int secNo, long managerEmpNo)
+        {
+            // The current user's branch is read from the account cache. It is passed as the third
+            // argument together with the requested section.
+            var component = new AccountComponent(_databaseEntities, SharedParameter);
+            try
+            {
+                var userCache = component.GetUserCache();
+
+                return _workflow.GetWorkflowCardTypeLimitForSectionAndManager(secNo, managerEmpNo, userCache.BranchCode);
+            }
+            finally
+            {
+                // Runs even if reading the user cache or the query throws.
+                component?.Dispose();
+            }
         }
 
 
