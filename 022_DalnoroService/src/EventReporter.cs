@@ -7,41 +7,13 @@ namespace Dalnoro.Service
     using global::ServiceShared.WcfCustomization;
 
     using Dalnoro.Common;
-    using Dalnoro.Business.Shared.Logic;
     using Dalnoro.ServiceShared;
     using Dalnoro.ServiceShared.Dto.Dalnoro;
     using Dalnoro.SharedConcepts.Dto;
 
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall, Namespace = "http://www.services.example/IEventReporter", ConcurrencyMode = ConcurrencyMode.Multiple, Name = "IEventReporter")]
     [HandleServiceException]
-    public class EventReporter : IEventReporter
+    public partial class EventReporter
     {
-        #region Methods
-
-        [PersianTextRequired]
-        public void AddEvent(List<DtoAutoCalcEventWithMonthFlag> eventData)
-        {
-            // A null or empty batch returns at once without touching the live calculation module.
-            if (CollectionHelper.IsCollectionNullOrEmpty(eventData))
-            {
-                return;
-            }
-
-            // The whole batch goes to the live calculation module in one call.
-            NewLiveMadule.Instance.AddEmployeeEventWithMonthFlag(
-                eventData.Select(dto =>
-                {
-                    // Only Emp_No and MonthFlag are copied; any other members of the incoming item
-                    // are not passed on.
-                    var dest = new AutoCalcEventWithMonthFlag();
-
-                    dest.Emp_No = dto.Emp_No;
-                    dest.MonthFlag = dto.MonthFlag;
-
-                    return dest;
-                }).ToList());
-        }
-
-        #endregion
     }
 }
