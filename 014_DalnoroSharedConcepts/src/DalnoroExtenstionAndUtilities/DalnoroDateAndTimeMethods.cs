@@ -51,7 +51,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
 
         #region ConvertFunctions
 
-        public static int? ConvertTimeDurationToMinutes(int? timeDuration)
+        public static int? ConvertTimeDurationToMinutes(this int? timeDuration)
         {
             return timeDuration == null ? (int?)null : ConvertTimeDurationToMinutes(timeDuration.Value);
         }
@@ -60,7 +60,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
         /// Converts hour*1000+minute to total minutes, so 8030 gives 510. It throws when the minute
         /// part is 60 or more.
         /// </summary>
-        public static int ConvertTimeDurationToMinutes(int timeDuration)
+        public static int ConvertTimeDurationToMinutes(this int timeDuration)
         {
             if (IsMinutePartValid(timeDuration))
                 return (timeDuration/1000)*60 + (timeDuration%1000);
@@ -642,7 +642,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
             return result;
         }
 
-        public static int[] GetEquivalentInDays(int minutes, int dayLengthMiutes)
+        public static int[] GetEquivalentInDays(this int minutes, int dayLengthMiutes)
         {
             var days = minutes/dayLengthMiutes;
             var remainMinutes = minutes%dayLengthMiutes;
