@@ -18,15 +18,6 @@ using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 namespace Dalnoro.Service
 {
     /// <summary>
-    /// A new instance serves each call (PerCall), so concurrent calls share no instance state even
-    /// with ConcurrencyMode.Multiple. Every operation therefore opens and disposes its own database
-    /// context and component. Do not add instance fields that are meant to persist between calls.
-    /// </summary>
-    [ServiceBehavior(Namespace = "http://www.timeclock.example/IHardwareService",
-                        ConcurrencyMode = ConcurrencyMode.Multiple,
-                        InstanceContextMode = InstanceContextMode.PerCall,
-                        Name = "IHardwareService")]
-    /// <summary>
     /// The operations of IHardwareService that wait on 007 components still out of the build
     /// (Device, Gate, DataFile, Employee components) or on a ProductComponent that stands nowhere; this
     /// piece stays out with them, and the contract joins the class with it.
