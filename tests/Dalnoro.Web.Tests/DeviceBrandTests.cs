@@ -53,7 +53,7 @@ namespace Dalnoro.Web.Tests
         private static void WithDevices(System.Action<DeviceController, DeviceListService> use)
         {
             var service = new DeviceListService();
-            Routed.Hosting<IDeviceListService>(service, "http://127.0.0.1:28571/Dalnoro/HardwareService/", address =>
+            Routed.Hosting<IDeviceListService>(service, "http://127.0.0.1:28599/Dalnoro/HardwareService/", address =>
             {
                 using (var client = new HardwareServiceClient(new BasicHttpBinding(), address))
                     use(Routed.OutsideRequest(() => new DeviceController(new DeviceService(client), null, null, null, null, null), "DeviceBrand"), service);
