@@ -32,13 +32,20 @@ namespace Dalnoro.Web
                 .ForMember(dest => dest.CardTimerOrCounter, opt => opt.Ignore());
             CreateMap<DtoCard, CardModel>();
 
-            // A member marked IgnoreMapping (the models' related records) is left out of every map.
+            // Only members no map rule fills yet take these: a member marked IgnoreMapping (the models'
+            // related records) is left out, a form's text member is filled from its number.
             ForAllMaps((typeMap, map) =>
             {
-                foreach (var member in typeMap.DestinationType.GetProperties().Where(p => p.IsDefined(typeof(IgnoreMappingAttribute))))
-                    map.ForMember(member.Name, opt => opt.Ignore());
-                foreach (var member in typeMap.DestinationType.GetProperties().Where(p => p.PropertyType == typeof(string) && p.CanWrite))
+                var unmapped = typeMap.GetUnmappedPropertyNames();
+                foreach (var member in typeMap.DestinationType.GetProperties().Where(p => unmapped.Contains(p.Name)))
                 {
+                    if (member.IsDefined(typeof(IgnoreMappingAttribute)))
+                    {
+                        map.ForMember(member.Name, opt => opt.Ignore());
+                        continue;
+                    }
+                    if (member.PropertyType != typeof(string))
+                        continue;
                     var time = member.GetCustomAttribute<TimeValidationAttribute>();
                     var span = member.GetCustomAttribute<TimeSpanValidationAttribute>();
                     var date = member.GetCustomAttribute<PersianDateValidationAttribute>();
