@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 using System.Web;
 using System.Web.Mvc;
+using System.Linq;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
 using Dalnoro.Web.Controllers;
 using Dalnoro.Web.Models;
 using Xunit;
@@ -32,6 +34,20 @@ namespace Dalnoro.Web.Tests
             Assert.IsType<EmptyResult>(home.ShortcutMenu("Devices", "/Device", "fa-clock", 13));
             Assert.IsType<EmptyResult>(home.ShortcutMenuImage("Gates", "/Gate", 14));
             Assert.IsType<ViewResult>(home.ShortcutMenuImage("Help", "/Page", 0));
+        }
+    
+        [Fact]
+        public void TheHomeRequestCardsAreThoseOfTheWorkflowMenusTheUserHolds()
+        {
+            var home = Routed.Controller(() => new HomeController(null, null, null, null, null, null, null, null, null), "GetUserCardsFromMenuCodes", "GET");
+            SecurityContext.WFCurrentUser = new Dalnoro.SharedConcepts.DtoMobile.DtoWFUser
+            {
+                WFAccessMenu = new List<int> { (int)WFAccessMenuEnum.DailyLeave, (int)WFAccessMenuEnum.InOutCorrection, (int)WFAccessMenuEnum.Cartable }
+            };
+
+            var cards = (List<object>)((JsonResult)home.GetUserCardsFromMenuCodes()).Data;
+
+            Assert.Equal(new[] { "/WorkFlow/WFRequests/1", "/WorkFlow/WFRequests/4" }, cards.Select(card => (string)card.GetType().GetProperty("Url").GetValue(card)));
         }
     }
 }

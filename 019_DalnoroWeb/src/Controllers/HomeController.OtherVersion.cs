@@ -16,8 +16,9 @@ using MD.PersianDateTime;
 
 namespace Dalnoro.Web.Controllers
 {
-    // Stays out of the build: the landing page (Index) and GetUserCardsFromMenuCodes ask
-    // MenuAccessCodes (the menu codes of the user functions, values no part holds) and Index reads
+    // Stays out of the build: the landing page (Index) asks MenuAccessCodes MonitoringSession,
+    // AutoCollect, SubMenu_AutoCollect and NotificationInfo (menu codes of the user functions, values
+    // no part holds; the workflow request menus are WFAccessMenuEnum's, see GetUserCardsFromMenuCodes) and reads
     // other-version members (UpdateGroupCalendarInBackground, SessionService.CurrentSessionGetAsync,
     // DtoSession.IsLockedNow, MonitoringService.SelectAutoCollectInfoAsync and DtoAutoCollectInfo's
     // Auto*Hour, NotificationService.GetSummaryInfoAsync, SecurityContext.CurrentUserEmployeeNo);
@@ -87,81 +88,6 @@ namespace Dalnoro.Web.Controllers
             }
 
             return View();
-        }
-
-        public ActionResult GetUserCardsFromMenuCodes()
-        {
-            var usersMenus = SecurityContext.WFCurrentUser.WFAccessMenu;
-
-            var generalCardList = new List<object>
-            {
-                new
-                {
-                    Code =(int) MenuAccessCodes.WorkFlowMenu_Req_PerLeaveRequest,
-                    Title="مرخصی روزانه",
-                    Url="/WorkFlow/WFRequests/1"
-                },
-                new
-                {
-                    Code =(int) MenuAccessCodes.WorkFlowMenu_Req_PerMissionRequest,
-                    Title="ماموریت روزانه",
-                    Url="/WorkFlow/WFRequests/2"
-                },
-                new
-                {
-                    Code =(int) MenuAccessCodes.WorkFlowMenu_Req_HourLeaveRequest,
-                    Title="مجوز مرخصی ساعتی",
-                    Url="/WorkFlow/WFRequests/3"
-                },
-                new
-                {
-                    Code =(int) MenuAccessCodes.WorkFlowMenu_Req_HourMissionRequest,
-                    Title="ماموریت ساعتی",
-                    Url="/WorkFlow/WFRequests/9"
-                },
-                new
-                {
-                    Code =(int) MenuAccessCodes.WorkFlowMenu_Req_CorrectInOutRequest,
-                    Title="اصلاح ورود و خروج",
-                    Url="/WorkFlow/WFRequests/4"
-                },
-
-                new
-                {
-                    Code =(int) MenuAccessCodes.WorkFlowMenu_Req_AbsentInOutRequest,
-                    Title="ورود و خروج فراموش شده",
-                    Url="/WorkFlow/WFRequests/8"
-                },
-
-
-
-
-                new
-                {
-                    Code =(int) MenuAccessCodes.WorkFlowMenu_Req_OverTimeRequest,
-                    Title="اضافه کار تردد",
-                    Url="/WorkFlow/WFRequests/8"
-                },
-
-
-                 new
-                {
-                    Code =(int) MenuAccessCodes.WorkFlowMenu_Req_ExtraTimeRequest,
-                    Title="اضافه کار خارج از کارت",
-                    Url="/WorkFlow/WFRequests/15"
-                },
-
-
-
-
-                new
-                {
-                    Code =(int) MenuAccessCodes.WorkFlowMenu_ArchiveReports,
-                    Title="ابطال درخواست‌های تایید شده",
-                    Url ="/WorkFlow/RequestsArchive"
-                }
-            }.Where(m => usersMenus.Contains(((dynamic)m).Code)).ToList();
-            return Json(generalCardList, JsonRequestBehavior.AllowGet);
         }
 
         [AjaxOnly]

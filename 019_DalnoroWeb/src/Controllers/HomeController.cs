@@ -13,6 +13,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 using MD.PersianDateTime;
+using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
 
 namespace Dalnoro.Web.Controllers
 {
@@ -64,6 +65,86 @@ namespace Dalnoro.Web.Controllers
             var generalCardList = workflowWCFService.GetValidCards(userEmp_No, isDay);
             return Json(generalCardList,
                     JsonRequestBehavior.AllowGet);
+        }
+
+        /// <summary>
+        /// The request cards of the workflow menus the signed-in workflow user holds; the menus are
+        /// WFAccessMenuEnum's (daily and hourly leave and mission, in/out correction, forgotten in/out,
+        /// in/out and out-of-card overtime, the approved requests' cancelling).
+        /// </summary>
+        public ActionResult GetUserCardsFromMenuCodes()
+        {
+            var usersMenus = SecurityContext.WFCurrentUser.WFAccessMenu;
+
+            var generalCardList = new List<object>
+            {
+                new
+                {
+                    Code =(int) WFAccessMenuEnum.DailyLeave,
+                    Title="مرخصی روزانه",
+                    Url="/WorkFlow/WFRequests/1"
+                },
+                new
+                {
+                    Code =(int) WFAccessMenuEnum.DailyDuty,
+                    Title="ماموریت روزانه",
+                    Url="/WorkFlow/WFRequests/2"
+                },
+                new
+                {
+                    Code =(int) WFAccessMenuEnum.TimeLeave,
+                    Title="مجوز مرخصی ساعتی",
+                    Url="/WorkFlow/WFRequests/3"
+                },
+                new
+                {
+                    Code =(int) WFAccessMenuEnum.TimeDuty,
+                    Title="ماموریت ساعتی",
+                    Url="/WorkFlow/WFRequests/9"
+                },
+                new
+                {
+                    Code =(int) WFAccessMenuEnum.InOutCorrection,
+                    Title="اصلاح ورود و خروج",
+                    Url="/WorkFlow/WFRequests/4"
+                },
+
+                new
+                {
+                    Code =(int) WFAccessMenuEnum.ForgottenInOut,
+                    Title="ورود و خروج فراموش شده",
+                    Url="/WorkFlow/WFRequests/8"
+                },
+
+
+
+
+                new
+                {
+                    Code =(int) WFAccessMenuEnum.InOutOverTime,
+                    Title="اضافه کار تردد",
+                    Url="/WorkFlow/WFRequests/8"
+                },
+
+
+                 new
+                {
+                    Code =(int) WFAccessMenuEnum.OverTimeOutOfCard,
+                    Title="اضافه کار خارج از کارت",
+                    Url="/WorkFlow/WFRequests/15"
+                },
+
+
+
+
+                new
+                {
+                    Code =(int) WFAccessMenuEnum.ArchiveReports,
+                    Title="ابطال درخواست‌های تایید شده",
+                    Url ="/WorkFlow/RequestsArchive"
+                }
+            }.Where(m => usersMenus.Contains(((dynamic)m).Code)).ToList();
+            return Json(generalCardList, JsonRequestBehavior.AllowGet);
         }
 
         #endregion

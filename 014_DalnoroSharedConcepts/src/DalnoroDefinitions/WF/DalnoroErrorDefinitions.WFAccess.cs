@@ -97,6 +97,9 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         /// <summary>
         /// مجوزهای تردد
         /// </summary>
-        InOutRequest = 201324
+        InOutRequest = 201324,
+        // A name the other parts use that this enumeration lacked (the menu of the approved
+        // requests' cancelling, 019's home cards); its number is new.
+        ArchiveReports = 201325
     }
 }
