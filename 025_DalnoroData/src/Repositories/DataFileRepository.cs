@@ -60,7 +60,7 @@ namespace Dalnoro.Data.Repositories
         {
             using (var connection = _connectionFactory.GetConnection())
             {
-                string param = " AND df.[Id] AS Id IN (" + string.Join(",", ids) + ")";
+                string param = " AND df.[Id] IN (" + string.Join(",", ids) + ")";
                 string statement = string.Empty;
 
                 string command = string.Format(CommandSelectExtendedInfo, param, statement);

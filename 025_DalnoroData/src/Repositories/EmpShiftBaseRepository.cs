@@ -192,8 +192,8 @@ namespace Dalnoro.Data.Repositories
 
         /// <summary>
         /// {1} is the full OVER clause content, such as "ORDER BY [Year]". It sets the RowNumber
-        /// order that paging relies on. {2} is the paging condition on tmp.RowNumber. {0} is placed
-        /// directly after FROM.
+        /// order that paging relies on. {2} is the paging condition on tmp.RowNumber. {0} follows
+        /// "WHERE 1 = 1", as in the plain select.
         /// </summary>
         protected const string CommandSelectWithPaging = @" SELECT 		
    tmp.[Id] AS Id
@@ -272,6 +272,7 @@ namespace Dalnoro.Data.Repositories
  , [D31] AS D31
  , [Days] AS Days
 			FROM [dbo].[EmpShift] AS gs
+ 			WHERE  1 = 1			
  			{0}	-- Search			
  		) tmp						
   {2}	-- Paging					";

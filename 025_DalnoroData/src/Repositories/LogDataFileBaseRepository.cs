@@ -79,12 +79,12 @@ namespace Dalnoro.Data.Repositories
 		#region Commands
 		#region Check 
 		#region Check for insert
-		protected const string CommandCheckForInsert = @" SELECT	EXISTS(*)	
+		protected const string CommandCheckForInsert = @" SELECT	CASE WHEN EXISTS(SELECT *
 	FROM [dbo].[LogDataFile] AS ldf
  	WHERE  	
- [Emp_No] AS Emp_No = {0}
- AND[IoDate] AS IoDate = {1}
- AND[OldTime] AS OldTime = {2}";
+ [Emp_No] = {0}
+ AND [IoDate] = {1}
+ AND [OldTime] = {2}) THEN 1 ELSE 0 END";
 		#endregion
 		#endregion
 		

@@ -75,24 +75,24 @@ namespace Dalnoro.Data.Shared
 	    /// Emp_No, SpecCode and Year are converted to text and joined by '%' to compare against
 	    /// that list.
 	    /// </summary>
-	    protected const string CommandSelectWithKey = " SELECT\t\t\n   [Id] AS Id\n , [Emp_No] AS Emp_No\n , [SpecCode] AS SpecCode\n , [Year] AS Year\n , [M1] AS M1\n , [M2] AS M2\n , [M3] AS M3\n , [M4] AS M4\n , [M5] AS M5\n , [M6] AS M6\n , [M7] AS M7\n , [M8] AS M8\n , [M9] AS M9\n , [M10] AS M10\n , [M11] AS M11\n , [M12] AS M12\n\tFROM [dbo].[EmpTypes] AS et\n \tWHERE  \tCAST([Emp_No] AS Emp_No AS NVARCHAR(20)) + '%' + CAST([SpecCode] AS SpecCode AS NVARCHAR(20)) + '%' + CAST([Year] AS Year AS NVARCHAR(20)) IN {0}";
+	    protected const string CommandSelectWithKey = " SELECT\t\t\n   [Id] AS Id\n , [Emp_No] AS Emp_No\n , [SpecCode] AS SpecCode\n , [Year] AS Year\n , [M1] AS M1\n , [M2] AS M2\n , [M3] AS M3\n , [M4] AS M4\n , [M5] AS M5\n , [M6] AS M6\n , [M7] AS M7\n , [M8] AS M8\n , [M9] AS M9\n , [M10] AS M10\n , [M11] AS M11\n , [M12] AS M12\n\tFROM [dbo].[EmpYearSpec] AS eysp\n \tWHERE  \tCAST([Emp_No] AS NVARCHAR(20)) + '%' + CAST([SpecCode] AS NVARCHAR(20)) + '%' + CAST([Year] AS NVARCHAR(20)) IN {0}";
 		/// <summary>
 		/// {0} takes the output of BuildWhereClause, where every condition starts with " AND ".
 		/// WHERE 1 = 1 keeps the statement valid when the filter adds nothing. {1} takes a full
 		/// ORDER BY clause, or nothing.
 		/// </summary>
-		protected const string CommandSelect = " SELECT\t\t\n   [Id] AS Id\n , [Emp_No] AS Emp_No\n , [SpecCode] AS SpecCode\n , [Year] AS Year\n , [M1] AS M1\n , [M2] AS M2\n , [M3] AS M3\n , [M4] AS M4\n , [M5] AS M5\n , [M6] AS M6\n , [M7] AS M7\n , [M8] AS M8\n , [M9] AS M9\n , [M10] AS M10\n , [M11] AS M11\n , [M12] AS M12\n\tFROM [dbo].[EmpTypes] AS et\n \tWHERE  1 = 1\t\t\t\n \t{0}\t-- Search\t\t\t\n  {1}\t-- Order By\t\t\t";
+		protected const string CommandSelect = " SELECT\t\t\n   [Id] AS Id\n , [Emp_No] AS Emp_No\n , [SpecCode] AS SpecCode\n , [Year] AS Year\n , [M1] AS M1\n , [M2] AS M2\n , [M3] AS M3\n , [M4] AS M4\n , [M5] AS M5\n , [M6] AS M6\n , [M7] AS M7\n , [M8] AS M8\n , [M9] AS M9\n , [M10] AS M10\n , [M11] AS M11\n , [M12] AS M12\n\tFROM [dbo].[EmpYearSpec] AS eysp\n \tWHERE  1 = 1\t\t\t\n \t{0}\t-- Search\t\t\t\n  {1}\t-- Order By\t\t\t";
 		/// <summary>
 		/// {1} must be a full ORDER BY clause, because ROW_NUMBER() OVER requires one. {2} filters
 		/// the outer query, where RowNumber is visible. {0} filters inside the inner query, so it
-		/// has to use the et alias.
+		/// has to use the eysp alias.
 		/// </summary>
-		protected const string CommandSelectWithPaging = " SELECT \t\t\n   tmp.[Id] AS Id\n , tmp.[Emp_No] AS Emp_No\n , tmp.[SpecCode] AS SpecCode\n , tmp.[Year] AS Year\n , tmp.[M1] AS M1\n , tmp.[M2] AS M2\n , tmp.[M3] AS M3\n , tmp.[M4] AS M4\n , tmp.[M5] AS M5\n , tmp.[M6] AS M6\n , tmp.[M7] AS M7\n , tmp.[M8] AS M8\n , tmp.[M9] AS M9\n , tmp.[M10] AS M10\n , tmp.[M11] AS M11\n , tmp.[M12] AS M12\n  FROM\t\t\t\n \t\t(\t\t\t\n \t\t\tSELECT\tROW_NUMBER() OVER ({1}) AS  RowNumber  \n ,[Id] AS Id\n ,[Emp_No] AS Emp_No\n ,[SpecCode] AS SpecCode\n ,[Year] AS Year\n ,[M1] AS M1\n ,[M2] AS M2\n ,[M3] AS M3\n ,[M4] AS M4\n ,[M5] AS M5\n ,[M6] AS M6\n ,[M7] AS M7\n ,[M8] AS M8\n ,[M9] AS M9\n ,[M10] AS M10\n ,[M11] AS M11\n ,[M12] AS M12\n \t\t\tFROM [dbo].[EmpTypes] AS et\n \t\t\tWHERE  1 = 1\t\t\t\n \t\t\t{0}\t-- Search\t\t\t\n \t\t) tmp\t\t\t\t\t\t\n  {2}\t-- Paging\t\t\t\t\t";
+		protected const string CommandSelectWithPaging = " SELECT \t\t\n   tmp.[Id] AS Id\n , tmp.[Emp_No] AS Emp_No\n , tmp.[SpecCode] AS SpecCode\n , tmp.[Year] AS Year\n , tmp.[M1] AS M1\n , tmp.[M2] AS M2\n , tmp.[M3] AS M3\n , tmp.[M4] AS M4\n , tmp.[M5] AS M5\n , tmp.[M6] AS M6\n , tmp.[M7] AS M7\n , tmp.[M8] AS M8\n , tmp.[M9] AS M9\n , tmp.[M10] AS M10\n , tmp.[M11] AS M11\n , tmp.[M12] AS M12\n  FROM\t\t\t\n \t\t(\t\t\t\n \t\t\tSELECT\tROW_NUMBER() OVER ({1}) AS  RowNumber  \n ,[Id] AS Id\n ,[Emp_No] AS Emp_No\n ,[SpecCode] AS SpecCode\n ,[Year] AS Year\n ,[M1] AS M1\n ,[M2] AS M2\n ,[M3] AS M3\n ,[M4] AS M4\n ,[M5] AS M5\n ,[M6] AS M6\n ,[M7] AS M7\n ,[M8] AS M8\n ,[M9] AS M9\n ,[M10] AS M10\n ,[M11] AS M11\n ,[M12] AS M12\n \t\t\tFROM [dbo].[EmpYearSpec] AS eysp\n \t\t\tWHERE  1 = 1\t\t\t\n \t\t\t{0}\t-- Search\t\t\t\n \t\t) tmp\t\t\t\t\t\t\n  {2}\t-- Paging\t\t\t\t\t";
 	    /// <summary>
 	    /// This uses the same {0} search text as the select templates, so a count and a page built
 	    /// from one filter cover the same rows.
 	    /// </summary>
-	    internal const string CountCommand = " SELECT\t\t COUNT(1) \n\tFROM [dbo].[EmpTypes] AS et\n \tWHERE  1 = 1\t\t\t\n \t{0}\t-- Search\t\t\t";
+	    internal const string CountCommand = " SELECT\t\t COUNT(1) \n\tFROM [dbo].[EmpYearSpec] AS eysp\n \tWHERE  1 = 1\t\t\t\n \t{0}\t-- Search\t\t\t";
 		protected const string CommandInsert = " INSERT INTO \t\t[dbo].[EmpYearSpec]\n ( \n   [Emp_No]\n , [SpecCode]\n , [Year]\n , [M1]\n , [M2]\n , [M3]\n , [M4]\n , [M5]\n , [M6]\n , [M7]\n , [M8]\n , [M9]\n , [M10]\n , [M11]\n , [M12]\n )\n VALUES\n (\n   {0}Emp_No\n , {1}SpecCode\n , {2}Year\n , {3}M1\n , {4}M2\n , {5}M3\n , {6}M4\n , {7}M5\n , {8}M6\n , {9}M7\n , {10}M8\n , {11}M9\n , {12}M10\n , {13}M11\n , {14}M12\n )";
 		/// <summary>
 		/// {0} to {11} are the new values for M1 to M12, in order. {12} to {14} are Emp_No,

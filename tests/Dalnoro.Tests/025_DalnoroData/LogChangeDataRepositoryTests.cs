@@ -45,6 +45,7 @@ namespace Dalnoro.Tests.DalnoroData
             Assert.Contains("N'GradeForm' -- <ContextDescription", sql);
             Assert.Contains("N'after review' -- <AdditionalInformation", sql);
             Assert.Contains("Chief''s", sql);
+            RepositorySearchTests.AssertParses("LogChangeData", sql);
         }
 
         [Fact]

@@ -118,6 +118,7 @@ namespace Dalnoro.Tests.DalnoroData
                     search.Invoke(repository, new[] { searchInfo });
 
                     var command = factory.Commands.First();
+                    AssertParses(type.Name + "." + search.Name, command.Text);
                     foreach (Match name in Regex.Matches(command.Text, @"(?<!@)@(\w+)"))
                         Assert.True(command.Parameters.ContainsKey(name.Groups[1].Value), type.Name + "." + search.Name + " sends @" + name.Groups[1].Value + " unbound");
                     if (command.Text.IndexOf("ROW_NUMBER()", StringComparison.OrdinalIgnoreCase) < 0)
@@ -290,6 +291,8 @@ namespace Dalnoro.Tests.DalnoroData
             Assert.Equal("5,6", bulk.Parameters["EmployeeNumbers"]);
             Assert.Equal("u", bulk.Parameters["Username"]);
             Assert.Equal((int)Dalnoro.SharedConcepts.DalnoroDefinitions.ChangeTypesForLog.Update, bulk.Parameters["ChangeTypeForUpdate"]);
+            foreach (var sql in new[] { logInsert }.Concat(factory.Commands.Select(c => c.Text)))
+                AssertParses("WritesFillTheirTablesTemplatesWithThisVersionsMembers", sql);
         }
 
         [Fact]
@@ -322,6 +325,8 @@ namespace Dalnoro.Tests.DalnoroData
             // The log row names the caller and the change, then the leave's own columns.
             Assert.Contains(", N'u'\n , N''\n", log.Replace("\r", ""));
             Assert.Contains(" , 41\n , 55\n , 14020315\n", log.Replace("\r", ""));
+            foreach (var sql in new[] { insert, requested, requestedAndIssue, log }.Concat(factory.Commands.Select(c => c.Text)))
+                AssertParses("LeaveAndMissionRowsAndTheirLogsKeepTheirColumnsInOrder", sql);
         }
 
         [Fact]
@@ -361,6 +366,17 @@ namespace Dalnoro.Tests.DalnoroData
             Assert.Equal("a", factory.Commands[2].Parameters["Title"]);
             Assert.Contains("[dbo].[ShiftParts]", factory.Commands[3].Text);
             Assert.Equal((short)1, factory.Commands[3].Parameters["DayType"]);
+            foreach (var sql in new[] { overInsert, overByKey, overLog, recordInsert, recordUpdate, partTime }.Concat(factory.Commands.Select(c => c.Text)))
+                AssertParses("KeyedWritesNameTheirRowsByThisVersionsKeys", sql);
+        }
+
+        /// <summary>SQL Server's own grammar (ScriptDom) reads the text without an error.</summary>
+        internal static void AssertParses(string what, string sql)
+        {
+            IList<Microsoft.SqlServer.TransactSql.ScriptDom.ParseError> errors;
+            using (var reader = new System.IO.StringReader(sql))
+                new Microsoft.SqlServer.TransactSql.ScriptDom.TSql160Parser(true).Parse(reader, out errors);
+            Assert.True(errors.Count == 0, what + ": " + string.Join("; ", errors.Select(e => e.Line + ":" + e.Column + " " + e.Message)) + "\n" + sql);
         }
 
         private static string Flat(string sql)
