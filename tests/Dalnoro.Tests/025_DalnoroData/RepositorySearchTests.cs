@@ -38,13 +38,13 @@ namespace Dalnoro.Tests.DalnoroData
         }
 
         /// <summary>A command as it was executed: its text and the values bound to each name.</summary>
-        private sealed class Sent
+        internal sealed class Sent
         {
             public string Text;
             public Dictionary<string, object> Parameters;
         }
 
-        private sealed class RecordingConnection : DbConnection
+        internal sealed class RecordingConnection : DbConnection
         {
             private readonly List<Sent> _commands;
             private ConnectionState _state = ConnectionState.Closed;
@@ -64,7 +64,7 @@ namespace Dalnoro.Tests.DalnoroData
             }
         }
 
-        private sealed class RecordingCommand : DbCommand
+        internal sealed class RecordingCommand : DbCommand
         {
             private readonly SqlCommand _parameterHolder = new SqlCommand();
             private readonly List<Sent> _sent;
@@ -387,7 +387,7 @@ namespace Dalnoro.Tests.DalnoroData
         /// <summary>
         /// Every settable property gets a value, so every condition of the filter is written.
         /// </summary>
-        private static object Filled(Type type)
+        internal static object Filled(Type type)
         {
             var filter = Activator.CreateInstance(type);
             foreach (var p in type.GetProperties().Where(p => p.CanWrite && p.GetIndexParameters().Length == 0))
