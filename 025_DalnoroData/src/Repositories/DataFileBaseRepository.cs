@@ -81,10 +81,10 @@ namespace Dalnoro.Data.Repositories
  , e.[Pers_No] AS Pers_No
  , ( e.[Name] + ' ' + e.[Family] )  AS  NameFamily
  , ( e.[Family] + ' ' + e.[Name] )  AS  FamilyName
-   gt.[GateId] AS GateId
-   gt.[Title] AS GateTitle
-   s.[Sec_No] AS Sec_No
-   s.[Title] AS SectionTitle
+ , gt.[GateId] AS GateId
+ , gt.[Title] AS GateTitle
+ , s.[Sec_No] AS Sec_No
+ , s.[Title] AS SectionTitle
  , df.[Id] AS Id
  , df.[Date] AS Date
  , df.[Time] AS Time
