@@ -366,6 +366,9 @@ namespace Dalnoro.Tests.DalnoroData
             Assert.Equal("a", factory.Commands[2].Parameters["Title"]);
             Assert.Contains("[dbo].[ShiftParts]", factory.Commands[3].Text);
             Assert.Equal((short)1, factory.Commands[3].Parameters["DayType"]);
+            // The records with their employee, section and gate, by id.
+            dataFiles.SearchDataFileExtendedWithKey(new List<long> { 3, 4 });
+            Assert.Contains("AND df.[Id] IN (3,4)", Flat(factory.Commands[4].Text));
             foreach (var sql in new[] { overInsert, overByKey, overLog, recordInsert, recordUpdate, partTime }.Concat(factory.Commands.Select(c => c.Text)))
                 AssertParses("KeyedWritesNameTheirRowsByThisVersionsKeys", sql);
         }
