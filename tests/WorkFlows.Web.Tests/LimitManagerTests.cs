@@ -26,13 +26,20 @@ namespace WorkFlows.Web.Tests
             Add(editor, new HtmlTableRow { Visible = false }, "tr8");
             Add(editor, new TextBox { Text = "01:00" }, "Edit_SEzOut");
             Add(editor, new TextBox { Text = "3" }, "Edit_SEzOut_M");
+            // Hourly paid leave (card type 2) has its row and editors under its short name SBa.
+            Add(editor, new HtmlTableRow(), "tr2");
+            Add(editor, new TextBox { Text = "02:00" }, "Edit_SBa");
+            Add(editor, new TextBox { Text = "4" }, "Edit_SBa_M");
 
             var limits = editor.GetData().OrderBy(l => l.WF_CardType).ToList();
 
-            Assert.Single(limits);
-            Assert.Equal(11, limits[0].WF_CardType);
-            Assert.Equal(830, limits[0].LimitDuration);
-            Assert.Equal(5, limits[0].LimitDurationPerMonth);
+            Assert.Equal(2, limits.Count);
+            Assert.Equal(2, limits[0].WF_CardType);
+            Assert.Equal(200, limits[0].LimitDuration);
+            Assert.Equal(4, limits[0].LimitDurationPerMonth);
+            Assert.Equal(11, limits[1].WF_CardType);
+            Assert.Equal(830, limits[1].LimitDuration);
+            Assert.Equal(5, limits[1].LimitDurationPerMonth);
         }
     }
 }

@@ -230,8 +230,10 @@ namespace WorkFlows.Web.Admin.UC
 				trInfoVisible = true;
 			}
 
-			foreach (WFCardTypeEnum cardTypeCode in Enum.GetValues(typeof(WFCardTypeEnum)))
+			// Names, not values: a card type has a long name and the short one its editor is named by.
+			foreach (string cardTypeName in Enum.GetNames(typeof(WFCardTypeEnum)))
 			{
+				var cardTypeCode = (WFCardTypeEnum)Enum.Parse(typeof(WFCardTypeEnum), cardTypeName);
 				DataRow dr = null;
 				if (dt != null && dt.Rows.Count > 0)
 				{
@@ -242,13 +244,13 @@ namespace WorkFlows.Web.Admin.UC
 				}
 				// Editors are found by name, so enum values without an "Edit_" control are
 				// skipped.
-				var editControl = FindControl("Edit_" + cardTypeCode.ToString());
+				var editControl = FindControl("Edit_" + cardTypeName);
 				if (editControl is TextBox)
 				{
 					var editor = (editControl as TextBox);
 					// Types starting with "S", plus InOut, hold a time; the rest hold a day count.
 					// Unset defaults are 23:59 and 999.
-					if (cardTypeCode.ToString().StartsWith("S") || cardTypeCode == WFCardTypeEnum.InOut)
+					if (cardTypeName.StartsWith("S") || cardTypeCode == WFCardTypeEnum.InOut)
 					{
 						if (dr == null)
 							editor.Text = "23:59";
@@ -272,7 +274,7 @@ namespace WorkFlows.Web.Admin.UC
 						}
 					}
 					//ماهانه
-					editControl = FindControl("Edit_" + cardTypeCode.ToString() + "_M");
+					editControl = FindControl("Edit_" + cardTypeName + "_M");
 					if (editControl is TextBox)
 					{
 						var editorM = (editControl as TextBox);
@@ -298,7 +300,7 @@ namespace WorkFlows.Web.Admin.UC
 					}
 
 					//ماهانه
-					editControl = FindControl("Edit_" + cardTypeCode.ToString() + "_M");
+					editControl = FindControl("Edit_" + cardTypeName + "_M");
 					if (editControl is TextBox)
 					{
 						var editorM = (editControl as TextBox);
@@ -322,17 +324,18 @@ namespace WorkFlows.Web.Admin.UC
 		public List<DtoWorkflowLimitManager> GetData()
 		{
 			List<DtoWorkflowLimitManager> list = new List<DtoWorkflowLimitManager>();
-			foreach (WFCardTypeEnum cardTypeCode in Enum.GetValues(typeof(WFCardTypeEnum)))
+			foreach (string cardTypeName in Enum.GetNames(typeof(WFCardTypeEnum)))
 			{
+				var cardTypeCode = (WFCardTypeEnum)Enum.Parse(typeof(WFCardTypeEnum), cardTypeName);
 				var tr = FindControl("tr" + ((short)cardTypeCode).ToString());
 				if (tr != null && tr.Visible)
 				{
-					var editControl = FindControl("Edit_" + cardTypeCode.ToString());
+					var editControl = FindControl("Edit_" + cardTypeName);
 					if (editControl is TextBox)
 					{
 						var editor = (editControl as TextBox);
 
-						editControl = FindControl("Edit_" + cardTypeCode.ToString() + "_M");
+						editControl = FindControl("Edit_" + cardTypeName + "_M");
 						if (editControl is TextBox)
 						{
 							var editorM = (editControl as TextBox);
@@ -348,7 +351,7 @@ namespace WorkFlows.Web.Admin.UC
 					{
 						var editor = (editControl as CheckBox);
 
-						editControl = FindControl("Edit_" + cardTypeCode.ToString() + "_M");
+						editControl = FindControl("Edit_" + cardTypeName + "_M");
 						if (editControl is TextBox)
 						{
 							var editorM = (editControl as TextBox);
@@ -425,28 +428,29 @@ namespace WorkFlows.Web.Admin.UC
 			bool result = true;
 			var type = typeof(WFCardTypeEnum);
 
-			foreach (WFCardTypeEnum cardTypeCode in Enum.GetValues(typeof(WFCardTypeEnum)))
+			foreach (string cardTypeName in Enum.GetNames(typeof(WFCardTypeEnum)))
 			{
+				var cardTypeCode = (WFCardTypeEnum)Enum.Parse(typeof(WFCardTypeEnum), cardTypeName);
 				var tr = FindControl("tr" + ((int)cardTypeCode).ToString());
 				if (tr != null && tr.Visible)
 				{
-					if (FindControl("Edit_" + cardTypeCode.ToString()) is TextBox editor)
+					if (FindControl("Edit_" + cardTypeName) is TextBox editor)
 					{
 						// InOut starts with neither prefix, so its time editor is not checked
 						// here.
-						if (cardTypeCode.ToString().StartsWith("R") && DayNotValid(editor.Text))
+						if (cardTypeName.StartsWith("R") && DayNotValid(editor.Text))
 						{
 							ErrorMessage = "مقدار " + GetEnumDesc(type, cardTypeCode) + " را صحیح وارد نمایید";
 							editor.Focus(); return false;
 						}
-						if (cardTypeCode.ToString().StartsWith("S") && TimeNotValid(editor.Text))
+						if (cardTypeName.StartsWith("S") && TimeNotValid(editor.Text))
 						{
 							ErrorMessage = "مقدار " + GetEnumDesc(type, cardTypeCode) + " را صحیح وارد نمایید";
 							editor.Focus(); return false;
 						}
 					}
 
-					if (FindControl("Edit_" + cardTypeCode.ToString() + "_M") is TextBox editorM && DayNotValid(editorM.Text))
+					if (FindControl("Edit_" + cardTypeName + "_M") is TextBox editorM && DayNotValid(editorM.Text))
 					{
 						ErrorMessage = "مقدار " + GetEnumDesc(type, cardTypeCode) + " را صحیح وارد نمایید";
 						editorM.Focus(); return false;

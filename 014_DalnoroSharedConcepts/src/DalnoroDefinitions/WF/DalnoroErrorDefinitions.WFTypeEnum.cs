@@ -160,20 +160,34 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         PayMentOrder = 62,
         PregnancyOfAbortion = 63,
         QuranEducation = 64,
-        RBA = 65,
-        RBH = 66,
-        RBim = 67,
-        RMa1 = 68,
-        RMa2 = 69,
-        RMa3 = 70,
-        RZa = 71,
+        // The short names ucLimitManager (rows tr2 ... tr32) and DtoLimitedManager give card types above.
+        [Description("مرخصی روزانه باحقوق")]
+        RBA = DailyPaidLeave,
+        [Description("مرخصی روزانه بدون حقوق")]
+        RBH = DailyUnpaidLeave,
+        [Description("بیماری")]
+        RBim = SickLeave,
+        [Description("ماموریت روزانه داخل کشور")]
+        RMa1 = DailyDomesticMission,
+        [Description("ماموریت روزانه خارج از کشور")]
+        RMa2 = DailyForeignMission,
+        [Description("ماموریت روزانه شهری")]
+        RMa3 = DailyCityMission,
+        [Description("زایمان")]
+        RZa = MaternityLeave,
         ResignCommission = 72,
-        SBa = 73,
-        SBh = 74,
-        SEz = 75,
-        SHR = 76,
-        SIO = 77,
-        SMa = 78,
+        [Description("مرخصی ساعتی باحقوق")]
+        SBa = HourlyPaidLeave,
+        [Description("مرخصی ساعتی بدون حقوق")]
+        SBh = HourlyUnpaidLeave,
+        [Description("اضافه کار")]
+        SEz = Overtime,
+        [Description("جابجایی در گروه")]
+        SHR = DepartmentTransfer,
+        [Description("تردد")]
+        SIO = HourlyInOut,
+        [Description("ماموریت ساعتی")]
+        SMa = HourlyMission,
         SelfEducation = 79,
         Separation = 80,
         Sick = 81,
