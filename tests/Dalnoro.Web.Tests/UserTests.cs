@@ -1,3 +1,4 @@
+using System.Linq;
 using Dalnoro.Common;
 using System.ServiceModel;
 using System.Web.Mvc;
@@ -147,6 +148,70 @@ namespace Dalnoro.Web.Tests
                     Assert.True(keeps(new DtoSection { ManagerEmp_No = 501 }));
                     Assert.False(keeps(new DtoSection { ManagerEmp_No = 502 }));
                     Assert.Equal("Sec_No", Assert.Single(service.Asked.SortCondition.Items).PropertySelector);
+                }
+            });
+        }
+
+        // The operations the end-date and expiry page reads, as 022's IResourceInformationService declares them.
+        [ServiceContract(Namespace = "http://www.contracts.example/IResourceInformationService", Name = "IResourceInformationService")]
+        public interface IExpiryService
+        {
+            [OperationContract]
+            System.Collections.Generic.List<DtoUserExpireDate> UserGetListForExpireDate(Dalnoro.Common.Predicate.ServicePredicateBuilder<DtoUser> predicate);
+
+            [OperationContract]
+            int UserGetCount(Dalnoro.Common.Predicate.ServicePredicateBuilder<DtoUser> predicate);
+
+            [OperationContract]
+            System.Collections.Generic.List<DtoEmployeeEndDate> EmployeeGetListForEndDate(Dalnoro.Common.Predicate.ServicePredicateBuilder<DtoEmployee> predicate);
+
+            [OperationContract]
+            int EmployeeGetCount(Dalnoro.Common.Predicate.ServicePredicateBuilder<DtoEmployee> predicate);
+        }
+
+        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
+        public class ExpiryService : IExpiryService
+        {
+            public System.Collections.Generic.List<DtoUserExpireDate> UserGetListForExpireDate(Dalnoro.Common.Predicate.ServicePredicateBuilder<DtoUser> predicate)
+            {
+                return new System.Collections.Generic.List<DtoUserExpireDate>
+                {
+                    new DtoUserExpireDate { Emp_No = 3, Username = "rahimi", ExpireDate = 14021229, IsActive = true },
+                    new DtoUserExpireDate { Emp_No = 4, Username = "karimi", ExpireDate = null },
+                };
+            }
+
+            public int UserGetCount(Dalnoro.Common.Predicate.ServicePredicateBuilder<DtoUser> predicate) => 11;
+
+            public System.Collections.Generic.List<DtoEmployeeEndDate> EmployeeGetListForEndDate(Dalnoro.Common.Predicate.ServicePredicateBuilder<DtoEmployee> predicate)
+            {
+                return new System.Collections.Generic.List<DtoEmployeeEndDate> { new DtoEmployeeEndDate { Emp_No = 9, Family = "Nazari", Name = "Mina", End_Date = 14030631 } };
+            }
+
+            public int EmployeeGetCount(Dalnoro.Common.Predicate.ServicePredicateBuilder<DtoEmployee> predicate) => 1;
+        }
+
+        [Fact]
+        public void TheExpiryPageListsUsersAndEmployeesWithTheirDatesAndOffersTodayForAll()
+        {
+            Routed.Hosting<IExpiryService>(new ExpiryService(), "http://127.0.0.1:28593/Dalnoro/Expiry/", address =>
+            {
+                using (var client = new ResourceInformationServiceClient(new BasicHttpBinding(), address))
+                {
+                    var controller = Routed.OutsideRequest(() => new UserController(new UserService(client), new EmployeeService(null, client, null), null, null, null, null, null, null, null, null, null), "EndDateAndExpireDate");
+                    controller.ViewBag.IsPostBack = false;
+
+                    var model = Assert.IsType<EndDateAndExpireDateViewModel>(Assert.IsType<ViewResult>(controller.EndDateAndExpireDate().Result).Model);
+
+                    var users = model.UsersGridViewModel;
+                    Assert.Equal(new object[] { "rahimi", "karimi" }, users.Rows.Select(row => row["Username"]));
+                    Assert.NotEqual("", users.Rows[0]["ExpireDate"]);
+                    Assert.Equal("", users.Rows[1]["ExpireDate"]);
+                    Assert.Equal(2, users.TotalPages);
+                    var employee = Assert.Single(model.EmployeesGridViewModel.Rows);
+                    Assert.Equal("Nazari Mina", employee["FullName"]);
+                    Assert.NotEqual("", employee["EndDate"]);
+                    Assert.Equal(MD.PersianDateTime.PersianDateTime.Now.ToShortDateString(), model.ExpireDateForAll);
                 }
             });
         }

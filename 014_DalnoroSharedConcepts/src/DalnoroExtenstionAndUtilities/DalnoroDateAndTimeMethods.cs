@@ -949,7 +949,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
             return gregorianDate;
         }
 
-        public static string ConvertNullableIntPersianDateToString(int? numericPersianDate)
+        public static string ConvertNullableIntPersianDateToString(this int? numericPersianDate)
         {
             if ((numericPersianDate == null) || (numericPersianDate <= 9999999)) return string.Empty;
             return ConvertIntPersianDateToString(numericPersianDate.Value);

@@ -16,13 +16,6 @@ namespace Dalnoro.Web.Controllers
     {
         #region Ajax Methods
 
-        public async Task<JsonResult> GetUserGridDataAsync(int inPage = 1, string JsonMdsKnockoutFilterInputModel = "", string sortingString = "")
-        {
-            // A page number of zero or less is treated as page 1.
-            var page = await BuildAccessLevelsGrid(inPage > 0 ? inPage : 1, JsonMdsKnockoutFilterInputModel, sortingString);
-            return Json(page);
-        }
-
         /// <summary>
         /// Builds one page of users for the expiry-date grid, with the active state shown as
         /// localized text.
@@ -100,7 +93,7 @@ namespace Dalnoro.Web.Controllers
             }
             item.FoundItems = foundItems.ToMoneyFormat();
             item.CurrentPage = inPage;
-            item.TotalPages = MdsGridViewHelper.GetCountOfPage(foundItems, 0);
+            item.TotalPages = MdsGridViewHelper.GetCountOfPage(foundItems, 8);
             item.ItemsPerPage = 8;
             item.Paging = MdsGridViewHelper.GetPaging(foundItems, inPage, item.TotalPages);
 
@@ -136,7 +129,7 @@ namespace Dalnoro.Web.Controllers
             }
 
 
-            var dtoCollection = await userService.EmployeeGetListForEndDateAsync(predicate);
+            var dtoCollection = await employeeService.EmployeeGetListForEndDateAsync(predicate);
 
             var foundItems = 0;
             // An empty page beyond the first falls back to page 1. The predicate's page number
@@ -146,13 +139,13 @@ namespace Dalnoro.Web.Controllers
 
                 inPage = 1;
                 predicate.PaginationData.PageNumber = 1;
-                dtoCollection = await userService.EmployeeGetListForEndDateAsync(predicate);
+                dtoCollection = await employeeService.EmployeeGetListForEndDateAsync(predicate);
             }
             // The count is fetched only for a full page or page 1, so a short later page reports 0
             // found items.
             if (dtoCollection.Count >= 8 || inPage == 1)
             {
-                foundItems = await userService.EmployeeGetCountAsync(predicate);
+                foundItems = await employeeService.EmployeeGetCountAsync(predicate);
             }
             var item = new MdsKnockoutGridViewModel()
             {
@@ -160,7 +153,7 @@ namespace Dalnoro.Web.Controllers
             };
             foreach (var row in dtoCollection)
             {
-                var FirstState = row.ExpireDate.ConvertNullableIntPersianDateToString();
+                var FirstState = row.End_Date.ConvertNullableIntPersianDateToString();
                 item.Rows.Add(new Dictionary<object, object>
                 {
                             {"EmpNoString", row.Emp_No.ToCurrentCultureNumber()},
@@ -173,7 +166,7 @@ namespace Dalnoro.Web.Controllers
             }
             item.FoundItems = foundItems.ToMoneyFormat();
             item.CurrentPage = inPage;
-            item.TotalPages = MdsGridViewHelper.GetCountOfPage(foundItems, 0);
+            item.TotalPages = MdsGridViewHelper.GetCountOfPage(foundItems, 8);
             item.ItemsPerPage = 8;
             item.Paging = MdsGridViewHelper.GetPaging(foundItems, inPage, item.TotalPages);
 

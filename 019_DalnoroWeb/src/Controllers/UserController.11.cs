@@ -27,7 +27,7 @@ namespace Dalnoro.Web.Controllers
         public async Task<ActionResult> EndDateAndExpireDate()
         {
             var endDateViewModel = new EndDateAndExpireDateViewModel();
-            endDateViewModel.UsersGridViewModel = await BuildUsersGridViewModelAsync(1, "", "");
+            endDateViewModel.UsersGridViewModel = await GetUserGridDataForExpireDateAsync(1, "", "");
             endDateViewModel.EmployeesGridViewModel = await BuildUsersGridViewModelTaskAsync(1, "", "");
             SetExpireDateForAll(endDateViewModel);
             return View(endDateViewModel);

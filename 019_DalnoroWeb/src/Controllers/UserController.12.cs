@@ -9,7 +9,7 @@ namespace Dalnoro.Web.Controllers
         {
             // Page numbers of zero or below are clamped to 1, so the grid builder never receives a
             // non-positive page.
-            return Json(await BuildUsersGridViewModelAsync(page <= 0 ? 1 : page, filterText, sortOrder));
+            return Json(await GetUserGridDataForExpireDateAsync(page <= 0 ? 1 : page, filterText, sortOrder));
         }
 
         public async Task<JsonResult> EndDateAndExpireDateEmployeesGrid(int page, string filterText, string sortOrder)
