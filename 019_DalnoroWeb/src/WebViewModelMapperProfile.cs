@@ -84,6 +84,19 @@ namespace Dalnoro.Web
                 .ForMember(dest => dest.EstehSaveMainTimeFormatted, opt => opt.MapFrom(src => src.Esteh_Save_Main.ConvertTimeDurationToString()))
                 .ForMember(dest => dest.EstehSaveTimeFormatted, opt => opt.MapFrom(src => src.Esteh_Save.ConvertTimeDurationToString()));
 
+            // The floating grids show an employee's hiring and end dates as dates and the floating
+            // allowances, packed durations like the leave balances, as times.
+            CreateMap<DtoEmployeeFloatingType, EmployeeFloatingTypeModel>()
+                .ForMember(dest => dest.EmpDateFormatted, opt => opt.MapFrom(src => DalnoroDateAndTimeMethods.ConvertIntPersianDateToString(src.Emp_Date)))
+                .ForMember(dest => dest.EndDateFormatted, opt => opt.MapFrom(src => src.End_Date.ConvertNullableIntPersianDateToString()));
+            CreateMap<DtoEmployeeFloatingInformation, EmployeeFloatingInformationModel>()
+                .ForMember(dest => dest.EmpDateFormatted, opt => opt.MapFrom(src => DalnoroDateAndTimeMethods.ConvertIntPersianDateToString(src.Emp_Date)))
+                .ForMember(dest => dest.EndDateFormatted, opt => opt.MapFrom(src => src.End_Date.ConvertNullableIntPersianDateToString()))
+                .ForMember(dest => dest.DelayFloatingTimeFormatted, opt => opt.MapFrom(src => src.DelayFloatingTime.ConvertTimeDurationToString()))
+                .ForMember(dest => dest.HurryFloatingTimeFormatted, opt => opt.MapFrom(src => src.HurryFloatingTime.ConvertTimeDurationToString()))
+                .ForMember(dest => dest.ExitFloatingTimeFormatted, opt => opt.MapFrom(src => src.ExitFloatingTime.ConvertTimeDurationToString()))
+                .ForMember(dest => dest.MaxFloatingTimeFormatted, opt => opt.MapFrom(src => src.MaxFloatingTime.ConvertTimeDurationToString()));
+
 
 
             CreateMap<DtoEmployeeIsCutHistory, EmployeeLogIsCutViewModel>()

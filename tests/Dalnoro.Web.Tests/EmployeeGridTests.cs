@@ -31,6 +31,18 @@ namespace Dalnoro.Web.Tests
 
             [OperationContract]
             int EmployeeGetCountForSysActive(ServicePredicateBuilder<DtoEmployee> predicate);
+
+            [OperationContract]
+            List<DtoEmployeeFloatingType> EmployeeGetListForFloatingType(ServicePredicateBuilder<DtoEmployee> predicate);
+
+            [OperationContract]
+            int EmployeeGetCountForFloatingType(ServicePredicateBuilder<DtoEmployee> predicate);
+
+            [OperationContract]
+            List<DtoEmployeeFloatingInformation> EmployeeGetListForFloatingInformation(ServicePredicateBuilder<DtoEmployee> predicate);
+
+            [OperationContract]
+            int EmployeeGetCountForFloatingInformation(ServicePredicateBuilder<DtoEmployee> predicate);
         }
 
         [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
@@ -72,16 +84,31 @@ namespace Dalnoro.Web.Tests
             }
 
             public int EmployeeGetCountForSysActive(ServicePredicateBuilder<DtoEmployee> predicate) => 1;
+
+            public List<DtoEmployeeFloatingType> EmployeeGetListForFloatingType(ServicePredicateBuilder<DtoEmployee> predicate)
+            {
+                return new List<DtoEmployeeFloatingType> { new DtoEmployeeFloatingType { Emp_No = 12, FamilyName = "Ahmadi Sara", FloatingType = 3 } };
+            }
+
+            public int EmployeeGetCountForFloatingType(ServicePredicateBuilder<DtoEmployee> predicate) => 23;
+
+            public List<DtoEmployeeFloatingInformation> EmployeeGetListForFloatingInformation(ServicePredicateBuilder<DtoEmployee> predicate)
+            {
+                return new List<DtoEmployeeFloatingInformation> { new DtoEmployeeFloatingInformation { Emp_No = 12, FamilyName = "Ahmadi Sara", MaxFloatingCount = 4 } };
+            }
+
+            public int EmployeeGetCountForFloatingInformation(ServicePredicateBuilder<DtoEmployee> predicate) => 23;
         }
 
         private static void WithEmployees(string action, System.Action<EmployeeController, EmployeeListService> use)
         {
             var service = new EmployeeListService();
+            var mapper = new AutoMapper.MapperConfiguration(cfg => cfg.AddProfiles(typeof(MvcApplication).Assembly)).CreateMapper();
             Routed.Hosting<IEmployeeListService>(service, "http://127.0.0.1:28572/Dalnoro/ResourceInformationService/", address =>
             {
                 using (var client = new ResourceInformationServiceClient(new BasicHttpBinding(), address))
                     use(Routed.OutsideRequest(() => new EmployeeController(new EmployeeService(null, client, null),
-                        null, null, null, null, null, null, null, null, null, null, null, null, null, null, null), action), service);
+                        null, null, null, null, null, null, null, null, null, null, null, mapper, null, null, null), action), service);
             });
         }
 
@@ -115,6 +142,23 @@ namespace Dalnoro.Web.Tests
                 Assert.Equal(8, row["EmpNo"]);
                 Assert.Equal(true, row["IsCut"]);
                 Assert.Equal(false, row["SysActive"]);
+            });
+        }
+
+        [Fact]
+        public void TheFloatingGridsShowEachEmployeesTypeAndAllowancesAndPageTheirCounts()
+        {
+            WithEmployees("GetFloatingType", (controller, service) =>
+            {
+                var types = controller.GetFloatingType(1, "", "").Result;
+                var row = Assert.Single(types.Rows);
+                Assert.Equal("Ahmadi Sara", row["FullName"]);
+                Assert.Equal((short)3, row["Type"]);
+                Assert.Equal(3, types.TotalPages);
+
+                var information = controller.GetFloatingInformation(1, "", "").Result;
+                Assert.Equal((short)4, Assert.Single(information.Rows)["MaxFloatingCount"]);
+                Assert.Equal(3, information.TotalPages);
             });
         }
 

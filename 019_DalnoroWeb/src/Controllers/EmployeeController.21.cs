@@ -66,7 +66,7 @@ namespace Dalnoro.Web.Controllers
 
             // The numbering continues across pages. With 10 rows per page, the first row of page 3
             // would be numbered 21.
-            firstRowNumber = MdsGridViewHelper.GetFirstRowNumber(PageNumber, itemsPerPage);
+            firstRowNumber = MdsGridViewHelper.GetFirstRowNumber(PageNumber, _itemsPerPage);
             foreach (var vm in viewModelList)
             {
                 var row = new Dictionary<object, object>
@@ -74,10 +74,10 @@ namespace Dalnoro.Web.Controllers
             { "RowNumber", firstRowNumber.ToCurrentCultureNumber() },
             { "EmpNo", vm.Emp_No },
             { "EmpNoString", htmlHelper.ActionLink(vm.Emp_No.ToCurrentCultureNumber(), "Index", new { id = vm.Emp_No }).ToString() },
-            { "FullName", vm.FullName },
+            { "FullName", vm.FamilyName },
             { "SectionTitle", vm.SectionTitle },
             { "PositionTitle", vm.PositionTitle },
-            { "Type", vm.Type },
+            { "Type", vm.FloatingType },
         };
 
                 gridToReturn.Rows.Add(row);
@@ -85,24 +85,13 @@ namespace Dalnoro.Web.Controllers
             }
             gridToReturn.FoundItems = foundItems.ToMoneyFormat();
             gridToReturn.CurrentPage = PageNumber;
-            gridToReturn.TotalPages = MdsGridViewHelper.GetCountOfPage(foundItems, itemsPerPage);
-            gridToReturn.ItemsPerPage = itemsPerPage;
+            gridToReturn.TotalPages = MdsGridViewHelper.GetCountOfPage(foundItems, _itemsPerPage);
+            gridToReturn.ItemsPerPage = _itemsPerPage;
             gridToReturn.Paging = MdsGridViewHelper.GetPaging(foundItems, PageNumber, gridToReturn.TotalPages);
 
             return gridToReturn;
         }
 
-
-        /// <summary>
-        /// Builds dropdown items from the floating type list: the FloatingType value with its title
-        /// as the text.
-        /// </summary>
-        private List<System.Web.Mvc.SelectListItem> GetFloatingTypeDefaultItemList()
-        {
-            // This call is synchronous, unlike the async list and count calls above.
-            var data = employeeClient.GetEmployeeFloatingTypeList();
-            return data.Select(q => new System.Web.Mvc.SelectListItem { Value = q.FloatingType.ToString(), Text = q.Title }).ToList();
-        }
 
         /// <summary>
         /// Returns one page of employees with their floating-time allowances: exit, maximum, delay
@@ -142,7 +131,7 @@ namespace Dalnoro.Web.Controllers
             // stays 0.
             if (resultList.Count >= 10 || PageNumber == 1)
             {
-                foundItems = await employeeClient.EmployeeGetCountForFloatingInformationAsync(searchCriteria);
+                foundItems = await employeeClient.GetCountForPeldaviaAsync(searchCriteria);
             }
 
             var firstRowNumber = 1;
@@ -153,7 +142,7 @@ namespace Dalnoro.Web.Controllers
 
             var viewModelList = mapper.Map<List<DtoEmployeeFloatingInformation>, List<EmployeeFloatingInformationModel>>(resultList);
 
-            firstRowNumber = MdsGridViewHelper.GetFirstRowNumber(PageNumber, itemsPerPage);
+            firstRowNumber = MdsGridViewHelper.GetFirstRowNumber(PageNumber, _itemsPerPage);
             foreach (var vm in viewModelList)
             {
                 var row = new Dictionary<object, object>
@@ -176,8 +165,8 @@ namespace Dalnoro.Web.Controllers
             }
             gridToReturn.FoundItems = foundItems.ToMoneyFormat();
             gridToReturn.CurrentPage = PageNumber;
-            gridToReturn.TotalPages = MdsGridViewHelper.GetCountOfPage(foundItems, itemsPerPage);
-            gridToReturn.ItemsPerPage = itemsPerPage;
+            gridToReturn.TotalPages = MdsGridViewHelper.GetCountOfPage(foundItems, _itemsPerPage);
+            gridToReturn.ItemsPerPage = _itemsPerPage;
             gridToReturn.Paging = MdsGridViewHelper.GetPaging(foundItems, PageNumber, gridToReturn.TotalPages);
 
             return gridToReturn;

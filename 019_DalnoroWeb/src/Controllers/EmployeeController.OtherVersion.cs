@@ -25,7 +25,9 @@ namespace Dalnoro.Web.Controllers
     // GuardMDSData, PartMdsDataTriger...), view-model members (EmployeeViewModel.CurSample/EmployeeFace,
     // EmployeeAuthenticationMethodViewModel.Employee) and helpers (SessionHandler, CurrentUserProfile, Periods,
     // ProductDFAP, PenErrorType, WcfCommandSend) that no part holds. The fields and constructor stay in
-    // EmployeeController.cs; the numbered pieces build on them.
+    // EmployeeController.cs; the numbered pieces build on them. GetFloatingTypeDefaultItemList, moved
+    // unchanged from EmployeeController.21.cs, lists floating types through an EmployeeService member
+    // (GetEmployeeFloatingTypeList) over a client operation 003 does not hold.
     public partial class EmployeeController
     {
         #region Employee
@@ -797,5 +799,16 @@ namespace Dalnoro.Web.Controllers
             return Json(result);
         }
         #endregion
+
+        /// <summary>
+        /// Builds dropdown items from the floating type list: the FloatingType value with its title
+        /// as the text.
+        /// </summary>
+        private List<System.Web.Mvc.SelectListItem> GetFloatingTypeDefaultItemList()
+        {
+            // This call is synchronous, unlike the async list and count calls above.
+            var data = employeeClient.GetEmployeeFloatingTypeList();
+            return data.Select(q => new System.Web.Mvc.SelectListItem { Value = q.FloatingType.ToString(), Text = q.Title }).ToList();
+        }
     }
 }
