@@ -78,42 +78,6 @@ namespace Dalnoro.Web.Controllers
 		#endregion MonthlyEmployeeShiftsMonitoring
 		#endregion WeeklyShifts
 
-		/// <summary>
-		/// Failures return the exception's model error as JSON rather than throwing.
-		/// </summary>
-		public async Task<JsonResult> WeekShiftsLoad(int week, int unit, string mainSectionCriteria, string subSectionCriteria)
-		{
-			try
-			{
-				var now = PersianDateTime.Now;
-				// The year always comes from today's Persian date, so the week number is read
-				// within the current Persian year.
-				var yearOfCurrentWeek = now.Year;
-
-				var weekShiftViewModel = new WeeklyTimeShiftViewModel
-				{
-					Year = yearOfCurrentWeek,
-					Week = week,
-					SelectedSectionNumbersInJsonFormat = ""
-				};
-
-				// Unit numbers below 26 are raised to 26, so unit 5 loads the grid of unit 26.
-				// Both tasks start before either is awaited, so they run concurrently.
-				var gridViewModelTask = GetWeeklyTimeShiftGrid(yearOfCurrentWeek, week,
-					unit < 26 ? 26 : unit, mainSectionCriteria, subSectionCriteria);
-				var applyTask = ApplyWeeklyTimeShift(weekShiftViewModel, true);
-
-				weekShiftViewModel.GridViewModel = await gridViewModelTask;
-				await applyTask;
-
-				return Json(new { data = weekShiftViewModel });
-			}
-			catch (Exception ex)
-			{
-				return Json(WebExceptionHelper.GetModelErrorOfExceptionForJson(ex));
-			}
-		}
-
 		public async Task<JsonResult> GetShiftSummaryInformation(int shiftNumber)
 		{
 			IMapper shiftMapper = mapper;
