@@ -42,42 +42,6 @@ namespace Dalnoro.Web.Controllers
 
         }
 
-        private void ApplyRemainKardex(CalculationOneEmployeeKarkardModel model)
-        {
-            // Cleared first so a model without a remaining-leave item shows no stale text.
-            model.RemainKardexString = "";
-
-            // Only the first item with code 5 is used, and any later duplicates are ignored.
-            var remainItem = model.KarkardworkItems.FirstOrDefault(p => p.Val_Code == 5);
-            if (remainItem != null)
-            {
-                int remainMinutes = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(remainItem.Value2);
-                // A configured day length replaces EstehDayTime when EstehDayTime is at or below
-                // the configured threshold.
-                int dayMinutes = model.EstehDayTime <= EmbeddedDataReader.GetConstant(69372)
-                    ? DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(EmbeddedDataReader.GetConstant(69376))
-                    : DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(model.EstehDayTime);
-                // Whole days are counted against the chosen day length and the leftover stays as
-                // hours and minutes. For example, 1000 minutes with a 480-minute day gives 2 days
-                // and 40 minutes. dayMinutes must not be zero.
-                int remainDays = remainMinutes / dayMinutes;
-                string remainTime = StringMethods.RemoveRedundantLeftZeroes(
-                    DalnoroDateAndTimeMethods.ConvertMinutesToHourMinuteString(remainMinutes % dayMinutes));
-
-                // The whole sentence, numbers included, is converted to the current culture's
-                // digits after formatting.
-                model.RemainKardexString = ExtensionMethods.ToCurrentCultureNumber(string.Format(
-                    "{0}: {1} {2} {3} {4} {5} {6}",
-                    Properties.Resources.RemainKardex,
-                    remainItem.Value2TimeFormatted,
-                    Properties.Resources.Equivalent,
-                    remainDays,
-                    Properties.Resources.Day,
-                    Properties.Resources.And,
-                    remainTime));
-            }
-        }
-
         private void ApplyReportCalculationType(CalculationOneEmployeeKarkardModel model)
         {
             // Reset so unmatched types and case 0 start from an empty text.

@@ -1231,3 +1231,47 @@ namespace Dalnoro.Web.Controllers
         }
     }
 }
+
+namespace Dalnoro.Web.Controllers
+{
+    // Moved here unchanged from TradodController.5.cs: it picks the remaining-leave row by Val_Code, a member
+    // of another version's karkard item that CalculationOneEmployeeKarkardItemModel lacks.
+    public partial class TradodController
+    {
+        private void ApplyRemainKardex(CalculationOneEmployeeKarkardModel model)
+        {
+            // Cleared first so a model without a remaining-leave item shows no stale text.
+            model.RemainKardexString = "";
+
+            // Only the first item with code 5 is used, and any later duplicates are ignored.
+            var remainItem = model.KarkardworkItems.FirstOrDefault(p => p.Val_Code == 5);
+            if (remainItem != null)
+            {
+                int remainMinutes = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(remainItem.Value2);
+                // A configured day length replaces EstehDayTime when EstehDayTime is at or below
+                // the configured threshold.
+                int dayMinutes = model.EstehDayTime <= EmbeddedDataReader.GetConstant(69372)
+                    ? DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(EmbeddedDataReader.GetConstant(69376))
+                    : DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(model.EstehDayTime);
+                // Whole days are counted against the chosen day length and the leftover stays as
+                // hours and minutes. For example, 1000 minutes with a 480-minute day gives 2 days
+                // and 40 minutes. dayMinutes must not be zero.
+                int remainDays = remainMinutes / dayMinutes;
+                string remainTime = StringMethods.RemoveRedundantLeftZeroes(
+                    DalnoroDateAndTimeMethods.ConvertMinutesToHourMinuteString(remainMinutes % dayMinutes));
+
+                // The whole sentence, numbers included, is converted to the current culture's
+                // digits after formatting.
+                model.RemainKardexString = ExtensionMethods.ToCurrentCultureNumber(string.Format(
+                    "{0}: {1} {2} {3} {4} {5} {6}",
+                    Properties.Resources.RemainKardex,
+                    remainItem.Value2TimeFormatted,
+                    Properties.Resources.Equivalent,
+                    remainDays,
+                    Properties.Resources.Day,
+                    Properties.Resources.And,
+                    remainTime));
+            }
+        }
+    }
+}
