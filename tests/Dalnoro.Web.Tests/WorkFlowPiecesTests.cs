@@ -43,6 +43,9 @@ namespace Dalnoro.Web.Tests
         {
             [OperationContract]
             DtoParamFile ParamFileConfigEdit(DtoParamFile entity);
+
+            [OperationContract]
+            System.Collections.Generic.List<DtoMobileReview> GetReview(int requestId);
         }
 
         [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
@@ -55,6 +58,11 @@ namespace Dalnoro.Web.Tests
                 Saved = entity;
                 return entity;
             }
+
+            // Request 40 has one review, written on 1403/01/05.
+            public System.Collections.Generic.List<DtoMobileReview> GetReview(int requestId) => requestId != 40
+                ? new System.Collections.Generic.List<DtoMobileReview>()
+                : new System.Collections.Generic.List<DtoMobileReview> { new DtoMobileReview { Id = 7, RequestId = 40, FullName = "Sara Rahimi", ReviewDate = new System.DateTime(2024, 3, 24) } };
         }
 
         [Fact]
@@ -78,6 +86,22 @@ namespace Dalnoro.Web.Tests
 
                     controller.ParamFile(Posted(WFDayExpireTypeEnum.ExpireMonth)).Wait();
                     Assert.Equal(31, service.Saved.WF_ExpireLimitDays);
+                }
+            });
+        }
+        [Fact]
+        public void ARequestsReviewsComeWithTheirPersianDates()
+        {
+            Routed.Hosting<ISettingsService>(new SettingsService(), "http://127.0.0.1:28569/Dalnoro/WorkFlowService/", address =>
+            {
+                using (var client = new WorkFlowServiceClient(new BasicHttpBinding(), address))
+                {
+                    var controller = Routed.OutsideRequest(() => new WorkFlowController(null, null, null, null, null, null, null, null, null, null, null,
+                        new WorkflowWCFService(client), null), "GetReviewByRequestId");
+                    var rows = (System.Collections.Generic.List<System.Collections.Generic.Dictionary<object, object>>)Member(controller.GetReviewByRequestId(40).Result, "data");
+                    var review = Assert.Single(rows);
+                    Assert.Equal("Sara Rahimi", review["FullName"]);
+                    Assert.Equal("1403/01/05".ToCurrentCultureNumber(), review["ReviewDatePersian"]);
                 }
             });
         }

@@ -571,3 +571,225 @@ namespace Dalnoro.Web.Controllers
         }
     }
 }
+
+namespace Dalnoro.Web.Controllers
+{
+    // Moved here unchanged from WorkFlowController.7.cs: the cartable pages load through LoadCartableRequest and
+    // DefaultPageSize and name EnumRequestType, another version's, which no piece holds.
+    public partial class WorkFlowController
+    {
+        public async Task<ActionResult> Cartable(int phase = 0)
+        {
+            if (!Extentions.HasWFAccess(this, null)) return AccessDeniedWF();
+            CartableViewModel model = new CartableViewModel();
+            model.CardTypes = new List<KeyValuePair<short, string>>
+            {
+                new KeyValuePair<short, string>((short)EnumRequestType.OverWork, Resources.OverWork),
+                new KeyValuePair<short, string>((short)EnumRequestType.Mission, Resources.Mission),
+                new KeyValuePair<short, string>((short)EnumRequestType.VacationWithSalary, Resources.VacationWithSalary),
+                new KeyValuePair<short, string>((short)EnumRequestType.VacationWithoutSalary, Resources.VacationWithoutSalary)
+            };
+            int pageNumber = 1;
+            string filteringString = "";
+            string sortingString = "";
+
+            if (Request.IsAjaxRequest())
+            {
+                MdsGridViewCookieModel MdsGridViewCookieModel = MdsGridViewHelper.GetGridViewCookieData("");
+                pageNumber = MdsGridViewCookieModel.PageNumber;
+                filteringString = MdsGridViewCookieModel.FilteringString;
+                sortingString = MdsGridViewCookieModel.SortingString;
+            }
+
+            if (phase > 0)
+            {
+                var propertyValue = MdsGridViewHelper.GetPropertyValueFromFilterString(filteringString, "RequestsReviewed");
+                int intResult = (int)ApproveStateEnum.All;
+
+                if (int.TryParse(propertyValue, out intResult) && intResult <= (int)ApproveStateEnum.All && model.RequestsReviewed != intResult)
+                {
+                    model.RequestsReviewed = intResult;
+                }
+
+                if (model.RequestsReviewed == (int)ApproveStateEnum.undefined)
+                {
+                    model.RequestsReviewed = (int)ApproveStateEnum.Waiting;
+                }
+            }
+
+            CartableRequestModel cartableRequestModel = await
+                LoadCartableRequest(filteringString, sortingString, pageNumber, DefaultPageSize, model.RequestsReviewed);
+
+            model.GridViewModel = cartableRequestModel.GridViewModel;
+
+            ParamGetRequestByManager paramGetRequestByManager = new ParamGetRequestByManager
+            { ApproveState = (ApproveStateEnum)(short)model.RequestsReviewed };
+            model.RequestsReviewed = (int)paramGetRequestByManager.ApproveState;
+
+            List<DtoManagerSection> result = workflowWcfService.GetSectionByManager(paramGetRequestByManager);
+
+            model.FromDate = cartableRequestModel.FromDate;
+
+            model.FromDateString = cartableRequestModel.FromDate.ToPersianDate().ToCurrentCultureNumber();
+
+            model.Sections = new List<KeyValuePair<short, string>>();
+
+            for (int i = 0; i < result.Count; i++)
+            {
+                model.Sections.Add(new KeyValuePair<short, string>((short)result[i].Sec_No, result[i].SectionTitle));
+            }
+
+            StaticAssets.OrganizationName = this.softwareInformationService.GetOrganizationName();
+
+            return View(model);
+        }
+
+        public async Task<JsonResult> ReloadRequest(int pageNumber, string filteringString, string sortingString)
+        {
+            if (!Extentions.HasWFAccess(this, null)) return AccessDeniedWFJsonResult();
+
+            var propertyValue = MdsGridViewHelper.GetPropertyValueFromFilterString(filteringString, "RequestsReviewed");
+            int intResult = !string.IsNullOrEmpty(propertyValue) ? int.Parse(propertyValue) : (int)ApproveStateEnum.All;
+
+            CartableRequestModel cartableRequestModel = await
+                 LoadCartableRequest(filteringString, sortingString, pageNumber <= 0 ? 1 : pageNumber, DefaultPageSize,
+                 intResult);
+
+            return Json(cartableRequestModel.GridViewModel);
+        }
+    }
+}
+
+namespace Dalnoro.Web.Controllers
+{
+    // Moved here unchanged from WorkFlowController.8.cs: the request save reloads the cartable through
+    // LoadCartableRequest (FormsSystem, SortingOrder), and the request flow asks WorkflowWCFService.GetRequestFlow and a
+    // parameterless ToDictionary, another version's members that no piece holds.
+    public partial class WorkFlowController
+    {
+		public async Task<JsonResult> SaveRequest(
+			PostDataModel<List<DtoMobileRequestForSaveToDalnoro>> request)
+		{
+			if(this.HasWFAccess(1570) == false)
+				return AccessDeniedWFJsonResult();
+
+			bool isNew = false;
+			try
+			{
+				var response = workflowWcfService.SaveRequestCartableToDalnoro(request.data);
+				var cartableVM = await LoadCartableRequest(request.searchCriteria, request.sortingCriteria,
+					request.page, (int)SortingOrder.Desc, (int)(FormsSystem.WorkFlowArchive | FormsSystem.WorkFlowInbox | FormsSystem.WorkFlowReview));
+
+				return Json(new
+				{
+					res = isNew,
+					data = response,
+					grid = cartableVM.GridViewModel
+				}, JsonRequestBehavior.DenyGet);
+			}
+			catch (Exception ex)
+			{
+				isNew = false;
+				WebExceptionHelper.FillModelStateOrTempDataWithExceptionMessages(ex, ModelState, TempData);
+			}
+			return Json(new {Errors = GetModelStateErrors(ModelState), res = isNew}, JsonRequestBehavior.DenyGet);
+		}
+
+		/// <summary>
+		/// دریافت گردا
+		/// </summary>
+		public async Task<JsonResult> GetRequestFlow(int requestId)
+		{
+			var isNew = false;
+
+			try
+			{
+				var response = workflowWcfService.GetRequestFlow(requestId);
+				var indexOf = response.Steps.FindIndex(x => x.State == 3 &&
+					string.IsNullOrWhiteSpace(x.ActionDate));
+				response.Current = indexOf > -1 ? response.Steps[indexOf - 1].Id : 0;
+				response.RejectCurrent = indexOf > -1 ? indexOf : response.Steps.Count;
+				var returnValue = new List<Dictionary<object, object>>();
+				var check = false;
+
+				foreach (var item in response.Steps)
+				{
+					var returnValueDic = new
+					{
+						item.Id,
+						item.ActionDate,
+						item.ActionDelay,
+						item.ActionType,
+						item.ActorName,
+						item.ActorPosition,
+						item.SendToPositionName,
+						item.HistoryId
+					};
+					var dynamicDicItem = new Dictionary<object, object>();
+					if (item.State == 3 && string.IsNullOrWhiteSpace(item.ActionDate))
+					{
+						check = true;
+						dynamicDicItem["Id"] = item.Id;
+						dynamicDicItem["ActionDate"] = "---";
+						dynamicDicItem["ActionDelay"] = 0;
+						dynamicDicItem["ActionType"] = 0;
+						dynamicDicItem["ActorName"] = "---";
+						dynamicDicItem["ActorPosition"] = "---";
+						dynamicDicItem["SendToPositionName"] = "---";
+						dynamicDicItem["HistoryId"] = "---";
+					}
+					else
+						dynamicDicItem = new Dictionary<object, object>(returnValueDic.ToDictionary());
+
+					if (string.IsNullOrWhiteSpace(response.InProgress) && item.State == 3 && check)
+					{
+						returnValue.Add(dynamicDicItem);
+						break;
+					}
+
+					returnValue.Add(dynamicDicItem);
+				}
+
+				response.Steps = new List<DtoMobileFlow>();
+				var returnValueObject = new Dictionary<object, object>
+				{
+					{"Current", response.Current},
+					{"IsParallel", response.IsParallel},
+					{"Priority", response.Priority},
+					{"RejectCurrent", response.RejectCurrent},
+					{"Subject", response.Subject},
+					{"Count", response.Count},
+					{"RequestNumber", response.RequestNumber}
+				};
+				foreach (var item in response.ParallelApproveState)
+				{
+					var returnValueDic = new
+					{
+						item.Id,
+						item.ActionDateTitr,
+						item.ActionDelay,
+						item.ActionType,
+						item.ActorName,
+						item.ActorPosition,
+						item.ReasonInString,
+						item.State
+					};
+					var dynamicDicItem = new Dictionary<object, object>(returnValueDic.ToDictionary());
+					response.ParallelApproveState = new List<DtoParallelApproveState>();
+					returnValueObject.Add("openIndex", dynamicDicItem);
+				}
+
+				returnValue.Add(returnValueObject);
+
+				return Json(new {res = isNew, data = returnValue, lstSubFlow = response}, JsonRequestBehavior.AllowGet);
+			}
+			catch (Exception ex)
+			{
+				isNew = false;
+				WebExceptionHelper.FillModelStateOrTempDataWithExceptionMessages(ex, ModelState, TempData);
+			}
+
+			return Json(new {Errors = GetModelStateErrors(ModelState), res = isNew}, JsonRequestBehavior.AllowGet);
+		}
+    }
+}
