@@ -46,6 +46,9 @@ namespace Dalnoro.Web.Tests
 
             [OperationContract]
             System.Collections.Generic.List<DtoMobileReview> GetReview(int requestId);
+
+            [OperationContract]
+            Dalnoro.SharedConcepts.WorkflowDto.DtoVehicleType VehicleTypeAdd(Dalnoro.SharedConcepts.WorkflowDto.DtoVehicleType vehicleType);
         }
 
         [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
@@ -57,6 +60,15 @@ namespace Dalnoro.Web.Tests
             {
                 Saved = entity;
                 return entity;
+            }
+
+            // A vehicle type is stored with the next number; a second one of the same title is refused.
+            public Dalnoro.SharedConcepts.WorkflowDto.DtoVehicleType VehicleTypeAdd(Dalnoro.SharedConcepts.WorkflowDto.DtoVehicleType vehicleType)
+            {
+                if (vehicleType.Title == "Bus")
+                    throw new FaultException("The title Bus is taken.");
+                vehicleType.Id = 5;
+                return vehicleType;
             }
 
             // Request 40 has one review, written on 1403/01/05.
@@ -102,6 +114,23 @@ namespace Dalnoro.Web.Tests
                     var review = Assert.Single(rows);
                     Assert.Equal("Sara Rahimi", review["FullName"]);
                     Assert.Equal("1403/01/05".ToCurrentCultureNumber(), review["ReviewDatePersian"]);
+                }
+            });
+        }
+        [Fact]
+        public void AVehicleTypeIsAddedThroughTheServiceAndItsRefusalComesBackAsTheModelErrors()
+        {
+            Routed.Hosting<ISettingsService>(new SettingsService(), "http://127.0.0.1:28570/Dalnoro/WorkFlowService/", address =>
+            {
+                using (var client = new WorkFlowServiceClient(new BasicHttpBinding(), address))
+                {
+                    var controller = Routed.OutsideRequest(() => new WorkFlowController(null, null, null, null, null, null, null, null, null, null, null,
+                        new WorkflowWCFService(client), null), "InsertVehicleType");
+                    var added = (JsonResult)controller.InsertVehicleType(new Dalnoro.SharedConcepts.WorkflowDto.DtoVehicleType { Title = "Van" });
+                    Assert.Equal(5, ((Dalnoro.SharedConcepts.WorkflowDto.DtoVehicleType)added.Data).Id);
+
+                    var refused = (JsonResult)controller.InsertVehicleType(new Dalnoro.SharedConcepts.WorkflowDto.DtoVehicleType { Title = "Bus" });
+                    Assert.NotEmpty(Assert.Single((System.Collections.Generic.List<ModelError>)refused.Data).ErrorMessage);
                 }
             });
         }

@@ -21,67 +21,6 @@ namespace Dalnoro.Web.Controllers
     public partial class WorkFlowController : BaseController
     {
         #region Action دریافت اطلاعات یک درخواست 
-        [HttpGet]
-        public async Task<JsonResult> FillRequestById(int id)
-        {
-            bool success = false;
-
-            try
-            {
-
-
-                WFRequestInfoViewModel fillData;
-                if (id == Dalnoro.Common.Constants.GlobalDefinitions.NewItemId)
-                {
-                    fillData = new WFRequestInfoViewModel
-                    {
-                        Emp_No = SecurityContext.CurrentUser.Emp_No,
-                        StartDate = DateTime.Now,
-                    };
-                }
-                else
-                {
-                    fillData = ObjectHelper.ConvertObject<DtoRequestInfo, WFRequestInfoViewModel>(workflowWcfService.GetRequestById(id));
-                }
-
-                fillData.StartDateString = fillData.StartDate.ToPersianDate().ToCurrentCultureNumber();
-                if (fillData.EndDate != null)
-                    fillData.EndDateString = fillData.EndDate.Value.ToPersianDate().ToCurrentCultureNumber();
-                if (fillData.Duration > 0)
-                    fillData.DurationFormatted = fillData.Duration.ToCompleteTimeFormat();
-                if (fillData.StartTime != null) 
-                {
-                    fillData.StartTimeFormatted = fillData.StartTime.Value.ToCompleteTimeFormat();
-                }
-                else
-                {
-                    fillData.StartTime = 0;
-                    fillData.StartTimeFormatted = "00:00";
-                }
-
-                if (fillData.EndTime != null)
-                    fillData.EndTimeFormatted = fillData.EndTime.Value.ToCompleteTimeFormat();
-                else
-                {
-                    fillData.EndTime = 0;
-                    fillData.EndTimeFormatted = "00:00";
-                }
-
-                if (fillData.EmpNo == 0)
-                {
-                    fillData.EmpNo = SecurityContext.CurrentUser.Emp_No;
-                }
-
-
-                return Json(new { success = success, fillData = fillData }, JsonRequestBehavior.AllowGet);
-            }
-            catch (Exception e)
-            {
-                WebExceptionHelper.FillModelStateOrTempDataWithExceptionMessages(e, ModelState, TempData);
-            }
-
-            return Json(new { success = success, errorMessage = GetModelStateErrors(ModelState) }, JsonRequestBehavior.AllowGet);
-        }
         #endregion
         #region Action حذف یک درخواست  
         [HttpGet]
