@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ServiceModel;
 using System.Web;
 using System.Web.Mvc;
@@ -48,6 +49,9 @@ namespace Dalnoro.Web.Tests
             System.Collections.Generic.List<DtoMobileReview> GetReview(int requestId);
 
             [OperationContract]
+            DtoRequestFlow GetFlow(int requestId);
+
+            [OperationContract]
             Dalnoro.SharedConcepts.WorkflowDto.DtoVehicleType VehicleTypeAdd(Dalnoro.SharedConcepts.WorkflowDto.DtoVehicleType vehicleType);
         }
 
@@ -70,6 +74,13 @@ namespace Dalnoro.Web.Tests
                 vehicleType.Id = 5;
                 return vehicleType;
             }
+
+            // Request 40 went through two hands.
+            public DtoRequestFlow GetFlow(int requestId) => new DtoRequestFlow
+            {
+                RequestFlows = requestId != 40 ? new System.Collections.Generic.List<DtoMobileFlow>()
+                    : new System.Collections.Generic.List<DtoMobileFlow> { new DtoMobileFlow { EMP_NO = 1007 }, new DtoMobileFlow { EMP_NO = 1017 } }
+            };
 
             // Request 40 has one review, written on 1403/01/05.
             public System.Collections.Generic.List<DtoMobileReview> GetReview(int requestId) => requestId != 40
@@ -102,7 +113,7 @@ namespace Dalnoro.Web.Tests
             });
         }
         [Fact]
-        public void ARequestsReviewsComeWithTheirPersianDates()
+        public void ARequestsFlowAndItsReviewsWithTheirPersianDatesComeFromTheWorkflowService()
         {
             Routed.Hosting<ISettingsService>(new SettingsService(), "http://127.0.0.1:28569/Dalnoro/WorkFlowService/", address =>
             {
@@ -114,6 +125,9 @@ namespace Dalnoro.Web.Tests
                     var review = Assert.Single(rows);
                     Assert.Equal("Sara Rahimi", review["FullName"]);
                     Assert.Equal("1403/01/05".ToCurrentCultureNumber(), review["ReviewDatePersian"]);
+
+                    var flow = (DtoRequestFlow)Member(controller.GetFlowByRequestId(40).Result, "items");
+                    Assert.Equal(new[] { 1007, 1017 }, flow.RequestFlows.Select(step => (int)step.EMP_NO));
                 }
             });
         }
