@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ServiceModel;
 using System.Web;
 using System.Web.Mvc;
@@ -43,6 +44,15 @@ namespace Dalnoro.Web.Tests
         {
             [OperationContract]
             DtoParamFile ParamFileConfigEdit(DtoParamFile entity);
+
+            [OperationContract]
+            System.Collections.Generic.List<DtoMobileReview> GetReview(int requestId);
+
+            [OperationContract]
+            DtoRequestFlow GetFlow(int requestId);
+
+            [OperationContract]
+            Dalnoro.SharedConcepts.WorkflowDto.DtoVehicleType VehicleTypeAdd(Dalnoro.SharedConcepts.WorkflowDto.DtoVehicleType vehicleType);
         }
 
         [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
@@ -55,6 +65,27 @@ namespace Dalnoro.Web.Tests
                 Saved = entity;
                 return entity;
             }
+
+            // A vehicle type is stored with the next number; a second one of the same title is refused.
+            public Dalnoro.SharedConcepts.WorkflowDto.DtoVehicleType VehicleTypeAdd(Dalnoro.SharedConcepts.WorkflowDto.DtoVehicleType vehicleType)
+            {
+                if (vehicleType.Title == "Bus")
+                    throw new FaultException("The title Bus is taken.");
+                vehicleType.Id = 5;
+                return vehicleType;
+            }
+
+            // Request 40 went through two hands.
+            public DtoRequestFlow GetFlow(int requestId) => new DtoRequestFlow
+            {
+                RequestFlows = requestId != 40 ? new System.Collections.Generic.List<DtoMobileFlow>()
+                    : new System.Collections.Generic.List<DtoMobileFlow> { new DtoMobileFlow { EMP_NO = 1007 }, new DtoMobileFlow { EMP_NO = 1017 } }
+            };
+
+            // Request 40 has one review, written on 1403/01/05.
+            public System.Collections.Generic.List<DtoMobileReview> GetReview(int requestId) => requestId != 40
+                ? new System.Collections.Generic.List<DtoMobileReview>()
+                : new System.Collections.Generic.List<DtoMobileReview> { new DtoMobileReview { Id = 7, RequestId = 40, FullName = "Sara Rahimi", ReviewDate = new System.DateTime(2024, 3, 24) } };
         }
 
         [Fact]
@@ -78,6 +109,42 @@ namespace Dalnoro.Web.Tests
 
                     controller.ParamFile(Posted(WFDayExpireTypeEnum.ExpireMonth)).Wait();
                     Assert.Equal(31, service.Saved.WF_ExpireLimitDays);
+                }
+            });
+        }
+        [Fact]
+        public void ARequestsFlowAndItsReviewsWithTheirPersianDatesComeFromTheWorkflowService()
+        {
+            Routed.Hosting<ISettingsService>(new SettingsService(), "http://127.0.0.1:28569/Dalnoro/WorkFlowService/", address =>
+            {
+                using (var client = new WorkFlowServiceClient(new BasicHttpBinding(), address))
+                {
+                    var controller = Routed.OutsideRequest(() => new WorkFlowController(null, null, null, null, null, null, null, null, null, null, null,
+                        new WorkflowWCFService(client), null), "GetReviewByRequestId");
+                    var rows = (System.Collections.Generic.List<System.Collections.Generic.Dictionary<object, object>>)Member(controller.GetReviewByRequestId(40).Result, "data");
+                    var review = Assert.Single(rows);
+                    Assert.Equal("Sara Rahimi", review["FullName"]);
+                    Assert.Equal("1403/01/05".ToCurrentCultureNumber(), review["ReviewDatePersian"]);
+
+                    var flow = (DtoRequestFlow)Member(controller.GetFlowByRequestId(40).Result, "items");
+                    Assert.Equal(new[] { 1007, 1017 }, flow.RequestFlows.Select(step => (int)step.EMP_NO));
+                }
+            });
+        }
+        [Fact]
+        public void AVehicleTypeIsAddedThroughTheServiceAndItsRefusalComesBackAsTheModelErrors()
+        {
+            Routed.Hosting<ISettingsService>(new SettingsService(), "http://127.0.0.1:28570/Dalnoro/WorkFlowService/", address =>
+            {
+                using (var client = new WorkFlowServiceClient(new BasicHttpBinding(), address))
+                {
+                    var controller = Routed.OutsideRequest(() => new WorkFlowController(null, null, null, null, null, null, null, null, null, null, null,
+                        new WorkflowWCFService(client), null), "InsertVehicleType");
+                    var added = (JsonResult)controller.InsertVehicleType(new Dalnoro.SharedConcepts.WorkflowDto.DtoVehicleType { Title = "Van" });
+                    Assert.Equal(5, ((Dalnoro.SharedConcepts.WorkflowDto.DtoVehicleType)added.Data).Id);
+
+                    var refused = (JsonResult)controller.InsertVehicleType(new Dalnoro.SharedConcepts.WorkflowDto.DtoVehicleType { Title = "Bus" });
+                    Assert.NotEmpty(Assert.Single((System.Collections.Generic.List<ModelError>)refused.Data).ErrorMessage);
                 }
             });
         }
