@@ -7,13 +7,15 @@ using SelleZo.ServiceShared;
 using ServiceShared.Enums;
 using Dalnoro.SharedConcepts;
 using Dalnoro.Common;
-using static Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace SelleZo.Devices.Driver
 {
     public class DriverVirdi : BaseDriver
     {
         readonly int _numberIndex1;
+        ConnectionTypeEnumeration ConnectionType => DeviceInfo.ConnectionTypeEnum;
+        int MachineNumber => DeviceInfo.MachineNumber;
         public DriverVirdi(DtoDeviceInfo deviceInfo) : base(deviceInfo)
         {
             // Seeding from a Guid hash stops drivers created in the same tick from sharing the
@@ -50,8 +52,7 @@ namespace SelleZo.Devices.Driver
             }
 
             var resultInfo = new DtoDeviceInfoTestLink();
-            resultInfo.isConnected = IsDeviceConnected;
-            resultInfo.serNo = (Int16)2;
+            resultInfo.IsConnected = IsDeviceConnected;
 
             ZKError.DateTimeToString(ref resultInfo.dateTime);
 
@@ -94,10 +95,10 @@ namespace SelleZo.Devices.Driver
 
         public override List<uint> GetAllUserId()
         {
-            var allUser = AxisLinkManager.GetUserInfos(ConnectionType, _numberIndex1, MachineNumber, EnrollTypeEnumeration.AllUserInfo);
+            var allUser = AxisLinkManager.GetUserInfos(ConnectionType, _numberIndex1, MachineNumber, EnrollTypeEnumeration.All);
             // User ids are taken from CardNumber, so the list has one entry per user returned for
             // AllUserInfo.
-            return allUser.Select(x => x.CardNumber).ToList();
+            return allUser.Select(x => x.UserId).ToList();
         }
 
         public override int GetUserCount()
@@ -110,13 +111,13 @@ namespace SelleZo.Devices.Driver
             var allUser = AxisLinkManager.GetUserInfos(ConnectionType, _numberIndex1, MachineNumber, EnrollTypeEnumeration.Face);
             // This counts users with at least one enrolled face, not the total number of face
             // templates. GetFingerCount counts fingerprints the same way.
-            return allUser.Count(x => x.FaceCount > default(int));
+            return allUser.Count(x => x.NumberOfFace > default(int));
         }
         
         public override int GetFingerCount()
         {
             var allUser = AxisLinkManager.GetUserInfos(ConnectionType, _numberIndex1, MachineNumber, EnrollTypeEnumeration.FingerPrint);
-            return allUser.Count(x => x.FingerCount > default(int));
+            return allUser.Count(x => x.NumberOfFinger > default(int));
         }
 
         public override int GetRecordCount()
@@ -140,24 +141,23 @@ namespace SelleZo.Devices.Driver
 
         public override List<DtoDeviceUserLiteInfo> GetAllUserLiteInfos()
         {
-            var users = AxisLinkManager.GetUserInfos(ConnectionType, _numberIndex1, MachineNumber, EnrollTypeEnumeration.AllUserInfo);
+            var users = AxisLinkManager.GetUserInfos(ConnectionType, _numberIndex1, MachineNumber, EnrollTypeEnumeration.All);
             if(users.IsCollectionNullOrEmpty())
                 return new List<DtoDeviceUserLiteInfo>();
 
             return users.Select(userInfo => {
                 var user = new DtoDeviceUserLiteInfo
                 {
-                    UserId = (int)userInfo.CardNumber
+                    UserId = (int)userInfo.UserId
                 };
 
-                // Name gets MyProperty only when it is at least 20100326 and differs from
-                // CardNumber. Otherwise num is null, and a null uint? formats as an empty string,
-                // so Name is "" rather than null.
-                uint? num = userInfo.MyProperty >= 20100326
-                    ? (userInfo.MyProperty == userInfo.CardNumber ? (uint?)null : userInfo.MyProperty)
+                // The card number in the device is the user's card only when it is at least
+                // 20100326 and differs from the user id. Otherwise it stays null: no card.
+                uint? num = userInfo.CardId >= 20100326
+                    ? (userInfo.CardId == userInfo.UserId ? (uint?)null : userInfo.CardId)
                     : null; 
                 
-                user.Name = $"{num.ToString()}";
+                user.UserCardNoInDevice = num;
                 return user;
             }).ToList();
         }
