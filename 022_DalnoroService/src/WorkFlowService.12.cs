@@ -14,45 +14,6 @@ namespace Dalnoro.Service
 {
     public partial class WorkFlowService : IWorkFlowService
     {
-        /// <summary>
-        /// The attributes on each operation are applied per method, so a new operation does not
-        /// pick them up from the class and has to list the ones it needs.
-        /// </summary>
-        [PersianTextRequired]
-        [ApplicationAndUserInformationRequired]
-        public List<DtoWorkflowEmployeeRole> GetAllEmployeeRole(WorkflowEmployeeRoleFilter filter)
-        {
-            // Each operation opens its own DalnoroEntities and disposes it before returning, so no
-            // change tracking or transaction carries over between calls. A client that adds an
-            // employee role and then its sections and actions makes separate units of work, and a
-            // later failure does not undo an earlier call.
-            using(var context = new DalnoroEntities())
-            {
-                // The component is given the context rather than creating its own. The nested
-                // usings dispose the component first, while the context it uses is still open, and
-                // the context last.
-                using(var component = new WorkflowEmployeeRoleComponent(context, CreateSharedParameters()))
-                {
-                    // The result is returned from inside both usings, so it must already be loaded
-                    // before disposal. The List return type holds the rows in memory, so the
-                    // caller never enumerates a query against a disposed context.
-                    return component.GetAllEmployeeRole(filter);
-                }
-            }
-        }
-
-        [PersianTextRequired]
-        [ApplicationAndUserInformationRequired]
-        public bool UpdateEmployeeRole(DtoWorkflowEmployeeRole employeeRole)
-        {
-            using(var context = new DalnoroEntities())
-            {
-                using(var component = new WorkflowEmployeeRoleComponent(context, CreateSharedParameters()))
-                {
-                    return component.UpdateEmployeeRole(employeeRole);
-                }
-            }
-        }
 
         [PersianTextRequired]
         [ApplicationAndUserInformationRequired]
@@ -62,7 +23,7 @@ namespace Dalnoro.Service
             {
                 using(var component = new WorkflowEmployeeRoleComponent(context, CreateSharedParameters()))
                 {
-                    return component.DeleteEmployeeRole(filter);
+                    return component.Delete(filter);
                 }
             }
         }
@@ -75,7 +36,7 @@ namespace Dalnoro.Service
             {
                 using(var component = new WorkflowEmployeeRoleComponent(context, CreateSharedParameters()))
                 {
-                    return component.GetWithManagerNameEmployeeRole(filter);
+                    return component.GetWithManagerName(filter);
                 }
             }
         }
@@ -92,7 +53,7 @@ namespace Dalnoro.Service
             {
                 using(var component = new WorkflowEmployeeRoleComponent(context, CreateSharedParameters()))
                 {
-                    return component.DeleteWithOtherRelatedObjectsEmployeeRole(empNo, roleId);
+                    return component.DeleteWithOtherRelatedObjects(empNo, roleId);
                 }
             }
         }
@@ -109,7 +70,7 @@ namespace Dalnoro.Service
             {
                 using(var component = new WorkflowEmployeeRoleComponent(context, CreateSharedParameters()))
                 {
-                    return component.IsAccessEmployeeRole(empNo, role, action);
+                    return component.IsAccess(empNo, role, action);
                 }
             }
         }
@@ -122,24 +83,7 @@ namespace Dalnoro.Service
             {
                 using(var component = new WorkflowEmployeeRoleComponent(context, CreateSharedParameters()))
                 {
-                    return component.GetListOfEmployeesEmployeeRole(filter);
-                }
-            }
-        }
-
-        /// <summary>
-        /// The DTO returned is the one built by the component. Callers should read values assigned
-        /// on insert from this result rather than from the object they sent.
-        /// </summary>
-        [PersianTextRequired]
-        [ApplicationAndUserInformationRequired]
-        public DtoWorkflowEmployeeRole AddEmployeeRole(DtoWorkflowEmployeeRole employeeRole)
-        {
-            using(var context = new DalnoroEntities())
-            {
-                using(var component = new WorkflowEmployeeRoleComponent(context, CreateSharedParameters()))
-                {
-                    return component.AddEmployeeRole(employeeRole);
+                    return component.GetListOfEmployees(filter);
                 }
             }
         }
@@ -152,7 +96,7 @@ namespace Dalnoro.Service
             {
                 using(var component = new WorkflowEmployeeRoleComponent(context, CreateSharedParameters()))
                 {
-                    return component.GetWithManagerCountEmployeeRole(empNo);
+                    return component.GetWithManagerCount(empNo);
                 }
             }
         }
@@ -197,7 +141,7 @@ namespace Dalnoro.Service
             {
                 using(var component = new WorkflowEmployeeRoleComponent(context, CreateSharedParameters()))
                 {
-                    return component.DeleteEmpRoleEmployeeWithEmpNoAndRoleId(empNo, roleId);
+                    return component.DeleteEmpRoleEmployee(empNo, roleId);
                 }
             }
         }
@@ -213,7 +157,7 @@ namespace Dalnoro.Service
             {
                 using(var component = new WorkflowEmployeeRoleComponent(context, CreateSharedParameters()))
                 {
-                    return component.DeleteEmpRoleEmployeeWithEmployeeRoleIdAndEmpNo(keyPairValues);
+                    return component.DeleteEmpRoleEmployee(keyPairValues);
                 }
             }
         }
@@ -231,7 +175,7 @@ namespace Dalnoro.Service
             {
                 using(var component = new WorkflowEmployeeRoleComponent(context, CreateSharedParameters()))
                 {
-                    return component.AuthorizedSectionForEmployeeEmpRoleSection(empNo, role);
+                    return component.AuthorizedSectionForEmployee(empNo, role);
                 }
             }
         }
@@ -272,7 +216,7 @@ namespace Dalnoro.Service
             {
                 using(var component = new WorkflowEmployeeRoleComponent(context, CreateSharedParameters()))
                 {
-                    return component.DeleteEmpRoleSectionWithEmpNoAndRoleId(empNo, roleId);
+                    return component.DeleteEmpRoleSection(empNo, roleId);
                 }
             }
         }
@@ -284,7 +228,7 @@ namespace Dalnoro.Service
             {
                 using(var component = new WorkflowEmployeeRoleComponent(context, CreateSharedParameters()))
                 {
-                    return component.DeleteEmpRoleSectionWithEmployeeRoleIdAndSecNo(keyPairValues);
+                    return component.DeleteEmpRoleSection(keyPairValues);
                 }
             }
         }
@@ -301,7 +245,7 @@ namespace Dalnoro.Service
             {
                 using(var component = new WorkflowEmployeeRoleComponent(context, CreateSharedParameters()))
                 {
-                    return component.GetActionInfoEmpRoleAction(employeeRoleId, isShowAll);
+                    return component.GetActionInfo(employeeRoleId, isShowAll);
                 }
             }
         }
@@ -329,7 +273,7 @@ namespace Dalnoro.Service
             {
                 using(var component = new WorkflowEmployeeRoleComponent(context, CreateSharedParameters()))
                 {
-                    return component.DeleteEmpRoleActionWithEmpNoAndRoleId(empNo, roleId);
+                    return component.DeleteEmpRoleAction(empNo, roleId);
                 }
             }
         }
@@ -341,7 +285,7 @@ namespace Dalnoro.Service
             {
                 using(var component = new WorkflowEmployeeRoleComponent(context, CreateSharedParameters()))
                 {
-                    return component.DeleteEmpRoleActionWithEmployeeRoleId(employeeRoleId);
+                    return component.DeleteEmpRoleAction(employeeRoleId);
                 }
             }
         }
@@ -359,7 +303,7 @@ namespace Dalnoro.Service
             {
                 using(var component = new WorkflowLimitManagerComponent(context, CreateSharedParameters()))
                 {
-                    return component.GetLimitOfSectionManager(secNo, managerEmpNo);
+                    return component.GetWorkflowCardTypeLimitForSectionAndManager(secNo, managerEmpNo);
                 }
             }
         }

@@ -15,11 +15,8 @@ using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.WorkflowDefinitions;
 using Dalnoro.SharedConcepts.WorkflowDto;
 using ServiceShared.WcfCustomization;
-using KarDoorSharedConcepts = Dalnoro.SharedConcepts.Dto.KarDoorSharedConcepts;
 using MD.PersianDateTime;
 using ServiceShared;
-using ExceptionFault = ServiceShared.ExceptionFault;
-using ExceptionFaultBase = ServiceShared.ExceptionFaultBase;
 
 namespace Dalnoro.Service
 {
@@ -48,28 +45,6 @@ namespace Dalnoro.Service
 
         #endregion
 
-        #region Create a shared parameter instance
-
-
-        /// <summary>
-        /// A new context pool and caching service are created per call; whatever caching
-        /// SharedDataCachingService does is not held by this service instance.
-        /// </summary>
-        private static ISharedRepositoryFactory CreateRepositoryFactory()
-        {
-            return new SharedRepositoryFactory(new SharedContextPool(new SharedDataCachingService()));
-        }
-
-        /// <summary>
-        /// Each call builds a new SharedParameters over a new repository factory, so no parameter
-        /// state is shared between calls or operations.
-        /// </summary>
-        private SharedParameters CreateSharedParameters()
-        {
-            return new SharedParameters(CreateRepositoryFactory());
-        }
-
-        #endregion
 
 
 
@@ -85,7 +60,7 @@ namespace Dalnoro.Service
             {
                 Filter = filterRequest,
                 SortItems = sortItems,
-                CurrentPage = currentPage
+                PageInfo = currentPage
             };
         }
 
