@@ -177,10 +177,6 @@ namespace Dalnoro.Service
 
         [OperationContract]
         [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
-        Dalnoro.SharedConcepts.DtoMobile.DtoMobileConferment GetConferment(double managerEmpNo, int actionId, int secNo);
-
-        [OperationContract]
-        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
         bool DeleteSubstitute(int id);
 
         [OperationContract]

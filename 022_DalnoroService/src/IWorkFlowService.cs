@@ -38,6 +38,10 @@ namespace Dalnoro.Service
 
         [OperationContract]
         [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
+        Dalnoro.SharedConcepts.DtoMobile.DtoMobileConferment GetConferment(double managerEmpNo, int actionId, int secNo);
+
+        [OperationContract]
+        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
         System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoConferment> SearchConferment(Dalnoro.SharedConcepts.WorkflowDefinitions.ConfermentFilter filter);
 
         [OperationContract]

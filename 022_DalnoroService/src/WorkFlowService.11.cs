@@ -109,6 +109,19 @@ namespace Dalnoro.Service
 
         #region ConferMent
 
+        [ApplicationAndUserInformationRequired]
+        public DtoMobileConferment GetConferment(double managerEmpNo, int actionId, int secNo)
+        {
+            using (DalnoroEntities entities = new DalnoroEntities())
+            {
+                using (var component = new WorkflowConfermentComponent(entities, CreateSharedParameters()))
+                {
+                    // The manager number is passed on as a double, exactly as received.
+                    return component.GetConferment(managerEmpNo,actionId,secNo);
+                }
+            }
+        }
+
         [PersianTextRequired]
         [ApplicationAndUserInformationRequired]
         public List<DtoConferment> SearchConferment(ConfermentFilter filter)

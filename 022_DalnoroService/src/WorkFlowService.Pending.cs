@@ -1035,19 +1035,6 @@ namespace Dalnoro.Service
         }
 
         [ApplicationAndUserInformationRequired]
-        public DtoMobileConferment GetConferment(double managerEmpNo, int actionId, int secNo)
-        {
-            using (DalnoroEntities entities = new DalnoroEntities())
-            {
-                using (var component = new WorkflowConfermentComponent(entities, CreateSharedParameters()))
-                {
-                    // The manager number is passed on as a double, exactly as received.
-                    return component.Get(managerEmpNo,actionId,secNo);
-                }
-            }
-        }
-
-        [ApplicationAndUserInformationRequired]
         [PersianTextRequired]
         public DtoConferment AddConferment(DtoConferment conferment)
         {
