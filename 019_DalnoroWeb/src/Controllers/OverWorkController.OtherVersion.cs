@@ -286,3 +286,45 @@ namespace Dalnoro.Web.Controllers
         }
     }
 }
+
+namespace Dalnoro.Web.Controllers
+{
+    // Moved here unchanged from OverWorkController.3.cs: the two overtime pages fill their forms through
+    // InitializeModel, which no piece holds (the other version's group-submission page above asks it too).
+    public partial class OverWorkController
+    {
+        public async Task<ActionResult> Over()
+        {
+            OverTimeGroupOverWorkPermitsSubmissionModel model = new OverTimeGroupOverWorkPermitsSubmissionModel();
+
+            model.OverworkPermitsViewModel = new OverworkPermitsViewModel();
+            model.OverworkPermitsViewModel.Submission = new OverWorkSubmissionModel();
+            model.OverworkPermitsViewModel.Over = new OverModel();
+            // The first grid page is loaded with empty search and sorting criteria, matching the
+            // unfiltered state the page opens in.
+            model.OverworkPermitsViewModel.GridViewModel = await LoadGridData(1, "", "");
+
+
+            InitializeModel(model.OverworkPermitsViewModel);
+            
+            
+            // The group submission model is built and initialized separately from the permits
+            // model, so both forms on the page start filled.
+            model.OverWorkGroupSubmissionModel=new OverWorkGroupSubmissionModel();
+            InitializeModel(model.OverWorkGroupSubmissionModel);   
+            return View(model);
+        }
+
+        public async Task<ActionResult> OverList()
+        {
+            OverworkPermitsViewModel model = new OverworkPermitsViewModel();
+
+            model.Submission = new OverWorkSubmissionModel();
+            model.Over = new OverModel();
+            model.GridViewModel = await LoadGridData(1, "", "");
+
+            InitializeModel(model);
+            return View(model);
+        }
+    }
+}
