@@ -82,6 +82,16 @@ namespace Dalnoro.Web
 
             CreateMap<DtoCard, CardModel>();
 
+            // An overtime permit's dates are yyyyMMdd Persian numbers and its times packed durations; the
+            // overs grid shows them as dates and hhh:mm (a time not set stays empty).
+            CreateMap<DtoOver, OverModel>()
+                .ForMember(dest => dest.OverDateFormatted, opt => opt.MapFrom(src => DalnoroDateAndTimeMethods.ConvertIntPersianDateToString(src.OverDate)))
+                .ForMember(dest => dest.IssueDateFormatted, opt => opt.MapFrom(src => DalnoroDateAndTimeMethods.ConvertIntPersianDateToString(src.IssueDate)))
+                .ForMember(dest => dest.OverTimeFormatted, opt => opt.MapFrom(src => src.OverTime.HasValue ? src.OverTime.Value.ConvertTimeDurationToString() : string.Empty))
+                .ForMember(dest => dest.PrevTimeFormatted, opt => opt.MapFrom(src => src.PrevTime.HasValue ? src.PrevTime.Value.ConvertTimeDurationToString() : string.Empty))
+                .ForMember(dest => dest.BainTimeFormatted, opt => opt.MapFrom(src => src.BainTime.HasValue ? src.BainTime.Value.ConvertTimeDurationToString() : string.Empty))
+                .ForMember(dest => dest.AfterTimeFormatted, opt => opt.MapFrom(src => src.AfterTime.HasValue ? src.AfterTime.Value.ConvertTimeDurationToString() : string.Empty));
+
             // The saved leave balances come as packed durations and show as hhh:mm (negative with a sign).
             CreateMap<DtoEmployeeEstehSave, EmployeeEstehSaveModel>()
                 .ForMember(dest => dest.EstehSaveMainTimeFormatted, opt => opt.MapFrom(src => src.Esteh_Save_Main.ConvertTimeDurationToString()))

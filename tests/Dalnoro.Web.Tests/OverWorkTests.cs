@@ -1,5 +1,10 @@
 using System.Collections.Generic;
+using System.ServiceModel;
 using System.Web.Mvc;
+using Dalnoro.Common.Predicate;
+using Dalnoro.ServiceProxy.ResourceInformationService;
+using Dalnoro.SharedConcepts.Dto;
+using Dalnoro.Web.Assets.ClientsServices;
 using Dalnoro.Web.Controllers;
 using Dalnoro.Web.Models;
 using Xunit;
@@ -24,6 +29,45 @@ namespace Dalnoro.Web.Tests
 
             var error = Assert.Single(Assert.IsType<List<ModelError>>(Assert.IsType<JsonResult>(result).Data));
             Assert.Equal("The duration is not valid.", error.ErrorMessage);
+        }
+        // The list operation an over is looked up through, as 022's IResourceInformationService declares it.
+        [ServiceContract(Namespace = "http://www.contracts.example/IResourceInformationService", Name = "IResourceInformationService")]
+        public interface IOversListService
+        {
+            [OperationContract]
+            List<DtoOver> OversGetList(ServicePredicateBuilder<DtoOver> predicate);
+        }
+
+        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
+        public class OversListService : IOversListService
+        {
+            public int Calls;
+
+            // The first lookup finds over 8; any later one finds nothing.
+            public List<DtoOver> OversGetList(ServicePredicateBuilder<DtoOver> predicate) => ++Calls > 1
+                ? new List<DtoOver>()
+                : new List<DtoOver> { new DtoOver { Id = 8, Emp_No = 1017, OverDate = 14030105, IssueDate = 14030101, OverTime = 2030 } };
+        }
+
+        [Fact]
+        public void AnOverIsShownWithItsPersianDateAndTimesAndAMissingOneAsNothingFound()
+        {
+            Routed.Hosting<IOversListService>(new OversListService(), "http://127.0.0.1:28576/Dalnoro/ResourceInformationService/", address =>
+            {
+                using (var client = new ResourceInformationServiceClient(new BasicHttpBinding(), address))
+                {
+                    Dalnoro.Tests.TestAppConfig.Use();
+                    var mapper = new AutoMapper.MapperConfiguration(cfg => cfg.AddProfiles(typeof(MvcApplication).Assembly)).CreateMapper();
+                    var controller = Routed.OutsideRequest(() => new OverWorkController(new OversService(client), null, mapper, null, null), "GetById");
+
+                    var over = Assert.IsType<OverModel>(controller.GetById(8).Result.Data);
+                    Assert.Equal("1403/01/05", over.OverDateFormatted);
+                    Assert.Equal("002:30", over.OverTimeFormatted);
+                    Assert.Equal("", over.PrevTimeFormatted);
+
+                    Assert.Equal(Dalnoro.Web.Properties.Resources.NothingFoundInDatabase ?? "", Assert.IsType<ModelError>(controller.GetById(9).Result.Data).ErrorMessage);
+                }
+            });
         }
     }
 }
