@@ -92,6 +92,35 @@ namespace Dalnoro.Web
                 .ForMember(dest => dest.BainTimeFormatted, opt => opt.MapFrom(src => src.BainTime.HasValue ? src.BainTime.Value.ConvertTimeDurationToString() : string.Empty))
                 .ForMember(dest => dest.AfterTimeFormatted, opt => opt.MapFrom(src => src.AfterTime.HasValue ? src.AfterTime.Value.ConvertTimeDurationToString() : string.Empty));
 
+            // Back from the form: each Formatted member names its number (SourcePropertyName), and a
+            // filled one gives it; an empty one leaves the number the form sent.
+            CreateMap<OverModel, DtoOver>()
+                .ForMember(dest => dest.OverDate, opt => opt.MapFrom(src => src.OverDateFormatted.ConvertPersianDateStringToInt() ?? src.OverDate))
+                .ForMember(dest => dest.IssueDate, opt => opt.MapFrom(src => src.IssueDateFormatted.ConvertPersianDateStringToInt() ?? src.IssueDate))
+                .ForMember(dest => dest.OverTime, opt => opt.MapFrom(src => src.OverTimeFormatted.ConvertTimeDurationStringToInt() ?? src.OverTime))
+                .ForMember(dest => dest.PrevTime, opt => opt.MapFrom(src => src.PrevTimeFormatted.ConvertTimeDurationStringToInt() ?? src.PrevTime))
+                .ForMember(dest => dest.BainTime, opt => opt.MapFrom(src => src.BainTimeFormatted.ConvertTimeDurationStringToInt() ?? src.BainTime))
+                .ForMember(dest => dest.AfterTime, opt => opt.MapFrom(src => src.AfterTimeFormatted.ConvertTimeDurationStringToInt() ?? src.AfterTime));
+
+            // An employee's overtime limits, packed durations shown as hhh:mm, and back from the form
+            // as the per-row save converts them.
+            CreateMap<DtoEmployeeOversLimitation, EmployeeOversLimitationModel>()
+                .ForMember(dest => dest.PrevBnOverTimeFormatted, opt => opt.MapFrom(src => src.Prev_BNOver.ConvertTimeDurationToString()))
+                .ForMember(dest => dest.AfterBnOverTimeFormatted, opt => opt.MapFrom(src => src.After_BNOver.ConvertTimeDurationToString()))
+                .ForMember(dest => dest.BainBnOverTimeFormatted, opt => opt.MapFrom(src => src.Bain_BNOver.ConvertTimeDurationToString()))
+                .ForMember(dest => dest.HolidayBnOverTimeFormatted, opt => opt.MapFrom(src => src.Holiday_BNOver.ConvertTimeDurationToString()))
+                .ForMember(dest => dest.MinHolidOverTimeFormatted, opt => opt.MapFrom(src => src.MinHolidOver.ConvertTimeDurationToString()))
+                .ForMember(dest => dest.MaxHolidOverTimeFormatted, opt => opt.MapFrom(src => src.MaxHolidOver.ConvertTimeDurationToString()))
+                .ForMember(dest => dest.MaxDayOverTimeFormatted, opt => opt.MapFrom(src => src.MaxDayOver.HasValue ? src.MaxDayOver.Value.ConvertTimeDurationToString() : string.Empty));
+            CreateMap<EmployeeOversLimitationModel, DtoEmployeeOversLimitation>()
+                .ForMember(dest => dest.Prev_BNOver, opt => opt.MapFrom(src => src.PrevBnOverTimeFormatted.ConvertTimeDurationStringToInt() ?? src.Prev_BNOver))
+                .ForMember(dest => dest.After_BNOver, opt => opt.MapFrom(src => src.AfterBnOverTimeFormatted.ConvertTimeDurationStringToInt() ?? src.After_BNOver))
+                .ForMember(dest => dest.Bain_BNOver, opt => opt.MapFrom(src => src.BainBnOverTimeFormatted.ConvertTimeDurationStringToInt() ?? src.Bain_BNOver))
+                .ForMember(dest => dest.Holiday_BNOver, opt => opt.MapFrom(src => src.HolidayBnOverTimeFormatted.ConvertTimeDurationStringToInt() ?? src.Holiday_BNOver))
+                .ForMember(dest => dest.MinHolidOver, opt => opt.MapFrom(src => src.MinHolidOverTimeFormatted.ConvertTimeDurationStringToInt() ?? src.MinHolidOver ?? 0))
+                .ForMember(dest => dest.MaxHolidOver, opt => opt.MapFrom(src => src.MaxHolidOverTimeFormatted.ConvertTimeDurationStringToInt() ?? src.MaxHolidOver ?? 0))
+                .ForMember(dest => dest.MaxDayOver, opt => opt.MapFrom(src => src.MaxDayOverTimeFormatted.ConvertTimeDurationStringToInt() ?? src.MaxDayOver));
+
             // The saved leave balances come as packed durations and show as hhh:mm (negative with a sign).
             CreateMap<DtoEmployeeEstehSave, EmployeeEstehSaveModel>()
                 .ForMember(dest => dest.EstehSaveMainTimeFormatted, opt => opt.MapFrom(src => src.Esteh_Save_Main.ConvertTimeDurationToString()))

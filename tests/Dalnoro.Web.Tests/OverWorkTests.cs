@@ -69,5 +69,25 @@ namespace Dalnoro.Web.Tests
                 }
             });
         }
+        [Fact]
+        public void OvertimeLimitsShowAsHoursAndMinutesAndAnEmptyFormValueKeepsItsNumber()
+        {
+            Dalnoro.Tests.TestAppConfig.Use();
+            var mapper = new AutoMapper.MapperConfiguration(cfg => cfg.AddProfiles(typeof(MvcApplication).Assembly)).CreateMapper();
+
+            var shown = mapper.Map<EmployeeOversLimitationModel>(new DtoEmployeeOversLimitation { Emp_No = 7, Prev_BNOver = 2030, MaxDayOver = null });
+            Assert.Equal("002:30", shown.PrevBnOverTimeFormatted);
+            Assert.Equal("", shown.MaxDayOverTimeFormatted);
+
+            // A limit left empty on the form keeps the number it came with.
+            shown.PrevBnOverTimeFormatted = "";
+            var back = mapper.Map<DtoEmployeeOversLimitation>(shown);
+            Assert.Equal(2030, back.Prev_BNOver);
+            Assert.Null(back.MaxDayOver);
+
+            var over = mapper.Map<DtoOver>(new OverModel { OverDateFormatted = "1403/01/05", OverTimeFormatted = "", OverTime = 1000 });
+            Assert.Equal(14030105, over.OverDate);
+            Assert.Equal(1000, over.OverTime);
+        }
     }
 }
