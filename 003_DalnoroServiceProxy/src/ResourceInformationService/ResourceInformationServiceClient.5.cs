@@ -25,7 +25,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
             // synchronization context. Service faults and communication errors surface only when
             // the caller awaits the task, not when this method is called. The blocking twin above
             // ties up the calling thread until the reply arrives.
-            return this.Channel.EmployeeGetEmploymentHistoryAsync(employeeNumber);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.EmployeeGetEmploymentHistory(employeeNumber));
         }
 
         public List<Dalnoro.SharedConcepts.Dto.DtoEmployeeIsCutHistory> EmployeeGetEmploymentIsCutHistory(int employeeNumber)
@@ -35,7 +35,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<List<Dalnoro.SharedConcepts.Dto.DtoEmployeeIsCutHistory>> EmployeeGetEmploymentIsCutHistoryAsync(int employeeNumber)
         {
-            return this.Channel.EmployeeGetEmploymentIsCutHistoryAsync(employeeNumber);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.EmployeeGetEmploymentIsCutHistory(employeeNumber));
         }
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<List<Dalnoro.SharedConcepts.Dto.DtoEmployeeExtendedInfo>> EmployeeExtendedInfoGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeExtendedInfo> predicate)
         {
-            return this.Channel.EmployeeExtendedInfoGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.EmployeeExtendedInfoGetList(predicate));
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<int> EmployeeExtendedInfoGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployee> predicate)
         {
-            return this.Channel.EmployeeExtendedInfoGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.EmployeeExtendedInfoGetCount(predicate));
         }
 
         public List<Dalnoro.SharedConcepts.Dto.DtoEmployeeImageAndThumbnail> EmployeeExtendedInfoGetListForImageAndThumbnail(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployee> predicate)
@@ -74,7 +74,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<List<Dalnoro.SharedConcepts.Dto.DtoEmployeeImageAndThumbnail>> EmployeeExtendedInfoGetListForImageAndThumbnailAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployee> predicate)
         {
-            return this.Channel.EmployeeExtendedInfoGetListForImageAndThumbnailAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.EmployeeExtendedInfoGetListForImageAndThumbnail(predicate));
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task EmployeeExtendedInfoSaveForImageAndThumbnailAsync(List<Dalnoro.SharedConcepts.Dto.DtoEmployeeImageAndThumbnail> entities)
         {
-            return this.Channel.EmployeeExtendedInfoSaveForImageAndThumbnailAsync(entities);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.EmployeeExtendedInfoSaveForImageAndThumbnail(entities));
         }
 
         public List<Dalnoro.SharedConcepts.Dto.DtoEmployeeImage> EmployeeExtendedInfoGetListForImage(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployee> predicate)
@@ -98,7 +98,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<List<Dalnoro.SharedConcepts.Dto.DtoEmployeeImage>> EmployeeExtendedInfoGetListForImageAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployee> predicate)
         {
-            return this.Channel.EmployeeExtendedInfoGetListForImageAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.EmployeeExtendedInfoGetListForImage(predicate));
         }
 
         public List<Dalnoro.SharedConcepts.Dto.DtoEmployeeThumbnail> EmployeeExtendedInfoGetListForThumbnail(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployee> predicate)
@@ -108,7 +108,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<List<Dalnoro.SharedConcepts.Dto.DtoEmployeeThumbnail>> EmployeeExtendedInfoGetListForThumbnailAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployee> predicate)
         {
-            return this.Channel.EmployeeExtendedInfoGetListForThumbnailAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.EmployeeExtendedInfoGetListForThumbnail(predicate));
         }
 
         public List<Dalnoro.SharedConcepts.Dto.DtoEmployeeSignatureImg> EmployeeExtendedInfoGetListForSignatureImg(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployee> predicate)
@@ -118,7 +118,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<List<Dalnoro.SharedConcepts.Dto.DtoEmployeeSignatureImg>> EmployeeExtendedInfoGetListForSignatureImgAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployee> predicate)
         {
-            return this.Channel.EmployeeExtendedInfoGetListForSignatureImgAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.EmployeeExtendedInfoGetListForSignatureImg(predicate));
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task EmployeeExtendedInfoSaveForSignatureImgAsync(List<Dalnoro.SharedConcepts.Dto.DtoEmployeeSignatureImg> entities)
         {
-            return this.Channel.EmployeeExtendedInfoSaveForSignatureImgAsync(entities);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.EmployeeExtendedInfoSaveForSignatureImg(entities));
         }
 
         public List<Dalnoro.SharedConcepts.Dto.DtoEmpYearSpec> EmployeeSaveForEmpYearSpec(List<Dalnoro.SharedConcepts.Dto.DtoEmpYearSpec> yearSpecsForSave)
@@ -141,7 +141,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<List<Dalnoro.SharedConcepts.Dto.DtoEmpYearSpec>> EmployeeSaveForEmpYearSpecAsync(List<Dalnoro.SharedConcepts.Dto.DtoEmpYearSpec> yearSpecsForSave)
         {
-            return this.Channel.EmployeeSaveForEmpYearSpecAsync(yearSpecsForSave);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.EmployeeSaveForEmpYearSpec(yearSpecsForSave));
         }
 
         /// <summary>
@@ -155,7 +155,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<List<Dalnoro.SharedConcepts.Dto.DtoEmpYearSummaryInformation>> EmployeeGetListForEmpYearSpecSummaryInformationsAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployee> predicate, int specCode, int yearPersian)
         {
-            return this.Channel.EmployeeGetListForEmpYearSpecSummaryInformationsAsync(predicate, specCode, yearPersian);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.EmployeeGetListForEmpYearSpecSummaryInformations(predicate, specCode, yearPersian));
         }
 
         /// <summary>
@@ -169,7 +169,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<List<Dalnoro.SharedConcepts.Dto.DtoEmpYearSpec>> EmployeeGetAllEmpYearSpecAsync(int emp_No, int persianYear)
         {
-            return this.Channel.EmployeeGetAllEmpYearSpecAsync(emp_No, persianYear);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.EmployeeGetAllEmpYearSpec(emp_No, persianYear));
         }
 
         /// <summary>
@@ -183,7 +183,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<bool> EmployeeBulkSaveForEmpYearSpecAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployee> predicate, int specCode, int persianYear, int persianMonth, int value)
         {
-            return this.Channel.EmployeeBulkSaveForEmpYearSpecAsync(predicate, specCode, persianYear, persianMonth, value);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.EmployeeBulkSaveForEmpYearSpec(predicate, specCode, persianYear, persianMonth, value));
         }
 
         /// <summary>
@@ -203,7 +203,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
         /// </summary>
         public Task EmployeeCopyEmpYearSpecToNewMonthAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployee> predicate, int specCode, int oldYear, int oldMonth, int newYear, int newMonth)
         {
-            return this.Channel.EmployeeCopyEmpYearSpecToNewMonthAsync(predicate, specCode, oldYear, oldMonth, newYear, newMonth);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.EmployeeCopyEmpYearSpecToNewMonth(predicate, specCode, oldYear, oldMonth, newYear, newMonth));
         }
 
         /// <summary>
@@ -218,7 +218,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<List<Dalnoro.SharedConcepts.Dto.DtoEmpShiftStandardFormat>> EmpShiftGetListAsync(List<int> employeeNumbers, System.DateTime startDate, System.DateTime endDate, bool checkSecurity)
         {
-            return this.Channel.EmpShiftGetListAsync(employeeNumbers, startDate, endDate, checkSecurity);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.EmpShiftGetList(employeeNumbers, startDate, endDate, checkSecurity));
         }
 
         public List<Dalnoro.SharedConcepts.Dto.DtoEmpShiftStandardFormat> EmpShiftSave(List<Dalnoro.SharedConcepts.Dto.DtoEmpShiftStandardFormat> allEmpShiftEntries)
@@ -228,7 +228,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<List<Dalnoro.SharedConcepts.Dto.DtoEmpShiftStandardFormat>> EmpShiftSaveAsync(List<Dalnoro.SharedConcepts.Dto.DtoEmpShiftStandardFormat> allEmpShiftEntries)
         {
-            return this.Channel.EmpShiftSaveAsync(allEmpShiftEntries);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.EmpShiftSave(allEmpShiftEntries));
         }
 
         /// <summary>
@@ -242,7 +242,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<List<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation>> EmpShiftCopyForAnotherAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployee> predicate, Dalnoro.SharedConcepts.Dto.DtoEmpShiftCopyFilter copyFilter)
         {
-            return this.Channel.EmpShiftCopyForAnotherAsync(predicate, copyFilter);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.EmpShiftCopyForAnother(predicate, copyFilter));
         }
 
         public List<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> EmpShiftMoveToNextYear(Dalnoro.SharedConcepts.Dto.DtoEmpShiftMoveToNextYear moveFilter)
@@ -252,7 +252,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<List<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation>> EmpShiftMoveToNextYearAsync(Dalnoro.SharedConcepts.Dto.DtoEmpShiftMoveToNextYear moveFilter)
         {
-            return this.Channel.EmpShiftMoveToNextYearAsync(moveFilter);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.EmpShiftMoveToNextYear(moveFilter));
         }
 
         public List<Dalnoro.SharedConcepts.Dto.DtoEmpGrp> EmpGrpChangeGroupOfEmployee(Dalnoro.SharedConcepts.Dto.DtoEmpGrp entity)
@@ -262,7 +262,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<List<Dalnoro.SharedConcepts.Dto.DtoEmpGrp>> EmpGrpChangeGroupOfEmployeeAsync(Dalnoro.SharedConcepts.Dto.DtoEmpGrp entity)
         {
-            return this.Channel.EmpGrpChangeGroupOfEmployeeAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.EmpGrpChangeGroupOfEmployee(entity));
         }
 
         /// <summary>
@@ -276,7 +276,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task EmpGrpDeleteAsync(int id)
         {
-            return this.Channel.EmpGrpDeleteAsync(id);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.EmpGrpDelete(id));
         }
 
         public List<Dalnoro.SharedConcepts.Dto.DtoEmpGrp> EmpGrpsGetList(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmpGrp> predicate)
@@ -286,7 +286,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<List<Dalnoro.SharedConcepts.Dto.DtoEmpGrp>> EmpGrpsGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmpGrp> predicate)
         {
-            return this.Channel.EmpGrpsGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.EmpGrpsGetList(predicate));
         }
 
         public List<Dalnoro.SharedConcepts.Dto.DtoEmpGrpExtendedInformation> EmpGrpsGetListExtendedInfo(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmpGrp> predicate)
@@ -296,7 +296,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<List<Dalnoro.SharedConcepts.Dto.DtoEmpGrpExtendedInformation>> EmpGrpsGetListExtendedInfoAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmpGrp> predicate)
         {
-            return this.Channel.EmpGrpsGetListExtendedInfoAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.EmpGrpsGetListExtendedInfo(predicate));
         }
 
         public int EmpGrpsGetCount(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmpGrp> predicate)
@@ -306,7 +306,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<int> EmpGrpsGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmpGrp> predicate)
         {
-            return this.Channel.EmpGrpsGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.EmpGrpsGetCount(predicate));
         }
 
         /// <summary>
@@ -320,7 +320,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<List<Dalnoro.SharedConcepts.Dto.DtoEmployeeGroup>> EmpGrpsGetInIntervalAsync(List<int> employeeNumbers, System.DateTime startDate, System.DateTime endDate, bool checkSecurity)
         {
-            return this.Channel.EmpGrpsGetInIntervalAsync(employeeNumbers, startDate, endDate, checkSecurity);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.EmpGrpsGetInInterval(employeeNumbers, startDate, endDate, checkSecurity));
         }
 
         public void EmpGrpChangeInInterval(int employeNumber, List<Dalnoro.SharedConcepts.Dto.DtoEmpGrpChangeData> changeData)
@@ -330,7 +330,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task EmpGrpChangeInIntervalAsync(int employeNumber, List<Dalnoro.SharedConcepts.Dto.DtoEmpGrpChangeData> changeData)
         {
-            return this.Channel.EmpGrpChangeInIntervalAsync(employeNumber, changeData);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.EmpGrpChangeInInterval(employeNumber, changeData));
         }
 
         /// <summary>
@@ -344,7 +344,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<List<Dalnoro.SharedConcepts.Dto.DtoChangeGroupsStatistics>> EmpGrpChangeGroupStatisticsAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployee> predicate, System.DateTime startDate, System.DateTime endDate)
         {
-            return this.Channel.EmpGrpChangeGroupStatisticsAsync(predicate, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.EmpGrpChangeGroupStatistics(predicate, startDate, endDate));
         }
 
         /// <summary>
@@ -358,7 +358,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<List<Dalnoro.SharedConcepts.Dto.DtoEmployeeDaysInGroup>> EmployeeDaysInGroupStatisticsAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployee> predicate, List<short> grpNos, System.DateTime startDate, System.DateTime endDate)
         {
-            return this.Channel.EmployeeDaysInGroupStatisticsAsync(predicate, grpNos, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.EmployeeDaysInGroupStatistics(predicate, grpNos, startDate, endDate));
         }
 
         public List<Dalnoro.SharedConcepts.Dto.DtoGroupSummaryInformation> GroupSummaryInformationGetList(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoGroup> predicate)
@@ -368,7 +368,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<List<Dalnoro.SharedConcepts.Dto.DtoGroupSummaryInformation>> GroupSummaryInformationGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoGroup> predicate)
         {
-            return this.Channel.GroupSummaryInformationGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.GroupSummaryInformationGetList(predicate));
         }
 
         public List<Dalnoro.SharedConcepts.Dto.DtoGroup> GroupGetList(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoGroup> predicate)
@@ -378,7 +378,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<List<Dalnoro.SharedConcepts.Dto.DtoGroup>> GroupGetListAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoGroup> predicate)
         {
-            return this.Channel.GroupGetListAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.GroupGetList(predicate));
         }
 
         public List<Dalnoro.SharedConcepts.Dto.DtoGroupSummaryInformation> GroupGetCurrentUserEmployeesGroup()
@@ -388,7 +388,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<List<Dalnoro.SharedConcepts.Dto.DtoGroupSummaryInformation>> GroupGetCurrentUserEmployeesGroupAsync()
         {
-            return this.Channel.GroupGetCurrentUserEmployeesGroupAsync();
+            return System.Threading.Tasks.Task.Run(() => this.Channel.GroupGetCurrentUserEmployeesGroup());
         }
 
         /// <summary>
@@ -402,7 +402,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<short> GroupGetNextGroupNumberAsync()
         {
-            return this.Channel.GroupGetNextGroupNumberAsync();
+            return System.Threading.Tasks.Task.Run(() => this.Channel.GroupGetNextGroupNumber());
         }
 
         public int GroupGetCount(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoGroup> predicate)
@@ -412,7 +412,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<int> GroupGetCountAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoGroup> predicate)
         {
-            return this.Channel.GroupGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.GroupGetCount(predicate));
         }
 
         public List<short> GroupGetListForGroupNumber(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoGroup> predicate)
@@ -422,7 +422,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<List<short>> GroupGetListForGroupNumberAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoGroup> predicate)
         {
-            return this.Channel.GroupGetListForGroupNumberAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.GroupGetListForGroupNumber(predicate));
         }
 
         /// <summary>
@@ -435,7 +435,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<Dalnoro.SharedConcepts.Dto.DtoGroup> GroupAddAsync(Dalnoro.SharedConcepts.Dto.DtoGroup entity)
         {
-            return this.Channel.GroupAddAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.GroupAdd(entity));
         }
 
         /// <summary>
@@ -448,7 +448,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<Dalnoro.SharedConcepts.Dto.DtoGroup> GroupEditAsync(Dalnoro.SharedConcepts.Dto.DtoGroup entity)
         {
-            return this.Channel.GroupEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.GroupEdit(entity));
         }
 
         /// <summary>
@@ -462,7 +462,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task GroupDeleteAsync(short groupNumber)
         {
-            return this.Channel.GroupDeleteAsync(groupNumber);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.GroupDelete(groupNumber));
         }
 
         public bool GroupCheckIdExistent(short id)
@@ -472,7 +472,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<bool> GroupCheckIdExistentAsync(short id)
         {
-            return this.Channel.GroupCheckIdExistentAsync(id);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.GroupCheckIdExistent(id));
         }
 
         /// <summary>
@@ -485,7 +485,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<Dalnoro.SharedConcepts.Dto.DtoGroupCycleProgram> GroupEditCycleProgramAsync(Dalnoro.SharedConcepts.Dto.DtoGroupCycleProgram entity)
         {
-            return this.Channel.GroupEditCycleProgramAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.GroupEditCycleProgram(entity));
         }
 
         public List<Dalnoro.SharedConcepts.Dto.DtoGroupCycleProgram> GroupGetListForCycleProgram(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoGroup> predicate)
@@ -495,7 +495,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<List<Dalnoro.SharedConcepts.Dto.DtoGroupCycleProgram>> GroupGetListForCycleProgramAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoGroup> predicate)
         {
-            return this.Channel.GroupGetListForCycleProgramAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.GroupGetListForCycleProgram(predicate));
         }
 
         /// <summary>
@@ -508,7 +508,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<Dalnoro.SharedConcepts.Dto.DtoWorkDataGroupWorkProgram> GrpShiftGetGroupWorkProgramAsync(short groupNumber, List<Dalnoro.SharedConcepts.Dto.DtoDateInterval> intervals)
         {
-            return this.Channel.GrpShiftGetGroupWorkProgramAsync(groupNumber, intervals);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.GrpShiftGetGroupWorkProgram(groupNumber, intervals));
         }
 
         public void GrpShiftAdd(List<Dalnoro.SharedConcepts.Dto.DtoGrpShiftStandardFormat> allGrpShiftEntries)
@@ -518,7 +518,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task GrpShiftAddAsync(List<Dalnoro.SharedConcepts.Dto.DtoGrpShiftStandardFormat> allGrpShiftEntries)
         {
-            return this.Channel.GrpShiftAddAsync(allGrpShiftEntries);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.GrpShiftAdd(allGrpShiftEntries));
         }
 
         public List<Dalnoro.SharedConcepts.Dto.DtoGrpShiftStandardFormat> GrpShiftEdit(List<Dalnoro.SharedConcepts.Dto.DtoGrpShiftStandardFormat> allGrpShiftEntries)
@@ -528,7 +528,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<List<Dalnoro.SharedConcepts.Dto.DtoGrpShiftStandardFormat>> GrpShiftEditAsync(List<Dalnoro.SharedConcepts.Dto.DtoGrpShiftStandardFormat> allGrpShiftEntries)
         {
-            return this.Channel.GrpShiftEditAsync(allGrpShiftEntries);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.GrpShiftEdit(allGrpShiftEntries));
         }
 
         /// <summary>
@@ -542,7 +542,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus> GrpShiftContinueInNewYearAsync(short groupNumber, int targetYear)
         {
-            return this.Channel.GrpShiftContinueInNewYearAsync(groupNumber, targetYear);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.GrpShiftContinueInNewYear(groupNumber, targetYear));
         }
 
         /// <summary>
@@ -556,7 +556,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<List<short>> GrpShiftContinueInNewYearForBranchAsync(int branchCode, int targetYear)
         {
-            return this.Channel.GrpShiftContinueInNewYearForBranchAsync(branchCode, targetYear);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.GrpShiftContinueInNewYearForBranch(branchCode, targetYear));
         }
 
         /// <summary>
@@ -569,7 +569,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<List<Dalnoro.SharedConcepts.Dto.DtoGrpShiftStandardFormat>> GrpShiftGetListWithIntervalForSpecificGroupAsync(short groupNumber, System.DateTime startDate, System.DateTime endDate)
         {
-            return this.Channel.GrpShiftGetListWithIntervalForSpecificGroupAsync(groupNumber, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.GrpShiftGetListWithIntervalForSpecificGroup(groupNumber, startDate, endDate));
         }
 
         /// <summary>
@@ -584,7 +584,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<List<Dalnoro.SharedConcepts.Dto.DtoGrpShiftStandardFormat>> GrpShiftGetListWithPersianYearForSpecificGroupAsync(short groupNumber, int persianYear, int persianStartMonth, int persianEndMonth)
         {
-            return this.Channel.GrpShiftGetListWithPersianYearForSpecificGroupAsync(groupNumber, persianYear, persianStartMonth, persianEndMonth);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.GrpShiftGetListWithPersianYearForSpecificGroup(groupNumber, persianYear, persianStartMonth, persianEndMonth));
         }
 
         /// <summary>
@@ -597,7 +597,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task<Dalnoro.SharedConcepts.Dto.DtoBranchCard> BranchCardEditAsync(Dalnoro.SharedConcepts.Dto.DtoBranchCard entity)
         {
-            return this.Channel.BranchCardEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.BranchCardEdit(entity));
         }
 
         public void BranchCardEditSysActive(List<Dalnoro.SharedConcepts.Dto.DtoBranchCardSysActive> entities)
@@ -607,7 +607,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService
 
         public Task BranchCardEditSysActiveAsync(List<Dalnoro.SharedConcepts.Dto.DtoBranchCardSysActive> entities)
         {
-            return this.Channel.BranchCardEditSysActiveAsync(entities);
+            return System.Threading.Tasks.Task.Run(() => this.Channel.BranchCardEditSysActive(entities));
         }
 
         /// <summary>

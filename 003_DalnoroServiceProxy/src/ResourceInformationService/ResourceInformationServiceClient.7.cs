@@ -33,7 +33,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoSection> SectionAddAsync(Dalnoro.SharedConcepts.Dto.DtoSection entity)
 		{
-			return Channel.SectionAddAsync(entity);
+			return System.Threading.Tasks.Task.Run(() => Channel.SectionAdd(entity));
 		}
 		/// <summary>
 		/// Use the returned entity, not the argument, as the current state after the edit. The
@@ -46,7 +46,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public System.Threading.Tasks.Task<Dalnoro.SharedConcepts.Dto.DtoSection> SectionEditAsync(Dalnoro.SharedConcepts.Dto.DtoSection entity)
 		{
-			return Channel.SectionEditAsync(entity);
+			return System.Threading.Tasks.Task.Run(() => Channel.SectionEdit(entity));
 		}
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<bool> SectionCheckIdExistentAsync(int id)
         {
-	        return Channel.SectionCheckIdExistentAsync(id);
+	        return System.Threading.Tasks.Task.Run(() => Channel.SectionCheckIdExistent(id));
         }
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         /// </summary>
         public Task SectionMergeAsync(int sourceSectionNumber, int destinationSectionNumber)
         {
-	        return Channel.SectionMergeAsync(sourceSectionNumber, destinationSectionNumber);
+	        return System.Threading.Tasks.Task.Run(() => Channel.SectionMerge(sourceSectionNumber, destinationSectionNumber));
         }
 
         /// <summary>
@@ -92,7 +92,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<List<DtoSectionEmployeeCount>> SectionGetEmployeeCountAsync(ServicePredicateBuilder<DtoSection> predicateSection, ServicePredicateBuilder<DtoEmployee> predicateEmployee)
         {
-	        return Channel.SectionGetEmployeeCountAsync(predicateSection, predicateEmployee);
+	        return System.Threading.Tasks.Task.Run(() => Channel.SectionGetEmployeeCount(predicateSection, predicateEmployee));
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<DtoSectionSummaryInformation> SectionGetListForEmployeeSectionHistoryAsync(int employeeNumber, DateTime date)
         {
-            return Channel.SectionGetListForEmployeeSectionHistoryAsync(employeeNumber, date);
+            return System.Threading.Tasks.Task.Run(() => Channel.SectionGetListForEmployeeSectionHistory(employeeNumber, date));
         }
 
         /// <summary>
@@ -120,7 +120,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task SectionSaveShiftsAsync(List<int> sectionNumber, List<short> shiftNumbers)
         {
-            return Channel.SectionSaveShiftsAsync(sectionNumber, shiftNumbers);
+            return System.Threading.Tasks.Task.Run(() => Channel.SectionSaveShifts(sectionNumber, shiftNumbers));
         }
 
         public List<DtoSpecialGroup> SpecialGroupGetList(ServicePredicateBuilder<DtoSpecialGroup> conditions)
@@ -130,7 +130,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<List<DtoSpecialGroup>> SpecialGroupGetListAsync(ServicePredicateBuilder<DtoSpecialGroup> conditions)
         {
-	        return Channel.SpecialGroupGetListAsync(conditions);
+	        return System.Threading.Tasks.Task.Run(() => Channel.SpecialGroupGetList(conditions));
         }
 
         /// <summary>
@@ -144,7 +144,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<List<DtoSpecialGroupValue>> SpecialGroupValueGetListAsync(ServicePredicateBuilder<DtoSpecialGroupValue> predicate)
         {
-	        return Channel.SpecialGroupValueGetListAsync(predicate);
+	        return System.Threading.Tasks.Task.Run(() => Channel.SpecialGroupValueGetList(predicate));
         }
 
         /// <summary>
@@ -158,7 +158,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         
         public Task<int> SpecialGroupValueGetCountAsync(ServicePredicateBuilder<DtoSpecialGroupValue> predicate)
         {
-            return Channel.SpecialGroupValueGetCountAsync(predicate);
+            return System.Threading.Tasks.Task.Run(() => Channel.SpecialGroupValueGetCount(predicate));
         }
 
         /// <summary>
@@ -172,7 +172,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task SpecialGroupDeleteValueAsync(int serial)
         {
-            return Channel.SpecialGroupDeleteValueAsync(serial);
+            return System.Threading.Tasks.Task.Run(() => Channel.SpecialGroupDeleteValue(serial));
         }
 
         public DtoSpecialGroup SpecialGroupsEdit(DtoSpecialGroup entity)
@@ -182,7 +182,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         
         public Task<DtoSpecialGroup> SpecialGroupsEditAsync(DtoSpecialGroup entity)
         {
-            return Channel.SpecialGroupsEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => Channel.SpecialGroupsEdit(entity));
         }
 
         /// <summary>
@@ -196,7 +196,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         
         public Task<List<DtoSpecialGroup>> SpecialGroupsEditForListAsync(List<DtoSpecialGroup> entities)
         {
-            return Channel.SpecialGroupsEditForListAsync(entities);
+            return System.Threading.Tasks.Task.Run(() => Channel.SpecialGroupsEditForList(entities));
         }
 
         public DtoSpecialGroupValue SpecialGroupValueSave(DtoSpecialGroupValue entity)
@@ -207,7 +207,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<DtoSpecialGroupValue> SpecialGroupValueSaveAsync(DtoSpecialGroupValue entity)
         {
-	        return Channel.SpecialGroupValueSaveAsync(entity);
+	        return System.Threading.Tasks.Task.Run(() => Channel.SpecialGroupValueSave(entity));
         }
 
         /// <summary>
@@ -221,7 +221,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task SpecialGroupMergeValueAsync(int sourceSpecialGroupValueId, int destinationSpecialGroupValueId)
         {
-	        return Channel.SpecialGroupMergeValueAsync(sourceSpecialGroupValueId, destinationSpecialGroupValueId);
+	        return System.Threading.Tasks.Task.Run(() => Channel.SpecialGroupMergeValue(sourceSpecialGroupValueId, destinationSpecialGroupValueId));
         }
 
         public List<DtoEmpType> EmpTypeGetList(ServicePredicateBuilder<DtoEmpType> conditions)
@@ -231,7 +231,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<List<DtoEmpType>> EmpTypeGetListAsync(ServicePredicateBuilder<DtoEmpType> conditions)
         {
-	        return Channel.EmpTypeGetListAsync(conditions);
+	        return System.Threading.Tasks.Task.Run(() => Channel.EmpTypeGetList(conditions));
         }
 
         public List<DtoEmpTypeSummaryInformation> EmpTypeSummaryInformationGetList(ServicePredicateBuilder<DtoEmpType> conditions)
@@ -241,7 +241,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<List<DtoEmpTypeSummaryInformation>> EmpTypeSummaryInformationGetListAsync(ServicePredicateBuilder<DtoEmpType> conditions)
         {
-	        return Channel.EmpTypeSummaryInformationGetListAsync(conditions);
+	        return System.Threading.Tasks.Task.Run(() => Channel.EmpTypeSummaryInformationGetList(conditions));
         }
 
         /// <summary>
@@ -255,7 +255,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<int> EmpTypeGetCountAsync(ServicePredicateBuilder<DtoEmpType> conditions)
         {
-	        return Channel.EmpTypeGetCountAsync(conditions);
+	        return System.Threading.Tasks.Task.Run(() => Channel.EmpTypeGetCount(conditions));
         }
 
         public DtoEmpType EmpTypeAdd(DtoEmpType entity)
@@ -265,7 +265,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<DtoEmpType> EmpTypeAddAsync(DtoEmpType entity)
         {
-	        return Channel.EmpTypeAddAsync(entity);
+	        return System.Threading.Tasks.Task.Run(() => Channel.EmpTypeAdd(entity));
         }
 
         public DtoEmpType EmpTypeEdit(DtoEmpType entity)
@@ -275,7 +275,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<DtoEmpType> EmpTypeEditAsync(DtoEmpType entity)
         {
-	        return Channel.EmpTypeEditAsync(entity);
+	        return System.Threading.Tasks.Task.Run(() => Channel.EmpTypeEdit(entity));
         }
 
         public void EmpTypeDelete(int empTypeNumber)
@@ -285,7 +285,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task EmpTypeDeleteAsync(int empTypeNumber)
         {
-	        return Channel.EmpTypeDeleteAsync(empTypeNumber);
+	        return System.Threading.Tasks.Task.Run(() => Channel.EmpTypeDelete(empTypeNumber));
         }
 
         /// <summary>
@@ -299,7 +299,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<int> EmpTypeGetNextIdAsync()
         {
-	        return Channel.EmpTypeGetNextIdAsync();
+	        return System.Threading.Tasks.Task.Run(() => Channel.EmpTypeGetNextId());
         }
 
         /// <summary>
@@ -313,7 +313,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<bool> EmpTypeCheckIdExistentAsync(int id)
         {
-	        return Channel.EmpTypeCheckIdExistentAsync(id);
+	        return System.Threading.Tasks.Task.Run(() => Channel.EmpTypeCheckIdExistent(id));
         }
 
         public List<DtoReportSubtitle> ReportSubtitleGetList(ServicePredicateBuilder<DtoReportSubtitle> predicate)
@@ -323,7 +323,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<List<DtoReportSubtitle>> ReportSubtitleGetListAsync(ServicePredicateBuilder<DtoReportSubtitle> predicate)
         {
-	        return Channel.ReportSubtitleGetListAsync(predicate);
+	        return System.Threading.Tasks.Task.Run(() => Channel.ReportSubtitleGetList(predicate));
         }
 
         public int ReportSubtitleGetCount(ServicePredicateBuilder<DtoReportSubtitle> predicate)
@@ -333,7 +333,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<int> ReportSubtitleGetCountAsync(ServicePredicateBuilder<DtoReportSubtitle> predicate)
         {
-	        return Channel.ReportSubtitleGetCountAsync(predicate);
+	        return System.Threading.Tasks.Task.Run(() => Channel.ReportSubtitleGetCount(predicate));
         }
 
         public DtoReportSubtitle ReportSubtitleAdd(DtoReportSubtitle entity)
@@ -343,7 +343,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<DtoReportSubtitle> ReportSubtitleAddAsync(DtoReportSubtitle entity)
         {
-	        return Channel.ReportSubtitleAddAsync(entity);
+	        return System.Threading.Tasks.Task.Run(() => Channel.ReportSubtitleAdd(entity));
         }
 
         public DtoReportSubtitle ReportSubtitleEdit(DtoReportSubtitle entity)
@@ -353,7 +353,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<DtoReportSubtitle> ReportSubtitleEditAsync(DtoReportSubtitle entity)
         {
-	        return Channel.ReportSubtitleEditAsync(entity);
+	        return System.Threading.Tasks.Task.Run(() => Channel.ReportSubtitleEdit(entity));
         }
 
         /// <summary>
@@ -367,7 +367,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task ReportSubtitleDeleteAsync(int empTypeNumber)
         {
-	        return Channel.ReportSubtitleDeleteAsync(empTypeNumber);
+	        return System.Threading.Tasks.Task.Run(() => Channel.ReportSubtitleDelete(empTypeNumber));
         }
 
         public List<DtoMonthSpecTitle> MonthSpecGetList(ServicePredicateBuilder<DtoMonthSpecTitle> conditions)
@@ -377,7 +377,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<List<DtoMonthSpecTitle>> MonthSpecGetListAsync(ServicePredicateBuilder<DtoMonthSpecTitle> conditions)
         {
-            return Channel.MonthSpecGetListAsync(conditions);
+            return System.Threading.Tasks.Task.Run(() => Channel.MonthSpecGetList(conditions));
         }
 
         public DtoMonthSpecTitle MonthSpecEdit(DtoMonthSpecTitle entity)
@@ -387,7 +387,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<DtoMonthSpecTitle> MonthSpecEditAsync(DtoMonthSpecTitle entity)
         {
-            return Channel.MonthSpecEditAsync(entity);
+            return System.Threading.Tasks.Task.Run(() => Channel.MonthSpecEdit(entity));
         }
 
         /// <summary>
@@ -401,7 +401,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<List<DtoMonthSpecTitle>> MonthSpecEditForListAsync(List<DtoMonthSpecTitle> entities)
         {
-            return Channel.MonthSpecEditForListAsync(entities);
+            return System.Threading.Tasks.Task.Run(() => Channel.MonthSpecEditForList(entities));
         }
 
         public List<DtoEmployee> EmployeeGetList(ServicePredicateBuilder<DtoEmployee> predicate)
@@ -411,7 +411,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<List<DtoEmployee>> EmployeeGetListAsync(ServicePredicateBuilder<DtoEmployee> predicate)
         {
-	        return Channel.EmployeeGetListAsync(predicate);
+	        return System.Threading.Tasks.Task.Run(() => Channel.EmployeeGetList(predicate));
         }
 
         public int EmployeeGetCount(ServicePredicateBuilder<DtoEmployee> predicate)
@@ -421,7 +421,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<int> EmployeeGetCountAsync(ServicePredicateBuilder<DtoEmployee> predicate)
         {
-	        return Channel.EmployeeGetCountAsync(predicate);
+	        return System.Threading.Tasks.Task.Run(() => Channel.EmployeeGetCount(predicate));
         }
 
         /// <summary>
@@ -435,7 +435,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<DtoEmployee> EmployeeGetWithoutSecurityAsync(long cardSerialNumber)
         {
-	        return Channel.EmployeeGetWithoutSecurityAsync(cardSerialNumber);
+	        return System.Threading.Tasks.Task.Run(() => Channel.EmployeeGetWithoutSecurity(cardSerialNumber));
         }
 
         /// <summary>
@@ -449,7 +449,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<int> EmployeeGetCountWithSummaryPredicateAsync(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate)
         {
-	        return Channel.EmployeeGetCountWithSummaryPredicateAsync(predicate);
+	        return System.Threading.Tasks.Task.Run(() => Channel.EmployeeGetCountWithSummaryPredicate(predicate));
         }
 
         public List<DtoEmployeeSummaryInformation> EmployeeGetListSummaryInformation(ServicePredicateBuilder<DtoEmployee> predicate)
@@ -459,7 +459,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<List<DtoEmployeeSummaryInformation>> EmployeeGetListSummaryInformationAsync(ServicePredicateBuilder<DtoEmployee> predicate)
         {
-	        return Channel.EmployeeGetListSummaryInformationAsync(predicate);
+	        return System.Threading.Tasks.Task.Run(() => Channel.EmployeeGetListSummaryInformation(predicate));
         }
 
 
@@ -477,7 +477,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 	        ServicePredicateBuilder<DtoEmployee> predicate,
 	        int persianYear, bool JustNoWorkCalendar)
         {
-	        return Channel.SpecialEmployeeGetListSummaryInformationAsync(predicate, persianYear, JustNoWorkCalendar);
+	        return System.Threading.Tasks.Task.Run(() => Channel.SpecialEmployeeGetListSummaryInformation(predicate, persianYear, JustNoWorkCalendar));
         }
 
 
@@ -491,7 +491,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 	        ServicePredicateBuilder<DtoEmployee> predicate,
 	        int persianYear, bool JustNoWorkCalendar)
         {
-	        return Channel.SpecialEmployeeGetListSummaryInformationCountAsync(predicate, persianYear, JustNoWorkCalendar);
+	        return System.Threading.Tasks.Task.Run(() => Channel.SpecialEmployeeGetListSummaryInformationCount(predicate, persianYear, JustNoWorkCalendar));
         }
 
 
@@ -502,7 +502,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<List<DtoEmployeeSummaryInformation>> EmployeeGetListSummaryInformationWithSummaryPredicateAsync(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate)
         {
-	        return Channel.EmployeeGetListSummaryInformationWithSummaryPredicateAsync(predicate);
+	        return System.Threading.Tasks.Task.Run(() => Channel.EmployeeGetListSummaryInformationWithSummaryPredicate(predicate));
         }
 
         /// <summary>
@@ -516,7 +516,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<List<int>> EmployeeGetListEmployeeNumberWithSummaryPredicateAsync(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate)
         {
-	        return Channel.EmployeeGetListEmployeeNumberWithSummaryPredicateAsync(predicate);
+	        return System.Threading.Tasks.Task.Run(() => Channel.EmployeeGetListEmployeeNumberWithSummaryPredicate(predicate));
         }
 
         /// <summary>
@@ -530,7 +530,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<DtoEmployeeNextAndPrevious> EmployeeGetNextAndPreviousAsync(int currentEmployeeNumber, EmployeeSortEnumeration sortField)
         {
-	        return Channel.EmployeeGetNextAndPreviousAsync(currentEmployeeNumber, sortField);
+	        return System.Threading.Tasks.Task.Run(() => Channel.EmployeeGetNextAndPrevious(currentEmployeeNumber, sortField));
         }
 
         /// <summary>
@@ -544,7 +544,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<DtoEmployeeNextAndPrevious> EmployeeGetNextAndPreviousWithFilterAsync(int currentEmployeeNumber, EmployeeSortEnumeration sortField, EmployeeNextAndPreviousFilterType filterType)
         {
-	        return Channel.EmployeeGetNextAndPreviousWithFilterAsync(currentEmployeeNumber, sortField, filterType);
+	        return System.Threading.Tasks.Task.Run(() => Channel.EmployeeGetNextAndPreviousWithFilter(currentEmployeeNumber, sortField, filterType));
         }
 
         /// <summary>
@@ -558,7 +558,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         
         public Task<List<DtoWorkDataEmployeeWorkInfo>> EmployeeGetWorkProgramAsync(ServicePredicateBuilder<DtoEmployee> predicate, DateTime startDate, DateTime endDate)
         {
-	        return Channel.EmployeeGetWorkProgramAsync(predicate, startDate, endDate);
+	        return System.Threading.Tasks.Task.Run(() => Channel.EmployeeGetWorkProgram(predicate, startDate, endDate));
         }
 
         public List<DtoWorkDataEmployeeWorkInfo> EmployeeGetDayRelatedData(ServicePredicateBuilder<DtoEmployee> predicate, DateTime startDate, DateTime endDate)
@@ -568,7 +568,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<List<DtoWorkDataEmployeeWorkInfo>> EmployeeGetDayRelatedDataAsync(ServicePredicateBuilder<DtoEmployee> predicate, DateTime startDate, DateTime endDate)
         {
-	        return Channel.EmployeeGetDayRelatedDataAsync(predicate, startDate, endDate);
+	        return System.Threading.Tasks.Task.Run(() => Channel.EmployeeGetDayRelatedData(predicate, startDate, endDate));
         }
 
 
@@ -584,7 +584,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         public Task<List<DtoWorkDataEmployeeWorkInfo>> EmployeeGetDayRelatedDataWithoutOversAndEmpYearSpecAsync(
 	        ServicePredicateBuilder<DtoEmployee> predicate, DateTime startDate, DateTime endDate)
         {
-	        return Channel.EmployeeGetDayRelatedDataWithoutOversAndEmpYearSpecAsync(predicate, startDate, endDate);
+	        return System.Threading.Tasks.Task.Run(() => Channel.EmployeeGetDayRelatedDataWithoutOversAndEmpYearSpec(predicate, startDate, endDate));
         }
 
 
@@ -603,7 +603,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<List<DtoWorkDataEmployeeWorkInfo>> EmployeeGetDayRelatedDataWithConfigAsync(ServicePredicateBuilder<DtoEmployee> predicate, DateTime startDate, DateTime endDate, DtoDataOrganizerConfiguration config)
         {
-	        return Channel.EmployeeGetDayRelatedDataWithConfigAsync(predicate, startDate, endDate, config);
+	        return System.Threading.Tasks.Task.Run(() => Channel.EmployeeGetDayRelatedDataWithConfig(predicate, startDate, endDate, config));
         }
 
         /// <summary>
@@ -617,7 +617,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<DtoSumOfShiftType> EmployeeGetShiftTypeSumWithConfigAsync(ServicePredicateBuilder<DtoEmployee> predicate, DateTime startDate, DateTime endDate, DtoDataOrganizerConfiguration config)
         {
-	        return Channel.EmployeeGetShiftTypeSumWithConfigAsync(predicate, startDate, endDate, config);
+	        return System.Threading.Tasks.Task.Run(() => Channel.EmployeeGetShiftTypeSumWithConfig(predicate, startDate, endDate, config));
         }
 
         public List<int> EmployeeGetListForEmployeeNumber(ServicePredicateBuilder<DtoEmployee> predicate)
@@ -627,7 +627,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task<List<int>> EmployeeGetListForEmployeeNumberAsync(ServicePredicateBuilder<DtoEmployee> predicate)
         {
-	        return Channel.EmployeeGetListForEmployeeNumberAsync(predicate);
+	        return System.Threading.Tasks.Task.Run(() => Channel.EmployeeGetListForEmployeeNumber(predicate));
         }
 
         /// <summary>
@@ -641,7 +641,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task EmployeeAddAsync(DtoEmployee entity)
         {
-	        return Channel.EmployeeAddAsync(entity);
+	        return System.Threading.Tasks.Task.Run(() => Channel.EmployeeAdd(entity));
         }
 
         /// <summary>
@@ -655,7 +655,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
         public Task EmployeeEditAsync(DtoEmployee entity, int? logId)
         {
-	        return Channel.EmployeeEditAsync(entity, logId);
+	        return System.Threading.Tasks.Task.Run(() => Channel.EmployeeEdit(entity, logId));
         }
 
         /// <summary>

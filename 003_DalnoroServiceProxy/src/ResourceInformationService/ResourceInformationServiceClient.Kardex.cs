@@ -5,7 +5,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
     public partial class ResourceInformationServiceClient {
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoKardex>> MorMamGetKardexAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.Nullable<System.DateTime> startDate, System.Nullable<System.DateTime> endDate) {
-            return Channel.MorMamGetKardexAsync(predicate, startDate, endDate);
+            return System.Threading.Tasks.Task.Run(() => Channel.MorMamGetKardex(predicate, startDate, endDate));
         }
 
         /// <summary>
@@ -17,7 +17,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation>> MorMamGetRemainKardexAtSpecificDateAsync(System.Collections.Generic.List<int> employeeNumbers, System.DateTime date) {
-            return Channel.MorMamGetRemainKardexAtSpecificDateAsync(employeeNumbers, date);
+            return System.Threading.Tasks.Task.Run(() => Channel.MorMamGetRemainKardexAtSpecificDate(employeeNumbers, date));
         }
 
         /// <summary>
@@ -29,7 +29,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation>> MorMamGetRemainKardexAsync(System.Collections.Generic.List<int> employeeNumbers) {
-            return Channel.MorMamGetRemainKardexAsync(employeeNumbers);
+            return System.Threading.Tasks.Task.Run(() => Channel.MorMamGetRemainKardex(employeeNumbers));
         }
 
         public System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation> MorMamGetRemainKardexAtSpecificDateForPredicate(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime date) {
@@ -37,7 +37,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation>> MorMamGetRemainKardexAtSpecificDateForPredicateAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime date) {
-            return Channel.MorMamGetRemainKardexAtSpecificDateForPredicateAsync(predicate, date);
+            return System.Threading.Tasks.Task.Run(() => Channel.MorMamGetRemainKardexAtSpecificDateForPredicate(predicate, date));
         }
 
         /// <summary>
@@ -49,7 +49,7 @@ namespace Dalnoro.ServiceProxy.ResourceInformationService {
         }
 
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoRemainKardexInformation>> MorMamGetRemainKardexWithMinAndMaxFilterAsync(Dalnoro.Common.Predicate.ServicePredicateBuilder<Dalnoro.SharedConcepts.Dto.DtoEmployeeSummaryInformation> predicate, System.DateTime date, System.Nullable<int> minValueTotalMinute, System.Nullable<int> maxValueTotalMinute) {
-            return Channel.MorMamGetRemainKardexWithMinAndMaxFilterAsync(predicate, date, minValueTotalMinute, maxValueTotalMinute);
+            return System.Threading.Tasks.Task.Run(() => Channel.MorMamGetRemainKardexWithMinAndMaxFilter(predicate, date, minValueTotalMinute, maxValueTotalMinute));
         }
 
         /// <summary>

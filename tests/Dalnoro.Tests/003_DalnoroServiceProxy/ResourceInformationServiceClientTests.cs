@@ -14,6 +14,9 @@ namespace Dalnoro.Tests.ServiceProxy
         {
             [OperationContract]
             DtoParamFile ParamFileForYearAndMonthWithNearestReplace(List<int> branchCodes, int persianYear, int persianMonth);
+
+            [OperationContract]
+            int EmployeeGetNextId();
         }
 
         [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
@@ -26,6 +29,8 @@ namespace Dalnoro.Tests.ServiceProxy
                 AskedBranches = branchCodes;
                 return new DtoParamFile { Start_Day = 21, Morning_S = persianYear, Night_S = persianMonth };
             }
+
+            public int EmployeeGetNextId() => 1042;
         }
 
         // The client's contract is put together from all its pieces (ResourceInformationServiceClient.3 and the
@@ -48,6 +53,8 @@ namespace Dalnoro.Tests.ServiceProxy
                     Assert.Equal(21, paramFile.Start_Day);
                     Assert.Equal(1403, paramFile.Morning_S);
                     Assert.Equal(7, paramFile.Night_S);
+                    // An operation without arguments called in its task form, as the site's next-number button does.
+                    Assert.Equal(1042, client.EmployeeGetNextIdAsync().Result);
                 }
             }
             finally
