@@ -1,6 +1,6 @@
 using System.Web.Mvc;
 
-namespace Dalnoro.Web.Filters
+namespace Dalnoro.Web
 {
     /// <summary>
     /// Lets an action run only for a request sent by script (X-Requested-With: XMLHttpRequest); a

@@ -1,7 +1,7 @@
 using System.Web.Mvc;
 using Dalnoro.Common;
 
-namespace Dalnoro.Web.Filters
+namespace Dalnoro.Web
 {
     /// <summary>
     /// An error a script-called action does not catch is logged and answered as the JSON model
