@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
+using Dalnoro.ServiceShared;
 using Xunit;
 
 namespace Dalnoro.ServiceInstaller.Tests
@@ -34,6 +35,9 @@ namespace Dalnoro.ServiceInstaller.Tests
                 Assert.Equal("DalnoroService", service.ServiceName);
                 Assert.Throws<NotSupportedException>(() => service.Start());
                 Assert.False(AnyHostCreated(service));
+                // No edition setting is applied from anywhere else (such as the built-in defaults).
+                Assert.Null(DalnoroSettingAndConfigurationManager.CustomerName);
+                Assert.False(DalnoroSettingAndConfigurationManager.IsAdvanceProductActive);
             }
         }
 
