@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using System.Data;
+using System.Data.SqlClient;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Common;
 using Dalnoro.Data;
@@ -14,7 +14,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
     /// <summary>
     /// Vehicle types, kept while requests still use them.
     /// </summary>
-    public class WorkflowVehicleTypeComponent : BaseComponent
+    public partial class WorkflowVehicleTypeComponent : BaseComponent
     {
         public WorkflowVehicleTypeComponent(DalnoroEntities database, SharedParameters sharedParameter) : base(database, sharedParameter) { }
         public List<DtoVehicleType> GetAll()
@@ -22,9 +22,9 @@ namespace Dalnoro.Business.Workflow.EntityComponents
 
             // Each call opens a short-lived business object on the context's connection, and the
             // using block disposes that connection.
-            using (var connection = _databaseEntities.Database.Connection as IDbConnection)
+            using (var connection = _databaseEntities.Database.Connection as SqlConnection)
             {
-                return new WorkflowVehicleTypeBusinessObject(connection).GetAll();
+                return new WorkFlowVehicleTypeBusinessObject(connection).SearchWorkflowVehicleType();
             }
 
 
@@ -33,39 +33,19 @@ namespace Dalnoro.Business.Workflow.EntityComponents
         public bool Update(DtoVehicleType vehicleType)
         {
 
-            using (var connection = _databaseEntities.Database.Connection as IDbConnection)
+            using (var connection = _databaseEntities.Database.Connection as SqlConnection)
             {
-                return new WorkflowVehicleTypeBusinessObject(connection).Update(vehicleType);
-            }
-        }
-
-        public bool Delete(int id)
-        {
-            using (var connection = _databaseEntities.Database.Connection as IDbConnection)
-            {
-                var requestService = new RequestComponent(_databaseEntities, CurrentCallSharedParameter);
-                // A single-id request filter is built from defaults. Any matching request blocks
-                // the delete.
-                var pageData = new PagingData<RequestFilter, RequestSortEnumeration>().NullableSetFilterAndSort();
-                pageData.Filters.Ids = new List<int>();
-                pageData.Filters.Ids.Add(id);
-
-                // The call returns false, and no row is removed, whenever the request search
-                // returns one or more rows.
-                if (CollectionHelper.IsCollectionNotNullOrEmpty(requestService.SearchRequest(pageData)))
-                    return false;
-
-                return new WorkflowVehicleTypeBusinessObject(connection).Delete(id);
+                return new WorkFlowVehicleTypeBusinessObject(connection).Update(vehicleType);
             }
         }
 
         public DtoVehicleType Add(DtoVehicleType vehicleType)
         {
-            using (var connection = _databaseEntities.Database.Connection as IDbConnection)
+            using (var connection = _databaseEntities.Database.Connection as SqlConnection)
             {
-                // Save returns the stored vehicle type, so callers should use the returned object
+                // Add returns the stored vehicle type, so callers should use the returned object
                 // rather than the one they passed in.
-                return new WorkflowVehicleTypeBusinessObject(connection).Save(vehicleType);
+                return new WorkFlowVehicleTypeBusinessObject(connection).Add(vehicleType);
             }
         }
 
