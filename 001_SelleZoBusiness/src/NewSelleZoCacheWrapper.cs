@@ -2,6 +2,7 @@ using SelleZo.Data.Classes;
 using SelleZo.Data.Classes.Filters;
 using SelleZo.Data.Repositories.Assets;
 using SelleZo.Data.Repositories.DalnoroRepository;
+using Dalnoro.ServiceShared;
 using SelleZo.ServiceShared;
 using ServiceShared.CacheManagment;
 using System.Linq;
@@ -31,14 +32,14 @@ namespace SelleZo.Business
         {
             // When the ZaltaVel connection is active the branch cache is neither flushed nor
             // refilled, so any branch entries already loaded stay as they were.
-            if (SelleZoSettingAndConfigurationManager.IsZaltaVelConnected) return;
+            if (DalnoroSettingAndConfigurationManager.IsZaltaVelConnected) return;
 
-            BranchConfigCacheManager.Flush();
+            BranchConfigCacheManager.Clear();
 
             // A null filter is passed to search with no restriction, loading every branch.
             foreach (var branchConfig in _repositoryFactory.BranchConfigRepository().Search((NewBranchConfigFilter)null))
             {
-                BranchConfigCacheManager.AddItem(branchConfig);
+                BranchConfigCacheManager.Add(branchConfig);
             }
         }
         private void ReloadDalnoroConfigCache()
