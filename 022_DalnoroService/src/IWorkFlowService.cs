@@ -22,6 +22,18 @@ namespace Dalnoro.Service
 
         [OperationContract]
         [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
+        System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoVehicleType> VehicleTypeGetList();
+
+        [OperationContract]
+        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
+        bool VehicleTypeUpdate(Dalnoro.SharedConcepts.WorkflowDto.DtoVehicleType vehicleType);
+
+        [OperationContract]
+        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
+        Dalnoro.SharedConcepts.WorkflowDto.DtoVehicleType VehicleTypeAdd(Dalnoro.SharedConcepts.WorkflowDto.DtoVehicleType vehicleType);
+
+        [OperationContract]
+        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
         int GetAttachmentCountByRequestId(int requestId);
 
         [OperationContract]

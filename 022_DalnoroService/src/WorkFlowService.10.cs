@@ -84,6 +84,62 @@ namespace Dalnoro.Service
             }
         }
 
+        [ApplicationAndUserInformationRequired]
+        public List<DtoVehicleType> VehicleTypeGetList()
+        {
+            using (var dataBase = new DalnoroEntities())
+            {
+                // The workflow object component is not disposed here. Only the context is, when
+                // the using block ends.
+                var workflowMgr =
+                    new WorkflowVehicleTypeComponent
+                    (
+                        dataBase,
+                        CreateSharedParameters()
+                    );
+
+                // The list is returned from inside the using block, before the context is
+                // disposed.
+                return workflowMgr.GetAll();
+            }
+        }
+
+        [PersianTextRequired]
+        [ApplicationAndUserInformationRequired]
+        public bool VehicleTypeUpdate(DtoVehicleType vehicleType)
+        {
+            using (var dataBase = new DalnoroEntities())
+            {
+                var workflowMgr =
+                    new WorkflowVehicleTypeComponent
+                    (
+                        dataBase,
+                        CreateSharedParameters()
+                    );
+
+                // Returns the component's result unchanged.
+                return workflowMgr.Update(vehicleType);
+            }
+        }
+
+        [ApplicationAndUserInformationRequired]
+        [PersianTextRequired]
+        public DtoVehicleType VehicleTypeAdd(DtoVehicleType vehicleType)
+        {
+            using (var dataBase = new DalnoroEntities())
+            {
+                var workflowMgr =
+                    new WorkflowVehicleTypeComponent
+                    (
+                        dataBase,
+                        CreateSharedParameters()
+                    );
+
+                // Returns the vehicle type as the component gives it back after the add.
+                return workflowMgr.Add(vehicleType);
+            }
+        }
+
 
 
         #endregion

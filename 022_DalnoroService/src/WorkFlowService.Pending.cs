@@ -726,44 +726,6 @@ namespace Dalnoro.Service
         }
 
         [ApplicationAndUserInformationRequired]
-        public List<DtoVehicleType> VehicleTypeGetList()
-        {
-            using (var dataBase = new DalnoroEntities())
-            {
-                // The workflow object component is not disposed here. Only the context is, when
-                // the using block ends.
-                var workflowMgr =
-                    new WorkflowObjectComponent
-                    (
-                        dataBase,
-                        CreateSharedParameters()
-                    );
-
-                // The list is returned from inside the using block, before the context is
-                // disposed.
-                return workflowMgr.GetVehicleTypes();
-            }
-        }
-
-        [PersianTextRequired]
-        [ApplicationAndUserInformationRequired]
-        public bool VehicleTypeUpdate(DtoVehicleType vehicleType)
-        {
-            using (var dataBase = new DalnoroEntities())
-            {
-                var workflowMgr =
-                    new WorkflowObjectComponent
-                    (
-                        dataBase,
-                        CreateSharedParameters()
-                    );
-
-                // Returns the component's result unchanged.
-                return workflowMgr.UpdateVehicleType(vehicleType);
-            }
-        }
-
-        [ApplicationAndUserInformationRequired]
         public bool VehicleTypeDelete(int id)
         {
             using (var dataBase = new DalnoroEntities())
@@ -777,24 +739,6 @@ namespace Dalnoro.Service
 
                 // Returns the component's result for the delete unchanged.
                 return workflowMgr.DeleteVehicleType(id);
-            }
-        }
-
-        [ApplicationAndUserInformationRequired]
-        [PersianTextRequired]
-        public DtoVehicleType VehicleTypeAdd(DtoVehicleType vehicleType)
-        {
-            using (var dataBase = new DalnoroEntities())
-            {
-                var workflowMgr =
-                    new WorkflowObjectComponent
-                    (
-                        dataBase,
-                        CreateSharedParameters()
-                    );
-
-                // Returns the vehicle type as the component gives it back after the add.
-                return workflowMgr.AddVehicleType(vehicleType);
             }
         }
 
