@@ -93,10 +93,6 @@ namespace Dalnoro.Service
 
         [OperationContract]
         [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
-        System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoAttachment> GetAttachmentData(int requestId);
-
-        [OperationContract]
-        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
         bool VehicleTypeDelete(int id);
 
         [OperationContract]

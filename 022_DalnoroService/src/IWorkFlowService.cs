@@ -34,6 +34,10 @@ namespace Dalnoro.Service
 
         [OperationContract]
         [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
+        System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoAttachment> GetAttachmentData(int requestId);
+
+        [OperationContract]
+        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
         int GetAttachmentCountByRequestId(int requestId);
 
         [OperationContract]

@@ -140,6 +140,24 @@ namespace Dalnoro.Service
             }
         }
 
+        [ApplicationAndUserInformationRequired]
+        public List<DtoAttachment> GetAttachmentData(int requestId)
+        {
+            using (var dataBase = new DalnoroEntities())
+            {
+                var mgr =
+                    new WorkflowAttachmentComponent
+                    (
+                        dataBase,
+                        CreateSharedParameters()
+                    );
+
+                // Returns the attachments of the request with the given id, called before the
+                // context is disposed.
+                return mgr.GetData(requestId).ToList();
+            }
+        }
+
 
 
         #endregion

@@ -742,24 +742,6 @@ namespace Dalnoro.Service
             }
         }
 
-        [ApplicationAndUserInformationRequired]
-        public List<DtoAttachment> GetAttachmentData(int requestId)
-        {
-            using (var dataBase = new DalnoroEntities())
-            {
-                var mgr =
-                    new RequestComponent
-                    (
-                        dataBase,
-                        CreateSharedParameters()
-                    );
-
-                // Returns the attachments of the request with the given id, called before the
-                // context is disposed.
-                return mgr.GetAttachmentData(requestId).ToList();
-            }
-        }
-
         // from WorkFlowService.11.cs
         [PersianTextRequired]
         [ApplicationAndUserInformationRequired]
