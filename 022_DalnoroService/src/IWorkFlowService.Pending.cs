@@ -1,8 +1,10 @@
 using System.ServiceModel;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
-// The contract lines of the operations in WorkFlowService.Pending.cs and of those that no piece of
-// WorkFlowService implements; they stay out with that piece.
+// The contract lines of the operations that wait: those in WorkFlowService.Pending.cs and in the
+// pieces that stay out whole (WorkFlowService.3/.4/.5/.6/.8/.9, WorkFlowService.svc.cs,
+// WorkFlow.svc.cs), and those that no piece implements (SaveGroup, DataFileGetListForEmployeesInInterval,
+// the EmployeeExtendedInfoGetListFor* four); they stay out with them.
 namespace Dalnoro.Service
 {
     public partial interface IWorkFlowService
