@@ -39,7 +39,7 @@ namespace Dalnoro.Service
 
         /// <summary>
         /// Both arguments are optional, and null values are passed through unchanged to
-        /// GetActiveActions.
+        /// GetActiveIsPermissionAction.
         /// </summary>
         [ApplicationAndUserInformationRequired]
         [PersianTextRequired]
