@@ -294,10 +294,6 @@ namespace Dalnoro.Web
 
 
 
-            // A request the reception pages save goes to the view model and straight back to the save DTO
-            // (RequestInsert/RequestUpdate), so its members pass by name.
-            CreateMap<DtoMobileRequestForSave, WFRequestInfoViewModel>();
-
             // The posted dates are parsed with the invariant culture; an empty end date stays null.
             CreateMap<SaveGroupRequestModel, DtoMobileRequestForSave>()
                 .ForMember(dest => dest.Emp_No, opt => opt.MapFrom(src => src.EmpNo))

@@ -103,7 +103,7 @@ namespace Dalnoro.Web.Tests
         private static void WithEmployees(string action, System.Action<EmployeeController, EmployeeListService> use)
         {
             var service = new EmployeeListService();
-            var mapper = new AutoMapper.MapperConfiguration(cfg => cfg.AddProfiles(typeof(MvcApplication).Assembly)).CreateMapper();
+            var mapper = new AutoMapper.MapperConfiguration(MvcApplication.ConfigureMapper).CreateMapper();
             Routed.Hosting<IEmployeeListService>(service, "http://127.0.0.1:28572/Dalnoro/ResourceInformationService/", address =>
             {
                 using (var client = new ResourceInformationServiceClient(new BasicHttpBinding(), address))

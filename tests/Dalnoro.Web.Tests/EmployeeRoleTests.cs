@@ -50,7 +50,7 @@ namespace Dalnoro.Web.Tests
                 using (var client = new WorkFlowServiceClient(new BasicHttpBinding(), address))
                 {
                     // The mapper the site's start configures.
-                    var mapper = new MapperConfiguration(cfg => cfg.AddProfiles(typeof(MvcApplication).Assembly)).CreateMapper();
+                    var mapper = new MapperConfiguration(MvcApplication.ConfigureMapper).CreateMapper();
                     var controller = Routed.OutsideRequest(() => new EmployeeRoleController(new WorkflowWCFService(client), mapper, null), "ListEmployeeRole");
 
                     var list = Assert.IsType<ViewResult>(controller.ListEmployeeRole(6));

@@ -13,7 +13,7 @@ namespace Dalnoro.Web.Tests
         public void AFormShowsItsPackedTimesAsHoursAndMinutesItsDatesInPersianAndLeavesItsRelatedRecordsOut()
         {
             Dalnoro.Tests.TestAppConfig.Use();
-            var mapper = new MapperConfiguration(cfg => cfg.AddProfiles(typeof(MvcApplication).Assembly)).CreateMapper();
+            var mapper = new MapperConfiguration(MvcApplication.ConfigureMapper).CreateMapper();
 
             // Times are packed as hour*1000+minute, dates as yyyyMMdd; WF_StartDate (a hidden constant) is not read.
             var paramFile = mapper.Map<DtoParamFile, ParamFileModel>(new DtoParamFile { Morning_S = 8030, Night_S = 22000, RamezanSDate = 14030105 });

@@ -46,7 +46,7 @@ namespace Dalnoro.Web.Tests
                 using (var client = new ResourceInformationServiceClient(new BasicHttpBinding(), address))
                 {
                     // The mapper the site's start configures.
-                    var mapper = new MapperConfiguration(cfg => cfg.AddProfiles(typeof(MvcApplication).Assembly)).CreateMapper();
+                    var mapper = new MapperConfiguration(MvcApplication.ConfigureMapper).CreateMapper();
                     var controller = Routed.OutsideRequest(() => new LocationController(new LocationService(mapper, client), null, null, null, null), "AddLocation");
 
                     var saved = controller.AddLocation(new LocationViewModel { Title = "North gate", Latitude = "35.7", Longitude = "51.4", Radius = 50 });

@@ -9,12 +9,27 @@ namespace Dalnoro.Web.Tests
 {
     public class MapperTests
     {
+        /// <summary>A pair no profile names, as MonitoringService maps the clocks' off times, maps by member names.</summary>
+        [Fact]
+        public void PairsNoProfileNamesMapByTheirMembers()
+        {
+            Dalnoro.Tests.TestAppConfig.Use();
+            var mapper = new MapperConfiguration(MvcApplication.ConfigureMapper).CreateMapper();
+
+            var times = mapper.Map<List<DeviceDeactiveTimeModel>>(new List<DtoDeviceDeactiveTime> { new DtoDeviceDeactiveTime { Id = 4, StartTime = 1200, EndTime = 1330 } });
+
+            var time = Assert.Single(times);
+            Assert.Equal(4, time.Id);
+            Assert.Equal(1200, time.StartTime);
+            Assert.Equal(1330, time.EndTime);
+        }
+
         /// <summary>The profile the site's start loads: DTOs reach their view models under the members they really have.</summary>
         [Fact]
         public void SiteProfile_MapsDtosToViewModels()
         {
             Dalnoro.Tests.TestAppConfig.Use();
-            var mapper = new MapperConfiguration(cfg => cfg.AddProfiles(typeof(MvcApplication).Assembly)).CreateMapper();
+            var mapper = new MapperConfiguration(MvcApplication.ConfigureMapper).CreateMapper();
 
             var gate = mapper.Map<SelectListItem>(new DtoGate { GateId = 7, Title = "North", Description = "North gate" });
             Assert.Equal("7", gate.Value);

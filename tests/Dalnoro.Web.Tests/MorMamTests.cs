@@ -125,7 +125,7 @@ namespace Dalnoro.Web.Tests
                 using (var client = new ResourceInformationServiceClient(new BasicHttpBinding(), address))
                 {
                     Dalnoro.Tests.TestAppConfig.Use();
-                    var mapper = new AutoMapper.MapperConfiguration(cfg => cfg.AddProfiles(typeof(MvcApplication).Assembly)).CreateMapper();
+                    var mapper = new AutoMapper.MapperConfiguration(MvcApplication.ConfigureMapper).CreateMapper();
                     var controller = Routed.OutsideRequest(() => new MorMamController(new MorMamService(client, null), null, null, null, null, mapper, null), "GetMorMam");
 
                     var leave = Assert.IsType<MorMamModel>(controller.GetMorMam(9).Result.Data);

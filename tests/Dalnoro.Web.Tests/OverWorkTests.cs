@@ -57,7 +57,7 @@ namespace Dalnoro.Web.Tests
                 using (var client = new ResourceInformationServiceClient(new BasicHttpBinding(), address))
                 {
                     Dalnoro.Tests.TestAppConfig.Use();
-                    var mapper = new AutoMapper.MapperConfiguration(cfg => cfg.AddProfiles(typeof(MvcApplication).Assembly)).CreateMapper();
+                    var mapper = new AutoMapper.MapperConfiguration(MvcApplication.ConfigureMapper).CreateMapper();
                     var controller = Routed.OutsideRequest(() => new OverWorkController(new OversService(client), null, mapper, null, null), "GetById");
 
                     var over = Assert.IsType<OverModel>(controller.GetById(8).Result.Data);
@@ -73,7 +73,7 @@ namespace Dalnoro.Web.Tests
         public void OvertimeLimitsShowAsHoursAndMinutesAndAnEmptyFormValueKeepsItsNumber()
         {
             Dalnoro.Tests.TestAppConfig.Use();
-            var mapper = new AutoMapper.MapperConfiguration(cfg => cfg.AddProfiles(typeof(MvcApplication).Assembly)).CreateMapper();
+            var mapper = new AutoMapper.MapperConfiguration(MvcApplication.ConfigureMapper).CreateMapper();
 
             var shown = mapper.Map<EmployeeOversLimitationModel>(new DtoEmployeeOversLimitation { Emp_No = 7, Prev_BNOver = 2030, MaxDayOver = null });
             Assert.Equal("002:30", shown.PrevBnOverTimeFormatted);
