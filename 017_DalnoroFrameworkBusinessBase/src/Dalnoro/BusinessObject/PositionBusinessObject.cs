@@ -12,7 +12,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
     /// <summary>
     /// این کلاس کسب و کار مربوط به مدیریت سمت  می باشد
     /// </summary>
-    public class PositionBusinessObject : BaseBusinessObject<Position, int>
+    public partial class PositionBusinessObject : BaseBusinessObject<Position, int>
     {
 
         /// <summary>

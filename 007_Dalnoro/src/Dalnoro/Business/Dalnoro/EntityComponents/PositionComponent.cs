@@ -51,7 +51,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var businessObject = new PositionBusinessObject(Database);
                 var logChangeDataBusinessObject = new LogChangeDataBusinessObject(Database, SharedParameter);
 
-                var createdObj = businessObject.AddPosition(entity);
+                var createdObj = businessObject.Insert(entity);
 
                 //Log
                 logChangeDataBusinessObject.InsertNewLog(createdObj, ChangeTypesForLog.ChangeState);
@@ -82,7 +82,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             DalnoroReflectionHelper.OverWriteAllValues(entity, obj);
             using (var transactionScope = new TransactionScope(TransactionScopeAsyncFlowOption.Enabled))
             {
-                var updatedItem = businessObject.UpdatePosition(obj);
+                var updatedItem = businessObject.Update(obj);
 
                 logChangeDataBusinessObject.InsertNewLog(updatedItem, ChangeTypesForLog.Update);
 
@@ -110,7 +110,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                 //Update In Database
                 logChangeDataBusinessObject.InsertNewLog(obj, ChangeTypesForLog.Delete);
-                businessObject.DeletePosition(obj);
+                businessObject.Delete(obj);
                 transactionScope.Complete();
             }
 
@@ -143,7 +143,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         public int SearchPositionCount(ServicePredicateBuilder<Position> predicate)
         {
-            predicate.ThrowIfNull();
+            UtilityComponent.ValidatePredicate(predicate);
             return new PositionBusinessObject(Database).GetPositionsBySpecification(predicate).Count();
         }
 
@@ -185,7 +185,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (ret.Count() > 0)
             {
                 validationMessage.AppendFormat("\r\n وضعیت غیر قابل قبول  شماره  :{0}", entity.Pos_No);
-                throw new DalnoroBaseException(ret, validationMessage.ToString());
+                throw new InputParameterValidationException(ret.ToArray(), validationMessage.ToString());
             }
         }
 
