@@ -36,10 +36,31 @@ namespace Dalnoro.ServiceInstaller.Tests
             Assert.False(InCall(s => s.InsertEmployeeNotAccessCard(new List<DtoGeneralKeyPairValue>())));
         }
 
+        // Through the service's host and the client the web programs call it with (003).
         [Fact]
         public void ManagerLimitsWithNoLimitsAreNotSaved()
         {
-            Assert.False(InCall(s => s.InsertLimitManager(new List<DtoWorkflowLimitManager>())));
+            TestAppConfig.Use();
+            var address = new EndpointAddress("http://127.0.0.1:28611/Dalnoro/WorkFlowService/");
+            var host = new ServiceHost(typeof(WorkFlowService));
+            host.AddServiceEndpoint(typeof(IWorkFlowService), new BasicHttpBinding(), address.Uri);
+            host.Open();
+            try
+            {
+                using (var client = new Dalnoro.ServiceProxy.WorkFlowServiceReference.WorkFlowServiceClient(new BasicHttpBinding(), address))
+                {
+                    // The signed-in user's headers, as the web programs' endpoint behaviour adds them.
+                    client.Endpoint.EndpointBehaviors.Add(new Dalnoro.SharedConcepts.WcfCustomization.IncludeClientData(new Dalnoro.SharedConcepts.WcfCustomization.ServiceGlobalParameter
+                    {
+                        UserSerial = Guid.NewGuid(), Username = "admin", ClientIp = "127.0.0.1", ApplicationType = Dalnoro.SharedConcepts.DalnoroDefinitions.ApplicationEnum.WebWorkflow
+                    }));
+                    Assert.False(client.InsertLimitManager(new List<DtoWorkflowLimitManager>()));
+                }
+            }
+            finally
+            {
+                host.Close();
+            }
         }
     }
 }

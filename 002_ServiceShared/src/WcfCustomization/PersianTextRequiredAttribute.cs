@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
@@ -26,15 +25,8 @@ namespace ServiceShared.WcfCustomization
         {
         }
 
-        /// <summary>
-        /// Puts one PersianTextRequiredMessageInspector on the endpoint; it serves every marked
-        /// operation of that endpoint.
-        /// </summary>
         public void ApplyDispatchBehavior(OperationDescription operationDescription, DispatchOperation dispatchOperation)
         {
-            var inspectors = dispatchOperation.Parent.MessageInspectors;
-            if (!inspectors.OfType<PersianTextRequiredMessageInspector>().Any())
-                inspectors.Add(new PersianTextRequiredMessageInspector());
         }
 
         public void Validate(OperationDescription operationDescription)

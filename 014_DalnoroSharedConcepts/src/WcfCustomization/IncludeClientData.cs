@@ -28,7 +28,7 @@ namespace Dalnoro.SharedConcepts.WcfCustomization
 
         public void ApplyClientBehavior(ServiceEndpoint endpoint, ClientRuntime clientRuntime)
         {
-            clientRuntime.ClientMessageInspectors.Add(this);
+            clientRuntime.MessageInspectors.Add(this);
         }
 
         public void ApplyDispatchBehavior(ServiceEndpoint endpoint, EndpointDispatcher endpointDispatcher)
