@@ -29,8 +29,7 @@ namespace Dalnoro.Web.Controllers
     // GetNextPreviousEmpNo reads EmployeeService.GetSummaryEmployeeInformationAsync and
     // SetSessionEmployeeListForNextAndPreviousPersonnelDayReport, EmployeeNextAndPreviousModel's FilterType,
     // SortId and SelectedEmployees, EnumerableExtentions and two resource strings, none of which stand here.
-    // RemainKardex waits on MorMamService.MorMamGetRemainKardexAsync (DtoRemainKardexInformation, 014's
-    // hidden constant; see MorMamService.Kardex.cs). CorporationPhoto reads ParamFilesEnum.CorporationLogo
+    // CorporationPhoto reads ParamFilesEnum.CorporationLogo
     // and DefaultReportLogoInBytes, a built-in image no part holds.
     public partial class CommonActionsController
     {
@@ -86,32 +85,6 @@ namespace Dalnoro.Web.Controllers
             }
 
         }
-        [AjaxOnly,AuthorizeUser,HttpPost]
-        public async Task<JsonResult> RemainKardex(int id, int date = 0)
-        {
-            try
-            {
-                // A date of 0 or less leaves onDate null, so the service is asked for the balance
-                // without a specific date and onDate in the result is null.
-                var onDate = date > 0 ? MD.PersianDateTime.PersianDateTime.Parse(date) : new MD.PersianDateTime.PersianDateTime?();
-                var kardex = await this._morMamService.MorMamGetRemainKardexAsync(id, onDate);
-                // When no kardex record comes back both balances are shown as 00:00 in the current
-                // culture's digits rather than failing.
-                return
-                    Json(
-                        new
-                        {
-                            onDate = onDate?.ToShortDateString(),
-                            RemainCardex = kardex != null ? kardex.RemainCardexValueFormatted.ToCurrentCultureNumber() : "00:00".ToCurrentCultureNumber(),
-                            RemainCardexTime = kardex != null ? kardex.RemainCardexTimeValueFormatted.ToCurrentCultureNumber() : "00:00".ToCurrentCultureNumber()
-                        });
-            }
-            catch (Exception exception)
-            {
-                return Json(WebExceptionHelper.GetModelErrorOfExceptionForJson(exception));
-            }
-        }
-
         /// <summary>
         /// Reads the logo without user authentication and falls back to the default report logo
         /// when no logo bytes are stored, so the image request always returns a picture.

@@ -695,5 +695,30 @@ namespace Dalnoro.Web.Controllers
 
         #endregion
 
+        [AjaxOnly,AuthorizeUser,HttpPost]
+        public async Task<JsonResult> RemainKardex(int id, int date = 0)
+        {
+            try
+            {
+                // A date of 0 or less leaves onDate null, so the service is asked for the balance
+                // without a specific date and onDate in the result is null.
+                var onDate = date > 0 ? MD.PersianDateTime.PersianDateTime.Parse(date) : new MD.PersianDateTime.PersianDateTime?();
+                var kardex = await this._morMamService.MorMamGetRemainKardexAsync(id, onDate);
+                // When no kardex record comes back both balances are shown as 00:00 in the current
+                // culture's digits rather than failing.
+                return
+                    Json(
+                        new
+                        {
+                            onDate = onDate?.ToShortDateString(),
+                            RemainCardex = kardex != null ? kardex.RemainCardexValueFormatted.ToCurrentCultureNumber() : "00:00".ToCurrentCultureNumber(),
+                            RemainCardexTime = kardex != null ? kardex.RemainCardexTimeValueFormatted.ToCurrentCultureNumber() : "00:00".ToCurrentCultureNumber()
+                        });
+            }
+            catch (Exception exception)
+            {
+                return Json(WebExceptionHelper.GetModelErrorOfExceptionForJson(exception));
+            }
+        }
     }
 }
