@@ -10,8 +10,7 @@ using Dalnoro.SharedConcepts.WorkflowDefinitions;
 using Dalnoro.SharedConcepts.WorkflowDto;
 
 // The operations of the contract that carry the leave ledger (DtoKardex) and the remaining leave
-// balance (DtoRemainKardexInformation); they stand apart from IResourceInformationService.cs so
-// that the rest of the contract builds while those DTOs are out of the build.
+// balance (DtoRemainKardexInformation), in a piece of their own beside IResourceInformationService.cs.
 namespace Dalnoro.Service
 {
     public partial interface IResourceInformationService

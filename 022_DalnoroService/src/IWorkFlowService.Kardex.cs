@@ -2,8 +2,8 @@ using System.ServiceModel;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 // The operations of the contract that carry the leave ledger (DtoKardex) and the remaining leave
-// balance (DtoRemainKardexInformation); they stand apart from IWorkFlowService.cs so that the rest
-// of the contract builds while those DTOs are out of the build.
+// balance (DtoRemainKardexInformation), apart from IWorkFlowService.cs; they stay out of the build
+// while WorkFlowService's operations that serve them wait on 007's MorMamComponent.
 namespace Dalnoro.Service
 {
     public partial interface IWorkFlowService

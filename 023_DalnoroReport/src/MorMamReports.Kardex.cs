@@ -16,10 +16,8 @@ using System.Data;
 using System.IO;
 using System.Linq;
 
-// GetRemainKardexAtSpecificDate and GetKardexFile of MorMamReports.cs: the first reads
-// DtoRemainKardexInformation through MorMamGetRemainKardexWithMinAndMaxFilter, which no client holds (a
-// hidden constant, see 014), the second exports the report GetKardex builds, which stands nowhere;
-// this piece stays out of the build with them.
+// GetRemainKardexAtSpecificDate of MorMamReports.cs: the remaining leave balances at a date, through the
+// client's MorMamGetRemainKardexWithMinAndMaxFilter (IResourceInformationService.Kardex.cs).
 namespace Dalnoro.Report
 {
     public partial class MorMamReports
@@ -79,20 +77,6 @@ namespace Dalnoro.Report
                 return CreateReport.GetErrorReport(ex, reportTitle, reportSubTitle);
             }
         }
-        public MemoryStream GetKardexFile(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate,
-                                        DateTime startDate, DateTime endDate, string reportTitle, string reportSubTitle,
-                                        bool pageBreakAfterPerInfo = false, ReportsGroupByItemEnum reportsGroupByItem = ReportsGroupByItemEnum.None, ReportsOrderByItemEnum reportsOrderByItem = ReportsOrderByItemEnum.Employee,
-                                        bool ascending = false)
-        {
-            // This method has no try block. The error report is built inside the called method,
-            // and anything thrown during export reaches the caller.
-            var report = GetKardex(predicate, startDate, endDate, reportTitle, reportSubTitle, pageBreakAfterPerInfo, reportsGroupByItem,
-                                    reportsOrderByItem, ascending);
-            var stream = new MemoryStream();
-            // The stream is returned with its position wherever the export left it. Callers that
-            // read it may need to set Position to 0 first.
-            report.ExportDocument(StiExportFormat.Word2007, stream);
-            return stream;
-        }
+
     }
 }

@@ -39,6 +39,7 @@ namespace Dalnoro.ExternalServices.Tests
         [OperationContract] List<DtoOverSaveResult> OversSaveBulk(List<DtoOver> overDataForSave);
         [OperationContract] List<DtoOver> OversGetListForEmployeesInInterval(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime startDate, DateTime endDate);
         [OperationContract] List<DtoKardexSummaryInformation> MorMamGetKardexSummaryInformation(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime startDate, DateTime endDate);
+        [OperationContract] List<DtoRemainKardexInformation> MorMamGetRemainKardexAtSpecificDateForPredicate(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime date);
         [OperationContract] List<DtoGrade> GradeGetList(ServicePredicateBuilder<DtoGrade> conditions);
         [OperationContract] DtoGrade GradeEdit(DtoGrade entity);
         [OperationContract] DtoGrade GradeAdd(DtoGrade entity);
@@ -157,6 +158,12 @@ namespace Dalnoro.ExternalServices.Tests
         {
             var asked = Asked(predicate);
             return Kardex.Where(k => asked.Contains(k.Emp_No)).Select(k => { k.StartDateRemain = Persian(startDate); k.EndDateRemain = Persian(endDate); return k; }).ToList();
+        }
+
+        public List<DtoRemainKardexInformation> MorMamGetRemainKardexAtSpecificDateForPredicate(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime date)
+        {
+            var asked = Asked(predicate);
+            return Kardex.Where(k => asked.Contains(k.Emp_No)).Select(k => new DtoRemainKardexInformation { Emp_No = k.Emp_No, RemainCardexValue = k.InitialRemain }).ToList();
         }
 
         public List<DtoMor_Mam> MorMamGetListForDailyMorMamOverlappedWithInterval(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime startDate, DateTime endDate)

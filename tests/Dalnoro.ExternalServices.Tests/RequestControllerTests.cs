@@ -97,6 +97,19 @@ namespace Dalnoro.ExternalServices.Tests
             Assert.Contains("CouldNotFind", Failure(refused));
         }
 
+        // The leave balance at a date, asked through the client's Kardex operation: an employee the
+        // back end holds no balance for is refused. (A found balance's texts read the hidden leave
+        // constants, see README 014.)
+        [Fact]
+        public void RemainingLeaveOfAnEmployeeWithNoBalanceIsRefused()
+        {
+            Start();
+
+            var unknown = BackEnd.Send(HttpMethod.Get, "api/Request/GetRemainKardexAtDateByNationalCode?nationalCode=0012345678&date=14030101");
+
+            Assert.Contains("CouldNotFind", Failure(unknown));
+        }
+
         [Fact]
         public void KardexSummaryOfTheIntervalIsFoundByNationalCodeOrRefused()
         {

@@ -1,8 +1,7 @@
 #pragma warning disable 1591
 
 // The operations of the service contract that carry the leave ledger (DtoKardex) and the remaining
-// leave balance (DtoRemainKardexInformation); they stand apart from the other pieces of the contract
-// so that those build while these DTOs are out of the build.
+// leave balance (DtoRemainKardexInformation), in a piece of their own.
 using System;
 
 namespace Dalnoro.ServiceProxy.ResourceInformationService {

@@ -1,8 +1,7 @@
 #pragma warning disable 1591
 
 // The operations of the service contract that carry the leave ledger (DtoKardex) and the remaining
-// leave balance (DtoRemainKardexInformation); they stand apart from IWorkFlowService.cs so that the
-// rest of the contract builds while those DTOs are out of the build.
+// leave balance (DtoRemainKardexInformation), in a piece of their own beside IWorkFlowService.cs.
 namespace Dalnoro.ServiceProxy.WorkFlowServiceReference
 {
 

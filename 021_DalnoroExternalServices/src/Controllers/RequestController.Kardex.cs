@@ -27,8 +27,8 @@ using MD.PersianDateTime;
 
 namespace Dalnoro.ExternalServices.Controllers
 {
-    // The remain-kardex actions of RequestController, apart because they read DtoRemainKardexInformation
-    // (MorMamGetRemainKardexAtSpecificDateForPredicate), and SearchInKardex, which filters by MorMamTypesEnumeration.
+    // The remain-kardex actions of RequestController: DtoRemainKardexInformation through the client's
+    // MorMamGetRemainKardexAtSpecificDateForPredicate.
     public partial class RequestController
     {
         // NOTE - Get remain kardex of a specific employeeNumber ( In a SPECIFIC date )
@@ -105,40 +105,6 @@ namespace Dalnoro.ExternalServices.Controllers
 
             return new CacheableHttpActionResult<RemainKardexModel>(Request, Mapper
                 .Map<DtoRemainKardexInformation, RemainKardexModel>(remainKardex.First()));
-        }
-
-        // NOTE - Search the non daily mor mam records of an employee in kardex
-        [SwaggerResponse(HttpStatusCode.BadRequest, "خطایی سمت سرور اتفاق افتاده است و عملیان با موفقیت به پایان نرسیده است و آرایه ای از خطا ها با مدل ذکر شده باز گردانده می شود", typeof(ErrorModel))]
-        [SwaggerResponse(HttpStatusCode.Unauthorized, "در صورتی که هدر پیام کلمه عبور اختصاص یافته به مشتری قرار داده نشود این خطا رخ می دهد")]
-        [SwaggerOperationFilter(typeof(SwaggerClientPasswordHeaderParameter))]
-        [AuthorizeValidService(ServiceTypeEnumeration.RequestService)]
-        [SwaggerResponse(HttpStatusCode.OK, "نتایج به صورت آرایه ای از مدل ذکر شده باز گردانده می شود", typeof(MorMamModel[]))]
-        [ApiExplorerSettings(IgnoreApi = true)]
-        [HttpGet]
-        public IHttpActionResult SearchInKardex(int employeeNumber, int startDate, int endDate)
-        {
-            // Daily records are excluded here. The range applies only to the start date, both
-            // bounds are inclusive, and both are compared as short date integers.
-            var predicate = new ServicePredicateBuilder<DtoMor_Mam>
-            {
-                Criteria = Criteria<DtoMor_Mam>.True()
-                .And(row => row.Emp_No, OperatorEnum.Equal, employeeNumber)
-                .And(row => row.Type, OperatorEnum.NotEqual, (short)MorMamTypesEnumeration.Daily)
-                .And(row => row.S_Date, OperatorEnum.GreaterThanOrEqual, PersianDateTime.Parse(startDate).ToShortDateInt())
-                .And(row => row.S_Date, OperatorEnum.LessThanOrEqual, PersianDateTime.Parse(endDate).ToShortDateInt())
-            };
-
-            // MorMamGetList is the general list call. SaveDailyRequest and AnnulDailyRequest use
-            // the daily-specific lookup instead.
-            var kardexItems = _resourceInformationService.MorMamGetList(predicate);
-
-            // A null from the service becomes an empty list, so the reply is an empty array rather
-            // than a failure.
-            if (kardexItems == null)
-                kardexItems = new List<DtoMor_Mam>();
-
-            return new CacheableHttpActionResult<MorMamModel[]>(Request, Mapper
-                .Map<DtoMor_Mam[], MorMamModel[]>(kardexItems.ToArray()));
         }
     }
 }

@@ -175,7 +175,6 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         RMa3 = DailyCityMission,
         [Description("زایمان")]
         RZa = MaternityLeave,
-        ResignCommission = 72,
         [Description("مرخصی ساعتی باحقوق")]
         SBa = HourlyPaidLeave,
         [Description("مرخصی ساعتی بدون حقوق")]
@@ -188,6 +187,8 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions.WF
         SIO = HourlyInOut,
         [Description("ماموریت ساعتی")]
         SMa = HourlyMission,
+        // Names the other parts use; their numbers are new.
+        ResignCommission = 72,
         SelfEducation = 79,
         Separation = 80,
         Sick = 81,

@@ -13,7 +13,7 @@ using Dalnoro.Web.Properties;
 
 namespace Dalnoro.Web.Assets.ClientsServices
 {
-    // Stays out of the build with 014's DtoKardex and DtoRemainKardexInformation, which read hidden constants.
+    // MorMamService's leave-ledger and leave-balance members (014's DtoKardex and DtoRemainKardexInformation).
     public partial class MorMamService
     {
         /// <summary>
