@@ -11,7 +11,7 @@ namespace Dalnoro.Business.Self.EntityComponent
     /// <summary>
     /// Searches sections in the Self database and in the section cache.
     /// </summary>
-    public class SelfSectionComponent : SelfBaseComponent
+    public partial class SelfSectionComponent : SelfBaseComponent
     {
         public SelfSectionComponent(SelfEntities database, DalnoroEntities dalnoroEntities, SharedParameters sharedParameter)
             : base(database, dalnoroEntities, sharedParameter)
@@ -20,7 +20,7 @@ namespace Dalnoro.Business.Self.EntityComponent
 
         public List<SelfSection> SearchInSection(ServicePredicateBuilder<SelfSection> predicate)
         {
-            return SelfDatabaseEntities.SelfSection.Where(predicate).ToList();
+            return SelfDatabaseEntities.SelfSections.Where(predicate.Criteria.ToExpression()).ToList();
         }
 
         public int SearchInSectionCount(ServicePredicateBuilder<SelfSection> predicate)
@@ -28,16 +28,7 @@ namespace Dalnoro.Business.Self.EntityComponent
             // The count query refuses a null predicate, while SearchInSection has no such check.
             Check.Require(predicate != null);
 
-            return SelfDatabaseEntities.SelfSection.Where(predicate).Count();
-        }
-
-        /// <summary>
-        /// Filters the in-memory section cache rather than the database, so results reflect the
-        /// cache contents.
-        /// </summary>
-        internal List<SectionCache> SearchSectionCache(Expression<System.Func<SectionCache, bool>> predicate)
-        {
-            return CacheRepository.Section.Where(predicate).ToList();
+            return SelfDatabaseEntities.SelfSections.Where(predicate.Criteria.ToExpression()).Count();
         }
 
         private bool _disposed = false;
