@@ -1,9 +1,12 @@
 using System;
+using System.Data.SqlClient;
+using Dalnoro.Business.Workflow.EntityComponents;
 using ServiceShared;
 using ServiceShared.CacheManagment;
 using ServiceShared.ServiceLayerShared;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Data;
+using Dalnoro.ServiceShared;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Business.Shared.Components
@@ -17,9 +20,9 @@ namespace Dalnoro.Business.Shared.Components
 
         public SharedBaseComponent()
         {
-            CommandTimeoutNormal = SharedMethods.CommandTimeoutNormal;
-            CommandTimeoutForLongOperation = SharedMethods.CommandTimeoutForLongOperation;
-            CommandTimeoutForVeryLongOperation = SharedMethods.CommandTimeoutForVeryLongOperation;
+            CommandTimeoutNormal = DalnoroSettingAndConfigurationManager.CommandTimeout;
+            CommandTimeoutForLongOperation = DalnoroSettingAndConfigurationManager.CommandTimeoutForLongOperation;
+            CommandTimeoutForVeryLongOperation = DalnoroSettingAndConfigurationManager.CommandTimeoutForVeryLongOperation;
         }
         /// <summary>
         /// Fails fast on a null argument, and throws SharedParametersViolated when an application
@@ -27,9 +30,9 @@ namespace Dalnoro.Business.Shared.Components
         /// </summary>
         public SharedBaseComponent(SharedParameters currentCallSharedParameter)
         {
-            CommandTimeoutNormal = SharedMethods.CommandTimeoutNormal;
-            CommandTimeoutForLongOperation = SharedMethods.CommandTimeoutForLongOperation;
-            CommandTimeoutForVeryLongOperation = SharedMethods.CommandTimeoutForVeryLongOperation;
+            CommandTimeoutNormal = DalnoroSettingAndConfigurationManager.CommandTimeout;
+            CommandTimeoutForLongOperation = DalnoroSettingAndConfigurationManager.CommandTimeoutForLongOperation;
+            CommandTimeoutForVeryLongOperation = DalnoroSettingAndConfigurationManager.CommandTimeoutForVeryLongOperation;
 
             if (currentCallSharedParameter == null)
                 throw new ArgumentNullException("currentCallSharedParameter", "Shared parameter is required");
@@ -38,7 +41,7 @@ namespace Dalnoro.Business.Shared.Components
 
             // The value is cast to Enum so Equals compares it with the enum returned by
             // GetCurrentApplication.
-            if (SharedParameter.Application.HasValue && !SharedMethods.GetCurrentApplication().Equals((Enum)SharedParameter.Application.Value))
+            if (SharedParameter.ApplicationType.HasValue && !SharedMethods.GetCurrentApplication().Equals((Enum)SharedParameter.ApplicationType.Value))
                 throw new InputParameterValidationException(OperationResultStatus.SharedParametersViolated);
         }
 
@@ -63,6 +66,15 @@ namespace Dalnoro.Business.Shared.Components
         /// </summary>
         public SharedParameters SharedParameter { get; private set; }
         #endregion
+
+        /// <summary>
+        /// A new connection to the Dalnoro store (the DalnoroEntities connection string), for the
+        /// business objects that work on SqlConnection; the component that asks for it owns it.
+        /// </summary>
+        protected SqlConnection GetConnection()
+        {
+            return GConnection.ConnectionString();
+        }
 
         #region Dispose
         /// <summary>

@@ -12,7 +12,7 @@ namespace Dalnoro.Business.Shared.Components
     /// Database reads and writes go through the business object, while the cache methods read from
     /// the SyncCache singleton.
     /// </summary>
-    public class SharedParamFileComponent : SharedBaseComponent
+    public partial class SharedParamFileComponent : SharedBaseComponent
     {
         private readonly SharedParamFileBusinessObject SyncSharedParamFileBusinessObject;
 
@@ -46,12 +46,12 @@ namespace Dalnoro.Business.Shared.Components
         #region new Logo
 
         internal List<BranchLogo> GetBranchLogos(List<int> branchCodes)
-        => SyncSharedParamFileBusinessObject.GetBranchLogos(branchCodes);
+        => SyncSharedParamFileBusinessObject.SearchBranchLogo(branchCodes);
 
         ///<summary>  کانفیگ شعب را از کش می خواند  GetBranchconfig  از SyncCache را فراخوانی می کسند به متد     </summary>
         ///<returns>  لیست کانفیگ شعب </returns>
         public List<SharedBranchConfig> GetSharedBranchConfig(List<int> branchCodes)
-        => SyncSharedParamFileBusinessObject.GetSharedBranchConfig(branchCodes);
+        => SyncSharedParamFileBusinessObject.SearchBranchConfig(branchCodes);
         #endregion
 
         #region General 
@@ -60,35 +60,8 @@ namespace Dalnoro.Business.Shared.Components
 
 
         internal HoldingLogo GetHoldingLogo()
-        => SyncSharedParamFileBusinessObject.GetHoldingLogo();
+        => SyncSharedParamFileBusinessObject.SearchHoldingLogo();
 
-        #endregion
-
-
-        #region Caches
-
-        /// <summary>
-        /// دریافت کانفیگ های شعب از کش با فیلتر مورد نظر
-        /// </summary>
-        /// <param name="predicateStatus">فیلتر مورد نظر برای دریافت رکوردهای مورد نظر</param>
-        /// <returns>رکوردهای فیلتر شده برای نوع کش</returns>
-        internal List<BranchConfigCache> GetCacheBranch(System.Linq.Expressions.Expression<System.Func<BranchConfigCache, bool>> predicateStatus)
-        => SyncCache.Instance.GetBranchesCaches()
-                                                 .Where(predicateStatus.Compile())
-                                                 .ToList();
-
-        /// <summary>
-        /// دریافت پارامترهای سالانه از کش با فیلتر مورد نظر
-        /// </summary>
-        internal List<ParamFileYearlyCache> GetParamFilsCaches(System.Linq.Expressions.Expression<System.Func<ParamFileYearlyCache, bool>> predicateStatus)
-        => SyncCache.Instance.GetParamFileYearlyCaches()
-                                                 .Where(predicateStatus.Compile())
-                                                 .ToList();
-
-        /// <summary>
-        /// دریافت کانفیگ سیستم از کش
-        /// </summary>
-        internal SystemConfigCache GetConfigs() => SyncCache.Instance.GetSystemConfigCache();
         #endregion
     }
 }
