@@ -188,4 +188,14 @@ namespace Stimulsoft.Report
         string[] GetTextGlobalizedNames();
         string[] GetImageGlobalizedNames();
     }
+
+    // The engine's globalizable text and image slots; only the slot a manager here fills is named.
+    public enum GlobalizedString
+    {
+        CollectionOewner
+    }
+
+    public enum GlobalizedImageString
+    {
+    }
 }
