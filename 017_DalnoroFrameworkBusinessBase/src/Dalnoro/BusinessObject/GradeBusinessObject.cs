@@ -16,7 +16,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
     /// <summary>
     /// این کلاس کسب و کار مربوط به مدیریت درجه  می باشد
     /// </summary>
-    public class GradeBusinessObject : BaseBusinessObject<Grade, int>
+    public partial class GradeBusinessObject : BaseBusinessObject<Grade, int>
     {
 
         public GradeBusinessObject(DbContext context) : base(context)

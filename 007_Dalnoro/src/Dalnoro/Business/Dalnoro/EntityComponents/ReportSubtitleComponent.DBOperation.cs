@@ -10,7 +10,6 @@ using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.ExternalResouces.ActionMessage;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
