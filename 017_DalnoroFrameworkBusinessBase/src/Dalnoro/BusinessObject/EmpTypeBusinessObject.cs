@@ -14,7 +14,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
     /// <summary>
     /// این کلاس کسب و کار مربوط به مدیریت طبقه شغلی می باشد
     /// </summary>
-    public class EmpTypeBusinessObject : BaseBusinessObject<EmpType, int>
+    public partial class EmpTypeBusinessObject : BaseBusinessObject<EmpType, int>
     {
 
         public EmpTypeBusinessObject(DbContext context) : base(context)

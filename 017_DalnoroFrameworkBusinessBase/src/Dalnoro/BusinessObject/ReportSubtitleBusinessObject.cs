@@ -7,7 +7,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
     /// <summary>
     /// Report subtitles, keyed by ReportCode.
     /// </summary>
-    public class ReportSubtitleBusinessObject : BaseBusinessObject<ReportSubtitle, int>
+    public partial class ReportSubtitleBusinessObject : BaseBusinessObject<ReportSubtitle, int>
     {
         public ReportSubtitleBusinessObject(DalnoroEntities context)
             : base(context)

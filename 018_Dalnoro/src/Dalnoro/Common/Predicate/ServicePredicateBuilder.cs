@@ -10,7 +10,7 @@ namespace Dalnoro.Common.Predicate
     /// </summary>
     [Serializable]
     [DataContract]
-    public class ServicePredicateBuilder<T>
+    public partial class ServicePredicateBuilder<T>
     {
         public ServicePredicateBuilder()
         {
