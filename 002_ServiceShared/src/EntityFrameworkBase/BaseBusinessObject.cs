@@ -15,7 +15,7 @@ namespace ServiceShared.EntityFrameworkBase
     /// Delete run the matching Before... hook first, so a derived class validates, stamps or
     /// refuses the change there.
     /// </summary>
-    public abstract class BaseBusinessObject<TEntity, TIdentifier>
+    public abstract partial class BaseBusinessObject<TEntity, TIdentifier>
         where TEntity : class
     {
         #region Constructors

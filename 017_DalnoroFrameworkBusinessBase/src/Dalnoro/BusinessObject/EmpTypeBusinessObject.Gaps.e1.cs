@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Entity;
 using System.Linq;
 using System.Linq.Expressions;
 using Dalnoro.Common.Predicate;
@@ -9,21 +8,16 @@ using Dalnoro.Data;
 namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
 {
     /// <summary>
-    /// The employment-type queries EmpTypeComponent reads. Unexecuted, so the caller's ToList or
-    /// Count runs them.
+    /// The employment-type searches EmpTypeComponent reads, over the base's GetQuery.
     /// </summary>
     public partial class EmpTypeBusinessObject
     {
         /// <summary>
-        /// The types that the builder's Criteria selects (all of them when it has none), with its
-        /// included navigation properties, and only its page (PageNumber from 1) when it has one.
+        /// The types the builder selects, and only its page (PageNumber from 1) when it has one.
         /// </summary>
         public IQueryable<EmpType> GetAllEmpTypeEntitiesLazy(ServicePredicateBuilder<EmpType> predicate)
         {
-            var query = GetAllEmpTypeEntities(predicate.Criteria?.ToExpression() ?? (row => true), predicate.IncludedNavigationProperties);
-            foreach (var include in predicate.IncludedNavigationPropertiesExpression ?? new List<Expression<Func<EmpType, object>>>())
-                query = query.Include(include);
-
+            var query = GetQuery(predicate);
             var page = predicate.PaginationData;
             if (page == null || page.ItemsPerPage <= 0)
                 return query;
@@ -32,10 +26,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
 
         public IQueryable<EmpType> GetAllEmpTypeEntities(Expression<Func<EmpType, bool>> predicate, List<string> includingProperties)
         {
-            var query = GetQuery();
-            foreach (var include in includingProperties ?? new List<string>())
-                query = query.Include(include);
-            return query.Where(predicate);
+            return GetQuery(predicate, includingProperties);
         }
     }
 }

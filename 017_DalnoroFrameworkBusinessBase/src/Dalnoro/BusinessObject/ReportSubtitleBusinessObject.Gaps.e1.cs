@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Data.Entity;
 using System.Linq;
 using System.Linq.Expressions;
 using Dalnoro.Common.Predicate;
@@ -9,28 +7,18 @@ using Dalnoro.Data;
 namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
 {
     /// <summary>
-    /// The subtitle queries ReportSubtitleComponent reads. Unexecuted, so the caller's ToList or
-    /// Count runs them.
+    /// The subtitle searches ReportSubtitleComponent reads, over the base's GetQuery.
     /// </summary>
     public partial class ReportSubtitleBusinessObject
     {
-        /// <summary>
-        /// The subtitles that the builder's Criteria selects (all of them when it has none), with its
-        /// included navigation properties.
-        /// </summary>
         public IQueryable<ReportSubtitle> Search(ServicePredicateBuilder<ReportSubtitle> predicate)
         {
-            var query = Search(predicate.Criteria?.ToExpression() ?? (row => true));
-            foreach (var include in predicate.IncludedNavigationProperties ?? new List<string>())
-                query = query.Include(include);
-            foreach (var include in predicate.IncludedNavigationPropertiesExpression ?? new List<Expression<Func<ReportSubtitle, object>>>())
-                query = query.Include(include);
-            return query;
+            return GetQuery(predicate);
         }
 
         public IQueryable<ReportSubtitle> Search(Expression<Func<ReportSubtitle, bool>> predicate)
         {
-            return GetQuery().Where(predicate);
+            return GetQuery(predicate, null);
         }
     }
 }

@@ -6,7 +6,7 @@ using ServiceShared.EntityFrameworkBase;
 
 namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
 {
-    public class SampleBusinessObject : BaseBusinessObject<Sample, int>
+    public partial class SampleBusinessObject : BaseBusinessObject<Sample, int>
     {
         public SampleBusinessObject(DbContext context) : base(context)
         {

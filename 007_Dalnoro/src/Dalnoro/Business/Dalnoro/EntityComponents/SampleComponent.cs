@@ -29,148 +29,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             :base(database, sharedParameter)
         { }
 
-        public Sample AddSample(Sample entity)
-        {
-            //Validation Entity
-            ValidateSample(entity);
-            SomeValidationBeforeAddSample(entity);
-
-            int tSh;
-            //Clear shift properties beyond the shift count.
-            for (tSh = 1; tSh <= 5; tSh += 4)
-            {
-                // Sample must expose properties with these exact names. Otherwise GetProperty
-                // returns null and the SetValue call below throws.
-                var shProperty = typeof(Sample).GetProperty("Sh" + tSh);
-                if (tSh > entity.ShiftCount)
-                {
-                    shProperty.SetValue(entity, null);
-                }
-
-            }
-            
-
-            // The insert and its log entry share one scope, so a failure in either leaves neither
-            // written.
-            var scopeSample = new TransactionScope(DefaultTransactionScopeOption);
-            try
-            {
-                //Preparing for inserl to DB
-                var businessObjectSample    = new SampleBusinessObject(CurrentContext);
-                var businessObjectLog       = new LogChangeDataBusinessObject(CurrentContext, SharedParameter);
-
-                //Insert DB
-                var newData = businessObjectSample.AddSample(entity);
-
-                //NewData record
-                businessObjectLog.InsertNewLog(newData, DalnoroDefinitions.ChangeTypesForLog.Insert);
-
-                // Without Complete, disposing the scope rolls back both the insert and the log.
-                scopeSample.Complete();
-
-                return newData;
-            }
-            finally
-            {
-                if (scopeSample != null) scopeSample.Dispose();
-            }
-        }
-
-        /// <summary>
-        /// Throws NotFound when no record has the entity's code; the code itself is never changed.
-        /// </summary>
-        public Sample UpdateSample(Sample entity)
-        {
-            //Validation Entity
-            ValidateSample(entity);
-            SomeValidationBeforeUpdateSample(entity);
-
-            //Preparing for inserl to DB
-            var businessObjectSample = new SampleBusinessObject(CurrentContext);
-            var businessObjectLog = new LogChangeDataBusinessObject(CurrentContext, SharedParameter);
-
-            //Select object
-            var dataBeforeChange = FindSample(entity.Code);
-
-            //NewData record
-            if (dataBeforeChange == null)
-                throw new DalnoroRulesException(DalnoroDefinitions.OperationResultStatus.NotFound,
-                    new DalnoroMessageTokenParamCollection(new DalnoroMessageTokenParam(), entity.Code));
-            //record edit changes
-            entity.OverWriteAllValues<Sample, Sample>(dataBeforeChange);
-
-            //Clear shift properties beyond the shift count.
-            int tSh;
-            // Same slot clearing as in AddSample, applied to the loaded record because that is the
-            // object passed to the update.
-            for (tSh = 1; tSh <= 5; tSh += 4)
-            {
-                var shProperty = typeof(Sample).GetProperty("Sh" + tSh);
-                if (tSh > entity.ShiftCount)
-                {
-                    shProperty.SetValue(dataBeforeChange, null);
-                }
-            }
-
-
-            var scopeSample = new TransactionScope(DefaultTransactionScopeOption);
-            try
-            {
-                //Insert DB
-                var newData = businessObjectSample.UpdateSample(dataBeforeChange);
-
-                //NewData record
-                businessObjectLog.InsertNewLog(newData, DalnoroDefinitions.ChangeTypesForLog.Update);
-
-                scopeSample.Complete();
-
-                return newData;
-            }
-            finally
-            {
-                if (scopeSample != null) scopeSample.Dispose();
-            }
-        }
-
-        /// <summary>
-        /// Throws NotFound when the code has no record.
-        /// </summary>
-        public void DeleteSample(int sampleCode)
-        {
-
-            //Preparing for inserl to DB
-            var businessObjectSample = new SampleBusinessObject(CurrentContext);
-            var businessObjectLog = new LogChangeDataBusinessObject(CurrentContext, SharedParameter);
-            
-
-            //Select object
-            var objSample = FindSample(sampleCode);
-
-            //NewData record
-            if (objSample == null)
-                throw new DalnoroRulesException(DalnoroDefinitions.OperationResultStatus.NotFound,
-                    new DalnoroMessageTokenParamCollection(new DalnoroMessageTokenParam(), sampleCode));
-
-
-
-            var scopeSample = new TransactionScope(DefaultTransactionScopeOption);
-            try
-            {
-                //NewData record
-                businessObjectLog.InsertNewLog(objSample, DalnoroDefinitions.ChangeTypesForLog.Delete);
-
-                //Insert DB
-                businessObjectSample.DeleteSample(objSample);
-
-                scopeSample.Complete();            
-
-            }
-            finally
-            {
-                if (scopeSample != null) scopeSample.Dispose();
-            }
-        }
-
         public List<Sample> SearchSample(ServicePredicateBuilder<Sample> predicate)
         {
             return SearchSampleInternal(predicate).ToList();
@@ -201,22 +59,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // Expand rewrites LinqKit predicates so the provider can translate them. The results
             // are materialised, so the query runs at this point.
-            return (new SampleBusinessObject(CurrentContext).SelectObject(funcFilter.Expand(), objectsToInclude)).ToList();
+            return (new SampleBusinessObject(Database).SelectObject(funcFilter.Expand(), objectsToInclude)).ToList();
         }
 
         #endregion
 
         //------------------------------------
         #region Private Methods
-
-        private void SomeValidationBeforeAddSample(Sample entity)
-        {
-            // Rejects a code that already exists, with AlreadyExist.
-            if (FindSample(entity.Code) != null)
-                throw new DalnoroRulesException(DalnoroDefinitions.OperationResultStatus.AlreadyExist,
-                                             new DalnoroMessageTokenParamCollection(new DalnoroMessageTokenParam(),
-                                                                                 entity.Code));
-        }
 
         private static void SomeValidationBeforeUpdateSample(Sample entity)
         {
@@ -227,7 +76,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// </summary>
         private IQueryable<Sample> SearchSampleInternal(ServicePredicateBuilder<Sample> predicate)
         {
-            var businessObject = new SampleBusinessObject(CurrentContext);
+            var businessObject = new SampleBusinessObject(Database);
 
             if (predicate == null)
                 throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.DataUnknown);

@@ -1,3 +1,4 @@
+using System;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared.ServiceLayerShared;
 
@@ -6,7 +7,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     /// <summary>
     /// The argument checks the components call on what their callers hand them.
     /// </summary>
-    internal static class ObjectChecks
+    internal static class ExceptionsHelper
     {
         /// <summary>
         /// Refuses a missing argument (a search with no builder) as UtilityComponent.ValidatePredicate does.
@@ -15,6 +16,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (value == null)
                 throw new InputParameterValidationException(OperationResultStatus.InvalidRequestParameters);
+        }
+
+        public static void ThrowIfNull(string parameterName, object value)
+        {
+            if (value == null)
+                throw new ArgumentNullException(parameterName);
         }
     }
 }
