@@ -16,6 +16,8 @@ using Dalnoro.Business.Shared;
 using Dalnoro.Data.CustomValidation;
 using Dalnoro.Business.Shared.Cache;
 using ServiceShared.ServiceLayerShared;
+using Dalnoro.ExternalResouces.ExternalResourcesEnum;
+using Dalnoro.ExternalResouces.Resource;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
