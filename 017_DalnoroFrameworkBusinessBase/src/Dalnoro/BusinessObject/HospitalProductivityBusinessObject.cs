@@ -10,7 +10,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
     /// <summary>
     /// Business object for HospitalProductivity records.
     /// </summary>
-    public class HospitalProductivityBusinessObject : BaseBusinessObject<HospitalProductivity, int>
+    public partial class HospitalProductivityBusinessObject : BaseBusinessObject<HospitalProductivity, int>
     {
         public HospitalProductivityBusinessObject(DalnoroEntities context)
             : base(context)
