@@ -9,7 +9,6 @@ using Dalnoro.Common.Predicate;
 using LinqKit;
 using System.Data.Entity;
 using Dalnoro.Business.Dalnoro.Dto;
-using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -7,7 +7,6 @@ using Dalnoro.Business.Shared.Components;
 using Dalnoro.Business.Shared.Dto;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
-using Dalnoro.CustomRoutine;
 using Dalnoro.Data;
 using LinqKit;
 using System.Linq.Expressions;
@@ -17,7 +16,6 @@ using System.Reflection;
 using System.Transactions;
 using SharedAccountComponent = Dalnoro.Business.Shared.Components.SharedAccountComponent;
 using ServiceShared.ServiceLayerShared;
-using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -19,7 +19,6 @@ using MD.PersianDateTime;
 using System.Data.Entity.Core.Objects;
 using System.Data.Entity;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
-using Dalnoro.ExternalResouces;
 
 
 #endregion Using Directives

@@ -10,7 +10,6 @@ using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using LinqKit;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.ExternalResouces;
 
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

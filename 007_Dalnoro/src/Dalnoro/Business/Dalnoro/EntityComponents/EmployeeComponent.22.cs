@@ -16,7 +16,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Security.AccessControl;
 using System.Transactions;
-using DalnoroExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

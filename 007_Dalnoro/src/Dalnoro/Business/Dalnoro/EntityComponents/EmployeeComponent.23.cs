@@ -2,7 +2,6 @@ using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Dto;
 using Dalnoro.Common;
 using Dalnoro.Common.Predicate;
-using Dalnoro.CustomRoutine;
 using Dalnoro.Data;
 using Dalnoro.Data.CustomValidation;
 using Dalnoro.SharedConcepts;

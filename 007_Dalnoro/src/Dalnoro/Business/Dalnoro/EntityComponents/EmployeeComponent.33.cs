@@ -13,7 +13,6 @@ using Dalnoro.Business.Shared.Cache;
 using LinqKit;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
-using Dalnoro.Business.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -7,13 +7,11 @@ using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.ServiceShared;
 using Dalnoro.SharedConcepts.Helpers;
-using Dalnoro.CustomRoutine;
 using System.Collections.Generic;
 using Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
 using System.Transactions;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using ServiceShared.ServiceLayerShared;
-using Dalnoro.ExternalResouces.Dalnoro.WebConstantsCommon;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

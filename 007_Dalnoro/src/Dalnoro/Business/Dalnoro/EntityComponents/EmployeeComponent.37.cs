@@ -1,4 +1,3 @@
-using Dalnoro.Business.CustomRoutine;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

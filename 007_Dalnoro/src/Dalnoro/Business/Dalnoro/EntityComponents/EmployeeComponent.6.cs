@@ -5,7 +5,6 @@ using System.Linq;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using System.Linq.Expressions;
-using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -17,7 +17,6 @@ using LinqKit;
 using ChangeTypesForLog = Dalnoro.SharedConcepts.DalnoroDefinitions.ChangeTypesForLog;
 using OperationResultStatus = Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus;
 using ServiceShared.ServiceLayerShared;
-using Dalnoro.ExternalResouces.Dalnoro.Helpers;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

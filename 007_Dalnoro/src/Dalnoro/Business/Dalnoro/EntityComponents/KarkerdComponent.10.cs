@@ -4,7 +4,6 @@ using System.Data.Entity;
 using Dalnoro.SharedConcepts;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.Data;
-using Dalnoro.CustomRoutine;
 using Dalnoro.Common;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using MD.PersianDateTime;

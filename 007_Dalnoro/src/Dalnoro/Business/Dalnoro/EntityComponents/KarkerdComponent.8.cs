@@ -7,7 +7,6 @@ using CalculationSharedDto = Dalnoro.ServiceShared.HelperAndUtilities.Calculatio
 using System ;
 using System.Data.Common ;
 using System.Data.SqlClient ;
-using Dalnoro.ExternalResouces;
 #region using region
 
 

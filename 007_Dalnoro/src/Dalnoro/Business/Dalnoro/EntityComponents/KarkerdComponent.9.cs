@@ -5,16 +5,12 @@ using System;
 using System.Transactions;
 using Dalnoro.ServiceShared;
 using Dalnoro.ServiceShared.Dto;
-using Dalnoro.CustomRoutine;
 using Dalnoro.Common;
 using Dalnoro.ServiceShared.HelperAndUtilities;
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using CalculationSharedDto = Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using MD.PersianDateTime;
 using Constant = Dalnoro.ServiceShared.Constant;
-using Dalnoro.ExternalResouces;
-using Dalnoro.ExternalResouces.Exporter;
-using Dalnoro.ExternalResouces.Importer;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -14,7 +14,6 @@ using global::Dalnoro.Business.Shared.Cache;
 using global::Dalnoro.Business.Shared;
 using global::Dalnoro.Framework.BusinessBase.Dalnoro.Dto;
 using MD.PersianDateTime;
-using Dalnoro.ExternalResouces;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
 	public partial class MorMamComponent : BaseComponent

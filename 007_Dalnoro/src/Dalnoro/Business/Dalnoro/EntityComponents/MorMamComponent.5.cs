@@ -11,10 +11,8 @@ using Dalnoro.SharedConcepts.DtoMobile;
 using Dalnoro.ServiceShared;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase;
-using Dalnoro.CustomRoutine;
 using MD.PersianDateTime;
 using Dalnoro.Common;
-using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Transactions;
 using Dalnoro.Business.Dalnoro.Dto;
-using Dalnoro.Business.Shared.Logic;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using Dalnoro.ServiceShared.Dto.Dalnoro;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.ServiceModel;
 using System.Text;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.Logic;
 using Dalnoro.Common;
 using Dalnoro.Data;
 using Dalnoro.ServiceShared.Dto.Dalnoro;

@@ -1,5 +1,4 @@
 using ServiceShared.ServiceLayerShared;
-using ExternalResouces.Localization;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     using Business.Shared.Cache;

@@ -5,8 +5,6 @@ using Dalnoro.ServiceShared;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
-using Dalnoro.ExternalResouces.Message;
-using Dalnoro.ExternalResouces.Model;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

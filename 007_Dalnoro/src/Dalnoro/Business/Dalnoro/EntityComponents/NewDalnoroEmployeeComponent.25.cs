@@ -3,7 +3,6 @@ using System.Linq;
 using System.Transactions;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Common;
-using Dalnoro.CustomRoutine;
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.ServiceShared;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
@@ -11,7 +10,6 @@ using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.Data;
 using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
-using Dalnoro.ExternalResouces.Messages;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

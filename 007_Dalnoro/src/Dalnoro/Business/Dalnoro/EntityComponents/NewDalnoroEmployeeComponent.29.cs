@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Transactions;
 using ServiceShared.ServiceLayerShared;
-using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

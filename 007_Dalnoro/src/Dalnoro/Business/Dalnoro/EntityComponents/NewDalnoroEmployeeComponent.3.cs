@@ -7,8 +7,6 @@ using Dalnoro.Business.Shared.Components;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Newtonsoft.Json;
-using Dalnoro.ExternalResouces;
-using Dalnoro.ExternalResouces.Resources;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -19,7 +19,6 @@ using OfficeOpenXml.FormulaParsing.Utilities;
 using System.Globalization;
 using MD.PersianDateTime;
 using ServiceShared.ServiceLayerShared;
-using Dalnoro.ExternalResouces.ExcelHelper;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -15,7 +15,6 @@ using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.ServiceShared.Dto.Shared;
-using Dalnoro.CustomRoutine;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using ServiceShared.ServiceLayerShared;
 

@@ -13,7 +13,6 @@ using Dalnoro.SharedConcepts.GeneralDefinitions;
 using MD.PersianDateTime;
 
 using Dalnoro.SharedConcepts.FilterDefinition;
-using Dalnoro.ExternalResouces;
 
 #endregion
  

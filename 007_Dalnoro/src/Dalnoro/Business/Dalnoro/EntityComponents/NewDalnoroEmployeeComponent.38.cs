@@ -18,9 +18,7 @@ using System.Reflection;
 using Dalnoro.ServiceShared;
 using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.CustomRoutine;
 using ServiceShared.ServiceLayerShared;
-using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

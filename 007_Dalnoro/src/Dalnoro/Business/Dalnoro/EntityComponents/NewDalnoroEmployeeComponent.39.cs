@@ -9,7 +9,6 @@ using Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.SharedConcepts;
 using Shared = Dalnoro.ServiceShared.Dto.Shared;
 using Dalnoro.Business.Shared.Cache;
-using Dalnoro.CustomRoutine;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Singletons;
 

@@ -1,5 +1,4 @@
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.Logic;
 using Dalnoro.Common;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.Logic;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Common;
 using Dalnoro.Data;

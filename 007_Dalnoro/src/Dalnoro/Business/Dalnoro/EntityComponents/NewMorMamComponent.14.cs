@@ -20,8 +20,6 @@ using System.Data.Entity.Core.Objects;
 using System.Linq;
 using System.ServiceModel;
 using System.Transactions;
-using Dalnoro.ExternalResouces.Dalnoro;
-using Dalnoro.ExternalResouces.WorkflowService;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     public partial class NewMorMamComponent : global::Dalnoro.Business.Shared.Components.NewBaseComponent

@@ -11,7 +11,6 @@ using Newtonsoft.Json;
 using MD.PersianDateTime;
 using Dalnoro.ServiceShared;
 using ServiceShared.ServiceLayerShared;
-using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -9,8 +9,6 @@ using System.Text;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
 using Singletons;
-using Dalnoro.ExternalResouces.Base;
-using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

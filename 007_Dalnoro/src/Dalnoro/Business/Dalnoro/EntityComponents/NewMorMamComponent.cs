@@ -7,7 +7,6 @@ using Dalnoro.Business.Shared.Components;
 using Dalnoro.Data.Repositories;
 using Dalnoro.Data.Shared;
 using ServiceShared;
-using Dalnoro.Business.Shared.Logic;
 using MD.PersianDateTime;
 using Dalnoro.SharedConcepts.FilterDefinition;
 using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;

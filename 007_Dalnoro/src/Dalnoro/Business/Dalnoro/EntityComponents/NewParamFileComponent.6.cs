@@ -11,7 +11,6 @@ using Dalnoro.Business.Shared.Cache;
 using DalnoroDefinition = Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using MD.PersianDateTime;
-using Dalnoro.CustomRoutine;
 using Dalnoro.SharedConcepts;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -16,12 +16,10 @@ using System.Data.Entity;
 using System.Transactions;
 using Dalnoro.Common;
 using System.Data.SqlClient;
-using Dalnoro.CustomRoutine;
 using System.Text.RegularExpressions;
 using LinqKit;
 using Dalnoro.Data;
 using ServiceShared.ServiceLayerShared;
-using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

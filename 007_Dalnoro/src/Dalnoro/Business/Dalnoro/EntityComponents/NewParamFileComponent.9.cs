@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
-using Dalnoro.ExternalResouces.Dalnoro;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Transactions;
 using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Business.Shared.Components;
-using Dalnoro.Business.Shared.Logic;
 using Dalnoro.Common;
 using Dalnoro.Data.Repositories;
 using Dalnoro.Data.Shared;

@@ -12,7 +12,6 @@ using System.Data;
 using System.Data.SqlClient;
 using Dalnoro.Business.Shared.Components;
 using LinqKit;
-using Dalnoro.CustomRoutine;
 using System.Data.Entity.Core.Objects;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -16,8 +16,6 @@ using System.Linq.Expressions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using System.IO;
 using Newtonsoft.Json;
-using Dalnoro.CustomRoutine;
-using Dalnoro.ExternalResouces.Repository;
 
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents {

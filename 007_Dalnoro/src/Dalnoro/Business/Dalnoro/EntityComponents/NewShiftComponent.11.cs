@@ -10,7 +10,6 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 using System.Data.SqlClient;
 using ServiceShared.ServiceLayerShared;
-using Dalnoro.ExternalResouces.ExtenstionMethods;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -11,7 +11,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     using System.Collections.Generic;
     using System.Linq;
     using System.Transactions;
-    using DalnoroResources = ExternalResouces.Dalnoro.DalnoroResources;
 
     public partial class NewShiftComponent : NewBaseComponent
     {

@@ -10,7 +10,6 @@ using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 using ServiceShared;
 using Dalnoro.Business.Shared.Components;
 using Singletons;
-using Dalnoro.ExternalResouces;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -16,8 +16,6 @@ using Dalnoro.Framework;
 using LinqKit;
 using System.Linq.Expressions;
 using ServiceShared.ServiceLayerShared;
-using Dalnoro.ExternalResouces;
-using Dalnoro.ExternalResouces.ApplicationEventLog;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -13,7 +13,6 @@ using ServiceShared;
 using System.Reflection;
 using LinqKit;
 using System.Data.SqlClient;
-using Dalnoro.CustomRoutine;
 using Dalnoro.Data.CustomValidation;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -20,7 +20,6 @@ using Dalnoro.Data.CustomValidation;
 
 using Dalnoro.Framework.BusinessBase;
 using Dalnoro.ServiceProxy.HardwareServiceReference;
-using Dalnoro.ExternalResouces.HardwareService;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {

@@ -5,7 +5,6 @@ using Dalnoro.Framework.BusinessBase;
 using Dalnoro.Common;
 using System.Transactions;
 using Dalnoro.ServiceShared.HelperAndUtilities;
-using Dalnoro.CustomRoutine;
 using Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;
 
 namespace Dalnoro.Business.Dalnoro.EntityComponents

@@ -8,7 +8,6 @@ using Dalnoro.Data.CustomValidation;
 using Dalnoro.SharedConcepts;
 using OperationResultStatus = Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus;
 using ServiceShared.ServiceLayerShared;
-using DalnoroResources.ExternalResouces.ModelOperationResults;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     public partial class ParamFileComponent : BaseComponent

@@ -23,7 +23,6 @@ using System.Transactions;
 using Dalnoro.Business.Shared;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Singletons;
-using Dalnoro.ExternalResouces;
 
 #endregion
 

@@ -9,7 +9,7 @@ namespace Dalnoro.Business.Shared.Components
     /// <summary>
     /// Base component for being used in new architecutre
     /// </summary>
-    public class NewBaseComponent
+    public partial class NewBaseComponent
     {
         /// <summary>
         /// These fields are readonly, so only this class's constructor or initializers can set
