@@ -62,7 +62,7 @@ namespace Dalnoro.ServiceInstaller
             {
                 if (DalnoroSettingAndConfigurationManager.IsAdvanceProductActive)
                 {
-                    _selfServiceHost = new ServiceHost(typeof(ZaltaVelSelfService));
+                    _selfServiceHost = new DalnoroServiceHost(typeof(ZaltaVelSelfService));
                     _selfServiceHost.Open();
                     DalnoroLogger.SystemLogger("Self Service Started Successfully", "Self Service Start");
                 }
@@ -71,34 +71,34 @@ namespace Dalnoro.ServiceInstaller
 
             // These hosts open in order, and a failure in one Open leaves the earlier ones running
             // while the later ones stay null.
-            _resourceInformationServiceHost = new ServiceHost(typeof(ResourceInformationService));
+            _resourceInformationServiceHost = new DalnoroServiceHost(typeof(ResourceInformationService));
             _resourceInformationServiceHost.Open();
             DalnoroLogger.SystemLogger("ResourceInformationService Started Successfully", "ResourceInformationService Start");
 
             if (DalnoroSettingAndConfigurationManager.IsMultiBranch)
             {
-                _workFlowServiceHost = new ServiceHost(typeof(WorkFlowService));
+                _workFlowServiceHost = new DalnoroServiceHost(typeof(WorkFlowService));
                 _workFlowServiceHost.Open();
                 DalnoroLogger.SystemLogger("WorkFlowServiceHost Started Successfully","WorkFlowServiceHost Start");
             }
 
-            _hardwareServiceHost = new ServiceHost(typeof(HardwareService));
+            _hardwareServiceHost = new DalnoroServiceHost(typeof(HardwareService));
             _hardwareServiceHost.Open();
             DalnoroLogger.SystemLogger("HardwareService Started Successfully","HardwareService Start");
 
-            _karkardServiceHost = new ServiceHost(typeof(KarkardService));
+            _karkardServiceHost = new DalnoroServiceHost(typeof(KarkardService));
             _karkardServiceHost.Open();
             DalnoroLogger.SystemLogger("KarkardService Started Successfully","KarkardService Start");
 
-            _eventReporterServiceHost = new ServiceHost(typeof(EventReporter));
+            _eventReporterServiceHost = new DalnoroServiceHost(typeof(EventReporter));
             _eventReporterServiceHost.Open();
             DalnoroLogger.SystemLogger("EventReporter Started Successfully","EventReporter Start");
 
-            _sharedServiceHost = new ServiceHost(typeof(SharedService));
+            _sharedServiceHost = new DalnoroServiceHost(typeof(SharedService));
             _sharedServiceHost.Open();
             DalnoroLogger.SystemLogger("SharedService Started Successfully","SharedService Start");
 
-            _dalnoroServiceHost = new ServiceHost(typeof(DalnoroService));
+            _dalnoroServiceHost = new DalnoroServiceHost(typeof(DalnoroService));
             _dalnoroServiceHost.Open();
             DalnoroLogger.SystemLogger("DalnoroService Started Successfully","DalnoroService Start");
 
@@ -107,7 +107,7 @@ namespace Dalnoro.ServiceInstaller
             // SelfServicePlusService instead.
             if (DalnoroSettingAndConfigurationManager.IsAdvanceProductActive)
             {
-                _selfServiceHost = new ServiceHost(typeof(SelfService));
+                _selfServiceHost = new DalnoroServiceHost(typeof(SelfService));
                 _selfServiceHost.Open();
                 DalnoroLogger.SystemLogger("Self Service Started Successfully", "Self Service Start");
             }

@@ -11,7 +11,7 @@ namespace Dalnoro.Service
     using SharedConcepts.DalnoroDefinitions;
     using Dalnoro.Service.AutoMapper;
 
-    public partial class ResourceInformationService : IResourceInformationService, IActivityLogger
+    public partial class ResourceInformationService : IResourceInformationService
     {
         #region Position Entity Service
 
@@ -43,7 +43,7 @@ namespace Dalnoro.Service
                 // The predicate is built against DtoPosition and recast to Position so the filter
                 // runs on the entity set. The results are mapped back to DTOs inside the using,
                 // while the context is still alive.
-                return AutoMapperProvider.MapperProvider.Map<List<Position>, List<DtoPosition>>(positionComponent.GetList(predicate.Cast<Position>()));
+                return AutoMapperProvider.MapperProvider.Map<List<Position>, List<DtoPosition>>(positionComponent.SearchPosition(predicate.Cast<Position>()));
             }
         }
 
@@ -66,7 +66,7 @@ namespace Dalnoro.Service
             {
                 // The count uses the same recast predicate as PositionGetList. For any filter, it
                 // matches the number of rows that list would return.
-                return positionComponent.GetItemsCounts(predicate.Cast<Position>());
+                return positionComponent.SearchPositionCount(predicate.Cast<Position>());
             }
         }
 
@@ -84,8 +84,8 @@ namespace Dalnoro.Service
             }
 
             // The explicit null check above comes first, so a null entity reports
-            // NullParameterNotAcceptable. Validate.TypeAndNotNull then checks the rest.
-            Validate.TypeAndNotNull(entity);
+            // NullParameterNotAcceptable. ValidateModel then checks the rest.
+            ValidateModel(entity);
 
             using (var entities = new DalnoroEntities())
             using (var positionComponent = new PositionComponent(entities, GetSharedParameters()))
@@ -93,7 +93,7 @@ namespace Dalnoro.Service
                 // The DTO is mapped to an entity, stored by the component, and mapped back. The
                 // caller therefore receives what the component returned, not a copy of its own
                 // input.
-                return AutoMapperProvider.MapperProvider.Map<Position, DtoPosition>(positionComponent.Add(AutoMapperProvider.MapperProvider.Map<DtoPosition, Position>(entity)));
+                return AutoMapperProvider.MapperProvider.Map<Position, DtoPosition>(positionComponent.AddPosition(AutoMapperProvider.MapperProvider.Map<DtoPosition, Position>(entity)));
             }
         }
 
@@ -110,14 +110,14 @@ namespace Dalnoro.Service
                 throw HandleServiceException(OperationResultStatus.NullParameterNotAcceptable);
             }
 
-            Validate.TypeAndNotNull(entity);
+            ValidateModel(entity);
 
             using (var entities = new DalnoroEntities())
             using (var positionComponent = new PositionComponent(entities, GetSharedParameters()))
             {
-                // Same round trip as PositionAdd. The component's Edit result, not the incoming
+                // Same round trip as PositionAdd. The component's UpdatePosition result, not the incoming
                 // DTO, decides what goes back to the client.
-                return AutoMapperProvider.MapperProvider.Map<Position, DtoPosition>(positionComponent.Edit(AutoMapperProvider.MapperProvider.Map<DtoPosition, Position>(entity)));
+                return AutoMapperProvider.MapperProvider.Map<Position, DtoPosition>(positionComponent.UpdatePosition(AutoMapperProvider.MapperProvider.Map<DtoPosition, Position>(entity)));
             }
         }
 
@@ -134,7 +134,7 @@ namespace Dalnoro.Service
             using (var entities = new DalnoroEntities())
             using (var positionComponent = new PositionComponent(entities, GetSharedParameters()))
             {
-                positionComponent.DeleteByNumber(positionNumber);
+                positionComponent.DeletePosition(positionNumber);
             }
         }
 
@@ -155,223 +155,16 @@ namespace Dalnoro.Service
             using (var entities = new DalnoroEntities())
             using (var positionComponent = new PositionComponent(entities, GetSharedParameters()))
             {
-                // Summaries reuse the full PositionComponent.GetList query and differ only in the
+                // Summaries reuse the full PositionComponent.SearchPosition query and differ only in the
                 // AutoMapper target. A filter here may therefore use any DtoPosition member, even
                 // one the summary type does not carry.
-                return AutoMapperProvider.MapperProvider.Map<List<Position>, List<DtoPositionSummaryInformation>>(positionComponent.GetList(predicate.Cast<Position>()));
-            }
-        }
-
-        [ApplicationAndUserInformationRequired]
-        [DoLogging(
-            EnableLogging = true,
-            LogEverything = true,
-            ActionType = ActionTypeEnumeration.Read,
-            EntityType = EntityTypeEnumeration.Position)]
-        public int PositionGetNextId()
-        {
-            using (var entities = new DalnoroEntities())
-            using (var positionComponent = new UtilityComponent(entities, GetSharedParameters()))
-            {
-                // "Position" and "Pos_No" are passed as plain strings, not resolved from the
-                // model. Renaming the table or column breaks this only at run time. This call only
-                // returns a number and does not reserve it.
-                return positionComponent.GetNextId<int>("Position", "Pos_No");
-            }
-        }
-
-        [DoLogging(
-            EnableLogging = true,
-            LogEverything = true,
-            ActionType = ActionTypeEnumeration.Read,
-            EntityType = EntityTypeEnumeration.Position)]
-        [ApplicationAndUserInformationRequired]
-        public bool PositionCheckIdExistent(int id)
-        {
-            using (var entities = new DalnoroEntities())
-            using (var positionComponent = new UtilityComponent(entities, GetSharedParameters()))
-            {
-                // Uses the same table and column strings as PositionGetNextId. Keep the two in
-                // step so the number offered as next and the number checked here refer to the same
-                // column.
-                return positionComponent.CheckIdExistent<int>("Position", "Pos_No", id);
+                return AutoMapperProvider.MapperProvider.Map<List<Position>, List<DtoPositionSummaryInformation>>(positionComponent.SearchPosition(predicate.Cast<Position>()));
             }
         }
 
         #endregion
 
         #region Service Entity Service
-
-        [DoLogging(
-            EnableLogging = true,
-            LogEverything = true,
-            ActionType = ActionTypeEnumeration.Read,
-            EntityType = EntityTypeEnumeration.Service)]
-        [PersianTextRequired]
-        [ApplicationAndUserInformationRequired]
-        public List<DtoService> ServiceGetList(ServicePredicateBuilder<DtoService> predicate)
-        {
-            if (predicate == null)
-            {
-                throw HandleServiceException(OperationResultStatus.NullParameterNotAcceptable);
-            }
-
-            using (var entities = new DalnoroEntities())
-            using (var serviceComponent = new ServiceComponent(entities, GetSharedParameters()))
-            {
-                // Same recast-and-map pattern as the position list, using Service and DtoService.
-                return AutoMapperProvider.MapperProvider.Map<List<Service>, List<DtoService>>(serviceComponent.GetList(predicate.Cast<Service>()));
-            }
-        }
-
-        [DoLogging(
-            EnableLogging = true,
-            LogEverything = true,
-            ActionType = ActionTypeEnumeration.Read,
-            EntityType = EntityTypeEnumeration.Service)]
-        [PersianTextRequired]
-        [ApplicationAndUserInformationRequired]
-        public List<DtoServiceSummaryInformation> ServiceGetSummaryInformationList(ServicePredicateBuilder<DtoService> predicate)
-        {
-            if (predicate == null)
-            {
-                throw HandleServiceException(OperationResultStatus.NullParameterNotAcceptable);
-            }
-
-            using (var entities = new DalnoroEntities())
-            using (var serviceComponent = new ServiceComponent(entities, GetSharedParameters()))
-            {
-                // Like the position summaries, this runs the full Service query and narrows only
-                // in the mapping.
-                return AutoMapperProvider.MapperProvider.Map<List<Service>, List<DtoServiceSummaryInformation>>(serviceComponent.GetList(predicate.Cast<Service>()));
-            }
-        }
-
-        [DoLogging(
-            EnableLogging = true,
-            LogEverything = true,
-            ActionType = ActionTypeEnumeration.Read,
-            EntityType = EntityTypeEnumeration.Service)]
-        [PersianTextRequired]
-        [ApplicationAndUserInformationRequired]
-        public int ServiceGetCount(ServicePredicateBuilder<DtoService> predicate)
-        {
-            if (predicate == null)
-            {
-                throw HandleServiceException(OperationResultStatus.NullParameterNotAcceptable);
-            }
-
-            using (var entities = new DalnoroEntities())
-            using (var serviceComponent = new ServiceComponent(entities, GetSharedParameters()))
-            {
-                // Counts with the same recast predicate as ServiceGetList, so paging totals agree
-                // with the list.
-                return serviceComponent.GetItemsCounts(predicate.Cast<Service>());
-            }
-        }
-
-        [DoLogging(
-            EnableLogging = true,
-            LogEverything = true,
-            ActionType = ActionTypeEnumeration.Add,
-            EntityType = EntityTypeEnumeration.Service)]
-        [PersianTextRequired]
-        [ApplicationAndUserInformationRequired]
-        public DtoService ServiceAdd(DtoService entity)
-        {
-            if (entity == null)
-            {
-                throw HandleServiceException(OperationResultStatus.NullParameterNotAcceptable);
-            }
-
-            // The null check comes first so a null entity gets the specific status value before
-            // general validation runs.
-            Validate.TypeAndNotNull(entity);
-
-            using (var entities = new DalnoroEntities())
-            using (var serviceComponent = new ServiceComponent(entities, GetSharedParameters()))
-            {
-                // The returned DTO comes from the component's result, so values set while adding
-                // are sent back to the caller.
-                return AutoMapperProvider.MapperProvider.Map<Service, DtoService>(serviceComponent.Add(AutoMapperProvider.MapperProvider.Map<DtoService, Service>(entity)));
-            }
-        }
-
-        [PersianTextRequired]
-        [DoLogging(
-            EnableLogging = true,
-            LogEverything = true,
-            ActionType = ActionTypeEnumeration.Edit,
-            EntityType = EntityTypeEnumeration.Service)]
-        [ApplicationAndUserInformationRequired]
-        public DtoService ServiceEdit(DtoService entity)
-        {
-            if (entity == null)
-            {
-                throw HandleServiceException(OperationResultStatus.NullParameterNotAcceptable);
-            }
-
-            Validate.TypeAndNotNull(entity);
-
-            using (var entities = new DalnoroEntities())
-            using (var serviceComponent = new ServiceComponent(entities, GetSharedParameters()))
-            {
-                // The caller gets the component's edited entity mapped back, not its own input.
-                return AutoMapperProvider.MapperProvider.Map<Service, DtoService>(serviceComponent.Edit(AutoMapperProvider.MapperProvider.Map<DtoService, Service>(entity)));
-            }
-        }
-
-        [ApplicationAndUserInformationRequired]
-        [DoLogging(
-            EnableLogging = true,
-            LogEverything = true,
-            ActionType = ActionTypeEnumeration.Delete,
-            EntityType = EntityTypeEnumeration.Service)]
-        [PersianTextRequired]
-        public void ServiceDelete(int serviceNumber)
-        {
-            using (var entities = new DalnoroEntities())
-            using (var serviceComponent = new ServiceComponent(entities, GetSharedParameters()))
-            {
-                // The number is an int, so there is nothing to null-check. Handling of a number
-                // that matches no row is left to ServiceComponent.
-                serviceComponent.DeleteByNumber(serviceNumber);
-            }
-        }
-
-        [ApplicationAndUserInformationRequired]
-        [DoLogging(
-            EnableLogging = true,
-            LogEverything = true,
-            ActionType = ActionTypeEnumeration.Read,
-            EntityType = EntityTypeEnumeration.Service)]
-        public int ServiceGetNextId()
-        {
-            using (var entities = new DalnoroEntities())
-            using (var serviceComponent = new UtilityComponent(entities, GetSharedParameters()))
-            {
-                // "Service" and "ServiceNumber" are raw strings and must match the stored names
-                // exactly. The value is only read and is not reserved for a later ServiceAdd.
-                return serviceComponent.GetNextId<int>("Service", "ServiceNumber");
-            }
-        }
-
-        [ApplicationAndUserInformationRequired]
-        [DoLogging(
-            EnableLogging = true,
-            LogEverything = true,
-            ActionType = ActionTypeEnumeration.Read,
-            EntityType = EntityTypeEnumeration.Service)]
-        public bool ServiceCheckIdExistent(int id)
-        {
-            using (var entities = new DalnoroEntities())
-            using (var serviceComponent = new UtilityComponent(entities, GetSharedParameters()))
-            {
-                // Must use the same table and column strings as ServiceGetNextId so both calls
-                // look at the same number.
-                return serviceComponent.CheckIdExistent<int>("Service", "ServiceNumber", id);
-            }
-        }
 
         #endregion
     }

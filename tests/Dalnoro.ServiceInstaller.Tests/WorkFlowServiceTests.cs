@@ -42,7 +42,7 @@ namespace Dalnoro.ServiceInstaller.Tests
         {
             TestAppConfig.Use();
             var address = new EndpointAddress("http://127.0.0.1:28611/Dalnoro/WorkFlowService/");
-            var host = new ServiceHost(typeof(WorkFlowService));
+            var host = new DalnoroServiceHost(typeof(WorkFlowService));
             host.AddServiceEndpoint(typeof(IWorkFlowService), new BasicHttpBinding(), address.Uri);
             host.Open();
             try
