@@ -236,11 +236,11 @@ namespace Dalnoro.Service
             }
 
             using (var dBContext = new DalnoroEntities())
-            using (var sampleComponent = SampleComponent.CreateInstance(dBContext, GetSharedParameters()))
+            using (var sampleComponent = new SampleComponent(dBContext, GetSharedParameters()))
             {
                 // Samples use the ConvertSamplesToDtos helper instead of AutoMapper, so any change
                 // to the sample shape has to be made in those helpers as well.
-                return ConvertSamplesToDtos(sampleComponent.Retrieve(predicate.Cast<Sample>()));
+                return ConvertSamplesToDtos(sampleComponent.SearchSample(predicate.Cast<Sample>()));
             }
         }
 
@@ -255,10 +255,10 @@ namespace Dalnoro.Service
             }
 
             using (var dBContext = new DalnoroEntities())
-            using (var sampleComponent = SampleComponent.CreateInstance(dBContext, GetSharedParameters()))
+            using (var sampleComponent = new SampleComponent(dBContext, GetSharedParameters()))
             {
                 // Counts with the same cast predicate that SampleGetList uses.
-                return sampleComponent.RetrieveCount(predicate.Cast<Sample>());
+                return sampleComponent.SearchSampleCount(predicate.Cast<Sample>());
             }
         }
 
@@ -274,7 +274,7 @@ namespace Dalnoro.Service
             }
 
             using (var dBContext = new DalnoroEntities())
-            using (var sampleComponent = SampleComponent.CreateInstance(dBContext, GetSharedParameters()))
+            using (var sampleComponent = new SampleComponent(dBContext, GetSharedParameters()))
             {
                 // Returns the sample as stored by the component, converted back, so values set
                 // during the add show up in the reply.
@@ -294,7 +294,7 @@ namespace Dalnoro.Service
             }
 
             using (var dBContext = new DalnoroEntities())
-            using (var sampleComponent = SampleComponent.CreateInstance(dBContext, GetSharedParameters()))
+            using (var sampleComponent = new SampleComponent(dBContext, GetSharedParameters()))
             {
                 // Converted with the same helpers as SampleAdd, so the add and edit replies have
                 // the same shape.

@@ -38,7 +38,7 @@ namespace Dalnoro.Service
             // The context and the component are both disposed when the count returns, and the
             // context is disposed last. The predicate is converted from the DTO type to the entity
             // type so the count runs against the EzReason entity.
-            using (var context = ModelHelper.CreateEntities())
+            using (var context = new DalnoroEntities())
             using (var dalnoroComponent = new OversComponent(context, GetSharedParameters()))
                 return dalnoroComponent.EzReasonGetCount(predicate.Cast<EzReason>());
         }
@@ -50,7 +50,7 @@ namespace Dalnoro.Service
         [PersianTextRequired()]
         public List<DtoWorkflowAction> GetAction(WorkflowActionFilter filter, List<ActionSort> sorts)
         {
-            using (var context = ModelHelper.CreateEntities())
+            using (var context = new DalnoroEntities())
             using (var workflow = new WorkflowActionComponent(context, GetSharedParameters()))
             {
                 // The filter is set before any sorts are added. The page setting means all
@@ -103,7 +103,7 @@ namespace Dalnoro.Service
         public List<DtoSurveyServ> SurveyServGetList(bool isActive)
         {
             var parameters = GetSharedParameters();
-            using (var contex = ModelHelper.CreateEntities())
+            using (var contex = new DalnoroEntities())
             using (var component = new AccountComponent(contex, parameters))
             {
                 // Looks up the calling user by the id in the shared parameters, so the survey list
@@ -192,7 +192,7 @@ namespace Dalnoro.Service
         {
             // Filter, sorts and page info are combined into one paging object, so the page size
             // and position come from the caller.
-            using (var context = ModelHelper.CreateEntities())
+            using (var context = new DalnoroEntities())
             using (var dalnoroComponent = new LocationComponent(context, GetSharedParameters()))
                 return dalnoroComponent.LocationGetList(BuildFilteredSortedPagingData<LocationFilter, LocationSortEnumeration>(filter, sorts, pageInfo));
         }
@@ -203,9 +203,9 @@ namespace Dalnoro.Service
         public int LocationGetCount(LocationFilter filter)
         {
             // The count uses the filter alone, with no paging or sorts applied.
-            using (var context = ModelHelper.CreateEntities())
+            using (var context = new DalnoroEntities())
             using (var dalnoroComponent = new LocationComponent(context, GetSharedParameters()))
-                return dalnoroComponent.LocationGetCount(filter);
+                return dalnoroComponent.GetCount(filter);
         }
 
         [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Save, EntityType = EntityTypeEnumeration.Location)]
@@ -215,7 +215,7 @@ namespace Dalnoro.Service
         {
             // The DTO is passed to the component unmapped, and the component's returned DTO is
             // sent back to the caller.
-            using (var context = ModelHelper.CreateEntities())
+            using (var context = new DalnoroEntities())
             using (var dalnoroComponent = new LocationComponent(context, GetSharedParameters()))
                 return dalnoroComponent.Add(entity);
         }
@@ -226,7 +226,7 @@ namespace Dalnoro.Service
         public bool LocationEdit(DtoLocation entity)
         {
             // The component's boolean result is returned to the caller as is.
-            using (var context = ModelHelper.CreateEntities())
+            using (var context = new DalnoroEntities())
             using (var dalnoroComponent = new LocationComponent(context, GetSharedParameters()))
                 return dalnoroComponent.Edit(entity);
         }
@@ -236,7 +236,7 @@ namespace Dalnoro.Service
         public bool LocationDelete(int id)
         {
             // The component's boolean result for the delete is returned to the caller as is.
-            using (var context = ModelHelper.CreateEntities())
+            using (var context = new DalnoroEntities())
             using (var dalnoroComponent = new LocationComponent(context, GetSharedParameters()))
                 return dalnoroComponent.Delete(id);
         }

@@ -236,23 +236,6 @@ namespace Dalnoro.Service
             return new DalnoroRepositoryFactory(new SharedRepositoryUnitOfWork(ResourceInformationService.GenerateMapper()));
         }
 
-        /// <summary>
-        /// Wraps the filter, sort list and page info into one PagingData for GetList calls; the
-        /// sort enum must be a value type that is IConvertible.
-        /// </summary>
-        private static PagingData<TFilter, TSortEnum> BuildFilteredSortedPagingData<TFilter, TSortEnum>(TFilter filter, List<SortInfo<TSortEnum>> sorts, CurrentPageInfo pageInfo) where TFilter : class where TSortEnum : struct, IConvertible
-        {
-            return new PagingData<TFilter, TSortEnum>() { CurrentPage = pageInfo, Filter = filter, SortItems = sorts };
-        }
-
-        /// <summary>
-        /// Builds PagingData with only a filter set, leaving CurrentPage and SortItems unset.
-        /// </summary>
-        private static PagingData<TFilter, TSortEnum> BuildFilteredPagingData<TFilter, TSortEnum>(TFilter filter) where TFilter : class where TSortEnum : struct, IConvertible
-        {
-            return new PagingData<TFilter, TSortEnum>() { Filter = filter };
-        }
-
         #endregion
     }
 }

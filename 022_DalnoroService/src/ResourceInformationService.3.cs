@@ -1,6 +1,5 @@
 #region Code
 namespace Dalnoro.Service {
-    using EntityComponents;
     using System.Collections.Generic;
     using System.ServiceModel;
     using Dalnoro.SharedConcepts;
@@ -41,11 +40,11 @@ namespace Dalnoro.Service {
             // A new data context is made and disposed on every call, so no tracked state is
             // carried between requests. The component is in the inner using, so it is disposed
             // before the context it was given.
-            using (var dalnoroEntities = Context.DataContext) {
+            using (var dalnoroEntities = new DalnoroEntities()) {
                 using (var dbComponent = new EmpTypeComponent(dalnoroEntities, GetSharedParameters())) {
                     // The DTO predicate is cast to the entity type, so the filter runs against
                     // EmpType and not the DTO.
-                    return dbComponent.GetCount(predicate.Cast<EmpType>());
+                    return dbComponent.SearchEmpTypeCount(predicate.Cast<EmpType>());
                 }
             }
         }
@@ -66,7 +65,7 @@ namespace Dalnoro.Service {
             // Validation
             entity.Validate();
             // Do db operation
-            using (var dalnoroEntities = Context.DataContext) {
+            using (var dalnoroEntities = new DalnoroEntities()) {
                 using (var dbComponent = new EmpTypeComponent(dalnoroEntities, GetSharedParameters())) {
                     // The DTO is mapped to the entity, inserted, and mapped back. The caller gets
                     // the entity that Insert returned, with any values set during the insert,
@@ -92,7 +91,7 @@ namespace Dalnoro.Service {
             // Validation
             entity.Validate();
             // Database operation
-            using (var dalnoroEntities = Context.DataContext) {
+            using (var dalnoroEntities = new DalnoroEntities()) {
                 using (var dbComponent = new EmpTypeComponent(dalnoroEntities, GetSharedParameters())) {
                     // Like the add, the returned DTO is built from what Update returned, not from
                     // the request.
@@ -112,7 +111,7 @@ namespace Dalnoro.Service {
 
             // The number is an int, so there is no null check, and no text attribute applies
             // because no text is received.
-            using (var dalnoroEntities = Context.DataContext) {
+            using (var dalnoroEntities = new DalnoroEntities()) {
                 using (var dbComponent = new EmpTypeComponent(dalnoroEntities, GetSharedParameters())) {
                     dbComponent.Delete(empTypeNumber);
                 }
@@ -129,7 +128,7 @@ namespace Dalnoro.Service {
         public int EmpTypeGetNextId() {
             // Numbering is read through the utility component, not the EmpType component, because
             // it works on any table and column named by string.
-            using (var dalnoroEntities = Context.DataContext) {
+            using (var dalnoroEntities = new DalnoroEntities()) {
                 using (var dbComponent = new UtilityComponent(dalnoroEntities, GetSharedParameters())) {
                     // The table and column names are plain strings and are not checked by the
                     // compiler. Renaming the EmpTypes table or the EmpType_No column in the store
@@ -149,7 +148,7 @@ namespace Dalnoro.Service {
             EntityType = DalnoroDefinitions.EntityTypeEnumeration.EmpType)]
         [ApplicationAndUserInformationRequired]
         public bool EmpTypeCheckIdExistent(int id) {
-            using (var dalnoroEntities = Context.DataContext) {
+            using (var dalnoroEntities = new DalnoroEntities()) {
                 using (var dbComponent = new UtilityComponent(dalnoroEntities, GetSharedParameters())) {
                     // This uses the same table and column strings as EmpTypeGetNextId, and both
                     // must change together. Since the add is a separate call, a caller can use
@@ -174,12 +173,12 @@ namespace Dalnoro.Service {
             if (predicate == null) {
                 throw new FaultException<DalnoroDefinitions.OperationResultStatus>(DalnoroDefinitions.OperationResultStatus.RecieveEmptyMessage);
             }
-            using (var dalnoroEntities = Context.DataContext) {
+            using (var dalnoroEntities = new DalnoroEntities()) {
                 using (var dbComponent = new ReportSubtitleComponent(dalnoroEntities, GetSharedParameters())) {
                     // Mapping runs inside the usings, so any navigation the mapper reads is loaded
                     // while the context is still open. Moving it past the using would read from a
                     // disposed context.
-                    return Mapper.Map<List<ReportSubtitle>, List<DtoReportSubtitle>>(dbComponent.GetList(predicate.Cast<ReportSubtitle>()));
+                    return Mapper.Map<List<ReportSubtitle>, List<DtoReportSubtitle>>(dbComponent.SearchReportSubtitle(predicate.Cast<ReportSubtitle>()));
                 }
             }
         }
@@ -198,10 +197,10 @@ namespace Dalnoro.Service {
                 throw new FaultException<DalnoroDefinitions.OperationResultStatus>(DalnoroDefinitions.OperationResultStatus.RecieveEmptyMessage);
             }
 
-            using (var dalnoroEntities = Context.DataContext) {
+            using (var dalnoroEntities = new DalnoroEntities()) {
                 using (var dbComponent = new ReportSubtitleComponent(dalnoroEntities, GetSharedParameters())) {
                     // Counting returns a plain int from the component, and no mapping is needed.
-                    return dbComponent.GetCount(predicate.Cast<ReportSubtitle>());
+                    return dbComponent.SearchReportSubtitleCount(predicate.Cast<ReportSubtitle>());
                 }
             }
         }
@@ -223,7 +222,7 @@ namespace Dalnoro.Service {
             entity.Validate();
 
             // Do db operation
-            using (var dalnoroEntities = Context.DataContext) {
+            using (var dalnoroEntities = new DalnoroEntities()) {
                 // Validation has already run above, so the context is only opened for input that
                 // passed Validate.
                 using (var dbComponent = new ReportSubtitleComponent(dalnoroEntities, GetSharedParameters())) {
@@ -250,7 +249,7 @@ namespace Dalnoro.Service {
             entity.Validate();
 
             // Database operation
-            using (var dalnoroEntities = Context.DataContext) {
+            using (var dalnoroEntities = new DalnoroEntities()) {
                 using (var dbComponent = new ReportSubtitleComponent(dalnoroEntities, GetSharedParameters())) {
                     return Mapper.Map<ReportSubtitle, DtoReportSubtitle>(dbComponent.Update(Mapper.Map<DtoReportSubtitle, ReportSubtitle>(entity)));
                 }
@@ -265,7 +264,7 @@ namespace Dalnoro.Service {
         [ApplicationAndUserInformationRequired]
         public void ReportSubtitleDelete(int reportSubtitleNumber) {
 
-            using (var dalnoroEntities = Context.DataContext) {
+            using (var dalnoroEntities = new DalnoroEntities()) {
                 using (var dbComponent = new ReportSubtitleComponent(dalnoroEntities, GetSharedParameters())) {
                     // Delete is by number only. Nothing is loaded or mapped here first.
                     dbComponent.Delete(reportSubtitleNumber);
@@ -286,7 +285,7 @@ namespace Dalnoro.Service {
             if (predicate == null) {
                 throw new FaultException<DalnoroDefinitions.OperationResultStatus>(DalnoroDefinitions.OperationResultStatus.RecieveEmptyMessage);
             }
-            using (var dalnoroEntities = Context.DataContext) {
+            using (var dalnoroEntities = new DalnoroEntities()) {
                 using (var dbComponent = new MonthSpecTitleComponent(dalnoroEntities, GetSharedParameters())) {
                     // The list is mapped while the context is still open, for the same reason as
                     // the report subtitle list.
@@ -332,7 +331,7 @@ namespace Dalnoro.Service {
                 entity.Validate();
             }
             // Database operation
-            using (var dalnoroEntities = Context.DataContext) {
+            using (var dalnoroEntities = new DalnoroEntities()) {
                 using (var dbComponent = new MonthSpecTitleComponent(dalnoroEntities, GetSharedParameters())) {
                     // The whole list goes to the component in one UpdateForList call on one
                     // context. The result is mapped back as a list, so the caller sees what the

@@ -93,7 +93,7 @@ namespace Dalnoro.Service
                 // The count takes only the filter, with no sorting or paging, so it gives the
                 // total a client needs to work out how many pages the list call can return for the
                 // same filter.
-                return receptionComponent.ReceptionGetCount(filter);
+                return receptionComponent.GetCount(filter);
             }
         }
         #endregion
@@ -149,7 +149,7 @@ namespace Dalnoro.Service
             {
                 // Delete has no PersianTextRequired attribute, unlike add and edit, since it takes
                 // only a numeric id and no text.
-                return receptionComponent.ReceptionDelete(id);
+                return receptionComponent.Delete(id);
             }
         }
         #region عملکردهای خواندن اطلاعات
@@ -172,7 +172,7 @@ namespace Dalnoro.Service
                 // The same helper builds the combined filter, sort and paging object for
                 // attendance, with the type parameters naming the attendance filter and sort
                 // enumeration.
-                return attendanceComponent.AttendanceGetList(BuildFilteredSortedPagingData<AttendanceFilter, AttendanceSortEnumeration>(filter, sorts, pageInfo));
+                return attendanceComponent.Search(BuildFilteredSortedPagingData<AttendanceFilter, AttendanceSortEnumeration>(filter, sorts, pageInfo));
             }
         }
 
@@ -191,7 +191,7 @@ namespace Dalnoro.Service
             {
                 // The total for the attendance filter, used together with the paged list to size
                 // the pages.
-                return attendanceComponent.AttendanceGetCount(filter);
+                return attendanceComponent.GetCount(filter);
             }
         }
         #endregion
@@ -252,7 +252,7 @@ namespace Dalnoro.Service
             {
                 // The result tells whether the delete succeeded; the id is the row number of the
                 // attendance record.
-                return attendanceComponent.AttendanceDelete(id);
+                return attendanceComponent.Delete(id);
             }
         }
         #region عملکردهای خواندن اطلاعات
@@ -367,7 +367,7 @@ namespace Dalnoro.Service
             {
                 // Guest cars are only listed here; this file offers no count, add, edit or delete
                 // for them.
-                return guestCarComponent.GuestCarGetList(BuildFilteredSortedPagingData<GuestCarFilter, GuestCarSortEnumeration>(filter, sorts, pageInfo));
+                return guestCarComponent.Search(BuildFilteredSortedPagingData<GuestCarFilter, GuestCarSortEnumeration>(filter, sorts, pageInfo));
             }
         }
         #endregion

@@ -1,5 +1,8 @@
+using System;
+using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
+using Dalnoro.SharedConcepts.GeneralDefinitions;
 using Dalnoro.SharedConcepts.Resources;
 using ServiceShared;
 
@@ -32,6 +35,23 @@ namespace Dalnoro.Service
         private static string ActionResultStatus(OperationResultStatus status)
         {
             return ErrorMessageResourcesHelper.GetMessageFromResource(status);
+        }
+
+        /// <summary>
+        /// Wraps the filter, sort list and page info into one PagingData for GetList calls; the
+        /// sort enum must be a value type that is IConvertible.
+        /// </summary>
+        private static PagingData<TFilter, TSortEnum> BuildFilteredSortedPagingData<TFilter, TSortEnum>(TFilter filter, List<SortInfo<TSortEnum>> sorts, CurrentPageInfo pageInfo) where TFilter : class where TSortEnum : struct, IConvertible
+        {
+            return new PagingData<TFilter, TSortEnum>() { PageInfo = pageInfo, Filter = filter, SortItems = sorts };
+        }
+
+        /// <summary>
+        /// Builds PagingData with only a filter set, leaving PageInfo and SortItems unset.
+        /// </summary>
+        private static PagingData<TFilter, TSortEnum> BuildFilteredPagingData<TFilter, TSortEnum>(TFilter filter) where TFilter : class where TSortEnum : struct, IConvertible
+        {
+            return new PagingData<TFilter, TSortEnum>() { Filter = filter };
         }
     }
 }

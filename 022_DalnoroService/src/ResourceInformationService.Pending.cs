@@ -196,7 +196,7 @@ namespace Dalnoro.Service
             {
                 using (var component = new GradeComponent(context, GetSharedParameters()))
                 {
-                    var result = Mapper.Map<List<Grade>, List<DtoGrade>>(component.GradeGetList(predicate.Cast<Grade>()));
+                    var result = Mapper.Map<List<Grade>, List<DtoGrade>>(component.SearchGrade(predicate.Cast<Grade>()));
                     return result;
                 }
             }
@@ -216,7 +216,7 @@ namespace Dalnoro.Service
                 {
                     // The summary list runs the same GradeGetList query as the full list. Only the
                     // mapping target differs, so both return the same rows for the same predicate.
-                    var result = Mapper.Map<List<Grade>, List<DtoGradeSummaryInformation>>(component.GradeGetList(predicate.Cast<Grade>()));
+                    var result = Mapper.Map<List<Grade>, List<DtoGradeSummaryInformation>>(component.SearchGrade(predicate.Cast<Grade>()));
                     return result;
                 }
             }
@@ -236,7 +236,7 @@ namespace Dalnoro.Service
                 {
                     // The grade count uses the same cast predicate as GradeGetList, so a shared
                     // filter yields matching totals.
-                    var result = component.GradeGetCount(predicate.Cast<Grade>());
+                    var result = component.SearchGradeCount(predicate.Cast<Grade>());
                     return result;
                 }
             }
@@ -293,7 +293,7 @@ namespace Dalnoro.Service
             {
                 using (var component = new GradeComponent(context, GetSharedParameters()))
                 {
-                    component.GradeDelete(gradeNumber);
+                    component.DeleteGrade(gradeNumber);
                 }
             }
         }

@@ -226,7 +226,7 @@ namespace Dalnoro.Service
 
             using (var context = new DalnoroEntities())
             using (var component = new EmpTypeComponent(context, GetSharedParameters()))
-                return Mapper.Map<List<EmpType>, List<DtoEmpType>>(component.GetEmpTypesList(predicate.Cast<EmpType>()));
+                return Mapper.Map<List<EmpType>, List<DtoEmpType>>(component.SearchEmpType(predicate.Cast<EmpType>()));
         }
 
         [ApplicationAndUserInformationRequired]
@@ -243,7 +243,7 @@ namespace Dalnoro.Service
             predicate.NotNullPaths.Add(EmpTypeFieldsEnumeration.SpecialGroupValue.ToString());
             using (var context = new DalnoroEntities())
             using (var component = new EmpTypeComponent(context, GetSharedParameters()))
-                return Mapper.Map<List<EmpType>, List<DtoEmpTypeSummaryInformation>>(component.GetEmpTypesList(predicate.Cast<EmpType>()));
+                return Mapper.Map<List<EmpType>, List<DtoEmpTypeSummaryInformation>>(component.SearchEmpType(predicate.Cast<EmpType>()));
         }
     }
 }
