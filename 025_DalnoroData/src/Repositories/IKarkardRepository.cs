@@ -10,10 +10,8 @@ namespace Dalnoro.Data.Repositories
     /// Store for monthly work results. The insert, update and day-update methods only build SQL
     /// text, which the caller runs, often as one batch.
     /// </summary>
-    public interface IKarkardRepository
+    public partial interface IKarkardRepository
     {
-        string GetInsertCommand(NewCalculationEmployeeWorkData employeeWorkData);
-        string GetUpdateCommand(NewCalculationEmployeeWorkData employeeWorkData);
         /// <summary>
         /// Builds the update for the day statuses of one employee in one year and month.
         /// </summary>

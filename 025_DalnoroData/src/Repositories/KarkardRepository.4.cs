@@ -18,7 +18,7 @@ namespace Dalnoro.Data.Repositories
 		{
 			// Day status ids are joined in list order, so their position must match the day order
 			// the command expects; for example, ids 1, 3, 2 become "1,3,2".
-			var specificMonthDayDayStatus = string.Join(",", specificMonthDayDay.Select(s => s.DayStatusId).ToArray());
+			var specificMonthDayDayStatus = string.Join(",", specificMonthDayDay.Select(s => s.DayStatus).ToArray());
 			// The format arguments fill placeholders 0 to 3 in this order: statuses, employee,
 			// year, month.
 			return string.Format(CommandUpdateDayStatus, specificMonthDayDayStatus, employeeNumber, year, month);
@@ -40,7 +40,7 @@ namespace Dalnoro.Data.Repositories
 			{
 				// Each entry is written with a leading comma so every key has the same shape; keys
 				// look like "1001%1402%5,1002%1402%5", and duplicates are kept.
-				sb.AppendFormat(",{0}%{1}%{2}", item.EmployeeNo, item.KarkardDate.Year, item.KarkardDate.Month);
+				sb.AppendFormat(",{0}%{1}%{2}", item.EmployeeNumber, item.DateInfo.StartDateOfMonthForCalculationMonth.Year, item.DateInfo.StartDateOfMonthForCalculationMonth.Month);
 			}
 			if (sb.Length > 0)
 			{
@@ -70,7 +70,7 @@ namespace Dalnoro.Data.Repositories
 			var sb = new StringBuilder();
 			foreach (var item in allEmployeeWorkData)
 			{
-				sb.AppendFormat(",{0}%{1}%{2}", item.EmployeeNo, item.KarkardDate.Year, item.KarkardDate.Month);
+				sb.AppendFormat(",{0}%{1}%{2}", item.EmployeeNumber, item.DateInfo.StartDateOfMonthForCalculationMonth.Year, item.DateInfo.StartDateOfMonthForCalculationMonth.Month);
 			}
 
 			if (sb.Length > 0)

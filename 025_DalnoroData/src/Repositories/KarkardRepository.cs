@@ -24,18 +24,18 @@ namespace Dalnoro.Data.Repositories
                 {
                     // The "kk" alias must match the alias the select templates give the
                     // work-record table.
-                    var filter = BuildFilterClause(searchInfo.Data, "kk");
-                    var filterOrder = GetOrderClause(searchInfo, SortNames, "");
+                    var filter = BuildFilterClause(searchInfo.Filter, "kk");
+                    var filterOrder = searchInfo.GetSortStatement(SortNames, "");
                     // Paging sorts on RowNumber of the "tmp" result, so the order of the returned
                     // page follows the order clause built just above.
-                    var sortOrder = GetSortClause(searchInfo, "tmp", " RowNumber  ");
-                    // ItemCountPerPage of int.MaxValue means no paging: the plain select is used
-                    // and the sort clause is dropped. Any other value, including zero, takes the
+                    var sortOrder = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
+                    // A request without page information is not paged: the plain select is used
+                    // and the sort clause is dropped; a page size above zero takes the
                     // paged form.
-                    var sql = searchInfo.ItemCountPerPage != int.MaxValue? string.Format(CommandSelectWithPaging, filter, filterOrder, sortOrder) : string.Format(CommandSelect, filter, filterOrder);
+                    var sql = searchInfo.IsPaged() ? string.Format(CommandSelectWithPaging, filter, filterOrder, sortOrder) : string.Format(CommandSelect, filter, filterOrder);
                     // The filter object is passed as the parameter set, so the names used in the
                     // filter clause must match its properties.
-                    return db.Query<NewKarkard>(sql, searchInfo.Data, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
+                    return db.Query<NewKarkard>(sql, searchInfo.GetParameters(), null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
                 }
                 // A null searchInfo returns every row, formatted with empty filter and order slots
                 // and no parameters.
@@ -50,11 +50,11 @@ namespace Dalnoro.Data.Repositories
             {
                 if (searchInfo != null)
                 {
-                    var filter = BuildFilterClause(searchInfo.Data, "kk");
-                    var filterOrder = GetOrderClause(searchInfo, SortNames, "");
-                    var sortOrder = GetSortClause(searchInfo, "tmp", " RowNumber  ");
-                    var sql = searchInfo.ItemCountPerPage != int.MaxValue ? string.Format(CommandSelectDayStatusWithPaging, filter, filterOrder, sortOrder) : string.Format(CommandSelectDayStatus, filter, filterOrder);
-                    return db.Query<NewKarkardDayStatus>(sql, searchInfo.Data, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
+                    var filter = BuildFilterClause(searchInfo.Filter, "kk");
+                    var filterOrder = searchInfo.GetSortStatement(SortNames, "");
+                    var sortOrder = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
+                    var sql = searchInfo.IsPaged() ? string.Format(CommandSelectDayStatusWithPaging, filter, filterOrder, sortOrder) : string.Format(CommandSelectDayStatus, filter, filterOrder);
+                    return db.Query<NewKarkardDayStatus>(sql, searchInfo.GetParameters(), null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
                 }
                 var sql1 = String.Format(CommandSelectDayStatus, string.Empty, string.Empty);
                 return db.Query<NewKarkardDayStatus>(sql1, null, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
@@ -70,11 +70,11 @@ namespace Dalnoro.Data.Repositories
             int retVal;
             if (searchInfo != null)
             {
-                var filter = BuildFilterClause(searchInfo.Data, "kk");
+                var filter = BuildFilterClause(searchInfo.Filter, "kk");
                 using (var db = _connectionFactory.GetConnection())
                 {
                     var sql = String.Format(CommandSelectCount, filter);
-                    retVal = db.ExecuteScalar<int>(sql, searchInfo.Data, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
+                    retVal = db.ExecuteScalar<int>(sql, searchInfo.GetParameters(), null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 }
             }
             else
