@@ -4,28 +4,7 @@ using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 
 namespace Dalnoro.Data.Repositories
 {
-    public interface IDailyWorkRepository
+    public partial interface IDailyWorkRepository
     {
-        /// <summary>
-        /// Looks up existing daily work keys for hourly employees' work data.
-        /// </summary>
-        List<NewDailyWorkKey> GetByKey(List<NewCalculationHourlyEmployeeWorkData> allEmployeeWorkData);
-
-        List<NewDailyWorkKey> GetByKey(List<NewCalculationEmployeeWorkData> allEmployeeWorkData);
-
-        /// <summary>
-        /// Builds SQL text rather than executing it; indexOfDay selects which day of the employee's
-        /// data is written.
-        /// </summary>
-        string GetInsertCommand(NewCalculationEmployeeWorkData employeeWorkData, int indexOfDay);
-
-        string GetUpdateCommand(NewCalculationEmployeeWorkData employeeWorkData, int indexOfDay);
-
-        /// <summary>
-        /// Hourly overload of the same statement builder.
-        /// </summary>
-        string GetInsertCommand(NewCalculationHourlyEmployeeWorkData employeeWorkData, int indexOfDay);
-
-        string GetUpdateCommand(NewCalculationHourlyEmployeeWorkData employeeWorkData, int indexOfDay);
     }
 }
