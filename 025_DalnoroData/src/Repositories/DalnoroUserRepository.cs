@@ -13,7 +13,7 @@ using Dalnoro.SharedConcepts.GeneralDefinitions;
 
 namespace Dalnoro.Data.Repositories
 {
-    public class DalnoroUserRepository : DalnoroUserBaseRepository, IDalnoroUserRepository
+    public partial class DalnoroUserRepository : DalnoroUserBaseRepository, IDalnoroUserRepository
     {
         private readonly IUserEmployeeRepository _userEmployeeRepo;
         private readonly IUserSectionRepository _userSectionRepo;
@@ -37,17 +37,17 @@ namespace Dalnoro.Data.Repositories
             string cmd;
             if (searchInfo != null)
             {
-				string criteria = GetCriteria(searchInfo.Filter, "u", "e", "s");
-				string customFields = GetString(searchInfo, SortExpressions, "");
-				string orderBy = GetOrderBy(searchInfo, "tmp", " RowNumber  ");
+				string criteria = UserBaseRepository.BuildSearchCondition(searchInfo.Filter, "u", "e", "s");
+				string customFields = searchInfo.GetSortStatement(UserBaseRepository.SortColumnMap, "");
+				string orderBy = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
-				cmd = searchInfo.Data != PagingDirectionEnumeration.None
+				cmd = searchInfo.IsPaged()
                     ? string.Format(CommandSelectUserIdWithPaging, criteria, customFields, orderBy)
                     : string.Format(CommandSelectUserId, criteria, customFields);
 
                 using (IDbConnection con = _connectionFactory.GetConnection())
                 {
-                    return con.Query<Guid>(cmd, searchInfo.Filter, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
+                    return con.Query<Guid>(cmd, searchInfo.GetParameters(), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
                 }
             }
             cmd = string.Format(CommandSelectUserId, string.Empty, string.Empty);
@@ -63,17 +63,17 @@ namespace Dalnoro.Data.Repositories
             string cmd;
             if (searchInfo != null)
             {
-                string criteria = GetCriteria(searchInfo.Filter, "u", "e", "s");
-                string customFields = GetString(searchInfo, SortExpressions, "");
-                string orderBy = GetOrderBy(searchInfo, "tmp", " RowNumber  ");
+                string criteria = UserBaseRepository.BuildSearchCondition(searchInfo.Filter, "u", "e", "s");
+                string customFields = searchInfo.GetSortStatement(UserBaseRepository.SortColumnMap, "");
+                string orderBy = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
-                cmd = searchInfo.Data != PagingDirectionEnumeration.None
+                cmd = searchInfo.IsPaged()
                     ? string.Format(CommandSelectWithPaging, criteria, customFields, orderBy)
                     : string.Format(CommandSelect, criteria, customFields);
 
                 using (IDbConnection con = _connectionFactory.GetConnection())
                 {
-                    return con.Query<NewDalnoroUser>(cmd, searchInfo.Filter, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
+                    return con.Query<NewDalnoroUser>(cmd, searchInfo.GetParameters(), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
                 }
             }
             cmd = string.Format(CommandSelect, string.Empty, string.Empty);
@@ -88,17 +88,17 @@ namespace Dalnoro.Data.Repositories
             string cmd;
             if (searchInfo != null)
             {
-                string criteria = GetCriteria(searchInfo.Filter, "u", "e", "s");
-                string customFields = GetString(searchInfo, SortExpressions, "");
-                string orderBy = GetOrderBy(searchInfo, "tmp", " RowNumber  ");
+                string criteria = UserBaseRepository.BuildSearchCondition(searchInfo.Filter, "u", "e", "s");
+                string customFields = searchInfo.GetSortStatement(UserBaseRepository.SortColumnMap, "");
+                string orderBy = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
 
-                cmd = searchInfo.Data != PagingDirectionEnumeration.None
+                cmd = searchInfo.IsPaged()
                     ? string.Format(CommandSelectSummaryWithPaging, criteria, customFields, orderBy)
                     : string.Format(CommandSelectSummary, criteria, customFields);
 
                 using (IDbConnection con = _connectionFactory.GetConnection())
                 {
-                    return con.Query<NewDalnoroUserSummary>(cmd, searchInfo.Filter, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
+                    return con.Query<NewDalnoroUserSummary>(cmd, searchInfo.GetParameters(), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout()).ToList();
                 }
             }
             cmd = string.Format(CommandSelectSummary, string.Empty, string.Empty);
@@ -114,13 +114,13 @@ namespace Dalnoro.Data.Repositories
             string cmd;
             if (searchInfo != null)
             {
-                string criteria = GetCriteria(searchInfo.Filter, "u", "e", "s");
+                string criteria = UserBaseRepository.BuildSearchCondition(searchInfo.Filter, "u", "e", "s");
 
                 cmd = string.Format(CommandSelectCount, criteria);
 
                 using (IDbConnection con = _connectionFactory.GetConnection())
                 {
-                    return con.ExecuteScalar<int>(cmd, searchInfo.Filter, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
+                    return con.ExecuteScalar<int>(cmd, searchInfo.GetParameters(), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                 }
             }
             cmd = string.Format(CommandSelectCount, string.Empty);
@@ -128,73 +128,6 @@ namespace Dalnoro.Data.Repositories
             using (IDbConnection con = _connectionFactory.GetConnection())
             {
                 return con.ExecuteScalar<int>(cmd, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
-            }
-        }
-
-        public int UpdateUser(List<NewDalnoroUser> entities)
-        {
-            if (entities.IsCollectionNullOrEmpty())
-                return 0;
-            var sb = new StringBuilder();
-            foreach (var entity in entities)
-            {
-                sb.Append(string.Format(CommandUpdate, entity.User.ConvertToSqlParameter(),entity.Employee.ConvertToSqlParameter(),
-                    entity.Section.ConvertToSqlParameter(),entity.UserSection.UserId.ConvertToSqlParameter(),
-                    entity.UserSection.SectionId.ConvertToSqlParameter(),entity.UserSection.UniqueCode.ConvertToSqlParameter(),
-                    entity.UserEmployee.UserId.ConvertToSqlParameter(),entity.UserEmployee.EmployeeId.ConvertToSqlParameter(),
-                    entity.UserEmployee.UniqueCode.ConvertToSqlParameter(),
-                    entity.UserFunction1.UserId.ConvertToSqlParameter(),entity.UserFunction1.FunctionId.ConvertToSqlParameter(),
-                    entity.UserFunction1.UniqueCode.ConvertToSqlParameter(),
-                    entity.UserFunction2.UserId.ConvertToSqlParameter(),entity.UserFunction2.FunctionId.ConvertToSqlParameter(),
-                    entity.UserFunction2.UniqueCode.ConvertToSqlParameter(),
-                    entity.UserFunction3.UserId.ConvertToSqlParameter(),entity.UserFunction3.FunctionId.ConvertToSqlParameter(),
-                    entity.UserFunction3.UniqueCode.ConvertToSqlParameter(),
-                    entity.UserFunction4.UserId.ConvertToSqlParameter(),entity.UserFunction4.FunctionId.ConvertToSqlParameter(),
-                    entity.UserFunction4.UniqueCode.ConvertToSqlParameter(),
-                    entity.UserFunction5.UserId.ConvertToSqlParameter(),entity.UserFunction5.FunctionId.ConvertToSqlParameter(),
-                    entity.UserFunction5.UniqueCode.ConvertToSqlParameter()));
-            }
-
-            using (IDbConnection con = _connectionFactory.GetConnection())
-            {
-                return con.ExecuteScalar<int>(sb.ToString(), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
-            }
-        }
-        public int InsertUser(List<NewDalnoroUser> entities)
-        {
-            if (entities.IsCollectionNullOrEmpty())
-                return 0;
-            var sb = new StringBuilder();
-            foreach (var entity in entities)
-            {
-                sb.Append(string.Format(CommandInsert, entity.UserFunction5.UniqueCode.ConvertToSqlParameter(),
-                    entity.User.ConvertToSqlParameter(),
-                    entity.Employee.ConvertToSqlParameter(),
-                    entity.Section.ConvertToSqlParameter(),
-                    entity.UserSection.UserId.ConvertToSqlParameter(),
-                    entity.UserSection.SectionId.ConvertToSqlParameter(),
-                    entity.UserSection.UniqueCode.ConvertToSqlParameter(),
-                    entity.UserEmployee.UserId.ConvertToSqlParameter(),
-                    entity.UserEmployee.EmployeeId.ConvertToSqlParameter(),
-                    entity.UserEmployee.UniqueCode.ConvertToSqlParameter(),
-                    entity.UserFunction1.UserId.ConvertToSqlParameter(),
-                    entity.UserFunction1.FunctionId.ConvertToSqlParameter(),
-                    entity.UserFunction1.UniqueCode.ConvertToSqlParameter(),
-                    entity.UserFunction2.UserId.ConvertToSqlParameter(),
-                    entity.UserFunction2.FunctionId.ConvertToSqlParameter(),
-                    entity.UserFunction2.UniqueCode.ConvertToSqlParameter(),
-                    entity.UserFunction3.UserId.ConvertToSqlParameter(),
-                    entity.UserFunction3.FunctionId.ConvertToSqlParameter(),
-                    entity.UserFunction3.UniqueCode.ConvertToSqlParameter(),
-                    entity.UserFunction4.UserId.ConvertToSqlParameter(),
-                    entity.UserFunction4.FunctionId.ConvertToSqlParameter(),
-                    entity.UserFunction4.UniqueCode.ConvertToSqlParameter(),
-                    entity.UserFunction5.UserId.ConvertToSqlParameter()));
-            }
-
-            using (IDbConnection con = _connectionFactory.GetConnection())
-            {
-                return con.ExecuteScalar<int>(sb.ToString(), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
     }

@@ -10,7 +10,7 @@ namespace Dalnoro.Data.Repositories
     /// Store for users. Users are keyed by Guid. The insert and update methods return an int,
     /// presumably the rows changed.
     /// </summary>
-    public interface IDalnoroUserRepository
+    public partial interface IDalnoroUserRepository
     {
         /// <summary>
         /// Returns only user ids that match the filter, for key lookups without loading whole rows.
@@ -19,7 +19,5 @@ namespace Dalnoro.Data.Repositories
         List<NewDalnoroUser> Search(PagingData<NewUserFilter, NewUserSortEnumeration> searchInfo);
         List<NewDalnoroUserSummary> SearchSummary(PagingData<NewUserFilter, NewUserSortEnumeration> searchInfo);
         int GetCount(PagingData<NewUserFilter, NewUserSortEnumeration> searchInfo);
-        int InsertUser(List<NewDalnoroUser> entities);
-        int UpdateUser(List<NewDalnoroUser> entities);
     }
 }
