@@ -138,6 +138,9 @@ namespace Dalnoro.Tests.DalnoroData
             Assert.Contains("BranchCardRepository.Search", paged);
             Assert.Contains("EmployeeTemplateRepository.SearchSummary", paged);
             Assert.Contains("UserRepository.Search", paged);
+            Assert.Contains("DalnoroUserRepository.Search", paged);
+            Assert.Contains("DalnoroUserRepository.SearchSummary", paged);
+            Assert.Contains("KarkardRepository.SearchDayStatus", paged);
         }
 
         [Fact]
