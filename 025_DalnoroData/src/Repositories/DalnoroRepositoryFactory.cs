@@ -8,7 +8,7 @@ namespace Dalnoro.Data.Repositories
      /// every Get call builds a fresh repository, so callers never share repository instances, only
      /// the factory.
      /// </summary>
-     public class DalnoroRepositoryFactory : IDalnoroRepositoryFactory
+     public partial class DalnoroRepositoryFactory : IDalnoroRepositoryFactory
     {
         private readonly IConnectionFactory _connectionFactory;
 
@@ -151,15 +151,6 @@ namespace Dalnoro.Data.Repositories
         {
             return new DalnoroSectionRepository(_connectionFactory);
         }
-        /// <summary>
-        /// Returns LogEmployeeRepository typed as IDalnoroLogEmployeeRepository, so the method name
-        /// drops the Dalnoro prefix that the interface keeps.
-        /// </summary>
-        public IDalnoroLogEmployeeRepository GetLogEmployeeRepository()
-        {
-            return new DalnoroLogEmployeeRepository(_connectionFactory);
-        }
-
         public IEmpGrpRepository GetEmpGrpRepository()
         {
             return new EmpGrpRepository(_connectionFactory);

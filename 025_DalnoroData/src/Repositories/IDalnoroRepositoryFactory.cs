@@ -11,7 +11,7 @@ namespace Dalnoro.Data.Repositories
     /// changes, its log store should be written too, or the history will have gaps. Adding a store
     /// means adding a getter here and putting it into every implementation of the factory.
     /// </summary>
-    public interface IDalnoroRepositoryFactory
+    public partial interface IDalnoroRepositoryFactory
     {
         ILogChangeDataRepository GetLogChangeDataRepository();
         ICommandRunnerRepository GetCommandRunnerRepository();
@@ -28,7 +28,6 @@ namespace Dalnoro.Data.Repositories
         IParamFileYearlyRepository GetParamFileYearlyRepository();
         ILogParamFileMonthlyRepository GetLogParamFileMonthlyRepository();
         ILogParamFileYearlyRepository GetLogParamFileYearlyRepository();
-        IDalnoroLogEmployeeRepository GetLogEmployeeRepository();
         IDalnoroBranchConfigRepository GetDalnoroBranchConfigRepository();
         IBranchCardRepository GetBranchCardRepository();
         IUserCardRepository GetUserCardRepository();
