@@ -25,7 +25,7 @@ namespace Dalnoro.Business.Shared.Components
         /// <returns>لیست محصولات برگشتی بصورت خلاصه</returns>
         public List<NewProduct> Search(PagingData<ProductFilter, ProductSortEnumeration> searchInfo)
         {
-            return RepositoryFactory.CreateProductFilterObject().SearchProducts(searchInfo);
+            return SharedRepoFactory.GetProductRepository().Search(searchInfo);
         }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace Dalnoro.Business.Shared.Components
         {
             // Takes the same request shape as Search, so a caller can pass one PagingData to both
             // to get a page and its total.
-            return RepositoryFactory.CreateProductFilterObject().GetProductsCount(searchInfo);
+            return SharedRepoFactory.GetProductRepository().GetCount(searchInfo);
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace Dalnoro.Business.Shared.Components
         /// <returns>لیست محصولات برگشتی بصورت خلاصه (تنها نام کالا)</returns>
         public List<NewProductSummaryInformation> SearchSummary(PagingData<ProductFilter, ProductSortEnumeration> searchInfo)
         {
-            return RepositoryFactory.CreateProductFilterObject().ConvertProductListSummaryFormat(searchInfo);
+            return SharedRepoFactory.GetProductRepository().SearchSummary(searchInfo);
         }
 
         /// <summary>
@@ -63,7 +63,7 @@ namespace Dalnoro.Business.Shared.Components
             PagingData<ProductFilter, ProductSortEnumeration> searchInfo = new PagingData<ProductFilter, ProductSortEnumeration>();
             ProductFilter filter = new ProductFilter();
 
-            filter.lstProductIds = productIds;
+            filter.ProductNumbers = productIds;
 
             searchInfo.Filter = filter;
             // Delegates to the public Search, so ID lookups and filtered searches share one
@@ -83,7 +83,7 @@ namespace Dalnoro.Business.Shared.Components
             PagingData<ProductFilter, ProductSortEnumeration> searchInfo = new PagingData<ProductFilter, ProductSortEnumeration>();
             ProductFilter filter = new ProductFilter();
 
-            filter.lstProductIds = productIds;
+            filter.ProductNumbers = productIds;
 
             searchInfo.Filter = filter;
             return SearchSummary(searchInfo);
