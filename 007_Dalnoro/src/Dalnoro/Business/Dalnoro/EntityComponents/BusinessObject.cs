@@ -12,8 +12,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     /// <summary>
     /// What the components over 017's SQL business objects (reception, attendance, guest cars,
-    /// included items) take from their business layer: an open connection on the DalnoroEntities
-    /// store, the business objects they hand it to, and the check of a DTO before it is written.
+    /// included items, locations) take from their business layer: an open connection on the
+    /// DalnoroEntities store, the business objects they hand it to, and the check of a DTO before
+    /// it is written.
     /// </summary>
     internal sealed class BusinessObject
     {
