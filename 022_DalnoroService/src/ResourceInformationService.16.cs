@@ -32,7 +32,7 @@ namespace Dalnoro.Service
             // The component is built on this context, so the nested usings dispose the component
             // first and the context after it.
             using (var dBContext = new DalnoroEntities())
-            using (var calendarComponent = CalendarComponent.CreateInstance(dBContext, GetSharedParameters()))
+            using (var calendarComponent = new CalendarComponent(dBContext, GetSharedParameters()))
             {
                 // The range starts and ends on the same date, so only that one day is read. With
                 // several branch codes only the first returned entry decides the status, and the
@@ -61,7 +61,7 @@ namespace Dalnoro.Service
         public List<DtoCalendarStandardFormat> CalendarEdit(List<DtoCalendarStandardFormat> allCalendarEntries)
         {
             using (var dBContext = new DalnoroEntities())
-            using (var calendarComponent = CalendarComponent.CreateInstance(dBContext, GetSharedParameters()))
+            using (var calendarComponent = new CalendarComponent(dBContext, GetSharedParameters()))
             {
                 // DTOs are mapped to entities for the component, and the result is mapped back, so
                 // both AutoMapper maps must exist for this pair of types.
@@ -78,7 +78,7 @@ namespace Dalnoro.Service
         public void CalendarChangeStatusOfSpecificDay(List<int> updateableItems, DateTime date, DayStatusEmployeeWorkProgramEnumeration dayStatus, UpdateCalenTypeEnumeration updateType)
         {
             using (var dBContext = new DalnoroEntities())
-            using (var calendarComponent = CalendarComponent.CreateInstance(dBContext, GetSharedParameters()))
+            using (var calendarComponent = new CalendarComponent(dBContext, GetSharedParameters()))
             {
                 // The incoming DateTime is turned into a Persian date here, because the component
                 // works only with Persian dates.
@@ -99,7 +99,7 @@ namespace Dalnoro.Service
             }
 
             using (var dBContext = new DalnoroEntities())
-            using (var hospitalProductivityComponent = HospitalProductivityComponent.CreateInstance(dBContext, GetSharedParameters()))
+            using (var hospitalProductivityComponent = new HospitalProductivityComponent(dBContext, GetSharedParameters()))
             {
                 // Mapped to entities, edited as one batch, then mapped back so the caller sees the
                 // values as they are after the edit.
@@ -119,7 +119,7 @@ namespace Dalnoro.Service
             }
 
             using (var dBContext = new DalnoroEntities())
-            using (var hospitalProductivityComponent = HospitalProductivityComponent.CreateInstance(dBContext, GetSharedParameters()))
+            using (var hospitalProductivityComponent = new HospitalProductivityComponent(dBContext, GetSharedParameters()))
             {
                 // Returns the edited record as the component returns it, which can differ from the
                 // input.
@@ -141,11 +141,11 @@ namespace Dalnoro.Service
             }
 
             using (var dBContext = new DalnoroEntities())
-            using (var hospitalProductivityComponent = HospitalProductivityComponent.CreateInstance(dBContext, GetSharedParameters()))
+            using (var hospitalProductivityComponent = new HospitalProductivityComponent(dBContext, GetSharedParameters()))
             {
                 // Cast turns the DTO predicate into one over the HospitalProductivity entity, so
                 // filters must name members that exist on both types.
-                return AutoMapperProvider.MapperProvider.Map<List<DtoHospitalProductivity>>(hospitalProductivityComponent.RetrieveList(predicate.Cast<HospitalProductivity>()));
+                return AutoMapperProvider.MapperProvider.Map<List<DtoHospitalProductivity>>(hospitalProductivityComponent.SearchHospitalProductivity(predicate.Cast<HospitalProductivity>()));
             }
         }
 
@@ -164,11 +164,11 @@ namespace Dalnoro.Service
             predicate.Validate();
 
             using (var dBContext = new DalnoroEntities())
-            using (var hospitalProductivityComponent = HospitalProductivityComponent.CreateInstance(dBContext, GetSharedParameters()))
+            using (var hospitalProductivityComponent = new HospitalProductivityComponent(dBContext, GetSharedParameters()))
             {
                 // Runs the same query as HospitalProductivityGetList but maps each record to the
                 // summary DTO instead of the full one.
-                return AutoMapperProvider.MapperProvider.Map<List<DtoHospitalProductivitySummaryInformation>>(hospitalProductivityComponent.RetrieveList(predicate.Cast<HospitalProductivity>()));
+                return AutoMapperProvider.MapperProvider.Map<List<DtoHospitalProductivitySummaryInformation>>(hospitalProductivityComponent.SearchHospitalProductivity(predicate.Cast<HospitalProductivity>()));
             }
         }
 
@@ -183,7 +183,7 @@ namespace Dalnoro.Service
             }
 
             using (var dBContext = new DalnoroEntities())
-            using (var hospitalProductivityComponent = HospitalProductivityComponent.CreateInstance(dBContext, GetSharedParameters()))
+            using (var hospitalProductivityComponent = new HospitalProductivityComponent(dBContext, GetSharedParameters()))
             {
                     // Uses the same cast predicate as the list methods, so the count covers the
                     // same filtered records.
@@ -200,7 +200,7 @@ namespace Dalnoro.Service
         public List<DtoYearlyHospitalProductivity> HospitalProductvityCaculateYearProductvity(int yearPersian)
         {
             using (var dBContext = new DalnoroEntities())
-            using (var hospitalProductivityComponent = HospitalProductivityComponent.CreateInstance(dBContext, GetSharedParameters()))
+            using (var hospitalProductivityComponent = new HospitalProductivityComponent(dBContext, GetSharedParameters()))
             {
                 // Uses the overload without a branch code, so the result is not limited to any
                 // branch.
@@ -217,7 +217,7 @@ namespace Dalnoro.Service
         public List<DtoYearlyHospitalProductivity> HospitalProductvityCaculateYearProductvityForBranch(int yearPersian, int branchCode)
         {
             using (var dBContext = new DalnoroEntities())
-            using (var hospitalProductivityComponent = HospitalProductivityComponent.CreateInstance(dBContext, GetSharedParameters()))
+            using (var hospitalProductivityComponent = new HospitalProductivityComponent(dBContext, GetSharedParameters()))
             {
                 // The branch code is passed straight to the component, which applies the branch
                 // limit.
