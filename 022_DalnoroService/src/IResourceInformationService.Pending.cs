@@ -41,31 +41,8 @@ namespace Dalnoro.Service
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
         int BranchGetCount(ServicePredicateBuilder<DtoBranch> conditions);
 
-        /// <summary>
-        /// The next id is read in one call and used in a later call, so two clients can be handed
-        /// the same value in between. The existence check below is the separate way to test an id
-        /// before adding.
-        /// </summary>
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        int BranchGetNextId();
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        bool BranchCheckIdExistent(int id);
-
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
         string GetEmployeeBranchTitle(long empNo);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoGrade> GradeGetList(ServicePredicateBuilder<DtoGrade> conditions);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoGradeSummaryInformation> GradeSummaryInformationGetList(ServicePredicateBuilder<DtoGrade> conditions);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        int GradeGetCount(ServicePredicateBuilder<DtoGrade> conditions);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        int GradeGetNextId();
 
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
         DtoGrade GradeAdd(DtoGrade entity);
@@ -73,30 +50,11 @@ namespace Dalnoro.Service
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
         DtoGrade GradeEdit(DtoGrade entity);
 
-        /// <summary>
-        /// Deletion is by number only. Related rows and their handling are left to the
-        /// implementation.
-        /// </summary>
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        void GradeDelete(int gradeNumber);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        bool GradeCheckIdExistent(int id);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        int PositionGetNextId();
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        bool PositionCheckIdExistent(int id);
-
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
         List<DtoService> ServiceGetList(ServicePredicateBuilder<DtoService> conditions);
 
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
         List<DtoServiceSummaryInformation> ServiceGetSummaryInformationList(ServicePredicateBuilder<DtoService> conditions);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        int ServiceGetNextId();
 
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
         int ServiceGetCount(ServicePredicateBuilder<DtoService> conditions);
@@ -109,12 +67,6 @@ namespace Dalnoro.Service
 
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
         void ServiceDelete(int serviceNumber);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        bool ServiceCheckIdExistent(int id);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        int SectionGetNextId();
 
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
         List<DtoSection> SectionGetList(ServicePredicateBuilder<DtoSection> conditions);
@@ -134,9 +86,6 @@ namespace Dalnoro.Service
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
         DtoSection SectionEdit(DtoSection entity);
 
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        bool SectionCheckIdExistent(int id);
-
         /// <summary>
         /// Source and destination are plain section numbers, and the order of the two arguments
         /// decides which section is merged into which.
@@ -144,94 +93,12 @@ namespace Dalnoro.Service
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
         void SectionMerge(int sourceSectionNumber, int destinationSectionNumber);
 
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoSectionEmployeeCount> SectionGetEmployeeCount(ServicePredicateBuilder<DtoSection> predicateSection, ServicePredicateBuilder<DtoEmployee> predicateEmployee);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        DtoSectionSummaryInformation SectionGetListForEmployeeSectionHistory(int employeeNumber, DateTime date);
-
         /// <summary>
         /// Section numbers and shift numbers travel as two separate lists. How they pair up is set
         /// by the implementation, not by this signature.
         /// </summary>
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
         void SectionSaveShifts(List<int> sectionNumber, List<short> shiftNumbers);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoSpecialGroup> SpecialGroupGetList(ServicePredicateBuilder<DtoSpecialGroup> conditions);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoSpecialGroupValue> SpecialGroupValueGetList(ServicePredicateBuilder<DtoSpecialGroupValue> predicate);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        int SpecialGroupValueGetCount(ServicePredicateBuilder<DtoSpecialGroupValue> predicate);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        void SpecialGroupDeleteValue(int serial);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        DtoSpecialGroup SpecialGroupsEdit(DtoSpecialGroup entity);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoSpecialGroup> SpecialGroupsEditForList(List<DtoSpecialGroup> entities);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        DtoSpecialGroupValue SpecialGroupValueSave(DtoSpecialGroupValue entity);
-
-        /// <summary>
-        /// The source comes first and the destination second, as in SectionMerge and
-        /// UserAccessGroupMerge.
-        /// </summary>
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        void SpecialGroupMergeValue(int sourceSpecialGroupValueId, int destinationSpecialGroupValueId); 
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoEmpType> EmpTypeGetList(ServicePredicateBuilder<DtoEmpType> conditions);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoEmpTypeSummaryInformation> EmpTypeSummaryInformationGetList(ServicePredicateBuilder<DtoEmpType> conditions);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        int EmpTypeGetCount(ServicePredicateBuilder<DtoEmpType> conditions);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        DtoEmpType EmpTypeAdd(DtoEmpType entity);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        DtoEmpType EmpTypeEdit(DtoEmpType entity);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        void EmpTypeDelete(int empTypeNumber);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        int EmpTypeGetNextId();
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        bool EmpTypeCheckIdExistent(int id);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoReportSubtitle> ReportSubtitleGetList(ServicePredicateBuilder<DtoReportSubtitle> predicate);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        int ReportSubtitleGetCount(ServicePredicateBuilder<DtoReportSubtitle> predicate);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        DtoReportSubtitle ReportSubtitleAdd(DtoReportSubtitle entity);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        DtoReportSubtitle ReportSubtitleEdit(DtoReportSubtitle entity);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        void ReportSubtitleDelete(int empTypeNumber);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoMonthSpecTitle> MonthSpecGetList(ServicePredicateBuilder<DtoMonthSpecTitle> conditions);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        DtoMonthSpecTitle MonthSpecEdit(DtoMonthSpecTitle entity);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoMonthSpecTitle> MonthSpecEditForList(List<DtoMonthSpecTitle> entities); 
 
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
         List<DtoEmployee> EmployeeGetList(ServicePredicateBuilder<DtoEmployee> predicate);
@@ -432,15 +299,6 @@ namespace Dalnoro.Service
         List<DtoEmployeeEndDate> EmployeeGetListForEndDate(ServicePredicateBuilder<DtoEmployee> predicate);
 
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        int EmployeeGetCountForEndDate(ServicePredicateBuilder<DtoEmployee> predicate);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        bool EmployeeSaveForEndDate(List<DtoEmployeeEndDate> itemsForSave);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        bool EmployeeBulkSaveForEndDate(ServicePredicateBuilder<DtoEmployee> predicate, List<KeyValuePair<string, object>> fieldAndValueForUpdate);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
         List<DtoEmployeeIsUniqueProductivity> EmployeeGetListForIsUniqueProductivity(ServicePredicateBuilder<DtoEmployee> predicate);
 
         /// <summary>
@@ -455,52 +313,6 @@ namespace Dalnoro.Service
 
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
         bool EmployeeBulkSaveForIsUniqueProductivity(ServicePredicateBuilder<DtoEmployee> predicate, List<KeyValuePair<string, object>> fieldAndValueForUpdate);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoEmployeeMazadMor> EmployeeGetListForMazadMor(ServicePredicateBuilder<DtoEmployee> predicate);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        int EmployeeGetCountForMazadMor(ServicePredicateBuilder<DtoEmployee> predicate);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        int EmployeeGetNextId();
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        bool EmployeeCheckIdExistent(int id);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        bool EmployeeCheckPersNumberExistent(long pers_No);
-
-        /// <summary>
-        /// shiftChangeDate is an int, not a DateTime, so callers pass the encoded date form the
-        /// implementation expects.
-        /// </summary>
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        void EmployeeChangeShiftOfPersonel(int firstEmployeeNumber, int secondEmployeeNumber, int shiftChangeDate, int dayCount);
-
-        /// <summary>
-        /// This has the same signature as EmployeeChangeShiftOfPersonel. Only the operation name
-        /// selects the behaviour.
-        /// </summary>
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        void EmployeeChangeShiftForOnlySelfPersonnel(int firstEmployeeNumber, int secondEmployeeNumber, int shiftChangeDate, int dayCount);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoEmployeeSummaryInformation> EmployeeGetListForEmployeeInGroupAtDate(DateTime date, List<short> groupNumbers);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoEmployeeSummaryInformation> EmployeeGetListForEmployeeInShiftAtDate(ServicePredicateBuilder<DtoEmployee> predicate, int shiftNumber, DateTime date);
-
-        /// <summary>
-        /// The NotSysActiveApplied and WithNoFilter variants below mirror the plain list and count
-        /// operations. A client must pair each list with its matching count, or paging totals will
-        /// differ.
-        /// </summary>
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoEmployee> EmployeeGetListNotSysActiveApplied(ServicePredicateBuilder<DtoEmployee> predicate);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        int EmployeeGetCountNotSysActiveApplied(ServicePredicateBuilder<DtoEmployee> predicate);
 
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
         List<DtoEmployeeSummaryInformation> EmployeeGetListSummaryInformationNotSysActiveApplied(ServicePredicateBuilder<DtoEmployee> predicate);
@@ -734,46 +546,10 @@ namespace Dalnoro.Service
         List<DtoEmployeeDaysInGroup> EmployeeDaysInGroupStatistics(ServicePredicateBuilder<DtoEmployee> predicate, List<short> grpNos, DateTime startDate, DateTime endDate);
 
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoGroupSummaryInformation> GroupSummaryInformationGetList(ServicePredicateBuilder<DtoGroup> predicate);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
         List<DtoGroup> GroupGetList(ServicePredicateBuilder<DtoGroup> predicate);
 
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
         List<DtoGroupSummaryInformation> GroupGetCurrentUserEmployeesGroup();
-
-        /// <summary>
-        /// Group numbers are short, so the range of groups is limited to Int16.
-        /// </summary>
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        short GroupGetNextGroupNumber();
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        int GroupGetCount(ServicePredicateBuilder<DtoGroup> predicate);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<short> GroupGetListForGroupNumber(ServicePredicateBuilder<DtoGroup> predicate);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        DtoGroup GroupAdd(DtoGroup entity);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        DtoGroup GroupEdit(DtoGroup entity);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        void GroupDelete(short groupNumber);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        bool GroupCheckIdExistent(Int16 id);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        DtoGroupCycleProgram GroupEditCycleProgram(DtoGroupCycleProgram entity);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoGroupCycleProgram> GroupGetListForCycleProgram(ServicePredicateBuilder<DtoGroup> predicate);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        DtoWorkDataGroupWorkProgram GrpShiftGetGroupWorkProgram(Int16 groupNumber, List<DtoDateInterval> intervals);
 
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
         void GrpShiftAdd(List<DtoGrpShiftStandardFormat> allGrpShiftEntries);
@@ -837,27 +613,6 @@ namespace Dalnoro.Service
         int CardTypeGetCount(ServicePredicateBuilder<DtoCardType> predicate);
 
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoCalendarStandardFormat> CalendarGetWithInterval(List<int> branchCodes, DateTime startDate, DateTime endDate);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoCalendarStandardFormat> CalendarGetWithPersianYearAndMonth(List<int> branchCodes, int persianYear, int persianMonth);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoCalendarStandardFormat> CalendarGetWithPersianYear(List<int> branchCodes, int persianYear);
-
-        /// <summary>
-        /// The date is given as Persian year, month and day integers.
-        /// </summary>
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        DayStatusCalenEnumeration CalendarGetDayStatus(List<int> branchCodes, int persianYear, int persianMonth, int persianDay);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoCalendarStandardFormat> CalendarEdit(List<DtoCalendarStandardFormat> allCalendarEntries);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        void CalendarChangeStatusOfSpecificDay(List<int> updateableItems, DateTime date, DayStatusEmployeeWorkProgramEnumeration dayStatus, UpdateCalenTypeEnumeration updateType);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
         DtoShift HpShiftGetShift(int shiftId);
 
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
@@ -874,69 +629,6 @@ namespace Dalnoro.Service
 
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
         List<DtoShiftSummaryInformation> ShiftSummaryInformationGetListForSection(ServicePredicateBuilder<DtoShift> predicate, List<int> sectionNumber);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        int ShiftGetCount(ServicePredicateBuilder<DtoShift> predicate);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        DtoWorkDataShiftDayRelatedInfo ShiftGetDayRelatedInfo(int shiftNumber, DateTime dateTime);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<Int16> ShiftGetListForShiftNumber(ServicePredicateBuilder<DtoShift> predicate);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        DtoShift ShiftAdd(DtoShift entity);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        DtoShift ShiftEdit(DtoShift entity);
-
-        /// <summary>
-        /// Deleting a shift returns a dependency object rather than void, so the caller receives
-        /// what the shift is still used by.
-        /// </summary>
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        DtoShiftDependancy ShiftDelete(Int16 shiftNumber);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        Int16 ShiftGetNextShiftNumber();
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        bool ShiftCheckIdExistent(Int16 id);
-
-        /// <summary>
-        /// deactiveShift is passed together with the renumbering, so a caller decides in the same
-        /// call what happens to the old number.
-        /// </summary>
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        void ShiftChangeNumber(Int16 oldShiftNumber, Int16 newShiftNumber, bool deactiveShift);
-
-        /// <summary>
-        /// The workbook comes back as a single byte array in the reply, so its size is bounded by
-        /// the binding's maximum received message size.
-        /// </summary>
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        byte[] GetTimeSheetExcel(ServicePredicateBuilder<DtoEmployee> predicate, DateTime startDate, DateTime endDate, DtoDataOrganizerConfiguration config, DtoCalculationSummaryStatusExcelInfo excelInfo);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoSampleStandardFormat> SampleGetList(ServicePredicateBuilder<DtoSample> predicate);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        int SampleGetCount(ServicePredicateBuilder<DtoSample> predicate);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        DtoSampleStandardFormat SampleAdd(DtoSampleStandardFormat entity);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        DtoSampleStandardFormat SampleEdit(DtoSampleStandardFormat entity);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        void SampleDelete(int sampleCode);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        int SampleGetNextId();
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        bool SampleCheckIdExistent(int id);
 
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
         DtoUserAccessGroup UserAccessGroupAdd(DtoUserAccessGroup entity);
@@ -1104,48 +796,6 @@ namespace Dalnoro.Service
 
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
         List<DtoSession> SessionsGetList(SessionFilter filter);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoHospitalProductivity> HospitalProductivityBulkEdit(List<DtoHospitalProductivity> allEntities);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        DtoHospitalProductivity HospitalProductivityEdit(DtoHospitalProductivity entity);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoHospitalProductivity> HospitalProductivityGetList(ServicePredicateBuilder<DtoHospitalProductivity> predicate);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoHospitalProductivitySummaryInformation> HospitalProductivitySummaryInformationGetList(ServicePredicateBuilder<DtoHospitalProductivity> predicate);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        int HospitalProductivityGetCount(ServicePredicateBuilder<DtoHospitalProductivity> predicate);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoYearlyHospitalProductivity> HospitalProductvityCaculateYearProductvity(Int32 yearPersian);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoYearlyHospitalProductivity> HospitalProductvityCaculateYearProductvityForBranch(Int32 yearPersian, Int32 branchCode);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoOverSaveResult> OversSaveBulk(List<DtoOver> overDataForSave);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoOverSaveResult> OversSaveBulkWithPredicate(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate,
-            DateTime startDate, DateTime endDate, int? overTime, int? prevTime, int? bainTime, int? afterTime);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        DtoOverDeleteInIntervalResult OversDeleteInInterval(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate,
-            DateTime startDate, DateTime endDate, bool isStatisticsOnly);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        void OversDeleteById(List<int> ids);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoOverSaveResult> OversOutOfworkSaveBulk(List<DtoOver> overDataForSave);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoOverSaveResult> OversOutOfworkSaveBulkWithPredicate(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate,
-            DateTime startDate, DateTime endDate, int outOfWork);
 
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
         DtoOverDeleteInIntervalResult OversOutOfworkDeleteInInterval(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate,
@@ -1438,109 +1088,6 @@ namespace Dalnoro.Service
         List<DtoEzReason> EzReasonGetList(ServicePredicateBuilder<DtoEzReason> predicate);
 
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        int EzReasonGetCount(ServicePredicateBuilder<DtoEzReason> predicate);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoWorkflowAction> GetAction(WorkflowActionFilter filter, List<ActionSort> sorts); 
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        void ServOpinionsSave(DtoServOpinion entity);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoSurveyServ> SurveyServGetList(bool isActive);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoSurveyServStatistics> SurveyStatisticsServGetList();
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        int SurveyServGetCount(bool isActive);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        DtoSurveyServ SurveyServAdd(DtoSurveyServ entity);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        DtoSurveyServ SurveyServEdit(DtoSurveyServ entity);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        void SurveyServDelete(int id);
-
-        /// <summary>
-        /// Location and the visitor sections below page with CurrentPageInfo and typed sort lists,
-        /// rather than with ServicePredicateBuilder.
-        /// </summary>
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoLocation> LocationGetList(LocationFilter filter, CurrentPageInfo pageInfo, List<SortInfo<LocationSortEnumeration>> sorts);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        int LocationGetCount(LocationFilter filter);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        DtoLocation LocationAdd(DtoLocation entity);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        bool LocationEdit(DtoLocation entity);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        bool LocationDelete(int id);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        void InsertEmpLoc(List<DtoEmpLoc> employeeLocations);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoEmpLoc> GetLocationAuthorizedEmployee(List<int> ids);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoReception> ReceptionGetList(ReceptionFilter filter, CurrentPageInfo pageInfo, List<SortInfo<ReceptionSortEnumeration>> sorts);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        int ReceptionGetCount(ReceptionFilter filter);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        DtoReception ReceptionAdd(DtoReception entity);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        bool ReceptionEdit(DtoReception entity);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        bool ReceptionDelete(int id);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoAttendance> AttendanceGetList(AttendanceFilter filter, CurrentPageInfo pageInfo, List<SortInfo<AttendanceSortEnumeration>> sorts);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        int AttendanceGetCount(AttendanceFilter filter);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        DtoAttendance AttendanceAdd(DtoAttendance entity);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        bool AttendanceEdit(DtoAttendance entity);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        bool AttendanceDelete(int id);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoPerson> PersonGetList(PersonFilter filter, CurrentPageInfo pageInfo, List<SortInfo<PersonSortEnumeration>> sorts);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        int PersonGetCount(PersonFilter filter);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        DtoPerson PersonAdd(DtoPerson entity);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        bool PersonEdit(DtoPerson entity);
-
-        /// <summary>
-        /// The id is a string here, while the other visitor sections use int ids.
-        /// </summary>
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        bool PersonDelete(string id);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
-        List<DtoGuestCar> GuestCarGetList(GuestCarFilter filter, CurrentPageInfo pageInfo, List<SortInfo<GuestCarSortEnumeration>> sorts);
-
-        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
         int GuestCarGetCount(GuestCarFilter filter);
 
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
@@ -1591,5 +1138,326 @@ namespace Dalnoro.Service
 
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
         void MessageDelete(long messageId);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoGroupSummaryInformation> GroupSummaryInformationGetList(ServicePredicateBuilder<DtoGroup> predicate);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        int GroupGetCount(ServicePredicateBuilder<DtoGroup> predicate);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<short> GroupGetListForGroupNumber(ServicePredicateBuilder<DtoGroup> predicate);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        DtoGroup GroupAdd(DtoGroup entity);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        DtoGroup GroupEdit(DtoGroup entity);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        void GroupDelete(short groupNumber);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        DtoGroupCycleProgram GroupEditCycleProgram(DtoGroupCycleProgram entity);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoGroupCycleProgram> GroupGetListForCycleProgram(ServicePredicateBuilder<DtoGroup> predicate);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        DtoWorkDataGroupWorkProgram GrpShiftGetGroupWorkProgram(Int16 groupNumber, List<DtoDateInterval> intervals);
+
+        /// <summary>
+        /// The date is given as Persian year, month and day integers.
+        /// </summary>
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        DayStatusCalenEnumeration CalendarGetDayStatus(List<int> branchCodes, int persianYear, int persianMonth, int persianDay);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoCalendarStandardFormat> CalendarEdit(List<DtoCalendarStandardFormat> allCalendarEntries);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        void CalendarChangeStatusOfSpecificDay(List<int> updateableItems, DateTime date, DayStatusEmployeeWorkProgramEnumeration dayStatus, UpdateCalenTypeEnumeration updateType);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoHospitalProductivity> HospitalProductivityBulkEdit(List<DtoHospitalProductivity> allEntities);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        DtoHospitalProductivity HospitalProductivityEdit(DtoHospitalProductivity entity);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoHospitalProductivitySummaryInformation> HospitalProductivitySummaryInformationGetList(ServicePredicateBuilder<DtoHospitalProductivity> predicate);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        int HospitalProductivityGetCount(ServicePredicateBuilder<DtoHospitalProductivity> predicate);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoYearlyHospitalProductivity> HospitalProductvityCaculateYearProductvity(Int32 yearPersian);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoYearlyHospitalProductivity> HospitalProductvityCaculateYearProductvityForBranch(Int32 yearPersian, Int32 branchCode);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        DtoSampleStandardFormat SampleAdd(DtoSampleStandardFormat entity);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        DtoSampleStandardFormat SampleEdit(DtoSampleStandardFormat entity);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        int EzReasonGetCount(ServicePredicateBuilder<DtoEzReason> predicate);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoWorkflowAction> GetAction(WorkflowActionFilter filter, List<ActionSort> sorts); 
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        void ServOpinionsSave(DtoServOpinion entity);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoSurveyServ> SurveyServGetList(bool isActive);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoSurveyServStatistics> SurveyStatisticsServGetList();
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        int SurveyServGetCount(bool isActive);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        DtoSurveyServ SurveyServAdd(DtoSurveyServ entity);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        DtoSurveyServ SurveyServEdit(DtoSurveyServ entity);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        void SurveyServDelete(int id);
+
+        /// <summary>
+        /// Location and the visitor sections below page with CurrentPageInfo and typed sort lists,
+        /// rather than with ServicePredicateBuilder.
+        /// </summary>
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoLocation> LocationGetList(LocationFilter filter, CurrentPageInfo pageInfo, List<SortInfo<LocationSortEnumeration>> sorts);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        DtoLocation LocationAdd(DtoLocation entity);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        bool LocationEdit(DtoLocation entity);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        DtoEmpType EmpTypeAdd(DtoEmpType entity);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        DtoEmpType EmpTypeEdit(DtoEmpType entity);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        void EmpTypeDelete(int empTypeNumber);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        DtoReportSubtitle ReportSubtitleAdd(DtoReportSubtitle entity);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        DtoReportSubtitle ReportSubtitleEdit(DtoReportSubtitle entity);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        void ReportSubtitleDelete(int empTypeNumber);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoMonthSpecTitle> MonthSpecGetList(ServicePredicateBuilder<DtoMonthSpecTitle> conditions);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoMonthSpecTitle> MonthSpecEditForList(List<DtoMonthSpecTitle> entities); 
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        void SampleDelete(int sampleCode);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoOverSaveResult> OversSaveBulk(List<DtoOver> overDataForSave);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoOverSaveResult> OversSaveBulkWithPredicate(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate,
+            DateTime startDate, DateTime endDate, int? overTime, int? prevTime, int? bainTime, int? afterTime);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        DtoOverDeleteInIntervalResult OversDeleteInInterval(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate,
+            DateTime startDate, DateTime endDate, bool isStatisticsOnly);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        void OversDeleteById(List<int> ids);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoOverSaveResult> OversOutOfworkSaveBulk(List<DtoOver> overDataForSave);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoOverSaveResult> OversOutOfworkSaveBulkWithPredicate(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate,
+            DateTime startDate, DateTime endDate, int outOfWork);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        int EmployeeGetCountForEndDate(ServicePredicateBuilder<DtoEmployee> predicate);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        bool EmployeeSaveForEndDate(List<DtoEmployeeEndDate> itemsForSave);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        bool EmployeeBulkSaveForEndDate(ServicePredicateBuilder<DtoEmployee> predicate, List<KeyValuePair<string, object>> fieldAndValueForUpdate);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoEmployeeMazadMor> EmployeeGetListForMazadMor(ServicePredicateBuilder<DtoEmployee> predicate);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        int EmployeeGetCountForMazadMor(ServicePredicateBuilder<DtoEmployee> predicate);
+
+        /// <summary>
+        /// shiftChangeDate is an int, not a DateTime, so callers pass the encoded date form the
+        /// implementation expects.
+        /// </summary>
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        void EmployeeChangeShiftOfPersonel(int firstEmployeeNumber, int secondEmployeeNumber, int shiftChangeDate, int dayCount);
+
+        /// <summary>
+        /// This has the same signature as EmployeeChangeShiftOfPersonel. Only the operation name
+        /// selects the behaviour.
+        /// </summary>
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        void EmployeeChangeShiftForOnlySelfPersonnel(int firstEmployeeNumber, int secondEmployeeNumber, int shiftChangeDate, int dayCount);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        bool EmployeeCheckPersNumberExistent(long pers_No);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoEmployeeSummaryInformation> EmployeeGetListForEmployeeInGroupAtDate(DateTime date, List<short> groupNumbers);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoEmployeeSummaryInformation> EmployeeGetListForEmployeeInShiftAtDate(ServicePredicateBuilder<DtoEmployee> predicate, int shiftNumber, DateTime date);
+
+        /// <summary>
+        /// The NotSysActiveApplied and WithNoFilter variants below mirror the plain list and count
+        /// operations. A client must pair each list with its matching count, or paging totals will
+        /// differ.
+        /// </summary>
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoEmployee> EmployeeGetListNotSysActiveApplied(ServicePredicateBuilder<DtoEmployee> predicate);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        int EmployeeGetCountNotSysActiveApplied(ServicePredicateBuilder<DtoEmployee> predicate);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoReception> ReceptionGetList(ReceptionFilter filter, CurrentPageInfo pageInfo, List<SortInfo<ReceptionSortEnumeration>> sorts);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        DtoReception ReceptionAdd(DtoReception entity);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        bool ReceptionEdit(DtoReception entity);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        DtoAttendance AttendanceAdd(DtoAttendance entity);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        bool AttendanceEdit(DtoAttendance entity);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoPerson> PersonGetList(PersonFilter filter, CurrentPageInfo pageInfo, List<SortInfo<PersonSortEnumeration>> sorts);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        int PersonGetCount(PersonFilter filter);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        DtoPerson PersonAdd(DtoPerson entity);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        bool PersonEdit(DtoPerson entity);
+
+        /// <summary>
+        /// The id is a string here, while the other visitor sections use int ids.
+        /// </summary>
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        bool PersonDelete(string id);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        int ShiftGetCount(ServicePredicateBuilder<DtoShift> predicate);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        DtoWorkDataShiftDayRelatedInfo ShiftGetDayRelatedInfo(int shiftNumber, DateTime dateTime);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<Int16> ShiftGetListForShiftNumber(ServicePredicateBuilder<DtoShift> predicate);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        DtoShift ShiftAdd(DtoShift entity);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        DtoShift ShiftEdit(DtoShift entity);
+
+        /// <summary>
+        /// deactiveShift is passed together with the renumbering, so a caller decides in the same
+        /// call what happens to the old number.
+        /// </summary>
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        void ShiftChangeNumber(Int16 oldShiftNumber, Int16 newShiftNumber, bool deactiveShift);
+
+        /// <summary>
+        /// Deleting a shift returns a dependency object rather than void, so the caller receives
+        /// what the shift is still used by.
+        /// </summary>
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        DtoShiftDependancy ShiftDelete(Int16 shiftNumber);
+
+        /// <summary>
+        /// The workbook comes back as a single byte array in the reply, so its size is bounded by
+        /// the binding's maximum received message size.
+        /// </summary>
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        byte[] GetTimeSheetExcel(ServicePredicateBuilder<DtoEmployee> predicate, DateTime startDate, DateTime endDate, DtoDataOrganizerConfiguration config, DtoCalculationSummaryStatusExcelInfo excelInfo);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoCalendarStandardFormat> CalendarGetWithInterval(List<int> branchCodes, DateTime startDate, DateTime endDate);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoCalendarStandardFormat> CalendarGetWithPersianYearAndMonth(List<int> branchCodes, int persianYear, int persianMonth);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoCalendarStandardFormat> CalendarGetWithPersianYear(List<int> branchCodes, int persianYear);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoSectionEmployeeCount> SectionGetEmployeeCount(ServicePredicateBuilder<DtoSection> predicateSection, ServicePredicateBuilder<DtoEmployee> predicateEmployee);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        DtoSectionSummaryInformation SectionGetListForEmployeeSectionHistory(int employeeNumber, DateTime date);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoSpecialGroup> SpecialGroupGetList(ServicePredicateBuilder<DtoSpecialGroup> conditions);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoSpecialGroupValue> SpecialGroupValueGetList(ServicePredicateBuilder<DtoSpecialGroupValue> predicate);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        int SpecialGroupValueGetCount(ServicePredicateBuilder<DtoSpecialGroupValue> predicate);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        DtoSpecialGroup SpecialGroupsEdit(DtoSpecialGroup entity);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoSpecialGroup> SpecialGroupsEditForList(List<DtoSpecialGroup> entities);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        DtoSpecialGroupValue SpecialGroupValueSave(DtoSpecialGroupValue entity);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        void SpecialGroupDeleteValue(int serial);
+
+        /// <summary>
+        /// The source comes first and the destination second, as in SectionMerge and
+        /// UserAccessGroupMerge.
+        /// </summary>
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        void SpecialGroupMergeValue(int sourceSpecialGroupValueId, int destinationSpecialGroupValueId); 
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoEmpTypeSummaryInformation> EmpTypeSummaryInformationGetList(ServicePredicateBuilder<DtoEmpType> conditions);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoSampleStandardFormat> SampleGetList(ServicePredicateBuilder<DtoSample> predicate);
+
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        DtoMonthSpecTitle MonthSpecEdit(DtoMonthSpecTitle entity);
     }
 }

@@ -29,11 +29,36 @@ namespace Dalnoro.Service
         #region Branch Dto
 
 
+        /// <summary>
+        /// The next id is read in one call and used in a later call, so two clients can be handed
+        /// the same value in between. The existence check below is the separate way to test an id
+        /// before adding.
+        /// </summary>
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        int BranchGetNextId();
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        bool BranchCheckIdExistent(int id);
         #endregion
         #region Employee Branch
         #endregion
 
         #region Grade Dto
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoGrade> GradeGetList(ServicePredicateBuilder<DtoGrade> conditions);
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoGradeSummaryInformation> GradeSummaryInformationGetList(ServicePredicateBuilder<DtoGrade> conditions);
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        int GradeGetCount(ServicePredicateBuilder<DtoGrade> conditions);
+        /// <summary>
+        /// Deletion is by number only. Related rows and their handling are left to the
+        /// implementation.
+        /// </summary>
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        void GradeDelete(int gradeNumber);
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        int GradeGetNextId();
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        bool GradeCheckIdExistent(int id);
         #endregion
         #region Position Dto
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
@@ -48,19 +73,43 @@ namespace Dalnoro.Service
         DtoPosition PositionEdit(DtoPosition entity);
         [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
         void PositionDelete(int positionNumber);
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        int PositionGetNextId();
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        bool PositionCheckIdExistent(int id);
         #endregion
         #region Service Dto
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        int ServiceGetNextId();
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        bool ServiceCheckIdExistent(int id);
         #endregion
                 #region Section controller
 
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        int SectionGetNextId();
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        bool SectionCheckIdExistent(int id);
         #endregion
 
         #region SpecialGroup controller
         #endregion
 
         #region EmpType Dto
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        int EmpTypeGetCount(ServicePredicateBuilder<DtoEmpType> conditions);
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        int EmpTypeGetNextId();
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        bool EmpTypeCheckIdExistent(int id);
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoEmpType> EmpTypeGetList(ServicePredicateBuilder<DtoEmpType> conditions);
         #endregion
         #region ReportSubtitle Dto
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoReportSubtitle> ReportSubtitleGetList(ServicePredicateBuilder<DtoReportSubtitle> predicate);
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        int ReportSubtitleGetCount(ServicePredicateBuilder<DtoReportSubtitle> predicate);
         #endregion
 
         #region MonthSpecTitle
@@ -151,6 +200,10 @@ namespace Dalnoro.Service
 
         #endregion
 
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        int EmployeeGetNextId();
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        bool EmployeeCheckIdExistent(int id);
         #endregion
         #region Groups controller.
 
@@ -158,6 +211,13 @@ namespace Dalnoro.Service
 
 
         
+        /// <summary>
+        /// Group numbers are short, so the range of groups is limited to Int16.
+        /// </summary>
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        short GroupGetNextGroupNumber();
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        bool GroupCheckIdExistent(Int16 id);
         #endregion
 
 
@@ -185,11 +245,21 @@ namespace Dalnoro.Service
 
 
 
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        Int16 ShiftGetNextShiftNumber();
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        bool ShiftCheckIdExistent(Int16 id);
         #endregion
         #region Shift Operations
         #endregion
 
         #region Sample controller
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        int SampleGetCount(ServicePredicateBuilder<DtoSample> predicate);
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        int SampleGetNextId();
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        bool SampleCheckIdExistent(int id);
         #endregion
 
 
@@ -247,6 +317,8 @@ namespace Dalnoro.Service
         #region Hospital Productivity
         
 
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoHospitalProductivity> HospitalProductivityGetList(ServicePredicateBuilder<DtoHospitalProductivity> predicate);
         #endregion
         #region Over
 
@@ -340,6 +412,14 @@ namespace Dalnoro.Service
 
 
 
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        void InsertEmpLoc(List<DtoEmpLoc> employeeLocations);
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoEmpLoc> GetLocationAuthorizedEmployee(List<int> ids);
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        int LocationGetCount(LocationFilter filter);
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        bool LocationDelete(int id);
         #endregion
 
 
@@ -350,6 +430,10 @@ namespace Dalnoro.Service
 
 
 
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        int ReceptionGetCount(ReceptionFilter filter);
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        bool ReceptionDelete(int id);
         #endregion
 
 
@@ -358,6 +442,12 @@ namespace Dalnoro.Service
 
 
 
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoAttendance> AttendanceGetList(AttendanceFilter filter, CurrentPageInfo pageInfo, List<SortInfo<AttendanceSortEnumeration>> sorts);
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        int AttendanceGetCount(AttendanceFilter filter);
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        bool AttendanceDelete(int id);
         #endregion
 
 
@@ -374,6 +464,8 @@ namespace Dalnoro.Service
 
 
 
+        [OperationContract, FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.example/FaultInformation")]
+        List<DtoGuestCar> GuestCarGetList(GuestCarFilter filter, CurrentPageInfo pageInfo, List<SortInfo<GuestCarSortEnumeration>> sorts);
         #endregion
 
 

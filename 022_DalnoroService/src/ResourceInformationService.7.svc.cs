@@ -11,7 +11,7 @@ using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Service
 {
-    public partial class ResourceInformationService : IResourceInformationService, IActivityLogger
+    public partial class ResourceInformationService : IResourceInformationService
     {
         // ********************************************************************
         #region تهیه لیست مجوز پرسنل مشاهده اطلاعات مکانی
@@ -55,29 +55,6 @@ namespace Dalnoro.Service
         #region عملکردهای خواندن اطلاعات
 
         /// <summary>
-        /// تهیه لیست پذیرش ها
-        /// </summary>
-        /// <param name="filter">فیلتر داده های انتخاب پذیرش ها</param>
-        /// <param name="pageInfo">اطلاعات صفحه</param>
-        /// <param name="sorts">اطلاعات مرتب سازی</param>
-        /// <returns>لیست پذیرش های مورد نظر</returns>
-        [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Read, EntityType = EntityTypeEnumeration.Reception)]
-        [ApplicationAndUserInformationRequired]
-        [PersianTextRequired]
-        public List<DtoReception> ReceptionGetList(ReceptionFilter filter, CurrentPageInfo pageInfo, List<SortInfo<ReceptionSortEnumeration>> sorts)
-        {
-            using (var context = new DalnoroEntities())
-            using (var receptionComponent = new ReceptionComponent(context, GetSharedParameters()))
-            {
-                // Filter, sorts and paging are packed into one object before reaching the
-                // component; note the helper takes them in the order filter, sorts, pageInfo,
-                // which differs from this method's parameter order, so keep the arguments aligned
-                // when editing.
-                return receptionComponent.ReceptionGetList(BuildFilteredSortedPagingData<ReceptionFilter, ReceptionSortEnumeration>(filter, sorts, pageInfo));
-            }
-        }
-
-        /// <summary>
         /// تهیه تعداد پذیرش ها
         /// </summary>
         /// <param name="filter">فیلتر داده های انتخاب پذیرش ها</param>
@@ -98,42 +75,6 @@ namespace Dalnoro.Service
         }
         #endregion
         #region عملکردهای ثبت اطلاعات  
-
-        /// <summary>
-        /// افزودن پذیرش به بانک اطلاعاتی
-        /// </summary>
-        /// <param name="entity">پذیرش مورد نظر</param>
-        /// <returns>پذیرش تغییر یافته</returns>
-        [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Add, EntityType = EntityTypeEnumeration.Reception)]
-        [ApplicationAndUserInformationRequired]
-        [PersianTextRequired]
-        public DtoReception ReceptionAdd(DtoReception entity)
-        {
-            using (var context = new DalnoroEntities())
-            using (var receptionComponent = new ReceptionComponent(context, GetSharedParameters()))
-            {
-                // The component returns the stored reception, so the caller should take values
-                // assigned on save from this return value rather than from the object it sent.
-                return receptionComponent.ReceptionAdd(entity);
-            }
-        }
-
-        /// <summary>
-        /// ویرایش پذیرش و افزودن یا ویرایش آن در بانک اطلاعاتی
-        /// </summary>
-        /// <param name="entity">پذیرش مورد نظر</param>
-        /// <returns>نتیجه وضعیت درستی عملکرد</returns>
-        [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Edit, EntityType = EntityTypeEnumeration.Reception)]
-        [ApplicationAndUserInformationRequired]
-        [PersianTextRequired]
-        public bool ReceptionEdit(DtoReception entity)
-        {
-            using (var context = new DalnoroEntities())
-            using (var receptionComponent = new ReceptionComponent(context, GetSharedParameters()))
-            {
-                return receptionComponent.ReceptionEdit(entity);
-            }
-        }
 
         /// <summary>
         /// حذف پذیرش از بانک اطلاعاتی
@@ -198,47 +139,6 @@ namespace Dalnoro.Service
         #region عملکردهای ثبت اطلاعات  
 
         /// <summary>
-        /// افزودن حضور و غیاب به بانک اطلاعاتی
-        /// </summary>
-        /// <param name="entity">حضور و غیاب مورد نظر</param>
-        /// <returns>حضور و غیاب تغییر یافته</returns>
-        [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Add, EntityType = EntityTypeEnumeration.Attendance)]
-        [ApplicationAndUserInformationRequired]
-        [PersianTextRequired]
-        public DtoAttendance AttendanceAdd(DtoAttendance entity)
-        {
-            using (var context = new DalnoroEntities())
-            using (var attendanceComponent = new AttendanceComponent(context, GetSharedParameters()))
-            {
-                // The entrance flag is true only when the IsWindowsEntraceManaged setting equals
-                // "true" ignoring case, so "TRUE" or "True" also enable it; any other value,
-                // including a missing or empty one, yields false. The key is read on every call,
-                // so a change to the setting takes effect on the next request.
-                return attendanceComponent.AttendanceAdd(entity, string.Compare(ReadResourceInformation("IsWindowsEntraceManaged"), "true", true) == 0);
-            }
-        }
-
-        /// <summary>
-        /// ویرایش حضور و غیاب و افزودن یا ویرایش آن در بانک اطلاعاتی
-        /// </summary>
-        /// <param name="entity">حضور و غیاب مورد نظر</param>
-        /// <returns>نتیجه وضعیت درستی عملکرد</returns>
-        [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Edit, EntityType = EntityTypeEnumeration.Attendance)]
-        [ApplicationAndUserInformationRequired]
-        [PersianTextRequired]
-        public bool AttendanceEdit(DtoAttendance entity)
-        {
-            using (var context = new DalnoroEntities())
-            using (var attendanceComponent = new AttendanceComponent(context, GetSharedParameters()))
-            {
-                // Edit uses the same case-insensitive test of IsWindowsEntraceManaged as add, so
-                // both paths agree on whether entrance is managed; changing the key name or the
-                // comparison in one place without the other makes add and edit behave differently.
-                return attendanceComponent.AttendanceEdit(entity, string.Compare(ReadResourceInformation("IsWindowsEntraceManaged"), "true", true) == 0);
-            }
-        }
-
-        /// <summary>
         /// حذف حضور و غیاب از بانک اطلاعاتی
         /// </summary>
         /// <param name="id">شماره ردیف حضور و غیاب</param>
@@ -257,97 +157,9 @@ namespace Dalnoro.Service
         }
         #region عملکردهای خواندن اطلاعات
 
-        /// <summary>
-        /// تهیه لیست پرسنل
-        /// </summary>
-        /// <param name="filter">فیلتر داده های انتخاب پرسنل</param>
-        /// <param name="pageInfo">اطلاعات صفحه</param>
-        /// <param name="sorts">اطلاعات مرتب سازی</param>
-        /// <returns>لیست پرسنل های مورد نظر</returns>
-        [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Read, EntityType = EntityTypeEnumeration.Person)]
-        [ApplicationAndUserInformationRequired]
-        [PersianTextRequired]
-        public List<DtoPerson> PersonGetList(PersonFilter filter, CurrentPageInfo pageInfo, List<SortInfo<PersonSortEnumeration>> sorts)
-        {
-            using (var context = new DalnoroEntities())
-            using (var personComponent = new PersonComponent(context, GetSharedParameters()))
-            {
-                // The person list is filtered, sorted and paged by the same helper as the other
-                // lists.
-                return personComponent.PersonGetList(BuildFilteredSortedPagingData<PersonFilter, PersonSortEnumeration>(filter, sorts, pageInfo));
-            }
-        }
-
-        /// <summary>
-        /// تهیه تعداد پرسنل ها
-        /// </summary>
-        /// <param name="filter">فیلتر داده های انتخاب پرسنل</param>
-        /// <returns>تعداد پرسنل ها</returns>
-        [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Read, EntityType = EntityTypeEnumeration.Person)]
-        [ApplicationAndUserInformationRequired]
-        [PersianTextRequired]
-        public int PersonGetCount(PersonFilter filter)
-        {
-            using (var context = new DalnoroEntities())
-            using (var personComponent = new PersonComponent(context, GetSharedParameters()))
-            {
-                return personComponent.PersonGetCount(filter);
-            }
-        }
         #endregion
         #region عملکردهای ثبت اطلاعات  
 
-        /// <summary>
-        /// افزودن پرسنل به بانک اطلاعاتی
-        /// </summary>
-        /// <param name="entity">پرسنل مورد نظر</param>
-        /// <returns>پرسنل تغییر یافته</returns>
-        [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Add, EntityType = EntityTypeEnumeration.Person)]
-        [ApplicationAndUserInformationRequired]
-        [PersianTextRequired]
-        public DtoPerson PersonAdd(DtoPerson entity)
-        {
-            using (var context = new DalnoroEntities())
-            using (var personComponent = new PersonComponent(context, GetSharedParameters()))
-            {
-                return personComponent.PersonAdd(entity);
-            }
-        }
-
-        /// <summary>
-        /// ویرایش پرسنل و افزودن یا ویرایش آن در بانک اطلاعاتی
-        /// </summary>
-        /// <param name="entity">پرسنل مورد نظر</param>
-        /// <returns>نتیجه وضعیت درستی عملکرد</returns>
-        [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Edit, EntityType = EntityTypeEnumeration.Person)]
-        [ApplicationAndUserInformationRequired]
-        [PersianTextRequired]
-        public bool PersonEdit(DtoPerson entity)
-        {
-            using (var context = new DalnoroEntities())
-            using (var personComponent = new PersonComponent(context, GetSharedParameters()))
-            {
-                return personComponent.PersonEdit(entity);
-            }
-        }
-
-        /// <summary>
-        /// حذف پرسنل از بانک اطلاعاتی
-        /// </summary>
-        /// <param name="id">شماره ردیف پرسنل</param>
-        /// <returns>نتیجه وضعیت درستی عملکرد</returns>
-        [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Delete, EntityType = EntityTypeEnumeration.Person)]
-        [ApplicationAndUserInformationRequired]
-        public bool PersonDelete(string id)
-        {
-            using (var context = new DalnoroEntities())
-            using (var personComponent = new PersonComponent(context, GetSharedParameters()))
-            {
-                // Staff are removed by a string id, unlike receptions and attendance, which use an
-                // int, so callers must pass the key in string form.
-                return personComponent.PersonDelete(id);
-            }
-        }
         #region عملکردهای خواندن اطلاعات
 
         /// <summary>

@@ -162,10 +162,76 @@ namespace Dalnoro.Service
             }
         }
 
+        [ApplicationAndUserInformationRequired]
+        [DoLogging(
+            EnableLogging = true,
+            LogEverything = true,
+            ActionType = ActionTypeEnumeration.Read,
+            EntityType = EntityTypeEnumeration.Position)]
+        public int PositionGetNextId()
+        {
+            using (var entities = new DalnoroEntities())
+            using (var positionComponent = new UtilityComponent(entities, GetSharedParameters()))
+            {
+                // "Position" and "Pos_No" are passed as plain strings, not resolved from the
+                // model. Renaming the table or column breaks this only at run time. This call only
+                // returns a number and does not reserve it.
+                return positionComponent.GetNextId<int>("Position", "Pos_No");
+            }
+        }
+        [DoLogging(
+            EnableLogging = true,
+            LogEverything = true,
+            ActionType = ActionTypeEnumeration.Read,
+            EntityType = EntityTypeEnumeration.Position)]
+        [ApplicationAndUserInformationRequired]
+        public bool PositionCheckIdExistent(int id)
+        {
+            using (var entities = new DalnoroEntities())
+            using (var positionComponent = new UtilityComponent(entities, GetSharedParameters()))
+            {
+                // Uses the same table and column strings as PositionGetNextId. Keep the two in
+                // step so the number offered as next and the number checked here refer to the same
+                // column.
+                return positionComponent.CheckIdExistent<int>("Position", "Pos_No", id);
+            }
+        }
         #endregion
 
         #region Service Entity Service
 
+        [ApplicationAndUserInformationRequired]
+        [DoLogging(
+            EnableLogging = true,
+            LogEverything = true,
+            ActionType = ActionTypeEnumeration.Read,
+            EntityType = EntityTypeEnumeration.Service)]
+        public int ServiceGetNextId()
+        {
+            using (var entities = new DalnoroEntities())
+            using (var serviceComponent = new UtilityComponent(entities, GetSharedParameters()))
+            {
+                // "Service" and "ServiceNumber" are raw strings and must match the stored names
+                // exactly. The value is only read and is not reserved for a later ServiceAdd.
+                return serviceComponent.GetNextId<int>("Service", "ServiceNumber");
+            }
+        }
+        [ApplicationAndUserInformationRequired]
+        [DoLogging(
+            EnableLogging = true,
+            LogEverything = true,
+            ActionType = ActionTypeEnumeration.Read,
+            EntityType = EntityTypeEnumeration.Service)]
+        public bool ServiceCheckIdExistent(int id)
+        {
+            using (var entities = new DalnoroEntities())
+            using (var serviceComponent = new UtilityComponent(entities, GetSharedParameters()))
+            {
+                // Must use the same table and column strings as ServiceGetNextId so both calls
+                // look at the same number.
+                return serviceComponent.CheckIdExistent<int>("Service", "ServiceNumber", id);
+            }
+        }
         #endregion
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.ServiceModel;
 using Dalnoro.Service;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
@@ -38,6 +39,18 @@ namespace Dalnoro.ServiceInstaller.Tests
                 factory.Abort();
                 host.Close();
             }
+        }
+
+        // Each list asked with no conditions is refused with its own status before any context is
+        // opened (employment types, grades, productivity, report subtitles).
+        [Fact]
+        public void ListsAskedWithoutConditionsAreRefusedWithTheirStatus()
+        {
+            var service = new ResourceInformationService();
+            Assert.Equal(OperationResultStatus.MissingPredicateData, Assert.Throws<DalnoroException>(() => service.EmpTypeGetList(null)).OperationResult.GetErrors().Single());
+            Assert.Equal(OperationResultStatus.InsufficientInformation, Assert.Throws<DalnoroException>(() => service.GradeGetList(null)).OperationResult.GetErrors().Single());
+            Assert.Equal(OperationResultStatus.InputNullArgument, Assert.Throws<DalnoroException>(() => service.HospitalProductivityGetList(null)).OperationResult.GetErrors().Single());
+            Assert.Equal(OperationResultStatus.RecieveEmptyMessage, Assert.Throws<FaultException<OperationResultStatus>>(() => service.ReportSubtitleGetList(null)).Detail);
         }
     }
 }
