@@ -195,5 +195,21 @@ namespace Dalnoro.Service
         [OperationContract]
         [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
         void CheckSubscriptionCode(string subscriptionCode);
+
+        [OperationContract]
+        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
+        int LocationGetCount(Dalnoro.SharedConcepts.FilterDefinition.LocationFilter filter);
+
+        [OperationContract]
+        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
+        bool LocationDelete(int id);
+
+        [OperationContract]
+        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
+        void InsertEmpLoc(System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmpLoc> employeeLocations);
+
+        [OperationContract]
+        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
+        System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmpLoc> GetLocationAuthorizedEmployee(System.Collections.Generic.List<int> ids);
     }
 }

@@ -138,6 +138,64 @@ namespace Dalnoro.Service
         }
 
         #endregion
+
+        [ApplicationAndUserInformationRequired]
+        [PersianTextRequired]
+        public int LocationGetCount(LocationFilter filter)
+        {
+            using (DalnoroEntities entities = new DalnoroEntities())
+            {
+                using (LocationComponent component = new LocationComponent(entities, CreateSharedParameters()))
+                {
+                    // The count takes only the filter, with no paging or sorting, so it can be
+                    // paired with LocationGetList to compute the page count.
+                    return component.GetCount(filter);
+                }
+            }
+        }
+
+        [ApplicationAndUserInformationRequired]
+        public bool LocationDelete(int id)
+        {
+            using (DalnoroEntities entities = new DalnoroEntities())
+            {
+                using (LocationComponent component = new LocationComponent(entities, CreateSharedParameters()))
+                {
+                    return component.Delete(id);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Nothing is returned, so a failed insert reaches the client only as a service fault.
+        /// </summary>
+        [ApplicationAndUserInformationRequired]
+        public void InsertEmpLoc(List<DtoEmpLoc> employeeLocations)
+        {
+            using (DalnoroEntities entities = new DalnoroEntities())
+            {
+                using (LocationComponent component = new LocationComponent(entities, CreateSharedParameters()))
+                {
+                    component.InsertEmpLoc(employeeLocations);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The ids are passed to the component unchanged. Any handling of an empty or duplicated
+        /// list is left to it.
+        /// </summary>
+        [ApplicationAndUserInformationRequired]
+        public List<DtoEmpLoc> GetLocationAuthorizedEmployee(List<int> ids)
+        {
+            using (DalnoroEntities entities = new DalnoroEntities())
+            {
+                using (LocationComponent component = new LocationComponent(entities, CreateSharedParameters()))
+                {
+                    return component.GetLocationAuthorizedEmployee(ids);
+                }
+            }
+        }
     }
 
 }
