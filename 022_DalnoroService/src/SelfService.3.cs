@@ -30,9 +30,9 @@ namespace Dalnoro.Service
             // Both contexts are opened on every call because the component is built over both. The
             // using blocks dispose them in reverse order, so the component is disposed first, then
             // the Self context, then the Dalnoro context.
-            using (DalnoroEntities entityDalnoro = new DalnoroContext().Instance)
+            using (DalnoroEntities entityDalnoro = new DalnoroEntities())
             {
-                using (SelfEntities entitySelf = new SelfContext().Instance)
+                using (SelfEntities entitySelf = new SelfEntities())
                 {
                     using (SelfEmployeeComponent component = new SelfEmployeeComponent(entitySelf, entityDalnoro, GetSharedParameters()))
                     {
@@ -53,9 +53,9 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public int EmployeeGetCountForPresale(ServicePredicateBuilder<DtoSelfEmployee> predicate)
         {
-            using (DalnoroEntities entityDalnoro = new DalnoroContext().Instance)
+            using (DalnoroEntities entityDalnoro = new DalnoroEntities())
             {
-                using (SelfEntities entitySelf = new SelfContext().Instance)
+                using (SelfEntities entitySelf = new SelfEntities())
                 {
                     using (SelfEmployeeComponent component = new SelfEmployeeComponent(entitySelf, entityDalnoro, GetSharedParameters()))
                     {
@@ -73,9 +73,9 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public bool EmployeeSaveForPresale(List<DtoSelfEmployeePresale> itemsForSave)
         {
-            using (DalnoroEntities entityDalnoro = new DalnoroContext().Instance)
+            using (DalnoroEntities entityDalnoro = new DalnoroEntities())
             {
-                using (SelfEntities entitySelf = new SelfContext().Instance)
+                using (SelfEntities entitySelf = new SelfEntities())
                 {
                     using (SelfEmployeeComponent component = new SelfEmployeeComponent(entitySelf, entityDalnoro, GetSharedParameters()))
                     {
@@ -98,9 +98,9 @@ namespace Dalnoro.Service
         public bool EmployeeBulkSaveForPresale(ServicePredicateBuilder<DtoSelfEmployee> predicate,
                                             List<KeyValuePair<string, object>> fieldAndValueForUpdate)
         {
-            using (DalnoroEntities entityDalnoro = new DalnoroContext().Instance)
+            using (DalnoroEntities entityDalnoro = new DalnoroEntities())
             {
-                using (SelfEntities entitySelf = new SelfContext().Instance)
+                using (SelfEntities entitySelf = new SelfEntities())
                 {
                     using (SelfEmployeeComponent component = new SelfEmployeeComponent(entitySelf, entityDalnoro, GetSharedParameters()))
                     {
@@ -122,9 +122,9 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoSelfEmployeePayMethod> EmployeeGetListForPayMethod(ServicePredicateBuilder<DtoSelfEmployee> predicate)
         {
-            using (DalnoroEntities entityDalnoro = new DalnoroContext().Instance)
+            using (DalnoroEntities entityDalnoro = new DalnoroEntities())
             {
-                using (SelfEntities entitySelf = new SelfContext().Instance)
+                using (SelfEntities entitySelf = new SelfEntities())
                 {
                     using (SelfEmployeeComponent component = new SelfEmployeeComponent(entitySelf, entityDalnoro, GetSharedParameters()))
                     {
@@ -142,9 +142,9 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         public int EmployeeGetCountForPayMethod(ServicePredicateBuilder<DtoSelfEmployee> predicate)
         {
-            using (DalnoroEntities entityDalnoro = new DalnoroContext().Instance)
+            using (DalnoroEntities entityDalnoro = new DalnoroEntities())
             {
-                using (SelfEntities entitySelf = new SelfContext().Instance)
+                using (SelfEntities entitySelf = new SelfEntities())
                 {
                     using (SelfEmployeeComponent component = new SelfEmployeeComponent(entitySelf, entityDalnoro, GetSharedParameters()))
                     {
@@ -161,9 +161,9 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public bool EmployeeSaveForPayMethod(List<DtoSelfEmployeePayMethod> itemsForSave)
         {
-            using (DalnoroEntities entityDalnoro = new DalnoroContext().Instance)
+            using (DalnoroEntities entityDalnoro = new DalnoroEntities())
             {
-                using (SelfEntities entitySelf = new SelfContext().Instance)
+                using (SelfEntities entitySelf = new SelfEntities())
                 {
                     using (SelfEmployeeComponent component = new SelfEmployeeComponent(entitySelf, entityDalnoro, GetSharedParameters()))
                     {
@@ -182,9 +182,9 @@ namespace Dalnoro.Service
         public bool EmployeeBulkSaveForPayMethod(ServicePredicateBuilder<DtoSelfEmployee> predicate,
                                             List<KeyValuePair<string, object>> fieldAndValueForUpdate)
         {
-            using (DalnoroEntities entityDalnoro = new DalnoroContext().Instance)
+            using (DalnoroEntities entityDalnoro = new DalnoroEntities())
             {
-                using (SelfEntities entitySelf = new SelfContext().Instance)
+                using (SelfEntities entitySelf = new SelfEntities())
                 {
                     using (SelfEmployeeComponent component = new SelfEmployeeComponent(entitySelf, entityDalnoro, GetSharedParameters()))
                     {
@@ -202,9 +202,9 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         public List<DtoSelfEmployeeIoControl> EmployeeGetListForIoControl(ServicePredicateBuilder<DtoSelfEmployee> predicate)
         {
-            using (DalnoroEntities entityDalnoro = new DalnoroContext().Instance)
+            using (DalnoroEntities entityDalnoro = new DalnoroEntities())
             {
-                using (SelfEntities entitySelf = new SelfContext().Instance)
+                using (SelfEntities entitySelf = new SelfEntities())
                 {
                     using (SelfEmployeeComponent component = new SelfEmployeeComponent(entitySelf, entityDalnoro, GetSharedParameters()))
                     {
@@ -222,9 +222,9 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public int EmployeeGetCountForIoControl(ServicePredicateBuilder<DtoSelfEmployee> predicate)
         {
-            using (DalnoroEntities entityDalnoro = new DalnoroContext().Instance)
+            using (DalnoroEntities entityDalnoro = new DalnoroEntities())
             {
-                using (SelfEntities entitySelf = new SelfContext().Instance)
+                using (SelfEntities entitySelf = new SelfEntities())
                 {
                     using (SelfEmployeeComponent component = new SelfEmployeeComponent(entitySelf, entityDalnoro, GetSharedParameters()))
                     {
@@ -240,9 +240,9 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public bool EmployeeSaveForIoControl(List<DtoSelfEmployeeIoControl> itemsForSave)
         {
-            using (DalnoroEntities entityDalnoro = new DalnoroContext().Instance)
+            using (DalnoroEntities entityDalnoro = new DalnoroEntities())
             {
-                using (SelfEntities entitySelf = new SelfContext().Instance)
+                using (SelfEntities entitySelf = new SelfEntities())
                 {
                     using (SelfEmployeeComponent component = new SelfEmployeeComponent(entitySelf, entityDalnoro, GetSharedParameters()))
                     {
@@ -261,9 +261,9 @@ namespace Dalnoro.Service
         public bool EmployeeBulkSaveForIoControl(ServicePredicateBuilder<DtoSelfEmployee> predicate,
                                             List<KeyValuePair<string, object>> fieldAndValueForUpdate)
         {
-            using (DalnoroEntities entityDalnoro = new DalnoroContext().Instance)
+            using (DalnoroEntities entityDalnoro = new DalnoroEntities())
             {
-                using (SelfEntities entitySelf = new SelfContext().Instance)
+                using (SelfEntities entitySelf = new SelfEntities())
                 {
                     using (SelfEmployeeComponent component = new SelfEmployeeComponent(entitySelf, entityDalnoro, GetSharedParameters()))
                     {
@@ -281,9 +281,9 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public List<DtoSelfEmployeeMealsValid> EmployeeGetListForMealsValid(ServicePredicateBuilder<DtoSelfEmployee> predicate)
         {
-            using (DalnoroEntities entityDalnoro = new DalnoroContext().Instance)
+            using (DalnoroEntities entityDalnoro = new DalnoroEntities())
             {
-                using (SelfEntities entitySelf = new SelfContext().Instance)
+                using (SelfEntities entitySelf = new SelfEntities())
                 {
                     using (SelfEmployeeComponent component = new SelfEmployeeComponent(entitySelf, entityDalnoro, GetSharedParameters()))
                     {
@@ -300,9 +300,9 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public int EmployeeGetCountForMealsValid(ServicePredicateBuilder<DtoSelfEmployee> predicate)
         {
-            using (DalnoroEntities entityDalnoro = new DalnoroContext().Instance)
+            using (DalnoroEntities entityDalnoro = new DalnoroEntities())
             {
-                using (SelfEntities entitySelf = new SelfContext().Instance)
+                using (SelfEntities entitySelf = new SelfEntities())
                 {
                     using (SelfEmployeeComponent component = new SelfEmployeeComponent(entitySelf, entityDalnoro, GetSharedParameters()))
                     {
@@ -319,9 +319,9 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public bool EmployeeSaveForMealsValid(List<DtoSelfEmployeeMealsValid> itemsForSave)
         {
-            using (DalnoroEntities entityDalnoro = new DalnoroContext().Instance)
+            using (DalnoroEntities entityDalnoro = new DalnoroEntities())
             {
-                using (SelfEntities entitySelf = new SelfContext().Instance)
+                using (SelfEntities entitySelf = new SelfEntities())
                 {
                     using (SelfEmployeeComponent component = new SelfEmployeeComponent(entitySelf, entityDalnoro, GetSharedParameters()))
                     {
@@ -340,9 +340,9 @@ namespace Dalnoro.Service
         public bool EmployeeBulkSaveForMealsValid(ServicePredicateBuilder<DtoSelfEmployee> predicate,
                                             List<KeyValuePair<string, object>> fieldAndValueForUpdate)
         {
-            using (DalnoroEntities entityDalnoro = new DalnoroContext().Instance)
+            using (DalnoroEntities entityDalnoro = new DalnoroEntities())
             {
-                using (SelfEntities entitySelf = new SelfContext().Instance)
+                using (SelfEntities entitySelf = new SelfEntities())
                 {
                     using (SelfEmployeeComponent component = new SelfEmployeeComponent(entitySelf, entityDalnoro, GetSharedParameters()))
                     {
