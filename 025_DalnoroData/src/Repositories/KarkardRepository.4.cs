@@ -16,9 +16,9 @@ namespace Dalnoro.Data.Repositories
 		#region Update
 		public string GetDayUpdateCommand(List<NewKarkardDayStatusData> specificMonthDayDay, long employeeNumber, int year, int month)
 		{
-			// Day status ids are joined in list order, so their position must match the day order
-			// the command expects; for example, ids 1, 3, 2 become "1,3,2".
-			var specificMonthDayDayStatus = string.Join(",", specificMonthDayDay.Select(s => s.DayStatus).ToArray());
+			// Each day's status goes to that day's column of the month's row (D1..D31); for example,
+			// day 1 status 3 and day 2 status 2 become "[D1] = 3,[D2] = 2".
+			var specificMonthDayDayStatus = string.Join(",", specificMonthDayDay.Select(s => "[D" + s.Day + "] = " + s.DayStatus).ToArray());
 			// The format arguments fill placeholders 0 to 3 in this order: statuses, employee,
 			// year, month.
 			return string.Format(CommandUpdateDayStatus, specificMonthDayDayStatus, employeeNumber, year, month);

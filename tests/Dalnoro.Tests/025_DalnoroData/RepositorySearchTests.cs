@@ -11,6 +11,7 @@ using Dalnoro.Data.Assets;
 using Dalnoro.Data.Repositories;
 using Dalnoro.Data.Shared;
 using Dalnoro.ServiceShared.Dto.Dalnoro;
+using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using NewEmployeeTemplate = Dalnoro.ServiceShared.Dto.Shared.NewEmployeeTemplate;
 using NewEmpYearSpec = Dalnoro.ServiceShared.Dto.Shared.NewEmpYearSpec;
 using Dalnoro.SharedConcepts.FilterDefinition;
@@ -374,6 +375,32 @@ namespace Dalnoro.Tests.DalnoroData
             Assert.Contains("AND df.[Id] IN (3,4)", Flat(factory.Commands[4].Text));
             foreach (var sql in new[] { overInsert, overByKey, overLog, recordInsert, recordUpdate, partTime }.Concat(factory.Commands.Select(c => c.Text)))
                 AssertParses("KeyedWritesNameTheirRowsByThisVersionsKeys", sql);
+        }
+
+        [Fact]
+        public void MonthlyWorkRowsAreFoundByEmployeeAndCalculationMonthAndTakeEachDaysStatusInItsColumn()
+        {
+            var factory = new RecordingFactory();
+            var karkard = new KarkardRepository(factory);
+            Assert.Empty(karkard.GetByKey(new List<NewCalculationEmployeeWorkData>()));
+            Assert.Empty(factory.Commands);
+
+            var month = new NewCalculationDateInfo { StartDateOfMonthForCalculationMonth = new MD.PersianDateTime.PersianDateTime(1402, 3, 1) };
+            karkard.GetByKey(new List<NewCalculationEmployeeWorkData>
+            {
+                new NewCalculationEmployeeWorkData(0, 0, 0) { EmployeeNumber = 55, DateInfo = month },
+                new NewCalculationEmployeeWorkData(0, 0, 0) { EmployeeNumber = 56, DateInfo = month }
+            });
+            Assert.Equal("dalnoro_kk_SelectByKey", factory.Commands[0].Text);
+            Assert.Equal("55%1402%3,56%1402%3", factory.Commands[0].Parameters["Keys"]);
+
+            var days = karkard.GetDayUpdateCommand(new List<NewKarkardDayStatusData>
+            {
+                new NewKarkardDayStatusData { Year = 1402, Month = 3, Day = 1, DayStatus = 3 },
+                new NewKarkardDayStatusData { Year = 1402, Month = 3, Day = 2, DayStatus = 2 }
+            }, 55, 1402, 3);
+            Assert.Contains("SET [D1] = 3,[D2] = 2 WHERE [Emp_No] = 55 AND [Year] = 1402 AND [Month] = 3", Flat(days));
+            AssertParses("GetDayUpdateCommand", days);
         }
 
         /// <summary>SQL Server's own grammar (ScriptDom) reads the text without an error.</summary>
