@@ -92,7 +92,7 @@ namespace Dalnoro.Service
             // A null predicate would fail on Cast below; the check turns it into an
             // InvalidOperation client fault instead of a null reference error.
             if (predicate == null)
-                throw ClientException.GetException(OperationResultStatus.InvalidOperation);
+                throw HandleServiceException(OperationResultStatus.InvalidOperation);
 
             ServicePredicateBuilder<EmpGrp> businessPredicate = predicate.Cast<EmpGrp>();
 
@@ -122,7 +122,7 @@ namespace Dalnoro.Service
             // Same guard as the list methods, so a null predicate gives a client fault rather than
             // a null reference error.
             if (predicate == null)
-                throw ClientException.GetException(OperationResultStatus.InvalidOperation);
+                throw HandleServiceException(OperationResultStatus.InvalidOperation);
 
             using (DalnoroEntities dataContext = new DalnoroEntities())
             using (EmployeeComponent employeeComponent = new EmployeeComponent(dataContext, GetSharedParameters()))
@@ -172,7 +172,7 @@ namespace Dalnoro.Service
         {
             // Rejects a null predicate before Validate is called on it.
             if (predicate == null)
-                throw ClientException.GetException(OperationResultStatus.InvalidOperation);
+                throw HandleServiceException(OperationResultStatus.InvalidOperation);
 
             // validation predicate
             predicate.Validate();

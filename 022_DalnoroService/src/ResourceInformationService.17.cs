@@ -30,7 +30,7 @@ namespace Dalnoro.Service
         public List<DtoMor_Mam> MorMamAddManualIncreamentAndDecreamentList(List<DtoMor_Mam> entities)
         {
             if (entities == null)
-                throw FaultExceptionHelper.Create(DalnoroDefinitions.OperationResultStatus.BadRequest);
+                throw HandleServiceException(DalnoroDefinitions.OperationResultStatus.BadRequest);
             entities.ForEach(e =>
             {
                 // Every entry arriving through this method is marked redacted before mapping, so
@@ -172,7 +172,7 @@ namespace Dalnoro.Service
         public int MorMamGetCount(ServicePredicateBuilder<DtoMor_Mam> predicate)
         {
             if (predicate == null)
-                throw FaultExceptionHelper.Create(DalnoroDefinitions.OperationResultStatus.BadRequest);
+                throw HandleServiceException(DalnoroDefinitions.OperationResultStatus.BadRequest);
             using (DalnoroEntities context = new DalnoroEntities())
             using (MorMamComponent component = new MorMamComponent(context, GetSharedParameters()))
             {
@@ -188,7 +188,7 @@ namespace Dalnoro.Service
             // The daily list requires an E_Date condition in the caller's filter; without one the
             // request is rejected as bad.
             if (predicate == null || predicate.GetByPropertyName("E_Date") == null)
-                throw FaultExceptionHelper.Create(DalnoroDefinitions.OperationResultStatus.BadRequest);
+                throw HandleServiceException(DalnoroDefinitions.OperationResultStatus.BadRequest);
 
             using (DalnoroEntities context = new DalnoroEntities())
             using (MorMamComponent component = new MorMamComponent(context, GetSharedParameters()))
@@ -206,7 +206,7 @@ namespace Dalnoro.Service
         public int MorMamGetCountForDailyMorMam(ServicePredicateBuilder<DtoMor_Mam> predicate)
         {
             if (predicate == null)
-                throw FaultExceptionHelper.Create(DalnoroDefinitions.OperationResultStatus.BadRequest);
+                throw HandleServiceException(DalnoroDefinitions.OperationResultStatus.BadRequest);
 
             using (DalnoroEntities context = new DalnoroEntities())
             using (MorMamComponent component = new MorMamComponent(context, GetSharedParameters()))

@@ -32,7 +32,7 @@ namespace Dalnoro.Service
             // inside mapping or saving.
             if (entity == null)
             {
-                throw new OperationalException(OperationResultStatus.Fail, Messages.EntityCanNotBeNull);
+                throw HandleServiceException(OperationResultStatus.Fail);
             }
 
             // Captcha and token data are stripped first so they never reach either the log mapping
@@ -81,7 +81,7 @@ namespace Dalnoro.Service
             // opened.
             if (predicate == null)
             {
-                throw new OperationalException(OperationResultStatus.Fail, Messages.ReferenceNotSet);
+                throw HandleServiceException(OperationResultStatus.Fail);
             }
 
             using (var dalnoroEntities = new DalnoroEntities())
@@ -107,7 +107,7 @@ namespace Dalnoro.Service
         {
             if (predicate == null)
             {
-                throw new OperationalException(OperationResultStatus.Fail, Messages.ReferenceNotSet);
+                throw HandleServiceException(OperationResultStatus.Fail);
             }
 
             using (var dalnoroEntities = new DalnoroEntities())
@@ -175,7 +175,7 @@ namespace Dalnoro.Service
             // A null list is rejected; an empty list is passed on as is.
             if (itemsForSave == null)
             {
-                throw new OperationalException(OperationResultStatus.Fail, Messages.ReferenceNotSet);
+                throw HandleServiceException(OperationResultStatus.Fail);
             }
 
             using (var dalnoroEntities = new DalnoroEntities())
@@ -254,7 +254,7 @@ namespace Dalnoro.Service
         {
             if (itemsForSave == null)
             {
-                throw new OperationalException(OperationResultStatus.Fail, Messages.ReferenceNotSet);
+                throw HandleServiceException(OperationResultStatus.Fail);
             }
 
             using (var dalnoroEntities = new DalnoroEntities())
@@ -349,7 +349,7 @@ namespace Dalnoro.Service
         {
             if (itemsForSave == null)
             {
-                throw new OperationalException(OperationResultStatus.Fail, Messages.ReferenceNotSet);
+                throw HandleServiceException(OperationResultStatus.Fail);
             }
 
             using (var dalnoroEntities = new DalnoroEntities())

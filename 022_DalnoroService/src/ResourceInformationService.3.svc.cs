@@ -59,7 +59,7 @@ namespace Dalnoro.Service
         {
             // Returns an input-validation status rather than a data error when no filter is
             // supplied, so a null predicate never reaches Cast.
-            if (predicate == null) throw new AuthorizationException(OperationResultStatus.ErrorInInputValidation);
+            if (predicate == null) throw HandleServiceException(OperationResultStatus.ErrorInInputValidation);
             using (DalnoroEntities entities = new DalnoroEntities())
             {
                 using (EmployeeComponent component = new EmployeeComponent(entities, GetSharedParameters()))
@@ -113,7 +113,7 @@ namespace Dalnoro.Service
         {
             // A null list is rejected with the "no data" status. An empty list passes validation
             // and is handed to the component.
-            if (yearSpecsForSave == null) throw new AuthorizationException(OperationResultStatus.ThereIsNoDataForThisAction);
+            if (yearSpecsForSave == null) throw HandleServiceException(OperationResultStatus.ThereIsNoDataForThisAction);
             // Every item is validated before a context is opened. One invalid item stops the whole
             // batch, and nothing in the list is saved.
             yearSpecsForSave.ForEach(x => x.Validate());
@@ -136,7 +136,7 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         public List<DtoEmpYearSummaryInformation> EmployeeGetListForEmpYearSpecSummaryInformations(ServicePredicateBuilder<DtoEmployee> predicate, int specCode, int yearPersian)
         {
-            if (predicate == null) throw new AuthorizationException(OperationResultStatus.ThereIsNoDataForThisAction);
+            if (predicate == null) throw HandleServiceException(OperationResultStatus.ThereIsNoDataForThisAction);
             using (DalnoroEntities entities = new DalnoroEntities())
             {
                 using (EmployeeComponent component = new EmployeeComponent(entities, GetSharedParameters()))
@@ -172,7 +172,7 @@ namespace Dalnoro.Service
         [PersianTextRequired]
         public bool EmployeeBulkSaveForEmpYearSpec(ServicePredicateBuilder<DtoEmployee> predicate, int specCode, int persianYear, int persianMonth, int value)
         {
-            if (predicate == null) throw new AuthorizationException(OperationResultStatus.ThereIsNoDataForThisAction);
+            if (predicate == null) throw HandleServiceException(OperationResultStatus.ThereIsNoDataForThisAction);
             // The null check above only covers the builder itself. This call then checks its
             // contents, so an empty filter cannot reach a bulk write that would touch every
             // employee.
@@ -194,7 +194,7 @@ namespace Dalnoro.Service
         [ApplicationAndUserInformationRequired]
         public void EmployeeCopyEmpYearSpecToNewMonth(ServicePredicateBuilder<DtoEmployee> predicate, int specCode, int oldYear, int oldMonth, int newYear, int newMonth)
         {
-            if (predicate == null) throw new AuthorizationException(OperationResultStatus.ThereIsNoDataForThisAction);
+            if (predicate == null) throw HandleServiceException(OperationResultStatus.ThereIsNoDataForThisAction);
             // The builder was already checked for null. This also checks its contents before the
             // copy runs against the employees it selects.
             predicate.ValidateIsNotNull();

@@ -8,6 +8,7 @@ using Dalnoro.Common.Predicate;
 using Dalnoro.SharedConcepts.Dto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared.WcfCustomization;
+using Dalnoro.Service.AutoMapper;
 using SharedDto = Dalnoro.ServiceShared.HelperAndUtilities.SharedDto;
 
 namespace Dalnoro.Service
@@ -23,13 +24,13 @@ namespace Dalnoro.Service
             // gets an InvalidParameters fault.
             if (predicate == null)
             {
-                throw OperationResultFaultException.OperationResult(OperationResultStatus.InvalidParameters);
+                throw HandleServiceException(OperationResultStatus.InvalidParameters);
             }
-            using (var context = Unity.GetDalnoroEntities())
-            using (var componentEmployee = Unity.GetEmployeeComponent(context, GetSharedParameters()))
+            using (var context = new Data.DalnoroEntities())
+            using (var componentEmployee = new EmployeeComponent(context, GetSharedParameters()))
             {
                 return
-                    Unity.Mapper.Map<List<Data.EmployeeSummaryInformation>, List<DtoEmployeeSummaryInformation>>(componentEmployee.GetListSummaryInformation
+                    AutoMapperProvider.MapperProvider.Map<List<Data.EmployeeSummaryInformation>, List<DtoEmployeeSummaryInformation>>(componentEmployee.GetListSummaryInformation
                         (predicate.Cast<Data.EmployeeSummaryInformation>()));
             }
         }
@@ -39,12 +40,12 @@ namespace Dalnoro.Service
         [DoLogging(EnableLogging = true, ActionType = ActionTypeEnumeration.Query, EntityType = EntityTypeEnumeration.Employee, LogEverything = true)]
         public DtoEmployeeNextAndPrevious EmployeeGetNextAndPrevious(int currentEmployeeNumber, EmployeeSortEnumeration sortField)
         {
-            using (var context = Unity.GetDalnoroEntities())
-            using (var componentEmployee = Unity.GetEmployeeComponent(context, GetSharedParameters()))
+            using (var context = new Data.DalnoroEntities())
+            using (var componentEmployee = new EmployeeComponent(context, GetSharedParameters()))
             {
                 // The unfiltered variant passes EmployeeNextAndPreviousFilterType.All. It is
                 // otherwise identical to EmployeeGetNextAndPreviousWithFilter.
-                return Unity.Mapper.Map<SharedDto.EmployeeNextAndPrevious, DtoEmployeeNextAndPrevious>(componentEmployee.GetNextAndPreviousEmployeeFromAll(currentEmployeeNumber, sortField, EmployeeNextAndPreviousFilterType.All));
+                return AutoMapperProvider.MapperProvider.Map<SharedDto.EmployeeNextAndPrevious, DtoEmployeeNextAndPrevious>(componentEmployee.GetNextAndPreviousEmployeeFromAll(currentEmployeeNumber, sortField, EmployeeNextAndPreviousFilterType.All));
             }
         }
 
@@ -54,10 +55,10 @@ namespace Dalnoro.Service
         [DoLogging(EnableLogging = true, ActionType = ActionTypeEnumeration.Query, EntityType = EntityTypeEnumeration.Employee, LogEverything = true)]
         public DtoEmployeeNextAndPrevious EmployeeGetNextAndPreviousWithFilter(int currentEmployeeNumber, EmployeeSortEnumeration sortField, EmployeeNextAndPreviousFilterType filterType)
         {
-            using (var context = Unity.GetDalnoroEntities())
-            using (var componentEmployee = Unity.GetEmployeeComponent(context, GetSharedParameters()))
+            using (var context = new Data.DalnoroEntities())
+            using (var componentEmployee = new EmployeeComponent(context, GetSharedParameters()))
             {
-                return Unity.Mapper.Map<SharedDto.EmployeeNextAndPrevious, DtoEmployeeNextAndPrevious>(componentEmployee.GetNextAndPreviousEmployeeFromAll(currentEmployeeNumber, sortField, filterType));
+                return AutoMapperProvider.MapperProvider.Map<SharedDto.EmployeeNextAndPrevious, DtoEmployeeNextAndPrevious>(componentEmployee.GetNextAndPreviousEmployeeFromAll(currentEmployeeNumber, sortField, filterType));
             }
         }
 
@@ -122,9 +123,9 @@ namespace Dalnoro.Service
 
             // The shift and employee components share one context, so their reads go through the
             // same connection and unit of work.
-            using (var context = Unity.GetDalnoroEntities())
-            using (var componentShift = Unity.GetShiftComponent(context, GetSharedParameters()))
-            using (var componentEmployee = Unity.GetEmployeeComponent(context, GetSharedParameters()))
+            using (var context = new Data.DalnoroEntities())
+            using (var componentShift = new ShiftComponent(context, GetSharedParameters()))
+            using (var componentEmployee = new EmployeeComponent(context, GetSharedParameters()))
             {
                 var employeeNumbers =
                     componentEmployee.GetEmployeeNumbersWithServicePredicateBuilder(predicate.Cast<Data.ViewEmployee>());
@@ -132,7 +133,7 @@ namespace Dalnoro.Service
                 // The cast only makes the nullable-free type explicit. .Date truncates both bounds
                 // to midnight, so the time of day is ignored and a range like 10:30 to 09:00 on
                 // the same day still covers that whole day.
-                using (var organizer = Unity.GetDataOrganizer(employeeNumbers, ((DateTime)startDate).Date, ((DateTime)endDate).Date, GetSharedParameters(), configuration))
+                using (var organizer = new DataOrganizer(employeeNumbers, ((DateTime)startDate).Date, ((DateTime)endDate).Date, GetSharedParameters(), configuration))
                 {
                     // OrganizeData must run before GetResult. Otherwise there is nothing computed
                     // to read.
@@ -149,7 +150,7 @@ namespace Dalnoro.Service
 
                     var sumStatistics = componentShift.GetShiftSumStatistics(list);
 
-                    return Unity.Mapper.Map<SumOfShiftType, DtoSumOfShiftType>(sumStatistics);
+                    return AutoMapperProvider.MapperProvider.Map<SumOfShiftType, DtoSumOfShiftType>(sumStatistics);
 
                 }
 
@@ -164,20 +165,20 @@ namespace Dalnoro.Service
         /// </summary>
         private List<DtoWorkDataEmployeeWorkInfo> BuildEmployeeWorkInfoList(ServicePredicateBuilder<DtoEmployee> predicate, DateTime startDate, DateTime endDate, DataOrganizerConfiguration configuration)
         {
-            using (var context = Unity.GetDalnoroEntities())
-            using (var componentEmployee = Unity.GetEmployeeComponent(context, GetSharedParameters()))
+            using (var context = new Data.DalnoroEntities())
+            using (var componentEmployee = new EmployeeComponent(context, GetSharedParameters()))
             {
                 var employeeNumbers =
                     componentEmployee.GetEmployeeNumbersWithServicePredicateBuilder(predicate.Cast<Data.ViewEmployee>());
 
                 // Both dates are truncated to midnight before they reach the organizer, so callers
                 // may pass any time of day.
-                using (var organizer = Unity.GetDataOrganizer(employeeNumbers,
+                using (var organizer = new DataOrganizer(employeeNumbers,
                     ((DateTime)startDate).Date, ((DateTime)endDate).Date, GetSharedParameters(), configuration))
                 {
                     organizer.OrganizeData();
                     var list =
-                       Unity.Mapper.Map<List<WorkDataEmployeeWorkInfo>, List<DtoWorkDataEmployeeWorkInfo>>(organizer.GetResult().ToList());
+                       AutoMapperProvider.MapperProvider.Map<List<WorkDataEmployeeWorkInfo>, List<DtoWorkDataEmployeeWorkInfo>>(organizer.GetResult().ToList());
 
                     // The result is re-ordered to follow the employee numbers from the predicate,
                     // because the organizer's own output order is not relied on. This is an inner
@@ -201,18 +202,18 @@ namespace Dalnoro.Service
             // null reference inside Validate.
             if (entity == null)
             {
-                throw OperationResultFaultException.OperationResult(OperationResultStatus.InvalidParameters);
+                throw HandleServiceException(OperationResultStatus.InvalidParameters);
             }
             // Validation runs before any context is opened, so a rejected entity costs no database
             // connection.
             entity.Validate();
-            using (var context = Unity.GetDalnoroEntities())
-            using (var componentEmployee = Unity.GetEmployeeComponent(context, GetSharedParameters()))
+            using (var context = new Data.DalnoroEntities())
+            using (var componentEmployee = new EmployeeComponent(context, GetSharedParameters()))
             {
                 // The tafsili id is always overwritten with the person id before mapping. Any
                 // value the caller sent in CompositePersonTafsiliId is discarded.
                 entity.CompositePersonTafsiliId = entity.CompositePersonId;
-                componentEmployee.Add(Unity.Mapper.Map<DtoEmployee,Data.Employee>(entity));
+                componentEmployee.Add(AutoMapperProvider.MapperProvider.Map<DtoEmployee,Data.Employee>(entity));
             }
         }
     }

@@ -26,7 +26,7 @@ namespace Dalnoro.Service
             // A null list is rejected here as a NullReference fault before any context is opened;
             // an empty list is passed through to the component unchanged.
             if (itemsForSave == null)
-                throw new FaultException<ResultModel>(new ResultModel(Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus.NullReference, Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus.NullReference.TranslateEnum()));
+                throw HandleServiceException(Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus.NullReference);
 
             // Each call opens its own context and disposes it on return, which fits the per-call
             // instance mode: no state or connection outlives a single request, so concurrent calls
@@ -120,7 +120,7 @@ namespace Dalnoro.Service
         {
             // A null list fails here with the same NullReference fault as the other list saves.
             if (itemsForSave == null)
-                throw new FaultException<ResultModel>(new ResultModel(Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus.NullReference, Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus.NullReference.TranslateEnum()));
+                throw HandleServiceException(Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus.NullReference);
 
             using (var lDalnoroEntities = new DalnoroEntities())
             {
@@ -202,7 +202,7 @@ namespace Dalnoro.Service
             // A null list is turned into a typed fault so that the client gets a result model
             // instead of a bare server error.
             if (itemsForSave == null)
-                throw new FaultException<ResultModel>(new ResultModel(Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus.NullReference, Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus.NullReference.TranslateEnum()));
+                throw HandleServiceException(Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus.NullReference);
 
             using (var lDalnoroEntities = new DalnoroEntities())
             {
@@ -272,7 +272,7 @@ namespace Dalnoro.Service
         {
             // A null list is rejected before the mapping, so the mapper never receives null.
             if (itemsForSave == null)
-                throw new FaultException<ResultModel>(new ResultModel(Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus.NullReference, Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus.NullReference.TranslateEnum()));
+                throw HandleServiceException(Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus.NullReference);
 
             using (var lDalnoroEntities = new DalnoroEntities())
             {

@@ -25,7 +25,7 @@ namespace Dalnoro.Service
             // rejected without opening a database connection.
             if (predicate == null)
             {
-                throw new DalnoroServiceException(OperationResultStatus.NullParameterValue);
+                throw HandleServiceException(OperationResultStatus.NullParameterValue);
             }
 
             using (var dataContext = new DalnoroEntities())
@@ -89,7 +89,7 @@ namespace Dalnoro.Service
         {
             if (entity == null)
             {
-                throw new DalnoroServiceException(OperationResultStatus.NullParameterValue);
+                throw HandleServiceException(OperationResultStatus.NullParameterValue);
             }
 
             using (var dataContext = new DalnoroEntities())
@@ -143,7 +143,7 @@ namespace Dalnoro.Service
         {
             if (entity == null)
             {
-                throw new DalnoroServiceException(OperationResultStatus.NullParameterValue);
+                throw HandleServiceException(OperationResultStatus.NullParameterValue);
             }
 
             using (var dataContext = new DalnoroEntities())
@@ -223,7 +223,7 @@ namespace Dalnoro.Service
             // Only a null list is rejected; an empty list passes through to the component.
             if (itemsForSave == null)
             {
-                throw new DalnoroServiceException(OperationResultStatus.NullParameterValue);
+                throw HandleServiceException(OperationResultStatus.NullParameterValue);
             }
 
             using (var dataContext = new DalnoroEntities())
