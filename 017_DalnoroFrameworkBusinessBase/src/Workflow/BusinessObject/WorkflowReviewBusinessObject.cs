@@ -1,8 +1,7 @@
 using Dapper;
 using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
-using Dalnoro.SharedConcepts.Base;
-using Dalnoro.SharedConcepts.BaseDto;
 using Dalnoro.SharedConcepts.DtoMobile;
+using WorkFlows.Model;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -43,7 +42,9 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
                 requestId= requestId,
                 empNo= emp_No,
                 description = description,
-                sysUserId =(short)BaseSharedConsts.BaseSysUserId,
+                // The procedure's fourth value: a manager's review is saved with status None, as
+                // 009's review form saves it (the other version's BaseSysUserId stands nowhere).
+                sysUserId =(short)ReviewStatusEnum.None,
                 surveyDate = DateTime.Now,
                 IsShowPersonal= isShowPersonal
                 
@@ -62,7 +63,7 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
                 reviewId = reviewId,
                 empNo = emp_No,
                 description = description,
-                sysUserId = (short)BaseSharedConsts.BaseSysUserId,
+                sysUserId = (short)ReviewStatusEnum.None,
                 surveyDate = DateTime.Now,
                 IsShowPersonal = isShowPersonal
 
