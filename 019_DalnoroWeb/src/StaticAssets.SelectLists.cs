@@ -15,6 +15,9 @@ namespace Dalnoro.Web
 
         public static List<SelectListItem> DataFileTypeSelectListItems => ShortEnumSelectListItems<DataFileTypeEnumeration>();
 
+        /// <summary>The kinds of change to a data file that the change report selects (the flags 023's DataFileReports.GetChanges takes).</summary>
+        public static List<SelectListItem> ReportDataFileModifyTypeSelectListItems => ShortEnumSelectListItems<ReportLogDataFileTypeEnumeration>();
+
         public static List<SelectListItem> GenderSelectListItems => ShortEnumSelectListItems<GenderEnumeration>();
     }
 }

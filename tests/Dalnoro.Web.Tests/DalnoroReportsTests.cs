@@ -191,5 +191,20 @@ namespace Dalnoro.Web.Tests
             Assert.Null(model.SortingItems);
             Assert.Equal(new[] { 1, 2 }, model.SeparationItems.ConvertAll(item => item.Key));
         }
+
+        [Fact]
+        public void APensionReportAskedBetweenTwoDatesCoversThemAndKeepsThemUnderItsOwnSetting()
+        {
+            var model = Posted<BaseReportModel>();
+            // From month 6 on, both fields are dates.
+            model.Month = 6;
+            model.StartDate = "1403/02/10";
+            model.EndDate = "1403/03/05";
+            Posting("PensionReport", controller => Assert.IsType<ViewResult>(controller.PensionReport(model, null).Result),
+                store => Assert.Contains("1403/03/05", Setting(store, WebUserProfileSettingCodesEnumeration.PensionReport_ReportLog)));
+
+            Assert.Equal(new PersianDateTime(1403, 2, 10), model.StartPersianDateTime);
+            Assert.Equal(new PersianDateTime(1403, 3, 5), model.EndPersianDateTime);
+        }
     }
 }

@@ -57,48 +57,6 @@ namespace Dalnoro.Web.Controllers
             return this.View (model);
         }
 
-        [System.Web.Mvc.HttpPost]
-        public async Task<ActionResult> TradodInIntervalReport (TradodInIntervalReportModel model, string reportTitle)
-        {
-            // The interval report covers a single day, so the end date is forced to the start date
-            // before the report task or the date-range lookup reads the model.
-            model.EndDate = model.StartDate;
-
-            var _Task = GenerateReportAsync (model);
-
-            this.PrepareTradodInIntervalReport (model);
-
-            var _Task3 = GenerateReportAsync (
-                model.IsReportContinuous,
-                model.GroupById,
-                model.SortDirectionId,
-                model.SortItemId,
-                model.PrintReportHeaderTitleOnlyOnce);
-
-            var _DatePair = this.GetPersianDateRange (model.StartDate, model.EndDate, model.Month < EmbeddedDataReader.ReadInt32 (54336), DalnoroDefinitions.WebUserProfileSettingCodesEnumeration.TradodInIntervalReportEmbeddedReportFileFullName, EmbeddedDataReader.ReadInt32 (54344));
-
-            model.StartPersianDateTime = _DatePair [0];
-            model.EndPersianDateTime = _DatePair [1];
-
-            // The hour pair follows the same order, start first and end second, and is parsed from
-            // the formatted form fields.
-            var _TimePair = this.ParseHourRange (model.StartTimeFormatted, model.EndTimeFormatted);
-
-            model.StartTime = _TimePair [0];
-            model.EndTime = _TimePair [1];
-
-            await _Task;
-
-            if ((this.ModelState.IsValid ? 1 : 0) == EmbeddedDataReader.ReadInt32 (54372))
-                return this.View (model);
-
-            ApplyReportOutputOptions (reportTitle, model);
-
-            this.TempData [ReportTempDataKey] = model;
-
-            return this.View (model);
-        }
-
         [HttpPost]
         [ValidateInput (false)]
         public async Task<ActionResult> TradodModifyReport (TradodModifyReportModel model, string reportTitle)

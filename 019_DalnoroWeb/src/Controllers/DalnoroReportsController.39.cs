@@ -15,7 +15,7 @@ namespace Dalnoro.Web.Controllers
 {
     public partial class DalnoroReportsController
     {
-        public async System.Threading.Tasks.Task<System.Web.Mvc.JsonResult> KarkerdGroupingRowColTypes(DalnoroReportsViewModel model)
+        public async System.Threading.Tasks.Task<System.Web.Mvc.JsonResult> KarkerdGroupingRowColTypes(RequestChartDataModel model)
         {
             try
             {
@@ -58,7 +58,7 @@ namespace Dalnoro.Web.Controllers
                 //-----------------
                 var cardNumbers = ConvertToCardNumbers(selectedCards.Select(a => a.Card_No));
 
-                var employeesInThisBranchTask = employeeService.EmployeeGetListForEmployeeNumberWithNoFilterAsync(BuildSelectedEmployeesPredicate(model));
+                var employeesInThisBranchTask = employeeService.EmployeeGetListEmployeeNumberWithSummaryPredicateWithNoFilterAsync(BuildSelectedEmployeesPredicate(model));
 
                 bool includeCounter = true;
                 bool includeTimer = true;
@@ -172,7 +172,8 @@ namespace Dalnoro.Web.Controllers
                         // The value is read from the column matching the card's R_S type, which
                         // may be a different column than the one being visited when both forms
                         // exist.
-                        if (dtoCard.R_S_TypeEnum == R_S_TypeEnumeration.R2T)
+                        // A T card's value stands in its R2T column (023's KarkerdReports binds T cards there).
+                        if (dtoCard.R_S_TypeEnum == RsTypeEnumeration.T)
                         {
                             colName = StringMethods.FormatInvariantCulture("R2TCardNumber{0}", dtoCard.Card_No);
                         }
@@ -184,7 +185,7 @@ namespace Dalnoro.Web.Controllers
                         var cardValue = Convert.ToInt32(row[colName]);
                         string cardValueString;
 
-                        if (cardTimerOrCounter == (short)SharedConcepts.DalnoroDefinitions.EnabledDisabledAlphabeticalSortEnumeration.Timer)
+                        if (cardTimerOrCounter == CardTimerCounterEnumeration.Timer)
                         {
                             var hourMinute = cardValue.ExtractHourAndMinute();
 

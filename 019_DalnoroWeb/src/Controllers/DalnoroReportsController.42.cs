@@ -23,7 +23,7 @@ namespace Dalnoro.Web.Controllers
 
             // The returned array holds the period start at index 0 and the end at index 1. The
             // flag passed is true only for months below 6.
-            var lFastReportParams = this.GetFastReportDayOffParameters(model.StartDate, model.EndDate, model.Month < 6, Dalnoro.SharedConcepts.DalnoroDefinitions.WebUserProfileSettingCodesEnumeration.PensionReport_ReportLog, (int)Dalnoro.SharedConcepts.DalnoroDefinitions.WebUserProfileSettingCodesEnumeration.PensionReport_DateRange);
+            var lFastReportParams = this.GetPersianDateRange(model.StartDate, model.EndDate, model.Month < 6, Dalnoro.SharedConcepts.DalnoroDefinitions.WebUserProfileSettingCodesEnumeration.PensionReport_ReportLog, (int)Dalnoro.SharedConcepts.DalnoroDefinitions.WebUserProfileSettingCodesEnumeration.PensionReport_DateRange);
             model.StartPersianDateTime = lFastReportParams[0];
             model.EndPersianDateTime = lFastReportParams[1];
 
@@ -52,7 +52,7 @@ namespace Dalnoro.Web.Controllers
 
             InitBaseReportLists(model);
 
-            var lFastReportParams = this.GetFastReportDayOffParameters(model.StartDate, model.EndDate, model.Month < 6, Dalnoro.SharedConcepts.DalnoroDefinitions.WebUserProfileSettingCodesEnumeration.Document_ReportLog, (int)Dalnoro.SharedConcepts.DalnoroDefinitions.WebUserProfileSettingCodesEnumeration.Document_DateRange);
+            var lFastReportParams = this.GetPersianDateRange(model.StartDate, model.EndDate, model.Month < 6, Dalnoro.SharedConcepts.DalnoroDefinitions.WebUserProfileSettingCodesEnumeration.Document_ReportLog, (int)Dalnoro.SharedConcepts.DalnoroDefinitions.WebUserProfileSettingCodesEnumeration.Document_DateRange);
             model.StartPersianDateTime = lFastReportParams[0];
             model.EndPersianDateTime = lFastReportParams[1];
 

@@ -3212,4 +3212,139 @@ namespace Dalnoro.Web.Controllers
             return RedirectToAction(nameof(MonthlyMovementsTrubleshootingStimulsoftReport));
         }
     }
+
+    // From DalnoroReportsController.11.cs: the change report's viewer reads the selection as
+    // ReportLogDataFileTypeEnumeration.Finger/Card and asks ApplicationEnum.Dalnoro1392; this
+    // version's enumeration holds the kinds of change (Insert, Delete, ChangeTime...) and no
+    // finger/card members.
+    public partial class DalnoroReportsController
+    {
+        [AuthorizeUser(Permissions = new[] { 131313 }, ViewAndEditAreEquals = true)]
+        public ActionResult TradodModifyStimulsoftReport()
+        {
+            // TempData is read only once, so refreshing the viewer after this request finds no
+            // model.
+            TradodModifyReportModel model
+                                  = TempData[ReportTempDataKey] as TradodModifyReportModel;
+
+            // Without report data in TempData, the viewer gets an empty report instead of an
+            // error.
+            if ( model == null )
+                return StiMvcViewer.GetReportSnapshotResult( new StiReport() );
+
+            List<byte> data = new List<byte>();
+            // The selection arrives as a JSON array of bytes; when it is blank, the empty list
+            // keeps the loop below from running.
+            if (!string.IsNullOrWhiteSpace(model.SelectedTradodModifyTypeInJsonFormat))
+                data = JsonConvert
+                    .DeserializeObject<List<byte>>(model.SelectedTradodModifyTypeInJsonFormat);
+            // Finger is the seed, so an empty or missing selection still searches Finger records,
+            // and OR-ing only ever adds types, never removes one.
+            ReportLogDataFileTypeEnumeration cmSearchType
+                 = ReportLogDataFileTypeEnumeration.Finger;
+
+            // Every listed byte is cast to the enum; a value that is neither Finger nor Card (for
+            // example 7) widens the search to both types instead of being dropped.
+            foreach (byte state in data)
+                switch ((ReportLogDataFileTypeEnumeration) state)
+                {
+                    case ReportLogDataFileTypeEnumeration.Finger:
+                        cmSearchType |= ReportLogDataFileTypeEnumeration.Finger;
+                        break;
+                    case ReportLogDataFileTypeEnumeration.Card:
+                        cmSearchType |= ReportLogDataFileTypeEnumeration.Card;
+                        break;
+                    default:
+                        cmSearchType |= ReportLogDataFileTypeEnumeration.Finger;
+                        cmSearchType |= ReportLogDataFileTypeEnumeration.Card;
+                        break;
+                }
+
+            ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate
+                 = BuildSelectedEmployeesPredicate(model);
+
+            DataFileReports dataFileReports = new DataFileReports
+                ( SecurityContext.GetCurrentUserForReport
+                , model.Print
+                , false, false, "", ""
+                , false
+                , false, ""
+                );
+
+            ApplicationEnum app
+                 = ApplicationEnum.Dalnoro1392;
+
+            StiReport stiReport
+                 = dataFileReports.GetChanges(predicate
+                                      , model.StartPersianDateTime
+                                      , model.EndPersianDateTime
+                                      , cmSearchType, app
+                                      , Properties.Resources.Menu_131313
+                                      , FormatDateRange(model.StartPersianDateTime
+                                                        , model.EndPersianDateTime)
+                                       , model.IsReportContinuous
+                                      , model.ReportsGroupByItemEnum
+                                      , model.ReportsOrderByItemEnum, false
+                                       );
+            // A printed report goes straight to the printer, and the viewer is given an empty
+            // report so the page does not show it a second time.
+            if (model.Print)
+            {
+                stiReport.Print
+                    ( false );
+                return StiMvcViewer.GetReportSnapshotResult( new StiReport() );
+            }
+
+            return StiMvcViewer.GetReportSnapshotResult
+                ( stiReport );
+        }
+    }
+
+    // From DalnoroReportsController.29.cs: it fills the form through PrepareTradodInIntervalReport
+    // (DalnoroReportsController.TradodInIntervalReport.cs, out: ReportOrder, ShiftSelectType,
+    // TradodType and ReportDataFileType of another version).
+    public partial class DalnoroReportsController
+    {
+        [System.Web.Mvc.HttpPost]
+        public async Task<ActionResult> TradodInIntervalReport (TradodInIntervalReportModel model, string reportTitle)
+        {
+            // The interval report covers a single day, so the end date is forced to the start date
+            // before the report task or the date-range lookup reads the model.
+            model.EndDate = model.StartDate;
+
+            var _Task = GenerateReportAsync (model);
+
+            this.PrepareTradodInIntervalReport (model);
+
+            var _Task3 = GenerateReportAsync (
+                model.IsReportContinuous,
+                model.GroupById,
+                model.SortDirectionId,
+                model.SortItemId,
+                model.PrintReportHeaderTitleOnlyOnce);
+
+            var _DatePair = this.GetPersianDateRange (model.StartDate, model.EndDate, model.Month < EmbeddedDataReader.ReadInt32 (54336), DalnoroDefinitions.WebUserProfileSettingCodesEnumeration.TradodInIntervalReportEmbeddedReportFileFullName, EmbeddedDataReader.ReadInt32 (54344));
+
+            model.StartPersianDateTime = _DatePair [0];
+            model.EndPersianDateTime = _DatePair [1];
+
+            // The hour pair follows the same order, start first and end second, and is parsed from
+            // the formatted form fields.
+            var _TimePair = this.ParseHourRange (model.StartTimeFormatted, model.EndTimeFormatted);
+
+            model.StartTime = _TimePair [0];
+            model.EndTime = _TimePair [1];
+
+            await _Task;
+
+            if ((this.ModelState.IsValid ? 1 : 0) == EmbeddedDataReader.ReadInt32 (54372))
+                return this.View (model);
+
+            ApplyReportOutputOptions (reportTitle, model);
+
+            this.TempData [ReportTempDataKey] = model;
+
+            return this.View (model);
+        }
+    }
 }
