@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Linq.Expressions;
 using Dalnoro.Business.Dalnoro.EntityComponents;
+using Dalnoro.Business.Shared.Cache;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
@@ -48,6 +49,19 @@ namespace Dalnoro.Tests.Dalnoro007
             var people = new[] { new SelfEmployee { Emp_No = 1, IsMehman = true }, new SelfEmployee { Emp_No = 2, IsMehman = false } };
             Assert.Equal(new[] { 2 }, people.Where(UtilityComponent.ApplyIsNotMehman(e => e.Emp_No > 0).Compile()).Select(e => e.Emp_No));
             Assert.Equal(new[] { 1 }, people.Where(UtilityComponent.ApplyIsMehman(e => e.Emp_No > 0).Compile()).Select(e => e.Emp_No));
+        }
+
+        [Fact]
+        public void ProductivityFilterKeepsOnlyNonUniqueEmployeesWithinTheCallersCondition()
+        {
+            var cached = new[]
+            {
+                new EmployeeCache { Emp_No = 1, Is_Uniq = 0 },
+                new EmployeeCache { Emp_No = 2, Is_Uniq = 1 },
+                new EmployeeCache { Emp_No = 7, Is_Uniq = 0 },
+            };
+            Assert.Equal(new[] { 1 }, cached.Where(UtilityComponent.ApplyProductivity((Expression<Func<EmployeeCache, bool>>)(e => e.Emp_No < 5)).Compile()).Select(e => e.Emp_No));
+            Assert.Null(UtilityComponent.ApplyProductivity((Expression<Func<EmployeeCache, bool>>)null));
         }
     }
 }
