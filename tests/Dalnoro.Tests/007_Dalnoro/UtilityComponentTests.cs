@@ -63,5 +63,18 @@ namespace Dalnoro.Tests.Dalnoro007
             Assert.Equal(new[] { 1 }, cached.Where(UtilityComponent.ApplyProductivity((Expression<Func<EmployeeCache, bool>>)(e => e.Emp_No < 5)).Compile()).Select(e => e.Emp_No));
             Assert.Null(UtilityComponent.ApplyProductivity((Expression<Func<EmployeeCache, bool>>)null));
         }
+
+        [Fact]
+        public void HourlyFilterAddsTheHourlyContractToTheBuildersCriteria()
+        {
+            var builder = new ServicePredicateBuilder<Employee> { Criteria = Criteria<Employee>.True() };
+            builder.Criteria = builder.Criteria.And(e => e.Emp_No, OperatorEnum.LessThanOrEqual, 4);
+            UtilityComponent.ApplyHourlyWork(builder);
+            Assert.Equal(new[] { 2 }, Employees.Where(builder.Criteria.ToExpression().Compile()).Select(e => e.Emp_No));
+            // A builder without criteria is left as it came.
+            var empty = new ServicePredicateBuilder<Employee> { Criteria = null };
+            UtilityComponent.ApplyHourlyWork(empty);
+            Assert.Null(empty.Criteria);
+        }
     }
 }

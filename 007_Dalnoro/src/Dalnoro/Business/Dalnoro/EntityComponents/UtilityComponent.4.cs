@@ -6,6 +6,7 @@ using Dalnoro.Framework.BusinessBase;
 using Dalnoro.Common.Predicate;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts;
+using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using LinqKit;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
@@ -30,7 +31,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     Expression.Convert(
                         Expression.Property(parameter, typeof(WorkflowEmployeeSummaryInformation).GetProperty("Fix_Kar")),
                         typeof(int)),
-                    Expression.Constant((int)FixKarTypeEnum.Handwork)
+                    Expression.Constant((int)FixKarEnumeration.Manual)
                     );
 
                 Expression<Func<WorkflowEmployeeSummaryInformation, bool>> extraExpression = Expression.Lambda<Func<WorkflowEmployeeSummaryInformation, bool>>(body, parameter);
@@ -51,12 +52,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 Expression<Func<ViewEmployee, bool>> res1 = subExpression.And(expression);
                 var parameter = Expression.Parameter(typeof(ViewEmployee), "row");
                 // This overload builds the same Convert-to-int comparison for ViewEmployee, so
-                // Fix_Kar is matched against the integer value of FixKarTypeEnum.Handwork.
+                // Fix_Kar is matched against the integer value of FixKarEnumeration.Manual (work entered by hand).
                 var body = Expression.Equal(
                     Expression.Convert(
                         Expression.Property(parameter, typeof(ViewEmployee).GetProperty("Fix_Kar")),
                         typeof(int)),
-                    Expression.Constant((int)FixKarTypeEnum.Handwork)
+                    Expression.Constant((int)FixKarEnumeration.Manual)
                     );
 
                 Expression<Func<ViewEmployee, bool>> extraExpression = Expression.Lambda<Func<ViewEmployee, bool>>(body, parameter);
@@ -77,9 +78,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // A null builder, or a builder with no predicate list, is left unchanged and no hourly
             // condition is added.
-            if (predicate?.GetPredicateList() == null)
+            if (predicate?.Criteria == null)
                 return;
-            var predicateParameters = predicate.GetPredicateParameterList();
+            var predicateParameters = predicate.Criteria;
             var parameter = Expression.Parameter(typeof(Employee), "row");
             // GetProperty finds the property by name. If Emp_Type is renamed, it returns null and
             // building the expression throws at run time, not at compile time.
@@ -90,8 +91,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // The new condition is And-ed onto the builder's existing parameters, and the result
             // replaces its criteria. Earlier conditions stay in force and Emp_Type must also equal
             // Hourly.
-            predicate.ReplaceCriteria(predicateParameters.And(predicateFunc, OperatorEnum.Equal,
-                    (int)EmployeeTypeEnum.Hourly));
+            predicate.Criteria = predicateParameters.And(predicateFunc, OperatorEnum.Equal,
+                    (int)EmployeeTypeEnum.Hourly);
         }
 
         /// <summary>
@@ -102,14 +103,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // This is the same guard as the Employee overload; each builder type repeats the same
             // steps against its own row type.
-            if (predicate?.GetPredicateList() == null)
+            if (predicate?.Criteria == null)
                 return;
-            var predicateParameters = predicate.GetPredicateParameterList();
+            var predicateParameters = predicate.Criteria;
             var parameter = Expression.Parameter(typeof(EmployeeSummaryInformation), "row");
             var body = Expression.Property(parameter, typeof(EmployeeSummaryInformation).GetProperty("Emp_Type"));
             var predicateFunc = Expression.Lambda<Func<EmployeeSummaryInformation, int>>(body, parameter);
-            predicate.ReplaceCriteria(predicateParameters.And(predicateFunc, OperatorEnum.Equal,
-                    (int)EmployeeTypeEnum.Hourly));
+            predicate.Criteria = predicateParameters.And(predicateFunc, OperatorEnum.Equal,
+                    (int)EmployeeTypeEnum.Hourly);
         }
 
         /// <summary>
@@ -118,14 +119,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// </summary>
         public static void ApplyHourlyWork(ServicePredicateBuilder<WorkflowEmployeeSummaryInformation> predicate)
         {
-            if (predicate?.GetPredicateList() == null)
+            if (predicate?.Criteria == null)
                 return;
-            var predicateParameters = predicate.GetPredicateParameterList();
+            var predicateParameters = predicate.Criteria;
             var parameter = Expression.Parameter(typeof(WorkflowEmployeeSummaryInformation), "row");
             var body = Expression.Property(parameter, typeof(WorkflowEmployeeSummaryInformation).GetProperty("Emp_Type"));
             var predicateFunc = Expression.Lambda<Func<WorkflowEmployeeSummaryInformation, int>>(body, parameter);
-            predicate.ReplaceCriteria(predicateParameters.And(predicateFunc, OperatorEnum.Equal,
-                    (int)EmployeeTypeEnum.Hourly));
+            predicate.Criteria = predicateParameters.And(predicateFunc, OperatorEnum.Equal,
+                    (int)EmployeeTypeEnum.Hourly);
         }
 
         /// <summary>
@@ -134,14 +135,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// </summary>
         public static void ApplyHourlyWork(ServicePredicateBuilder<ViewEmployee> predicate)
         {
-            if (predicate?.GetPredicateList() == null)
+            if (predicate?.Criteria == null)
                 return;
-            var predicateParameters = predicate.GetPredicateParameterList();
+            var predicateParameters = predicate.Criteria;
             var parameter = Expression.Parameter(typeof(ViewEmployee), "row");
             var body = Expression.Property(parameter, typeof(ViewEmployee).GetProperty("Emp_Type"));
             var predicateFunc = Expression.Lambda<Func<ViewEmployee, int>>(body, parameter);
-            predicate.ReplaceCriteria(predicateParameters.And(predicateFunc, OperatorEnum.Equal,
-                    (int)EmployeeTypeEnum.Hourly));
+            predicate.Criteria = predicateParameters.And(predicateFunc, OperatorEnum.Equal,
+                    (int)EmployeeTypeEnum.Hourly);
         }
 
         /// <summary>
@@ -150,14 +151,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// </summary>
         public static void ApplyHourlyWork(ServicePredicateBuilder<SelfEmployee> predicate)
         {
-            if (predicate?.GetPredicateList() == null)
+            if (predicate?.Criteria == null)
                 return;
-            var predicateParameters = predicate.GetPredicateParameterList();
+            var predicateParameters = predicate.Criteria;
             var parameter = Expression.Parameter(typeof(SelfEmployee), "row");
             var body = Expression.Property(parameter, typeof(SelfEmployee).GetProperty("Emp_Type"));
             var predicateFunc = Expression.Lambda<Func<SelfEmployee, int>>(body, parameter);
-            predicate.ReplaceCriteria(predicateParameters.And(predicateFunc, OperatorEnum.Equal,
-                    (int)EmployeeTypeEnum.Hourly));
+            predicate.Criteria = predicateParameters.And(predicateFunc, OperatorEnum.Equal,
+                    (int)EmployeeTypeEnum.Hourly);
         }
 
         /// <summary>
