@@ -21,108 +21,13 @@ namespace Dalnoro.Service
     Namespace = "http://www.vendor-portal.example/IResourceInformationService", InstanceContextMode = InstanceContextMode.PerCall,
     ConcurrencyMode = ConcurrencyMode.Multiple)]
     [HandleServiceException]
-    public partial class ResourceInformationService : IResourceInformationService, IActivityLogger
+    public partial class ResourceInformationService : IResourceInformationService
     {
         public ResourceInformationService()
         {
-
         }
 
         #region Branch Activity Logger
-        /// <summary>
-        /// BranchAdd is the only operation here that forwards the caller's username and password,
-        /// and it hands them unchanged to the branch component together with the mapped entity.
-        /// </summary>
-        [ApplicationAndUserInformationRequired]
-        [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Add, EntityType = EntityTypeEnumeration.ResourceInformationBranch)]
-        [PersianTextRequired]
-        public DtoBranch BranchAdd(DtoBranch entity, string username, string password)
-        {
-            // A null entity is rejected before validation and before any context is opened, so no
-            // database work happens for an empty request.
-            if (entity == null)
-                throw HandleServiceException(OperationResultStatus.InsufficientInformation);
-            // Validation runs before the context is created. An invalid model fails without
-            // touching the data layer.
-            ValidateModel(entity);
-
-            // Each call builds its own context and component and disposes both before returning.
-            // With the per-call instance mode, no state is carried between requests or shared
-            // across concurrent calls.
-            using (var context = new DalnoroEntities())
-            {
-                using (var component = new BranchComponent(context, GetSharedParameters()))
-                {
-                    // The DTO is mapped to an entity, then the component's return value is mapped
-                    // back. The client therefore receives what the component produced, not the
-                    // object it sent.
-                    var result = Mapper.Map<Branch, DtoBranch>(component.BranchAdd(Mapper.Map<DtoBranch, Branch>(entity), username, password));
-                    return result;
-                }
-            }
-        }
-
-        [ApplicationAndUserInformationRequired]
-        [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Edit, EntityType = EntityTypeEnumeration.ResourceInformationBranch)]
-        [PersianTextRequired]
-        public DtoBranch BranchEdit(DtoBranch entity)
-        {
-            if (entity == null)
-                throw HandleServiceException(OperationResultStatus.InsufficientInformation);
-            ValidateModel(entity);
-
-            using (var context = new DalnoroEntities())
-            {
-                using (var component = new BranchComponent(context, GetSharedParameters()))
-                {
-                    var result = Mapper.Map<Branch, DtoBranch>(component.BranchEdit(Mapper.Map<DtoBranch, Branch>(entity)));
-                    return result;
-                }
-            }
-        }
-
-        [ApplicationAndUserInformationRequired]
-        [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Read, EntityType = EntityTypeEnumeration.ResourceInformationBranch)]
-        [PersianTextRequired]
-        public List<DtoBranch> BranchGetList(ServicePredicateBuilder<DtoBranch> predicate)
-        {
-            // A null predicate is refused rather than passed on, so a missing filter becomes an
-            // InsufficientInformation error here.
-            if (predicate == null)
-                throw HandleServiceException(OperationResultStatus.InsufficientInformation);
-
-            using (var context = new DalnoroEntities())
-            {
-                using (var component = new BranchComponent(context, GetSharedParameters()))
-                {
-                    // The predicate built against DtoBranch is cast to Branch so the component can
-                    // filter entities. Its conditions must therefore use members that exist on
-                    // both types.
-                    var result = Mapper.Map<List<Branch>, List<DtoBranch>>(component.BranchGetList(predicate.Cast<Branch>()));
-                    return result;
-                }
-            }
-        }
-
-        [ApplicationAndUserInformationRequired]
-        [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Read, EntityType = EntityTypeEnumeration.ResourceInformationBranch)]
-        [PersianTextRequired]
-        public int BranchGetCount(ServicePredicateBuilder<DtoBranch> predicate)
-        {
-            if (predicate == null)
-                throw HandleServiceException(OperationResultStatus.InsufficientInformation);
-
-            using (var context = new DalnoroEntities())
-            {
-                using (var component = new BranchComponent(context, GetSharedParameters()))
-                {
-                    // The count uses the same cast predicate as the list, so passing one filter to
-                    // both keeps paging totals consistent with the returned rows.
-                    var result = component.BranchGetCount(predicate.Cast<Branch>());
-                    return result;
-                }
-            }
-        }
 
         /// <summary>
         /// Unlike the add, edit and list calls, this method carries no PersianTextRequired
@@ -144,7 +49,6 @@ namespace Dalnoro.Service
                 }
             }
         }
-
         /// <summary>
         /// This check reads the same table and column as BranchGetNextId, so both calls agree on
         /// which codes count as taken.
@@ -163,26 +67,10 @@ namespace Dalnoro.Service
                 }
             }
         }
-        /// <summary>
-        /// The title is looked up through the employee component, not the branch component. It is
-        /// logged under the branch entity type.
-        /// </summary>
-        [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Read, EntityType = EntityTypeEnumeration.ResourceInformationBranch)]
-        [ApplicationAndUserInformationRequired]
-        public string GetEmployeeBranchTitle(long empNo)
-        {
-            using (var context = new DalnoroEntities())
-            {
-                using (var component = new EmployeeComponent(context, GetSharedParameters()))
-                {
-                    var result = component.GetEmployeeBranchTitle(empNo);
-                    return result;
-                }
-            }
-        }
         #endregion
      
         #region Grade Activity Logger
+
         /// <summary>
         /// Grade methods follow the same pattern as the branch ones: reject null input, open a
         /// context, then call the grade component.
@@ -199,7 +87,7 @@ namespace Dalnoro.Service
             {
                 using (var component = new GradeComponent(context, GetSharedParameters()))
                 {
-                    var result = Mapper.Map<List<Grade>, List<DtoGrade>>(component.GradeGetList(predicate.Cast<Grade>()));
+                    var result = Mapper.Map<List<Grade>, List<DtoGrade>>(component.SearchGrade(predicate.Cast<Grade>()));
                     return result;
                 }
             }
@@ -218,7 +106,7 @@ namespace Dalnoro.Service
                 {
                     // The summary list runs the same GradeGetList query as the full list. Only the
                     // mapping target differs, so both return the same rows for the same predicate.
-                    var result = Mapper.Map<List<Grade>, List<DtoGradeSummaryInformation>>(component.GradeGetList(predicate.Cast<Grade>()));
+                    var result = Mapper.Map<List<Grade>, List<DtoGradeSummaryInformation>>(component.SearchGrade(predicate.Cast<Grade>()));
                     return result;
                 }
             }
@@ -237,44 +125,7 @@ namespace Dalnoro.Service
                 {
                     // The grade count uses the same cast predicate as GradeGetList, so a shared
                     // filter yields matching totals.
-                    var result = component.GradeGetCount(predicate.Cast<Grade>());
-                    return result;
-                }
-            }
-        }
-        [PersianTextRequired]
-        [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Add, EntityType = EntityTypeEnumeration.ResourceInformationGrade)]
-        [ApplicationAndUserInformationRequired]
-        public DtoGrade GradeAdd(DtoGrade entity)
-        {
-            // Unlike BranchAdd, no credentials are passed on when adding a grade.
-            if (entity == null)
-                throw HandleServiceException(OperationResultStatus.InsufficientInformation);
-            ValidateModel(entity);
-
-            using (var context = new DalnoroEntities())
-            {
-                using (var component = new GradeComponent(context, GetSharedParameters()))
-                {
-                    var result = Mapper.Map<Grade, DtoGrade>(component.GradeAdd(Mapper.Map<DtoGrade, Grade>(entity)));
-                    return result;
-                }
-            }
-        }
-        [PersianTextRequired]
-        [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Edit, EntityType = EntityTypeEnumeration.ResourceInformationGrade)]
-        [ApplicationAndUserInformationRequired]
-        public DtoGrade GradeEdit(DtoGrade entity)
-        {
-            if (entity == null)
-                throw HandleServiceException(OperationResultStatus.InsufficientInformation);
-            ValidateModel(entity);
-
-            using (var context = new DalnoroEntities())
-            {
-                using (var component = new GradeComponent(context, GetSharedParameters()))
-                {
-                    var result = Mapper.Map<Grade, DtoGrade>(component.GradeEdit(Mapper.Map<DtoGrade, Grade>(entity)));
+                    var result = component.SearchGradeCount(predicate.Cast<Grade>());
                     return result;
                 }
             }
@@ -291,7 +142,7 @@ namespace Dalnoro.Service
             {
                 using (var component = new GradeComponent(context, GetSharedParameters()))
                 {
-                    component.GradeDelete(gradeNumber);
+                    component.DeleteGrade(gradeNumber);
                 }
             }
         }
@@ -327,7 +178,6 @@ namespace Dalnoro.Service
                 }
             }
         }
-
         #endregion
     }
 }
