@@ -20,7 +20,16 @@ namespace Dalnoro.Business.Shared.Components
         }
 
         /// <summary>
-        /// The implicit constructor the pieces built so far rely on (their classes' constructors
+        /// The shared repository factory and parameters alone, as the components of Shared/Components
+        /// hand them on: base(repositoryFactory, currentCallSharedParameter).
+        /// </summary>
+        public NewBaseComponent(ISharedRepositoryFactory repositoryFactory, SharedParameters currentCallSharedParameter)
+            : this(null, repositoryFactory, currentCallSharedParameter)
+        {
+        }
+
+        /// <summary>
+        /// The parameterless constructor that the pieces in the library rely on (their classes' constructors
         /// stay out with the rest of those classes).
         /// </summary>
         protected NewBaseComponent()
