@@ -4,7 +4,6 @@ using System.Linq;
 using Dalnoro.Business.Workflow.EntityComponents;
 using Dalnoro.Data;
 using Dalnoro.Data.CustomValidation;
-using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared.ServiceLayerShared;
 
@@ -13,31 +12,20 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     /// <summary>
     /// What the components over 017's SQL business objects (reception, attendance, guest cars,
     /// included items, locations) take from their business layer: an open connection on the
-    /// DalnoroEntities store, the business objects they hand it to, and the check of a DTO before
-    /// it is written.
+    /// DalnoroEntities store and the check of a DTO before it is written.
     /// </summary>
     internal sealed class BusinessObject
     {
         public static readonly BusinessObject Default = new BusinessObject();
 
         /// <summary>
-        /// A new, opened connection; the caller keeps it (CloseConnection).
+        /// A new, opened connection; the caller disposes it.
         /// </summary>
         public static SqlConnection GetOpenConnection()
         {
             var connection = GConnection.ConnectionString();
             connection.Open();
             return connection;
-        }
-
-        public static void CloseConnection(SqlConnection connection)
-        {
-            connection.Dispose();
-        }
-
-        public static PersonBusinessObject GetPersonBusinessObject(SqlConnection connection)
-        {
-            return new PersonBusinessObject(connection);
         }
 
         /// <summary>
