@@ -1,5 +1,6 @@
 using System;
 using Dalnoro.Business.Dalnoro.EntityComponents;
+using Dalnoro.Business.Self.EntityComponent;
 using Dalnoro.Data;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared;
@@ -8,22 +9,29 @@ using Xunit;
 
 namespace Dalnoro.Tests.Dalnoro007
 {
-    public class SampleComponentTests
+    public class MissingSearchTests
     {
+        // Each component refuses a search it is not given before it reads the database.
         [Fact]
-        public void SearchingSamplesRefusesAMissingSearchBeforeTheDatabase()
+        public void SearchesWithoutABuilderAreRefusedBeforeTheDatabase()
         {
             TestAppConfig.Use();
             using (var context = new DalnoroEntities())
-            using (var component = new SampleComponent(context, new SharedParameters()))
+            using (var selfContext = new SelfEntities())
+            using (var samples = new SampleComponent(context, new SharedParameters()))
+            using (var subtitles = new ReportSubtitleComponent(context, new SharedParameters()))
+            using (var sections = new SelfSectionComponent(selfContext, null, new SharedParameters()))
             {
-                // The list reaches the search and is refused there as unknown data; the count
-                // refuses the missing argument first.
-                var listed = Assert.Throws<InputParameterValidationException>(() => component.SearchSample(null));
-                Assert.Equal(new[] { OperationResultStatus.DataUnknown }, listed.OperationResult.GetErrors());
+                // The sample list reaches the search and is refused there as unknown data; the
+                // count refuses the missing argument first.
+                Assert.Equal(new[] { OperationResultStatus.DataUnknown },
+                    Assert.Throws<InputParameterValidationException>(() => samples.SearchSample(null)).OperationResult.GetErrors());
+                Assert.Equal("predicate", Assert.Throws<ArgumentNullException>(() => samples.SearchSampleCount(null)).ParamName);
 
-                var counted = Assert.Throws<ArgumentNullException>(() => component.SearchSampleCount(null));
-                Assert.Equal("predicate", counted.ParamName);
+                Assert.Equal(new[] { OperationResultStatus.InvalidRequestParameters },
+                    Assert.Throws<InputParameterValidationException>(() => subtitles.SearchReportSubtitleCount(null)).OperationResult.GetErrors());
+
+                Assert.Throws<ArgumentException>(() => sections.SearchInSectionCount(null));
             }
         }
     }

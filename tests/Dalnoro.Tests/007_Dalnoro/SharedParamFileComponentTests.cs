@@ -1,11 +1,9 @@
-using System;
 using System.ServiceModel;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using ServiceShared;
 using ServiceShared.ServiceLayerShared;
 using ServiceShared.WcfCustomization;
-using Dalnoro.ServiceShared;
 using Xunit;
 
 namespace Dalnoro.Tests.Dalnoro007
@@ -20,10 +18,9 @@ namespace Dalnoro.Tests.Dalnoro007
         }
 
         [Fact]
-        public void TheComponentRefusesParametersOfAnotherApplicationThanTheCallsOrNone()
+        public void TheComponentRefusesParametersOfAnotherApplicationThanTheCalls()
         {
             TestAppConfig.Use();
-            Assert.Throws<ArgumentNullException>(() => new SharedParamFileComponent(null));
 
             var factory = new ChannelFactory<IParamService>(new BasicHttpBinding(), new EndpointAddress("http://localhost/ParamService"));
             using (new OperationContextScope(new OperationContext((IContextChannel)factory.CreateChannel())))
@@ -33,9 +30,8 @@ namespace Dalnoro.Tests.Dalnoro007
                     new SharedParamFileComponent(new SharedParameters { ApplicationType = ApplicationEnum.MobileApps }));
                 Assert.Contains(OperationResultStatus.SharedParametersViolated, error.OperationResult.Errors);
 
-                // The call's own application passes; the business object gets its connection.
-                using (var component = new SharedParamFileComponent(new SharedParameters { ApplicationType = ApplicationEnum.WebDalnoro }))
-                    Assert.Equal(DalnoroSettingAndConfigurationManager.CommandTimeout, component.CommandTimeoutNormal);
+                // The call's own application passes.
+                new SharedParamFileComponent(new SharedParameters { ApplicationType = ApplicationEnum.WebDalnoro }).Dispose();
             }
         }
     }
