@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Data;
 using Dalnoro.Business.Dalnoro.EntityComponents;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Workflow.BusinessObject;
@@ -17,9 +16,9 @@ namespace Dalnoro.Business.Workflow.EntityComponents
 
         public List<DtoMobileReview> GetManagerReviewsByRequestId(int requestId, bool isShowPersonFilter)
         {
-            // The connection belongs to the Entity Framework context and is disposed when this
+            // The workflow business objects' own connection (GConnection), disposed when this
             // block ends.
-            using (var connection = _databaseEntities.Database.Connection as IDbConnection)
+            using (var connection = GConnection.ConnectionString())
             {
                 return new WorkflowReviewBusinessObject(connection).GetManagerReviewsByRequestId(requestId, isShowPersonFilter);
             }
@@ -27,28 +26,28 @@ namespace Dalnoro.Business.Workflow.EntityComponents
 
         public int Insert(int requestId, string description, bool isShowPersonal)
         {
-            using (var connection = _databaseEntities.Database.Connection as IDbConnection)
+            using (var connection = GConnection.ConnectionString())
             {
-                using (var accountComponent = new AccountComponent(_databaseEntities, CurrentCallSharedParameter))
+                using (var accountComponent = new AccountComponent(_databaseEntities, SharedParameter))
                 {
                     // The author is taken from the current user's cache rather than from the
                     // caller, so callers cannot set who wrote the comment.
                     var createrUser = accountComponent.GetUserCache();
                     // A user without an employee number is recorded as employee 0.
-                    return new WorkflowReviewBusinessObject(connection).Insert(requestId, description, isShowPersonal, createrUser.EmployeeNo.GetValueOrDefault());
+                    return new WorkflowReviewBusinessObject(connection).Insert(requestId, description, isShowPersonal, createrUser.Emp_No.GetValueOrDefault());
                 }
             }
         }
 
         public int Update(int reviewId, string description, bool isShowPersonal)
         {
-            using (var connection = _databaseEntities.Database.Connection as IDbConnection)
+            using (var connection = GConnection.ConnectionString())
             {
-                using (var accountComponent = new AccountComponent(_databaseEntities, CurrentCallSharedParameter))
+                using (var accountComponent = new AccountComponent(_databaseEntities, SharedParameter))
                 {
                     var createrUser = accountComponent.GetUserCache();
                     // The editing user's employee number is passed, with the same fallback to 0.
-                    return new WorkflowReviewBusinessObject(connection).Update(reviewId, description, isShowPersonal, createrUser.EmployeeNo.GetValueOrDefault());
+                    return new WorkflowReviewBusinessObject(connection).Update(reviewId, description, isShowPersonal, createrUser.Emp_No.GetValueOrDefault());
                 }
             }
         } 
