@@ -164,8 +164,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public NewKarkardComponent(IDalnoroRepositoryFactory dalnoroRepositoryFactory, ISharedRepositoryFactory sharedRepositoryFactory, SharedParameters currentCallSharedParameter) 
             : base(dalnoroRepositoryFactory, sharedRepositoryFactory, currentCallSharedParameter)
         {
-            _dailyWorkRepository = dalnoroRepositoryFactory.DailyWorkRepository();
-            _karkardRepository = dalnoroRepositoryFactory.KarkardRepository();
+            _dailyWorkRepository = dalnoroRepositoryFactory.GetDailyWorkRepository();
+            _karkardRepository = dalnoroRepositoryFactory.GetKarkardRepository();
         }
 
         #endregion
@@ -713,7 +713,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// <returns>The <see cref="int"/></returns>
         internal int CountKarkards(PagingData<KarkardFilter, KarkardSortEnumeration> searchInfo)
         {
-            return _karkardRepository.SearchCount(searchInfo);
+            return _karkardRepository.GetCount(searchInfo);
         }
         #endregion        
 
@@ -731,7 +731,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // "125%1402%7". Dictionary.Add throws if the repository returns the same employee and
             // month twice.
             Dictionary<string, NewKarkerdKey> selectFieldListDictionary = new Dictionary<string, NewKarkerdKey>();
-            foreach (var karkerdKey in _karkardRepository.GetKarkerdNumberList(employeeWorkDataList))
+            foreach (var karkerdKey in _karkardRepository.GetByKey(employeeWorkDataList))
             {
                 selectFieldListDictionary.Add(
                     string.Format(KarkerdKeyFormat, karkerdKey.EmployeeNumber, karkerdKey.Year, karkerdKey.Month),
@@ -746,8 +746,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // updated or inserted. A row that already exists for that month produces an update
                 // script instead of an insert.
                 tempList.Add(selectFieldListDictionary.ContainsKey(string.Format(KarkerdKeyFormat, karkerd.EmployeeNumber, startDate.Year, startDate.Month))
-                    ? _karkardRepository.SaveKarkerd(karkerd)
-                    : _karkardRepository.InsertNewKarkerd(karkerd));
+                    ? _karkardRepository.GetUpdateCommand(karkerd)
+                    : _karkardRepository.GetInsertCommand(karkerd));
 
                 List<NewKarkardDayStatusData> dayStatusList = new List<NewKarkardDayStatusData>();
                 // Every calculated day becomes one status entry with its own date. Entries are
@@ -775,7 +775,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     var monthDayStatusList = dayStatusList.Where(p => p.Year == currentDate.Year && p.Month == currentDate.Month).ToList();
                     if (monthDayStatusList.Any())
                     {
-                        tempList.Add(_karkardRepository.GetKarkerdDayStatusScript(monthDayStatusList, karkerd.EmployeeNumber, currentDate.Year, currentDate.Month));
+                        tempList.Add(_karkardRepository.GetDayUpdateCommand(monthDayStatusList, karkerd.EmployeeNumber, currentDate.Year, currentDate.Month));
                     }
 
                     currentDate = currentDate.AddMonths(1);
@@ -806,7 +806,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Holds the existing DailyWork rows keyed as "employee%shortDateInt". The same
             // Dictionary.Add rule applies: duplicate keys throw.
             Dictionary<string, NewDailyWorkKey> selectFieldListDictionary = new Dictionary<string, NewDailyWorkKey>();
-            foreach (var dailyWorkKey in _dailyWorkRepository.GetDailyWorkNumberList(employeeWorkDataList))
+            foreach (var dailyWorkKey in _dailyWorkRepository.GetByKey(employeeWorkDataList))
             {
                 selectFieldListDictionary.Add(
                     string.Format(DailyWorkKeyFormat, dailyWorkKey.EmployeeNumber, dailyWorkKey.ShortDateInt),
@@ -828,8 +828,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         // An existing row for the employee and date gives an update script,
                         // otherwise an insert script.
                         result.Append(selectFieldListDictionary.ContainsKey(string.Format(DailyWorkKeyFormat, karkerd.EmployeeNumber, dayHelpInfo.Date.ToShortDateInt))
-                            ? _dailyWorkRepository.SaveDailyWork(karkerd, dayOfYear)
-                            : _dailyWorkRepository.InsertNewDailyWork(karkerd, dayOfYear));
+                            ? _dailyWorkRepository.GetUpdateCommand(karkerd, dayOfYear)
+                            : _dailyWorkRepository.GetInsertCommand(karkerd, dayOfYear));
                     }
                 }
             }
@@ -849,7 +849,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             StringBuilder result = new StringBuilder();
 
             Dictionary<string, NewDailyWorkKey> selectFieldListDictionary = new Dictionary<string, NewDailyWorkKey>();
-            foreach (var dailyWorkKey in _dailyWorkRepository.GetDailyWorkNumberList(employeeWorkDataList))
+            foreach (var dailyWorkKey in _dailyWorkRepository.GetByKey(employeeWorkDataList))
             {
                 selectFieldListDictionary.Add(
                     string.Format(DailyWorkKeyFormat, dailyWorkKey.EmployeeNumber, dailyWorkKey.ShortDateInt),
@@ -867,8 +867,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     if (!dayHelpInfo.HasCalculationProcessFlag(CalculationProcessFlags.None))
                     {
                         result.Append(selectFieldListDictionary.ContainsKey(string.Format(DailyWorkKeyFormat, karkerd.EmployeeNumber, dayHelpInfo.Date.ToShortDateInt))
-                            ? _dailyWorkRepository.SaveDailyWork(karkerd, dayOfYear)
-                            : _dailyWorkRepository.InsertNewDailyWork(karkerd, dayOfYear));
+                            ? _dailyWorkRepository.GetUpdateCommand(karkerd, dayOfYear)
+                            : _dailyWorkRepository.GetInsertCommand(karkerd, dayOfYear));
                     }
                 }
             }
@@ -888,7 +888,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// <returns>The <see cref="NewPaymentNamadResult"/></returns>
         internal NewPaymentNamadResult GetNamadPaymentResult(long employeeNumber, int year, int month)
         {
-            return _karkardRepository.PreparePaymentNamadResult(employeeNumber, year, month);
+            return _karkardRepository.GetNamadData(employeeNumber, year, month);
         }
         #endregion
 
