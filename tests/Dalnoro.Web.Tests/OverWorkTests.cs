@@ -89,5 +89,59 @@ namespace Dalnoro.Web.Tests
             Assert.Equal(14030105, over.OverDate);
             Assert.Equal(1000, over.OverTime);
         }
+
+        // The operations a bulk delete of overs goes through, as 022's IResourceInformationService declares them.
+        [ServiceContract(Namespace = "http://www.contracts.example/IResourceInformationService", Name = "IResourceInformationService")]
+        public interface IOversBulkService
+        {
+            [OperationContract]
+            int EmployeeGetCountWithSummaryPredicateWithNoFilter(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate);
+
+            [OperationContract]
+            DtoOverDeleteInIntervalResult OversDeleteInInterval(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, bool isStatisticsOnly);
+        }
+
+        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
+        public class OversBulkService : IOversBulkService
+        {
+            public System.DateTime Start, End;
+
+            public int EmployeeGetCountWithSummaryPredicateWithNoFilter(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate) => 2;
+
+            public DtoOverDeleteInIntervalResult OversDeleteInInterval(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, System.DateTime startDate, System.DateTime endDate, bool isStatisticsOnly)
+            {
+                Start = startDate;
+                End = endDate;
+                return new DtoOverDeleteInIntervalResult { OverCount = 5, EmployeeCount = 2 };
+            }
+        }
+
+        [Fact]
+        public void ABulkDeleteOfOversForChosenEmployeesAsksTheServiceForThePersianRangeAndAnswersWithTheCounts()
+        {
+            var service = new OversBulkService();
+            Routed.Hosting<IOversBulkService>(service, "http://127.0.0.1:28579/Dalnoro/ResourceInformationService/", address =>
+            {
+                using (var client = new ResourceInformationServiceClient(new BasicHttpBinding(), address))
+                {
+                    var employees = new EmployeeService(null, client, null);
+                    var controller = Routed.OutsideRequest(() => new OverWorkController(new OversService(client), employees, null, null, new UserProfileService(employees, client)), "SubmitDeleteBulk");
+
+                    var result = controller.SubmitDeleteBulk(new OverWorkGroupSubmissionModel
+                    {
+                        SelectedEmployeesEmpNoInJsonFormat = "[7,9]",
+                        DeleteFromDateFormatted = "1403/01/01",
+                        DeleteToDateFormatted = "1403/01/31"
+                    }, "Delete").Result;
+
+                    Assert.Equal(new System.DateTime(2024, 3, 20), service.Start.Date);
+                    Assert.Equal(new System.DateTime(2024, 4, 19), service.End.Date);
+                    var message = (string)result.Data.GetType().GetProperty("Message").GetValue(result.Data);
+                    // The over count, then the employee count, in Persian digits.
+                    Assert.StartsWith("\u06F5 ", message);
+                    Assert.Contains(" \u06F2 ", message);
+                }
+            });
+        }
     }
 }

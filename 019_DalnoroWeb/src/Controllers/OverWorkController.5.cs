@@ -21,7 +21,7 @@ namespace Dalnoro.Web.Controllers
         /// range; the timeout allows up to five minutes for the service call.
         /// </summary>
         [AsyncTimeout(300000)]
-        public async Task<JsonResult> SubmitDeleteBulk(MdsGridViewModel model, string command)
+        public async Task<JsonResult> SubmitDeleteBulk(OverWorkGroupSubmissionModel model, string command)
         {
             var selectedEmployees = new SelectedEmployeesModel
                 {EmployeeFilteringString = model.SelectedEmployeesFiltering};
@@ -52,7 +52,8 @@ namespace Dalnoro.Web.Controllers
             {
                 // Dots are stripped from the filter before it is turned into criteria.
                 model.SelectedEmployeesFiltering = model.SelectedEmployeesFiltering.Replace(".", "");
-                var criteria = MdsGridViewHelper.CreateGridViewCriteria<DtoEmployeeSummaryInformation>(model.SelectedEmployeesFiltering, "", PersianCalendarConvertDirection.ToGregorian, PersianDateDisplayTag.Ignore, new List<string>());
+                // This version's helper takes the filter as it comes (no date-conversion options) and sets no page.
+                var criteria = MdsGridViewHelper.CreateGridViewCriteria<DtoEmployeeSummaryInformation>(model.SelectedEmployeesFiltering, "", 0, 0, new List<string>());
                 empNo = await employeeService.EmployeeGetListEmployeeNumberWithSummaryPredicateAsync(criteria);
             }
 
