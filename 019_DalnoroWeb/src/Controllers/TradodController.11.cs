@@ -8,6 +8,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Web.Mvc;
+using DalnoroDefinitions = Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 namespace Dalnoro.Web.Controllers
 {
@@ -35,7 +36,7 @@ namespace Dalnoro.Web.Controllers
                                             .True()
                                             .And(q => q.Emp_No, OperatorEnum.Equal, emp_no);
 
-                var employee = await employeeService.GetFullEmployeeByEmpNoAsync(emp_no);
+                var employee = await employeeService.EmployeeGetEmployeeByIdAsync(emp_no);
                 // The month name and year used in the subject and body come from the current
                 // Persian year and the requested month, not from the year parameter. A request for
                 // a past year is therefore labelled with this year.
