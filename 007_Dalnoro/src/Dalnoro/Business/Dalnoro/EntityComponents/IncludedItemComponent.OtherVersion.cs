@@ -13,8 +13,8 @@ using ServiceShared;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     // Another version of this component, moved unchanged: its search fills the items through an
-    // item Name, a PersonFilter.Names filter value and a FillAttendanceDtos that this version's
-    // DTOs, filters and classes do not have.
+    // item Name, a PersonFilter.Names filter value, a FillAttendanceDtos and BusinessObject's
+    // GetPersonBusinessObject/CloseConnection that this version's DTOs, filters and classes do not have.
     public partial class IncludedItemComponent
     {
         /// <summary>
