@@ -121,6 +121,9 @@ namespace Dalnoro.Web.Tests
             {
                 using (var client = new ResourceInformationServiceClient(new BasicHttpBinding(), address))
                 {
+                    // A post keeps two settings at once; Mono's client fills its serializer cache unguarded on an
+                    // operation's first call, so two first calls at once may lose one. One call first fills it.
+                    client.UserProfileSave(new List<DtoUserProfile>());
                     var controller = Routed.Controller(() => new DalnoroReportsController(null, null, new UserProfileService(null, client), null, null, null, null, null), action);
                     var now = PersianDateTime.Now;
                     HttpContext.Current.Session["UserSecurityContextSessionName"] = new UserModel { UserId = UserId };
