@@ -213,7 +213,7 @@ namespace Dalnoro.Service
             using (DalnoroEntities dataContext = new DalnoroEntities())
             using (WorkflowReviewComponent reqCom = new WorkflowReviewComponent(dataContext, CreateSharedParameters()))
             {
-                var result = reqCom.GetReview(requestId, true);
+                var result = reqCom.GetManagerReviewsByRequestId(requestId, true);
                 return result;
             }
         }
@@ -225,7 +225,7 @@ namespace Dalnoro.Service
              using (DalnoroEntities dataContext = new DalnoroEntities())
              using (WorkflowReviewComponent reqCom = new WorkflowReviewComponent(dataContext, CreateSharedParameters()))
              {
-                 var result = reqCom.InsertReview(dmr.requestId, dmr.myReview, dmr.isBoss);
+                 var result = reqCom.Insert(dmr.RequestID, dmr.Description, dmr.IsShowPersonal);
                  return result;
              }
          }
@@ -237,7 +237,7 @@ namespace Dalnoro.Service
             using (DalnoroEntities dataContext = new DalnoroEntities())
             using (WorkflowReviewComponent reqCom = new WorkflowReviewComponent(dataContext, CreateSharedParameters()))
             {
-                var result = reqCom.UpdateReview(dmr.id, dmr.myReview, dmr.isBoss);
+                var result = reqCom.Update(dmr.Id, dmr.Description, dmr.IsShowPersonal);
                 return result;
             }
         }
