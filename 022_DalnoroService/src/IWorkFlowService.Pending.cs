@@ -2,7 +2,7 @@ using System.ServiceModel;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 // The contract lines of the operations that wait: those in WorkFlowService.Pending.cs and in the
-// pieces that stay out whole (WorkFlowService.3/.4/.5/.6/.8/.9, WorkFlowService.svc.cs,
+// pieces that stay out whole (WorkFlowService.3/.4/.5/.6/.8, WorkFlowService.svc.cs,
 // WorkFlow.svc.cs), and those that no piece implements (SaveGroup, DataFileGetListForEmployeesInInterval,
 // the EmployeeExtendedInfoGetListFor* four); they stay out with them.
 namespace Dalnoro.Service
@@ -173,9 +173,6 @@ namespace Dalnoro.Service
         [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
         bool UpdateSubstitute(Dalnoro.SharedConcepts.WorkflowDto.DtoSubstitute substitute);
 
-
-
-
         [OperationContract]
         [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
         bool LocationEdit(Dalnoro.SharedConcepts.Dto.DtoLocation entity);
@@ -183,7 +180,6 @@ namespace Dalnoro.Service
         [OperationContract]
         [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
         Dalnoro.SharedConcepts.Dto.DtoLocation LocationAdd(Dalnoro.SharedConcepts.Dto.DtoLocation entity);
-
 
         [OperationContract]
         [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
@@ -559,66 +555,6 @@ namespace Dalnoro.Service
 
         [OperationContract]
         [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
-        int UpdateReview(Dalnoro.SharedConcepts.DtoMobile.DtoMobileReviewForSave dmr);
-
-        [OperationContract]
-        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
-        int InsertReview(Dalnoro.SharedConcepts.DtoMobile.DtoMobileReviewForSave dmr);
-
-        [OperationContract]
-        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
-        System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoMobileReview> GetReview(int requestId);
-
-        [OperationContract]
-        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
-        System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoRequestsInProgressForManagers> StatisticsRequestsInProgressForManagers();
-
-        [OperationContract]
-        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
-        bool InvertIsWardenCheck(int requestId);
-
-        [OperationContract]
-        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
-        System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoMobileRequest> GetEmployeeRequests(int empNo, System.Nullable<bool> isFinalApproved);
-
-        [OperationContract]
-        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
-        System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoMobileRequestForSaveToDalnoro> SaveToDalnoro(System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoMobileRequestForSaveToDalnoro> requests);
-
-        [OperationContract]
-        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
-        System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoManagerSection> GetSectionByManagerEmpNo(Dalnoro.SharedConcepts.DtoMobile.Param.ParamGetRequestByManager param);
-
-        [OperationContract]
-        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
-        Dalnoro.SharedConcepts.DtoMobile.Result.ManagerRequests GetByManager(Dalnoro.SharedConcepts.DtoMobile.Param.ParamGetRequestByManager param);
-
-        [OperationContract]
-        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
-        Dalnoro.SharedConcepts.DtoMobile.Result.ChartRequests GetChart(Dalnoro.SharedConcepts.DtoMobile.Param.ParamChartData param);
-
-        [OperationContract]
-        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
-        int DeleteGroupRequest(System.Collections.Generic.List<int> requestIds);
-
-        [OperationContract]
-        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
-        int DeleteRequest(int requestId);
-
-        [OperationContract]
-        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
-        System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoMoveUpAndParallelForPrint> GetMoveUpAndParallelForPrint(int requestId);
-
-        [OperationContract]
-        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
-        Dalnoro.SharedConcepts.DtoMobile.DtoRequestFlow GetFlow(int requestId);
-
-        [OperationContract]
-        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
-        Dalnoro.SharedConcepts.DtoMobile.DtoResult Update(Dalnoro.SharedConcepts.DtoMobile.DtoMobileRequestForSave dmr);
-
-        [OperationContract]
-        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
         System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoBranchCard> BranchCardGetCertificationCards(System.Collections.Generic.List<int> branchCodes, System.Nullable<Dalnoro.SharedConcepts.DalnoroDefinitions.PermitTypeEnumeration> permitType, System.Nullable<bool> isActive);
 
         [OperationContract]
@@ -715,7 +651,55 @@ namespace Dalnoro.Service
 
         [OperationContract]
         [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
-        int InsertCancelRevokeRequest(int requestId);
+        Dalnoro.SharedConcepts.DtoMobile.DtoMobileRemainKardexInformation MorMamGetRemainKardexByEmpNo(int persianDateTimeInt, int empNo);
+
+        [OperationContract]
+        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
+        Dalnoro.SharedConcepts.DtoMobile.DtoResult Update(Dalnoro.SharedConcepts.DtoMobile.DtoMobileRequestForSave dmr);
+
+        [OperationContract]
+        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
+        Dalnoro.SharedConcepts.DtoMobile.DtoRequestFlow GetFlow(int requestId);
+
+        [OperationContract]
+        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
+        System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoMoveUpAndParallelForPrint> GetMoveUpAndParallelForPrint(int requestId);
+
+        [OperationContract]
+        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
+        int DeleteRequest(int requestId);
+
+        [OperationContract]
+        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
+        int DeleteGroupRequest(System.Collections.Generic.List<int> requestIds);
+
+        [OperationContract]
+        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
+        Dalnoro.SharedConcepts.DtoMobile.Result.ChartRequests GetChart(Dalnoro.SharedConcepts.DtoMobile.Param.ParamChartData param);
+
+        [OperationContract]
+        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
+        Dalnoro.SharedConcepts.DtoMobile.Result.ManagerRequests GetByManager(Dalnoro.SharedConcepts.DtoMobile.Param.ParamGetRequestByManager param);
+
+        [OperationContract]
+        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
+        System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoManagerSection> GetSectionByManagerEmpNo(Dalnoro.SharedConcepts.DtoMobile.Param.ParamGetRequestByManager param);
+
+        [OperationContract]
+        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
+        System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoMobileRequestForSaveToDalnoro> SaveToDalnoro(System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoMobileRequestForSaveToDalnoro> requests);
+
+        [OperationContract]
+        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
+        System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoMobileRequest> GetEmployeeRequests(int empNo, System.Nullable<bool> isFinalApproved);
+
+        [OperationContract]
+        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
+        bool InvertIsWardenCheck(int requestId);
+
+        [OperationContract]
+        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
+        System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoRequestsInProgressForManagers> StatisticsRequestsInProgressForManagers();
 
         [OperationContract]
         [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
@@ -723,6 +707,6 @@ namespace Dalnoro.Service
 
         [OperationContract]
         [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
-        Dalnoro.SharedConcepts.DtoMobile.DtoMobileRemainKardexInformation MorMamGetRemainKardexByEmpNo(int persianDateTimeInt, int empNo);
+        int InsertCancelRevokeRequest(int requestId);
     }
 }

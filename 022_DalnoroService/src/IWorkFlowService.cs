@@ -11,7 +11,6 @@ namespace Dalnoro.Service
     [ServiceContract(Name = "IWorkFlowService")]
     public partial interface IWorkFlowService
     {
-
         [OperationContract]
         [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
         System.Collections.Generic.List<Dalnoro.SharedConcepts.WorkflowDto.DtoWorkflowAction> GetActiveAction(System.Nullable<long> empNo, System.Nullable<Dalnoro.SharedConcepts.WorkflowDefinitions.RoleEnumeration> role);
@@ -211,5 +210,17 @@ namespace Dalnoro.Service
         [OperationContract]
         [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
         System.Collections.Generic.List<Dalnoro.SharedConcepts.Dto.DtoEmpLoc> GetLocationAuthorizedEmployee(System.Collections.Generic.List<int> ids);
+
+        [OperationContract]
+        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
+        System.Collections.Generic.List<Dalnoro.SharedConcepts.DtoMobile.DtoMobileReview> GetReview(int requestId);
+
+        [OperationContract]
+        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
+        int InsertReview(Dalnoro.SharedConcepts.DtoMobile.DtoMobileReviewForSave dmr);
+
+        [OperationContract]
+        [FaultContract(typeof(OperationResultInformation), Namespace = "http://www.dalnoro.com/FaultInformation")]
+        int UpdateReview(Dalnoro.SharedConcepts.DtoMobile.DtoMobileReviewForSave dmr);
     }
 }
