@@ -35,6 +35,7 @@ using ServiceShared.ServiceLayerShared;
 using Dalnoro.SharedConcepts.DtoMobile.Param;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
 using SharedDto = Dalnoro.SharedConcepts.TransferObjects.Shared;
+using DtoMobileResult = Dalnoro.SharedConcepts.DtoMobile.Result;
 
 namespace Dalnoro.Service
 {
