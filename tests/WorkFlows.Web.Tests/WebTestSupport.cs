@@ -1,6 +1,9 @@
+using System;
 using System.IO;
 using System.Reflection;
+using System.Text;
 using System.Web;
+using System.Web.Hosting;
 
 namespace WorkFlows.Web.Tests
 {
@@ -36,6 +39,68 @@ namespace WorkFlows.Web.Tests
         public static void Call(object owner, string method, params object[] args)
         {
             owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+        }
+    }
+
+    /// <summary>
+    /// The site, hosted by ASP.NET in this process as a web server hosts it: its markup, Web.config
+    /// and bin, copied with this assembly (the host's type) into a folder of their own.
+    /// </summary>
+    public class SiteHost : MarshalByRefObject
+    {
+        public static string Root()
+        {
+            var dir = Path.GetDirectoryName(typeof(SiteHost).Assembly.Location);
+            while (!Directory.Exists(Path.Combine(dir, "009_WorkFlowsWeb")))
+                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
+            return Path.Combine(dir, "009_WorkFlowsWeb", "src");
+        }
+
+        public static SiteHost Start()
+        {
+            var root = Root();
+            var site = Path.Combine(Path.GetTempPath(), "workflows-site-" + Guid.NewGuid().ToString("N"));
+            foreach (var file in Directory.GetFiles(root, "*", SearchOption.AllDirectories))
+            {
+                var relative = file.Substring(root.Length + 1);
+                if (relative.StartsWith("obj") || file.EndsWith(".cs"))
+                    continue;
+                Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(site, relative)));
+                File.Copy(file, Path.Combine(site, relative));
+            }
+            File.Copy(typeof(SiteHost).Assembly.Location, Path.Combine(site, "bin", Path.GetFileName(typeof(SiteHost).Assembly.Location)));
+            return (SiteHost)ApplicationHost.CreateApplicationHost(typeof(SiteHost), "/", site);
+        }
+
+        /// <summary>Requests a page (a post when a form is given) and returns what it answers.</summary>
+        public string Run(string page, string form)
+        {
+            var answer = new StringWriter();
+            HttpRuntime.ProcessRequest(new Request(page, form, answer));
+            return answer.ToString();
+        }
+
+        private class Request : SimpleWorkerRequest
+        {
+            private readonly byte[] _body;
+
+            public Request(string page, string form, TextWriter answer) : base(page, "", answer)
+            {
+                _body = form == null ? null : Encoding.UTF8.GetBytes(form);
+            }
+
+            public override string GetHttpVerbName() => _body == null ? "GET" : "POST";
+            public override byte[] GetPreloadedEntityBody() => _body;
+            public override bool IsEntireEntityBodyIsPreloaded() => true;
+
+            public override string GetKnownRequestHeader(int index)
+            {
+                if (_body != null && index == HeaderContentType)
+                    return "application/x-www-form-urlencoded";
+                if (_body != null && index == HeaderContentLength)
+                    return _body.Length.ToString();
+                return base.GetKnownRequestHeader(index);
+            }
         }
     }
 }

@@ -30,7 +30,7 @@
         <asp:ImageButton ID="divSection_BtnSearchEmp" runat="server" OnClick="divSection_BtnSearchEmp_Click" />
         <compon:GridViewEx ID="divSection_GrdFreeSections" runat="server" OnDataSourceRequested="divSection_GrdFreeSections_DataSourceRequested" />
         <asp:ImageButton ID="divSection_btnAdd" runat="server" OnClick="divSection_btnAdd_Click" />
-        <asp:ImageButton ID="divSection_BtnDel" runat="server" />
+        <asp:ImageButton ID="divSection_BtnDel" runat="server" OnClick="divSection_btnDel_Click" />
         <compon:GridViewEx ID="divSection_GrdUnFreeSections" runat="server" OnDataSourceRequested="divSection_GrdUnFreeSections_DataSourceRequested" />
         <div id="divEmployee" runat="server"></div>
         <asp:Label ID="Label2" runat="server" />
@@ -38,12 +38,12 @@
         <asp:TextBox ID="EditName" runat="server" />
         <asp:TextBox ID="EditFamily" runat="server" />
         <asp:TextBox ID="EditSection" runat="server" />
-        <asp:ImageButton ID="ImageButton1" runat="server" />
+        <asp:ImageButton ID="ImageButton1" runat="server" OnClick="divEmployee_BtnSearchUnEmp_Click" />
         <asp:TextBox ID="EditEmpNo1" runat="server" />
         <asp:TextBox ID="EditName1" runat="server" />
         <asp:TextBox ID="EditFamily1" runat="server" />
         <asp:TextBox ID="EditSection1" runat="server" />
-        <asp:ImageButton ID="ImageButton2" runat="server" />
+        <asp:ImageButton ID="ImageButton2" runat="server" OnClick="divEmployee_BtnSearchEmp_Click" />
         <compon:GridViewEx ID="divEmployee_GrdEmployees" runat="server" OnDataSourceRequested="divEmployee_GrdEmployees_DataSourceRequested" />
         <asp:ImageButton ID="divEmployee_btnAdd" runat="server" OnClick="divEmployee_btnAdd_Click" />
         <asp:ImageButton ID="divEmployee_btnDel" runat="server" OnClick="divEmployee_btnDel_Click" />

@@ -15,7 +15,7 @@
         <asp:CheckBox ID="chbSetManager" runat="server" />
         <asp:CheckBox ID="chbSetConferment" runat="server" />
         <asp:DropDownList ID="Edit_EmpManager" runat="server" OnSelectedIndexChanged="Edit_EmpManager_SelectedIndexChanged" AutoPostBack="true" />
-        <asp:Button ID="showModalPopup" runat="server" />
+        <asp:Button ID="showModalPopup" runat="server" OnClick="showModalPopupServerOperatorButton_Click" />
         <asp:Label ID="lblManagerRequestInfo" runat="server" />
         <asp:Label ID="lblSectionBoudget1" runat="server" />
         <asp:TextBox ID="Edit_MaxOverTimePerSection" runat="server" />

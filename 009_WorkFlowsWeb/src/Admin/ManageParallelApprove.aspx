@@ -20,7 +20,7 @@
         <ajaxco:MaskedEditExtender ID="EditLimitDuration_MaskedEditExtender" runat="server" />
         <asp:Label ID="lblRequire" runat="server" />
         <asp:DropDownList ID="cmbEmployee" runat="server" OnSelectedIndexChanged="cmbEmployee_SelectedIndexChanged" AutoPostBack="true" />
-        <asp:Button ID="showModalPopup" runat="server" />
+        <asp:Button ID="showModalPopup" runat="server" OnClick="showModalPopupServerOperatorButton_Click" />
         <asp:DropDownList ID="cmbSection" runat="server" />
         <uc:DatePicker ID="EditStartDate" runat="server" />
         <asp:Label ID="lblError" runat="server" />

@@ -16,7 +16,7 @@
         <compon:GridViewEx ID="GrdFreeEmployees" runat="server" OnDataSourceRequested="GrdFreeEmployees_DataSourceRequested" />
         <asp:ImageButton ID="btnAdd" runat="server" OnClick="btnAdd_Click" />
         <asp:ImageButton ID="btnAddAll" runat="server" OnClick="btnAddAll_Click" />
-        <asp:ImageButton ID="BtnDel" runat="server" />
+        <asp:ImageButton ID="BtnDel" runat="server" OnClick="btnDel_Click" />
         <asp:ImageButton ID="BtnDelAll" runat="server" OnClick="BtnDelAll_Click" />
         <compon:GridViewEx ID="GrdUnFreeEmployees" runat="server" OnDataSourceRequested="GrdUnFreeEmployees_DataSourceRequested" />
         <div id="divCommon" runat="server"></div>

@@ -8,7 +8,7 @@
 <asp:Image ID="Image1" runat="server" />
 <tr id="trcaptchaValue" runat="server"></tr>
 <asp:TextBox ID="txtimgcode" runat="server" />
-<asp:Button ID="BtnLogin" runat="server" />
+<asp:Button ID="BtnLogin" runat="server" OnClick="Btn_Login_Click" />
 <asp:Label ID="lblErr" runat="server" />
 <web:MainCls ID="_mc" runat="server" />
 </div>

@@ -1,7 +1,7 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="WorkFlows.Web.UC.SelectEzReason" %>
 <%@ Register Assembly="WorkFlows.Web" Namespace="WorkFlows.Tools.Component" TagPrefix="compon" %>
 <div>
-<asp:Button ID="btnSelect" runat="server" />
+<asp:Button ID="btnSelect" runat="server" OnClick="btnSelect_OnClick" />
 <div id="Pnl_Container" runat="server"></div>
 <asp:TextBox ID="EditReasonCode" runat="server" />
 <asp:TextBox ID="EditTitle" runat="server" />

@@ -8,9 +8,12 @@
         <uc:DatePicker ID="EditToDate" runat="server" />
         <asp:Label ID="lblErr" runat="server" />
         <asp:Label ID="lblManagerCount" runat="server" />
+        <asp:Button ID="showModalPopupServerOperatorButton" runat="server" OnClick="showModalPopupServerOperatorButton_Click" />
         <asp:Panel ID="panSearchEmployee" runat="server" />
         <div id="PnlprogrammaticPopup" runat="server"></div>
+        <asp:ImageButton ID="BtnExit" runat="server" OnClick="BtnExit_Click" />
         <uc:SelectManagers ID="UC_SelectManagers1" runat="server" />
+        <asp:Button ID="BtnShowReport" runat="server" OnClick="BtnShowReport_Click" />
         <web:StiWebViewer ID="StiWebViewer1" runat="server" />
         <web:MainCls ID="_mc" runat="server" />
 </asp:Content>

@@ -10,6 +10,7 @@
         <asp:DropDownList ID="ddl_AcceptCode" runat="server" />
         <asp:DropDownList ID="ddl_IsFinalApproved" runat="server" />
         <uc:SelectSections ID="SelectSections1" runat="server" />
+        <asp:ImageButton ID="BtnShowReport" runat="server" OnClick="BtnShowReport_Click" />
         <web:StiWebViewer ID="StiWebViewer1" runat="server" />
         <web:MainCls ID="_mc" runat="server" />
 </asp:Content>

@@ -9,7 +9,9 @@
         <asp:TextBox ID="EditFullName" runat="server" />
         <asp:TextBox ID="EditEmpManager" runat="server" />
         <asp:TextBox ID="EditTitle" runat="server" />
+        <asp:ImageButton ID="BtnSearchEmp" runat="server" OnClick="BtnSearchEmp_Click" />
         <compon:GridViewEx ID="GrdEmployee" runat="server" OnDataSourceRequested="GrdEmployee_DataSourceRequested" />
+        <asp:Button ID="btnReport" runat="server" OnClick="btnReport_Click" />
         <web:StiWebViewer ID="StiWebViewer1" runat="server" />
         <web:MainCls ID="_mc" runat="server" />
 </asp:Content>

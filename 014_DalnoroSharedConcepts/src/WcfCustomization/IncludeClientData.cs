@@ -46,16 +46,24 @@ namespace Dalnoro.SharedConcepts.WcfCustomization
                 return null;
 
             var headers = request.Headers;
-            headers.Add(MessageHeader.CreateHeader(ServiceGlobalParameter.ParameterNameUserSerial, UserHeaderNamespace, parameter.UserSerial));
-            headers.Add(MessageHeader.CreateHeader(ServiceGlobalParameter.ParameterNameUsername, UserHeaderNamespace, parameter.Username));
-            headers.Add(MessageHeader.CreateHeader(ServiceGlobalParameter.ParameterNameClientIp, UserHeaderNamespace, parameter.ClientIp));
+            Add(headers, ServiceGlobalParameter.ParameterNameUserSerial, UserHeaderNamespace, parameter.UserSerial);
+            Add(headers, ServiceGlobalParameter.ParameterNameUsername, UserHeaderNamespace, parameter.Username);
+            Add(headers, ServiceGlobalParameter.ParameterNameClientIp, UserHeaderNamespace, parameter.ClientIp);
 
             // The application inspector looks the operation up by its name, the last part of the action.
             var action = headers.Action ?? string.Empty;
-            headers.Add(MessageHeader.CreateHeader("Action", ApplicationHeaderNamespace, action.Substring(action.LastIndexOf('/') + 1)));
-            headers.Add(MessageHeader.CreateHeader(ServiceGlobalParameter.ParameterNameApplicationType, ApplicationHeaderNamespace, parameter.ApplicationType));
-            headers.Add(MessageHeader.CreateHeader(ServiceGlobalParameter.ParameterNameClientIp, ApplicationHeaderNamespace, parameter.ClientIp));
+            Add(headers, "Action", ApplicationHeaderNamespace, action.Substring(action.LastIndexOf('/') + 1));
+            Add(headers, ServiceGlobalParameter.ParameterNameApplicationType, ApplicationHeaderNamespace, parameter.ApplicationType);
+            Add(headers, ServiceGlobalParameter.ParameterNameClientIp, ApplicationHeaderNamespace, parameter.ClientIp);
             return null;
+        }
+
+        // Mono's CreateHeader fails on a null value; the service's inspectors read a header that is
+        // left out as they read a null one.
+        private static void Add(MessageHeaders headers, string name, string ns, object value)
+        {
+            if (value != null)
+                headers.Add(MessageHeader.CreateHeader(name, ns, value));
         }
 
         public void AfterReceiveReply(ref Message reply, object correlationState)

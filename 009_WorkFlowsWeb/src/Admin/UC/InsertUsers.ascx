@@ -16,7 +16,7 @@
 <asp:CompareValidator ID="CompareValidator1" runat="server" />
 <asp:Label ID="lblConfirm" runat="server" />
 <asp:TextBox ID="EditUsername" runat="server" />
-<asp:ImageButton ID="BtnSearchUsers" runat="server" />
+<asp:ImageButton ID="BtnSearchUsers" runat="server" OnClick="BtnSearchManager_Click" />
 <compon:GridViewEx ID="GrdUsers" runat="server" OnDataSourceRequested="GrdUsers_DataSourceRequested" OnRowDataBound="GrdUsers_RowDataBound" OnSelectedIndexChanged="GrdUsers_SelectedIndexChanged" AutoPostBack="true" />
 <web:MainCls ID="_mc" runat="server" />
 </div>

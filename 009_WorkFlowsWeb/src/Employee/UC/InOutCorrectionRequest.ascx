@@ -21,6 +21,6 @@
 <asp:Label ID="lblErr" runat="server" />
 <asp:Button ID="BtnDelete" runat="server" OnClick="BtnDelete_Click" />
 <asp:Button ID="BtnOk" runat="server" OnClick="BtnOk_Click" />
-<asp:Button ID="BtnCancel" runat="server" />
+<asp:Button ID="BtnCancel" runat="server" OnClick="btnCancel_Click" />
 <web:MainCls ID="_mc" runat="server" />
 </div>

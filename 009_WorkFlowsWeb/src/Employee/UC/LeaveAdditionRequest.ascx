@@ -12,7 +12,7 @@
 <asp:TextBox ID="EditDescription" runat="server" />
 <asp:Label ID="lblEmpNo" runat="server" />
 <asp:DropDownList ID="EditEmpNo" runat="server" />
-<asp:LinkButton ID="showModalPopup" runat="server" />
+<asp:LinkButton ID="showModalPopup" runat="server" OnClick="showModalPopupServerOperatorButton_Click" />
 <asp:Button ID="hiddenTargetControlForModalPopup" runat="server" />
 <ajaxco:ModalPopupExtender ID="programmaticModalPopup" runat="server" />
 <asp:Panel ID="programmaticPopup" runat="server" />
@@ -21,10 +21,10 @@
 <asp:LinkButton ID="btnRevers" runat="server" OnClick="btnRevers_Click" />
 <asp:Panel ID="Container" runat="server" />
 <asp:CheckBoxList ID="EditGroupEmpNo" runat="server" />
-<asp:LinkButton ID="BtnGroupOk" runat="server" />
-<asp:LinkButton ID="BtnGroupCancel" runat="server" />
+<asp:LinkButton ID="BtnGroupOk" runat="server" OnClick="hideModalPopupViaServer_Click" />
+<asp:LinkButton ID="BtnGroupCancel" runat="server" OnClick="hideModalPopupViaServer_Click" />
 <asp:Label ID="lblErr" runat="server" />
-<asp:Button ID="BtnCancel" runat="server" />
+<asp:Button ID="BtnCancel" runat="server" OnClick="btnCancel_Click" />
 <asp:Button ID="BtnDelete" runat="server" OnClick="BtnDelete_Click" />
 <asp:Button ID="BtnOk" runat="server" OnClick="BtnOk_Click" />
 <web:MainCls ID="_mc" runat="server" />

@@ -25,19 +25,19 @@
 <asp:TextBox ID="EditDescription" runat="server" />
 <asp:Label ID="lblEmpNo" runat="server" />
 <asp:DropDownList ID="EditEmpNo" runat="server" OnSelectedIndexChanged="EditEmpNo_SelectedIndexChanged" AutoPostBack="true" />
-<asp:LinkButton ID="showModalPopup" runat="server" />
+<asp:LinkButton ID="showModalPopup" runat="server" OnClick="showModalPopupServerOperatorButton_Click" />
 <asp:Button ID="hiddenTargetControlForModalPopup" runat="server" />
 <ajaxco:ModalPopupExtender ID="programmaticModalPopup" runat="server" />
 <asp:Panel ID="programmaticPopup" runat="server" />
 <asp:Panel ID="programmaticPopupDragHandle" runat="server" />
 <asp:Panel ID="Container" runat="server" />
 <asp:CheckBoxList ID="EditGroupEmpNo" runat="server" />
-<asp:LinkButton ID="BtnGroupOk" runat="server" />
-<asp:LinkButton ID="BtnGroupCancel" runat="server" />
+<asp:LinkButton ID="BtnGroupOk" runat="server" OnClick="hideModalPopupViaServer_Click" />
+<asp:LinkButton ID="BtnGroupCancel" runat="server" OnClick="hideModalPopupViaServer_Click" />
 <asp:Label ID="lblErr" runat="server" />
 <asp:Button ID="BtnDelete" runat="server" OnClick="BtnDelete_Click" />
 <asp:Button ID="BtnOk" runat="server" OnClick="BtnOk_Click" />
-<asp:Button ID="BtnCancel" runat="server" />
+<asp:Button ID="BtnCancel" runat="server" OnClick="btnCancel_Click" />
 <asp:Label ID="lblWarning" runat="server" />
 <asp:Label ID="lblCountInfo" runat="server" />
 <asp:Label ID="lblCountMonthInfo" runat="server" />

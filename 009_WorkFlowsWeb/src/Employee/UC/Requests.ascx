@@ -6,7 +6,7 @@
 <asp:Label ID="LblDesc" runat="server" />
 <asp:PlaceHolder ID="PH_Container" runat="server" />
 <asp:Label ID="LblReqCaption" runat="server" />
-<asp:ImageButton ID="BtnAddRequest" runat="server" />
+<asp:ImageButton ID="BtnAddRequest" runat="server" OnClick="BtnAdd_Click" />
 <asp:ImageButton ID="BtnDeleteRequest" runat="server" OnClick="BtnDeleteRequest_Click" />
 <asp:ImageButton ID="BtnRefresh" runat="server" OnClick="BtnRefresh_Click" />
 <asp:Label ID="lblCards" runat="server" />
