@@ -69,6 +69,7 @@ namespace WorkFlows.Web.Tests
                 File.Copy(file, Path.Combine(site, relative));
             }
             File.Copy(typeof(SiteHost).Assembly.Location, Path.Combine(site, "bin", Path.GetFileName(typeof(SiteHost).Assembly.Location)));
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => Directory.Delete(site, true);
             return (SiteHost)ApplicationHost.CreateApplicationHost(typeof(SiteHost), "/", site);
         }
 
