@@ -18,6 +18,7 @@ namespace SelleZo.Business
         private readonly List<DtoAutoCalcEventWithMonthFlag> _newDataFilesDefault;
         private readonly List<DtoAutoCalcEventWithMonthFlag> _newDataFiles;
         private PersianDateTime _lastRunEventReport;
+        private readonly Timer _timer;
 
         public static double TimeForTimerInterval;
         private const int DelayMinutesForTimerInterval = 199;
@@ -32,9 +33,13 @@ namespace SelleZo.Business
             _newDataFiles = new List<DtoAutoCalcEventWithMonthFlag>();
             SetLastRunLastCalc(PersianDateTime.Now);
 
-            var timer = new Timer(TimeForTimerInterval);
-            GC.SuppressFinalize(timer);
-            timer.Elapsed += timer_Elapsed;
+            if (TimeForTimerInterval > 0)
+            {
+                _timer = new Timer(TimeForTimerInterval);
+                GC.SuppressFinalize(_timer);
+                _timer.Elapsed += timer_Elapsed;
+                _timer.Start();
+            }
         }
 
         private static readonly Lazy <ManageEventReporter> Lazy =
