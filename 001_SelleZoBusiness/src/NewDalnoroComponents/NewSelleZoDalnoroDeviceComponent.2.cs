@@ -103,10 +103,9 @@ namespace SelleZo.Business.NewDalnoroComponents
                                 DtoDeviceFingerData fingerData = new DtoDeviceFingerData();
                                 fingerData.FPTemplateNumber = template.TemplateNumber;
                                 fingerData.TemplateData = template.TemplateData;
-                                // The template is tagged with the employee number, while the user
-                                // record above carries the device pin, so the two differ whenever
-                                // the pin is not the employee number.
-                                fingerData.UserNumber = (uint)employeeNumber;
+                                // The template is tagged with the device pin, matching the user
+                                // record above.
+                                fingerData.UserNumber = (uint)pin;
                                 fingerData.FPPrivilege = (uint)template.EmployeeLevel;
                                 FingerDataCollection.Add(fingerData);
                             }
@@ -118,7 +117,7 @@ namespace SelleZo.Business.NewDalnoroComponents
                                 DtoDeviceFaceData faceData = new DtoDeviceFaceData();
                                 faceData.FRTemplateNumber = template.TemplateNumber;
                                 faceData.TemplateData = template.TemplateData;
-                                faceData.UserNumber = (uint)employeeNumber;
+                                faceData.UserNumber = (uint)pin;
                                 faceData.FRPrivilege = (uint)template.EmployeeLevel;
                                 // TemplateData is known to be non-null here because null templates
                                 // were filtered out when loading.
@@ -131,15 +130,15 @@ namespace SelleZo.Business.NewDalnoroComponents
                 using (IDeviceDriver character = DriverFactory.GetDevice(deviceInfo))
                 {
                     character.Connect(deviceInfo);
-                    // The upload result is not checked, so a device that rejects the user does not
-                    // raise an error here.
+                    // A device that rejects the user raises a service error here.
                     bool deviceUpload = character.CommandUploadUserInformation(deviceUserInfo);
+                    if (!deviceUpload)
+                        throw ExceptionHelper.CreateServiceException(OperationResultStatus.DeviceConnectionStatusFail, "Upload user information failed");
                 }
             }
         }
         /// <summary>
-        /// Wipes the device's data; the driver's result is not checked, so a failed clear raises no
-        /// error here.
+        /// Wipes the device's data; a failed clear raises a service error.
         /// </summary>
         public void CommunicationClearData(DtoDeviceInfo deviceInfo)
         {
@@ -147,6 +146,8 @@ namespace SelleZo.Business.NewDalnoroComponents
             {
                 deviceDriver.Connect(deviceInfo);
                 bool deviceClear = deviceDriver.CommandClearData();
+                if (!deviceClear)
+                    throw ExceptionHelper.CreateServiceException(OperationResultStatus.DeviceConnectionStatusFail, "Clear data failed");
             }
         }
         /// <summary>
