@@ -84,6 +84,7 @@ namespace SelleZo.Business.NewDalnoroComponents
                                 );
                         }
 
+                        var pendingIds = new List<long>();
                         using (var dalnoroDataFileC = new NewSelleZoDalnoroDataFileComponent(this.RepositoryFactory))
                         {
                             try
@@ -91,9 +92,11 @@ namespace SelleZo.Business.NewDalnoroComponents
                                 // The device identifier is fixed at "012" for records from this
                                 // service.
                                 var collectDataFiles = dalnoroDataFileC.ConvertWebServiceInputToDataFile("012", att.result.items);
+                                pendingIds.AddRange(collectDataFiles.Select(p => (long)p.LogID));
                                 foreach (var dataFile in collectDataFiles)
                                 {
                                     var isSave = dalnoroDataFileC.SaveWebServiceData(dataFile);
+                                    pendingIds.Remove(dataFile.LogID);
                                     // Duplicate and existing-key results count as already present,
                                     // not as failures, so re-downloading the same records raises
                                     // no failure count.
@@ -128,7 +131,7 @@ namespace SelleZo.Business.NewDalnoroComponents
                             {
                                 // Only the status of the first validation error is kept; the batch
                                 // ends here, and records after the failing one in this batch are
-                                // not saved.
+                                // not saved but are sent back as unread below.
                                 res.Status = valEx.ValidationErrors.Select(p => p.OperationResultStatus).First();
                                 res.Message = valEx.Message;
                                 LoggingSystem.LogError(valEx, "Error on save data file on web service", valEx.StackTrace);
@@ -146,6 +149,7 @@ namespace SelleZo.Business.NewDalnoroComponents
                                 LoggingSystem.LogError(ex, "Error on save data file On web service");
                             }
                         }
+                        successIds.AddRange(pendingIds);
                         // successIds is never cleared, so every later page sends again the IDs
                         // failed on earlier pages. The IDs are narrowed from long to int for this
                         // call.
@@ -165,6 +169,7 @@ namespace SelleZo.Business.NewDalnoroComponents
                         // The access key goes in the query string; each reply carries a requestId
                         // that must be echoed back in the confirm call.
                         att = webApi.Get<DtoDeviceWebApiAttendance>("api/Log/GetNewLogs?key=" + dalnoroConfig.WebServiceKey);
+                        var pendingIds = new List<long>();
                         using (var dalnoroDataFileC = new NewSelleZoDalnoroDataFileComponent(this.RepositoryFactory))
                         {
                             try
@@ -172,9 +177,11 @@ namespace SelleZo.Business.NewDalnoroComponents
                                 // requestId and remainderTimes from the reply are passed to the
                                 // conversion step, which turns them into the records to save.
                                 var collectDataFiles = dalnoroDataFileC.ConvertWebServiceInputToDataFile(att.requestId, att.remainderTimes);
+                                pendingIds.AddRange(collectDataFiles.Select(p => (long)p.LogID));
                                 foreach (var dataFile in collectDataFiles)
                                 {
                                     var isSave = dalnoroDataFileC.SaveWebServiceData(dataFile);
+                                    pendingIds.Remove(dataFile.LogID);
                                     switch (isSave)
                                     {
                                         case OperationResultStatus.Successful:
@@ -216,9 +223,10 @@ namespace SelleZo.Business.NewDalnoroComponents
                                 LoggingSystem.LogError(ex, "Error on save data file On web service");
                             }
                         }
+                        successIds.AddRange(pendingIds);
                         // Confirms this requestId and returns the accumulated failed LogIDs. This
-                        // runs even when saving threw, so the batch is confirmed whatever the save
-                        // outcome.
+                        // runs even when saving threw; records left unsaved are returned among the
+                        // failed LogIDs.
                         webApi.PostAsJson<List<long>>($"api/Log/ConfirmNewLogs?key={dalnoroConfig.WebServiceKey}&requestId={att.requestId}", successIds);
                     }while (att.remainderTimes > 0);
 
