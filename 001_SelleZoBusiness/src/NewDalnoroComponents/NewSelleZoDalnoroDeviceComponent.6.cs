@@ -222,7 +222,7 @@ namespace SelleZo.Business.NewDalnoroComponents
                             EmployeeNumbers = employeeNumbers
                         });
 
-                        newEmployees.AddRange(employees.Select(x => x.EmployeeNumber).ToList());
+                        newEmployees.AddRange(employees.Select(x => (int)x.UserUpdateDate).ToList());
                     }
                     else
                     {
