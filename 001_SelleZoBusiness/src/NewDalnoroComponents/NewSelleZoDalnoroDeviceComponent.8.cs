@@ -196,14 +196,16 @@ namespace SelleZo.Business.NewDalnoroComponents
                             maxId = item.Result.Result.ToList().Max(x => x.Id);
                         }
 
+                        webAPIConnection.Dispose();
                     } while (maxId != lastMaxId);
                 }
                 else
                 {
 
+                    WebApiConnection webAPIConnection = null;
                     try
                     {
-                        var webAPIConnection = new WebApiConnection(newDalnoroConfig.IpService, newDalnoroConfig.ClientKey);
+                        webAPIConnection = new WebApiConnection(newDalnoroConfig.IpService, newDalnoroConfig.ClientKey);
                         // The dates are formatted with the current culture here, unlike the fixed
                         // "yyyy/MM/dd HH:mm:ss" format used on the paged endpoint.
                         var result = webAPIConnection.Get<List<DtoLogDataWebApi>>($"api/Log/GetLogs?key={newDalnoroConfig.ClientKey}&startDate={startDate}&endDate={endDate}");
@@ -264,6 +266,10 @@ namespace SelleZo.Business.NewDalnoroComponents
                         Dalnoro.Common.LoggingSystem.LogError(ex, "Error On Get User Summary Info Web Service");
                         readoutResult.AddOperationResultStatus(OperationResultStatus.ErrorOccurred);
                         readoutResult.AddMessageAndAppend(ex.Message);
+                    }
+                    finally
+                    {
+                        webAPIConnection?.Dispose();
                     }
 
                 }
