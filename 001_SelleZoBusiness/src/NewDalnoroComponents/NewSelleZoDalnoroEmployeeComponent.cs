@@ -33,8 +33,8 @@ namespace SelleZo.Business.NewDalnoroComponents
 			try
 			{
 				// The config is looked up by rateExchangeId, not branchCode; if no config is
-				// cached for that key the lookup returns null and this line throws.
-				if (!paramFileComponent.GetBranchConfigFromCache(rateExchangeId).RateExchangeUsed)
+				// cached for that key the lookup returns null and the branch code passes through.
+				if (paramFileComponent.GetBranchConfigFromCache(rateExchangeId)?.RateExchangeUsed != true)
 					return branchCode;
 
 				var employeeFilter = new NewEmployeeFilter();
@@ -79,7 +79,7 @@ namespace SelleZo.Business.NewDalnoroComponents
 			NewSelleZoDalnoroParamFileComponent paramFileComponent = new NewSelleZoDalnoroParamFileComponent(RepositoryFactory);
 			try
 			{
-				if (!paramFileComponent.GetBranchConfigFromCache(rateExchangeId).RateExchangeUsed)
+				if (paramFileComponent.GetBranchConfigFromCache(rateExchangeId)?.RateExchangeUsed != true)
 					return cocoId;
 
 				var employeeFilter = new NewEmployeeFilter();
