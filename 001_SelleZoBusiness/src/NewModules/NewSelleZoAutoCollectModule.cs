@@ -41,6 +41,8 @@ namespace SelleZo.Business.NewModules
 
         private readonly System.Timers.Timer _waitForDeviceBusyTimer;
 
+        private int _waitForDeviceBusyTimerRunning;
+
         private readonly NewDalnoroConfig _dalnoroConfig;
 
         private static IRepositoryFactory _repositoryFactory;
@@ -67,7 +69,22 @@ namespace SelleZo.Business.NewModules
             _waitForDeviceBusyTimer.Interval = TimeSpan.FromMilliseconds(_forceRestCollectTimeInterval).TotalMilliseconds;
             _waitForDeviceBusyTimer.Start();
 
-            _waitForDeviceBusyTimer.Elapsed += _waitForDeviceBusyTimer_Elapsed;
+            _waitForDeviceBusyTimer.Elapsed += WaitForDeviceBusyTimerElapsedOnce;
+        }
+
+        private void WaitForDeviceBusyTimerElapsedOnce(object sender, ElapsedEventArgs e)
+        {
+            if (Interlocked.Exchange(ref _waitForDeviceBusyTimerRunning, 1) == 1)
+                return;
+
+            try
+            {
+                _waitForDeviceBusyTimer_Elapsed(sender, e);
+            }
+            finally
+            {
+                Interlocked.Exchange(ref _waitForDeviceBusyTimerRunning, 0);
+            }
         }
 
         /// <summary>
