@@ -21,8 +21,11 @@ namespace ServiceShared.WcfCustomization
             System.ServiceModel.IClientChannel channel,
             System.ServiceModel.InstanceContext instanceContext)
         {
-            string action = request.Headers.GetHeader<string>(
-                request.Headers.FindHeader("Action", "http://www.headers.example/"));
+            // The operation is the one the message's own action dispatches to: the last part of
+            // that action names it, as it does in the Action header the client copies from it.
+            string action = request.Headers.Action;
+            if (action != null)
+                action = action.Substring(action.LastIndexOf('/') + 1);
             if (string.IsNullOrEmpty(action))
                 return null;
 

@@ -28,14 +28,15 @@ namespace Dalnoro.Tests.ServiceSharedParts
             }
         }
 
-        private static object Receive(ApplicationEnum application)
+        private static object Receive(ApplicationEnum application, bool actionHeader = true)
         {
             var factory = new ChannelFactory<IReportService>(new BasicHttpBinding(), new EndpointAddress("http://localhost/ReportService"));
             var channel = (IContextChannel)factory.CreateChannel();
             using (new OperationContextScope(new OperationContext(channel)))
             {
                 var request = Message.CreateMessage(MessageVersion.Soap11, "http://tempuri.org/IReportService/MakeReport");
-                request.Headers.Add(MessageHeader.CreateHeader("Action", HeaderNamespace, "MakeReport"));
+                if (actionHeader)
+                    request.Headers.Add(MessageHeader.CreateHeader("Action", HeaderNamespace, "MakeReport"));
                 request.Headers.Add(MessageHeader.CreateHeader("ApplicationType", HeaderNamespace, (ApplicationEnum?)application));
                 new ApplicationMessageInspector().AfterReceiveRequest(ref request, null, new InstanceContext(new ReportService()));
                 return CustomeOperationContext.Current.Items["ApplicationType"];
@@ -52,6 +53,10 @@ namespace Dalnoro.Tests.ServiceSharedParts
                 Assert.Equal(ApplicationEnum.WebDalnoro, Receive(ApplicationEnum.WebDalnoro));
                 var refusal = Assert.Throws<DalnoroException>(() => Receive(ApplicationEnum.WebWorkflow));
                 Assert.Contains("MakeReport", refusal.Message);
+
+                // A client that sends no Action header is checked on the operation its message calls.
+                Assert.Equal(ApplicationEnum.WebDalnoro, Receive(ApplicationEnum.WebDalnoro, false));
+                Assert.Throws<DalnoroException>(() => Receive(ApplicationEnum.WebWorkflow, false));
             }
             finally
             {
