@@ -1,3 +1,4 @@
+using System;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Dispatcher;
@@ -18,14 +19,23 @@ namespace ServiceShared.WcfCustomization
         /// </summary>
         public object AfterReceiveRequest(ref Message request, IClientChannel channel, InstanceContext instanceContext)
         {
-            // Throws if the string form contains no '{', because IndexOf then returns -1 and the
-            // substring start becomes -2. A '{' at index 0 also throws.
-            string xmlContent = request.ToString().Substring(request.ToString().IndexOf('{') - 1);
+            // Starts one character before the first '{', or at the start of the string form when
+            // there is no '{' or it is at index 0.
+            string requestText = request.ToString();
+            string xmlContent = requestText.Substring(Math.Max(0, requestText.IndexOf('{') - 1));
             if (string.IsNullOrWhiteSpace(xmlContent)) return null;
 
             // retrieve the method from the service
+            string operationName = request.Headers.Action;
+            object httpOperationName;
+            if (request.Properties.TryGetValue("HttpOperationName", out httpOperationName) && httpOperationName is string)
+                operationName = (string)httpOperationName;
+            else if (operationName != null)
+                operationName = operationName.Substring(operationName.LastIndexOf('/') + 1);
+            if (string.IsNullOrEmpty(operationName)) return null;
+
             System.Reflection.MethodInfo method = instanceContext.Host.Description.Endpoints[0].Contract.
-                ContractType.GetMethod(xmlContent);
+                ContractType.GetMethod(operationName);
 
             if (method == null) return null;
 
