@@ -16,10 +16,12 @@ namespace ServiceShared.WcfCustomization
             var operation = instanceContext.Host.Description.ServiceType.GetMethod(action);
             if (null == operation) return null;
 
+            // An operation with no attribute is open to all; one with any attribute needs the user
+            // headers unless it is marked AnnonymousOperation.
             var methods = operation.GetCustomAttributes(false);
-            foreach (var method in methods)
+            var anonymous = operation.GetCustomAttributes(typeof(AnnonymousOperationAttribute), false);
             {
-                if (method.GetType() != typeof(AnnonymousOperationAttribute))
+                if (methods.Length > 0 && anonymous.Length == 0)
                 {
                     string username;
                     int indexExtUserSerial = request.Headers.FindHeader("UserSerial", "http://www.soapheaders.example/");
