@@ -29,7 +29,8 @@ namespace Dalnoro.ExternalServices.Tests
         private static string Failure(HttpResponseMessage response)
         {
             Assert.Equal(HttpStatusCode.NoContent, response.StatusCode);
-            return response.Headers.Contains("ErrorMessage") ? response.Headers.GetValues("ErrorMessage").First() : response.Content.ReadAsStringAsync().Result;
+            // A 204 carries no body, so the codes must come in the ErrorMessage header.
+            return response.Headers.GetValues("ErrorMessage").First();
         }
 
         [Fact]

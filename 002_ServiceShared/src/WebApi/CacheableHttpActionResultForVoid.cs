@@ -110,11 +110,12 @@ namespace ServiceShared.WebApi
 
                 }
 
-                // Unlike the generic result, this response is built without the request and puts
-                // the codes in a string body.
+                // Unlike the generic result, this response is built without the request; as there,
+                // a 204 carries no body, so the codes travel in the ErrorMessage header.
                 HttpResponseMessage notfullfilledStatus =
                     new HttpResponseMessage(System.Net.HttpStatusCode.NoContent);
-                notfullfilledStatus.Content = new StringContent(stringBuilder.ToString());
+                notfullfilledStatus.Headers.Add("ErrorMessage",
+                    new ServiceMessageFormatter().FormatResponseMessageString(stringBuilder.ToString()));
 
                 notfullfilledStatus.ReasonPhrase = "Error On Action";
 
