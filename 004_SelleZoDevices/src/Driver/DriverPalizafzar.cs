@@ -28,6 +28,7 @@ namespace SelleZo.Devices.Driver
         public override DtoDeviceInfoTestLink TestConnection()
         {
             var testResult = PalizafzarServer.Get().Connect(DeviceInfo);
+            IsDeviceConnected = testResult;
 
             if (!IsDeviceConnected)
                 return DtoDevice.CreateNotConnected();
