@@ -179,7 +179,7 @@ namespace SelleZo.Devices.Driver
 
             if (ret > XLinkStatusCode.LL_SUCCESS)
             {
-                new InputParameterValidationException(
+                throw new InputParameterValidationException(
                     ret,
                     DeviceInfo.DeviceModelType,
                     DeviceInfo.DeviceCode,
@@ -271,7 +271,7 @@ namespace SelleZo.Devices.Driver
                     // The models listed here take a key of 8 or 9 characters.
                     if (key.Length < 8 || key.Length > 9)
                     {
-                        new InputParameterValidationException(OperationResultStatus.ParameterTypeMismatched, "");
+                        throw new InputParameterValidationException(OperationResultStatus.ParameterTypeMismatched, "");
                     }
 
                     var ret = xLink.pwSendDeviceKey(LinkPara, key);
@@ -690,13 +690,13 @@ namespace SelleZo.Devices.Driver
             // becomes "000000123".
             var communicationKey = newPassword.PadLeft(9, '0');
 
-            var bytes = Encoding.ASCII.GetBytes(communicationKey);
+            var keyBytes = Encoding.ASCII.GetBytes(communicationKey);
 
-            bytes = new byte[cllPW_PARA_BUF_LEN];
+            var bytes = new byte[cllPW_PARA_BUF_LEN];
 
             for (var index = 0; index < 9; index++)
             {
-                bytes[index] = (byte)(0x30 + index);
+                bytes[index] = keyBytes[index];
             }
 
             var numberOfSectorChanged = xLink.pwSetCommunicationKey(
@@ -759,7 +759,7 @@ namespace SelleZo.Devices.Driver
                     return new List<DtoDeviceAttendanceRecord>();
                 }
 
-                new InputParameterValidationException(
+                throw new InputParameterValidationException(
                     status,
                     DeviceInfo.DeviceModelType,
                     DeviceInfo.DeviceCode,
@@ -1054,14 +1054,14 @@ namespace SelleZo.Devices.Driver
                     var adapter = 0;
                     for (var index = 0; index < lastValidIndex; index += 1)
                     {
-                        // Each entry starts with a 16-bit little-endian size. After a kept entry,
+                        // Each entry starts with a 16-bit little-endian size. After each entry,
                         // the offset moves on by size plus 2. For example, a size of 512 at offset
                         // 0 puts the next entry at offset 514.
                         var fpSize = BitConverter.ToInt16(numberOfFprints, adapter);
                         if (fpSize >= 0x10)
                         {
                             var buffer = new byte[fpSize];
-                            Array.Copy(numberOfFprints, adapter, buffer, 0x00, fpSize);
+                            Array.Copy(numberOfFprints, adapter + 0x02, buffer, 0x00, fpSize);
                             var fingerData = new DtoDeviceFingerData
                             {
                                 FingerIndex = index + 0x01,
@@ -1070,8 +1070,9 @@ namespace SelleZo.Devices.Driver
                                 UserId = userId
                             };
                             userInfoResult.FingerDatas.Add(fingerData);
-                            adapter += fpSize + 0x02;
                         }
+
+                        adapter += fpSize + 0x02;
                     }
                 }
                 catch (Exception ex)
@@ -1813,7 +1814,7 @@ namespace SelleZo.Devices.Driver
             if (CollectionHelper.IsCollectionNullOrEmpty(userInfo.FingerDatas)) return false;
 
             var size = 0;
-            var fingers = new byte[cllPW_PARA_BUF_LEN];
+            var fingers = new byte[Math.Max(cllPW_PARA_BUF_LEN, userInfo.FingerDatas.Sum(x => Math.Max(x.Template.Count(), 10)))];
 
             // Templates are sent in FingerIndex order. Any template shorter than 10 bytes is
             // padded with 0xFF up to 10 bytes. The device is told how many fingers to expect
