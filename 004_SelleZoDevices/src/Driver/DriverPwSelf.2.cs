@@ -77,7 +77,8 @@ namespace SelleZo.Devices.Driver
 
         public override DtoDeviceInfoTestLink TestConnection()
         {
-            Connect();
+            if (!Connect())
+                IsDeviceConnected = false;
 
             if (!IsDeviceConnected)
                 return new DtoDeviceInfoTestLink();
@@ -126,9 +127,9 @@ namespace SelleZo.Devices.Driver
             string password = newPassword.PadLeft(8, '0');
             byte[] passwordArray = new byte[128];
 
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < password.Length; i++)
             {
-                passwordArray[i] = (byte)('1' + i);
+                passwordArray[i] = (byte)password[i];
             }
 
             short errorCode = link.SetPassword(linkParams, passwordArray, 0);
