@@ -202,7 +202,7 @@ namespace SelleZo.Devices.Driver
             if (secondResult > 0 && secondResult != (short)ExceptionType.Connection
                  && firstResult > 0 && firstResult != (short)ExceptionType.Connection)
             {
-                var lex = new InputParameterValidationException(secondResult,
+                throw new InputParameterValidationException(secondResult,
                     link.getLastLinkSocketIpaddress(this), link.getLastLinkSocketPort(this), "");
             }
 
@@ -237,7 +237,7 @@ namespace SelleZo.Devices.Driver
                 {
                     return new List<DtoSelfDeviceAttendanceRecord>();
                 }
-                var lex = new InputParameterValidationException(result,
+                throw new InputParameterValidationException(result,
                     link.getLastLinkSocketIpaddress(this), link.getLastLinkSocketPort(this), "");
             }
 
