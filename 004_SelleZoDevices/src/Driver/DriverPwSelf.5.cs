@@ -46,7 +46,7 @@ namespace SelleZo.Devices.Driver
             var i = endDate.Subtract(startDate).TotalDays;
 
             // Steps in 30-day strides from startDate, with i as the whole-day span. A 65-day range
-            // queries offsets 0, 30 and 60, and each query uses the same date for start and end.
+            // queries offsets 0, 30 and 60, and each query covers up to 30 days, ending no later than endDate.
             for (int j = 0; j <= i; j += 30)
             {
                 var startRange = startDate.AddDays(j);
@@ -56,12 +56,20 @@ namespace SelleZo.Devices.Driver
                     m = (byte)startRange.Date.Month,
                     d = (byte)startRange.Date.Day
                 };
+                var endRange = startRange.Date.AddDays(29) > endDate.Date ? endDate.Date : startRange.Date.AddDays(29);
+                DATE_TYPE ee = new DATE_TYPE()
+                {
+                    y = (short)endRange.Year,
+                    m = (byte)endRange.Month,
+                    d = (byte)endRange.Day
+                };
 
                 // The delay grows with protocolId and is applied before every stride, including
                 // the first.
                 System.Threading.Thread.Sleep(protocolId + 300);
 
-                var ret = link.Get_Tm_Af_App_In_Out_Time_Ex(linkParams, deviceFolder, es, es, ref slCardMaxSize, ref errorInfo, ref inOutExRecords, 0, (byte)validDays, true);
+                slCardMaxSize = 0X7FF0;
+                var ret = link.Get_Tm_Af_App_In_Out_Time_Ex(linkParams, deviceFolder, es, ee, ref slCardMaxSize, ref errorInfo, ref inOutExRecords, 0, (byte)validDays, true);
                 // Return code 2002 is let through together with zero and negative codes. Any other
                 // positive code aborts the whole read, so records collected from earlier strides
                 // are discarded.
