@@ -46,18 +46,21 @@ namespace SelleZo.Devices.Driver
 
         private short SendUserTemplates(List<DtoDeviceUserInfo> userList)
         {
-            // Users with no photo data are skipped. Each result from SendTemplatePhoto is
-            // discarded, so the return value never reflects a failed push.
+            // Users with no photo data are skipped. A failed push from SendTemplatePhoto is
+            // kept and returned once every user has been tried.
+            var success = (short)ResourceReader.ReadInt32(4532);
+            var result = success;
             foreach (var user1 in userList.Where(d => d.Data.IsCollectionNotNullOrEmpty()))
             {
                 var tpl = new DtoBaseTemplate();
                 tpl.SetPin(user1.UserId);
                 tpl.SetData(user1.Data);
 
-                SendTemplatePhoto(tpl);
+                var res = SendTemplatePhoto(tpl);
+                if (res != success) result = res;
             }
 
-            return (short)ResourceReader.ReadInt32(4532);
+            return result;
         }
 
         public override bool ClearData() => ResourceReader.ReadInt32(4536) != 0;
