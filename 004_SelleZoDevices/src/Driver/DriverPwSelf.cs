@@ -86,7 +86,7 @@ namespace SelleZo.Devices.Driver
             this.dataDirectory = LanguageHelper.GetTranslation(T.HrsDateSeparator);
             this.deviceKey = string.Format(CultureInfo.CurrentCulture, "{0} {1}",
                 LanguageHelper.GetTranslation(T.DateFormatForConsole), LanguageHelper.GetTranslation(T.HrsTimeFormat));
-            this.protocolId = LanguageHelper.GetTranslation(T.DateSeparatorType);
+            this.protocolId = int.Parse(LanguageHelper.GetTranslation(T.DateSeparatorType), CultureInfo.InvariantCulture);
             // This value is a timeout in milliseconds. The two TA models get the TCP/IP default,
             // and every other model gets the general default.
             this.connectionState = (deviceInfo.HardwareModelType == DeviceRawInformationEnum.PW7_TA108
