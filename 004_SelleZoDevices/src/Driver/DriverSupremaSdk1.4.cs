@@ -145,13 +145,13 @@ namespace SelleZo.Devices.Driver
                                 });
                             }
                             // Only one face entry is added, at index 0 with the first face
-                            // checksum. Its template is the faceTemplateBuffer array itself, so a
-                            // later read into that buffer shows through in this DTO.
+                            // checksum. Its template is a copy of faceTemplateBuffer, so a later
+                            // read into that buffer does not change this DTO.
                             da.FaceData.Add(new DtoDeviceFaceData()
                             {
                                 DeviceId = dssbsuser.ID,
                                 FaceIndex = 0,
-                                Template = faceTemplateBuffer,
+                                Template = (byte[])faceTemplateBuffer.Clone(),
                                 Checksum = dssbsuser.faceChecksum[0]
                             });
                         }
