@@ -24,7 +24,7 @@ namespace SelleZo.Devices.Driver
             // for it.
             if (deviceHandle > 0 && !IsDeviceEnable && IsDeviceConnected)
             {
-                Disable();
+                EnableDevice();
             }
             // Disconnect comes after the enable-state step, because that step still needs a live
             // connection to reach the terminal.
@@ -33,7 +33,7 @@ namespace SelleZo.Devices.Driver
                 Disconnect();
             }
             // The flag is set before base.Dispose runs, so a second Dispose call returns at the
-            // guard above and never disables or disconnects the terminal twice.
+            // guard above and never re-enables or disconnects the terminal twice.
             isDisposed = true;    // Prevent duplicate cleanup
             base.Dispose(disposing);
         }
