@@ -272,6 +272,7 @@ namespace SelleZo.Devices.Driver
                 }
             }
 
+            SelfHolder039.Invoke(buffer);
             return count;
         }
 
