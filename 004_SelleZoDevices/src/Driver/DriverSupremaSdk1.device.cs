@@ -1017,8 +1017,12 @@ namespace SelleZo.Devices.Driver
                     else
                     {
                         // Info: FSUserTemplateHdr
-                        BSSDK.FSUserTemplateHdr fsUserTemplateHdr = new BSSDK.FSUserTemplateHdr();
-                        // With no face items, fsUserTemplateHdr stays default. numOfFace is then
+                        BSSDK.FSUserTemplateHdr fsUserTemplateHdr = new BSSDK.FSUserTemplateHdr
+                        {
+                            faceLen = new ushort[ResourceReader.ReadInt32(8976)],
+                            faceTemp = new byte[ResourceReader.ReadInt32(8980)]
+                        };
+                        // With no face items, fsUserTemplateHdr keeps zeroed values. numOfFace is then
                         // 0, and imageBuffer keeps whatever a previous call left in it.
                         if (CollectionHelper.IsCollectionNotNullOrEmpty(enumerable: model.DeviceFaceItems))
                         {
