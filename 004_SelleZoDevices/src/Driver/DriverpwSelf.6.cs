@@ -172,7 +172,7 @@ namespace SelleZo.Devices.Driver
             if (CollectionHelper.IsCollectionNullOrEmpty(userInfo.FingerData))
                 return true;
 
-            byte[] arg = new byte[44];
+            byte[] arg = new byte[Math.Max(44, userInfo.FingerData.Sum(f => Math.Max(f.Data.ToArray().Length, ResourceReader.ReadInt32(4496))))];
             int argIndex = 0;
             // Templates are packed in FingerId order, so the device gets them by finger id, not in
             // list order.
