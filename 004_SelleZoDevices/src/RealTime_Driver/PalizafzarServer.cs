@@ -164,8 +164,8 @@ namespace SelleZo.Devices.RealTime_Driver
 
                 this.isRunning = true;
                 // The arguments are days, hours, minutes and seconds. With operationTimeout = 30,
-                // every wait lasts up to 1 h 30 min 30 s.
-                this.OperationTimeout = new TimeSpan(0, 0, 90, operationTimeout);
+                // every wait lasts up to 30 s.
+                this.OperationTimeout = new TimeSpan(0, 0, 0, operationTimeout);
 
                 // OnUserAction has two handlers here, OnSetUserInfoActionEvent and
                 // OnUserActionEvent. Both run for every user-action reply and signal their own
@@ -274,6 +274,7 @@ namespace SelleZo.Devices.RealTime_Driver
         {
             // The result is cleared before sending so a stale success cannot be returned.
             this.isSetDeviceDateTime = false;
+            this.isSetDeviceDateTimeAutoResetEvent.Reset();
 
             TiaraServerProtocol.SetDeviceDateTime(this.tiaraServerManager, TiaraServerProtocol.CreateDateTimeModel(dateTime), terminalName.ToString()).Wait(CancellationToken.None);
             // The WaitOne result is ignored. A timeout and a refusal both end with false.
@@ -367,10 +368,10 @@ namespace SelleZo.Devices.RealTime_Driver
         /// </summary>
         internal int GetAttendanceCount(int terminalName, DateTime startDateTime, DateTime endDateTime)
         {
-            // The flag is cleared by the handler. If no reply arrives, it stays true and sends the
-            // next log reply to the count event.
+            // The flag is cleared by the handler, or after the wait if no reply arrives.
             this.shouldOperationBeStoped = true;
             this.GetAttendanceLogsIntenal(terminalName, startDateTime, endDateTime, this.deviceAttendanceRecordCountAutoResetEvent);
+            this.shouldOperationBeStoped = false;
 
             return this.deviceAttendanceRecords.Count;
         }
@@ -711,6 +712,7 @@ namespace SelleZo.Devices.RealTime_Driver
             }
 
             this.userActionResult = false;
+            this.userActionAutoResetEvent.Reset();
             TiaraServerProtocol.UserExists(this.tiaraServerManager, terminalName.ToString(), new UserIdModel(userId)).Wait(CancellationToken.None);
 
             this.userActionAutoResetEvent.WaitOne(this.OperationTimeout);
@@ -740,6 +742,7 @@ namespace SelleZo.Devices.RealTime_Driver
             }
 
             this.setActionResult = false;
+            this.setActionAutoResetEvent.Reset();
             TiaraServerProtocol.DeleteAllUsers(this.tiaraServerManager, terminalName.ToString()).Wait(CancellationToken.None);
 
             this.setActionAutoResetEvent.WaitOne(this.OperationTimeout);
@@ -805,6 +808,7 @@ namespace SelleZo.Devices.RealTime_Driver
             }
 
             this.isSetDeviceUserInfo = false;
+            this.isSetDeviceUserInfoAutoResetEvent.Reset();
 
             TiaraServerProtocol.SetUserInfo(this.tiaraServerManager, terminalName.ToString(), palizUser).Wait(CancellationToken.None);
 
