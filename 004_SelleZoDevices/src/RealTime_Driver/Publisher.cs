@@ -16,7 +16,7 @@ namespace SelleZo.Devices.RealTime_Driver
                 // Lazy creation without a lock.
                 if (_instance is null)
                 {
-                    _instance = new Publisher();
+                    System.Threading.Interlocked.CompareExchange(ref _instance, new Publisher(), null);
                 }
                 return _instance;
             }
