@@ -80,6 +80,7 @@ namespace SelleZo.Devices.RealTime_Driver
         private int _rSysCode;
         private string _devicePassword;
         private bool _disposed;
+        private readonly object _syncRoot = new object();
 
         #endregion
 
@@ -165,7 +166,7 @@ namespace SelleZo.Devices.RealTime_Driver
 
             // _linkParams is loaded from this device below and then read by Connect and
             // put_online, so those steps must stay inside the lock.
-            lock (device)
+            lock (_syncRoot)
             {
                 _linkParams.sysId = systemId;
                 _linkParams.sysNo = (ushort)device.DeviceNumber;
@@ -248,7 +249,7 @@ namespace SelleZo.Devices.RealTime_Driver
         /// </summary>
         public bool PutInOffline(NewDevice device)
         {
-            lock (device)
+            lock (_syncRoot)
             {
                 _linkParams.baudrate = device.BaudRate;
                 _linkParams.sysNo = (ushort)device.DeviceNumber;
@@ -438,7 +439,7 @@ namespace SelleZo.Devices.RealTime_Driver
                         break;
 
                     // Clock-in record: the acknowledgement is built at once but sent only when
-                    // get_record succeeds.
+                    // get_record succeeds and the record is stored.
                     case ReceiveDatePlus:
                         var recordResult = _xLink.get_record(data, ref _record);
                         _xLink.send_cmdx(ref buffer, ref length);
@@ -459,17 +460,16 @@ namespace SelleZo.Devices.RealTime_Driver
                                     DateTools.SetValue(ref dateTime, 1400 + _record.mYear, _record.mMonth, _record.mDay, _record.hour, _record.minute, _record.second);
                                     WriteAttendance(dateTime);
                                 }
+
+                                _sendUdpClient.Connect(_remoteIpEndPoint);
+                                _sendUdpClient.Send(buffer, length);
                             }
-                            catch (Exception)
+                            catch (Exception ex)
                             {
                                 // If the record is not stored, the cached validation is dropped.
                                 // The next meal request rebuilds it in IsClubOfficer.
+                                LoggingSystem.LogError(ex, "Attendance Record Not Stored");
                                 _dtoResultOfSelfValidation = null;
-                            }
-                            finally
-                            {
-                                _sendUdpClient.Connect(_remoteIpEndPoint);
-                                _sendUdpClient.Send(buffer, length);
                             }
                         }
                         break;
@@ -644,32 +644,57 @@ namespace SelleZo.Devices.RealTime_Driver
                 grpCodes = new ushort[32]
             };
 
+            var gate = new object();
+            var abandoned = false;
+
             Action connectAndFetchStatus = () =>
             {
                 errorCode = (PwErrorEnum)_xLink.link_on_pw(_linkParams, false, ref _statusInfo);
-                // Status fields and key handling apply only to hardware types 0 and 3, and only
-                // when the link answered Okay or CheckRecalcError.
-                if (_linkParams.hwType != 3 && _linkParams.hwType != 0 ||
-                    errorCode != PwErrorEnum.Okay && errorCode != PwErrorEnum.CheckRecalcError)
-                    return;
+                lock (gate)
+                {
+                    if (abandoned) return;
 
-                _versionIn = _statusInfo.ver;
-                _encCode = _statusInfo.link_code1;
-                _rSysCode = _statusInfo.sysCode;
+                    // Status fields and key handling apply only to hardware types 0 and 3, and only
+                    // when the link answered Okay or CheckRecalcError.
+                    if (_linkParams.hwType != 3 && _linkParams.hwType != 0 ||
+                        errorCode != PwErrorEnum.Okay && errorCode != PwErrorEnum.CheckRecalcError)
+                        return;
 
-                if (_rSysCode == 10) _linkParams.sysId = 30;
+                    _versionIn = _statusInfo.ver;
+                    _encCode = _statusInfo.link_code1;
+                    _rSysCode = _statusInfo.sysCode;
 
-                if (_statusInfo.link_enc_disable == 1) return;
+                    if (_rSysCode == 10) _linkParams.sysId = 30;
 
-                // A CheckRecalcError answer together with a password that validates causes the
-                // communication key to be written again from the stored device password.
-                if (_validatePassword(_devicePassword) && errorCode == PwErrorEnum.CheckRecalcError)
-                    ChangeCommunicationKey(string.Empty, _devicePassword);
+                    if (_statusInfo.link_enc_disable == 1) return;
+
+                    // A CheckRecalcError answer together with a password that validates causes the
+                    // communication key to be written again from the stored device password.
+                    if (_validatePassword(_devicePassword) && errorCode == PwErrorEnum.CheckRecalcError)
+                        ChangeCommunicationKey(string.Empty, _devicePassword);
+                }
             };
 
-            var resultCoreservePw = connectAndFetchStatus.BeginInvoke(null, null);
+            var resultCoreservePw = connectAndFetchStatus.BeginInvoke(ar =>
+            {
+                try
+                {
+                    connectAndFetchStatus.EndInvoke(ar);
+                }
+                catch (Exception ex)
+                {
+                    LoggingSystem.LogError(ex, "Read Status Of Pw Has Throw Error");
+                }
+            }, null);
 
-            if (!resultCoreservePw.AsyncWaitHandle.WaitOne(_linkParams.timeout * 1000) ||
+            var completed = resultCoreservePw.AsyncWaitHandle.WaitOne(_linkParams.timeout * 1000);
+            if (!completed)
+            {
+                lock (gate)
+                    abandoned = true;
+            }
+
+            if (!completed ||
                 errorCode != PwErrorEnum.Okay && errorCode != PwErrorEnum.CheckRecalcError)
             {
                 return false;
@@ -731,6 +756,7 @@ namespace SelleZo.Devices.RealTime_Driver
                 if (returnedFlag > 0)
                 {
                     var communicationKeyNotChangedException = InputParameterValidationException.Create(returnedFlag, DalnoroDefinitions.ProducerEnumeration.PW, DalnoroDefinitions.EnrollStandardEnumeration.NotDefined, "");
+                    throw communicationKeyNotChangedException;
                 }
                 // From now on _validatePassword uses the pattern for encoding 92.
                 this._encCode = (byte)92;
@@ -800,6 +826,7 @@ namespace SelleZo.Devices.RealTime_Driver
                     if (encodingKey > 0)
                     {
                         var unknownException = InputParameterValidationException.Create(encodingKey, DalnoroDefinitions.ProducerEnumeration.PW, DalnoroDefinitions.EnrollStandardEnumeration.NotDefined, "");
+                        throw unknownException;
                     }
                     break;
 
