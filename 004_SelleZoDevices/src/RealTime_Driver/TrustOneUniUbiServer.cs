@@ -55,9 +55,11 @@ namespace SelleZo.Devices.RealTime_Driver
                     LoggingSystem.Log("{0} device with ip: {1} in {2} not go to online because: {3} with error code: {4}",device.Id,device.Ip,GetDeviceConcepts(device.DeviceType),apiResult.Message,apiResult.ReturnCode);
                     return false;
                 }
-                // This index is computed but not used; registering the same IP again adds a second
-                // entry, and Find in GetRealTimeRecord returns the first one.
+                // Any existing entry for this IP is removed, so deregistration drops the device and
+                // registering the same IP again replaces the earlier entry.
                 var currentDevice = _monitoringDevice.FindIndex(x => x.Ip.Equals(device.Ip, StringComparison.OrdinalIgnoreCase));
+                if (currentDevice >= 0)
+                    _monitoringDevice.RemoveAt(currentDevice);
                 if (string.IsNullOrEmpty(callBackRecognitionAddress))
                 {
                     LoggingSystem.Log("{0} device with ip: {1} in {2} go to offline", device.Id, device.Ip, GetDeviceConcepts(device.DeviceType));
