@@ -125,6 +125,10 @@ namespace SelleZo.Devices.RealTime_Driver
         void RemoveClockFromConnectedClocks(int clientId)
         {
             var index = _connectedClocks.FindIndex(t => t.ClientId == clientId);
+            if (index >= 0)
+            {
+                _connectedClocks.RemoveAt(index);
+            }
         }
 
         void Event_OnConnect(int clientId, string ipAddress)
@@ -449,12 +453,13 @@ namespace SelleZo.Devices.RealTime_Driver
 
             foreach (DtoDeviceFingerData fingerTemplate in userInfo.FingerTemplates)
             {
-                // BinaryData is treated as two 384-byte samples laid end to end into a 768-byte
-                // buffer. Array.Copy throws if BinaryData is shorter than 768 bytes.
+                // BinaryData is treated as two 384-byte samples laid end to end; the first goes
+                // to firstTemplate and the second to secondTemplate. Array.Copy throws if
+                // BinaryData is shorter than 768 bytes.
                 byte[] firstTemplate = new byte[768];
                 byte[] secondTemplate = new byte[768];
                 Array.Copy(fingerTemplate.BinaryData, 0, firstTemplate, 0, 384);
-                Array.Copy(fingerTemplate.BinaryData, 384, firstTemplate, 384, 384);
+                Array.Copy(fingerTemplate.BinaryData, 384, secondTemplate, 0, 384);
                 _realTimeDate.SetServerFingerDataExT((int)fingerTemplate.FingerIndex,
                     1, firstTemplate, secondTemplate);
             }
@@ -479,16 +484,19 @@ namespace SelleZo.Devices.RealTime_Driver
                 throw new InputParameterValidationException(_ucsapiComponent.ReturnValue, ProducerEnumeration.Virdi);
             }
 
-            // The photo is sent only after the user record succeeds. SetUserPhoto reports failures
-            // in its result list, which is discarded here.
-            SetUserPhoto(new List<DtoBaseTemplate>()
+            // The photo, if there is one, is sent only after the user record succeeds. SetUserPhoto
+            // reports failures in its result list, which is discarded here.
+            if (userInfo.Photo != null)
             {
-                new DtoBaseTemplate()
+                SetUserPhoto(new List<DtoBaseTemplate>()
                 {
-                    DeviceUserTemplateId = userInfo.DeviceUserTemplateId,
-                    BinaryData = userInfo.Photo,
-                }
-            });
+                    new DtoBaseTemplate()
+                    {
+                        DeviceUserTemplateId = userInfo.DeviceUserTemplateId,
+                        BinaryData = userInfo.Photo,
+                    }
+                });
+            }
         }
 
         /// <summary>
