@@ -107,9 +107,9 @@ namespace SelleZo.Devices.RealTime_Driver
 
         private void SendDataForMonitoring(DtoDeviceAttendanceRecord dataForMonitoring)
         {
-            // The clock is set from the punch's own time, so the device is re-stamped with its own
-            // reported clock value, not the host's current time.
-            SetDeviceTimeWithSystemTime(dataForMonitoring.RecordTime);
+            // The clock is set from the host's current time, so the device is re-stamped with the
+            // host's clock value, not its own reported time.
+            SetDeviceTimeWithSystemTime(DateTime.Now);
 
             var result = dataForMonitoring.SendDataForMonitoring().ToList();
 
@@ -206,9 +206,10 @@ namespace SelleZo.Devices.RealTime_Driver
         protected virtual void Dispose(bool disposing)
         {
             if (_disposed) return;
-            // The connection state is read before the reference is dropped; _disposed guards
-            // against running this twice.
+            // The connection state is read and the device disconnected before the reference is
+            // dropped; _disposed guards against running this twice.
             var isConnected = Connected();
+            _axCZKEM1.Disconnect();
             _axCZKEM1 = null;
             _disposed = true;
             Cwh.Log.CwhCommon.LogInfo("Zk class was disposed");
