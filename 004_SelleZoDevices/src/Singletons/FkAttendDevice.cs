@@ -451,7 +451,7 @@ namespace Singletons
 
             if (retValue != ResourceReader.ReadInt32(2968))
             {
-                new InputParameterValidationException(SelleZoExceptionHelper.MapSuprimaCallToKernelOperationResultStatus(retValue, this.GetDevsuprimaInfoForService().DeviceName,
+                throw new InputParameterValidationException(SelleZoExceptionHelper.MapSuprimaCallToKernelOperationResultStatus(retValue, this.GetDevsuprimaInfoForService().DeviceName,
                     this.GetDevsuprimaInfoForService().CountryCode), "");
 
                 return usersInfo;
@@ -508,7 +508,7 @@ namespace Singletons
                 return usersInfo;
             }
 
-            new InputParameterValidationException(SelleZoExceptionHelper.MapSuprimaCallToKernelOperationResultStatus(retValue, this.GetDevsuprimaInfoForService().DeviceName,
+            throw new InputParameterValidationException(SelleZoExceptionHelper.MapSuprimaCallToKernelOperationResultStatus(retValue, this.GetDevsuprimaInfoForService().DeviceName,
                 this.GetDevsuprimaInfoForService().CountryCode), "");
 
             return usersInfo;
@@ -598,7 +598,7 @@ namespace Singletons
 
             if (retValue != ResourceReader.ReadInt32(3116))
             {
-                new InputParameterValidationException(SelleZoExceptionHelper.MapSuprimaCallToKernelOperationResultStatus(retValue, this.GetDevsuprimaInfoForService().DeviceName,
+                throw new InputParameterValidationException(SelleZoExceptionHelper.MapSuprimaCallToKernelOperationResultStatus(retValue, this.GetDevsuprimaInfoForService().DeviceName,
                     this.GetDevsuprimaInfoForService().CountryCode), "");
             }
 
@@ -628,7 +628,7 @@ namespace Singletons
                 return userIds;
             }
 
-            new InputParameterValidationException(SelleZoExceptionHelper.MapSuprimaCallToKernelOperationResultStatus(retValue, this.GetDevsuprimaInfoForService().DeviceName,
+            throw new InputParameterValidationException(SelleZoExceptionHelper.MapSuprimaCallToKernelOperationResultStatus(retValue, this.GetDevsuprimaInfoForService().DeviceName,
                 this.GetDevsuprimaInfoForService().CountryCode), "");
 
             return userIds;
@@ -760,7 +760,7 @@ namespace Singletons
 
             if (callSt != ResourceReader.ReadInt32(3224))
             {
-                new InputParameterValidationException((OperationResultStatus)ResourceReader.ReadInt32(3228));
+                throw new InputParameterValidationException((OperationResultStatus)ResourceReader.ReadInt32(3228));
             }
 
             return result;
