@@ -68,6 +68,10 @@ namespace WorkFlows.Model
                         LimitRSIncDec = CastIntNullable(dr["LimitDuration"]);
                         LimitRSIncDecPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
+                    case WFCardTypeEnum.SEzOut:
+                        LimitSEzOut = CastIntNullable(dr["LimitDuration"]);
+                        LimitSEzOutPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
+                        break;
                     case WFCardTypeEnum.HourlyPaidLeave:
                         LimitSBa = CastIntNullable(dr["LimitDuration"]);
                         LimitSBaPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
@@ -109,9 +113,9 @@ namespace WorkFlows.Model
         }
 
         /// <summary>
-        /// Same mapping as the DataTable constructor, with two differences: this one also handles
-        /// KKT, and it scales the ReqAdamH_P total. Callers that switch between the two
-        /// constructors get different values for those card types.
+        /// Same mapping as the DataTable constructor, with one difference: it scales the
+        /// ReqAdamH_P total. Callers that switch between the two
+        /// constructors get different values for that card type.
         /// </summary>
         public LimitedManagerRow(DataRow[] dt)
         {
@@ -167,8 +171,7 @@ namespace WorkFlows.Model
                         LimitRSIncDecPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
                     case WFCardTypeEnum.SEzOut:
-                        // KKT fills the LimitSEzOut pair, and only this constructor handles it;
-                        // with the DataTable constructor these two properties stay null.
+                        // KKT fills the LimitSEzOut pair, as in the DataTable constructor.
                         LimitSEzOut = CastIntNullable(dr["LimitDuration"]);
                         LimitSEzOutPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;

@@ -29,10 +29,10 @@ namespace Dalnoro.Tests.WorkFlowsModel
             Assert.True(row.LimitSIO);
             Assert.Equal(4, row.LimitRSIncDec);
             Assert.Null(row.LimitRSIncDecPerMonth);
-            Assert.Null(row.LimitSEzOut);
+            Assert.Equal(7, row.LimitSEzOut);
 
-            // The rows of one section (the form Requests uses) also read out-of-card overtime and
-            // keep the leave change total in hundredths.
+            // The rows of one section (the form Requests uses) keep the leave change total in
+            // hundredths.
             var section = new LimitedManagerRow(table.Select());
             Assert.Equal(400, section.LimitRSIncDec);
             Assert.Equal(7, section.LimitSEzOut);
