@@ -34,8 +34,8 @@ namespace WorkFlows.Model
             // ManagerEmpNo is read from ReviewedByEmployeeID, not from a manager column, so it
             // always equals ReviewedByEmployeeId when built from a row.
             ManagerEmpNo = (Convert.ToDouble(dr["ReviewedByEmployeeID"] is DBNull || dr["ReviewedByEmployeeID"] == null ? 0 : dr["ReviewedByEmployeeID"]));
-            // Only the dictionary constructor reads Emp_No; the DataRow constructor leaves EmpNo
-            // at 0.
+            // Both row constructors read Emp_No; the DataRow constructor leaves EmpNo at 0 when
+            // the table has no such column.
             EmpNo = (Convert.ToDouble(dr["Emp_No"] is DBNull || dr["Emp_No"] == null ? 0 : dr["Emp_No"]));
             Id = (Convert.ToInt32(dr["ID"] is DBNull || dr["ID"] == null ? 0 : dr["ID"]));
             RequestId = (Convert.ToInt32(dr["RequestId"] is DBNull || dr["RequestId"] == null ? 0 : dr["RequestId"]));
@@ -62,11 +62,15 @@ namespace WorkFlows.Model
 
         /// <summary>
         /// A DataRow indexer throws if a column is absent, so the source table must contain every
-        /// column read here.
+        /// column read here except Emp_No, which is read only when present.
         /// </summary>
         public ReviewsRow(DataRow dr)
         {
             ManagerEmpNo = (Convert.ToDouble(dr["ReviewedByEmployeeID"] is DBNull || dr["ReviewedByEmployeeID"] == null ? 0 : dr["ReviewedByEmployeeID"]));
+            if (dr.Table.Columns.Contains("Emp_No"))
+            {
+                EmpNo = (Convert.ToDouble(dr["Emp_No"] is DBNull || dr["Emp_No"] == null ? 0 : dr["Emp_No"]));
+            }
             Id = (Convert.ToInt32(dr["ID"] is DBNull || dr["ID"] == null ? 0 : dr["ID"]));
             RequestId = (Convert.ToInt32(dr["RequestId"] is DBNull || dr["RequestId"] == null ? 0 : dr["RequestId"]));
             ReviewedByEmployeeId = (Convert.ToDouble(dr["ReviewedByEmployeeID"] is DBNull || dr["ReviewedByEmployeeID"] == null ? 0 : dr["ReviewedByEmployeeID"]));
