@@ -542,11 +542,15 @@ namespace WorkFlows.SqlDal
                 else
                 {
                     var currentParam = _wfService.ChannelFactory.Endpoint.Behaviors.Find<IncludeClientData>();
-                    if (currentParam == null || currentParam.CurrentParameter != parameter)
+                    if (currentParam == null || currentParam.CurrentParameter != parameter
+                        || _wfService.State == CommunicationState.Faulted)
                     {
-                        // The old client is closed before a new one is created, so the new
-                        // behaviour carries the current user's identity.
-                        _wfService.Close();
+                        // The old client is closed (or aborted when faulted) before a new one is
+                        // created, so the new behaviour carries the current user's identity.
+                        if (_wfService.State == CommunicationState.Faulted)
+                            _wfService.Abort();
+                        else
+                            _wfService.Close();
                         _wfService = null;
 
                         _wfService = new WorkFlowServiceClient();
