@@ -109,7 +109,7 @@ WF_Cards c  LEFT OUTER JOIN WF_CardType AS wct ON WF_CardType=wct.CardTypeCode  
         }
         public string GetTitleByCardNo(short cardNo)
         {
-            return this.ExecuteScalar(CommandType.Text, "SELECT TOP 1 c.Title FROM WF_Cards c WHERE c.CARD_NO=" + cardNo.ToString() + " AND c.BranchCode=" + CurrentUserInfo.BranchCode).ToString();
+            return Convert.ToString(this.ExecuteScalar(CommandType.Text, "SELECT TOP 1 c.Title FROM WF_Cards c WHERE c.CARD_NO=" + cardNo.ToString() + " AND c.BranchCode=" + CurrentUserInfo.BranchCode));
         }
         
         public string GetTitleByCardNo(string duration)
