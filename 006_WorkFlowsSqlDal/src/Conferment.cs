@@ -43,7 +43,7 @@ WHERE ManagerEmp_No=" + ManagerEmp_No.ToString() + " AND EMP_NO=" + empNo.ToStri
         }
         public bool Delete(double ManagerEmp_No, int empNo, int secNo, int actionId)
         {
-            string query = "UPDATE WF_Conferment SET Deleted = ~Deleted  WHERE \nManagerEmp_No=" + ManagerEmp_No.ToString() + " AND EMP_NO=" + empNo.ToString() + " AND SEC_NO=" + secNo.ToString() + " AND ActionID= " + actionId.ToString();
+            string query = "UPDATE WF_Conferment SET Deleted = ~Deleted  WHERE Deleted=0 AND \nManagerEmp_No=" + ManagerEmp_No.ToString() + " AND EMP_NO=" + empNo.ToString() + " AND SEC_NO=" + secNo.ToString() + " AND ActionID= " + actionId.ToString();
             return this.ExecuteNonQuery(CommandType.Text, query) > 0;
         }
         public bool Delete(int id)
