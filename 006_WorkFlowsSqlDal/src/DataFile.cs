@@ -423,12 +423,13 @@ namespace WorkFlows.SqlDal
             if (detailsList == null)
                 return answer;
 
-            // Max throws when no employee has a non-null day with a non-null punch list, so an
-            // empty non-null result fails here.
+            // When no employee has a non-null day with a non-null punch list, MaxCol stays 0.
             MaxCol = detailsList.Where(row => row.DailyInformation != null)
                                 .SelectMany(row => row.DailyInformation)
                                 .Where(row => row.DataFiles != null)
-                                .Max(row => row.DataFiles.Count());
+                                .Select(row => row.DataFiles.Count())
+                                .DefaultIfEmpty(0)
+                                .Max();
 
             for (int i = 1; i <= MaxCol; i++)
             {
