@@ -46,7 +46,7 @@ namespace WorkFlows.SqlDal
 
         public DataTable GetByManager(double fromMgrNo)
         {
-            string sql = "SELECT * FROM WF_MoveUp mu WHERE mu.FromMgrNo=" + fromMgrNo.ToString();
+            string sql = "SELECT * FROM WF_MoveUp mu WHERE mu.FromManagerEmp_No=" + fromMgrNo.ToString();
             return this.ExecuteDataTable(CommandType.Text, sql);
         }
 
@@ -66,11 +66,11 @@ namespace WorkFlows.SqlDal
                 + "\tLEFT OUTER JOIN Employee AS e ON e.Emp_No=wmu.FromManagerEmp_No  \n"
                 + string.Format("\tWHERE wmu.RequestId={0} \n", RequestId)
                 + "\tUNION ALL   \n"
-                + "\tSELECT TOP 1 1 i, e.Emp_No, e.Pers_No, e.Name, e.Family ,wmu.DateMoveUp \n"
+                + "\tSELECT * FROM (SELECT TOP 1 1 i, e.Emp_No, e.Pers_No, e.Name, e.Family ,wmu.DateMoveUp \n"
                 + "\tFROM WF_MoveUp AS wmu \n"
                 + "\tLEFT OUTER JOIN Employee AS e ON e.Emp_No=wmu.ToManagerEmp_No  \n"
                 + string.Format("\tWHERE wmu.RequestId={0}  \n", RequestId)
-                + "\tORDER BY wmu.DateMoveUp DESC  \n"
+                + "\tORDER BY wmu.DateMoveUp DESC) lt  \n"
                 + ")dt  \n"
                 + "WHERE dt.Emp_No NOT IN (SELECT wr.CurEmp_NO \n"
                 + string.Format("                          FROM WF_Requests AS wr WHERE wr.RequestId={0} AND (wr.IsFinalApproved IS NULL OR wr.IsFinalApproved =0 )) \n", RequestId)
