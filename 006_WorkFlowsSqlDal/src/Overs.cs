@@ -203,8 +203,9 @@ namespace WorkFlows.SqlDal
 
         /// <summary>
         /// Returns 0 when durationOverTime fits every day's limit, 1 on missing data or a service
-        /// error, and otherwise the first exceeded day's limit in minutes. A day whose limit is
-        /// exactly 1 minute can't be told apart from an error, so callers should also check errMSG.
+        /// error, and otherwise the first exceeded day's limit in minutes (1 when that limit is 0 or
+        /// less). A day whose limit is exactly 1 minute can't be told apart from an error, so callers
+        /// should also check errMSG.
         /// </summary>
         public int GetWorkParameter(int empNo, DateTime startDate, DateTime endDate, int durationOverTime, ref string errMSG)
         {
@@ -232,7 +233,7 @@ namespace WorkFlows.SqlDal
                 if (maxOverTime < durationOverTime)
                 {
                     errMSG = $"در تاریخ {workParameter.Date.ToPersianDateFormat()} :: سقف اضافه کار {maxOverTime} ";
-                    return maxOverTime;
+                    return maxOverTime > 0 ? maxOverTime : 1;
                 }
             }
 
