@@ -329,7 +329,7 @@ namespace WorkFlows.SqlDal
                             EmployeeName = Convert.ToString(dr["EmployeeName"]),
                             FullName = Convert.ToString(dr["FullName"]),
                             LogMsg = Convert.ToString(dr["LogMsg"]),
-                            CurrentPage = Convert.ToString(dr["CurrentPage "])
+                            CurrentPage = Convert.ToString(dr["CurrentPage"])
                         };
                         // The display name becomes FullName, a space, then EmployeeName.
                         item.FullName += " " + item.EmployeeName;
@@ -354,7 +354,7 @@ namespace WorkFlows.SqlDal
         {
             var query = "SELECT * \n" +
                 "FROM   WF_GetRequest_VI AS r \n" +
-                $"WHERE  r.ActionId = {actionId} \n" +
+                $"WHERE  {(actionId.HasValue ? $"r.ActionId = {actionId}" : "1 = 1")} \n" +
                 $"      AND r.MiladyStartDate BETWEEN '{startDate.ToString("yyyy-MM-dd", ENUSCulture)}' " +
                 $"      AND '{endDate.ToString("yyyy-MM-dd", ENUSCulture)}' \n";
             if (finalApproved.HasValue)
