@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using Dalnoro.SharedConcepts;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
@@ -31,7 +32,7 @@ namespace WorkFlows.SqlDal
                 // The timestamp is the server's local time, formatted year/month/day with
                 // hundredths of a second.
                 commandText = "INSERT INTO WF_RequestState(RequestId,StateId,ChangeEmp_No,ChangeDate)" +
-                              string.Format("VALUES({0},{1},{2},'{3:yyyy/MM/dd HH:mm:ss.ff}')", requestId, (short)stateId, ChangeEmp_No, DateTime.Now);
+                              string.Format(CultureInfo.InvariantCulture, "VALUES({0},{1},{2},'{3:yyyy/MM/dd HH:mm:ss.ff}')", requestId, (short)stateId, ChangeEmp_No, DateTime.Now);
                 return ExecuteNonQuery(CommandType.Text, commandText) > 0;
             }
             catch (Exception ex)
