@@ -1581,7 +1581,7 @@ namespace WorkFlows.SqlDal
 
         public int RepairRequest(double curEmpNo, int curSection, int requestId)
         {
-            string sql = "UPDATE Requests SET CurEmp_NO = " + curEmpNo + " , CurSection = " + curSection +
+            string sql = "UPDATE WF_Requests SET CurEmp_NO = " + curEmpNo + " , CurSection = " + curSection +
                          " WHERE RequestId=" + requestId;
             return ExecuteNonQuery(CommandType.Text, sql);
         }
@@ -2786,7 +2786,7 @@ namespace WorkFlows.SqlDal
             DateTime sDate = StartDate;
 
             var eDate = EndDate ?? sDate;
-            var curRPeriod = DalnoroDateAndTimeMethods.GetStartAndEndDateOfMonth(CurrentParamFile.Start_Day, sDate);
+            var curRPeriod = DalnoroDateAndTimeMethods.GetStartAndEndDateOfMonth(CurrentParamFile.Start_Day, eDate);
             // A value of -1 means no section figure was computed. It is replaced only when budget
             // control is on.
             ap.LimitedSection = -1;
