@@ -47,7 +47,7 @@ namespace WorkFlows.SqlDal
             {
                 return -1;
             }
-            object count = ExecuteScalar(CommandType.Text, "SELECT * FROM Reviews r WHERE r.RequestId=" + requestId);
+            object count = ExecuteScalar(CommandType.Text, "SELECT COUNT(*) FROM Reviews r WHERE r.RequestId=" + requestId);
             if (count != null)
             {
                 return Convert.ToInt32(count);
