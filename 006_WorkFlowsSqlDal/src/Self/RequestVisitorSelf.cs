@@ -22,7 +22,7 @@ namespace WorkFlows.SqlDal.Self
                 if (termCode <= 0 || requestId <= 0)
                     return 0;
                 string query = string.Format(@"DELETE FROM WF_RequestVisitorSelf WHERE RequestId={0} AND TermCode={1} ", requestId, termCode);
-                query += string.Format(@"INSERT INTO WF_RequestVisitorSelf(RequestId,TermCode,RestCode,NumberOfFish,MealCode)VALUES({0},{1},{2},{3},{4})", requestId, termCode, restCode, numberOfFish, mealCode);
+                query += string.Format(@"INSERT INTO WF_RequestVisitorSelf(RequestId,TermCode,RestCode,NumberOfFish,MealCode)VALUES({0},{1},{2},{3},{4})", requestId, termCode, restCode.HasValue ? restCode.Value.ToString() : "NULL", numberOfFish, mealCode);
                 return ExecuteNonQuery(CommandType.Text, query);
             }
             catch
