@@ -219,12 +219,11 @@ namespace WorkFlows.SqlDal
         /// </summary>
         public bool Insert(int empNo, RoleEnumeration roleId, DateTime startDate, DateTime endDate)
         {
-            // Upsert keyed on employee and role. The format uses hh, a 12-hour clock with no
-            // AM/PM, so 14:30 is stored as 02:30.
+            // Upsert keyed on employee and role. The format uses HH, a 24-hour clock.
             var sql = $"IF NOT EXISTS(SELECT * FROM WF_EmployeeRole WHERE Emp_No={empNo} AND RoleId={(int)roleId}) \n"
-                    + $"  INSERT INTO WF_EmployeeRole(Emp_No,RoleId,StartDate,EndDate) VALUES({empNo},{(int)roleId},'{startDate:yyyy/MM/dd hh:mm}','{endDate:yyyy/MM/dd hh:mm}')"
+                    + $"  INSERT INTO WF_EmployeeRole(Emp_No,RoleId,StartDate,EndDate) VALUES({empNo},{(int)roleId},'{startDate:yyyy/MM/dd HH:mm}','{endDate:yyyy/MM/dd HH:mm}')"
                     + "else "
-                    + $"  UPDATE WF_EmployeeRole SET  StartDate = '{startDate:yyyy/MM/dd hh:mm}',EndDate = '{endDate:yyyy/MM/dd hh:mm}'  WHERE Emp_No={empNo} AND RoleId={(int)roleId}";
+                    + $"  UPDATE WF_EmployeeRole SET  StartDate = '{startDate:yyyy/MM/dd HH:mm}',EndDate = '{endDate:yyyy/MM/dd HH:mm}'  WHERE Emp_No={empNo} AND RoleId={(int)roleId}";
             return ExecuteNonQuery(CommandType.Text, sql) > 0;
         }
         /// <summary>
@@ -242,15 +241,14 @@ namespace WorkFlows.SqlDal
         }
 
         /// <summary>
-        /// Updates one role row by Id. The dates use the same 12-hour hh format as Insert, so the
-        /// afternoon hour is lost.
+        /// Updates one role row by Id. The dates use the same 24-hour HH format as Insert.
         /// </summary>
         public bool Update(AccessDomainEnum accessDomain, DateTime startDate, DateTime endDate, bool showRequest, bool showReview, int limitDays, bool justShift, int id, bool showOvers)
         {
             var sql = "UPDATE WF_EmployeeRole SET "
                     + $"      AccessDomain = {(short)accessDomain},"
-                    + $"      StartDate = '{startDate:yyyy/MM/dd hh:mm}',"
-                    + $"      EndDate = '{endDate:yyyy/MM/dd hh:mm}',"
+                    + $"      StartDate = '{startDate:yyyy/MM/dd HH:mm}',"
+                    + $"      EndDate = '{endDate:yyyy/MM/dd HH:mm}',"
                     + $"      ShowRequest = '{showRequest}',"
                     + $"      ShowReview ='{showReview}',"
                     + $"      LimitDays = {limitDays},"
@@ -272,8 +270,8 @@ namespace WorkFlows.SqlDal
         public bool Update(int empNo, RoleEnumeration roleId, DateTime startDate, DateTime endDate)
         {
             var sql = "UPDATE WF_EmployeeRole SET "
-                    + $"      StartDate = '{startDate:yyyy/MM/dd hh:mm}',"
-                    + $"      EndDate = '{endDate:yyyy/MM/dd hh:mm}' "
+                    + $"      StartDate = '{startDate:yyyy/MM/dd HH:mm}',"
+                    + $"      EndDate = '{endDate:yyyy/MM/dd HH:mm}' "
                     + $"WHERE Emp_No={empNo} "
                     + $"      AND RoleId={(int)roleId}";
             return ExecuteNonQuery(CommandType.Text, sql) > 0;
