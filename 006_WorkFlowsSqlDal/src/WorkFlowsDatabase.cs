@@ -442,13 +442,17 @@ namespace WorkFlows.SqlDal
 
         public void CommitTransaction()
         {
+            var con = this.Transaction.Connection;
             this.Transaction.Commit();
             this.Transaction.Dispose(); this.Transaction = null;
+            con.Dispose();
         }
         public void RollBackTransaction()
         {
+            var con = this.Transaction.Connection;
             this.Transaction.Rollback();
             this.Transaction.Dispose(); this.Transaction = null;
+            con.Dispose();
         }
 
         public string ConnectionString
