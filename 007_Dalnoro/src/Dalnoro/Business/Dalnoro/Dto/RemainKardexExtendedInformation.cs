@@ -72,7 +72,7 @@ namespace Dalnoro.Business.Dalnoro.Dto
         }
         /// <summary>
         /// Day count followed by the leftover hours and minutes. The leftover is taken modulo
-        /// EstehDayTime, even when RemainCardexInDays divided by the fallback value.
+        /// the same divisor that RemainCardexInDays uses.
         /// </summary>
         public string RemainCardexValueFormatted
         {
@@ -80,7 +80,9 @@ namespace Dalnoro.Business.Dalnoro.Dto
             {
                 // The C# remainder keeps the dividend's sign, e.g. -7 % 3 = -1. That is why the
                 // negative branch below uses Math.Abs.
-                var remainValue = RemainCardexValue % this.EstehDayTime;
+                var remainValue = RemainCardexValue % (this.EstehDayTime > EmbeddedDataReader.ReadInt32(91336)
+                    ? this.EstehDayTime
+                    : EmbeddedDataReader.ReadInt32(91340));
                 var dayPart = RemainCardexInDays;
                 var hour = remainValue / EmbeddedDataReader.ReadInt32(91348);
                 var minutes = remainValue % EmbeddedDataReader.ReadInt32(91352);
