@@ -14,20 +14,20 @@ namespace  Dalnoro.Business.Dalnoro.Dto
         /// <summary>
         /// When true, both the employee number and the personnel number columns are printed.
         /// </summary>
-        public bool PrintBothEmpAndPersNumber { get; set; }
-        public string Emp_NoTitle { get; set; }
-        public string Pers_NoTitle { get; set; }
-        public string NameTitle { get; set; }
-        public string FamilyTitle { get; set; }
-        public string NationalIdTitle { get; set; }
-        public string SectionTitle { get; set; }
-        public string EmpTypeTitle { get; set; }
-        public string PositionTitle { get; set; }
-        public string ErrorCodeFormat { get; set; }
-        public string PeldaviaPercentTitle { get; set; }
+        [DataMember] public bool PrintBothEmpAndPersNumber { get; set; }
+        [DataMember] public string Emp_NoTitle { get; set; }
+        [DataMember] public string Pers_NoTitle { get; set; }
+        [DataMember] public string NameTitle { get; set; }
+        [DataMember] public string FamilyTitle { get; set; }
+        [DataMember] public string NationalIdTitle { get; set; }
+        [DataMember] public string SectionTitle { get; set; }
+        [DataMember] public string EmpTypeTitle { get; set; }
+        [DataMember] public string PositionTitle { get; set; }
+        [DataMember] public string ErrorCodeFormat { get; set; }
+        [DataMember] public string PeldaviaPercentTitle { get; set; }
         /// <summary>
         /// Work columns, one per item.
         /// </summary>
-        public SummaryStatusExcelFileKarkardItem[] WorkItemInfo { get; set; }
+        [DataMember] public SummaryStatusExcelFileKarkardItem[] WorkItemInfo { get; set; }
     }
 }
