@@ -52,10 +52,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if ((int)model.DalnoroAccessDomainEnum != (int)DalnoroDomain.Bank)
                 return;
 
-            // The model-side condition is always true at this point, so only the branch code
-            // decides the match.
+            // Only existing Bank-level users in the same branch count as a match.
             if (CollectionHelper.IsCollectionNotNullOrEmpty(SelectUserCaches(row =>
-                (int)model.DalnoroAccessDomainEnum == (int)DalnoroDomain.Bank
+                (int)row.DalnoroAccessDomainEnum == (int)DalnoroDomain.Bank
                 && row.BranchCode == model.BranchCode)))
             {
                 throw new InputParameterValidationException(OperationResultStatus.UserMultipleDataExists);
