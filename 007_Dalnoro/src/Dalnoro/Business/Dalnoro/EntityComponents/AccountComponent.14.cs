@@ -226,7 +226,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             #endregion Insert New Users at Once
 
             //after all operation we can save the context once. it is true if we use a context which is not used befor. if we pass context it could not be true anymore.
-            userBo.SaveChangesWithInvalidationAsync(new string[] { UserProfile.c__TableLogicalName });
+            userBo.SaveChangesWithInvalidationAsync(new string[] { UserProfile.c__TableLogicalName }).GetAwaiter().GetResult();
 
             // The returned list holds the stored rows that were updated. Profiles that were only
             // inserted are not part of it.
