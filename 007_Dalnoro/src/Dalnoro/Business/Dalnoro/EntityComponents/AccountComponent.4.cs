@@ -130,7 +130,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // The function changes are saved here, inside the transaction, after all three
                 // lists have been applied.
                 entityFunctionBusinessObject.Save(OperationalType.Update);
-                LogUserUpdateAudit(userToUpdate);
                 tranScope.Complete();
             }
 
@@ -201,6 +200,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 logBusinessObejct.Save(OperationalType.Insert);
 
                 entityBusinessObject.Delete(user);
+                entityBusinessObject.Save(OperationalType.Update);
 
                 tranScope.Complete();
             }
