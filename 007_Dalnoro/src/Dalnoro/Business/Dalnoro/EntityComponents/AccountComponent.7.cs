@@ -98,7 +98,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             criteria.And(x => x.IsActive, OperatorEnum.Equal, true);
 
             predicate.RemoveAll();
-            List<User> users = GetList(predicate);
+            List<User> users = GetList(criteria);
 
             // Enum members with empty text are skipped and get no key. Members that no user has
             // still get a count of 0.
