@@ -55,6 +55,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 // Access settings are saved for every selected user in a single call.
                 var result = accountComponent.SaveUserApplicationAccessSettingUsingExpand(userIds, accessSettings);
+                if (!result)
+                    return false;
             }
             #endregion
 
