@@ -206,13 +206,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 throw ExceptionUtility.CreateNewBusinessException(OperationResultStatus.ArgumentIsNull);
             }
 
-            // An Id equal to zero is reported as IdNotInitializeToZero, so this check rejects zero
-            // on both add and update; all collected errors are thrown together with the entity id
-            // appended.
-            if (entity.Id.IsEqual(0))
-            {
-                _errors.Add(OperationResultStatus.IdNotInitializeToZero);
-            }
+            // All collected errors are thrown together with the entity id appended.
 
             // Custom validation runs with OperationTypes.Insert even when called from
             // UpdateUserAccessGroup.
@@ -246,6 +240,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         private static void CheckNewUserAccessGroup(global::Dalnoro.Data.UserAccessGroup entity)
         {
+            // A new group must arrive with its Id still zero.
+            if (!entity.Id.IsEqual(0))
+            {
+                throw ExceptionUtility.CreateNewBusinessException(OperationResultStatus.IdNotInitializeToZero);
+            }
         }
 
 
