@@ -91,14 +91,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents {
                                 }
 
                                 if (!typeOfDataFile.HasFlag(DataFileTypeEnumeration.TypeD)) {
-                                    // This removes every record whose type is not 31. Together
-                                    // with the next filter, which keeps only type 32, clearing
-                                    // both TypeD and TypeE leaves the list empty.
-                                    int num9 = list.RemoveAll(x => x.Log_Type != 31);
+                                    // This removes every record of type 0, as TypeD governs log
+                                    // type 0 on both paths.
+                                    int num9 = list.RemoveAll(x => x.Log_Type == 0);
                                 }
 
                                 if (!typeOfDataFile.HasFlag(DataFileTypeEnumeration.TypeE)) {
-                                    int num10 = list.RemoveAll(x => x.Log_Type != 32);
+                                    int num10 = list.RemoveAll(x => x.Log_Type == 31 || x.Log_Type == 32);
                                 }
                             }
 
