@@ -116,7 +116,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 foreach (var r in returns)
                 {
                     EmployeeCache employeeCache = empComp.ToCacheList(row => row.Emp_No == r.Emp_No).FirstOrDefault();
-                    SectionCache secCache = secComp.FindCachedSectionsWhere(row => row.Sec_No == r.Sec_No).FirstOrDefault();
 
                     // With no matching cache entry, Morable and MorMamType keep their defaults and
                     // the card lookup below is skipped.
@@ -124,7 +123,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     {
                         r.Morable = employeeCache.Morable;
                         r.MorMamType = employeeCache.MorMamType;
+                        r.Sec_No = employeeCache.Sec_No;
                     }
+
+                    SectionCache secCache = secComp.FindCachedSectionsWhere(row => row.Sec_No == r.Sec_No).FirstOrDefault();
 
                     if (secCache != null)
                     {
