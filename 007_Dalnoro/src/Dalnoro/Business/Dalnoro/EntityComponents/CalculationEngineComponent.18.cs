@@ -117,6 +117,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             result.FillPowerMasterLevelMeasureThresholdId(dataFile.MasterLevelMeasureThresholdId.ToDto());
             result.FillPowerNumber(dataFile.Number);
             result.FillPowerOrganizationalPositionId(dataFile.OrganizationalPositionId);
+            result.FillPowerOrganizationalUnitId(dataFile.OrganizationalUnitId.ToDto());
             result.FillPowerPostGradeId(dataFile.PostGradeId);
             return (result);
         }
@@ -174,7 +175,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             result.FillPowerMasterLevelMeasureThresholdId(dataFile.MasterLevelMeasureThresholdId);
             result.FillPowerNumber(dataFile.Number);
             result.FillPowerOrganizationalPositionId(dataFile.OrganizationalPositionId);
-            result.FillPowerOrganizationalUnitId(dataFile.IsPersonal);
+            result.FillPowerOrganizationalUnitId(dataFile.OrganizationalUnitId);
             result.FillPowerPostGradeId(dataFile.PostGradeId);
             return (result);
         }
