@@ -69,7 +69,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // مشخصاتی که باید به فراخوانی داده شود
                 CalculationHourlyEngineConfiguration calculationSettings = new CalculationHourlyEngineConfiguration(
                     // مقادیر مرتبط با محاسبات
-                    1, true, true, true, (isView ? CalculationSaveProcessEumeration.OnView : CalculationSaveProcessEumeration.OnView), true, true,
+                    1, true, true, true, (isView ? CalculationSaveProcessEumeration.OnView : CalculationSaveProcessEumeration.OnSave), true, true,
                     // مقادیر مرتبط با داده های ورودی
                     new CalculationHourlyEngineOverwriteableConfiguration()
                     {
