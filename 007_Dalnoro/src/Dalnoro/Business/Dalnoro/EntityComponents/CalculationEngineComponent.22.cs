@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -212,11 +213,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                             var worksheettime = TimeSpan.FromMinutes(calcEmp.EmployeeWorkStartHourAbsence);
                                             var sign = worksheettime < TimeSpan.Zero ? "-" : "";
                                             worksheettime = worksheettime.Duration();
-                                            // Parsing uses the current culture. If it fails,
+                                            // Parsing uses the invariant culture. If it fails,
                                             // hours1 stays 0.
                                             float.TryParse(
                                                 String.Format("{0}{1}.{2:D2}", sign, (int)worksheettime.TotalHours,
                                                     worksheettime.Minutes),
+                                                NumberStyles.Float, CultureInfo.InvariantCulture,
                                                 out hours1);
                                             cell.Style.Numberformat.Format = "0.00";
                                             cell.Value = hours1;
