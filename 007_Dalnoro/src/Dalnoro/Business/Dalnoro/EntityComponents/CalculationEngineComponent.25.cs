@@ -33,9 +33,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // error code is stored as its text form.
             calculationSheetResultsDataTable.Columns.Add("Errors");
             calculationSheetResultsDataTable.Columns.Add("Flags");
-            // Only cards whose RsType is Single get a column. The same filtered list drives the
+            // Only cards whose RsType is Single or Normal get a column. The same filtered list drives the
             // row loop, so the column set and the written cells always match.
-            var selectedCards = cardNumbers.Where(x => (RsTypeEnumeration)x.RsType == RsTypeEnumeration.Single).ToList();
+            var selectedCards = cardNumbers.Where(x => (RsTypeEnumeration)x.RsType == RsTypeEnumeration.Single || (RsTypeEnumeration)x.RsType == RsTypeEnumeration.Normal).ToList();
             // Each CardNumber must be unique in the selected list. Column names come from the
             // number, so a repeated number makes Columns.Add throw DuplicateNameException.
             foreach (var branchCard in selectedCards)
