@@ -66,9 +66,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             dtoAttendance.LeaveMonthlyCurrentMonth = calculationResult.TotalFutureWork;
                             List<DtoCalculationAttendanceDayData> listAttendanceDayData = new List<DtoCalculationAttendanceDayData>();
                             var calculationMonthlyWorkInformation = employeeWorkData.GetCalculationMonthlyWorkInformation();
-                            // Steps by two, so only entries at even indexes 0, 2, 4 become day
-                            // rows.
-                            for (int month = 0; month < calculationMonthlyWorkInformation.Length; month += 2)
+                            // Steps by one, so every entry becomes a day row.
+                            for (int month = 0; month < calculationMonthlyWorkInformation.Length; month++)
                             {
                                 var calculationDayRelatedDataInInterval = employeeWorkData.GetSpecifyMonthInformation(calculationMonthlyWorkInformation[month]);
                                 DtoCalculationAttendanceDayData monthData = new DtoCalculationAttendanceDayData();
