@@ -42,6 +42,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 }
             }
 
+            var mergeUnusedOversWithEzafe = true;
+
             var config = new CalculationEngineConfiguration(
                 fromEzafeTime: true
                 , toEzafeTime: true
@@ -49,7 +51,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 , onlyEzafeMission: true
                 , convertIoToEzafe: true
                 , calculateUnusedOvers: calculateUnusedOvers
-                , mergeUnusedOversWithEzafe: true
+                , mergeUnusedOversWithEzafe: mergeUnusedOversWithEzafe
                 , mergeUnusedOversWithEzafeAfterIo: true
                 , roundDownUnusedOvers: false
                 , roundUpUnusedOvers: true
@@ -158,7 +160,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             // Merged mode sums the start, merge and end parameter parts; otherwise
                             // only the single CalculatedUnusedOver value is taken. Null parts add
                             // nothing.
-                            if (ezafeInDateDay.MergeUnusedOversWithEzafe)
+                            if (mergeUnusedOversWithEzafe)
                             {
                                 if (correcrPara.StartTimeRelatedWithParameter != null)
                                 {
