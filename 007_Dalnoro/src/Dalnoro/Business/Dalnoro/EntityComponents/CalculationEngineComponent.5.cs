@@ -50,7 +50,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     calculationEmployeeHozour.SetStartDate(startDatePersian.LongDate);
                     // A row with no result is still added, carrying only its employee number and
                     // start date, so every calculated person appears in the output.
-                    if (calculationEmployeeHozour.GetIsResultNull())
+                    if (calculationEmployeeData.GetIsResultNull())
                         outputCalculationEmployeeList.Add(calculationEmployeeHozour);
                     else
                     {
