@@ -63,19 +63,20 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             for (int i = (int) DateColumnNumbering.FirstDate; i < numberOfDatesIntervalToReport; i += 8)
             {
 
-                // A slot is written only if i indexes into Details and lies within FirstDate plus
-                // the Details length; other slot columns keep their existing values.
-                if (i < resultDailyData.Details.Length &&
-                    i < (int) DateColumnNumbering.FirstDate + resultDailyData.Details.Length)
+                int detailIndex = (i - (int) DateColumnNumbering.FirstDate) / 8;
+
+                // A slot is written only if its position from FirstDate indexes into Details;
+                // other slot columns keep their existing values.
+                if (detailIndex < resultDailyData.Details.Length)
                 {
 
-                    dr.SetValue5($"Date{i}", resultDailyData.Details[i].Date.ToDateTime2());
+                    dr.SetValue5($"Date{i}", resultDailyData.Details[detailIndex].Date.ToDateTime2());
 
-                    dr.SetValue5($"Time{i}", resultDailyData.Details[i].Time.ToTimeOnly());
+                    dr.SetValue5($"Time{i}", resultDailyData.Details[detailIndex].Time.ToTimeOnly());
 
-                    dr.SetValue5($"Status{i}", (short) resultDailyData.Details[i].Status.ToNonNullableInt());
+                    dr.SetValue5($"Status{i}", (short) resultDailyData.Details[detailIndex].Status.ToNonNullableInt());
 
-                    dr.SetValue5($"Modify{i}", resultDailyData.Details[i].Modify.ToNullableInt());
+                    dr.SetValue5($"Modify{i}", resultDailyData.Details[detailIndex].Modify.ToNullableInt());
                 }
             }
 
