@@ -179,6 +179,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
               calcu.GetCalculationSharedDto2EmployeeWorkDataAtDateTimeResult(executeDate, weatherDayHasChanged);
             // The count is read once before looping, so the bound is fixed at the number of
             // details present when the loop starts.
+            bool accumulationAdded = false;
             for (int i = calcu.EmployeeCalculationTargetDayDetailsList.Count, j = 0; j < i; j++)
             {
               var detailWork = calcu.EmployeeCalculationTargetDayDetailsList[j];
@@ -199,11 +200,15 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     calcuEmployeeWorkResult.EmployeeCalculationVersionDetailsHActivityList.AddRange(detailWork.EmployeeCalculationVersionDetailsHActivityList);
                   }
 
-                  // This range is added once per new work program, so an employee with two
-                  // distinct programs gets the interval accumulations added twice.
-                  calcuEmployeeWorkResult.EmployeeMonthlyCumulativeList.AddRange(calcu
-                    .EmployeeCalculationTargetDayDetailsAccumulationInInterval
-                    .GetChildBaseEmployeeCalculationTargetDayDetailsAccumulation());
+                  // This range is added only with the first new work program, so the interval
+                  // accumulations are added once per employee.
+                  if (!accumulationAdded)
+                  {
+                    accumulationAdded = true;
+                    calcuEmployeeWorkResult.EmployeeMonthlyCumulativeList.AddRange(calcu
+                      .EmployeeCalculationTargetDayDetailsAccumulationInInterval
+                      .GetChildBaseEmployeeCalculationTargetDayDetailsAccumulation());
+                  }
                 }
               }
             }
