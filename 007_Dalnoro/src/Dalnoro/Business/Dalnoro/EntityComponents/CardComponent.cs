@@ -102,8 +102,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             using (AccountComponent accountsController = new AccountComponent(this.Database, this.SharedParameter))
             {
                 var accountTypeList = accountsController.GetUserCardNumbers(this.SharedParameter.UserSerial.GetValueOrDefault());
-                // When the user has no card numbers, no card-number filter is added, so the search
-                // runs on the caller's predicate alone.
+                // When the user has no card numbers, no card is returned.
+                if (!accountTypeList.IsCollectionNotNullOrEmpty())
+                {
+                    return new List<Card>();
+                }
+
                 if (accountTypeList.IsCollectionNotNullOrEmpty())
                 {
                     // Only cards whose number is among the user's card numbers are kept.
@@ -167,9 +171,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
 
             List<string> includes = new List<string>();
-            // This joins "Card" and "CardTypeInfo" with no separator, giving the single include
-            // path "CardCardTypeInfo".
-            includes.Add(string.Concat(new[] { "Card", "CardTypeInfo" }));
+            // This joins "Card" and "CardTypeInfo" with a dot separator, giving the include
+            // path "Card.CardTypeInfo".
+            includes.Add(string.Join(".", new[] { "Card", "CardTypeInfo" }));
             return this.QueryCurrentUserBranchCards(e, includes).ToList();
         }
         internal void AssignBranchCode(int branchCode)
