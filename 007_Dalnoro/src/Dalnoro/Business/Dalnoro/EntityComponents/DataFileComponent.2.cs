@@ -120,10 +120,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                     var calculationDataFileInfos = new List<CalculationDataFileInfo>();
                                     var dateimaX = datePersian.Date;
 
-                                    Func<CalculationDataFileInfo, bool> condition = c => c.Date == dateimaX;
+                                    Func<CalculationDataFileInfo, bool> condition = c => c.Date == dateimaX && c.Time >= startTime && c.Time <= endTime;
 
-                                    // When the new status is CardTypeDef23, every record dated on
-                                    // the requested day is copied, not just one.
+                                    // When the new status is CardTypeDef23, every record of the
+                                    // requested day within the time interval is copied, not just
+                                    // one.
                                     if (newStatus == CardNumberEnumeration.CardTypeDef23)
                                     {
                                         calculationDataFileInfos =
@@ -165,6 +166,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                             var dataFile1 = new DataFile
                                             {
                                                 PersonnelCode = item.EmployeeNumber,
+                                                Date = calculationDataFileInfo.Date,
+                                                Time = calculationDataFileInfo.Time,
                                                 Duration = duration,
                                                 Direction = calculationDataFileInfo.StatusType,
                                                 AppID = (int)OperationScope.Application.Value,
