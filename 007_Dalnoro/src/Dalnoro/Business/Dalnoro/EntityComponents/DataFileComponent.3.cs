@@ -143,12 +143,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 return SaveDataFileWithStatus(dataFile, isUpdate == true, result);
             }
 
-            if (ValidateFirstCardNumbers(dataFile, EnumListHelper.GetAllItems<CardNumberEnumeration>(), isUpdate == true) !=
-                OperationResultStatus.Succeed)
+            result = ValidateFirstCardNumbers(dataFile, EnumListHelper.GetAllItems<CardNumberEnumeration>(), isUpdate == true);
+            if (result != OperationResultStatus.Succeed)
             {
                 // When the first card numbers fail validation, the record still goes through the
                 // recalculation procedure rather than the save below, and the status passed on is
-                // the one from ValidateDataFile.
+                // the one from ValidateFirstCardNumbers.
                 return SaveDataFileWithStatus(dataFile, isUpdate == true, result);
             }
 
