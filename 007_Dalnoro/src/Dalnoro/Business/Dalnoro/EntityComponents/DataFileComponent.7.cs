@@ -112,10 +112,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 foreach (var item in rows)
                 {
                     var Parts = item.Split(",".ToCharArray());
-                    // Only lines with a fourth field of "0" are carried over, and each is rebuilt
-                    // in the same comma layout the other branches produce, with "1" in the sixth
-                    // field and the combine key in the eighth.
-                    if (Parts.Count() > 3 && Parts[3] == "0")
+                    // Only lines with at least seven fields and a fourth field of "0" are carried
+                    // over, and each is rebuilt in the same comma layout the other branches
+                    // produce, with "1" in the sixth field and the combine key in the eighth.
+                    if (Parts.Count() > 6 && Parts[3] == "0")
                     {
                         var newCombineKey = Parts[6];
                         var newItem = string.Format("{0},,,,,1,,{1}", Parts[0], newCombineKey);
@@ -151,7 +151,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     return CardHealth;
                 }
 
-                var AllColumns = worksheet.Cells.Select(i => i.Start.Column).Distinct().OrderBy(i => i).ToList();
+                var AllColumns = worksheet.Cells.Select(i => i.Start.Row).Distinct().OrderBy(i => i).ToList();
 
 
                 for (int i = 0; i < AllColumns.Count(); i++)
