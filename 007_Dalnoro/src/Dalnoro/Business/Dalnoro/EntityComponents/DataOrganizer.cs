@@ -339,8 +339,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                 }
                                 else
                                 {
-                                    // Indexes the assignment table directly, so it throws rather
-                                    // than returning null when no assignment exists for this
+                                    // Returns null when no assignment exists for this
                                     // employee and day.
                                     GroupAssignment groupAssignment = GetGroupAssignment(employeeInfo.EmployeeNumber, absoluteDateNumber);
                                     if (groupAssignment == null)
@@ -429,9 +428,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         private int GetEmployeeStartDayNumber()
         {
-            // Days between start and end as reported by GetDateDifference; this value sizes the
+            // Days between start and end as reported by GetDateDifference, plus one for the
+            // inclusive end; this value sizes the
             // daily array, so it must cover every day the loop in BuildDataOrganizer writes.
-            return _startDate.GetDateDifference(_endDate);
+            return _startDate.GetDateDifference(_endDate) + 1;
         }
 
         private void InitializeConcernDataOrganizerCollection()
@@ -586,8 +586,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         private GroupAssignment GetGroupAssignment(int employeeNumber, int absoluteDayNumber)
         {
-            // The indexer throws when the key is missing instead of returning null.
-            return _groupAssignments[GroupAssignmentKeyFormat.FormatWith(employeeNumber, absoluteDayNumber)];
+            // A missing entry gives null rather than throwing.
+            _groupAssignments.TryGetValue(GroupAssignmentKeyFormat.FormatWith(employeeNumber, absoluteDayNumber), out GroupAssignment result);
+            return result;
         }
 
         private WorkDataGroupDayRelatedInfo GetOrganizedGroups(short groupNumber, DayTypeEnumeration dayTypeEnumeration)
