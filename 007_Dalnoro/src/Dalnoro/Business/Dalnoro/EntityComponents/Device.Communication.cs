@@ -17,7 +17,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public NewClockEmployeeOperationResult CommunicationTransferUserBetweenDevices(long employeeNumber, int sourceDeviceNumber, int destinationDeviceNumber)
         {
             var operationResult = new NewClockEmployeeOperationResult();
-            operationResult.TransferingEmployeeNumber = sourceDeviceNumber;
+            operationResult.TransferingEmployeeNumber = employeeNumber;
             operationResult.SetOperationStatus(DalnoroDefinitions.OperationResultStatus.SuccessfullOperation);
             var empComponent = new NewDalnoroEmployeeComponent();
 
