@@ -37,8 +37,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             var result = new ClockOperationResult();
             result.SetDeviceNumber(deviceNumber);
-            // The result starts as failed and is never set to success here, so a call that returns
-            // without a fault still reports this status.
+            // The result starts as failed and is set to success only after the hardware call
+            // returns without a fault.
             result.SetOperationResult(OperationResultStatus.DalnoroHardwareDeviceOperationFailedIncompleteData);
             var lstOfDeviceNumber = new List<int>();
             lstOfDeviceNumber.Add(deviceNumber);
@@ -50,6 +50,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 this.hardwareService.SetToBackwardOrForwardClock(ToDeviceInfoDto(device), monthToIncrease,
                     dayToIncrease,
                     monthToDecrease, dayToDecrease);
+                result.SetOperationResult(OperationResultStatus.FunctionalitySuccessful);
             }
             catch (FaultException<OperationResultInformation> faultEx)
             {
