@@ -173,10 +173,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 }
                 else
                 {
-                    // Counts as reuse only when both the number and the address match, so the same
-                    // address with a different device number passes.
+                    // Counts as reuse only when another device matches both the number and the
+                    // address, so the device's own row and the same address with a different device
+                    // number pass.
                     Expression<Func<Device, bool>> filter =
-                        x => x.DeviceNumber == device.DeviceNumber && x.DeviceIp.Equals(device.DeviceIp);
+                        x => x.Id != device.Id && x.DeviceNumber == device.DeviceNumber && x.DeviceIp.Equals(device.DeviceIp);
                     if (this.ExecuteDeviceQuery(filter, null).IsCollectionNotNullOrEmpty())
                     {
                         resultStatus.Add(OperationResultStatus.IpAddressIsUsed);
@@ -184,7 +185,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                     if (this.IsSelfServiceEnabled)
                     {
-                        if (this.selfApiService.PingAddress(device.DeviceIp))
+                        if (!this.selfApiService.PingAddress(device.DeviceIp))
                         {
                             resultStatus.Add(OperationResultStatus.IPCannotBePinged);
                         }
