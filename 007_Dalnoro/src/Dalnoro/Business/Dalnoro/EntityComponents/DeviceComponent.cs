@@ -278,7 +278,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // the whole cache is cleared and CacheNotWork is raised.
             try
             {
-                this.RemoveEmployeeById(entity.GetCurrentDeviceNumber());
+                this.RemoveDeviceUsers(entity);
             }
             catch (Exception ex)
             {
