@@ -86,8 +86,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // ignored.
             if (jobEndDateTimeMinute > jobStartDateTimeMinute)
             {
-                jobDoTimeMinute = jobStartDateTimeMinute.Hour * 60 + jobStartDateTimeMinute.Minute
-                    - (jobEndDateTimeMinute.Hour * 60 + jobEndDateTimeMinute.Minute);
+                jobDoTimeMinute = jobEndDateTimeMinute.Hour * 60 + jobEndDateTimeMinute.Minute
+                    - (jobStartDateTimeMinute.Hour * 60 + jobStartDateTimeMinute.Minute);
             }
 
             // Example: workTimeMinute 12000 with jobDoTimeMinute 0 gives 120.0, which falls in the
