@@ -76,9 +76,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         }
                 }
             }
-            // An access domain not handled above also ends here with an empty criteria, which
-            // places no restriction on the records returned.
-            return Criteria<Employee>.Create();
+            // An access domain not handled above cannot be scoped, so access information is
+            // treated as unavailable.
+            throw new InputParameterValidationException(OperationResultStatus.CannotAcquireAccessInformationForViewingData);
         }
 		#endregion
     }
