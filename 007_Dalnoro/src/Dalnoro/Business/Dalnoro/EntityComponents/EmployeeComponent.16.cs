@@ -104,7 +104,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // The general checks run before the monthly parameter checks, so their failures are
             // reported first.
-            this.ValidateEmployee(employee, currentMonthFile, StringListHolder.Items);
+            ValidateEmployee(employee, currentMonthFile, StringListHolder.Items);
             using (var groupComponent = this.AdapterManager.GroupAdapter)
             using (var serviceComponent = this.AdapterManager.ServiceAdapter)
             {
