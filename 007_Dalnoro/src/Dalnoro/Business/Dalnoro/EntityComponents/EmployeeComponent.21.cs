@@ -131,7 +131,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Path.GetFullPath resolves any ".." or rooted part of fileName, so the check below
             // sees the real target; a rooted fileName makes Path.Combine discard folderPath
             // entirely.
-            var filePath = Path.GetFullPath(Path.Combine(folderPath, fileName));
+            var filePath = Path.GetFullPath(Path.Combine(folderPath ?? string.Empty, fileName));
             var basePath = Path.GetFullPath(string.IsNullOrEmpty(folderPath) ? "." : folderPath);
             // The trailing separator stops a sibling folder sharing the prefix (for example
             // "Docs2" against "Docs") from passing the StartsWith test.
