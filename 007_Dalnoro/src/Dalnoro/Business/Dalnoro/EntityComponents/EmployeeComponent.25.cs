@@ -45,7 +45,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // exists, and the comparison with null is then false, so nothing is thrown.
                 int? lastEndDate = QueryEmployeesByPredicate(row => row.Emp_No == entity.Emp_No && row.IsCut && periodKey > row.Year * 100 + row.Month)
                     .Max(row => row.End_Date);
-                if (savedEmp.Start_Date < lastEndDate)
+                if (entity.Start_Date < lastEndDate)
                     throw GetException(OperationResultStatus.Employee_RepetetiveSave, entity.Emp_No);
             }
 
@@ -118,7 +118,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     ValidateMonthlyParameters(alreadyView, paramFileEntity);
                     // The merged values are copied back into savedEmp only after the branch and
                     // parameter checks pass. No exception after this point has been left out.
-                    alreadyView.OverWriteAllValues(savedEmp);
+                    saveEmployee.OverWriteAllValues(savedEmp);
 
                 }
                 finally
