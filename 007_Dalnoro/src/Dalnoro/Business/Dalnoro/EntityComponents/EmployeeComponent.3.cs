@@ -191,11 +191,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         public bool BulkSaveForEstehSaveMain(ServicePredicateBuilder<ViewEmployee> predicate, int esteSaveValue)
         {
-            // Only deleted rows are filtered out here, not the CooperationExisting state, so this
-            // bulk save can reach more employees than GetCountForeEstehSaveMain counts for the
-            // same predicate.
+            // Deleted rows and rows outside the CooperationExisting state are filtered out here,
+            // as in GetCountForeEstehSaveMain for the same predicate.
             UtilityComponent.ValidatePredicate(predicate);
             predicate.AddCriteria(row => row.IsDeleted == false);
+            predicate.AddCriteria(row => row.State.Id == (int)StateIdForEmployee.CooperationExisting);
             IQueryable<ViewEmployee> entites = QueryViewEmployeeRecords(predicate);
             // The employee numbers are loaded into memory before any DTO is built. An empty match
             // gives an empty DTO list, which is still passed to BulkUpdateViaBulkInsert.
