@@ -75,8 +75,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (endPointMonth < startPointMonth || endPointMonth == startPointMonth && endDayInEndMonth < startDayInStartMonth)
                 throw new InputParameterValidationException(OperationResultStatus.FromDateIsGreaterThanENDDate);
 
-            PersianDateTime fromDate = new PersianDateTime(startPointMonth, startDayInStartMonth, 1);
-            DateTime toDate = new PersianDateTime(endPointMonth, endDayInEndMonth, PersianDateTime.GetEndOfMonth(endPointMonth, endDayInEndMonth)).ToDateTime();
+            PersianDateTime startMonth = startPointMonth.GetStartMonthDateFromPointMonth();
+            PersianDateTime endMonth = endPointMonth.GetStartMonthDateFromPointMonth();
+            PersianDateTime fromDate = new PersianDateTime(startMonth.Year, startMonth.Month, startDayInStartMonth);
+            DateTime toDate = new PersianDateTime(endMonth.Year, endMonth.Month, endDayInEndMonth, 23, 59, 59).ToDateTime();
 
             return GetStandardShiftsInRange(employeeIds, fromDate.ToDateTime(), toDate);
         }
