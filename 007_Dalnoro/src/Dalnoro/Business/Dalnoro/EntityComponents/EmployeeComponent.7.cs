@@ -54,9 +54,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             Criteria<EmployeeSummaryInformation> wheres = predicate.Criteria;
 
-            // Employee numbers are de-duplicated before being added as an equality condition on
+            // Employee numbers are de-duplicated before being added as a membership condition on
             // Emp_No.
-            wheres = wheres.And(row => row.Emp_No, OperatorEnum.Equal, departmentsIDs.Distinct().ToList());
+            wheres = wheres.And(row => row.Emp_No, OperatorEnum.In, departmentsIDs.Distinct().ToList());
 
             #endregion
 
