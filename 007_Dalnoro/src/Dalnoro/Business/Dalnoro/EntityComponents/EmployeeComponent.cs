@@ -292,7 +292,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     break;
                 case EmployeeNextAndPreviousFilterType.IsNotActive:
                     empNumberWithExternalSortOrder =
-                        this.FindActiveCachedEmployees(m => m.Fix_KarEnum == (short)AppSharedWorkFlowHelperEnumeraion.SupportWorker).Select(m => m.Emp_No).ToList();
+                        this.FindActiveCachedEmployees(m => !m.IsActive).Select(m => m.Emp_No).ToList();
                     break;
                 default:
                     return null;
