@@ -132,7 +132,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     foreach (var group in allGroupsFromSqlServer)
                     {
                         var grpShiftInNewYear = GenerateGroupShifts(group, persianBaseYear, nextPersianYearCalendarFor);
-                        if (grpShiftInNewYear == OperationResultStatus.Operation_Completed_Successfully)
+                        if (grpShiftInNewYear != OperationResultStatus.Succeeded)
                         {
                             standardFailedGroupCodes.Add(group.GroupCode);
                         }
