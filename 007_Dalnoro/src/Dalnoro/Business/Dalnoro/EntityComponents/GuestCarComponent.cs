@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Dalnoro.Data;
 using Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject;
@@ -11,26 +12,27 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     public class GuestCarComponent : BaseComponent
     {
-        private readonly GuestCarBusinessObject _guestCarBusinessObject;
+        private T WithBusinessObject<T>(Func<GuestCarBusinessObject, T> call)
+        {
+            // Each call opens its own connection and closes it when the call returns.
+            using (var conn = BusinessObject.GetOpenConnection())
+                return call(new GuestCarBusinessObject(conn));
+        }
 
         public GuestCarComponent(DalnoroEntities database, SharedParameters sharedParameter)
             : base(database, sharedParameter)
         {
-            // This connection is held for every call on the component and is never closed in this
-            // class.
-            var conn = BusinessObject.GetOpenConnection();
-            _guestCarBusinessObject = new GuestCarBusinessObject(conn);
         }
-        public List<DtoGuestCar> Search(PagingData<GuestCarFilter, GuestCarSortEnumeration> pagingData) => _guestCarBusinessObject.Search(pagingData);
+        public List<DtoGuestCar> Search(PagingData<GuestCarFilter, GuestCarSortEnumeration> pagingData) => WithBusinessObject(bo => bo.Search(pagingData));
 
         public int GetCount(GuestCarFilter filter)
         {
-            return _guestCarBusinessObject.GetCount(filter);
+            return WithBusinessObject(bo => bo.GetCount(filter));
         }
 
         public bool Delete(int id)
         {
-            return _guestCarBusinessObject.Delete(id);
+            return WithBusinessObject(bo => bo.Delete(id));
         }
 
         /// <summary>
@@ -41,7 +43,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (shouldValidate)
                 BusinessObject.Default.ValidateObject(guestCar, Database);
-            return _guestCarBusinessObject.Update(guestCar);
+            return WithBusinessObject(bo => bo.Update(guestCar));
         }
 
         /// <summary>
@@ -51,7 +53,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (shouldValidate)
                 BusinessObject.Default.ValidateObject(guestCar, Database);
-            return _guestCarBusinessObject.Insert(guestCar);
+            return WithBusinessObject(bo => bo.Insert(guestCar));
         }
     }
 }
