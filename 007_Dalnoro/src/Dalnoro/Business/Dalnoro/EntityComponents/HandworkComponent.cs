@@ -282,7 +282,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 autoCalcEventData.StartDateTime = now.ToDateTime();
                 newLiveMadule.event_EmployeeChanged(autoCalcEventData);
             }
-            if (logData.Length > 5000)
+            if (logData.Length > 0)
             {
                 var affectedRows = Database.Database.ExecuteSqlCommand(logData.ToString());
             }
@@ -443,7 +443,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // بررسی سال ثبت
             int year = entity.Year;
             PersianDateTime now = PersianDateTime.Now;
-            if (year <= now.Year)
+            if (year > now.Year)
             {
                 returnResult.Add(OperationResultStatus.DT);
             }
