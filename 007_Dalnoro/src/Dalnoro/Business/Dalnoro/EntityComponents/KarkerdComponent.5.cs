@@ -23,15 +23,15 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 }
 
                 return String.Format(InsertKarkerdSql,
-                                employeeWork.Personnel.PersonalInfo.FirstName,
-                                employeeWork.Personnel.PersonalInfo.NationalCode +"'," +
+                                employeeWork.Personnel.PersonalInfo.FirstName?.Replace("'", "''"),
+                                employeeWork.Personnel.PersonalInfo.NationalCode?.Replace("'", "''") +"'," +
                                 "'" + (employeeWork.WorkDate.ToLongDateString()) +"'," +
                                 "'" + employeeWork.WorkTime.GetTimeInMinutes() + "'," +
                                 "'" + employeeWork.CalculationOverTime.GetTimeInMinutes() + "'," +
                                 "'" + (employeeWork.MonthlyWorkInfo.MDate.ToLongDateString()) +"'," +
                                 employeeWork.MonthlyWorkInfo.JalaliMonth + "," + employeeWork.MonthlyWorkInfo.JalaliYear + "," +
                                 employeeWork.DaysOfWeek + "," + employeeWork.CalculationWorkData.OK.BoolToInt() + "," + (employeeWork.OverTime != null && employeeWork.OverTime.OverTimeData.OFlag == true ? 1 : 0) + "," +
-                                nightOverTimeMinutes + "," + (short)employeeWork.RestdayAllOvertime.GetTimeInMinutes() + "," + (short)employeeWork.ThursdatAllOvertime.GetTimeInMinutes() + "," + (short)employeeWork.ThursdayNightAllOvertime.GetTimeInMinutes() + "," +
+                                (nightOverTimeMinutes.HasValue ? nightOverTimeMinutes.Value.ToString() : "NULL") + "," + (short)employeeWork.RestdayAllOvertime.GetTimeInMinutes() + "," + (short)employeeWork.ThursdatAllOvertime.GetTimeInMinutes() + "," + (short)employeeWork.ThursdayNightAllOvertime.GetTimeInMinutes() + "," +
                                 employeeWork.CalculationWorkData.HourlySalary + "," + employeeWork.CalculationWorkData.DailySalary + "," +
                                 employeeWork.CalculationWorkData.WorkSalary + "," + employeeWork.CalculationAmount.OverTimeAmount + "," + employeeWork.CalculationAmount.NightOverTimeAmount + "," + employeeWork.CalculationAmount.RestTimeAmount + "," +
                                 employeeWork.CalculationAmount.ThursdatAllOvertimeAmount + "," + employeeWork.CalculationAmount.ThursdayNightAllOvertimeAmount + "," +
