@@ -11,10 +11,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     {
         private static string BuildUpdateStatement(List<DayEntry> paramList, int empNo, int year, int month)
         {
-            // Each entry becomes "[SourceColumn] = name" with the first character of ParameterName
-            // dropped, so SourceColumn "Day1" and ParameterName "@D1" give "[Day1] = D1". Entries
+            // Each entry becomes "[SourceColumn] = ParameterName", so SourceColumn "Day1" and
+            // ParameterName "@D1" give "[Day1] = @D1". Entries
             // are comma-joined in list order, and an empty list yields an empty field list.
-            string updateFields = string.Join(",", paramList.Select(p => $"[{p.SourceColumn}] = {p.ParameterName.Substring(1)}").ToArray());
+            string updateFields = string.Join(",", paramList.Select(p => $"[{p.SourceColumn}] = {p.ParameterName}").ToArray());
             // The arguments fill UpdateKarkerdFieldsSql as {0} fields, {1} employee number, {2}
             // year and {3} month, so the template's placeholders must follow that order.
             string query = string.Format(UpdateKarkerdFieldsSql, updateFields, empNo, year, month);
