@@ -3,6 +3,7 @@ using Dalnoro.Data;
 using Dalnoro.SharedConcepts;
 using System;
 using System.Transactions;
+using System.Globalization;
 using Dalnoro.ServiceShared;
 using Dalnoro.ServiceShared.Dto;
 using Dalnoro.Common;
@@ -25,10 +26,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             // Night-holiday overtime always records Friday as the day, whatever the actual work
             // date; other types take the work group's current day.
-            int currentdayId = ovrType == (int)OverTimeEnum.HourlyNightHolidayOvertime ? (int)Constant.DayOfWeek.Friday : calculationHourlyDailyWorkParameterFinal.WorkGroupData.GetCurrentDayId();
+            int? currentdayId = ovrType == (int)OverTimeEnum.HourlyNightHolidayOvertime ? (int)Constant.DayOfWeek.Friday : (calculationHourlyDailyWorkParameterFinal.WorkGroupData != null ? calculationHourlyDailyWorkParameterFinal.WorkGroupData.GetCurrentDayId() : (int?)null);
 
-            // Stays null when there is no work group data; the date goes into the SQL as text from
-            // ToString.
+            // Stays null when there is no work group data; the date goes into the SQL as invariant
+            // ISO text, or as NULL.
             DateTime? enterDateTime = null;
 
             if (calculationHourlyDailyWorkParameterFinal.WorkGroupData != null)
@@ -55,7 +56,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // both stored at the even index. For example, five records give pairs (0,1) and (2,3),
             // and record 4 is dropped because it has no partner. The i < 25 bound keeps writes
             // inside the arrays.
-            for (int i = 0; i + 1 < calculationHourlyDailyWorkParameterFinal.WorkGroupData.DailyWorkerActualTrafficList.Count && i < 25; i += 2)
+            for (int i = 0; calculationHourlyDailyWorkParameterFinal.WorkGroupData != null && i + 1 < calculationHourlyDailyWorkParameterFinal.WorkGroupData.DailyWorkerActualTrafficList.Count && i < 25; i += 2)
             {
                 workingIntervalStarts[i] = (int)calculationHourlyDailyWorkParameterFinal.WorkGroupData.DailyWorkerActualTrafficList[i].TrafficRecordIntervalId;
                 workingIntervalEnds[i] = (int)calculationHourlyDailyWorkParameterFinal.WorkGroupData.DailyWorkerActualTrafficList[i + 1].TrafficRecordIntervalId;
@@ -122,11 +123,11 @@ INSERT INTO @tblOverTimeHourly
            ,[RuleOvertimeHourlyScenario1]
            ,[RuleOvertimeHourlyScenario2]
   ) 
-  VALUES("+employeeWorkData.DocumentEmployeeId+@",'"+enterDateTime.ToString()+@"',"+(calculationHourlyDailyWorkParameterFinal.WorkGroupData.IsHoliday ? 1: 0) + ","+ currentdayId + "," + employeeWorkData.CalculationHourlyRuleParameter.EstelamHourId + ",";
+  VALUES("+employeeWorkData.DocumentEmployeeId+@","+(enterDateTime.HasValue ? "'" + enterDateTime.Value.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture) + "'" : "NULL")+@","+(calculationHourlyDailyWorkParameterFinal.WorkGroupData?.IsHoliday == true ? 1: 0) + ","+ (currentdayId?.ToString() ?? "NULL") + "," + employeeWorkData.CalculationHourlyRuleParameter.EstelamHourId + ",";
 
             // Thursday and night-holiday are written as 1 or 0, followed by the month's normal
             // work hours.
-            queryString += (calculationHourlyDailyWorkParameterFinal.WorkGroupData.WorkDateTime.GetGregorianDateTime().Value.DateTime.DayOfWeek == DayOfWeek.Thursday ? 1 : 0) + ","+ (short)((OverTimeEnum) ovrType == OverTimeEnum.HourlyNightHolidayOvertime ? 1 : 0) + "," + monthlyWorkParameter.NormalWorkHour + ",";
+            queryString += (enterDateTime?.DayOfWeek == DayOfWeek.Thursday ? 1 : 0) + ","+ (short)((OverTimeEnum) ovrType == OverTimeEnum.HourlyNightHolidayOvertime ? 1 : 0) + "," + monthlyWorkParameter.NormalWorkHour + ",";
 
             // Two fixed '-1' values are written as quoted text, followed by the month's
             // broadcasting work hours.
