@@ -226,7 +226,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 if (result.MorMamList.IsCollectionNullOrEmpty())
                     return result;
 
-                StaticComponent.SetDtmF01Mor_Mam(result.MorMamList.Select(i => new AutoCalcEventData
+                StaticComponent.SetDtmF01Mor_Mam(result.MorMamList.Where(i => i.BasDate.HasValue).Select(i => new AutoCalcEventData
                 {
                     EmloyeeId = i.EmployeeId,
                     Period = i.BasDate.Value
