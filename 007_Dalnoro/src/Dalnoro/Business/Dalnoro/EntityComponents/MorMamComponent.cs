@@ -111,7 +111,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         if (entity.C01 == 1)
                         {
                             var empStatus = new List<int>();
-                            empStatus.Add(personlEntity.Staff_Stat);
+                            empStatus.Add(entity.Emp_No.GetValueOrDefault());
 
                             // PersianToDate.Value throws when the daily record has no end date, so
                             // callers must supply one on this path.
@@ -119,7 +119,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             {
                                 organizer.Organize();
                                 // First() throws if the organizer produced no work info for the
-                                // employee's status and date range.
+                                // employee and date range.
                                 var work = organizer.EmployeeWorkInfos.First();
 
                                 // CalculateTotalTime yields hours here, converted to minutes; for
