@@ -155,7 +155,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
 
             var result = new List<DtoNewCalculationHourlyList>();
-            result.AddRange(l.Where(x => x.CardNumber != CardNumberEnumeration.Card29));
 
             // Card29 rows are dropped before the caller's card and duration filters are applied to
             // the remaining list.
