@@ -101,11 +101,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                         // ExcuseComment, not from the day's leave record, so every
                                         // leave day of an employee shows the same title.
                                         sRecord.ExcuseTitle = validRes.ExcuseComment.GetTitle();
-                                        // IsLine1Dotted is read from the newly created sRecord,
-                                        // which nothing above has set. Whatever the DTO gives by
-                                        // default decides between the real time and colour and the
-                                        // plain time title.
-                                        if (sRecord.IsLine1Dotted)
+                                        // IsLine1Dotted of the source day record decides between
+                                        // the real time and colour and the plain time title.
+                                        if (record.IsLine1Dotted)
                                         {
                                             sRecord.ExcuseTime = record.OfficialLeave.GetRealTimeTitle();
                                             sRecord.ExcuseTimeColor = record.OfficialLeave.GetRealEffectLocationColor();
@@ -144,9 +142,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                     {
                                         dayStatus = record.DayStatus;
                                         // The title and the three colours are filled only when the
-                                        // status equals the Null member. Any other value stores
-                                        // only its numeric code.
-                                        if (dayStatus.GetValueOrDefault() == DayStatusEmployeeWorkProgramEnumeration.Null)
+                                        // status differs from the Null member. The Null member
+                                        // stores only its numeric code.
+                                        if (dayStatus.GetValueOrDefault() != DayStatusEmployeeWorkProgramEnumeration.Null)
                                         {
                                             sRecord.DayStatus = record.DayStatus.GetTitle();
                                             sRecord.DayStatusFirstColor = record.DayStatus.GetColorOne();
