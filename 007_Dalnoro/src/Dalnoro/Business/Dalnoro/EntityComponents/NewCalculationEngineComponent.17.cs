@@ -210,7 +210,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             var endDateBasedOnEndDate = endDatePersian.Date;
             var endDateThresholdYesterday = PersianDateTime.Now;
-            if( !DatePersianShared.IsGreaterThan(endDateBasedOnEndDate,endDateThresholdYesterday.Date))
+            if( DatePersianShared.IsGreaterThan(endDateBasedOnEndDate,endDateThresholdYesterday.Date))
             {
                 endDateThresholdYesterday = PersianDateTime.Now;
                   return endDateThresholdYesterday.Date;
