@@ -157,6 +157,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             foreach (var w in NewCalculationEmployeeWorkData.CalculateNewCalculationEmployeeWorkData(DbContext, Store, CurrentUser, empCacheList.Select(x => x.Id).ToList(),
                 shamsiMonthStartDate, shamsiMonthEndDate, ce))
             {
+                if (w == null)
+                    continue;
                 var item = new CalculationErrorFlagEmployee();
                 item.EmployeeId = w.EmployeeId;
                 // The component's DoCalculationProcessFlags are attached only when running for the
