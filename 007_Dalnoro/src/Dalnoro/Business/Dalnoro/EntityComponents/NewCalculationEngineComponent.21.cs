@@ -646,6 +646,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                 break;
                         }
                     }
+
+                    if (branchCards.Any(x=>x==NewBranchCard.AMALKARD))
+                        row["Peldavia_Prsnt"] = item.PeldaviaPresents;
                 }
             }
 
