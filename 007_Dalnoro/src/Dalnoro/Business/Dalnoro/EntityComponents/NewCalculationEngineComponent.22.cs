@@ -282,10 +282,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                     else
                                                     {
                                                         // The counter form fills only the first of the two
-                                                        // reserved columns. The column is not advanced here,
-                                                        // so the next item still starts two columns on,
-                                                        // matching the header.
+                                                        // reserved columns. The column is advanced past the
+                                                        // empty minutes column, so the next item starts two
+                                                        // columns on, matching the header.
                                                         cell.Value = item.FinalBalanceStateWorkCountOff;
+                                                        column += 1;
                                                     }
                                                     break;
                                                 case CardNumberEnumeration.RemainingLeave:
