@@ -54,10 +54,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // The item is added before its totals are filled, so employees skipped by the
                 // checks below still appear with only DocumentNumber and PersonnelCode set.
                 output.Add(outpuItem);
-                // HasError is read from a freshly created item whose only assigned fields are
-                // DocumentNumber and PersonnelCode, so this branch depends on the DTO's default
-                // for that flag.
-                if (!outpuItem.HasError)
+                // HasError is read from the engine result, so employees whose calculation failed
+                // keep only DocumentNumber and PersonnelCode.
+                if (!engineEmployeeData.HasError)
                 {
                     //This predicates make variable days fileles if it is not required
                     if ((reportCompleteWorks) || engineEmployeeData.DateAssignmentType != ServiceShared.HelperAndUtilities.CalculationSharedDto.DatePersonalAssignmentsTypeEumeration.Duty)
