@@ -226,9 +226,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     dtoRecord.HozourTimeInMinute = monthData.GetTotalHozourInMinutes();
                     dtoRecord.HozourHoghooghiDays = monthData.GetHozourHoghooghiDays();
                     dtoRecord.HozourHoghooghiTimeInMinute = monthData.GetHozourHoghooghiInMinutes();
-                    // The regular days subtract the Hoghooghi days from the attendance days. With
-                    // the same figures, 20 - 3 gives 17.
-                    dtoRecord.HozourEzafeMamooliDays = monthData.GetHozourDays() - monthData.GetHozourHoghooghiDays();
+                    // The regular days are the attendance days, which already exclude the
+                    // Hoghooghi days. With the same figures, this gives 20.
+                    dtoRecord.HozourEzafeMamooliDays = monthData.GetHozourDays();
                     // This uses GetHozourInMinutes, while the total on HozourTimeInMinute comes
                     // from GetTotalHozourInMinutes.
                     dtoRecord.HozourEzafeMamooliTimeInMinute = monthData.GetHozourInMinutes();
