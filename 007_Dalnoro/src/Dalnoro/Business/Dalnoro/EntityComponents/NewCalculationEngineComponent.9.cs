@@ -34,12 +34,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Loaded with CalculationLoadTypeEumeration.Dto; the statistics method below builds
             // the same configuration but with Advanced.
             var flags = new NewCalculationEngineConfiguration(NationalCode_EmployeeIdAlias, FirstName_Alias, LastName_Alias, SaveProcessFlag>0, IgnoreTimeDataChangeFlag>0, ReCalculateAbsoluteValuesFlag > 0, CheckEndDateFilledFlag > 0, RemoveBasedOnHozoorValueFlag > 0, ApplyBasedOnHozoorValueFlag > 0, DoubleClotingShiftPerDayFlag > 0, (CalculationSaveProcessEumeration)SaveProcessing, TransferTrafficTimeToDescriptionFlag > 0, AllowHourlyEmploymentAutoCorrection>0, ApplyFridayAsHolidayInAdvancedMode > 0, ApplyShiftAsExtraInAdvancedMode > 0, LocationSecurityMethod > 0, CheckInSecurityToleranceOut > 0, PreventFlexibleCalculation > 0, CalculateWorthStaff > 0, IsExceptionalHoliday > 0, CalculationLoadTypeEumeration.Dto);
-            // Limits are converted with ToCentsPartNullable so they are compared in the same unit
-            // as AmountOfTime; each is read only when its original argument is non-null.
-            var hozourMin = minShiftHozour.ToCentsPartNullable();
-            var hozourMax = maxShiftHozour.ToCentsPartNullable();
-            var ezafeMin = minEzafeHozour.ToCentsPartNullable();
-            var ezafeMax = maxEzafeHozour.ToCentsPartNullable();
+            // Limits are kept in the output unit and compared against values converted with
+            // ToCentsPart; each is read only when its original argument is non-null.
+            var hozourMin = minShiftHozour;
+            var hozourMax = maxShiftHozour;
+            var ezafeMin = minEzafeHozour;
+            var ezafeMax = maxEzafeHozour;
             foreach (var calculationEmployeeWorkData in CalculationHelperTask.GetCalculationEmployeeWorkDataList(Context, DataAuthenticationContext, HelperContext, employeeIds,startDatePersian,endDatePersian,flags))
             {
                 ////محاسبه حضوری
@@ -67,7 +67,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             if (minShiftHozour != null)
                             {
                                 ////اگر این شیفت قبل از  حداقل زمان بعنوان حضور باشد، باید حذف گردد
-                                if (dailyParameter.AmountOfTime < hozourMin.Value)
+                                if (dailyParameter.AmountOfTime.ToCentsPart() < hozourMin.Value)
                                 {
                                     apply = false;
                                 }
@@ -75,7 +75,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             if (maxShiftHozour != null)
                             {
                                 ////اگر این شیفت خارج از بازه حضور بودن باشد، باید حذف گردد
-                                if (dailyParameter.AmountOfTime > hozourMax.Value)
+                                if (dailyParameter.AmountOfTime.ToCentsPart() > hozourMax.Value)
                                 {
                                     apply = false;
                                 }
@@ -83,7 +83,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             if (minEzafeHozour != null)
                             {
                                 ////اگر این شیفت قبل ازبازه حضور بودن باشد، باید حذف گردد
-                                if (dailyParameter.TotalTime - dailyParameter.AmountOfTime < ezafeMin.Value)
+                                if ((dailyParameter.TotalTime - dailyParameter.AmountOfTime).ToCentsPart() < ezafeMin.Value)
                                 {
                                     apply = false;
                                 }
@@ -91,7 +91,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             if (maxEzafeHozour != null)
                             {
                                 ////اگر این شیفت بعد از بازه ماندن بودن باشد، باید حذف گردد
-                                if (dailyParameter.TotalTime - dailyParameter.AmountOfTime > ezafeMax.Value)
+                                if ((dailyParameter.TotalTime - dailyParameter.AmountOfTime).ToCentsPart() > ezafeMax.Value)
                                 {
                                     apply = false;
                                 }
@@ -106,8 +106,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                 dtoHozour.DateMonth = persianDate.Month;
                                 dtoHozour.DateDay = persianDate.Day;
                                 dtoHozour.OwePart = dailyData.SelectedInterval.OwePart;
-                                // Stored values are converted back with ToCentsPart, the reverse
-                                // of the conversion applied to the limits.
+                                // Stored values are converted with ToCentsPart, the same
+                                // conversion used in the limit checks.
                                 dtoHozour.OweTime = dailyParameter.AmountOfTime.ToCentsPart();
                                 dtoHozour.EzafeTime = (dailyParameter.TotalTime - dailyParameter.AmountOfTime).ToCentsPart();
                                 returnValue.Add(dtoHozour);
