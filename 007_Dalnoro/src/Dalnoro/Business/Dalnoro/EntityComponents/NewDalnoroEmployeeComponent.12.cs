@@ -91,7 +91,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // dates add no service.
             if (endDate > employmentDate)
             {
-                workingDay = employmentDate.DayOfYear * 30 + employmentDate.Day - (endDate.DayOfYear * 30 + endDate.Day);
+                workingDay = (endDate.Year * 12 + endDate.Month) * 30 + endDate.Day - ((employmentDate.Year * 12 + employmentDate.Month) * 30 + employmentDate.Day);
             }
 
             // Total service is in 30-day months, so 720 days gives 24.0.
@@ -128,7 +128,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var remainingDays = 10 * 30 - dys;
             // Integer arithmetic truncates toward zero, so any fraction of the scaled value is
             // dropped.
-            var responsePossibility = 12 * remainingDays / 30;
+            var responsePossibility = 12 * remainingDays / 300;
             // Production always takes whatever remains of 12 after the response share.
             var productionPossibility = 12 - responsePossibility;
             var newHpTime = new NewHpTime();
