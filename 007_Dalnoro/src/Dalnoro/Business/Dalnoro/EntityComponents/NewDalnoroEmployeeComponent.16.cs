@@ -48,6 +48,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 updatedEmp.Sys_Last_Modified = dbEmployee.Sys_Date;
 
                 List<OperationResultStatus> validationResults = ValidateEmployeeAccount(updatedEmp, false);
+                if (!CollectionHelper.IsCollectionNullOrEmpty(validationResults))
+                    throw new DalnoroException(validationResults.First(), Resource.NewEmployee, (Exception)null,
+                        "Employee account is not valid");
             }
 
             // The bulk update and the branch and calculation date recalculation commit together;
