@@ -152,7 +152,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     falseCond,
                     new[] { q });
 
-            expression = PredicateBuilder.And(PredicateBuilder.And(falseExpr, expression), GetCurrentUserEmployeeCachePredicate());
+            expression = PredicateBuilder.And(PredicateBuilder.Or(falseExpr, expression), GetCurrentUserEmployeeCachePredicate());
 
             return ListEmployeeCaches(expression);
         }
@@ -194,7 +194,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     falseCond,
                     new[] { q });
 
-            expression = PredicateBuilder.And(PredicateBuilder.And(falseExpr, expression), GetCurrentUserEmployeeCachePredicate());
+            expression = PredicateBuilder.And(PredicateBuilder.Or(falseExpr, expression), GetCurrentUserEmployeeCachePredicate());
 
             return ListEmployeeCaches(expression);
         }
