@@ -82,9 +82,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         userCache.UserId
                     }, ApplicationEnum.Con);
                 employeeIdsOfUser.AddRange(userConWebResult.Select(row => row.EmployeeId));
+                if (CollectionHelper.IsCollectionNullOrEmpty(employeeIdsOfUser))
+                {
+                    throw new InputParameterValidationException(OperationResultStatus.User_Arg_InvalidArg_OutOfRangeException_Message);
+                }
             }
-            // An empty list adds no limit, so an account with no linked employees is not
-            // restricted by employee. When the caller already gave ids, only those also allowed
+            // An empty list adds no limit by employee. When the caller already gave ids, only those also allowed
             // stay: {1,2,3} with allowed {2,5} gives {2}, and no overlap gives an empty list.
             if (CollectionHelper.IsCollectionNotNullOrEmpty(employeeIdsOfUser))
             {
