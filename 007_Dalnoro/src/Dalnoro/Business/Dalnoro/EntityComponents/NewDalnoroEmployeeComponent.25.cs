@@ -84,6 +84,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                 interceptorList.Add("HospitalProductivityId");
                 interceptorList.Add("Kasr_EsthType");
+                interceptorList.Add("Kasr_Esth");
                 interceptorList.Add("Fix_Kar");
 
                 interceptorList.Add("MonthOfKhedmat");
