@@ -137,20 +137,22 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             var employeesBranchAndCalcDateInfo = BuildCalcDateInfos(employeeNumbers, nowDate);
 
-            // The last states are fetched once per distinct branch. The results from all branches
-            // are appended in branch order into one list.
-            var branchIds = employeesBranchAndCalcDateInfo.Select(c => c.DalnoroBranchID).Distinct().ToList();
+            // The last states are fetched once per distinct pair of branch and calc type. The results
+            // from all pairs are appended in pair order into one list.
+            var branchIds = employeesBranchAndCalcDateInfo.Select(c => new
+            {
+                c.DalnoroBranchID,
+                c.DalnoroCalcTypeID
+            }).Distinct().ToList();
 
             foreach (var branchId in branchIds)
             {
-                // Every branch is queried with the calc type of the first entry for that branch.
-                // If employees in one branch carry different calc types, the others' calc types
-                // are not used for this lookup.
-                var branchInfo = employeesBranchAndCalcDateInfo.First(c => c.DalnoroBranchID == branchId);
+                // Every pair of branch and calc type is queried with its own employee numbers.
+                var branchInfo = branchId;
 
                 var numbers =
                     employeesBranchAndCalcDateInfo.Where(
-                        c => c.DalnoroBranchID == branchId)
+                        c => c.DalnoroBranchID == branchId.DalnoroBranchID && c.DalnoroCalcTypeID == branchId.DalnoroCalcTypeID)
                         .Select(c => c.EmployeeNumber)
                         .ToList();
 
