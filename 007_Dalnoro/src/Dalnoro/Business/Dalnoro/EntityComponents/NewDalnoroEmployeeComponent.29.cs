@@ -47,7 +47,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             List<long> changedEmpArray = new List<long>();
             changedEmpArray.Add(employeeNumber);
-            var afterIntervalRow = GetEmployeeGroupsInInterval(changedEmpArray, intervalMaximumDate, intervalMaximumDate).FirstOrDefault();
+            var afterIntervalRow = GetEmployeeGroupsInInterval(changedEmpArray, intervalMaximumDate, intervalMaximumDate)
+                .OrderBy(fa => fa.FromDate).LastOrDefault();
 
             // The group value -1 never matches a real group, so the first day of the period always
             // starts a segment.
@@ -136,12 +137,21 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                 if (oldItem != null)
                 {
-                    // The old boundary is gone from the new timeline, so its record is removed and
-                    // the group of the previous segment continues through these days.
+                    // The old boundary is gone from the new timeline, so its record is replaced by one
+                    // carrying the group of the previous segment through these days.
                     if (newItem == null)
                     {
                         if (oldItem.Id.HasValue)
+                        {
                             deletedEmpGrpIds.Add(oldItem.Id.Value);
+                            addedEmpGrps.Add(new NewEmpGrp
+                            {
+                                FromDate = currentDate,
+                                ToDate = BusinessDatesValues.NullEndDate,
+                                Emp_No = employeeNumber,
+                                EmpGrp = newToDataList.Last(fa => fa.FromDate < currentDate).EmpGrp
+                            });
+                        }
                     }
                     else if (newItem.EmpGrp != oldItem.EmpGrp)
                     {
