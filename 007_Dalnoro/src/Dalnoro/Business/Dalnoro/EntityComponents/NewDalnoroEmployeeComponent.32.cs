@@ -53,7 +53,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 errs.Add(OperationResultStatus.InvalidGroupNo);
             }
             PersianDateTime pdate = new PersianDateTime(Convert.ToDateTime(employeeGroup.Start));
-            if (pdate.Year <= PersianDateTime.Now.Year)
+            if (pdate.Year > PersianDateTime.Now.Year)
             {
                 errs.Add(OperationResultStatus.InvalidGroupStartDate);
             }
