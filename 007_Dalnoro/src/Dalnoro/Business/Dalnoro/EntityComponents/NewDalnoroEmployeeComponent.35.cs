@@ -180,7 +180,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 // Employees without an entry for this code and year keep the values mapped from
                 // the employee summary and get no YearSpecId.
-                var spec = empYearSpec.FirstOrDefault(c => c.Emp_No == sum.Emp_No && c.SpecCode == sum.SpecCode);
+                var spec = empYearSpec.FirstOrDefault(c => c.Emp_No == sum.Emp_No && c.SpecCode == specCode);
                 if (spec != null)
                 {
                     sum.YearSpecId = spec.Id;
