@@ -93,12 +93,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 listOfError.Add(OperationResultStatus.EmploymentStatusCodeOfEmployeeNumberIsNotValid);
             }
-            if (ahtResult.Emp_Status_No <= 39)
+            if (ahtResult.Emp_Status_No > 39)
             {
                 listOfError.Add(OperationResultStatus.EmploymentStatusCodeOfEmployeeNumberIsNotValid);
             }
             short date = ahtResult.Hire_Rel_Date;
-            if (date <= MD.PersianDateTime.PersianDateTime.Now.Year)
+            if (date > MD.PersianDateTime.PersianDateTime.Now.Year)
             {
                 listOfError.Add(OperationResultStatus.HireRelDateOfEmployeeNumberIsGreateThanNow);
             }
