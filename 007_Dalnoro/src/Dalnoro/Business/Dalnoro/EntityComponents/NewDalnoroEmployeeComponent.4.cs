@@ -73,10 +73,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                             foreach (var employee in tempEmployeeList)
                             {
-                                // The row is chosen by code alone. If one code appears in several
-                                // rows, the first row in the input supplies the values for every
-                                // method.
-                                var toSave = itemsForSave.First(e => e.Code == employee.Code);
+                                // The row is chosen by code and by this pass's method. If one code
+                                // appears in several rows for the same method, the first of them
+                                // supplies the values.
+                                var toSave = itemsForSave.First(e => e.Code == employee.Code && e.ManagementType == item);
                                 // Only Id is set on this fresh entity. The field list passed to
                                 // the update decides which columns are written.
                                 var tempEmployee = new NewDalnoroEmployee() { Id = employee.Id };
@@ -108,7 +108,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             var tempEmployeListForService = this.CreateEmptyList<NewDalnoroEmployee>();
                             foreach (var employee in tempEmployeeList)
                             {
-                                var toSave = itemsForSave.First(e => e.Code == employee.Code);
+                                var toSave = itemsForSave.First(e => e.Code == employee.Code && e.ManagementType == item);
                                 var tempEmployee = new NewDalnoroEmployee() { Id = employee.Id };
 
                                 tempEmployee.ProductivityExtra = toSave.ProductionSharesExtra.GetValueOrDefault();
@@ -142,7 +142,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             foreach (var employee in tempEmployeeList)
                             {
 
-                                var toSave = itemsForSave.First(e => e.Code == employee.Code);
+                                var toSave = itemsForSave.First(e => e.Code == employee.Code && e.ManagementType == item);
                                 var tempEmployee = new NewDalnoroEmployee() { Id = employee.Id };
 
                                 tempEmployee.ProductivityExtra = toSave.ProductionSharesExtra.GetValueOrDefault();
@@ -175,7 +175,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             var tempEmployeListForCooperationWork = this.CreateEmptyList<NewDalnoroEmployee>();
                             foreach (var employee in tempEmployeeList)
                             {
-                                var toSave = itemsForSave.First(e => e.Code == employee.Code);
+                                var toSave = itemsForSave.First(e => e.Code == employee.Code && e.ManagementType == item);
                                 var tempEmployee = new NewDalnoroEmployee() { Id = employee.Id };
 
                                 // These cooperation values are assigned as they come, without
