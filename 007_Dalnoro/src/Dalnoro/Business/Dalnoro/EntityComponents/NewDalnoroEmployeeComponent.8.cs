@@ -129,7 +129,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 }
                 else
                 {
-                    repLogEmployee.AddNewDalnoroLogEmployee(dbEntity.ID, dbEntity.Start_Date, dbEntity.End_Date, dbEntity.Emp_No, lastHistory.Emp_No, lastHistory.Start_Date);
+                    repLogEmployee.AddNewDalnoroLogEmployee(dbEntity.ID, dbEntity.Start_Date, dbEntity.End_Date, dbEntity.Emp_No, date.ToShortDateInt(), date.ToTimeInt());
                 }
             }
             try
