@@ -73,11 +73,16 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                 // Each incoming cell names one property in ExtractedColoumns; a name that matches
                 // no declared property (or names ExtractedColoumns itself) is skipped silently and
-                // the cell changes nothing.
+                // the cell changes nothing. The value is written to the stored shift's property of
+                // the same name; a name the stored shift lacks is skipped the same way.
                 PropertyInfo empShiftStardardFormatProperty = empShiftStardardFormatProperties.FirstOrDefault(row => row.Name == empShift.ExtractedColoumns);
                 if (empShiftStardardFormatProperty != null)
                 {
-                    empShiftStardardFormatProperty.SetValue(existedEmpShift, empShift.Value);
+                    PropertyInfo empShiftProperty = typeof(NewEmpShift).GetProperty(empShiftStardardFormatProperty.Name);
+                    if (empShiftProperty != null)
+                    {
+                        empShiftProperty.SetValue(existedEmpShift, empShift.Value);
+                    }
                 }
 
             }
