@@ -99,7 +99,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             dataFilesSortSecondLevel.SortEnumeration = DataFileSortEnumeration.FileDate;
             dataFilesSortSecondLevel.SortType = SortTypeEnum.Descending;
             dataFilesSorting.Add(dataFilesSortSecondLevel);
-            var nDaysFiles = GetDataFilesByPaging(pagingData).Select(x => x.DataFileId).ToList();
+            // Only files of the employees the current user may see are returned.
+            var nDaysFiles = GetDataFilesByPaging(PopulatePagingEmployeeFilters(pagingData, false)).Select(x => x.DataFileId).ToList();
             #endregion
 
             var dataFileExtendedInfos = dataFileRepository.GetNewDataFileSummaryInfo(nDaysFiles);
