@@ -93,14 +93,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         private static void ValidateCheckOutCards(NewAttendanceInformation info,
             CardNumberEnumeration[] cardRecogPriority)
         {
-            // Check-out validation tests the first check-in time with the same rule used for
+            // Check-out validation tests the last check-out time with the same rule used for
             // check-in.
-            if (!DateHelper.CheckTimeMatch(info.TheFirstInTime, Constants.MaxWorkTimeInMinutes,
+            if (!DateHelper.CheckTimeMatch(info.TheLastOutTime, Constants.MaxWorkTimeInMinutes,
                     Constants.OneDayMinutesCount))
             {
                 var faEn = string.Format(CultureInfo.InvariantCulture,
-                    "Invalid FirstInTime Param Value: {0} {1} {2} {3}", "OldTime",
-                    Constants.MaxWorkTimeInMinutes, Constants.OneDayMinutesCount, info.TheFirstInTime);
+                    "Invalid LastOutTime Param Value: {0} {1} {2} {3}", "Time",
+                    Constants.MaxWorkTimeInMinutes, Constants.OneDayMinutesCount, info.TheLastOutTime);
                 throw new BaseApplicationException(OperationResultStatus.InvalidParam, faEn);
             }
 
