@@ -66,8 +66,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // payload byte 132.
                     var byteIndexLocal = lineTextLengthByte * lineIndex;
                     var t = 0;
-                    // Only even offsets within the record are copied, so odd positions keep their
-                    // zero default. A final record shorter than the full width is still passed on,
+                    // Every byte of the record is copied in order. A final record shorter than the
+                    // full width is still passed on,
                     // with its missing tail left as zeros.
                     while (t < lineTextLengthByte && (t + byteIndexLocal < nextByteData.LongCount()))
                     {
@@ -76,7 +76,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             extractedData = new byte[lineTextLengthByte];
                         }
                         extractedData[t] = nextByteData[byteIndexLocal + t];
-                        t += 2;
+                        t += 1;
                     }
                     // No byte could be copied because the record start is at or past the payload
                     // end. This is the only exit from the loop.
