@@ -359,7 +359,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // This count sizes each employee's day array and has to match the number of iterations
             // of the inclusive day loop in CreateDataModel. A start date equal to the end date
             // gives a range of one day.
-            return startDatePersian.DaysDifferenceWithDateOnly(endDatePersian);
+            return startDatePersian.DaysDifferenceWithDateOnly(endDatePersian) + 1;
         }
 
         private void FindEmployeeBranches(NewSharedEmployeeComponent sharedEmployee, NewParamFileComponent paramFile)
@@ -574,7 +574,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // Steps one month at a time from the start date. This checks that a yearly and a
                 // monthly param file exist for every month the range touches, and stops with an
                 // error on the first one missing.
-                while (PersianDateTimeExtensions.IsInRange(dateInfo.StartDatePersian, dateInfo.EndDatePersian, currentDate))
+                while (currentDate.Year < dateInfo.EndDatePersian.Year || (currentDate.Year == dateInfo.EndDatePersian.Year && currentDate.Month <= dateInfo.EndDatePersian.Month))
                 {
                     if (!yearlies.Any(p => p.BranchCode == item && p.Year == currentDate.Year))
                     {
