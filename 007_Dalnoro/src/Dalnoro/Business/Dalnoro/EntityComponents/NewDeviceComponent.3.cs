@@ -51,10 +51,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 						List<NewDalnoroEmployeeSummary> newDalnoroEmployeeNotActiveSummary = new List<NewDalnoroEmployeeSummary>();
 						NewDalnoroEmployeeSummary section = new NewDalnoroEmployeeSummary();
 						// Numbers on the clock with no active staff record still get an entry. The
-						// uid comes from the cache lookup, and First throws if that number is not
-						// cached at all, which lands in the general catch and marks the whole
-						// clock as failed.
-						section.EmployeeUID = Convert.ToInt32(this.CacheData.EmployeeByEmployeeNumbersFiler(new List<long> { inActiveEmployee }).First().EmployeeUID);
+						// uid comes from the cache lookup and is left at its default if that
+						// number is not cached at all.
+						var cachedEmployee = this.CacheData.EmployeeByEmployeeNumbersFiler(new List<long> { inActiveEmployee }).FirstOrDefault();
+						if (cachedEmployee != null)
+							section.EmployeeUID = Convert.ToInt32(cachedEmployee.EmployeeUID);
 						section.EmployeeNumber = inActiveEmployee;
 						// With no active record to read a name from, the employee number is used
 						// as both first and last name.
@@ -64,13 +65,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 						newDalnoroEmployeeNotActiveSummaries.AddRange(newDalnoroEmployeeNotActiveSummary);
 					}
 					// Summaries are requested for every number on the clock, not only active ones.
-					// The placeholders are then appended, so a number may appear twice if the
-					// summary call also returns it.
+					// Placeholders are then appended only for numbers the summary call did not
+					// return.
 					var newDalnoroEmployeeSummaries = !finalGroup.Any()
 						? new List<NewDalnoroEmployeeSummary>()
 						: newDalnoroEmployeeComponent.NormalGetSummaryByIds(finalGroup, null, null, true);
 					a.NewDalnoroEmployeeSummaries = newDalnoroEmployeeSummaries;
-					a.NewDalnoroEmployeeSummaries.AddRange(newDalnoroEmployeeNotActiveSummaries);
+					a.NewDalnoroEmployeeSummaries.AddRange(newDalnoroEmployeeNotActiveSummaries.Where(p => !newDalnoroEmployeeSummaries.Any(s => s.EmployeeNumber == p.EmployeeNumber)));
 					a.OperationResultStatus = OperationResultStatus.Success;
 				}
 				catch (FaultException<OperationResultInformation> fe)
