@@ -40,8 +40,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // keeps the output the same length as the input.
                     var sendResultOfEmployee = sendResult.FirstOrDefault(s => s.PersonnalID == employeeNumber);
                     // First throws if GetClockEmployeeSummary returned no row for this number.
-                    // Inside the try block that exception reaches the general catch, which calls
-                    // First again for the same number and throws out of the method.
+                    // Inside the try block that exception reaches the general catch, which reports
+                    // every number as Fail, leaving Employee null where no row exists.
                     var user = users.First(user1 => user1.Number == employeeNumber);
                     if (sendResultOfEmployee != null)
                     {
@@ -67,12 +67,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             
             catch (System.ServiceModel.FaultException<OperationResultInformation> error)
             {
+                result.Clear();
                 foreach (var employeeNumber in employeeNumbers)
                 {
-                    // Results are rebuilt from the start, but entries added in the try block
-                    // before the fault remain in the list. That can happen only if the loop itself
+                    // Results are rebuilt from the start; entries added in the try block before
+                    // the fault are cleared first. That can happen only if the loop itself
                     // threw, since SendUser runs before any Add.
-                    var user = users.First(user1 => user1.Number == employeeNumber);
+                    var user = users.FirstOrDefault(user1 => user1.Number == employeeNumber);
                     result.Add(new NewClockEmployeeOperationResult()
                     {
                         Employee = user,
@@ -84,9 +85,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
             catch (Exception)
             {
+                result.Clear();
                 foreach (var employeeNumber in employeeNumbers)
                 {
-                    var user = users.First(user1 => user1.Number == employeeNumber);
+                    var user = users.FirstOrDefault(user1 => user1.Number == employeeNumber);
                     result.Add(new NewClockEmployeeOperationResult()
                     {
                         Employee = user,
@@ -146,9 +148,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
             catch (System.ServiceModel.FaultException<OperationResultInformation> error)
             {
+                result.Clear();
                 foreach (var employeeNumber in employeeNumbers)
                 {
-                    var user = users.First(user1 => user1.Number == employeeNumber);
+                    var user = users.FirstOrDefault(user1 => user1.Number == employeeNumber);
                     result.Add(new NewClockEmployeeOperationResult()
                     {
                         Employee = user,
@@ -160,9 +163,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
             catch (Exception)
             {
+                result.Clear();
                 foreach (var employeeNumber in employeeNumbers)
                 {
-                    var user = users.First(user1 => user1.Number == employeeNumber);
+                    var user = users.FirstOrDefault(user1 => user1.Number == employeeNumber);
                     result.Add(new NewClockEmployeeOperationResult()
                     {
                         Employee = user,
