@@ -18,8 +18,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
     {
         public NewClockEmployeeOperationResult CommunicationDeleteUserById(int deviceNumber, int employeeNumber)
         {
-            // The result starts as Fail and is never set to another status on success, so a delete
-            // that completes without a fault still reports Fail.
+            // The result starts as Fail and is set to Success once the delete completes without a fault.
             var operationResult = new NewClockEmployeeOperationResult { DeviceNumber = deviceNumber, Status = OperationResultStatus.Fail };
 
             var deviceNumberList = new List<int> { deviceNumber };
@@ -49,6 +48,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                 operationResult.DalnoroEmployeeSummary = employeeSummary;
                 hardwareServiceClient.DeleteUserFromDeviceById(MapToDeviceInfo(device), employeeNumber);
+                operationResult.Status = OperationResultStatus.Success;
             }
             catch (FaultException<OperationResultInformation> faultException)
             {
@@ -118,9 +118,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 try
                 {
                     var dtoDeviceInfoTestLink = hardwareServiceClient.CommunicationTestConnection(dtoDevice);
-                    // Only the device mode is copied on success; Status stays Fail unless a fault
-                    // supplies another value.
+                    // The device mode is copied and Status follows the test result.
                     clockOperationResult.DeviceState = dtoDeviceInfoTestLink.DeviceMode;
+                    clockOperationResult.Status = dtoDeviceInfoTestLink.IsSuccess ? OperationResultStatus.Success : OperationResultStatus.Fail;
                 }
                 catch (FaultException<OperationResultInformation> faultException)
                 {
@@ -146,11 +146,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var clockDeviceStatisticsResult = new NewClockDeviceStatisticsResult
                     {
                         DeviceNumber = item.DeviceNumber,
-                        IsReadSuccessfully = true
+                        IsReadSuccessfully = false
                     };
                 // The result is added before the hardware calls, so every loaded device appears in
-                // the list even when a call throws; it starts as read successfully and only the
-                // test result or the catch blocks change that.
+                // the list even when a call throws; it starts as not read successfully and only the
+                // test result changes that.
                 clockDeviceStatisticsResultList.Add(clockDeviceStatisticsResult);
                 try
                 {
