@@ -124,7 +124,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         
         public int PublicSearchForCurrentUserDeviceSpecialCardCount(PagingData<DeviceSpecialCardFilter, DeviceSpecialCardSortEnumeration> searchInfo)
         {
-            return DatabaseContext.GetDeviceSpecialCardRepository().GetCountBySearchTerms(searchInfo);
+            return DatabaseContext.GetDeviceSpecialCardRepository().GetCountBySearchTerms(ResolvePaging(searchInfo));
         }
 
         public void SaveSpecialCard(int deviceNumber, List<NewDeviceSpecialCard> entitiesForSave, DeviceSpecialCardsFieldEnumeration filedForSave)
