@@ -92,9 +92,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
             var pagingData = new PagingData<GroupFilter, GroupSortEnumeration>();
             pagingData.Filter = new GroupFilter();
-            // The filter is empty, so every group is loaded, not only those of branchCode, and all
-            // of them are saved against this branch's calendars.
-            var groupDtos = GetGroupCycleProgram(pagingData);
+            // The filter is empty, so every group is loaded; only those of branchCode are kept and
+            // saved against this branch's calendars.
+            var groupDtos = GetGroupCycleProgram(pagingData).Where(g => g.BranchCode == branchCode);
 
             foreach (var groupDto in groupDtos)
             {
