@@ -99,8 +99,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     {
                         // Each date in the day's range must match the next entry in date order; a
                         // missing, extra-early or duplicate date raises Grp_Overlap. Fewer entries
-                        // than days in the range makes the indexer throw instead of returning
-                        // Grp_Overlap.
+                        // than days in the range also raises Grp_Overlap.
+                        if (index >= dayShifts.Count)
+                            throw new FaultException<OperationResultStatus>(OperationResultStatus.Grp_Overlap);
                         var shiftDate = dayShifts[index].PersianDate;
                         if (shiftDate.StartOfTheDay() != current.StartOfTheDay())
                             throw new FaultException<OperationResultStatus>(OperationResultStatus.Grp_Overlap);
