@@ -346,7 +346,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 			if (!DataValueCompareCheck.IsBetween(entity.ShiftWorkingDays, CommonEnvironmentValue.MinDaysNumber, monthDaysCount))
 				throw new InputParameterValidationException(OperationResultStatus.ShiftWorkingDaysInvalidValue);
 			//
-			if (DataValueCompareCheck.IsBetween(entity.BenefitsIntegratedWorkingDays, CommonEnvironmentValue.MinBenefitsIntegratedWorkingDays, monthDaysCount))
+			if (!DataValueCompareCheck.IsBetween(entity.BenefitsIntegratedWorkingDays, CommonEnvironmentValue.MinBenefitsIntegratedWorkingDays, monthDaysCount))
 				throw new InputParameterValidationException(OperationResultStatus.BenefitsIntegratedWorkingDaysInvalidValue);
 			//
 			if (!DataValueCompareCheck.IsBetween(entity.InsuranceDays, CommonEnvironmentValue.MinDaysNumber, monthDaysCount))
