@@ -45,10 +45,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         // branch below.
                         if (empWorkData.DailyAttendanceCode > 231)
                         {
-                            // This entry sets no employee code, from-date or status, unlike the
-                            // one built for codes 228 to 231.
+                            // Like the entry built for codes 228 to 231, this entry sets the
+                            // employee code, from-date and status.
                             var morMam = new NewMorMam
                             {
+                                CodeEmployee = empWorkData.CodeEmployee,
+                                FromDate = new PersianDateTime(empWorkData.WorkDate).ToShortDateInt(),
+                                Status = 1,
                                 DailyAttendanceCode = empWorkData.DailyAttendanceCode.Value,
                                 BenefitTypeId = 11,
                                 CalculateDate = now,
