@@ -135,7 +135,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
 			#region Quantity
 
-			if (entity.morMamMamType == (int)IncTypeEnumeration.Incremental && branchConfigCache.BranchCountsShouldAmountMadValue > entity.morMamMamAmount)
+			if (entity.morMamMamType == (int)IncTypeEnumeration.Incremental && entity.morMamMamAmount > branchConfigCache.BranchCountsShouldAmountMadValue)
 			{
 				if (doThrow)
 				{
