@@ -29,8 +29,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 int startMonth = from.Month;
                 int endMonth = to.Month;
                 // Only a request inside one month returns here; one that spans months in the same
-                // year skips the year-crossing block and falls through to the per-month loop
-                // below.
+                // year is checked against the yearly limit after this block, then skips the
+                // year-crossing block and falls through to the per-month loop below.
                 if (startMonth == endMonth)
                 {
                     PersianDateTime startDate = new PersianDateTime(from.Year, from.Month, 1);
@@ -72,6 +72,20 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                     return OperationResultStatus.Success;
                 }
+                List<long> yearSystemContractorIds = new List<long>();
+                yearSystemContractorIds.Add(morMam.SystemContractorId);
+                List<CardNumberEnumeration> yearCardNumberEnumerations = new List<CardNumberEnumeration>();
+                yearCardNumberEnumerations.Add(morMam.EmployeeCardId);
+                List<NewMorMam> yearMorMams = GetMorMamsByCardNumbers(yearSystemContractorIds, yearCardNumberEnumerations, yearStart, yearEnd);
+                yearMorMams.RemoveAll(x => x.Id == morMam.Id);
+                yearMorMams.Add(morMam);
+                List<int> yearSystemIds = new List<int>();
+                yearSystemIds.Add(currentSystemId);
+                ParamFileYearlyCache yearParamFileYearlyCache = paramFileComponent.BuildYearlyCaches(yearSystemIds, from.Year, from.Year).FirstOrDefault();
+                if (yearParamFileYearlyCache == null)
+                    return OperationResultStatus.NotFoundParamFileYearly;
+                if (CalculateMorMamsValue(yearMorMams, yearStart, yearEnd, null) > yearParamFileYearlyCache.YearlyWorkHour)
+                    return OperationResultStatus.MorMamValueMoreThanDeternminedInParamFile;
             }
             if (startYear != endYear)
             {
