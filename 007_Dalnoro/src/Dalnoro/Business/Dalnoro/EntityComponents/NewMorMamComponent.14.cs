@@ -61,7 +61,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
             else if (newMorMams.Any<NewMorMam>((NewMorMam t) => t.OrderID == order))
             {
-                nullable = new long?(newMorMams.First<NewMorMam>().VersionGroupID);
+                nullable = new long?(newMorMams.First<NewMorMam>((NewMorMam t) => t.OrderID == order).VersionGroupID);
             }
             num = nullable;
             return num;
