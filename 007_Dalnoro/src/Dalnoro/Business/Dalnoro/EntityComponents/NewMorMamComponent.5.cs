@@ -35,12 +35,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             var morMams = GetMorMamsByFilter(personeleIds, dereferAzTarikh, dereferTaTarikh, cardNumbers);
 
-            // Steps one month at a time from the start date, so the number of months visited
-            // depends on the start day, not on month boundaries.
-            for (var currentDate = dereferAzTarikh; currentDate <= dereferTaTarikh; currentDate = currentDate.AddMonths(1)){
+            // Steps one month at a time from the start date, visiting every year and month up to
+            // and including the end date's month.
+            for (var currentDate = dereferAzTarikh; currentDate.Year * 12 + currentDate.Month <= dereferTaTarikh.Year * 12 + dereferTaTarikh.Month; currentDate = currentDate.AddMonths(1)){
                 var month = currentDate.Month.ToString();
-                // Records are matched on month number alone; the year is not compared.
-                var allGardeshitem = morMams.Where(morMam => morMam.CurrentDate.Month.ToString() == month).ToList();
+                // Records are matched on both month number and year.
+                var allGardeshitem = morMams.Where(morMam => morMam.CurrentDate.Month.ToString() == month && morMam.CurrentDate.Year == currentDate.Year).ToList();
 
                 foreach (var gardeshItem in allGardeshitem){
                     var personelInMorMam = new NewPersonelInMorMam();
