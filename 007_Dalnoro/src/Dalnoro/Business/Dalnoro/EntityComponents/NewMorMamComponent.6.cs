@@ -60,6 +60,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                 morMamDto.TypeMor = (short)TypeMor.FridayWork;
                                 morMamDto.DateMorOnly = (PersianDateTime)item.CheckInTime.Value.ToPersianDateTime();
                                 morMamDto.Pelak = morMamRepository.GetVehicleByPeopleId(companyId, item.PeopleId);
+                                morMamDto.PeopleId = item.PeopleId;
+                                morMamDto.CompanyId = companyId;
                                 morMamDto.FkDataBaseId = _blPeopleDataService.FkDataBaseId();
                                 sb.Append(morMamRepository.AddAndUpdateMorMam(morMamDto));
                                 if (isLog)
