@@ -213,11 +213,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     }
                     else if (saveStrantegy == MorMamsSaveTypeEnumeration.SumOfPreviousRequestAndNewRequest)
                     {
-                        // Sum strategy: the remained count becomes (limit - requested) + the
+                        // Sum strategy: the remained count becomes (limit - requested) - the
                         // previous requested count, and the stored requested count is limit minus
-                        // that. With a limit of 10, requested 3 and previous 2: remained = 7 + 2 =
-                        // 9, requested = 10 - 9 = 1.
-                        morMamStateValue = remainingRequestOfEachEmployee + existingMorMam.ProhibitedIncreaseOrDecreaseNumberRequested;
+                        // that. With a limit of 10, requested 3 and previous 2: remained = 7 - 2 =
+                        // 5, requested = 10 - 5 = 5.
+                        morMamStateValue = remainingRequestOfEachEmployee - existingMorMam.ProhibitedIncreaseOrDecreaseNumberRequested;
                         morMamStatusValue = ProhibitedIncreamentOrDecreamentAnnualLimitForSaving - morMamStateValue;
                     }
 
