@@ -92,6 +92,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             foreach (var grouping in items)
             {
                 stringBuilder.Clear();
+                var saved = new List<NewOver>();
                 foreach (var over in grouping)
                 {
                     // Matching is by employee and date only, using the records loaded once before
@@ -141,6 +142,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         log.CreateDate = adjustNumber;
                         log.Status = 0;
                         stringBuilder.Append(logOversRepository.GetInsertScript(log));
+                        saved.Add(over);
                     }
                     else
                     {
@@ -153,6 +155,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             stringBuilder.Append(oversRepository.GetDeleteScript(new List<int> { existing.Id }));
                             stringBuilder.Append(logOversRepository.GetLogScript(existing, SecureUserContext,
                                 ChangeTypesForLog.Delete));
+                            saved.Add(over);
                             // The delete replaces the update, so no update script or update log is
                             // written for this entry.
                             continue;
@@ -191,6 +194,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         log.CreateDate = existing.CreateDate;
                         log.Status = existing.Status;
                         stringBuilder.Append(logOversRepository.GetInsertScript(log));
+                        saved.Add(over);
                     }
                 }
                 // A group's scripts run in a single call, so one failing statement fails the whole
@@ -202,6 +206,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // is executed.
                     if (strListOfEnties.IsNotNullOrEmpty())
                         UnitOfWork.Context.ExecuteScript(strListOfEnties);
+                    foreach (var c in saved)
+                        retVal.Add(BuildSaveResult(c, OperationResultStatus.Success));
                 }
                 catch (Exception ex)
                 {
@@ -210,8 +216,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         retVal.Add(BuildSaveResult(c, errorCode));
                 }
             }
-            // Recalculation is raised only for results marked successful; skipped entries and
-            // successful groups add no result here.
+            // Recalculation is raised only for results marked successful; skipped entries add no
+            // result here.
             SharedGlobals.Events
                 .Publish(retVal.Where(c => c.Successed).Select(c => new AutoCalcEventData(c.NewId, OversCalculateType.StartOver,false)).ToList());
             return retVal;
