@@ -108,6 +108,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
 
             var logs = new StringBuilder();
+            var savedOvers = new List<NewOver>();
 
             foreach (NewOver[] myovs in ovs)
             {
@@ -232,7 +233,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // A group whose entries were all skipped builds no statements and sends
                     // nothing.
                     if (!string.IsNullOrEmpty(yyy))
+                    {
                         _context.OversRepository.ExecuteSqlCommand(yyy);
+                        savedOvers.AddRange(myovs);
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -244,9 +248,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
 
 
-            // Only results with ZeroError status are queued for recalculation. The organization
+            // Only entries whose group was written successfully are queued for recalculation. The organization
             // comes from the current user's properties.
-            new BackgroundContinuousTask().execAutoCalcEventsAsync(result.Where(l => l.Status == DalnoroDefinitions.OperationResultStatus.ZeroError).Select(g => new AutoCalcEventData() { EmployeeId = g.ListOrder.EmployeeId, OverDateTime = g.ListOrder.OverDateTime, CreatorOrganization = (int)this.GetUserProperty(Properties.Organization) })
+            new BackgroundContinuousTask().execAutoCalcEventsAsync(savedOvers.Select(g => new AutoCalcEventData() { EmployeeId = g.EmployeeId, OverDateTime = g.OverDateTime, CreatorOrganization = (int)this.GetUserProperty(Properties.Organization) })
             .ToList());
             return result;
         }
