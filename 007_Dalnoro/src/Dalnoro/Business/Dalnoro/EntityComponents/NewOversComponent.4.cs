@@ -72,7 +72,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             // delete when DoLog is set.
                             if (overInfo.Deficit == 0)
                             {
-                                sb.Append(oversRepository.Delete(objectIdList));
+                                sb.Append(oversRepository.Delete(new List<int>() { (int)overInfo.ID }));
 
                                 // With logging off, the next record is processed straight away.
                                 // The delete or update statement is still queued.
@@ -147,7 +147,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                             if (shiftDeficit == null)
                             {
-                                sb.Append(oversRepository.Delete(objectIdList));
+                                sb.Append(oversRepository.Delete(new List<int>() { (int)overInfo.ID }));
 
                                 if (DoLog == false)
                                     continue;
@@ -209,7 +209,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // the ambient transaction (Transaction.Current), so they commit or roll back with
                 // any caller's transaction. If no ambient transaction exists, the scope runs in
                 // its own.
-                using (var transactionScope = new TransactionScope(Transaction.Current))
+                using (var transactionScope = new TransactionScope(TransactionScopeOption.Required))
                 {
                     Globals.ExecuteSQL(DB.GetConnectionString(), logContent);
                     transactionScope.Complete();
