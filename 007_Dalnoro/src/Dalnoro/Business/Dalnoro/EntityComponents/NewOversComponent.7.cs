@@ -128,9 +128,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// </summary>
         public int DeleteOverTime(PagingData<OverTimeFilter, OverTimeSortEnumeration> searchInfo)
         {
-            // This search is not narrowed to the current user's staff, so the filter alone decides
-            // which rows are deleted.
-            var getToBeDeletedIdsQuery = SearchInOverTimes(searchInfo);
+            // This search is narrowed to the current user's staff, so only rows in that scope
+            // are deleted.
+            var getToBeDeletedIdsQuery = SearchInOverTimes(ApplyEmployeeScope(searchInfo, true));
             var getToBeDeletedIds = getToBeDeletedIdsQuery.Select(item => item.Id).ToList();
             return DeleteOverTimesByIds(getToBeDeletedIds, true, true);
         }
