@@ -101,10 +101,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                      .AddMinutes(10 * record.EndTime1)
                                                      .AddMinutes(Convert.ToDouble(record.ExtraMinute1));
 
-                // Unlike the other three bounds, this one starts from the full OverDateStandard
-                // rather than its Date part, so any time of day stored there moves the end of the
+                // Like the other three bounds, this one starts from the Date part of
+                // OverDateStandard, so any time of day stored there does not move the end of the
                 // new entry.
-                DateTime endRecordDateTime = record.OverDateStandard
+                DateTime endRecordDateTime = record.OverDateStandard.Date
                                                    .AddMinutes(10 * record.EndTime2)
                                                    .AddMinutes(Convert.ToDouble(record.ExtraMinute2));
 
