@@ -55,10 +55,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             PagingData<OverFilter, OverSortEnumeration> pagingData = new PagingData<OverFilter, OverSortEnumeration>();
             OverFilter ItemFilter = pagingData.Filter = new OverFilter();
 
-            // The filter asks for records starting at or before the range start and ending at or
-            // after the range end, so only records covering the whole interval are counted.
-            ItemFilter.LessThanOrEqualTo_StartEffectiveDateTimePersianTotalMinutoes = startSatePersian.TotalMiute;
-            ItemFilter.GreaterThanOrEqualTo_EndEffectiveDateTimePersianTotalMinutoes = endDatePersian.TotalMiute;
+            // The filter asks for records starting at or before the range end and ending at or
+            // after the range start, so every record overlapping the interval is counted.
+            ItemFilter.LessThanOrEqualTo_StartEffectiveDateTimePersianTotalMinutoes = endDatePersian.TotalMiute;
+            ItemFilter.GreaterThanOrEqualTo_EndEffectiveDateTimePersianTotalMinutoes = startSatePersian.TotalMiute;
 
             ItemFilter.EmployeeIdSet = employeeIdSet;
             return oversRepository.GetCount(pagingData);
