@@ -60,7 +60,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // The span is truncated to whole minutes; for example, 1 day 2 hours gives 1560.
             var totalMinutesDifference = (int)(endDatePersian - startDatePersian).TotalMinutes;
 
-            if ((totalMinutesDifference < 0) && (totalMinutesDifference >= -32764))
+            if (totalMinutesDifference < 0)
             {
                 throw new InputParameterValidationException(OperationResultStatus.DateToShouldBeGreaterThanDateFrom);
             }
