@@ -36,7 +36,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 resultStatus.Add(OperationResultStatus.PropertyMinRangeIsOut);
             }
 
-            if (newParamFileMonthly.Month < 1)
+            if (newParamFileMonthly.Month < 1 || newParamFileMonthly.Month > 12)
             {
                 resultStatus.Add(OperationResultStatus.YearMonthIsInvalid);
             }
