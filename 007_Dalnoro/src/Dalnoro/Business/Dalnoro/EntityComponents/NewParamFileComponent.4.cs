@@ -154,7 +154,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
             catch (Exception ex)
             {
-                Transaction.Current.Rollback();
+                Transaction.Current?.Rollback();
                 // Only the inner exception is passed on; if the failure has none, no cause is
                 // carried.
                 throw new DalnoroRootException(OperationResultStatus.DalnoroErrorInProcedure, "NewParamFileYearly", ex.InnerException, entity.CompanyCode, entity.BranchCode);
@@ -174,10 +174,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             var companyList = new List<int>();
             companyList.AddIfNotExists(entity.CompanyCode);
-            // Looks up the stored record by company and branch only, and the change tracking
+            // Looks up the stored record by company, branch and year, and the change tracking
             // option for reading is shown here.
             NewParamFileYearly target = GetIQueryable(NewParamFileYearly.AutomaticNoTrackingMergeOptionNeedForNavigationProperty).
-                Where(t => companyList.Contains(t.CompanyCode) && t.BranchCode == entity.BranchCode).FirstOrDefault();
+                Where(t => companyList.Contains(t.CompanyCode) && t.BranchCode == entity.BranchCode && t.Year == entity.Year).FirstOrDefault();
 
             if (target == null)
             {
@@ -199,7 +199,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             using (TransactionScope transactionContext = CreateTransactionScope())
             #endregion
             {
-                UpdateItem(CreateQuery(), entity);
+                UpdateItem(CreateQuery(), target);
                 SubmitWithChangeLog(CreateQuery(), entity.CompanyCode, entity.BranchCode, CurrentLoginInfo, ChangeTypesForLog.Update);
                 CommitTransaction(transactionContext);
             }
@@ -210,7 +210,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
             catch (Exception ex)
             {
-                Transaction.Current.Rollback();
+                Transaction.Current?.Rollback();
                 throw new DalnoroRootException(OperationResultStatus.DalnoroErrorInProcedure, "NewParamFileYearly", ex.InnerException, entity.CompanyCode, entity.BranchCode);
             }
 
