@@ -154,7 +154,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 throw CreateComplexException(OperationResultStatus.RamezanIsNotFromGivenYear);
             }
-            if (!tmpHolder.All(r => r.Year != row.Year))
+            if (tmpHolder.All(r => r.Year != row.Year))
             {
                 throw CreateComplexException(OperationResultStatus.RamezanIsNotValid);
             }
