@@ -217,7 +217,17 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // EmployeeIds with its own allowed set. The result is limited to the current user's
             // employees, then to active hourly-contract employees, then to active employees. A
             // caller can only narrow the scope, never widen it.
-            return SearchPartTimes(ApplyCurrentUserActiveFilter(ApplyHourlyContractFilter(ApplyCurrentUserFilter(searchInfo))));
+            var currentUserSearchInfo = ApplyCurrentUserFilter(searchInfo);
+
+            if (currentUserSearchInfo.Filter.EmployeeIds.IsCollectionNullOrEmpty())
+                return new List<NewPartTime>();
+
+            var hourlySearchInfo = ApplyHourlyContractFilter(currentUserSearchInfo);
+
+            if (hourlySearchInfo.Filter.EmployeeIds.IsCollectionNullOrEmpty())
+                return new List<NewPartTime>();
+
+            return SearchPartTimes(ApplyCurrentUserActiveFilter(hourlySearchInfo));
         }
 
 
@@ -225,7 +235,17 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // Uses the same filter chain as SearchInCurrentUserPartTime, so the count matches what
             // a search would return.
-            return _partTimeRepository.GetEntitiesCountGreather3000(ApplyCurrentUserActiveFilter(ApplyHourlyContractFilter(ApplyCurrentUserFilter(searchInfo))));
+            var currentUserSearchInfo = ApplyCurrentUserFilter(searchInfo);
+
+            if (currentUserSearchInfo.Filter.EmployeeIds.IsCollectionNullOrEmpty())
+                return 0;
+
+            var hourlySearchInfo = ApplyHourlyContractFilter(currentUserSearchInfo);
+
+            if (hourlySearchInfo.Filter.EmployeeIds.IsCollectionNullOrEmpty())
+                return 0;
+
+            return _partTimeRepository.GetEntitiesCountGreather3000(ApplyCurrentUserActiveFilter(hourlySearchInfo));
         }
 
         public List<NewPartTimeKarkard> GetCurrentUserNewPartTimeKarkard(PagingData<NewEmployeeFilter, NewEmployeeSortEnumeration> searchInfo, int persianYear, int persianMonth)
@@ -670,9 +690,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             var now = PersianDateTime.Now;
 
-            // The year must be greater than the current Persian year; the current year itself is
-            // rejected.
-            if (persianYear <= now.Year)
+            // The year must not be earlier than the current Persian year; the current year itself
+            // is accepted.
+            if (persianYear < now.Year)
             {
                 karkardDataViews.Add(OperationResultStatus.InvalidOnAddPersianYear);
             }
@@ -776,7 +796,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             #region Write Code Target: WebRule---PartTimeShouldHaveCorrectEmployeeContractOrOverTime
 
             // Only employees with a periodic contract may have part-time entries.
-            if (!employee.IsEmployeeHavePeriodicContract())
+            if (employee == null || !employee.IsEmployeeHavePeriodicContract())
             {
                 throw new InputParameterValidationException(OperationResultStatus.InvalidOnAddEmployeePartTimeCantHaveStep);
             }
