@@ -1,3 +1,4 @@
+using System;
 using Dalnoro.Business.Shared.Components;
 using Dalnoro.Data;
 using MD.PersianDateTime;
@@ -51,9 +52,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     replaceString.Append(rplString.PadLeft(worthless, ' '));
                     break;
                 case PayWorthlessZeroEnumeration.ReplaceByZero:
-                    // Zero padding goes on the left, so "-7" with width 4 becomes "00-7";
-                    // isNegative is not used here to move the sign.
-                    replaceString.Append(rplString.PadLeft(worthless, '0'));
+                    // Zero padding goes on the left, after the sign of a negative value, so "-7"
+                    // with width 4 becomes "-007".
+                    if (isNegative && rplString.StartsWith("-", StringComparison.Ordinal) && worthless > rplString.Length)
+                        replaceString.Append('-').Append(rplString.Substring(1).PadLeft(worthless - 1, '0'));
+                    else
+                        replaceString.Append(rplString.PadLeft(worthless, '0'));
                     break;
                 // Any other worthless-zero setting writes the value unpadded, so the field width
                 // varies from row to row.
