@@ -109,6 +109,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         var value = dataRow[col];
                         var strValue = string.Empty;
                         if (value != null) strValue = value.ToString();
+                        if (value == DBNull.Value &&
+                            (payStructure.FieldType == PayrollFieldTypeEnumeration.Hour ||
+                             payStructure.FieldType == PayrollFieldTypeEnumeration.FixedHourly ||
+                             payStructure.FieldType == PayrollFieldTypeEnumeration.Time))
+                            continue;
                         switch (payStructure.FieldType)
                         {
                             case PayrollFieldTypeEnumeration.Numeric:
