@@ -142,7 +142,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                 bufer = bufer.PadLeft(uPayStructure.FieldLength(), '0');
                                 break;
                             case PayWorthlessZeroEnumeration.String:
-                                bufer = bufer.PadLeft(uPayStructure.FieldLength(), '\0');
+                                bufer = bufer.PadLeft(uPayStructure.FieldLength(), ' ');
                                 break;
                         }
                         // The delimiter goes between fields only, never after the last field of a
