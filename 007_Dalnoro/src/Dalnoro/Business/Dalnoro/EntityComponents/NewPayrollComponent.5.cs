@@ -108,11 +108,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                 parameters.Add(new OleDbParameter(String.Format("@P{0}", i), FormatPayCode(dr[i].ToString(), pBranch.BranchCode)));
                                             }break;
                                         case PayrollFieldTypeEnumeration.Numeric:{
-                                            // Stored as the absolute whole number, e.g. -12
-                                            // becomes 12. A value with a fraction such as "12.5"
-                                            // makes Convert.ToInt32 throw FormatException.
-                                            int aIntValue = Math.Abs(Convert.ToInt32(dr[i].ToString()));
-                                                parameters.Add(new OleDbParameter(String.Format("@P{0}", i), aIntValue.ToString()));
+                                            // Stored as a signed double, keeping any fraction.
+                                            double aDoubleValue = Convert.ToDouble(dr[i]);
+                                                parameters.Add(new OleDbParameter(String.Format("@P{0}", i), aDoubleValue));
                                             }break;
                                         case PayrollFieldTypeEnumeration.HourSecond_hour:{
                                             // Integer division truncates toward zero, e.g. 9000
@@ -122,10 +120,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                 parameters.Add(new OleDbParameter(String.Format("@P{0}", i), aIntValue.ToString()));
                                             }break;
                                      case PayrollFieldTypeEnumeration.HourSecond_Colon:{
-                                            // Keeps only the seconds left over after whole hours,
-                                            // e.g. 9000 gives 1800, not an hh:mm value.
-                                            int aIntValue = Convert.ToInt32(dr[i].ToString()) % 3600;
-                                                parameters.Add(new OleDbParameter(String.Format("@P{0}", i), aIntValue.ToString()));
+                                            // Written as hours and minutes, e.g. 9000 gives 2:30.
+                                            int aIntValue = Convert.ToInt32(dr[i].ToString());
+                                                parameters.Add(new OleDbParameter(String.Format("@P{0}", i), String.Format("{0}:{1:00}", aIntValue / 3600, Math.Abs(aIntValue % 3600) / 60)));
                                             }break;
                                        default:{
                                         // The row value is passed as is, so its type must be one
