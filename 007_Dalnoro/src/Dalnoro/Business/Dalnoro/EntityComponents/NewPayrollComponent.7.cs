@@ -64,7 +64,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         }
                     case PayrollFieldTypeEnumeration.Text:
                         {
-                            columnParametersName.Add(columnName + " int");
+                            columnParametersName.Add(columnName + " nvarchar(max)");
                             break;
                         }
                     case PayrollFieldTypeEnumeration.Combo:
@@ -123,13 +123,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 using (var command = new SqlCommand(mainSb.ToString(), conn))
                 {
                     conn.Open();
+                    command.Transaction = conn.BeginTransaction();
                     command.CommandText = sb.ToString();
                     command.ExecuteNonQuery();
                     command.CommandText = insertCommandText;
                     var parameters = new List<SqlParameter>(payStructure.Count);
-                    // Each row runs as its own insert on one reused command. Nothing here wraps
-                    // the inserts in a transaction, so if a row throws, the rows already inserted
-                    // stay in the table.
+                    // Each row runs as its own insert on one reused command. The drop, create and
+                    // inserts share one transaction, so if a row throws, nothing is committed.
                     foreach (DataRow item in tmpDt.Rows)
                     {
                         parameters.Clear();
@@ -150,8 +150,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                             }
                                         case PayrollFieldTypeEnumeration.Float:
                                             {
-                                                int value;
-                                                Int32.TryParse(item[i].ToString(), out value);
+                                                double value;
+                                                Double.TryParse(item[i].ToString(), out value);
                                                 parameters.Add(new SqlParameter(string.Format("@P{0}", i), value));
                                                 break;
                                             }
@@ -163,7 +163,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                 var integer = Convert.ToUInt32(item[i].ToString());
                                                 // This is the number of decimal digits, for example
                                                 // 345 gives floor(2.54 + 1) = 3.
-                                                var integerLength = Convert.ToUInt32(((int)Math.Floor(Math.Log10(integer) + 1)));
+                                                var integerLength = Convert.ToUInt32(integer == 0 ? 1 : ((int)Math.Floor(Math.Log10(integer) + 1)));
                                                 // The value is padded on the right with zeros up to
                                                 // Field_Length_Digit. With a length of 6, 345
                                                 // becomes "345000". Math.Max leaves values that are
@@ -174,7 +174,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                         case PayrollFieldTypeEnumeration.Numeric:
                                             {
                                                 var integer = Convert.ToUInt32(item[i].ToString());
-                                                var integerLength = Convert.ToUInt32(((int)Math.Floor(Math.Log10(integer) + 1)));
+                                                var integerLength = Convert.ToUInt32(integer == 0 ? 1 : ((int)Math.Floor(Math.Log10(integer) + 1)));
                                                 // The value is padded on the left, so with a length
                                                 // of 6, 345 becomes "000345".
                                                 parameters.Add(new SqlParameter(string.Format("@P{0}", i), new String('0', Math.Max(0, Convert.ToInt32(payStructure[i].Field_Length_Digit - integerLength))) + item[i]));
@@ -204,6 +204,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         command.Parameters.AddRange(parameters.ToArray());
                         var re = command.ExecuteNonQuery();
                     }
+                    command.Transaction.Commit();
                 }
             }
             var result1 = new NewPayrollFile();
