@@ -264,7 +264,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
 
 
-            if (!Enum.IsDefined(typeof(PayFormatEnumeration), (object)newPayStructure.PayFormat))
+            if (newPayStructure.PayFormat != null
+                && !Enum.IsDefined(typeof(PayFormatEnumeration), (object)newPayStructure.PayFormat))
             {
                 satuses.Add(OperationResultStatus.PayStructure_PayFormat_NotDefined);
             }
