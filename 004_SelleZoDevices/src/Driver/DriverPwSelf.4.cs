@@ -190,8 +190,9 @@ namespace SelleZo.Devices.Driver
             }
 
             var fileRecords = new NetTypes.PERS_RECORD_TYPE[MaxBlockLength];
-            // recordCount is passed on exactly as the first call left it, so it also limits how
-            // many file records this call can return.
+            // recordCount is set back to the buffer capacity, since the first call left it holding
+            // the number of records it filled.
+            recordCount = (ushort)MaxBlockLength;
             var secondResult = link.getAllPersonalLogSummeryResult(linkParams, directoryPath, ref recordCount, ref fileRecords);
             for (var i = 0; i < recordCount; i += 1)
             {
