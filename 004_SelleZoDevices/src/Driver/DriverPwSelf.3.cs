@@ -208,7 +208,7 @@ namespace SelleZo.Devices.Driver
                 {
                     int index = ResourceReader.ReadInt32(3688);
                     // Each entry starts with a 16-bit length. Its template bytes are copied from
-                    // the same offset, so the length prefix is included in the template.
+                    // just after that prefix, so the prefix is not part of the template.
                     for (int i = ResourceReader.ReadInt32(3692); i < privilege; i += ResourceReader.ReadInt32(3716))
                     {
                         short len = BitConverter.ToInt16(packet, index);
@@ -216,7 +216,7 @@ namespace SelleZo.Devices.Driver
                         if (len >= ResourceReader.ReadInt32(3696))
                         {
                             byte[] template = new byte[len];
-                            Buffer.BlockCopy(packet, index, template, ResourceReader.ReadInt32(3700), len);
+                            Buffer.BlockCopy(packet, index + sizeof(short), template, ResourceReader.ReadInt32(3700), len);
                             dto.Fingers.Add(new DtoDeviceFingerData
                             {
                                 FingerId = i + ResourceReader.ReadInt32(3704),
@@ -224,10 +224,11 @@ namespace SelleZo.Devices.Driver
                                 Template = template,
                                 UserId = userId
                             });
-                            // Advances past the template plus a configured gap to reach the next
-                            // entry.
-                            index += len + ResourceReader.ReadInt32(3712);
                         }
+
+                        // Every entry, kept or not, advances past the template plus a configured
+                        // gap to reach the next entry.
+                        index += len + ResourceReader.ReadInt32(3712);
                     }
                 }
                 catch (Exception xe)
