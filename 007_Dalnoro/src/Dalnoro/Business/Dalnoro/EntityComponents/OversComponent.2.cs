@@ -192,6 +192,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     {
                         var resultCount = Database.Context.ExecuteStoreCommand(sql, new object[0]);
                     }
+                    result.AddRange(overs2D.Select(item => BuildSaveResult(item, DalnoroDefinitions.OperationResultStatus.Success)));
                 }
                 catch (Exception execp)
                 {
