@@ -187,6 +187,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     {
                         DbContext.Database.ExecuteSqlCommand(sqlDataString, new object[0]);
                     }
+                    result.AddRange(overs.Select(p => BuildSaveResult(p, OperationResultStatus.Success)));
                 }
                 catch (Exception ex)
                 {
