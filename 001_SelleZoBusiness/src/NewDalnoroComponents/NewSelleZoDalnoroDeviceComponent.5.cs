@@ -158,6 +158,7 @@ namespace SelleZo.Business.NewDalnoroComponents
                             var unReceived = webApi.PostAsJson<DtoSendUnSuccessRecordToWebApi>("Services/app/taradod/SetUnRead",
                                 new DtoUnSuccessIdToWebApi() {LogIds = successIds.ConvertAll(p => (int) p)});
                         }
+                        webApi.Dispose();
                     } while (att.result.items.Count == 100);
                 }
                 else
@@ -229,6 +230,7 @@ namespace SelleZo.Business.NewDalnoroComponents
                         // failed LogIDs.
                         webApi.PostAsJson<List<long>>($"api/Log/ConfirmNewLogs?key={dalnoroConfig.WebServiceKey}&requestId={att.requestId}", successIds);
                     }while (att.remainderTimes > 0);
+                    webApi.Dispose();
 
                 }
                 if (LoggingSystem.IsEnable)
