@@ -109,18 +109,22 @@ namespace SelleZo.Business.NewDalnoroComponents
                             Dalnoro.Common.LoggingSystem.LogData("CommunicationReadoutAndSaveAttendance in log info after Readout data for web service", item.Result.Result.ToList());
                         }
 
+                        List<long> pendingIds = new List<long>();
                         using (var repository = NewSelleZoDalnoroDataFileComponent.Create(RepositoryFactory))
                         {
                             try
                             {
                                 // Save errors are caught per page, so a failed page is recorded in
-                                // the result and paging goes on.
+                                // the result and paging goes on; its unsaved records are reported
+                                // back as failed below.
                                 List<NewDataFile> newDataFiles = repository.ConvertDtoToNewDataFile(item.Result.Result.ToList(), null);
+                                pendingIds.AddRange(newDataFiles.Select(x => (long)x.PhHour));
                                 foreach (var newDataFile in newDataFiles)
                                 {
                                     // IsScanLog switches the second argument. The keyed endpoint
                                     // always passes true.
                                     OperationResultStatus resultStatusSaveData = repository.SaveNewDataFile(newDataFile, !newDalnoroConfig.IsScanLog, true);
+                                    pendingIds.Remove(newDataFile.PhHour);
                                     switch (resultStatusSaveData)
                                     {
 
@@ -174,6 +178,7 @@ namespace SelleZo.Business.NewDalnoroComponents
                                 Dalnoro.Common.LoggingSystem.LogError(ex, "Error on save data file On web service");
                             }
                         }
+                        unSuccessId.AddRange(pendingIds);
 
                         // Only failed records are reported back to the service. Saved ones are
                         // not.
