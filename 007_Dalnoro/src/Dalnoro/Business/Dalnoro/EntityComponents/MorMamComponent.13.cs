@@ -84,6 +84,25 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     return DalnoroDefinitions.OperationResultStatus.MorMam_HasLeaveCapacityByParam_NoConflict;
                 }
 
+                // A record spanning months of one year is checked against that year's limit
+                // before the per-month checks below.
+                if (mam.S_DateStandardDatePersian.Year == mam.E_DateStandardDatePersian.Value.Year)
+                {
+                    List<Mor_Mam> sameYearMams = GetMorMamByPeriod(new List<int> { mam.Emp_No }, new List<int> { mam.MamPerTypeID.Value }, start, end);
+                    sameYearMams.RemoveAll(a => a.RefNumber == mam.RefNumber);
+                    sameYearMams.Add(mam);
+                    ParamFileYearlyCache cmpsy = workingProgramComponent
+                            .LoadNearestParamFileCachesByYear(new List<int> { param }, mam.S_DateStandardDatePersian.Year).FirstOrDefault();
+                    if (cmpsy == null)
+                    {
+                        return DalnoroDefinitions.OperationResultStatus.MorMam_HasLeaveCapacityByParam_YearlyRowNotHaveRecords;
+                    }
+                    if (CalculateMorMamDays(sameYearMams, start, end, null) > cmpsy.YearlyMaxDays)
+                    {
+                        return DalnoroDefinitions.OperationResultStatus.MorMam_HasLeaveCapacityByParam_YearlyMahamoriatRasmi_YearlyHourExceeded;
+                    }
+                }
+
                 // A record crossing into the next year is checked against each year's limit. Each
                 // year's records are counted only within that year's bounds.
                 if (mam.S_DateStandardDatePersian.Year != mam.E_DateStandardDatePersian.Value.Year)
