@@ -501,7 +501,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 PersianDateTime currentDate = dateInfo.StartDate;
                 // Steps one month at a time from the start date to check that every year and month
                 // in the range has parameter data.
-                while (PersianDateTimeExtractionHelper.IsInRange(dateInfo.StartDate, dateInfo.EndDate, currentDate))
+                while (currentDate.Year < dateInfo.EndDate.Year || (currentDate.Year == dateInfo.EndDate.Year && currentDate.Month <= dateInfo.EndDate.Month))
                 {
                     if (!_paramFileYearlies.Any(c => c.BranchCode == brancCode && c.YearValue == currentDate.Year))
                     {
