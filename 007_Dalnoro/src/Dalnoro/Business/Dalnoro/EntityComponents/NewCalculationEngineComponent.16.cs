@@ -112,16 +112,17 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             foreach (DtoNewEmployeeHozour hozour in employeeHozours)
             {
                 EmployeeCache cache = Enumerable.FirstOrDefault<EmployeeCache>(componentForQuery.ListEmployeeCaches(x => (x.Emp_No == hozour.Emp_No)));
-                // This lookup uses the row's Sec_No, which nothing above sets. Rows with no
-                // matching section keep Sec_Name unset.
-                SectionCache cache2 = Enumerable.FirstOrDefault<SectionCache>(component.QuerySectionCache(x => (x.Sec_No == hozour.Sec_No)));
                 // Rows whose employee is missing from the cache are still returned, just without a
                 // name or personnel number.
                 if (cache != null)
                 {
                     hozour.Name = cache.Name;
                     hozour.Pprsnl_Numb = cache.Pprsnl_Numb;
+                    hozour.Sec_No = cache.Sec_No;
                 }
+                // This lookup uses the employee's Sec_No set above. Rows with no matching section
+                // keep Sec_Name unset.
+                SectionCache cache2 = Enumerable.FirstOrDefault<SectionCache>(component.QuerySectionCache(x => (x.Sec_No == hozour.Sec_No)));
                 if (cache2 != null)
                 {
                     hozour.Sec_Name = cache2.Name;
