@@ -100,10 +100,9 @@ namespace Dalnoro.SharedConcepts.Dto
         {
             get
             {
-                // Only the remainder after whole days is split into hours and minutes.
-                // EstehDayTime is used here without the floor applied in RemainCardexInDays, so
-                // zero throws DivideByZeroException.
-                var remain = RemainCardexValue % EstehDayTime; //used for total remain time not for day
+                // Only the remainder after whole days is split into hours and minutes. The
+                // remainder is taken over the same floored divisor as RemainCardexInDays.
+                var remain = RemainCardexValue % (this.EstehDayTime > (short)PropertyKard.TimeWork ? this.EstehDayTime : (short)PropertyKard.TimeWork); //used for total remain time not for day
                 var day = RemainCardexInDays;
                 var hour = remain / 60;
                 var minute = remain % 60;
