@@ -62,14 +62,14 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         // criteria that matches no employee.
                         var sections = sectionC.FindCurrentUserCachedSectionsWhere(section => true);
                         var sectionids = sections.Select(section => section.SectionId).ToList();
-                        return Criteria<ViewEmployee>.Equal(p => p.Sec_No, sectionids);
+                        return Criteria<ViewEmployee>.Create(p => p.Sec_No, OperatorEnum.In, sectionids);
 
                     case AccessDomainEnumeration.Accounts:
                         // A null application asks for the user's accounts without narrowing them
                         // to one application.
                         var accounts = accountC.GetUserAccounts((ApplicationEnum?)null);
                         var empNumberAccounts = accounts.Select(p => p.Emp_No);
-                        return Criteria<ViewEmployee>.Equal(p => p.Emp_No, empNumberAccounts);
+                        return Criteria<ViewEmployee>.Create(p => p.Emp_No, OperatorEnum.In, empNumberAccounts);
                 }
             }
 
