@@ -150,7 +150,7 @@ namespace WorkFlows.SqlDal
         {
             var sql =
                 "SELECT SUM(CAST(r.Duration AS INT)) SumDuration FROM WF_Requests r WHERE r.IsFinalApproved IS NULL AND r.Card_No=57 AND " +
-                string.Format("r.StartDate>='{0:yyyy-MM-dd}' AND ", wfStartDate) +
+                string.Format(CultureInfo.InvariantCulture, "r.StartDate>='{0:yyyy-MM-dd}' AND ", wfStartDate) +
                 string.Format("r.EMP_NO={0}", empNo);
             var obj = ExecuteScalar(CommandType.Text, sql);
             if (!(obj is DBNull) && obj != null)
@@ -320,7 +320,7 @@ namespace WorkFlows.SqlDal
             //                      زمان حسب ساعت
             var sql =
                 "SELECT SUM(dbo.Time2Min(CAST(r.Duration AS INT))) SumDuration FROM WF_Requests r WHERE r.IsFinalApproved IS NULL AND r.Card_No=17 AND " +
-                string.Format("r.StartDate>='{0:yyyy-MM-dd}' AND ", wfStartDate) +
+                string.Format(CultureInfo.InvariantCulture, "r.StartDate>='{0:yyyy-MM-dd}' AND ", wfStartDate) +
                 string.Format("r.EMP_NO={0}", empNo);
             var obj = ExecuteScalar(CommandType.Text, sql);
             if (!(obj is DBNull) && obj != null)

@@ -221,9 +221,9 @@ namespace WorkFlows.SqlDal
         {
             // Upsert keyed on employee and role. The format uses HH, a 24-hour clock.
             var sql = $"IF NOT EXISTS(SELECT * FROM WF_EmployeeRole WHERE Emp_No={empNo} AND RoleId={(int)roleId}) \n"
-                    + $"  INSERT INTO WF_EmployeeRole(Emp_No,RoleId,StartDate,EndDate) VALUES({empNo},{(int)roleId},'{startDate:yyyy/MM/dd HH:mm}','{endDate:yyyy/MM/dd HH:mm}')"
+                    + $"  INSERT INTO WF_EmployeeRole(Emp_No,RoleId,StartDate,EndDate) VALUES({empNo},{(int)roleId},'{startDate.ToString("yyyy/MM/dd HH:mm", System.Globalization.CultureInfo.InvariantCulture)}','{endDate.ToString("yyyy/MM/dd HH:mm", System.Globalization.CultureInfo.InvariantCulture)}')"
                     + "else "
-                    + $"  UPDATE WF_EmployeeRole SET  StartDate = '{startDate:yyyy/MM/dd HH:mm}',EndDate = '{endDate:yyyy/MM/dd HH:mm}'  WHERE Emp_No={empNo} AND RoleId={(int)roleId}";
+                    + $"  UPDATE WF_EmployeeRole SET  StartDate = '{startDate.ToString("yyyy/MM/dd HH:mm", System.Globalization.CultureInfo.InvariantCulture)}',EndDate = '{endDate.ToString("yyyy/MM/dd HH:mm", System.Globalization.CultureInfo.InvariantCulture)}'  WHERE Emp_No={empNo} AND RoleId={(int)roleId}";
             return ExecuteNonQuery(CommandType.Text, sql) > 0;
         }
         /// <summary>
@@ -247,8 +247,8 @@ namespace WorkFlows.SqlDal
         {
             var sql = "UPDATE WF_EmployeeRole SET "
                     + $"      AccessDomain = {(short)accessDomain},"
-                    + $"      StartDate = '{startDate:yyyy/MM/dd HH:mm}',"
-                    + $"      EndDate = '{endDate:yyyy/MM/dd HH:mm}',"
+                    + $"      StartDate = '{startDate.ToString("yyyy/MM/dd HH:mm", System.Globalization.CultureInfo.InvariantCulture)}',"
+                    + $"      EndDate = '{endDate.ToString("yyyy/MM/dd HH:mm", System.Globalization.CultureInfo.InvariantCulture)}',"
                     + $"      ShowRequest = '{showRequest}',"
                     + $"      ShowReview ='{showReview}',"
                     + $"      LimitDays = {limitDays},"
@@ -270,8 +270,8 @@ namespace WorkFlows.SqlDal
         public bool Update(int empNo, RoleEnumeration roleId, DateTime startDate, DateTime endDate)
         {
             var sql = "UPDATE WF_EmployeeRole SET "
-                    + $"      StartDate = '{startDate:yyyy/MM/dd HH:mm}',"
-                    + $"      EndDate = '{endDate:yyyy/MM/dd HH:mm}' "
+                    + $"      StartDate = '{startDate.ToString("yyyy/MM/dd HH:mm", System.Globalization.CultureInfo.InvariantCulture)}',"
+                    + $"      EndDate = '{endDate.ToString("yyyy/MM/dd HH:mm", System.Globalization.CultureInfo.InvariantCulture)}' "
                     + $"WHERE Emp_No={empNo} "
                     + $"      AND RoleId={(int)roleId}";
             return ExecuteNonQuery(CommandType.Text, sql) > 0;
