@@ -42,8 +42,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // The field rules are checked first, so a null entity fails with NewEntityIsNull
             // before ValidateNewEntity reads its SampleCode.
-            this.CheckNewEntityRules(entity: entity);
-            this.ValidateNewEntity(entity: entity);
+            this.CheckNewEntityRules(newEntity: entity);
+            this.ValidateNewEntity(newEntity: entity);
 
             // Slots beyond ShiftCount are set to null before saving, so a shorter pattern keeps no
             // leftover shift values. For example, with ShiftCount 5, Sh6 through Sh31 are cleared.
@@ -170,7 +170,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             // Update reuses the add rules, but not the duplicate-code check, because here the code
             // must already exist.
-            this.CheckNewEntityRules(entity: entity);
+            this.CheckNewEntityRules(newEntity: entity);
             CheckUpdateEntityRules(entity: entity);
             NewSample originalEntity = this.GetSampleByCode((entity as NewSample).SampleCode);
             if (originalEntity == null)
