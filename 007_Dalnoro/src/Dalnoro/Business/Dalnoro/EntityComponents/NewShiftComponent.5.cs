@@ -28,6 +28,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             List<NewWorkDataShiftDayRelatedInfo> newWorkDataShiftsDayRelatedInfo = needNewWorkDataShiftCacheEntities.OverWriteAllValues<ShiftCache, NewWorkDataShiftDayRelatedInfo>();
             List<NewWorkDataShiftPartDayRelatedInfo> newWorkDataShiftsPartDayRelatedInfo = new List<NewWorkDataShiftPartDayRelatedInfo>();
             List<NewWorkDataShiftRestPartDayRelatedInfo> newWorkDataShiftsRestPartDayRelatedInfo = new List<NewWorkDataShiftRestPartDayRelatedInfo>();
+            Dictionary<ShiftPartCacheInformation, NewWorkDataShiftPartDayRelatedInfo> workPartsBySource = new Dictionary<ShiftPartCacheInformation, NewWorkDataShiftPartDayRelatedInfo>();
+            Dictionary<ShiftRestPartCacheInformation, NewWorkDataShiftRestPartDayRelatedInfo> restPartsBySource = new Dictionary<ShiftRestPartCacheInformation, NewWorkDataShiftRestPartDayRelatedInfo>();
 
             #region WorkShiftPart
             foreach (var shiftPartCacheInformation in workShiftsPartCacheInformation)
@@ -40,8 +42,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                     newWorkDataShiftPartDayRelatedInfo.ShiftPartIndex = shiftPartCacheInformation.ShiftPartIndex;
                     // The nullable index is kept alongside its plain value; a missing index
-                    // becomes 0 in the value field, and that value is what the matching below
-                    // compares.
+                    // becomes 0 in the value field.
                     newWorkDataShiftPartDayRelatedInfo.ShiftPartIndexValue = shiftPartCacheInformation.ShiftPartIndex.GetValueOrDefault();
                     newWorkDataShiftPartDayRelatedInfo.EntryTime = shiftPartCacheInformation.EntryTime;
                     // Each time is kept both as the nullable original and as a plain value where
@@ -56,8 +57,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
 
                     // The result is a pool of parts from all shifts together; below, each shift
-                    // takes from it by part index.
+                    // takes the records built from its own parts.
                     newWorkDataShiftsPartDayRelatedInfo.Add(newWorkDataShiftPartDayRelatedInfo);
+                    workPartsBySource[shiftPartCacheInformation] = newWorkDataShiftPartDayRelatedInfo;
                 }
             }
             #endregion
@@ -70,8 +72,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     var newWorkDataShiftRestPartDayRelatedInfo = new NewWorkDataShiftRestPartDayRelatedInfo();
 
                     newWorkDataShiftRestPartDayRelatedInfo.ShiftRestPartIndex = shiftRestPartCacheInformation.ShiftRestPartIndex;
-                    // A null rest-part index becomes 0 in the value field, which is the field
-                    // matched against below.
+                    // A null rest-part index becomes 0 in the value field.
                     newWorkDataShiftRestPartDayRelatedInfo.ShiftRestPartIndexValue = shiftRestPartCacheInformation.ShiftRestPartIndex.GetValueOrDefault();
                     newWorkDataShiftRestPartDayRelatedInfo.EntryTime = shiftRestPartCacheInformation.EntryTime;
                     newWorkDataShiftRestPartDayRelatedInfo.ExitTime = shiftRestPartCacheInformation.ExitTime;
@@ -81,8 +82,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
 
                     // Rest parts go into one shared pool too, and are handed out per shift by
-                    // index below.
+                    // their source part below.
                     newWorkDataShiftsRestPartDayRelatedInfo.Add(newWorkDataShiftRestPartDayRelatedInfo);
+                    restPartsBySource[shiftRestPartCacheInformation] = newWorkDataShiftRestPartDayRelatedInfo;
                 }
             }
             #endregion
@@ -102,31 +104,20 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // whatever value the copy gave it.
                 if (newWorkDataShiftEntityCacheInformation.ShiftCacheParts != null)
                 {
-                    // The indexes are taken from this shift's own parts for the day type, with
-                    // null indexes counted as 0, so they line up with ShiftPartIndexValue in the
-                    // pool.
-                    var shiftPartIndexes = newWorkDataShiftEntityCacheInformation.ShiftCacheParts.Where(cpPart => cpPart.DayTypeEnumeration == dayType)
-                                                                                          .Select(q => q.ShiftPartIndex.GetValueOrDefault())
-                                                                                          .ToList();
-
-                    // The pool is filtered by index membership, so a shift whose parts for this
-                    // day type have indexes 1 and 3 gets every pooled part whose index value is 1
-                    // or 3.
-                    newWorkDataShiftDayRelatedInfo.ShiftPartData = newWorkDataShiftsPartDayRelatedInfo
-                        .Where(q => shiftPartIndexes.Contains(q.ShiftPartIndexValue))
+                    // Each shift gets only the pooled records built from its own parts for this
+                    // day type.
+                    newWorkDataShiftDayRelatedInfo.ShiftPartData = newWorkDataShiftEntityCacheInformation.ShiftCacheParts
+                        .Where(cpPart => cpPart.DayTypeEnumeration == dayType)
+                        .Select(cpPart => workPartsBySource[cpPart])
                         .ToArray();
                 }
                 // A null rest-part list leaves ShiftRestPartData as it was copied.
                 if (newWorkDataShiftEntityCacheInformation.ShiftCacheRestParts != null)
                 {
-                    // Rest-part indexes are collected like the work-part indexes, with null
-                    // counted as 0.
-                    var shiftRestPartIndexes = newWorkDataShiftEntityCacheInformation.ShiftCacheRestParts
+                    // Rest parts are handed out the same way, from this shift's own rest parts.
+                    newWorkDataShiftDayRelatedInfo.ShiftRestPartData = newWorkDataShiftEntityCacheInformation.ShiftCacheRestParts
                         .Where(cpPart => cpPart.DayTypeEnumeration == dayType)
-                        .Select(q => q.ShiftRestPartIndex.GetValueOrDefault()).ToList();
-
-                    newWorkDataShiftDayRelatedInfo.ShiftRestPartData = newWorkDataShiftsRestPartDayRelatedInfo
-                        .Where(q => shiftRestPartIndexes.Contains(q.ShiftRestPartIndexValue))
+                        .Select(cpPart => restPartsBySource[cpPart])
                         .ToArray();
                 }
 
