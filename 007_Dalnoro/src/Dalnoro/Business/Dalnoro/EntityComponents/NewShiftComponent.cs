@@ -63,8 +63,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         // A caller filter can only narrow the section's shifts, never widen them.
                         // Example: caller asks for 1, 2, 5 and the section has 2, 5, 7, so 2 and 5
                         // are searched. If the caller's numbers share none with the section, the
-                        // filter becomes an empty list.
+                        // filter becomes an empty list and an empty result is returned.
                         param.PagingData.Filter.ShiftNumbers = CollectionHelper.IsCollectionNullOrEmpty(param.PagingData.Filter.ShiftNumbers) ? shiftNumbersForCurrentSectionType : param.PagingData.Filter.ShiftNumbers.Intersect(shiftNumbersForCurrentSectionType).ToList();
+                        if (CollectionHelper.IsCollectionNullOrEmpty(param.PagingData.Filter.ShiftNumbers))
+                              return new List<NewShift>();
                   }
                   return SearchInCurrentUserShift(param);
             }
@@ -97,6 +99,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                         // Same narrowing as the full search: the caller's numbers are intersected
                         // with the section's, or replaced by them when none are given.
                         param.PagingData.Filter.ShiftNumbers = CollectionHelper.IsCollectionNullOrEmpty(param.PagingData.Filter.ShiftNumbers) ? shiftNumbersForCurrentSectionType : param.PagingData.Filter.ShiftNumbers.Intersect(shiftNumbersForCurrentSectionType).ToList();
+                        if (CollectionHelper.IsCollectionNullOrEmpty(param.PagingData.Filter.ShiftNumbers))
+                              return new List<NewShiftSummaryInfo>();
                   }
                   return SearchInCurrentUserShiftSummaryInfo(param);
             }
