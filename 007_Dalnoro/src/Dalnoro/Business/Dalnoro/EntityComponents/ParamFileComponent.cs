@@ -79,9 +79,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         }
         //===========================================
 
-        internal List<ParamFileMonthly> SearchByBranchCodesForPersianMonth(List<int> branchCodes, int nearestMonth, int nearestYear)
+        internal List<ParamFileMonthly> SearchByBranchCodesForPersianMonth(List<int> branchCodes, int nearestYear, int nearestMonth)
         {
-            PersianDateTime month = new PersianDateTime(nearestMonth, nearestYear, 1);
+            PersianDateTime month = new PersianDateTime(nearestYear, nearestMonth, 1);
             return this.SearchByBranchCodesForPersianMonth(branchCodes, month, month);
         }
 
@@ -128,12 +128,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             return new ParamFileMonthlyBusinessObject(this.Database).GetParamFileMonthly(branchCode, month, year);
         }
 
-        internal List<ParamFileMonthly> ListByBranchAndPersianMonthRange(int branchCode, int startMonth, int startYear, int endMonth, int endYear)
+        internal List<ParamFileMonthly> ListByBranchAndPersianMonthRange(int branchCode, int startYear, int startMonth, int endYear, int endMonth)
         {
-            PersianDateTime startDate = new PersianDateTime(startMonth, startYear, 1);
-            PersianDateTime endDate = new PersianDateTime(endMonth, endYear, 1);
+            PersianDateTime startDate = new PersianDateTime(startYear, startMonth, 1);
+            PersianDateTime endDate = new PersianDateTime(endYear, endMonth, 1);
             ParamFileMonthlyBusinessObject paramFileMonthlyBusinessObject = new ParamFileMonthlyBusinessObject(Database);
-            List<ParamFileMonthly> final = paramFileMonthlyBusinessObject.GetParamFileMonthly(branchCode, startMonth, startYear, endMonth, endYear);
+            List<ParamFileMonthly> final = paramFileMonthlyBusinessObject.GetParamFileMonthly(branchCode, startYear, startMonth, endYear, endMonth);
             List<ParamFileMonthly> howManyDateExist = new List<ParamFileMonthly>();
             PersianDateTime checkerDate = startDate;
             while (checkerDate <= endDate)
