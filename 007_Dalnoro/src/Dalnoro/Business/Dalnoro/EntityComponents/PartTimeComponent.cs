@@ -377,9 +377,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 List<PartTimeSelectByKeyResult> selectedPartTimes = Database.GetPartTimeComponent().SelectByKey(keys.ToString());
                 foreach (PartTimeSelectByKeyResult selectedPartTime in selectedPartTimes)
                 {
-                    // Dictionary.Add throws if SelectByKey returns two rows with the same
-                    // employee, year and month.
-                    existingPartTimes.Add(string.Format(KeyFormat, selectedPartTime.Emp_No, selectedPartTime.Year, selectedPartTime.Month), selectedPartTime);
+                    // If SelectByKey returns two rows with the same employee, year and month,
+                    // the later row replaces the earlier one.
+                    existingPartTimes[string.Format(KeyFormat, selectedPartTime.Emp_No, selectedPartTime.Year, selectedPartTime.Month)] = selectedPartTime;
                 }
                 selectedPartTimes.Clear();
             }
@@ -481,7 +481,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             List<OperationResultStatus> operationResult = new List<OperationResultStatus>();
 
             PersianDateTime today = PersianDateTime.Now;
-            if (entity.Year <= today.Year)
+            if (entity.Year < today.Year)
                 operationResult.Add(OperationResultStatus.InputDataInvalid);
 
 
