@@ -252,7 +252,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             internal int SelectRecordEmpTypeCode(PayrollRecord record)
             {
-                return record.Emp_No;
+                return record.Emp_TypeCode;
             }
 
             internal long SelectRecordPersNo(PayrollRecord record)
