@@ -76,7 +76,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         private string FillPayrollTable(DataTable p0_Table, List<PayStructure> p1_InquiryFields, BranchConfig p2_BranchConfig)
         {
-            if (p0_Table.Rows.Count < 2)
+            if (p0_Table.Rows.Count < 1)
                 return string.Empty;
             DataTable dataTable = p0_Table.Clone();
             for (int index = 0; index < dataTable.Columns.Count; ++index)
