@@ -50,18 +50,19 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents {
                                 break;
                             case DalnoroDefinitions.PayrollFieldTypeEnumeration.Amount:
                                 // Convert.ToDecimal on an empty string throws, so a null or blank
-                                // cell in a numeric column ends the export before Save.
-                                payStructSheet.Cells[i + 2, j + 1].Value = Math.Round(Convert.ToDecimal(cellValueString));
+                                // cell in this column is left empty in the sheet.
+                                payStructSheet.Cells[i + 2, j + 1].Value = String.IsNullOrWhiteSpace(cellValueString) ? (object)null : Math.Round(Convert.ToDecimal(cellValueString));
                                 break;
                             case DalnoroDefinitions.PayrollFieldTypeEnumeration.Hour:
                                 // The stored value is in minutes, and the Hour column gets the
                                 // decimal quotient, not whole hours; for example, 135 gives 2.25.
-                                payStructSheet.Cells[i + 2, j + 1].Value = Convert.ToDecimal(cellValueString) / 60;
+                                // A null or blank cell is left empty, as for Amount.
+                                payStructSheet.Cells[i + 2, j + 1].Value = String.IsNullOrWhiteSpace(cellValueString) ? (object)null : Convert.ToDecimal(cellValueString) / 60;
                                 break;
                             case DalnoroDefinitions.PayrollFieldTypeEnumeration.Minute:
                                 // The Minute column gets the remainder of the same minute count;
                                 // for example, 135 gives 15.
-                                payStructSheet.Cells[i + 2, j + 1].Value = Convert.ToDecimal(cellValueString) % 60;
+                                payStructSheet.Cells[i + 2, j + 1].Value = String.IsNullOrWhiteSpace(cellValueString) ? (object)null : Convert.ToDecimal(cellValueString) % 60;
                                 break;
                             default:
                                 payStructSheet.Cells[i + 2, j + 1].Value = cellValueString;
