@@ -114,10 +114,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                         break;
                                     case PayrollFieldTypeEnumeration.Numeric:
                                         var currentVal = "@P{0}".FormatIt(i);
-                                        // int.Parse throws on empty or decimal text, which aborts
+                                        // double.Parse throws on empty text, which aborts
                                         // the whole export part-way. The sign is dropped, so
                                         // "-1500" is written as 1500.
-                                        var value = Math.Abs(int.Parse(item[i].ToString()));
+                                        var value = Math.Abs(double.Parse(item[i].ToString()));
                                         oleDbParameterCollection.Add(new OleDbParameter(currentVal, value.ToString()));
                                         break;
                                     case PayrollFieldTypeEnumeration.Time:
