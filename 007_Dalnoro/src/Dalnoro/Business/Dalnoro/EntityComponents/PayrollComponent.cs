@@ -51,7 +51,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // Structures whose code is ForeignPrice skip the duplicate check.
                 if (structId != ((int)DalnoroDefinitions.SystemStructCodeEnumeration.ForeignPrice))
                 {
-                    if (payStructures.Any(p => p.Struct_Code == structId))
+                    if (payStructures.Count(p => p.Struct_Code == structId) > 1)
                     {
                         throw new InputParameterValidationException(DalnoroDefinitions.OperationResultStatus.InvalidPayrollStructure);
                     }
