@@ -56,7 +56,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public Radeh UpdateRadeh(Radeh entity)
         {
             CheckAddRadehValidity(entity);
-            CheckNotDuplicateRadehForUpdate(entity);
             
             var accBo = Database.RadehBusinessObject;
             var logChangeDataBo = Database.LogChangeDataBusinessObject(SharedParameter);
@@ -69,6 +68,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Copies every incoming value onto the loaded row except BranchCode, so an update
             // never moves a row to another branch whatever the caller sends.
             DalnoroReflectionHelper.OverWriteValuesWithExceptionList(entity, accountToUpdate, new List<string>() {nameof(Radeh.BranchCode)});
+            CheckNotDuplicateRadehForUpdate(accountToUpdate);
 
             var scope = Database.BeginTransactionScrope();
             try
