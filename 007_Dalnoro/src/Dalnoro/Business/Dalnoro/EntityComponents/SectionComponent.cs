@@ -427,7 +427,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             // Expand inlines the combined LinqKit expressions so Entity Framework can translate
             // them to SQL.
-            return sectionBobj.BeginQuery(predicate.Expand(), null);
+            return sectionBobj.BeginQuery(predicate.Expand(), includes);
         }
 
         internal IQueryable<Section> QuerySections(ServicePredicateBuilder<Section> predicate)
