@@ -23,9 +23,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (employeeWorksInfo.IsCollectionNullOrEmpty())
                 return ExceptionFactory.CreateExceptionByFarsiMessage<byte[]>("داده ای در بازه مورد نظر پیدا نشد");
 
-            // The name is a Persian timestamp to the second. Two calls in the same second share a
-            // path, and the existing sheet is then reused below.
-            var fileName = $"{DateTime.Now.ToPersianStandardFormattedString("yyyyMMddHHmmss")}.xlsx";
+            // The name is a Persian timestamp to the second followed by a unique suffix, so calls in
+            // the same second get separate paths.
+            var fileName = $"{DateTime.Now.ToPersianStandardFormattedString("yyyyMMddHHmmss")}_{Guid.NewGuid():N}.xlsx";
             var fileInfo = new FileInfo(Path.Combine(EntityComponentBaseConfiguration.AbsoluteRootDirectoryPath(), $"{fileName}"));
             byte[] excelBytes;
             using (var package = new ExcelPackage(fileInfo))
@@ -177,13 +177,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 workSheet.Cells[Div_Col_TitleRow - 1, DayCount].Value = "صبح";
                 workSheet.Cells[Div_Col_TitleRow - 1, DayCount + 1].Value = "عصر";
                 workSheet.Cells[Div_Col_TitleRow - 1, DayCount + 2].Value = "شب";
-                // Runs once per entry of sumOfShiftType and writes its values into the two rows
+                // Runs once per entry of sumOfShiftType and writes its values into the row two
                 // above the day header row.
                 for (int shiftTitleIndex = 0; shiftTitleIndex <= sumOfShiftType.Count() - 1; shiftTitleIndex++)
                 {
                     workSheet.Cells[Div_Col_TitleRow - 2, DayCount + shiftTitleIndex].Value = sumOfShiftType[shiftTitleIndex];
-                    workSheet.Cells[Div_Col_TitleRow - 1, DayCount + shiftTitleIndex].Value = sumOfShiftType[shiftTitleIndex];
-                    workSheet.Cells[Div_Col_TitleRow - 1, DayCount + shiftTitleIndex + 1].Value = sumOfShiftType[shiftTitleIndex];
                     setCellAppearances(workSheet.Cells[Div_Col_TitleRow - 1, DayCount + shiftTitleIndex]);
                 }
 
