@@ -53,6 +53,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 WorkDataShiftRestPartDayRelatedInfo lcWorkDataShiftRestPart = new WorkDataShiftRestPartDayRelatedInfo();
                 lcWorkDataShiftRestPart.Title = sh.Title;
+                lcWorkDataShiftRestPart.Id = sh.Id;
                 lcWorkDataShiftRestPart.PreMeal = sh.PreMeal;
                 lcWorkDataShiftRestPart.PersicPreMeal = sh.PreMeal.ToPersianNumbersString();
                 lcWorkDataShiftRestPart.ImpactOnWorkingTime = sh.ImpactOnWorkingTime;
@@ -87,9 +88,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     }
                     if (lcSh.RestPartsParentInformation != null)
                     {
-                        // The rest-part ids use no Id filter against a copied field:
-                        // WorkDataShiftRestPartDayRelatedInfo is never given an Id in the loop
-                        // above, so this match depends on that property's default value.
+                        // The rest-part ids are matched against the Id copied onto each
+                        // WorkDataShiftRestPartDayRelatedInfo in the loop above.
                         List<int> lcRestPartIds = lcSh.RestPartsParentInformation.Where(p => p.DayType == dayTypeEnumeration).Select(p => p.Id).ToList();
                         lcShiftInformation.WorkDataShiftRestPartDayRelatedInfoes = allRestShiftParts.Where(p => lcRestPartIds.Contains(p.Id)).ToArray();
                     }
