@@ -54,7 +54,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     .But()
                     .And(d => d.Shift_No, OperatorEnum.Contains, sectionShifts.Distinct());
 
-                return QueryShiftsGuarded(predicate).ToList();
+                return QueryShiftsGuarded(shiftCriteria).ToList();
             }
         }
 
