@@ -303,7 +303,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         #region /// [ Validations ] ///
 
-        private static void AddValueToSpecialGroupValidationCheck(SpecialGroupValue entity)
+        private void AddValueToSpecialGroupValidationCheck(SpecialGroupValue entity)
         {
             var exceptionMessage = new System.Text.StringBuilder();
             var validationStatus = new List<OperationResultStatus>();
@@ -316,9 +316,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (entity.SpecialGroupId > (int)SpecialGroupEnum.EmployeeGroups || (entity.SpecialGroupId < (int)SpecialGroupEnum.IdentifierCustomer && entity.SpecialGroupId > (int)SpecialGroupEnum.Subsystem) || entity.SpecialGroupId < (int)SpecialGroupEnum.Year)
                 validationStatus.Add(OperationResultStatus.SpecialGroupValuesAreNotValid);
 
-            // The SpecialGroup navigation must be set on the value. Values may be added or updated
+            // The group is loaded from the database by SpecialGroupId. Values may be added or updated
             // only in groups where IsUserDefined is true.
-            if (!entity.SpecialGroup.IsUserDefined)
+            var storedGroup = FindSpecialGroupById(entity.SpecialGroupId);
+            if (storedGroup == null || !storedGroup.IsUserDefined)
                 validationStatus.Add(OperationResultStatus.SpecialGroupIsNotPublic);
 
             foreach (var itemValidationStatus in entity.CheckValidity())
