@@ -115,7 +115,7 @@ namespace Dalnoro.Business.Self.EntityComponent
         {
             using (var empComp = new EmployeeComponent(DalnoroEntities, UOWDalnoroProtected))
             {
-                var parentUsers = empComp.ToCacheList(x => x.IsCut && !x.Sys_Active)
+                var parentUsers = empComp.ToCacheList(x => !x.IsCut && x.Sys_Active)
                     .Select(x => x.Emp_No);
 
                 if (predicate != null && predicate.GetCriteria<SelfUser>() != null)
