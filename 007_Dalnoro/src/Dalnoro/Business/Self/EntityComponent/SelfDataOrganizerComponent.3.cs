@@ -141,7 +141,7 @@ namespace Dalnoro.Business.Self.EntityComponent
 
                 // Only codes 391 to 394 get a fixed display name here; any other number in the
                 // tested range keeps the name already set, if any.
-                if (infoDto.ShiftInfoInSpecificDay.ShiftNo >= 390 && infoDto.ShiftInfoInSpecificDay.ShiftNo <= 395)
+                if (infoDto.ShiftInfoInSpecificDay != null && infoDto.ShiftInfoInSpecificDay.ShiftNo >= 390 && infoDto.ShiftInfoInSpecificDay.ShiftNo <= 395)
                 {
                     if (infoDto.ShiftInfoInSpecificDay.ShiftNo == 391)
                         infoDto.ShiftInfoInSpecificDay.ShiftName = "تعطیل رسمی";
