@@ -112,6 +112,7 @@ namespace Dalnoro.Business.Self.EntityComponent
                         continue;
                     }
                     var ewdAtD = ewd.GetDaysWorkDataAtDateTime(dateTime, isTempShiftsOrgan, organTypeId);
+                    var runStart = result.Count;
                     // One entry is added for every day in the normal interval, but only the day
                     // whose index matches the requested date, and is not an exception, carries
                     // real day data. The other days get the placeholder shift.
@@ -135,15 +136,14 @@ namespace Dalnoro.Business.Self.EntityComponent
                             ei.IsWorkingRestDay = ewdAtD.IsWorkingRestDay;
                             ei.IsException = ewdAtD.IsException;
                             ei.Shift = dayInfo.Shift;
-                            result.Add(ei);
+                            result.Insert(runStart, ei);
                         }
                     }
                 }
             }
             // Result entries are deduplicated by EmployeeId, keeping one entry per employee. The
-            // entry from the day that matched the date is added in the middle of that employee's
-            // run rather than first, so which entry survives depends on DistinctBy keeping the
-            // first occurrence.
+            // entry from the day that matched the date is placed first in that employee's run, so
+            // it survives because DistinctBy keeps the first occurrence.
             return CollectionHelper.DistinctBy(result.FindAll(info => info != null), employeeEmployment => employeeEmployment.EmployeeId).ToList();
         }
         #region "Utilities"
