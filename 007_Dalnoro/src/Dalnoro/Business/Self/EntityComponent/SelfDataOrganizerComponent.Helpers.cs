@@ -44,8 +44,7 @@ namespace Dalnoro.Business.Self.EntityComponent
                 foreach (var employeeAtDateTimeInfo in
                     selfEmployeeAtDateTimeInfoList.Where(info => !CollectionHelper.IsCollectionNotNullOrEmpty(info.ExceptionList)))
                 {
-                    // Employees whose start date is an off day are dropped here and never
-                    // rechecked on the end date.
+                    // Employees whose start date is an off day are rechecked on the end date.
                     if (!employeeAtDateTimeInfo.IsOffDay)
                     {
                         // An employee is added on the start date only for a work day without a
@@ -60,6 +59,10 @@ namespace Dalnoro.Business.Self.EntityComponent
                         {
                             selfOffDayList.Add(employeeAtDateTimeInfo.EmployeeCode);
                         }
+                    }
+                    else
+                    {
+                        selfOffDayList.Add(employeeAtDateTimeInfo.EmployeeCode);
                     }
                 }
 
