@@ -60,9 +60,8 @@ namespace Dalnoro.Business.Self.EntityComponent
                     dataFile = workingDataFile.ToArray();
                 }
 
-                // Fewer than three remaining punches add nothing beyond any midnight carry-over,
-                // so a single in/out pair on its own still yields zero.
-                if(dataFile.Length<3)
+                // Fewer than two remaining punches add nothing beyond any midnight carry-over.
+                if(dataFile.Length<2)
                 {
                     return result;
                 }
