@@ -112,6 +112,8 @@ namespace Dalnoro.Business.Self.EntityComponent
             // page.
             predicate.RemovePropertiesForPaging();
 
+            predicate.AddOperand(SelfEmployee.PropertyName.IsCut, OperatorEnum.NotEqual, true);
+
             List<SelfEmployee> selfEmpList = this.FindEmployees(predicate)
                 .ToList();
 
@@ -157,8 +159,8 @@ namespace Dalnoro.Business.Self.EntityComponent
             // GetListForMealsCount, which the count is shown alongside.
             predicate.RemovePropertiesForPaging();
 
-            // Unlike GetListForMealsCount, this count leaves out cut-off employees, so the two
-            // results can differ when the caller's predicate includes them.
+            // Like GetListForMealsCount, this count leaves out cut-off employees, so the two
+            // results agree even when the caller's predicate includes them.
             predicate.AddOperand(SelfEmployee.PropertyName.IsCut, OperatorEnum.NotEqual, true);
 
             int count = this.FindEmployees(predicate)
