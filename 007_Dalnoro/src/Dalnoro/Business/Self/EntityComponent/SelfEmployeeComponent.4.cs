@@ -19,6 +19,7 @@ namespace Dalnoro.Business.Self.EntityComponent
         public List<SelfEmployeeMinHozoor> GetListForMinHozoor(ServicePredicateBuilder<SelfEmployee> predicate)
         {
             UtilityComponent.ValidatePredicate<SelfEmployee>(predicate);
+            SetIsNotDeletedFilter(predicate);
             SetCompanyFilter(predicate);
             SetPersonnelServiceFilter(predicate);
             var criteria = predicate.GetCriteria();
@@ -76,6 +77,7 @@ namespace Dalnoro.Business.Self.EntityComponent
         public List<SelfEmployeeDevice> GetListForDevice(ServicePredicateBuilder<SelfEmployee> predicate)
         {
             UtilityComponent.ValidatePredicate<SelfEmployee>(predicate);
+            SetIsNotDeletedFilter(predicate);
             SetCompanyFilter(predicate);
             SetPersonnelServiceFilter(predicate);
             var lstSelfEmployee = GetQueryableForList(predicate).ToList();
@@ -115,9 +117,8 @@ namespace Dalnoro.Business.Self.EntityComponent
             SetIsNotDeletedFilter(predicate);
             SetCompanyFilter(predicate);
             SetPersonnelServiceFilter(predicate);
-            // The device update checks field names against the same SelfEmployeeMinHozoor type as
-            // the minimum-attendance update.
-            VerifyFieldsForType<SelfEmployeeMinHozoor>(fieldAndValueForUpdate);
+            // The device update checks field names against the SelfEmployeeDevice type.
+            VerifyFieldsForType<SelfEmployeeDevice>(fieldAndValueForUpdate);
             return (this.BulkSave(predicate, fieldAndValueForUpdate, false, false, true));
         }
 
