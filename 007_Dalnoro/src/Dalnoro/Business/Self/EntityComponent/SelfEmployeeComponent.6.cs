@@ -60,7 +60,7 @@ namespace Dalnoro.Business.Self.EntityComponent
             if (CollectionHelper.IsCollectionNullOrEmpty(selfEmployeeList))
                 return new List<SelfEmployeeDevice>();
 
-            var result1 = this.MapToSummaries< SelfEmployeeDevice>(selfEmployeeList);
+            var result1 = MapToSummaries< SelfEmployeeDevice>(selfEmployeeList);
             foreach (var selfEmployeeDevice in result1)
             {
                 // Mapped summaries are matched back to their source rows on all four keys to copy
