@@ -65,7 +65,7 @@ namespace Dalnoro.Business.Self.ZaltaVelEntityComponent
 		        enrollEmployeees.AddRange(
 		            QueryEmployeeTemplatesByExpression(row => row.ProducerNo == (short)producer
                                                         && row.EnrollType == (short)enrollMethod
-                                                        && row.EnrollStandard == enrollStandard)
+                                                        && row.EnrollStandard == (short)enrollStandard)
 		                .Select(row => row.Emp_No).Distinct().ToList());
 		    }
             }
