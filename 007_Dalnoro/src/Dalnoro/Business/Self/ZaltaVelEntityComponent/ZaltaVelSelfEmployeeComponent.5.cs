@@ -108,8 +108,8 @@ namespace Dalnoro.Business.Self.ZaltaVelEntityComponent
             #endregion
 
             var query = QuerySelfEmployeesByBuilder(predicateBuilder);
-            // The list is loaded once so every matched record gets the same new values and its id
-            // can be passed to the command.
+            // The list is loaded once so every matched record gets the same new values and is
+            // saved below.
             var dlist = query.ToList();
             #region update قرار دادن فیلد های بروزرسانی که باید ست شوند
             foreach (var stfield in properties)
@@ -122,28 +122,25 @@ namespace Dalnoro.Business.Self.ZaltaVelEntityComponent
                 {
                     // A value that cannot convert to the property type throws here, before the
                     // transaction starts, leaving loaded records changed only in memory.
-                    thispropInfo.SetValue(item, Convert.ChangeType(stfield.Value, thispropInfo.PropertyType));
+                    var underlyingType = Nullable.GetUnderlyingType(thispropInfo.PropertyType);
+                    thispropInfo.SetValue(item, underlyingType != null && stfield.Value == null ? null : Convert.ChangeType(stfield.Value, underlyingType ?? thispropInfo.PropertyType));
                 }
             }
 
             #endregion
             // This runs after the assignments so the standard date handling sees the new values.
             ApplyStandardDateTimes(dlist, propertiesKey);
-            // Password fields are masked before they reach the command parameters, so the masked
-            // form is what gets sent.
-            var maskedProperties = properties.Select(MaskPasswordPair).ToList();
+            // The loaded records, with the new and standardized values and unmasked passwords, are
+            // what get saved. They were loaded without tracking, so each is attached as modified.
             using (var tran = new TransactionScope(GetInstance))
             {
-                // Placeholders start at 1 because slot 0 of the parameter array holds the id list,
-                // so keys A and B give "A={1},B={2}".
-                var paramsWhereClause2 = string.Join(",", maskedProperties.Select((item, index) => item.Key + "={" + (index + 1) + "}"));
-                var commandParameters = new List<object> { dlist.Select(q => q.SelfEmployee_Id).ToList() };
-                // Values are passed as strings in the same order as the keys, so each value lines
-                // up with its placeholder.
-                commandParameters.AddRange(maskedProperties.Select(item => (object)Convert.ToString(item.Value)));
-                _context.Database.ExecuteSqlCommand(paramsWhereClause2, commandParameters.ToArray());
+                foreach (var item in dlist)
+                {
+                    _context.Entry(item).State = System.Data.Entity.EntityState.Modified;
+                }
+                _context.SaveChanges();
 
-                // Without Complete, disposing the scope rolls back the command.
+                // Without Complete, disposing the scope rolls back the saved changes.
                 tran.Complete();
 
             }
