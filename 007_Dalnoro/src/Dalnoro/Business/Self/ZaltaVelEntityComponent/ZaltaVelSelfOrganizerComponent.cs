@@ -784,10 +784,10 @@ namespace Dalnoro.Business.Self.ZaltaVelEntityComponent
 
                             var dayData = item.GetDayRelatedData(i);
                             // Only the day whose date equals the date the organizer resolved for
-                            // the requested moment gets shift details. On a mission, every day is
-                            // left without details. This can be the previous day when the moment
-                            // falls inside a shift that started the day before.
-                            if (dayData.Date != atDateTime.Date || atDateTime.OnMission)
+                            // the requested moment gets shift details and the mission flag. This
+                            // can be the previous day when the moment falls inside a shift that
+                            // started the day before.
+                            if (dayData.Date != atDateTime.Date)
                             {
                                 dayInfo.Shift = null;
                                 result.Add(dayInfo);
