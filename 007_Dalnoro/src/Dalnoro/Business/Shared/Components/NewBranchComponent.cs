@@ -176,7 +176,7 @@ namespace Dalnoro.Business.Shared.Components
 
             if (userBranch.BasedOnSaturnSecurity)
             {
-                branchCodes.AddRange(ToBranchCacheList(row => false).Select(row => row.BranchCode));
+                branchCodes.AddRange(ToBranchCacheList(row => row.BasedOnSaturnSecurity).Select(row => row.BranchCode));
             }
             else
             {
