@@ -95,8 +95,8 @@ namespace Dalnoro.Business.Shared.Components
 
             using (var transaction = TransactionScopeHelper.CreateTransactionScope())
             {
-                this.objEmpTypeRep.UpdateEmpType(entity);
-                iLogChangeDataRepository.InsertNewLog(entity, ChangeTypesForLog.Edit, this.CurrentCallSharedParameter);
+                this.objEmpTypeRep.UpdateEmpType(dbEntity);
+                iLogChangeDataRepository.InsertNewLog(dbEntity, ChangeTypesForLog.Edit, this.CurrentCallSharedParameter);
 
                 transaction.Complete();
             }
