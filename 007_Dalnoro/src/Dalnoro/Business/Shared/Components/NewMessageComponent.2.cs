@@ -183,7 +183,7 @@
 
             if (oldEntity.SE != null)
             {
-                if (!sharedAccountComponent.FindUserCaches(row => row.Emp_No == oldEntity.TE).Any())
+                if (!sharedAccountComponent.FindUserCaches(row => row.Emp_No == oldEntity.SE.Value).Any())
                     errorList.Add(OperationResultStatus.OnlyUserCanChangeMessageSender);
             }
 
