@@ -55,7 +55,7 @@ namespace Dalnoro.Business.Shared.Components
             inClauseParameter.Add(entity.RadehId);
             // Loading goes through the current user's branch filter, so a record outside the
             // user's branch reads as missing rather than forbidden.
-            var fromDB = GetCurrentUserRadehsByIds(inClauseParameter).FirstOrDefault();
+            var fromDB = GetCurrentUserRadehsByIds(inClauseParameter).FirstOrDefault(q => q.BranchCode == entity.BranchCode);
             if (fromDB == null)
             {
                 throw CreateException
