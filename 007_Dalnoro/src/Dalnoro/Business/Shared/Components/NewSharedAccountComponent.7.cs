@@ -184,8 +184,8 @@ namespace Dalnoro.Business.Shared.Components
         internal void SaveAccountEmployees(List<Guid> sharedEmployesIds,
             List<NewUserEmployee> newEmployees, ApplicationEnum applicationEnum)
         {
-            // A null request is treated as empty, so only stored rows without this application's
-            // bit are deleted.
+            // A null request is treated as empty, so every stored row carrying this application's
+            // bit loses it.
             if (newEmployees == null)
             {
                 newEmployees = new List<NewUserEmployee>();
@@ -237,11 +237,17 @@ namespace Dalnoro.Business.Shared.Components
                     var userEmployee1 = userEmployee;
                     var tmpResult = correspondingNewEmployees.All(x => x.Id != userEmployee1.Id);
 
-                    // A current row that is absent from the request is deleted only when its
-                    // ApplicationId bitmask lacks this application's bit; rows already flagged for
-                    // this application are kept.
-                    if (tmpResult && (userEmployee.ApplicationId & (int) sharedApplication) == 0)
+                    // A current row that is absent from the request loses this application's bit;
+                    // it is deleted when no other application's bit remains, otherwise updated.
+                    if (tmpResult && (userEmployee.ApplicationId & (int) sharedApplication) != 0)
                     {
+                        var remainingApplications = userEmployee.ApplicationId & ~(int) sharedApplication;
+                        if (remainingApplications != 0)
+                        {
+                            userEmployee.ApplicationId = remainingApplications;
+                            employeesNeedToUpdate.Add(userEmployee);
+                            continue;
+                        }
                         //need to delete user employee
                         employeesNeedToDelete.Add(userEmployee);
                     }
