@@ -31,7 +31,7 @@ namespace Dalnoro.Business.Shared.Components
             entity.UaApplication = (short) this.CurrentUser.Application.Value;
             // The activity id is generated here, so any id set by the caller is overwritten.
             entity.UaActivityUid = Dalnoro.Common.Uid.CreateSequentialUid();
-            entity.UaActivity = user.UUser;
+            if (string.IsNullOrEmpty(entity.UaActivity)) entity.UaActivity = user.UUser;
             this.DBContext.UserActivityRepository.Save(entity);
         }
 
