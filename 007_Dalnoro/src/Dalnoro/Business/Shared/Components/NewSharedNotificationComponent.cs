@@ -196,9 +196,13 @@ namespace Dalnoro.Business.Shared.Components
 
             NewNotification oldEntity;
 
-            oldEntity = SearchInNotification(new List<int>() { entity.GetPrimaryKeyValue() }, false).FirstOrDefault();
+            oldEntity = SearchInNotification(new List<int>() { entity.GetPrimaryKeyValue() }, true).FirstOrDefault();
             if (oldEntity == null)
                 throw EceptionHelper.ShowOperationFault(OperationResultStatus.OldEntityNotFound, string.Format(OperationResultMessages.OldDataNotFound, entity.GetPrimaryKeyValue()));
+
+            // The stored employee links are kept aside, because the overwrite below replaces
+            // oldEntity.EmpNots with the caller's list.
+            var oldEmpNots = oldEntity.EmpNots;
 
             //overWrite read only fields
 
@@ -218,7 +222,7 @@ namespace Dalnoro.Business.Shared.Components
 
             foreach (var item in newEmpNote)
             {
-                var addedItem = oldEntity.EmpNots.All(q => q.EmpId != item.EmpId);
+                var addedItem = oldEmpNots.All(q => q.EmpId != item.EmpId);
                 if (addedItem)
                 {
                     NewEmpNot newItem = new NewEmpNot();
@@ -228,7 +232,7 @@ namespace Dalnoro.Business.Shared.Components
                 }
             }
 
-            foreach (var item in oldEntity.EmpNots)
+            foreach (var item in oldEmpNots)
             {
                 var deletedItem = newEmpNote.All(q => q.EmpId != item.EmpId);
                 if (deletedItem)
