@@ -289,6 +289,11 @@ namespace Dalnoro.Business.Shared.Components
             }
             // SendAsync returns before delivery, so SMTP failures are not thrown to the caller of
             // this method.
+            smtp.SendCompleted += (sender, e) =>
+            {
+                mailMessage.Dispose();
+                smtp.Dispose();
+            };
             smtp.SendAsync(mailMessage, null);
         }
         public void CheckLock()
