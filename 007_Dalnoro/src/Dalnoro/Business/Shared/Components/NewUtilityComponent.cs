@@ -96,44 +96,46 @@ namespace Dalnoro.Business.Shared.Components
                 throw new DalnoroException(OperationResultStatus.Mail_SendFailed_ToAddressIsEmpty);
             }
 
-            MailMessage mail = new MailMessage(fromAddress, toAddress, subject, body);
-            mail.IsBodyHtml = isBodyHtml;
-
-            if (!string.IsNullOrWhiteSpace(attachmentFileName))
+            using (MailMessage mail = new MailMessage(fromAddress, toAddress, subject, body))
             {
-                Attachment attachment;
-                // The file is opened by path here and its timestamps and length are read from
-                // disk, so the path must exist and be readable at send time.
-                attachment = new Attachment(attachmentFileName, MediaTypeNames.Application.Octet);
-                ContentDisposition disposition = attachment.ContentDisposition;
-                disposition.CreationDate = System.IO.File.GetCreationTime(attachmentFileName);
-                disposition.ModificationDate = System.IO.File.GetLastWriteTime(attachmentFileName);
-                disposition.ReadDate = System.IO.File.GetLastAccessTime(attachmentFileName);
-                // Only the bare file name is sent to the recipient, not the server-side directory.
-                disposition.FileName = System.IO.Path.GetFileName(attachmentFileName);
-                disposition.Size = new FileInfo(attachmentFileName).Length;
-                disposition.DispositionType = DispositionTypeNames.Attachment;
-                mail.Attachments.Add(attachment);
+                mail.IsBodyHtml = isBodyHtml;
+
+                if (!string.IsNullOrWhiteSpace(attachmentFileName))
+                {
+                    Attachment attachment;
+                    // The file is opened by path here and its timestamps and length are read from
+                    // disk, so the path must exist and be readable at send time.
+                    attachment = new Attachment(attachmentFileName, MediaTypeNames.Application.Octet);
+                    ContentDisposition disposition = attachment.ContentDisposition;
+                    disposition.CreationDate = System.IO.File.GetCreationTime(attachmentFileName);
+                    disposition.ModificationDate = System.IO.File.GetLastWriteTime(attachmentFileName);
+                    disposition.ReadDate = System.IO.File.GetLastAccessTime(attachmentFileName);
+                    // Only the bare file name is sent to the recipient, not the server-side directory.
+                    disposition.FileName = System.IO.Path.GetFileName(attachmentFileName);
+                    disposition.Size = new FileInfo(attachmentFileName).Length;
+                    disposition.DispositionType = DispositionTypeNames.Attachment;
+                    mail.Attachments.Add(attachment);
+                }
+
+                SmtpClient smtpClient = new SmtpClient();
+                smtpClient.Host = smtpServer;
+                smtpClient.Port = smtpPort;
+                smtpClient.EnableSsl = enabledSsl;
+                smtpClient.UseDefaultCredentials = false;
+                // The sender address doubles as the SMTP user name.
+                smtpClient.Credentials = new NetworkCredential(fromAddress, emailPassword);
+                smtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;
+                // This handler fires only for SendAsync; the synchronous Send below never raises
+                // SendCompleted, so the client is not disposed by it.
+                smtpClient.SendCompleted += (s, e) => { smtpClient.Dispose(); };
+
+                if (LoggingSystem.DebugMode)
+                {
+                    LoggingSystem.LogData("Email Object log", mail);
+                }
+
+                smtpClient.Send(mail);
             }
-
-            SmtpClient smtpClient = new SmtpClient();
-            smtpClient.Host = smtpServer;
-            smtpClient.Port = smtpPort;
-            smtpClient.EnableSsl = enabledSsl;
-            smtpClient.UseDefaultCredentials = false;
-            // The sender address doubles as the SMTP user name.
-            smtpClient.Credentials = new NetworkCredential(fromAddress, emailPassword);
-            smtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;
-            // This handler fires only for SendAsync; the synchronous Send below never raises
-            // SendCompleted, so the client is not disposed by it.
-            smtpClient.SendCompleted += (s, e) => { smtpClient.Dispose(); };
-
-            if (LoggingSystem.DebugMode)
-            {
-                LoggingSystem.LogData("Email Object log", mail);
-            }
-
-            smtpClient.Send(mail);
         }
 
         #endregion
