@@ -199,9 +199,9 @@ namespace Dalnoro.Business.Shared.Components
                     visitor.DeliveredCount = visitor.CardCount;
                     visitorComponent.SaveChanges(visitor);
                 }
-                // Cancelling always sets the card's remaining count to 1, whatever it was before
-                // and however many meals were booked.
-                visitCard.DeliveredCount = 1;
+                // Cancelling gives the visitor's booked meals back to the card's remaining count.
+                // A null count stays null, as in DeliverFood.
+                visitCard.DeliveredCount = visitCard.DeliveredCount == null ? default(int?) : visitCard.DeliveredCount.Value + (visitor.CardCount ?? 0);
 
                 new VisitCardRepository(this.RepositoryFactory).Save(visitCard);
                 scope.Complete();
