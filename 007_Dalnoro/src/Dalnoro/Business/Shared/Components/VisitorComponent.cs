@@ -34,7 +34,7 @@ namespace Dalnoro.Business.Shared.Components
                 repository.Insert(entity);
                 // Whether a log row is written depends on this setting. When one is written, it
                 // commits or rolls back together with the insert.
-                if (!ConfiguredAppSettingInformation.IsLogChangeDataEnable)
+                if (ConfiguredAppSettingInformation.IsLogChangeDataEnable)
                 {
                     RepositoryFactory.CreateLogChangeDataRepository(CurrentSharedParameter)
                         .InsertNewLog(entity, ChangeTypesForLog.Add, CurrentSharedParameter);
@@ -53,7 +53,7 @@ namespace Dalnoro.Business.Shared.Components
                 var repository = RepositoryFactory.CreateVisitorRepository(CurrentSharedParameter);
 
                 repository.Update(entity);
-                if (!ConfiguredAppSettingInformation.IsLogChangeDataEnable)
+                if (ConfiguredAppSettingInformation.IsLogChangeDataEnable)
                 {
                     RepositoryFactory.CreateLogChangeDataRepository(CurrentSharedParameter)
                         .InsertNewLog(entity, ChangeTypesForLog.Update, CurrentSharedParameter);
@@ -72,7 +72,7 @@ namespace Dalnoro.Business.Shared.Components
 
                 repository.Delete(entity);
                 // The log write, when the setting allows it, shares the delete's transaction.
-                if (!ConfiguredAppSettingInformation.IsLogChangeDataEnable)
+                if (ConfiguredAppSettingInformation.IsLogChangeDataEnable)
                 {
                     RepositoryFactory.CreateLogChangeDataRepository(CurrentSharedParameter)
                         .InsertNewLog(entity, ChangeTypesForLog.Delete, CurrentSharedParameter);
