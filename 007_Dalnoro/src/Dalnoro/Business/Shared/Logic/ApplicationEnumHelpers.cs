@@ -9,13 +9,11 @@ namespace Dalnoro.Business.Shared.Logic
         {
             int applicationEnum = (int)ApplicationEnum.LoginAndLogout;
 
-            // The loop bounds are enum values, but i is used as a position in the array from
-            // Enum.GetValues, which is ordered by value.
-            for (int i = (int)ApplicationEnum.DailyMealBooking; i < ((int)ApplicationEnum.Karaj); i++)
+            // Every member whose value lies from DailyMealBooking up to, but not including,
+            // Karaj is combined.
+            foreach (int currentApp in Enum.GetValues(typeof(ApplicationEnum)))
             {
-                var currentApp = (int)Enum.GetValues(typeof(ApplicationEnum)).GetValue(i);
-
-                if (Enum.IsDefined(typeof(ApplicationEnum), (object)currentApp))
+                if (currentApp >= (int)ApplicationEnum.DailyMealBooking && currentApp < (int)ApplicationEnum.Karaj)
                 {
                     // Adding works like OR only while the values are distinct single bits.
                     applicationEnum += currentApp;
