@@ -877,7 +877,7 @@ namespace Dalnoro.Business.Shared.Logic
             CalculationSharedDto.CalculationDayPositionInfo lastPosition = BalanceUnpairedFiles(pairingResult, dayFiles, startPosition, currentPosition);
             // Positions are compared by reference. lastPosition is only a different object when
             // balancing borrowed from another day.
-            if (lastPosition != retObj.NextPosition)
+            if (lastPosition != currentPosition)
             {
                 retObj.NextPosition = lastPosition;
             }
@@ -1296,7 +1296,7 @@ namespace Dalnoro.Business.Shared.Logic
                                 retObj.Place = CalculationSharedDto.CalculationDayPlaceEnumeration.InInterval;
                                 retObj.Index = nextIndex;
                             }
-                            else if (AfterIntervalInfo.Any())
+                            else if (AfterIntervalInfo != null && AfterIntervalInfo.Any())
                             {
                                 retObj.Place = CalculationSharedDto.CalculationDayPlaceEnumeration.AfterInterval;
                                 retObj.Index = 0;
@@ -1360,7 +1360,7 @@ namespace Dalnoro.Business.Shared.Logic
                                 retObj.Place = CalculationSharedDto.CalculationDayPlaceEnumeration.InInterval;
                                 retObj.Index = previousIndex;
                             }
-                            else if (BeforeIntervalInfo.Any())
+                            else if (BeforeIntervalInfo != null && BeforeIntervalInfo.Any())
                             {
                                 retObj.Place = CalculationSharedDto.CalculationDayPlaceEnumeration.BeforeInterval;
                                 retObj.Index = BeforeIntervalInfo.Length - 1;
