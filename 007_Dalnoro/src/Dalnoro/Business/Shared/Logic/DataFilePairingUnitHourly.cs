@@ -576,7 +576,7 @@ namespace Dalnoro.Business.Shared.Logic
                             }
                             else
                             {
-                                if (AfterIntervalInfo.Any())
+                                if (AfterIntervalInfo != null && AfterIntervalInfo.Any())
                                 {
                                     result.SetDayPlace(CalculationDayPlaceEnumeration.OutAfter);
                                     result.SetPlaceIndex(TimeCalculationConstValue.ZERO);
