@@ -320,57 +320,64 @@ namespace Dalnoro.Business.Shared.Logic
                         LoggingSystem.LogData("Distinct items detected", distinctedatList);
                     
                     foreach (var item in distinctedatList)
+                    {
+                        try
                         {
-                        using (var calcEngineComponent = new CalculationEngineComponent(entity, _sharedParameters))
-                        {
-
-                            #region hourly
-                            var empList = eventDataWithMonth.Where(row => row.IsHourly &&
-                                                                          row.StartDateOfMonth == item.StartDateOfMonth &&
-                                                                          row.EndDateOfMonth == item.EndDateOfMonth &&
-                                                                          row.EventDate == item.EventDate)
-                                                    .Select(row => (int)row.Emp_No).Distinct().ToList();
-                            if (empList.IsCollectionNotNullOrEmpty())
+                            using (var calcEngineComponent = new CalculationEngineComponent(entity, _sharedParameters))
                             {
-                                if (LiveLoggingEnabled)
+
+                                #region hourly
+                                var empList = eventDataWithMonth.Where(row => row.IsHourly &&
+                                                                              row.StartDateOfMonth == item.StartDateOfMonth &&
+                                                                              row.EndDateOfMonth == item.EndDateOfMonth &&
+                                                                              row.EventDate == item.EventDate)
+                                                        .Select(row => (int)row.Emp_No).Distinct().ToList();
+                                if (empList.IsCollectionNotNullOrEmpty())
                                 {
-                                    DalnoroLog.DalnoroLogInformation("Auto calculation for HOURLY Personnel started at " + Current.PersianDateTime +
-                                                                        ". Start date of calculation: " + item.StartDateOfMonth +
-                                                                        " and end date of calculation: " + item.EventDate +
-                                                                        " and employee count: " + empList.Count);
-                                    LoggingSystem.LogData("Auto calc data for HOURLY", empList);
+                                    if (LiveLoggingEnabled)
+                                    {
+                                        DalnoroLog.DalnoroLogInformation("Auto calculation for HOURLY Personnel started at " + Current.PersianDateTime +
+                                                                            ". Start date of calculation: " + item.StartDateOfMonth +
+                                                                            " and end date of calculation: " + item.EventDate +
+                                                                            " and employee count: " + empList.Count);
+                                        LoggingSystem.LogData("Auto calc data for HOURLY", empList);
+                                    }
+
+
+                                    var result = calcEngineComponent.CalculateHourlyFlow(empList, item.StartDateOfMonth, item.EndDateOfMonth,
+                                        DalnoroBusinessSettings.HourlyRecalcAllDays != 0, _hourlyEngineConfiguration);
                                 }
 
+                                #endregion
+                                #region Normal
 
-                                var result = calcEngineComponent.CalculateHourlyFlow(empList, item.StartDateOfMonth, item.EndDateOfMonth,
-                                    DalnoroBusinessSettings.HourlyRecalcAllDays != 0, _hourlyEngineConfiguration);
-                            }
-
-                            #endregion
-                            #region Normal
-
-                            var empList2 = eventDataWithMonth.Where(row => !row.IsHourly &&
-                                                                          row.StartDateOfMonth == item.StartDateOfMonth &&
-                                                                          row.EndDateOfMonth == item.EndDateOfMonth &&
-                                                                          row.EventDate == item.EventDate)
-                                                    .Select(row => (int)row.Emp_No).Distinct().ToList();
-                            if (empList2.IsCollectionNotNullOrEmpty())
-                            {
-                                if (LiveLoggingEnabled)
+                                var empList2 = eventDataWithMonth.Where(row => !row.IsHourly &&
+                                                                              row.StartDateOfMonth == item.StartDateOfMonth &&
+                                                                              row.EndDateOfMonth == item.EndDateOfMonth &&
+                                                                              row.EventDate == item.EventDate)
+                                                        .Select(row => (int)row.Emp_No).Distinct().ToList();
+                                if (empList2.IsCollectionNotNullOrEmpty())
                                 {
-                                    DalnoroLog.DalnoroLogInformation("Auto calculation for NORMAL Personnel started at " + Current.PersianDateTime +
-                                                                        ". Start date of calculation: " + item.StartDateOfMonth +
-                                                                        " and end date of calculation: " + item.EventDate +
-                                                                        " and employee count: " + empList2.Count);
-                                    LoggingSystem.LogData("Auto calc data for not hourly", empList2);
+                                    if (LiveLoggingEnabled)
+                                    {
+                                        DalnoroLog.DalnoroLogInformation("Auto calculation for NORMAL Personnel started at " + Current.PersianDateTime +
+                                                                            ". Start date of calculation: " + item.StartDateOfMonth +
+                                                                            " and end date of calculation: " + item.EventDate +
+                                                                            " and employee count: " + empList2.Count);
+                                        LoggingSystem.LogData("Auto calc data for not hourly", empList2);
+                                    }
+
+
+                                    var result = calcEngineComponent.CalculateNormalFlow(empList2, item.StartDateOfMonth, item.EndDateOfMonth,
+                                                      DalnoroBusinessSettings.RecalculateConfirmCardAfterFinalMonth != 0, _calculationEngineConfiguration);
                                 }
 
-
-                                var result = calcEngineComponent.CalculateNormalFlow(empList2, item.StartDateOfMonth, item.EndDateOfMonth,
-                                                  DalnoroBusinessSettings.RecalculateConfirmCardAfterFinalMonth != 0, _calculationEngineConfiguration);
+                                #endregion
                             }
-
-                            #endregion
+                        }
+                        catch (Exception ex)
+                        {
+                            DalnoroLog.DalnoroLogError(ex, "Error on auto calc");
                         }
 
 
