@@ -127,9 +127,9 @@ namespace Dalnoro.Business.Workflow.EntityComponents
             DtoShortMessageContent shortMessage;
             try
             {
-                // Only a message of 880 characters or more reaches the sending branch. Shorter
+                // Only a message of 880 characters or fewer reaches the sending branch. Longer
                 // ones return true here.
-                if (message.Length < 880)
+                if (message.Length > 880)
                 {
                     return true;
                 }
