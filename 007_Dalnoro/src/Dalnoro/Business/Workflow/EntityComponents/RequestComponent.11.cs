@@ -74,7 +74,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
                                         request.OperationResult = true;
                                         request.OperationResultStatus = OperationResultStatus.Success;
                                     }
-                                    continue;
+                                    break;
                                 }
 
                                 if (selectedRequest.CreatorWFUserID == userInfo.UserId)
