@@ -128,8 +128,9 @@ namespace Dalnoro.Business.Workflow.EntityComponents
                     Criteria<BranchCard> c2 = new Criteria<BranchCard>();
                     pb2.AddCriteria(c2.And<short>(row => row.Card_No, OperatorEnum.Equal, df.Card));
                     List<Expression<Func<BranchCard, object>>> columns = new List<Expression<Func<BranchCard, object>>>();
-                    // Only the Card column is requested for the branch-card lookup.
+                    // Only the Card and Holi columns are requested for the branch-card lookup.
                     columns.Add(q => q.Card);
+                    columns.Add(q => q.Holi);
                     pb2.AddColumns(columns);
 
                     BranchCard br = cardComponent.GetList(pb2).FirstOrDefault();
