@@ -166,6 +166,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
         public DtoMor_Mam MorMamSave(DtoRequestInfo reqInfo, ref int duration, ref string msg)
         {
             DtoMobileRequestParallelApproval parallelApproval = Db_MobileRequestParallelApproval_GetOne(reqInfo.RequestId);
+            DateTime? saveEndDate = reqInfo.SentDate;
             if (parallelApproval != null)
             {
                 // A parallel approval replaces the request id with its own id before saving.
@@ -174,15 +175,16 @@ namespace Dalnoro.Business.Workflow.EntityComponents
                 // positive; 4 days from the 1st gives the 4th.
                 if (duration > 0)
                 {
-                    reqInfo.EndDate = reqInfo.StartDate.AddDays(duration - 1);
+                    saveEndDate = reqInfo.StartDate.AddDays(duration - 1);
+                    reqInfo.EndDate = saveEndDate.Value;
                 }
             }
 
-            // The saved range always runs from StartDate to SentDate, and with no sent date
-            // nothing is saved and null is returned.
-            if (reqInfo.SentDate.HasValue)
+            // The saved range runs from StartDate to the derived end date when one was computed,
+            // otherwise to SentDate; with neither, nothing is saved and null is returned.
+            if (saveEndDate.HasValue)
             {
-                DtoMor_Mam morMam = MorMamSave(reqInfo.PersonalCode, reqInfo.StartDate.DateTimeToPersianIntDate(), reqInfo.SentDate.Value.DateTimeToPersianIntDate(), (short)reqInfo.TypeId, reqInfo.RequestText, ref msg);
+                DtoMor_Mam morMam = MorMamSave(reqInfo.PersonalCode, reqInfo.StartDate.DateTimeToPersianIntDate(), saveEndDate.Value.DateTimeToPersianIntDate(), (short)reqInfo.TypeId, reqInfo.RequestText, ref msg);
                 if (morMam != null)
                 {
                     // On success, duration is overwritten with the value the saved record reports,
