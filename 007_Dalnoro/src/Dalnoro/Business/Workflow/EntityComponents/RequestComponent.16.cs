@@ -179,7 +179,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
                     // Only the time of day counts here. A zero duration such as 09:00 to 09:00 is
                     // refused. 09:00 to 11:30 gives 2 hours 30 minutes and passes.
                     var durationTimeOfDay = reqInc.EndDateTime.ConvertTo<DateTime>().TimeOfDay - reqInc.StartDateTime.ConvertTo<DateTime>().TimeOfDay;
-                    if (durationTimeOfDay.Hours < 0 || (durationTimeOfDay.Hours == 0 && durationTimeOfDay.Minutes == 0))
+                    if (durationTimeOfDay.Hours < 0 || durationTimeOfDay.Minutes < 0 || (durationTimeOfDay.Hours == 0 && durationTimeOfDay.Minutes == 0))
                     {
                         ret.NextState = ApproveStateEnum.SentToFormReferer;
                         ret.AcceptCode = AcceptCodeEnum.WaittingForFurther;
@@ -231,9 +231,9 @@ namespace Dalnoro.Business.Workflow.EntityComponents
                         // FreePayment always uses an alarm of 59 and leaves accept waiting.
                         alarmTime = 59;
                     }
-                    // Only the whole hours of start and end are checked, and the servant id is
-                    // narrowed to short. 0 is passed as the in/out user type.
-                    if (!CheckUserAccessToRequestDateTime(reqInc.RequestByOrgUserId, (short)reqInc.ServantId, sTime, reqInc.StartDateTime.ConvertTo<DateTime>().TimeOfDay.Hours,
+                    // Only the whole hours of start and end are checked. 0 is passed as the
+                    // in/out user type.
+                    if (!CheckUserAccessToRequestDateTime(reqInc.RequestByOrgUserId, (int)reqInc.ServantId, sTime, reqInc.StartDateTime.ConvertTo<DateTime>().TimeOfDay.Hours,
                      reqInc.EndDateTime.ConvertTo<DateTime>().TimeOfDay.Hours, 0,
                      (RodRequestTypesEnum)reqInc.RequestType, reqInc.WorkModeBitId, ref errMessage))
                     {
@@ -250,7 +250,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
                     // The duration rule is the same as for ShiftRequest: a zero time-of-day span
                     // is refused.
                     var durationTimeOfDay = reqInc.EndDateTime.ConvertTo<DateTime>().TimeOfDay - reqInc.StartDateTime.ConvertTo<DateTime>().TimeOfDay;
-                    if (durationTimeOfDay.Hours < 0 || (durationTimeOfDay.Hours == 0 && durationTimeOfDay.Minutes == 0))
+                    if (durationTimeOfDay.Hours < 0 || durationTimeOfDay.Minutes < 0 || (durationTimeOfDay.Hours == 0 && durationTimeOfDay.Minutes == 0))
                     {
                         ret.NextState = ApproveStateEnum.SentToFormReferer;
                         ret.AcceptCode = AcceptCodeEnum.WaittingForFurther;
@@ -264,7 +264,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
                     string errMessage = string.Empty;
                     // This branch checks access as a normal worker. Its failure message states
                     // that the request was not applied in the attendance program.
-                    if (!CheckUserAccessToRequestDateTime(reqInc.RequestByOrgUserId, (short)reqInc.ServantId, sTime, reqInc.StartDateTime.ConvertTo<DateTime>().TimeOfDay.Hours,
+                    if (!CheckUserAccessToRequestDateTime(reqInc.RequestByOrgUserId, (int)reqInc.ServantId, sTime, reqInc.StartDateTime.ConvertTo<DateTime>().TimeOfDay.Hours,
                      reqInc.EndDateTime.ConvertTo<DateTime>().TimeOfDay.Hours, (int)Np_Semnthly_userTypeInOut.Normal_Worker,
                      (RodRequestTypesEnum)reqInc.RequestType, reqInc.WorkModeBitId, ref errMessage))
                     {
