@@ -203,12 +203,13 @@ namespace Dalnoro.Business.Workflow.EntityComponents
                     return (int)BussinessOperations.UnAauthorized;
                 }
 
-                // The request is always written with the Revoked code and its state with
-                // WaitForRevoke, whatever acceptCode was passed. The returned value is the state
-                // insert's result, not this call's.
-                var result = requestBusinessObject.InsertRevokeAndCancelRevokeRequest(requestId, AcceptCodeEnum.Revoked);
+                // A CancelRevoke code is written as given, to the request and as its state. Any
+                // other code is a revoke: the request is written with Revoked and its state with
+                // WaitForRevoke. The returned value is the state insert's result, not this call's.
+                var isCancelRevoke = acceptCode == AcceptCodeEnum.CancelRevoke;
+                var result = requestBusinessObject.InsertRevokeAndCancelRevokeRequest(requestId, isCancelRevoke ? acceptCode : AcceptCodeEnum.Revoked);
                 // A null AccountId is recorded as 0 as the changing employee.
-                return InsertRequestState(requestId, AcceptCodeEnum.WaitForRevoke, uc.AccountId.GetValueOrDefault());
+                return InsertRequestState(requestId, isCancelRevoke ? acceptCode : AcceptCodeEnum.WaitForRevoke, uc.AccountId.GetValueOrDefault());
             }
         }
 
