@@ -52,7 +52,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
                     // CurrentValue is recorded only for figures that passed the limit check.
                     access.CurrentValue = manager.PureAmountDebit_1_Year.Value;
 
-                    if (manager.PureAmountDebit_1_Year.Value < LimitedDefine.ResignCommission_Limit)
+                    if (manager.PureAmountDebit_1_Year.Value >= LimitedDefine.ResignCommission_Limit)
                     {
                         // The usage rows are built from the request at the last date in the list.
                         AppendUsageRows(Request(request, date[date.Count - 1]), access, request, "ماهیانه");
@@ -73,7 +73,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
 
                     access.CurrentValue = manager.PureAmountBalance.Value;
 
-                    if (manager.PureAmountBalance.Value < LimitedDefine.WarrantyFundRequest_Limit)
+                    if (manager.PureAmountBalance.Value >= LimitedDefine.WarrantyFundRequest_Limit)
                     {
                         {
                             // The cast to long drops any fractional part toward zero, so 1234.9
@@ -99,7 +99,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
 
                     access.CurrentValue = manager.PureAmountDebit_1_Year.Value;
 
-                    if (manager.PureAmountDebit_1_Year.Value < LimitedDefine.WarrantyFundCommission_Limit)
+                    if (manager.PureAmountDebit_1_Year.Value >= LimitedDefine.WarrantyFundCommission_Limit)
                     {
                         {
                             // The product is truncated to a whole number by the cast. For example,
@@ -127,7 +127,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
 
                     access.CurrentValue = manager.PureAmountDebit_1_Year.Value;
 
-                    if (manager.PureAmountDebit_1_Year.Value < LimitedDefine.PayMentOrder_Limit && manager.PureAmountDebit_1_Year.Value > LimitedDefine.PayMentOrder_MinValue)
+                    if (manager.PureAmountDebit_1_Year.Value >= LimitedDefine.PayMentOrder_Limit || manager.PureAmountDebit_1_Year.Value <= LimitedDefine.PayMentOrder_MinValue)
                     {
                         {
                             // This summary comes from SendMail rather than Request. It uses the
@@ -155,7 +155,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
 
                     access.CurrentValue = manager.PureAmountDebit_1_Year.Value;
 
-                    if (manager.PureAmountDebit_1_Year.Value < LimitedDefine.DebitCommission_Limit)
+                    if (manager.PureAmountDebit_1_Year.Value >= LimitedDefine.DebitCommission_Limit)
                     {
                         // The cast to long truncates the commission toward zero.
                         access.CalcResult = (long)(manager.PureAmountDebit_1_Year.Value * LimitedDefine.DebitCommission_Percent);
@@ -177,7 +177,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
 
                     access.CurrentValue = manager.PurePaginationSum.Value;
 
-                    if (manager.PurePaginationSum.Value < LimitedDefine.TransactionCommission_Limit)
+                    if (manager.PurePaginationSum.Value >= LimitedDefine.TransactionCommission_Limit)
                     {
                         // The commission is the pagination sum times the percent, truncated by the
                         // cast.
