@@ -146,15 +146,15 @@ namespace Dalnoro.Business.Workflow.EntityComponents
             // This replaces any action ids the caller set, so a manager can never widen the
             // actions beyond the role's own.
             filter.RequestActionIdList = dtoWorkflowEmployeeRole.Actions.Select(x => x.Id).ToList();
-            // The allowed window is the week limit times the role's detail level, in days from
+            // The allowed window is the week limit times the role's detail level, in days before
             // now. DetailLevel is known to have a value here because both callers return early
             // when it is missing.
-            var dateDiff = DateTime.Now.AddDays((int)DateDiferenceLimitationEnum.WeekLimit * dtoWorkflowEmployeeRole.DetailLevel.Value);
-            // Only the upper creation-date bound is clamped. A lower bound set by the caller is
+            var dateDiff = DateTime.Now.AddDays(-((int)DateDiferenceLimitationEnum.WeekLimit * dtoWorkflowEmployeeRole.DetailLevel.Value));
+            // Only the lower creation-date bound is clamped. An upper bound set by the caller is
             // kept as given.
-            var filterCreationDate = filter.CreationDateLimitationHigh;
-            if (filterCreationDate == null || filterCreationDate > dateDiff)//اگر حدبالای تاریخ شروع نیاز بالاتر از تاریخ مجاز باشدتاریخ مجاز اعمال می شود
-                filter.CreationDateLimitationHigh = dateDiff;
+            var filterCreationDate = filter.CreationDateLimitationLow;
+            if (filterCreationDate == null || filterCreationDate < dateDiff)// if the lower bound of the request creation date is before the allowed date, the allowed date is applied
+                filter.CreationDateLimitationLow = dateDiff;
             return true;
         }
 
