@@ -120,9 +120,9 @@ namespace Dalnoro.Business.Workflow.EntityComponents
             DateTime requestDay = InstanceHolder1008.Call(ref date);
             double personnel = InstanceHolder03022.Invoke(request);
             value = InstanceHolder1519.Invoke(request);
-            // The overlap check runs for every request. A result at or below the threshold means
+            // The overlap check runs for every request. A result above the threshold means
             // the request is refused.
-            if (InstanceHolder0605.Invoke(Sentinel007.Call(owner, requestDay, personnel, SingletonHolder04414.Call(ref value), SentinelType116.Invoke(request), Sentinel43.Invoke(request))) <= EmbeddedDataReader.ReadInt32(2944))
+            if (InstanceHolder0605.Invoke(Sentinel007.Call(owner, requestDay, personnel, SingletonHolder04414.Call(ref value), SentinelType116.Invoke(request), Sentinel43.Invoke(request))) > EmbeddedDataReader.ReadInt32(2944))
             {
                 return (OperationResultStatus)EmbeddedDataReader.ReadInt32(2948);
             }
