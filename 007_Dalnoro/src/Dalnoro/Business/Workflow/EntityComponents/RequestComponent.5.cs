@@ -197,15 +197,17 @@ namespace Dalnoro.Business.Workflow.EntityComponents
                     // Otherwise the request runs into the following window. The part in the
                     // current window is checked first, then the next window, which is the current
                     // one shifted by one month.
-                    TimeSpan ts = startDate.Subtract(endResult);
-                    var diff2 = ts.Days;
+                    // Both ends count, as in qty: a start on the 17th with the window ending on
+                    // the 19th gives 3 days in the current window.
+                    TimeSpan ts = endResult.Subtract(startDateTime);
+                    var diff2 = ts.Days + 1;
                     var sumIntervalOverlap =
                         morMamComponent.GetEstehIntervalSummary(empNo,
                             (int)MorMamCardsEnumeration.Esteh_Hasht_Ghalb,
-                            startDate, endResult);
+                            startResult, endResult);
                     if (paramFileYearly.MorKhaschMonthlyDays >= sumIntervalOverlap + diff2)
                     {
-                        ts = startResult.Subtract(endDate);
+                        ts = endDate.Subtract(endResult);
                         var diff3 = ts.Days;
                         var sumIntervalOverlap2 =
                             morMamComponent.GetEstehIntervalSummary(empNo, (int)MorMamCardsEnumeration.Esteh_Hasht_Ghalb,
