@@ -195,11 +195,11 @@ namespace Dalnoro.Business.Workflow.EntityComponents
                             // missing from listCount leaves that part at the result's default.
                             result.Count =result.ExpireCount.Count + result.NotExpireCount.Count;
 
-                            // Paging resets to page 1 whenever the page's end passes the total.
-                            // For example, PageSize 10 and PageNumber 3 with 25 requests gives 30
-                            // > 25, so page 1 is returned. This check runs only when calcCount is
+                            // Paging resets to page 1 whenever the page starts past the total.
+                            // For example, PageSize 10 and PageNumber 4 with 25 requests starts
+                            // after 30 >= 25, so page 1 is returned. This check runs only when calcCount is
                             // true.
-                            if (param.PageSize * param.PageNumber > result.Count)
+                            if (param.PageSize * (param.PageNumber - 1) >= result.Count)
                             {
                                 param.PageNumber = 1;
                             }
