@@ -97,7 +97,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
 
         /// <summary>
         /// Limits the result to the employee taken from the current token, so the list holds at
-        /// most that employee's number. The limit is only added when a predicate is given.
+        /// most that employee's number. A null predicate gives an empty list.
         /// </summary>
         public List<Int32> PublicSearchForWorkflowEmployeeNumberDalnoroSecurity(ServicePredicateBuilder<WorkflowEmployeeSummaryInformation> predicate, bool? sysActive, bool? isCut)
         {
@@ -114,9 +114,10 @@ namespace Dalnoro.Business.Workflow.EntityComponents
                 {
                     predicate.Criteria = predicate.Criteria.And(row => row.Emp_No, OperatorEnum.Equal, account.GetCurrentEmployeeNoFromToken());
                 }
+                var query2 = BuildPredicateQuery(predicate);
+                return query2.Select(row => row.Emp_No).ToList();
             }
-            var query2 = BuildPredicateQuery(predicate);
-            return query2.Select(row => row.Emp_No).ToList();
+            return new List<Int32>();
         }
 
         public List<WorkflowEmployeeSummaryInformation> PublicSearchForWorkflowEmployeeSummaryInformation(ServicePredicateBuilder<WorkflowEmployeeSummaryInformation> predicate, bool? sysActive, bool? isCut)
