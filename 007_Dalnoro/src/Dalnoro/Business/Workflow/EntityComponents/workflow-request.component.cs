@@ -224,14 +224,13 @@ namespace Dalnoro.Business.Workflow.EntityComponents
                 case WFCardTypeEnum.wFCollectiveAbsence:
                     paramValue = (oLocalDtoLimitedManager.PersonID.Value + (AccessID));
 
-                    // This comparison runs the other way from the other cards. Enable is off only
-                    // when toPersonID is above paramValue and paramValue is at most toPersonID +
-                    // AccessID.
-                    retObj.enable = !((retObj.goToManagerEnable.Value || retObj.goToMeEnable.Value || retObj.adminViewEnable.Value) && (toPersonID > paramValue)
+                    // Enable is off only when paramValue is above toPersonID and paramValue is at
+                    // most toPersonID + AccessID.
+                    retObj.enable = !((retObj.goToManagerEnable.Value || retObj.goToMeEnable.Value || retObj.adminViewEnable.Value) && (paramValue > toPersonID)
                     && (paramValue <= (toPersonID + AccessID)));
 
-                    // The edit check uses the usual direction and the collective-absence offset.
-                    // So enable and edit can disagree for the same toPersonID.
+                    // The edit check uses the collective-absence offset as its width instead of
+                    // AccessID, so enable and edit can disagree for the same toPersonID.
                     retObj.editEnable = !((retObj.goToManagerEnable.Value || retObj.goToMeEnable.Value) && (paramValue > toPersonID)
                     && (paramValue <=
                         (toPersonID + (int)KS_Enum.fldAccessIDPersonelCollectiveAbsence)));
@@ -244,15 +243,14 @@ namespace Dalnoro.Business.Workflow.EntityComponents
 
                 case WFCardTypeEnum.wFCreditRequestForInsurance:
                     // For the two listed userkaraid values, the base is the fixed 868 instead of
-                    // the manager's PersonID. Only the reversed toPersonID > paramValue test
-                    // applies in that branch.
+                    // the manager's PersonID.
                     switch (oLocalDtoLimitedManager.userkaraid)
                     {
                         case 868:
                         case 869:
                             paramValue = 868 + (AccessID);
 
-                            retObj.enable = !((retObj.goToManagerEnable.Value || retObj.goToMeEnable.Value || retObj.adminViewEnable.Value) && (toPersonID > paramValue)
+                            retObj.enable = !((retObj.goToManagerEnable.Value || retObj.goToMeEnable.Value || retObj.adminViewEnable.Value) && (paramValue > toPersonID)
                             && (paramValue <= (toPersonID + (int)KS_Enum.fldAccessIDFromInsurance)));
                             retObj.editEnable = false;
                             break;
