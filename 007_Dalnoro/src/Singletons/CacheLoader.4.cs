@@ -271,9 +271,14 @@ namespace Singletons
         public void LoadUsersByIds(
             List<Guid> ids)
         {
+            if (ids.Count == 0)
+            {
+                return;
+            }
+
             // One named parameter per id keeps the ids out of the SQL text; for three ids the list
-            // becomes "@UserId0, @UserId1, @UserId2". An empty list yields an empty string, so the
-            // IN clause ends up with nothing in it.
+            // becomes "@UserId0, @UserId1, @UserId2". An empty list returns above, so the IN
+            // clause always has at least one name.
             var parameterNames = ids
                 .Select((id, index) => "@UserId" + index)
                 .ToList();
