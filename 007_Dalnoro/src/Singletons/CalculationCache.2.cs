@@ -13,9 +13,9 @@ namespace Singletons
     internal sealed partial class CalculationCache : IDisposable
     {
         /// <summary>
-        /// Builds employeeWorkData: one placeholder result per employee id, then one full
-        /// day-by-day record per branch assignment. RegisterCaches in the finally block runs
-        /// whether or not the build throws.
+        /// Builds employeeWorkData: one placeholder result per employee id that has no branch
+        /// assignment, then one full day-by-day record per branch assignment. RegisterCaches in
+        /// the finally block runs whether or not the build throws.
         /// </summary>
         private void CalculateEmployeeWork()
         {
@@ -62,12 +62,13 @@ namespace Singletons
                     LoadEmployeeYearSpecs(employeeComponent);
                     GetShiftData(shiftComponent);
 
-                    // Every id in employeeIds2 gets a result carrying an error code up front. An
-                    // employee who has no branch entry below still appears in the output. Results
-                    // are only ever appended, never replaced, so an employee who also has a branch
-                    // gets a second entry.
+                    // Every id in employeeIds2 with no branch entry below gets a result carrying
+                    // an error code up front, so that employee still appears in the output. An
+                    // employee who has a branch gets only the entries added by the branch loop.
                     foreach (int employeeId in employeeIds2)
                     {
+                        if (employeeBranches2.Any(b => b.EmployeeId == employeeId))
+                            continue;
                         var tempResult = new CalculationEmployeeWorkData((CalculationProcessErrors)EmbeddedDataReader.ReadInt32(108060));
                         tempResult.EmployeeId = employeeId;
                         resultList.Add(tempResult);
@@ -508,7 +509,7 @@ namespace Singletons
                             }
                         }
 
-                        // The full record is appended after the placeholder added for the same
+                        // The full record is appended; no placeholder was added for this
                         // employee at the start.
                         resultList.Add(workData);
                     }
