@@ -496,11 +496,25 @@ namespace Singletons
                         Sentinel0712.Invoke(dayState, productivityValue);
 
                         var groupKey = InstanceHolder506.Invoke(reachTimeFilter.Employee);
-                        // In this path the group and info entries are added without the
-                        // ContainsKey guard that the scheduled path uses. Whether a repeated group
-                        // key overwrites or throws depends on these helpers.
-                        AccessorHolder010.Invoke(EmployeeGroupInfos, groupKey, dayState);
-                        InstanceHolder00410.Invoke(employeeInfos, groupKey, reachTimeFilter.Employee);
+                        // As in the scheduled path, the first record for a group key wins and a
+                        // repeated key is recorded as a duplicate.
+                        if (!EmployeeGroupInfos.ContainsKey(groupKey))
+                        {
+                            AccessorHolder010.Invoke(EmployeeGroupInfos, groupKey, dayState);
+                        }
+                        else
+                        {
+                            DuplicateHandworkIds.Add(groupKey);
+                        }
+
+                        if (!employeeInfos.ContainsKey(groupKey))
+                        {
+                            InstanceHolder00410.Invoke(employeeInfos, groupKey, reachTimeFilter.Employee);
+                        }
+                        else
+                        {
+                            DuplicateHandworkIds.Add(groupKey);
+                        }
 
                         var branchInfo = employeeBranches[employeeId];
                         employeeBranches2.Add(branchInfo);
