@@ -132,11 +132,11 @@ namespace Singletons
                     List<string> currentValue;
                     // This secondary index maps "branch,date" to every full key seen for that
                     // pair. GetDataFilesBetween uses it to avoid scanning the whole dictionary. A
-                    // full key is added here even when its entry was a duplicate, so the list may
-                    // name the same key more than once.
+                    // full key is listed only once, even when its entry was a duplicate.
                     if (keysByPrefix.TryGetValue(key1, out currentValue))
                     {
-                        currentValue.Add(str);
+                        if (!currentValue.Contains(str))
+                            currentValue.Add(str);
                     }
                     else
                     {
