@@ -80,7 +80,7 @@ namespace Singletons
                 // The start and end of the requested range are both the first calculation date, so
                 // each query covers a single day.
                 var firstCalcDate = GetDateInfo(item);
-                var orLists = (employeeComponent.GetStandardYearSpecs(employeeBranches2.Select(z => z.EmployeeId).ToList(), firstCalcDate.PersianDate, firstCalcDate.PersianDate));
+                var orLists = (employeeComponent.GetStandardYearSpecs(employeeBranches2.Where(z => z.EmployeeCode == item).Select(z => z.EmployeeId).ToList(), firstCalcDate.PersianDate, firstCalcDate.PersianDate));
                 yearSpecs.AddRange(orLists);
             }
         }
