@@ -180,6 +180,7 @@ namespace Singletons
             // finally block releases the lock only if this value or the acquire call below marks
             // it as taken.
             bool lockTaken = EmbeddedDataReader.ReadInt32(108052) != 0;
+            Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto.CalculationEmployeeWorkData[] result = null;
             try
             {
                 // The lock must be acquired inside the try so that the finally block sees the flag
@@ -205,15 +206,16 @@ namespace Singletons
                 // The context is replaced again after calculation so tracked entities from this
                 // run are dropped before the lock is released.
                 ResetEntities();
+                result = employeeWorkData;
             }
             finally
             {
                 if (lockTaken)
                     Sentinel067.Invoke(lockObject);
             }
-            // This read happens after the lock is released, so a request that starts right away
-            // can replace the array before it is returned.
-            return employeeWorkData;
+            // The array was read while the lock was held, so a request that starts right away
+            // cannot replace what this call returns.
+            return result;
         }
 
         /// <summary>
