@@ -45,11 +45,15 @@ namespace Singletons
                 LoadMorMamKardex(morMamComponent);
                 LoadEmpYearSpecs(dalnoroEmployeeComponent);
                 LoadShifts(shiftComponent);
-                // Every id in EmployeeIds gets a bare entry carrying only the id and a fixed
-                // process error. The branch loop below then adds a full entry for each branch, so
-                // one employee can appear more than once in calcData.
+                // Every id in EmployeeIds that has no employee branch gets a bare entry carrying
+                // only the id and a fixed process error. The branch loop below adds a full entry
+                // for each branch.
                 foreach (long employeeId in EmployeeIds)
                 {
+                    if (System.Linq.Enumerable.Any<Dalnoro.ServiceShared.Dto.Shared.NewEmployeeBranch>(EmployeeBranches, branch => SingletonHolder332.InvokeInstance(branch) == employeeId))
+                    {
+                        continue;
+                    }
                     Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto.NewCalculationEmployeeWorkData emptyEmployeeData = InstanceHolder1306.InvokeStatic((Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto.CalculationProcessErrors)EmbeddedDataReader.ReadInt32(100168));
                     Sentinel0878.InvokeInstance(emptyEmployeeData, employeeId);
                     SingletonHolder0314.InvokeInstance(calcData, emptyEmployeeData);
