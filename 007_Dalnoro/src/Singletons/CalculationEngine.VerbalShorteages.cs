@@ -136,12 +136,14 @@ namespace Singletons
         {
             LogHelper.LogException(exception, "Error On Calculation Data Organization");
 
-            // If the first error code cannot be parsed into CalculationProcessErrors, TryParse
-            // leaves the default value, so the fallback UnknownError is not guaranteed to survive
-            // a failed parse.
+            // If the first error code cannot be parsed into a defined CalculationProcessErrors
+            // member, the fallback UnknownError is kept.
             var tError = CalculationProcessErrors.UnknownError;
-            if (exception.OperationResult.Errors.IsCollectionNotNullOrEmpty())
-                Enum.TryParse(exception.OperationResult.Errors.First().ToString(), out tError);
+            CalculationProcessErrors tParsedError;
+            if (exception.OperationResult.Errors.IsCollectionNotNullOrEmpty() &&
+                Enum.TryParse(exception.OperationResult.Errors.First().ToString(), out tParsedError) &&
+                Enum.IsDefined(typeof(CalculationProcessErrors), tParsedError))
+                tError = tParsedError;
 
             lock (_organizedWorkData)
             {
@@ -172,14 +174,31 @@ namespace Singletons
                         _checkOrganizationSerializerThread = true;
                         break;
                     }
+
+                    // With nothing left queued, no loaded batch is waiting to be prepared.
+                    if (_organizedWorkData.Count == 0)
+                        _pendingBatchCount = 0;
                 }
 
                 if (tTakeCollection.IsCollectionNotNullOrEmpty())
                 {
-                    var tPreparedCollection = _employeeWorkCalculator.PreprocessWorkData(tTakeCollection);
+                    try
+                    {
+                        var tPreparedCollection = _employeeWorkCalculator.PreprocessWorkData(tTakeCollection);
 
-                    lock (_preparedWorkData)
-                        _preparedWorkData.AddRange(tPreparedCollection);
+                        lock (_preparedWorkData)
+                            _preparedWorkData.AddRange(tPreparedCollection);
+                    }
+                    catch (Exception exc)
+                    {
+                        LogHelper.LogException(exc, "Error On Calculation Data Preparation");
+
+                        foreach (var tWorkData in tTakeCollection)
+                            tWorkData.CalculationError = CalculationProcessErrors.UnknownError;
+
+                        lock (_preparedWorkData)
+                            _preparedWorkData.AddRange(tTakeCollection);
+                    }
                 }
 
                 Thread.Sleep(1000);
@@ -210,8 +229,18 @@ namespace Singletons
                 {
                     // When daily calculation is disabled, prepared records still pass through to
                     // the save stage unchanged.
-                    if (_calculationConfig.IsCalcEngineDailyWorkEnabled())
-                        _dailyWorkCalculator.CalculateEmployees(tTakeCollection);
+                    try
+                    {
+                        if (_calculationConfig.IsCalcEngineDailyWorkEnabled())
+                            _dailyWorkCalculator.CalculateEmployees(tTakeCollection);
+                    }
+                    catch (Exception exc)
+                    {
+                        LogHelper.LogException(exc, "Error On Daily Work Calculation");
+
+                        foreach (var tWorkData in tTakeCollection)
+                            tWorkData.CalculationError = CalculationProcessErrors.UnknownError;
+                    }
 
                     lock (_calculatedWorkData)
                         _calculatedWorkData.AddRange(tTakeCollection);
