@@ -187,7 +187,7 @@ namespace Singletons
                                             calculationParameter.WorkDayOneLeaveEntitlement += calculationParameter.DailyLeaveTime;
                                             break;
                                         case EntryFilter.Double:
-                                            calculationParameter.WorkDayThreeLeaveEntitlement += calculationParameter.DailyLeaveTime;
+                                            calculationParameter.WorkDayFourLeaveEntitlement += calculationParameter.DailyLeaveTime;
                                             break;
                                     }
                                     calculationParameter.DailyLeaveTime = EmbeddedDataReader.ReadInt32(96856);
@@ -213,7 +213,7 @@ namespace Singletons
                                             break;
 
                                         case EntryFilter.Double:
-                                            calculationParameter.WorkDayThreeLeaveEntitlement += maxWorkSumLimit;
+                                            calculationParameter.WorkDayFourLeaveEntitlement += maxWorkSumLimit;
                                             break;
                                     }
                                     maxWorkSumLimit = EmbeddedDataReader.ReadInt32(96860);
