@@ -34,8 +34,8 @@ namespace Singletons
 
             if (calculationEmployeeWorkData.FoodAllowanceToCalculation != null)
             {
-                // The food allowance is subtracted, like commutation and the in-force amount.
-                amountPerDay -= (calculationEmployeeWorkData.FoodAllowanceToCalculation.AmountPerDay);
+                // The food allowance is added, unlike commutation and the in-force amount.
+                amountPerDay += (calculationEmployeeWorkData.FoodAllowanceToCalculation.AmountPerDay);
             }
 
             if (calculationEmployeeWorkData.SeniorityAllowanceToCalculation != null)
