@@ -330,7 +330,8 @@ namespace Singletons
                             if (secondSpanBegin >= StaticHolder89.Invoke(SingletonHolder06619.Invoke(dayData)) &&
                                 secondSpanBegin <= Sentinel0462.Invoke(SingletonHolder06619.Invoke(dayData)) &&
                                 secondSpanEnd >= StaticHolder89.Invoke(SingletonHolder06619.Invoke(dayData)) &&
-                                secondSpanEnd <= Sentinel0462.Invoke(SingletonHolder06619.Invoke(dayData)))
+                                secondSpanEnd <= Sentinel0462.Invoke(SingletonHolder06619.Invoke(dayData)) &&
+                                !SingletonHolder14910.InvokeStatic())
                             {
                                 inShiftMinutes += secondSpanEnd - secondSpanBegin;
                             }
