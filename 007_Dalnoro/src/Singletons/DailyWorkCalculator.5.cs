@@ -301,8 +301,8 @@ namespace Singletons
                     // For an entrance before the boundary, the rest of the current part is booked
                     // separately. It is taken out of the time left to the shift exit together with
                     // the later part minutes, so no minute is booked twice. With exit at 960,
-                    // entrance at 600, 60 part minutes and a 20-minute remainder, this gives 280.
-                    var remainingShiftMinutes = shiftExitTime - entranceTime - (partMinutesAfterEntrance + partRemainderAtEntrance);
+                    // entrance at 600, 60 part minutes and a 20-minute remainder, this gives 300.
+                    var remainingShiftMinutes = shiftExitTime - entranceTime - partMinutesAfterEntrance;
                     AccumulateSegmentWork(partRemainderAtEntrance, (AccountCode)EmbeddedDataReader.ReadInt32(94556), (AdjustmentTarget)EmbeddedDataReader.ReadInt32(94560), intervalInfo);
                     AccumulateSegmentWork(remainingShiftMinutes, (AccountCode)EmbeddedDataReader.ReadInt32(94564), (AdjustmentTarget)EmbeddedDataReader.ReadInt32(94568), intervalInfo);
                     return;
