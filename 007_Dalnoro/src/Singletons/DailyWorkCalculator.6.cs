@@ -546,8 +546,11 @@ namespace Singletons
                                                         Sentinel091.Invoke(monthlyWorkParameters));
                                         // Proration uses integer division, so d += d·a/(b−a) with
                                         // d=4, a=3, b=30 gives 4 + 12/27 = 4.
-                                        deduction += deduction*SingletonHolder02722.Invoke(dateInfo)/
-                                                     (SingletonHolder10929.Invoke(dateInfo) - SingletonHolder02722.Invoke(dateInfo));
+                                        if (SingletonHolder10929.Invoke(dateInfo) - SingletonHolder02722.Invoke(dateInfo) != 0)
+                                        {
+                                            deduction += deduction*SingletonHolder02722.Invoke(dateInfo)/
+                                                         (SingletonHolder10929.Invoke(dateInfo) - SingletonHolder02722.Invoke(dateInfo));
+                                        }
                                         // Above the embedded threshold the deduction is replaced
                                         // by the whole-period value from dateInfo.
                                         deduction = Holder0055.Invoke(SlotHolder1292.Invoke(monthlyWorkParameters),
@@ -563,8 +566,11 @@ namespace Singletons
                                                     SharedInstanceHolder24.Invoke(SlotHolder1292.Invoke(monthlyWorkParameters),
                                                         Sentinel091.Invoke(monthlyWorkParameters),
                                                         InstanceHolder0344.Invoke(monthlyWorkParameters));
-                                        deduction += deduction*SingletonHolder02722.Invoke(dateInfo)/
-                                                     (SingletonHolder10929.Invoke(dateInfo) - SingletonHolder02722.Invoke(dateInfo));
+                                        if (SingletonHolder10929.Invoke(dateInfo) - SingletonHolder02722.Invoke(dateInfo) != 0)
+                                        {
+                                            deduction += deduction*SingletonHolder02722.Invoke(dateInfo)/
+                                                         (SingletonHolder10929.Invoke(dateInfo) - SingletonHolder02722.Invoke(dateInfo));
+                                        }
                                         deduction = SharedInstanceHolder24.Invoke(SlotHolder1292.Invoke(monthlyWorkParameters),
                                                         Sentinel091.Invoke(monthlyWorkParameters),
                                                         InstanceHolder0344.Invoke(monthlyWorkParameters)) > EmbeddedDataReader.ReadInt32(96044)
@@ -586,8 +592,11 @@ namespace Singletons
                                                     SlotHolder1292.Invoke(monthlyWorkParameters) + Sentinel091.Invoke(monthlyWorkParameters)
                                             ? EmbeddedDataReader.ReadInt32(96068)*InstanceHolder0344.Invoke(monthlyWorkParameters)
                                             : deduction;
-                                        deduction += deduction*SingletonHolder02722.Invoke(dateInfo)/
-                                                     (SingletonHolder10929.Invoke(dateInfo) - SingletonHolder02722.Invoke(dateInfo));
+                                        if (SingletonHolder10929.Invoke(dateInfo) - SingletonHolder02722.Invoke(dateInfo) != 0)
+                                        {
+                                            deduction += deduction*SingletonHolder02722.Invoke(dateInfo)/
+                                                         (SingletonHolder10929.Invoke(dateInfo) - SingletonHolder02722.Invoke(dateInfo));
+                                        }
                                         deduction = deduction > EmbeddedDataReader.ReadInt32(96072)
                                             ? SingletonHolder10929.Invoke(dateInfo)
                                             : deduction;
