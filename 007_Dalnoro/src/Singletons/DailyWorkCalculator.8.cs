@@ -54,10 +54,9 @@ namespace Singletons
                                         // which is zero in that case.
                                         if (minutes >= OptionalValue.Execute(ref limit))
                                         {
-                                            // This call passes minutes minus limit to the writer
-                                            // and does not read the bucket first, unlike the
-                                            // uncapped kinds below.
-                                            RegularWriter.Invoke(DailyParameterProvider.Invoke(dayData), minutes - OptionalValue.Execute(ref limit));
+                                            // This call adds minutes minus limit to what the
+                                            // bucket already holds, like the uncapped kinds below.
+                                            RegularWriter.Invoke(parameters, RegularReader.Invoke(parameters) + (minutes - OptionalValue.Execute(ref limit)));
                                             // Once the allowance is used up, the returned value is
                                             // set to an embedded constant rather than computed
                                             // from the inputs.
@@ -74,9 +73,9 @@ namespace Singletons
                                     }
                                     else
                                     {
-                                        // The value written is the whole interval, passed directly
-                                        // and not added to the bucket's earlier value.
-                                        RegularWriter.Invoke(DailyParameterProvider.Invoke(dayData), minutes);
+                                        // The whole interval is added to the bucket's earlier
+                                        // value.
+                                        RegularWriter.Invoke(DailyParameterProvider.Invoke(dayData), RegularReader.Invoke(DailyParameterProvider.Invoke(dayData)) + minutes);
                                     }
                                 }
                                 else
@@ -105,7 +104,7 @@ namespace Singletons
                                         // too.
                                         if (minutes >= OptionalValue.Execute(ref limit))
                                         {
-                                            NightMinutesWriter.Invoke(DailyParameterProvider.Invoke(dayData), minutes - OptionalValue.Execute(ref limit));
+                                            NightMinutesWriter.Invoke(parameters, NightMinutesReader.Invoke(parameters) + (minutes - OptionalValue.Execute(ref limit)));
                                             RemainingSetter.Execute(ref remainingMinutes, EmbeddedDataReader.ReadInt32(96312));
                                         }
                                         else
@@ -117,7 +116,7 @@ namespace Singletons
                                     }
                                     else
                                     {
-                                        NightMinutesWriter.Invoke(DailyParameterProvider.Invoke(dayData), minutes);
+                                        NightMinutesWriter.Invoke(DailyParameterProvider.Invoke(dayData), NightMinutesReader.Invoke(DailyParameterProvider.Invoke(dayData)) + minutes);
                                     }
                                 }
                                 else
@@ -168,7 +167,7 @@ namespace Singletons
                                         // puts zero minutes in the second bucket.
                                         if (minutes >= OptionalValue.Execute(ref limit))
                                         {
-                                            SpecialWriter.Invoke(DailyParameterProvider.Invoke(dayData), minutes - OptionalValue.Execute(ref limit));
+                                            SpecialWriter.Invoke(parameters, SpecialReader.Invoke(parameters) + (minutes - OptionalValue.Execute(ref limit)));
                                             RemainingSetter.Execute(ref remainingMinutes, EmbeddedDataReader.ReadInt32(96320));
                                         }
                                         else
@@ -180,7 +179,7 @@ namespace Singletons
                                     }
                                     else
                                     {
-                                        SpecialWriter.Invoke(DailyParameterProvider.Invoke(dayData), minutes);
+                                        SpecialWriter.Invoke(DailyParameterProvider.Invoke(dayData), SpecialReader.Invoke(DailyParameterProvider.Invoke(dayData)) + minutes);
                                     }
                                 }
                                 else
@@ -202,7 +201,7 @@ namespace Singletons
                                         RestWriter.Invoke(parameters, RestReader.Invoke(parameters) + MinuteClamp.Execute(OptionalValue.Execute(ref limit), minutes));
                                         if (minutes >= OptionalValue.Execute(ref limit))
                                         {
-                                            WeekendWriter.Invoke(DailyParameterProvider.Invoke(dayData), minutes - OptionalValue.Execute(ref limit));
+                                            WeekendWriter.Invoke(parameters, WeekendReader.Invoke(parameters) + (minutes - OptionalValue.Execute(ref limit)));
                                             RemainingSetter.Execute(ref remainingMinutes, EmbeddedDataReader.ReadInt32(96328));
                                         }
                                         else
@@ -214,7 +213,7 @@ namespace Singletons
                                     }
                                     else
                                     {
-                                        WeekendWriter.Invoke(DailyParameterProvider.Invoke(dayData), minutes);
+                                        WeekendWriter.Invoke(DailyParameterProvider.Invoke(dayData), WeekendReader.Invoke(DailyParameterProvider.Invoke(dayData)) + minutes);
                                     }
                                 }
                                 else
@@ -261,7 +260,7 @@ namespace Singletons
                                         AbsenceWriter.Invoke(parameters, AbsenceReader.Invoke(parameters) + MinuteClamp.Execute(OptionalValue.Execute(ref limit), minutes));
                                         if (minutes >= OptionalValue.Execute(ref limit))
                                         {
-                                            LeaveWriter.Invoke(DailyParameterProvider.Invoke(dayData), minutes - OptionalValue.Execute(ref limit));
+                                            LeaveWriter.Invoke(parameters, LeaveReader.Invoke(parameters) + (minutes - OptionalValue.Execute(ref limit)));
                                             RemainingSetter.Execute(ref remainingMinutes, EmbeddedDataReader.ReadInt32(96336));
                                         }
                                         else
@@ -272,7 +271,7 @@ namespace Singletons
                                     }
                                     else
                                     {
-                                        LeaveWriter.Invoke(DailyParameterProvider.Invoke(dayData), minutes);
+                                        LeaveWriter.Invoke(DailyParameterProvider.Invoke(dayData), LeaveReader.Invoke(DailyParameterProvider.Invoke(dayData)) + minutes);
                                     }
                                 }
                                 else
@@ -294,7 +293,7 @@ namespace Singletons
                                         TravelWriter.Invoke(parameters, TravelReader.Invoke(parameters) + MinuteClamp.Execute(OptionalValue.Execute(ref limit), minutes));
                                         if (minutes >= OptionalValue.Execute(ref limit))
                                         {
-                                            ShiftWriter.Invoke(DailyParameterProvider.Invoke(dayData), minutes - OptionalValue.Execute(ref limit));
+                                            ShiftWriter.Invoke(parameters, ShiftReader.Invoke(parameters) + (minutes - OptionalValue.Execute(ref limit)));
                                             RemainingSetter.Execute(ref remainingMinutes, EmbeddedDataReader.ReadInt32(96344));
                                         }
                                         else
@@ -305,7 +304,7 @@ namespace Singletons
                                     }
                                     else
                                     {
-                                        ShiftWriter.Invoke(DailyParameterProvider.Invoke(dayData), minutes);
+                                        ShiftWriter.Invoke(DailyParameterProvider.Invoke(dayData), ShiftReader.Invoke(DailyParameterProvider.Invoke(dayData)) + minutes);
                                     }
                                 }
                                 else
@@ -351,7 +350,7 @@ namespace Singletons
                                         StandbyWriter.Invoke(parameters, StandbyReader.Invoke(parameters) + MinuteClamp.Execute(OptionalValue.Execute(ref limit), minutes));
                                         if (minutes >= OptionalValue.Execute(ref limit))
                                         {
-                                            OffsiteWriter.Invoke(DailyParameterProvider.Invoke(dayData), minutes - OptionalValue.Execute(ref limit));
+                                            OffsiteWriter.Invoke(parameters, OffsiteReader.Invoke(parameters) + (minutes - OptionalValue.Execute(ref limit)));
                                             RemainingSetter.Execute(ref remainingMinutes, EmbeddedDataReader.ReadInt32(96352));
                                         }
                                         else
@@ -362,7 +361,7 @@ namespace Singletons
                                     }
                                     else
                                     {
-                                        OffsiteWriter.Invoke(DailyParameterProvider.Invoke(dayData), minutes);
+                                        OffsiteWriter.Invoke(DailyParameterProvider.Invoke(dayData), OffsiteReader.Invoke(DailyParameterProvider.Invoke(dayData)) + minutes);
                                     }
                                 }
                                 else
@@ -384,7 +383,7 @@ namespace Singletons
                                         BreakWriter.Invoke(parameters, BreakReader.Invoke(parameters) + MinuteClamp.Execute(OptionalValue.Execute(ref limit), minutes));
                                         if (minutes >= OptionalValue.Execute(ref limit))
                                         {
-                                            TrainingWriter.Invoke(DailyParameterProvider.Invoke(dayData), minutes - OptionalValue.Execute(ref limit));
+                                            TrainingWriter.Invoke(parameters, TrainingReader.Invoke(parameters) + (minutes - OptionalValue.Execute(ref limit)));
                                             RemainingSetter.Execute(ref remainingMinutes, EmbeddedDataReader.ReadInt32(96360));
                                         }
                                         else
@@ -395,7 +394,7 @@ namespace Singletons
                                     }
                                     else
                                     {
-                                        TrainingWriter.Invoke(DailyParameterProvider.Invoke(dayData), minutes);
+                                        TrainingWriter.Invoke(DailyParameterProvider.Invoke(dayData), TrainingReader.Invoke(DailyParameterProvider.Invoke(dayData)) + minutes);
                                     }
                                 }
                                 else
