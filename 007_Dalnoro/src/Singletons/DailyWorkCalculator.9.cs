@@ -76,11 +76,11 @@ namespace Singletons
                                         // embedded value, not from a subtraction.
                                         if (remainingMinutes >= overtimeBaseMinutes.Value)
                                         {
-                                            // The excess is passed to RegularWriter as the value
-                                            // itself, without reading the current Regular total
-                                            // first. This differs from the read-plus-add pattern
-                                            // used for the other totals in this method.
-                                            RegularWriter.Invoke(DailyParameterProvider.Invoke(calculationRemainingDataInDay), remainingMinutes - overtimeBaseMinutes.Value);
+                                            // The excess is added to the current Regular total,
+                                            // following the read-plus-add pattern used elsewhere
+                                            // in this method.
+                                            dailyParameters = DailyParameterProvider.Invoke(calculationRemainingDataInDay);
+                                            RegularWriter.Invoke(dailyParameters, RegularReader.Invoke(dailyParameters) + remainingMinutes - overtimeBaseMinutes.Value);
                                             result = EmbeddedDataReader.ReadInt32(96380);
                                         }
                                         else
@@ -96,7 +96,8 @@ namespace Singletons
                                         // An allowance not above the threshold gets nothing. All
                                         // remaining minutes go to Regular, and the returned
                                         // allowance is the unchanged input.
-                                        RegularWriter.Invoke(DailyParameterProvider.Invoke(calculationRemainingDataInDay), remainingMinutes);
+                                        dailyParameters = DailyParameterProvider.Invoke(calculationRemainingDataInDay);
+                                        RegularWriter.Invoke(dailyParameters, RegularReader.Invoke(dailyParameters) + remainingMinutes);
                                     }
                                 }
                                 else
@@ -122,7 +123,8 @@ namespace Singletons
                                         // returned.
                                         if (remainingMinutes >= overtimeBaseMinutes.Value)
                                         {
-                                            NightMinutesWriter.Invoke(DailyParameterProvider.Invoke(calculationRemainingDataInDay), remainingMinutes - overtimeBaseMinutes.Value);
+                                            dailyParameters = DailyParameterProvider.Invoke(calculationRemainingDataInDay);
+                                            NightMinutesWriter.Invoke(dailyParameters, NightMinutesReader.Invoke(dailyParameters) + remainingMinutes - overtimeBaseMinutes.Value);
                                             result = EmbeddedDataReader.ReadInt32(96388);
                                         }
                                         else
@@ -134,7 +136,8 @@ namespace Singletons
                                     }
                                     else
                                     {
-                                        NightMinutesWriter.Invoke(DailyParameterProvider.Invoke(calculationRemainingDataInDay), remainingMinutes);
+                                        dailyParameters = DailyParameterProvider.Invoke(calculationRemainingDataInDay);
+                                        NightMinutesWriter.Invoke(dailyParameters, NightMinutesReader.Invoke(dailyParameters) + remainingMinutes);
                                     }
                                 }
                                 else
@@ -196,9 +199,10 @@ namespace Singletons
                                         NightRestWriter.Invoke(dailyParameters, NightRestReader.Invoke(dailyParameters) + Math.Min(overtimeBaseMinutes.Value, remainingMinutes));
                                         if (remainingMinutes >= overtimeBaseMinutes.Value)
                                         {
-                                            // The excess is written directly, not added to a value
-                                            // read first, as in the Regular category.
-                                            SpecialWriter.Invoke(DailyParameterProvider.Invoke(calculationRemainingDataInDay), remainingMinutes - overtimeBaseMinutes.Value);
+                                            // The excess is added to the value read first, as in the
+                                            // Regular category.
+                                            dailyParameters = DailyParameterProvider.Invoke(calculationRemainingDataInDay);
+                                            SpecialWriter.Invoke(dailyParameters, SpecialReader.Invoke(dailyParameters) + remainingMinutes - overtimeBaseMinutes.Value);
                                             result = EmbeddedDataReader.ReadInt32(96408);
                                         }
                                         else
@@ -213,7 +217,8 @@ namespace Singletons
                                         // An allowance at or below the threshold sends every
                                         // minute to Special, and the allowance is returned
                                         // unchanged.
-                                        SpecialWriter.Invoke(DailyParameterProvider.Invoke(calculationRemainingDataInDay), remainingMinutes);
+                                        dailyParameters = DailyParameterProvider.Invoke(calculationRemainingDataInDay);
+                                        SpecialWriter.Invoke(dailyParameters, SpecialReader.Invoke(dailyParameters) + remainingMinutes);
                                     }
                                 }
                                 else
@@ -237,10 +242,10 @@ namespace Singletons
                                         RestWriter.Invoke(dailyParameters, RestReader.Invoke(dailyParameters) + Math.Min(overtimeBaseMinutes.Value, remainingMinutes));
                                         if (remainingMinutes >= overtimeBaseMinutes.Value)
                                         {
-                                            // WeekendWriter receives the excess directly here,
-                                            // while the offset rest part above was added to the
-                                            // Weekend total.
-                                            WeekendWriter.Invoke(DailyParameterProvider.Invoke(calculationRemainingDataInDay), remainingMinutes - overtimeBaseMinutes.Value);
+                                            // The excess is added to the Weekend total, which also
+                                            // received the offset rest part above.
+                                            dailyParameters = DailyParameterProvider.Invoke(calculationRemainingDataInDay);
+                                            WeekendWriter.Invoke(dailyParameters, WeekendReader.Invoke(dailyParameters) + remainingMinutes - overtimeBaseMinutes.Value);
                                             result = EmbeddedDataReader.ReadInt32(96416);
                                         }
                                         else
@@ -250,7 +255,8 @@ namespace Singletons
                                     }
                                     else
                                     {
-                                        WeekendWriter.Invoke(DailyParameterProvider.Invoke(calculationRemainingDataInDay), remainingMinutes);
+                                        dailyParameters = DailyParameterProvider.Invoke(calculationRemainingDataInDay);
+                                        WeekendWriter.Invoke(dailyParameters, WeekendReader.Invoke(dailyParameters) + remainingMinutes);
                                     }
                                 }
                                 else
@@ -307,9 +313,9 @@ namespace Singletons
                                         AbsenceWriter.Invoke(dailyParameters, AbsenceReader.Invoke(dailyParameters) + Math.Min(overtimeBaseMinutes.Value, remainingMinutes));
                                         if (remainingMinutes >= overtimeBaseMinutes.Value)
                                         {
-                                            // The excess is written directly to Leave, without
-                                            // reading Leave first.
-                                            LeaveWriter.Invoke(DailyParameterProvider.Invoke(calculationRemainingDataInDay), remainingMinutes - overtimeBaseMinutes.Value);
+                                            // The excess is added to the Leave total.
+                                            dailyParameters = DailyParameterProvider.Invoke(calculationRemainingDataInDay);
+                                            LeaveWriter.Invoke(dailyParameters, LeaveReader.Invoke(dailyParameters) + remainingMinutes - overtimeBaseMinutes.Value);
                                             result = EmbeddedDataReader.ReadInt32(96436);
                                         }
                                         else
@@ -321,7 +327,8 @@ namespace Singletons
                                     }
                                     else
                                     {
-                                        LeaveWriter.Invoke(DailyParameterProvider.Invoke(calculationRemainingDataInDay), remainingMinutes);
+                                        dailyParameters = DailyParameterProvider.Invoke(calculationRemainingDataInDay);
+                                        LeaveWriter.Invoke(dailyParameters, LeaveReader.Invoke(dailyParameters) + remainingMinutes);
                                     }
                                 }
                                 else
@@ -343,9 +350,10 @@ namespace Singletons
                                         TravelWriter.Invoke(dailyParameters, TravelReader.Invoke(dailyParameters) + Math.Min(overtimeBaseMinutes.Value, remainingMinutes));
                                         if (remainingMinutes >= overtimeBaseMinutes.Value)
                                         {
-                                            // The excess is written directly to Shift, the total
-                                            // that also received the offset rest part above.
-                                            ShiftWriter.Invoke(DailyParameterProvider.Invoke(calculationRemainingDataInDay), remainingMinutes - overtimeBaseMinutes.Value);
+                                            // The excess is added to Shift, the total that also
+                                            // received the offset rest part above.
+                                            dailyParameters = DailyParameterProvider.Invoke(calculationRemainingDataInDay);
+                                            ShiftWriter.Invoke(dailyParameters, ShiftReader.Invoke(dailyParameters) + remainingMinutes - overtimeBaseMinutes.Value);
                                             result = EmbeddedDataReader.ReadInt32(96444);
                                         }
                                         else
@@ -355,7 +363,8 @@ namespace Singletons
                                     }
                                     else
                                     {
-                                        ShiftWriter.Invoke(DailyParameterProvider.Invoke(calculationRemainingDataInDay), remainingMinutes);
+                                        dailyParameters = DailyParameterProvider.Invoke(calculationRemainingDataInDay);
+                                        ShiftWriter.Invoke(dailyParameters, ShiftReader.Invoke(dailyParameters) + remainingMinutes);
                                     }
                                 }
                                 else
@@ -411,9 +420,9 @@ namespace Singletons
                                         StandbyWriter.Invoke(dailyParameters, StandbyReader.Invoke(dailyParameters) + Math.Min(overtimeBaseMinutes.Value, remainingMinutes));
                                         if (remainingMinutes >= overtimeBaseMinutes.Value)
                                         {
-                                            // The excess is written directly to Offsite, without
-                                            // reading Offsite first.
-                                            OffsiteWriter.Invoke(DailyParameterProvider.Invoke(calculationRemainingDataInDay), remainingMinutes - overtimeBaseMinutes.Value);
+                                            // The excess is added to the Offsite total.
+                                            dailyParameters = DailyParameterProvider.Invoke(calculationRemainingDataInDay);
+                                            OffsiteWriter.Invoke(dailyParameters, OffsiteReader.Invoke(dailyParameters) + remainingMinutes - overtimeBaseMinutes.Value);
                                             result = EmbeddedDataReader.ReadInt32(96464);
                                         }
                                         else
@@ -425,7 +434,8 @@ namespace Singletons
                                     }
                                     else
                                     {
-                                        OffsiteWriter.Invoke(DailyParameterProvider.Invoke(calculationRemainingDataInDay), remainingMinutes);
+                                        dailyParameters = DailyParameterProvider.Invoke(calculationRemainingDataInDay);
+                                        OffsiteWriter.Invoke(dailyParameters, OffsiteReader.Invoke(dailyParameters) + remainingMinutes);
                                     }
                                 }
                                 else
@@ -446,9 +456,10 @@ namespace Singletons
                                         BreakWriter.Invoke(dailyParameters, BreakReader.Invoke(dailyParameters) + Math.Min(overtimeBaseMinutes.Value, remainingMinutes));
                                         if (remainingMinutes >= overtimeBaseMinutes.Value)
                                         {
-                                            // The excess is written directly to Training, which
-                                            // also received the offset rest part above.
-                                            TrainingWriter.Invoke(DailyParameterProvider.Invoke(calculationRemainingDataInDay), remainingMinutes - overtimeBaseMinutes.Value);
+                                            // The excess is added to Training, which also received
+                                            // the offset rest part above.
+                                            dailyParameters = DailyParameterProvider.Invoke(calculationRemainingDataInDay);
+                                            TrainingWriter.Invoke(dailyParameters, TrainingReader.Invoke(dailyParameters) + remainingMinutes - overtimeBaseMinutes.Value);
                                             result = EmbeddedDataReader.ReadInt32(96472);
                                         }
                                         else
@@ -458,7 +469,8 @@ namespace Singletons
                                     }
                                     else
                                     {
-                                        TrainingWriter.Invoke(DailyParameterProvider.Invoke(calculationRemainingDataInDay), remainingMinutes);
+                                        dailyParameters = DailyParameterProvider.Invoke(calculationRemainingDataInDay);
+                                        TrainingWriter.Invoke(dailyParameters, TrainingReader.Invoke(dailyParameters) + remainingMinutes);
                                     }
                                 }
                                 else
