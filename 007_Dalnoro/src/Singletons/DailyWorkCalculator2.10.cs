@@ -61,10 +61,9 @@ namespace Singletons
                                 // equal to the allowance, 0 minutes are added there.
                                 if (_iOvertimeMinute >= _iNOUTovertimeFullHourMinute.Value)
                                 {
-                                    // The setter is given the excess alone, not the current tally
-                                    // plus the excess, so this write sets that tally rather than
-                                    // adding to it.
-                                    Sentinel0963.Invoke(InstanceHolder02530.Invoke(calcDayRelated),
+                                    // The setter is given the current tally plus the excess, so
+                                    // this write adds to that tally.
+                                    Sentinel0963.Invoke(d, EarlyNightShiftReader.Invoke(d) +
                                         _iOvertimeMinute - _iNOUTovertimeFullHourMinute.Value);
                                     _iCVovertimeFullHourMinute = EmbeddedDataReader.ReadInt32(104500);
                                 }
@@ -79,10 +78,10 @@ namespace Singletons
                             }
                             else
                             {
-                                // The setter is given the interval alone, not the current tally
-                                // plus the interval, so this write sets that tally rather than
-                                // adding to it.
-                                Sentinel0963.Invoke(InstanceHolder02530.Invoke(calcDayRelated), _iOvertimeMinute);
+                                // The setter is given the current tally plus the interval, so
+                                // this write adds to that tally.
+                                CalculationDailyWorkParameterTemp d = InstanceHolder02530.Invoke(calcDayRelated);
+                                Sentinel0963.Invoke(d, EarlyNightShiftReader.Invoke(d) + _iOvertimeMinute);
                             }
                         }
                         else
@@ -111,7 +110,7 @@ namespace Singletons
                                 // path rather than returning an allowance of zero.
                                 if (_iOvertimeMinute >= _iNOUTovertimeFullHourMinute.Value)
                                 {
-                                    Sentinel0996.Invoke(InstanceHolder02530.Invoke(calcDayRelated),
+                                    Sentinel0996.Invoke(d, EarlyHolidayReader.Invoke(d) +
                                         _iOvertimeMinute - _iNOUTovertimeFullHourMinute.Value);
                                     _iCVovertimeFullHourMinute = EmbeddedDataReader.ReadInt32(104508);
                                 }
@@ -123,7 +122,8 @@ namespace Singletons
                             }
                             else
                             {
-                                Sentinel0996.Invoke(InstanceHolder02530.Invoke(calcDayRelated), _iOvertimeMinute);
+                                CalculationDailyWorkParameterTemp d = InstanceHolder02530.Invoke(calcDayRelated);
+                                Sentinel0996.Invoke(d, EarlyHolidayReader.Invoke(d) + _iOvertimeMinute);
                             }
                         }
                         else
@@ -138,9 +138,9 @@ namespace Singletons
                     case CardCategory.NightShift:
                         {
                             CalculationDailyWorkParameterTemp d = InstanceHolder02530.Invoke(calcDayRelated);
-                            // Here the value read comes from a different getter than the one
-                            // paired with the setter in the regular excess branch above. The write
-                            // therefore replaces that tally with this sum.
+                            // Here the value read comes from the same getter that the regular
+                            // excess branch above reads. The write therefore adds this interval
+                            // to that tally.
                             Sentinel0963.Invoke(d, EarlyNightShiftReader.Invoke(d) + _iOvertimeMinute);
                         }
 
@@ -183,7 +183,7 @@ namespace Singletons
                                 // period's embedded value.
                                 if (_iOvertimeMinute >= _iNOUTovertimeFullHourMinute.Value)
                                 {
-                                    Sentinel1385.Invoke(InstanceHolder02530.Invoke(calcDayRelated),
+                                    Sentinel1385.Invoke(d, Sentinel0946.Invoke(d) +
                                         _iOvertimeMinute - _iNOUTovertimeFullHourMinute.Value);
                                     _iCVovertimeFullHourMinute = EmbeddedDataReader.ReadInt32(104516);
                                 }
@@ -196,7 +196,8 @@ namespace Singletons
                             }
                             else
                             {
-                                Sentinel1385.Invoke(InstanceHolder02530.Invoke(calcDayRelated), _iOvertimeMinute);
+                                CalculationDailyWorkParameterTemp d = InstanceHolder02530.Invoke(calcDayRelated);
+                                Sentinel1385.Invoke(d, Sentinel0946.Invoke(d) + _iOvertimeMinute);
                             }
                         }
                         else
@@ -216,7 +217,7 @@ namespace Singletons
                                     Math.Min(_iNOUTovertimeFullHourMinute.Value, _iOvertimeMinute));
                                 if (_iOvertimeMinute >= _iNOUTovertimeFullHourMinute.Value)
                                 {
-                                    SingletonHolderOneHundredEight.Invoke(InstanceHolder02530.Invoke(calcDayRelated),
+                                    SingletonHolderOneHundredEight.Invoke(d, SingletonHolder0474.Invoke(d) +
                                         _iOvertimeMinute - _iNOUTovertimeFullHourMinute.Value);
                                     _iCVovertimeFullHourMinute = EmbeddedDataReader.ReadInt32(104524);
                                 }
@@ -228,7 +229,8 @@ namespace Singletons
                             }
                             else
                             {
-                                SingletonHolderOneHundredEight.Invoke(InstanceHolder02530.Invoke(calcDayRelated), _iOvertimeMinute);
+                                CalculationDailyWorkParameterTemp d = InstanceHolder02530.Invoke(calcDayRelated);
+                                SingletonHolderOneHundredEight.Invoke(d, SingletonHolder0474.Invoke(d) + _iOvertimeMinute);
                             }
                         }
                         else
@@ -283,7 +285,7 @@ namespace Singletons
                                 // allowance is reset.
                                 if (_iOvertimeMinute >= _iNOUTovertimeFullHourMinute.Value)
                                 {
-                                    SingletonHolder07610.Invoke(InstanceHolder02530.Invoke(calcDayRelated),
+                                    SingletonHolder07610.Invoke(d, InstanceHolder04530.Invoke(d) +
                                         _iOvertimeMinute - _iNOUTovertimeFullHourMinute.Value);
                                     _iCVovertimeFullHourMinute = EmbeddedDataReader.ReadInt32(104532);
                                 }
@@ -297,7 +299,8 @@ namespace Singletons
                             }
                             else
                             {
-                                SingletonHolder07610.Invoke(InstanceHolder02530.Invoke(calcDayRelated), _iOvertimeMinute);
+                                CalculationDailyWorkParameterTemp d = InstanceHolder02530.Invoke(calcDayRelated);
+                                SingletonHolder07610.Invoke(d, InstanceHolder04530.Invoke(d) + _iOvertimeMinute);
                             }
                         }
                         else
@@ -317,7 +320,7 @@ namespace Singletons
                                     Math.Min(_iNOUTovertimeFullHourMinute.Value, _iOvertimeMinute));
                                 if (_iOvertimeMinute >= _iNOUTovertimeFullHourMinute.Value)
                                 {
-                                    SingletonHolder07128.Invoke(InstanceHolder02530.Invoke(calcDayRelated),
+                                    SingletonHolder07128.Invoke(d, InstanceHolder10613.Invoke(d) +
                                         _iOvertimeMinute - _iNOUTovertimeFullHourMinute.Value);
                                     _iCVovertimeFullHourMinute = EmbeddedDataReader.ReadInt32(104540);
                                 }
@@ -329,7 +332,8 @@ namespace Singletons
                             }
                             else
                             {
-                                SingletonHolder07128.Invoke(InstanceHolder02530.Invoke(calcDayRelated), _iOvertimeMinute);
+                                CalculationDailyWorkParameterTemp d = InstanceHolder02530.Invoke(calcDayRelated);
+                                SingletonHolder07128.Invoke(d, InstanceHolder10613.Invoke(d) + _iOvertimeMinute);
                             }
                         }
                         else
@@ -384,7 +388,7 @@ namespace Singletons
                                     // For this period the excess from capped Regular minutes goes
                                     // through the same writer that the None night shift branch
                                     // uses.
-                                    NoneNightShiftWriter.Invoke(InstanceHolder02530.Invoke(calcDayRelated),
+                                    NoneNightShiftWriter.Invoke(d, ServiceHolder035.Invoke(d) +
                                         _iOvertimeMinute - _iNOUTovertimeFullHourMinute.Value);
                                     _iCVovertimeFullHourMinute = EmbeddedDataReader.ReadInt32(104548);
                                 }
@@ -396,7 +400,8 @@ namespace Singletons
                             }
                             else
                             {
-                                NoneNightShiftWriter.Invoke(InstanceHolder02530.Invoke(calcDayRelated), _iOvertimeMinute);
+                                CalculationDailyWorkParameterTemp d = InstanceHolder02530.Invoke(calcDayRelated);
+                                NoneNightShiftWriter.Invoke(d, ServiceHolder035.Invoke(d) + _iOvertimeMinute);
                             }
                         }
                         else
@@ -416,7 +421,7 @@ namespace Singletons
                                     Math.Min(_iNOUTovertimeFullHourMinute.Value, _iOvertimeMinute));
                                 if (_iOvertimeMinute >= _iNOUTovertimeFullHourMinute.Value)
                                 {
-                                    SingletonHolder03720.Invoke(InstanceHolder02530.Invoke(calcDayRelated),
+                                    SingletonHolder03720.Invoke(d, InstanceHolder02427.Invoke(d) +
                                         _iOvertimeMinute - _iNOUTovertimeFullHourMinute.Value);
                                     // The reset value for this period is also read from embedded
                                     // data rather than set to zero here.
@@ -430,7 +435,8 @@ namespace Singletons
                             }
                             else
                             {
-                                SingletonHolder03720.Invoke(InstanceHolder02530.Invoke(calcDayRelated), _iOvertimeMinute);
+                                CalculationDailyWorkParameterTemp d = InstanceHolder02530.Invoke(calcDayRelated);
+                                SingletonHolder03720.Invoke(d, InstanceHolder02427.Invoke(d) + _iOvertimeMinute);
                             }
                         }
                         else
