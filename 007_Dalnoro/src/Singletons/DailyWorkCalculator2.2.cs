@@ -189,12 +189,11 @@ namespace Singletons
                                 : EmbeddedDataReader.ReadInt32(101204);
                             firstAdjustment = EmbeddedDataReader.ReadInt32(101208);
                             secondAdjustment = EmbeddedDataReader.ReadInt32(101212);
-                            // This path builds the day result and the overlap from the shift
-                            // start, not from missionStart. The two differ when the duration
-                            // branch on line 137 was taken.
-                            dayResult = BuildResult(shiftWorkTime, owsWorkTime.TotalEntranceRealTime, employeeWorkData.WorkSetting.NightStartTime,
+                            // This path builds the day result and the overlap from missionStart,
+                            // like the other branches.
+                            dayResult = BuildResult(missionStart, missionEnd, employeeWorkData.WorkSetting.NightStartTime,
                                 employeeWorkData.WorkSetting.NightEndTime, employeeWorkData.WorkSetting.NightMinimumTime);
-                            protectedDayDailyWorkParameter.OverlapTime += CalculateOverlapMinutes(shiftWorkTime, owsWorkTime.TotalEntranceRealTime, employeeWorkData);
+                            protectedDayDailyWorkParameter.OverlapTime += CalculateOverlapMinutes(missionStart, missionEnd, employeeWorkData);
                         }
                         // The calculated entrance and leave times are only overwritten when the
                         // record is long enough. Otherwise the previously stored calculated times
