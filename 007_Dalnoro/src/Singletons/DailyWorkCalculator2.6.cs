@@ -431,10 +431,11 @@ namespace Singletons
                                 reduction = EmbeddedDataReader.ReadInt32(104032) *
                                             Holder0055.InvokeStatic(InstanceHolder1058.Invoke(parameter),
                                                 InstanceHolder08320.Invoke(parameter));
-                                // Scales the reduction by total over remaining days. This divides
-                                // by zero when both day counts are equal.
-                                reduction += reduction * Marker031.Invoke(dateInfo) /
-                                             (Sentinel0995.Invoke(dateInfo) - Marker031.Invoke(dateInfo));
+                                // Scales the reduction by total over remaining days. This is
+                                // skipped when both day counts are equal.
+                                if (Sentinel0995.Invoke(dateInfo) - Marker031.Invoke(dateInfo) != 0)
+                                    reduction += reduction * Marker031.Invoke(dateInfo) /
+                                                 (Sentinel0995.Invoke(dateInfo) - Marker031.Invoke(dateInfo));
                                 // A large helper result replaces the reduction with the full day
                                 // count.
                                 reduction = Holder0055.InvokeStatic(InstanceHolder1058.Invoke(parameter),
@@ -449,8 +450,9 @@ namespace Singletons
                                 reduction = EmbeddedDataReader.ReadInt32(104056) *
                                             SharedInstanceHolder24.InvokeStatic(InstanceHolder1058.Invoke(parameter),
                                                 InstanceHolder08320.Invoke(parameter), Holder135.Invoke(parameter));
-                                reduction += reduction * Marker031.Invoke(dateInfo) /
-                                             (Sentinel0995.Invoke(dateInfo) - Marker031.Invoke(dateInfo));
+                                if (Sentinel0995.Invoke(dateInfo) - Marker031.Invoke(dateInfo) != 0)
+                                    reduction += reduction * Marker031.Invoke(dateInfo) /
+                                                 (Sentinel0995.Invoke(dateInfo) - Marker031.Invoke(dateInfo));
                                 reduction = SharedInstanceHolder24.InvokeStatic(InstanceHolder1058.Invoke(parameter),
                                     InstanceHolder08320.Invoke(parameter), Holder135.Invoke(parameter)) >
                                             EmbeddedDataReader.ReadInt32(104060)
@@ -471,8 +473,9 @@ namespace Singletons
                                             InstanceHolder1058.Invoke(parameter) + InstanceHolder08320.Invoke(parameter)
                                     ? EmbeddedDataReader.ReadInt32(104084) * Holder135.Invoke(parameter)
                                     : reduction;
-                                reduction += reduction * Marker031.Invoke(dateInfo) /
-                                             (Sentinel0995.Invoke(dateInfo) - Marker031.Invoke(dateInfo));
+                                if (Sentinel0995.Invoke(dateInfo) - Marker031.Invoke(dateInfo) != 0)
+                                    reduction += reduction * Marker031.Invoke(dateInfo) /
+                                                 (Sentinel0995.Invoke(dateInfo) - Marker031.Invoke(dateInfo));
                                 reduction = reduction > EmbeddedDataReader.ReadInt32(104088)
                                     ? Sentinel0995.Invoke(dateInfo)
                                     : reduction;
@@ -547,8 +550,8 @@ namespace Singletons
                                              (Sentinel0995.Invoke(dateInfo) - Marker031.Invoke(dateInfo));
                             }
 
-                            // The reduction is subtracted squared, so for example 3 removes 9.
-                            InstanceHolder09023.Invoke(parameter, GentleAnchor.Invoke(parameter) - reduction * reduction);
+                            // The reduction is subtracted directly, so for example 3 removes 3.
+                            InstanceHolder09023.Invoke(parameter, GentleAnchor.Invoke(parameter) - reduction);
                         }
                     }
 
