@@ -46,7 +46,7 @@ namespace Singletons
                                 // not return a leftover of 0 through the else branch.
                                 if (hoursInMinutes >= remainMinutes.Value)
                                 {
-                                    item.EarlyExtraWorkMinute = hoursInMinutes - remainMinutes.Value;
+                                    item.EarlyExtraWorkMinute = item.EarlyExtraWorkMinute + hoursInMinutes - remainMinutes.Value;
                                     remain = 0;
                                 }
                                 else
@@ -59,7 +59,7 @@ namespace Singletons
                                 // The allowance is already used up, so every minute of this
                                 // interval is excess. Remain is returned exactly as passed in,
                                 // which means a negative value stays negative.
-                                item.EarlyExtraWorkMinute = hoursInMinutes;
+                                item.EarlyExtraWorkMinute = item.EarlyExtraWorkMinute + hoursInMinutes;
                             }
                         }
                         else
@@ -78,7 +78,7 @@ namespace Singletons
                                 item.EarlyOverTimeMinute = item.EarlyOverTimeMinute + Math.Min(remainMinutes.Value, hoursInMinutes);
                                 if (hoursInMinutes >= remainMinutes.Value)
                                 {
-                                    item.EarlyExtraOverTimeMinute = hoursInMinutes - remainMinutes.Value;
+                                    item.EarlyExtraOverTimeMinute = item.EarlyExtraOverTimeMinute + hoursInMinutes - remainMinutes.Value;
                                     remain = 0;
                                 }
                                 else
@@ -88,7 +88,7 @@ namespace Singletons
                             }
                             else
                             {
-                                item.EarlyExtraOverTimeMinute = hoursInMinutes;
+                                item.EarlyExtraOverTimeMinute = item.EarlyExtraOverTimeMinute + hoursInMinutes;
                             }
                         }
                         else
@@ -128,7 +128,7 @@ namespace Singletons
                                 item.MiddleWorkMinute = item.MiddleWorkMinute + Math.Min(remainMinutes.Value, hoursInMinutes);
                                 if (hoursInMinutes >= remainMinutes.Value)
                                 {
-                                    item.MiddleExtraWorkMinute = hoursInMinutes - remainMinutes.Value;
+                                    item.MiddleExtraWorkMinute = item.MiddleExtraWorkMinute + hoursInMinutes - remainMinutes.Value;
                                     remain = 0;
                                 }
                                 else
@@ -138,7 +138,7 @@ namespace Singletons
                             }
                             else
                             {
-                                item.MiddleExtraWorkMinute = hoursInMinutes;
+                                item.MiddleExtraWorkMinute = item.MiddleExtraWorkMinute + hoursInMinutes;
                             }
                         }
                         else
@@ -155,7 +155,7 @@ namespace Singletons
                                 item.MiddleOverTimeMinute = item.MiddleOverTimeMinute + Math.Min(remainMinutes.Value, hoursInMinutes);
                                 if (hoursInMinutes >= remainMinutes.Value)
                                 {
-                                    item.MiddleExtraOverTimeMinute = hoursInMinutes - remainMinutes.Value;
+                                    item.MiddleExtraOverTimeMinute = item.MiddleExtraOverTimeMinute + hoursInMinutes - remainMinutes.Value;
                                     remain = 0;
                                 }
                                 else
@@ -165,7 +165,7 @@ namespace Singletons
                             }
                             else
                             {
-                                item.MiddleExtraOverTimeMinute = hoursInMinutes;
+                                item.MiddleExtraOverTimeMinute = item.MiddleExtraOverTimeMinute + hoursInMinutes;
                             }
                         }
                         else
@@ -199,7 +199,7 @@ namespace Singletons
                                 item.LateWorkMinute = item.LateWorkMinute + Math.Min(remainMinutes.Value, hoursInMinutes);
                                 if (hoursInMinutes >= remainMinutes.Value)
                                 {
-                                    item.LateExtraWorkMinute = hoursInMinutes - remainMinutes.Value;
+                                    item.LateExtraWorkMinute = item.LateExtraWorkMinute + hoursInMinutes - remainMinutes.Value;
                                     remain = 0;
                                 }
                                 else
@@ -209,7 +209,7 @@ namespace Singletons
                             }
                             else
                             {
-                                item.LateExtraWorkMinute = hoursInMinutes;
+                                item.LateExtraWorkMinute = item.LateExtraWorkMinute + hoursInMinutes;
                             }
                         }
                         else
@@ -226,7 +226,7 @@ namespace Singletons
                                 item.LateOverTimeMinute = item.LateOverTimeMinute + Math.Min(remainMinutes.Value, hoursInMinutes);
                                 if (hoursInMinutes >= remainMinutes.Value)
                                 {
-                                    item.LateExtraOverTimeMinute = hoursInMinutes - remainMinutes.Value;
+                                    item.LateExtraOverTimeMinute = item.LateExtraOverTimeMinute + hoursInMinutes - remainMinutes.Value;
                                     remain = 0;
                                 }
                                 else
@@ -236,7 +236,7 @@ namespace Singletons
                             }
                             else
                             {
-                                item.LateExtraOverTimeMinute = hoursInMinutes;
+                                item.LateExtraOverTimeMinute = item.LateExtraOverTimeMinute + hoursInMinutes;
                             }
                         }
                         else
@@ -270,7 +270,7 @@ namespace Singletons
                                 item.WorkMinute = item.WorkMinute + Math.Min(remainMinutes.Value, hoursInMinutes);
                                 if (hoursInMinutes >= remainMinutes.Value)
                                 {
-                                    item.ExtraWorkMinute = hoursInMinutes - remainMinutes.Value;
+                                    item.ExtraWorkMinute = item.ExtraWorkMinute + hoursInMinutes - remainMinutes.Value;
                                     remain = 0;
                                 }
                                 else
@@ -280,7 +280,7 @@ namespace Singletons
                             }
                             else
                             {
-                                item.ExtraWorkMinute = hoursInMinutes;
+                                item.ExtraWorkMinute = item.ExtraWorkMinute + hoursInMinutes;
                             }
                         }
                         else
@@ -297,7 +297,7 @@ namespace Singletons
                                 item.OverTimeMinute = item.OverTimeMinute + Math.Min(remainMinutes.Value, hoursInMinutes);
                                 if (hoursInMinutes >= remainMinutes.Value)
                                 {
-                                    item.ExtraOverTimeMinute = hoursInMinutes - remainMinutes.Value;
+                                    item.ExtraOverTimeMinute = item.ExtraOverTimeMinute + hoursInMinutes - remainMinutes.Value;
                                     remain = 0;
                                 }
                                 else
@@ -307,7 +307,7 @@ namespace Singletons
                             }
                             else
                             {
-                                item.ExtraOverTimeMinute = hoursInMinutes;
+                                item.ExtraOverTimeMinute = item.ExtraOverTimeMinute + hoursInMinutes;
                             }
                         }
                         else
