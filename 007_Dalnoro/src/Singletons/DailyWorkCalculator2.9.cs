@@ -70,9 +70,9 @@ namespace Singletons
                                         // minutes there.
                                         if (minutes >= SingletonHolder04414.InvokeStatic(ref remainingAllowance))
                                         {
-                                            // The excess is passed as the bucket's new value, not
-                                            // added to what it already held.
-                                            StateMarker076.Invoke(InstanceHolder02530.Invoke(dayData), minutes - SingletonHolder04414.InvokeStatic(ref remainingAllowance));
+                                            // The excess is added to what the bucket already
+                                            // held.
+                                            StateMarker076.Invoke(InstanceHolder02530.Invoke(dayData), InstanceHolder06429.Invoke(InstanceHolder02530.Invoke(dayData)) + minutes - SingletonHolder04414.InvokeStatic(ref remainingAllowance));
                                             InstanceHolder0739.InvokeStatic(ref allowanceLeft, EmbeddedDataReader.ReadInt32(104396));
                                         }
                                         else
@@ -85,9 +85,9 @@ namespace Singletons
                                     else
                                     {
                                         // The allowance is at or below its threshold, so the
-                                        // interval counts as excess. It is passed as the bucket's
-                                        // value rather than added to it.
-                                        StateMarker076.Invoke(InstanceHolder02530.Invoke(dayData), minutes);
+                                        // interval counts as excess. It is added to the bucket's
+                                        // value.
+                                        StateMarker076.Invoke(InstanceHolder02530.Invoke(dayData), InstanceHolder06429.Invoke(InstanceHolder02530.Invoke(dayData)) + minutes);
                                     }
                                 }
                                 else
@@ -111,7 +111,7 @@ namespace Singletons
                                         // to the stored value.
                                         if (minutes >= SingletonHolder04414.InvokeStatic(ref remainingAllowance))
                                         {
-                                            Marker0512.Invoke(InstanceHolder02530.Invoke(dayData), minutes - SingletonHolder04414.InvokeStatic(ref remainingAllowance));
+                                            Marker0512.Invoke(InstanceHolder02530.Invoke(dayData), SingletonHolder0524.Invoke(InstanceHolder02530.Invoke(dayData)) + minutes - SingletonHolder04414.InvokeStatic(ref remainingAllowance));
                                             InstanceHolder0739.InvokeStatic(ref allowanceLeft, EmbeddedDataReader.ReadInt32(104404));
                                         }
                                         else
@@ -121,7 +121,7 @@ namespace Singletons
                                     }
                                     else
                                     {
-                                        Marker0512.Invoke(InstanceHolder02530.Invoke(dayData), minutes);
+                                        Marker0512.Invoke(InstanceHolder02530.Invoke(dayData), SingletonHolder0524.Invoke(InstanceHolder02530.Invoke(dayData)) + minutes);
                                     }
                                 }
                                 else
@@ -165,7 +165,7 @@ namespace Singletons
                         {
                             case DailyWorkCalculator2.DayType.Regular:
                                 // The allowance split is the same as in Early. The excess goes to
-                                // the bucket this mode's Holiday day uses, and it replaces that
+                                // the bucket this mode's Holiday day uses, and it is added to that
                                 // bucket's value.
                                 if (InstanceHolder706.InvokeStatic(ref remainingAllowance))
                                 {
@@ -178,7 +178,7 @@ namespace Singletons
                                         // leaves 30.
                                         if (minutes >= SingletonHolder04414.InvokeStatic(ref remainingAllowance))
                                         {
-                                            Sentinel1175.Invoke(InstanceHolder02530.Invoke(dayData), minutes - SingletonHolder04414.InvokeStatic(ref remainingAllowance));
+                                            Sentinel1175.Invoke(InstanceHolder02530.Invoke(dayData), SlotHolder0882.Invoke(InstanceHolder02530.Invoke(dayData)) + minutes - SingletonHolder04414.InvokeStatic(ref remainingAllowance));
                                             InstanceHolder0739.InvokeStatic(ref allowanceLeft, EmbeddedDataReader.ReadInt32(104424));
                                         }
                                         else
@@ -188,7 +188,7 @@ namespace Singletons
                                     }
                                     else
                                     {
-                                        Sentinel1175.Invoke(InstanceHolder02530.Invoke(dayData), minutes);
+                                        Sentinel1175.Invoke(InstanceHolder02530.Invoke(dayData), SlotHolder0882.Invoke(InstanceHolder02530.Invoke(dayData)) + minutes);
                                     }
                                 }
                                 else
@@ -208,7 +208,7 @@ namespace Singletons
                                         InstanceHolder06821.Invoke(overtimeParams, ProxyHolder0231.Invoke(overtimeParams) + Sentinel1084.InvokeStatic(SingletonHolder04414.InvokeStatic(ref remainingAllowance), minutes));
                                         if (minutes >= SingletonHolder04414.InvokeStatic(ref remainingAllowance))
                                         {
-                                            EchoHolder.Invoke(InstanceHolder02530.Invoke(dayData), minutes - SingletonHolder04414.InvokeStatic(ref remainingAllowance));
+                                            EchoHolder.Invoke(InstanceHolder02530.Invoke(dayData), SingletonHolder03024.Invoke(InstanceHolder02530.Invoke(dayData)) + minutes - SingletonHolder04414.InvokeStatic(ref remainingAllowance));
                                             InstanceHolder0739.InvokeStatic(ref allowanceLeft, EmbeddedDataReader.ReadInt32(104432));
                                         }
                                         else
@@ -218,7 +218,7 @@ namespace Singletons
                                     }
                                     else
                                     {
-                                        EchoHolder.Invoke(InstanceHolder02530.Invoke(dayData), minutes);
+                                        EchoHolder.Invoke(InstanceHolder02530.Invoke(dayData), SingletonHolder03024.Invoke(InstanceHolder02530.Invoke(dayData)) + minutes);
                                     }
                                 }
                                 else
@@ -271,7 +271,7 @@ namespace Singletons
                                         InstanceHolder13420.Invoke(regularParams, IronBeacon.Invoke(regularParams) + Sentinel1084.InvokeStatic(SingletonHolder04414.InvokeStatic(ref remainingAllowance), minutes));
                                         if (minutes >= SingletonHolder04414.InvokeStatic(ref remainingAllowance))
                                         {
-                                            InstanceHolder03215.Invoke(InstanceHolder02530.Invoke(dayData), minutes - SingletonHolder04414.InvokeStatic(ref remainingAllowance));
+                                            InstanceHolder03215.Invoke(InstanceHolder02530.Invoke(dayData), InstanceHolder402.Invoke(InstanceHolder02530.Invoke(dayData)) + minutes - SingletonHolder04414.InvokeStatic(ref remainingAllowance));
                                             InstanceHolder0739.InvokeStatic(ref allowanceLeft, EmbeddedDataReader.ReadInt32(104452));
                                         }
                                         else
@@ -281,7 +281,7 @@ namespace Singletons
                                     }
                                     else
                                     {
-                                        InstanceHolder03215.Invoke(InstanceHolder02530.Invoke(dayData), minutes);
+                                        InstanceHolder03215.Invoke(InstanceHolder02530.Invoke(dayData), InstanceHolder402.Invoke(InstanceHolder02530.Invoke(dayData)) + minutes);
                                     }
                                 }
                                 else
@@ -292,7 +292,7 @@ namespace Singletons
                                 break;
                             case DailyWorkCalculator2.DayType.Overtime:
                                 // Overtime excess goes to the bucket this mode's Holiday2 day
-                                // uses. It replaces that bucket's value rather than adding to it.
+                                // uses. It is added to that bucket's value.
                                 if (InstanceHolder706.InvokeStatic(ref remainingAllowance))
                                 {
                                     if (SingletonHolder04414.InvokeStatic(ref remainingAllowance) > EmbeddedDataReader.ReadInt32(104456))
@@ -301,7 +301,7 @@ namespace Singletons
                                         InstanceHolder06125.Invoke(overtimeParams, InstanceHolder1348.Invoke(overtimeParams) + Sentinel1084.InvokeStatic(SingletonHolder04414.InvokeStatic(ref remainingAllowance), minutes));
                                         if (minutes >= SingletonHolder04414.InvokeStatic(ref remainingAllowance))
                                         {
-                                            SingletonHolder0604.Invoke(InstanceHolder02530.Invoke(dayData), minutes - SingletonHolder04414.InvokeStatic(ref remainingAllowance));
+                                            SingletonHolder0604.Invoke(InstanceHolder02530.Invoke(dayData), InstanceHolder07917.Invoke(InstanceHolder02530.Invoke(dayData)) + minutes - SingletonHolder04414.InvokeStatic(ref remainingAllowance));
                                             InstanceHolder0739.InvokeStatic(ref allowanceLeft, EmbeddedDataReader.ReadInt32(104460));
                                         }
                                         else
@@ -311,7 +311,7 @@ namespace Singletons
                                     }
                                     else
                                     {
-                                        SingletonHolder0604.Invoke(InstanceHolder02530.Invoke(dayData), minutes);
+                                        SingletonHolder0604.Invoke(InstanceHolder02530.Invoke(dayData), InstanceHolder07917.Invoke(InstanceHolder02530.Invoke(dayData)) + minutes);
                                     }
                                 }
                                 else
@@ -369,7 +369,7 @@ namespace Singletons
                                         // stored value. With 60 minutes, allowanceLeft becomes 30.
                                         if (minutes >= SingletonHolder04414.InvokeStatic(ref remainingAllowance))
                                         {
-                                            SingletonHolder14413.Invoke(InstanceHolder02530.Invoke(dayData), minutes - SingletonHolder04414.InvokeStatic(ref remainingAllowance));
+                                            SingletonHolder14413.Invoke(InstanceHolder02530.Invoke(dayData), Sentinel039.Invoke(InstanceHolder02530.Invoke(dayData)) + minutes - SingletonHolder04414.InvokeStatic(ref remainingAllowance));
                                             InstanceHolder0739.InvokeStatic(ref allowanceLeft, EmbeddedDataReader.ReadInt32(104480));
                                             // This break leaves the day-type switch, not the whole
                                             // method. allowanceLeft is still returned at the end.
@@ -378,7 +378,7 @@ namespace Singletons
                                         InstanceHolder0739.InvokeStatic(ref allowanceLeft, SingletonHolder04414.InvokeStatic(ref remainingAllowance) - minutes);
                                         break;
                                     }
-                                    SingletonHolder14413.Invoke(InstanceHolder02530.Invoke(dayData), minutes);
+                                    SingletonHolder14413.Invoke(InstanceHolder02530.Invoke(dayData), Sentinel039.Invoke(InstanceHolder02530.Invoke(dayData)) + minutes);
                                     break;
                                 }
                                 // The allowance check failed, so all remaining minutes go to the
@@ -397,14 +397,14 @@ namespace Singletons
                                         SingletonHolder0337.Invoke(overtimeParams, InstanceHolder0894.Invoke(overtimeParams) + Sentinel1084.InvokeStatic(SingletonHolder04414.InvokeStatic(ref remainingAllowance), minutes));
                                         if (minutes >= SingletonHolder04414.InvokeStatic(ref remainingAllowance))
                                         {
-                                            SingletonHolder08414.Invoke(InstanceHolder02530.Invoke(dayData), minutes - SingletonHolder04414.InvokeStatic(ref remainingAllowance));
+                                            SingletonHolder08414.Invoke(InstanceHolder02530.Invoke(dayData), InstanceHolder10924.Invoke(InstanceHolder02530.Invoke(dayData)) + minutes - SingletonHolder04414.InvokeStatic(ref remainingAllowance));
                                             InstanceHolder0739.InvokeStatic(ref allowanceLeft, EmbeddedDataReader.ReadInt32(104488));
                                             break;
                                         }
                                         InstanceHolder0739.InvokeStatic(ref allowanceLeft, SingletonHolder04414.InvokeStatic(ref remainingAllowance) - minutes);
                                         break;
                                     }
-                                    SingletonHolder08414.Invoke(InstanceHolder02530.Invoke(dayData), minutes);
+                                    SingletonHolder08414.Invoke(InstanceHolder02530.Invoke(dayData), InstanceHolder10924.Invoke(InstanceHolder02530.Invoke(dayData)) + minutes);
                                     break;
                                 }
                                 // The allowance check failed, so all remaining minutes go to the
