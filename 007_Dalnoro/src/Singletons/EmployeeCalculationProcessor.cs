@@ -157,7 +157,20 @@ namespace Singletons
                 {
                     // Preprocessing runs outside the lock so that loading can keep adding records
                     // meanwhile.
-                    NewCalculationEmployeeWorkData[] preparedResults = _currentExecutionStack_DataFiles.PreprocessEmployeeWorkData(results);
+                    NewCalculationEmployeeWorkData[] preparedResults;
+                    try
+                    {
+                        preparedResults = _currentExecutionStack_DataFiles.PreprocessEmployeeWorkData(results);
+                    }
+                    catch (Exception preprocessEx)
+                    {
+                        LogException(preprocessEx, "Error On Calculation Execution");
+                        foreach (NewCalculationEmployeeWorkData item in results)
+                        {
+                            item.SetProcessError(CalculationProcessErrors.GeneralError);
+                        }
+                        preparedResults = results;
+                    }
                     lock (_CurrentCalculationExecutionResultList)
                     {
                         _CurrentCalculationExecutionResultList.AddRange(preparedResults);
@@ -199,7 +212,18 @@ namespace Singletons
                     // to the save list.
                     if (_NewCalculationEngineConfiguration.SaveProcess != CalculationSaveProcessEumeration.NoSave)
                     {
-                        NewCalculationEmployeeWorkData[] results1 = _currentExecutionStack_Errors.CalculateEmployees(results);
+                        try
+                        {
+                            NewCalculationEmployeeWorkData[] results1 = _currentExecutionStack_Errors.CalculateEmployees(results);
+                        }
+                        catch (Exception filterEx)
+                        {
+                            LogException(filterEx, "Error On Calculation Daily Work");
+                            foreach (NewCalculationEmployeeWorkData item in results)
+                            {
+                                item.SetProcessError(CalculationProcessErrors.GeneralError);
+                            }
+                        }
                     }
 
                     lock (_CurrentSaveProcessList)
