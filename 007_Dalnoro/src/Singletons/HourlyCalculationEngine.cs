@@ -751,12 +751,12 @@ namespace Singletons
             foreach (var hourlyWorkDateBranchCode in _hourlyWorkDatesBranchCode)
             {
                 var workDateInformation = GetWorkDateInfo(hourlyWorkDateBranchCode);
-                // Each branch pass asks for every loaded employee, not only that branch's
-                // employees, using that branch's YearEndDate. Results are appended, so an employee
-                // can collect rows from several passes.
+                // Each branch pass asks only for that branch's employees, using that branch's
+                // YearEndDate. Results are appended to one shared list.
                 _standardCalendarForEmployees.AddRange(
                     dalnoroEmployeeComponent.BuildYearSpecReport(
-                        _workDatesWithEmployeesBranchListReadOnly.Select(e => e.EmployeeBranchCode).ToList(),
+                        _workDatesWithEmployeesBranchListReadOnly.Where(e => e.BranchCode == hourlyWorkDateBranchCode)
+                            .Select(e => e.EmployeeBranchCode).ToList(),
                         workDateInformation.YearEndDate,
                         workDateInformation.YearEndDate).ToList());
             }
