@@ -246,8 +246,19 @@ internal sealed class HourlyCalculationPreprocessor
 
         int casValidBundleCount = casEmployeeWorkData.getValidBundlesCount();
 
-        // Only the last valid bundle is examined; its position is the valid count minus one.
-        NewCalculationHourlyDayRelatedDataInInterval lpCurrDayRelatedData = casEmployeeWorkData.getCalculationDataByBundleOrderNumber(casValidBundleCount - 1);
+        // Only the last valid bundle is examined; it is the last bundle that is not a placeholder.
+        int liLastValidBundleOrderNumber = casEmployeeWorkData.getTheBundleCount() - 1;
+        while (liLastValidBundleOrderNumber >= 0 && casEmployeeWorkData.getCalculationDataByBundleOrderNumber(liLastValidBundleOrderNumber).IsCalculationFlagSet(CalculationProcessFlags.UNUSED_DATE_PLACEHOLDER))
+        {
+            liLastValidBundleOrderNumber -= 1;
+        }
+
+        if (casValidBundleCount <= 0 || liLastValidBundleOrderNumber < 0)
+        {
+            return;
+        }
+
+        NewCalculationHourlyDayRelatedDataInInterval lpCurrDayRelatedData = casEmployeeWorkData.getCalculationDataByBundleOrderNumber(liLastValidBundleOrderNumber);
 
         if (!lpCurrDayRelatedData.IsCalculationFlagSet(CalculationProcessFlags.UNUSED_DATE_PLACEHOLDER))
         {
