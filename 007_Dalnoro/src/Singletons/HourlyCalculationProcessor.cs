@@ -247,12 +247,29 @@ namespace Singletons
                 {
                     // Preprocessing runs outside the lock so the organisation stage can keep
                     // adding batches meanwhile.
-                    var hourlyEmployeeWorkData = _calculationProcessDataGetter
-                        .PreprocessEmployeeWorkData(result);
-                    lock (_calculatedHourlyEmployeeWorkDatas)
+                    try
                     {
-                        _calculatedHourlyEmployeeWorkDatas
-                            .AddRange(hourlyEmployeeWorkData);
+                        var hourlyEmployeeWorkData = _calculationProcessDataGetter
+                            .PreprocessEmployeeWorkData(result);
+                        lock (_calculatedHourlyEmployeeWorkDatas)
+                        {
+                            _calculatedHourlyEmployeeWorkDatas
+                                .AddRange(hourlyEmployeeWorkData);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        ExceptionTypeExtender.Publish(ex, "Error On Calculation Preprocess");
+                        foreach (var item in result)
+                        {
+                            item.AddError(CalculationProcessErrors
+                                .CalculationStatusUnknownErrorOnPreprocess);
+                        }
+                        lock (_calculatedHourlyEmployeeWorkDatas)
+                        {
+                            _calculatedHourlyEmployeeWorkDatas
+                                .AddRange(result);
+                        }
                     }
                 }
                 // Polling interval. Each stage sleeps instead of waiting on a signal, so every
@@ -290,7 +307,19 @@ namespace Singletons
                     // uncalculated, so every reference reaches the result.
                     if (_karEngineConfiguration.CalculationEngineIsEnabled)
                     {
-                        _calculationProcessCalculator.ProcessEmployees(result);
+                        try
+                        {
+                            _calculationProcessCalculator.ProcessEmployees(result);
+                        }
+                        catch (Exception ex)
+                        {
+                            ExceptionTypeExtender.Publish(ex, "Error On Calculation Process");
+                            foreach (var item in result)
+                            {
+                                item.AddError(CalculationProcessErrors
+                                    .CalculationStatusUnknownErrorOnCalculationProcess);
+                            }
+                        }
                     }
                     lock (_calculationSaveHourlyEmployeeWorkDatas)
                     {
