@@ -193,8 +193,8 @@ namespace Singletons
 				// cleared by the finally block in ProcessEmployees, even when loading throws.
 				ProcessEmployees();
 				RenewDbContext();
+				return _results;
 			}
-			return _results;
 		}
 
 		/// <summary>
@@ -808,10 +808,10 @@ namespace Singletons
 			foreach ( var branchCode in _branchCollection )
 			{
 				var dateInfo = GetDate( branchCode );
-				// The specs of all active employees are appended once per branch, using that
-				// branch's period month. GetEmpYearSpec then returns every matching row, so the
-				// same employee can get one set per branch.
-				_empYearSpecCollection.AddRange( employeeComponent.GetStandardYearSpecs( _paramEmployeeCollection.Select( x => x.ID ).ToList() , dateInfo.PeriodMonthDate , dateInfo.PeriodMonthDate ).ToList() );
+				// The specs of each branch's active employees are appended using that branch's
+				// period month. GetEmpYearSpec then returns every matching row, so each employee
+				// gets the set of their own branch.
+				_empYearSpecCollection.AddRange( employeeComponent.GetStandardYearSpecs( _paramEmployeeCollection.Where( x => x.BranchCode == branchCode ).Select( x => x.ID ).ToList() , dateInfo.PeriodMonthDate , dateInfo.PeriodMonthDate ).ToList() );
 			}
 		}
 
