@@ -149,7 +149,8 @@ namespace Singletons
                         // not set here.
                         if (!dayRelatedDataInInterval.ContainsFlag(CalculationProcessFlags.Holiday))
                         {
-                            work.CalendarMatrixPositionInt.HasMissedIo = true;
+                            if (dayRelatedDataInInterval.DataFileInfoCount % 2 == 1)
+                                work.CalendarMatrixPositionInt.HasMissedIo = true;
                             ProcessLastRecord(work);
                         }
 
@@ -222,7 +223,7 @@ namespace Singletons
             var dayRelatedDataInInterval = work.CalendarDayRelatedDataInInterval;
             var dailyWorkParameter = dayRelatedDataInInterval.DailyWorkParameterTemp;
 
-            if (work.ShiftSetting.FloatingMinutes.HasValue)
+            if (work.CalendarMatrixPositionInt.IsFloatingTimeAllowed && work.ShiftSetting.FloatingMinutes.HasValue)
             {
                 if (work.ShiftSetting.FloatingMinutes > 0)
                 {
