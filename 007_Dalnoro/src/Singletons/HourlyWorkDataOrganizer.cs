@@ -612,6 +612,8 @@ namespace Singletons
 						morMamInfo.MorDate = morMam.MorDate;
 						morMamInfo.MorDateTime = morMam.MorDateTime;
 						morMamInfo.OprType = morMam.OprType;
+						morMamInfo.FromDate = morMam.FromDate;
+						morMamInfo.ToDate = morMam.ToDate;
 						var fromDate = morMamInfo.FromDate;
 						// Each record is spread over every day from the later of its FromDate and
 						// the start date, through the earlier of its ToDate and the end date. A
