@@ -71,7 +71,7 @@ namespace Singletons
                     }
                     // The key text must match the one GetCalendarFormat builds from the branch
                     // code and int date, or lookups miss.
-                    CalendarCache[string.Format("{0},{1}", currentBranchCode, currentDate.ToString())] = calendarFormat;
+                    CalendarCache[string.Format("{0},{1}", currentBranchCode, currentDate.ToShortDateInt())] = calendarFormat;
                     currentDate = currentDate.AddDays(1);
                 }
             }
@@ -123,7 +123,7 @@ namespace Singletons
                     {
                         // Stored under the same key shape FindShiftCode builds. A later format for
                         // the same employee-day replaces the earlier one.
-                        NullableShortsByKey[string.Format("{0},{1}", item.EmployeeId, item.Date.ToString())] = item.EmployeeShiftId;
+                        NullableShortsByKey[string.Format("{0},{1}", item.EmployeeId, item.PersianDate.ToShortDateInt())] = item.EmployeeShiftId;
                     }
                 }
             }
@@ -181,7 +181,7 @@ namespace Singletons
                             {
                                 // Overlapping plans for one employee-day overwrite each other, so
                                 // the plan enumerated last wins that day.
-                                MorMamInfos[string.Format("{0},{1}", morMamInfo.EmployeeId, day.ToString())] = morMamInfo;
+                                MorMamInfos[string.Format("{0},{1}", morMamInfo.EmployeeId, day.ToShortDateInt())] = morMamInfo;
                             }
                         }
                     }
