@@ -46,17 +46,16 @@ namespace Singletons
                             {
                                 NewCalculationOverTimeInfo overTimeInfo =
                                     new NewCalculationOverTimeInfo();
-                                // When the whole-day count exceeds
-                                // MaximumWorkingAllDayForStoreProcedure, the days are multiplied
-                                // by that maximum and the floored minutes are added. For example,
+                                // When the whole-day count is positive, the days are multiplied
+                                // by MaximumWorkingAllDayForStoreProcedure and the floored
+                                // minutes are added. For example,
                                 // with a maximum of 480, 2 days and 30.7 minutes give 480*2+30 =
-                                // 990. At or below the maximum, only the floored minutes are kept
-                                // and the day count is dropped.
-                                overTimeInfo.PureWorkingMinute = overTimeSummary.TotalPureWorkingDay > Configuration.MaximumWorkingAllDayForStoreProcedure ? (Configuration.MaximumWorkingAllDayForStoreProcedure * overTimeSummary.TotalPureWorkingDay + (int)(Math.Floor((decimal)overTimeSummary.TotalPureWorkingMinute))) : (int)(Math.Floor((decimal)overTimeSummary.TotalPureWorkingMinute));
+                                // 990. With no whole days, only the floored minutes are kept.
+                                overTimeInfo.PureWorkingMinute = overTimeSummary.TotalPureWorkingDay > 0 ? (Configuration.MaximumWorkingAllDayForStoreProcedure * overTimeSummary.TotalPureWorkingDay + (int)(Math.Floor((decimal)overTimeSummary.TotalPureWorkingMinute))) : (int)(Math.Floor((decimal)overTimeSummary.TotalPureWorkingMinute));
                                 overTimeInfo.WorkingPresenceMinute = overTimeSummary.Presence;
                                 // Daily working minutes follow the same rule as pure working
                                 // minutes, using WorkingDay and WorkingMinute.
-                                overTimeInfo.WorkingDailyMinute = overTimeSummary.WorkingDay > Configuration.MaximumWorkingAllDayForStoreProcedure ? (Configuration.MaximumWorkingAllDayForStoreProcedure * overTimeSummary.WorkingDay + (int)(Math.Floor((decimal)overTimeSummary.WorkingMinute))) : (int)(Math.Floor((decimal)overTimeSummary.WorkingMinute));
+                                overTimeInfo.WorkingDailyMinute = overTimeSummary.WorkingDay > 0 ? (Configuration.MaximumWorkingAllDayForStoreProcedure * overTimeSummary.WorkingDay + (int)(Math.Floor((decimal)overTimeSummary.WorkingMinute))) : (int)(Math.Floor((decimal)overTimeSummary.WorkingMinute));
                                 NewCalculationOverTimeInfo newCalculationOverTimeInfo = overTimeInfo;
                                 // Summaries sharing the same type and shift date are appended to
                                 // one list rather than replacing each other, so one key can hold
