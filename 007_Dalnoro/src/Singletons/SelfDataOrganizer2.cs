@@ -449,7 +449,7 @@ namespace Singletons
 
                         #region Days before interval
 
-                        if (_configuration.DaysBeforeInterval > 0)
+                        if (!_configuration.CalculateExactInterval && _configuration.DaysBeforeInterval > 0)
                         {
                             index = 0;
 
@@ -549,7 +549,7 @@ namespace Singletons
 
                         #region Days after interval
 
-                        if (_configuration.DaysAfterInterval > 0)
+                        if (!_configuration.CalculateExactInterval && _configuration.DaysAfterInterval > 0)
                         {
                             index = 0;
 
@@ -754,9 +754,10 @@ namespace Singletons
                         _employeesToProcess.Add(employeeBranchInfo);
 
                         // An employee whose program type is neither Group nor
-                        // Employee/EmployeeRotation is still processed. Day building then sends it
-                        // down the group path, but it was never loaded into the group cache.
-                        if (employeeInfo.ShiftProgramType == ShiftProgramTypeEnumeration.Group)
+                        // Employee/EmployeeRotation is still processed. Day building sends it
+                        // down the group path, so it is loaded into the group cache as well.
+                        if (employeeInfo.ShiftProgramType != ShiftProgramTypeEnumeration.Employee &&
+                            employeeInfo.ShiftProgramType != ShiftProgramTypeEnumeration.EmployeeRotation)
                         {
                             _employeesForGroup.Add(employeeBranchInfo);
                         }
@@ -1130,7 +1131,10 @@ namespace Singletons
                             // records. It is how GetDataFiles finds them.
                             if (_conflicDataFileKeys.ContainsKey(key))
                             {
-                                _conflicDataFileKeys[key].Add(uniqueKey);
+                                if (!_conflicDataFileKeys[key].Contains(uniqueKey))
+                                {
+                                    _conflicDataFileKeys[key].Add(uniqueKey);
+                                }
                             }
                             else
                             {
