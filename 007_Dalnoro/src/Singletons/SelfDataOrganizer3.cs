@@ -451,7 +451,7 @@ namespace Singletons
             }
 
             //ورود داده های روزانه پیش از پردازش
-            if (m_configuration.TreeViewLookbackNumberOfDays > 0)
+            if (!m_configuration.IsTreeProcess && m_configuration.TreeViewLookbackNumberOfDays > 0)
             {
               dayIndex = 0;
               for (var rowAnalizeDate = lookbackStartDate; rowAnalizeDate <= lookbackEndDate; rowAnalizeDate = rowAnalizeDate.AddDays(1))
@@ -544,7 +544,7 @@ namespace Singletons
             }
 
             //ورود داده های روزانه پس از پردازش
-            if (m_configuration.TreeViewLookaheadNumberOfDays > 0)
+            if (!m_configuration.IsTreeProcess && m_configuration.TreeViewLookaheadNumberOfDays > 0)
             {
               dayIndex = 0;
               for (var rowAnalizeDate = lookaheadStartDate; rowAnalizeDate <= lookaheadEndDate; rowAnalizeDate = rowAnalizeDate.AddDays(1))
@@ -879,9 +879,9 @@ namespace Singletons
         var groupNumbers = employeeGroups.Select(pEmployeeGroup => pEmployeeGroup.GroupNumber).Distinct().ToList();
         foreach (var group in groupComponent.GetOrganizerGroups(groupNumbers))
         {
-          // Add throws if a group number is already present, for example when two branches share a
-          // group within one run.
-          m_groupsInfo.Add(group.GroupNumber, group);
+          // A group number already present, for example when two branches share a group within
+          // one run, is overwritten with the same group.
+          m_groupsInfo[group.GroupNumber] = group;
         }
 
         var groupShifts = groupComponent.GetShiftStandardFormatsByPeriod(groupNumbers, startDate, endDate);
