@@ -71,7 +71,7 @@ namespace SelleZo.CollectMonitoring.Tests
                 "{\"deviceKey\":\"84E0F42\",\"ip\":\"10.0.0.9\",\"personId\":\"15\",\"time\":\"1700000000123\",\"model\":\"3\",\"type\":\"face_0\",\"attendance\":{\"attendanceId\":1}}",
                 out answer);
 
-            Assert.Equal("{\"result\":0,\"success\":false}", answer);
+            Assert.Equal("{\"result\":0,\"success\":true}", answer);
             var received = Assert.Single(service.Received);
             Assert.Equal("10.0.0.9", received.Item2);
             var record = received.Item1;

@@ -40,6 +40,7 @@ namespace SelleZo.CollectMonitoring.Controllers
 
                 var client = new MonitoringServiceClient();
                 client.RealTimeRecordReceive(record, realTimeRecord.Ip);
+                return new ReturnType { Result = 0, Success = true };
             }
             catch (Exception exc)
             {
