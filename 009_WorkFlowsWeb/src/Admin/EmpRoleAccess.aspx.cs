@@ -338,9 +338,9 @@ namespace WorkFlows.Web.Admin
             bool saveChanged = false;
 
             // The header checkbox IDs differ per grid: "chkAll0" is used on the assigned grids and
-            // "chkAll" on the free grids. If HeaderRow is null because the grid has no rows, this
-            // line throws.
-            CheckBox chkAll = (CheckBox)divSection_GrdUnFreeSections.HeaderRow.Cells[0].FindControl("chkAll0") as CheckBox;
+            // "chkAll" on the free grids. If HeaderRow is null because the grid has no rows, chkAll
+            // stays null.
+            CheckBox chkAll = divSection_GrdUnFreeSections.HeaderRow == null ? null : (CheckBox)divSection_GrdUnFreeSections.HeaderRow.Cells[0].FindControl("chkAll0") as CheckBox;
 
             if (chkAll != null && chkAll.Checked)
             {
@@ -397,7 +397,7 @@ namespace WorkFlows.Web.Admin
 
             bool saveChanged = false;
              
-            CheckBox chkAll = (CheckBox)divSection_GrdFreeSections.HeaderRow.Cells[0].FindControl("chkAll") as CheckBox;
+            CheckBox chkAll = divSection_GrdFreeSections.HeaderRow == null ? null : (CheckBox)divSection_GrdFreeSections.HeaderRow.Cells[0].FindControl("chkAll") as CheckBox;
 
             if (chkAll != null && chkAll.Checked)
             {
@@ -515,7 +515,7 @@ namespace WorkFlows.Web.Admin
         {
             bool saveChanged = false;
 
-            CheckBox chkAll = (CheckBox)divEmployee_GrdSelectedEmployees.HeaderRow.Cells[0].FindControl("chkAll0") as CheckBox;
+            CheckBox chkAll = divEmployee_GrdSelectedEmployees.HeaderRow == null ? null : (CheckBox)divEmployee_GrdSelectedEmployees.HeaderRow.Cells[0].FindControl("chkAll0") as CheckBox;
 
             if (chkAll != null && chkAll.Checked)
             {
@@ -568,7 +568,7 @@ namespace WorkFlows.Web.Admin
 
             bool saveChanged = false;
 
-            CheckBox chkAll = (CheckBox)divEmployee_GrdEmployees.HeaderRow.Cells[0].FindControl("chkAll") as CheckBox;
+            CheckBox chkAll = divEmployee_GrdEmployees.HeaderRow == null ? null : (CheckBox)divEmployee_GrdEmployees.HeaderRow.Cells[0].FindControl("chkAll") as CheckBox;
 
             if (chkAll != null && chkAll.Checked)
             {
