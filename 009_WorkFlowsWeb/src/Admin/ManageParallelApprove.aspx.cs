@@ -462,6 +462,12 @@ namespace WorkFlows.Web.Admin
                     if (WorkFlowsDatabase.Instance.Sections.UpdateParallelApprove(emp_No, sec_No,
                             EditStartDateSection.Date) > 0)
                     {
+                        // When the section was changed, the previous section no longer keeps its
+                        // approver record.
+                        if (pre_Sec_No > 0 && pre_Sec_No != sec_No)
+                        {
+                            WorkFlowsDatabase.Instance.Sections.DeleteParallelApprove(pre_Sec_No);
+                        }
                         // The previous section approver loses the section role before the new one
                         // is granted it. Re-saving the same employee therefore ends with the role
                         // in place.
