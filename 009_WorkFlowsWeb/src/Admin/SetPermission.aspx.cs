@@ -55,13 +55,17 @@ namespace WorkFlows.Web.Admin
             var txtRequestValidDays = GrdAction.Rows[e.RowIndex].FindControl("EditRequestValidDays") as TextBox;
             if (txtRequestValidDays == null) return;
             // Underscores are stripped, likely placeholders from an input mask. Empty or
-            // non-numeric text makes Convert.ToInt32 throw.
-            rowWf.RequestValidDays = Convert.ToInt32(txtRequestValidDays.Text.Replace("_", ""));
+            // non-numeric text abandons the update.
+            int requestValidDays;
+            if (!int.TryParse(txtRequestValidDays.Text.Replace("_", ""), out requestValidDays)) return;
+            rowWf.RequestValidDays = requestValidDays;
 
             // The same variable is reused for the limit-count text box.
             txtRequestValidDays = GrdAction.Rows[e.RowIndex].FindControl("EditLimitCount") as TextBox;
             if (txtRequestValidDays == null) return;
-            rowWf.LimitCount = Convert.ToInt32(txtRequestValidDays.Text.Replace("_", ""));
+            int limitCount;
+            if (!int.TryParse(txtRequestValidDays.Text.Replace("_", ""), out limitCount)) return;
+            rowWf.LimitCount = limitCount;
 
             chbIsDone = GrdAction.Rows[e.RowIndex].FindControl("EditSendEmail") as CheckBox;
             if (chbIsDone == null) return;
