@@ -126,11 +126,9 @@ namespace WorkFlows.Web.Admin
                 dtType = WFDayExpireTypeEnum.WF_AgeDeadLine;
 
                 // The mask characters ':', '-' and '_' are stripped before parsing.
-                // Convert.ToInt32 throws on empty or non-numeric text here, unlike the TryParse
-                // checks further down.
-                expday = Convert.ToInt32(EditExpireDay.Text.Replace(":", "").Replace("-", "").Replace("_", ""));
-
-                if (expday < 0)
+                // Empty or non-numeric text is reported like a negative count.
+                if (!int.TryParse(EditExpireDay.Text.Replace(":", "").Replace("-", "").Replace("_", ""), out expday) ||
+                    expday < 0)
                 {
                     lblErr.Text = "تعداد روز صحیح نمی باشد";
                     return;
@@ -152,10 +150,10 @@ namespace WorkFlows.Web.Admin
             else
             {
                 dtType = WFDayExpireTypeEnum.WF_PreMonthDeadLine;
-                expday = Convert.ToInt32(EditMonthDay.Text.Replace(":", "").Replace("-", "").Replace("_", ""));
-
-                // WF_PreMonthDeadLine keeps a number of months back in the range 0 to 6.
-                if (expday < 0 || expday > 6)
+                // WF_PreMonthDeadLine keeps a number of months back in the range 0 to 6. Empty or
+                // non-numeric text is reported like an out-of-range count.
+                if (!int.TryParse(EditMonthDay.Text.Replace(":", "").Replace("-", "").Replace("_", ""), out expday) ||
+                    expday < 0 || expday > 6)
                 {
                     lblErr.Text = "تعداد مجاز ماه بین صفر و شش می باشد";
                     return;
