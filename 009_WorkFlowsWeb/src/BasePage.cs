@@ -70,12 +70,11 @@ namespace WorkFlows.Web
         }
 
         /// <summary>
-        /// The message is placed inside a single-quoted JavaScript string; an apostrophe in msg
-        /// ends that string.
+        /// The message is encoded and placed inside a single-quoted JavaScript string.
         /// </summary>
         protected void ShowAlert(string msg)
         {
-            ScriptManager.RegisterClientScriptBlock(this.Page, this.Page.GetType(), this.ClientID + "Key", "jAlert('" + msg + "', 'گردش کار');", true);
+            ScriptManager.RegisterClientScriptBlock(this.Page, this.Page.GetType(), this.ClientID + "Key", "jAlert('" + HttpUtility.JavaScriptStringEncode(msg) + "', 'گردش کار');", true);
         }
 
         /// <summary>
