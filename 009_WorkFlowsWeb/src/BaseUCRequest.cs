@@ -83,7 +83,7 @@ namespace WorkFlows.Web
 
         public bool IsHaveAttachment(int reqId)
         {
-            return Directory.GetFiles(Server.MapPath("~/Attachment")).Where(c=>c.Contains(reqId + "@")).Any();
+            return Directory.GetFiles(Server.MapPath("~/Attachment")).Where(c=>Path.GetFileName(c).StartsWith(reqId + "@", StringComparison.Ordinal)).Any();
         }
     }
 
