@@ -257,8 +257,8 @@ namespace WorkFlows.Web
 
             if (isShowTime)
             {
-                // hh is the 12-hour clock with no AM or PM marker, so 14:05 shows as 02:05.
-                result = result + " " + d.ToString("hh:mm");
+                // HH is the 24-hour clock, so 14:05 shows as 14:05.
+                result = result + " " + d.ToString("HH:mm");
             }
             return result;
         }
