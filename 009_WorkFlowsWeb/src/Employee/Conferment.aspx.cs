@@ -321,7 +321,7 @@ namespace WorkFlows.Web.Employee
                 isOk = false;
             }
             else
-            if (Edit_FDate.DateSelect.Length != 10 && !ShDate.IsDateValid(Edit_FDate.DateSelect))
+            if (Edit_FDate.DateSelect.Length != 10 || !ShDate.IsDateValid(Edit_FDate.DateSelect))
             {
                 lblErr.Text = "تاریخ شروع را درست وارد نمایید.";
                 isOk = false;
@@ -333,7 +333,7 @@ namespace WorkFlows.Web.Employee
                 isOk = false;
             }
             else
-            if (Edit_TDate.DateSelect.Length != 10 && !ShDate.IsDateValid(Edit_TDate.DateSelect))
+            if (Edit_TDate.DateSelect.Length != 10 || !ShDate.IsDateValid(Edit_TDate.DateSelect))
             {
                 lblErr.Text = "تاریخ پایان را درست وارد نمایید.";
                 isOk = false;
