@@ -88,6 +88,35 @@ namespace WorkFlows.Web.Employee
             }
 
 
+            if (EditFromDate.IsValid && !string.IsNullOrEmpty(EditFromDate.DateSelect))
+            {
+                if (filtertxt != "")
+                {
+                    filtertxt += " and ";
+                }
+
+                filtertxt += "StartDate >='" + EditFromDate.DateSelect + "'";
+            }
+
+            if (EditToDate.IsValid && !string.IsNullOrEmpty(EditToDate.DateSelect))
+            {
+                if (filtertxt != "")
+                {
+                    filtertxt += " and ";
+                }
+
+                filtertxt += "StartDate <='" + ShDate.DateToStr(EditToDate.Date.AddHours(12), true) + "'";
+            }
+
+            if (!string.IsNullOrEmpty(EditEmpInfo.Text))
+            {
+                if (filtertxt != "")
+                {
+                    filtertxt += " and ";
+                }
+                filtertxt += GetSearchEmployeStr();
+            }
+
             // The filter is stored both in the grid's attributes and in its FilterExpression
             // property.
             GrdList.Attributes["FilterExpression"] = filtertxt;
