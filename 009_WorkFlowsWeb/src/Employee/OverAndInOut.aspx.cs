@@ -306,7 +306,7 @@ namespace WorkFlows.Web.Employee
         {
             int TotalCount = 0;
             // Export fetches one page of at most 10000 rows, not the full result.
-            var dt = GetDataSource(0, 10000, ref TotalCount);
+            var dt = GetDataSource(1, 10000, ref TotalCount);
             // Nothing is written when the result is empty, so the normal page renders.
             if (dt.Rows.Count <= 0)
                 return;
@@ -399,6 +399,7 @@ namespace WorkFlows.Web.Employee
                     pck.SaveAs(memoryStream);
 
                     memoryStream.WriteTo(Response.OutputStream);
+                    Response.End();
                 }
             }
         }
