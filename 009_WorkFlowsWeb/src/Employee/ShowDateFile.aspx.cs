@@ -262,6 +262,12 @@ namespace WorkFlows.Web.Employee
                 this.ShowMessageAndShowContextMenu("ثبت درخواست برای کاربر جاری امکان پذیر نمی باشد");
                 return;
             }
+            if (string.IsNullOrEmpty(this.HdnValues.Value))
+            {
+                this.ResetHdnValues();
+                ScriptManager.RegisterClientScriptBlock(this, this.GetType(), "key" + Guid.NewGuid().ToString(), "ShowContextMenu();", true);
+                return;
+            }
             string[] hdnValuesStringList = this.HdnValues.Value.Remove(this.HdnValues.Value.Length - 1).Split('|');
             string allErrMsg = string.Empty;
             foreach (var hsv in hdnValuesStringList)
