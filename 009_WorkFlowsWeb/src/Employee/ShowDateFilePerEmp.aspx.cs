@@ -61,9 +61,9 @@ namespace WorkFlows.Web.Employee
                         // row on one page; with paging, RowIndex restarts on each page.
                         var rowView = dv[e.Row.RowIndex];
                         // Columns are EmpNo, EmployeeName, then DF1..DFn, so entry i sits in cell
-                        // i + 1. The bound Count - 2 stops at DF(n-1) and leaves the last entry's
-                        // cell uncoloured; with 5 cells (3 entries) i runs 1..2.
-                        for (int i = 1; i < e.Row.Cells.Count - 2; i++)
+                        // i + 1. The bound Count - 2 is inclusive, so the last entry's cell is
+                        // reached; with 5 cells (3 entries) i runs 1..3.
+                        for (int i = 1; i <= e.Row.Cells.Count - 2; i++)
                         {
                             // An entry with no status is left plain, whatever its card type.
                             if (!string.IsNullOrEmpty(rowView["DFStatus" + i].ToString()))
@@ -221,6 +221,7 @@ namespace WorkFlows.Web.Employee
             var dtReportData = GetDataFile(ref maxCol);
             if ((dtReportData != null) && (dtReportData.Rows != null) && (dtReportData.Rows.Count > 0))
             {
+                GenerateCol(maxCol);
                 ExporttoExcel(dtReportData);
             }
         }
