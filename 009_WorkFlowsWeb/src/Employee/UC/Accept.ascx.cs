@@ -129,7 +129,8 @@ namespace WorkFlows.Web.Employee.UC
                     EditSDate.DateSelect = ShDate.DateToStr(Convert.ToDateTime(dr["StartDate"]), true);
                     // Here the end is StartDate plus Duration days, so a stored duration of 3 from
                     // the 1st shows the 4th. SetDuration would count that same range as 4 days.
-                    EditEDate.DateSelect = ShDate.DateToStr(Convert.ToDateTime(dr["StartDate"]).AddDays(Convert.ToInt32(dr["Duration"])), true);
+                    if (dr["Duration"] is DBNull == false && dr["Duration"] != null)
+                        EditEDate.DateSelect = ShDate.DateToStr(Convert.ToDateTime(dr["StartDate"]).AddDays(Convert.ToInt32(dr["Duration"])), true);
                 }
             }
             else
