@@ -374,9 +374,8 @@ namespace WorkFlows.Web.Employee.UC
 
                 Edit_Source.Text = CurrentRequest.Source;
                 Edit_Distination.Text = CurrentRequest.Distination;
-                // The vehicle lists are set by position, so the stored vehicle value has to match
-                // the row order returned by VehicleType.GetData.
-                EditDeviceBack.SelectedIndex = CurrentRequest.DeviceBack;
+                // The vehicle lists are set by the stored vehicle id, matched against the list values.
+                EditDeviceBack.SelectedIndex = EditDeviceBack.Items.IndexOf(EditDeviceBack.Items.FindByValue(CurrentRequest.DeviceBack.ToString(CultureInfo.InvariantCulture)));
                 EditTransferCost.Text = CurrentRequest.TransferCost.ToString(CultureInfo.InvariantCulture);
                 if (CurrentRequest.LocationStatus)
                 {
@@ -388,7 +387,7 @@ namespace WorkFlows.Web.Employee.UC
                     EditLocationCompany.Checked = false;
                     EditLocationPersonal.Checked = true;
                 }
-                EditDeviceWent.SelectedIndex = CurrentRequest.DeviceWent;
+                EditDeviceWent.SelectedIndex = EditDeviceWent.Items.IndexOf(EditDeviceWent.Items.FindByValue(CurrentRequest.DeviceWent.ToString(CultureInfo.InvariantCulture)));
                 // The request's employee may not be among the people this user manages, so it is
                 // added to the list, which keeps the selection below from giving index -1.
                 if (EditEmpNo.Items.FindByValue(CurrentRequest.EmpNo.ToString(CultureInfo.InvariantCulture)) == null)
@@ -845,8 +844,8 @@ namespace WorkFlows.Web.Employee.UC
             }
 
             // The employee list depends on the card type, so it is reloaded whenever the card
-            // changes.
-            if (MC.UserData.IsClerical || MC.UserData.IsManager)
+            // changes while the list is shown.
+            if (EditEmpNo.Visible)
             {
                 LoadEditEmpNo();
             }
