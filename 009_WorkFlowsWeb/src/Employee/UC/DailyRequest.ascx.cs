@@ -113,10 +113,6 @@ namespace WorkFlows.Web.Employee.UC
             if (MC.SelectEmp != null && MC.SelectEmp.Count > 0)
             {
                 SaveGroup();
-                // The old collection is cleared and then replaced, so group members picked in this
-                // submission cannot carry over into the next save.
-                MC.SelectEmp.Clear();
-                MC.SelectEmp = new ListItemCollection();
                 return;
             }
 
@@ -200,7 +196,8 @@ namespace WorkFlows.Web.Employee.UC
         protected void BtnDelete_Click(object sender, EventArgs e)
         {
             // ControlBinde stores IsFinalApproved in CommandArgument. Delete goes ahead only when
-            // that value is empty, which is the case when no request has been bound.
+            // that value is empty, which is the case when no request has been bound or the bound
+            // request has no final decision yet (a null IsFinalApproved gives empty text).
             if (string.IsNullOrEmpty(this.BtnDelete.CommandArgument))
             {
                 MC.RequestDelete(RequestId, this.Page.Request);
@@ -775,12 +772,23 @@ namespace WorkFlows.Web.Employee.UC
                         // The control closes only when every employee was saved. Otherwise it
                         // stays open and lists each employee that failed, and those who succeeded
                         // stay saved.
+                        // The old collection is cleared and then replaced, so group members picked in this
+                        // submission cannot carry over into the next save.
+                        MC.SelectEmp.Clear();
+                        MC.SelectEmp = new ListItemCollection();
                         On_CancelUserControl("OK", null);
                     }
                     else
                     {
                         this.ShowAlert(listResult);
                     }
+                }
+                else
+                {
+                    // Outside Insert mode nothing is saved for a group, so the selection is
+                    // dropped and the next OK saves the single request.
+                    MC.SelectEmp.Clear();
+                    MC.SelectEmp = new ListItemCollection();
                 }
             }
             else
