@@ -127,5 +127,18 @@ namespace WorkFlows.Web.Tests
             Call(form, "ValidParam", 0, null, 0, (short)0);
             Assert.Equal("ساعت انجام تردد را صحیح انتخاب نمایید", error.Text);
         }
+
+        [Fact]
+        public void ForgottenInOutRequestIsNotSavedOnADateNoCalendarHas()
+        {
+            var form = new Employee.UC.ForgottenInOutRequest();
+            var picker = Field<DatePicker>(form, "EditForgetDate");
+            Field<TextBox>(picker, "AnotherDate2");
+            picker.DateSelect = "1400/13/01";
+            Field<TextBox>(form, "EditTime").Text = "10:00";
+            var error = Field<Label>(form, "lblErr");
+            Call(form, "ValidParam", 0, null, 0, (short)0);
+            Assert.Equal("تاریخ را درست وارد نمایید.", error.Text);
+        }
     }
 }

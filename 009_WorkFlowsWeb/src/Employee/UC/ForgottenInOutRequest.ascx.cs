@@ -37,14 +37,18 @@ namespace WorkFlows.Web.Employee.UC
         }
         /// <summary>
         /// With employees chosen in the group popup, this click saves for all of them, and the
-        /// single-request path below is skipped. The selection is then replaced with an empty
-        /// collection, so the next click goes back to saving for one person.
+        /// single-request path below is skipped. Once the shared fields pass validation, the
+        /// selection is replaced with an empty collection, so the next click goes back to saving
+        /// for one person.
         /// </summary>
         protected void BtnOk_Click(object sender, EventArgs e)
         {
             if(MC.SelectEmp!=null && MC.SelectEmp.Count>0)
             {
+                lblErr.Text = string.Empty;
                 SaveGroup();
+                if (!string.IsNullOrEmpty(lblErr.Text))
+                    return;
                 MC.SelectEmp.Clear();
                 MC.SelectEmp = new ListItemCollection();
                 return;
