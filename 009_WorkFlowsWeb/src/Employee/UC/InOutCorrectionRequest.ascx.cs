@@ -307,7 +307,7 @@ namespace WorkFlows.Web.Employee.UC
                 errMSG = "تاریخ را وارد نمایید.";
                 ret = false;
             }
-            else if (EditRequestDate.DateSelect.Length != 10 && !ShDate.IsDateValid(EditRequestDate.DateSelect))
+            else if (EditRequestDate.DateSelect.Length != 10 || !ShDate.IsDateValid(EditRequestDate.DateSelect))
             {
                 errMSG = "تاریخ را درست وارد نمایید.";
                 ret = false;
