@@ -16,6 +16,7 @@ namespace WorkFlows.Web.Employee.UC
     public partial class InOutRequest : BaseUCRequest
     {
         private ListItemCollection _licEmp = null;
+        private bool _groupSaveRan = false;
 
         public string ErrText
         {
@@ -33,15 +34,18 @@ namespace WorkFlows.Web.Employee.UC
         protected void BtnOk_Click(object sender, EventArgs e)
         {
             // When a group was picked in the popup, the save goes through SaveGroup instead of the
-            // single-employee path. The selection is then dropped so the next OK press saves only
-            // the selected employee.
+            // single-employee path. Once the group save has passed its validation, the selection is
+            // dropped so the next OK press saves only the selected employee.
             if (MC.SelectEmp != null && MC.SelectEmp.Count > 0)
             {
                 SaveGroup();
-                MC.SelectEmp.Clear();
-                // A new empty collection is assigned rather than null, so a later popup open or
-                // save sees an empty group and not a missing one.
-                MC.SelectEmp = new ListItemCollection();
+                if (_groupSaveRan)
+                {
+                    MC.SelectEmp.Clear();
+                    // A new empty collection is assigned rather than null, so a later popup open or
+                    // save sees an empty group and not a missing one.
+                    MC.SelectEmp = new ListItemCollection();
+                }
                 return;
             }
             if (!ValidParam()) return;
@@ -396,7 +400,7 @@ namespace WorkFlows.Web.Employee.UC
                 result = false;
 
             }
-            else if (EditRequestDate.DateSelect.Length != 10 && !ShDate.IsDateValid(EditRequestDate.DateSelect))
+            else if (EditRequestDate.DateSelect.Length != 10 || !ShDate.IsDateValid(EditRequestDate.DateSelect))
             {
                 lblErr.Text = "تاریخ درخواست را درست وارد نمایید.";
                 result = false;
@@ -592,6 +596,7 @@ namespace WorkFlows.Web.Employee.UC
                 lblEndTime.Text = "";
             }
             int endTime = Convert.ToInt32(ets.Hours.ToString() + UtilitiesTools.ConvertToTowDigitNumber(ets.Minutes));
+            _groupSaveRan = true;
             int cnt = 0;
             int errCnt = 0;
             int errEstehCount = 0;
@@ -702,7 +707,7 @@ namespace WorkFlows.Web.Employee.UC
                 result = false;
 
             }
-            else if (EditRequestDate.DateSelect.Length != 10 && !ShDate.IsDateValid(EditRequestDate.DateSelect))
+            else if (EditRequestDate.DateSelect.Length != 10 || !ShDate.IsDateValid(EditRequestDate.DateSelect))
             {
                 lblErr.Text = "تاریخ درخواست را درست وارد نمایید.";
                 result = false;
