@@ -351,9 +351,8 @@ namespace WorkFlows.Web.Employee.UC
                 return ValidationResult.Error;
             }
 
-            // The format check is skipped for any 10-character string, because both conditions
-            // must hold to reject it.
-            if (EditRequestDate.DateSelect.Length != 10 && !ShDate.IsDateValid(EditRequestDate.DateSelect))
+            // A date is rejected when it is not 10 characters long or is not a valid date.
+            if (EditRequestDate.DateSelect.Length != 10 || !ShDate.IsDateValid(EditRequestDate.DateSelect))
             {
                 errorMsg = "تاریخ شروع را درست وارد نمایید.";
                 return ValidationResult.Error;
