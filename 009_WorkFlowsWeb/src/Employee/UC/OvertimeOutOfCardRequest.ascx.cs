@@ -198,7 +198,7 @@ namespace WorkFlows.Web.Employee.UC
                 lblErr.Text = "تاریخ شروع را وارد نمایید.";
                 result = false;
             }
-            else if (EditStartDate.DateSelect.Length != 10 && !ShDate.IsDateValid(EditStartDate.DateSelect))
+            else if (EditStartDate.DateSelect.Length != 10 || !ShDate.IsDateValid(EditStartDate.DateSelect))
             {
                 lblErr.Text = "تاریخ شروع را درست وارد نمایید.";
                 result = false;
@@ -208,7 +208,7 @@ namespace WorkFlows.Web.Employee.UC
                 lblErr.Text = "تاریخ پایان را وارد نمایید.";
                 result = false;
             }
-            else if (EditEndDate.DateSelect.Length != 10 && !ShDate.IsDateValid(EditEndDate.DateSelect))
+            else if (EditEndDate.DateSelect.Length != 10 || !ShDate.IsDateValid(EditEndDate.DateSelect))
             {
                 lblErr.Text = "تاریخ پایان را درست وارد نمایید.";
                 result = false;
@@ -335,12 +335,12 @@ namespace WorkFlows.Web.Employee.UC
         protected void BtnOk_Click(object sender, EventArgs e)
         {
             // When a group has been picked in the popup, SaveGroup alone runs and the
-            // single-employee path is skipped. The selection is then replaced with an empty
-            // collection, so the next click falls back to CurrentEmpNo.
+            // single-employee path is skipped. Once the group passes the checks and is saved, the
+            // selection is replaced with an empty collection, so the next click falls back to
+            // CurrentEmpNo.
             if (MC.SelectEmp != null && MC.SelectEmp.Count > 0)
             {
                 SaveGroup();
-                MC.SelectEmp.Clear(); MC.SelectEmp = new ListItemCollection();
                 return;
             }
 
@@ -466,6 +466,7 @@ namespace WorkFlows.Web.Employee.UC
                 // only if at least one failed. With three successes and one failure both parts
                 // appear, separated by a line break.
                 ShowError((errCount <= 0 ? "" : errCount.ToString() + " درخواست با موفقیت ثبت شد<br />") + (err <= 0 ? "" : err.ToString() + " درخواست ناموفق ثبت شد."));
+                MC.SelectEmp.Clear(); MC.SelectEmp = new ListItemCollection();
             }
         }
     }
