@@ -1013,7 +1013,7 @@ namespace WorkFlows.Web.Employee.UC
                 {
                     //اگر برای هر درخواست موردنظر قبلا انتخاب شده که به سقف ماهیانه بفرستد ادامه ندهد
                     if (moveUpList.Any(c => c.EmpNo == (int)row.Emp_No && c.WFCardType == row.WF_CardType))
-                        return;
+                        continue;
                     if (row.Sum + row.Used > row.Limited)
                     {
                         strReqId += $"{row.Emp_No},{row.WF_CardType},{row.Used},{row.Limited}#";
