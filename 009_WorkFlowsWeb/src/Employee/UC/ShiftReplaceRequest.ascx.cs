@@ -344,9 +344,8 @@ namespace WorkFlows.Web.Employee.UC
                 errorMsg = "تاریخ درخواست را وارد نمایید.";
                 return ValidationResult.No;
             }
-            // The date is rejected only when it is both not 10 characters long and fails
-            // IsDateValid.
-            if (EditRequestDate.DateSelect.Length != 10 && !ShDate.IsDateValid(EditRequestDate.DateSelect))
+            // The date is rejected when it is not 10 characters long or fails IsDateValid.
+            if (EditRequestDate.DateSelect.Length != 10 || !ShDate.IsDateValid(EditRequestDate.DateSelect))
             {
                 errorMsg = "تاریخ درخواست را درست وارد نمایید.";
                 return ValidationResult.No;
@@ -368,22 +367,18 @@ namespace WorkFlows.Web.Employee.UC
                 // 3. A duration of 0 gives the day before the start.
                 endDate = EditRequestDate.Date.AddDays(durationDay - 1);
             }
-            else
+            // The new group and the description are checked both when a duration is given and on
+            // the until-further-notice path.
+            if (EditNewGroup.SelectedValue == "" || !int.TryParse(EditNewGroup.SelectedValue, out newGroup))
             {
-                // The new group and the description are checked only on the until-further-notice
-                // path. When a duration is given, newGroup stays 0 for the validation that
-                // follows.
-                if (EditNewGroup.SelectedValue == "" || !int.TryParse(EditNewGroup.SelectedValue, out newGroup))
-                {
-                    errorMsg = "گروه جدید را وارد نمایید.";
-                    return ValidationResult.No;
-                }
-                if (String.IsNullOrEmpty(EditDescription.Text) &&
-                    MC.GetWCTByAction(WorkFlowsDefinitions.ActionEnum.ShiftReplace).NeedDesc)
-                {
-                    errorMsg = "توضیحات درخواست را وارد نمایید";
-                    return ValidationResult.No;
-                }
+                errorMsg = "گروه جدید را وارد نمایید.";
+                return ValidationResult.No;
+            }
+            if (String.IsNullOrEmpty(EditDescription.Text) &&
+                MC.GetWCTByAction(WorkFlowsDefinitions.ActionEnum.ShiftReplace).NeedDesc)
+            {
+                errorMsg = "توضیحات درخواست را وارد نمایید";
+                return ValidationResult.No;
             }
             return ValidationResult.Yes;
         }
