@@ -180,8 +180,7 @@ namespace WorkFlows.Web.Employee.UC
             {
                 // Once a final decision exists, in either direction, reviews can no longer be
                 // saved from here.
-                if (CurrentRequest.IsFinalApproved != null)
-                    btnSaveReview.Visible = false;
+                btnSaveReview.Visible = CurrentRequest.IsFinalApproved == null;
                 PageMode = PageModeEnum.AcceptRequest;
                 // The placeholder is cleared first so repeated calls never stack two child
                 // controls.
@@ -550,7 +549,8 @@ namespace WorkFlows.Web.Employee.UC
             // before-shift and after-shift fields are used instead and the total stays 0.
             if (!MC.CurrentParamFile.DailyOverType)
             {
-                tmpOverTime = Convert.ToInt32(EditOverTime.Text.Replace(":", ""));
+                if (!int.TryParse(EditOverTime.Text.Replace(":", ""), out tmpOverTime))
+                    return;
                 // The HHMM value must fall between 1 and 2399. "00:00" and anything from "24:00"
                 // up end the handler with nothing saved.
                 if (tmpOverTime < 1 || tmpOverTime >= 2400)
@@ -560,10 +560,12 @@ namespace WorkFlows.Web.Employee.UC
             }
             else
             {
-                tmpEndHour = Convert.ToInt32(EditAfterTime.Text.Replace(":", ""));
+                if (!int.TryParse(EditAfterTime.Text.Replace(":", ""), out tmpEndHour))
+                    return;
                 if (!UtilitiesTools.ValidateTime(EditAfterTime.Text))
                     return;
-                tmpStartHour = Convert.ToInt32(EditPrevTime.Text.Replace(":", ""));
+                if (!int.TryParse(EditPrevTime.Text.Replace(":", ""), out tmpStartHour))
+                    return;
                 if (!UtilitiesTools.ValidateTime(EditPrevTime.Text))
                     return;
             }
