@@ -165,12 +165,12 @@ namespace WorkFlows.Web.Employee.UC
             string expression = "( " + UtilitiesTools.GetFarsiAlternatesFiletr(EditEmFamily.Text, "like", "Name", typeof(string)) + " )";
             if (!string.IsNullOrEmpty(expression))
             {
-                expression += " AND ";
+                expression += " OR ";
             }
             expression += "( Convert(SubstituteEmp_No,'System.String') like '%" + EditEmFamily.Text.Replace("'", "''") + "%' )";
             if (!string.IsNullOrEmpty(expression))
             {
-                expression += " AND ";
+                expression += " OR ";
             }
             expression += "( " + UtilitiesTools.GetFarsiAlternatesFiletr(EditEmFamily.Text, "like", "FAMILY", typeof(string)) + " )";
             GrdSubstitute.FilterExpression = expression;
