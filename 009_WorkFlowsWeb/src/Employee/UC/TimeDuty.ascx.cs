@@ -33,12 +33,10 @@ namespace WorkFlows.Web.Employee.UC
         protected void BtnOk_Click(object sender, EventArgs e)
         {
             // A group selection from the popup takes the group path. The selection is emptied
-            // afterwards so the next OK saves for a single employee.
+            // once the shared fields pass validation so the next OK saves for a single employee.
             if (MC.SelectEmp != null && MC.SelectEmp.Count > 0)
             {
                 SaveGroup();
-                MC.SelectEmp.Clear();
-                MC.SelectEmp = new ListItemCollection();
             }
             else
             {
@@ -562,7 +560,13 @@ namespace WorkFlows.Web.Employee.UC
             transferCost = null;
             if (!string.IsNullOrEmpty(EditTransferCost.Text))
             {
-                transferCost = Convert.ToDouble(EditTransferCost.Text);
+                double cost;
+                if (!double.TryParse(EditTransferCost.Text, out cost))
+                {
+                    errorMsg = "هزینه ایاب و ذهاب را صحیح وارد نمایید";
+                    return ValidationResult.Fail;
+                }
+                transferCost = cost;
             }
             return ValidationResult.Success;
         }
@@ -678,23 +682,25 @@ namespace WorkFlows.Web.Employee.UC
                 short deviceWent = Convert.ToInt16(EditDeviceWent.SelectedValue);
                 short deviceBack = Convert.ToInt16(EditDeviceBack.SelectedValue);
                 string errEmpNo = string.Empty;
-                // Each selected employee gets a separate request. The ones whose insert returns an
-                // error are collected into errEmpNo with the current res text.
+                // Each selected employee gets a separate request. The ones whose check or insert
+                // returns an error are collected into errEmpNo with their own error text.
                 foreach (var item in MC.SelectEmp)
                 {
                     int empNum = ((ListItem)item).Value.CastInt();
-                    if (ValidParamForEmployee(empNum, startTime, endTime, ref res) != ValidationResult.Fail)
+                    string empErr = string.Empty;
+                    if (ValidParamForEmployee(empNum, startTime, endTime, ref empErr) != ValidationResult.Fail)
                     {
-                        if (StringMethods.IsNotNullOrEmpty(Common.GetErrorSaveRequest(MC.RequestInsert(
+                        empErr = Common.GetErrorSaveRequest(MC.RequestInsert(
                             empNum, cardNo, WF.ActionEnum.TimeDuty, EditRequestDate.Date, MC.UserData.EmpNo,
                             3, durationTime.ToString(), null, Edit_Description.Text, startTime, endTime,
                             WF.StatusEnum.Wait, WF.IoStatusEnum.NoValue, null, null, deviceWent,
-                            deviceBack, null, transferCost, null), EditRequestDate.Date)))
-                        {
-                            // The backslash is doubled so the alert text receives a literal \n
-                            // between entries.
-                            errEmpNo += "شماره کارت " + empNum + " - " + res + "\\n";
-                        }
+                            deviceBack, null, transferCost, null), EditRequestDate.Date);
+                    }
+                    if (StringMethods.IsNotNullOrEmpty(empErr))
+                    {
+                        // The backslash is doubled so the alert text receives a literal \n
+                        // between entries.
+                        errEmpNo += "شماره کارت " + empNum + " - " + empErr + "\\n";
                     }
                 }
                 // The control closes only when no employee had a save error. Otherwise it stays
@@ -709,6 +715,8 @@ namespace WorkFlows.Web.Employee.UC
                 }
 
             }
+            MC.SelectEmp.Clear();
+            MC.SelectEmp = new ListItemCollection();
         }
         #endregion ---------- end programmaticModalPopup ------------
         
