@@ -175,8 +175,8 @@ namespace WorkFlows.Web.Employee.UC
             SetRemiankardex(CurrentEmpNo);
             ManagerVisibleTaker();
             // The list of people a manager or clerk can file for depends on the leave type, so it
-            // is rebuilt whenever the type changes.
-            if (MC.UserData.IsClerical || MC.UserData.IsManager)
+            // is rebuilt whenever the type changes while the list is shown.
+            if (EditEmpNo.Visible)
                 LoadEditEmpNo();
         }
 
@@ -547,7 +547,7 @@ namespace WorkFlows.Web.Employee.UC
                 errorMSG = "تاریخ درخواست را وارد نمایید.";
                 return ValidationResult.Error;
             }
-            if (EditRequestDate.DateSelect.Length != 10 && !ShDate.IsDateValid(EditRequestDate.DateSelect))
+            if (EditRequestDate.DateSelect.Length != 10 || !ShDate.IsDateValid(EditRequestDate.DateSelect))
             {
                 errorMSG = "تاریخ درخواست را صحیح وارد نمایید.";
                 return ValidationResult.Error;
