@@ -34,9 +34,9 @@ namespace WorkFlows.Web
             Lbl_SystemVersion.Text = Mc.AppVersion > 1 ? Mc.AppVersion.ToString(CultureInfo.InvariantCulture) : MainCls.GetFileVer(null).ToString(CultureInfo.InvariantCulture);
             if (value != null)
             {
-                Lbl_ErrorViewer.Text = message;
-                Lbl_ErrorMessageEng.Text = value.InnerException != null ? value.InnerException.Message : value.Message;
-                Lbl_ErrorMessageEng.Text += "<br />" + GetExeptionError(value);
+                Lbl_ErrorViewer.Text = HttpUtility.HtmlEncode(message);
+                Lbl_ErrorMessageEng.Text = HttpUtility.HtmlEncode(value.InnerException != null ? value.InnerException.Message : value.Message);
+                Lbl_ErrorMessageEng.Text += "<br />" + HttpUtility.HtmlEncode(GetExeptionError(value));
                 if (value.StackTrace != null)
                 {
                     Txt_ErrorDetail.Text = value.StackTrace;
