@@ -18,5 +18,16 @@ namespace WorkFlows.Web.Tests
             Assert.Equal(90, durationInt);
             Assert.Equal(string.Empty, requestedTime);
         }
+
+        [Fact]
+        public void AnApprovedOvertimeWithNoDurationShowsNoTime()
+        {
+            string startHour = "", duration = "", requestedTime = "", cardTitle = "";
+            int durationInt = -1;
+            RequestHelper.GetDuration(0, 0, false, true, ref startHour, "", (short)AcceptCodeEnum.Accept, ref duration,
+                ref requestedTime, ref cardTitle, ref durationInt, (int)ActionEnum.OverTime, DateTime.Today, null);
+            Assert.Equal("0:00", requestedTime);
+            Assert.Equal(0, durationInt);
+        }
     }
 }

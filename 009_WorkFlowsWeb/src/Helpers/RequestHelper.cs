@@ -49,8 +49,10 @@ namespace WorkFlows.Web.Helpers
                     break;
                 case ActionEnum.OverTime:
                     durationInt = ShDate.Time2Min(duration);
-                    // Assumes duration is an HHMM digit string of at least two characters; "130"
-                    // becomes "1:30". A shorter string makes Insert throw.
+                    // Assumes duration is an HHMM digit string; "130" becomes "1:30". A string
+                    // shorter than three characters is first left-padded with zeros, so "0"
+                    // becomes "0:00" and "30" becomes "0:30".
+                    duration = duration.PadLeft(3, '0');
                     duration = duration.Insert(duration.Length - 2, ":");
                     requestedTime = isFinalApproved.HasValue && isFinalApproved.Value ? duration : string.Empty;
                     break;
