@@ -1,4 +1,5 @@
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Threading.Tasks;
 using Microsoft.AspNet.SignalR;
 using WorkFlows.Model;
@@ -65,19 +66,19 @@ namespace WorkFlows.Web.Helpers.SignalR
 
         public override Task OnConnected()
         {
-            EmpNoAndConnectionId.TryAdd(GetCurrentEmpNo(), Context.ConnectionId);
+            EmpNoAndConnectionId[GetCurrentEmpNo()] = Context.ConnectionId;
             AfterConnecting();
             return base.OnConnected();
         }
         public override Task OnReconnected()
         {
-            EmpNoAndConnectionId.AddOrUpdate(GetCurrentEmpNo(), Context.ConnectionId, (key, oldValue) => oldValue);
+            EmpNoAndConnectionId[GetCurrentEmpNo()] = Context.ConnectionId;
             AfterReconnecting();
             return base.OnReconnected();
         }
         public override Task OnDisconnected(bool stopCalled)
         {
-            EmpNoAndConnectionId.TryRemove(GetCurrentEmpNo(), out var outValue);
+            ((ICollection<KeyValuePair<int, string>>)EmpNoAndConnectionId).Remove(new KeyValuePair<int, string>(GetCurrentEmpNo(), Context.ConnectionId));
             AfterDisconnecting();
             return base.OnDisconnected(stopCalled);
         }
