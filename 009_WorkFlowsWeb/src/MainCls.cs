@@ -342,7 +342,9 @@ namespace WorkFlows.Web
                         TimeSpan.TryParse(startEnd.ShiftStartTime.ToTimeFormat(), out start);
                         TimeSpan end;
                         TimeSpan.TryParse(startEnd.ShiftEndTime.ToTimeFormat(), out end);
-                        if (DateTime.Now.TimeOfDay >= start && DateTime.Now.TimeOfDay <= end)
+                        if (start <= end
+                                ? DateTime.Now.TimeOfDay >= start && DateTime.Now.TimeOfDay <= end
+                                : DateTime.Now.TimeOfDay >= start || DateTime.Now.TimeOfDay <= end)
                             break;
                         basePage.Response.Redirect("~/NotAccess.aspx?MSG=شما مجاز به استفاده از سیستم در ساعت  " + DateTime.Now.ToShortTimeString() +
                                                    " نمی باشید.بازرس");
