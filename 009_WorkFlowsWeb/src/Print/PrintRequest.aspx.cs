@@ -255,6 +255,8 @@ namespace WorkFlows.Web.Print
             Response.Cache.SetCacheability(HttpCacheability.NoCache);
             // pdf page size 
             var pdfPage = new Document(PageSize.A4, 10, 10, 100, 0);
+            var pdfStream = new MemoryStream();
+            PdfWriter.GetInstance(pdfPage, pdfStream);
             pdfPage.Open();
             var strHTMLContent = new StringBuilder();
 
@@ -299,8 +301,9 @@ namespace WorkFlows.Web.Print
             };
             cell.AddElement(elementsCollector.Paragraph);
             firstTable.AddCell(cell);
+            pdfPage.Add(firstTable);
             pdfPage.Close();
-            Response.Write(pdfPage);
+            Response.BinaryWrite(pdfStream.ToArray());
             Response.End();
         }
 

@@ -122,6 +122,17 @@ namespace iTextSharp.text
 
         public bool IsOpen { get; private set; }
 
+        /// <summary>The stream a writer was attached to; nothing is written to it.</summary>
+        public Stream Output { get; set; }
+
+        public List<IElement> Elements { get; } = new List<IElement>();
+
+        public bool Add(IElement element)
+        {
+            Elements.Add(element);
+            return true;
+        }
+
         public void Open()
         {
             IsOpen = true;
@@ -136,9 +147,15 @@ namespace iTextSharp.text
 
 namespace iTextSharp.text.pdf
 {
-    public static class PdfWriter
+    public class PdfWriter
     {
         public const int RUN_DIRECTION_RTL = 3;
+
+        public static PdfWriter GetInstance(Document document, Stream os)
+        {
+            document.Output = os;
+            return new PdfWriter();
+        }
     }
 
     public static class BaseFont
