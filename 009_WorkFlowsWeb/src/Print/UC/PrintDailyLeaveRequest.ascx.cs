@@ -26,7 +26,7 @@ namespace WorkFlows.Web.Print.UC
             lblDailyEndDate.Text = req.EndDate.HasValue ? ShDate.DateToStr(req.EndDate.Value) : "";
             lblDailyAttachment.Text = IsHaveAttachment(req.RequestId) ? "دارد" : "ندارد";
             lblDailyCardTitle.Text = req.Title;
-            lblDailyDescription.Text = req.Description;
+            lblDailyDescription.Text = System.Web.HttpUtility.HtmlEncode(req.Description);
 
             lblDailyApprovalTitle.Text = UtilitiesTools.SetFarsi(req.IsFinalApproved.HasValue ? (req.IsFinalApproved.Value ? "تاييد" : "رد") : "در حال بررسی");
             lblDailyApprovalDate.Text = req.ApprovalDate.HasValue ? ShDate.DateToStr(req.ApprovalDate.Value) : "";
