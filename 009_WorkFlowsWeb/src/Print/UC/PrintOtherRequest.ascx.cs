@@ -1,4 +1,5 @@
 using System;
+using System.Web;
 using WorkFlows.Model;
 using WorkFlows.Tools;
 
@@ -17,21 +18,21 @@ namespace WorkFlows.Web.Print.UC
             tdContent.InnerHtml = content;
             lblOtherTitle.Text = title;
             lblOtherCompnay.Text = UtilitiesTools.SetFarsi(MC.SoftwareInformation.OrganizationName);
-            lblOtherSection.Text = UtilitiesTools.SetFarsi(req.Section);
+            lblOtherSection.Text = HttpUtility.HtmlEncode(UtilitiesTools.SetFarsi(req.Section));
             lblOtherRequestId.Text = req.RequestId.ToString();
-            lblOtherDescription.Text = UtilitiesTools.SetFarsi(req.Description);
+            lblOtherDescription.Text = HttpUtility.HtmlEncode(UtilitiesTools.SetFarsi(req.Description));
             lblOtherSubmitDate.Text = req.SubmittedDate.HasValue ? ShDate.DateToStr(req.SubmittedDate.Value) : "---";
 
-            lblOtherEmpFullName.Text = UtilitiesTools.SetFarsi(req.FullName);
+            lblOtherEmpFullName.Text = HttpUtility.HtmlEncode(UtilitiesTools.SetFarsi(req.FullName));
             imgOtherSignatureEmp.ImageUrl = ResolveUrl(string.Format("~/UC/ReadSignature.aspx?EmpNo={0}", req.EmpNo));
 
             lblOtherApprovalTitle.Text = UtilitiesTools.SetFarsi(req.IsFinalApproved.HasValue ? (req.IsFinalApproved.Value ? "تاييد" : "رد") : "در حال بررسی");
             lblOtherApprovalDate.Text = req.ApprovalDate.HasValue ? ShDate.DateToStr(req.ApprovalDate.Value) : "";
-            lblOtherManagerFullName.Text = UtilitiesTools.SetFarsi(req.ManagerName);
+            lblOtherManagerFullName.Text = HttpUtility.HtmlEncode(UtilitiesTools.SetFarsi(req.ManagerName));
             if (req.ApprovalByManagerEmpNo > 0)
             {
                 imgOtherSignatureManager.ImageUrl = ResolveUrl(string.Format("~/UC/ReadSignature.aspx?EmpNo={0}", req.ApprovalByManagerEmpNo));
-                lblOtherManagerFullName.Text = UtilitiesTools.SetFarsi(req.ApprovalManager);
+                lblOtherManagerFullName.Text = HttpUtility.HtmlEncode(UtilitiesTools.SetFarsi(req.ApprovalManager));
             }
             imgLogoOther.ImageUrl = ResolveUrl("~/UC/GetCompanyLogo.aspx");
         }
