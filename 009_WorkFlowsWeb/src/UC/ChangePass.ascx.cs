@@ -124,9 +124,10 @@ namespace WorkFlows.Web.UC
                     if (CallFromOtherPage)
                     {
                         isOk = WorkFlowsDatabase.Instance.Users.ChangePassword(RTxt_UserName.Text.Trim(), RTxt_Pass.Text);
-                        if (chbIsEmail.Checked)
+                        if (isOk && chbIsEmail.Checked)
                             SendMail(RTxt_Pass.Text, RTxt_UserName.Text.Trim());
-                        On_CancelUserControl("OK", e);
+                        if (isOk)
+                            On_CancelUserControl("OK", e);
                     }
                     else
                     {
