@@ -37,7 +37,7 @@ namespace WorkFlows.Web.UC
             }
             else
             {
-                if (Request["__EVENTTARGET"].ToLower().Contains(ID.ToLower()))
+                if (Request["__EVENTTARGET"] != null && Request["__EVENTTARGET"].ToLower().Contains(ID.ToLower()))
                 {
                     RaiseCallbackEvent(Request["__EVENTARGUMENT"], Request["__EVENTTARGET"]);
                 }
@@ -74,7 +74,7 @@ namespace WorkFlows.Web.UC
         {
             if (IsValid && DateChanging != null)
             {
-                DatePickerEventArgs e = new DatePickerEventArgs(AnotherDate2.Text, eventArgument, eventTarget);
+                DatePickerEventArgs e = new DatePickerEventArgs(AnotherDate2.Text, eventArgument.IsNotNullOrEmpty() ? eventArgument : AnotherDate2.Text, eventTarget);
                 AnotherDate2.Text = e.NewValue;
                 On_DateChanging(this, e);
             }
