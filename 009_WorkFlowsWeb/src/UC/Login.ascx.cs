@@ -26,7 +26,7 @@ namespace WorkFlows.Web.UC
         protected Button BtnLogin;
         protected Label lblErr;
 
-        public int LoginTryCount { get { return Convert.ToInt32(ViewState["ltc"]); } set { ViewState["ltc"] = value; } }
+        public int LoginTryCount { get { return Convert.ToInt32(Session["ltc"]); } set { Session["ltc"] = value; } }
 
         private MainCls _mc;
         private MainCls Mc
@@ -44,7 +44,7 @@ namespace WorkFlows.Web.UC
         {
             get
             {
-                if ((string.IsNullOrEmpty(Request.QueryString["PG"]) || Request.QueryString["PG"].Contains(@"NotAccess")))
+                if ((string.IsNullOrEmpty(Request.QueryString["PG"]) || Request.QueryString["PG"].Contains(@"NotAccess") || !IsLocalUrl(Request.QueryString["PG"])))
                 {
                     //کاربران ارجاعی و سرگروه و مدیر و جایگزین و همخوان 
                     if (Mc != null)
@@ -65,12 +65,23 @@ namespace WorkFlows.Web.UC
             }
         }
 
+        /// <summary>
+        /// True for a path on this site: "/..." or "~/...", but not "//..." or "/\...", which
+        /// name another host.
+        /// </summary>
+        private static bool IsLocalUrl(string url)
+        {
+            string u = url.Trim();
+            if (u.StartsWith("~/"))
+                u = u.Substring(1);
+            return !u.Any(char.IsControl) && u.StartsWith("/") && !u.StartsWith("//") && !u.StartsWith("/\\");
+        }
+
         protected void Page_Load(object sender, EventArgs e)
         {
             BtnLogin.Focus();
             if (!IsPostBack)
             {
-                ViewState.Add("ltc", 0);
                 trcaptcha.Visible = false;
                 trcaptchaValue.Visible = false;
                 Session.Clear();
@@ -232,7 +243,7 @@ namespace WorkFlows.Web.UC
 
         protected void Btn_Login_Click(object sender, EventArgs e)
         {
-            if ((trcaptcha.Visible))//confromation Capcha
+            if ((trcaptcha.Visible || LoginTryCount > 2))//confromation Capcha
             {
                 if (!string.Equals(txtimgcode.Text, Session["CaptchaImageText"].ToString(),
                         StringComparison.CurrentCultureIgnoreCase))
