@@ -115,7 +115,7 @@ namespace WorkFlows.Web.UC
             if (RequestId > 0)
             {
                 foreach (var fileName in Directory.GetFiles(Server.MapPath("~/" + MainUploadFolder))
-                    .Where(c => c.ToLower().Contains("thu.") && c.Contains(RequestId.ToString() + "@")))
+                    .Where(c => c.ToLower().Contains("thu.") && Path.GetFileName(c).StartsWith(RequestId.ToString() + "@")))
                 {
                     var filename1 = Path.GetFileName(fileName);
 
