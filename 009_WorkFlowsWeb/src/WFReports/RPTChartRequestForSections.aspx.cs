@@ -122,8 +122,8 @@ namespace WorkFlows.Web.WFReports
         }
 
         /// <summary>
-        /// Month mode starts on day 1 of the chosen month. Week mode starts at (week-1)*7. Week 1
-        /// gives 0, which becomes day 1; week 2 gives day 7; week 3 gives day 14.
+        /// Month mode starts on day 1 of the chosen month. Week mode starts at (week-1)*7+1. Week 1
+        /// gives day 1; week 2 gives day 8; week 3 gives day 15.
         /// </summary>
         private PersianDateTime FromDate
         {
@@ -131,17 +131,15 @@ namespace WorkFlows.Web.WFReports
             {
                 if (Rb_ShowMonth.Checked)
                     return new PersianDateTime(EditYearMonthFrom.Text.ToInt32(), EditMonthFrom.Text.ToInt32(), 1);
-                var day = (Convert.ToInt32(EditFromWeek.SelectedItem.Text) - 1) * 7;
-                if (day == 0)
-                    day = 1;
+                var day = (Convert.ToInt32(EditFromWeek.SelectedItem.Text) - 1) * 7 + 1;
                 return new PersianDateTime(EditYearWeek.Text.ToInt32(), EditMonthWeek.Text.ToInt32(), day);
             }
         }
 
         /// <summary>
-        /// Month mode ends on day 1 of the "to" month. Week mode adds (toWeek-1)*7 days to
-        /// FromDate, or 7 when that is 0. Example: from week 2 (day 7) to week 3 adds 14 days and
-        /// ends on day 21.
+        /// Month mode ends on day 1 of the "to" month. Week mode adds toWeek*7-1 days to day 1 of
+        /// the chosen month, so it ends on the last day of that week, which the report query
+        /// includes. Example: to week 3 adds 20 days and ends on day 21.
         /// </summary>
         private PersianDateTime ToDate
         {
@@ -149,10 +147,8 @@ namespace WorkFlows.Web.WFReports
             {
                 if (Rb_ShowMonth.Checked)
                     return new PersianDateTime(EditYearMonthTo.Text.ToInt32(), EditMonthTo.Text.ToInt32(), 1);
-                var day = (Convert.ToInt32(EditToWeek.SelectedItem.Text) - 1) * 7;
-                if (day == 0)
-                    day = 7;
-                return FromDate.AddDays(day);
+                var day = Convert.ToInt32(EditToWeek.SelectedItem.Text) * 7 - 1;
+                return new PersianDateTime(EditYearWeek.Text.ToInt32(), EditMonthWeek.Text.ToInt32(), 1).AddDays(day);
             }
         }
 
