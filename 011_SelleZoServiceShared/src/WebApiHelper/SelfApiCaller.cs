@@ -144,6 +144,7 @@ namespace SelleZo.ServiceShared.WebApiHelper
                         DataSetting.AddRealtimeDataToQueue(attendanceMonitoring);
                         break;
                     case MonitoringSendTypeEnum.BothPhysicalAgentAndRestApi:
+                        DataSetting.AddRealtimeDataToQueue(attendanceMonitoring);
                         await SendDataToMonitoring(attendanceMonitoring, clientAddress);
                         break;
                 }
