@@ -205,7 +205,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
 
         public override int GetHashCode()
         {
-            return ((TimeP.GetHashCode() * 23 ^ Date) * 29) ^ TimeP.GetHashCode(); 
+            return ((Time.GetHashCode() * 23 ^ Date) * 29) ^ Time.GetHashCode(); 
         }
 
         public override bool Equals(object obj)
