@@ -1,6 +1,7 @@
 namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
 {
     using Dalnoro.SharedConcepts.DalnoroDefinitions;
+    using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
 
     using MD.PersianDateTime;
 
@@ -497,7 +498,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         /// </summary>
         public FloatingTypeEnumeration FloatingTypeEnum => (FloatingTypeEnumeration) FloatingType;
 
-        public int Sabet_EzShowFormat => int.Parse(Sabet_Ez.ToString().Insert(2, ":"));
+        public int Sabet_EzShowFormat => DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(Sabet_Ez);
 
         #endregion Properties
     }
