@@ -123,11 +123,10 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                // The count is taken from DataFiles, not DataFilesP, even though the property name
-                // suggests DataFilesP.
-                if (DataFiles != null)
-                    return DataFiles.Length;
-                // -1 means DataFiles is null, and 0 means the array exists but is empty. Callers
+                // The count is taken from DataFilesP, as the property name suggests.
+                if (DataFilesP != null)
+                    return DataFilesP.Length;
+                // -1 means DataFilesP is null, and 0 means the array exists but is empty. Callers
                 // can tell "no array" apart from "no files" this way.
                 return -1;
             }
