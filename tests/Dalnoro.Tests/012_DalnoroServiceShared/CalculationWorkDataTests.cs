@@ -88,5 +88,15 @@ namespace Dalnoro.Tests.ServiceShared
             Assert.True(new CalculationShiftDayRelatedInfo { End_Time = 25 * 3600 }.IsInNextDay);
             Assert.Equal(12 * 3600 - 1, new CalculationShiftPartDayRelatedInfo { End_Time = 12 * 3600 }.EndTime);
         }
+
+        [Fact]
+        public void DailyLeaveWithSalaryCountsTheKindsItsTimeSumCounts()
+        {
+            var monthly = new CalculationMonthlyWorkParameter { CountDailyShT = 2, CountDailyBh2T = 1, CountDailyBimT = 1 };
+            Assert.Equal(2, monthly.CountDailyWithSalaryMors);
+            Assert.Equal(2, monthly.CountDailyBhAndBimAndZayemanMors);
+            var newMonthly = new NewCalculationMonthlyWorkParameter { CountDailyShT = 2, CountDailyBimT = 1 };
+            Assert.Equal(2, newMonthly.CountDailyWithSalaryMors);
+        }
     }
 }

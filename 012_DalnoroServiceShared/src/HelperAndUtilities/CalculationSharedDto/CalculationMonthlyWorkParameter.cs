@@ -711,15 +711,14 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         }
 
         /// <summary>
-        /// Every daily leave count except Zayeman. The Bh and Bim counts are kept here, unlike
-        /// SumDailyWithSalaryMors, which leaves out Bh, Bim and Zayeman. The count and the time sum
-        /// therefore cover different sets of leave kinds.
+        /// Every daily leave count except Bh1 to Bh4, Bim and Zayeman, the same leave kinds that
+        /// SumDailyWithSalaryMors covers.
         /// </summary>
         public int CountDailyWithSalaryMors
         {
             get
             {
-                var z = CountDailyMors - CountDailyZayemanT;
+                var z = CountDailyMors - CountDailyBhAndBimAndZayemanMors;
                 return z;
             }
         }
@@ -770,9 +769,8 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         }
 
         /// <summary>
-        /// Adds the Bim and Zayeman counts to CountDailyBh1T only. The Bh2 to Bh4 counts that
-        /// CountDailyBhMors includes are not part of this total, so it is not CountDailyBhMors +
-        /// Bim + Zayeman.
+        /// Adds the Bim and Zayeman counts to CountDailyBhMors, matching the kinds in
+        /// SumDailyBhAndBimAndZayemanMors.
         /// </summary>
         public int CountDailyBhAndBimAndZayemanMors
         {
@@ -780,7 +778,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             {
                 return
                 CountDailyBimT +
-                CountDailyBh1T +
+                CountDailyBhMors +
                 CountDailyZayemanT;
             }
         }
