@@ -145,9 +145,10 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                     return 0;
                 var workStatus = NewCalculationData.DayStatus;
                 // Only this member passes a third bound to GetOverValue, the monthly group's
-                // MinPrevOver. GetMonthlyGroupParameterInfo(this) is dereferenced directly,
-                // although ExtractWorkParameterData allows it to be null.
-                return workStatus.GetValueOrDefault() == DayStatusEmployeeWorkProgramEnumeration.Absence ? NewCalculationEmployeeWorkProgram.GetOverValue(NewCalculationEmployeeWorkProgram.GetCMinPrev(NewCalculationHourlyWorkData), NewCalculationData.GetNewCalculationShiftDayRelatedInfo().MinPrevOver, NewCalculationEmployeeWorkProgram.GetMonthlyGroupParameterInfo(this).MinPrevOver) : GlobalConstant.ZeroInt;
+                // MinPrevOver. When GetMonthlyGroupParameterInfo(this) is null, as
+                // ExtractWorkParameterData allows, only the shift's bound is passed.
+                var monthGroupParameterInfo = NewCalculationEmployeeWorkProgram.GetMonthlyGroupParameterInfo(this);
+                return workStatus.GetValueOrDefault() == DayStatusEmployeeWorkProgramEnumeration.Absence ? (monthGroupParameterInfo == null ? NewCalculationEmployeeWorkProgram.GetOverValue(NewCalculationEmployeeWorkProgram.GetCMinPrev(NewCalculationHourlyWorkData), NewCalculationData.GetNewCalculationShiftDayRelatedInfo().MinPrevOver) : NewCalculationEmployeeWorkProgram.GetOverValue(NewCalculationEmployeeWorkProgram.GetCMinPrev(NewCalculationHourlyWorkData), NewCalculationData.GetNewCalculationShiftDayRelatedInfo().MinPrevOver, monthGroupParameterInfo.MinPrevOver)) : GlobalConstant.ZeroInt;
             }
         }
 
