@@ -661,9 +661,18 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             switch (firstPosition.DayPlaceEnumeration)
             {
                 case CalculationDayPlaceEnumeration.FirstDayOfProcess:
-                    // Any distance measured from FirstDayOfProcess is 1, whatever the second
-                    // position is.
+                    // FirstDayOfProcess sits one day before in-interval index 0, so in-interval
+                    // index 2 gives 3. Other places give 1.
                     dif = 1;
+                    switch (secondPosition.DayPlaceEnumeration)
+                    {
+                        case CalculationDayPlaceEnumeration.InIntervalData:
+                            dif = secondPosition.DayIndex + 1;
+                            break;
+                        case CalculationDayPlaceEnumeration.InAfterIntervalData:
+                            dif = secondPosition.DayIndex + GetInIntervalDataCount() + 1;
+                            break;
+                    }
                     break;
                 case CalculationDayPlaceEnumeration.InIntervalData:
                     switch (secondPosition.DayPlaceEnumeration)
