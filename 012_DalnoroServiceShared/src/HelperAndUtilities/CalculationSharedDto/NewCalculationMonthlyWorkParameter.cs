@@ -370,11 +370,11 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         public int SumDailyWithSalaryMors => DailyShT + DailyEstelajiT + DailyHardWorkT + DailyEducationalT + DailySportT + DailyMarriageT + DailyDeathT + DailyJanbaziT + DailyEncouragementT + DailyOfficialT + DailyByContractT;
 
         /// <summary>
-        /// Found by subtraction, so it holds every daily count except the four Bh ones. That
-        /// includes CountDailyBimT and CountDailyZayemanT. Any count added to CountDailyMors later
+        /// Found by subtraction, so it holds every daily count except the four Bh ones,
+        /// CountDailyBimT and CountDailyZayemanT. Any count added to CountDailyMors later
         /// also flows into this value.
         /// </summary>
-        public int CountDailyWithSalaryMors => CountDailyMors - CountDailyBhMors;
+        public int CountDailyWithSalaryMors => CountDailyMors - CountDailyBhAndBimAndZayemanMors;
 
         /// <summary>
         /// Sums the 17 daily counts. CountDailyShOffT and CountDailyBhOffT are not part of it. The
