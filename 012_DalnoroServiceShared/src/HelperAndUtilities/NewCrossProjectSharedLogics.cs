@@ -132,7 +132,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities
                             result.Sum = morMamTimeData.GetTotalEmployeeKaraneDurationInHourMinuteForSevenSalary();
                             break;
                         case KasrEsthTypeEnumeration.OneSixth:
-                            result.Sum = morMamTimeData.GetTotalEmployeeKaraneDurationInHourMinuteForSevenSalary();
+                            result.Sum = morMamTimeData.GetTotalEmployeeKaraneDurationInHourMinute();
                             break;
                         case KasrEsthTypeEnumeration.No:
                             result.Sum = morMamTimeData.DayInOutDuration();
@@ -366,13 +366,13 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities
 	    }
 
         /// <summary>
-        /// Note the first test is "not Friday", so every non-Friday day returns CalculateExtraTime
-        /// and the later branches are reached only on Fridays.
+        /// Fridays and holidays return CalculateExtraTime; the later branches are reached only on
+        /// ordinary non-Friday days.
         /// </summary>
         public static int CalculateEstehghaghiDayTime(EsthDayTimeData esthDayTimeData)
         {
             int result;
-            if (!esthDayTimeData.IsFriday())
+            if (esthDayTimeData.IsFriday())
             {
                 result = esthDayTimeData.CalculateExtraTime();
             }
