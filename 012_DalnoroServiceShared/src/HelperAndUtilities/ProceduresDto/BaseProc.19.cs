@@ -85,7 +85,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
             get
             {
                 var prevShiftInfo = employeeWorkData.HCalculationEmployeeDailyImprovedInfo.HTodayShiftDayInfo;
-                var prevShiftPartDays = prevShiftInfo?.ShiftPartDayInfo;
+                var prevShiftPartDays = prevShiftInfo?.ShiftRestPartDayInfo;
 
                 if (prevShiftPartDays == null || prevShiftPartDays.Length < 1) return ShiftConstants.c_INVALID_TIME;
 
@@ -94,7 +94,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
             set
             {
                 var prevShiftInfo = employeeWorkData.HCalculationEmployeeDailyImprovedInfo.HTodayShiftDayInfo;
-                var prevShiftPartDays = prevShiftInfo?.ShiftPartDayInfo;
+                var prevShiftPartDays = prevShiftInfo?.ShiftRestPartDayInfo;
                 if (prevShiftPartDays == null) return;
                 if (prevShiftPartDays.Length >= 1) 
                     prevShiftPartDays[0].StartTime = value;
