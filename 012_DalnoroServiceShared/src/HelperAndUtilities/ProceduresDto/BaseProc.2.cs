@@ -26,7 +26,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
         /// </summary>
         protected int MorToKasrPt { get { return employeeWorkData.MorToKasrPt.ToInt(); } set { employeeWorkData.MorToKasrPt = value; } }
 
-        protected int MorToKasrT { get { return employeeWorkData.MorToKasrPt.ToInt(); } set { employeeWorkData.MorToKasrPt = value; } }
+        protected int MorToKasrT { get { return employeeWorkData.MorToKasrT.ToInt(); } set { employeeWorkData.MorToKasrT = value; } }
 
         protected int MorShToKasrPt { get { return employeeWorkData.MorShToKasrPt.ToInt(); } set { employeeWorkData.MorShToKasrPt = value; } }
 
