@@ -327,10 +327,10 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
                     {
                         for (int ndx = 0; ndx < NofCard; ndx += 2)
                         {
-                            if (ndx < NofCard)
+                            if (ndx + 1 < NofCard)
                             {
-                                ScriptDataFile irFile1 = DataFils(ndx - 1);
-                                ScriptDataFile irFile2 = DataFils(ndx);
+                                ScriptDataFile irFile1 = DataFils(ndx);
+                                ScriptDataFile irFile2 = DataFils(ndx + 1);
                                 intExitValue += CustomInternalCalculateMinuteDiffrenceForTwoTime(irFile1.GetScriptMinuteTimeDuration(), irFile2.GetScriptMinuteTimeDuration(), time1, time2);
                             }
                         }
@@ -400,9 +400,9 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
                             }
                         }
                         // Middle punches are read as pairs (ndx, ndx + 1), starting at index 1.
-                        // The first and last punches are handled above, so the loop stops three
+                        // The first and last punches are handled above, so the loop stops two
                         // short of the count.
-                        for (int ndx = 1; ndx < NofCard - 3; ndx += 2)
+                        for (int ndx = 1; ndx < NofCard - 2; ndx += 2)
                         {
                             ScriptDataFile arFile1 = DataFils(ndx);
                             ScriptDataFile arFile2 = DataFils(ndx + 1);
