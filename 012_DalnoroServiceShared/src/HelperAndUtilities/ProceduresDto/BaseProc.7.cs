@@ -114,15 +114,15 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto {
         #region  دقیقه تاخیر به موکول
 
         /// <summary>
-        /// Reads and writes DelayP, not a DelayN field, while the other "ToNull" properties use the
+        /// Reads and writes DelayN, like the other "ToNull" properties that use the
         /// N accessors (HurryN, AbsenceN, KasrN).
         /// </summary>
         protected int DelayToNull {
             get {
                 var val = employeeWorkData.CalculationDayRelatedDataInInterval();
-                return val == null ? 0 : val.DelayP().ToInt();
+                return val == null ? 0 : val.DelayN().ToInt();
             }
-            set { if (employeeWorkData.CalculationDayRelatedDataInInterval() != null) employeeWorkData.CalculationDayRelatedDataInInterval().DelayP(value); }
+            set { if (employeeWorkData.CalculationDayRelatedDataInInterval() != null) employeeWorkData.CalculationDayRelatedDataInInterval().DelayN(value); }
         }
 
         #endregion
