@@ -1,6 +1,7 @@
 using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using MD.PersianDateTime;
+using System;
 namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
 {
     /// <summary>
@@ -123,18 +124,14 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
         {
             get
             {
-                // Difference of the integer forms of the month's end and start dates. No 1 is
-                // added, so an inclusive day count would come out one short. The result is a true
-                // day count only if both dates fall in the same month of the same year, where only
-                // the day part differs; across a month or year boundary the subtraction also picks
-                // up the month and year parts.
+                // Inclusive count of calendar days from the month's start date to its end date.
                 PersianDateTime _tmpPDT = EndOfMo_Date;
 
-                int lastDay = _tmpPDT.ToInteger();
+                DateTime lastDay = _tmpPDT.ToDateTime().Date;
 
                 _tmpPDT = StartOfMo_Date;
 
-                return (lastDay - _tmpPDT.ToInteger());
+                return (lastDay - _tmpPDT.ToDateTime().Date).Days + 1;
             }
         }
 
@@ -161,7 +158,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
         {
             get
             {
-                // Integer form of the start date, the same value Emp_Days subtracts.
+                // Integer form of the start date.
                 PersianDateTime _tmpPDT = StartOfMo_Date;
 
                 return _tmpPDT.ToInteger();
@@ -172,7 +169,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
         {
             get
             {
-                // Integer form of the end date, the same value Emp_Days subtracts from.
+                // Integer form of the end date.
                 PersianDateTime _tmpPDT = EndOfMo_Date;
 
                 return _tmpPDT.ToInteger();
