@@ -61,8 +61,8 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
                     }
                 }
 
-                // The exit allowance is only applied when there are more than two waiting cards.
-                if (count > 2)
+                // The exit allowance is only applied when there are at least two waiting cards.
+                if (count >= 2)
                 {
                     start = 0;
                     end = 0;
