@@ -609,10 +609,8 @@ namespace WorkFlows.Web.Employee.UC
                 errorMsg = "تاریخ شروع را وارد نمایید.";
                 return ValidationResult.InValid;
             }
-            // The date is rejected only when it is not 10 characters long and also fails
-            // ShDate.IsDateValid; a 10-character string passes this check without IsDateValid
-            // being called.
-            if ((EditStartDate.DateSelect.Length != 10) && !ShDate.IsDateValid(EditStartDate.DateSelect))
+            // The date is rejected when it is not 10 characters long or fails ShDate.IsDateValid.
+            if ((EditStartDate.DateSelect.Length != 10) || !ShDate.IsDateValid(EditStartDate.DateSelect))
             {
                 errorMsg = "تاریخ شروع را درست وارد نمایید.";
                 return ValidationResult.InValid;
@@ -622,7 +620,7 @@ namespace WorkFlows.Web.Employee.UC
                 errorMsg = "تاریخ پایان را وارد نمایید.";
                 return ValidationResult.InValid;
             }
-            if ((EditEndDate.DateSelect.Length != 10) && !ShDate.IsDateValid(EditEndDate.DateSelect))
+            if ((EditEndDate.DateSelect.Length != 10) || !ShDate.IsDateValid(EditEndDate.DateSelect))
             {
                 errorMsg = "تاریخ پایان را درست وارد نمایید.";
                 return ValidationResult.InValid;
