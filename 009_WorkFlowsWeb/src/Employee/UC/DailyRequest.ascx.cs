@@ -518,9 +518,8 @@ namespace WorkFlows.Web.Employee.UC
                 return ValidationResult.Fail;
             }
 
-            // The date is rejected only when it has the wrong length and also fails IsDateValid. A
-            // 10-character string skips the validity check.
-            if (EditStartDate.DateSelect.Length != 10 && !ShDate.IsDateValid(EditStartDate.DateSelect))
+            // The date is rejected when it has the wrong length or fails IsDateValid.
+            if (EditStartDate.DateSelect.Length != 10 || !ShDate.IsDateValid(EditStartDate.DateSelect))
             {
                 errorMsg = "تاریخ شروع را درست وارد نمایید.";
                 return ValidationResult.Fail;
@@ -532,7 +531,7 @@ namespace WorkFlows.Web.Employee.UC
                 return ValidationResult.Fail;
             }
 
-            if (EditEndDate.DateSelect.Length != 10 && !ShDate.IsDateValid(EditEndDate.DateSelect))
+            if (EditEndDate.DateSelect.Length != 10 || !ShDate.IsDateValid(EditEndDate.DateSelect))
             {
                 errorMsg = "تاریخ پایان را درست وارد نمایید.";
                 return ValidationResult.Fail;
@@ -839,8 +838,8 @@ namespace WorkFlows.Web.Employee.UC
             }
 
             // The person list depends on the selected card, so it is reloaded whenever the card
-            // changes.
-            if (MC.UserData.IsClerical || MC.UserData.IsManager)
+            // changes while the list is shown.
+            if (EditEmpNo.Visible)
             {
                 LoadEditEmpNo();
             }
