@@ -114,8 +114,8 @@ namespace WorkFlows.Web.Employee.UC
                 EditDuration.Visible = false; lblDuration.Visible = false;
             }
             // The staff list depends on the selected card, so it is reloaded whenever the card
-            // changes.
-            if (MC.UserData.IsClerical || MC.UserData.IsManager)
+            // changes while the list is shown.
+            if (EditEmpNo.Visible)
             {
                 LoadEditEmpNo();
             }
@@ -337,13 +337,10 @@ namespace WorkFlows.Web.Employee.UC
                 errMSG = "تاریخ را وارد نمایید.";
                 return ValidationResult.Undone;
             }
-            if (EditForgetDate.DateSelect.Length != 10)
+            if (EditForgetDate.DateSelect.Length != 10 || !ShDate.IsDateValid(EditForgetDate.DateSelect))
             {
-                if (!ShDate.IsDateValid(EditForgetDate.DateSelect))
-                {
-                    errMSG = "تاریخ را درست وارد نمایید.";
-                    return ValidationResult.Undone;
-                }
+                errMSG = "تاریخ را درست وارد نمایید.";
+                return ValidationResult.Undone;
             }
             // The non-short-circuit | evaluates both sides. A start time of 0 is rejected even
             // when it parses, so the 00:00 default set by ResetEditors must be changed before
