@@ -137,7 +137,7 @@ namespace WorkFlows.Web.Employee.UC
         protected void EditCards_SelectedIndexChanged(object sender, EventArgs e)
         {
             ManagerVisibleTaker();
-            if (MC.UserData.IsClerical || MC.UserData.IsManager)
+            if (EditEmpNo.Visible)
             {
                 LoadEditEmpNo();
             }
@@ -244,10 +244,9 @@ namespace WorkFlows.Web.Employee.UC
                 EditEndTime.Text = UtilitiesTools.MakeTimeFormat((CurrentRequest.EndHour).ToString());
                 Edit_Description.Text = CurrentRequest.Description;
                 EditTransferCost.Text = CurrentRequest.TransferCost.ToString(System.Globalization.CultureInfo.InvariantCulture);
-                // The index is taken directly from the stored vehicle value, so this relies on the
-                // list order matching the stored values.
-                EditDeviceBack.SelectedIndex = (int)CurrentRequest.DeviceBack;
-                EditDeviceWent.SelectedIndex = (int)CurrentRequest.DeviceWent;
+                // The vehicle lists are set by the stored vehicle id, matched against the list values.
+                EditDeviceBack.SelectedIndex = EditDeviceBack.Items.IndexOf(EditDeviceBack.Items.FindByValue(CurrentRequest.DeviceBack.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+                EditDeviceWent.SelectedIndex = EditDeviceWent.Items.IndexOf(EditDeviceWent.Items.FindByValue(CurrentRequest.DeviceWent.ToString(System.Globalization.CultureInfo.InvariantCulture)));
                 // The request's employee is added if the manager list lacks them, so an existing
                 // request always shows its owner.
                 if (EditEmpNo.Items.FindByValue(CurrentRequest.EmpNo.ToString()) == null)
@@ -479,9 +478,8 @@ namespace WorkFlows.Web.Employee.UC
                 errorMsg = "تاریخ درخواست را وارد نمایید.";
                 return ValidationResult.Fail;
             }
-            // This fails only when the length is not 10 and ShDate.IsDateValid also rejects the
-            // text.
-            if (EditRequestDate.DateSelect.Length != 10 && !ShDate.IsDateValid(EditRequestDate.DateSelect))
+            // This fails when the length is not 10 or ShDate.IsDateValid rejects the text.
+            if (EditRequestDate.DateSelect.Length != 10 || !ShDate.IsDateValid(EditRequestDate.DateSelect))
             {
                 errorMsg = "تاریخ درخواست را درست وارد نمایید.";
                 return ValidationResult.Fail;
