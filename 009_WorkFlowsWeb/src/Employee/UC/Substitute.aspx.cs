@@ -228,7 +228,7 @@ namespace WorkFlows.Web.Employee.UC
                 lblErr.Text = "تاریخ شروع را وارد نمایید";
                 isValid = false;
             }
-            else if (Edit_S_FDate.DateSelect.Length != 10 && !ShDate.IsDateValid(Edit_S_FDate.DateSelect))
+            else if (Edit_S_FDate.DateSelect.Length != 10 || !ShDate.IsDateValid(Edit_S_FDate.DateSelect))
             {
                 lblErr.Text = "تاریخ شروع را درست وارد نمایید.";
                 isValid = false;
@@ -238,7 +238,7 @@ namespace WorkFlows.Web.Employee.UC
                 lblErr.Text = "تاریخ پایان را وارد نمایید";
                 isValid = false;
             }
-            else if (Edit_S_TDate.DateSelect.Length != 10 && !ShDate.IsDateValid(Edit_S_TDate.DateSelect))
+            else if (Edit_S_TDate.DateSelect.Length != 10 || !ShDate.IsDateValid(Edit_S_TDate.DateSelect))
             {
                 lblErr.Text = "تاریخ پایان را درست وارد نمایید.";
                 isValid = false;
