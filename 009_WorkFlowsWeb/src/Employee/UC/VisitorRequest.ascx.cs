@@ -341,7 +341,7 @@ namespace WorkFlows.Web.Employee.UC
                 msg = "تاریخ درخواست را وارد نمایید.";
                 result = false;
             }
-            else if ((EditRequestDate.DateSelect.Length != 10) && (!ShDate.IsDateValid(EditRequestDate.DateSelect)))
+            else if ((EditRequestDate.DateSelect.Length != 10) || (!ShDate.IsDateValid(EditRequestDate.DateSelect)))
             {
                 msg = "تاریخ درخواست را صحیح وارد نمایید.";
                 result = false;
