@@ -347,7 +347,7 @@ namespace WorkFlows.Web.Employee.UC
                 lblErr.Text = @"تاریخ شروع را وارد نمایید.";
                 rtn = false;
             }
-            else if (EditRequestDate.DateSelect.Length != 10 && !ShDate.IsDateValid(EditRequestDate.DateSelect))
+            else if (EditRequestDate.DateSelect.Length != 10 || !ShDate.IsDateValid(EditRequestDate.DateSelect))
             {
                 lblErr.Text = @"تاریخ شروع را درست وارد نمایید.";
                 rtn = false;
