@@ -253,7 +253,7 @@ namespace WorkFlows.Web.Employee.UC
                 errMSG = "تاریخ شروع را وارد نمایید.";
                 return false;
             }
-            if (EditStartDate.DateSelect.Length != 10 && !ShDate.IsDateValid(EditStartDate.DateSelect))
+            if (EditStartDate.DateSelect.Length != 10 || !ShDate.IsDateValid(EditStartDate.DateSelect))
             {
                 errMSG = "تاریخ شروع را درست وارد نمایید.";
                 return false;
@@ -267,7 +267,7 @@ namespace WorkFlows.Web.Employee.UC
             // requested. In single-day mode the end date is copied from the start.
             if (MC.CurrentParamFile.WF_EzMaxDays > 1)
             {
-                if (EditEndDate.DateSelect.Length != 10 && !ShDate.IsDateValid(EditEndDate.DateSelect))
+                if (EditEndDate.DateSelect.Length != 10 || !ShDate.IsDateValid(EditEndDate.DateSelect))
                 {
                     errMSG = "تاریخ پایان را درست وارد نمایید.";
                     return false;
