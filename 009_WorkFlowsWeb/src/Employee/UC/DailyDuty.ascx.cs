@@ -100,11 +100,14 @@ namespace WorkFlows.Web.Employee.UC
         protected void BtnOk_Click(object sender, EventArgs e)
         {
             // A non-empty group selection takes over the Save button: SaveGroup runs instead of
-            // the single-person save, and the selection is cleared and replaced afterwards so the
-            // next save goes back to the single-person path.
+            // the single-person save, and once the shared fields pass validation the selection is
+            // cleared and replaced so the next save goes back to the single-person path.
             if (MC.SelectEmp!=null && MC.SelectEmp.Count>0)
             {
+                lblErr.Text = string.Empty;
                 SaveGroup();
+                if (!string.IsNullOrEmpty(lblErr.Text))
+                    return;
                 MC.SelectEmp.Clear();
                 MC.SelectEmp = new System.Web.UI.WebControls.ListItemCollection();
                 return;
