@@ -101,8 +101,11 @@ namespace WorkFlows.Web.Employee.UC
             if (MC.SelectEmp != null && MC.SelectEmp.Count > 0)
             {
                 SaveGroup();
-                // The selection is cleared and replaced with an empty collection so the next OK
-                // click goes back to a single-employee save.
+                // A failed shared check leaves its message in lblErr and keeps the selection.
+                // Otherwise the selection is cleared and replaced with an empty collection so the
+                // next OK click goes back to a single-employee save.
+                if (!string.IsNullOrEmpty(lblErr.Text))
+                    return;
                 MC.SelectEmp.Clear();
                 MC.SelectEmp = new ListItemCollection();
                 return;
