@@ -57,11 +57,15 @@ namespace WorkFlows.Web.Employee.UC
         protected void BtnOk_Click(object sender, EventArgs e)
         {
             // When employees were picked in the group popup, the OK button files one request per
-            // picked employee and skips the single-employee path. The selection is then replaced
-            // with an empty collection so the next click falls back to the single request.
+            // picked employee and skips the single-employee path. Once the shared fields pass
+            // validation, the selection is replaced with an empty collection so the next click
+            // falls back to the single request.
             if (MC.SelectEmp != null && MC.SelectEmp.Count > 0)
             {
+                lblErr.Text = string.Empty;
                 SaveGroup();
+                if (!string.IsNullOrEmpty(lblErr.Text))
+                    return;
                 MC.SelectEmp.Clear();
                 MC.SelectEmp = new ListItemCollection();
                 return;
