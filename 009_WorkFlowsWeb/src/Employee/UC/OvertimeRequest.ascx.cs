@@ -486,7 +486,11 @@ namespace WorkFlows.Web.Employee.UC
             // skipped entirely.
             if (MC.SelectEmp != null && MC.SelectEmp.Count > 0)
             {
+                lblErr.Text = string.Empty;
                 this.SaveGroup();
+                // A failed shared check leaves its message in lblErr and keeps the selection.
+                if (!string.IsNullOrEmpty(lblErr.Text))
+                    return;
                 MC.SelectEmp.Clear();
                 // A fresh empty collection is stored so the next click finds Count 0 and takes the
                 // single path.
