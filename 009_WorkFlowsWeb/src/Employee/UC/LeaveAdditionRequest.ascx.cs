@@ -246,13 +246,11 @@ namespace WorkFlows.Web.Employee.UC
         protected void BtnOk_Click(object sender, EventArgs e)
         {
             // When a group of employees was chosen in the popup, the whole save goes through
-            // SaveGroup and the single-employee path below is skipped. The selection is cleared
-            // afterwards so a later click does not resubmit the same group.
+            // SaveGroup and the single-employee path below is skipped. SaveGroup clears the
+            // selection once the group is saved, so a later click does not resubmit the same group.
             if (MC.SelectEmp != null && MC.SelectEmp.Count > 0)
             {
                 SaveGroup();
-                MC.SelectEmp.Clear();
-                MC.SelectEmp = new ListItemCollection();
                 return;
             }
             if (string.IsNullOrEmpty(EditDescription.Text) && MC.GetWCTByAction(Dalnoro.SharedConcepts.DalnoroDefinitions.WF.ActionEnum.F).NeedDesc)
@@ -487,6 +485,8 @@ namespace WorkFlows.Web.Employee.UC
                     // produced and the label is emptied.
                     ShowError((okCnt > 0 ? okCnt.ToString() + " درخواست با موفقیت ثبت شد<br />" : "") +
                         (errCnt > 0 ? errCnt.ToString() + " درخواست ناموفق ثبت شد." : ""));
+                    MC.SelectEmp.Clear();
+                    MC.SelectEmp = new ListItemCollection();
 
                 }
                 else
