@@ -245,7 +245,7 @@ namespace WorkFlows.Web.Print
         public bool IsHaveAttachment(int RequestId)
         {
             var attachmentList = Directory.GetFiles(Server.MapPath("~/Attachment"));
-            return attachmentList.Where(c => c.Contains(RequestId + "@")).Any();
+            return attachmentList.Where(c => Path.GetFileName(c).StartsWith(RequestId + "@", StringComparison.Ordinal)).Any();
         }
 
         protected void btnExportToPDF_Click(object sender, ImageClickEventArgs e)
