@@ -17,10 +17,10 @@ namespace WorkFlows.Web.Print.UC
         {
             lblDailyTitle.Text = req.Title;
             lblDailyCompnay.Text = MC.SoftwareInformation.OrganizationName;
-            lblDailyFullName.Text = req.FullName;
+            lblDailyFullName.Text = System.Web.HttpUtility.HtmlEncode(req.FullName);
             lblDailyEmpNo.Text = req.EmpNo.ToString();
             lblDailyPosition.Text = req.Postion;
-            lblDailySection.Text = req.Section;
+            lblDailySection.Text = System.Web.HttpUtility.HtmlEncode(req.Section);
             lblDailyDuration.Text = req.Duration + " روز";
             lblDailyStartDate.Text = ShDate.DateToStr(req.StartDate);
             lblDailyEndDate.Text = req.EndDate.HasValue ? ShDate.DateToStr(req.EndDate.Value) : "";
@@ -30,14 +30,14 @@ namespace WorkFlows.Web.Print.UC
 
             lblDailyApprovalTitle.Text = UtilitiesTools.SetFarsi(req.IsFinalApproved.HasValue ? (req.IsFinalApproved.Value ? "تاييد" : "رد") : "در حال بررسی");
             lblDailyApprovalDate.Text = req.ApprovalDate.HasValue ? ShDate.DateToStr(req.ApprovalDate.Value) : "";
-            lblDailyManagerFullName.Text = UtilitiesTools.SetFarsi(req.ManagerName);
+            lblDailyManagerFullName.Text = System.Web.HttpUtility.HtmlEncode(UtilitiesTools.SetFarsi(req.ManagerName));
             lblDailySubmitDate.Text = req.SubmittedDate.HasValue ? ShDate.DateToStr(req.SubmittedDate.Value) : "---";
 
             ImgDailyEmpSignature.ImageUrl = ResolveUrl(string.Format("~/UC/ReadSignature.aspx?EmpNo={0}", req.EmpNo));
             if (req.ApprovalByManagerEmpNo > 0)
             {
                 ImgDailyManagerSignature.ImageUrl = ResolveUrl(string.Format("~/UC/ReadSignature.aspx?EmpNo={0}", req.ApprovalByManagerEmpNo));
-                lblDailyManagerFullName.Text = UtilitiesTools.SetFarsi(req.ApprovalManager);
+                lblDailyManagerFullName.Text = System.Web.HttpUtility.HtmlEncode(UtilitiesTools.SetFarsi(req.ApprovalManager));
             }
             lblDailyRequestId.Text = req.RequestId.ToString();
             imgLogoDaily.ImageUrl = ResolveUrl("~/UC/GetCompanyLogo.aspx");
