@@ -416,9 +416,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 NewPartTimeKey employeePartTimeKey = keyEmployeeParttimes;
 
                 // The key format is "employeeId%year%month", for example "42%1402%7".
-                // Dictionary.Add throws if the repository returns the same employee and month
-                // twice.
-                employeePartTimesRequest.Add($"{employeePartTimeKey.EmployeeId}%{employeePartTimeKey.TimeSliceDatePersianYear}%{employeePartTimeKey.TimeSliceDatePersianMonth}", employeePartTimeKey);
+                // If the repository returns the same employee and month twice, the later row
+                // replaces the earlier one.
+                employeePartTimesRequest[$"{employeePartTimeKey.EmployeeId}%{employeePartTimeKey.TimeSliceDatePersianYear}%{employeePartTimeKey.TimeSliceDatePersianMonth}"] = employeePartTimeKey;
             }
 
             #endregion
