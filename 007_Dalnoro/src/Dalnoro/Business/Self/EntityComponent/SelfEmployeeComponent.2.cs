@@ -183,7 +183,7 @@ namespace Dalnoro.Business.Self.EntityComponent
 
             // Checks the update keys against SelfEmployeeMealsCount before writing, so each bulk
             // save is restricted to the fields of its own DTO type.
-            this.VerifyFieldsForType<SelfEmployeeMealsCount>(fieldAndValueForUpdate);
+            VerifyFieldsForType<SelfEmployeeMealsCount>(fieldAndValueForUpdate);
 
             Boolean result = this.BulkSave(predicate,
                             fieldAndValueForUpdate,
@@ -208,7 +208,7 @@ namespace Dalnoro.Business.Self.EntityComponent
 
             // Checks against SelfEmployeeMaxMealsWithDetails, which gives a different field set
             // from BulkSaveForMealsCount.
-            this.VerifyFieldsForType<SelfEmployeeMaxMealsWithDetails>(fieldAndValueForUpdate);
+            VerifyFieldsForType<SelfEmployeeMaxMealsWithDetails>(fieldAndValueForUpdate);
 
             Boolean result = this.BulkSave(predicate,
                             fieldAndValueForUpdate,
