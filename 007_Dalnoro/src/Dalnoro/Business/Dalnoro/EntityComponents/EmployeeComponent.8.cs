@@ -33,7 +33,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                 if (enrollTypeSelected != EnrollTypeEnumeration.Minutely)
                 {
-                    var countQueryJoin = this.BuildTemplateQuery(row => row.ProducerNo == (short)producer && row.EnrollType == (short)enrollTypeSelected && row.EnrollStandard == enrollStandard).Select(row => row.Emp_No).Distinct();
+                    var countQueryJoin = this.BuildTemplateQuery(row => row.ProducerNo == (short)producer && row.EnrollType == (short)enrollTypeSelected && row.EnrollStandard == (short)enrollStandard).Select(row => row.Emp_No).Distinct();
                     listTemp.AddRange(countQueryJoin.ToList());
                 }
             }
