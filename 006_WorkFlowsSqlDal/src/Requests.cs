@@ -1295,11 +1295,11 @@ namespace WorkFlows.SqlDal
             }
 
             //کوچکتر از ماه کامل در مرز تاریخ
-            int firstLenPart = startDate.DifDays(rDate[1]) + 1;
-            usedMonday = WorkFlowsDatabase.Instance.MorMam.UsedMorMam(empNo, 60, startDate, rDate[1]);
+            int firstLenPart = rDate[1].DifDays(startDate) + 1;
+            usedMonday = WorkFlowsDatabase.Instance.MorMam.UsedMorMam(empNo, 60, rDate[0], rDate[1]);
             if (CurrentParamFile.MaxMonthlyEste >= (usedMonday + firstLenPart))
             {
-                int lastLenPart = rDate[0].DifDays(endDate);
+                int lastLenPart = endDate.DifDays(rDate[1]);
                 usedMonday = WorkFlowsDatabase.Instance.MorMam.UsedMorMam(empNo, 60, rDate[0].AddMonths(1), rDate[1].AddMonths(1));
                 if (CurrentParamFile.MaxMonthlyEste < (usedMonday + lastLenPart))
                 {
@@ -1313,7 +1313,7 @@ namespace WorkFlows.SqlDal
             usedMonday = WorkFlowsDatabase.Instance.MorMam.UsedMorMam(empNo, 60, rDate[1], endDate);
             if (CurrentParamFile.MaxMonthlyEste >= (usedMonday + secondLenPart))
             {
-                int lastLenPart = rDate[0].DifDays(endDate);
+                int lastLenPart = endDate.DifDays(rDate[1]);
                 usedMonday = WorkFlowsDatabase.Instance.MorMam.UsedMorMam(empNo, 60, rDate[0].AddMonths(1),
                     rDate[1].AddMonths(1));
                 if (CurrentParamFile.MaxMonthlyEste < (usedMonday + lastLenPart))
