@@ -60,10 +60,9 @@ namespace Singletons
                             string.Format(ExceptionMessages.CanNotFindNeedDataInDbTable,
                                 string.Format("BranchCode = {0}, Date = {1}", cId, i.ToString())));
                     }
-                    // The key is "company,date" built from the date's string form.
-                    // GetCalendarFormat formats an int date into the same pattern, so the two only
-                    // meet when both render a date identically.
-                    this.calendarFormats[string.Format("{0},{1}", cId, i.ToString())] = x;
+                    // The key is "company,date" with the date as its short int, the same form
+                    // GetCalendarFormat receives, so the two keys meet.
+                    this.calendarFormats[string.Format("{0},{1}", cId, i.ToShortDateInt())] = x;
                     // This steps one day at a time by converting a day to hours. Because i starts
                     // at fromDate and the test is inclusive, toDate itself is also loaded.
                     i = i.Add((int)FractionalUnitSettings.DayAsHour * (int)CalculationDuration.OneHour);
@@ -113,7 +112,7 @@ namespace Singletons
                 shortIds.AddRange(definedEmpShiftInfo.Select(e => e.CalculationDow).Distinct().ToList());
                 foreach (var empShift in definedEmpShiftInfo)
                 {
-                    var key = string.Format("{0},{1}", empShift.EmployeeCode, empShift.Date.ToString());
+                    var key = string.Format("{0},{1}", empShift.EmployeeCode, empShift.PersianDate.ToShortDateInt());
                     // Only the first shift seen for an employee and date is kept. Later ones are
                     // not stored, and the employee code is recorded in DuplicateHandworkIds.
                     if (!this.nullableShortByKey.ContainsKey(key))
@@ -169,7 +168,7 @@ namespace Singletons
                 }
                 for (var i = tempFrom; i <= morMamInfo.ToDt && i <= endDate; i = i.Add((int) CalculationDuration.OneDay))
                 {
-                    var key = string.Format("{0},{1}", morMamInfo.BranchCode, i.ToString());
+                    var key = string.Format("{0},{1}", morMamInfo.BranchCode, i.ToShortDateInt());
                     // Overlapping periods for a branch keep the first one per day. The branch code
                     // is added to the same duplicate list as employee codes, and it is added once
                     // for each clashing day.
