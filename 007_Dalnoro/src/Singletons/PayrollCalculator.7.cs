@@ -120,7 +120,7 @@ namespace Singletons
                         {
                             // This key includes DataFileId, so a record reloaded with the same
                             // type, date and id overwrites the earlier entry. The type-and-date
-                            // list below would still gain a duplicate key string for it.
+                            // list below names its key only once.
                             string keyDatafile = string.Format(ThreePartKeyFormat, dataFile.Type, dataFile.ShiftDate, dataFile.DataFileId);
                             string keyDataFileBySite = string.Format("{0},{1}", dataFile.Type, dataFile.ShiftDate);
 
@@ -147,7 +147,8 @@ namespace Singletons
                             // without scanning DataFileInfosByKey.
                             if (StringListsByKey.TryGetValue(keyDataFileBySite, out List<string> valuex))
                             {
-                                valuex.Add(keyDatafile);
+                                if (!valuex.Contains(keyDatafile))
+                                    valuex.Add(keyDatafile);
                             }
                             else
                             {
