@@ -324,12 +324,11 @@ namespace Singletons
                 // Loading must finish before RunCalculation, which works on the data it registers.
                 LoadWorkData();
                 RunCalculation();
-            }
 
-            // The array is returned after the lock is released, so a concurrent run on the same
-            // instance can replace the workData field. The caller gets whichever array the field
-            // held at the moment of return.
-            return workData;
+                // The array is read while the lock is held, so a concurrent run on the same
+                // instance cannot replace what this call returns.
+                return workData;
+            }
 
         }
 
