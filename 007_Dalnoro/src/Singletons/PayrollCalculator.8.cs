@@ -148,9 +148,9 @@ namespace Singletons
         }
 
         /// <summary>
-        /// Year specs are appended once per date key for all branch employees, with no branch
-        /// filter, so with three date keys an employee can contribute up to three sets of rows. The
-        /// list is only added to here.
+        /// Year specs are appended once per date key for the employees whose Branch matches that
+        /// key's YearMerhal, as LoadMorMamKardex selects them, so each employee gets the rows of
+        /// its own date. The list is only added to here.
         /// </summary>
         private void LoadEmpYearSpecs(NewDalnoroEmployeeComponent _dalnoroEmployeeComponent)
         {
@@ -162,6 +162,7 @@ namespace Singletons
                     //EmpYearSpecStandardReceivedData
                     this.EmpYearSpecs.AddRange(
                     _dalnoroEmployeeComponent.BuildYearSpecReport(EmployeeBranches
+                        .Where(t => t.Branch == currentDateInfo.YearMerhal)
                         .Select(t => t.Employee).ToList(), currentDateInfo.DateMergal,
                          currentDateInfo.DateMergal)
                          .ToList());
