@@ -1147,8 +1147,8 @@ namespace Singletons
           // key from ToShortDateInt, so both must format the same way for lookups to match.
           var dataFileKey = string.Format(DataFileInfoKey, dataFileInfo.EmployeeId, dataFileInfo.ProcessDate, dataFileInfo.RecordNumber);
           var employeeDayKey = string.Format(DataFileDayKey, dataFileInfo.EmployeeId, dataFileInfo.ProcessDate);
-          // The same record seen twice is stored once, but its key is still added to the day's key
-          // list below.
+          // The same record seen twice is stored once, and its key is listed once in the day's
+          // key list below.
           if (!m_dataFileInfo.ContainsKey(dataFileKey))
           {
             m_dataFileInfo.Add(dataFileKey, dataFileInfo);
@@ -1156,7 +1156,10 @@ namespace Singletons
 
           if (m_dataInfoPerMor.ContainsKey(employeeDayKey))
           {
-            m_dataInfoPerMor[employeeDayKey].Add(dataFileKey);
+            if (!m_dataInfoPerMor[employeeDayKey].Contains(dataFileKey))
+            {
+              m_dataInfoPerMor[employeeDayKey].Add(dataFileKey);
+            }
           }
           else
           {
