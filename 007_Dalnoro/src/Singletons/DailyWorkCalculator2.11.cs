@@ -59,7 +59,7 @@ namespace Singletons
                                         // time and night-shift time end up in one total. For
                                         // example, a requirement of 480 and an interval of 540
                                         // send 60 minutes here.
-                                        HazelBeaconTwo.Invoke(InstanceHolder02530.Invoke(calculationDayRelatedDataInInterval), minutes - dailyRequirement.GetValueOrDefault());
+                                        HazelBeaconTwo.Invoke(parameterTemp, InstanceHolder07.Invoke(parameterTemp) + minutes - dailyRequirement.GetValueOrDefault());
                                         result = EmbeddedDataReader.ReadInt32(104568);
                                     }
                                     else
@@ -94,7 +94,7 @@ namespace Singletons
                                     {
                                         // The overtime excess shares a total with holiday minutes
                                         // of this period.
-                                        StaticHolder1102.Invoke(InstanceHolder02530.Invoke(calculationDayRelatedDataInInterval), minutes - dailyRequirement.GetValueOrDefault());
+                                        StaticHolder1102.Invoke(parameterTemp, StateMarker136.Invoke(parameterTemp) + minutes - dailyRequirement.GetValueOrDefault());
                                         result = EmbeddedDataReader.ReadInt32(104576);
                                     }
                                     else
@@ -155,7 +155,7 @@ namespace Singletons
                                     {
                                         // Excess beyond the requirement into the middle-period
                                         // total that NightShift also fills.
-                                        AlpineHolder.Invoke(InstanceHolder02530.Invoke(calculationDayRelatedDataInInterval), minutes - dailyRequirement.GetValueOrDefault());
+                                        AlpineHolder.Invoke(parameterTemp, SlotHolder0542.Invoke(parameterTemp) + minutes - dailyRequirement.GetValueOrDefault());
                                         result = EmbeddedDataReader.ReadInt32(104584);
                                     }
                                     else
@@ -182,7 +182,7 @@ namespace Singletons
                                     {
                                         // Overtime excess into the middle-period total shared with
                                         // Holiday.
-                                        InstanceHolder11224.Invoke(InstanceHolder02530.Invoke(calculationDayRelatedDataInInterval), minutes - dailyRequirement.GetValueOrDefault());
+                                        InstanceHolder11224.Invoke(parameterTemp, Marker0243.Invoke(parameterTemp) + minutes - dailyRequirement.GetValueOrDefault());
                                         result = EmbeddedDataReader.ReadInt32(104592);
                                     }
                                     else
@@ -234,7 +234,7 @@ namespace Singletons
                                     {
                                         // Excess into the late-period total that NightShift also
                                         // fills.
-                                        InstanceHolder03221.Invoke(InstanceHolder02530.Invoke(calculationDayRelatedDataInInterval), minutes - dailyRequirement.GetValueOrDefault());
+                                        InstanceHolder03221.Invoke(parameterTemp, SingletonHolder13916.Invoke(parameterTemp) + minutes - dailyRequirement.GetValueOrDefault());
                                         result = EmbeddedDataReader.ReadInt32(104600);
                                     }
                                     else
@@ -261,7 +261,7 @@ namespace Singletons
                                     {
                                         // Overtime excess into the late-period total shared with
                                         // Holiday.
-                                        SlotHolder014.Invoke(InstanceHolder02530.Invoke(calculationDayRelatedDataInInterval), minutes - dailyRequirement.GetValueOrDefault());
+                                        SlotHolder014.Invoke(parameterTemp, Marker032.Invoke(parameterTemp) + minutes - dailyRequirement.GetValueOrDefault());
                                         result = EmbeddedDataReader.ReadInt32(104608);
                                     }
                                     else
@@ -314,7 +314,7 @@ namespace Singletons
                                     {
                                         // Excess into the no-period total that NightShift also
                                         // fills.
-                                        SingletonHolder14628.Invoke(InstanceHolder02530.Invoke(calculationDayRelatedDataInInterval), minutes - dailyRequirement.GetValueOrDefault());
+                                        SingletonHolder14628.Invoke(parameterTemp, SingletonHolder04617.Invoke(parameterTemp) + minutes - dailyRequirement.GetValueOrDefault());
                                         result = EmbeddedDataReader.ReadInt32(104616);
                                     }
                                     else
@@ -342,7 +342,7 @@ namespace Singletons
                                     {
                                         // Overtime excess into the no-period total shared with
                                         // Holiday.
-                                        SingletonHolder0148.Invoke(InstanceHolder02530.Invoke(calculationDayRelatedDataInInterval), minutes - dailyRequirement.GetValueOrDefault());
+                                        SingletonHolder0148.Invoke(parameterTemp, InstanceHolder0236.Invoke(parameterTemp) + minutes - dailyRequirement.GetValueOrDefault());
                                         result = EmbeddedDataReader.ReadInt32(104624);
                                     }
                                     else
