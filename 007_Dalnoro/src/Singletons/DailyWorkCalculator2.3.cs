@@ -288,7 +288,10 @@ namespace Singletons
                                     {
                                         if (secondEnd <= SingletonHolder091.Invoke(shiftDay))
                                         {
-                                            gapCoveredMinutes += secondEnd - secondStart;
+                                            if (!SingletonHolder14910.Call())
+                                            {
+                                                gapCoveredMinutes += secondEnd - secondStart;
+                                            }
                                         }
                                     }
                                 }
@@ -496,8 +499,8 @@ namespace Singletons
                                         {
                                             if (secondEnd <= SingletonHolder091.Invoke(shiftDay))
                                             {
-                                                // Unlike the first card group, the shift-window
-                                                // fallback here also skips coverage when
+                                                // As in the first card group, the shift-window
+                                                // fallback skips coverage when
                                                 // SingletonHolder14910 is true.
                                                 if (!SingletonHolder14910.Call())
                                                 {
