@@ -464,14 +464,14 @@ namespace Singletons
                 }
 
                 // A start before SingletonHolder1404's boundary records restHour. It also records
-                // the time from start to shift end that is left after removing workHour and
-                // restHour, and that value may be negative.
+                // the time from start to shift end that is left after removing workHour, which
+                // already holds the restHour minutes.
                 if (SingletonMarker147.Invoke(dalnoroCalculationDataFileInfo) <
                     SingletonHolder1404.Invoke(SingletonHolder02825.Invoke(dalnoroCalculationDayRelatedDataInInterval)))
                 {
                     int outsideMinutes = AcornHolder2.Invoke(SingletonHolder02825.Invoke(dalnoroCalculationDayRelatedDataInInterval)) -
                                          SingletonMarker147.Invoke(dalnoroCalculationDataFileInfo) -
-                                         (workHour + restHour);
+                                         workHour;
                     ApplyAdjustmentKind(restHour, (AdjustmentKind)EmbeddedDataReader.ReadInt32(102572),
                         (CalculationMode2)EmbeddedDataReader.ReadInt32(102576), dalnoroCalculationDayRelatedDataInInterval);
                     ApplyAdjustmentKind(outsideMinutes, (AdjustmentKind)EmbeddedDataReader.ReadInt32(102580),
