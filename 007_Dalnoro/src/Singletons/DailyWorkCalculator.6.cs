@@ -676,11 +676,10 @@ namespace Singletons
                                                   (SingletonHolder10929.Invoke(dateInfo) - SingletonHolder02722.Invoke(dateInfo));
                                     }
 
-                                    // The excess is squared before it is subtracted, so the
-                                    // penalty grows quadratically. For example, an excess of 3
-                                    // removes 9.
+                                    // The excess is subtracted directly, so for example an
+                                    // excess of 3 removes 3.
                                     StaticHolder028.Invoke(monthlyWorkParameters,
-                                        SingletonHolderOneHundredTwelve.Invoke(monthlyWorkParameters) - excess*excess);
+                                        SingletonHolderOneHundredTwelve.Invoke(monthlyWorkParameters) - excess);
                                 }
                             }
                         }
