@@ -149,7 +149,7 @@ namespace Singletons
                                 alternateMinutes = EmbeddedDataReader.ReadInt32(93168);
                             }
                             // In the split path the result and interval minutes cover only the
-                            // extra range. The unsplit path below uses shiftStart..exit instead.
+                            // extra range. The unsplit path below uses its own range as well.
                             result = BuildDailyResult(rangeStart, rangeEnd, StaticHolder21.Invoke(employeeRule), BriskForge.Invoke(employeeRule), InstanceHolder09915.Invoke(employeeRule));
                             ZephyrHolder2.Invoke(parameters, ServiceHolder145.Invoke(parameters) + CalculateIntervalWorkMinutes(rangeStart, rangeEnd, employeeWorkData));
                         }
@@ -180,8 +180,8 @@ namespace Singletons
                             afterLimitMinutes = exitTime > shiftLimit ? exitTime - shiftLimit : EmbeddedDataReader.ReadInt32(93192);
                             regularMinutes = EmbeddedDataReader.ReadInt32(93196);
                             alternateMinutes = EmbeddedDataReader.ReadInt32(93200);
-                            result = BuildDailyResult(shiftStart, exitTime, StaticHolder21.Invoke(employeeRule), BriskForge.Invoke(employeeRule), InstanceHolder09915.Invoke(employeeRule));
-                            ZephyrHolder2.Invoke(parameters, ServiceHolder145.Invoke(parameters) + CalculateIntervalWorkMinutes(shiftStart, exitTime, employeeWorkData));
+                            result = BuildDailyResult(rangeStart, rangeEnd, StaticHolder21.Invoke(employeeRule), BriskForge.Invoke(employeeRule), InstanceHolder09915.Invoke(employeeRule));
+                            ZephyrHolder2.Invoke(parameters, ServiceHolder145.Invoke(parameters) + CalculateIntervalWorkMinutes(rangeStart, rangeEnd, employeeWorkData));
                         }
 
                         // The range bounds are written to the data file only when the recorded
