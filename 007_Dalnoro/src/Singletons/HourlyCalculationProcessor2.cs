@@ -213,7 +213,21 @@ namespace Singletons
                 if (readData.Any())
                 {
                     // Correction Process
-                    var correctedData = daySituationModification.PreprocessEmployeeWorkData(readData);
+                    CalculationHourlyEmployeeWorkData[] correctedData;
+                    try
+                    {
+                        correctedData = daySituationModification.PreprocessEmployeeWorkData(readData);
+                    }
+                    catch (Exception exception)
+                    {
+                        LogCalculationProcessException(exception, "Error On Calculation Preprocess");
+
+                        foreach (var workData in readData)
+                        {
+                            workData.AddError(CalculationProcessErrors.CalculationStatusUnknownErrorOnPreprocess);
+                        }
+                        correctedData = readData;
+                    }
 
                     lock (employeeWorkedDataGenerated)
                     {
@@ -252,7 +266,19 @@ namespace Singletons
                     // Recalculation process
                     if (engineConfigurations.IsCalculationEnabled)
                     {
-                        calculationComponent.CalculateEmployees(readData);
+                        try
+                        {
+                            calculationComponent.CalculateEmployees(readData);
+                        }
+                        catch (Exception exception)
+                        {
+                            LogCalculationProcessException(exception, "Error On Calculation Process");
+
+                            foreach (var workData in readData)
+                            {
+                                workData.AddError(CalculationProcessErrors.CalculationStatusUnknownErrorOnCalculationProcess);
+                            }
+                        }
                     }
 
                     lock (employeeCorrectedWorkData)
