@@ -167,11 +167,13 @@ namespace Singletons
 
                     // Only when this flag is absent is the last card treated as an open trailing
                     // card. It then adds its own stored amount, because it has no later card to
-                    // pair with.
+                    // pair with. The missed-pair flag is set only for an odd card count, where
+                    // the last card is an entry with no exit.
                     if (!SingletonHolder0448.Invoke(interval, (Dalnoro.SharedConcepts.DalnoroDefinitions.CalculationProcessFlags)EmbeddedDataReader.ReadInt32(109344)))
                     {
-                        SingletonHolder14426.Invoke(SingletonHolder05830.Invoke(workData),
-                                                   Convert.ToBoolean(EmbeddedDataReader.ReadInt32(109348)));
+                        if (Sentinel1203.Invoke(interval) % 2 == 1)
+                            SingletonHolder14426.Invoke(SingletonHolder05830.Invoke(workData),
+                                                       Convert.ToBoolean(EmbeddedDataReader.ReadInt32(109348)));
                         ProcessTrailingCard(workData);
                     }
 
@@ -237,10 +239,11 @@ namespace Singletons
             var workParameter = InstanceHolder033.Invoke(interval);
 
             var offset = InstanceHolder01017.Invoke(InstanceHolder05123.Invoke(workData));
-            // The offset is applied only when it has a value. The second test uses the
+            // The offset is applied only when the day allows it, as for the paired card in
+            // ProcessEntryInterval, and only when it has a value. The second test uses the
             // non-short-circuit &, so the value is read and the presence check runs again even
             // when the first comparison fails.
-            if (InstanceHolder706.InvokeStatic(ref offset)) {
+            if (SingletonHolder00627.Invoke(SingletonHolder05830.Invoke(workData)) && InstanceHolder706.InvokeStatic(ref offset)) {
                 offset = InstanceHolder01017.Invoke(InstanceHolder05123.Invoke(workData));
                 var threshold = EmbeddedDataReader.ReadInt32(109368);
                 if (DefaultHolder093.InvokeStatic(ref offset) > threshold & InstanceHolder706.InvokeStatic(ref offset))
