@@ -53,9 +53,9 @@ namespace Singletons
                                     // this branch still runs and still resets the allowance.
                                     if (duration >= OptionalValue.Call(ref remaining))
                                     {
-                                        // The spill setter receives the excess minutes directly.
-                                        // The bucket's current value is not read first.
-                                        Holder0774.Invoke(DailyParameterProvider.Invoke(CalculationDayRelatedData), duration - OptionalValue.Call(ref remaining));
+                                        // The excess minutes are added to the spill bucket's
+                                        // current value.
+                                        Holder0774.Invoke(parameters, InstanceHolder11919.Invoke(parameters) + duration - OptionalValue.Call(ref remaining));
                                         RemainingSetter.Call(ref result, MinuteLimits.ReadInt32(96484));
                                     }
                                     else
@@ -68,7 +68,8 @@ namespace Singletons
                                 }
                                 else
                                 {
-                                    Holder0774.Invoke(DailyParameterProvider.Invoke(CalculationDayRelatedData), duration);
+                                    DailyWorkParameterTemp parameters = DailyParameterProvider.Invoke(CalculationDayRelatedData);
+                                    Holder0774.Invoke(parameters, InstanceHolder11919.Invoke(parameters) + duration);
                                 }
                             }
                             else
@@ -94,7 +95,7 @@ namespace Singletons
                                     // limit value.
                                     if (duration >= OptionalValue.Call(ref remaining))
                                     {
-                                        InstanceHolder10926.Invoke(DailyParameterProvider.Invoke(CalculationDayRelatedData), duration - OptionalValue.Call(ref remaining));
+                                        InstanceHolder10926.Invoke(parameters, SingletonHolder09013.Invoke(parameters) + duration - OptionalValue.Call(ref remaining));
                                         RemainingSetter.Call(ref result, MinuteLimits.ReadInt32(96492));
                                     }
                                     else
@@ -104,7 +105,8 @@ namespace Singletons
                                 }
                                 else
                                 {
-                                    InstanceHolder10926.Invoke(DailyParameterProvider.Invoke(CalculationDayRelatedData), duration);
+                                    DailyWorkParameterTemp parameters = DailyParameterProvider.Invoke(CalculationDayRelatedData);
+                                    InstanceHolder10926.Invoke(parameters, SingletonHolder09013.Invoke(parameters) + duration);
                                 }
                             }
                             else
@@ -158,7 +160,7 @@ namespace Singletons
                                     // reset. Otherwise the allowance is reduced by the duration.
                                     if (duration >= OptionalValue.Call(ref remaining))
                                     {
-                                        FernBeacon.Invoke(DailyParameterProvider.Invoke(CalculationDayRelatedData), duration - OptionalValue.Call(ref remaining));
+                                        FernBeacon.Invoke(parameters, SlateHolder.Invoke(parameters) + duration - OptionalValue.Call(ref remaining));
                                         RemainingSetter.Call(ref result, MinuteLimits.ReadInt32(96500));
                                     }
                                     else
@@ -168,7 +170,8 @@ namespace Singletons
                                 }
                                 else
                                 {
-                                    FernBeacon.Invoke(DailyParameterProvider.Invoke(CalculationDayRelatedData), duration);
+                                    DailyWorkParameterTemp parameters = DailyParameterProvider.Invoke(CalculationDayRelatedData);
+                                    FernBeacon.Invoke(parameters, SlateHolder.Invoke(parameters) + duration);
                                 }
                             }
                             else
@@ -188,7 +191,7 @@ namespace Singletons
                                     SingletonHolder04520.Invoke(parameters, InstanceHolder543.Invoke(parameters) + MinuteClamp.Call(OptionalValue.Call(ref remaining), duration));
                                     if (duration >= OptionalValue.Call(ref remaining))
                                     {
-                                        Sentinel1074.Invoke(DailyParameterProvider.Invoke(CalculationDayRelatedData), duration - OptionalValue.Call(ref remaining));
+                                        Sentinel1074.Invoke(parameters, InstanceHolder09923.Invoke(parameters) + duration - OptionalValue.Call(ref remaining));
                                         RemainingSetter.Call(ref result, MinuteLimits.ReadInt32(96508));
                                     }
                                     else
@@ -198,7 +201,8 @@ namespace Singletons
                                 }
                                 else
                                 {
-                                    Sentinel1074.Invoke(DailyParameterProvider.Invoke(CalculationDayRelatedData), duration);
+                                    DailyWorkParameterTemp parameters = DailyParameterProvider.Invoke(CalculationDayRelatedData);
+                                    Sentinel1074.Invoke(parameters, InstanceHolder09923.Invoke(parameters) + duration);
                                 }
                             }
                             else
@@ -244,7 +248,7 @@ namespace Singletons
                                     // of being computed as 0.
                                     if (duration >= OptionalValue.Call(ref remaining))
                                     {
-                                        Sentinel0504.Invoke(DailyParameterProvider.Invoke(CalculationDayRelatedData), duration - OptionalValue.Call(ref remaining));
+                                        Sentinel0504.Invoke(parameters, InstanceHolder06324.Invoke(parameters) + duration - OptionalValue.Call(ref remaining));
                                         RemainingSetter.Call(ref result, MinuteLimits.ReadInt32(96516));
                                     }
                                     else
@@ -254,7 +258,8 @@ namespace Singletons
                                 }
                                 else
                                 {
-                                    Sentinel0504.Invoke(DailyParameterProvider.Invoke(CalculationDayRelatedData), duration);
+                                    DailyWorkParameterTemp parameters = DailyParameterProvider.Invoke(CalculationDayRelatedData);
+                                    Sentinel0504.Invoke(parameters, InstanceHolder06324.Invoke(parameters) + duration);
                                 }
                             }
                             else
@@ -274,7 +279,7 @@ namespace Singletons
                                     // give a spill of 45.
                                     if (duration >= OptionalValue.Call(ref remaining))
                                     {
-                                        InstanceHolder10212.Invoke(DailyParameterProvider.Invoke(CalculationDayRelatedData), duration - OptionalValue.Call(ref remaining));
+                                        InstanceHolder10212.Invoke(parameters, Holder034.Invoke(parameters) + duration - OptionalValue.Call(ref remaining));
                                         RemainingSetter.Call(ref result, MinuteLimits.ReadInt32(96524));
                                     }
                                     else
@@ -284,7 +289,8 @@ namespace Singletons
                                 }
                                 else
                                 {
-                                    InstanceHolder10212.Invoke(DailyParameterProvider.Invoke(CalculationDayRelatedData), duration);
+                                    DailyWorkParameterTemp parameters = DailyParameterProvider.Invoke(CalculationDayRelatedData);
+                                    InstanceHolder10212.Invoke(parameters, Holder034.Invoke(parameters) + duration);
                                 }
                             }
                             else
@@ -330,7 +336,7 @@ namespace Singletons
                                     // of them see the same current value.
                                     if (duration >= OptionalValue.Call(ref remaining))
                                     {
-                                        InstanceHolder0183.Invoke(DailyParameterProvider.Invoke(CalculationDayRelatedData), duration - OptionalValue.Call(ref remaining));
+                                        InstanceHolder0183.Invoke(parameters, LinkPreview.Invoke(parameters) + duration - OptionalValue.Call(ref remaining));
                                         RemainingSetter.Call(ref result, MinuteLimits.ReadInt32(96532));
                                     }
                                     else
@@ -340,7 +346,8 @@ namespace Singletons
                                 }
                                 else
                                 {
-                                    InstanceHolder0183.Invoke(DailyParameterProvider.Invoke(CalculationDayRelatedData), duration);
+                                    DailyWorkParameterTemp parameters = DailyParameterProvider.Invoke(CalculationDayRelatedData);
+                                    InstanceHolder0183.Invoke(parameters, LinkPreview.Invoke(parameters) + duration);
                                 }
                             }
                             else
@@ -360,7 +367,7 @@ namespace Singletons
                                     // give a spill of 15, and the allowance is reset.
                                     if (duration >= OptionalValue.Call(ref remaining))
                                     {
-                                        SingletonHolder06627.Invoke(DailyParameterProvider.Invoke(CalculationDayRelatedData), duration - OptionalValue.Call(ref remaining));
+                                        SingletonHolder06627.Invoke(parameters, SingletonHolder0223.Invoke(parameters) + duration - OptionalValue.Call(ref remaining));
                                         RemainingSetter.Call(ref result, MinuteLimits.ReadInt32(96540));
                                     }
                                     else
@@ -370,7 +377,8 @@ namespace Singletons
                                 }
                                 else
                                 {
-                                    SingletonHolder06627.Invoke(DailyParameterProvider.Invoke(CalculationDayRelatedData), duration);
+                                    DailyWorkParameterTemp parameters = DailyParameterProvider.Invoke(CalculationDayRelatedData);
+                                    SingletonHolder06627.Invoke(parameters, SingletonHolder0223.Invoke(parameters) + duration);
                                 }
                             }
                             else
