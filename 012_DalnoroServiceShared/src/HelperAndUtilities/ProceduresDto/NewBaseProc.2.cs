@@ -48,8 +48,8 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
 
         protected int MorToKasrT
         {
-            get { return employeeWorkData.MorToKasrPt; }
-            set { employeeWorkData.MorToKasrPt = value; }
+            get { return employeeWorkData.MorToKasrT; }
+            set { employeeWorkData.MorToKasrT = value; }
         }
 
         protected int MorShToKasrPt
