@@ -68,9 +68,8 @@ namespace Dalnoro.Business.Self.Dto
         {
             get
             {
-                // Counts DataFiles, not DataFilesP, despite the name; a null array gives 0 instead
-                // of throwing.
-                return _dataFiles == null ? 0 : DataFiles.Count();
+                // Counts DataFilesP, as the name says; a null array gives 0 instead of throwing.
+                return _dataFilesP == null ? 0 : DataFilesP.Count();
             }
         }
 
