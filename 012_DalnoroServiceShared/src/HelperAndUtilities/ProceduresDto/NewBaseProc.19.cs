@@ -66,18 +66,18 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
                 // This follows the same null, length and fallback pattern as GSTime2, but with its
                 // own set of blob offsets.
                 var emWorkData = employeeWorkData.DayInfo.ShiftDayRelatedInfo;
-                var tempShiftOver = emWorkData?.ShiftPartDayRelatedInfoes;
+                var tempShiftOver = emWorkData?.ShiftRestPartDayRelatedInfoes;
                 if (tempShiftOver == null || tempShiftOver.Length < EmbeddedBlobReader.ReadInt32At(1752))
                     return EmbeddedBlobReader.ReadInt32At(1756);
-                return tempShiftOver[EmbeddedBlobReader.ReadInt32At(1760)].GSTime2;
+                return tempShiftOver[EmbeddedBlobReader.ReadInt32At(1760)].RSTime1;
             }
             set
             {
                 var emWorkData = employeeWorkData.DayInfo.ShiftDayRelatedInfo;
-                var tempShiftOver = emWorkData?.ShiftPartDayRelatedInfoes;
+                var tempShiftOver = emWorkData?.ShiftRestPartDayRelatedInfoes;
                 if (tempShiftOver != null && tempShiftOver.Length >= EmbeddedBlobReader.ReadInt32At(1764))
                 {
-                    tempShiftOver[EmbeddedBlobReader.ReadInt32At(1768)].GSTime2 = value;
+                    tempShiftOver[EmbeddedBlobReader.ReadInt32At(1768)].RSTime1 = value;
                 }
             }
         }
@@ -133,14 +133,14 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
                 var tempShiftOver = emWorkData?.ShiftRestPartDayRelatedInfoes;
                 if (tempShiftOver == null || tempShiftOver.Length < EmbeddedBlobReader.ReadInt32At(1812))
                     return EmbeddedBlobReader.ReadInt32At(1816);
-                return tempShiftOver[EmbeddedBlobReader.ReadInt32At(1820)].RETime1;
+                return tempShiftOver[EmbeddedBlobReader.ReadInt32At(1820)].RETime2;
             }
             set
             {
                 var emWorkData = employeeWorkData.DayInfo.ShiftDayRelatedInfo;
                 var tempShiftOver = emWorkData?.ShiftRestPartDayRelatedInfoes;
                 if (tempShiftOver != null && tempShiftOver.Length >= EmbeddedBlobReader.ReadInt32At(1824))
-                    tempShiftOver[EmbeddedBlobReader.ReadInt32At(1828)].RETime1 = value;
+                    tempShiftOver[EmbeddedBlobReader.ReadInt32At(1828)].RETime2 = value;
             }
         }
         protected int C_ShiftMaxOver
