@@ -128,10 +128,10 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
         public Int32 R2TAbs { get { return CalculationWorkData.R2T_Abs; } set { CalculationWorkData.R2T_Abs = value; } }
         public Int32 TEz_Pay { get { return CalculationWorkData.TEz_Pay; } set { CalculationWorkData.TEz_Pay = value; } }
         /// <summary>
-        /// The getter and the setter use different fields (SpecCode2Value and Nasr_Ez), so a value
-        /// written here is not what a later read returns.
+        /// The getter and the setter both use Nasr_Ez, so a value written here is what a later
+        /// read returns.
         /// </summary>
-        public Int32 TEzafe_T { get { return CalculationWorkData.SpecCode2Value; } set { CalculationWorkData.Nasr_Ez = value; } }
+        public Int32 TEzafe_T { get { return CalculationWorkData.Nasr_Ez; } set { CalculationWorkData.Nasr_Ez = value; } }
         public Int32 TSum_Ezafe { get { return CalculationWorkData.TSum_Ezafe; } set { CalculationWorkData.TSum_Ezafe = value; } }
         public Int32 Nowbat { get { return CalculationWorkData.Nowbat; } set { CalculationWorkData.Nowbat = value; } }
         /// <summary>
