@@ -278,8 +278,7 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
     }
 
     /// <summary>
-    /// KeepZero = 0 is the default value. It is the only member here that carries WebExpositor or
-    /// EnumMember.
+    /// KeepZero = 0 is the default value. It is the only member here that carries WebExpositor.
     /// </summary>
     [DataContract]
     public enum PayWorthlessZeroEnumeration : short
@@ -287,27 +286,36 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         /// <summary>
         /// صفر را نگه دار
         /// </summary>
+        [EnumMember]
         [WebExpositor(ResourceId = @"Zero1")]
         KeepZero = 0,
         /// <summary>
         /// صفرها را با فاصله تعویض کن
         /// </summary>
+        [EnumMember]
         ConvertToSpace = 1,
         /// <summary>
         /// حذف صفر
         /// </summary>
+        [EnumMember]
         Remove = 2,
         // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
         No = 3,
+        [EnumMember]
         Number = 4,
+        [EnumMember]
         ReplaceByBlanck = 5,
+        [EnumMember]
         ReplaceByZero = 6,
+        [EnumMember]
         String = 7,
+        [EnumMember]
         Yes = 8
     }
 
     /// <summary>
-    /// NotPredefined = 3 is the only member without EnumMember.
+    /// NotPredefined = 3 marks a month spec that is not predefined.
     /// </summary>
     [DataContract]
     public enum PredefinedMonthSpecEnumeration : short
@@ -328,6 +336,7 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         /// <summary>
         /// تعریف نشده
         /// </summary>
+        [EnumMember]
         NotPredefined = 3,
 
         [EnumMember]
