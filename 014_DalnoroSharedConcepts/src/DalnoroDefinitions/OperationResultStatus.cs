@@ -100,9 +100,9 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         GeneralEndTimeMustBeGreaterThanStartTime = 25,
         [EnumMember]
-        GeneralStartDateIsNotValid = 25,
+        GeneralStartDateIsNotValid = 40,
         [EnumMember]
-        GeneralEndDateIsNotValid = 25,
+        GeneralEndDateIsNotValid = 41,
         [EnumMember]
         GeneralExpressionIsNull=26,
         [EnumMember]
@@ -1868,7 +1868,7 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         #region ParamFileYearly
 
         /// <summary>
-        /// ParamFileYearly and branch-config codes, 6055 to 6100, plus ConfigStatus at 6408.
+        /// ParamFileYearly and branch-config codes, 6055 to 6109, plus ConfigStatus at 6408.
         /// </summary>
         [EnumMember]
         ParamFileStatusParamFileYearlyNotFoundInDatabaseOrYouAreNotAuthorizedToAccessIt=6055,
@@ -1899,29 +1899,29 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         ConfigStatusM_M_Date_MainMustBeLessThanM_M_Date = 6408,
         
         [EnumMember]
-        ParamFileStatusBranchConfigNotFoundInDatabaseOrYouAreNotAuthorizedToAccessIt = 6055,
+        ParamFileStatusBranchConfigNotFoundInDatabaseOrYouAreNotAuthorizedToAccessIt = 6101,
         [EnumMember]
-        ParamFileStatusBranchConfigNotFoundInCacheOrYouAreNotAuthorizedToAccessIt = 6056,
+        ParamFileStatusBranchConfigNotFoundInCacheOrYouAreNotAuthorizedToAccessIt = 6102,
         [EnumMember]
-        ParamFileStatusTime_ServiceIsNotValid = 6057,
+        ParamFileStatusTime_ServiceIsNotValid = 6103,
 
         [EnumMember]
-        ParamFileStatusGetMazadDayIsNotValid = 6058,
+        ParamFileStatusGetMazadDayIsNotValid = 6104,
         [EnumMember]
         ParamFileStatusDayHolidayWorkingRoundingIsNotValid = 6059,
         [EnumMember]
-        ParamFileStatusDayDelayRoundingIsNotValid = 6060,
+        ParamFileStatusDayDelayRoundingIsNotValid = 6105,
         [EnumMember]
-        ParamFileStatusMonthHolidayWorkingRoundingIsNotValid = 6061,
+        ParamFileStatusMonthHolidayWorkingRoundingIsNotValid = 6106,
         [EnumMember]
-        ParamFileStatusMonthDelayRoundingIsNotValid = 6062,
+        ParamFileStatusMonthDelayRoundingIsNotValid = 6107,
         [EnumMember]
-        ParamFileStatusKarkerdRoundingIsNotValid = 6063,
+        ParamFileStatusKarkerdRoundingIsNotValid = 6108,
         [EnumMember]
         ParamFileStatusNowbatRoundingIsNotValid = 6064,
 
         [EnumMember]
-        ParamFileStatusM_M_Date_MainYearIsNotValid = 6065,
+        ParamFileStatusM_M_Date_MainYearIsNotValid = 6109,
         [EnumMember]
         ParamFileGeneralStatusM_M_DateIsNotValid = 6066,
 
@@ -2253,7 +2253,7 @@ namespace Dalnoro.SharedConcepts.DalnoroDefinitions
         [EnumMember]
         KardkerdStatusGroupingFieldForKarkerdSummaryInfoIsNotValid = 9003,
         [EnumMember]
-        KardkerdStatusFieldNameIsNotValid = 9003,
+        KardkerdStatusFieldNameIsNotValid = 9004,
 
 
         #endregion
