@@ -107,9 +107,9 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
             int sum = 0;
             long num;
             var canParse = long.TryParse(nationalCode, out num);
-            // Parsing as long strips leading zeros, so the range test sees ten-digit values only.
-            // A code starting with zero parses below 1000000000 and is rejected.
-            if (canParse == false || num <= 1000000000 || num >= 9999999999)
+            // Parsing as long strips leading zeros, so the length and digits are checked on the
+            // input text and a code starting with zero is still accepted.
+            if (canParse == false || nationalCode.Length != 10 || !nationalCode.All(char.IsDigit) || num >= 9999999999)
                 return false;
             int checkDigit = (int)(num % 10);
             num /= 10;
