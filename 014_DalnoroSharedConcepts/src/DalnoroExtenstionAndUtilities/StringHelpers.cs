@@ -125,7 +125,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
             if (autoCompleteString.IsNullOrEmpty() || autoCompleteString.IndexOf('(') <= 0)
                 return string.Empty;
             var idsPart = autoCompleteString.Substring(0, autoCompleteString.IndexOf('('));
-            return autoCompleteString.Replace(idsPart, "");
+            return idsPart;
         }
 
         /// <summary>
