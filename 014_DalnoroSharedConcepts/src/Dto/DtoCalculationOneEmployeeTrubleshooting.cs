@@ -25,6 +25,7 @@ namespace Dalnoro.SharedConcepts.Dto
 		[DataMember]
 		public DtoCalculationErrorsAndFlags ErrorsAndFlags { get; set; }
 
+		[DataMember]
 		public DtoCalculationOneEmployeeTrubleshootingItems[] DataInfo { get; set; }
 	}
 }
