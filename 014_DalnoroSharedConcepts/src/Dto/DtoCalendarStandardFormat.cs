@@ -30,7 +30,7 @@ namespace Dalnoro.SharedConcepts.Dto
         /// Represents the day date.
         /// </summary>
         [DataMember()]
-        public System.DateTime Date { get => this._Date; set => this._Date = value; }
+        public System.DateTime Date { get => this._Date; set { this._Date = value; this._PersianDateTime = null; } }
 
         /// <summary>
         /// Represents the persian date time from Date property.
