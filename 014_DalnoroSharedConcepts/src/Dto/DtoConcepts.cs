@@ -6,7 +6,7 @@ using Newtonsoft.Json;
 
 namespace Dalnoro.SharedConcepts.Dto
 {
-    [DataContract]
+    [DataContract(IsReference = true)]
     public class DtoProductSummaryInformation : DtoBase
     {
         [DataMember]
@@ -37,7 +37,7 @@ namespace Dalnoro.SharedConcepts.Dto
         public short EnrollStandard { get; set; }
     }
 
-    [DataContract]
+    [DataContract(IsReference = true)]
     public class DtoProduct : DtoBase
     {
         [DataMember]
