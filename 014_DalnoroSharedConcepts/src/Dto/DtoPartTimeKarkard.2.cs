@@ -3,9 +3,10 @@ using System.Runtime.Serialization;
 namespace Dalnoro.SharedConcepts.Dto
 {
     /// <summary>
-    /// Without DataContract on this class, these DataMember attributes have effect only if the base
-    /// class is a data contract.
+    /// DataContract on this class is required for these DataMember attributes to take effect, since the
+    /// base class is a data contract.
     /// </summary>
+    [DataContract]
     public class DtoPartTimeKarkard : DtoPartTime
     {
         [DataMember]
