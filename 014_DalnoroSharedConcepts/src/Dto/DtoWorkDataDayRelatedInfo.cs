@@ -196,9 +196,10 @@ namespace Dalnoro.SharedConcepts.Dto
 	        get
 	        {
 	            var result = string.Empty;
-	            // Throws NullReferenceException when SystemLevelErrors is null; an empty array
+	            // A null SystemLevelErrors or an empty array
 	            // yields an empty string. Errors are joined with "<br />", so three errors give
 	            // "a<br />b<br />c", each rendered through its ToString().
+	            if (SystemLevelErrors == null) return result;
 	            for (var i = 0; i < SystemLevelErrors.Length; i++)
 	            {
 	                var status = SystemLevelErrors[i];
