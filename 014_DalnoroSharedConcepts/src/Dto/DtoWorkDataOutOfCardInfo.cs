@@ -25,6 +25,7 @@ public DtoWorkDataOutOfCardInfo() {
         /// A plain int that is not nullable, so an unset date reads as 0. Callers cannot tell "no
         /// date" apart from 0.
         /// </summary>
+        [DataMemberAttribute()]
         public int PersianDate {
             get => this.persianDate;
             set
@@ -36,6 +37,7 @@ public DtoWorkDataOutOfCardInfo() {
         /// <summary>
         /// Nullable, so null means no duration was recorded.
         /// </summary>
+        [DataMemberAttribute()]
         public System.Nullable<int> DurationTime {
             get => this.durationTime;
             set
