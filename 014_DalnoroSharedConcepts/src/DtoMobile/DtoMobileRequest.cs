@@ -32,9 +32,8 @@ namespace Dalnoro.SharedConcepts.DtoMobile {
                if(this.WF_CardType == (int)DalnoroDefinitions.WF.WFCardTypeEnum.DataFile) {   //کارت تردد
                   return "اضافه کار تردد";
                } else if(this.ActionId == DalnoroDefinitions.WF.ActionEnum.Cancel) {
-                  // For a cancel this stores the cancel prefix in the field but still returns an
-                  // empty string, so only later reads return the stored prefix.
-                  this.cardTitle = "ابطال " + this.cardTitle;
+                  // For a cancel this returns the cancel prefix without changing the stored title.
+                  return "ابطال " + this.cardTitle;
                }
                return string.Empty;
             }
