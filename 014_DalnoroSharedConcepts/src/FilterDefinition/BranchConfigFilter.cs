@@ -9,6 +9,7 @@ namespace Dalnoro.SharedConcepts.FilterDefinition
         /// <summary>
         /// Branch codes to match when reading branch settings.
         /// </summary>
+        [DataMember]
         public List<int> BranchCodes { get; set; }
     }
 }
