@@ -4,12 +4,13 @@ using System.Collections.Generic;
 namespace Dalnoro.SharedConcepts.FilterDefinition
 {
     /// <summary>
-    /// Ids has no DataMember attribute, so it is not serialized and a value set on one side is not
+    /// Ids has a DataMember attribute, so it is serialized and a value set on one side is
     /// received on the other.
     /// </summary>
     [DataContract]
     public class EmpGrpFilter
     {
+        [DataMember]
         public List<int> Ids { get; set; } = null;
 
         [DataMember]
