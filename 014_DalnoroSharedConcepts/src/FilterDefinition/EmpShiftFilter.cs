@@ -10,8 +10,11 @@ namespace Dalnoro.SharedConcepts.FilterDefinition
     [DataContract]
     public class EmpShiftFilter
     {
+        [DataMember]
         public List<long> EmployeeNumbers { get; set; }
+        [DataMember]
         public DateTime? DateFrom { get; set; }
+        [DataMember]
         public DateTime? DateTo { get; set; }
     }
 }
