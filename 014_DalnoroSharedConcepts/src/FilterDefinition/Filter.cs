@@ -124,13 +124,16 @@ namespace Dalnoro.SharedConcepts.FilterDefinition
     public class DailyWorkFilter
     {
         /// <summary>
-        /// With [DataContract] on the class and no [DataMember] on any property, the data contract
-        /// serializer writes none of these values, so they arrive unset on the other side of a WCF
-        /// call.
+        /// Each property carries [DataMember], so the data contract serializer writes these values
+        /// and they arrive set on the other side of a WCF call.
         /// </summary>
+        [DataMember]
         public List<Int32> Ids { get; set; }
+        [DataMember]
         public int? DateFrom { get; set; }
+        [DataMember]
         public int? DateTo { get; set; }
+        [DataMember]
         public List<long> EmployeeNumbers { get; set; }
     }
 
@@ -161,15 +164,19 @@ namespace Dalnoro.SharedConcepts.FilterDefinition
     public class KarkardFilter
     {
         /// <summary>
-        /// As in DailyWorkFilter, these properties carry no [DataMember], so the data contract
-        /// serializer leaves them out and the receiver gets every field unset.
+        /// As in DailyWorkFilter, these properties carry [DataMember], so the data contract
+        /// serializer includes them and the receiver gets every field as sent.
         /// </summary>
+        [DataMember]
         public List<Int32> Ids { get; set; }
 
+        [DataMember]
         public int? YearMonthFrom { get; set; }
 
+        [DataMember]
         public int? YearMonthTo { get; set; }
 
+        [DataMember]
         public List<long> EmployeeNumbers { get; set; }
     }
 
