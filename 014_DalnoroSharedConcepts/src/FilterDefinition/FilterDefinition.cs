@@ -12,9 +12,13 @@ namespace Dalnoro.SharedConcepts.FilterDefinition
 
 
         }
+        [DataMember]
         public List<int> Ids { get; set; }
+        [DataMember]
         public int? YearMonthFrom { get; set; }
+        [DataMember]
         public int? YearMonthTo { get; set; }
+        [DataMember]
         public List<long> EmployeeNumbers { get; set; }
     }
 }
