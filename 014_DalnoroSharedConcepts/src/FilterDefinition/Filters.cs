@@ -133,9 +133,10 @@ namespace Dalnoro.SharedConcepts.FilterDefinition
         [DataMember]
         public Boolean? IsActive { get; set; }
         /// <summary>
-        /// This property has no DataMember attribute, so DataContract serialization never carries
-        /// it; a value set by the caller arrives as null on the other side of a WCF call.
+        /// This property is marked DataMember, so DataContract serialization carries it; a message
+        /// that omits it arrives as null on the other side of a WCF call.
         /// </summary>
+        [DataMember]
         public long? EmployeeNumber { get; set; }
     }
 
