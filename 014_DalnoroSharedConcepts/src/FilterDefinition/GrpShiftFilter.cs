@@ -14,11 +14,13 @@ namespace Dalnoro.SharedConcepts.FilterDefinition
         public List<short> GroupNumbers { get; set; }
 
         /// <summary>
-        /// Lacking [DataMember], DateFrom and DateTo are not serialized, so a client's values
-        /// arrive at the service as null.
+        /// DateFrom and DateTo are serialized, so a client's values
+        /// arrive at the service as set.
         /// </summary>
+        [DataMember]
         public DateTime? DateFrom { get; set; }
 
+        [DataMember]
         public DateTime? DateTo { get; set; }
     }
 }
