@@ -14,13 +14,14 @@ namespace Dalnoro.SharedConcepts.FilterDefinition
         /// The wire form of a [DataContract] enum uses member names. Renaming a member breaks
         /// clients that were built against the old name.
         /// </summary>
-        [DataMember]
+        [EnumMember]
         Id,
-        [DataMember]
+        [EnumMember]
         EmployeeNumber,
-        [DataMember]
+        [EnumMember]
         Date,
         // Names the other parts use that this enumeration lacked; their numbers are new.
+        [EnumMember]
         RecCreateDateDesc = 3
     }
 
