@@ -17,6 +17,7 @@ namespace Dalnoro.SharedConcepts.SignalR
         /// Client-invoked method that rebroadcasts the attendance event to every connected client,
         /// including the sender.
         /// </summary>
+        [Authorize]
         public void SendAttendance(DtoAttendanceMonitoring attendance)
         {
             Clients.All.SendAttendance(attendance);
