@@ -21,12 +21,12 @@ namespace SelleZo.Data.Classes
         public int StartDay { get; set; }
 
         /// <summary>
-        /// The key comes from the default reference hash, so two instances with equal fields get
-        /// different keys.
+        /// The key comes from the branch code, so two instances for the same branch get
+        /// the same key.
         /// </summary>
         public string GetKey()
         {
-            var hashKey = GetHashCode();
+            var hashKey = BranchCode;
             return hashKey.ToString();
         }
     }
