@@ -64,7 +64,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
  , df.[Direction] AS Direction
  , df.[ApplicationId] AS ApplicationId
  , df.[DeviceNumber] AS DeviceNumber
- , df.[Duration] AS Direction
+ , df.[Duration] AS Duration
  , df.[PrevDay] AS PrevDay
     FROM [dbo].[DataFile] AS df
     WHERE 1 = 1	
