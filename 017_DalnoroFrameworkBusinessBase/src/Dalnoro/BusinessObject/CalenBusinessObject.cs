@@ -56,7 +56,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
         /// </summary>
         public List<Calen> SearchInCalenInIntervalWithDapper(List<int> branchCodes, PersianDateTime startDatePersian, PersianDateTime endDatePersian)
         {
-            using (var con = this.Context.Database.Connection as System.Data.SqlClient.SqlConnection)
+            var con = this.Context.Database.Connection as System.Data.SqlClient.SqlConnection;
             {
                 // The branch codes are inlined into the IN list as text, so the list must not be
                 // empty.
@@ -68,7 +68,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
 										WHERE  (c.[Year] * 100) + c.[Month] BETWEEN (@StartYear * 100) + @StartMonth AND (@EndYear * 100) + @EndMonth
 										       AND c.BranchCode IN ({0})";
                 sql = string.Format(sql, branchCommaSeperated);
-                // The results are buffered before the connection is disposed. The timeout follows
+                // The results are buffered before the connection is closed. The timeout follows
                 // the Entity Framework context.
                 return con.Query<Calen>(sql, new
                 {
