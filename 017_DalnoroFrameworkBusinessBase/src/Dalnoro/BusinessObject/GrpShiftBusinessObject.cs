@@ -67,9 +67,9 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
         public List<GrpShift> SearchInGrpShiftInIntervalWithDapper(List<short> groupNumbers, PersianDateTime startDatePersian, PersianDateTime endDatePersian)
         {
             // The query runs on the connection that the Entity Framework context already holds, so
-            // it uses the same database. The using block disposes that connection when the query
-            // has finished.
-            using (var con = this.Context.Database.Connection as System.Data.SqlClient.SqlConnection)
+            // it uses the same database. The connection stays with the context and is not disposed
+            // here.
+            var con = this.Context.Database.Connection as System.Data.SqlClient.SqlConnection;
             {
                 // Year and month are combined into one sortable number so that ranges crossing a
                 // year end compare correctly. For example, 1402/11 gives 140211 and 1403/02 gives
@@ -84,7 +84,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
                 // Server rejects, so callers must pass at least one group.
                 sql = string.Format(sql, string.Join(",", groupNumbers));
                 // Dapper maps the returned columns onto GrpShift by name. Passing true buffers the
-                // whole result before the connection is disposed. The timeout is taken from the
+                // whole result before the method returns. The timeout is taken from the
                 // Entity Framework context so that both paths behave the same.
                 return con.Query<GrpShift>(sql, new
                 {
@@ -104,7 +104,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
         /// </summary>
         public List<GrpShift> SearchInZaltaVelGrpShiftInIntervalWithDapper(List<short> groupNumbers, PersianDateTime startDatePersian, PersianDateTime endDatePersian)
         {
-            using (var con = this.Context.Database.Connection as System.Data.SqlClient.SqlConnection)
+            var con = this.Context.Database.Connection as System.Data.SqlClient.SqlConnection;
             {
                 // Every day column applies the same code mapping: 50 becomes 501, 51 becomes 503
                 // and 52 becomes 502. Any other value passes through unchanged. A change to the
@@ -330,7 +330,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
             var columnName = "D";
             var columnDay = datePersian.Day;
             var columnNameToChange = columnName + columnDay;
-            using (var con = this.Context.Database.Connection as System.Data.SqlClient.SqlConnection)
+            var con = this.Context.Database.Connection as System.Data.SqlClient.SqlConnection;
             {
                 // The group list is inlined in the same way as in the read queries, so it must not
                 // be empty.
