@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using Dapper;
@@ -138,6 +139,7 @@ VALUES
 		private readonly string updateGuestCarQuery = @"
 UPDATE GuestCar SET 
 [ReceptionId] = @ReceptionId,
+[PlateText] = @PlateText,
 [First] = @First,
 [Middle] = @Middle,
 [Third] = @Third,
@@ -305,14 +307,14 @@ WHERE [Id] = @Id";
 			if (exitDateTimeFrom.HasValue)
 			{
 				whereClaus.AppendLine("AND CAST(" + tableName + ".[ExitDateTime] AS DATE) >= CAST(" +
-									  ("'" + exitDateTimeFrom.Value + "'") + " AS DATE)");
+									  ("'" + exitDateTimeFrom.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "'") + " AS DATE)");
 			}
 
 			DateTime? exitDateTimeTo = gcFilter.ExitDateTimeTo;
 			if (exitDateTimeTo.HasValue)
 			{
 				whereClaus.AppendLine("AND CAST(" + tableName + ".[ExitDateTime] AS DATE) <= CAST(" +
-									  ("'" + exitDateTimeTo.Value + "'") + " AS DATE)");
+									  ("'" + exitDateTimeTo.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "'") + " AS DATE)");
 			}
 
 			bool? exitDateTimeIsNull = gcFilter.ExitDateTimeIsNull;
