@@ -98,6 +98,9 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
         /// <param name="monthPersian">ماه شمسی</param>
         public List<Handwork> SearchInDatabaseWithDapper(List<int> employeeNumbers, int yearPersian, int monthPersian)
         {
+            // An empty list of employee numbers matches no record, so no query is run.
+            if (employeeNumbers != null && employeeNumbers.Count == 0)
+                return new List<Handwork>();
             // This method uses a separate connection from the context's connection string, in the
             // same way as GetById.
             using (var connection = new System.Data.SqlClient.SqlConnection(Context.Database.Connection.ConnectionString))
