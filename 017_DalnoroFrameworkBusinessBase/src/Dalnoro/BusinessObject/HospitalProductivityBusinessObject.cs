@@ -57,13 +57,13 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
         public List<HospitalProductivity> SearchInDatabaseByIdWithDapper(List<int> ids)
         {
             string idCSV;
-            using (var con = this.Context.Database.Connection as System.Data.SqlClient.SqlConnection)
+            var con = this.Context.Database.Connection as System.Data.SqlClient.SqlConnection;
             {
                 // The ids are joined into the IN list as text, for example 3,8,15.
                 idCSV = string.Join(",", ids);
                 var sql = "SELECT * FROM [HospitalProductivity] WHERE Id IN (" + idCSV + ")";
                 // No parameters are sent, because the ids are already part of the query text. The
-                // results are buffered before the connection is disposed.
+                // results are buffered, and the connection remains owned by the context.
                 return con.Query<HospitalProductivity>(sql, null, null, true, this.Context.Database.CommandTimeout).ToList();
             }
         }
