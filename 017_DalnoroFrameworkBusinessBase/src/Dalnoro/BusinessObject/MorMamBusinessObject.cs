@@ -183,6 +183,10 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
             {
                 // Employee numbers are written into the SQL text as a comma list, and the dates
                 // are bound as parameters.
+                if (employeeNumbers.IsCollectionNullOrEmpty())
+                {
+                    return new List<Mor_Mam>();
+                }
                 var empNoStr = string.Join(",", employeeNumbers);
                 if (cards.IsCollectionNullOrEmpty())
                 {
@@ -223,6 +227,10 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
 
             using (var conn = new SqlConnection(Context.Database.Connection.ConnectionString))
             {
+                if (employeeNumbers.IsCollectionNullOrEmpty())
+                {
+                    return new List<Mor_Mam>();
+                }
                 var empNoStr = string.Join(",", employeeNumbers);
                 var sql = $@"SELECT *
                                                     FROM   [Mor_Mam] mm
