@@ -141,7 +141,7 @@ AND o.OverDate BETWEEN @StartDate AND @EndDate	",
         #endregion enum methods
 
         #region inline command
-        public const string CommandSelectIdentity = "SELECT IDENT_CURRENT('OverTime')";
+        public const string CommandSelectIdentity = "SELECT CAST(SCOPE_IDENTITY() AS int);";
 
         public OverTime InsertOverTime(OverTime entity)
         {
@@ -245,7 +245,7 @@ VALUES
                     _sharedParameters.CurrentActiveApplication,
                     GlobalComponents.GetSqlValue(GlobalComponents.GetUserNameByUserId(_sharedParameters.UserId)),
                     Convert.ToInt16(ChangeTypesForLog.Delete),
-                    GlobalComponents.ConvertGregorianToSolarDateInteger(DateTime.Now),
+                    GlobalComponents.GetSqlValue(DateTime.Now),
                     GlobalComponents.GetSqlValue(string.Empty),
                     GlobalComponents.GetSqlValue(overInfo.Id),
                     GlobalComponents.GetSqlValue(overInfo.Emp_No),
