@@ -90,14 +90,14 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
             // can reach this query; an empty or null list adds no filter and counts every
             // employee.
             var cmdText = string.Format(cmdTextFormat, spCond);
-            using (var cn = this.Context.Database.Connection as SqlConnection)
+            var cn = this.Context.Database.Connection as SqlConnection;
             {
                 return cn.Query<SectionEmployeeCount>(cmdText, null, commandTimeout: Context.Database.CommandTimeout).ToList();
             }
         }
         public void SectionChangeManager(int sectionNumber, int? oldManagerEmployeeNumber, int? newManagerEmployeeNumber, PersianDateTime startPeriodDate, string userName, bool? hasAccessSetSubstitute, bool? hasAccessSetConferment, int radehId)
         {
-            using (var cn = this.Context.Database.Connection as SqlConnection)
+            var cn = this.Context.Database.Connection as SqlConnection;
             {
                 // The stored procedure does the manager change; the Persian start date is passed
                 // as a Gregorian DateTime for SQL Server.
@@ -117,7 +117,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
 
         public void MergeSection(int sourceSectionNumber, int destinationSectionNumber)
         {
-            using (var cn = this.Context.Database.Connection as SqlConnection)
+            var cn = this.Context.Database.Connection as SqlConnection;
             {
                 cn.Execute("dalnoro_sec_MergeSection", new
                 {
@@ -183,7 +183,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
   @Sec_No
  , @GateId
    ) ";
-            using (var cn = this.Context.Database.Connection as SqlConnection)
+            var cn = this.Context.Database.Connection as SqlConnection;
             {
                 // Sec_No is written explicitly, so the caller must set a unique section number
                 // before inserting.
@@ -235,7 +235,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
 	WHERE  
  [Sec_No] = @Sec_No";
 
-            using (var cn = this.Context.Database.Connection as SqlConnection)
+            var cn = this.Context.Database.Connection as SqlConnection;
             {
                 cn.Execute(entityUpdateScript, entity, commandTimeout: Context.Database.CommandTimeout, commandType: CommandType.Text);
                 // Old gate rows are deleted before the new set is inserted, so the stored gates
@@ -272,7 +272,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
  , @Shift_No
    ) ";
 
-            using (var cn = this.Context.Database.Connection as SqlConnection)
+            var cn = this.Context.Database.Connection as SqlConnection;
             {
                 // Existing shifts are removed first, so passing an empty shift list clears the
                 // shifts of the given sections.
@@ -309,7 +309,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
 	WHERE  
  [Sec_No] IN ({0})";
 
-            using (var cn = this.Context.Database.Connection as SqlConnection)
+            var cn = this.Context.Database.Connection as SqlConnection;
             {
                 // A null or empty list yields "IN ()", which SQL Server rejects, so callers must
                 // pass at least one number.
@@ -327,7 +327,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
                 // Takes the first row WF_SectionGetParent returns with a manager other than empNo,
                 // so an employee who manages his own section gets the next manager up.
                 string cmdText = string.Format("SELECT TOP 1 * FROM dbo.WF_SectionGetParent({0}) wsgp WHERE wsgp.ManagerEmp_No IS NOT NULL AND wsgp.ManagerEmp_No!={1}", secNo, empNo);
-                using (var cn = this.Context.Database.Connection as SqlConnection)
+                var cn = this.Context.Database.Connection as SqlConnection;
                 {
                     var val = cn.QueryFirst<DtoMobileSection>(cmdText, null, commandTimeout: Context.Database.CommandTimeout);
                     // When no row matches, QueryFirst throws, and the catch below turns that into
@@ -361,7 +361,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
 
         public int SetSectionSubstitute(int sectionManagerEmpNo, int? sectionSubstituteEmpNo)
         {
-            using (var cn = this.Context.Database.Connection as SqlConnection)
+            var cn = this.Context.Database.Connection as SqlConnection;
             {
                 // Returns the procedure's first result value, or 0 when it returns no row.
                 return cn.Query<int>("WF_EMPLOYEESetSEmp",
