@@ -56,9 +56,9 @@ namespace Dalnoro.Framework.BusinessBase.Self.BusinessObject
 
         public void SetApplicationForUser(List<Guid> userIds, ApplicationEnum applicationId)
         {
-            // The ids are joined into the IN list of the statement text, for example "a, b". An
+            // The ids are quoted and joined into the IN list of the statement text, for example "'a', 'b'". An
             // empty list gives "IN ()", which SQL Server rejects.
-            var userIdList = string.Join(", ", userIds.Select(t => t.ToString()));
+            var userIdList = string.Join(", ", userIds.Select(t => "'" + t.ToString() + "'"));
 
             using (var connection = new SqlConnection(Context.Database.Connection.ConnectionString))
             {
