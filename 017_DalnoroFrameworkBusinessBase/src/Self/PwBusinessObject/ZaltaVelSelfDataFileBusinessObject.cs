@@ -77,10 +77,9 @@ namespace Dalnoro.Framework.BusinessBase.Self.PwBusinessObject
 
                 foreach (var item in infoList)
                 {
-                    // PrevDay takes the converted Shamsi date from the query. Convert.ToInt16
-                    // throws OverflowException once Date exceeds 32767, which an eight-digit date
-                    // would.
-                    item.PrevDay = Convert.ToInt16(item.Date);
+                    // PrevDay takes the converted Shamsi date from the query. Convert.ToInt32
+                    // holds an eight-digit date without overflow.
+                    item.PrevDay = Convert.ToInt32(item.Date);
 
                     // Status 3 and 4 make the time negative, so summing Duration over a day gives
                     // minutes present without pairing records. For example, in at 480 and out at
