@@ -335,15 +335,20 @@ namespace Dalnoro.Framework.BusinessBase.Self.PwBusinessObject
 
         #region Others
 
+        private static string ToSqlText(object value)
+        {
+            return value == null ? "NULL" : "N'" + value.ToString().Replace("'", "''") + "'";
+        }
+
         public static string GetInsertCommand(SelfEmployee entity)
         {
             return string.Format(
                 _insertCommand,
                 entity.Number,
                 entity.PersonnelNumber,
-                entity.FirstName,
-                entity.LastName,
-                entity.NationalCode,
+                ToSqlText(entity.FirstName),
+                ToSqlText(entity.LastName),
+                ToSqlText(entity.NationalCode),
                 entity.EmploymentDate,
                 entity.EndingDate,
                 (entity.Sex == 1).ToInt(),
@@ -379,8 +384,8 @@ namespace Dalnoro.Framework.BusinessBase.Self.PwBusinessObject
                 entity.IsMehman.ToInt(),
                 entity.SelfPresalePassword,
                 entity.CreditValue,
-                entity.Address,
-                entity.Tel,
+                ToSqlText(entity.Address),
+                ToSqlText(entity.Tel),
                 entity.BaseCalory,
                 entity.LunchCaslory,
                 entity.LastModifyDate.ToFormalFromatString().ConvertPersianNumbersToLatin(false).ToPersianDateTime(),
@@ -400,7 +405,7 @@ namespace Dalnoro.Framework.BusinessBase.Self.PwBusinessObject
         {
             return string.Format(
                 _updateCommandForEmployeeSelfInfo,
-                entity.Presale,
+                entity.Presale.ToInt(),
                 entity.CreditValue,
                 entity.Term1Allowed,
                 entity.Term2Allowed,
@@ -443,7 +448,7 @@ namespace Dalnoro.Framework.BusinessBase.Self.PwBusinessObject
         {
             return string.Format(
                 _UpdateCommandForMehmanCards,
-                entity.Presale,
+                entity.Presale.ToInt(),
                 entity.CreditValue,
                 entity.Term1Allowed,
                 entity.Term2Allowed,
@@ -476,8 +481,8 @@ namespace Dalnoro.Framework.BusinessBase.Self.PwBusinessObject
                 entity.Weight,
                 entity.Height,
                 entity.MinHozoor4Meal,
-                entity.FirstName,
-                entity.LastName,
+                ToSqlText(entity.FirstName),
+                ToSqlText(entity.LastName),
                 entity.SectionNumber,
                 entity.IsActive.ToInt(),
                 entity.EndingDate.ToFormalFromatString().ConvertPersianNumbersToLatin(false).ToPersianDateTime(),
