@@ -218,8 +218,18 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
                     queryWhere.Append(" AND [ApplicationId] IN ( " + string.Join(", ", filter.ApplicationId.Select(x => ToNLiteral(x))) + " )");
                 endDateNull = filter.AcceptCode_Null;
                 if (endDateNull.HasValue)
-                    queryWhere.Append(" AND ([AcceptCode] IS NULL OR [AcceptCode] IN ( " + string.Join(", ", filter.AcceptCode.Select(x => ToNLiteral(x))) + " ))");
-                if (filter.AcceptCode.IsCollectionNotNullOrEmpty())
+                {
+                    if (endDateNull.ToBool() == true)
+                    {
+                        if (filter.AcceptCode.IsCollectionNotNullOrEmpty())
+                            queryWhere.Append(" AND ([AcceptCode] IS NULL OR [AcceptCode] IN ( " + string.Join(", ", filter.AcceptCode.Select(x => ToNLiteral(x))) + " ))");
+                        else
+                            queryWhere.Append(" AND [AcceptCode] IS NULL ");
+                    }
+                    else
+                        queryWhere.Append(" AND [AcceptCode] IS NOT NULL ");
+                }
+                if (endDateNull != true && filter.AcceptCode.IsCollectionNotNullOrEmpty())
                     queryWhere.Append(" AND [AcceptCode] IN ( " + string.Join(", ", filter.AcceptCode.Select(x => ToNLiteral(x))) + " )");
             }
 
