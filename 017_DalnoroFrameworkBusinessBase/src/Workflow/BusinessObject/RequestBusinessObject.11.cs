@@ -34,10 +34,10 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
 
 
             if (requestFilter.ToDateMin != null)
-                sb.Append(string.Format(" AND wr.StartDate >= '{0:yyyy-MM-dd}'", requestFilter.ToDateMin.Value));
+                sb.Append(string.Format(" AND wr.EndDate >= '{0:yyyy-MM-dd}'", requestFilter.ToDateMin.Value));
 
             if (requestFilter.ToDateMax != null)
-                sb.Append(string.Format(" AND wr.StartDate <= '{0:yyyy-MM-dd}'", requestFilter.ToDateMax.Value));
+                sb.Append(string.Format(" AND wr.EndDate <= '{0:yyyy-MM-dd}'", requestFilter.ToDateMax.Value));
 
             if (requestFilter.EmployeeId != null)
             {
