@@ -135,7 +135,7 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
                                   LEFT OUTER JOIN WF_GetEmployee_VI AS e2 ON e2.Emp_No = wr.CurEmp_NO 
                                   LEFT OUTER JOIN WF_GetEmployee_VI AS e3 ON e3.Emp_No = wr.TakerEmp_No 
                                   LEFT OUTER JOIN WF_GetEmployee_VI AS e4 ON e4.Emp_No = wr.ApprovalByManagerEmp_No
-                                  LEFT OUTER JOIN EzReason AS er ON er.ReasonCode=wr.RequestId 
+                                  LEFT OUTER JOIN EzReason AS er ON er.ReasonCode=wr.ezReasonId 
                                   LEFT OUTER JOIN WF_VehicleType AS wvt ON wvt.VehicleId = wr.DeviceBack 
                                   LEFT OUTER JOIN WF_VehicleType AS wvt2 ON wvt2.VehicleId = wr.DeviceWent
                                   LEFT OUTER JOIN Position AS p ON p.Pos_No = e.Pos_No 
