@@ -16,7 +16,7 @@ using System.Data.Entity;
 
 namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
 {
-    public class RequestBusinessObject : SharedBaseBusinessObject
+    public partial class RequestBusinessObject : SharedBaseBusinessObject
     {
         private const string StartDateName = "StartDate";
         private const string EndDateName = "EndDate";
