@@ -840,17 +840,17 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
 
                 if (filter.ExcludedEmployeeNumbers.IsCollectionNotNullOrEmpty())
                 {
-                    queryBuilder.Append($" AND {tableAlias}.[Emp_No] NOT IN @{nameof(filter.EmployeeNumbers)}");
+                    queryBuilder.Append($" AND {tableAlias}.[Emp_No] NOT IN @{nameof(filter.ExcludedEmployeeNumbers)}");
                 }
 
                 if (!string.IsNullOrWhiteSpace(filter.FullNameLike))
                 {
-                    queryBuilder.Append($" AND {tableAlias}.FullName LIKE @{nameof(filter.FullNameLike)}");
+                    queryBuilder.Append($" AND FullName LIKE @{nameof(filter.FullNameLike)}");
                 }
 
                 if (!string.IsNullOrWhiteSpace(filter.SectionTitleLike))
                 {
-                    queryBuilder.Append($" AND {tableAlias}.[Title] LIKE @{nameof(filter.SectionTitleLike)}");
+                    queryBuilder.Append($" AND [Title] LIKE @{nameof(filter.SectionTitleLike)}");
                 }
 
                 if (filter.RoleIds.IsCollectionNotNullOrEmpty())
