@@ -57,7 +57,7 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
         /// </summary>
         public DataTable GetLimitManagerByRequests(string requestList)
         {
-            var result = Connection.ExecuteReader(@"WF_GetLimitManagerByRequests", requestList, commandTimeout: CommandTimeout, commandType: CommandType.StoredProcedure);
+            var result = Connection.ExecuteReader(@"WF_GetLimitManagerByRequests", new { @requestList = requestList }, commandTimeout: CommandTimeout, commandType: CommandType.StoredProcedure);
             DataTable dt = ProjectTable.GetWorkflowLimitReportManager();
             dt.Load(result);
             return dt;
@@ -101,7 +101,7 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
                 limitManager.ManagerEmp_No
             };
 
-            var result = Connection.ExecuteScalar<Int32>(sql, param, commandTimeout: CommandTimeout, commandType: CommandType.Text);
+            var result = Connection.Execute(sql, param, commandTimeout: CommandTimeout, commandType: CommandType.Text);
             return result > 0;
         }
 
@@ -120,7 +120,7 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
             }
 
             var strQuery = "DELETE FROM WF_ManagerLimit WHERE " + whereCluse;
-            var result = Connection.ExecuteScalar<Int32>(strQuery, commandTimeout: CommandTimeout, commandType: CommandType.Text);
+            var result = Connection.Execute(strQuery, commandTimeout: CommandTimeout, commandType: CommandType.Text);
             return result > 0;
         }
     }
