@@ -48,7 +48,7 @@ namespace Dalnoro.Common
         {
             string name = item.ToString();
             int val = (int)item;
-            var atr = (WebExpositorAttribute)enumType.GetField(item.ToString()).GetCustomAttribute(enumType_WebExpositorAttribute, true);
+            var atr = (WebExpositorAttribute)enumType.GetField(item.ToString())?.GetCustomAttribute(enumType_WebExpositorAttribute, true);
             if (atr != null)
             {
                 name = atr.ResourceId;
