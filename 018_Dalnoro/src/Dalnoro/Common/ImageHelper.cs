@@ -28,13 +28,10 @@ namespace Dalnoro.Common
 
         public static Image ByteArrayToImage(byte[] byteArrayIn)
         {
-            using (var ms = new MemoryStream(byteArrayIn))
-            {
-                // GDI+ keeps reading from the source stream for the life of the image, so
-                // disposing the stream here can make later use of the returned image fail,
-                // especially for multi-frame or lazily decoded formats.
-                return Image.FromStream(ms);
-            }
+            var ms = new MemoryStream(byteArrayIn);
+            // GDI+ keeps reading from the source stream for the life of the image, so
+            // the stream is left open here; a MemoryStream holds no unmanaged resources.
+            return Image.FromStream(ms);
         }
 
         public static string ByteArrayToImageFile(byte[] byteArrayIn, string absoluteDirectoryPathToSave, string fileNameWithoutExtension)
