@@ -126,7 +126,7 @@ namespace Dalnoro.Common
                 var date = PersianDateTime.Now;
                 // Turns HTML line breaks into real newlines, whatever their case, so "a<br/>b" or
                 // "a<BR>b" becomes two lines.
-                errorMessage = Regex.Replace(errorMessage, "<br[^\\/]*/?>", Environment.NewLine, RegexOptions.IgnoreCase);
+                errorMessage = Regex.Replace(errorMessage, "<br[^\\/>]*/?>", Environment.NewLine, RegexOptions.IgnoreCase);
 
                 var strBuilder = new StringBuilder()
                     .AppendLine(errorMessage)
