@@ -45,8 +45,12 @@ namespace Dalnoro.Common
 
         public static string GenerateKey()
         {
-            DESCryptoServiceProvider provider = (DESCryptoServiceProvider) DES.Create();
-            return Encoding.UTF8.GetString(provider.IV);
+            byte[] keyBytes = new byte[18];
+            using (RandomNumberGenerator rng = RandomNumberGenerator.Create())
+            {
+                rng.GetBytes(keyBytes);
+            }
+            return Convert.ToBase64String(keyBytes);
         }
     }
 }
