@@ -43,10 +43,10 @@ namespace Dalnoro.Web.Assets.ClientsServices
                     var date = new PersianDateTime(dto.Year, dto.Month, 1);//لزوم استفاده دوباره - ایجاد تاریخ مجدد پیش از استفاده بعدی
                     var nextDate = nextDto == null ? PersianDateTime.MinValue : new PersianDateTime(nextDto.Year, nextDto.Month, 1).AddMonths(-1);//لزوم استفاده دوباره-ایجاد تاریخ مجدد پیش از استفاده بعدی
                     // Only the first entry is labelled "from the start until" the month before the
-                    // second entry; if it is the only entry, nextDate is PersianDateTime.MinValue
-                    // and that value is what gets printed.
+                    // second entry; if it is the only entry, it is labelled from its own month
+                    // until now.
                     if (i == 0)
-                        dto.DateString = ($"{Resources.FromBeginUntil} {nextDate.MonthName} {nextDate.Year}").ToCurrentCultureNumber();
+                        dto.DateString = (nextDto == null ? $"{Resources.From} {date.MonthName} {date.Year} {Resources.UntilNow}" : $"{Resources.FromBeginUntil} {nextDate.MonthName} {nextDate.Year}").ToCurrentCultureNumber();
                     else if (date.Year == currentYEAR && date.Month == currentMONTH) continue;
                     else if (nextDto == null)
                         dto.DateString = ($"{Resources.From} {date.MonthName} {date.Year} {Resources.UntilNow}").ToCurrentCultureNumber();
@@ -110,10 +110,9 @@ namespace Dalnoro.Web.Assets.ClientsServices
                     dic[key].JobTitle = dto.JobTitle;
                 }
 
-                // This sorts by month before year, so the "next" entry used for each range follows
-                // month order, not calendar order; months from different years can sit next to
-                // each other.
-                var list = dic.Select(x => x.Value).OrderBy(x => x.Month).ThenBy(x => x.Year).ToList();
+                // This sorts by year, then by month, so the "next" entry used for each range
+                // follows calendar order.
+                var list = dic.Select(x => x.Value).OrderBy(x => x.Year).ThenBy(x => x.Month).ToList();
                 var now = PersianDateTime.Now;
                 var year_month = CachedParams.GetCurrentYearMonth(now);//0 year, 1 month
                 var currentYEAR = year_month[0];
@@ -128,7 +127,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
                     // This method has no single-month case and does not convert numbers to the
                     // current culture, unlike the log history method.
                     if (i == 0)
-                        dto.DateString = $"{Resources.FromBeginUntil} {nextDate.MonthName} {nextDate.Year}";
+                        dto.DateString = nextDto == null ? $"{Resources.From} {date.MonthName} {date.Year} {Resources.UntilNow}" : $"{Resources.FromBeginUntil} {nextDate.MonthName} {nextDate.Year}";
                     else if (date.Year == currentYEAR && date.Month == currentMONTH) continue;
                     else if (nextDto == null)
                         dto.DateString = $"{Resources.From} {date.MonthName} {date.Year} {Resources.UntilNow}";
@@ -136,7 +135,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
                         dto.DateString = $"{Resources.From} {date.MonthName} {date.Year} {Resources.To1} {nextDate.MonthName} {nextDate.Year}";
                 }
 
-                return list.OrderBy(x => x.Month).ThenBy(x => x.Year).ToList();
+                return list.OrderBy(x => x.Year).ThenBy(x => x.Month).ToList();
             }
             catch (Exception e)
             {
