@@ -143,9 +143,14 @@ namespace Dalnoro.Web.Assets.ClientsServices
         {
             var username = SecurityContext.CurrentUser?.Username ?? "";
             var password = SecurityContext.CurrentUser?.Password ?? "";
-            // The form body is built by plain string interpolation, so the user name and password
-            // are sent exactly as they are, with no URL encoding.
-            HttpResponseMessage response = httpClient.PostAsync("token", new StringContent($"grant_type=password&username={username}&password={password}")).Result;
+            // The form body is sent URL-encoded, so reserved characters in the user name and
+            // password are escaped.
+            HttpResponseMessage response = httpClient.PostAsync("token", new FormUrlEncodedContent(new Dictionary<string, string>
+            {
+                { "grant_type", "password" },
+                { "username", username },
+                { "password", password }
+            })).Result;
             if (response.IsSuccessStatusCode == true)
             {
                 JObject obj = JsonConvert.DeserializeObject<JObject>(response.Content.ReadAsStringAsync().Result);
