@@ -11,6 +11,7 @@ namespace Dalnoro.Web.Assets.Helpers;
 
 public class WebRequest
 {
+    private static readonly HttpClient SharedHttpClient = new HttpClient();
         
     /// <summary>
     /// Always sends a POST with a bearer token and deserializes the JSON body as T. The status code
@@ -20,9 +21,7 @@ public class WebRequest
     {
         HttpResponseMessage response = null;
             
-        using var httpClient = new HttpClient();
-        httpClient.BaseAddress = baseAddress;
-        httpClient.DefaultRequestHeaders.Add("Accept", "application/json");
+        var httpClient = SharedHttpClient;
 
         var query = request.QueryString();
         var actionName = request.ActionName;
@@ -41,9 +40,10 @@ public class WebRequest
         // + "GetToken" gives "…/apiGetToken".
         using var httpRequestMessage = new HttpRequestMessage
         {
-            RequestUri = new Uri(httpClient.BaseAddress + actionName),
+            RequestUri = new Uri(baseAddress + actionName),
             Method = HttpMethod.Post
         };
+        httpRequestMessage.Headers.Add("Accept", "application/json");
 
         if (request.CreateHttpContent() != null)
             httpRequestMessage.Content = request.CreateHttpContent();
@@ -72,15 +72,14 @@ public class WebRequest
     {
         HttpResponseMessage response = null;
 
-        using var httpClient = new HttpClient();
-        httpClient.BaseAddress = baseAddress;
-        httpClient.DefaultRequestHeaders.Add("Accept", "application/json");
+        var httpClient = SharedHttpClient;
            
         using var httpRequestMessage = new HttpRequestMessage
         {
-            RequestUri = new Uri(httpClient.BaseAddress + request.ActionName),
+            RequestUri = new Uri(baseAddress + request.ActionName),
             Method = HttpMethod.Post
         };
+        httpRequestMessage.Headers.Add("Accept", "application/json");
 
         if (request.CreateHttpContent() != null)
             httpRequestMessage.Content = request.CreateHttpContent();
