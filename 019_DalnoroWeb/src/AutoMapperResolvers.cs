@@ -386,7 +386,7 @@ namespace Dalnoro.Web
         public static DateTime? ConvertDateStringToNullableDateTime(string persianDateString)
         {
             var result = PersianDateTime.TryParse(persianDateString, out var persianDate, @"\/|-");
-            return persianDate.ToDateTime();
+            return result ? persianDate.ToDateTime() : (DateTime?)null;
         }
 
         /// <summary>
@@ -732,8 +732,7 @@ namespace Dalnoro.Web
                 peldaviaPrsnt = PeldaviaPrsntEnumeration.Peldavia30;
                 dest.Peldavia_Prsnt = 5;
             }
-            // No case sets PeldaviaPrsnt for Peldavia30, so for code 5 it keeps whatever value the main
-            // map gave it.
+            // For Peldavia30, that is code 5, PeldaviaPrsnt is set to 30.
             switch (peldaviaPrsnt)
             {
                 case PeldaviaPrsntEnumeration.Peldavia0:
@@ -748,6 +747,9 @@ namespace Dalnoro.Web
                     break;
                 case PeldaviaPrsntEnumeration.Peldavia22_5:
                     dest.PeldaviaPrsnt = 22.5;
+                    break;
+                case PeldaviaPrsntEnumeration.Peldavia30:
+                    dest.PeldaviaPrsnt = 30;
                     break;
             }
         }
@@ -795,9 +797,9 @@ namespace Dalnoro.Web
         public static void EmployeeDtoToModelAftrerMap(DtoEmployee src, EmployeeModel dest)
         {
             PeldaviaPrsntEnumeration peldaviaPrsnt = PeldaviaPrsntEnumeration.Peldavia0;
-            if (src.Peldavia_Prsnt is < 0)
+            if (src.Peldavia_Prsnt is <= 2)
             {
-                if (src.Peldavia_Prsnt is < 2)
+                if (src.Peldavia_Prsnt is < 0)
                 {
                     peldaviaPrsnt = PeldaviaPrsntEnumeration.Peldavia0;
                     dest.Peldavia_Prsnt = 0;
@@ -837,6 +839,9 @@ namespace Dalnoro.Web
                     break;
                 case PeldaviaPrsntEnumeration.Peldavia22_5:
                     dest.PeldaviaPrsnt = "22.5";
+                    break;
+                case PeldaviaPrsntEnumeration.Peldavia30:
+                    dest.PeldaviaPrsnt = "30";
                     break;
             }
 
@@ -887,6 +892,9 @@ namespace Dalnoro.Web
                     break;
                 case PeldaviaPrsntEnumeration.Peldavia22_5:
                     dest.PeldaviaPrsnt = "22.5";
+                    break;
+                case PeldaviaPrsntEnumeration.Peldavia30:
+                    dest.PeldaviaPrsnt = "30";
                     break;
             }
 
