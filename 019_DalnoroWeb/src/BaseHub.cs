@@ -47,7 +47,10 @@ namespace Dalnoro.Web
             {
                 Clients.Group(GroupName).getException(allException);
             }
-            Clients.All.getException(allException);
+            else
+            {
+                Clients.All.getException(allException);
+            }
         }
     }
 }
