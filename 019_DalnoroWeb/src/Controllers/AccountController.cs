@@ -164,7 +164,7 @@ namespace Dalnoro.Web.Controllers
                 // The post compares against the static threshold only, while the page uses the
                 // cloud threshold when one is set, so the two can differ in the cloud. Requests
                 // from the loopback address skip the captcha.
-                if (NumberOfLoginAttempt >= StaticAssets.CaptchacCount &&
+                if (StaticAssets.CaptchacCount != 0 && NumberOfLoginAttempt >= StaticAssets.CaptchacCount &&
                     !(Request.ServerVariables["REMOTE_ADDR"].Equals("::1") ||
                       Request.ServerVariables["REMOTE_ADDR"].Equals("127.0.0.1")))
                 {
