@@ -129,11 +129,11 @@ namespace Dalnoro.Web.Controllers
             // kept.
             if (command == "export")
             {
-                // The document service gets the whole form model and returns a string, which is
-                // stored under the report key.
+                // The document service gets the whole form model and returns a string; the model
+                // itself is stored under the report key for the viewer.
                 string _tempdataname = await DalnoroDocumentHttpClient.Post<Models.DailyMovementsTrubleshootingReportModel, string>
                     ("api/DalnoroReports/PostDailyMovementsTrubleshooting", model, AccessToken);
-                TempData[ReportTempDataKey] = _tempdataname;
+                TempData[ReportTempDataKey] = model;
                 return RedirectToAction("DailyMovementsTrubleshootingStimulsoftReport");
             }
             else
