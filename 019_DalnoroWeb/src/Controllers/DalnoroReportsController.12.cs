@@ -50,7 +50,7 @@ namespace Dalnoro.Web.Controllers
             #region If
             #endregion
 
-        [HttpPost, AuthorizeUser(Permissions = new[] { 131412 }, ViewAndEditAreEquals = true)]
+        [AuthorizeUser(Permissions = new[] { 131412 }, ViewAndEditAreEquals = true)]
         public async Task<ActionResult> MonthlyTimeShiftStimulsoftReport()
         {
             return null;
