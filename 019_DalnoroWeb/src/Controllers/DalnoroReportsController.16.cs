@@ -88,6 +88,8 @@ namespace Dalnoro.Web.Controllers
         public async Task<ActionResult> SelectiveEmployees(SelectiveEmployeesReportModel model, string command)
         {
             if (command == EditableKeys.ResetButtonKey) return RedirectToAction(SerNames.Index, SerNames.Home);
+            ViewBag.IsPostBack = true;
+            PopulateSelectiveEmployeesModel(model);
             return View(model);
         }
     }
