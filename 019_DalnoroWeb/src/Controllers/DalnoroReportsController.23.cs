@@ -51,7 +51,7 @@ namespace Dalnoro.Web.Controllers
             // The first generation task must complete before the view is returned.
             await prepareTask;
 
-            if (ModelState.IsValid)
+            if (!ModelState.IsValid)
                 return View(karkardPureReportModel);
             // Output options are applied before the model goes into TempData, so the stored copy
             // carries them.
@@ -97,7 +97,7 @@ namespace Dalnoro.Web.Controllers
                 hourlyContractEmployeesReportModel.GroupById, null, null, null);
             await prepareTask;
 
-            if (ModelState.IsValid)
+            if (!ModelState.IsValid)
                 return View(hourlyContractEmployeesReportModel);
 
             ApplyReportOutputOptions(whereCondition, hourlyContractEmployeesReportModel);
@@ -136,7 +136,7 @@ namespace Dalnoro.Web.Controllers
                 employeeInEzafeReportModel.SortItemId, null);
             await prepareTask;
 
-            if (ModelState.IsValid)
+            if (!ModelState.IsValid)
                 return View(employeeInEzafeReportModel);
 
             ApplyReportOutputOptions(whereCondition, employeeInEzafeReportModel);
