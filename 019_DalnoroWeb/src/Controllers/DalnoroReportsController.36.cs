@@ -25,7 +25,7 @@ namespace Dalnoro.Web.Controllers
             // Dates are formatted as yyyy/MM/dd in the Persian culture, then their digits are
             // converted to the current culture's numerals.
             reportModel.StartDate = persianDate.ToString("yyyy/MM/dd", MyDateWork.MyDate.PersianDateTimeCultureInfo).ToCurrentCultureNumber();
-            persianDate = new PersianDateTime(2021, 8, 9);
+            persianDate = new PersianDateTime(new DateTime(2021, 8, 9));
             reportModel.EndDate = persianDate.ToString("yyyy/MM/dd", MyDateWork.MyDate.PersianDateTimeCultureInfo).ToCurrentCultureNumber();
             persianDate = PersianDateTime.Now;
             // Both upper bounds default to today's Persian date, taken once so the two fields
@@ -44,18 +44,18 @@ namespace Dalnoro.Web.Controllers
             // and the view needs them on both return paths.
             PopulateSelectiveEmployeesModel(reportModel);
             var gridTask = GetGridDataAsync(9001, "", "");
-            var saveTask = GenerateReportAsync(reportModel.IsReportContinuous, reportModel.GroupById, reportModel.SortDirectionId, reportModel.SortItemId, null);
             reportModel.SelectedColumns = new List<ReportCell>();
             List<SelectiveEmployeesColumnsReportModel> columnModels = new List<SelectiveEmployeesColumnsReportModel>();
             // An empty or whitespace JSON string falls back to every cached column. Those entries
-            // carry only ColumnId and Title, so the IsSelected filter below decides what survives.
+            // are marked selected, so all of them pass the IsSelected filter below.
             if (!string.IsNullOrWhiteSpace(reportModel.SelectedColumnsInJsonFormat))
                 columnModels = JsonConvert.DeserializeObject<List<SelectiveEmployeesColumnsReportModel>>(reportModel.SelectedColumnsInJsonFormat);
             else
                 columnModels.AddRange(CachedParams.SelectiveEmployeesReportColumns.Select(q => new SelectiveEmployeesColumnsReportModel
                 {
                     ColumnId = (short)q.Value,
-                    Title = q.Name
+                    Title = q.Name,
+                    IsSelected = true
                 }));
             // Only selected columns become cells, and the client-supplied Order becomes the cell
             // Index.
@@ -154,6 +154,8 @@ namespace Dalnoro.Web.Controllers
                 return View(reportModel);
             }
 
+            var saveTask = GenerateReportAsync(reportModel.IsReportContinuous, reportModel.GroupById, reportModel.SortDirectionId, reportModel.SortItemId, null);
+            await saveTask;
             ApplyReportOutputOptions(errorKey, reportModel);
             // The model is stored after ApplyReportOutputOptions so the next request reads it with
             // its output settings included.
