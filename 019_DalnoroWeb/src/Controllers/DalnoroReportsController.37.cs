@@ -50,7 +50,7 @@ namespace Dalnoro.Web.Controllers
             model.StartPersianDateTime = persianDates[0];
             model.EndPersianDateTime = persianDates[1];
 
-            if (model.EndPersianDateTime - model.StartPersianDateTime > new TimeSpan(12,0,0,0))
+            if (model.EndPersianDateTime > model.StartPersianDateTime.AddMonths(12))
             {
                 ModelState.AddModelError("", Resources.SelectedDateMustBeLessThank12MonthsErrorMessage);
             }
