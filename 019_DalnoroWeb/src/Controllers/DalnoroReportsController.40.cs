@@ -44,6 +44,7 @@ namespace Dalnoro.Web.Controllers
             // Awaited before the ModelState check, so the report items exist even when the view is
             // returned with errors.
             await taskPrapareReportItems;
+            await taskPrapareTimeStatusTypes;
 
             // On invalid input the model is shown again and nothing is stored in TempData, so the
             // viewer gets no request.
@@ -71,6 +72,7 @@ namespace Dalnoro.Web.Controllers
 
             var taskPrapareTimeStatusTypes = GenerateReportAsync(model.IsReportContinuous, model.GroupById, model.SortDirectionId, model.SortItemId, hasComplexState: null);
             await taskPrapareReportItems;
+            await taskPrapareTimeStatusTypes;
 
             if (!ModelState.IsValid)
                 return View((object)model);
@@ -101,6 +103,7 @@ namespace Dalnoro.Web.Controllers
 
             var taskPrapareTimeStatusTypes = GenerateReportAsync(model.IsReportContinuous, model.GroupById, model.SortDirectionId, model.SortItemId, hasComplexState: null);
             await taskPrapareReportItems;
+            await taskPrapareTimeStatusTypes;
 
             if (!ModelState.IsValid)
                 return View((object)model);
