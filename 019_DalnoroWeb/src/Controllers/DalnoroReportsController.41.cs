@@ -27,6 +27,7 @@ namespace Dalnoro.Web.Controllers
             model.EndPersianDateTime = persianDates[EmbeddedDataReader.ReadInt32(56056)];
             var workingGroupOfWorkflowsViewModelTask = GenerateReportAsync(model.IsReportContinuous, model.GroupById, model.SortDirectionId, model.SortItemId, null);
             await workflowViewModelTask;
+            await workingGroupOfWorkflowsViewModelTask;
             // The early return keeps output options and TempData untouched for this outcome.
             if ((ModelState.IsValid ? 1 : 0) == EmbeddedDataReader.ReadInt32(56068))
             {
@@ -53,6 +54,7 @@ namespace Dalnoro.Web.Controllers
             model.EndPersianDateTime = persianDates[EmbeddedDataReader.ReadInt32(56096)];
             var workingGroupOfWorkflowsViewModelTask = GenerateReportAsync(model.IsReportContinuous, model.GroupById, model.SortDirectionId, model.SortItemId, null);
             await workflowViewModelTask;
+            await workingGroupOfWorkflowsViewModelTask;
             if ((ModelState.IsValid ? 1 : 0) == EmbeddedDataReader.ReadInt32(56108))
             {
                 return View(model);
@@ -74,6 +76,7 @@ namespace Dalnoro.Web.Controllers
             model.EndPersianDateTime = persianDates[EmbeddedDataReader.ReadInt32(56136)];
             var workingGroupOfWorkflowsViewModelTask = GenerateReportAsync(model.IsReportContinuous, model.GroupById, model.SortDirectionId, model.SortItemId, null);
             await workflowViewModelTask;
+            await workingGroupOfWorkflowsViewModelTask;
             if ((ModelState.IsValid ? 1 : 0) == EmbeddedDataReader.ReadInt32(56148))
             {
                 return View(model);
