@@ -15,10 +15,8 @@ namespace Dalnoro.Web.Controllers
     {
         public async Task<ActionResult> PensionReport(BaseReportModel model, string reportTitle)
         {
-            // The data load starts before the option lists are filled, so the two overlap; it is
-            // awaited only after the report is queued.
-            var loadTask = GenerateReportAsync(model);
-
+            // The data load starts once the option lists and period dates are set; it is
+            // awaited after the report is queued.
             InitBaseReportLists(model);
 
             // The returned array holds the period start at index 0 and the end at index 1. The
@@ -27,18 +25,21 @@ namespace Dalnoro.Web.Controllers
             model.StartPersianDateTime = lFastReportParams[0];
             model.EndPersianDateTime = lFastReportParams[1];
 
+            var loadTask = GenerateReportAsync(model);
+
             // The period dates must be on the model before this call, since they are set just
             // above.
             var reportTask = GenerateReportAsync(model.IsReportContinuous, model.GroupById, model.SortDirectionId, model.SortItemId, null);
 
             await loadTask;
+            await reportTask;
 
-            // Valid input returns the view straight away, without output options or TempData.
-            if (ModelState.IsValid)
+            // Invalid input returns the view straight away, without output options or TempData.
+            if (!ModelState.IsValid)
             {
                 return View(model);
             }
-            // Invalid input stores the model under ReportTempDataKey so the request details are
+            // Valid input stores the model under ReportTempDataKey so the request details are
             // kept for the next request.
             ApplyReportOutputOptions(reportTitle, model);
             TempData[ReportTempDataKey] = model;
@@ -48,19 +49,20 @@ namespace Dalnoro.Web.Controllers
         public async Task<ActionResult> Document(BaseReportModel model, string reportTitle)
         {
             // This follows the same order as PensionReport, using the Document setting codes.
-            var loadTask = GenerateReportAsync(model);
-
             InitBaseReportLists(model);
 
             var lFastReportParams = this.GetPersianDateRange(model.StartDate, model.EndDate, model.Month < 6, Dalnoro.SharedConcepts.DalnoroDefinitions.WebUserProfileSettingCodesEnumeration.Document_ReportLog, (int)Dalnoro.SharedConcepts.DalnoroDefinitions.WebUserProfileSettingCodesEnumeration.Document_DateRange);
             model.StartPersianDateTime = lFastReportParams[0];
             model.EndPersianDateTime = lFastReportParams[1];
 
+            var loadTask = GenerateReportAsync(model);
+
             var reportTask = GenerateReportAsync(model.IsReportContinuous, model.GroupById, model.SortDirectionId, model.SortItemId, null);
 
             await loadTask;
+            await reportTask;
 
-            if (ModelState.IsValid)
+            if (!ModelState.IsValid)
             {
                 return View(model);
             }
