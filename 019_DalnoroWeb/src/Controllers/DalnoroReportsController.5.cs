@@ -163,7 +163,7 @@ namespace Dalnoro.Web.Controllers
             // a redisplay.
             if (ViewBag.IsPostBack != true)
             {
-                model.Month = currentDateTime.Month;
+                if (model.Month == 0) model.Month = currentDateTime.Month;
                 model.SpecifyMissionDays = true;
                 model.SpecifyHolidays = true;
                 model.SpecifyIncompleteMovement = true;
