@@ -43,8 +43,8 @@ namespace Dalnoro.Web.Controllers
             PersianDateTime nowpersiandate = new PersianDateTime(now.Year, now.Month, now.Day);
             if (!ViewBag.IsPostBack)
             {
-                // On the first load the default year is the year before today when today is on or
-                // after this year's financial-year start, otherwise the current year.
+                // On the first load the default year is the year before today, whether or not today
+                // is on or after this year's financial-year start.
                 bool d = nowpersiandate.CompareTo(shoroue) >= 0;
                 bool v = nowpersiandate.CompareTo(shoroue) < 0;
                 if (d)
@@ -53,7 +53,7 @@ namespace Dalnoro.Web.Controllers
                 }
                 else if (v)
                 {
-                    impMorBaseModel.Year = now.Year;
+                    impMorBaseModel.Year = now.Year - 1;
                 }
                 // The literal 0101 is the integer 101, which means a financial year starting on
                 // the first day of the first month, so no range message is shown for it.
@@ -95,7 +95,7 @@ namespace Dalnoro.Web.Controllers
             int date;
             // The setting is joined to a fixed year to form a yyyyMMdd-style number, so 0321 gives
             // 13960321, and only its month and day are used below.
-            int.TryParse($"1396{setting.FinancialYear}", out date);
+            int.TryParse($"1396{financialYearString}", out date);
             bool create = PersianDateTime.TryParse(date, out result);
             // The warning is set when the parsed start is not the first day of a month, or is past
             // the minimum value and not in the first month.
