@@ -194,7 +194,6 @@ namespace Dalnoro.Web.Controllers
         [AuthorizeUser(Permissions =
                 new[] { 131214 },
             ViewAndEditAreEquals = true)]
-        [HttpPost]
         public ActionResult KardexEsthInIntervalStimulsoftReport()
         {
             // Reads the model stored by the POST action; TempData keeps it for only the next
