@@ -156,9 +156,8 @@ namespace Dalnoro.Web.Controllers
             catch (Exception e)
             {
 
-                // The message and stack trace are returned to the caller as the status
-                // description.
-                error = e.Message + "\r\n\r\n" + e.StackTrace;
+                // A general message is returned to the caller as the status description.
+                error = "The report could not be built.";
             }
             // Reached only after an exception, since a successful build returns earlier; error is
             // then always set, and the empty fallback covers the null case.
