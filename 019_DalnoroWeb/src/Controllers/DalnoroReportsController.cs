@@ -109,9 +109,8 @@ namespace Dalnoro.Web.Controllers
             }
 
             PersianDateTime workinPersianDate = PersianDateTime.Now;
-            // The month-start day is read from the parameter file of the current year and month,
-            // not of the selected ones.
-            DtoParamFile paramFile = CachedParams.GetParamFile(workinPersianDate.Year, workinPersianDate.Month);
+            // The month-start day is read from the parameter file of the selected year and month.
+            DtoParamFile paramFile = CachedParams.GetParamFile(selectedYear, selectedMonth);
             // The range follows the configured start day, so a month need not begin on the first
             // calendar day.
             var StartAndEndDates = DalnoroExtenstionAndUtilities.DalnoroDateAndTimeMethods.GetStartAndEndTimeOfMonth(paramFile.Start_Day, selectedYear, selectedMonth);
