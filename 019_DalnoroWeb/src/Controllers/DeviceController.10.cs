@@ -68,10 +68,10 @@ namespace Dalnoro.Web.Controllers
                 deviceList = await deviceService.DeviceGetListAsync(searchCriteria);
             }
 
-            int rowsCount = 0;
+            int rowsCount = deviceList.Count;
             // The count query runs only when more rows may exist: a full first page or any later
-            // page. A short first page leaves rowsCount at 0, so FoundItems and TotalPages come
-            // from that zero rather than from the rows shown.
+            // page. A short first page keeps rowsCount at the number of rows returned, so
+            // FoundItems and TotalPages come from the rows shown.
             if (deviceList.Count >= CachedParams.GridView.PageSize || pageNumber != 1)
             {
                 rowsCount = await deviceService.DeviceGetCountAsync(searchCriteria);
