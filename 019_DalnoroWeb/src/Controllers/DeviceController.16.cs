@@ -25,10 +25,9 @@ namespace Dalnoro.Web.Controllers
 		[PortalClaims(Roles = Role.DeviceManagement)]
 		public async Task<MdsKnockoutGridViewModel> CustomDeviceKnockoutGridDataSource(string sortBy, string sortOrder, int page, string filter)
 		{
-			// The page size passed here is twice ItemsPerPage, while the returned model reports
-			// ItemsPerPage; with 10 per page the query takes 20 rows.
+			// The page size passed here is ItemsPerPage, the same value the returned model reports.
 			ServicePredicateBuilder<DtoDevice> predicate = MdsGridViewHelper.CreateGridViewCriteria<DtoDevice>(
-				sortBy, sortOrder, page, (int)Math.Ceiling((double)2 * StaticParameters.ItemsPerPage), new List<string>());
+				sortBy, sortOrder, page, StaticParameters.ItemsPerPage, new List<string>());
 			predicate.IncludedNavigationPropertiesExpression = new List<Expression<Func<DtoDevice, object>>> { q => q.Product };
 
 			predicate.Criteria =
