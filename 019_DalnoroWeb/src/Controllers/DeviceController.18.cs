@@ -57,9 +57,9 @@ namespace Dalnoro.Web.Controllers
             try
             {
                 var result = await deviceService.DeviceSendValidInValidEmployeesAsync(deviceNumber, isValid);
-                // Results ranked above ACConnectionIsAlreadyExclusiveClosed get an error text; any
-                // other result is reported with the success message.
-                if ((int)result.Result > (int)ClockOperationResult.ACConnectionIsAlreadyExclusiveClosed)
+                // Results other than Ok get an error text; the Ok result is reported with the
+                // success message.
+                if ((int)result.Result != (int)ResultProcessServicesOperationEnumeration.Ok)
                 {
                     result.ResultMessage = ErrorMessageResourcesHelper.GetMessageFromResource(result.Result);
                     if (!string.IsNullOrWhiteSpace(result.AdditionInfo) && !result.AdditionInfo.Trim().Equals(result.ResultMessage, StringComparison.OrdinalIgnoreCase))
@@ -70,8 +70,7 @@ namespace Dalnoro.Web.Controllers
                     result.ResultMessage = Resources.SuccessOperationMessage;
                 }
 
-                // The boolean is true only for the exact Ok value. A lower non-Ok result can
-                // therefore send false together with the success message.
+                // The boolean is true only for the exact Ok value.
                 return Json(new
                 {
                     result = (int)result.Result == (int)ResultProcessServicesOperationEnumeration.Ok,
