@@ -64,11 +64,11 @@ namespace Dalnoro.Web.Controllers
                 listDtoDevice = await deviceService.DeviceGetListAsync(predicate);
             }
 
-            int itemsCount = 0;
+            int itemsCount = listDtoDevice.Count;
 
             // The total is counted only when more pages may exist: a full first page or any later
-            // page. A short first page leaves itemsCount at 0, so FoundItems, TotalPages and
-            // Paging are computed from zero, not from the row count.
+            // page. A short first page holds every row, so itemsCount is its row count, and
+            // FoundItems, TotalPages and Paging are computed from it.
             if (listDtoDevice.Count >= MdsGridViewHelper.MaxItemPerPage
                 || page != 1)
             {
