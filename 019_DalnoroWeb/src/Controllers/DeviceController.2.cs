@@ -372,7 +372,7 @@ namespace Dalnoro.Web.Controllers
         {
             var editConfiguration = new OperationalCardsManagementModel();
             editConfiguration.Update = model;
-            var a = SaveOperationalCardsAsync(editConfiguration);
+            await SaveOperationalCardsAsync(editConfiguration);
 
             return await
                 Task.Factory.StartNew(() => (ActionResult) Json(new {Success = true}));
