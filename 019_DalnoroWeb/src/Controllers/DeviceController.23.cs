@@ -56,10 +56,9 @@ namespace Dalnoro.Web.Controllers
                 devices = await deviceService.DeviceGetListAsync(predicate);
             }
 
-            var foundItemsCount = 0;
+            var foundItemsCount = devices.Count;
             // The total is fetched only when another page may exist or this is not page one; a
-            // short first page already holds every match, so its row count would be the total, yet
-            // foundItemsCount stays 0 there.
+            // short first page already holds every match, so its row count is the total.
             if (devices.Count >= predicate.PaginationData.ItemsPerPage || pageNumber != 1)
                 foundItemsCount = await deviceService.DeviceGetCountAsync(predicate);
 
