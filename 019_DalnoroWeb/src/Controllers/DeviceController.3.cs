@@ -448,7 +448,7 @@ namespace Dalnoro.Web.Controllers
             var dataSourcesParameters = new DataSourcesParameters
             {
                 LimitationFilterType = LimitationFilterType.EmployeesForDevice,
-                FilterParameters = DevicesTypeEnum.KABA_Exacto_WarehouseEntrance,
+                FilterParameters = Convert.ToInt32(GestManagementRouteData.DeviceNumber),
             };
 
             var datasourceControlParameter = new DataSourcesControlParameter
