@@ -170,7 +170,11 @@ namespace Dalnoro.Web.Controllers
                 ViewData[Consts.InformationMessage] = result.Message;
             }
 
-            return View(new DeviceTransferTemplatesViewModel());
+            var newModel = new DeviceTransferTemplatesViewModel();
+
+            await SaveTransferTemplates(newModel);
+
+            return View(newModel);
         }
 
         #endregion
