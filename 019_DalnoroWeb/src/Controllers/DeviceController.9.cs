@@ -17,6 +17,7 @@ namespace Dalnoro.Web.Controllers
 {
     public partial class DeviceController : BaseController
     {
+        [HttpPost]
         public async Task<JsonResult> DownloadAndSaveUser(int deviceId, int userId)
         {
             try
@@ -36,6 +37,7 @@ namespace Dalnoro.Web.Controllers
             }
         }
 
+        [HttpPost]
         public async Task<JsonResult> DeleteUser(int deviceId, int userId)
         {
             try
@@ -49,6 +51,7 @@ namespace Dalnoro.Web.Controllers
             }
         }
 
+        [HttpPost]
         public async Task<JsonResult> ClearAllUsers(int userId)
         {
             try
