@@ -45,8 +45,7 @@ namespace Dalnoro.Web.Controllers
             else
                 p = PersianDateTime.Parse(date, "\\/|-");
 
-            if (StaticAssets.IsChangShiftForWall)
-                checkSecurity = false;
+            checkSecurity = !StaticAssets.IsChangShiftForWall;
 
             string fullname = "", groupTitle = "";
             int empNewGrpNo = 20;
@@ -84,8 +83,7 @@ namespace Dalnoro.Web.Controllers
             else
                 p = PersianDateTime.Parse(date, "\\/|-");
 
-            if (StaticAssets.IsChangShiftForWall)
-                checkSecurity = false;
+            checkSecurity = !StaticAssets.IsChangShiftForWall;
 
             var t = await _empGrpsService.EmpGrpsGetInIntervalAsync(id, p.ToDateTime(), p.ToDateTime(), checkSecurity);
 
