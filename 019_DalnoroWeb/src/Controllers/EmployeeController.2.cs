@@ -40,7 +40,7 @@ namespace Dalnoro.Web.Controllers
                 var dateInt = today.ToInt();
                 if (appSetting["SystemForWorkShift"] != "CLArchive")
                 {
-                    request.YearNo = dateInt > 99990301 ? dateInt.ToPersianDate().Year : ((dateInt.ToInt() - 30000000) / 10000) + 1398;
+                    request.YearNo = dateInt < 99990301 ? dateInt.ToPersianDate().Year : ((dateInt.ToInt() - 30000000) / 10000) + 1398;
                 }
 
                 var employees = new List<AllEmployeesList> { };
