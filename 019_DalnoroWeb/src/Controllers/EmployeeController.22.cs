@@ -74,10 +74,10 @@ namespace Dalnoro.Web.Controllers
                 rows.Add(rowData);
             }
 
-            var totalCount = 0;
+            var totalCount = employees.Count;
             // When the first page comes back less than full, it holds every match, so the count
-            // call is skipped. Then totalCount stays 0 and the paging and found-items figures are
-            // built from 0, not from the rows shown.
+            // call is skipped. Then totalCount is the number of rows on that page, and the paging
+            // and found-items figures are built from it.
             if (employees.Count >= MdsGridViewHelper.MaxItemPerPage || PageNumber != 1)
             {
                 // The count uses the same criteria, including any page-one reset, so the total
