@@ -53,9 +53,8 @@ namespace Dalnoro.Web.Controllers
                 dtos = await employeeClient.EmployeeGetListForPeldaviaAsync(predicate);
             }
             // The total is fetched only when a second query may be needed: a first page with fewer
-            // than itemsPerPage rows leaves totalCount at 0, so FoundItems and paging are built
-            // from 0 rather than the row count.
-            int totalCount = (dtos.Count >= itemsPerPage || (currentPage != 1)) ? await employeeClient.EmployeeGetCountForPeldaviaAsync(predicate) : 0;
+            // than itemsPerPage rows takes its row count as totalCount.
+            int totalCount = (dtos.Count >= itemsPerPage || (currentPage != 1)) ? await employeeClient.EmployeeGetCountForPeldaviaAsync(predicate) : dtos.Count;
             var model = new MdsKnockoutGridViewModel { Rows = new List<Dictionary<object, object>>() };
             var htmlHelper = MyHtmlHelpers.GetHtmlHelper(this);
 
