@@ -31,7 +31,8 @@ namespace Dalnoro.Web.Controllers
         /// Saves the changed days of the employee's monthly shift calendar
         /// </summary>
         [HttpPost]
-        [AuthorizeUser(SkipAuthorizeValidation = true)]
+        [ValidateAntiForgeryToken]
+        [AuthorizeUser(Permissions = new int[] { 1412 })]
         public async Task<ActionResult> UpdateSpecialEmployeesCalendarView(SpecialEmployeesCalendarViewModel viewModel)
         {
             ClearTempDate();
