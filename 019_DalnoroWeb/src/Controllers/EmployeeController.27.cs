@@ -17,7 +17,7 @@ namespace Dalnoro.Web.Controllers
         public async Task<ActionResult> SpecialEmployeesCalendar(int EmployeeNumber, int Month)
         {
             SpecialEmployeesCalendarViewModel CalendarModel = new SpecialEmployeesCalendarViewModel();
-            await SaveSpecialEmployeesCalendar(CalendarModel, EmployeeNumber, Month, 0, false);
+            await SaveSpecialEmployeesCalendar(CalendarModel, EmployeeNumber, PersianDateTime.Now.Year, 0, false);
             // Month is reused to hold a Persian year here, not a month: the year before the
             // current one in the first month, otherwise the year after.
             Month = PersianDateTime.Now.Year;
