@@ -477,8 +477,8 @@ namespace Dalnoro.Web.Controllers
                 }
             }
 
-            // A month of 0 (yearly mode) starts at month 1. The loop below covers only the days of
-            // that single month.
+            // A month of 0 (yearly mode) starts at month 1 and the loop below covers the whole
+            // year; otherwise it covers only the days of that single month.
             PersianDateTime persianDateTime = new PersianDateTime(year, month == default ? 1 : month, 1);
 
             DateTime StartMonthDateValue = persianDateTime.ToDateTime();
@@ -486,8 +486,9 @@ namespace Dalnoro.Web.Controllers
             // Both bounds are inclusive. For a 31-day month the last date is the start plus 30
             // days.
             for (var date = StartMonthDateValue; 
-                date <= StartMonthDateValue.AddDays(persianDateTime.GetMonthDays(persianDateTime.Year,
-                persianDateTime.Month) - 1);
+                date <= (month == default ? persianDateTime.AddYears(1).ToDateTime().AddDays(-1) :
+                StartMonthDateValue.AddDays(persianDateTime.GetMonthDays(persianDateTime.Year,
+                persianDateTime.Month) - 1));
                 date = date.AddDays(1))
             {
                 // An explicit entry in Dates always marks the day. Otherwise, in monthly mode with
