@@ -53,9 +53,9 @@ namespace Dalnoro.Web.Controllers
                 result = await employeeClient.EmployeeGetListForReemploymentAsync(criteria);
             }                 
             var count = 0;
-            // The total is fetched only on page one or when a full page came back; otherwise count
-            // stays zero, which feeds FoundItems, TotalPages and Paging below.
-            if (result.Count >= WebCommon.ContiusBasedReportPagingCount || (pageNumber == 1))
+            // The total is fetched on page one or whenever any rows came back; it feeds FoundItems,
+            // TotalPages and Paging below.
+            if (result.Count > 0 || (pageNumber == 1))
                 count = await employeeClient.EmployeeGetCountWithNoFilterAsync(criteria);
             var mdsKnockout = new MdsKnockoutGridViewModel
             {
