@@ -50,6 +50,8 @@ namespace Dalnoro.Web.Controllers
 
             if (queryResult.Count >= DefaultPageSize || page == 1)
                 count = groupService.GroupGetCount(criteria);
+            else
+                count = (page - 1) * DefaultPageSize + queryResult.Count;
 
             var resultModel = new MdsKnockoutGridViewModel
             {
@@ -150,7 +152,8 @@ namespace Dalnoro.Web.Controllers
             }
 
             groupWorkTime.TotalDays = totalDays;
-            groupWorkTime.FirstWorkTimeID.ID = day[0].WorkTime_ID;
+            if (day.Count > 0)
+                groupWorkTime.FirstWorkTimeID.ID = day[0].WorkTime_ID;
             model.GroupWorkTime = groupWorkTime;
             model.GroupDayWorkTime = day;
             ViewBag.WorkTimes = await _workTimeService.StandardWorkTimeGetListAsync(true);
@@ -317,7 +320,9 @@ namespace Dalnoro.Web.Controllers
                               DayWorked = string.Join(",", g.Select(x => x.DayNum.ToString()))
                           };
 
-            var temp = await groupService.CheckDateGroupCycleProgramAsync(Convert.ToDateTime(day[0].Date), Convert.ToDateTime(day[day.Count - 1].Date));
+            var temp = day.Count > 0
+                ? await groupService.CheckDateGroupCycleProgramAsync(Convert.ToDateTime(day[0].Date), Convert.ToDateTime(day[day.Count - 1].Date))
+                : null;
             var workTimes = await _workTimeService.StandardWorkTimeGetListAsync(true);
             var groupWorkTime = new GroupManageWorkTimeViewModel(HttpContext);
 
@@ -361,7 +366,7 @@ namespace Dalnoro.Web.Controllers
                     DepartmentModel = dto.Departments,
                     PeriodStartDate = dto.StartDate.ToApplicationPersianDateString(),
                     PeriodFinalDate = dto.FinishDate.ToApplicationPersianDateString(),
-                    temp = temp.MessageId
+                    temp = temp?.MessageId
                 },
                 ContentType = "application/json",
                 ContentEncoding = System.Text.Encoding.UTF8,
