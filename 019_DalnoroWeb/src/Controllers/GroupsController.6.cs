@@ -52,9 +52,9 @@ namespace Dalnoro.Web.Controllers
             await SaveGroupCalendar(model, model.GroupNumber, model.CalendarYear.YearNumber, 1, false);
             model.ChangedDaysStatusInJsonFormat = changedDaysStatusInJsonFormat;
 
-            // The edits are applied only when the model state is invalid; a valid model renders
-            // the view again without saving.
-            if (ModelState.IsValid)
+            // The edits are applied only on a post with a valid model state; a GET (as after the
+            // redirect below) or an invalid model renders the view again without saving.
+            if (!ModelState.IsValid || Request.HttpMethod != "POST")
             {
                 return View(model);
             }
@@ -71,7 +71,7 @@ namespace Dalnoro.Web.Controllers
 
                 // Redirecting after the save means a browser refresh reloads the calendar instead
                 // of posting the changes again.
-                return RedirectToAction("YearlyCalendar", new { GroupNumber = model.GroupNumber, YearNumber = model.CalendarYear.YearNumber });
+                return RedirectToAction("YearlyCalendar", new System.Web.Routing.RouteValueDictionary { { "GroupNumber", model.GroupNumber }, { "CalendarYear.YearNumber", model.CalendarYear.YearNumber } });
             }
             catch (Exception ex)
             {
