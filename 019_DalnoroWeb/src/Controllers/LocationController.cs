@@ -86,6 +86,8 @@ namespace Dalnoro.Web.Controllers
 		}
 
 		// Post
+		[ValidateAntiForgeryToken]
+		[AuthorizeUser(Permissions = new[] { 1626 })]
 		[HttpPost]
 		public ActionResult LocationDelete(int id)
 		{
@@ -214,6 +216,8 @@ namespace Dalnoro.Web.Controllers
 			return View(mdsKnockoutGridViewModel);
 		}
 
+		[ValidateAntiForgeryToken]
+		[AuthorizeUser(Permissions = new[] { 1626 })]
 		[HttpPost]
 		public ActionResult LocationAuthorizedEmployee(int id, string AuthorizedEmp_Nos)
 		{
