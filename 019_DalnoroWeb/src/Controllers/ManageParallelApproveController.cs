@@ -129,6 +129,8 @@ namespace Dalnoro.Web.Controllers
             ,dtoparallelApprove.IsUseSection
             ,dtoparallelApprove.MinDuration});
         }
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public JsonResult DeleteParallelApprove(int Id,
             int EmpNo)
         {
