@@ -46,6 +46,7 @@ namespace Dalnoro.Web.Controllers
         }
 
         [HttpPost]
+        [AuthorizeUser(Permissions = new int[] { 131917 }, ViewAndEditAreEquals = true)]
         public async Task<JsonResult> SendEmails(List<RequestsInProgressForManagersViewModel> selectedUsers)
         {
             foreach (var user in selectedUsers)
