@@ -41,7 +41,7 @@ namespace Dalnoro.Web.Controllers
         #endregion
 
         [HttpPost]
-        [AllowAnonymous]
+        [AuthorizeUser]
         public async Task<JsonResult> GetLastTradod(int number, List<int> gates)
         {
             try
