@@ -27,7 +27,7 @@ namespace Dalnoro.Web.Controllers
                 }
             };
             await RunDailyMorMamSubmit(viewModel);
-            viewModel.GridViewModel = await LoadMorMamGridAsync(GttPermitTypes.Mission, "", "");
+            viewModel.GridViewModel = await LoadMorMamGridAsync(empNo, "", "");
             return View(viewModel);
         }
         [HttpPost]
