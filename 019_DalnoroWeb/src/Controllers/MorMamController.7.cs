@@ -23,6 +23,8 @@ namespace Dalnoro.Web.Controllers
         /// deletes (submitButton "delete") entries for the range; any other value just returns the
         /// model state errors.
         /// </summary>
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public async Task<ActionResult> MorMamBulkReport(MorMamKardexManagementModel model, string submitButton)
         {
             SelectedEmployeesModel selectedEmployeeModel = new SelectedEmployeesModel()
