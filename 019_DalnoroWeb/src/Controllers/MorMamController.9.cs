@@ -76,9 +76,9 @@ namespace Dalnoro.Web.Controllers
                 searchResult = await morMamService.MorMamGetListForDailyMorMamAsync(criteria);
             }
 
-            // The count query is skipped when page 1 is not full, yet the count then stays 0 even
-            // if rows were found, so FoundItems and TotalPages show zero.
-            var emptycounts = 0;
+            // The count query is skipped when page 1 is not full; the count is then the number of
+            // rows found on that page.
+            var emptycounts = searchResult.Count;
             if ((searchResult.Count >= itemsPerPage)
                 || (pageNumber != 1))
                 emptycounts = await morMamService.MorMamGetCountForDailyMorMamAsync(criteria);
