@@ -59,9 +59,9 @@ namespace Dalnoro.Web.Controllers
                 list = await employeeService.EmployeeGetListForEstehSaveMainAsync(criteria);
             }
 
-            var count = 0;
+            var count = list.Count;
             // A full first page shorter than the page size means the list is the whole result, so
-            // the count query is skipped and count stays 0; any other page needs the real total.
+            // the count query is skipped and count is the list length; any other page needs the real total.
             if (list.Count >= MdsGridViewHelper.MaxItemPerPage || pageNumber != 1)
             {
                 count = await employeeService.GetEmployeeCountAsync(criteria);
