@@ -216,6 +216,7 @@ namespace Dalnoro.Web.Controllers
 
         [AjaxOnly]
         [HttpPost]
+        [AuthorizeUser]
         public async Task<JsonResult> NotificationGridViewData(int page, string searchCriteria, string sortingCriteria)
         {
             return Json(await this.GetNotificationListGridViewData(page <= 0 ? 1 : page, searchCriteria, sortingCriteria));
