@@ -33,10 +33,8 @@ namespace Dalnoro.Web.Controllers
 
             var criteria = MdsGridViewHelper.CreateGridViewCriteria<DtoOver>(filtering, sorting, pageNumber, 30, new List<string>());
 
-            criteria = new ServicePredicateBuilder<DtoOver>
-            {
-                Criteria = Criteria<DtoOver>.True()
-            };
+            if (criteria.Criteria == null)
+                criteria.Criteria = Criteria<DtoOver>.True();
 
             if (criteria.SortCondition == null)
                 criteria.SortCondition = SortCondition<DtoOver>.OrderByDescending(q => q.OverDate);
