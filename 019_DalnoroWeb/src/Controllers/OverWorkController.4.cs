@@ -20,6 +20,8 @@ namespace Dalnoro.Web.Controllers
         /// "modify" saves one edited entry. Any other command, and any failed save, falls through
         /// to return the model-state errors.
         /// </summary>
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public async Task<ActionResult> OverWorkActions(OverworkPermitsViewModel model
             , string command)
         {
