@@ -20,6 +20,8 @@ namespace Dalnoro.Web.Controllers
         /// Bulk submit or delete of overtime permits for the selected employees over a Persian date
         /// range; the timeout allows up to five minutes for the service call.
         /// </summary>
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         [AsyncTimeout(300000)]
         public async Task<JsonResult> SubmitDeleteBulk(OverWorkGroupSubmissionModel model, string command)
         {
