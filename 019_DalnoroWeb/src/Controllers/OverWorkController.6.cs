@@ -59,8 +59,8 @@ namespace Dalnoro.Web.Controllers
             }
 
             // The count query is skipped only when page 1 holds fewer than 12 rows; then the total
-            // stays 0 as set here.
-            var foundItems = 0;
+            // is the row count of that page, as set here.
+            var foundItems = items.Count;
 
             //برای عملکرد بهتر سرور فقط در صورتی که تعداد آیتم های یافت شده در صفحه جاری برابر با تعداد آیتم های موجود در هر ص
             //ویا در صفحه اول و در مجموع 
