@@ -87,10 +87,10 @@ namespace Dalnoro.Web.Controllers
                 data = await _sampleService.SampleGetListAsync(predicate);
             }
 
-            var numberOfItems = 0;
+            var numberOfItems = data.Count;
             // The count query is skipped when the first page is not full, since the total then
-            // cannot exceed one page. The count stays 0 in that case, so FoundItems, TotalPages
-            // and Paging are all built from 0 on a short first page.
+            // cannot exceed one page. The count is then the number of rows on that page, so
+            // FoundItems, TotalPages and Paging are built from it on a short first page.
             if (data.Count >= MdsGridViewHelper.MaxItemPerPage || page != 1)
             {
                 numberOfItems = await _sampleService.SampleGetCountAsync(predicate);
