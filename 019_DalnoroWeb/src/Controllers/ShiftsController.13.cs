@@ -95,7 +95,7 @@ namespace Dalnoro.Web.Controllers
             {
                 // Only this message is set on failure; the exception details are not kept.
                 ViewBag.Error = "تنظیم شیفت ماهانه موفقیت آمیز نبود";
-                return null;
+                return View("MonthlyShifts", monthlyTimeShiftViewModel);
             }
         }
     }
