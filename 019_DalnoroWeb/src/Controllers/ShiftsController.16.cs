@@ -192,7 +192,7 @@ namespace Dalnoro.Web.Controllers
                         // The row label comes from the first day that has this shift number; its
                         // Shift_Id is used when set, otherwise the number itself.
                         var detailEntity = item.DailyInformation.Where(f => f.Shift != null && f.Shift.Shift_No == shItem.GroupName).FirstOrDefault();
-                        htmlTable += string.Format("<tr><td style='width:20px' class='text-center'>{0}</td><td style='width:10px' class='text-center'>{1}</td></tr>", !string.IsNullOrEmpty(detailEntity.Shift.Shift_Id) ? detailEntity.Shift.Shift_Id : detailEntity.Shift.Shift_No.ToString(), shItem.count);
+                        htmlTable += string.Format("<tr><td style='width:20px' class='text-center'>{0}</td><td style='width:10px' class='text-center'>{1}</td></tr>", System.Web.HttpUtility.HtmlEncode(!string.IsNullOrEmpty(detailEntity.Shift.Shift_Id) ? detailEntity.Shift.Shift_Id : detailEntity.Shift.Shift_No.ToString()), shItem.count);
                     }
                 }
 
@@ -223,7 +223,7 @@ namespace Dalnoro.Web.Controllers
 
                 foreach (var itm in item.Shifts)
                 {
-                    htmlTable += string.Format("<tr><td class='text-center'>{0}</td><td class='text-center'>{1}</td></tr>", !string.IsNullOrEmpty(itm.Shift_Id) ? itm.Shift_Id : itm.Shift_No.ToString(), itm.Count);
+                    htmlTable += string.Format("<tr><td class='text-center'>{0}</td><td class='text-center'>{1}</td></tr>", System.Web.HttpUtility.HtmlEncode(!string.IsNullOrEmpty(itm.Shift_Id) ? itm.Shift_Id : itm.Shift_No.ToString()), itm.Count);
                 }
 
                 htmlTable += "</tbody></table>";
