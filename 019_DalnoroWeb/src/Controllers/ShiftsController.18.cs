@@ -67,6 +67,8 @@ namespace Dalnoro.Web.Controllers
 					await empShifts.EmpShiftSaveAsync(dtos);
 				}
 
+				result = true;
+
 				return Json(new { IsSaved = result == true });
 			}
 			catch (Exception ex)
