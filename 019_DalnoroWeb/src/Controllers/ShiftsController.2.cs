@@ -58,10 +58,9 @@ namespace Dalnoro.Web.Controllers
             int.TryParse(model.Month, out int m);
  
             DateTime startDate = Utility.GetPersianDateNow(y, m, 1);
-            // The end date is built from the Gregorian month length of startDate. This can differ
-            // from the Persian month's day count, unlike the grid, which uses
+            // The end date is built from the Persian month's day count, as in the grid, which uses
             // PersianDateTime.DaysInMonth.
-            DateTime endDate = Utility.GetPersianDateNow(y, m, DateTime.DaysInMonth(startDate.Year, startDate.Month));
+            DateTime endDate = Utility.GetPersianDateNow(y, m, PersianDateTime.DaysInMonth(y, m));
 
             var modelShift = new GetAllShiftTimeViewModel {
                 ShiftDateFilter = new ShiftDateFilter {
@@ -169,7 +168,7 @@ namespace Dalnoro.Web.Controllers
             int.TryParse(model.Month, out int m);
             
             DateTime startDate = Utility.GetPersianDateNow(y, m, 1);
-            DateTime endDate = Utility.GetPersianDateNow(y, m, DateTime.DaysInMonth(startDate.Year, startDate.Month));
+            DateTime endDate = Utility.GetPersianDateNow(y, m, PersianDateTime.DaysInMonth(y, m));
 
             var modelShift = new GetAllShiftTimeViewModel {
                 ShiftDateFilter = new ShiftDateFilter {
@@ -270,7 +269,7 @@ namespace Dalnoro.Web.Controllers
             string monthName = date.GetMonthName();
 
             model.ctttFirstDateInCurrentMonth = Utility.GetPersianDateNow(year, month, 1);
-            model.ctttEndDateInCurrentMonth = Utility.GetPersianDateNow(year, month, DateTime.DaysInMonth(date.Year, date.Month));
+            model.ctttEndDateInCurrentMonth = Utility.GetPersianDateNow(year, month, PersianDateTime.DaysInMonth(year, month));
 
             var list = await LoadDaysForRange(year, month);
 
@@ -326,8 +325,8 @@ namespace Dalnoro.Web.Controllers
             var data = new List<object>();
             var shiftData = new List<object>();
 
-            // Rows are loaded only when checkIsSeen is true. The public grid action never passes
-            // it, so from there filtering, sorting and paging all run on an empty list.
+            // Rows are loaded only when checkIsSeen is true. The public grid action passes it, so
+            // filtering, sorting and paging run on the loaded rows.
             if (checkIsSeen)
             {
                 shiftData = await LoadMonthlyTimeShiftRows(year, month);
@@ -401,14 +400,14 @@ namespace Dalnoro.Web.Controllers
             // This call is not awaited, so the grid is built without waiting for validation to
             // finish.
             IsValidRequest(ModelState, new MonthlyTimeShiftViewModel());
-            return Json(await GetMonthlyTimeShiftGrid(y, m, page, searchCriteria, sortingCriteria));
+            return Json(await GetMonthlyTimeShiftGrid(y, m, page, searchCriteria, sortingCriteria, true));
         }
 
         private async Task<List<object>> LoadMonthlyTimeShiftRows(int year, int month)
         {
             DateTime date = Utility.GetPersianDateNow(year, month, 1);
             DateTime firsyDayOfMonth = Utility.GetPersianDateNow(year, month, 1);
-            DateTime lastDayOfMonth = Utility.GetPersianDateNow(year, month, PersianDateTime.DaysInMonth(date.Year, date.Month));
+            DateTime lastDayOfMonth = Utility.GetPersianDateNow(year, month, PersianDateTime.DaysInMonth(year, month));
 
             using (var serviceChannel = new ServiceChannel(ServiceEnum.Ser_CxfEnableCompression))
             {
