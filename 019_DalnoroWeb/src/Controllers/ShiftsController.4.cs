@@ -16,6 +16,7 @@ namespace Dalnoro.Web.Controllers
         /// Bind limits model binding to the two codes and the disable flag, so no other posted
         /// fields reach the view model.
         /// </summary>
+        [ValidateAntiForgeryToken]
         public async Task<ActionResult> ChangeCode([Bind(Include = "ShiftCode1,ShiftCode2,DisableShift")] ChangeShiftCodeViewModel viewModel)
         {
             try
@@ -76,6 +77,8 @@ namespace Dalnoro.Web.Controllers
             }
         }
 
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public async Task<JsonResult> Delete(short shiftNumber)
         {
             // The existence check runs outside the try, so an exception thrown here is not turned
