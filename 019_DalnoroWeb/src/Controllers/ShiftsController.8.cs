@@ -26,6 +26,8 @@ namespace Dalnoro.Web.Controllers
             return View(model);
         }
 
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public async Task<JsonResult> AjaxChangePersonelShift(ChangeShiftViewModel model)
         {
             await ChangeActionListAsync(model);
