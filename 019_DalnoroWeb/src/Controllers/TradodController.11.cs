@@ -37,10 +37,9 @@ namespace Dalnoro.Web.Controllers
                                             .And(q => q.Emp_No, OperatorEnum.Equal, emp_no);
 
                 var employee = await employeeService.EmployeeGetEmployeeByIdAsync(emp_no);
-                // The month name and year used in the subject and body come from the current
-                // Persian year and the requested month, not from the year parameter. A request for
-                // a past year is therefore labelled with this year.
-                var today = new PersianDateTime(PersianDateTime.Now.Year, month, 1);
+                // The month name and year used in the subject and body come from the requested
+                // year (the current one when none is given, as for the dates) and month.
+                var today = new PersianDateTime(year > 0 ? year : PersianDateTime.Now.Year, month, 1);
                 if (employee == null)
                     return Json(new
                     {
