@@ -236,7 +236,7 @@ namespace Dalnoro.Web.Controllers
             }
             else
             {
-                string cardsUsable = string.Join("","_",model.Cards);
+                string cardsUsable = string.Join("_", model.Cards);
                 result = await serviceProvider.InsertCardHourlyDelayConfiguration(model.SDate.AsInt(), model.EDate.AsInt(), model.STime.AsInt(), model.ETime.AsInt(), model.HourlyPerCashCard, cardsUsable);
             }
 
@@ -261,7 +261,7 @@ namespace Dalnoro.Web.Controllers
 
             returnData = data.Count;
 
-            if (data.Count > 1)
+            if (data.Count < 1)
                 return Json(new { data = returnData }, JsonRequestBehavior.AllowGet);
 
             results = data.Select(a => new ReportCompanyCurrentStatusModel
@@ -387,7 +387,7 @@ namespace Dalnoro.Web.Controllers
             }
         }
 
-        [HttpPost, AuthorizeUser, AjaxOnly]
+        [HttpPost, AuthorizeUser(Permissions = new int[] { 121215 }), AjaxOnly]
         public async Task<JsonResult> GetDataFilesBetweenDate(int id, string sdate, string edate)
         {
             int returnData = 0;
@@ -401,9 +401,9 @@ namespace Dalnoro.Web.Controllers
             var data = await serviceProvider.GetDetailsBasedOnSelectedTabGenericAfterUpdate(model.Status, model.ID, model.Service, model.Card, model.Group, model.FromDate.AsInt(), model.ToDate.AsInt(), string.Empty, model.UdaCard, model.SortingOrder, 1);
 
             List<DateTime> arrayDates = new List<DateTime>();
-            for (int i = (int)sdate.AsInt(); i <= (int)edate.AsInt(); i++)
+            for (DateTime d = sdate.AsInt().ToDateTime3(); d <= edate.AsInt().ToDateTime3(); d = d.AddDays(1))
             {
-                arrayDates.Add(i.ToDateTime3());
+                arrayDates.Add(d);
             }
             int counter = 0;
             int totalDateCount = arrayDates.Count();
@@ -421,9 +421,6 @@ namespace Dalnoro.Web.Controllers
                         return Json(new { data = returnData }, JsonRequestBehavior.AllowGet);
 
                     returnData = data2.Count;
-
-                    if (data2.Count > 1)
-                        return Json(new { data = returnData }, JsonRequestBehavior.AllowGet);
 
                     results = data2.Select(a => new ReportCompanyCurrentStatusModel
                     {
@@ -549,7 +546,7 @@ namespace Dalnoro.Web.Controllers
                         string tempString = $"[{persianDateNames[0]}-{persianDateNames[1]}-{persianDateNames[2]}]";
                         var excelPackage = new ClosedXML.Excel.XLWorkbook(stream);
                         var workSheet = excelPackage.Worksheet(1);
-                        excelWorkbook.AddWorksheet(workSheet.CopyTo(excelWorkbook, tempString));
+                        workSheet.CopyTo(excelWorkbook, tempString);
                         if (counter == (totalDateCount - 1))
                             Response.GetResponse(excelWorkbook, fileName);
                         counter++;
