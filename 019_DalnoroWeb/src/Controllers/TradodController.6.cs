@@ -24,9 +24,9 @@ namespace Dalnoro.Web.Controllers
                 calculationOneEmployeeKarkardDayInfoModel.ShiftTitle = "";
                 calculationOneEmployeeKarkardDayInfoModel.ShiftNumber = calculationOneEmployeeKarkardDayInfoModel.Shift_No.ToCurrentCultureNumber();
                 // The match requires both Id and No to equal Shift_No. No is compared against
-                // ShiftNumber parsed back with short.Parse, so that text must still hold plain
-                // digits that short.Parse accepts in the current culture, or this throws.
-                var shift = allShiftsSummaryInformations.FirstOrDefault(shiftSummary => shiftSummary.Id == calculationOneEmployeeKarkardDayInfoModel.Shift_No && shiftSummary.No == short.Parse(calculationOneEmployeeKarkardDayInfoModel.ShiftNumber));
+                // Shift_No's plain-digit text parsed back with short.Parse, not the culture-formatted
+                // ShiftNumber.
+                var shift = allShiftsSummaryInformations.FirstOrDefault(shiftSummary => shiftSummary.Id == calculationOneEmployeeKarkardDayInfoModel.Shift_No && shiftSummary.No == short.Parse(calculationOneEmployeeKarkardDayInfoModel.Shift_No.ToString()));
                 // A holiday clears both the title and the number, even when a matching shift
                 // exists. The date is still formatted below. Because shift may be non-null, the
                 // shift title is still built afterwards for that day.
