@@ -56,9 +56,9 @@ namespace Dalnoro.Web.Controllers
                     .EmployeeGetListSummaryInformationAsync(servicePredicateBuilderEmployee);
             }
 
-            int totalRecords = 0;
-            // A first page with fewer than ten rows skips the count query, leaving totalRecords at
-            // 0, so FoundItems and TotalPages are then based on 0 and not on the real count.
+            int totalRecords = listEmployee.Count;
+            // A first page with fewer than ten rows skips the count query, since its row count is
+            // then the real count.
             if (listEmployee.Count >= 10 || pageNumber != 1)
             {
                 totalRecords = await employeeService
