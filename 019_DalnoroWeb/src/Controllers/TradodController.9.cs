@@ -211,7 +211,7 @@ namespace Dalnoro.Web.Controllers
                     { "Gender",  value.Gender },
                     { "MobileNumber",  value.MobileNumber },
                     { "EmailSignature",  mangInfoFile.EmailSignture },
-                    { "TradodPageUrl",  Url.Action("Index", "Tradod", new { empNo = value.EmpNo, year=PersianDateTime.Now.Year ,month = month })},
+                    { "TradodPageUrl",  Url.Action("Index", "Tradod", new { empNo = value.EmpNo, year=year ,month = month })},
 
                 };
 
