@@ -187,7 +187,7 @@ namespace Dalnoro.Web.Controllers
 
             var isDuplicate = await isDuplicateTask;
 
-            if (isDuplicate)
+            if (!isDuplicate)
                 ModelState.AddModelError("", string.Format(Resources.DuplicateErrorMessage, Resources.Title));
 
             if (string.IsNullOrWhiteSpace(model.UserAccessGroup.AllowedTimesInJsonFormat))
