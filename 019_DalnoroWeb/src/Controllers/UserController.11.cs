@@ -64,9 +64,9 @@ namespace Dalnoro.Web.Controllers
 
             var totalRecordsCount = 0;
             // A full page of 10 rows may have more after it, so only then is the real total
-            // fetched; a short first page is itself the total. A later page that is still empty
-            // after the retry also asks for the count.
-            if (response.Count >= 10 || (pageNumber > 1 && response.Count == 0))
+            // fetched; a short first page is itself the total. Any later page also asks for the
+            // count, since earlier pages hold rows that a short page does not show.
+            if (response.Count >= 10 || pageNumber > 1)
             {
                 totalRecordsCount = await employeeService.GetEmployeeCountAsync(criteria);
             }
