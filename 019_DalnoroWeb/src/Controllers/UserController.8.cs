@@ -55,7 +55,7 @@ namespace Dalnoro.Web.Controllers
             var accessToDailyPermitsCount = userAccessStatistics != null && userAccessStatistics.ContainsKey("OnlyUdaEnumeration.DailyPermits") ? userAccessStatistics["OnlyUdaEnumeration.DailyPermits"] : 0;
             var accessToKardexReportCount = userAccessStatistics != null && userAccessStatistics.ContainsKey("OnlyUdaEnumeration.Kardex") ? userAccessStatistics["OnlyUdaEnumeration.Kardex"] : 0;
             var accessToKarkardReportCount = userAccessStatistics != null && userAccessStatistics.ContainsKey("OnlyUdaEnumeration.DailyReport") ? userAccessStatistics["OnlyUdaEnumeration.DailyReport"] : 0;
-            var accessToTradodCardCount = userAccessStatistics != null && userAccessStatistics.ContainsKey("OnlyUdaEnumeration.AccessToSurvay") ? userAccessStatistics["OnlyUdaEnumeration.AccessToSurvay"] : 0;
+            var accessToTradodCardCount = userAccessStatistics != null && userAccessStatistics.ContainsKey("OnlyUdaEnumeration.AccessToTradodCard") ? userAccessStatistics["OnlyUdaEnumeration.AccessToTradodCard"] : 0;
             var accessToLogCount = userAccessStatistics != null && userAccessStatistics.ContainsKey("OnlyUdaEnumeration.OrderReport") ? userAccessStatistics["OnlyUdaEnumeration.OrderReport"] : 0;
             var issueRequestOfEmployeeCount = userAccessStatistics != null && userAccessStatistics.ContainsKey("OnlyUdaEnumeration.IssueRequestOfEmployee") ? userAccessStatistics["OnlyUdaEnumeration.IssueRequestOfEmployee"] : 0;
 
