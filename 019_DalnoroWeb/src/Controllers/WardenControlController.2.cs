@@ -33,12 +33,12 @@ namespace Dalnoro.Web.Controllers
             if (string.IsNullOrEmpty(startDateFrom))
             {
                 // This access domain, combined with the HRM workflow access domain, gets a default
-                // start date twelve months ahead of today. Other users get a date looking back.
+                // start date twelve months before today. Other users get a date looking back.
                 if (SecurityContext.CurrentUser.AccessDomain == "00000000000000000000000000104001" &&
                             SecurityContext.CurrentUser.WF_AccessDomain == (int?)WFAccessDomainEnum.HRMSystem)
                 {
-                    startDateFromForBind = PersianDateTime.Now.AddMonths(12).ToDateTime();
-                    ViewBag.StartDateFrom = PersianDateTime.Now.Date.AddMonths(12).ToShortDateString().ToPersianNumber();
+                    startDateFromForBind = PersianDateTime.Now.AddMonths(-12).ToDateTime();
+                    ViewBag.StartDateFrom = PersianDateTime.Now.Date.AddMonths(-12).ToShortDateString().ToPersianNumber();
                 }
                 else if (SecurityContext.WFCurrentUser.IsWarden)
                 {
