@@ -27,7 +27,7 @@ namespace Dalnoro.Web.Controllers
                 StartDate = DateTime.Now,
                 EndDate = DateTime.Now
             };
-            if (filter.RequestId > 1)
+            if (filter.RequestId > 0)
                 request = workflowWcfService.GetRequestById(filter.RequestId);
             request.MissionTamin = filter.MissionTamin;
             request.MissionTools = filter.MissionTools;
