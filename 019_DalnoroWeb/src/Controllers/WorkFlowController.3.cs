@@ -331,7 +331,7 @@ namespace Dalnoro.Web.Controllers
                         x.PersonID,
                         x.WorkFlowTransactionID,
                         x.RequestID,
-                        PersonInfo = ("<div class=container><span style='font-size: 12px; font-weight: bold;'>" + x.PersonInfo + "</span><br /><span style='font-size: 12px'> گروه : " + x.PersonCraft + (x.PersonDepartment.HasData() ? "<br />"+x.PersonDepartment : "") + "</span></div>"),
+                        PersonInfo = ("<div class=container><span style='font-size: 12px; font-weight: bold;'>" + HttpUtility.HtmlEncode(x.PersonInfo) + "</span><br /><span style='font-size: 12px'> گروه : " + HttpUtility.HtmlEncode(x.PersonCraft) + (x.PersonDepartment.HasData() ? "<br />"+HttpUtility.HtmlEncode(x.PersonDepartment) : "") + "</span></div>"),
                         x.DutyTypeTitle,
                         x.LeaveReasonTitle,
                         x.StartDate,
