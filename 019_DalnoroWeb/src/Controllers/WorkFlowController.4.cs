@@ -646,9 +646,12 @@ namespace Dalnoro.Web.Controllers
         }
 
         [HttpPost]
+        [AuthorizeUser]
         public async Task<ActionResult> ReceiveVisitorHistories(ReceiveVisitorSearchViewModel model)
         {
             model.IsAdmin = SecurityContext.CurrentUser.UserTypeInt == (int)UserGroupType.Administrator ? true : false;
+            if (!model.IsAdmin)
+                model.Id = SecurityContext.CurrentUser.Emp_No;
 
             var myHistories = await factory.WorkFlowService.GetVisitorsForHistories(model.Id != 0 ? model.Id : SecurityContext.CurrentUser.Emp_No,model.FromDate.ToGregorianDateTime(),model.ToDate.ToGregorianDateTime());
             model.ListOfHistories = new List<DtoEmpReceiveInfo>(myHistories);
