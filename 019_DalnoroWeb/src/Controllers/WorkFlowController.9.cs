@@ -13,6 +13,9 @@ namespace Dalnoro.Web.Controllers
     {
         public async Task<JsonResult> SearchParallelByPersonalNumber(int RequestId)
         {
+            if (this.HasWFAccess() == false)
+                return AccessDeniedWFJsonResult();
+
             var isSuccess = true;
 
             try
