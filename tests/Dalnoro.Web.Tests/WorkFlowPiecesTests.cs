@@ -88,29 +88,55 @@ namespace Dalnoro.Web.Tests
                 : new System.Collections.Generic.List<DtoMobileReview> { new DtoMobileReview { Id = 7, RequestId = 40, FullName = "Sara Rahimi", ReviewDate = new System.DateTime(2024, 3, 24) } };
         }
 
+        // The settings lookup, as 022's IResourceInformationService declares it: the stored record keeps a title.
+        [ServiceContract(Namespace = "http://www.contracts.example/IResourceInformationService", Name = "IResourceInformationService")]
+        public interface IParamFileLookup
+        {
+            [OperationContract]
+            DtoParamFile ParamFileForYearAndMonthWithNearestReplace(System.Collections.Generic.List<int> branchCodes, int persianYear, int persianMonth);
+        }
+
+        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
+        public class ParamFileLookup : IParamFileLookup
+        {
+            public DtoParamFile ParamFileForYearAndMonthWithNearestReplace(System.Collections.Generic.List<int> branchCodes, int persianYear, int persianMonth)
+                => new DtoParamFile { WF_MamCntrTitle1 = "Stored title" };
+        }
+
         [Fact]
         public void ADayBasedExpirySavesTheDayCountOfTheSecondInputAndTheToleranceAsDigits()
         {
             var service = new SettingsService();
             Routed.Hosting<ISettingsService>(service, "http://127.0.0.1:28565/Dalnoro/WorkFlowService/", address =>
+            Routed.Hosting<IParamFileLookup>(new ParamFileLookup(), "http://127.0.0.1:28613/Dalnoro/ResourceInformationService/", lookupAddress =>
             {
                 using (var client = new WorkFlowServiceClient(new BasicHttpBinding(), address))
+                using (var lookup = new Dalnoro.ServiceProxy.ResourceInformationService.ResourceInformationServiceClient(new BasicHttpBinding(), lookupAddress))
                 {
-                    var controller = Routed.OutsideRequest(() => new WorkFlowController(null, null, null, null, null, null, null, null, null, null, null,
-                        new WorkflowWCFService(client), null), "ParamFile");
+                    WorkFlowController Controller(System.Func<System.Func<WorkFlowController>, string, WorkFlowController> routed) => routed(() => new WorkFlowController(null, null, null, null, null, null, null, null, null, null, null,
+                        new WorkflowWCFService(client), new ParamFileService(lookup, null)), "ParamFile");
                     ParamFileViewModel Posted(WFDayExpireTypeEnum type) => new ParamFileViewModel
                     {
                         ParamFile = new ParamFileModel { WF_DayExpireType = (short)type, WF_ExpireLimitDays = 31, WF_ExpireLimitDays1 = 5, WF_ToleranceFormatted = "01:30" }
                     };
 
+                    // With no signed-in user the stored record is not found, and nothing is saved over it.
+                    var unsigned = Controller(Routed.OutsideRequest);
+                    unsigned.ParamFile(Posted(WFDayExpireTypeEnum.ExpireDay)).Wait();
+                    Assert.Null(service.Saved);
+                    Assert.False(unsigned.ModelState.IsValid);
+
+                    var controller = Controller((create, action) => Routed.Controller(create, action));
+                    HttpContext.Current.Session["UserSecurityContextSessionName"] = new UserModel { BranchCode = 3 };
                     controller.ParamFile(Posted(WFDayExpireTypeEnum.ExpireDay)).Wait();
                     Assert.Equal(5, service.Saved.WF_ExpireLimitDays);
                     Assert.Equal(130, service.Saved.WF_Tolerance);
+                    Assert.Equal("Stored title", service.Saved.WF_MamCntrTitle1);
 
                     controller.ParamFile(Posted(WFDayExpireTypeEnum.ExpireMonth)).Wait();
                     Assert.Equal(31, service.Saved.WF_ExpireLimitDays);
                 }
-            });
+            }));
         }
         [Fact]
         public void ARequestsFlowAndItsReviewsWithTheirPersianDatesComeFromTheWorkflowService()

@@ -29,14 +29,14 @@ namespace Dalnoro.Web.Controllers
             DtoParamFile dto;
             try
             {
-                // If this lookup throws, the errors are recorded and the posted values are applied
-                // to a new empty DtoParamFile, which is still sent to be saved.
+                // If this lookup throws, the errors are recorded and the posted data is shown
+                // again without saving.
                 dto = await paramFileService.ParamFileForYearAndMonthWithNearestReplaceAsync(new List<int>() { SecurityContext.CurrentUser.BranchCode }, year, month);
             }
             catch (Exception exc)
             {
                 WebExceptionHelper.FillModelStateOrTempDataWithExceptionMessages(exc, ModelState, TempData);
-                dto = new DtoParamFile();
+                return View(data);
             }
 
             dto.WF_MandeControl = data.ParamFile.WF_MandeControl;
