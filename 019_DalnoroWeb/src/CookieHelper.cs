@@ -41,8 +41,8 @@ namespace Dalnoro.Web {
                 isNew = true;
             }
 
-            // The stored value is always the JSON form of cookieData, whatever T is.
-            cookie.Value = JsonConvert.SerializeObject(cookieData);
+            // The stored value is always the URL-encoded JSON form of cookieData, whatever T is.
+            cookie.Value = HttpUtility.UrlEncode(JsonConvert.SerializeObject(cookieData));
 
             // The expiry is 30 days from server local time. HttpOnly keeps the value out of reach
             // of page scripts.
