@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 
 namespace Dalnoro.Web
 {
@@ -127,7 +128,7 @@ namespace Dalnoro.Web
         /// <returns></returns>
         public static string GetStringFromNumericList(List<double> inputList)
         {
-            return inputList == null || inputList.Count <= 0 ? string.Empty : GetStringFromList(inputList.OrderBy(x => x).Select(x => x.ToString()).ToList());
+            return inputList == null || inputList.Count <= 0 ? string.Empty : GetStringFromList(inputList.OrderBy(x => x).Select(x => x.ToString(CultureInfo.InvariantCulture)).ToList());
         }
 
         #endregion
