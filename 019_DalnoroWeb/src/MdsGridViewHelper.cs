@@ -164,9 +164,9 @@ namespace Dalnoro.Web
         /// </summary>
         public static string GetSortString(string propertyName, SortDirection sortDirection)
         {
-            // The result is property¤direction, joined with '¤', while ParseGridViewSortingString
-            // splits items on '¤' and parts on '¶'.
-            return $"{propertyName}¤{(int)sortDirection}";
+            // The result is property¶direction, joined with '¶', matching ParseGridViewSortingString,
+            // which splits items on '¤' and parts on '¶'.
+            return $"{propertyName}¶{(int)sortDirection}";
         }
 
         public static string RemoveFromFilterString(string filterString, string propertyName)
@@ -174,8 +174,8 @@ namespace Dalnoro.Web
             if (string.IsNullOrWhiteSpace(filterString))
                 return "";
             // propertyName goes into the pattern unescaped, so regex metacharacters in it change
-            // what matches. The surrounding 'µ' separators are removed along with the item.
-            return Regex.Replace(filterString, $"µ?{propertyName}=[^¤]+¤\\d+µ?", "");
+            // what matches. The preceding 'µ' separator is removed along with the item.
+            return Regex.Replace(filterString, $"µ?{propertyName}=[^¤]+¤\\d+", "");
         }
         public static string GetPropertyValueFromFilterString(string filterString, string propertyName)
         {
@@ -234,7 +234,7 @@ namespace Dalnoro.Web
             try
             {
                 var encodedCookieVal = HttpUtility.UrlDecode(cookie.Value);
-                resultModel = JsonConvert.DeserializeObject<MdsGridViewCookieModel>(encodedCookieVal);
+                resultModel = JsonConvert.DeserializeObject<MdsGridViewCookieModel>(encodedCookieVal) ?? resultModel;
             }
             catch
             {
