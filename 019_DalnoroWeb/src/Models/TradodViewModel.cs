@@ -45,10 +45,10 @@ namespace Dalnoro.Web.Models {
         /// </summary>
         public int ParamFileEmpPrevMonthAccess {
             get {
-                // Returns -1 when the viewed year is before the current year, or when the viewed
-                // year and month are the current ones. For example, Year 1397 with CurrentYear
+                // Returns -1 when the viewed year is after the current year, or when the viewed
+                // year and month are the current ones. For example, Year 1399 with CurrentYear
                 // 1398 gives -1, and so does 1398/7 with current 1398/7.
-                if (CurrentYear >= Year && (Year != CurrentYear || Month == CurrentMonth))
+                if (CurrentYear <= Year && (Year != CurrentYear || Month == CurrentMonth))
                     return -1; // به معنای دسترسی نداشتن به ماههای پیش است
                 // Any other case reads the setting for the current year and month, not the viewed
                 // one. For example, viewed 1398/5 with current 1398/7 reads the 1398/7 parameter
