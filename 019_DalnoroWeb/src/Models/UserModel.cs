@@ -21,7 +21,7 @@ namespace Dalnoro.Web.Models
     {
         [ColumnName("AccessToKarkardReport")]
         public bool AccessToKarkardReport { get; set; }
-        [ColumnName("AccessToKarkardReport")]
+        [ColumnName("AccessToTradodCard")]
         public bool AccessToTaradod { get; set; }
         [ColumnName("AccessToKardexReport")]
         public bool AccessToKardexReport { get; set; }
