@@ -20,8 +20,8 @@ namespace Dalnoro.Web
         #region CheckBox
 
         /// <summary>
-        /// Holds the property name of the last radio button rendered. It is static, so it is shared
-        /// by every call in the process, not just one view.
+        /// Its name is the key under which the property name of the last radio button rendered is
+        /// kept in the current request's items.
         /// </summary>
         private static string CurrentProperty;
 
@@ -53,11 +53,11 @@ namespace Dalnoro.Web
             inputBuilder.Attributes["value"] = Convert.ToString(value);
 
             //this check prevent rendering of property if has same value
-            if (!string.Equals(CurrentProperty, propertyName, StringComparison.CurrentCultureIgnoreCase))
+            if (!string.Equals(htmlHelper.ViewContext.HttpContext.Items[nameof(CurrentProperty)] as string, propertyName, StringComparison.CurrentCultureIgnoreCase))
             {
                 CallValidatorOnProperty(expression, inputBuilder);
             }
-            CurrentProperty = propertyName;
+            htmlHelper.ViewContext.HttpContext.Items[nameof(CurrentProperty)] = propertyName;
 
             // This compares boxed objects, so the value passed must have the property's exact
             // type. An int 1 does not match a string "1" or a long 1, and then no button is
@@ -112,11 +112,11 @@ namespace Dalnoro.Web
             inputBuilder.Attributes["value"] = Convert.ToString(value);
 
             //this check prevent rendering of property if has same value
-            if (!string.Equals(CurrentProperty, propertyName, StringComparison.CurrentCultureIgnoreCase))
+            if (!string.Equals(htmlHelper.ViewContext.HttpContext.Items[nameof(CurrentProperty)] as string, propertyName, StringComparison.CurrentCultureIgnoreCase))
             {
                 CallValidatorOnProperty(expression, inputBuilder);
             }
-            CurrentProperty = propertyName;
+            htmlHelper.ViewContext.HttpContext.Items[nameof(CurrentProperty)] = propertyName;
 
             if (Equals(propertyValue, value))
             {
@@ -176,6 +176,7 @@ namespace Dalnoro.Web
             inputBuilder.GenerateId(propertyName);
             inputBuilder.Attributes["type"] = "checkbox";
             inputBuilder.Attributes["name"] = propertyName;
+            inputBuilder.Attributes["value"] = "true";
 
             // Checkboxes always get validation attributes; only radio buttons use the repeat
             // check.
@@ -239,6 +240,7 @@ namespace Dalnoro.Web
             inputBuilder.Attributes["type"] = "checkbox";
             inputBuilder.Attributes["name"] = propertyName;
             
+            inputBuilder.Attributes["value"] = "true";
             CallValidatorOnProperty<TModel, TProperty>(expression, inputBuilder);
 
             if (Equals(propertyValue, true))
