@@ -115,7 +115,21 @@ namespace Dalnoro.Web
         #endregion
         #region WorkFlow
 
-        public static DtoWFUser WFCurrentUser { get; set; }
+        private const string WFCurrentUserSessionName = "WFCurrentUserSessionName";
+
+        public static DtoWFUser WFCurrentUser
+        {
+            get
+            {
+                if (HttpContext.Current == null || HttpContext.Current.Session == null) return null;
+                return (DtoWFUser)HttpContext.Current.Session[WFCurrentUserSessionName];
+            }
+            set
+            {
+                if (HttpContext.Current == null || HttpContext.Current.Session == null) return;
+                HttpContext.Current.Session[WFCurrentUserSessionName] = value;
+            }
+        }
 
 
         public static bool IsAdminWorkFlow
