@@ -14,11 +14,11 @@ namespace Support
         {
             var value = bindingContext.ValueProvider.GetValue(bindingContext.ModelName);
 
-            // Missing or empty input binds as decimal zero rather than double, so callers get 0m
-            // boxed, not 0.0.
+            // Missing or empty input binds as double zero, so callers get 0.0
+            // boxed.
             if (string.IsNullOrEmpty(value?.AttemptedValue))
             {
-                return 0m;
+                return 0d;
             }
             ModelState modelState = new ModelState { Value = value };
             object actualValue = null;
