@@ -98,8 +98,11 @@ namespace Dalnoro.Web {
                         break;
                     }
                 default: {
-                        // responseBody must be valid JSON. Json.NET throws on malformed text.
-                        var tmp = JsonConvert.DeserializeObject<dynamic>(responseBody);
+                        // responseBody may not be JSON. Malformed text is ignored here.
+                        try {
+                            var tmp = JsonConvert.DeserializeObject<dynamic>(responseBody);
+                        } catch (JsonException) {
+                        }
                         break;
                     }
             }
