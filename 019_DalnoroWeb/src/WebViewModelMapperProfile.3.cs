@@ -19,7 +19,7 @@ namespace Dalnoro.Web
             // The four counts become formatted strings, so the model holds display text only and
             // should not be used for arithmetic.
             CreateMap<DtoDeviceStatistics, DeviceStatisticsModel>().ForMember(src => src.CountOfUnreadAttendance, options => options.MapFrom(field => field.CountOfUnreadAttendance.ToMoneyFormat())).ForMember(src => src.CountOfUsers, options => options.MapFrom(field => field.CountOfUsers.ToMoneyFormat())).ForMember(src => src.CountOfFaces, options => options.MapFrom(field => field.CountOfFaces.ToMoneyFormat())).ForMember(src => src.CountOfFingers, options => options.MapFrom(field => field.CountOfFingers.ToMoneyFormat()));
-            CreateMap<DtoEmployeeNextAndPrevious, EmployeeNextAndPreviousModel>().ForMember(src => src.PreviousEmployeeNumber, options => options.MapFrom(field => field.NextEmployeeNumber));
+            CreateMap<DtoEmployeeNextAndPrevious, EmployeeNextAndPreviousModel>().ForMember(src => src.PreviousEmployeeNumber, options => options.MapFrom(field => field.PreviousEmployeeNumber));
 
             CreateMap<DtoDeviceSpecialCard, DeviceSpecialCardModel>().ForMember(src => src.WithoutFP, options => options.MapFrom(field => field.WithoutFP)).ForMember(src => src.Unauthorized, options => options.MapFrom(field => field.Unauthorized));
             CreateMap<DtoTestAttendancePairing, TestAttendancePairingModel>().ForMember(src => src.Time, options => options.MapFrom(field => AutoMapperResolvers.ConvertIntTimeListStringTimeList(field.AttendanceTime, false, 0, false, false, false, true)));
