@@ -11,9 +11,7 @@ namespace Dalnoro.Web
             // PhotoFirstNPostFix puts Name before Family, while FullName puts Family first.
             CreateMap<DtoEmployee, DtoEmployeeSummaryInformation>()
                 .ForMember(e => e.PhotoFirstNPostFix, opt => opt.MapFrom(src => string.Format("{0} {1}", src.Name, src.Family)))
-                .ForMember(e => e.Description, opt => { opt.Condition(src => src.Section != null); opt.MapFrom(src => src.Section.Title); })
-                .ForMember(e => e.Description, opt => { opt.Condition(src => src.EmpType != null); opt.MapFrom(src => src.EmpType.Title); })
-                .ForMember(e => e.Description, opt => { opt.Condition(src => src.Grade != null); opt.MapFrom(src => src.Grade.Title); })
+                .ForMember(e => e.Description, opt => { opt.Condition(src => src.Grade != null || src.EmpType != null || src.Section != null); opt.MapFrom(src => src.Grade != null ? src.Grade.Title : src.EmpType != null ? src.EmpType.Title : src.Section.Title); })
                 .ForMember(e => e.FullName, opt => opt.MapFrom(src => string.Format("{0} {1}", src.Family, src.Name)));
 
             // ThereIsPhoto is false when the extended info or image is null, and also when the
