@@ -18,22 +18,19 @@ namespace Dalnoro.Web
 
 
             CreateMap<DtoSpecialGroupValue, SelectListItem>()
-          .ForMember(c => c.Text, c => c.MapFrom(c => c.Value));
-            CreateMap<DtoSpecialGroupValue, SelectListItem>()
+          .ForMember(c => c.Text, c => c.MapFrom(c => c.Value))
           .ForMember(c => c.Value, c => c.MapFrom(c => c.Id.ToString()));
 
 
             // Disabled is left at its default, so sample entries are always selectable.
             CreateMap<DtoSample, SelectListItem>()
             .ForMember(c => c.Text, c => c.MapFrom(c => c.Title))
-            .ForMember(c => c.Disabled, c => c.Ignore());
-            CreateMap<DtoSample, SelectListItem>()
+            .ForMember(c => c.Disabled, c => c.Ignore())
           .ForMember(c => c.Value, c => c.MapFrom(c => c.Code.ToString()));
 
             CreateMap<SampleModel, SelectListItem>()
             .ForMember(c => c.Text, c => c.MapFrom(c => c.Title))
-            .ForMember(c => c.Disabled, c => c.Ignore());
-            CreateMap<SampleModel, SelectListItem>()
+            .ForMember(c => c.Disabled, c => c.Ignore())
           .ForMember(c => c.Value, c => c.MapFrom(c => c.Code.ToString()));
             // Part_Time is derived from start and end rather than copied, and rest parts use the
             // same rule.
