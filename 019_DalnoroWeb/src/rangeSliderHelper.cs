@@ -76,12 +76,12 @@ namespace Dalnoro.Web
                     // seconds in that order, so the first argument here counts days. For "08:00"
                     // the start is 0 days and 8 hours, and adding one step makes the first entry
                     // 08:10.
-                    TimeSpan startTimeStamp = new TimeSpan(startArray[0] / 10, startArray[0] % 10, startArray[1], 00).Add(_tenMinuteSpan);
+                    TimeSpan startTimeStamp = new TimeSpan(00, startArray[0], startArray[1], 00).Add(_tenMinuteSpan);
 
                     // AddedDay is added to the day count, so an overnight shift ends a day or more
                     // later. The 30-second pad is less than one step, so it never adds an extra
                     // tick.
-                    TimeSpan endTimeStamp = new TimeSpan(addedDay + endArray[0] / 10, endArray[0] % 10, endArray[1], 00).Add(_halfMinuteSpan);
+                    TimeSpan endTimeStamp = new TimeSpan(addedDay, endArray[0], endArray[1], 00).Add(_halfMinuteSpan);
 
                     // If the start is already past the end, the list stays empty and Max becomes
                     // -1.
@@ -186,9 +186,9 @@ namespace Dalnoro.Web
                             break;
                     }
 
-                    TimeSpan startTimeStamp = new TimeSpan(startArray[0] / 10, startArray[0] % 10, startArray[1], 00).Add(_tenMinuteSpan);
+                    TimeSpan startTimeStamp = new TimeSpan(00, startArray[0], startArray[1], 00).Add(_tenMinuteSpan);
 
-                    TimeSpan endTimeStamp = new TimeSpan(addedDay + endArray[0] / 10, endArray[0] % 10, endArray[1], 00).Add(_halfMinuteSpan);
+                    TimeSpan endTimeStamp = new TimeSpan(addedDay, endArray[0], endArray[1], 00).Add(_halfMinuteSpan);
 
                     while (startTimeStamp <= endTimeStamp)
                     {
@@ -251,9 +251,9 @@ namespace Dalnoro.Web
 
                 int[] endArray = endTime.ExtractHourAndMinute();
 
-                // Integer division turns any hour below 10 into 0.
+                // The remainder keeps any hour below 10 as it is.
                 if (startArray[0] < 10)
-                    startArray[0] = startArray[0] / 10;
+                    startArray[0] = startArray[0] % 10;
 
                 // For hours below 10, dividing by 10 gives 0 and the remainder is the hour itself.
                 // AddedDay and the hour therefore keep their values, and only endTime is rewritten
@@ -274,11 +274,11 @@ namespace Dalnoro.Web
                 // start of 08:20.
                 TimeSpan shiftPartStartTimeStamp = startTimeStamp.Add(_tenMinuteSpan);
 
-                TimeSpan endTimeStamp = new TimeSpan(addedDay, endArray[0] % 10, endArray[1], 00).Add(_halfMinuteSpan);
+                TimeSpan endTimeStamp = new TimeSpan(addedDay, endArray[0], endArray[1], 00).Add(_halfMinuteSpan);
 
-                // Two 30-second pads add one whole minute, so an end of 17:00 gives a part end of
-                // "17:01".
-                TimeSpan shiftPartEndTimeStamp = endTimeStamp.Add(_halfMinuteSpan);
+                // Removing the 30-second pad gives back the input end, so an end of 17:00 gives a
+                // part end of "17:00".
+                TimeSpan shiftPartEndTimeStamp = endTimeStamp.Subtract(_halfMinuteSpan);
 
                 while (startTimeStamp <= endTimeStamp)
                 {
@@ -349,10 +349,10 @@ namespace Dalnoro.Web
                 int[] endArray = endTime.ExtractHourAndMinute();
 
                 if (startArray[0] < 10)
-                    startArray[0] = startArray[0] / 10;
+                    startArray[0] = startArray[0] % 10;
 
                 // An hour below 10 leaves addedDay and the hour unchanged, and endTime becomes
-                // "00:mm". That rewritten endTime is what the duration below uses.
+                // "00:mm". The duration below uses the from and to labels instead.
                 if (endArray[0] < 10)
                 {
                     addedDay = addedDay + (endArray[0] / 10);
@@ -366,11 +366,11 @@ namespace Dalnoro.Web
                 // The rest part starts two steps after the shift start. Start 08:00 gives 08:20.
                 TimeSpan shiftRestPartStartTimeStamp = startTimeStamp.Add(_tenMinuteSpan);
 
-                TimeSpan endTimeStamp = new TimeSpan(addedDay, endArray[0] % 10, endArray[1], 00).Add(_halfMinuteSpan);
+                TimeSpan endTimeStamp = new TimeSpan(addedDay, endArray[0], endArray[1], 00).Add(_halfMinuteSpan);
 
-                // The two 30-second pads together put the end label one minute after the input end
+                // Removing the 30-second pad puts the end label back on the input end
                 // time.
-                TimeSpan shiftRestPartEndTimeStamp = endTimeStamp.Add(_halfMinuteSpan);
+                TimeSpan shiftRestPartEndTimeStamp = endTimeStamp.Subtract(_halfMinuteSpan);
 
                 while (startTimeStamp <= endTimeStamp)
                 {
@@ -414,7 +414,7 @@ namespace Dalnoro.Web
                     RangeSliderModel = rangeSliderModel,
                     StartTimeFormatted = from,
                     EndTimeFormatted = to,
-                    ShiftRestPartTime = startTime.GetTimeSpanStringOfTwoTimes(endTime, addedDay)
+                    ShiftRestPartTime = from.GetTimeSpanStringOfTwoTimes(to, addedDay)
                 };
 
                 return shiftRestPart;
