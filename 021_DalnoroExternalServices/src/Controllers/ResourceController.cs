@@ -367,10 +367,9 @@ namespace Dalnoro.ExternalServices.Controllers
                 throw new HttpResponseException(new HttpResponseMessage(HttpStatusCode.BadRequest) { Content = new StringContent(emptyModelMessage), ReasonPhrase = "Error On Action" });
             }
 
-            // The merge call's result is discarded and not awaited, so this action answers 200 as
-            // soon as the call is started. A merge that fails afterwards does not change the
-            // response.
-            _ = this._resourceInformationService.SectionMergeAsync(sectionMergeModel.SourceSectionCode, sectionMergeModel.DestinationSectionCode);
+            // The merge call is waited on, so this action answers 200 only after the merge has
+            // finished. A merge that fails surfaces as an error response.
+            this._resourceInformationService.SectionMergeAsync(sectionMergeModel.SourceSectionCode, sectionMergeModel.DestinationSectionCode).GetAwaiter().GetResult();
             
             return new CacheableHttpActionResultForVoid(Request);
         }
@@ -554,9 +553,9 @@ namespace Dalnoro.ExternalServices.Controllers
             int sourceSectionCode = dtoSections.Find(section => section.CSec_No.Equals(customSectionMergeModel.SourceCustomSectionCode)).Sec_No;
             int destinationSectionCode = dtoSections.Find(section => section.CSec_No.Equals(customSectionMergeModel.DestinationCustomSectionCode)).Sec_No;
 
-            // The merge is started without waiting, the same as in PostMergeSection. The 200 only
-            // means both custom codes resolved to sections, not that the merge has finished.
-            _ = _resourceInformationService.SectionMergeAsync(sourceSectionCode, destinationSectionCode);
+            // The merge is waited on, the same as in PostMergeSection. The 200 means both custom
+            // codes resolved to sections and the merge has finished.
+            _resourceInformationService.SectionMergeAsync(sourceSectionCode, destinationSectionCode).GetAwaiter().GetResult();
 
             return new CacheableHttpActionResultForVoid(Request);
         }
