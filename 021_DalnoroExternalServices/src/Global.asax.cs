@@ -52,7 +52,7 @@ namespace Dalnoro.ExternalServices
                 ApplicationType = ApplicationEnum.ExternalService,
                 UserSerial = new Guid("80b10bbe-603d-4ffb-ab68-2b6720ae0a6e"),
                 Username = "Admin"
-            }).SingleInstance();
+            }).InstancePerDependency();
 
             //  Register for Service Client
             builderDependencyInjection.Register(context =>
@@ -116,8 +116,8 @@ namespace Dalnoro.ExternalServices
                         Select(x => x.BranchCode).
                         ToList();
 
-                    // Keyed by the password with the branch code as value, so two branches that
-                    // return the same K_ESP make Add throw and fail the whole resolve.
+                    // Keyed by the password with the branch code as value; when two branches
+                    // return the same K_ESP the later branch code is kept.
                     var requestPassword = new Dictionary<string, int>();
                     foreach (var item in branchsCode)
                     {
@@ -125,7 +125,7 @@ namespace Dalnoro.ExternalServices
                         // read separately on every pass.
                         var passwordService = client.ParamFileForYearAndMonthWithNearestReplace(new List<int>() { item }, PersianDateTime.Now.Year, PersianDateTime.Now.Month);
 
-                        requestPassword.Add(passwordService.K_ESP, passwordService.BranchCode);
+                        requestPassword[passwordService.K_ESP] = passwordService.BranchCode;
                     }
 
                     var temp = new GlobalResources() 
@@ -141,7 +141,14 @@ namespace Dalnoro.ExternalServices
                         ((IDisposable)client).Dispose();
                 }
             })
-           .SingleInstance();
+           .Named<GlobalResources>("RequestPassword").SingleInstance();
+
+            // Each request gets its own GlobalResources over the shared password table, so the
+            // BranchCode that PasswordAuthorizeAttribute writes is not seen by another request.
+            builderDependencyInjection.Register(context => new GlobalResources()
+            {
+                RequestPassword = context.ResolveNamed<GlobalResources>("RequestPassword").RequestPassword
+            }).InstancePerRequest();
 
             builderDependencyInjection.RegisterApiControllers(typeof(WebApiApplication).Assembly);
 
