@@ -84,7 +84,7 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
  , dfu.[Direction] AS Direction
  , dfu.[ApplicationId] AS ApplicationId
  , dfu.[DeviceNumber] AS DeviceNumber
- , dfu.[Duration] AS Direction
+ , dfu.[Duration] AS Duration
  , dfu.[PrevDay] AS PrevDay
  , dfu.[IsInvalid] AS IsInvalid
     FROM [dbo].[DataFileU] AS dfu
