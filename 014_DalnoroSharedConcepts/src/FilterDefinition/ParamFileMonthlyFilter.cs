@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 namespace Dalnoro.SharedConcepts.FilterDefinition
 {
     /// <summary>
-    /// Only Ids carries [DataMember], so it is the only property this data contract sends over WCF.
+    /// Every property carries [DataMember], so this data contract sends all of them over WCF.
     /// </summary>
     [DataContract]
     public class ParamFileMonthlyFilter
@@ -13,13 +13,18 @@ namespace Dalnoro.SharedConcepts.FilterDefinition
         [DataMember]
         public List<Int32> Ids { get; set; }
         /// <summary>
-        /// Without [DataMember] the date, month and branch properties are left out of serialization
-        /// and arrive at the default null on the receiving side.
+        /// With [DataMember] the date, month and branch properties are serialized and arrive as
+        /// set on the receiving side.
         /// </summary>
+        [DataMember]
         public DateTime? DateFrom { get; set; }
+        [DataMember]
         public DateTime? DateTo { get; set; }
+        [DataMember]
         public Int32? YearMonthFrom { get; set; }
+        [DataMember]
         public Int32? YearMonthTo { get; set; }
+        [DataMember]
         public List<Int32> BranchCodes { get; set; }
     }
 }
