@@ -16,9 +16,8 @@ namespace Dalnoro.SharedConcepts.FilterDefinition
         [DataMember]
         public List<int> Ids
         {
-            // Only Ids carries DataMember in this class. DateFrom, DateTo, YearFrom, YearTo and
-            // BranchCodes are skipped by DataContract serialization and arrive as null on the
-            // receiving side. Add DataMember before relying on them across the wire.
+            // DateFrom, DateTo, YearFrom, YearTo and BranchCodes carry DataMember as well, so
+            // they are serialized with Ids.
             get;
             set;
         }
@@ -26,26 +25,31 @@ namespace Dalnoro.SharedConcepts.FilterDefinition
         /// <summary>
         /// فیلتر بر اساس از تاریخ
         /// </summary>
+        [DataMember]
         public DateTime? DateFrom { get; set; }
 
         /// <summary>
         /// فیلتر بر اساس تتا تاریخ
         /// </summary>
+        [DataMember]
         public DateTime? DateTo { get; set; }
 
         /// <summary>
         /// فیلتر بر اساس از سال
         /// </summary>
+        [DataMember]
         public int? YearFrom { get; set; }
 
         /// <summary>
         /// فیلتر بر اساس تتا سال
         /// </summary>
+        [DataMember]
         public int? YearTo { get; set; }
 
         /// <summary>
         /// فیلتر بر اساس کد شعب
         /// </summary>
+        [DataMember]
         public List<int> BranchCodes { get; set; }
     }
 }
