@@ -34,10 +34,8 @@ namespace Dalnoro.Web.Models
 					if (ActionId == ActionEnum.CounterEvent) return "اضافه کار تردد";
 					else
 					{
-						// This line only runs when cardtitleField is null or empty, and the getter
-						// returns an empty string either way; the changed field is shown on the
-						// next read.
-						if (AcceptCode == AcceptCodeEnum.Cancel_Annulment) cardtitleField = "ابطال " + cardtitleField;
+						// For a cancel this returns the cancel prefix without changing the stored title.
+						if (AcceptCode == AcceptCodeEnum.Cancel_Annulment) return "ابطال " + cardtitleField;
 						return string.Empty;
 					}
 				}
