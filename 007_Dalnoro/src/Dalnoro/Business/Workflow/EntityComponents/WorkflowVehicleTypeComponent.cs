@@ -20,9 +20,9 @@ namespace Dalnoro.Business.Workflow.EntityComponents
         public List<DtoVehicleType> GetAll()
         {
 
-            // Each call opens a short-lived business object on the context's connection, and the
-            // using block disposes that connection.
-            using (var connection = _databaseEntities.Database.Connection as SqlConnection)
+            // Each call opens a short-lived business object on the context's connection, which
+            // stays with the context.
+            var connection = _databaseEntities.Database.Connection as SqlConnection;
             {
                 return new WorkFlowVehicleTypeBusinessObject(connection).SearchWorkflowVehicleType();
             }
@@ -33,7 +33,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
         public bool Update(DtoVehicleType vehicleType)
         {
 
-            using (var connection = _databaseEntities.Database.Connection as SqlConnection)
+            var connection = _databaseEntities.Database.Connection as SqlConnection;
             {
                 return new WorkFlowVehicleTypeBusinessObject(connection).Update(vehicleType);
             }
@@ -41,7 +41,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
 
         public DtoVehicleType Add(DtoVehicleType vehicleType)
         {
-            using (var connection = _databaseEntities.Database.Connection as SqlConnection)
+            var connection = _databaseEntities.Database.Connection as SqlConnection;
             {
                 // Add returns the stored vehicle type, so callers should use the returned object
                 // rather than the one they passed in.
