@@ -16,7 +16,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
     {
         public bool Delete(int id)
         {
-            using (var connection = _databaseEntities.Database.Connection as SqlConnection)
+            var connection = _databaseEntities.Database.Connection as SqlConnection;
             {
                 var requestService = new RequestComponent(_databaseEntities, SharedParameter);
                 // A single-id request filter is built from defaults. Any matching request blocks
