@@ -418,13 +418,13 @@ namespace Dalnoro.Framework.BusinessBase.Shared.BusinessObject
 
             if (CollectionHelper.IsCollectionNotNullOrEmpty(UserFilter.UserIds))
             {
-                // Ids are written into the IN list through ToString. The name filters below go
+                // Ids are quoted and written into the IN list through ToString. The name filters below go
                 // through GetSValueForSql instead, so their values are formatted as SQL string
                 // literals.
                 condition.Append(
                         " AND [UserId] IN ( "
                         +
-                        string.Join(", ", UserFilter.UserIds.Select(q => q.ToString()))
+                        string.Join(", ", UserFilter.UserIds.Select(q => "'" + q.ToString() + "'"))
                         +
                         " )"
                     );
