@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Dalnoro.Common;
@@ -89,7 +90,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
         public static string GetStringFromNumericList(List<double> inputList)
         {
             if (inputList == null || inputList.Count == 0) return string.Empty;
-            var inputResult = inputList.OrderBy(c => c).Aggregate(string.Empty, (o, c) => o + c + ",");
+            var inputResult = inputList.OrderBy(c => c).Aggregate(string.Empty, (o, c) => o + c.ToString(CultureInfo.InvariantCulture) + ",");
             if (inputResult.EndsWith(","))
                 inputResult = inputResult.Remove(inputResult.LastIndexOf(','));
             return inputResult;
