@@ -39,31 +39,29 @@ namespace Dalnoro.Web
             // Value is the card number as text, so the posted drop-down value must be parsed back
             // to match CardNo.
             CreateMap<CardNameValueModel, System.Web.Mvc.SelectListItem>().ForMember(c => c.Value,
-          c => c.MapFrom(s => s.CardNo.ToString()));
-            
-            CreateMap< CardNameValueModel, System.Web.Mvc.SelectListItem> ().ForMember(c => c.Text,
-                c => c.MapFrom(s => s.Title));
+          c => c.MapFrom(s => s.CardNo.ToString()))
+            .ForMember(c => c.Text,
+                c => c.MapFrom(s => s.Title))
 
             // Selected is left for the page to set, so mapping never preselects a card.
-            CreateMap<CardNameValueModel, System.Web.Mvc.SelectListItem>().ForMember(c => c.Selected,
+            .ForMember(c => c.Selected,
                 c => c.Ignore());
 
             //_DailyRoll
             CreateMap<DtoDataFile, AttendanceMonitoringModel>()
-                .ForMember(m => m.Date, m => m.MapFrom(s => AutoMapperResolvers.ConvertIntDateToDateTime(s.Date)));
+                .ForMember(m => m.Date, m => m.MapFrom(s => AutoMapperResolvers.ConvertIntDateToDateTime(s.Date)))
             // The integer date is converted twice, once to a DateTime and once to display text,
             // and both must read the same integer format.
-            CreateMap<DtoDataFile, AttendanceMonitoringModel>().ForMember(m => m.DateStr, m => m.MapFrom(s => AutoMapperResolvers.ConvertIntDateToString(s.Date)));
-            CreateMap<DtoDataFile, AttendanceMonitoringModel>().ForMember(m => m.TimeStr, m => m.MapFrom(s => s.Time.ToTimeFormat()));
+            .ForMember(m => m.DateStr, m => m.MapFrom(s => AutoMapperResolvers.ConvertIntDateToString(s.Date)))
+            .ForMember(m => m.TimeStr, m => m.MapFrom(s => s.Time.ToTimeFormat()))
             // Employee numbers become text in the current culture's digits for display, so this
             // field cannot be parsed back as a number directly.
-            CreateMap<DtoDataFile, AttendanceMonitoringModel>().ForMember(m => m.Emp_No, m => m.MapFrom(s => s.Emp_No.ToCurrentCultureNumberString()));
+            .ForMember(m => m.Emp_No, m => m.MapFrom(s => s.Emp_No.ToCurrentCultureNumberString()));
 
             // For monitoring records, date and time text come from the single DateTime value, not
             // from separate date and time fields.
             CreateMap<DtoAttendanceMonitoring, AttendanceMonitoringModel>()
-                .ForMember(m => m.DateStr, m => m.MapFrom(s => AutoMapperResolvers.ConvertDateTimeToLongDateTimeString(s.DateTime)));
-            CreateMap<DtoAttendanceMonitoring, AttendanceMonitoringModel>()
+                .ForMember(m => m.DateStr, m => m.MapFrom(s => AutoMapperResolvers.ConvertDateTimeToLongDateTimeString(s.DateTime)))
                 .ForMember(m => m.TimeStr, m => m.MapFrom(s => AutoMapperResolvers.GetTimeString(s.DateTime)));
 
             // Applies to every string member mapped through this profile, so a null source string
@@ -74,10 +72,10 @@ namespace Dalnoro.Web
             CreateMap<DtoSystemMessage, SystemMessageNotificationModel>();
 
             //CalendarHolidays
-            CreateMap<DtoCalendarStandardFormat, CalendarHolidaysModel>().ForMember(m => m.DayStatusTitle, m => m.MapFrom(s => AutoMapperResolvers.GetDayStatusTitle(s)));
+            CreateMap<DtoCalendarStandardFormat, CalendarHolidaysModel>().ForMember(m => m.DayStatusTitle, m => m.MapFrom(s => AutoMapperResolvers.GetDayStatusTitle(s)))
             // The full and short day-status titles are both worked out from the whole calendar
             // record.
-            CreateMap<DtoCalendarStandardFormat, CalendarHolidaysModel>().ForMember(m => m.DayStatusShortTitle, m => m.MapFrom(s => AutoMapperResolvers.GetDayStatusShortTitle(s)));
+            .ForMember(m => m.DayStatusShortTitle, m => m.MapFrom(s => AutoMapperResolvers.GetDayStatusShortTitle(s)));
         }
     }
 }
