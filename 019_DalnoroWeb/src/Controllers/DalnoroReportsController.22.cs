@@ -44,7 +44,7 @@ namespace Dalnoro.Web.Controllers
             if (model.StartPersianDateTime.Date != model.EndPersianDateTime.Date)
                 model.ReportOnlyPersonsWithMovement = (false);
 
-            _ = GenerateReportAsync(null, null, model.SortDirectionId, model.SortItemId, model.PrintReportHeaderTitleOnlyOnce);
+            await GenerateReportAsync(null, null, model.SortDirectionId, model.SortItemId, model.PrintReportHeaderTitleOnlyOnce);
 
             var selectedReportItems = DeserializeSelection<List<short>>(model.SelectedReportItems1InJsonFormat,WebUserProfileSettingCodesEnumeration.KarkardSelectedItems);
             // Up to 13 selected items are accepted; 14 or more add a model-level error. The view
@@ -90,7 +90,7 @@ namespace Dalnoro.Web.Controllers
             if (selectedReportItems.Count > 13)
                 ModelState.AddModelError("", string.Format(Resources.SelectedItemsMustBeLessThanErrorMessage, Resources.ReportItems, 13.ToCurrentCultureNumber()));
 
-            _ = GenerateReportAsync(model.IsReportContinuous, model.GroupById, model.SortDirectionId, model.SortItemId, model.PrintReportCulomnTitleOnlyOnce);
+            await GenerateReportAsync(model.IsReportContinuous, model.GroupById, model.SortDirectionId, model.SortItemId, model.PrintReportCulomnTitleOnlyOnce);
 
             await reportTask;
 
