@@ -50,6 +50,7 @@ namespace Dalnoro.Web.Controllers
                 karkardPureReportModel.SortItemId, null);
             // The first generation task must complete before the view is returned.
             await prepareTask;
+            await reportTask;
 
             if (!ModelState.IsValid)
                 return View(karkardPureReportModel);
@@ -96,6 +97,7 @@ namespace Dalnoro.Web.Controllers
             var reportTask = GenerateReportAsync(hourlyContractEmployeesReportModel.IsReportContinuous,
                 hourlyContractEmployeesReportModel.GroupById, null, null, null);
             await prepareTask;
+            await reportTask;
 
             if (!ModelState.IsValid)
                 return View(hourlyContractEmployeesReportModel);
@@ -135,6 +137,7 @@ namespace Dalnoro.Web.Controllers
                 employeeInEzafeReportModel.GroupById, employeeInEzafeReportModel.SortDirectionId,
                 employeeInEzafeReportModel.SortItemId, null);
             await prepareTask;
+            await reportTask;
 
             if (!ModelState.IsValid)
                 return View(employeeInEzafeReportModel);
