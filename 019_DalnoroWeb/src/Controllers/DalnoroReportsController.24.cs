@@ -46,6 +46,7 @@ namespace Dalnoro.Web.Controllers
             Task generateTask = GenerateReportAsync(model.IsReportContinuous, model.GroupById, model.SortDirectionId, model.SortItemId, null);
 
             await loadTask;
+            await generateTask;
 
             if (ModelState.IsValid)
                 return View(model);
