@@ -26,6 +26,7 @@ namespace Dalnoro.Web.Controllers
             var reportTask = GenerateReportAsync(model.IsReportContinuous, model.GroupById, model.SortDirectionId, model.SortItemId, null);
 
             await task;
+            await reportTask;
 
             if (ModelState.IsValid)
                 return View(model);
@@ -92,6 +93,7 @@ namespace Dalnoro.Web.Controllers
             var reportTask = GenerateReportAsync(model.IsReportContinuous, model.GroupById, model.SortDirectionId, model.SortItemId, null);
 
             await task;
+            await reportTask;
 
             if(ModelState.IsValid)
                 return View(model);
