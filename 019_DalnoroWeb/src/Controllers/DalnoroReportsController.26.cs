@@ -46,6 +46,7 @@ namespace Dalnoro.Web.Controllers
 
             // The data load must finish before the model is returned or placed in TempData.
             await loadTask;
+            await reportTask;
             if (ModelState.IsValid == true)
                 return View(model);
 
