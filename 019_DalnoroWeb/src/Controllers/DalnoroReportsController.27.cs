@@ -44,6 +44,7 @@ namespace Dalnoro.Web.Controllers
             DeserializeSelection<List<short>>(model.SelectedCardNos1InJsonFormat,
                 DalnoroDefinitions.WebUserProfileSettingCodesEnumeration.HourlyPermitsInIntervalReport_SelectedCardNos1InJsonFormat);
             await loadTask;
+            await dataTask;
             if (!ModelState.IsValid)
             {
                 return View(model);
@@ -71,6 +72,7 @@ namespace Dalnoro.Web.Controllers
             var dataTask = GenerateReportAsync(model.IsReportContinuous, model.GroupById, model.SortDirectionId,
                 model.SortItemId, null);
             await loadTask;
+            await dataTask;
             if (!ModelState.IsValid)
             {
                 return View(model);
@@ -102,6 +104,7 @@ namespace Dalnoro.Web.Controllers
             List<short> selectedPersonCodes = DeserializeSelection<List<short>>(model.SelectedCardNos1InJsonFormat,
                 DalnoroDefinitions.WebUserProfileSettingCodesEnumeration.PersentAgentsOrDischargedEmployeesReport_SelectedCardNos1InJsonFormat);
             await loadTask;
+            await dataTask;
             if (!ModelState.IsValid)
             {
                 return View(model);
