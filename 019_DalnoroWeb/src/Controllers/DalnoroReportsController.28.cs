@@ -42,6 +42,7 @@ namespace Dalnoro.Web.Controllers
             var saveTask = GenerateReportAsync(null, null, model.SortDirectionId, model.SortItemId, null);
 
             await loadTask;
+            await saveTask;
 
             if (ModelState.IsValid == false)
             {
