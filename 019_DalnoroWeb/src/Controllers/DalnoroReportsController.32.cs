@@ -18,6 +18,7 @@ namespace Dalnoro.Web.Controllers
             PrepareEmployeesInGroupsModel(model);
             Task reportDataTask = GenerateReportAsync(model.IsReportContinuous, model.GroupById, model.SortDirectionId, model.SortItemId, null);
             await prepareTask;
+            await reportDataTask;
 
             // Invalid input returns the filled view without touching TempData, so any settings
             // stored earlier stay as they were.
@@ -45,6 +46,7 @@ namespace Dalnoro.Web.Controllers
             model.EndPersianDateTime = dateRanges[1];
             Task reportDataTask = GenerateReportAsync(model.IsReportContinuous, model.GroupById, model.SortDirectionId, model.SortItemId, null);
             await prepareTask;
+            await reportDataTask;
 
             if (!ModelState.IsValid)
             {
@@ -80,6 +82,7 @@ namespace Dalnoro.Web.Controllers
             // when the view is returned for invalid input.
             await shiftListTask;
             await prepareTask;
+            await reportDataTask;
 
             if (!ModelState.IsValid)
             {
