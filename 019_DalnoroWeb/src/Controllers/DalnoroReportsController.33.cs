@@ -73,6 +73,7 @@ namespace Dalnoro.Web.Controllers
 
             var reportTask = GenerateReportAsync(reportModel.IsReportContinuous, reportModel.GroupById, reportModel.SortDirectionId, reportModel.SortItemId, null);
             await prepareTask;
+            await reportTask;
 
             // Invalid settings redisplay the form and are not stored for the viewer.
             if (!ModelState.IsValid)
@@ -104,6 +105,7 @@ namespace Dalnoro.Web.Controllers
 
             var reportTask = GenerateReportAsync(reportModel.IsReportContinuous, reportModel.GroupById, reportModel.SortDirectionId, reportModel.SortItemId, null);
             await prepareTask;
+            await reportTask;
 
             if (!ModelState.IsValid)
             {
