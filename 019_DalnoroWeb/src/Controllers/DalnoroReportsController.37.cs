@@ -59,6 +59,7 @@ namespace Dalnoro.Web.Controllers
           model.SortDirectionId, model.SortItemId, null);
             
             await filters;
+            await report;
             if (ModelState.IsValid)
                 return View(model);
             else
