@@ -44,6 +44,7 @@ namespace Dalnoro.Web.Controllers
                     WebUserProfileSettingCodesEnumeration.SelectiveKarkardReportColumns);
 
             await loadTask;
+            await reportTask;
 
             if (!ModelState.IsValid)
                 return View(SelectiveKarkardReportModel);
