@@ -569,6 +569,7 @@ namespace Dalnoro.Web.Controllers
                   );
 
             await loadTask;
+            await reportTask;
 
             if (!ModelState.IsValid)
                 return View(YearlyPresenceAbsenceReportModel);
@@ -594,6 +595,7 @@ namespace Dalnoro.Web.Controllers
                   );
 
             await loadTask;
+            await reportTask;
 
             if (!ModelState.IsValid)
                 return View(YearlyOperationKarkardReportModel);
@@ -644,6 +646,7 @@ namespace Dalnoro.Web.Controllers
             Task generateTask = GenerateReportAsync(model.IsReportContinuous, model.GroupById, model.SortDirectionId, model.SortItemId, flagSetting);
 
             await loadTask;
+            await generateTask;
 
             if (ModelState.IsValid)
                 return View(model);
@@ -2135,6 +2138,7 @@ namespace Dalnoro.Web.Controllers
             Task generateTask = GenerateReportAsync(model.IsReportContinuous, model.GroupById, model.SortDirectionId, model.SortItemId, null);
 
             await loadTask;
+            await generateTask;
 
             // Valid input returns at once. Output options and the TempData copy are applied only
             // when errors were recorded, so the view can show them.
@@ -2173,6 +2177,7 @@ namespace Dalnoro.Web.Controllers
             var reportTask = GenerateReportAsync(model.IsReportContinuous, model.GroupById, model.SortDirectionId, model.SortItemId, null);
 
             await task;
+            await reportTask;
 
             if (ModelState.IsValid)
                 return View(model);
@@ -2215,6 +2220,7 @@ namespace Dalnoro.Web.Controllers
             var lSelectedCardNos1 = DeserializeSelection<List<Int16>>(model.SelectedCardNos1InJsonFormat, WebUserProfileSettingCodesEnumeration.SelectedCardNos);
 
             await loadTask;
+            await reportTask;
             // Both branches return the same view. Only the invalid branch applies the output
             // options and stores the model in TempData.
             if (ModelState.IsValid == true)
@@ -2258,6 +2264,7 @@ namespace Dalnoro.Web.Controllers
 
             // Waits for the data load before validation decides which branch runs.
             await loadTask;
+            await dataTask;
             if (ModelState.IsValid == true)
                 return View(Model);
 
@@ -2290,6 +2297,7 @@ namespace Dalnoro.Web.Controllers
             var reportTask = GenerateReportAsync(pIsReportContinuous, pGroupById, pSortDirectionId, pSortItemId, IsExcelExportButtonOrParameter);
 
             await loadTask;
+            await reportTask;
             if (ModelState.IsValid == true)
                 return View(Model);
 
@@ -2392,6 +2400,7 @@ namespace Dalnoro.Web.Controllers
                 );
 
             await loadTask;
+            await saveTask;
 
             if (ModelState.IsValid == false)
             {
@@ -2432,6 +2441,7 @@ namespace Dalnoro.Web.Controllers
                 );
 
             await loadTask;
+            await saveTask;
 
             if (ModelState.IsValid == false)
             {
