@@ -48,7 +48,7 @@ namespace Dalnoro.Web.Controllers
             await loadTask;
             await generateTask;
 
-            if (ModelState.IsValid)
+            if (!ModelState.IsValid)
                 return View(model);
 
             ApplyReportOutputOptions(reportKey, model);
@@ -84,7 +84,7 @@ namespace Dalnoro.Web.Controllers
 
             await loadTask;
 
-            if (ModelState.IsValid)
+            if (!ModelState.IsValid)
                 return View(model);
 
             ApplyReportOutputOptions(reportKey, model);
