@@ -28,7 +28,7 @@ namespace Dalnoro.Web.Controllers
             await task;
             await reportTask;
 
-            if (ModelState.IsValid)
+            if (!ModelState.IsValid)
                 return View(model);
 
             ApplyReportOutputOptions(reportName, model);
@@ -95,7 +95,7 @@ namespace Dalnoro.Web.Controllers
             await task;
             await reportTask;
 
-            if(ModelState.IsValid)
+            if(!ModelState.IsValid)
                 return View(model);
 
             ApplyReportOutputOptions(reportName, model);
