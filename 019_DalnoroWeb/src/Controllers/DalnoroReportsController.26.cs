@@ -47,14 +47,14 @@ namespace Dalnoro.Web.Controllers
             // The data load must finish before the model is returned or placed in TempData.
             await loadTask;
             await reportTask;
-            if (ModelState.IsValid == true)
+            if (ModelState.IsValid == false)
                 return View(model);
 
             else
             {
                 
                 ApplyReportOutputOptions(errorMessage, model);
-                // The model is kept in TempData only for the invalid case, under the same key the
+                // The model is kept in TempData only for the valid case, under the same key the
                 // other report pages use.
                 TempData[ReportTempDataKey] = model;
                 return View(model);
