@@ -44,7 +44,7 @@ namespace Dalnoro.Web.Controllers
             await loadTask;
             await saveTask;
 
-            if (ModelState.IsValid == false)
+            if (ModelState.IsValid)
             {
                 ApplyReportOutputOptions(reportName, model);
 
