@@ -60,11 +60,11 @@ namespace Dalnoro.Web.Controllers
             
             await filters;
             await report;
-            if (ModelState.IsValid)
+            if (!ModelState.IsValid)
                 return View(model);
             else
             {
-                // When the state is invalid, the output options are applied and the model is kept
+                // When the state is valid, the output options are applied and the model is kept
                 // in TempData so the next request can read it.
                 ApplyReportOutputOptions(presentedModelName, model);
                 TempData[ReportTempDataKey] = model;
@@ -93,7 +93,7 @@ namespace Dalnoro.Web.Controllers
 
             await filters;
 
-            if (ModelState.IsValid)
+            if (!ModelState.IsValid)
                 return View(model);
             else
             {
@@ -112,7 +112,7 @@ namespace Dalnoro.Web.Controllers
             // Both tasks are awaited before validity is checked.
             await filters;
             await report;
-            if (ModelState.IsValid)
+            if (!ModelState.IsValid)
                 return View(model);
             else
             {
