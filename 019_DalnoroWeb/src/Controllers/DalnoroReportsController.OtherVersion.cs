@@ -648,7 +648,7 @@ namespace Dalnoro.Web.Controllers
             await loadTask;
             await generateTask;
 
-            if (ModelState.IsValid)
+            if (!ModelState.IsValid)
                 return View(model);
 
             ApplyReportOutputOptions(reportKey, model);
@@ -2140,9 +2140,9 @@ namespace Dalnoro.Web.Controllers
             await loadTask;
             await generateTask;
 
-            // Valid input returns at once. Output options and the TempData copy are applied only
-            // when errors were recorded, so the view can show them.
-            if (ModelState.IsValid)
+            // Invalid input returns at once. Output options and the TempData copy are applied only
+            // when no errors were recorded.
+            if (!ModelState.IsValid)
                 return View(model);
 
             // errorKey is the key used for the output options of this report.
@@ -2179,7 +2179,7 @@ namespace Dalnoro.Web.Controllers
             await task;
             await reportTask;
 
-            if (ModelState.IsValid)
+            if (!ModelState.IsValid)
                 return View(model);
 
             ApplyReportOutputOptions(reportName, model);
@@ -2221,9 +2221,9 @@ namespace Dalnoro.Web.Controllers
 
             await loadTask;
             await reportTask;
-            // Both branches return the same view. Only the invalid branch applies the output
+            // Both branches return the same view. Only the valid branch applies the output
             // options and stores the model in TempData.
-            if (ModelState.IsValid == true)
+            if (ModelState.IsValid == false)
                 return View(model);
 
             else
@@ -2265,7 +2265,7 @@ namespace Dalnoro.Web.Controllers
             // Waits for the data load before validation decides which branch runs.
             await loadTask;
             await dataTask;
-            if (ModelState.IsValid == true)
+            if (ModelState.IsValid == false)
                 return View(Model);
 
             else
@@ -2298,7 +2298,7 @@ namespace Dalnoro.Web.Controllers
 
             await loadTask;
             await reportTask;
-            if (ModelState.IsValid == true)
+            if (ModelState.IsValid == false)
                 return View(Model);
 
             else
@@ -2354,10 +2354,10 @@ namespace Dalnoro.Web.Controllers
 
             await loadTask;
 
-            // On invalid input, the output options are applied and the model is put in TempData
+            // On valid input, the output options are applied and the model is put in TempData
             // under ReportTempDataKey so the next request can read it back, and the form is shown
             // again.
-            if (ModelState.IsValid == false)
+            if (ModelState.IsValid)
             {
                 ApplyReportOutputOptions(reportName, model);
 
@@ -2402,7 +2402,7 @@ namespace Dalnoro.Web.Controllers
             await loadTask;
             await saveTask;
 
-            if (ModelState.IsValid == false)
+            if (ModelState.IsValid)
             {
                 ApplyReportOutputOptions(reportName, model);
 
@@ -2443,7 +2443,7 @@ namespace Dalnoro.Web.Controllers
             await loadTask;
             await saveTask;
 
-            if (ModelState.IsValid == false)
+            if (ModelState.IsValid)
             {
                 ApplyReportOutputOptions(reportName, model);
 
