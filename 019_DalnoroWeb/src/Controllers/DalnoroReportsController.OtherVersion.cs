@@ -1491,7 +1491,6 @@ namespace Dalnoro.Web.Controllers
             }
         }
 
-        [HttpPost]
         [AuthorizeUserAttribute(Permissions = new int[] { 131612 }, ViewAndEditAreEquals = true)]
         public ActionResult PractitionerEmployeesBaseOnEmploymentTypeStimulsoftReport()
         {
@@ -1593,7 +1592,6 @@ namespace Dalnoro.Web.Controllers
         }
 
         [AuthorizeUserAttribute(Permissions = new int[] { 131614 }, ViewAndEditAreEquals = true)]
-        [HttpPost]
         public ActionResult EmployeesInSpecificDateStimulsoftReport()
         {
             EmployeesInSpecificDateReportModel model = (EmployeesInSpecificDateReportModel)TempData[ReportTempDataKey];
@@ -1668,7 +1666,6 @@ namespace Dalnoro.Web.Controllers
         }
 
         [AuthorizeUserAttribute(Permissions = new int[] { 131615 }, ViewAndEditAreEquals = true)]
-        [HttpPost]
         public ActionResult SitInEmployeeStimulsoftReport()
         {
             SitInEmployeeReportModel model = (SitInEmployeeReportModel)TempData[ReportTempDataKey];
@@ -2498,7 +2495,6 @@ namespace Dalnoro.Web.Controllers
         }
 
         [AuthorizeUser(Permissions = new[] { (int)UserPermissionEnum.R_PartTimeKarkardSummaryInfo }, ViewAndEditAreEquals = true)]
-        [HttpPost]
         public ActionResult PartTimeKarkardSummaryInfoStimulsoftReport()
         {
             var model = (PartTimeKarkardSummaryInfoReportModel)TempData[ReportTempDataKey];
@@ -2834,7 +2830,6 @@ namespace Dalnoro.Web.Controllers
     public partial class DalnoroReportsController
     {
         [AuthorizeUser(Permissions = new[] { 131218 }, ViewAndEditAreEquals = true)]
-        [HttpPost]
         public ActionResult HourlyPermitsInIntervalStimulsoftReport()
         {
             // TempData keeps the model for one read only. A reload, or opening this action
