@@ -531,9 +531,8 @@ namespace Dalnoro.Web.Controllers
             SelectiveSectionsReportModel.EndPersianDateTime =
                 persianDateTimes[1];
 
-            if ((SelectiveSectionsReportModel.EndPersianDateTime -
-                SelectiveSectionsReportModel.StartPersianDateTime) >
-                new TimeSpan(12, 0, 0, 0))
+            if (SelectiveSectionsReportModel.EndPersianDateTime >
+                SelectiveSectionsReportModel.StartPersianDateTime.AddMonths(12))
             {
                 ModelState.AddModelError("", Resources.SelectedDateMustBeLessThank12MonthsErrorMessage);
             }
