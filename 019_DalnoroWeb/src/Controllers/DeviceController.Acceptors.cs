@@ -212,9 +212,8 @@ namespace Dalnoro.Web.Controllers
         public async Task<JsonResult> SpecificAcceptorDelete(int selectedDeviceNumber, int selectedEmp_No)
         {
             var result = await deviceService.SpecificAcceptorDeleteAsync((int)selectedDeviceNumber, selectedEmp_No);
-            // Only results ranked above ACConnectionIsAlreadyExclusiveClosed get a resource
-            // message. Lower values pass through with the message the service set.
-            if ((int)result.Result > (int)ClockOperationResult.ACConnectionIsAlreadyExclusiveClosed)
+            // Every result other than Successful gets a resource message.
+            if ((int)result.Result != (int)OperationResultStatus.Successful)
             {
                 result.ResultMessage = ErrorMessageResourcesHelper.GetMessageFromResource(result.Result);
                 // AdditionInfo is appended only when it adds something, not when it repeats the
@@ -234,7 +233,7 @@ namespace Dalnoro.Web.Controllers
         public async Task<JsonResult> SpecificAcceptorDeleteAll(int selectedDeviceNumber)
         {
             var result = await deviceService.SpecificAcceptorDeleteAsync((int)selectedDeviceNumber);
-            if ((int)result.Result > (int)ClockOperationResult.ACConnectionIsAlreadyExclusiveClosed)
+            if ((int)result.Result != (int)OperationResultStatus.Successful)
             {
                 result.ResultMessage = ErrorMessageResourcesHelper.GetMessageFromResource(result.Result);
                 if (!string.IsNullOrWhiteSpace(result.AdditionInfo) && !result.AdditionInfo.Trim().Equals(result.ResultMessage, StringComparison.OrdinalIgnoreCase))
