@@ -64,10 +64,9 @@ namespace Dalnoro.Web.Controllers
 
             #region Count
 
-            int totalEmployeeCount = 0;
-            // The count query is skipped when everything fits on page 1; totalEmployeeCount then
-            // stays 0, so FoundItems, TotalPages and Paging are built from 0 rather than the
-            // number of rows shown.
+            int totalEmployeeCount = employeeList.Count;
+            // The count query is skipped when everything fits on page 1; totalEmployeeCount is
+            // then the number of rows shown, and FoundItems, TotalPages and Paging are built from it.
             if (employeeList.Count >= MdsGridViewHelper.MaxItemPerPage || pageNumber != 1)
             {
                 totalEmployeeCount = await employeeClient.EmployeeGetCountForSysActiveAsync(predicate);
