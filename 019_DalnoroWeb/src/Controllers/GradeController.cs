@@ -116,10 +116,9 @@ namespace Dalnoro.Web.Controllers
 
             //----- دریافت تعداد آیتمها
             //----- Get Count Of Items
-            var totalItemsCount = 0;
+            var totalItemsCount = dtos.Count;
             // The count query runs only when the first page is full or another page was asked for;
-            // a short first page leaves totalItemsCount at zero, so FoundItems and TotalPages
-            // reflect zero even though rows are shown.
+            // a short first page holds every row, so its row count is the total.
             if (dtos.Count >= MdsGridViewHelper.MaxItemPerPage || page != 1)
                 totalItemsCount = await _gradeService.GradeGetCountAsync(criteria);
 
