@@ -49,9 +49,9 @@ namespace Dalnoro.Web.Controllers
 
             var foundItems = 0;
 
-            // The count query runs only on page 1 or when the page came back with at least 10
-            // rows. Otherwise foundItems stays 0, and the total and paging are built from that.
-            if (resultList.Count >= 10 || PageNumber == 1)
+            // The count query runs on page 1 or whenever any rows came back; the total and paging
+            // are built from it.
+            if (resultList.Count > 0 || PageNumber == 1)
             {
                 foundItems = await employeeClient.EmployeeGetCountForFloatingTypeAsync(searchCriteria);
             }
@@ -127,9 +127,8 @@ namespace Dalnoro.Web.Controllers
 
             var foundItems = 0;
 
-            // The count is fetched only on page 1 or for a full page of 10 rows. Otherwise it
-            // stays 0.
-            if (resultList.Count >= 10 || PageNumber == 1)
+            // The count is fetched on page 1 or whenever any rows came back.
+            if (resultList.Count > 0 || PageNumber == 1)
             {
                 foundItems = await employeeClient.GetCountForPeldaviaAsync(searchCriteria);
             }
