@@ -59,9 +59,9 @@ namespace Dalnoro.Web.Controllers
                 list = await deviceService.DeviceGetListAsync(predicateBuilder);
             }
             var totalItems = 0;
-            // The total is counted only on a full page or on page one; on a short later page
-            // totalItems stays 0, so FoundItems, TotalPages and Paging are built from zero.
-            if (list.Count >= MdsGridViewHelper.MaxItemPerPage || currentPage == 1)
+            // The total is counted on page one or whenever any rows came back; FoundItems,
+            // TotalPages and Paging are built from it.
+            if (list.Count > 0 || currentPage == 1)
             {
                 totalItems = await deviceService.DeviceGetCountAsync(predicateBuilder);
             }
