@@ -51,9 +51,9 @@ namespace Dalnoro.Web.Controllers
                 returnedList = await _serviceService.ServiceGetListAsync(predicateBuilder);
             }
             var pageCount = 0;
-            // The total count is queried only on page 1 or when a full page came back; otherwise
-            // pageCount stays 0, so FoundItems, TotalPages and Paging are built from zero.
-            if (returnedList.Count >= MdsGridViewHelper.MaxItemPerPage || pageNumber == 1)
+            // The total count is queried on page 1 or whenever any rows came back; FoundItems,
+            // TotalPages and Paging are built from it.
+            if (returnedList.Count > 0 || pageNumber == 1)
                 pageCount = await _serviceService.ServiceGetCountAsync(predicateBuilder);
 
             var myModel = new MdsKnockoutGridViewModel { Rows = new List<Dictionary<object, object>>() };
