@@ -67,9 +67,9 @@ namespace Dalnoro.Web.Controllers
                 dtoMorMams = await morMamService.MorMamGetListForDailyMorMamAsync(predicatesWithPagingInfo);
             }
 
-            int totalRecords = 0;
+            int totalRecords = dtoMorMams.Count;
             // The count query runs only when there may be more than one page: either the page came
-            // back full or this is not page 1. Otherwise totalRecords stays 0.
+            // back full or this is not page 1. Otherwise totalRecords is the number of rows found.
             if (dtoMorMams.Count >= MdsGridViewHelper.MaxItemPerPage || pageNumber != 1)
             {
                 totalRecords = await morMamService.MorMamGetCountForDailyMorMamAsync(predicatesWithPagingInfo);
