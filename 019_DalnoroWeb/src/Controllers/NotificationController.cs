@@ -58,7 +58,7 @@ namespace Dalnoro.Web.Controllers
                 notificationList = await this.notificationService.NotificationGetListAsync(criteria);
             }
 
-            int totalRowsCount = 0;
+            int totalRowsCount = notificationList.Count;
             if (notificationList.Count >= MdsGridViewHelper.GetDefaultItemsPerPage() || page != 1)
                 totalRowsCount = await this.notificationService.NotificationGetCountAsync(criteria);
 
@@ -120,7 +120,7 @@ namespace Dalnoro.Web.Controllers
                 notificationList = await this.notificationService.NotificationGetListForEmployeeInDateAsync(criteria, SecurityContext.CurrentUser.Emp_No, DateTime.Now);
             }
 
-            int totalRowsCount = 0;
+            int totalRowsCount = notificationList.Count;
             if (notificationList.Count >= MdsGridViewHelper.GetDefaultItemsPerPage() || page > 1 || criteria.PaginationData.PageNumber > 1)
                 totalRowsCount = await this.notificationService.NotificationGetCountForEmployeeInDateAsync(criteria, SecurityContext.CurrentUser.Emp_No, DateTime.Now);
 
@@ -180,7 +180,7 @@ namespace Dalnoro.Web.Controllers
                 notificationList = await this.notificationService.NotificationGetListAsync(criteria);
             }
 
-            int totalRowsCount = 0;
+            int totalRowsCount = notificationList.Count;
             if (notificationList.Count >= MdsGridViewHelper.GetDefaultItemsPerPage() || page > 1 || criteria.PaginationData.PageNumber > 1)
                 totalRowsCount = await this.notificationService.NotificationGetCountAsync(criteria);
 
