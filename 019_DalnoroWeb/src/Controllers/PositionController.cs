@@ -56,10 +56,10 @@ namespace Dalnoro.Web.Controllers
                 criteria.PaginationData.PageNumber = 1;
                 items = await _positionService.PositionGetListAsync(criteria);
             }
-            var foundRowsCount = 0;
+            var foundRowsCount = items.Count;
             // The count query is skipped when everything fits on page 1: fewer rows than PageSize
-            // on the first page means the total is not needed, so foundRowsCount stays 0 in that
-            // case.
+            // on the first page means the total is not needed, so foundRowsCount is the number of
+            // rows on that page.
             if (items.Count >= MdsGridViewHelper.MaxItemPerPage || pageIndex != 1)
                 foundRowsCount = await _positionService.PositionGetCountAsync(criteria);
             var viewModel = new MdsKnockoutGridViewModel
