@@ -26,6 +26,7 @@ namespace Dalnoro.Web.Controllers
     {
         #region OverLimit Operations
         [HttpPost]
+        [ValidateAntiForgeryToken]
         public async Task<ActionResult> OversLimitationEmployees(OversLimitationEmployeesManagementModel model, string command)
         {
             // Invalid input is answered with its errors before anything is read from the model or
