@@ -21,6 +21,7 @@ namespace Dalnoro.Web.Controllers
         /// be empty.
         /// </summary>
         [HttpPost]
+        [ValidateAntiForgeryToken]
         public async Task<JsonResult> MorMamBulkSave(
           ManualIncrementDecrementKardexModel morMamBulkSaveViewModel)
         {
