@@ -71,6 +71,8 @@ namespace Dalnoro.Web.Controllers
                 return Json(new { Result =false, Message = "An error occurred while processing your request. Please try again later." }, JsonRequestBehavior.AllowGet);
             }
         }
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public JsonResult DeleteSectionsForManageParallelApprove(int SecNo,
             int EmpNo)
         {
