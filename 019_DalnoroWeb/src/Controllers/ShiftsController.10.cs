@@ -18,6 +18,8 @@ namespace Dalnoro.Web.Controllers
         /// Swaps shifts between EmpNo1 and EmpNo2 on the given date. The result is always JSON: a
         /// login URL when swapping is off, a success flag, or the model-state errors.
         /// </summary>
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public async Task<JsonResult> ChangeShift(ChangeShiftViewModel model)
         {
             #region if Change Shift Wall does not open , Shift Change is not possible
