@@ -196,6 +196,20 @@ namespace Dalnoro.Web.Tests
         }
 
         [Fact]
+        public void AValidOverWorkLicensesReportIsHandedToTheViewer()
+        {
+            var model = Posted<OverWorkLicensesReportModel>();
+            model.Month = 6;
+            model.StartDate = "1403/02/10";
+            model.EndDate = "1403/03/05";
+            Posting("OverWorkLicensesReport", controller =>
+            {
+                Assert.IsType<ViewResult>(controller.OverWorkLicensesReport(model, null).Result);
+                Assert.Same(model, controller.TempData["ReportTempDataName"]);
+            }, store => { });
+        }
+
+        [Fact]
         public void APensionReportAskedBetweenTwoDatesCoversThemAndKeepsThemUnderItsOwnSetting()
         {
             var model = Posted<BaseReportModel>();
