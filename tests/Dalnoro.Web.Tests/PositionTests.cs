@@ -59,6 +59,9 @@ namespace Dalnoro.Web.Tests
                     Assert.Equal(SortDirection.Ascending, sort.SortDirection);
                     Assert.Equal(MdsGridViewHelper.MaxItemPerPage, service.Asked[0].PaginationData.ItemsPerPage);
                     Assert.Equal(1, grid.CurrentPage);
+                    // Page 1 holds all the rows, so they are the total found.
+                    Assert.Equal(2.ToMoneyFormat(), grid.FoundItems);
+                    Assert.Equal(1, grid.TotalPages);
                     Assert.Equal(new object[] { 2, 7 }, grid.Rows.Select(row => row["Pos_No"]));
                 }
             });
