@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Dalnoro.Tests.DalnoroData;
 using SelleZo.Data.Repositories.Assets;
 using Xunit;
@@ -42,6 +43,10 @@ namespace Dalnoro.Tests.SelleZoData
 
                 var command = factory.Commands.Single();
                 RepositorySearchTests.AssertParses(type.Name + ".Search", command.Text);
+                // Each selected column lands in its own property: no name is given twice.
+                var names = Regex.Matches(command.Text.Substring(0, command.Text.IndexOf("FROM", StringComparison.OrdinalIgnoreCase)), @"\bAS\s+(\w+)", RegexOptions.IgnoreCase)
+                    .Cast<Match>().Select(m => m.Groups[1].Value).ToList();
+                Assert.True(names.Count == names.Distinct(StringComparer.OrdinalIgnoreCase).Count(), type.Name + " selects a name twice: " + string.Join(", ", names));
                 searched.Add(type.Name);
             }
             Assert.Contains("DeviceRepository", searched);
