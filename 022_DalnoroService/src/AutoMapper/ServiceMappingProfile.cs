@@ -126,7 +126,7 @@ namespace Dalnoro.Service.AutoMapper
             CreateMap<EmployeeExtendedInfo, DtoEmployeeExtendedInfo>();
             
             CreateMap<DtoEmployeeImageAndThumbnail, EmployeeImageAndThumbnail>();
-            CreateMap<DtoEmployeeImageAndThumbnail, EmployeeImageAndThumbnail>();
+            CreateMap<EmployeeImageAndThumbnail, DtoEmployeeImageAndThumbnail>();
             
             CreateMap<DtoEmployeeSignatureImg, EmployeeSignatureImg>();
             CreateMap<EmployeeSignatureImg, DtoEmployeeSignatureImg>();
