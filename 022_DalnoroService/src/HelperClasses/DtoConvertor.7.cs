@@ -111,6 +111,7 @@ namespace Dalnoro.Service.HelperClasses
                 dtoGroupCycleProgram.FrDate = item.FrDate;
                 dtoGroupCycleProgram.MonSh = item.Monday;
                 dtoGroupCycleProgram.TusSh = item.Tuesday;
+                dtoGroupCycleProgram.WedSh = item.WednesDay;
 
 
                 dtoGroupCycleProgram.Day00 = item.Day00;
@@ -181,8 +182,8 @@ namespace Dalnoro.Service.HelperClasses
                 newGroupCycleProgram.GroupId = item.GroupId;
                 newGroupCycleProgram.FrDate = item.FrDate;
                 newGroupCycleProgram.Description = item.Description;
-                // WedSh is copied here, but the reverse mapping sets only MonSh and TusSh. A round
-                // trip therefore does not carry WedSh back.
+                // WedSh is copied here, and the reverse mapping sets MonSh, TusSh and WedSh. A round
+                // trip therefore carries WedSh back.
                 newGroupCycleProgram.Monday = item.MonSh;
                 newGroupCycleProgram.Tuesday = item.TusSh;
                 newGroupCycleProgram.WednesDay = item.WedSh;
