@@ -84,7 +84,7 @@ namespace Dalnoro.Service
 
             using (var dataContext = new DalnoroEntities())
             using (var accountComponent = new AccountComponent(dataContext, GetSharedParameters()))
-                return Mapper.Current.Map<List<User>, List<DtoUserSummaryInformation>>(accountComponent.UserGetList(predicate.Cast<User>()));
+                return Mapper.Current.Map<List<User>, List<DtoUserSummaryInformation>>(accountComponent.UserGetList(userPredicate));
         }
 
         [ApplicationAndUserInformationRequired]
