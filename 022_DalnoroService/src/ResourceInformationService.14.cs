@@ -20,7 +20,7 @@ namespace Dalnoro.Service
     public partial class ResourceInformationService
         : IResourceInformationService, IActivityLogger
     {
-        [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Delete, EntityType = EntityTypeEnumeration.GroupShiftDefinition),
+        [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Add, EntityType = EntityTypeEnumeration.GroupShiftDefinition),
          ApplicationAndUserInformationRequired, PersianTextRequired]
         public void GrpShiftAdd(List<DtoGrpShiftStandardFormat> allGrpShiftEntries)
         {
