@@ -161,15 +161,15 @@ namespace Dalnoro.Service
 
                 });
                 // When the predicate carries no ordering or paging list, every mapped employee is
-                // returned with entry dates filled in, and the no-work-calendar filter is not
-                // applied even if it was requested.
+                // returned unpaged with entry dates filled in, and the no-work-calendar filter is
+                // still applied when it was requested.
                 if(predicate.OrderByList == null)
-                    return employees;
+                    return JustNoWorkCalendar ? employees.Where(x => x.WorkCalendarId == null).ToList() : employees;
 
                 var pageIndex = predicate.OrderByList.PageIndex;
-                var itemPerPage = predicate.OrderByList.ItemsPerPage - predicate.OrderByList.PageIndex;
+                var itemPerPage = predicate.OrderByList.ItemsPerPage;
                 //اگر کسانی که کارنامه برای پروسه shift ندارد را نشان نده نیررا متد بعدی را اجرا کن
-                return JustNoWorkCalendar ? employees.Where(x => x.WorkCalendarId == null).Skip(itemPerPage).Take(pageIndex).ToList() : employees;
+                return JustNoWorkCalendar ? employees.Where(x => x.WorkCalendarId == null).Skip(pageIndex * itemPerPage).Take(itemPerPage).ToList() : employees;
             }
         }
 
