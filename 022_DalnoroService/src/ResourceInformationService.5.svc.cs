@@ -235,18 +235,19 @@ namespace Dalnoro.Service
                 int? id = entity.GetId();
                 if (id.HasValue)
                 {
-					// With an id, a Modified state goes to Update and every other state goes to
-					// Merge. A Deleted entity that carries an id therefore reaches Merge, not
-					// Delete.
+					// With an id, a Modified state goes to Update, a Deleted state goes to Delete
+					// and every other state goes to Merge.
 					return Dalnoro.Service.Mapping.Mapper.Map<Mor_Mam, DtoMor_Mam>(entity.GetState() == ModelEntityState.Modified?
                                                             morMamComponent.Update(Dalnoro.Service.Mapping.Mapper.Map<DtoMor_Mam, Mor_Mam>(entity)): 
+                                                            entity.GetState() == ModelEntityState.Deleted?
+                                                            morMamComponent.Delete(Dalnoro.Service.Mapping.Mapper.Map<DtoMor_Mam, Mor_Mam>(entity)):
                                                             morMamComponent.Merge(Dalnoro.Service.Mapping.Mapper.Map<DtoMor_Mam, Mor_Mam>(entity)));
                 }
                 else
 				{
-				    // Without an id, every state except Deleted is added as a new record. Only an
-				    // id-less entity marked Deleted reaches Delete, and the mapped return value of
-				    // Delete is what the caller receives.
+				    // Without an id, every state except Deleted is added as a new record. An id-less
+				    // entity marked Deleted goes to Delete, and the mapped return value of Delete is
+				    // what the caller receives.
 				    return Dalnoro.Service.Mapping.Mapper.Map<Mor_Mam, DtoMor_Mam>(entity.GetState() != ModelEntityState.Deleted? 
                                         morMamComponent.Add(Dalnoro.Service.Mapping.Mapper.Map<DtoMor_Mam, Mor_Mam>(entity)): 
                                         morMamComponent.Delete(Dalnoro.Service.Mapping.Mapper.Map<DtoMor_Mam, Mor_Mam>(entity)));
