@@ -237,9 +237,9 @@ namespace Dalnoro.Report.Base
             }
             catch
             {
-                // Any failure returns the source report unchanged, so the caller cannot tell that
-                // nothing was appended.
-                return report;
+                // Any failure is passed on to the caller, so it can tell that nothing was
+                // appended.
+                throw;
             }
         }
 
