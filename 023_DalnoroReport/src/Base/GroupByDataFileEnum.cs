@@ -10,9 +10,9 @@ public enum GroupByDataFileEnum
     /// None is 0, so an unset value means no data-file grouping.
     /// </summary>
     None=0,
-    Employee,
-    Time,
-    Card,
-    Shift,
-    Device
+    Employee=1,
+    Time=2,
+    Card=4,
+    Shift=8,
+    Device=16
 }
