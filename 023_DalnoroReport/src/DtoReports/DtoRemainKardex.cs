@@ -17,8 +17,8 @@ namespace Dalnoro.Report.DtoReports
             get
             {
                 var remainTime = Math.Abs(RemainCardexValue) % EstehDayTime;//زمان باقیمانده
-                var hour = remainTime / 1800;
-                var minute = remainTime % 1800; ;
+                var hour = remainTime / 60;
+                var minute = remainTime % 60; ;
                 string remainTimeString = $"{hour:00}:{minute:00}";
                 if (RemainCardexValue < 0)
                     remainTimeString = $"{Math.Abs(hour):00}:{Math.Abs(minute):00}-";
