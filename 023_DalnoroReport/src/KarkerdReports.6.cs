@@ -163,10 +163,14 @@ namespace Dalnoro.Report
                         DataTable f1 = new DataTable("dtKarkard");
                         DataColumn newColumn1 = f1.Columns.Add("FieldTitle");
 
-                        // Only months inside a single year are covered; when persianEndMonth is
-                        // below persianStartMonth no month columns are created.
-                        for (int i = persianStartMonth; i <= persianEndMonth; i++)
+                        // Months run from persianStartMonth and wrap past month 12 when the period
+                        // crosses a year boundary, with at most twelve month columns.
+                        int monthCount = persianEndYear > persianStartYear
+                                             ? Math.Min(12, (persianEndYear - persianStartYear) * 12 + persianEndMonth - persianStartMonth + 1)
+                                             : persianEndMonth - persianStartMonth + 1;
+                        for (int k = 0; k < monthCount; k++)
                         {
+                            int i = (persianStartMonth - 1 + k) % 12 + 1;
                             reportCells.Add(new ReportCell { Title = ResourcesHelper.GetMessageFromResource($"Month{i}"), DataBoundName = $"Month{i}" });
                             DataColumn newColumn2 = f1.Columns.Add($"Month{i}");
                         }
