@@ -84,11 +84,12 @@ namespace Dalnoro.Report
 
                 if (isDetailed)
                 {
-                    // Columns come from month numbers only, and the years are ignored. If
-                    // persianEndMonth is less than persianStartMonth, no month columns are added,
-                    // and detailed rows then fail at the month assignment.
-                    for (int month = persianStartMonth; month <= persianEndMonth; month++)
+                    // Columns come from month numbers only. A range crossing a year boundary wraps
+                    // from month 12 back to month 1, and each month number gets one column.
+                    int monthCount = Math.Min(12, (persianEndYear - persianStartYear) * 12 + persianEndMonth - persianStartMonth + 1);
+                    for (int i = 0; i < monthCount; i++)
                     {
+                        int month = (persianStartMonth - 1 + i) % 12 + 1;
                         reportCells.Add(new ReportCell { DataBoundName = "Month" + month.ToString(), Width = 0.68 });
                         dt.Columns.Add("Month" + month.ToString());
                     }
