@@ -46,7 +46,7 @@ namespace ZENMEFEN.WebSetup.UC
         {
             // The combined final path is saved, not the text box, so the folder name is always
             // included.
-            if (!string.IsNullOrEmpty(lblFinalAddressValue.Text))
+            if (!string.IsNullOrEmpty(txtFilesDirectory.Text) && !string.IsNullOrEmpty(lblFinalAddressValue.Text))
             {
                 SetupParameters.DestinationFolderPath = lblFinalAddressValue.Text;
                 if (sender is Button)
