@@ -34,6 +34,8 @@ namespace ZENMEFEN.WebSetup.UC
             //check for database folder
             if (chkDatabaseExists.Checked)
             {
+                SetupParameters.DatabaseFolderPath = txtFilesDirectory.Text;
+                SetupParameters.IsDatabaseExists = true;
                 // The page only advances when the handler is raised by a button. Any other sender
                 // just runs the checks.
                 if (sender is Button)
