@@ -3,6 +3,8 @@ using System;
 using System.Data.SqlClient;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
+using System.Linq;
 using System.Data;
 using ZENMEFEN.WebSetup.Definitions;
 
@@ -14,7 +16,7 @@ namespace ZENMEFEN.WebSetup.Utilities
         private const int CommandTimeoutShort = 180;
         private const string MdfFileName = "{0}.mdf";
         private const string LdfFileName = "{0}.LDF";
-        private const string GetDatabaseNames = "SELECT name FROM sys.databases WHERE name LIKE '%' + @Prefix";
+        private const string GetDatabaseNames = "SELECT name FROM sys.databases WHERE name LIKE @Prefix + '%'";
         private const string ResoreDatabase = " \tIF NOT EXISTS(SELECT name FROM sys.databases WHERE name = @DatabaseName)\t\t \n  BEGIN\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t \n \t\tRESTORE DATABASE @DatabaseName FROM  DISK = @BackupAddress\t\t\t \n \t\tWITH FILE = 1,\t\t\t\t\t\t\t\t\t\t\t\t \n \t\tMOVE @DataLogicalName TO @MdfFileAddress,\t\t\t\t\t\t\t \n \t\tMOVE @LogLogicalName TO @LdfFileAddress, NOUNLOAD, STATS = 10\t \n  END\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t";
         private const string CheckDalnoroDatabaseExists = " \tSELECT COUNT(name) FROM sys.databases WHERE name = N'Dalnoro'\t\t";
         private const string CheckZaltaVelDatabaseExists = " \tSELECT COUNT(name) FROM sys.databases WHERE name = N'ZaltaVel'\t\t";
@@ -213,8 +215,9 @@ namespace ZENMEFEN.WebSetup.Utilities
                         {
                             myConnection.Open();
 
-                            // Replace GO in Sql
-                            var statements = sqlStatement.Split(new[] { "GO" }, StringSplitOptions.RemoveEmptyEntries);
+                            // Split into batches at lines that hold only GO (spaces around it allowed)
+                            var statements = Regex.Split(sqlStatement, @"^\s*GO\s*$", RegexOptions.Multiline)
+                                .Where(s => !string.IsNullOrWhiteSpace(s)).ToArray();
 
                             myCommand.CommandTimeout = 180;
 
@@ -268,9 +271,9 @@ namespace ZENMEFEN.WebSetup.Utilities
                         {
                             myConnection.Open();
 
-                            // Replace GO in Sql
-                            var statements = script
-                                .Split(new[] { "GO" }, StringSplitOptions.RemoveEmptyEntries);
+                            // Split into batches at lines that hold only GO (spaces around it allowed)
+                            var statements = Regex.Split(script, @"^\s*GO\s*$", RegexOptions.Multiline)
+                                .Where(s => !string.IsNullOrWhiteSpace(s)).ToArray();
 
                             myCommand.CommandTimeout = 180;
 
@@ -486,8 +489,9 @@ namespace ZENMEFEN.WebSetup.Utilities
                         {
                             myConnection.Open();
 
-                            // Replace GO in Sql
-                            var statements = sqlStatement.Split(new[] { "GO" }, StringSplitOptions.RemoveEmptyEntries);
+                            // Split into batches at lines that hold only GO (spaces around it allowed)
+                            var statements = Regex.Split(sqlStatement, @"^\s*GO\s*$", RegexOptions.Multiline)
+                                .Where(s => !string.IsNullOrWhiteSpace(s)).ToArray();
 
                             myCommand.CommandTimeout = 180;
 
