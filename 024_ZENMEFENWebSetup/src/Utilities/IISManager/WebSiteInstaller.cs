@@ -147,8 +147,8 @@ namespace ZENMEFEN.WebSetup.Utilities.IISManager
                     throw new ArgumentNullException("applicationAndPoolName", " applicationPoolName is null or empty.");
                 using (var serverManager = new ServerManager())
                 {
-                    // For a site named "App", this reads configuration at path "/App".
-                    var config = serverManager.GetWebConfiguration(applicationAndPoolName, "/" + applicationAndPoolName);
+                    // For a site named "App", this reads configuration at the site root "/".
+                    var config = serverManager.GetWebConfiguration(applicationAndPoolName, "/");
                     var staticContentSection = config.GetSection("system.webServer/staticContent");
                     var mimeMapCollection = staticContentSection.GetCollection();
                     var mimeTypeElement = mimeMapCollection.CreateElement("mimeMap");
