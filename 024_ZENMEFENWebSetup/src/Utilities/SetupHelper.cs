@@ -350,6 +350,8 @@ namespace ZENMEFEN.WebSetup.Utilities
             // nothing to wait on.
             if (process == null)
                 return;
+            process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
             process.WaitForExit();
             process.Close();
         }
