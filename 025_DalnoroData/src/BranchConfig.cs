@@ -657,7 +657,7 @@ namespace Dalnoro.Data
         public static string[] DalnoroRelatedFieldName =>
             new string[] { 
                 "BranchCode", "Is_Mor_Day", "Cno_Eq_Pno", "Conv_C2P", "M_M_Date_Main", "M_M_Date", "Naft", "ActiveDirectory", "ReadClock",
-                "NumberOfGates", "IsEstehDayTimeFix", "SectionView", "NationCodeView", "PayWorthlessZero", "PayFieldDelimeterType", "PayFieldDelimeter", "PayTimeDelimeter", "PayLeftZero", "Mazad_Year",
+                "NumberOfGates", "IsEstehDayTimeFix", "SectionView", "NationCodeView", "PayWorthlessZero", "PayFieldDelimeterType", "PayFieldDelimeter", "PayTimeDelimeter", "PayLeftZero", "PayFormat", "Mazad_Year",
                 "Start_Day", "EstehDayTime", "Bim1To30", "Za1To30", "SmtpAddress", "SmtpPort", "SmtpEmail", "SmtpEmailPassword", "SmtpEnableSsl", "SmtpUseDefaultCredential",
                 "EmailSignture", "ManagerPrevMonthAccess", "CurrentYear", "FinancialYear", "PrintCardNumber", "EmpPrevMonthAccess", "EzReason", "Pos_Need", "PersFilePath", "PasswordChangeDays", "K_UPC",
                 "K_UPML"
