@@ -176,10 +176,19 @@ namespace Dalnoro.Data
                 // is opened.
                 configuration.DbName = DalnoroSqlConnection().Database;
                 configuration.DbServerName = DalnoroSqlConnection().DataSource;
-                configuration.DbUserName = DalnoroSqlConnection().Credential.UserId;
-                configuration.DbUserPassword = DalnoroSqlConnection().Credential.Password;
+                var builder = new SqlConnectionStringBuilder(ConnectionStringPure);
+                configuration.DbUserName = builder.UserID;
+                configuration.DbUserPassword = ToSecureString(builder.Password);
                 return configuration;
             }
+        }
+
+        private static System.Security.SecureString ToSecureString(string value)
+        {
+            var secure = new System.Security.SecureString();
+            foreach (var c in value) secure.AppendChar(c);
+            secure.MakeReadOnly();
+            return secure;
         }
     }
 }
