@@ -64,16 +64,17 @@ namespace Dalnoro.Data.Metadata
     public class DeviceDeactiveTimeMetadata
     {
         /// <summary>
-        /// StartTime goes through the hour-minute validator while EndTime goes through the plain
-        /// number validator, though both use the bounds 1 and 2400. Changing one validator type
-        /// does not change the other.
+        /// StartTime and EndTime both go through the hour-minute validator with the bounds 1 and
+        /// 2400, so both accept the same values and report a failure as hh:mm. The validator
+        /// compares the whole number only, so a minute part of 60 or more within the bounds
+        /// (1275, say) still passes for either time.
         /// </summary>
         [Dalnoro.Data.CustomValidation.HourMinuteDurationRangeValidator(1, 2400,
             (Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus)11218, typeof(Dalnoro.SharedConcepts.DalnoroSharedResource),
             "PropertyRangeIsNotValid")]
         public object StartTime { get; set; }
 
-        [Dalnoro.Data.CustomValidation.NumberRangeValidator(1, 2400,
+        [Dalnoro.Data.CustomValidation.HourMinuteDurationRangeValidator(1, 2400,
             (Dalnoro.SharedConcepts.DalnoroDefinitions.OperationResultStatus)11219, typeof(Dalnoro.SharedConcepts.DalnoroSharedResource),
             "PropertyRangeIsNotValid")]
         public object EndTime { get; set; }
