@@ -43,7 +43,7 @@ namespace Dalnoro.Data.Repositories
                 }
                 // With no paging data, search and sort placeholders are blanked and all rows are
                 // returned unordered.
-                commandText = string.Format(DalnoroSectionRepository.CommandSelect, string.Empty, string.Empty);
+                commandText = string.Format(DalnoroSectionRepository.CommandSelect, string.Empty, string.Empty, string.Empty);
                 return conn.Query<NewDalnoroSection>(commandText, null, null, true, this._connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
             }
         }
