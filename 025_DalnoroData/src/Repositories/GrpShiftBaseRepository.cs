@@ -259,6 +259,7 @@ namespace Dalnoro.Data.Repositories
         protected const string CommandSelectCount =
 			@" SELECT		 COUNT(1) 
 	FROM [dbo].[GrpShift] AS gs
+ 	WHERE  1 = 1			
 			{0}	-- Search			";
 
 		/// <summary>
