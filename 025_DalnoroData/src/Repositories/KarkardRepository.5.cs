@@ -5,6 +5,7 @@ namespace Dalnoro.Data.Repositories
 	using System;
 	using System.Data;
 	using System.Data.SqlClient;
+	using System.Globalization;
 
 	public partial class KarkardRepository : KarkardBaseRepository, IKarkardRepository
 	{
@@ -69,25 +70,25 @@ namespace Dalnoro.Data.Repositories
 				// the Get calls must come after this line.
 				var sqlResult = conn.Query<dynamic>(CommandProcedureNamadPayment, dynamicParameters, null, true, null,
 								commandType: CommandType.StoredProcedure);
-				// Each output is read back as a string, although it was registered as Decimal.
-				res.S_Abs = dynamicParameters.Get<string>("@S_Abs");
-				res.R2T_Esth = dynamicParameters.Get<string>("@R2T_Esth");
-				res.Ez_Pay = dynamicParameters.Get<string>("@Ez_Pay");
-				res.Total_W = dynamicParameters.Get<string>("@Total_W");
-				res.R2T_Bim = dynamicParameters.Get<string>("@R2T_Bim");
-				res.R2T_Bh = dynamicParameters.Get<string>("@R2T_Bh");
-				res.R2T_Abs = dynamicParameters.Get<string>("@R2T_Abs");
-				res.R_Mam = dynamicParameters.Get<string>("@R_Mam");
-				res.Holiday_W = dynamicParameters.Get<string>("@Holiday_W");
-				res.R2T_Este = dynamicParameters.Get<string>("@R2T_Este");
-				res.Shabkari = dynamicParameters.Get<string>("@Shabkari");
-				res.Counter4 = dynamicParameters.Get<string>("@Counter4");
-				res.Counter5 = dynamicParameters.Get<string>("@Counter5");
-				res.Counter6 = dynamicParameters.Get<string>("@Counter6");
-				res.Timer4 = dynamicParameters.Get<string>("@Timer4");
-				res.Timer5 = dynamicParameters.Get<string>("@Timer5");
-				res.Timer6 = dynamicParameters.Get<string>("@Timer6");
-				res.Friday = dynamicParameters.Get<string>("@Friday");
+				// Each output is read back as a decimal, as registered, and stored as a string.
+				res.S_Abs = dynamicParameters.Get<decimal?>("@S_Abs")?.ToString(CultureInfo.InvariantCulture);
+				res.R2T_Esth = dynamicParameters.Get<decimal?>("@R2T_Esth")?.ToString(CultureInfo.InvariantCulture);
+				res.Ez_Pay = dynamicParameters.Get<decimal?>("@Ez_Pay")?.ToString(CultureInfo.InvariantCulture);
+				res.Total_W = dynamicParameters.Get<decimal?>("@Total_W")?.ToString(CultureInfo.InvariantCulture);
+				res.R2T_Bim = dynamicParameters.Get<decimal?>("@R2T_Bim")?.ToString(CultureInfo.InvariantCulture);
+				res.R2T_Bh = dynamicParameters.Get<decimal?>("@R2T_Bh")?.ToString(CultureInfo.InvariantCulture);
+				res.R2T_Abs = dynamicParameters.Get<decimal?>("@R2T_Abs")?.ToString(CultureInfo.InvariantCulture);
+				res.R_Mam = dynamicParameters.Get<decimal?>("@R_Mam")?.ToString(CultureInfo.InvariantCulture);
+				res.Holiday_W = dynamicParameters.Get<decimal?>("@Holiday_W")?.ToString(CultureInfo.InvariantCulture);
+				res.R2T_Este = dynamicParameters.Get<decimal?>("@R2T_Este")?.ToString(CultureInfo.InvariantCulture);
+				res.Shabkari = dynamicParameters.Get<decimal?>("@Shabkari")?.ToString(CultureInfo.InvariantCulture);
+				res.Counter4 = dynamicParameters.Get<decimal?>("@Counter4")?.ToString(CultureInfo.InvariantCulture);
+				res.Counter5 = dynamicParameters.Get<decimal?>("@Counter5")?.ToString(CultureInfo.InvariantCulture);
+				res.Counter6 = dynamicParameters.Get<decimal?>("@Counter6")?.ToString(CultureInfo.InvariantCulture);
+				res.Timer4 = dynamicParameters.Get<decimal?>("@Timer4")?.ToString(CultureInfo.InvariantCulture);
+				res.Timer5 = dynamicParameters.Get<decimal?>("@Timer5")?.ToString(CultureInfo.InvariantCulture);
+				res.Timer6 = dynamicParameters.Get<decimal?>("@Timer6")?.ToString(CultureInfo.InvariantCulture);
+				res.Friday = dynamicParameters.Get<decimal?>("@Friday")?.ToString(CultureInfo.InvariantCulture);
 				// Pers_No is echoed from the input, not from the procedure.
 				res.Pers_No = persNumber;
 			}
