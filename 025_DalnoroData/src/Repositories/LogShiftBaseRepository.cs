@@ -159,7 +159,7 @@ SELECT
  , [HurryTime] 
  )  
 SELECT						 
-   IDENT_CURRENT('[dbo].[Shifts]') 
+   IDENT_CURRENT('[dbo].[LogShifts]') 
  , [Shift_No] 
  , [DayType] 
  , [Start_Time] 
@@ -181,7 +181,7 @@ SELECT
  , [End_Time] 
  )  
 SELECT						 
-   IDENT_CURRENT('[dbo].[Shifts]') 
+   IDENT_CURRENT('[dbo].[LogShifts]') 
  , [Shift_No] 
  , [DayType] 
  , [Start_Time] 
@@ -203,7 +203,7 @@ SELECT
  , [Mojaz] 
  )  
 SELECT						 
-   IDENT_CURRENT('[dbo].[Shifts]') 
+   IDENT_CURRENT('[dbo].[LogShifts]') 
  , [Shift_No] 
  , [StartTime] 
  , [AddedDay] 
