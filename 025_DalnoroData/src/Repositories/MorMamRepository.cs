@@ -83,8 +83,7 @@ namespace Dalnoro.Data.Repositories
       {
         foreach (NewMorMam entity in entities)
         {
-          conn.Execute(GetInsertCommand(entity), commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
-          entity.RefNumber = conn.ExecuteScalar<long>(" SELECT  IDENT_CURRENT('[dbo].[Mor_Mam]')");
+          entity.RefNumber = conn.ExecuteScalar<long>(GetInsertCommand(entity) + Environment.NewLine + " SELECT CAST(SCOPE_IDENTITY() AS BIGINT)", commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
         }
       }
     }
