@@ -63,7 +63,7 @@ namespace Dalnoro.Data.Repositories
 
                 if (filter.IsPermission != null)
                 {
-                    sbCondition.Append(" AND " + tableAlias + ".[CardTypeCode] =  @IsPermission");
+                    sbCondition.Append(" AND " + tableAlias + ".[IsPermission] =  @IsPermission");
                 }
 
                 if (!string.IsNullOrEmpty(filter.Title))
