@@ -98,7 +98,7 @@ namespace Dalnoro.Data
 
                 // Math.Round with two digits uses the default midpoint-to-even rule, so a value
                 // exactly halfway rounds to the even last digit.
-                return Math.Round((double)(cw / (ch* (ch / 100.0))), 2);
+                return Math.Round((double)(cw / ((ch / 100.0) * (ch / 100.0))), 2);
             }
         }
         public string UserDevicePassword { get; set; }
