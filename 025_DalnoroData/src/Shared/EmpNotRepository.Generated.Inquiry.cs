@@ -48,6 +48,9 @@ namespace Dalnoro.Data.Shared
 
 		public List<NewEmpNot> GetEmpNotesByEmployeeNumber(List<long> employeeNumbers)
 		{
+			if (employeeNumbers.Count == 0)
+				return new List<NewEmpNot>();
+
 			var containsParam = " " + string.Join(", ", employeeNumbers.Select(s => $"{s}"));
 
 			string commandText = String.Format(CommandSelectForEmployee, containsParam);
@@ -60,6 +63,9 @@ namespace Dalnoro.Data.Shared
 
 		public List<NewEmpNot> GetEmpNotesByNotification(List<int> notificationIds)
 		{
+			if (notificationIds.Count == 0)
+				return new List<NewEmpNot>();
+
 			var containsParam = " " + string.Join(", ", notificationIds.Select(s => $"{s}"));
 
 			string commandText = String.Format(CommandSelectForNotification, containsParam);
