@@ -26,7 +26,7 @@ namespace Dalnoro.Data.Shared
         /// </summary>
         internal readonly Dictionary<SurveyServSortEnumeration, string> SortColumns = new Dictionary<SurveyServSortEnumeration, string>()
         {
-            {SurveyServSortEnumeration.Id, "[Id]"},
+            {SurveyServSortEnumeration.Id, "srv.[Id]"},
             {SurveyServSortEnumeration.Title, "[Title]"},
         };
         #endregion
@@ -81,14 +81,14 @@ namespace Dalnoro.Data.Shared
         /// </summary>
         protected const string CommandSelectWithPaging =
              " SELECT \t\t\n" +
-             "   tmp." + IdWithAlias + "\n" +
-             " , tmp." + TitleWithAlias + "\n" +
-             " , tmp." + STypeWithAlias + "\n" +
-             " , tmp." + StartDateWithAlias + "\n" +
-             " , tmp." + EndDateWithAlias + "\n" +
-             " , tmp." + PointsWithAlias + "\n" +
-             " , tmp." + RegisterDateWithAlias + "\n" +
-             " , tmp." + DescriptionWithAlias + "\n" +
+             "   tmp.[" + ColumnId + "]\n" +
+             " , tmp.[" + ColumnTitle + "]\n" +
+             " , tmp.[" + ColumnSType + "]\n" +
+             " , tmp.[" + ColumnStartDate + "]\n" +
+             " , tmp.[" + ColumnEndDate + "]\n" +
+             " , tmp.[" + ColumnPoints + "]\n" +
+             " , tmp.[" + ColumnRegisterDate + "]\n" +
+             " , tmp.[" + ColumnDescription + "]\n" +
             "  FROM\t\t\t\n" +
             " \t\t(\t\t\t\n" +
             " \t\t\tSELECT\tROW_NUMBER() OVER ({1}) AS  RowNumber  \n" +
@@ -101,6 +101,7 @@ namespace Dalnoro.Data.Shared
              " , " + RegisterDateWithAlias + "\n" +
              " , " + DescriptionWithAlias + "\n" +
             " \t\t\tFROM [dbo].[SurveyServs] AS srv\n" +
+            "\tLEFT OUTER JOIN [dbo].[ServOpinions] AS srvop ON srv.[Id]\n  = srvop.[ServId]\n" +
             " \t\t\tWHERE  1 = 1\t\t\t\n" +
             " \t\t\t{0}\t-- Search\t\t\t\n" +
             " \t\t) tmp\t\t\t\t\t\t\n" +
