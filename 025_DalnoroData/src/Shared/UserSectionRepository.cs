@@ -102,7 +102,7 @@ namespace Dalnoro.Data.Shared {
                 parameters.Add("UserId" + index, userIds[index]);
                 names.Add("@UserId" + index);
             }
-            return string.Join(", ", names);
+            return names.Count == 0 ? "NULL" : string.Join(", ", names);
         }
     }
 }
