@@ -27,6 +27,9 @@ namespace Dalnoro.Tests.DalnoroReport
 
             [OperationContract]
             DtoParamFile ParamFileForYearAndMonthWithNearestReplace(List<int> branchCodes, int persianYear, int persianMonth);
+
+            [OperationContract]
+            List<DtoEmployeeSummaryInformation> EmployeeGetListSummaryInformationWithSummaryPredicateWithNoFilter(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate);
         }
 
         [ServiceContract(Namespace = "http://www.contracts.example/IKarkardService", Name = "IKarkardService")]
@@ -43,6 +46,9 @@ namespace Dalnoro.Tests.DalnoroReport
 
             [OperationContract]
             List<DtoCalculationEmployeeDayAttendance> KarkerdEmployeeWithCertificateWithoutReturn(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate, DateTime startDate, DateTime endDate, List<CardNumberEnumeration> cards);
+
+            [OperationContract]
+            DataTable KarkerdGetSummaryInfo(List<int> listForFilter, int startYearPersian, int startMonthPersian, int endYearPersian, int endMonthPersian, List<CardNumberEnumeration> fields, bool groupByYearAndMonth, bool groupByMainField, bool groupByYear, KarkerdGroupingFieldEnumeration groupingType, KarkerdFunctionEnumeration functionType);
         }
 
         [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
@@ -53,6 +59,23 @@ namespace Dalnoro.Tests.DalnoroReport
             public List<DtoEmployeeSummaryInformation> EmployeeGetListSummaryInformationWithNoFilter(ServicePredicateBuilder<DtoEmployee> predicate)
             {
                 return EmployeeGetListSummaryInformationWithSummaryPredicate(null);
+            }
+
+            public List<DtoEmployeeSummaryInformation> EmployeeGetListSummaryInformationWithSummaryPredicateWithNoFilter(ServicePredicateBuilder<DtoEmployeeSummaryInformation> predicate)
+            {
+                return EmployeeGetListSummaryInformationWithSummaryPredicate(null);
+            }
+
+            public DataTable KarkerdGetSummaryInfo(List<int> listForFilter, int startYearPersian, int startMonthPersian, int endYearPersian, int endMonthPersian, List<CardNumberEnumeration> fields, bool groupByYearAndMonth, bool groupByMainField, bool groupByYear, KarkerdGroupingFieldEnumeration groupingType, KarkerdFunctionEnumeration functionType)
+            {
+                // Sara's months 12 and 1: 50 and 40 on card 1, nothing on the others.
+                var table = new DataTable("summary");
+                table.Columns.Add("FieldNumber", typeof(int));
+                table.Columns.Add("Month", typeof(int));
+                for (int card = 1; card <= 8; card++) table.Columns.Add("CardNumber" + card, typeof(int));
+                table.Rows.Add(7, 12, 50, 0, 0, 0, 0, 0, 0, 0);
+                table.Rows.Add(7, 1, 40, 0, 0, 0, 0, 0, 0, 0);
+                return table;
             }
 
             public DtoParamFile ParamFileForYearAndMonthWithNearestReplace(List<int> branchCodes, int persianYear, int persianMonth)
@@ -163,6 +186,14 @@ namespace Dalnoro.Tests.DalnoroReport
             Assert.Equal(new List<CardNumberEnumeration> { CardNumberEnumeration.OverworkWithoutCertification }, services.SummaryFields);
             Assert.Contains("Overwork", text);
             Assert.Contains(text.Split('\n'), l => l.Contains("Sara") && l.Contains("120"));
+        }
+
+        [Fact]
+        public void TheDetailedPerMonthReportCoversARangeThatCrossesTheYear()
+        {
+            var text = Run(r => r.GetPerMonth(new ServicePredicateBuilder<DtoEmployeeSummaryInformation>(), 1402, 11, 1403, 2, 0, true, 0, "Per month", ""));
+
+            Assert.Contains(text.Split('\n'), l => l.Contains("Sara") && l.Contains("50") && l.Contains("40") && l.Contains("90"));
         }
 
         [Fact]
