@@ -69,5 +69,13 @@ namespace Dalnoro.Tests.DalnoroReport
                 host.Close();
             }
         }
+
+        [Fact]
+        public void TheRemainKardexShowsTheHoursAndMinutesLeftAfterWholeDays()
+        {
+            // 1000 minutes with a 480-minute day: 2 days and 40 minutes; -610 minutes: -1 day and 2:10.
+            Assert.Equal("00:40", new Dalnoro.Report.DtoReports.DtoRemainKardex { RemainCardexValue = 1000, EstehDayTime = 480 }.RemainHourly);
+            Assert.Equal("02:10-", new Dalnoro.Report.DtoReports.DtoRemainKardex { RemainCardexValue = -610, EstehDayTime = 480 }.RemainHourly);
+        }
     }
 }
