@@ -70,8 +70,8 @@ namespace WorkFlows.Web.Admin
             // BtnCancel.CommandArgument.
             int id = ((object)GrdBaseInfo.SelectedDataKey.Values["Id"]).CastInt();
             // Reasons already referenced by a request are never deleted, so existing requests keep
-            // a valid reason.
-            if (WorkFlowsDatabase.Instance.EzReason.IsExistInRequest(id))
+            // a valid reason. A request keeps the reason code in its ezReasonId, so the code is checked.
+            if (WorkFlowsDatabase.Instance.EzReason.IsExistInRequest(((object)GrdBaseInfo.SelectedDataKey.Values["ReasonCode"]).CastInt()))
             {
                 SetErr("شما قادر به حذف نمی باشید");
                 return;
