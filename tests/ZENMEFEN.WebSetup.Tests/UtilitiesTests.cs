@@ -240,6 +240,9 @@ namespace ZENMEFEN.WebSetup.Tests
                 Assert.True(WebSiteInstaller.CheckPortIsOpen("8124", out _));
                 Assert.Equal("v4.0", WebSiteInstaller.GetApplicationPool("testsite").ManagedRuntimeVersion);
                 Assert.True(Directory.Exists(Path.Combine(folder.Path, "site")));
+                // The .woff type is mapped in the site's root configuration.
+                using (var manager = new Microsoft.Web.Administration.ServerManager())
+                    Assert.Contains(manager.GetWebConfiguration("testsite", "/").GetSection("system.webServer/staticContent").GetCollection(), m => (string)m["fileExtension"] == ".woff");
 
                 WebSiteInstaller.UnInstallProcess("testsite");
 
