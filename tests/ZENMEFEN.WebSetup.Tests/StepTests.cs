@@ -212,6 +212,18 @@ namespace ZENMEFEN.WebSetup.Tests
         }
 
         [Fact]
+        public void AnEmptyInstallFolderIsRefused()
+        {
+            SetupParameters.CurrentInstallingApplication = SupportedAppsEnumeration.ZkMonitoring;
+            SetupParameters.DestinationFolderPath = null;
+            var page = Ui.Show(() => new UcAddress());
+            Ui.Find<TextBox>(page, "txtFilesDirectory").Text = "";
+            Assert.Null(Ui.Next(page));
+            Assert.Null(SetupParameters.DestinationFolderPath);
+            Assert.Equal(SetupSharedResource.ErrorNoPathSelected, Ui.Find<Label>(page, "lblError").Text);
+        }
+
+        [Fact]
         public void WebSiteNeedsANameAndARunningIis()
         {
             SetupParameters.CurrentInstallingApplication = SupportedAppsEnumeration.WebDalnoro;
