@@ -224,6 +224,22 @@ namespace ZENMEFEN.WebSetup.Tests
         }
 
         [Fact]
+        public void TickingDatabaseExistsIsKept()
+        {
+            SetupParameters.CurrentInstallingApplication = SupportedAppsEnumeration.DalnoroService;
+            // Detection found no database, so the box starts unticked.
+            SetupParameters.IsDatabaseExists = false;
+            SetupParameters.DatabaseFolderPath = "/data/db";
+            var page = Ui.Show(() => new UcDatabaseAddress());
+            Ui.Find<CheckBox>(page, "chkDatabaseExists").Checked = true;
+            Assert.NotNull(Ui.Next(page));
+            Assert.True(SetupParameters.IsDatabaseExists);
+            Assert.Equal("/data/db", SetupParameters.DatabaseFolderPath);
+            SetupParameters.IsDatabaseExists = null;
+            SetupParameters.DatabaseFolderPath = null;
+        }
+
+        [Fact]
         public void WebSiteNeedsANameAndARunningIis()
         {
             SetupParameters.CurrentInstallingApplication = SupportedAppsEnumeration.WebDalnoro;
