@@ -31,7 +31,7 @@ namespace Dalnoro.Data.Shared
                 // come back unfiltered and unpaged.
                 if (searchInfo == null)
                 {
-                    var commandQuery = string.Format(CommandSelect, string.Empty, string.Empty);
+                    var commandQuery = string.Format(CommandSelect, string.Empty, string.Empty, string.Empty);
                     return connection.Query<NewSection>(commandQuery, null, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
                 }
 
@@ -61,7 +61,7 @@ namespace Dalnoro.Data.Shared
             {
                 if (searchInfo == null)
                 {
-                    var commandQuery = string.Format(CommandSelectSummary, string.Empty, string.Empty);
+                    var commandQuery = string.Format(CommandSelectSummary, string.Empty, string.Empty, string.Empty);
                     return connection.Query<NewSectionSummary>(commandQuery, null, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
                 }
 
@@ -81,7 +81,7 @@ namespace Dalnoro.Data.Shared
             {
                 if (searchInfo == null)
                 {
-                    var commandQuery = string.Format(CommandSelectSummary, string.Empty, string.Empty);
+                    var commandQuery = string.Format(CommandSelectSummary, string.Empty, string.Empty, string.Empty);
                     return connection.Query<NewSectionManagerAndParent>(commandQuery, null, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
                 }
 
