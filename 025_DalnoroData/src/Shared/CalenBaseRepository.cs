@@ -114,6 +114,7 @@ namespace Dalnoro.Data.Shared
 		#region Regular
 		protected const string CommandSelectCount = @" SELECT		  COUNT(1) 
 	FROM [dbo].[Calen] AS cl
+ 	WHERE  1 = 1			
 			{0}	-- Search			";
 
 		/// <summary>
