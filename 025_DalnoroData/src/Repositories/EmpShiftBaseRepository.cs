@@ -138,10 +138,11 @@ namespace Dalnoro.Data.Repositories
         #region Constant
 
         /// <summary>
-        /// {0} is the search fragment. It is placed directly after the table alias.
+        /// {0} is the search fragment. It is placed after "WHERE 1 = 1", so it may start with " AND ".
         /// </summary>
         protected const string CommandSelectCount = @" SELECT		 COUNT(1) 
 	FROM [dbo].[EmpShift] AS gs
+ 	WHERE  1 = 1			
 			{0}	-- Search			";
 
         /// <summary>
