@@ -6,6 +6,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
     using System.Data;
     using System.Data.Entity;
     using System.Data.SqlClient;
+    using System.Globalization;
     using System.Linq;
     using Dapper;
     using global::Dalnoro.Data;
@@ -124,24 +125,24 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
                                 commandType: CommandType.StoredProcedure);
 
                 //Set Result
-                resultCollection.S_Abs = outputParameters.Get<string>("@S_Abs");
-                resultCollection.R2T_Esth = outputParameters.Get<string>("@R2T_Esth");
-                resultCollection.Ez_Pay = outputParameters.Get<string>("@Ez_Pay");
-                resultCollection.Total_W = outputParameters.Get<string>("@Total_W");
-                resultCollection.R2T_Bim = outputParameters.Get<string>("@R2T_Bim");
-                resultCollection.R2T_Bh = outputParameters.Get<string>("@R2T_Bh");
-                resultCollection.R2T_Abs = outputParameters.Get<string>("@R2T_Abs");
-                resultCollection.R_Mam = outputParameters.Get<string>("@R_Mam");
-                resultCollection.Holiday_W = outputParameters.Get<string>("@Holiday_W");
-                resultCollection.R2T_Este = outputParameters.Get<string>("@R2T_Este");
-                resultCollection.Shabkari = outputParameters.Get<string>("@Shabkari");
-                resultCollection.Counter4 = outputParameters.Get<string>("@Counter4");
-                resultCollection.Counter5 = outputParameters.Get<string>("@Counter5");
-                resultCollection.Counter6 = outputParameters.Get<string>("@Counter6");
-                resultCollection.Timer4 = outputParameters.Get<string>("@Timer4");
-                resultCollection.Timer5 = outputParameters.Get<string>("@Timer5");
-                resultCollection.Timer6 = outputParameters.Get<string>("@Timer6");
-                resultCollection.Friday = outputParameters.Get<string>("@Friday");
+                resultCollection.S_Abs = outputParameters.Get<int?>("@S_Abs")?.ToString(CultureInfo.InvariantCulture);
+                resultCollection.R2T_Esth = outputParameters.Get<int?>("@R2T_Esth")?.ToString(CultureInfo.InvariantCulture);
+                resultCollection.Ez_Pay = outputParameters.Get<int?>("@Ez_Pay")?.ToString(CultureInfo.InvariantCulture);
+                resultCollection.Total_W = outputParameters.Get<int?>("@Total_W")?.ToString(CultureInfo.InvariantCulture);
+                resultCollection.R2T_Bim = outputParameters.Get<int?>("@R2T_Bim")?.ToString(CultureInfo.InvariantCulture);
+                resultCollection.R2T_Bh = outputParameters.Get<int?>("@R2T_Bh")?.ToString(CultureInfo.InvariantCulture);
+                resultCollection.R2T_Abs = outputParameters.Get<int?>("@R2T_Abs")?.ToString(CultureInfo.InvariantCulture);
+                resultCollection.R_Mam = outputParameters.Get<int?>("@R_Mam")?.ToString(CultureInfo.InvariantCulture);
+                resultCollection.Holiday_W = outputParameters.Get<int?>("@Holiday_W")?.ToString(CultureInfo.InvariantCulture);
+                resultCollection.R2T_Este = outputParameters.Get<int?>("@R2T_Este")?.ToString(CultureInfo.InvariantCulture);
+                resultCollection.Shabkari = outputParameters.Get<int?>("@Shabkari")?.ToString(CultureInfo.InvariantCulture);
+                resultCollection.Counter4 = outputParameters.Get<int?>("@Counter4")?.ToString(CultureInfo.InvariantCulture);
+                resultCollection.Counter5 = outputParameters.Get<int?>("@Counter5")?.ToString(CultureInfo.InvariantCulture);
+                resultCollection.Counter6 = outputParameters.Get<int?>("@Counter6")?.ToString(CultureInfo.InvariantCulture);
+                resultCollection.Timer4 = outputParameters.Get<int?>("@Timer4")?.ToString(CultureInfo.InvariantCulture);
+                resultCollection.Timer5 = outputParameters.Get<int?>("@Timer5")?.ToString(CultureInfo.InvariantCulture);
+                resultCollection.Timer6 = outputParameters.Get<int?>("@Timer6")?.ToString(CultureInfo.InvariantCulture);
+                resultCollection.Friday = outputParameters.Get<int?>("@Friday")?.ToString(CultureInfo.InvariantCulture);
                 resultCollection.Per_No = persNumber;
             }
 
