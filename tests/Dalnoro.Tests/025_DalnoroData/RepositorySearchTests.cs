@@ -30,8 +30,10 @@ namespace Dalnoro.Tests.DalnoroData
         private sealed class RecordingFactory : IConnectionFactory
         {
             public readonly List<Sent> Commands = new List<Sent>();
+            /// <summary>When set, every output parameter comes back with this value.</summary>
+            public object OutputValue;
             public IDataAdapter GetDataAdapter(string commandText, IDbConnection connection) { throw new NotSupportedException(); }
-            public IDbConnection GetConnection() { return new RecordingConnection(Commands); }
+            public IDbConnection GetConnection() { return new RecordingConnection(Commands) { OutputValue = OutputValue }; }
             public int GetCommandTimeout() { return 30; }
             public int GetLongCommandTimeout() { return 60; }
             public int GetVeryLongCommandTimeout() { return 120; }
@@ -49,6 +51,7 @@ namespace Dalnoro.Tests.DalnoroData
         {
             private readonly List<Sent> _commands;
             private ConnectionState _state = ConnectionState.Closed;
+            public object OutputValue;
             public RecordingConnection(List<Sent> commands) { _commands = commands; }
             public override string ConnectionString { get; set; }
             public override string Database { get { return "test"; } }
@@ -61,7 +64,7 @@ namespace Dalnoro.Tests.DalnoroData
             protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { throw new NotSupportedException(); }
             protected override DbCommand CreateDbCommand()
             {
-                return new RecordingCommand(_commands) { Connection = this };
+                return new RecordingCommand(_commands) { Connection = this, OutputValue = OutputValue };
             }
         }
 
@@ -69,9 +72,12 @@ namespace Dalnoro.Tests.DalnoroData
         {
             private readonly SqlCommand _parameterHolder = new SqlCommand();
             private readonly List<Sent> _sent;
+            public object OutputValue;
             public RecordingCommand(List<Sent> sent) { _sent = sent; }
             private void Record()
             {
+                foreach (DbParameter p in _parameterHolder.Parameters)
+                    if (OutputValue != null && p.Direction == ParameterDirection.Output) p.Value = OutputValue;
                 _sent.Add(new Sent
                 {
                     Text = CommandText,
@@ -221,6 +227,34 @@ namespace Dalnoro.Tests.DalnoroData
             Assert.Contains("INSERT INTO [dbo].[SectionShifts]", factory.Commands[2].Text);
             Assert.Equal((short)5, factory.Commands[2].Parameters["Shift_No"]);
             Assert.Equal(40, factory.Commands[2].Parameters["Sec_No"]);
+        }
+
+        [Fact]
+        public void SectionsAreListedWithoutPagingDataAndUpdatedWithTheirShiftAccess()
+        {
+            var factory = new RecordingFactory();
+            var sections = new DalnoroSectionRepository(factory);
+            sections.Search(null);
+            new SectionRepository(factory).Search(null);
+            sections.Update(new NewDalnoroSection { Sec_No = 40, Title = "a", ShiftAccess = true });
+
+            // Without paging data every section is listed; the update writes the shift access too.
+            Assert.All(factory.Commands.Take(2), c => Assert.Contains("FROM [dbo].[Sections] AS s", c.Text));
+            Assert.Contains("[ShiftAccess] = @ShiftAccess", factory.Commands[2].Text);
+            Assert.Equal(true, factory.Commands[2].Parameters["ShiftAccess"]);
+            foreach (var command in factory.Commands)
+                AssertParses("SectionsAreListedWithoutPagingDataAndUpdatedWithTheirShiftAccess", command.Text);
+        }
+
+        [Fact]
+        public void NamadFiguresAreReadFromTheProceduresDecimalOutputs()
+        {
+            var factory = new RecordingFactory { OutputValue = 12.5m };
+            var result = new KarkardRepository(factory).GetNamadData(55, 1402, 3);
+
+            Assert.Equal("12.5", result.S_Abs);
+            Assert.Equal("12.5", result.Friday);
+            Assert.Equal(55, result.Pers_No);
         }
 
         [Fact]
