@@ -77,8 +77,8 @@ namespace Dalnoro.Data.Shared
 		        public List<NewUserFunction> SearchInUserFunctionsWithAllFlags(List<Guid> userIds, ApplicationEnum applicationId)
         {
             // The ids are quoted and written into the SQL text as a comma-separated list rather
-            // than bound as parameters.
-            string userIdsStr = String.Join(", ", userIds.Select(userId => "'" + userId.ToString() + "'"));
+            // than bound as parameters; no ids give IN (NULL), which matches no row.
+            string userIdsStr = userIds.Count == 0 ? "NULL" : String.Join(", ", userIds.Select(userId => "'" + userId.ToString() + "'"));
 
             StringBuilder appFilter = new StringBuilder();
             appFilter.Append(" AND ( ");
@@ -108,7 +108,7 @@ namespace Dalnoro.Data.Shared
         /// </summary>
         public List<NewUserFunction> SearchInUserFunctions(List<Guid> userIds)
         {
-            string userIdsStr = String.Join(", ", userIds.Select(userId => "'" + userId.ToString() + "'"));
+            string userIdsStr = userIds.Count == 0 ? "NULL" : String.Join(", ", userIds.Select(userId => "'" + userId.ToString() + "'"));
             using (var conn = _connectionFactory.GetConnection())
             {
                                    return conn.Query<NewUserFunction>(String.Format(CommandSelectForUsers, userIdsStr), commandTimeout : _connectionFactory.GetCommandTimeout(), commandType : CommandType.Text).ToList();
