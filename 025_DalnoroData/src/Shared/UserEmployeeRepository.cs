@@ -48,8 +48,9 @@ namespace Dalnoro.Data.Shared
 
         public List<NewUserEmployee> GetUserEmployees(List<Guid> userIds, ApplicationEnum applicationId)
         {
-            // The joined ids fill the {0} slot of the IN list in the select template.
-            var userIdsCommaSeparated = string.Join(", ", userIds.Select(g => g.ToString()));
+            // The quoted, joined ids fill the {0} slot of the IN list in the select template; no
+            // ids give IN (NULL), which matches no row.
+            var userIdsCommaSeparated = userIds.Count == 0 ? "NULL" : string.Join(", ", userIds.Select(g => "'" + g.ToString() + "'"));
 
             using (var connection = _connectionFactory.GetOpenConnection())
             {
@@ -63,7 +64,7 @@ namespace Dalnoro.Data.Shared
         /// </summary>
         public List<NewUserEmployee> SearchInUserEmployeesWithAllFlags(List<Guid> userIds, ApplicationEnum applicationId)
         {
-            var userIdsCommaSeparated = string.Join(", ", userIds.Select(g => g.ToString()));
+            var userIdsCommaSeparated = userIds.Count == 0 ? "NULL" : string.Join(", ", userIds.Select(g => "'" + g.ToString() + "'"));
 
             var sb = new StringBuilder();
             sb.Append(" AND ( ");
@@ -91,7 +92,7 @@ namespace Dalnoro.Data.Shared
 
         public List<NewUserEmployee> SearchInUserEmployees(List<Guid> userIds)
         {
-            var userIdsCommaSeparated = string.Join(", ", userIds.Select(g => g.ToString()));
+            var userIdsCommaSeparated = userIds.Count == 0 ? "NULL" : string.Join(", ", userIds.Select(g => "'" + g.ToString() + "'"));
 
             using (var connection = _connectionFactory.GetOpenConnection())
             {
