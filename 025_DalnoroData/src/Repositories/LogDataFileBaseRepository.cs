@@ -256,7 +256,7 @@ namespace Dalnoro.Data.Repositories
 				}
 				if (filter.UserIds?.ToList().IsCollectionNotNullOrEmpty() == true)
 				{
-					var values = string.Join(", ", filter.UserIds?.ToList().Select(id => id.ToString()));
+					var values = string.Join(", ", filter.UserIds?.ToList().Select(id => "'" + id.ToString() + "'"));
 					sb.Append($" AND {tableName}.[UserId] IN  ( {values} )");
 				}
 				// Unlike the lists above, application ids go in as the @ApplicationIds parameter.
