@@ -103,8 +103,7 @@ namespace Dalnoro.Data.Repositories
             {
                 foreach (var entity in entities)
                 {
-                    connection.Execute(BuildInsertCommand(entity), null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
-                    entity.Id = connection.ExecuteScalar<long>("SELECT TOP(1)  IDENT_CURRENT('[dbo].[DataFile]')", null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
+                    entity.Id = connection.ExecuteScalar<long>(BuildInsertCommand(entity) + "\n SELECT CAST(SCOPE_IDENTITY() AS BIGINT)", null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 }
             }
         }
