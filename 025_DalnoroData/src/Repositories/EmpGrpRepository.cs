@@ -25,11 +25,9 @@ namespace Dalnoro.Data.Repositories
                     // StartDate is converted and truncated to midnight before each insert, so any
                     // time part never reaches the stored procedure.
                     entity.DateStandard = entity.DateStandard.Date;
-                    organizationDb.Execute(CommandInsert, entity, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
-                    // IDENT_CURRENT returns the last identity generated for the table in any
-                    // session, so a concurrent insert by another connection between these two
-                    // calls can make this value belong to a different row.
-                    var res = organizationDb.ExecuteScalar<int>(string.Format(" SELECT IDENT_CURRENT( '{0}' );  ", @"[dbo].[EmpGrps]"), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
+                    // SCOPE_IDENTITY in the insert's own batch gives this row's id, whatever other
+                    // sessions insert meanwhile.
+                    var res = organizationDb.ExecuteScalar<int>(CommandInsert + "\n SELECT CAST(SCOPE_IDENTITY() AS INT)", entity, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                     entity.Id = res;
                 }
             }
