@@ -176,12 +176,10 @@ namespace Dalnoro.Data.Repositories
             {
                 foreach (NewOverTime en in entities)
                 {
-                    conn.Execute(GetInsertString(en),
+                    // Each single-row insert reads back its own identity in the same batch, so
+                    // each entity's id is set in list order before the next insert runs.
+                    en.Id = conn.ExecuteScalar<int>(GetInsertString(en) + "\n SELECT CAST(SCOPE_IDENTITY() AS INT)",
                         commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.Text);
-                    // Reads the table's latest identity value right after each single-row insert,
-                    // so rows go in one statement at a time and each entity's id is set in list
-                    // order before the next insert runs.
-                    en.Id = conn.ExecuteScalar<int>(" SELECT  IDENT_CURRENT('[dbo].[OverTime]')");
                 }
             }
         }
