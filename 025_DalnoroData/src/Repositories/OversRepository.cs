@@ -120,8 +120,7 @@ namespace Dalnoro.Data.Repositories
             {
                 foreach (var item in entities)
                 {
-                    conn.Execute(GetInsertCommand(item), null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
-                    item.Id = conn.ExecuteScalar<int>(" SELECT  IDENT_CURRENT('[dbo].[Overs]')", null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
+                    item.Id = conn.ExecuteScalar<int>(GetInsertCommand(item) + "\n SELECT CAST(SCOPE_IDENTITY() AS INT)", null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 }
             }
         }
