@@ -249,10 +249,9 @@ namespace Dalnoro.Data.Shared
 			AddNotificationParameters(entity) ;
             using (IDbConnection connection = _connectionFactory.GetOpenConnection())
             {
-                int id = connection.Execute(CommandInsert, entity, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
-                // This reads the table's current identity value on the same connection, after the
-                // insert has completed. It replaces the affected-row count held in id.
-                id = connection.ExecuteScalar<int>(string.Format(" SELECT IDENT_CURRENT( '{0}' );  ", "[dbo].[Notification]"), commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
+                // SCOPE_IDENTITY in the insert's own batch gives this row's id, whatever other
+                // sessions insert meanwhile.
+                int id = connection.ExecuteScalar<int>(CommandInsert + "\n SELECT CAST(SCOPE_IDENTITY() AS INT)", entity, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
                 entity.Id = id;
             }
 		}
