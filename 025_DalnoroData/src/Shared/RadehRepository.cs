@@ -95,11 +95,10 @@ namespace Dalnoro.Data.Shared
             ValidateRadeh(entity);
             using (var connection = _connectionFactory.GetConnection())
             {
-                connection.Execute(CommandInsert, entity, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
-                // IDENT_CURRENT reads the table's last identity value from any session, so under
-                // concurrent inserts it can return another connection's row id.
-                var result = connection.ExecuteScalar<int>(string.Format(@" SELECT IDENT_CURRENT( '{0}' );  "
-                     , "[dbo].[Radeh]")
+                // SCOPE_IDENTITY in the insert's own batch gives this row's id, whatever other
+                // sessions insert meanwhile.
+                var result = connection.ExecuteScalar<int>(CommandInsert + "\n SELECT CAST(SCOPE_IDENTITY() AS INT)"
+                     , entity
                      , commandType: CommandType.Text
                      , commandTimeout: _connectionFactory.GetCommandTimeout());
                 entity.Id = result;
