@@ -116,14 +116,12 @@ namespace Dalnoro.Data.Shared
 
             using (var connection = _connectionFactory.GetOpenConnection())
             {
-                var affectedRowsNumber = connection.Execute(CommandInsert,
+                // SCOPE_IDENTITY in the insert's own batch gives this row's id, whatever other
+                // sessions insert meanwhile.
+                entity.Id = connection.ExecuteScalar<int>(CommandInsert + "\n SELECT CAST(SCOPE_IDENTITY() AS INT)",
                     entity,
                     null,
                     _connectionFactory.GetCommandTimeout());
-
-                // IDENT_CURRENT reads the last identity for the table in any session, so a
-                // concurrent insert can hand back another row's id.
-                entity.Id = connection.ExecuteScalar<int>("SELECT IDENT_CURRENT('[dbo].[SurveyServs]')", null, null, null);
             }
         }
 
