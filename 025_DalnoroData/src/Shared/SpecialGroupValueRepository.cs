@@ -112,16 +112,13 @@ namespace Dalnoro.Data.Shared
 			using (IDbConnection dbConnection = _connectionFactory.GetConnection())
 			{
 
-				dbConnection.Execute(
-					 CommandInsert,
+				// SCOPE_IDENTITY in the insert's own batch gives this row's id, whatever other
+				// sessions insert meanwhile.
+				int entityId = dbConnection.ExecuteScalar<int>(
+					 CommandInsert + "\n SELECT CAST(SCOPE_IDENTITY() AS INT)",
 					 entity,
 					 commandType: CommandType.Text,
 					 commandTimeout: _connectionFactory.GetCommandTimeout());
-
-
-				// IDENT_CURRENT gives the last identity value generated for the table in any
-				// session. It is read on the same connection right after the insert.
-				int entityId = dbConnection.ExecuteScalar<int>($" SELECT IDENT_CURRENT( '{"[SpecialGroupValues]"}' );  ", null, commandType: CommandType.Text, commandTimeout: _connectionFactory.GetCommandTimeout());
 				entity.Id = entityId;
 			}
 
