@@ -113,12 +113,9 @@ namespace Dalnoro.Data.Shared
         {
             using (IDbConnection cnn = _connectionFactory.GetConnection())
             {
-                cnn.Execute(CommandInsertUserAccessGroup, entity, commandTimeout: _connectionFactory.GetCommandTimeout(),
-                    commandType: CommandType.Text);
-                // IDENT_CURRENT returns the last identity generated for the table by any session,
-                // so it is read right after the insert on the same connection; a concurrent insert
-                // elsewhere can still make it differ from this row's id.
-                int generatedId = cnn.ExecuteScalar<int>(string.Format(" SELECT IDENT_CURRENT( '{0}' );  ", "[dbo].[UserAccessGroup]"), commandTimeout: _connectionFactory.GetCommandTimeout(),
+                // SCOPE_IDENTITY in the insert's own batch gives this row's id, whatever other
+                // sessions insert meanwhile.
+                int generatedId = cnn.ExecuteScalar<int>(CommandInsertUserAccessGroup + "\n SELECT CAST(SCOPE_IDENTITY() AS INT)", entity, commandTimeout: _connectionFactory.GetCommandTimeout(),
                     commandType: CommandType.Text);
 
                 entity.Id = generatedId;
