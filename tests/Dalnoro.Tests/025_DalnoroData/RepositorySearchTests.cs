@@ -437,6 +437,20 @@ namespace Dalnoro.Tests.DalnoroData
             AssertParses("GetDayUpdateCommand", days);
         }
 
+        [Fact]
+        public void ShiftLogPartsTakeTheIdOfTheLogRowInsertedBeforeThem()
+        {
+            var factory = new RecordingFactory();
+            new LogShiftRepository(factory).Insert(4, new global::ServiceShared.SharedParameters { Username = "u" }, Dalnoro.SharedConcepts.DalnoroDefinitions.ChangeTypesForLog.Update);
+
+            // The header copy goes first; its parts, rest periods and overtime rules then take
+            // the identity of the table that header went into.
+            Assert.Equal(4, factory.Commands.Count);
+            var logTable = Regex.Match(factory.Commands[0].Text, @"INSERT INTO\s+(\S+)").Groups[1].Value;
+            foreach (var child in factory.Commands.Skip(1))
+                Assert.Contains("IDENT_CURRENT('" + logTable + "')", child.Text);
+        }
+
         /// <summary>SQL Server's own grammar (ScriptDom) reads the text without an error.</summary>
         internal static void AssertParses(string what, string sql)
         {
