@@ -451,6 +451,30 @@ namespace Dalnoro.Tests.DalnoroData
                 Assert.Contains("IDENT_CURRENT('" + logTable + "')", child.Text);
         }
 
+        [Fact]
+        public void PagedSurveysReadOnlyTheNamesTheirPageQueryGives()
+        {
+            var factory = new RecordingFactory();
+            new SurveyServRepository(factory).Search(new PagingData<SurveyServFilter, SurveyServSortEnumeration>
+            {
+                Filter = new SurveyServFilter { Title = "x" },
+                PageInfo = new CurrentPageInfo { PageNumber = 2, ItemPerPage = 10 },
+                SortItems = new List<SortInfo<SurveyServSortEnumeration>> { new SortInfo<SurveyServSortEnumeration> { SortItemEnum = SurveyServSortEnumeration.Id } }
+            });
+
+            var text = factory.Commands.Single().Text;
+            AssertParses("SurveyServRepository.Search", text);
+            var outer = text.Substring(0, text.IndexOf("FROM", StringComparison.Ordinal));
+            var inner = text.Substring(text.IndexOf("ROW_NUMBER()", StringComparison.Ordinal));
+            var given = Regex.Matches(inner, @"\bAS\s+(\w+)").Cast<Match>().Select(m => m.Groups[1].Value).ToList();
+            foreach (Match column in Regex.Matches(outer, @"tmp\.(\S+)"))
+                Assert.Contains(column.Groups[1].Value.Trim('[', ']'), given);
+            // The opinion columns come from the joined opinions; both tables hold an Id, so the
+            // page order names the survey's.
+            Assert.Contains("JOIN [dbo].[ServOpinions] AS srvop", inner);
+            Assert.Contains("ORDER BY srv.[Id]", inner);
+        }
+
         /// <summary>SQL Server's own grammar (ScriptDom) reads the text without an error.</summary>
         internal static void AssertParses(string what, string sql)
         {
