@@ -475,6 +475,22 @@ namespace Dalnoro.Tests.DalnoroData
             Assert.Contains("ORDER BY srv.[Id]", inner);
         }
 
+        [Fact]
+        public void UserFunctionsAreLookedUpByTheirUsersIds()
+        {
+            var factory = new RecordingFactory();
+            var functions = new UserFunctionRepository(factory);
+            var users = new List<Guid> { new Guid("3f2504e0-4f89-11d3-9a0c-0305e82c3301") };
+            functions.SearchInUserFunctions(users);
+            functions.SearchInUserFunctionsWithAllFlags(users, Dalnoro.SharedConcepts.DalnoroDefinitions.ApplicationEnum.WebDalnoro);
+
+            foreach (var command in factory.Commands)
+            {
+                Assert.Contains("[F1]  IN  ('3f2504e0-4f89-11d3-9a0c-0305e82c3301')", command.Text);
+                AssertParses("UserFunctionRepository", command.Text);
+            }
+        }
+
         /// <summary>SQL Server's own grammar (ScriptDom) reads the text without an error.</summary>
         internal static void AssertParses(string what, string sql)
         {
