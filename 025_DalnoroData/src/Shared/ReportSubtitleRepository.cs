@@ -49,7 +49,7 @@ namespace Dalnoro.Data.Shared
                 }
                 else
                 {
-                    var command = String.Format(CommandSelect, String.Empty, String.Empty);
+                    var command = String.Format(CommandSelect, String.Empty, String.Empty, String.Empty);
                     return connection.Query<Dalnoro.ServiceShared.Dto.Dalnoro.SurveyServ>(command,
                         null,
                         null,
