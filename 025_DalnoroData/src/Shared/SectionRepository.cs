@@ -101,21 +101,21 @@ namespace Dalnoro.Data.Shared
         {
             int result;
 
-            // Only the where clause is built here; sorting and paging do not change a count.
+            // The where clause and the joins are built here; sorting and paging do not change a count.
             if (searchInfo != null)
             {
                 var whereClause = BuildSearchCondition(searchInfo.Filter, "s", "sp", "e");
 
                 using (var connection = _connectionFactory.GetOpenConnection())
                 {
-                    result = connection.ExecuteScalar<int>(string.Format(CommandCountSections, whereClause), searchInfo.Filter, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
+                    result = connection.ExecuteScalar<int>(string.Format(CommandCountSections, whereClause, BuildJoins(searchInfo.Filter)), searchInfo.Filter, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 }
             }
             else
             {
                 using (var connection = _connectionFactory.GetOpenConnection())
                 {
-                    result = connection.ExecuteScalar<int>(string.Format(CommandCountSections, string.Empty), null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
+                    result = connection.ExecuteScalar<int>(string.Format(CommandCountSections, string.Empty, string.Empty), null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 }
             }
             return result;
