@@ -101,9 +101,9 @@ namespace Dalnoro.Data.Repositories
 
                 using (var dbConnection = _connectionFactory.GetConnection())
                 {
-                    // Only the where clause is formatted into the count text, so the count text
-                    // must hold at most one placeholder.
-                    return dbConnection.ExecuteScalar<int>(string.Format(CountCommandText, whereClause),
+                    // The where clause and the joins are formatted into the count text's two
+                    // placeholders.
+                    return dbConnection.ExecuteScalar<int>(string.Format(CountCommandText, whereClause, extraJoinClause.ToString()),
                                                            searchInfo.Filter,
                                                            commandTimeout: _connectionFactory.GetCommandTimeout(),
                                                            commandType: CommandType.Text);
@@ -112,7 +112,7 @@ namespace Dalnoro.Data.Repositories
 
             using (var dbConnection = _connectionFactory.GetConnection())
             {
-                return dbConnection.ExecuteScalar<int>(string.Format(CountCommandText, string.Empty), null,
+                return dbConnection.ExecuteScalar<int>(string.Format(CountCommandText, string.Empty, string.Empty), null,
                                                        commandTimeout: _connectionFactory.GetCommandTimeout(),
                                                        commandType: CommandType.Text);
             }
