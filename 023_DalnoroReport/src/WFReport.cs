@@ -349,10 +349,10 @@ namespace Dalnoro.Report
                     new ReportCell() { DataBoundName = "SectionTitle", HorAlignment = StiTextHorAlignment.Right, Width = 20, Parent=mainCell },
                 };
 
-                // Reason Ids are sent to the service, but the columns below are named after
-                // ReasonCode and filled using item.EzReasonId, so a reason's values only land in
-                // its own columns when its Id and ReasonCode are equal.
-                var chart = WFService.GetOverTimeRequestByEzReason(startDate, endDate, requestStatus, ezReasons?.Select(x => x.Id).ToList(), WFPeriodStartDate);
+                // ReasonCode values are sent to the service, as a request's ezReasonId holds the
+                // reason code; the columns below are named after ReasonCode and filled using
+                // item.EzReasonId.
+                var chart = WFService.GetOverTimeRequestByEzReason(startDate, endDate, requestStatus, ezReasons?.Select(x => x.ReasonCode).ToList(), WFPeriodStartDate);
 
                 // With no reasons given, every reason gets a column, plus a first "no reason"
                 // entry with Id and ReasonCode 0. This happens after the service call, so the
@@ -424,8 +424,7 @@ namespace Dalnoro.Report
 
                 List<ReportCell> reportCell = new List<ReportCell>();
 
-                // Unlike the report version, this one sends ReasonCode values to the service
-                // rather than Ids.
+                // Like the report version, this one sends ReasonCode values to the service.
                 var chart = WFService.GetOverTimeRequestByEzReason(startDate, endDate, requestStatus, ezReasons?.Select(x => x.ReasonCode).ToList(), WFPeriodStartDate);
 
                 if (ezReasons == null || ezReasons.Any() == false)
