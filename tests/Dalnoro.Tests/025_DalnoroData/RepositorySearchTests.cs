@@ -247,6 +247,20 @@ namespace Dalnoro.Tests.DalnoroData
         }
 
         [Fact]
+        public void SectionsAndDevicesAreCountedWithTheJoinsTheirSearchNeeds()
+        {
+            var factory = new RecordingFactory();
+            new SectionRepository(factory).GetCount(new PagingData<SectionFilter, SectionSortEnumeration> { Filter = new SectionFilter { ManagerEmployeeFullName = "a" } });
+            new DeviceRepository(factory).GetCount(new PagingData<DeviceFilter, DeviceSortEnumeration> { Filter = new DeviceFilter { ProducerNumbers = new List<int> { 3 } } });
+            new DeviceRepository(factory).GetCount(null);
+
+            Assert.Contains("JOIN [dbo].[Employee] AS e", factory.Commands[0].Text);
+            Assert.Contains("JOIN [dbo].[SpecialGroups] AS spg", factory.Commands[1].Text);
+            foreach (var command in factory.Commands)
+                AssertParses("SectionsAndDevicesAreCounted", command.Text);
+        }
+
+        [Fact]
         public void NamadFiguresAreReadFromTheProceduresDecimalOutputs()
         {
             var factory = new RecordingFactory { OutputValue = 12.5m };
