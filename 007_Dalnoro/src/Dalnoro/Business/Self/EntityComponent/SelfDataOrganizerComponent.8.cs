@@ -1,6 +1,0 @@
-namespace Dalnoro.Business.Self.EntityComponent
-{
-    public partial class SelfDataOrganizerComponent : SelfBaseComponent
-    {
-    }
-}

@@ -1,7 +1,0 @@
-using Dapper;
-namespace Dalnoro.Data.Repositories
-{
-    public partial class KarkardRepository : KarkardBaseRepository, IKarkardRepository
-    {
-    }
-}
