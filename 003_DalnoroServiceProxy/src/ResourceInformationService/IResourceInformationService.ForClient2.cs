@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-// The operations that ResourceInformationServiceClient.2.cs calls on its channel.
+// The operations that ResourceInformationServiceClient.UsersAndMessages.cs calls on its channel.
 namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
     public partial interface IResourceInformationService {

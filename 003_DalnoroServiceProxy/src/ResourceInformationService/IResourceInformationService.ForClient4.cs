@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-// The operations that ResourceInformationServiceClient.4.cs calls on its channel.
+// The operations that ResourceInformationServiceClient.EmployeeLists.cs calls on its channel.
 namespace Dalnoro.ServiceProxy.ResourceInformationService {
     using System;
     using System.CodeDom.Compiler;

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-// The operations that ResourceInformationServiceClient.6.cs calls on its channel.
+// The operations that ResourceInformationServiceClient.CardsAndCalendar.cs calls on its channel.
 namespace Dalnoro.ServiceProxy.ResourceInformationService {
 
     public partial interface IResourceInformationService {

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-// The operations that ResourceInformationServiceClient.7.cs calls on its channel.
+// The operations that ResourceInformationServiceClient.SectionsAndEmployees.cs calls on its channel.
 namespace Dalnoro.ServiceProxy.ResourceInformationService {
     using System;
     using System.Collections.Generic;

@@ -33,7 +33,7 @@ namespace Dalnoro.Tests.ServiceProxy
             public int EmployeeGetNextId() => 1042;
         }
 
-        // The client's contract is put together from all its pieces (ResourceInformationServiceClient.3 and the
+        // The client's contract is put together from all its pieces (ResourceInformationServiceClient.MorMamAndDataFile and the
         // ForClient interfaces among them); a piece that repeats an operation stops the channel from opening.
         [Fact]
         public void ParamFileOfAMonthComesThroughTheAssembledClientContract()
