@@ -6,7 +6,7 @@ using Dalnoro.Data;
 namespace Dalnoro.Business.Dalnoro.EntityComponents
 {
     /// <summary>
-    /// The ServicePredicateBuilder overloads of ApplyUnique moved from UtilityComponent.8: they call
+    /// The ServicePredicateBuilder overloads of ApplyUnique moved from UtilityComponent.Productivity: they call
     /// the builder's IgnoreAnd, a member of another version of the predicate builder that this one
     /// (Criteria, And, AddCriteria) does not have and whose work nothing here tells. Stays out.
     /// </summary>
