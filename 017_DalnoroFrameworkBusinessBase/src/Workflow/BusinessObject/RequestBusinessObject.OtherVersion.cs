@@ -7,7 +7,7 @@ using Dalnoro.Framework.BusinessBase.Shared.BusinessObject;
 namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
 {
     /// <summary>
-    /// Moved from RequestBusinessObject.8.cs; stays out: another version's WebConstant (AdminUser,
+    /// Moved from RequestBusinessObject.ParallelApproval.cs; stays out: another version's WebConstant (AdminUser,
     /// ActionId.Selfish), DataTable.ConvertTo and DtoMobileRequest.Emp_No/Urgent stand nowhere.
     /// </summary>
     public partial class RequestBusinessObject : SharedBaseBusinessObject

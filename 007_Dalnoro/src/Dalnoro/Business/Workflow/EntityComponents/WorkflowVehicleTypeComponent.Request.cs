@@ -10,7 +10,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
     /// <summary>
     /// Delete looks for the requests that use the vehicle type through RequestComponent.SearchRequest
     /// and a PagingData.NullableSetFilterAndSort of another version (RequestComponent and
-    /// RequestBusinessObject.3 are out), so it stays out with them.
+    /// RequestBusinessObject.SearchAndCount are out), so it stays out with them.
     /// </summary>
     public partial class WorkflowVehicleTypeComponent
     {
