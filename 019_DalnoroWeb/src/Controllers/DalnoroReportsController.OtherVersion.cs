@@ -29,7 +29,7 @@ namespace Dalnoro.Web.Controllers
         }
     }
 
-    // Also another version's, from DalnoroReportsController.2.cs: the daily Karkard report pages post a
+    // Also another version's, from DalnoroReportsController.ReportModelSetup.cs: the daily Karkard report pages post a
     // DtoCCPaterRepDetails (with File_types, AppConfig, the model's PolicyType and Group1..3) to
     // ReportController.GetCCPaterReportAsync, and fill DailyKarkardReportModel, whose card lists read
     // KarkardCardType/KarkardCardNo; none of these stand in any part.
@@ -163,7 +163,7 @@ namespace Dalnoro.Web.Controllers
         }
     }
 
-    // Also another version's, from DalnoroReportsController.15.cs: the employees-with-a-special-property
+    // Also another version's, from DalnoroReportsController.SpecialPropertyReport.cs: the employees-with-a-special-property
     // page lists its sort and separation items from ReportsNewOrderByItemEnum/ReportsNewGroupByItemEnum
     // (Dalnoro.CyvatraMainData.ReportsNew, which no part declares) and fills its grid from
     // ReportsNewPersonnel and DalnoroGridBl.
@@ -271,7 +271,7 @@ namespace Dalnoro.Web.Controllers
 
 
 
-    // From DalnoroReportsController.21.cs: their [AuthorizeUser] names a user-function id of another
+    // From DalnoroReportsController.ViewerEvent.cs: their [AuthorizeUser] names a user-function id of another
     // version's constant class
     // (PermissionItems.ReportDailyWorkingFlowOverTimeByReason/ByRequestStatus); no part holds it.
     public partial class DalnoroReportsController
@@ -509,7 +509,7 @@ namespace Dalnoro.Web.Controllers
 
 
 
-    // From DalnoroReportsController.38.cs: they carry [WebUserAuthorizationFilter], another product's
+    // From DalnoroReportsController.SelectiveKarkard.cs: they carry [WebUserAuthorizationFilter], another product's
     // filter that no part declares.
     public partial class DalnoroReportsController
     {
@@ -606,7 +606,7 @@ namespace Dalnoro.Web.Controllers
         }
     }
 
-    // From DalnoroReportsController.24.cs: a repeat of .25's RemainKardexReport (same parameter types,
+    // From DalnoroReportsController.OverWorkPresenceReports.cs: a repeat of .25's RemainKardexReport (same parameter types,
     // another body); .25's, with the human-resources bounds, is kept.
     public partial class DalnoroReportsController
     {
@@ -658,7 +658,7 @@ namespace Dalnoro.Web.Controllers
     }
 
 
-    // From DalnoroReportsController.17.cs: a repeat of .38's SelectiveKarkard post (same parameter
+    // From DalnoroReportsController.ControlSelectiveKarkard.cs: a repeat of .38's SelectiveKarkard post (same parameter
     // types) that hands on to a method no part holds (SelectiveReport2Daily...Unique); .38's is kept.
     public partial class DalnoroReportsController
     {
@@ -676,7 +676,7 @@ namespace Dalnoro.Web.Controllers
     }
 
 
-    // From DalnoroReportsController.3.cs: another version's:
+    // From DalnoroReportsController.KarkardSummary.cs: another version's:
     // KarkerdReports.GetDailyWork/GetDailyWorkInOneDay/karkardMonthlyReportId,
     // SecurityContext.FillReportAccessWithStateAsync, AdjustMyReportIntervalValue and the models'
     // StartPersianDate/CreateErrorMessageModel stand in no part.
@@ -860,7 +860,7 @@ namespace Dalnoro.Web.Controllers
         }
     }
 
-    // From DalnoroReportsController.4.cs: another version's: the *ReportToFile helpers,
+    // From DalnoroReportsController.KarkardPureEzafe.cs: another version's: the *ReportToFile helpers,
     // CustomException, SecurityContext.IsEnglish/IsThemeRtl/Use*ReportAddingImageLogo,
     // KarkerdReports.GetSummaryStatusForHourlyContract and PersianDateTime.FarsiToGregorianDateTime
     // stand in no part.
@@ -1105,7 +1105,7 @@ namespace Dalnoro.Web.Controllers
         }
     }
 
-    // From DalnoroReportsController.5.cs: another version's: AjaxControlResult, GetPredicateForPost,
+    // From DalnoroReportsController.OverWorkPresenceKardex.cs: another version's: AjaxControlResult, GetPredicateForPost,
     // the models' PrintReport and
     // KarkerdReports.GetOvers/GetListForAttendance/GetRemainKardex/GetReportMvcResult stand in no
     // part.
@@ -1262,7 +1262,7 @@ namespace Dalnoro.Web.Controllers
         }
     }
 
-    // From DalnoroReportsController.6.cs: another version's:
+    // From DalnoroReportsController.MazadMor.cs: another version's:
     // MorMamReports.GetRemainKardexAtSpecificDate, ParamFile and PersianDateTime.ToDateTimeSql stand
     // in no part.
     public partial class DalnoroReportsController
@@ -1304,7 +1304,7 @@ namespace Dalnoro.Web.Controllers
 
 
 
-    // From DalnoroReportsController.12.cs: another version's: SetTempData/GetRouteValues,
+    // From DalnoroReportsController.ShiftsAndGroups.cs: another version's: SetTempData/GetRouteValues,
     // ReportContinuousStateEnum, DtoGroup.GroupNo and KarkerdReports.GetHozourTimeInDay's form stand
     // in no part.
     public partial class DalnoroReportsController
@@ -1408,7 +1408,7 @@ namespace Dalnoro.Web.Controllers
         }
     }
 
-    // From DalnoroReportsController.14.cs: another version's: MvcStiExportFormat,
+    // From DalnoroReportsController.EmployeeDateSitIn.cs: another version's: MvcStiExportFormat,
     // AuthorizeUserAttribute.AccessTo* flags, EnumEmployeeStatisticsField,
     // PersianDateTime.To8CharsShortDateString, KarkerdReports.GetEmployeeHozourInInterval and the
     // Resources.OK/NotHappenDescription/TillLower strings stand in no part.
@@ -1714,7 +1714,7 @@ namespace Dalnoro.Web.Controllers
     }
 
 
-    // From DalnoroReportsController.17.cs: another version's: BranchCardModel.CardNumber, the models'
+    // From DalnoroReportsController.ControlSelectiveKarkard.cs: another version's: BranchCardModel.CardNumber, the models'
     // ReportCardNumber, DtoEmployeeSummaryInformation.SecNo/GroupNo/EmpNo,
     // KarkerdReports.GetSummaryInfoPerMonth/GetControlPersonelKarkerd and the generated
     // Strings/MashoolSarasha... names stand in no part.
@@ -1851,7 +1851,7 @@ namespace Dalnoro.Web.Controllers
         }
     }
 
-    // From DalnoroReportsController.18.cs: another version's: JsonKarkardReportsColumnParser,
+    // From DalnoroReportsController.SelectiveSections.cs: another version's: JsonKarkardReportsColumnParser,
     // KarkerdReports.GetSummaryInfo, KarkerdTableTypeEnumeration, the GroupBy* grouping names and
     // DtoEmployeeSummaryInformation.SectionId/BranchId/WorkGroupId/PayGroupTypeId stand in no part.
     public partial class DalnoroReportsController
@@ -1973,7 +1973,7 @@ namespace Dalnoro.Web.Controllers
     }
     }
 
-    // From DalnoroReportsController.19.cs: another version's: StimulsoftReportResult,
+    // From DalnoroReportsController.YearlyReports.cs: another version's: StimulsoftReportResult,
     // GetYearly*Report, the models' IsSaham and
     // KarkerdReports.GetListForAttendanceYearlly/GetSummaryInfoPerYear stand in no part.
     public partial class DalnoroReportsController
@@ -2085,7 +2085,7 @@ namespace Dalnoro.Web.Controllers
     }
 
 
-    // From DalnoroReportsController.24.cs: it reads MinTime.StartOfDay, an enumeration no part holds.
+    // From DalnoroReportsController.OverWorkPresenceReports.cs: it reads MinTime.StartOfDay, an enumeration no part holds.
     public partial class DalnoroReportsController
     {
         
@@ -2149,7 +2149,7 @@ namespace Dalnoro.Web.Controllers
         }
     }
 
-    // From DalnoroReportsController.25.cs: it compares the month with
+    // From DalnoroReportsController.MazadMorKardexReports.cs: it compares the month with
     // MonthRecordStatusEnumeration.Month, an enumeration no part holds.
     public partial class DalnoroReportsController
     {
@@ -2184,7 +2184,7 @@ namespace Dalnoro.Web.Controllers
         }
     }
 
-    // From DalnoroReportsController.26.cs: they compare the month with eMonthType.Hamal, an
+    // From DalnoroReportsController.VacationOrMissionReport.cs: they compare the month with eMonthType.Hamal, an
     // enumeration no part holds, and call a four-argument GetMonthRange(string, string, bool, int).
     public partial class DalnoroReportsController
     {
@@ -2310,7 +2310,7 @@ namespace Dalnoro.Web.Controllers
 
 
 
-    // From DalnoroReportsController.28.cs: they pass
+    // From DalnoroReportsController.UsedYearlyVacationsReport.cs: they pass
     // WebUserProfileDefaultValueEnumeration.YearlyHolidaysDefinitionRefValue, an enumeration no part
     // holds, as the range's default.
     public partial class DalnoroReportsController
@@ -2452,7 +2452,7 @@ namespace Dalnoro.Web.Controllers
         }
     }
 
-    // From DalnoroReportsController.20.cs: their [AuthorizeUser] names a user-function id of another
+    // From DalnoroReportsController.KarkardMultiMonths.cs: their [AuthorizeUser] names a user-function id of another
     // version's constant class (UserPermissionEnum.R_KarkerdModiriyatChart1,
     // R_PartTimeKarkardSummaryInfo, R_KarkerdModiriyatChart_WF_*) that no part holds; their report
     // titles give no id either (the part-time summary is titled with the selective Karkard report's
@@ -2577,7 +2577,7 @@ namespace Dalnoro.Web.Controllers
         }
     }
 
-    // From DalnoroReportsController.13.cs: a repeat of .33's AttendanceInSpecificHour post (same
+    // From DalnoroReportsController.ShiftAttendance.cs: a repeat of .33's AttendanceInSpecificHour post (same
     // parameter types) that only hands the model to the viewer; .33's, which reads and checks the date
     // and hour, is kept.
     public partial class DalnoroReportsController
@@ -2600,7 +2600,7 @@ namespace Dalnoro.Web.Controllers
         }
     }
 
-    // From DalnoroReportsController.7.cs: another version's: MorMamReports.GetKardex stands in no part.
+    // From DalnoroReportsController.KardexEsthVacation.cs: another version's: MorMamReports.GetKardex stands in no part.
     public partial class DalnoroReportsController
     {
         [AuthorizeUser(Permissions =
@@ -2637,7 +2637,7 @@ namespace Dalnoro.Web.Controllers
         }
     }
 
-    // From DalnoroReportsController.8.cs: another version's: MorMamReports.GetKardexForCards,
+    // From DalnoroReportsController.VacationOrDischarged.cs: another version's: MorMamReports.GetKardexForCards,
     // GetCardsInformation, GetCardSortCriteriaOfModel/GetCardsBySortCriteria, and the models'
     // InitStartDate/InitEndDate, CardNos, SortByEnum and barcode/PDF options stand in no part.
     public partial class DalnoroReportsController
@@ -2824,7 +2824,7 @@ namespace Dalnoro.Web.Controllers
         }
     }
 
-    // From DalnoroReportsController.9.cs: another version's: GetDtoBranchCardByCardNos and
+    // From DalnoroReportsController.HourlyPermitsVacations.cs: another version's: GetDtoBranchCardByCardNos and
     // KarkerdReports.GetHourlyCertification stand in no part.
     public partial class DalnoroReportsController
     {
@@ -2873,7 +2873,7 @@ namespace Dalnoro.Web.Controllers
         }
     }
 
-    // From DalnoroReportsController.10.cs: another version's: DtoBranchCard.Card_No_Or_OrderCode and
+    // From DalnoroReportsController.MonthlyMovementsTrubleshooting.cs: another version's: DtoBranchCard.Card_No_Or_OrderCode and
     // KarkerdReports.GetMonthlyTroubleshooting stand in no part.
     public partial class DalnoroReportsController
     {
@@ -2950,7 +2950,7 @@ namespace Dalnoro.Web.Controllers
         }
     }
 
-    // From DalnoroReportsController.13.cs: another version's: ViewType.Stimulsoft, CreateJson,
+    // From DalnoroReportsController.ShiftAttendance.cs: another version's: ViewType.Stimulsoft, CreateJson,
     // Resources.InvalidRequest, the report-title helpers (GroupingPartTitle, SubUnitTitle,
     // IsZDarContent...), ReportsIsContinuousEnum/ReportsIsAutoPrintEnum and
     // KarkerdReports.GetEmployeeHozourInInterval stand in no part.
@@ -3103,7 +3103,7 @@ namespace Dalnoro.Web.Controllers
         }
     }
 
-    // From DalnoroReportsController.20.cs: another version's: YesNoEnum, the model's
+    // From DalnoroReportsController.KarkardMultiMonths.cs: another version's: YesNoEnum, the model's
     // Provisional/Hidden/ManagerReportCondition/ReportShowType/ShowNationCode,
     // ReportsOrderByDirectionItemEnum and _Client stand in no part.
     public partial class DalnoroReportsController
@@ -3156,7 +3156,7 @@ namespace Dalnoro.Web.Controllers
         }
     }
 
-    // From DalnoroReportsController.7.cs: they send the browser on to KardexEsthStimulsoftReport and
+    // From DalnoroReportsController.KardexEsthVacation.cs: they send the browser on to KardexEsthStimulsoftReport and
     // DailyVacationMissionStimulsoftReport, which are out above (MorMamReports.GetKardex,
     // GetKardexForCards).
     public partial class DalnoroReportsController
@@ -3200,7 +3200,7 @@ namespace Dalnoro.Web.Controllers
         }
     }
 
-    // From DalnoroReportsController.10.cs: it sends the browser on to
+    // From DalnoroReportsController.MonthlyMovementsTrubleshooting.cs: it sends the browser on to
     // MonthlyMovementsTrubleshootingStimulsoftReport, out above
     // (KarkerdReports.GetMonthlyTroubleshooting).
     public partial class DalnoroReportsController
@@ -3217,7 +3217,7 @@ namespace Dalnoro.Web.Controllers
         }
     }
 
-    // From DalnoroReportsController.11.cs: the change report's viewer reads the selection as
+    // From DalnoroReportsController.TradodModify.cs: the change report's viewer reads the selection as
     // ReportLogDataFileTypeEnumeration.Finger/Card and asks ApplicationEnum.Dalnoro1392; this
     // version's enumeration holds the kinds of change (Insert, Delete, ChangeTime...) and no
     // finger/card members.
@@ -3304,7 +3304,7 @@ namespace Dalnoro.Web.Controllers
         }
     }
 
-    // From DalnoroReportsController.29.cs: it fills the form through PrepareTradodInIntervalReport
+    // From DalnoroReportsController.MovementsTradodReports.cs: it fills the form through PrepareTradodInIntervalReport
     // (DalnoroReportsController.TradodInIntervalReport.cs, out: ReportOrder, ShiftSelectType,
     // TradodType and ReportDataFileType of another version).
     public partial class DalnoroReportsController

@@ -648,7 +648,7 @@ namespace Dalnoro.Web.Controllers
             }
         }
     
-        // From DeviceController.9.cs: enrolling a list of employees asks DeviceService for
+        // From DeviceController.DeviceUsers.cs: enrolling a list of employees asks DeviceService for
         // DeviceEnrollUserListFromDatabaseAsync, an operation 003's HardwareServiceClient lacks.
         public async Task<JsonResult> EnrollUserList(int deviceId, List<int> employeeIds)
         {
@@ -672,7 +672,7 @@ namespace Dalnoro.Web.Controllers
             }
         }
     
-        // From DeviceController.7.cs: the set-time reply is read against SharedConceptConstants.StandardResponseOk,
+        // From DeviceController.StatisticsConnection.cs: the set-time reply is read against SharedConceptConstants.StandardResponseOk,
         // a constant no part holds.
         #region DeviceSetDateAndTimeAsync
 
@@ -715,7 +715,7 @@ namespace Dalnoro.Web.Controllers
 
         #endregion
     
-        // From DeviceController.6.cs: the page it answers is built by LoadGridViewModel above, this version's grid.
+        // From DeviceController.DeviceLookup.cs: the page it answers is built by LoadGridViewModel above, this version's grid.
         /// <summary>
         /// Returns the grid page as JSON to GET requests too, since JsonRequestBehavior is not set;
         /// a pageSize of zero or less falls back to 10.

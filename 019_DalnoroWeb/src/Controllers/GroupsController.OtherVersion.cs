@@ -20,7 +20,7 @@ namespace Dalnoro.Web.Controllers
     // of that version (MdsKnockoutGridViewModel, CurrentDayAssignmentShiftList, AssignmentCalendarList...), build
     // predicates with types no part holds (PredicateLambdaExpression, PredicateClass, GridViewDefinitions,
     // GeneralDefinitions) and call GroupService members of that version (GetById, Delete, CreateGroupCode).
-    // The last Index, moved here unchanged from GroupsController.3.cs, presets the new group's types from
+    // The last Index, moved here unchanged from GroupsController.LoadGridDataAsync.cs, presets the new group's types from
     // GroupTypeEnumeration and KasrEsthGroupTypeEnumeration, whose numbers no part holds, and calls SaveGroups above.
     public partial class GroupsController
     {

@@ -571,8 +571,8 @@ namespace Dalnoro.Web.Controllers
 
 namespace Dalnoro.Web.Controllers
 {
-    // Moved here unchanged from MorMamController.2.cs: its EstehSave page and post are lesser repeats of
-    // MorMamController.15.cs's (the kept ones) written against another version's toast messages
+    // Moved here unchanged from MorMamController.EstehSaveGrid.cs: its EstehSave page and post are lesser repeats of
+    // MorMamController.EstehSave.cs's (the kept ones) written against another version's toast messages
     // (AddToastMessage, ExceptionHandlerCollection); the remain-kardex reset and the decrease-mazad pages read
     // that version's personnel list (LoadPersonnelListAsync, DtoDecreaseMazadModel, PersonelStatus...).
     public partial class MorMamController
@@ -826,7 +826,7 @@ namespace Dalnoro.Web.Controllers
 
 namespace Dalnoro.Web.Controllers
 {
-    // Moved here unchanged from MorMamController.15.cs: it builds its employee criteria through a
+    // Moved here unchanged from MorMamController.EstehSave.cs: it builds its employee criteria through a
     // CreateGridViewCriteria overload with a list category (DalnoroEntityListCategory), another version's.
     public partial class MorMamController
     {
@@ -870,7 +870,7 @@ namespace Dalnoro.Web.Controllers
 
 namespace Dalnoro.Web.Controllers
 {
-    // Moved here unchanged from MorMamController.16.cs: the compulsory-overtime page asks [Secured] and
+    // Moved here unchanged from MorMamController.MorSummary.cs: the compulsory-overtime page asks [Secured] and
     // CyvatraIdentity's allowed features, another product's sign-in, and fills DecreaseMazadManagementModel
     // members that model lacks (AreRecordsAddable, DecreaseMazadRows).
     public partial class MorMamController
@@ -892,7 +892,7 @@ namespace Dalnoro.Web.Controllers
 
 namespace Dalnoro.Web.Controllers
 {
-    // Moved here unchanged from MorMamController.17.cs: its parameters are bound through Kendo's
+    // Moved here unchanged from MorMamController.PermitMoghayer.cs: its parameters are bound through Kendo's
     // [DataSourceRequest], a grid library not served here.
     public partial class MorMamController
     {

@@ -289,7 +289,7 @@ namespace Dalnoro.Web.Controllers
 
 namespace Dalnoro.Web.Controllers
 {
-    // Moved here unchanged from OverWorkController.3.cs: the two overtime pages fill their forms through
+    // Moved here unchanged from OverWorkController.GridActions.cs: the two overtime pages fill their forms through
     // InitializeModel, which no piece holds (the other version's group-submission page above asks it too).
     public partial class OverWorkController
     {

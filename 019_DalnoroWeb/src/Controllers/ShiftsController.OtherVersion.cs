@@ -420,8 +420,8 @@ namespace Dalnoro.Web.Controllers
 
 namespace Dalnoro.Web.Controllers
 {
-    // Moved here unchanged from ShiftsController.18.cs: the weekly grid loads through ApplyWeeklyTimeShift
-    // and GetWeeklyTimeShiftGrid, which no piece holds (ShiftsController.17.cs's page, out, asks them too).
+    // Moved here unchanged from ShiftsController.WeeklyShiftSave.cs: the weekly grid loads through ApplyWeeklyTimeShift
+    // and GetWeeklyTimeShiftGrid, which no piece holds (ShiftsController.WeeklyTimeShift.cs's page, out, asks them too).
     public partial class ShiftsController
     {
 		/// <summary>

@@ -31,7 +31,7 @@ namespace Dalnoro.Web.Controllers
     // Employee_Tradod_GroupChange, permission numbers of another version that no part holds; their helpers
     // read members of that version too (TradodViewModelModel, DtoPishmadKarkard, GetSpecificDayExpands,
     // CalculationOneEmployeeKarkardModel.Id/Year/Month, MdsKnockoutGridViewModel.Data/HasNextPage...).
-    // ApplyJustifiedDelayAsync, moved here unchanged from TradodController.13.cs, filters the grid's employees
+    // ApplyJustifiedDelayAsync, moved here unchanged from TradodController.HourlyPermission.cs, filters the grid's employees
     // through a CreateGridViewCriteria overload with a JoinKind (a type no part holds) and hands the service
     // PersianDateTime.MillisecondsAsDateTime(), a member of another version of that library.
     public partial class TradodController
@@ -601,9 +601,9 @@ namespace Dalnoro.Web.Controllers
 
 namespace Dalnoro.Web.Controllers
 {
-    // Moved here unchanged from TradodController.2.cs: the day and troubleshooting pages ask for
+    // Moved here unchanged from TradodController.TroubleshootingConditions.cs: the day and troubleshooting pages ask for
     // AccessControlEnumeration.RendimanEmzayiRooz and GozareshGiriNormalVaAsrSakhkat, permission numbers of
-    // another version that no part holds. The two helpers they share stay in TradodController.2.cs.
+    // another version that no part holds. The two helpers they share stay in TradodController.TroubleshootingConditions.cs.
     public partial class TradodController
     {
         [HttpPost]
@@ -1234,7 +1234,7 @@ namespace Dalnoro.Web.Controllers
 
 namespace Dalnoro.Web.Controllers
 {
-    // Moved here unchanged from TradodController.5.cs: it picks the remaining-leave row by Val_Code, a member
+    // Moved here unchanged from TradodController.KarkerdDailyTroubleshooting.cs: it picks the remaining-leave row by Val_Code, a member
     // of another version's karkard item that CalculationOneEmployeeKarkardItemModel lacks.
     public partial class TradodController
     {

@@ -7,10 +7,10 @@ using Dalnoro.Web.Properties;
 namespace Dalnoro.Web.Controllers
 {
     // Stays out of the build: the log-statistics members of the numbered pieces, moved unchanged.
-    // GetLoggingStatistics (from UserController.6.cs) reads DtoLoggingStatistics as another version
+    // GetLoggingStatistics (from UserController.SetUsername.cs) reads DtoLoggingStatistics as another version
     // gives it (LoggingTypeL, TypeL, L, BytesL, ClientIP), the LoggingTypeL enumeration and
     // DomainExtension.ConvertTypeL, which no part holds, and resource texts (LoggingTypeLDatabase/
-    // File/Both) the site's strings lack; CreateFromDtoLoggingStatistics (from UserController.3.cs)
+    // File/Both) the site's strings lack; CreateFromDtoLoggingStatistics (from UserController.ManagerSections.cs)
     // builds a PropertyCountRecord, a type no part holds, through GetLoggingValueText, which stands
     // only in UserController.OtherVersion.cs.
     public partial class UserController

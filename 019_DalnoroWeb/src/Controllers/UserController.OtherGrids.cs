@@ -7,9 +7,9 @@ using Dalnoro.SharedConcepts.Dto;
 namespace Dalnoro.Web.Controllers
 {
     // Stays out of the build: members moved unchanged from the numbered pieces. The user search grid
-    // of UserController.2.cs calls MdsGridViewHelper.CreateGridViewCriteria with a column name where
+    // of UserController.LogLevelAndExpiry.cs calls MdsGridViewHelper.CreateGridViewCriteria with a column name where
     // the page size stands (another version's signature; what it meant cannot be known);
-    // GetUserGridDataAsync of UserController.10.cs pages BuildAccessLevelsGrid, which stands only in
+    // GetUserGridDataAsync of UserController.ExpireDateGridData.cs pages BuildAccessLevelsGrid, which stands only in
     // pieces that stay out (.8 passes a bool where the page size stands; the OtherVersion piece).
     public partial class UserController
     {

@@ -20,9 +20,9 @@ namespace Dalnoro.Web.Controllers
     // MorMamService.IsFlowRequestSetting/CreateUpdateRequest/RevokeRequest), on view-model members no part holds
     // (TradodViewModel.SelectedYear/EzReasonItems..., CartableViewModel.RequestList, CartableRequestModel.CreateDate...)
     // and helpers (Utils, Culture, CurrentUser, CartableFlowEnum, DefaultResult). GetReviewByRequestId and
-    // CancelRevokeRequest stand again in WorkFlowController.8.cs. The fields and constructor stay in
+    // CancelRevokeRequest stand again in WorkFlowController.ReviewAndRevoke.cs. The fields and constructor stay in
     // WorkFlowController.cs; the numbered pieces build on them. GetRequestsArchive, from
-    // WorkFlowController.13.cs, pages through LoadRequestsArchive, which no piece holds.
+    // WorkFlowController.MobileRequest.cs, pages through LoadRequestsArchive, which no piece holds.
     public partial class WorkFlowController
     {
         private async Task ProcessTradodAsync(TradodViewModel model, bool needReload, bool needSetNewView)
@@ -469,8 +469,8 @@ namespace Dalnoro.Web.Controllers
 
 namespace Dalnoro.Web.Controllers
 {
-    // Moved here unchanged from WorkFlowController.9.cs: the chart grid page fills its model through
-    // FillChartGridView, which stands only in WorkFlowController.2.cs, a piece of another version
+    // Moved here unchanged from WorkFlowController.MobileReview.cs: the chart grid page fills its model through
+    // FillChartGridView, which stands only in WorkFlowController.FlowByRequestId.cs, a piece of another version
     // (DateTimePickerSplit, GetClientDefnitions, DtoChartCounts...) that stays out.
     public partial class WorkFlowController
     {
@@ -485,9 +485,9 @@ namespace Dalnoro.Web.Controllers
 
 namespace Dalnoro.Web.Controllers
 {
-    // Moved here unchanged from WorkFlowController.10.cs: the statistic-chart grid reads FillChartGridView of
-    // WorkFlowController.2.cs (another version, out); the hand-created cards grid asks ActionAuthorize(Claims.ActionOnOwnCards),
-    // another product's claim, and loads through LoadGridViewModel of WorkFlowController.3.cs (another version, out).
+    // Moved here unchanged from WorkFlowController.HandCreatedCards.cs: the statistic-chart grid reads FillChartGridView of
+    // WorkFlowController.FlowByRequestId.cs (another version, out); the hand-created cards grid asks ActionAuthorize(Claims.ActionOnOwnCards),
+    // another product's claim, and loads through LoadGridViewModel of WorkFlowController.WFRequests.cs (another version, out).
     public partial class WorkFlowController
     {
         /// <summary>
@@ -574,7 +574,7 @@ namespace Dalnoro.Web.Controllers
 
 namespace Dalnoro.Web.Controllers
 {
-    // Moved here unchanged from WorkFlowController.7.cs: the cartable pages load through LoadCartableRequest and
+    // Moved here unchanged from WorkFlowController.ReadFileRequest.cs: the cartable pages load through LoadCartableRequest and
     // DefaultPageSize and name EnumRequestType, another version's, which no piece holds.
     public partial class WorkFlowController
     {
@@ -662,7 +662,7 @@ namespace Dalnoro.Web.Controllers
 
 namespace Dalnoro.Web.Controllers
 {
-    // Moved here unchanged from WorkFlowController.8.cs: the request save reloads the cartable through
+    // Moved here unchanged from WorkFlowController.ReviewAndRevoke.cs: the request save reloads the cartable through
     // LoadCartableRequest (FormsSystem, SortingOrder), and the request flow asks WorkflowWCFService.GetRequestFlow and a
     // parameterless ToDictionary, another version's members that no piece holds.
     public partial class WorkFlowController
@@ -796,7 +796,7 @@ namespace Dalnoro.Web.Controllers
 
 namespace Dalnoro.Web.Controllers
 {
-    // Moved here unchanged from WorkFlowController.5.cs: the archive grid, the mobile permissions, the
+    // Moved here unchanged from WorkFlowController.LookupTables.cs: the archive grid, the mobile permissions, the
     // workflow parameter page and the employee check are written against another version (WorkFlowRequestCriteria,
     // PagedList, JobSchedule, DtoWorkflowCurrentDate, LocalSetting, DashboardTitles,
     // WorkflowWCFService.WorkflowPermissionGetAllAsync...).
@@ -1351,7 +1351,7 @@ namespace Dalnoro.Web.Controllers
 
 namespace Dalnoro.Web.Controllers
 {
-    // Moved here unchanged from WorkFlowController.11.cs: a new request is told by
+    // Moved here unchanged from WorkFlowController.DeleteRequests.cs: a new request is told by
     // Dalnoro.Common.Constants.GlobalDefinitions.NewItemId and converted by ObjectHelper.ConvertObject, which no part holds.
     public partial class WorkFlowController
     {
@@ -1421,7 +1421,7 @@ namespace Dalnoro.Web.Controllers
 
 namespace Dalnoro.Web.Controllers
 {
-    // Moved here unchanged from WorkFlowController.2.cs: the request, review, monthly-traffic and chart
+    // Moved here unchanged from WorkFlowController.FlowByRequestId.cs: the request, review, monthly-traffic and chart
     // members are another version's (DateFormatHelpers, WorkflowWCFService.SaveReviewAsync/GetDaultyTradodForMonthAsyn,
     // ExtensionMethods.GetDateTime, DateTimePickerSplit, GetClientDefnitions, DtoChartCounts...), which no piece holds.
     public partial class WorkFlowController

@@ -99,7 +99,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
             }
         }
 
-        // DeviceDeleteUserAsync stands in DeviceService.2.cs (the same call, without a catch).
+        // DeviceDeleteUserAsync stands in DeviceService.DeviceUserOperations.cs (the same call, without a catch).
 
         #endregion
     }

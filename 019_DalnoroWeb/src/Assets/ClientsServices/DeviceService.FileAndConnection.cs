@@ -24,7 +24,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
 
         #region DeviceConstAPIs
 
-        // DeviceClearAllUsersAsync stands in DeviceService.2.cs (the same call).
+        // DeviceClearAllUsersAsync stands in DeviceService.DeviceUserOperations.cs (the same call).
 
         /// <summary>
         /// تست ارتباط با دستگاه
@@ -64,7 +64,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
             }
         }
 
-        // DeviceReadoutDataAsync stands in DeviceService.2.cs (the same call).
+        // DeviceReadoutDataAsync stands in DeviceService.DeviceUserOperations.cs (the same call).
 
         /// <summary>
         /// دریافت داده های دستگاه از طریق وب سرویس
@@ -78,7 +78,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
         }
 
 
-        // DeviceDeactiveTimeSaveAsync stands in DeviceService.2.cs (the same call).
+        // DeviceDeactiveTimeSaveAsync stands in DeviceService.DeviceUserOperations.cs (the same call).
 
         #endregion DeviceAPIs
     }

@@ -40,7 +40,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
         }
 
 
-        // DeviceEditFunctionKeyAsync stands in DeviceService.6.cs (the same call, with its faults translated).
+        // DeviceEditFunctionKeyAsync stands in DeviceService.FileAndConnection.cs (the same call, with its faults translated).
 
         public async Task<DtoClockOperationResult> DeviceSendFunctionKeyAsync(int deviceNumber)
         {
