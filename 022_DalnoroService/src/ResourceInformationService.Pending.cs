@@ -197,7 +197,7 @@ namespace Dalnoro.Service
             }
         }
 
-        // from ResourceInformationService.10.cs
+        // from ResourceInformationService.LogEmployeeForEditInfo.cs
         /// <summary>
         /// Each operation opens its own entity context and employee component and disposes both
         /// before returning, so no tracked entities or connections outlive a single call and one
@@ -571,7 +571,7 @@ namespace Dalnoro.Service
             }
         }
 
-        // from ResourceInformationService.13.cs
+        // from ResourceInformationService.GroupIds.cs
         [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Fetch, EntityType = EntityTypeEnumeration.Group)]
         [ApplicationAndUserInformationRequired]
         [PersianTextRequired]
@@ -822,7 +822,7 @@ namespace Dalnoro.Service
             }
         }
 
-        // from ResourceInformationService.16.cs
+        // from ResourceInformationService.HospitalProductivity.cs
         /// <summary>
         /// Returns the stored status of one Persian calendar day for the given branches.
         /// </summary>
@@ -1066,7 +1066,7 @@ namespace Dalnoro.Service
             }
         }
 
-        // from ResourceInformationService.24.cs
+        // from ResourceInformationService.Locations.cs
         [DoLogging(EnableLogging = true, LogEverything = true, ActionType = ActionTypeEnumeration.Search, EntityType = EntityTypeEnumeration.EZReason)]
         [PersianTextRequired()]
         [ApplicationAndUserInformationRequired()]

@@ -241,7 +241,7 @@ namespace Dalnoro.Service
             }
         }
 
-        // from WorkFlowService.2.cs
+        // from WorkFlowService.AccessCards.cs
         [ApplicationAndUserInformationRequired]
         public DtoParamFile ParamFileConfigEdit(DtoParamFile entity)
         {
@@ -375,7 +375,7 @@ namespace Dalnoro.Service
                 return account.VerifyInUsernamePasswordMode(username, password);
         }
 
-        // from WorkFlowService.7.cs
+        // from WorkFlowService.CheckSubscriptionCode.cs
         [ApplicationAndUserInformationRequired]
         [PersianTextRequired]
         public List<DtoShift> ShiftGetList(ServicePredicateBuilder<DtoShift> predicate)
@@ -570,7 +570,7 @@ namespace Dalnoro.Service
             }
         }
 
-        // from WorkFlowService.10.cs
+        // from WorkFlowService.ActionsAndVehicleTypes.cs
         /// <summary>
         /// Returns one page of workflow actions that match the filter, ordered by the caller's
         /// sorts when any are given.
@@ -960,7 +960,7 @@ namespace Dalnoro.Service
             }
         }
 
-        // from WorkFlowService.11.cs
+        // from WorkFlowService.AttachmentsAndSubstitutes.cs
         [PersianTextRequired]
         [ApplicationAndUserInformationRequired]
         public DtoResult InsertAttachment(ParamAttachment param)
@@ -1158,7 +1158,7 @@ namespace Dalnoro.Service
             }
         }
 
-        // from WorkFlowService.12.cs
+        // from WorkFlowService.EmployeeRoles.cs
         /// <summary>
         /// The attributes on each operation are applied per method, so a new operation does not
         /// pick them up from the class and has to list the ones it needs.
@@ -1216,7 +1216,7 @@ namespace Dalnoro.Service
             }
         }
 
-        // from WorkFlowService.9.cs
+        // from WorkFlowService.Reviews.cs
         [ApplicationAndUserInformationRequired]
         [PersianTextRequired]
         public DtoResult Update(DtoMobileRequestForSave dmr)
