@@ -15,7 +15,7 @@ using Dalnoro.Report.Base;
 using Stimulsoft.Report.Components;
 using Stimulsoft.Report.Export;
 
-// GetDailyWorkFile of KarkerdReports.5.cs: it exports the report GetDailyWork builds, which stands
+// GetDailyWorkFile of KarkerdReports.HozourTime.cs: it exports the report GetDailyWork builds, which stands
 // nowhere in these parts, so this piece stays out of the build until it does.
 namespace Dalnoro.Report
 {

@@ -16,7 +16,7 @@ using Stimulsoft.Report;
 using Stimulsoft.Report.Dictionary;
 using Stimulsoft.Base;
 
-// GetHozourTimeInDay of KarkerdReports.4.cs: it reads StaticGlobalData.GlobalSettingData.DataFileMaxCount,
+// GetHozourTimeInDay of KarkerdReports.EmployeeInShift.cs: it reads StaticGlobalData.GlobalSettingData.DataFileMaxCount,
 // which stands nowhere in these parts, so this piece stays out of the build until it does.
 namespace Dalnoro.Report
 {
