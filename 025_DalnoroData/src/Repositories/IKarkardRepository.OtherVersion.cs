@@ -3,7 +3,7 @@ using Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto;
 namespace Dalnoro.Data.Repositories
 {
     /// <summary>
-    /// The monthly row's write commands; stays out: KarkardRepository.3.cs fills another version's
+    /// The monthly row's write commands; stays out: KarkardRepository.UpdateCommand.cs fills another version's
     /// update template (Code, NeededDuration... and ~60 Command* state constants that stand nowhere),
     /// not the 187-column Karkerd templates of KarkardBaseRepository, and no insert stands anywhere.
     /// </summary>
