@@ -2,7 +2,7 @@
 # Starts one of the web programs on this machine: ASP.NET on Mono's FastCGI server behind nginx.
 # (xsp4 from Debian's mono-xsp4 4.2 fails at start on Mono 6.8: its server class needs
 # Mono.Security.Protocol.Tls, which Mono 6.8's Mono.Security no longer has.)
-# usage: tools/serve-web.sh WEB_ROOT PORT      e.g. tools/serve-web.sh 008_SelleZoCollectMonitoring 8091
+# usage: tools/serve-web.sh WEB_ROOT PORT      e.g. tools/serve-web.sh SelleZo.CollectMonitoring 8091
 # WEB_ROOT holds Web.config, Global.asax and bin/. Stops both servers on Ctrl-C or when killed.
 set -eu
 root=$(cd "$1" && pwd); port=$2; fcgi=$((port + 1000))

@@ -51,9 +51,9 @@ namespace WorkFlows.Web.Tests
         public static string Root()
         {
             var dir = Path.GetDirectoryName(typeof(SiteHost).Assembly.Location);
-            while (!Directory.Exists(Path.Combine(dir, "009_WorkFlowsWeb")))
+            while (!Directory.Exists(Path.Combine(dir, "WorkFlows.Web")))
                 dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
-            return Path.Combine(dir, "009_WorkFlowsWeb", "src");
+            return Path.Combine(dir, "WorkFlows.Web", "src");
         }
 
         public static SiteHost Start()
