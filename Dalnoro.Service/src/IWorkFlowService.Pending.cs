@@ -2,7 +2,8 @@ using System.ServiceModel;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 
 // The contract lines of the operations that wait: those in WorkFlowService.Pending.cs and in the
-// pieces that stay out whole (WorkFlowService.UsersAndEmployeeLists/.4/.5/.6/.8, WorkFlowService.svc.cs,
+// pieces that stay out whole (WorkFlowService.UsersAndEmployeeLists/.EmployeeWorkProgram/
+// .KardexDataFileOvers/.OversAndOverTime/.CalendarAndRequests, WorkFlowService.svc.cs,
 // WorkFlow.svc.cs), and those that no piece implements (SaveGroup, DataFileGetListForEmployeesInInterval,
 // the EmployeeExtendedInfoGetListFor* four); they stay out with them.
 namespace Dalnoro.Service

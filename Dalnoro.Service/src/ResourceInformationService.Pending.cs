@@ -1252,7 +1252,7 @@ namespace Dalnoro.Service
                 return dalnoroComponent.Edit(entity);
         }
 
-        // from ResourceInformationService.3.cs
+        // from ResourceInformationService.EmpTypesAndSubtitles.cs
         /// <summary>
         /// Adds a new entity
         /// </summary>
@@ -1458,7 +1458,7 @@ namespace Dalnoro.Service
             return MonthSpecEditForList(new List<DtoMonthSpecTitle>{entity}).FirstOrDefault();
         }
 
-        // from ResourceInformationService.4.svc.cs
+        // from ResourceInformationService.SampleIds.svc.cs
         /// <summary>
         /// حذف نمونه
         /// </summary>
@@ -1670,7 +1670,7 @@ namespace Dalnoro.Service
             return ConvertDtosToSamples(new List<DtoSampleStandardFormat> { dto }).First();
         }
 
-        // from ResourceInformationService.7.cs
+        // from ResourceInformationService.EmployeeIds.cs
         /// <summary>
         /// Counting is logged as Sensitive with LogEverything, the same as the reads below. Only
         /// the saves and shift changes are logged as Modified.
@@ -1890,7 +1890,7 @@ namespace Dalnoro.Service
             }
         }
 
-        // from ResourceInformationService.7.svc.cs
+        // from ResourceInformationService.ReceptionAndAttendance.svc.cs
         /// <summary>
         /// تهیه لیست پذیرش ها
         /// </summary>

@@ -40,9 +40,11 @@ using DtoMobileResult = Dalnoro.SharedConcepts.DtoMobile.Result;
 namespace Dalnoro.Service
 {
     /// <summary>
-    /// The operations of the pieces that are partly in (WorkFlowService.cs, .2, .7, .9, .10, .11, .12)
-    /// that wait on what is out of the build (007 components and DTOs still out, or names that
-    /// stand nowhere); this piece stays out with its contract lines (IWorkFlowService.Pending.cs).
+    /// The operations of the pieces that are partly in (WorkFlowService.cs, .AccessCards,
+    /// .CheckSubscriptionCode, .Reviews, .ActionsAndVehicleTypes, .AttachmentsAndSubstitutes,
+    /// .EmployeeRoles) that wait on what is out of the build (007 components and DTOs still out, or
+    /// names that stand nowhere); this piece stays out with its contract lines
+    /// (IWorkFlowService.Pending.cs).
     /// </summary>
     public partial class WorkFlowService
     {

@@ -6,9 +6,10 @@ namespace Dalnoro.Data.Repositories
 {
     /// <summary>
     /// The daily rows' key lookup and write commands; stay out: their pieces (DailyWorkRepository
-    /// .2-.5) read another version's calculation DTO (EmployeeCode, GetAllDaysInProgramInterval,
-    /// DailyWork, ExternalSchedulingStatusOfDay...), QueryExecutor, OvertimeHourlySetting and a
-    /// key procedure (NewDailyWorkKey.SpSpecialForCurrentWork) that stand nowhere.
+    /// .DailyUpdateCommand, .HourlyInsertCommand, .HourlyUpdateCommand and .KeysAndDayStatus) read
+    /// another version's calculation DTO (EmployeeCode, GetAllDaysInProgramInterval, DailyWork,
+    /// ExternalSchedulingStatusOfDay...), QueryExecutor, OvertimeHourlySetting and a key procedure
+    /// (NewDailyWorkKey.SpSpecialForCurrentWork) that stand nowhere.
     /// </summary>
     public partial interface IDailyWorkRepository
     {

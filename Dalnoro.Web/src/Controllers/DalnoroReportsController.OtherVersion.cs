@@ -606,8 +606,8 @@ namespace Dalnoro.Web.Controllers
         }
     }
 
-    // From DalnoroReportsController.OverWorkPresenceReports.cs: a repeat of .25's RemainKardexReport (same parameter types,
-    // another body); .25's, with the human-resources bounds, is kept.
+    // From DalnoroReportsController.OverWorkPresenceReports.cs: a repeat of .MazadMorKardexReports's RemainKardexReport
+    // (same parameter types, another body); .MazadMorKardexReports's, with the human-resources bounds, is kept.
     public partial class DalnoroReportsController
     {
         public async Task<ActionResult> RemainKardexReport(RemainKardexReportModel model, string reportKey, bool flagSetting)
@@ -658,8 +658,9 @@ namespace Dalnoro.Web.Controllers
     }
 
 
-    // From DalnoroReportsController.ControlSelectiveKarkard.cs: a repeat of .38's SelectiveKarkard post (same parameter
-    // types) that hands on to a method no part holds (SelectiveReport2Daily...Unique); .38's is kept.
+    // From DalnoroReportsController.ControlSelectiveKarkard.cs: a repeat of .SelectiveKarkard's SelectiveKarkard post
+    // (same parameter types) that hands on to a method no part holds (SelectiveReport2Daily...Unique);
+    // .SelectiveKarkard's is kept.
     public partial class DalnoroReportsController
     {
         [HttpPost]
@@ -2577,9 +2578,9 @@ namespace Dalnoro.Web.Controllers
         }
     }
 
-    // From DalnoroReportsController.ShiftAttendance.cs: a repeat of .33's AttendanceInSpecificHour post (same
-    // parameter types) that only hands the model to the viewer; .33's, which reads and checks the date
-    // and hour, is kept.
+    // From DalnoroReportsController.ShiftAttendance.cs: a repeat of .ShiftAttendanceReports's AttendanceInSpecificHour
+    // post (same parameter types) that only hands the model to the viewer; .ShiftAttendanceReports's, which reads and
+    // checks the date and hour, is kept.
     public partial class DalnoroReportsController
     {
         [ValidateAntiForgeryToken]

@@ -20,8 +20,8 @@ namespace Dalnoro.Web.Controllers
     // Stays out of the build: the rest of this piece is another version's: its actions ask for Permission.ShiftsManage,
     // ShiftsChangeCodeManage and ShiftsChangeManage (permission numbers no part holds) and its helpers work
     // on DtoShift/ShiftModel members of that version (Sys_Code, SysAdd, SysEdit, DtoChangeShift...);
-    // GetNewShiftPartModel and GetNewShiftRestPartModel are lesser repeats of .4's (which give the
-    // range-slider models and catch the service's faults).
+    // GetNewShiftPartModel and GetNewShiftRestPartModel are lesser repeats of ShiftsController.ShiftEditing.cs's
+    // (which give the range-slider models and catch the service's faults).
     public partial class ShiftsController
     {
         private MdsKnockoutGridViewModel BuildShiftsGridModel(int pageNumber = ConstInt.One, string filteringCriteria = "", string sortingCriteria = "")

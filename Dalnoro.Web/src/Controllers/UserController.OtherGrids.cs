@@ -10,7 +10,8 @@ namespace Dalnoro.Web.Controllers
     // of UserController.LogLevelAndExpiry.cs calls MdsGridViewHelper.CreateGridViewCriteria with a column name where
     // the page size stands (another version's signature; what it meant cannot be known);
     // GetUserGridDataAsync of UserController.ExpireDateGridData.cs pages BuildAccessLevelsGrid, which stands only in
-    // pieces that stay out (.8 passes a bool where the page size stands; the OtherVersion piece).
+    // pieces that stay out (UserController.AccessLevelsGrid.cs passes a bool where the page size stands;
+    // the OtherVersion piece).
     public partial class UserController
     {
         #region SearchUsers

@@ -9,9 +9,10 @@ using System.Linq;
 
 namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
 {
-    // Members of .7 written against another version of the code (Employee.EmployeeStatus, Group
-    // DepartmentType, Residential/GroupDayRelatedInfo, KardexEndDate, IsUnassignedToData,
-    // DataFileInfoArray, MorMamInfo stand nowhere); kept out of the build (see README).
+    // Members of CalculationEmployeeWorkData.ErrorsAndFlags written against another version of the
+    // code (Employee.EmployeeStatus, Group DepartmentType, Residential/GroupDayRelatedInfo,
+    // KardexEndDate, IsUnassignedToData, DataFileInfoArray, MorMamInfo stand nowhere); kept out of
+    // the build (see README).
     public partial class CalculationEmployeeWorkData
     {
         public double CPeldavia_Prsnt
@@ -156,9 +157,10 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             }
         }
 
-        // From .3: lookups by month place (DayLocateIn*Month, IndexInPlace/PositionPlace,
-        // Before/CurrentMonthCountDays, FindInDictionaryUsingDate) and the Extract* members
-        // (MorMamTimeData/AbsentTimeData of another version) stand nowhere.
+        // From CalculationEmployeeWorkData.DictionaryByDate: lookups by month place
+        // (DayLocateIn*Month, IndexInPlace/PositionPlace, Before/CurrentMonthCountDays,
+        // FindInDictionaryUsingDate) and the Extract* members (MorMamTimeData/AbsentTimeData of
+        // another version) stand nowhere.
         ///<summary>
         ///جستجو و یافتن کاراکتر کاری مورد نظر با استفاده از نوع تاریخ شمسی
         ///</summary>

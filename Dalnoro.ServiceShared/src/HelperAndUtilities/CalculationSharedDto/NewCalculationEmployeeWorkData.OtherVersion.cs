@@ -19,9 +19,10 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             }
         }
 
-        // From .7: the period/group calculation info (CalculationInfo, PeriodCalculationInfo,
-        // EmployeeBasicInfo, GroupInfo, eCalculationPart), RemianKardexAtEndDate/WorkDayTime,
-        // IgnoreDataFileCheck, CalcDate/ExportedToFile stand nowhere.
+        // From NewCalculationEmployeeWorkData.SpecCodesAndErrors: the period/group calculation info
+        // (CalculationInfo, PeriodCalculationInfo, EmployeeBasicInfo, GroupInfo, eCalculationPart),
+        // RemianKardexAtEndDate/WorkDayTime, IgnoreDataFileCheck, CalcDate/ExportedToFile stand
+        // nowhere.
         /// <summary>
         /// Returns the employee's own surplus time only while the current calculation part is
         /// PartType and a source record exists; otherwise it falls back to the automatic value held
@@ -216,9 +217,10 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             }
         }
 
-        // From .3: lookups through position methods and helpers of another version
-        // (GetDayPlace, StartToEndDayIndex, DalnoroPubFunction, GetDayWorkDataByIntervalIndex) and the
-        // Extract* members (MorMamTimeData/AbsentTimeData of another version) stand nowhere.
+        // From NewCalculationEmployeeWorkData.DictionaryByDate: lookups through position methods and
+        // helpers of another version (GetDayPlace, StartToEndDayIndex, DalnoroPubFunction,
+        // GetDayWorkDataByIntervalIndex) and the Extract* members (MorMamTimeData/AbsentTimeData of
+        // another version) stand nowhere.
         public NewCalculationDayRelatedDataInInterval FindInIntervalDayWorkDataBaseOnDate(PersianDateTime dateTimePersian)
         {
             //position in current interval
