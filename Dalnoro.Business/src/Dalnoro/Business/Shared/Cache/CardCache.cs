@@ -37,8 +37,7 @@ namespace Dalnoro.Business.Shared.Cache
         /// </summary>
         public string GetKey()
         {
-            int id = Id;
-            return id.ToString();
+            return Id.ToString();
         }
 
         #endregion

@@ -42,8 +42,7 @@ namespace Dalnoro.Business.Shared.Cache
         /// </summary>
         public string GetKey()
         {
-            int i = DeviceNumber;
-            return i.ToString();
+            return DeviceNumber.ToString();
         }
 
         #endregion

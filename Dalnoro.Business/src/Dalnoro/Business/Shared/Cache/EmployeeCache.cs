@@ -82,8 +82,7 @@ namespace Dalnoro.Business.Shared.Cache
         /// </summary>
         public string GetKey()
         {
-            int empNo = Emp_No;
-            return empNo.ToString();
+            return Emp_No.ToString();
         }
 
         #endregion

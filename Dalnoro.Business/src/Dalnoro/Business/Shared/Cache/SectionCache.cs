@@ -24,8 +24,7 @@ namespace Dalnoro.Business.Shared.Cache
         /// </summary>
         public string GetKey()
         {
-            int i = Sec_No;
-            return i.ToString();
+            return Sec_No.ToString();
         }
 
         #endregion

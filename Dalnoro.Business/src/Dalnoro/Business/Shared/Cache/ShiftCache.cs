@@ -156,8 +156,7 @@ namespace Dalnoro.Business.Shared.Cache
         /// </summary>
         public string GetKey()
         {
-            short i = Shift_No;
-            return i.ToString();
+            return Shift_No.ToString();
         }
 
         #endregion

@@ -59,8 +59,7 @@ namespace Dalnoro.Business.Shared.Cache
         /// </summary>
         public string GetKey()
         {
-            int key = Id;
-            return $"{key}";
+            return $"{Id}";
         }
     }
 }
