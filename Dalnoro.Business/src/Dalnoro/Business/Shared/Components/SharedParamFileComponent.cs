@@ -20,8 +20,7 @@ namespace Dalnoro.Business.Shared.Components
         {
             // The connection comes from the base class and is given to the business object, which
             // serves every database call in this component.
-            SqlConnection _SharedParamFilesConnection = GetConnection();
-            SyncSharedParamFileBusinessObject = new SharedParamFileBusinessObject(_SharedParamFilesConnection);
+            SyncSharedParamFileBusinessObject = new SharedParamFileBusinessObject(GetConnection());
         }
 
         /// <summary>
