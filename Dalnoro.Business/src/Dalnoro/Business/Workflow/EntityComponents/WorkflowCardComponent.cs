@@ -18,21 +18,21 @@ namespace Dalnoro.Business.Workflow.EntityComponents
     public class WorkflowCardComponent : BaseComponent
     {
         /// <summary>
-        /// Despite its name, this field holds the card-type business object; the region below uses
+        /// This field holds the card-type business object; the region below uses
         /// it for card types.
         /// </summary>
-        private readonly WorkflowCardTypeBusinessObject _wfCardBusinessObject;
+        private readonly WorkflowCardTypeBusinessObject _wfCardTypeBusinessObject;
         /// <summary>
-        /// Despite its name, this field holds the card business object; the WorkflowCard region
+        /// This field holds the card business object; the WorkflowCard region
         /// uses it for per-employee card queries.
         /// </summary>
-        private readonly WorkflowCardBusinessObject _wfCardTypeBusinessObject;
+        private readonly WorkflowCardBusinessObject _wfCardBusinessObject;
         
         public WorkflowCardComponent(DalnoroEntities database, SharedParameters sharedParameter) : base(database, sharedParameter)
         {
             var connection = GConnection.ConnectionString();
-            _wfCardBusinessObject = new WorkflowCardTypeBusinessObject(connection);
-            _wfCardTypeBusinessObject = new WorkflowCardBusinessObject(connection);
+            _wfCardTypeBusinessObject = new WorkflowCardTypeBusinessObject(connection);
+            _wfCardBusinessObject = new WorkflowCardBusinessObject(connection);
         }
         #region  WorkflowCardType
 
@@ -42,8 +42,8 @@ namespace Dalnoro.Business.Workflow.EntityComponents
         /// </summary>
         private UserCache GetCacheUser()
         {
-            using (var workflowFlowService = new AccountComponent(Database, SharedParameter))
-                return workflowFlowService.GetUserCache();
+            using (var accountComponent = new AccountComponent(Database, SharedParameter))
+                return accountComponent.GetUserCache();
         }
         
         
@@ -54,17 +54,17 @@ namespace Dalnoro.Business.Workflow.EntityComponents
         public DtoMobileWfCardType GetWorkflowCard(int cardNo)
         {
             var userData = GetCacheUser();
-            return _wfCardBusinessObject.Get(cardNo, userData.BranchCode);
+            return _wfCardTypeBusinessObject.Get(cardNo, userData.BranchCode);
         }
 
         public List<DtoMobileWfCardType> GetAllWorkflowCardType()
         {
-            return _wfCardBusinessObject.GetAllWorkflowCardType();
+            return _wfCardTypeBusinessObject.GetAllWorkflowCardType();
         }
 
         public bool UpdateWorkflowCardType(DtoWorkflowCardType wfCardType)
         {
-            return _wfCardBusinessObject.UpdateCardType(wfCardType);
+            return _wfCardTypeBusinessObject.UpdateCardType(wfCardType);
         }
 
 
@@ -72,7 +72,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
                                          WorkflowCardTypeSortEnumeration>
                                          searchInfo)
         {
-            return _wfCardBusinessObject.SearchWorkflowCardType(searchInfo);
+            return _wfCardTypeBusinessObject.SearchWorkflowCardType(searchInfo);
         }
 
         #endregion
@@ -84,12 +84,12 @@ namespace Dalnoro.Business.Workflow.EntityComponents
         public List<DtoMobileCard> GetValidCards(int empNo,bool isDay)
         {
             var userData = GetCacheUser();
-            return _wfCardTypeBusinessObject.GetValidCards(empNo, isDay, userData.BranchCode);
+            return _wfCardBusinessObject.GetValidCards(empNo, isDay, userData.BranchCode);
         }
         public DtoMobileCard GetByCardNo(short cardNo)
         {
             var userData = GetCacheUser();
-            return _wfCardTypeBusinessObject.GetByCardNo(cardNo, userData.BranchCode);
+            return _wfCardBusinessObject.GetByCardNo(cardNo, userData.BranchCode);
         }
 
 
@@ -100,28 +100,28 @@ namespace Dalnoro.Business.Workflow.EntityComponents
         public List<DtoWorkflowCard> GetActiveCards()
         {
             var userData = GetCacheUser();
-            return _wfCardTypeBusinessObject.GetActiveCards(userData.BranchCode);
+            return _wfCardBusinessObject.GetActiveCards(userData.BranchCode);
         }
 
         public DtoWFEmpNotAccessCards GetNotAccessCard(long empNo, int cardNo)
         {
-            return _wfCardTypeBusinessObject.GetNotAccessCard(empNo, cardNo);
+            return _wfCardBusinessObject.GetNotAccessCard(empNo, cardNo);
         }
 
         public List<DtoWorkflowEmployeeInfoWithRole> GetQualifiedOrDisqualifiedAccessCardEmployee(
             QualifiedOrDisqualifiedAccessCardEmployeeFilter filter)
         {
-            return _wfCardTypeBusinessObject.GetQualifiedOrDisqualifiedAccessCardEmployee(filter);
+            return _wfCardBusinessObject.GetQualifiedOrDisqualifiedAccessCardEmployee(filter);
         }
 
         public bool InsertEmployeeNotAccessCard(List<DtoGeneralKeyPairValue> keyPairValues)
         {
-            return _wfCardTypeBusinessObject.InsertEmployeeNotAccessCard(keyPairValues);
+            return _wfCardBusinessObject.InsertEmployeeNotAccessCard(keyPairValues);
         }
 
         public bool DeleteEmployeeNotAccessCard(List<DtoGeneralKeyPairValue> keyPairValues)
         {
-            return _wfCardTypeBusinessObject.DeleteEmployeeNotAccessCard(keyPairValues);
+            return _wfCardBusinessObject.DeleteEmployeeNotAccessCard(keyPairValues);
         }
 
         /// <summary>
@@ -130,12 +130,12 @@ namespace Dalnoro.Business.Workflow.EntityComponents
         /// </summary>
         public bool InsertOrDeleteAllEmployeeNotAccessCard(short cardNo, bool shouldInserted)
         {
-            return _wfCardTypeBusinessObject.InsertOrDeleteAllEmployeeNotAccessCard(cardNo, shouldInserted);
+            return _wfCardBusinessObject.InsertOrDeleteAllEmployeeNotAccessCard(cardNo, shouldInserted);
         }
 
         public List<DtoCommonCardsStatistics> GetCommonCardsStatistics(short cardNo)
         {
-            return _wfCardTypeBusinessObject.GetCommonCardsStatistics(cardNo);
+            return _wfCardBusinessObject.GetCommonCardsStatistics(cardNo);
         }
 
         /// <summary>
@@ -143,7 +143,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
         /// </summary>
         public bool SyncEmployeeNotAccessCard(short sourceCard, short destinationCard)
         {
-            return _wfCardTypeBusinessObject.SyncEmployeeNotAccessCard(sourceCard, destinationCard);
+            return _wfCardBusinessObject.SyncEmployeeNotAccessCard(sourceCard, destinationCard);
         }
 
         #endregion
