@@ -18,7 +18,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
         /// <summary>
         /// Business Object
         /// </summary>
-        private readonly WorkflowLimitManagerBusinessObject _workflow;
+        private readonly WorkflowLimitManagerBusinessObject _limitManagerBusinessObject;
 
         /// <summary>
         /// Limit Manager CTOR 
@@ -29,7 +29,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
             : base(database, sharedParameter)
         {
             var sqlConnection = GConnection.ConnectionString();
-            _workflow = new WorkflowLimitManagerBusinessObject(sqlConnection);
+            _limitManagerBusinessObject = new WorkflowLimitManagerBusinessObject(sqlConnection);
         }
 
 
@@ -50,7 +50,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
             {
                 var userCache = component.GetUserCache();
 
-                return _workflow.GetWorkflowCardTypeLimitForSectionAndManager(secNo, managerEmpNo, userCache.BranchCode);
+                return _limitManagerBusinessObject.GetWorkflowCardTypeLimitForSectionAndManager(secNo, managerEmpNo, userCache.BranchCode);
             }
             finally
             {
@@ -69,7 +69,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
         /// </returns>
         public List<DtoWorkflowLimitManager> GetWorkflowCardTypeForSpecialCartable(int managerEmpNo)
         {
-            return _workflow.GetWorkflowCardTypeForSpecialCartable(managerEmpNo);
+            return _limitManagerBusinessObject.GetWorkflowCardTypeForSpecialCartable(managerEmpNo);
         }
 
 
@@ -83,7 +83,7 @@ namespace Dalnoro.Business.Workflow.EntityComponents
         public DataTable GetLimitManagerByRequests(string requestList)
         {
             // The request list is handed over as one string, unparsed.
-            return _workflow.GetLimitManagerByRequests(requestList);
+            return _limitManagerBusinessObject.GetLimitManagerByRequests(requestList);
         }
 
 
@@ -104,13 +104,13 @@ namespace Dalnoro.Business.Workflow.EntityComponents
             // Every item in the list is expected to share those values, or other rows stay in
             // place.
             var first = limitManagers.First();
-            bool DeteleOltTransactions = _workflow.DeleteLimitManager(first.Sec_No, first.ManagerEmp_No);
+            bool oldLimitsDeleted = _limitManagerBusinessObject.DeleteLimitManager(first.Sec_No, first.ManagerEmp_No);
 
             // Inserts run one by one after the delete. Their individual results are not checked,
             // so true is returned whenever the list was non-empty.
-            foreach (var iteamInLimitManager in limitManagers)
+            foreach (var limitManager in limitManagers)
             {
-                bool state = _workflow.InsertLimitManager(iteamInLimitManager);
+                bool inserted = _limitManagerBusinessObject.InsertLimitManager(limitManager);
             }
             return true;
         }
