@@ -70,12 +70,12 @@ namespace Dalnoro.Business.Dalnoro.Dto
         {
             get
             {
-                List<OperationResultStatus> error = new List<OperationResultStatus>();
-                foreach (DataOrganizerProcessStatus eror in errorForThisDay)
+                List<OperationResultStatus> errors = new List<OperationResultStatus>();
+                foreach (DataOrganizerProcessStatus processStatus in errorForThisDay)
                 {
-                    error.Add((OperationResultStatus)eror);
+                    errors.Add((OperationResultStatus)processStatus);
                 }
-                return error.ToArray();
+                return errors.ToArray();
             }
         }
 
