@@ -1,0 +1,6 @@
+namespace Dalnoro.Business.Self.EntityComponent
+{
+    public partial class SelfDataOrganizerComponent : SelfBaseComponent
+    {
+    }
+}
