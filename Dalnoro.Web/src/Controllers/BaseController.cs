@@ -42,11 +42,11 @@ namespace Dalnoro.Web.Controllers
     private void SetAjaxPostBackAndNormalPostBack()
     {
       HttpRequest request = System.Web.HttpContext.Current.Request;
-      bool flag1 = new HttpRequestWrapper(request).IsAjaxRequest();
-      bool flag2 = string.Compare(request.HttpMethod, "POST", StringComparison.OrdinalIgnoreCase) == 0;
+      bool isAjaxRequest = new HttpRequestWrapper(request).IsAjaxRequest();
+      bool isPost = string.Compare(request.HttpMethod, "POST", StringComparison.OrdinalIgnoreCase) == 0;
       // IsPostBack and IsAjaxPostBack are never both true; a GET leaves both false.
-      this.ViewBag.IsPostBack = !flag1 & flag2;
-      this.ViewBag.IsAjaxPostBack = flag1 & flag2;
+      this.ViewBag.IsPostBack = !isAjaxRequest & isPost;
+      this.ViewBag.IsAjaxPostBack = isAjaxRequest & isPost;
     }
 
     protected override JsonResult Json(
