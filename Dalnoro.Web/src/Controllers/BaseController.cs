@@ -22,7 +22,7 @@ namespace Dalnoro.Web.Controllers
       // Runs in the constructor, so it reads HttpContext.Current rather than the controller's
       // context, which is not set yet.
       this.SetAjaxPostBackAndNormalPostBack();
-      this.ViewBag.TodayDateString = (object) (Resources.Today + ": " + CachedParams.GetTodayString.ToCurrentCultureNumber());
+      this.ViewBag.TodayDateString = Resources.Today + ": " + CachedParams.GetTodayString.ToCurrentCultureNumber();
       if (!SecurityContext.IsUserAuthenticated)
         return;
       CreateReport.Logo = CachedParams.GetLogo();
@@ -64,14 +64,14 @@ namespace Dalnoro.Web.Controllers
 
     protected void ClearTempDate()
     {
-      this.TempData["ErrorMessage"] = this.TempData["SuccessMessage"] = (object) null;
+      this.TempData["ErrorMessage"] = this.TempData["SuccessMessage"] = null;
     }
 
-    protected ActionResult AccessDeniedWF() => (ActionResult) this.RedirectToAction("AccessDenied", "Page");
+    protected ActionResult AccessDeniedWF() => this.RedirectToAction("AccessDenied", "Page");
 
     protected JsonResult AccessDeniedWFJsonResult()
     {
-      return this.Json((object) new
+      return this.Json(new
       {
         Message = "خطای دسترسی !",
         Error = true
@@ -83,8 +83,8 @@ namespace Dalnoro.Web.Controllers
     {
       List<ModelError> modelStateErrors = new List<ModelError>();
       // Only entries with errors are kept; an empty dictionary gives an empty list.
-      foreach (ModelState modelState in modelStateDictionary.Values.Where<ModelState>((Func<ModelState, bool>) (a => a.Errors.Any<ModelError>())))
-        modelStateErrors.AddRange((IEnumerable<ModelError>) modelState.Errors);
+      foreach (ModelState modelState in modelStateDictionary.Values.Where<ModelState>(a => a.Errors.Any<ModelError>()))
+        modelStateErrors.AddRange(modelState.Errors);
       return modelStateErrors;
     }
 
@@ -95,7 +95,7 @@ namespace Dalnoro.Web.Controllers
       using (StringWriter output = new StringWriter())
       {
         ViewEngineResult partialView = ViewEngines.Engines.FindPartialView(this.ControllerContext, viewName);
-        partialView.View.Render(new ViewContext(this.ControllerContext, partialView.View, this.ViewData, this.TempData, (TextWriter) output), (TextWriter) output);
+        partialView.View.Render(new ViewContext(this.ControllerContext, partialView.View, this.ViewData, this.TempData, output), output);
         // The view is released once rendering finishes; the text is taken from the writer
         // afterwards.
         partialView.ViewEngine.ReleaseView(this.ControllerContext, partialView.View);
