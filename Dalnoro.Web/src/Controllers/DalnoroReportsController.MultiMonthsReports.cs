@@ -49,13 +49,13 @@ namespace Dalnoro.Web.Controllers
             // On invalid input the model is shown again and nothing is stored in TempData, so the
             // viewer gets no request.
             if (!ModelState.IsValid)
-                return View((object)model);
+                return View(model);
 
             ApplyReportOutputOptions(reportTitle, model);
             // The report viewer reads the request from TempData, so only a validated, fully
             // prepared model is stored here.
             TempData[ReportTempDataKey] = model;
-            return View((object)model);
+            return View(model);
         }
 
 
@@ -75,7 +75,7 @@ namespace Dalnoro.Web.Controllers
             await taskPrapareTimeStatusTypes;
 
             if (!ModelState.IsValid)
-                return View((object)model);
+                return View(model);
 
             // An unparseable or empty KasrkarTimeFormatted leaves KasrkarInMinutes at 0 through
             // GetValueOrDefault.
@@ -84,7 +84,7 @@ namespace Dalnoro.Web.Controllers
 
             ApplyReportOutputOptions(reportTitle, model);
             TempData[ReportTempDataKey] = model;
-            return View((object)model);
+            return View(model);
         }
 
 
@@ -106,11 +106,11 @@ namespace Dalnoro.Web.Controllers
             await taskPrapareTimeStatusTypes;
 
             if (!ModelState.IsValid)
-                return View((object)model);
+                return View(model);
 
             ApplyReportOutputOptions(reportTitle, model);
             TempData[ReportTempDataKey] = model;
-            return View((object)model);
+            return View(model);
         }
 
 

@@ -84,7 +84,7 @@ namespace Dalnoro.Web.Controllers
 
             model.FoundItems = matchesCount.ToMoneyFormat();
             model.CurrentPage = pageNumber;
-            model.TotalPages = MdsGridViewHelper.GetCountOfPage(matchesCount, (int)itemPerPage);
+            model.TotalPages = MdsGridViewHelper.GetCountOfPage(matchesCount, itemPerPage);
             model.ItemsPerPage = itemPerPage;
             model.Paging = MdsGridViewHelper.GetPaging(matchesCount, pageNumber, model.TotalPages);
 
