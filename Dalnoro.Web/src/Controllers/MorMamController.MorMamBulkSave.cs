@@ -65,8 +65,7 @@ namespace Dalnoro.Web.Controllers
                     int? nullable2 = morMamBulkSaveViewModel.DecreaseTimeFormatted.ConvertTimeDurationStringToInt();
                     // A decrease is stored as a negative duration. For example, if the text
                     // converts to 90, the amount becomes -90. A null conversion stays null.
-                    int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault() * -1) : new int?();
-                    nullable1 = nullable3;
+                    nullable1 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault() * -1) : new int?();
                 }
                 if (nullable1.HasValue)
                     num = nullable1.Value;
@@ -161,10 +160,9 @@ namespace Dalnoro.Web.Controllers
                 {
                     // The delete is scoped only by date and increment type. The employee selection
                     // is not passed to it.
-                    int result1 = await morMamService.MorMamBulkDeleteByIncTypeAsync(
+                    int num = await morMamService.MorMamBulkDeleteByIncTypeAsync(
                         result.ToDateTime(),
                         morMamBulkSaveViewModel.DeleteManualIncrementDecrementKardex.IncType);
-                    int num = result1;
                     // First() requires IncType to have an entry in IncTypesSelectListItems. If
                     // there is none, it throws, and the catch below reports that as an error even
                     // though the delete has already run.
@@ -198,8 +196,7 @@ namespace Dalnoro.Web.Controllers
                         Year = morMamBulkSaveViewModel.morMamAddManualIncreamentModel.Year
                     };
                     // The returned count is shown to the user as the number of people credited.
-                    int result2 = await morMamService.MorMamAddManualIncreament(incrementViewModel);
-                    int num = result2;
+                    int num = await morMamService.MorMamAddManualIncreament(incrementViewModel);
                     return Json(new
                     {
                         isValid = true,
