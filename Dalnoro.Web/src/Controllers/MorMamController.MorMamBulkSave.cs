@@ -51,27 +51,27 @@ namespace Dalnoro.Web.Controllers
                     ModelState.AddModelError("", string.Format(
                         Properties.Resources.PersianDateValidationErrorMessage, Properties.Resources.SubmitDate));
 
-                int? nullable1 = new int?(0);
-                int num = 0;
+                int? signedDuration = new int?(0);
+                int duration = 0;
                 // Increase takes priority only when IsIncrease is set and the increase text is
                 // present. Otherwise the decrease text is used, so an increase flag with an empty
                 // increase field still falls through to the decrease value.
                 if (!morMamBulkSaveViewModel.IsIncrease ?
                            false :
                            !string.IsNullOrWhiteSpace(morMamBulkSaveViewModel.IncreaseTimeFormatted))
-                    nullable1 = morMamBulkSaveViewModel.IncreaseTimeFormatted.ConvertTimeDurationStringToInt();
+                    signedDuration = morMamBulkSaveViewModel.IncreaseTimeFormatted.ConvertTimeDurationStringToInt();
                 else if (!string.IsNullOrWhiteSpace(morMamBulkSaveViewModel.DecreaseTimeFormatted))
                 {
-                    int? nullable2 = morMamBulkSaveViewModel.DecreaseTimeFormatted.ConvertTimeDurationStringToInt();
+                    int? decreaseDuration = morMamBulkSaveViewModel.DecreaseTimeFormatted.ConvertTimeDurationStringToInt();
                     // A decrease is stored as a negative duration. For example, if the text
                     // converts to 90, the amount becomes -90. A null conversion stays null.
-                    nullable1 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault() * -1) : new int?();
+                    signedDuration = decreaseDuration.HasValue ? new int?(decreaseDuration.GetValueOrDefault() * -1) : new int?();
                 }
-                if (nullable1.HasValue)
-                    num = nullable1.Value;
+                if (signedDuration.HasValue)
+                    duration = signedDuration.Value;
                 // A null or unparsable duration ends up as 0 and is rejected in the same way as an
                 // explicit zero.
-                if (num == 0)
+                if (duration == 0)
                     ModelState.AddModelError("", string.Format(
                         Properties.Resources.RequiredValidationErrorMessage,
                         string.Concat(Properties.Resources.IncreaseTime,
@@ -92,12 +92,12 @@ namespace Dalnoro.Web.Controllers
                 };
 
                 // بازیابی فقط پرسنل شماره گزارش انتخاب شده
-                List<int> list2 = new List<int>();
+                List<int> selectedEmpNos = new List<int>();
                 // Explicit employee numbers take precedence over the grid filter string when both
                 // are sent.
                 if (!string.IsNullOrWhiteSpace(morMamBulkSaveViewModel.SelectedEmployeesEmpNoInJsonFormat))
                 {
-                    list2 = JsonConvert
+                    selectedEmpNos = JsonConvert
                         .DeserializeObject<List<int>>(
                             morMamBulkSaveViewModel.SelectedEmployeesEmpNoInJsonFormat);
                 }
@@ -111,15 +111,15 @@ namespace Dalnoro.Web.Controllers
                         = MdsGridViewHelper.CreateGridViewCriteria<DtoEmployeeSummaryInformation>(
                             morMamBulkSaveViewModel.SelectedEmployeesFiltering
                             , "", 1, 1, new List<string>());
-                    list2 = await employeeService
+                    selectedEmpNos = await employeeService
                         .EmployeeGetListEmployeeNumberWithSummaryPredicateAsync(viewGridViewCrietria);
                 }
                 // When neither source yields any numbers, the criteria stay True() and the save is
                 // not narrowed to specific employees.
-                if (list2.Count > 0)
+                if (selectedEmpNos.Count > 0)
                 {
                     predicateBuilder.Criteria = predicateBuilder.Criteria.And<int>(
-                        q => q.Emp_No, OperatorEnum.In, list2);
+                        q => q.Emp_No, OperatorEnum.In, selectedEmpNos);
                 }
                 try
                 {
@@ -127,7 +127,7 @@ namespace Dalnoro.Web.Controllers
                     // is cast straight from the posted integer to the enumeration.
                     await morMamService.MorMamBulkSaveForManulIncreamentAsync(predicateBuilder,
                         result.ToDateTime(),
-                        num,
+                        duration,
                         morMamBulkSaveViewModel.Babat,
                         morMamBulkSaveViewModel.SaveMorMamForExpiredContractEmployees,
                         (MorMamsSaveTypeEnumeration)morMamBulkSaveViewModel.DuplicateMorMamSaveType);
@@ -160,7 +160,7 @@ namespace Dalnoro.Web.Controllers
                 {
                     // The delete is scoped only by date and increment type. The employee selection
                     // is not passed to it.
-                    int num = await morMamService.MorMamBulkDeleteByIncTypeAsync(
+                    int deletedCount = await morMamService.MorMamBulkDeleteByIncTypeAsync(
                         result.ToDateTime(),
                         morMamBulkSaveViewModel.DeleteManualIncrementDecrementKardex.IncType);
                     // First() requires IncType to have an entry in IncTypesSelectListItems. If
@@ -169,7 +169,7 @@ namespace Dalnoro.Web.Controllers
                     return Json(new
                     {
                         isValid = true,
-                        message = $"{num} {Properties.Resources.Record} {StaticAssets.IncTypesSelectListItems.First(q => q.Value == ((int)morMamBulkSaveViewModel.DeleteManualIncrementDecrementKardex.IncType).ToString()).Text} {Properties.Resources.Delete1}".ToCurrentCultureNumber()
+                        message = $"{deletedCount} {Properties.Resources.Record} {StaticAssets.IncTypesSelectListItems.First(q => q.Value == ((int)morMamBulkSaveViewModel.DeleteManualIncrementDecrementKardex.IncType).ToString()).Text} {Properties.Resources.Delete1}".ToCurrentCultureNumber()
                     });
                 }
                 catch (Exception ex)
@@ -196,11 +196,11 @@ namespace Dalnoro.Web.Controllers
                         Year = morMamBulkSaveViewModel.morMamAddManualIncreamentModel.Year
                     };
                     // The returned count is shown to the user as the number of people credited.
-                    int num = await morMamService.MorMamAddManualIncreament(incrementViewModel);
+                    int creditedCount = await morMamService.MorMamAddManualIncreament(incrementViewModel);
                     return Json(new
                     {
                         isValid = true,
-                        message = $"{Properties.Resources.KaradexIncreament} {Properties.Resources.For} {num} {Properties.Resources.Person} {Properties.Resources.Done}".ToCurrentCultureNumber()
+                        message = $"{Properties.Resources.KaradexIncreament} {Properties.Resources.For} {creditedCount} {Properties.Resources.Person} {Properties.Resources.Done}".ToCurrentCultureNumber()
                     });
                 }
                 catch (Exception ex)
