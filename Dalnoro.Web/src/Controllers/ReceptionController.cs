@@ -84,12 +84,11 @@ namespace Dalnoro.Web.Controllers
             var model = new List<ReceiveReceptionModalViewModel>();
             foreach (var request in requests)
             {
-                var request1 = request;
                 var receiveReceptionModalViewModel = new ReceiveReceptionModalViewModel()
                 {
                     NameFamily = request.Name + " " + request.Family,
                     EmpNo = request.EmpNo,
-                    SectionTitle = employees.FirstOrDefault(x => x.Emp_No == request1.EmpNo)?.SectionTitle,
+                    SectionTitle = employees.FirstOrDefault(x => x.Emp_No == request.EmpNo)?.SectionTitle,
                     GuestName = request.MissionTools,
                     RequestId = request.RequestId
                 };
@@ -126,12 +125,11 @@ namespace Dalnoro.Web.Controllers
             var model = new List<ReceiveReceptionModalViewModel>();
             foreach (var request in requests)
             {
-                var request1 = request;
                 var receiveReceptionModalViewModel = new ReceiveReceptionModalViewModel()
                 {
                     NameFamily = request.Name + " " + request.Family,
                     EmpNo = request.EmpNo,
-                    SectionTitle = employees.FirstOrDefault(x => x.Emp_No == request1.EmpNo)?.SectionTitle,
+                    SectionTitle = employees.FirstOrDefault(x => x.Emp_No == request.EmpNo)?.SectionTitle,
                     GuestName = request.MissionTools,
                     RequestId = request.RequestId,
                     Description = request.Description
