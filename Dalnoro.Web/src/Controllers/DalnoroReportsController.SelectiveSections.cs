@@ -30,19 +30,19 @@ namespace Dalnoro.Web.Controllers
     /// </summary>
     private void InitializeSelectionModel(SelectiveSectionsReportModel model)
     {
-      PersianDateTime manned = PersianDateTime.Now;
-      var dtoParamFile = CachedParams.GetParamFile((manned).Year, (manned).Month);
+      PersianDateTime now = PersianDateTime.Now;
+      var dtoParamFile = CachedParams.GetParamFile((now).Year, (now).Month);
 
       // Year, month and report type are reset only on first load, so values the user posted back
       // are kept.
       if (!ViewBag.IsPostBack)
       {
-        model.Year = manned.Year;
-        model.Month = manned.Month;
+        model.Year = now.Year;
+        model.Month = now.Month;
         model.ReportType = ReportsType5Enum.Karkard;
       }
 
-      var query = new List<KeyValuePair<int, string>>()
+      var sortingItems = new List<KeyValuePair<int, string>>()
       {
         new KeyValuePair<int, string>((int)ReportsOrderByItemEnum.EmpNo,CachedParams.EmpNoTitle),
         new KeyValuePair<int, string>((int)ReportsOrderByItemEnum.FamilyAndName,Resources.FamilyAndName),
@@ -51,9 +51,9 @@ namespace Dalnoro.Web.Controllers
       // Sorting by national id is offered only when the parameter file for the current month
       // allows national codes to be shown.
       if (dtoParamFile.NationCodeView)
-        query.Add(new KeyValuePair<int, string>((int)ReportsOrderByItemEnum.NationCode, Resources.NationalId));
+        sortingItems.Add(new KeyValuePair<int, string>((int)ReportsOrderByItemEnum.NationCode, Resources.NationalId));
 
-      model.SortingItems = query;
+      model.SortingItems = sortingItems;
 
       model.SeparationItems = new List<KeyValuePair<int, string>>()
       {
