@@ -45,13 +45,13 @@ namespace Dalnoro.Web.Controllers
             {
                 // On the first load the default year is the year before today, whether or not today
                 // is on or after this year's financial-year start.
-                bool d = nowpersiandate.CompareTo(shoroue) >= 0;
-                bool v = nowpersiandate.CompareTo(shoroue) < 0;
-                if (d)
+                bool isOnOrAfterStart = nowpersiandate.CompareTo(shoroue) >= 0;
+                bool isBeforeStart = nowpersiandate.CompareTo(shoroue) < 0;
+                if (isOnOrAfterStart)
                 {
                     impMorBaseModel.Year = now.Year - 1;
                 }
-                else if (v)
+                else if (isBeforeStart)
                 {
                     impMorBaseModel.Year = now.Year - 1;
                 }
@@ -62,8 +62,8 @@ namespace Dalnoro.Web.Controllers
                     string from = new PersianDateTime(impMorBaseModel.Year, financialYearStart, financialYearEnd).ToShortDateString().ToCurrentCultureNumber();
                     // The range ends the day before the same start date in the following year, so
                     // a 0321 start in year Y runs from Y/3/21 to Y+1/3/20.
-                    string tooo = new PersianDateTime((impMorBaseModel.Year + 1), financialYearStart, financialYearEnd).AddDays(-1).ToShortDateString().ToCurrentCultureNumber();
-                    ViewBag.financialYear = "سال مالی شما از تاریخ " + from + " الی  " + tooo + " در نظر گرفته میشود.";
+                    string to = new PersianDateTime((impMorBaseModel.Year + 1), financialYearStart, financialYearEnd).AddDays(-1).ToShortDateString().ToCurrentCultureNumber();
+                    ViewBag.financialYear = "سال مالی شما از تاریخ " + from + " الی  " + to + " در نظر گرفته میشود.";
                 }
             }
 
@@ -96,7 +96,7 @@ namespace Dalnoro.Web.Controllers
             // The setting is joined to a fixed year to form a yyyyMMdd-style number, so 0321 gives
             // 13960321, and only its month and day are used below.
             int.TryParse($"1396{financialYearString}", out date);
-            bool create = PersianDateTime.TryParse(date, out result);
+            bool parsed = PersianDateTime.TryParse(date, out result);
             // The warning is set when the parsed start is not the first day of a month, or is past
             // the minimum value and not in the first month.
             if ((result > PersianDateTime.MinValue && result.Month != 1) || result.Day != 1)
