@@ -177,8 +177,7 @@ namespace Dalnoro.Web.Assets.ClientsServices
             var availableEmployeeCount =  await _employeeService.GetEmployeeCountAsync(sispc);
             // Users who can see at most one employee always get null, whatever page is stored.
             if (availableEmployeeCount <= 1) return null;
-            var userHaveMultiEmployee = await lastPageSettingTask;
-            return userHaveMultiEmployee;
+            return await lastPageSettingTask;
         }
 
         public void ClearUserSetting(WebUserProfileSettingCodesEnumeration settingCode)
