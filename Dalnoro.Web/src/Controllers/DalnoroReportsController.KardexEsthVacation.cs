@@ -100,10 +100,10 @@ namespace Dalnoro.Web.Controllers
 
         private void SetKardexEsthOptions(KardexEsthReportModel model)
         {
-            var pc = PersianDateTime.Now;
+            var now = PersianDateTime.Now;
             // Options are read from the parameter file of the current Persian year and month, not
             // of the period chosen on the form.
-            var paramFile = CachedParams.GetParamFile(pc.Year, pc.Month);
+            var paramFile = CachedParams.GetParamFile(now.Year, now.Month);
             // The start date of the kardex reaches the view as a short date integer, taken from
             // the parameter file date M_M_Date.
             ViewBag.StartDateOfKardex = PersianDateTime.Parse(paramFile.M_M_Date).ToShortDateInt();
@@ -140,8 +140,8 @@ namespace Dalnoro.Web.Controllers
 
         private static void SetKardexEsthInIntervalOptions(KardexEsthInIntervalReportModel model)
         {
-            var pc = PersianDateTime.Now;
-            var paramFile = CachedParams.GetParamFile(pc.Year, pc.Month);
+            var now = PersianDateTime.Now;
+            var paramFile = CachedParams.GetParamFile(now.Year, now.Month);
             // The M_M_Date from the current month's parameter file is kept on the model as a short
             // date string, so it is posted back and printed in the report header.
             model.MmDate = PersianDateTime.Parse(paramFile.M_M_Date).ToShortDateString();
@@ -239,8 +239,8 @@ namespace Dalnoro.Web.Controllers
         /// </summary>
         private static void SetDailyVacationMissionOptions(DailyVacationMissionReportModel model)
         {
-            var pc = PersianDateTime.Now;
-            var paramFile = CachedParams.GetParamFile(pc.Year, pc.Month);
+            var now = PersianDateTime.Now;
+            var paramFile = CachedParams.GetParamFile(now.Year, now.Month);
             model.SortingItems = new List<KeyValuePair<int, string>>()
             {
                new KeyValuePair<int, string>((int)ReportsOrderByItemEnum.EmpNo,CachedParams.EmpNoTitle),
