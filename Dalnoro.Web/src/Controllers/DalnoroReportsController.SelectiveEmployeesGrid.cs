@@ -52,12 +52,12 @@ namespace Dalnoro.Web.Controllers
 			// filter is present.
 			ViewBag.SelectedSectionNumbersInJsonFormat = "[]";
 
-			var g = MdsGridViewHelper.CreateGridViewCriteria<DtoEmployeeSummaryInformation>(filteringString, sortingString, pageNumber, 10, new List<string>());
+			var gridViewCriteria = MdsGridViewHelper.CreateGridViewCriteria<DtoEmployeeSummaryInformation>(filteringString, sortingString, pageNumber, 10, new List<string>());
 
 			// Without a sort from the cookie, order by Emp_No so paging stays stable between
 			// requests.
-			if (g.SortCondition == null)
-				g.SortCondition = SortCondition<DtoEmployeeSummaryInformation>.OrderBy(c => c.Emp_No);
+			if (gridViewCriteria.SortCondition == null)
+				gridViewCriteria.SortCondition = SortCondition<DtoEmployeeSummaryInformation>.OrderBy(c => c.Emp_No);
 
 			var s = MdsGridViewHelper.GetPropertyValueFromFilterString(filteringString, "IsCut");
 			if (!string.IsNullOrWhiteSpace(filteringString))
@@ -76,20 +76,20 @@ namespace Dalnoro.Web.Controllers
 							JsonConvert.SerializeObject(selectedSectionNumbers);
 				}
 			}
-			var leftData = await employeeService.EmployeeGetListSummaryInformationWithNoFilterAsync(g);
+			var leftData = await employeeService.EmployeeGetListSummaryInformationWithNoFilterAsync(gridViewCriteria);
 			// A saved page past the end of the current result set returns no rows; fall back to
 			// page 1 and reload so the grid is not left empty.
 			if (pageNumber > 1 && leftData.Count == 0)
 			{
 				pageNumber = 1;
-				g.PaginationData.PageNumber = 1;
-				leftData = await employeeService.EmployeeGetListSummaryInformationWithNoFilterAsync(g);
+				gridViewCriteria.PaginationData.PageNumber = 1;
+				leftData = await employeeService.EmployeeGetListSummaryInformationWithNoFilterAsync(gridViewCriteria);
 			}
 			// The total count is queried only when there may be more than one page: on page 2 or
 			// later, or when this page came back full (10 rows). Otherwise the count stays 0, so a
 			// single short first page skips the extra query.
 			var dataNumber = pageNumber >= 2 || leftData.Count >= 10
-			? await employeeService.EmployeeGetCountWithSummaryPredicateWithNoFilterAsync(g)
+			? await employeeService.EmployeeGetCountWithSummaryPredicateWithNoFilterAsync(gridViewCriteria)
 			: 0;
 
 			var retValue = new MdsKnockoutGridViewModel { Rows = new List<Dictionary<object, object>>() };
