@@ -25,13 +25,13 @@ namespace Dalnoro.Web {
             if (fault == null || fault.Detail == null)
                 return e;
 
-            var exx = new DalnoroWebException {
+            var webException = new DalnoroWebException {
                 ExceptionMessages = new List<string>()
             };
             // The wrapper holds exactly one message, taken from the detail's status.
-            exx.ExceptionMessages.Add(fault.Detail.GetStatusMessage());
+            webException.ExceptionMessages.Add(fault.Detail.GetStatusMessage());
 
-            return exx;
+            return webException;
         }
 
         /// <summary>
