@@ -406,10 +406,10 @@ namespace Dalnoro.Web.Controllers
                         // here and is still added as a condition.
                         if (string.IsNullOrWhiteSpace(model.SelectedSecNoInJsonFormat) == false)
                         {
-                            var empsec =
+                            var selectedSecNos =
                                 JsonConvert.DeserializeObject<List<int>>(model.SelectedSecNoInJsonFormat);
                             @servicePredicateEmployee.Criteria = @servicePredicateEmployee.Criteria.And(p => p.Sec_No,
-                                OperatorEnum.Equal, empsec);
+                                OperatorEnum.Equal, selectedSecNos);
                         }
 
 
@@ -542,10 +542,10 @@ namespace Dalnoro.Web.Controllers
 
                         if (string.IsNullOrWhiteSpace(selectedSecNoInJsonFormat) == false)
                         {
-                            var empsec =
+                            var selectedSecNos =
                                 JsonConvert.DeserializeObject<List<short>>(selectedSecNoInJsonFormat);
                             @servicePredicateEmployee.Criteria = @servicePredicateEmployee.Criteria.And(p => p.Sec_No,
-                                OperatorEnum.Equal, empsec);
+                                OperatorEnum.Equal, selectedSecNos);
                         }
 
 
