@@ -49,19 +49,16 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// </summary>
         internal ReportSubtitle FindReportSubtitle(int reportCode,List<string> injectField = null)
         {
-            var outRecord = Database.ReportSubtitles.FirstOrDefault(row => row.ReportCode == reportCode);
-            return outRecord;
+            return Database.ReportSubtitles.FirstOrDefault(row => row.ReportCode == reportCode);
         }
 
         internal IQueryable<ReportSubtitle> QueryByPredicate(ServicePredicateBuilder<ReportSubtitle> predicate)
         {
-            var operationObject = new ReportSubtitleBusinessObject(Database);
-            return operationObject.Search(predicate);
+            return new ReportSubtitleBusinessObject(Database).Search(predicate);
         }
         internal IQueryable<ReportSubtitle> QueryByExpression(System.Linq.Expressions.Expression<Func<ReportSubtitle, bool>> predicate)
         {
-            var operationObject = new ReportSubtitleBusinessObject(Database);
-            return operationObject.Search(predicate);
+            return new ReportSubtitleBusinessObject(Database).Search(predicate);
         }
 
         /// <summary>

@@ -50,9 +50,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         internal Sample FindSample(int sampleCode, List<string> objectsToInclude = null)
         {
-            var newData = QuerySamples(row => row.Code == sampleCode, objectsToInclude).FirstOrDefault();
-
-            return newData;
+            return QuerySamples(row => row.Code == sampleCode, objectsToInclude).FirstOrDefault();
         }
 
         internal List<Sample> QuerySamples(Expression<Func<Sample, bool>> funcFilter, List<string> objectsToInclude = null)
