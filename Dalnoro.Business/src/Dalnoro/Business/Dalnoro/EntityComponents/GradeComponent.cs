@@ -37,13 +37,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var currentGrade = FindGradeByNumber(gradeNumber, null);
             if (currentGrade == null)
                 throw new InputParameterValidationException(OperationResultStatus.EntityNotFound, string.Format("Grade with Grade_No :{0} is not found", gradeNumber));
-            Grade entity = currentGrade;
             using (TransactionScope trnScope = new TransactionScope(TransactionScopeOption.RequiresNew))
             {
-                _gradeBO.Delete(entity);
+                _gradeBO.Delete(currentGrade);
                 // The log entry is written from the entity after Delete has run, inside the same
                 // transaction.
-                logChanges.InsertNewLog(entity, ChangeTypesForLog.Update);
+                logChanges.InsertNewLog(currentGrade, ChangeTypesForLog.Update);
                 trnScope.Complete();
             }
         }

@@ -24,7 +24,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Without a first criteria there is nothing to AND onto, so the builder is left
             // unchanged and hourly workers are not excluded.
             if (predicate?.Criteria == null) return;
-            var newPredicate = predicate;
             var criteria = predicate.Criteria;
             var paramExpression = Expression.Parameter(typeof(Employee), "row");
             // The property is found by reflection, not checked by the compiler. If Emp_Type is
@@ -35,7 +34,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 Expression.Lambda<Func<Employee, int>>(empTypeField, new ParameterExpression[] { paramExpression });
             // The lambda is declared as Func<Employee, int>, so Emp_Type must be int. If the
             // property type differs, Expression.Lambda throws at runtime.
-            newPredicate.AddCriteria(criteria.And(lamda, OperatorEnum.NotEqual, (int)EmpTypeInsuranceTypeEnumeration.CardToCardHourContract));
+            predicate.AddCriteria(criteria.And(lamda, OperatorEnum.NotEqual, (int)EmpTypeInsuranceTypeEnumeration.CardToCardHourContract));
         }
         #endregion
 
@@ -48,14 +47,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public static void ApplyNotHourlyWork(ServicePredicateBuilder<EmployeeSummaryInformation> predicate)
         {
             if (predicate?.Criteria == null) return;
-            var newPredicate = predicate;
             var criteria = predicate.Criteria;
             var paramExpression = Expression.Parameter(typeof(EmployeeSummaryInformation), "row");
             var empTypeField = Expression.MakeMemberAccess(paramExpression,
                 typeof(EmployeeSummaryInformation).GetProperty(nameof(EmployeeSummaryInformation.Emp_Type)));
             var lamda =
                 Expression.Lambda<Func<EmployeeSummaryInformation, int>>(empTypeField, paramExpression);
-            newPredicate.AddCriteria(criteria.And(lamda, OperatorEnum.NotEqual, (int)EmpTypeInsuranceTypeEnumeration.CardToCardHourContract));
+            predicate.AddCriteria(criteria.And(lamda, OperatorEnum.NotEqual, (int)EmpTypeInsuranceTypeEnumeration.CardToCardHourContract));
         }
         #endregion
 
@@ -68,7 +66,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public static void ApplyNotHourlyWork(ServicePredicateBuilder<WorkflowEmployeeSummaryInformation> predicate)
         {
             if (predicate?.Criteria == null) return;
-            var newPredicate = predicate;
             var criteria = predicate.Criteria;
             var paramExpression = Expression.Parameter(typeof(WorkflowEmployeeSummaryInformation), "row");
             // The property name comes from EmployeeSummaryInformation.Emp_Type, but it is looked
@@ -78,7 +75,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 typeof(WorkflowEmployeeSummaryInformation).GetProperty(nameof(EmployeeSummaryInformation.Emp_Type)));
             var lamda =
                 Expression.Lambda<Func<WorkflowEmployeeSummaryInformation, int>>(empTypeField, paramExpression);
-            newPredicate.AddCriteria(criteria.And(lamda, OperatorEnum.NotEqual, (int)EmpTypeInsuranceTypeEnumeration.CardToCardHourContract));
+            predicate.AddCriteria(criteria.And(lamda, OperatorEnum.NotEqual, (int)EmpTypeInsuranceTypeEnumeration.CardToCardHourContract));
         }
         #endregion
 
@@ -91,7 +88,6 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public static void ApplyNotHourlyWork(ServicePredicateBuilder<ViewEmployee> predicate)
         {
             if (predicate?.Criteria == null) return;
-            var newPredicate = predicate;
             var criteria = predicate.Criteria;
             var paramExpression = Expression.Parameter(typeof(ViewEmployee), "row");
             // The property name comes from EmployeeSummaryInformation.Emp_Type, but it is looked
@@ -101,7 +97,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 typeof(ViewEmployee).GetProperty(nameof(EmployeeSummaryInformation.Emp_Type)));
             var lamda =
                 Expression.Lambda<Func<ViewEmployee, int>>(empTypeField, paramExpression);
-            newPredicate.AddCriteria(criteria.And(lamda, OperatorEnum.NotEqual, (int)EmpTypeInsuranceTypeEnumeration.CardToCardHourContract));
+            predicate.AddCriteria(criteria.And(lamda, OperatorEnum.NotEqual, (int)EmpTypeInsuranceTypeEnumeration.CardToCardHourContract));
         }
         #endregion
 
@@ -114,14 +110,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public static void ApplyNotHourlyWork(ServicePredicateBuilder<SelfEmployee> predicate)
         {
             if (predicate?.Criteria == null) return;
-            var newPredicate = predicate;
             var criteria = predicate.Criteria;
             var paramExpression = Expression.Parameter(typeof(SelfEmployee), "row");
             var empTypeField = Expression.MakeMemberAccess(paramExpression,
                 typeof(SelfEmployee).GetProperty(nameof(SelfEmployee.Emp_Type)));
             var lamda =
                 Expression.Lambda<Func<SelfEmployee, int>>(empTypeField, paramExpression);
-            newPredicate.AddCriteria(criteria.And(lamda, OperatorEnum.NotEqual, (int)EmpTypeInsuranceTypeEnumeration.CardToCardHourContract));
+            predicate.AddCriteria(criteria.And(lamda, OperatorEnum.NotEqual, (int)EmpTypeInsuranceTypeEnumeration.CardToCardHourContract));
         }
         #endregion
 

@@ -90,12 +90,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 return;
             }
 
-            var predicateBuilder = predicate;
             Criteria<SelfEmployee> criteria = predicate.Criteria;
 
             // The builder's Predicate is replaced by the extended criteria, so earlier conditions
             // stay and this one is added.
-            predicateBuilder.Criteria = criteria.And<bool>(
+            predicate.Criteria = criteria.And<bool>(
                 row => row.Sys_Active,
                 OperatorEnum.Equal,
                 true);
@@ -135,10 +134,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 return;
             }
 
-            var predicateBuilder = predicate;
             Criteria<Employee> criteria = predicate.Criteria;
 
-            predicateBuilder.Criteria = criteria.And<bool>(
+            predicate.Criteria = criteria.And<bool>(
                 row => row.IsCut,
                 OperatorEnum.Equal,
                 false);
@@ -155,10 +153,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 return;
             }
 
-            var predicateBuilder = predicate;
             Criteria<EmployeeSummaryInformation> criteria = predicate.Criteria;
 
-            predicateBuilder.Criteria = criteria.And<bool>(
+            predicate.Criteria = criteria.And<bool>(
                 row => row.IsCut,
                 OperatorEnum.Equal,
                 false);
@@ -179,10 +176,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 return;
             }
 
-            var predicateBuilder = predicate;
             Criteria<ViewEmployee> criteria = predicate.Criteria;
 
-            predicateBuilder.Criteria = criteria.And<bool>(
+            predicate.Criteria = criteria.And<bool>(
                 row => row.IsCut,
                 OperatorEnum.Equal,
                 false);

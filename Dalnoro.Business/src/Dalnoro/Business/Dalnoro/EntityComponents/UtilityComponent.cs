@@ -62,14 +62,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (predicate == null || predicate.Criteria == null)
                 return;
-            ServicePredicateBuilder<SelfEmployee> newpr = predicate;
             Criteria<SelfEmployee> whereCriteria = predicate.Criteria;
             var row = Expression.Parameter(typeof(SelfEmployee), "row");
             var exp = Expression.Property(row, typeof(SelfEmployee).GetProperty("IsMehman"));
 
             // The NotEqual operator with value true is what is applied here, so the overload name
             // and this comparison are both relevant when changing callers.
-            newpr.Criteria = whereCriteria.And(Expression.Lambda<Func<SelfEmployee, bool>>(exp, row), OperatorEnum.NotEqual, true);
+            predicate.Criteria = whereCriteria.And(Expression.Lambda<Func<SelfEmployee, bool>>(exp, row), OperatorEnum.NotEqual, true);
         }
         /// <summary>
         /// Same shape as ApplyIsNotMehman but keeps rows where IsMehman is true. Null input again
@@ -111,48 +110,44 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
             if (predicate == null || predicate.Criteria == null)
                 return;
-            ServicePredicateBuilder<Employee> newpr = predicate;
             Criteria<Employee> whereCriteria = predicate.Criteria;
             var row = Expression.Parameter(typeof(Employee), "row");
             var exp = Expression.Property(row, typeof(Employee).GetProperty("Sys_Active"));
 
-            newpr.Criteria = whereCriteria.And(Expression.Lambda<Func<Employee, bool>>(exp, row), OperatorEnum.NotEqual, true);
+            predicate.Criteria = whereCriteria.And(Expression.Lambda<Func<Employee, bool>>(exp, row), OperatorEnum.NotEqual, true);
         }
 
         public static void ApplySysActive(ServicePredicateBuilder<EmployeeSummaryInformation> predicate)
         {
             if (predicate == null || predicate.Criteria == null)
                 return;
-            ServicePredicateBuilder<EmployeeSummaryInformation> newpr = predicate;
             Criteria<EmployeeSummaryInformation> whereCriteria = predicate.Criteria;
             var row = Expression.Parameter(typeof(EmployeeSummaryInformation), "row");
             var exp = Expression.Property(row, typeof(EmployeeSummaryInformation).GetProperty("Sys_Active"));
 
-            newpr.Criteria = whereCriteria.And(Expression.Lambda<Func<EmployeeSummaryInformation, bool>>(exp, row), OperatorEnum.NotEqual, true);
+            predicate.Criteria = whereCriteria.And(Expression.Lambda<Func<EmployeeSummaryInformation, bool>>(exp, row), OperatorEnum.NotEqual, true);
         }
 
         public static void ApplySysActive(ServicePredicateBuilder<WorkflowEmployeeSummaryInformation> predicate)
         {
             if (predicate == null || predicate.Criteria == null)
                 return;
-            ServicePredicateBuilder<WorkflowEmployeeSummaryInformation> newpr = predicate;
             Criteria<WorkflowEmployeeSummaryInformation> whereCriteria = predicate.Criteria;
             var row = Expression.Parameter(typeof(WorkflowEmployeeSummaryInformation), "row");
             var exp = Expression.Property(row, typeof(WorkflowEmployeeSummaryInformation).GetProperty("Sys_Active"));
 
-            newpr.Criteria = whereCriteria.And(Expression.Lambda<Func<WorkflowEmployeeSummaryInformation, bool>>(exp, row), OperatorEnum.NotEqual, true);
+            predicate.Criteria = whereCriteria.And(Expression.Lambda<Func<WorkflowEmployeeSummaryInformation, bool>>(exp, row), OperatorEnum.NotEqual, true);
         }
 
         public static void ApplySysActive(ServicePredicateBuilder<ViewEmployee> predicate)
         {
             if (predicate == null || predicate.Criteria == null)
                 return;
-            ServicePredicateBuilder<ViewEmployee> newpr = predicate;
             Criteria<ViewEmployee> whereCriteria = predicate.Criteria;
             var row = Expression.Parameter(typeof(ViewEmployee), "row");
             var exp = Expression.Property(row, typeof(ViewEmployee).GetProperty("Sys_Active"));
 
-            newpr.Criteria = whereCriteria.And(Expression.Lambda<Func<ViewEmployee, bool>>(exp, row), OperatorEnum.NotEqual, true);
+            predicate.Criteria = whereCriteria.And(Expression.Lambda<Func<ViewEmployee, bool>>(exp, row), OperatorEnum.NotEqual, true);
         }
 
         /// <summary>
