@@ -130,20 +130,20 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         #region Dispose
 
-        private bool debugMode;
+        private bool disposed;
 
         protected override void Dispose(bool disposing)
         {
             // The flag is used as a disposed marker. A second call returns here, so base.Dispose
             // runs at most once.
-            if (debugMode)
+            if (disposed)
             {
                 return;
             }
 
             // The flag is set before the base call, so a re-entrant Dispose during base clean-up
             // also returns early.
-            debugMode = true;
+            disposed = true;
 
             base.Dispose(disposing);
         }
