@@ -22,7 +22,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // restriction added in that case.
             if (expression != null)
             {
-                Expression<Func<WorkflowEmployeeSummaryInformation, bool>> res1 = subExpression.And(expression);
+                Expression<Func<WorkflowEmployeeSummaryInformation, bool>> seededExpression = subExpression.And(expression);
                 var parameter = Expression.Parameter(typeof(WorkflowEmployeeSummaryInformation), "row");
                 // Fix_Kar is wrapped in Convert to int so that both sides of Equal have the same
                 // type; if the property's type differs from int, Expression.Equal throws when the
@@ -38,7 +38,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 // Expand is applied after the last And so that the returned tree has LinqKit's
                 // invocations inlined. The caller may then pass the result straight to an Entity
                 // Framework query.
-                return res1.And(extraExpression).Expand<Func<WorkflowEmployeeSummaryInformation, bool>>();
+                return seededExpression.And(extraExpression).Expand<Func<WorkflowEmployeeSummaryInformation, bool>>();
             }
             else
                 return null;
@@ -49,7 +49,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             Expression<Func<ViewEmployee, bool>> subExpression = q => false != true;
             if (expression != null)
             {
-                Expression<Func<ViewEmployee, bool>> res1 = subExpression.And(expression);
+                Expression<Func<ViewEmployee, bool>> seededExpression = subExpression.And(expression);
                 var parameter = Expression.Parameter(typeof(ViewEmployee), "row");
                 // This overload builds the same Convert-to-int comparison for ViewEmployee, so
                 // Fix_Kar is matched against the integer value of FixKarEnumeration.Manual (work entered by hand).
@@ -63,7 +63,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 Expression<Func<ViewEmployee, bool>> extraExpression = Expression.Lambda<Func<ViewEmployee, bool>>(body, parameter);
                 // Expand runs last here too, after both And calls, so the returned tree carries no
                 // unexpanded invocations.
-                return res1.And(extraExpression).Expand<Func<ViewEmployee, bool>>();
+                return seededExpression.And(extraExpression).Expand<Func<ViewEmployee, bool>>();
             }
             else
                 return null;
@@ -173,7 +173,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // A null filter returns null, so no hourly restriction is added.
             if (expression != null)
             {
-                Expression<Func<Employee, bool>> res1 = subExpression.And(expression);
+                Expression<Func<Employee, bool>> seededExpression = subExpression.And(expression);
                 var parameter = Expression.Parameter(typeof(Employee), "row");
                 // Unlike the handwork filters, Emp_Type is compared without a Convert. This only
                 // works while the property is exactly int, matching the int constant.
@@ -182,7 +182,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     Expression.Constant((int)EmployeeTypeEnum.Hourly)
                     );
                 Expression<Func<Employee, bool>> extraExpression = Expression.Lambda<Func<Employee, bool>>(body, parameter);
-                return res1.And(extraExpression).Expand<Func<Employee, bool>>();
+                return seededExpression.And(extraExpression).Expand<Func<Employee, bool>>();
             }
             else
                 return null;

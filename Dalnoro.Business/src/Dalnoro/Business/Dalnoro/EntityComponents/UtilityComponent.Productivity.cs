@@ -43,15 +43,15 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // from the type fails only at run time, when GetMethod returns null.
             var memberExpr = Expression.Property(parameterExpr, typeof(EmployeeSummaryInformation).GetMethod("get_Is_Uniq", new Type[] { }));
 
-            var nullExpr = Expression.Constant(0);
+            var zeroExpr = Expression.Constant(0);
 
             // Is_Uniq is converted to int before the comparison because Expression.Equal needs
             // both operands to be the same type and the constant 0 is an int.
-            Expression<Func<EmployeeSummaryInformation, bool>> filterwhered = Expression.Lambda<Func<EmployeeSummaryInformation, bool>>(
-                            Expression.Equal(Expression.Convert(memberExpr, typeof(int)), nullExpr), parameterExpr);
-            // The final Expand rewrites the Invoke that And places around filterwhered, so the
+            Expression<Func<EmployeeSummaryInformation, bool>> productivityFilter = Expression.Lambda<Func<EmployeeSummaryInformation, bool>>(
+                            Expression.Equal(Expression.Convert(memberExpr, typeof(int)), zeroExpr), parameterExpr);
+            // The final Expand rewrites the Invoke that And places around productivityFilter, so the
             // returned expression is a single translatable lambda.
-            return withprodexpr.And(filterwhered).Expand();
+            return withprodexpr.And(productivityFilter).Expand();
 
         }
 
@@ -72,11 +72,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var parameterExpr = Expression.Parameter(typeof(WorkflowEmployeeSummaryInformation), "row");
             var memberExpr = Expression.Property(parameterExpr, typeof(WorkflowEmployeeSummaryInformation).GetMethod("get_Is_Uniq", new Type[] { }));
 
-            var nullExpr = Expression.Constant(0);
+            var zeroExpr = Expression.Constant(0);
 
-            Expression<Func<WorkflowEmployeeSummaryInformation, bool>> filterwhered = Expression.Lambda<Func<WorkflowEmployeeSummaryInformation, bool>>(
-                            Expression.Equal(Expression.Convert(memberExpr, typeof(int)), nullExpr), parameterExpr);
-            return withprodexpr.And(filterwhered).Expand();
+            Expression<Func<WorkflowEmployeeSummaryInformation, bool>> productivityFilter = Expression.Lambda<Func<WorkflowEmployeeSummaryInformation, bool>>(
+                            Expression.Equal(Expression.Convert(memberExpr, typeof(int)), zeroExpr), parameterExpr);
+            return withprodexpr.And(productivityFilter).Expand();
 
         }
 
@@ -97,11 +97,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var parameterExpr = Expression.Parameter(typeof(ViewEmployee), "row");
             var memberExpr = Expression.Property(parameterExpr, typeof(ViewEmployee).GetMethod("get_Is_Uniq", new Type[] { }));
 
-            var nullExpr = Expression.Constant(0);
+            var zeroExpr = Expression.Constant(0);
 
-            Expression<Func<ViewEmployee, bool>> filterwhered = Expression.Lambda<Func<ViewEmployee, bool>>(
-                            Expression.Equal(Expression.Convert(memberExpr, typeof(int)), nullExpr), parameterExpr);
-            return withprodexpr.And(filterwhered).Expand();
+            Expression<Func<ViewEmployee, bool>> productivityFilter = Expression.Lambda<Func<ViewEmployee, bool>>(
+                            Expression.Equal(Expression.Convert(memberExpr, typeof(int)), zeroExpr), parameterExpr);
+            return withprodexpr.And(productivityFilter).Expand();
 
         }
 
@@ -122,11 +122,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var parameterExpr = Expression.Parameter(typeof(EmployeeCache), "row");
             var memberExpr = Expression.Property(parameterExpr, typeof(EmployeeCache).GetMethod("get_Is_Uniq", new Type[] { }));
 
-            var nullExpr = Expression.Constant(0);
+            var zeroExpr = Expression.Constant(0);
 
-            Expression<Func<EmployeeCache, bool>> filterwhered = Expression.Lambda<Func<EmployeeCache, bool>>(
-                            Expression.Equal(Expression.Convert(memberExpr, typeof(int)), nullExpr), parameterExpr);
-            return withprodexpr.And(filterwhered).Expand();
+            Expression<Func<EmployeeCache, bool>> productivityFilter = Expression.Lambda<Func<EmployeeCache, bool>>(
+                            Expression.Equal(Expression.Convert(memberExpr, typeof(int)), zeroExpr), parameterExpr);
+            return withprodexpr.And(productivityFilter).Expand();
 
         }
     }

@@ -41,7 +41,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // The caller's expression is expanded first so that any nested Invoke calls it carries
             // are inlined before it is combined.
             expression = expression.Expand();
-            var orExpr = PredicateBuilder.And(dynamicExpression, expression);
+            var seededExpression = PredicateBuilder.And(dynamicExpression, expression);
 
             parameterExpression = Expression.Parameter(typeof(WorkflowEmployeeSummaryInformation), "row");
             // Is_Uniq is looked up by name through reflection. If that property is renamed,
@@ -55,7 +55,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 new[] { parameterExpression });
             // The final Expand inlines the Invoke calls that PredicateBuilder.And leaves in the
             // tree, so Entity Framework gets a plain expression it can translate to SQL.
-            return PredicateBuilder.And(orExpr, andExpression).Expand();
+            return PredicateBuilder.And(seededExpression, andExpression).Expand();
         }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var dynamicExpression = Expression.Lambda<Func<ViewEmployee, bool>>(constantExpression,
                 new[] { parameterExpression });
             expression = expression.Expand();
-            var orExpr = PredicateBuilder.And(dynamicExpression, expression);
+            var seededExpression = PredicateBuilder.And(dynamicExpression, expression);
 
             parameterExpression = Expression.Parameter(typeof(ViewEmployee), "row");
             var uniqExpression = Expression.Equal(
@@ -84,7 +84,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 Expression.Constant(1, typeof(int)));
             var andExpression = Expression.Lambda<Func<ViewEmployee, bool>>(uniqExpression,
                 new[] { parameterExpression });
-            return PredicateBuilder.And(orExpr, andExpression).Expand();
+            return PredicateBuilder.And(seededExpression, andExpression).Expand();
         }
 
         public static Expression<Func<EmployeeCache, bool>> ApplySpecialCalendar(
@@ -100,7 +100,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var dynamicExpression = Expression.Lambda<Func<EmployeeCache, bool>>(constantExpression,
                 new[] {parameterExpression});
             expression = expression.Expand();
-            var orExpr = PredicateBuilder.And(dynamicExpression, expression);
+            var seededExpression = PredicateBuilder.And(dynamicExpression, expression);
 
             parameterExpression = Expression.Parameter(typeof (EmployeeCache), "row");
             var uniqExpression = Expression.Equal(
@@ -109,7 +109,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 Expression.Constant(1, typeof(int)));
             var andExpression = Expression.Lambda<Func<EmployeeCache, bool>>(uniqExpression,
                 new[] {parameterExpression});
-            return PredicateBuilder.And(orExpr, andExpression).Expand();
+            return PredicateBuilder.And(seededExpression, andExpression).Expand();
         }
 
         #endregion
