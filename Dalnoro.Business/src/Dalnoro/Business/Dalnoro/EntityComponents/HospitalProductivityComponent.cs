@@ -31,10 +31,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public List<HospitalProductivity> SearchHospitalProductivity(
             ServicePredicateBuilder<HospitalProductivity> predicate)
         {
-            var HospitalProductivityBusinessObject = new HospitalProductivityBusinessObject(Database);
+            var hospitalProductivityBusinessObject = new HospitalProductivityBusinessObject(Database);
             if (predicate == null)
                 throw new InputParameterValidationException(OperationResultStatus.SearchPredicateIsNul);
-            return HospitalProductivityBusinessObject.Search(predicate).ToList();
+            return hospitalProductivityBusinessObject.Search(predicate).ToList();
         }
 
         internal HospitalProductivity FindHospitalProductivity(int hospitalProductivityId, List<string> includes = null)

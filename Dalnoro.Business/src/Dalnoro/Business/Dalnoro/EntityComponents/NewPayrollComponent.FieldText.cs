@@ -39,33 +39,33 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// Builds one export field: the value padded to the branch's width rule, then its
         /// delimiter. A negative width throws from PadLeft.
         /// </summary>
-        private static string BuildFieldText(string rplString, NewDalnoroBranchConfig confi, int worthless, bool isNegative)
+        private static string BuildFieldText(string fieldValue, NewDalnoroBranchConfig branchConfig, int worthless, bool isNegative)
         {
             StringBuilder replaceString = new StringBuilder();
-            PayWorthlessZeroEnumeration worthlessZeroEnumeration = (PayWorthlessZeroEnumeration)confi.PayWorthlessZero;
+            PayWorthlessZeroEnumeration worthlessZeroEnumeration = (PayWorthlessZeroEnumeration)branchConfig.PayWorthlessZero;
             switch (worthlessZeroEnumeration)
             {
                 case PayWorthlessZeroEnumeration.ReplaceByBlanck:
                     // PadLeft never truncates: a value already as long as or longer than worthless
                     // is kept whole, so the column can overflow. Example: "42" with width 5 gives
                     // "   42".
-                    replaceString.Append(rplString.PadLeft(worthless, ' '));
+                    replaceString.Append(fieldValue.PadLeft(worthless, ' '));
                     break;
                 case PayWorthlessZeroEnumeration.ReplaceByZero:
                     // Zero padding goes on the left, after the sign of a negative value, so "-7"
                     // with width 4 becomes "-007".
-                    if (isNegative && rplString.StartsWith("-", StringComparison.Ordinal) && worthless > rplString.Length)
-                        replaceString.Append('-').Append(rplString.Substring(1).PadLeft(worthless - 1, '0'));
+                    if (isNegative && fieldValue.StartsWith("-", StringComparison.Ordinal) && worthless > fieldValue.Length)
+                        replaceString.Append('-').Append(fieldValue.Substring(1).PadLeft(worthless - 1, '0'));
                     else
-                        replaceString.Append(rplString.PadLeft(worthless, '0'));
+                        replaceString.Append(fieldValue.PadLeft(worthless, '0'));
                     break;
                 // Any other worthless-zero setting writes the value unpadded, so the field width
                 // varies from row to row.
                 default:
-                    replaceString.Append(rplString);
+                    replaceString.Append(fieldValue);
                     break;
             }
-            PayFieldDelimeterTypeEnumeration fieldDelimiter = (PayFieldDelimeterTypeEnumeration)confi.PayFieldDelimeterType;
+            PayFieldDelimeterTypeEnumeration fieldDelimiter = (PayFieldDelimeterTypeEnumeration)branchConfig.PayFieldDelimeterType;
             switch (fieldDelimiter)
             {
                 case PayFieldDelimeterTypeEnumeration.Tab:
@@ -75,7 +75,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // With the Comma setting the separator comes from PayFieldDelimeter,
                     // not a literal comma; a null or empty value falls back to a tab so fields
                     // stay split.
-                    replaceString.Append(string.IsNullOrEmpty(confi.PayFieldDelimeter) ? "\t" : confi.PayFieldDelimeter);
+                    replaceString.Append(string.IsNullOrEmpty(branchConfig.PayFieldDelimeter) ? "\t" : branchConfig.PayFieldDelimeter);
                     break;
                 // Other delimiter settings add nothing, so fields run together and only fixed
                 // widths keep them apart.

@@ -76,13 +76,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             var businessObject = new PositionBusinessObject(Database);
             var logChangeDataBusinessObject = new LogChangeDataBusinessObject(Database, SharedParameter);
-            var obj = FindPosition(entity.Pos_No);
-            if (obj == null)
+            var storedPosition = FindPosition(entity.Pos_No);
+            if (storedPosition == null)
                 throw new InputParameterValidationException(OperationResultStatus.EntityNotFound, DalnoroResources.EntityNotFound + entity.Pos_No);
-            DalnoroReflectionHelper.OverWriteAllValues(entity, obj);
+            DalnoroReflectionHelper.OverWriteAllValues(entity, storedPosition);
             using (var transactionScope = new TransactionScope(TransactionScopeAsyncFlowOption.Enabled))
             {
-                var updatedItem = businessObject.Update(obj);
+                var updatedItem = businessObject.Update(storedPosition);
 
                 logChangeDataBusinessObject.InsertNewLog(updatedItem, ChangeTypesForLog.Update);
 
@@ -101,16 +101,16 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             var businessObject = new PositionBusinessObject(Database);
             var logChangeDataBusinessObject = new LogChangeDataBusinessObject(Database, SharedParameter);
-            var obj = FindPosition(positionNumber);
-            if (obj == null)
+            var storedPosition = FindPosition(positionNumber);
+            if (storedPosition == null)
                 throw new InputParameterValidationException(OperationResultStatus.EntityNotFound, DalnoroResources.EntityNotFound + positionNumber);
 
             using (var transactionScope = new TransactionScope(TransactionScopeAsyncFlowOption.Enabled))
             {
 
                 //Update In Database
-                logChangeDataBusinessObject.InsertNewLog(obj, ChangeTypesForLog.Delete);
-                businessObject.Delete(obj);
+                logChangeDataBusinessObject.InsertNewLog(storedPosition, ChangeTypesForLog.Delete);
+                businessObject.Delete(storedPosition);
                 transactionScope.Complete();
             }
 
@@ -160,7 +160,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         {
 
             var validationMessage = new StringBuilder();
-            var ret = new List<OperationResultStatus>();
+            var statuses = new List<OperationResultStatus>();
 
             if (Equals(entity, null))
             {
@@ -168,24 +168,24 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
             if (string.IsNullOrWhiteSpace(entity.Title))
             {
-                ret.Add(OperationResultStatus.EntityTitleIsNullError);
+                statuses.Add(OperationResultStatus.EntityTitleIsNullError);
             }
             if (entity.Pos_No < 200)
             {
-                ret.Add(OperationResultStatus.PositionNumberInvalidError);
+                statuses.Add(OperationResultStatus.PositionNumberInvalidError);
             }
 
             foreach (CustomValidationResult result in CustomValidatorChecker.CheckValidity(entity))
             {
-                ret.Add(result.Status);
+                statuses.Add(result.Status);
                 validationMessage.AppendFormat("\r\n {0}   :  کد عدم اعتباربودن را تبیین می کند {1} پیغام:  {2} ", "CustomValidate", result.Status,
                     result.Status);
             }
 
-            if (ret.Count() > 0)
+            if (statuses.Count() > 0)
             {
                 validationMessage.AppendFormat("\r\n وضعیت غیر قابل قبول  شماره  :{0}", entity.Pos_No);
-                throw new InputParameterValidationException(ret.ToArray(), validationMessage.ToString());
+                throw new InputParameterValidationException(statuses.ToArray(), validationMessage.ToString());
             }
         }
 
