@@ -31,13 +31,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             // Seed of q => true so that PredicateBuilder.And has a left-hand side; ANDing with
             // true leaves the result unchanged.
-            Expression<Func<EmployeeSummaryInformation, bool>> applyuserpredicate = q => true;
+            Expression<Func<EmployeeSummaryInformation, bool>> truePredicate = q => true;
 
             // Expand inlines any Invoke calls in the caller's filter so that Entity Framework can
             // translate the combined tree.
             expression = expression.Expand();
 
-            Expression<Func<EmployeeSummaryInformation, bool>> withprodexpr = LinqKit.PredicateBuilder.And(applyuserpredicate, expression);
+            Expression<Func<EmployeeSummaryInformation, bool>> seededExpression = LinqKit.PredicateBuilder.And(truePredicate, expression);
             var parameterExpr = Expression.Parameter(typeof(EmployeeSummaryInformation), "row");
             // The getter is found by name through reflection, so renaming Is_Uniq or removing it
             // from the type fails only at run time, when GetMethod returns null.
@@ -51,7 +51,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                             Expression.Equal(Expression.Convert(memberExpr, typeof(int)), zeroExpr), parameterExpr);
             // The final Expand rewrites the Invoke that And places around productivityFilter, so the
             // returned expression is a single translatable lambda.
-            return withprodexpr.And(productivityFilter).Expand();
+            return seededExpression.And(productivityFilter).Expand();
 
         }
 
@@ -64,11 +64,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (expression == null)
                 return null;
 
-            Expression<Func<WorkflowEmployeeSummaryInformation, bool>> applyuserpredicate = q => true;
+            Expression<Func<WorkflowEmployeeSummaryInformation, bool>> truePredicate = q => true;
 
             expression = expression.Expand();
 
-            Expression<Func<WorkflowEmployeeSummaryInformation, bool>> withprodexpr = LinqKit.PredicateBuilder.And(applyuserpredicate, expression);
+            Expression<Func<WorkflowEmployeeSummaryInformation, bool>> seededExpression = LinqKit.PredicateBuilder.And(truePredicate, expression);
             var parameterExpr = Expression.Parameter(typeof(WorkflowEmployeeSummaryInformation), "row");
             var memberExpr = Expression.Property(parameterExpr, typeof(WorkflowEmployeeSummaryInformation).GetMethod("get_Is_Uniq", new Type[] { }));
 
@@ -76,7 +76,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             Expression<Func<WorkflowEmployeeSummaryInformation, bool>> productivityFilter = Expression.Lambda<Func<WorkflowEmployeeSummaryInformation, bool>>(
                             Expression.Equal(Expression.Convert(memberExpr, typeof(int)), zeroExpr), parameterExpr);
-            return withprodexpr.And(productivityFilter).Expand();
+            return seededExpression.And(productivityFilter).Expand();
 
         }
 
@@ -89,11 +89,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (expression == null)
                 return null;
 
-            Expression<Func<ViewEmployee, bool>> applyuserpredicate = q => true;
+            Expression<Func<ViewEmployee, bool>> truePredicate = q => true;
 
             expression = expression.Expand();
 
-            Expression<Func<ViewEmployee, bool>> withprodexpr = LinqKit.PredicateBuilder.And(applyuserpredicate, expression);
+            Expression<Func<ViewEmployee, bool>> seededExpression = LinqKit.PredicateBuilder.And(truePredicate, expression);
             var parameterExpr = Expression.Parameter(typeof(ViewEmployee), "row");
             var memberExpr = Expression.Property(parameterExpr, typeof(ViewEmployee).GetMethod("get_Is_Uniq", new Type[] { }));
 
@@ -101,7 +101,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             Expression<Func<ViewEmployee, bool>> productivityFilter = Expression.Lambda<Func<ViewEmployee, bool>>(
                             Expression.Equal(Expression.Convert(memberExpr, typeof(int)), zeroExpr), parameterExpr);
-            return withprodexpr.And(productivityFilter).Expand();
+            return seededExpression.And(productivityFilter).Expand();
 
         }
 
@@ -114,11 +114,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             if (expression == null)
                 return null;
 
-            Expression<Func<EmployeeCache, bool>> applyuserpredicate = q => true;
+            Expression<Func<EmployeeCache, bool>> truePredicate = q => true;
 
             expression = expression.Expand();
 
-            Expression<Func<EmployeeCache, bool>> withprodexpr = LinqKit.PredicateBuilder.And(applyuserpredicate, expression);
+            Expression<Func<EmployeeCache, bool>> seededExpression = LinqKit.PredicateBuilder.And(truePredicate, expression);
             var parameterExpr = Expression.Parameter(typeof(EmployeeCache), "row");
             var memberExpr = Expression.Property(parameterExpr, typeof(EmployeeCache).GetMethod("get_Is_Uniq", new Type[] { }));
 
@@ -126,7 +126,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             Expression<Func<EmployeeCache, bool>> productivityFilter = Expression.Lambda<Func<EmployeeCache, bool>>(
                             Expression.Equal(Expression.Convert(memberExpr, typeof(int)), zeroExpr), parameterExpr);
-            return withprodexpr.And(productivityFilter).Expand();
+            return seededExpression.And(productivityFilter).Expand();
 
         }
     }
