@@ -54,7 +54,7 @@ namespace WorkFlows.SqlDal
             }
             // Rows are filtered by operation only after all of them are read. An empty operations
             // array gives an empty list, and a null one makes Contains throw.
-            return nl.Where(dt1 => operations.Contains(dt1.OperationsID)).ToList();
+            return nl.Where(row => operations.Contains(row.OperationsID)).ToList();
         }
 
         /// <summary>
@@ -80,21 +80,21 @@ namespace WorkFlows.SqlDal
                         // YD is a year and WD a week count from its start: the date is January 1
                         // of YD plus WD*7 days, e.g. YD=2023, WD=3 gives 22 January 2023. A null
                         // YD was mapped to 0, and year 0 makes the DateTime constructor throw.
-                        var dd1 = new DateTime(item.YD, 1, 1).AddDays(item.WD * 7);
+                        var weekDate = new DateTime(item.YD, 1, 1).AddDays(item.WD * 7);
                         // WD is overwritten here with the week number ShDate computes for that
                         // date, so the week value read from the database is not kept past this
                         // point.
-                        item.WD = (short)ShDate.DateToWeekNo(dd1);
+                        item.WD = (short)ShDate.DateToWeekNo(weekDate);
                         // The label repeats the computed week, then the ShDate year and month name
                         // of the same date, with a line break before the month.
-                        item.WDName = "هفته " + (short)ShDate.DateToWeekNo(dd1) + " سال " + ShDate.YearOf(dd1) + "\n  " + ShDate.MonthName(ShDate.MonthOf(dd1))  + " ماه";
+                        item.WDName = "هفته " + (short)ShDate.DateToWeekNo(weekDate) + " سال " + ShDate.YearOf(weekDate) + "\n  " + ShDate.MonthName(ShDate.MonthOf(weekDate))  + " ماه";
                         nl.Add(item);
                     }
                 }
             }
             // This is the same operation filter as the monthly report: an empty array gives an
             // empty list.
-            return nl.Where(dt1 => operations.Contains(dt1.OperationsID)).ToList();
+            return nl.Where(row => operations.Contains(row.OperationsID)).ToList();
         }
 
         /// <summary>
@@ -138,11 +138,11 @@ namespace WorkFlows.SqlDal
 
             var myRes = ExecuteDataset("WF_GetTurnoverManager", fromDate, toDate, managerNo, OperationID);
             // This gives one row per distinct manager number and name pair from the first table.
-            var dt1 = myRes.Tables[0].DefaultView.ToTable(true, "CurEmp_NO", "fullName");
+            var managers = myRes.Tables[0].DefaultView.ToTable(true, "CurEmp_NO", "fullName");
             var dt= new List<TurnoverEmgrRow>();
-            foreach (DataRow dr5 in dt1.Rows)
+            foreach (DataRow manager in managers.Rows)
             {
-                var item = new TurnoverEmgrRow { CurEmp_NO = dr5["CurEmp_NO"].CastInt(), ManagerName = dr5["fullName"].ToString() };
+                var item = new TurnoverEmgrRow { CurEmp_NO = manager["CurEmp_NO"].CastInt(), ManagerName = manager["fullName"].ToString() };
                 // Only the first row for this manager and status is used, so one grouped row per
                 // pair is expected.
                 var myDataRow = myRes.Tables[0].Select(string.Format("CurEmp_NO={0} and IsFinalApproved Is null", item.CurEmp_NO));
@@ -405,7 +405,7 @@ namespace WorkFlows.SqlDal
 
             // This builds the distinct list of managers. A manager number that comes with two
             // different names would give two output rows.
-            var dt1 = dtReq.DefaultView.ToTable(true, "CurEmp_NO", "fullName");
+            var managers = dtReq.DefaultView.ToTable(true, "CurEmp_NO", "fullName");
             var dt = new DataTable();
 
             dt.Columns.Add("Emp_No", typeof(int));
@@ -419,7 +419,7 @@ namespace WorkFlows.SqlDal
             dt.Columns.Add("ErrorCount", typeof(string));
             dt.Columns.Add("TotalRequest", typeof(int));
 
-            foreach (DataRow manager in dt1.Rows)
+            foreach (DataRow manager in managers.Rows)
             {
                 var empNo = manager["CurEmp_NO"].CastInt();
                 var dr = dt.NewRow();
