@@ -779,10 +779,10 @@ namespace WorkFlows.SqlDal
                 : (int)EnoughLimitValue(empNo, startDate, cardNo, duration);
             if (retValue >= 0)
             {
-                var dr1 = WorkFlowsDatabase.Instance.WFCardType.Get(cardNo);
+                var cardType = WorkFlowsDatabase.Instance.WFCardType.Get(cardNo);
                 // The oldest start date allowed is today minus RequestValidDays. For example, with
                 // 7 valid days, a request made on the 20th may start on the 13th or later.
-                var sDate = DateTime.Now.AddDays((-1) * dr1.RequestValidDays).Date;
+                var sDate = DateTime.Now.AddDays((-1) * cardType.RequestValidDays).Date;
 
                 // A duration containing '-' is let through even when it starts before the valid
                 // window.
@@ -790,7 +790,7 @@ namespace WorkFlows.SqlDal
                 {
                     // GetInProgressRequestsCount returns -1 or 0 when it cannot count, and both
                     // pass this check.
-                    if (dr1.LimitCount >= GetInProgressRequestsCount(empNo, (WFCardTypeEnum)dr1.CardTypeCode, startDate, endDate))
+                    if (cardType.LimitCount >= GetInProgressRequestsCount(empNo, (WFCardTypeEnum)cardType.CardTypeCode, startDate, endDate))
                     {
                         var dtoinfo = WorkFlowsDatabase.Instance.Employee.GetSummaryInfoByEmpNo(empNo);
                         if (dtoinfo == null)
@@ -871,7 +871,7 @@ namespace WorkFlows.SqlDal
 
                 // An email goes to the manager only after a successful insert, and only for card
                 // types that have SE2M set.
-                if (retValue > 0 && dr1.SE2M)
+                if (retValue > 0 && cardType.SE2M)
                 {
                     var dtoEmployee = WorkFlowsDatabase.Instance.Employee.GetSummaryInfoByEmpNo(new List<int> { managerEmpNo, empNo }, null, null);
                     int empNoManager = managerEmpNo;
@@ -888,7 +888,7 @@ namespace WorkFlows.SqlDal
                             ActionId = (int)actionE,
                             FullName = dtoSelf.NameFamily,
                             RequestId = retValue,
-                            Title = dr1.Title,
+                            Title = cardType.Title,
                             StartDate = startDate,
                             EndDate = endDate,
                             StartHour = startHour ?? 0,
@@ -939,8 +939,8 @@ namespace WorkFlows.SqlDal
                 : (int)EnoughLimitValue(empNo, startDate, cardNo, duration);
             if (retValue >= 0)
             {
-                var dr1 = WorkFlowsDatabase.Instance.WFCardType.Get(cardNo);
-                var sDate = DateTime.Now.AddDays((-1) * dr1.RequestValidDays).Date;
+                var cardType = WorkFlowsDatabase.Instance.WFCardType.Get(cardNo);
+                var sDate = DateTime.Now.AddDays((-1) * cardType.RequestValidDays).Date;
                 if (startDate >= sDate || duration.Contains('-'))
                 {
                     short? nStatus = status != 0 ? (short)status : (short?)null;
@@ -1185,9 +1185,9 @@ namespace WorkFlows.SqlDal
         public RequestSaveErrorEnum EnoughLimitValue(int empNo, DateTime sdate, short cardNo, string duration)
         {
             var retVal = RequestSaveErrorEnum.Seccess;
-            var dr1 = WorkFlowsDatabase.Instance.Cards.GetDataByCardNo(cardNo);
-            var isDay = Convert.ToBoolean(dr1["IsDay"]);
-            var limitValue = Convert.ToInt32(dr1["WF_LimitValue"]);
+            var card = WorkFlowsDatabase.Instance.Cards.GetDataByCardNo(cardNo);
+            var isDay = Convert.ToBoolean(card["IsDay"]);
+            var limitValue = Convert.ToInt32(card["WF_LimitValue"]);
             if (isDay)
             {
                 // A duration that is not a number parses as 0, so the request is checked as if it
