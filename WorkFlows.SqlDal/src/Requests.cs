@@ -2830,14 +2830,14 @@ namespace WorkFlows.SqlDal
                     }
                 }
 
-                int i2 = 0; // میزان درخواست موجود و در حال بررسی ...
+                int inProgressAmount = 0; // میزان درخواست موجود و در حال بررسی ...
 
                 if (LimitSEzPerMonth < 999)
                 {
-                    DtoOverSummaryInfo ccr;
+                    DtoOverSummaryInfo employeeSummary;
                     try
                     {
-                        ccr =
+                        employeeSummary =
                             WFService.OversCalculateSummaryInfo(empNoPredicate,
                                 dd[0], dd[1],
                                 GeoupingFieldForOverSumEnumeration.Employee)
@@ -2845,7 +2845,7 @@ namespace WorkFlows.SqlDal
                     }
                     catch
                     {
-                        ccr = new DtoOverSummaryInfo();
+                        employeeSummary = new DtoOverSummaryInfo();
                     }
 
                     int amount;
@@ -2853,26 +2853,26 @@ namespace WorkFlows.SqlDal
                     // overtime. Otherwise only the plain overtime total counts.
                     if (CurrentParamFile.DailyOverType)
                     {
-                        amount = (ccr == null
+                        amount = (employeeSummary == null
                             ? 0
-                            : DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(ccr.SumOfOversForAfterTime) +
-                              DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(ccr.SumOfOversForPrevTime));
+                            : DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(employeeSummary.SumOfOversForAfterTime) +
+                              DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(employeeSummary.SumOfOversForPrevTime));
                     }
                     else
                     {
-                        amount = ccr == null
+                        amount = employeeSummary == null
                             ? 0
                             : DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(
-                                ccr.SumOfOversForOverTime);
+                                employeeSummary.SumOfOversForOverTime);
                     }
 
-                    i2 = 0;
-                    ap.Used = amount + i2;
+                    inProgressAmount = 0;
+                    ap.Used = amount + inProgressAmount;
                     ap.ErrorMessage = ap.ErrorMessage + GetErroAccess("دوره جاری", ap.Used.ToTimeFormat())
                                       + Environment.NewLine;
                     // Denied when used plus requested exceeds the quota. For example, 600 used
                     // plus 180 requested is more than a 720 limit.
-                    if (ap.Limited < amount + DurationMinute + i2)
+                    if (ap.Limited < amount + DurationMinute + inProgressAmount)
                     {
                         ap.HaveAccessPerMonth = false;
                     }
@@ -2884,46 +2884,46 @@ namespace WorkFlows.SqlDal
 
                 if (IsSectionBudgetControl)
                 {
-                    DtoOverSummaryInfo edg;
+                    DtoOverSummaryInfo sectionSummary;
                     try
                     {
-                        edg = WFService.OversCalculateSummaryInfo(secNoPredicate,
+                        sectionSummary = WFService.OversCalculateSummaryInfo(secNoPredicate,
                                 dd[0],
                                 dd[1], GeoupingFieldForOverSumEnumeration.Section)
                             .FirstOrDefault();
                     }
                     catch
                     {
-                        edg = new DtoOverSummaryInfo();
+                        sectionSummary = new DtoOverSummaryInfo();
                     }
 
                     int sectionAmount;
                     if (CurrentParamFile.DailyOverType)
                     {
-                        sectionAmount = edg == null
+                        sectionAmount = sectionSummary == null
                             ? 0
                             : DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(
-                                  edg.SumOfOversForAfterTime) +
+                                  sectionSummary.SumOfOversForAfterTime) +
                               DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(
-                                  edg.SumOfOversForPrevTime);
+                                  sectionSummary.SumOfOversForPrevTime);
                     }
                     else
                     {
-                        sectionAmount = edg == null
+                        sectionAmount = sectionSummary == null
                             ? 0
                             : DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(
-                                edg.SumOfOversForOverTime);
+                                sectionSummary.SumOfOversForOverTime);
                     }
 
-                    i2 = 0;
-                    ap.UsedSection = sectionAmount + i2;
+                    inProgressAmount = 0;
+                    ap.UsedSection = sectionAmount + inProgressAmount;
                     // The section limit is stored in hours and converted here. For example, 40
                     // hours becomes 2400 minutes.
                     ap.LimitedSection = limit * 60;
                     ap.ErrorMessage = ap.ErrorMessage +
                                       GetErroAccess("دوره جاری", ap.UsedSection.ToTimeFormat(), "ماهیانه بخش ")
                                       + Environment.NewLine;
-                    if (ap.LimitedSection < sectionAmount + DurationMinute + i2)
+                    if (ap.LimitedSection < sectionAmount + DurationMinute + inProgressAmount)
                     {
                         ap.HaveAccessPerMonthAndSection = false;
                     }
