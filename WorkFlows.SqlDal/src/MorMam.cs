@@ -129,8 +129,7 @@ namespace WorkFlows.SqlDal
                 string strSql = "SELECT dbo.Min2Time(SUM(dbo.Time2Min(mm.REQUESTED))) sumTime,count(1) cnt FROM MOR_MAM mm WHERE mm.[Type]=57 AND mm.Inc_Type=2 AND " +
                     $"mm.EMP_NO={empNo} AND " +
                     $"mm.S_DATE >{sdatePersian}"; ;
-                var dr = ExecuteDataRow(CommandType.Text, strSql);
-                return dr;
+                return ExecuteDataRow(CommandType.Text, strSql);
             }
             catch (Exception ex)
             {
@@ -152,8 +151,7 @@ namespace WorkFlows.SqlDal
    mm.E_DATE<>0 AND " +
                     $"  mm.EMP_NO={empNo} AND " +
                     $"  mm.S_DATE >{sdatePersian}";
-                var dr = ExecuteDataRow(CommandType.Text, strSql);
-                return dr;
+                return ExecuteDataRow(CommandType.Text, strSql);
             }
             catch (Exception ex)
             {

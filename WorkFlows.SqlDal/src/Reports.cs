@@ -537,8 +537,7 @@ namespace WorkFlows.SqlDal
                 managerNo = ",";
             // An empty manager list is sent as a comma, the same way as in the manager turnover
             // report.
-            var myRes = ExecuteDataTable("WF_GetRemovedRequests", fromDate, toDate, managerNo);
-            return myRes;
+            return ExecuteDataTable("WF_GetRemovedRequests", fromDate, toDate, managerNo);
         }
 
         public DataTable GetRequestByEmployees(DateTime startDate, DateTime endDate, string employees)
@@ -546,8 +545,7 @@ namespace WorkFlows.SqlDal
             // An empty employee list is sent as a single comma.
             if (employees.IsNullOrEmpty())
                 employees = ",";
-            var myRes = ExecuteDataTable("WF_GetRequestByEmployees", startDate, endDate, employees);
-            return myRes;
+            return ExecuteDataTable("WF_GetRequestByEmployees", startDate, endDate, employees);
         }
 
 

@@ -1102,8 +1102,7 @@ namespace WorkFlows.SqlDal
 
         public int SetManagerKartabl()
         {
-            var retValue = ExecuteNonQuery("WF_SetManagerKartabl", null);
-            return retValue;
+            return ExecuteNonQuery("WF_SetManagerKartabl", null);
         }
 
         public int ChangeCurEmp_NO(int secNo, double managerEmpNo, double oldManagerEmpNo)
