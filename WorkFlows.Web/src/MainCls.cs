@@ -525,8 +525,7 @@ namespace WorkFlows.Web
             if (dr.Length == 0)
                 return new WFCardTypeRow() { IsPermission = false };
 
-            var wcr = new WFCardTypeRow(dr[0]);
-            return wcr;
+            return new WFCardTypeRow(dr[0]);
         }
 
         public DtoSoftwareInformation SoftwareInformation

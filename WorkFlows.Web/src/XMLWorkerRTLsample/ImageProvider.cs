@@ -10,8 +10,7 @@ namespace XMLWorkerRTLsample
         /// </summary>
         public override string GetImageRootPath()
         {
-            string path = System.Environment.GetFolderPath(Environment.SpecialFolder.MyPictures) + "\\";
-            return path;
+            return System.Environment.GetFolderPath(Environment.SpecialFolder.MyPictures) + "\\";
         }
     }
 }

@@ -338,9 +338,7 @@ namespace WorkFlows.Web.Employee.UC
         private bool ValidParamForEmployee(int empNo, int startHour, ref string errMSG)
         {
 
-            bool ret = true;
-
-            return ret;
+            return true;
 
         }
     }
