@@ -68,10 +68,10 @@ namespace WorkFlows.Web.Admin
                 return;
             // Reads the key again from the grid selection rather than from
             // BtnCancel.CommandArgument.
-            int id = ((object)GrdBaseInfo.SelectedDataKey.Values["Id"]).CastInt();
+            int id = GrdBaseInfo.SelectedDataKey.Values["Id"].CastInt();
             // Reasons already referenced by a request are never deleted, so existing requests keep
             // a valid reason. A request keeps the reason code in its ezReasonId, so the code is checked.
-            if (WorkFlowsDatabase.Instance.EzReason.IsExistInRequest(((object)GrdBaseInfo.SelectedDataKey.Values["ReasonCode"]).CastInt()))
+            if (WorkFlowsDatabase.Instance.EzReason.IsExistInRequest(GrdBaseInfo.SelectedDataKey.Values["ReasonCode"].CastInt()))
             {
                 SetErr("شما قادر به حذف نمی باشید");
                 return;
@@ -85,8 +85,8 @@ namespace WorkFlows.Web.Admin
             try
             {
                 lblErr.Visible = false;
-                var result = (BtnSave.CommandArgument == "Edit" ? WorkFlowsDatabase.Instance.EzReason.Update(((object)BtnCancel.CommandArgument).CastInt(), ((object)(EditReasonCode.Text)).CastInt(), EditBaseValue.Text) :
-                    WorkFlowsDatabase.Instance.EzReason.Insert(((object)EditReasonCode.Text).CastInt(), EditBaseValue.Text));
+                var result = (BtnSave.CommandArgument == "Edit" ? WorkFlowsDatabase.Instance.EzReason.Update(BtnCancel.CommandArgument.CastInt(), EditReasonCode.Text.CastInt(), EditBaseValue.Text) :
+                    WorkFlowsDatabase.Instance.EzReason.Insert(EditReasonCode.Text.CastInt(), EditBaseValue.Text));
                 // A negative Id means the DAL reported failure; zero or above counts as success
                 // and triggers a rebind, which also resets the form.
                 if (result.Id >= 0)

@@ -204,7 +204,7 @@ namespace WorkFlows.Web.Admin
 
                 // The section row is updated before any role changes. Its returned
                 // WF_SubstituteEmp_No is used below to drop the substitute role.
-                var RetrieveData = WorkFlowsDatabase.Instance.Sections.Update(SectionNo, newManagerEmpNo, chbSetManager.Checked, chbSetConferment.Checked, overTime, ((string)Edit_Rade.SelectedValue).CastInt(), this.WF_SubstituteEmp_No, chbSetNiabati.Checked);
+                var RetrieveData = WorkFlowsDatabase.Instance.Sections.Update(SectionNo, newManagerEmpNo, chbSetManager.Checked, chbSetConferment.Checked, overTime, Edit_Rade.SelectedValue.CastInt(), this.WF_SubstituteEmp_No, chbSetNiabati.Checked);
 
                 // A changed manager triggers these steps in order. The old manager role is
                 // removed. If a real manager was chosen, that manager is added, the replacement is

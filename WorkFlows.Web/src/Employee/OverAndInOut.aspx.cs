@@ -252,7 +252,7 @@ namespace WorkFlows.Web.Employee
                             }
                             Label lbl = new Label()
                             {
-                                Text = ((object)day.ShiftEndTime).ToTimeFormat(4),
+                                Text = day.ShiftEndTime.ToTimeFormat(4),
                                 CssClass = "lblTimes"
                             };
                             // Holidays replace the shift end time with a holiday label.

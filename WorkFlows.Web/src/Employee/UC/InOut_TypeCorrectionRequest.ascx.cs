@@ -20,7 +20,7 @@ namespace WorkFlows.Web.Employee.UC
         /// selection or holds an empty value, so a plain employee always files for themselves.
         /// </summary>
         private int CurrentEmpNo => EditEmpNo.SelectedIndex >= 0 && EditEmpNo.SelectedValue != ""
-            ? ((string)EditEmpNo.SelectedValue).CastInt()
+            ? EditEmpNo.SelectedValue.CastInt()
             : MC.UserData.EmpNo;
 
         #endregion

@@ -41,7 +41,7 @@ namespace WorkFlows.Web.Employee.UC
                 // The visitor's full name, national ID, mobile and guest count are saved in
                 // general request columns. ControlBinde reads them back from the same columns
                 // (DutyTools, DutyTamin, Distination, TransferCost), so keep both places in step.
-                resultId = MC.RequestInsert(MC.UserData.EmpNo, (int)RequestTypeEnum.VisitorRequest, ActionEnum.Visitor, EditRequestDate.Date, MC.UserData.EmpNo, (int)IoStatusEnum.UnReaded, endTime.ToString(CultureInfo.InvariantCulture), null, Edit_Description.Text, startTime, durationTime, default(StatusEnum), default(IoStatusEnum), null, Edit_Mobile.Text, null, null, null, ((string)Edit_GuestCount.Text).CastInt(), null, false, Edit_FullName.Text, Edit_NationalId.Text, null, Edit_ReserveText1.Text);
+                resultId = MC.RequestInsert(MC.UserData.EmpNo, (int)RequestTypeEnum.VisitorRequest, ActionEnum.Visitor, EditRequestDate.Date, MC.UserData.EmpNo, (int)IoStatusEnum.UnReaded, endTime.ToString(CultureInfo.InvariantCulture), null, Edit_Description.Text, startTime, durationTime, default(StatusEnum), default(IoStatusEnum), null, Edit_Mobile.Text, null, null, null, Edit_GuestCount.Text.CastInt(), null, false, Edit_FullName.Text, Edit_NationalId.Text, null, Edit_ReserveText1.Text);
                 if (resultId > 0)
                 {
                     // Meal rows are written only after a new request gets a positive id. The edit
@@ -51,7 +51,7 @@ namespace WorkFlows.Web.Employee.UC
             }
             else if (PageMode == PageModeEnum.Edit)
             {
-                resultId = WorkFlowsDatabase.Instance.Requests.Update(RequestId, MC.UserData.EmpNo, (int)RequestTypeEnum.VisitorRequest, ActionEnum.Visitor, EditRequestDate.Date, MC.UserData.EmpNo, (int)IoStatusEnum.UnReaded, Edit_Description.Text, startTime, durationTime, endTime.ToString(CultureInfo.InvariantCulture), null, default(StatusEnum), default(IoStatusEnum), "", Edit_Mobile.Text, null, null, null, ((string)Edit_GuestCount.Text).CastInt(), null, false, Edit_FullName.Text, Edit_NationalId.Text, null, Edit_ReserveText1.Text);
+                resultId = WorkFlowsDatabase.Instance.Requests.Update(RequestId, MC.UserData.EmpNo, (int)RequestTypeEnum.VisitorRequest, ActionEnum.Visitor, EditRequestDate.Date, MC.UserData.EmpNo, (int)IoStatusEnum.UnReaded, Edit_Description.Text, startTime, durationTime, endTime.ToString(CultureInfo.InvariantCulture), null, default(StatusEnum), default(IoStatusEnum), "", Edit_Mobile.Text, null, null, null, Edit_GuestCount.Text.CastInt(), null, false, Edit_FullName.Text, Edit_NationalId.Text, null, Edit_ReserveText1.Text);
             }
 
             // An empty message means the save succeeded and the control closes with "OK";
@@ -69,15 +69,15 @@ namespace WorkFlows.Web.Employee.UC
         /// </summary>
         public void RequestVisitorSelfInsert(int requestId)
         {
-            var numFish = ((string)Edit_NumberOfFish1.Text).CastInt();
+            var numFish = Edit_NumberOfFish1.Text.CastInt();
             if (numFish > 0)
             {
-                WorkFlowsDatabase.Instance.RequestVisitorSelf.Insert(requestId, ((string)EditTermCode1.SelectedValue).CastInt(), numFish, ((string)EditRestCode1.SelectedValue).CastShort(), ((string)EditMealCode1.SelectedValue).CastShort());
+                WorkFlowsDatabase.Instance.RequestVisitorSelf.Insert(requestId, EditTermCode1.SelectedValue.CastInt(), numFish, EditRestCode1.SelectedValue.CastShort(), EditMealCode1.SelectedValue.CastShort());
             }
-            numFish = ((string)Edit_NumberOfFish2.Text).CastInt();
+            numFish = Edit_NumberOfFish2.Text.CastInt();
             if (numFish > 0)
             {
-                WorkFlowsDatabase.Instance.RequestVisitorSelf.Insert(requestId, ((string)EditTermCode2.SelectedValue).CastInt(), numFish, ((string)EditRestCode2.SelectedValue).CastShort(), ((string)EditMealCode2.SelectedValue).CastShort());
+                WorkFlowsDatabase.Instance.RequestVisitorSelf.Insert(requestId, EditTermCode2.SelectedValue.CastInt(), numFish, EditRestCode2.SelectedValue.CastShort(), EditMealCode2.SelectedValue.CastShort());
             }
         }
 
@@ -434,7 +434,7 @@ namespace WorkFlows.Web.Employee.UC
         private void FillEditMealCode1()
         {
             // The meal list depends on the restaurant, the term and the request date together.
-            var dt = WorkFlowsDatabase.Instance.MealOrder.GetAll(((string)EditRestCode1.SelectedValue).CastShort(), ((string)EditTermCode1.SelectedValue).CastShort(), EditRequestDate.Date);
+            var dt = WorkFlowsDatabase.Instance.MealOrder.GetAll(EditRestCode1.SelectedValue.CastShort(), EditTermCode1.SelectedValue.CastShort(), EditRequestDate.Date);
             EditMealCode1.DataSource = dt;
             EditMealCode1.DataValueField = "MealCode";
             EditMealCode1.DataTextField = "MealTitle";
@@ -454,7 +454,7 @@ namespace WorkFlows.Web.Employee.UC
         {
             // Same filtering as the first meal row, but using the second row's restaurant and
             // term.
-            var dt = WorkFlowsDatabase.Instance.MealOrder.GetAll(((string)EditRestCode2.SelectedValue).CastShort(), ((string)EditTermCode2.SelectedValue).CastShort(), EditRequestDate.Date);
+            var dt = WorkFlowsDatabase.Instance.MealOrder.GetAll(EditRestCode2.SelectedValue.CastShort(), EditTermCode2.SelectedValue.CastShort(), EditRequestDate.Date);
             EditMealCode2.DataSource = dt;
             EditMealCode2.DataValueField = "MealCode";
             EditMealCode2.DataTextField = "MealTitle";
