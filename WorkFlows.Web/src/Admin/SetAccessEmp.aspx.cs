@@ -167,18 +167,18 @@ namespace WorkFlows.Web.Admin
         /// </summary>
         protected void btnAdd_Click(object sender, ImageClickEventArgs e)
         {
-            var flag = false;
+            var anyGranted = false;
             foreach (GridViewRow gRow in GrdFreeEmployees.Rows)
             {
                 if (((CheckBox)gRow.Cells[0].Controls[1]).Checked)
                 {
                     WorkFlowsDatabase.Instance.WFEmpNotAccessCards.Delete(CardNo, Convert.ToInt32(gRow.Cells[1].Text));
-                    flag = true;
+                    anyGranted = true;
                 }
             }
 
             // The grids are rebound only when something changed.
-            if (!flag) return;
+            if (!anyGranted) return;
             GrdFreeEmployees.BindDataSource();
             GrdUnFreeEmployees.BindDataSource();
         }
@@ -188,16 +188,16 @@ namespace WorkFlows.Web.Admin
         /// </summary>
         protected void btnDel_Click(object sender, ImageClickEventArgs e)
         {
-            var flag = false;
+            var anyRevoked = false;
             foreach (GridViewRow gRow in GrdUnFreeEmployees.Rows)
             {
                 if (((CheckBox)gRow.Cells[0].Controls[1]).Checked)
                 {
                     WorkFlowsDatabase.Instance.WFEmpNotAccessCards.Insert(CardNo, Convert.ToInt32(gRow.Cells[1].Text));
-                    flag = true;
+                    anyRevoked = true;
                 }
             }
-            if (!flag) return;
+            if (!anyRevoked) return;
             GrdFreeEmployees.BindDataSource();
             GrdUnFreeEmployees.BindDataSource();
         }
@@ -288,12 +288,12 @@ namespace WorkFlows.Web.Admin
         /// </summary>
         protected void chb_RalatedCards_SelectedIndexChanged(object sender, EventArgs e)
         {
-            var tmp = chb_RalatedCards.Items.OfType<ListItem>().Where(c => c.Selected).ToList();
-            if (tmp.Any())
+            var selectedCards = chb_RalatedCards.Items.OfType<ListItem>().Where(c => c.Selected).ToList();
+            if (selectedCards.Any())
             {
                 btnSaveCommon.Text = "یکسان سازی با " + EditCards.SelectedItem.Text;
                 btnSaveCommon.Visible = true;
-                string clist = string.Join(" و\r\n", tmp.Select(c => c.Text.Split('(')[0]).ToList());
+                string clist = string.Join(" و\r\n", selectedCards.Select(c => c.Text.Split('(')[0]).ToList());
                 int.TryParse(btnSaveCommon.CommandArgument, out var outResult);
                 btnSaveCommon.ToolTip = string.Format("کلیه افراد سلب شده از  {0} ( {1} نفر ) \\r\\n برای {2} نیز سلب اختیار شوند", EditCards.SelectedItem.Text, outResult, clist);
 

@@ -75,8 +75,8 @@ namespace WorkFlows.Web.WFReports
             // 10 years back.
             for (short i = 10; i > -10; i--)
             {
-                var val1 = (ShDate.CurrentYear() + i).ToString();
-                item = new ListItem(val1, val1);
+                var year = (ShDate.CurrentYear() + i).ToString();
+                item = new ListItem(year, year);
                 EditYearMonthFrom.Items.Add(item);
                 EditYearMonthTo.Items.Add(item);
                 EditYearWeek.Items.Add(item);

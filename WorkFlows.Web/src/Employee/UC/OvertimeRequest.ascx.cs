@@ -124,16 +124,16 @@ namespace WorkFlows.Web.Employee.UC
 
                 string tooltip = string.Empty;
                 lblParallelApprove.Visible = false;
-                int num = WorkFlowsDatabase.Instance.ParallelApprove.GetTooltip(CurrentRequest.RequestId, ref tooltip);
+                int approverCount = WorkFlowsDatabase.Instance.ParallelApprove.GetTooltip(CurrentRequest.RequestId, ref tooltip);
                 // The parallel approver label shows only when more than one approver is reported.
-                if (num > 1)
+                if (approverCount > 1)
                 {
                     lblParallelApprove.Visible = true;
                     lblParallelApprove.ToolTip = tooltip;
                     lblParallelApprove.Text = tooltip.Replace("\n", "<br />");
                     // The label is 15 pixels tall per approver plus one spare line, so 3 approvers
                     // give 60.
-                    lblParallelApprove.Height = (num + 1) * 15;
+                    lblParallelApprove.Height = (approverCount + 1) * 15;
                 }
 
                 // A request that has been referred onward only gets a notice here. The enabled

@@ -65,8 +65,8 @@ namespace WorkFlows.Web.Employee.UC
                     var date = ShDate.StrToDate(dataRowView["ShamsiDate"].ToString());
                     if (date == DateTime.Now.Date)
                         e.Row.CssClass = "selectedDataFileRow";
-                    int.TryParse(dataRowView["DayType"].ToString(), out var i);
-                    switch (i)
+                    int.TryParse(dataRowView["DayType"].ToString(), out var dayType);
+                    switch (dayType)
                     {
                         case 501://تعطیل
                             e.Row.Cells[0].ForeColor = Color.OrangeRed;
@@ -100,23 +100,23 @@ namespace WorkFlows.Web.Employee.UC
                         }
                     }
 
-                    // Entry cells start at index 2 after day name and date; cell i1 maps to the
-                    // data fields numbered i1-1, e.g. cell 2 reads DF1, CardType1, CardNo1.
-                    for (var i1 = 2; i1 < e.Row.Cells.Count - 2; i1++)
+                    // Entry cells start at index 2 after day name and date; cell cellIndex maps to the
+                    // data fields numbered cellIndex-1, e.g. cell 2 reads DF1, CardType1, CardNo1.
+                    for (var cellIndex = 2; cellIndex < e.Row.Cells.Count - 2; cellIndex++)
                     {
-                        int.TryParse(dataRowView["CardType" + (i1 - 1)].ToString(), out var cardType);
-                        int.TryParse(dataRowView["CardNo" + (i1 - 1)].ToString(), out var cardNo);
+                        int.TryParse(dataRowView["CardType" + (cellIndex - 1)].ToString(), out var cardType);
+                        int.TryParse(dataRowView["CardNo" + (cellIndex - 1)].ToString(), out var cardNo);
                         // The entry time has its colon removed to compare as HHmm with StartHour;
                         // an unparsable value gives 0 and never matches.
-                        int.TryParse(dataRowView["DF" + (i1 - 1)].ToString().Replace(":", ""), out var k);
-                        e.Row.Cells[i1].ForeColor = Common.SettingDataFromDataFile(cardType, cardNo);
-                        e.Row.Cells[i1].ToolTip = dataRowView["CardTitle" + (i1 - 1)].ToString();
-                        e.Row.Cells[i1].Attributes.Add("CardNo", cardNo.ToString());
+                        int.TryParse(dataRowView["DF" + (cellIndex - 1)].ToString().Replace(":", ""), out var entryTime);
+                        e.Row.Cells[cellIndex].ForeColor = Common.SettingDataFromDataFile(cardType, cardNo);
+                        e.Row.Cells[cellIndex].ToolTip = dataRowView["CardTitle" + (cellIndex - 1)].ToString();
+                        e.Row.Cells[cellIndex].Attributes.Add("CardNo", cardNo.ToString());
                         if (CurrentRequest.StartDate == date &&
-                            (k > 0) &&
-                            k == CurrentRequest.StartHour)
+                            (entryTime > 0) &&
+                            entryTime == CurrentRequest.StartHour)
                         {
-                            e.Row.Cells[i1].CssClass = "selectedDataFileCell";
+                            e.Row.Cells[cellIndex].CssClass = "selectedDataFileCell";
                             // Clears the today-row style so the matched entry's own highlight
                             // stands out.
                             e.Row.CssClass = "";
