@@ -3096,8 +3096,8 @@ namespace WorkFlows.SqlDal
                                       (reqRow.IsDay && (reqRow.ActionId != 5))
                                           ? sum + " روز"
                                           : sum.ToTimeFormat(), title) + Environment.NewLine;
-                int x = 0;
-                // For day requests that run past a period's end, x is the request's days up to
+                int daysInPeriod = 0;
+                // For day requests that run past a period's end, daysInPeriod is the request's days up to
                 // that end. For example, a request from the 25th with the period ending on the
                 // 30th gives 6.
                 if (reqRow.IsDay && (reqRow.EndDate != null))
@@ -3106,25 +3106,25 @@ namespace WorkFlows.SqlDal
                     if (endPeriod < ((DateTime)reqRow.EndDate))
                     {
                         var startPeriod = Convert.ToDateTime(dr["StartPeriod"]);
-                        x = (endPeriod - reqRow.StartDate).Days + 1;
+                        daysInPeriod = (endPeriod - reqRow.StartDate).Days + 1;
                         // When more than 30 days fall before that end, the count is capped at the
                         // period's own length, or at the days from the period start to the
                         // request's end.
-                        if (x > 30)
+                        if (daysInPeriod > 30)
                         {
                             if (((DateTime)reqRow.EndDate) > (endPeriod))
                             {
-                                x = (endPeriod - startPeriod).Days + 1;
+                                daysInPeriod = (endPeriod - startPeriod).Days + 1;
                             }
                             else
                             {
-                                x = (((DateTime)reqRow.EndDate) - startPeriod).Days + 1;
+                                daysInPeriod = (((DateTime)reqRow.EndDate) - startPeriod).Days + 1;
                             }
                         }
                     }
                 }
 
-                if (sum + x > ap.Limited)
+                if (sum + daysInPeriod > ap.Limited)
                 {
                     ap.HaveAccessPerMonth = false;
                 }
@@ -3146,20 +3146,20 @@ namespace WorkFlows.SqlDal
                     }
 
                     var startPeriod = Convert.ToDateTime(drOver["StartPeriod"]);
-                    var x = (endPeriod - reqRow.StartDate).Days + 1;
-                    if (x > 30)
+                    var daysInPeriod = (endPeriod - reqRow.StartDate).Days + 1;
+                    if (daysInPeriod > 30)
                     {
                         if (((DateTime)reqRow.EndDate) > (endPeriod))
                         {
-                            x = (endPeriod - startPeriod).Days + 1;
+                            daysInPeriod = (endPeriod - startPeriod).Days + 1;
                         }
                         else
                         {
-                            x = (((DateTime)reqRow.EndDate) - startPeriod).Days + 1;
+                            daysInPeriod = (((DateTime)reqRow.EndDate) - startPeriod).Days + 1;
                         }
                     }
 
-                    if (x > ap.Limited)
+                    if (daysInPeriod > ap.Limited)
                     {
                         ap.HaveAccessPerMonth = false;
                     }
