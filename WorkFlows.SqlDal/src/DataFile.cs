@@ -298,20 +298,20 @@ namespace WorkFlows.SqlDal
             foreach (var empWorkProgram in employeeWorkProgramm.DailyInformation)
             {
 
-                DataRow row1 = answer.NewRow();
+                DataRow dayRow = answer.NewRow();
 
-                row1["Emp_NO"] = empNo;
-                row1["ShamsiDate"] = empWorkProgram.DatePersian;
-                row1["ShamsiDayNo"] = empWorkProgram.DatePersian.ToPersianDateFormat();
+                dayRow["Emp_NO"] = empNo;
+                dayRow["ShamsiDate"] = empWorkProgram.DatePersian;
+                dayRow["ShamsiDayNo"] = empWorkProgram.DatePersian.ToPersianDateFormat();
 
-                row1["DayName"] = ShDate.DayName(ShDate.DayOfWeek(empWorkProgram.DatePersian.ToDateTime()));
+                dayRow["DayName"] = ShDate.DayName(ShDate.DayOfWeek(empWorkProgram.DatePersian.ToDateTime()));
 
                 // A missing or Undefined work program is written as day type 0.
                 if (!empWorkProgram.WorkProgramEnum.HasValue ||
                     empWorkProgram.WorkProgramEnum.Value == Dalnoro.SharedConcepts.DalnoroDefinitions.DayStatusEmployeeWorkProgramEnumeration.Undefined)
-                    row1["DayType"] = 0;
+                    dayRow["DayType"] = 0;
                 else
-                    row1["DayType"] = (int)empWorkProgram.WorkProgramEnum;
+                    dayRow["DayType"] = (int)empWorkProgram.WorkProgramEnum;
 
 
                 if (empWorkProgram.DailyMorMam != null)
@@ -322,28 +322,28 @@ namespace WorkFlows.SqlDal
                     // otherwise they stay DBNull.
                     if (tempMorMamCardData != null)
                     {
-                        row1["MorMamTitle"] = tempMorMamCardData.Title;
-                        row1["MorMamCardNo"] = empWorkProgram.DailyMorMam.Type;
-                        row1["MorMamCardType"] = tempMorMamCardData.Card.CardType;
-                        row1["MorMamDuration"] = empWorkProgram.DailyMorMam.StandardRequestedInDays;
+                        dayRow["MorMamTitle"] = tempMorMamCardData.Title;
+                        dayRow["MorMamCardNo"] = empWorkProgram.DailyMorMam.Type;
+                        dayRow["MorMamCardType"] = tempMorMamCardData.Card.CardType;
+                        dayRow["MorMamDuration"] = empWorkProgram.DailyMorMam.StandardRequestedInDays;
                     }
                 }
 
                 if (empWorkProgram.OverCertification != null)
                 {
                     if (empWorkProgram.OverCertification.AfterTime.HasValue)
-                        row1["AfterTime"] = empWorkProgram.OverCertification.AfterTime.Value.ToCompleteTimeFormat();
+                        dayRow["AfterTime"] = empWorkProgram.OverCertification.AfterTime.Value.ToCompleteTimeFormat();
 
                     if (empWorkProgram.OverCertification.PrevTime.HasValue)
-                        row1["PrevTime"] = empWorkProgram.OverCertification.PrevTime.Value.ToCompleteTimeFormat();
+                        dayRow["PrevTime"] = empWorkProgram.OverCertification.PrevTime.Value.ToCompleteTimeFormat();
 
                     if (empWorkProgram.OverCertification.OverTime.HasValue)
-                        row1["OverTime"] = empWorkProgram.OverCertification.OverTime.Value.ToCompleteTimeFormat();
+                        dayRow["OverTime"] = empWorkProgram.OverCertification.OverTime.Value.ToCompleteTimeFormat();
 
                     // OutOfWork is written only when positive, unlike the nullable overtime
                     // fields, which are written whenever they have a value.
                     if (empWorkProgram.OverCertification.OutOfWork > 0)
-                        row1["OutOfWork"] = empWorkProgram.OverCertification.OutOfWork.ToCompleteTimeFormat();
+                        dayRow["OutOfWork"] = empWorkProgram.OverCertification.OutOfWork.ToCompleteTimeFormat();
                 }
 
 
@@ -362,20 +362,20 @@ namespace WorkFlows.SqlDal
 
                     if (tempCardData != null)
                     {
-                        row1["CardType" + i.ToString()] = tempCardData.Card.CardType;
-                        row1["CardNo" + i.ToString()] = tempCardData.Card_No;
+                        dayRow["CardType" + i.ToString()] = tempCardData.Card.CardType;
+                        dayRow["CardNo" + i.ToString()] = tempCardData.Card_No;
 
                         if (dataFileInformation.Duration > 0)
-                            row1["CardTitle" + i.ToString()] = tempCardData.Title + " به مدت " + dataFileInformation.DurationTimeFormatted;
+                            dayRow["CardTitle" + i.ToString()] = tempCardData.Title + " به مدت " + dataFileInformation.DurationTimeFormatted;
                         else
-                            row1["CardTitle" + i.ToString()] = tempCardData.Title;
+                            dayRow["CardTitle" + i.ToString()] = tempCardData.Title;
                     }
 
-                    row1["DF" + i.ToString()] = dataFileInformation.TimeFormatted;
-                    row1["Duration" + i.ToString()] = dataFileInformation.Duration.ToTimeFormat();
+                    dayRow["DF" + i.ToString()] = dataFileInformation.TimeFormatted;
+                    dayRow["Duration" + i.ToString()] = dataFileInformation.Duration.ToTimeFormat();
                 }
 
-                answer.Rows.Add(row1);
+                answer.Rows.Add(dayRow);
 
 
 
@@ -444,10 +444,10 @@ namespace WorkFlows.SqlDal
             foreach (var employeeWorkProgram in detailsList)
             {
 
-                DataRow row1 = answer.NewRow();
+                DataRow employeeRow = answer.NewRow();
 
-                row1["EmpNo"] = employeeWorkProgram.Employee.Emp_No;
-                row1["EmployeeName"] = employeeWorkProgram.Employee.NameFamily;
+                employeeRow["EmpNo"] = employeeWorkProgram.Employee.Emp_No;
+                employeeRow["EmployeeName"] = employeeWorkProgram.Employee.NameFamily;
 
                 // Only the first day is used, since the range passed is the single given date.
                 var empWorkProgram = employeeWorkProgram.DailyInformation.FirstOrDefault();
@@ -462,21 +462,21 @@ namespace WorkFlows.SqlDal
                         if (i > MaxCol)
                             break;
 
-                        row1["DF" + i.ToString()] = dataFileInformation.TimeFormatted;
+                        employeeRow["DF" + i.ToString()] = dataFileInformation.TimeFormatted;
 
                         DtoBranchCard tempCardData = cardData.FirstOrDefault(c => c.Card_No.Equals(dataFileInformation.Status));
 
                         if (tempCardData != null)
                         {
-                            row1["DFTitle" + i.ToString()] = tempCardData.Title;
-                            row1["DFStatus" + i.ToString()] = tempCardData.Card_No;
-                            row1["CardType" + i.ToString()] = tempCardData.Card.CardType;
+                            employeeRow["DFTitle" + i.ToString()] = tempCardData.Title;
+                            employeeRow["DFStatus" + i.ToString()] = tempCardData.Card_No;
+                            employeeRow["CardType" + i.ToString()] = tempCardData.Card.CardType;
                         }
 
                     }
                 }
 
-                answer.Rows.Add(row1);
+                answer.Rows.Add(employeeRow);
             }
 
             return answer;
