@@ -99,7 +99,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
 
                 // Status values outside the enumeration fall back to Nothing, so this never yields
                 // an undefined member.
-                if (Enum.IsDefined(typeof(global::Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration), (object)Status))
+                if (Enum.IsDefined(typeof(global::Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration), Status))
                     status = (global::Dalnoro.SharedConcepts.DalnoroDefinitions.CardNumberEnumeration)Status;
 
                 return status;

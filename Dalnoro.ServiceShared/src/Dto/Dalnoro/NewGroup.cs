@@ -120,7 +120,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
                 // Computed once: after the first read, later changes to Mazad_Time are not
                 // reflected here, because the cache is never cleared when the raw property is set.
                 if ((!Mazad_TimeStandardTime_NULLABLE.HasValue))
-                    Mazad_TimeStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.Mazad_Time);
+                    Mazad_TimeStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Mazad_Time);
                 return (int)Mazad_TimeStandardTime_NULLABLE;
             }
             // Assigning a value overrides the conversion entirely; the getter then returns it as
@@ -140,7 +140,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!Mazad_TimeRzStandardTime_NULLABLE.HasValue))
-                    Mazad_TimeRzStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.Mazad_TimeRz);
+                    Mazad_TimeRzStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Mazad_TimeRz);
                 return (int)Mazad_TimeRzStandardTime_NULLABLE;
             }
             set
@@ -157,7 +157,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!Mazad_TimeRStandardTime_NULLABLE.HasValue))
-                    Mazad_TimeRStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.Mazad_TimeR);
+                    Mazad_TimeRStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Mazad_TimeR);
                 return (int)Mazad_TimeRStandardTime_NULLABLE;
             }
             set
@@ -171,7 +171,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!MaxHolidayWStandardTime_NULLABLE.HasValue))
-                    MaxHolidayWStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.MaxHolidayW);
+                    MaxHolidayWStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.MaxHolidayW);
                 return (int)MaxHolidayWStandardTime_NULLABLE;
             }
             set
@@ -185,7 +185,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!MinHolidOverStandardTime_NULLABLE.HasValue))
-                    MinHolidOverStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.MinHolidOver);
+                    MinHolidOverStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.MinHolidOver);
                 return (int)MinHolidOverStandardTime_NULLABLE;
             }
             set
@@ -199,7 +199,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!MaxHolidOverStandardTime_NULLABLE.HasValue))
-                    MaxHolidOverStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.MaxHolidOver);
+                    MaxHolidOverStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.MaxHolidOver);
                 return (int)MaxHolidOverStandardTime_NULLABLE;
             }
             set
@@ -217,7 +217,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!H_S_TimeStandardTime_NULLABLE.HasValue))
-                    H_S_TimeStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.H_S_Time);
+                    H_S_TimeStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.H_S_Time);
                 return (int)H_S_TimeStandardTime_NULLABLE;
             }
             set
@@ -231,7 +231,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!H_E_TimeStandardTime_NULLABLE.HasValue))
-                    H_E_TimeStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.H_E_Time);
+                    H_E_TimeStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.H_E_Time);
                 return (int)H_E_TimeStandardTime_NULLABLE;
             }
             set
@@ -249,7 +249,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!H_S_TimeRzStandardTime_NULLABLE.HasValue))
-                    H_S_TimeRzStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.H_S_TimeRz);
+                    H_S_TimeRzStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.H_S_TimeRz);
                 return (int)H_S_TimeRzStandardTime_NULLABLE;
             }
             set
@@ -263,7 +263,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!H_E_TimeRzStandardTime_NULLABLE.HasValue))
-                    H_E_TimeRzStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.H_E_TimeRz);
+                    H_E_TimeRzStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.H_E_TimeRz);
                 return (int)H_E_TimeRzStandardTime_NULLABLE;
             }
             set
@@ -281,7 +281,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!Kasr_EsthStandardTime_NULLABLE.HasValue))
-                    Kasr_EsthStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.Kasr_Esth);
+                    Kasr_EsthStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Kasr_Esth);
                 return (int)Kasr_EsthStandardTime_NULLABLE;
             }
             set
@@ -295,7 +295,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!Holiday_KasrEsthStandardTime_NULLABLE.HasValue))
-                    Holiday_KasrEsthStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.Holiday_KasrEsth);
+                    Holiday_KasrEsthStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Holiday_KasrEsth);
                 return (int)Holiday_KasrEsthStandardTime_NULLABLE;
             }
             set
@@ -309,7 +309,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!Holiday_KasrBhStandardTime_NULLABLE.HasValue))
-                    Holiday_KasrBhStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.Holiday_KasrBh);
+                    Holiday_KasrBhStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.Holiday_KasrBh);
                 return (int)Holiday_KasrBhStandardTime_NULLABLE;
             }
             set
@@ -323,7 +323,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!HolidayMissionOvertimeStandardTime_NULLABLE.HasValue))
-                    HolidayMissionOvertimeStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.HolidayMissionOvertime);
+                    HolidayMissionOvertimeStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.HolidayMissionOvertime);
                 return (int)HolidayMissionOvertimeStandardTime_NULLABLE;
             }
             set
@@ -337,7 +337,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!RasmiMissionOvertimeStandardTime_NULLABLE.HasValue))
-                    RasmiMissionOvertimeStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.RasmiMissionOvertime);
+                    RasmiMissionOvertimeStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.RasmiMissionOvertime);
                 return (int)RasmiMissionOvertimeStandardTime_NULLABLE;
             }
             set
@@ -351,7 +351,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!HolidayOffOvertimeStandardTime_NULLABLE.HasValue))
-                    HolidayOffOvertimeStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.HolidayOffOvertime);
+                    HolidayOffOvertimeStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.HolidayOffOvertime);
                 return (int)HolidayOffOvertimeStandardTime_NULLABLE;
             }
             set
@@ -365,7 +365,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!HolidayOtherMorTimeStandardTime_NULLABLE.HasValue))
-                    HolidayOtherMorTimeStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.HolidayOtherMorTime);
+                    HolidayOtherMorTimeStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.HolidayOtherMorTime);
                 return (int)HolidayOtherMorTimeStandardTime_NULLABLE;
             }
             set
@@ -379,7 +379,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
             get
             {
                 if ((!HolidayMissionTimeStandardTime_NULLABLE.HasValue))
-                    HolidayMissionTimeStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes((int)this.HolidayMissionTime);
+                    HolidayMissionTimeStandardTime_NULLABLE = DalnoroDateAndTimeMethods.ConvertTimeDurationToMinutes(this.HolidayMissionTime);
                 return (int)HolidayMissionTimeStandardTime_NULLABLE;
             }
             set

@@ -15,7 +15,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
         /// </summary>
         public NewGrpShiftStandardFormat()
         {
-            this.pPersianDate = new PersianDateTime(((DateTime)this.pDate));
+            this.pPersianDate = new PersianDateTime(this.pDate);
         }
 
         private PersianDateTime pPersianDate;

@@ -18,7 +18,7 @@ namespace Dalnoro.ServiceShared.Dto.Shared
         {
             // Date is still default(DateTime) here, so PersianDate starts as the conversion of
             // that default.
-            persianDate = new PersianDateTime(((DateTime)Date));
+            persianDate = new PersianDateTime(Date);
         }
 
         public int BranchCode { get; set; }

@@ -41,7 +41,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         /// </summary>
         public override int GetHashCode()
         {
-            return (Int32)DayIndex*23 ^ (Int16)DayPlaceEnumeration;
+            return DayIndex*23 ^ (Int16)DayPlaceEnumeration;
         }
 
         public override bool Equals(Object obj)

@@ -19,9 +19,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                // The cast to int truncates any fractional part and overflows outside the int
-                // range before the value is formatted.
-                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((int)SpecCode1Value);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SpecCode1Value);
             }
         }
 
@@ -29,7 +27,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((int)SpecCode2Value);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SpecCode2Value);
             }
         }
 
@@ -37,7 +35,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((int)SpecCode3Value);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SpecCode3Value);
             }
         }
 
@@ -45,7 +43,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((int)SpecCode4Value);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SpecCode4Value);
             }
         }
 
@@ -53,7 +51,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((int)SpecCode5Value);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SpecCode5Value);
             }
         }
 
@@ -61,7 +59,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((int)SpecCode6Value);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SpecCode6Value);
             }
         }
 
@@ -69,7 +67,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((int)SpecCode7Value);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SpecCode7Value);
             }
         }
 
@@ -77,7 +75,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((int)SpecCode8Value);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SpecCode8Value);
             }
         }
 
@@ -85,7 +83,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((int)SpecCode9Value);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SpecCode9Value);
             }
         }
 
@@ -93,7 +91,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration((int)SpecCode10Value);
+                return DalnoroDateAndTimeMethods.ConvertMinutesToTimeDuration(SpecCode10Value);
             }
         }
 

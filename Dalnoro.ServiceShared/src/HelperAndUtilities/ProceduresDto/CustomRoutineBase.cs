@@ -288,7 +288,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
         protected CalenEnum ToCalenEnum(DayStatusCalenEnumeration value)
         {
             CalenEnum result = CalenEnum.None;
-            switch (((DayStatusCalenEnumeration)value))
+            switch (value)
             {
                 case DayStatusCalenEnumeration.IsHoliday:
                     result = CalenEnum.Holiday;
@@ -310,7 +310,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
         protected DayStatusCalenEnumeration ToDayStatusCalenEnum(CalenEnum value)
         {
             DayStatusCalenEnumeration result = DayStatusCalenEnumeration.None;
-            switch (((CalenEnum)value))
+            switch (value)
             {
                 case CalenEnum.Holiday:
                     result = DayStatusCalenEnumeration.IsHoliday;
@@ -332,7 +332,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
         protected WorkDayEnum ToWorkDayEnum(DayStatusEmployeeWorkProgramEnumeration value)
         {
             WorkDayEnum result = WorkDayEnum.None;
-            switch (((DayStatusEmployeeWorkProgramEnumeration)value))
+            switch (value)
             {
                 case DayStatusEmployeeWorkProgramEnumeration.IsMorning:
                     result = WorkDayEnum.IsMorning;
@@ -350,7 +350,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
         protected DayStatusEmployeeWorkProgramEnumeration ToDayStatusEmployeeWorkProgramEnum(WorkDayEnum value)
         {
             DayStatusEmployeeWorkProgramEnumeration result = DayStatusEmployeeWorkProgramEnumeration.None;
-            switch (((WorkDayEnum)value))
+            switch (value)
             {
                 case WorkDayEnum.IsMorning:
                     result = DayStatusEmployeeWorkProgramEnumeration.IsMorning;
