@@ -85,8 +85,8 @@ namespace Dalnoro.SharedConcepts.Dto
 	        {
 	            if (Shift == null)
 	                return 0;
-	            // Narrowing cast; an Id outside the short range wraps silently. No shift gives 0.
-	            return (short)Shift.Shift_No;
+	            // No shift gives 0.
+	            return Shift.Shift_No;
 	        }
 	    }
 
@@ -238,8 +238,8 @@ namespace Dalnoro.SharedConcepts.Dto
 	        get
 	        {
                 var groupDayRelatedInfo = Group;
-				// Narrowing cast as for ShiftNo; no group gives 0.
-				if (groupDayRelatedInfo != null) return (short)groupDayRelatedInfo.Grp_No;
+				// No group gives 0.
+				if (groupDayRelatedInfo != null) return groupDayRelatedInfo.Grp_No;
 	            return 0;
 	        }
 	    }
