@@ -636,7 +636,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                var z = DailyShT +
+                return DailyShT +
                 DailyBh1T +
                 DailyBh2T +
                 DailyBh3T +
@@ -653,8 +653,6 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 DailyByContractT +
                 DailyBimT +
                 DailyZayemanT;
-
-                return z;
             }
         }
 
@@ -718,8 +716,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                var z = CountDailyMors - CountDailyBhAndBimAndZayemanMors;
-                return z;
+                return CountDailyMors - CountDailyBhAndBimAndZayemanMors;
             }
         }
 
@@ -731,7 +728,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                var z = CountDailyShT +
+                return CountDailyShT +
                 CountDailyBh1T +
                 CountDailyBh2T +
                 CountDailyBh3T +
@@ -748,8 +745,6 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 CountDailyByContractT +
                 CountDailyBimT +
                 CountDailyZayemanT;
-
-                return z;
             }
         }
 
@@ -791,14 +786,12 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                var z = CountDailyMam1T +
+                return CountDailyMam1T +
                 CountDailyMam2T +
                 CountDailyMam3T +
                 CountDailyMam4T +
                 CountDailyMam5T +
                 CountDailyMam6T;
-
-                return z;
             }
         }
 
@@ -809,14 +802,12 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                var z = DailyMam1T +
+                return DailyMam1T +
                 DailyMam2T +
                 DailyMam3T +
                 DailyMam4T +
                 DailyMam5T +
                 DailyMam6T;
-
-                return z;
             }
         }
 
@@ -828,7 +819,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                var z = CountHourlyJanbaziT +
+                return CountHourlyJanbaziT +
                 CountHourlySportT +
                 CountHourlyWithSalary1T +
                 CountHourlyWithSalary2T +
@@ -837,8 +828,6 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 CountHourlyBh3T +
                 CountHourlyEducationalT +
                 CountHourlyShT;
-
-                return z;
             }
         }
 
@@ -850,7 +839,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                var z = ValidHourlyJanbaziT +
+                return ValidHourlyJanbaziT +
 
                 ValidHourlySportT +
 
@@ -864,8 +853,6 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
                 ValidHourlyEducationalT +
 
                 ValidHourlyShT;
-
-                return z;
             }
         }
 
@@ -902,14 +889,12 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                var z = ValidHourlyMam1T +
+                return ValidHourlyMam1T +
                 ValidHourlyMam2T +
                 ValidHourlyMam3T +
                 ValidHourlyMam4T +
                 ValidHourlyMam5T +
                 ValidHourlyMam6T;
-
-                return z;
             }
         }
 
@@ -920,14 +905,12 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                var z = CountHourlyMam1T +
+                return CountHourlyMam1T +
                 CountHourlyMam2T +
                 CountHourlyMam3T +
                 CountHourlyMam4T +
                 CountHourlyMam5T +
                 CountHourlyMam6T;
-
-                return z;
             }
         }
 
@@ -938,10 +921,8 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                var z = ValidHourlyMovajahDelayT +
+                return ValidHourlyMovajahDelayT +
                 ValidHourlyServiceDelayT;
-
-                return z;
             }
         }
 
@@ -952,10 +933,8 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                var z = CountHourlyMovajahDelayT +
+                return CountHourlyMovajahDelayT +
                 CountHourlyServiceDelayT;
-
-                return z;
             }
         }
 
