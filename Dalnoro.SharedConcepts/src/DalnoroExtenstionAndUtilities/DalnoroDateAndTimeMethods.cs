@@ -176,8 +176,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
         public static string ConvertTimeDurationToString(int timeDuration, int hourPaddingCount)
         {
             var places = ExtractHourAndMinute(timeDuration);
-            var result = string.Concat(places[0].ToString().PadLeft(hourPaddingCount, '0'), ":", places[1].ToString().PadLeft(2, '0'));
-            return result;
+            return string.Concat(places[0].ToString().PadLeft(hourPaddingCount, '0'), ":", places[1].ToString().PadLeft(2, '0'));
         }
 
         /// <summary>
@@ -620,8 +619,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
         public static int MapTimeDurationToTime(int timeDuration)
         {
             while (timeDuration < 0) timeDuration += 1440;
-            var mappedTime = (timeDuration%1440) == 0 ? 0 : (timeDuration%1440);
-            return mappedTime;
+            return (timeDuration%1440) == 0 ? 0 : (timeDuration%1440);
         }
 
         /// <summary>
@@ -664,8 +662,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
         {
             var dayLengthMinutes = ConvertTimeDurationToMinutes(dayLengthTimeDuration);
             var cardexRemainMinutes = daysCount*dayLengthMinutes;
-            var timeDuration = ExtractHourAndMinuteFromMinutes(cardexRemainMinutes);
-            return timeDuration;
+            return ExtractHourAndMinuteFromMinutes(cardexRemainMinutes);
         }
 
         public static int RoundTimeDuration(int timeDuration, RoundingTypeEnumeration roundType)
@@ -747,8 +744,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
 
         public static System.DateTime GetMiladiDate(int yearPersian, int monthPersian, int dayPersian)
         {
-            var persianDate = new PersianDateTime(yearPersian, monthPersian, dayPersian);
-            return persianDate;
+            return new PersianDateTime(yearPersian, monthPersian, dayPersian);
         }
 
         public static List<int> GetMonthCountBetweenToPersianDate(int startYearPersian, int startMonthPersian, int endYearPersian, int endMonthPersian)
@@ -780,8 +776,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
         public static string GetCurrentPersianDate()
         {
             var persianDate = PersianDateTime.Now;
-            var result = persianDate.ToShortDateString();
-            return result;
+            return persianDate.ToShortDateString();
         }
 
         public static int ConvertToIntPersianDate(this System.DateTime inputParameter)
@@ -920,8 +915,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
             // Anything below eight digits is treated as no date.
             if (numericPersianDate <= 9999999) return string.Empty;
             var persianDatePersian = numericPersianDate.ToPersianDateTime();
-            var result = persianDatePersian.ToShortDateString();
-            return result;
+            return persianDatePersian.ToShortDateString();
         }
 
         public static PersianDateTime ConvertHijriToPersianDateTime(int year, int month, int day = 1, int hour = 0, int minute = 0, int second = 0, int millisecond = 0)
@@ -1134,8 +1128,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
         {
             var persianDateTime = new PersianDateTime(yearMonth / 100, yearMonth % 100, 1);
             var validTime = persianDateTime.AddMonths(1);
-            var combine = CombineYearMonth(validTime.Year, validTime.Month);
-            return combine;
+            return CombineYearMonth(validTime.Year, validTime.Month);
         }
 
         public static int GetDalnoroTime(this System.DateTime dt)

@@ -125,8 +125,7 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
         {
             if (autoCompleteString.IsNullOrEmpty() || autoCompleteString.IndexOf('(') <= 0)
                 return string.Empty;
-            var idsPart = autoCompleteString.Substring(0, autoCompleteString.IndexOf('('));
-            return idsPart;
+            return autoCompleteString.Substring(0, autoCompleteString.IndexOf('('));
         }
 
         /// <summary>

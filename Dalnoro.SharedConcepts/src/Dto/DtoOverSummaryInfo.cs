@@ -27,8 +27,7 @@ namespace Dalnoro.SharedConcepts.Dto
         {
             get
             {
-                int sum = SumOfOversForAfterTime + SumOfOversForBainTime + SumOfOversForOutOfWork + SumOfOversForOverTime + SumOfOversForPrevTime;
-                return sum;
+                return SumOfOversForAfterTime + SumOfOversForBainTime + SumOfOversForOutOfWork + SumOfOversForOverTime + SumOfOversForPrevTime;
             }
         }
 
