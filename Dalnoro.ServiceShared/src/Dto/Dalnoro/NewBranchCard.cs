@@ -41,8 +41,7 @@ namespace Dalnoro.ServiceShared.Dto.Dalnoro
         {
             get
             {
-                var props = new[] { "WF_LimitValue" };
-                return props;
+                return new[] { "WF_LimitValue" };
             }
         }
 
