@@ -32,8 +32,8 @@ namespace Dalnoro.Common
             // A null expression throws here, while the params overload returns an empty list for a
             // null array.
             if (propertyExpression == null) throw new ArgumentNullException(nameof(propertyExpression));
-            var text1 = propertyExpression.Body.ToString();
-            return text1.Remove(0, text1.IndexOf(".", StringComparison.Ordinal) + 1);
+            var bodyText = propertyExpression.Body.ToString();
+            return bodyText.Remove(0, bodyText.IndexOf(".", StringComparison.Ordinal) + 1);
         }
 
         /// <summary>
@@ -48,8 +48,8 @@ namespace Dalnoro.Common
             {
                 for (var i = 0; i < propertyExpression.Length; i++)
                 {
-                    var text1 = propertyExpression[i].Body.ToString();
-                    result.Add(text1.Remove(0, text1.IndexOf(".", StringComparison.Ordinal) + 1));
+                    var bodyText = propertyExpression[i].Body.ToString();
+                    result.Add(bodyText.Remove(0, bodyText.IndexOf(".", StringComparison.Ordinal) + 1));
                 }
             }
 

@@ -12,8 +12,8 @@ namespace Dalnoro.Common
         {
             UnaryExpression body = (UnaryExpression) expression.Body;
             MethodCallExpression operand = (MethodCallExpression) body.Operand;
-            ConstantExpression expression2 = (ConstantExpression) operand.Arguments.Last<Expression>();
-            MemberInfo value = (MemberInfo) expression2.Value;
+            ConstantExpression functionConstant = (ConstantExpression) operand.Arguments.Last<Expression>();
+            MemberInfo value = (MemberInfo) functionConstant.Value;
             return value.Name;
         }
 
@@ -37,9 +37,9 @@ namespace Dalnoro.Common
             if (obj != null)
             {
                 Type t = typeof(T);
-                Type left = typeof(string);
+                Type stringType = typeof(string);
                 foreach (PropertyInfo info in from p in t.GetProperties(BindingFlags.Instance | BindingFlags.Public)
-                    where p.PropertyType == left
+                    where p.PropertyType == stringType
                     select p)
                 {
                     if (info.GetValue(obj) == null)
@@ -55,9 +55,9 @@ namespace Dalnoro.Common
             if (obj != null)
             {
                 Type t = typeof(T);
-                Type left = typeof(string);
+                Type stringType = typeof(string);
                 foreach (PropertyInfo info in from p in t.GetProperties(BindingFlags.Instance | BindingFlags.Public)
-                    where p.PropertyType == left
+                    where p.PropertyType == stringType
                     select p)
                 {
                     string str = info.GetValue(obj) as string;
@@ -68,7 +68,7 @@ namespace Dalnoro.Common
 
         public static T GetNewInstance<T>()
         {
-            T obj2 = Activator.CreateInstance<T>();
+            T instance = Activator.CreateInstance<T>();
             PropertyInfo[] properties = typeof(T).GetProperties();
             for (int i = 0; i < properties.Length; i++)
             {
@@ -79,11 +79,11 @@ namespace Dalnoro.Common
                     DefaultValueAttribute attribute = customAttributes[j] as DefaultValueAttribute;
                     if (attribute != null)
                     {
-                        info.SetValue(obj2, MyConvert.ChangeType(attribute.Value, info.PropertyType));
+                        info.SetValue(instance, MyConvert.ChangeType(attribute.Value, info.PropertyType));
                     }
                 }
             }
-            return obj2;
+            return instance;
         }
 
         public static TAttribute GetAttribute<TAttribute>(this Enum value) where TAttribute: Attribute
@@ -97,7 +97,7 @@ namespace Dalnoro.Common
 
         public static T GetNewInstanceWithDefaults<T>()
         {
-            T obj2 = Activator.CreateInstance<T>();
+            T instance = Activator.CreateInstance<T>();
             PropertyInfo[] properties = typeof(T).GetProperties();
             for (int i = 0; i < properties.Length; i++)
             {
@@ -108,11 +108,11 @@ namespace Dalnoro.Common
                     DefaultValueAttribute attribute = customAttributes[j] as DefaultValueAttribute;
                     if (attribute != null)
                     {
-                        info.SetValue(obj2, attribute.Value, null);
+                        info.SetValue(instance, attribute.Value, null);
                     }
                 }
             }
-            return obj2;
+            return instance;
         }
     }
 }
