@@ -212,13 +212,13 @@ namespace Dalnoro.ServiceShared
                     _ShiftTermTolerance = ConfigurationHelper.GetApplicationSettingValue<byte>("SST");
                     // The byte is widened to int? so it compares against the int constants without
                     // a narrowing cast.
-                    int? _TempDay = _ShiftTermTolerance;
+                    int? configuredTolerance = _ShiftTermTolerance;
                     // Low values fall back to the default rather than the lower bound, so an unset
                     // or too-small setting gets the normal tolerance.
-                    if (_TempDay < Constants.MinShiftTermTolerance)
+                    if (configuredTolerance < Constants.MinShiftTermTolerance)
                         _ShiftTermTolerance = (byte)Constants.DefaultShiftTermTolerance;
                     else
-                        if (_TempDay > Constants.MaxValidShiftTermTolerance)
+                        if (configuredTolerance > Constants.MaxValidShiftTermTolerance)
                         _ShiftTermTolerance = (byte)Constants.MaxValidShiftTermTolerance;
                 }
                 // Never null here, because the branch above always assigns before returning.

@@ -95,13 +95,13 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             {
                 // Each stored error is added as an OperationResultStatus, giving a fresh array on
                 // every read.
-                var d = new List<OperationResultStatus>();
+                var statuses = new List<OperationResultStatus>();
                 foreach (var error in this.employeeErrors)
                 {
-                    d.Add(error.Convert());
+                    statuses.Add(error.Convert());
                 }
 
-                return d.ToArray();
+                return statuses.ToArray();
             }
         }
 

@@ -154,13 +154,13 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
         {
             get
             {
-                var tmp = new List<OperationResultStatus>();
+                var statuses = new List<OperationResultStatus>();
                 foreach (var e in employeeErrors)
                 {
-                    tmp.Add(e.Convert());
+                    statuses.Add(e.Convert());
                 }
 
-                return tmp.ToArray();
+                return statuses.ToArray();
             }
         }
 
