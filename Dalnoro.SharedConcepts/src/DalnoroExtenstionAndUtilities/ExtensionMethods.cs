@@ -253,20 +253,20 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
         {
             var result = s;
             var strResult = s;
-            var array = strResult.Split('/');
+            var dateParts = strResult.Split('/');
 
 
             // Only input with exactly three slash-separated parts is reordered, so "1402/01/15"
             // becomes "15/01/1402". Anything else is returned as is.
-            if (array.Length == 3)
+            if (dateParts.Length == 3)
             {
-                var t = new string[5];
-                t[0] = array[2];
-                t[1] = "/";
-                t[2] = array[1];
-                t[3] = "/";
-                t[4] = array[0];
-                result = string.Concat(t);
+                var reversedParts = new string[5];
+                reversedParts[0] = dateParts[2];
+                reversedParts[1] = "/";
+                reversedParts[2] = dateParts[1];
+                reversedParts[3] = "/";
+                reversedParts[4] = dateParts[0];
+                result = string.Concat(reversedParts);
             }
 
             return result;

@@ -105,21 +105,21 @@ namespace Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities
         public static bool CheckNationalCodeValiditiy(string nationalCode)
         {
             int sum = 0;
-            long num;
-            var canParse = long.TryParse(nationalCode, out num);
+            long remainingDigits;
+            var canParse = long.TryParse(nationalCode, out remainingDigits);
             // Parsing as long strips leading zeros, so the length and digits are checked on the
             // input text and a code starting with zero is still accepted.
-            if (canParse == false || nationalCode.Length != 10 || !nationalCode.All(char.IsDigit) || num >= 9999999999)
+            if (canParse == false || nationalCode.Length != 10 || !nationalCode.All(char.IsDigit) || remainingDigits >= 9999999999)
                 return false;
-            int checkDigit = (int)(num % 10);
-            num /= 10;
+            int checkDigit = (int)(remainingDigits % 10);
+            remainingDigits /= 10;
             // Walks the nine digits left of the check digit from the rightmost one, weighting them
             // 2 to 10. For 0013542419, the digits 1,4,2,4,5,3,1,0,0 give 2+12+8+20+30+18+8+0+0 =
             // 98, and 98 % 11 = 10.
             for (int i = 2; i < 11; i++)
             {
-                sum += (int)(((num % 10)) * i);
-                num /= 10;
+                sum += (int)(((remainingDigits % 10)) * i);
+                remainingDigits /= 10;
             }
             // A remainder of 0 or 1 must equal the check digit itself. Any other remainder r needs
             // a check digit of 11 - r, so the example above expects 1.
