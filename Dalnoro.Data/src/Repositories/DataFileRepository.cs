@@ -27,9 +27,9 @@ namespace Dalnoro.Data.Repositories
                     string whereClause = BuildFilterClause(searchInfo.Filter, "df");
 
                     string sortClause = searchInfo.GetSortStatement(SortColumnNames, "");
-                    string sortClause2 = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
+                    string rowNumberClause = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
                     if (searchInfo.IsPaged())
-                        command = string.Format(CommandSelectWithPaging, whereClause, sortClause, sortClause2);
+                        command = string.Format(CommandSelectWithPaging, whereClause, sortClause, rowNumberClause);
                     else
                         command = string.Format(CommandSelect, whereClause, sortClause);
                     return connection.Query<NewDataFile>(command, searchInfo.GetParameters(), null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();

@@ -39,8 +39,8 @@ namespace Dalnoro.Data.Repositories
                 }
                 // A null searchInfo returns every row, formatted with empty filter and order slots
                 // and no parameters.
-                var sql1 = String.Format(CommandSelect, string.Empty, string.Empty);
-                return db.Query<NewKarkard>(sql1, null, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
+                var unfilteredSql = String.Format(CommandSelect, string.Empty, string.Empty);
+                return db.Query<NewKarkard>(unfilteredSql, null, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
             }
         }
 
@@ -56,8 +56,8 @@ namespace Dalnoro.Data.Repositories
                     var sql = searchInfo.IsPaged() ? string.Format(CommandSelectDayStatusWithPaging, filter, filterOrder, sortOrder) : string.Format(CommandSelectDayStatus, filter, filterOrder);
                     return db.Query<NewKarkardDayStatus>(sql, searchInfo.GetParameters(), null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
                 }
-                var sql1 = String.Format(CommandSelectDayStatus, string.Empty, string.Empty);
-                return db.Query<NewKarkardDayStatus>(sql1, null, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
+                var unfilteredSql = String.Format(CommandSelectDayStatus, string.Empty, string.Empty);
+                return db.Query<NewKarkardDayStatus>(unfilteredSql, null, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
             }
         }
 

@@ -27,10 +27,10 @@ namespace Dalnoro.Data.Repositories
                 {
                     var condition = BuildSearchClause(searchInfo.Filter, "ldf");
                     var orderClause = searchInfo.GetSortStatement(SortColumnNames, "");
-                    var num = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
+                    var rowNumberClause = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
                     command = (!searchInfo.IsPaged()
                                    ? string.Format(CommandSelect, condition, orderClause)
-                                   : string.Format(CommandSelectWithPaging, condition, orderClause, num));
+                                   : string.Format(CommandSelectWithPaging, condition, orderClause, rowNumberClause));
 
                     var entities = connection.Query<NewLogDataFile>(command, searchInfo.GetParameters(), commandType: CommandType.Text,
                                                                      commandTimeout: _connectionFactory.GetCommandTimeout()).

@@ -24,19 +24,19 @@ namespace Dalnoro.Data.Shared
                 if (searchInfo != null)
                 {
                     string whereClause = BuildSearchCondition(searchInfo.Filter, "vcd");
-                    string filterClause = searchInfo.GetSortStatement(SortColumnMap, "");
+                    string sortClause = searchInfo.GetSortStatement(SortColumnMap, "");
                     // Orders the outer page by the RowNumber column of the "tmp" derived table
                     // that the paged command builds.
-                    string strB = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
+                    string rowNumberClause = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
                     // A page size of exactly 0xb78 selects the unpaged command, and any other size
                     // selects the paged one.
                     if (searchInfo.PageInfo.ItemPerPage != 0xb78)
                     {
-                        expression = string.Format(CommandSelectWithPaging, new object[] { whereClause, filterClause, strB });
+                        expression = string.Format(CommandSelectWithPaging, new object[] { whereClause, sortClause, rowNumberClause });
                     }
                     else
                     {
-                        expression = string.Format(CommandSelect, whereClause, filterClause);
+                        expression = string.Format(CommandSelect, whereClause, sortClause);
                     }
                     // The filter object is also the parameter source, so every parameter named in
                     // the WHERE clause must match one of its properties.
@@ -56,16 +56,16 @@ namespace Dalnoro.Data.Shared
                 if (searchInfo != null)
                 {
                     string whereClause = BuildSearchCondition(searchInfo.Filter, "vcd");
-                    string filterClause = searchInfo.GetSortStatement(SortColumnMap, "");
-                    string strB = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
+                    string sortClause = searchInfo.GetSortStatement(SortColumnMap, "");
+                    string rowNumberClause = searchInfo.GetRowNumberStatement("tmp", " RowNumber  ");
                     // Same page size rule as Search, 0xb78 meaning unpaged.
                     if (searchInfo.PageInfo.ItemPerPage != 0xb78)
                     {
-                        expression = string.Format(CommandSelectExtendedWithPaging, new object[] { whereClause, filterClause, strB });
+                        expression = string.Format(CommandSelectExtendedWithPaging, new object[] { whereClause, sortClause, rowNumberClause });
                     }
                     else
                     {
-                        expression = string.Format(CommandSelectExtended, whereClause, filterClause);
+                        expression = string.Format(CommandSelectExtended, whereClause, sortClause);
                     }
                     return connection.Query<VisitCardExtended>(expression, searchInfo.GetParameters(), null, true, new int?(_connectionFactory.GetCommandTimeout()), CommandType.Text).ToList<VisitCardExtended>();
                 }
@@ -77,15 +77,15 @@ namespace Dalnoro.Data.Shared
 
         public int GetCount(PagingData<VisitCardFilter, VisitCardSortEnumeration> searchInfo)
         {
-            int num;
+            int count;
             if (searchInfo != null)
             {
                 // Uses the same condition and "vcd" alias as Search, so the count matches the rows
                 // the search can return.
-                string strB = BuildSearchCondition(searchInfo.Filter, "vcd");
+                string whereClause = BuildSearchCondition(searchInfo.Filter, "vcd");
                 using (var connection = _connectionFactory.GetConnection())
                 {
-                    num = connection.ExecuteScalar<int>(string.Format(CommandCountVisitCards, strB), searchInfo.Filter, null, new int?(_connectionFactory.GetCommandTimeout()), CommandType.Text);
+                    count = connection.ExecuteScalar<int>(string.Format(CommandCountVisitCards, whereClause), searchInfo.Filter, null, new int?(_connectionFactory.GetCommandTimeout()), CommandType.Text);
                 }
             }
             else
@@ -93,10 +93,10 @@ namespace Dalnoro.Data.Shared
                 using (var connection = _connectionFactory.GetConnection())
                 {
                     // With no search info every card is counted.
-                    num = connection.ExecuteScalar<int>(string.Format(CommandCountVisitCards, string.Empty), null, null, new int?(_connectionFactory.GetCommandTimeout()), CommandType.Text);
+                    count = connection.ExecuteScalar<int>(string.Format(CommandCountVisitCards, string.Empty), null, null, new int?(_connectionFactory.GetCommandTimeout()), CommandType.Text);
                 }
             }
-            return num;
+            return count;
         }
 
         public void Update(VisitCard entity)
