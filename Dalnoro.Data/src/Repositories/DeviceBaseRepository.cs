@@ -61,12 +61,12 @@ namespace Dalnoro.Data.Repositories
                     strbilder.Append(" AND " + tableName + ".[Title] LIKE  " + "N'%" + filter.Title.Replace("'", "''") + "%'");
 
 
-                var temp = filter.DeviceNumberLike;
+                var deviceNumberLike = filter.DeviceNumberLike;
 
-                if (temp.HasValue)
+                if (deviceNumberLike.HasValue)
                 {
-                    temp = filter.DeviceNumberLike;
-                    strbilder.Append(" AND " + tableName + ".[DeviceNumber] LIKE  " + "'%" + temp.ToString() + "%'");
+                    deviceNumberLike = filter.DeviceNumberLike;
+                    strbilder.Append(" AND " + tableName + ".[DeviceNumber] LIKE  " + "'%" + deviceNumberLike.ToString() + "%'");
                 }
 
                 if (filter.ProducerNumbers.IsCollectionNotNullOrEmpty())

@@ -429,8 +429,8 @@ namespace Dalnoro.Data.Repositories
                     // The employee numbers are written into the SQL as text rather than as
                     // parameters. A null or empty list adds no condition, so every employee
                     // matches.
-                    var tmp = String.Join(", ", filter.EmployeeNumbers.Select(i => i.ToString()));
-                    searchPredicateBuilder.Append(" AND " + alias + ".[Emp_No] IN  (" + tmp + ")");
+                    var joinedEmployeeNumbers = String.Join(", ", filter.EmployeeNumbers.Select(i => i.ToString()));
+                    searchPredicateBuilder.Append(" AND " + alias + ".[Emp_No] IN  (" + joinedEmployeeNumbers + ")");
                 }
                 if (filter.DateFrom.HasValue)
                 {

@@ -40,16 +40,16 @@ namespace Dalnoro.Data.Repositories
                 connection.Execute(CommandInsertLogShift, conbinationSettingQueryParameters, commandType: System.Data.CommandType.Text, commandTimeout: commandTimeOut);
 
                 // The child copies only filter by Shift_No, so they need no other parameters.
-                var conbinationSettingQueryParameters1 =
+                var shiftNumberParameters =
                     new
                     {
                         Shift_No = shiftNumber
 
                     };
 
-                connection.Execute(CommandInsertLogShiftPart, conbinationSettingQueryParameters1, commandType: System.Data.CommandType.Text, commandTimeout: commandTimeOut);
-                connection.Execute(CommandInsertLogShiftRestPart, conbinationSettingQueryParameters1, commandType: System.Data.CommandType.Text, commandTimeout: commandTimeOut);
-                connection.Execute(CommandInsertLogShiftOverTime, conbinationSettingQueryParameters1, commandType: System.Data.CommandType.Text, commandTimeout: commandTimeOut);
+                connection.Execute(CommandInsertLogShiftPart, shiftNumberParameters, commandType: System.Data.CommandType.Text, commandTimeout: commandTimeOut);
+                connection.Execute(CommandInsertLogShiftRestPart, shiftNumberParameters, commandType: System.Data.CommandType.Text, commandTimeout: commandTimeOut);
+                connection.Execute(CommandInsertLogShiftOverTime, shiftNumberParameters, commandType: System.Data.CommandType.Text, commandTimeout: commandTimeOut);
             }
         }
     }

@@ -69,10 +69,10 @@ namespace Dalnoro.Data.Shared {
                             .Where(flag => Convert.ToInt32(flag) != 0 && applicationId.HasFlag(flag));
             var andSections = new List<string>();
             foreach (var @enum in flags) {
-                var vall = Convert.ToInt32(@enum);
+                var flagValue = Convert.ToInt32(@enum);
                 // Only integers taken from the enum are put into the SQL text, so no user input
                 // reaches it.
-                andSections.Add("[F5] & " + vall + " > 0");
+                andSections.Add("[F5] & " + flagValue + " > 0");
             }
             stringBuilder.Append(string.Join("\n AND \n", andSections));
             stringBuilder.Append(" ) ");
