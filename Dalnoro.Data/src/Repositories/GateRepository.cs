@@ -76,7 +76,7 @@ namespace Dalnoro.Data.Repositories
             ValidateGate(entity);
             using (IDbConnection open = _connectionFactory.GetOpenConnection())
             {
-                int num = open.Execute(CommandInsert, entity, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
+                open.Execute(CommandInsert, entity, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
             }
         }
 
@@ -85,7 +85,7 @@ namespace Dalnoro.Data.Repositories
             ValidateGate(entity);
             using (IDbConnection open = _connectionFactory.GetOpenConnection())
             {
-                int num = open.Execute(CommandUpdate, entity, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
+                open.Execute(CommandUpdate, entity, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
             }
         }
 
@@ -95,7 +95,7 @@ namespace Dalnoro.Data.Repositories
             {
                 // Deleting a missing id affects no rows and raises no error here, since the row
                 // count is not checked.
-                int num = open.Execute(CommandDelete, new
+                open.Execute(CommandDelete, new
                 {
                     GateId = id
                 }, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);

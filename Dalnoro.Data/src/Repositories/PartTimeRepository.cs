@@ -154,8 +154,7 @@ namespace Dalnoro.Data.Repositories
         {
             // The argument order must match the placeholder order in CommandInsert; moving one
             // value shifts every column after it.
-            var whereClause = string.Format(CommandInsert, KeyAndValues(entity));
-            return whereClause;
+            return string.Format(CommandInsert, KeyAndValues(entity));
         }
 
         #endregion
@@ -168,8 +167,7 @@ namespace Dalnoro.Data.Repositories
             // CommandUpdate, where the key forms the where condition; the key itself is never
             // changed.
             var keyAndValues = KeyAndValues(entity);
-            var whereClause = string.Format(CommandUpdate, keyAndValues.Skip(3).Concat(keyAndValues.Take(3)).ToArray());
-            return whereClause;
+            return string.Format(CommandUpdate, keyAndValues.Skip(3).Concat(keyAndValues.Take(3)).ToArray());
         }
 
         /// <summary>
@@ -221,8 +219,7 @@ namespace Dalnoro.Data.Repositories
             {
                 // Only the keys the stored procedure finds are returned, so callers can split a
                 // batch into rows to update and rows to insert.
-                var out1 = connection.Query<NewPartTimeKey>(CommandProcedurePartTimeSelectByKey, new { Data = stringBuilder.ToString() }, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.StoredProcedure).ToList();
-                return out1;
+                return connection.Query<NewPartTimeKey>(CommandProcedurePartTimeSelectByKey, new { Data = stringBuilder.ToString() }, commandTimeout: _connectionFactory.GetCommandTimeout(), commandType: CommandType.StoredProcedure).ToList();
             }
         }
 

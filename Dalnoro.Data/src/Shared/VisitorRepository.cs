@@ -94,7 +94,7 @@ namespace Dalnoro.Data.Shared
             AddVisitorParameters(entity);
             using (var dbConnection = _connectionFactory.GetConnection())
             {
-                var r = dbConnection.Execute(CommandInsert, entity,  commandType: CommandType.Text,
+                dbConnection.Execute(CommandInsert, entity,  commandType: CommandType.Text,
                     commandTimeout: _connectionFactory.GetCommandTimeout());
             }
         }
@@ -104,7 +104,7 @@ namespace Dalnoro.Data.Shared
             AddVisitorParameters(entity);
             using (var dbConnection = _connectionFactory.GetConnection())
             {
-                var r = dbConnection.Execute(CommandUpdate, entity,
+                dbConnection.Execute(CommandUpdate, entity,
                     commandType: CommandType.Text,
                     commandTimeout: _connectionFactory.GetCommandTimeout());
             }
@@ -116,7 +116,7 @@ namespace Dalnoro.Data.Shared
             {
                 // The entity's properties supply the delete parameters, so the key fields it
                 // carries decide which row is removed.
-                var r = dbConnection.Execute(CommandDelete, entity,
+                dbConnection.Execute(CommandDelete, entity,
                     commandType: CommandType.Text,
                     commandTimeout: _connectionFactory.GetCommandTimeout());
             }
