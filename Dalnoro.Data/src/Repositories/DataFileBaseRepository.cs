@@ -314,13 +314,13 @@ namespace Dalnoro.Data.Repositories
                 {
                     // The ids are written straight into the text. They come from long values, so
                     // each one is only digits and an optional minus sign.
-                    string joinedIds = string.Join(", ", filter.Ids.Select<long, string>((Func<long, string>)(Id => Id.ToString())));
+                    string joinedIds = string.Join(", ", filter.Ids.Select<long, string>(Id => Id.ToString()));
                     var retString = " AND " + tableAlias + ".[Id] IN  ( " + joinedIds + " )";
                     stringBuilder.Append(retString);
                 }
                 if (filter.EmployeeNumbers.IsCollectionNotNullOrEmpty<long>())
                 {
-                    string joinedEmployeeNumbers = string.Join(", ", filter.EmployeeNumbers.Select<long, string>((Func<long, string>)(EmpNos => EmpNos.ToString())));
+                    string joinedEmployeeNumbers = string.Join(", ", filter.EmployeeNumbers.Select<long, string>(EmpNos => EmpNos.ToString()));
                     var retString = " AND " + tableAlias + ".[Emp_No] IN  ( " + joinedEmployeeNumbers + " )";
                     stringBuilder.Append(retString);
                 }

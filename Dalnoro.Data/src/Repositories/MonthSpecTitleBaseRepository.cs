@@ -83,7 +83,7 @@ namespace Dalnoro.Data.Repositories
                 // @Title and @Name.
                 filter.Title = CommonExtensions.PersianCharsToUnicode(filter.Title);
                 filter.Name = CommonExtensions.PersianCharsToUnicode(filter.Name);
-                if (CollectionHelper.IsCollectionNotNullOrEmpty<int>((IEnumerable<int>)filter.SpecCodes))
+                if (CollectionHelper.IsCollectionNotNullOrEmpty<int>(filter.SpecCodes))
                 {
                     // Dapper expands the list parameter into one parameter per item for IN; the
                     // clause is added only for a non-empty list, since an empty IN would be
