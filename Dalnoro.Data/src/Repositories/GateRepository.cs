@@ -18,7 +18,7 @@ namespace Dalnoro.Data.Repositories
         /// </summary>
         public List<NewGate> Search(PagingData<GateFilter, GateSortEnumeration> searchInfo)
         {
-            using (IDbConnection open = _connectionFactory.GetOpenConnection())
+            using (IDbConnection connection = _connectionFactory.GetOpenConnection())
             {
                 if (searchInfo != null)
                 {
@@ -34,12 +34,12 @@ namespace Dalnoro.Data.Repositories
                                     string.Format(CommandSelect, whereClause, sortClause);
                     // The filter object doubles as the parameter source, so its property names
                     // must match @GateIds, @BranchCodes and @Title.
-                    return open.Query<NewGate>(sql, searchInfo.GetParameters(), null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
+                    return connection.Query<NewGate>(sql, searchInfo.GetParameters(), null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
                 }
                 else
                 {
                     string sql = string.Format(CommandSelect, string.Empty, string.Empty);
-                    return open.Query<NewGate>(sql, null, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
+                    return connection.Query<NewGate>(sql, null, null, true, _connectionFactory.GetCommandTimeout(), CommandType.Text).ToList();
                 }
             }
         }
@@ -54,18 +54,18 @@ namespace Dalnoro.Data.Repositories
             {
                 var whereClause = BuildFilterClause(searchInfo.Filter, "gt");
 
-                using (IDbConnection open = _connectionFactory.GetOpenConnection())
+                using (IDbConnection connection = _connectionFactory.GetOpenConnection())
                 {
                     string sql = string.Format(CommandCount, whereClause);
-                    return open.ExecuteScalar<int>(sql, searchInfo.Filter, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
+                    return connection.ExecuteScalar<int>(sql, searchInfo.Filter, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 }
             }
             else
             {
-                using (IDbConnection open = _connectionFactory.GetOpenConnection())
+                using (IDbConnection connection = _connectionFactory.GetOpenConnection())
                 {
                     string sql = string.Format(CommandCount, string.Empty);
-                    return open.ExecuteScalar<int>(sql, null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
+                    return connection.ExecuteScalar<int>(sql, null, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
                 }
             }
         }
@@ -74,28 +74,28 @@ namespace Dalnoro.Data.Repositories
         {
             // Runs before the query so the cleaned title is what gets written.
             ValidateGate(entity);
-            using (IDbConnection open = _connectionFactory.GetOpenConnection())
+            using (IDbConnection connection = _connectionFactory.GetOpenConnection())
             {
-                open.Execute(CommandInsert, entity, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
+                connection.Execute(CommandInsert, entity, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
             }
         }
 
         public void Update(NewGate entity)
         {
             ValidateGate(entity);
-            using (IDbConnection open = _connectionFactory.GetOpenConnection())
+            using (IDbConnection connection = _connectionFactory.GetOpenConnection())
             {
-                open.Execute(CommandUpdate, entity, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
+                connection.Execute(CommandUpdate, entity, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
             }
         }
 
         public void Delete(int id)
         {
-            using (IDbConnection open = _connectionFactory.GetOpenConnection())
+            using (IDbConnection connection = _connectionFactory.GetOpenConnection())
             {
                 // Deleting a missing id affects no rows and raises no error here, since the row
                 // count is not checked.
-                open.Execute(CommandDelete, new
+                connection.Execute(CommandDelete, new
                 {
                     GateId = id
                 }, null, _connectionFactory.GetCommandTimeout(), CommandType.Text);
