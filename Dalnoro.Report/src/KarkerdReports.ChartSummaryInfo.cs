@@ -112,25 +112,25 @@ namespace Dalnoro.Report
                                                              KarkerdGroupingFieldEnumeration.EmployeeNumber, KarkerdFunctionEnumeration.Sum);
                 // The chart draws rows in table order, so the view is sorted and copied into a new
                 // table; dt itself stays unsorted.
-                DataTable f;
+                DataTable chartTable;
                 if (!showForYear)
                 {
                     dt.DefaultView.Sort = "month asc";
-                    f = dt.DefaultView.ToTable();
+                    chartTable = dt.DefaultView.ToTable();
                 }
                 else
                 {
                     dt.DefaultView.Sort = "year asc";
-                    f = dt.DefaultView.ToTable();
+                    chartTable = dt.DefaultView.ToTable();
                 }
 
                 // FieldTitle is the category column passed to the chart as dataBoundFieldName.
-                DataColumn newColumn = f.Columns.Add("FieldTitle");
+                DataColumn newColumn = chartTable.Columns.Add("FieldTitle");
 
                 switch (chartType)
                 {
                     case ChartTypeEnum.MonthInX:
-                        foreach (DataRow row in f.Rows)
+                        foreach (DataRow row in chartTable.Rows)
                         {
                             row["FieldTitle"] = ResourcesHelper.GetMessageFromResource($"Month{row["Month"] ?? string.Empty}");
                             foreach (CardNumberEnumeration card in selectedCards)
@@ -138,19 +138,19 @@ namespace Dalnoro.Report
                                 // Totals arrive in minutes; integer division keeps whole hours
                                 // only, e.g. 125 minutes becomes 2 and 59 becomes 0. A DBNull
                                 // value would throw and lead to the error report.
-                                int f2 = Convert.ToInt32(row[$"CardNumber{(short)card}"]) / 60;
-                                row[$"CardNumber{(short)card}"] = f2;
+                                int hours = Convert.ToInt32(row[$"CardNumber{(short)card}"]) / 60;
+                                row[$"CardNumber{(short)card}"] = hours;
                             }
                         }
                         break;
                     case ChartTypeEnum.YearInX:
-                        foreach (DataRow row in f.Rows)
+                        foreach (DataRow row in chartTable.Rows)
                         {
                             row["FieldTitle"] = row["Year"];
                             foreach (CardNumberEnumeration card in selectedCards)
                             {
-                                int f2 = Convert.ToInt32(row[$"CardNumber{(short)card}"]) / 60;
-                                row[$"CardNumber{(short)card}"] = f2;
+                                int hours = Convert.ToInt32(row[$"CardNumber{(short)card}"]) / 60;
+                                row[$"CardNumber{(short)card}"] = hours;
                             }
                         }
                         break;
@@ -160,8 +160,8 @@ namespace Dalnoro.Report
                         // The cells built by GetSelectedCells are discarded; the month columns
                         // become the value cells.
                         reportCells.Clear();
-                        DataTable f1 = new DataTable("dtKarkard");
-                        DataColumn newColumn1 = f1.Columns.Add("FieldTitle");
+                        DataTable monthPivot = new DataTable("dtKarkard");
+                        DataColumn newColumn1 = monthPivot.Columns.Add("FieldTitle");
 
                         // Months run from persianStartMonth and wrap past month 12 when the period
                         // crosses a year boundary, with at most twelve month columns.
@@ -172,73 +172,73 @@ namespace Dalnoro.Report
                         {
                             int i = (persianStartMonth - 1 + k) % 12 + 1;
                             reportCells.Add(new ReportCell { Title = ResourcesHelper.GetMessageFromResource($"Month{i}"), DataBoundName = $"Month{i}" });
-                            DataColumn newColumn2 = f1.Columns.Add($"Month{i}");
+                            DataColumn newColumn2 = monthPivot.Columns.Add($"Month{i}");
                         }
 
                         foreach (DtoBranchCard card in cards)
                         {
                             if (Enum.IsDefined(typeof(CardNumberEnumeration), card.Card_No))
                             {
-                                DataRow newRow = f1.NewRow();
+                                DataRow newRow = monthPivot.NewRow();
 
                                 // Each source row fills the column of its own month; rows for a
                                 // month outside the column range would throw, as no such column
                                 // exists.
-                                foreach (DataRow row in f.Rows)
+                                foreach (DataRow row in chartTable.Rows)
                                 {
                                     // Month columns with no source row stay DBNull.
                                     newRow["FieldTitle"] = card.Title;
-                                    int f2 = Convert.ToInt32(row[$"CardNumber{card.Card_No}"]) / 60;
-                                    newRow[$"Month{row["Month"]}"] = f2;
+                                    int hours = Convert.ToInt32(row[$"CardNumber{card.Card_No}"]) / 60;
+                                    newRow[$"Month{row["Month"]}"] = hours;
                                 }
-                                f1.Rows.Add(newRow);
+                                monthPivot.Rows.Add(newRow);
                             }
                         }
 
-                        f = f1;
+                        chartTable = monthPivot;
 
                         break;
                     // Same pivot as the monthly case, with one column per year from
                     // persianStartYear to persianEndYear inclusive.
                     case ChartTypeEnum.KarkardInXByYear:
                         reportCells.Clear();
-                        DataTable f4 = new DataTable("dtKarkard");
-                        DataColumn newColumn3 = f4.Columns.Add("FieldTitle");
+                        DataTable yearPivot = new DataTable("dtKarkard");
+                        DataColumn newColumn3 = yearPivot.Columns.Add("FieldTitle");
 
                         for (int i = persianStartYear; i <= persianEndYear; i++)
                         {
                             // DataBoundName must match the column name added below, e.g. year 1402
                             // gives cell Year1402 bound to column Year1402.
                             reportCells.Add(new ReportCell { Title = $"{i}", DataBoundName = $"Year{i}" });
-                            DataColumn newColumn2 = f4.Columns.Add($"Year{i}");
+                            DataColumn newColumn2 = yearPivot.Columns.Add($"Year{i}");
                         }
 
                         foreach (DtoBranchCard card in cards)
                         {
                             if (Enum.IsDefined(typeof(CardNumberEnumeration), card.Card_No))
                             {
-                                DataRow newRow = f4.NewRow();
+                                DataRow newRow = yearPivot.NewRow();
 
-                                foreach (DataRow row in f.Rows)
+                                foreach (DataRow row in chartTable.Rows)
                                 {
                                     newRow["FieldTitle"] = card.Title;
-                                    int f3 = Convert.ToInt32(row[$"CardNumber{card.Card_No}"]) / 60;
-                                    newRow[$"Year{row["Year"]}"] = f3;
+                                    int hours = Convert.ToInt32(row[$"CardNumber{card.Card_No}"]) / 60;
+                                    newRow[$"Year{row["Year"]}"] = hours;
                                 }
-                                f4.Rows.Add(newRow);
+                                yearPivot.Rows.Add(newRow);
                             }
                         }
 
-                        f = f4;
+                        chartTable = yearPivot;
                         break;
                 }
 
                 // A pie chart shows one value series only, so just the first cell is used; with no
                 // cells FirstOrDefault passes null.
                 if (isPie)
-                    return CreateReport.GetPieChart(f, reportTitle: reportTitle, reportSubTitle: reportSubTitle, dataBoundFieldName: "FieldTitle", valueColumnCell: reportCells.FirstOrDefault());
+                    return CreateReport.GetPieChart(chartTable, reportTitle: reportTitle, reportSubTitle: reportSubTitle, dataBoundFieldName: "FieldTitle", valueColumnCell: reportCells.FirstOrDefault());
                 else
-                    return CreateReport.GetChart(f, reportTitle: reportTitle, reportSubTitle: reportSubTitle, dataBoundFieldName: "FieldTitle", cells: reportCells, chartParameters: chartParameters);
+                    return CreateReport.GetChart(chartTable, reportTitle: reportTitle, reportSubTitle: reportSubTitle, dataBoundFieldName: "FieldTitle", cells: reportCells, chartParameters: chartParameters);
             }
             catch (Exception ex)
             {
