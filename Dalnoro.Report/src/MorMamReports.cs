@@ -337,12 +337,12 @@ namespace Dalnoro.Report
 
                     // The holiday note is added only when the vacation overlapped holidays.
                     // Otherwise it is an empty string.
-                    var str = item.SumOfHoliday != 0 ? $"({item.SumOfHoliday} روز تعطیل)" : "";
+                    var holidayNote = item.SumOfHoliday != 0 ? $"({item.SumOfHoliday} روز تعطیل)" : "";
 
 
                     // The hours text is written only when there was at least one daily vacation
                     // day. With zero days the cell is left blank.
-                    row["SumOfHoliday"] = (item.DailyVacationDayCount == 0) ? "" : $"معادل {item.SumOfRequestHourMin.ConvertTimeDurationToString()} ساعت {str} ";
+                    row["SumOfHoliday"] = (item.DailyVacationDayCount == 0) ? "" : $"معادل {item.SumOfRequestHourMin.ConvertTimeDurationToString()} ساعت {holidayNote} ";
                     // Hourly decrements are shown as a positive amount and stored in a string
                     // column.
                     row["SumOfHourlyVaDecreament"] = Math.Abs(item.SumOfAllHourlyDecreament);
@@ -362,7 +362,7 @@ namespace Dalnoro.Report
                     dataTable.Rows.Add(row);
                 }
 
-                var variable = new StiVariablesCollection()
+                var variables = new StiVariablesCollection()
                 {
                     { "Title" , reportTitle},
                     { "SubTitle" , reportSubTitle},
@@ -372,7 +372,7 @@ namespace Dalnoro.Report
                 };
                 // The column names and variable names above must match the fields used in
                 // KardexSummary.mrt, or those fields print empty.
-                return CreateReport.GetReportWithMRT("KardexSummary.mrt", dataTable, variable);
+                return CreateReport.GetReportWithMRT("KardexSummary.mrt", dataTable, variables);
 
             }
             catch (Exception ex)

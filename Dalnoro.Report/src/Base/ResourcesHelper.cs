@@ -17,14 +17,14 @@ namespace Dalnoro.Report.Base
             get
             {
                 if (_resourceType != null) return _resourceType;
-                string resourceName_1 = "Dalnoro.Report.MyResources";
-                _resourceType = global::System.Type.GetType(resourceName_1);
+                string resourceTypeName = "Dalnoro.Report.MyResources";
+                _resourceType = global::System.Type.GetType(resourceTypeName);
                 if (_resourceType == null)
                 {
                     // Fallback when the first name does not resolve; if this also fails, the
                     // property returns null.
-                    var resourceName_2 = "Dalnoro.Report";
-                    _resourceType = global::System.Type.GetType(resourceName_2);
+                    var fallbackTypeName = "Dalnoro.Report";
+                    _resourceType = global::System.Type.GetType(fallbackTypeName);
                 }
                 return _resourceType;
             }
