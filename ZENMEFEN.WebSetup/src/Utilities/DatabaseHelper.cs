@@ -651,11 +651,11 @@ namespace ZENMEFEN.WebSetup.Utilities
                         //remove last ,
                         query.Remove(query.Length - 3, 3);
 
-                        var query2 = query.ToString();
+                        var commandText = query.ToString();
 
                         using (var myConnection = new SqlConnection(connectionString.ConnectionString))
                         {
-                            using (var myCommand = new SqlCommand(query2, myConnection))
+                            using (var myCommand = new SqlCommand(commandText, myConnection))
                             {
                                 myCommand.Parameters.Add(new SqlParameter("UserId", userGuid));
 

@@ -66,9 +66,9 @@ namespace ZENMEFEN.WebSetup.Utilities.IISManager
                 var pool = GetApplicationPool(elementName);
                 if (pool == null)
                 {
-                    var apB = serverManager.ApplicationPools.Add(elementName);
-                    apB.ManagedRuntimeVersion = "v4.0";
-                    apB.ProcessModel.IdentityType = ProcessModelIdentityType.ApplicationPoolIdentity;
+                    var newPool = serverManager.ApplicationPools.Add(elementName);
+                    newPool.ManagedRuntimeVersion = "v4.0";
+                    newPool.ProcessModel.IdentityType = ProcessModelIdentityType.ApplicationPoolIdentity;
                     serverManager.CommitChanges();
                 }
                 else
@@ -119,14 +119,14 @@ namespace ZENMEFEN.WebSetup.Utilities.IISManager
             {
                 if (string.IsNullOrEmpty(applicationPoolName))
                     throw new ArgumentNullException("applicationPoolName", "DeleteApplicationPool: applicationPoolName is null or empty.");
-                using (var serverManager2 = new ServerManager())
+                using (var serverManager = new ServerManager())
                 {
-                    var pool=serverManager2.ApplicationPools[applicationPoolName];
+                    var pool=serverManager.ApplicationPools[applicationPoolName];
                     if (pool == null)
                         Console.WriteLine("Failed to Find application pool.");
 
-                    serverManager2.ApplicationPools.Remove(pool);
-                    serverManager2.CommitChanges();
+                    serverManager.ApplicationPools.Remove(pool);
+                    serverManager.CommitChanges();
                     Console.WriteLine("finished");
                 }
             }
