@@ -94,7 +94,7 @@ namespace ZENMEFEN.WebSetup.UC
                         this.lblAddressHeader.Text = SetupParameters.ConnectionType;
                         // This keeps the scheme label's right edge at x=89, next to the IP box.
                         // For example, a width of 63 gives x=26.
-                        this.lblAddressHeader.Location = new System.Drawing.Point((int)(89 - this.lblAddressHeader.Width), this.lblAddressHeader.Location.Y);
+                        this.lblAddressHeader.Location = new System.Drawing.Point(89 - this.lblAddressHeader.Width, this.lblAddressHeader.Location.Y);
                         this.txtRelationLinkIpAddress.Text = WorkflowSetupSettings.Default.DefaultDalnoroRelationLinkIpAddress;
                         this.txtRelationLinkPort.Text = WorkflowSetupSettings.Default.DefaultDalnoroRelationLinkPort;
                         break;
