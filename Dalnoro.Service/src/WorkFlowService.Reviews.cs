@@ -19,9 +19,9 @@ namespace Dalnoro.Service
         public List<DtoMobileReview> GetReview(int requestId)
         {
             using (DalnoroEntities dataContext = new DalnoroEntities())
-            using (WorkflowReviewComponent reqCom = new WorkflowReviewComponent(dataContext, CreateSharedParameters()))
+            using (WorkflowReviewComponent reviewComponent = new WorkflowReviewComponent(dataContext, CreateSharedParameters()))
             {
-                var result = reqCom.GetManagerReviewsByRequestId(requestId, true);
+                var result = reviewComponent.GetManagerReviewsByRequestId(requestId, true);
                 return result;
             }
         }
@@ -31,9 +31,9 @@ namespace Dalnoro.Service
         public int InsertReview(DtoMobileReviewForSave dmr)
          {
              using (DalnoroEntities dataContext = new DalnoroEntities())
-             using (WorkflowReviewComponent reqCom = new WorkflowReviewComponent(dataContext, CreateSharedParameters()))
+             using (WorkflowReviewComponent reviewComponent = new WorkflowReviewComponent(dataContext, CreateSharedParameters()))
              {
-                 var result = reqCom.Insert(dmr.RequestID, dmr.Description, dmr.IsShowPersonal);
+                 var result = reviewComponent.Insert(dmr.RequestID, dmr.Description, dmr.IsShowPersonal);
                  return result;
              }
          }
@@ -43,9 +43,9 @@ namespace Dalnoro.Service
         public int UpdateReview(DtoMobileReviewForSave dmr)
         {
             using (DalnoroEntities dataContext = new DalnoroEntities())
-            using (WorkflowReviewComponent reqCom = new WorkflowReviewComponent(dataContext, CreateSharedParameters()))
+            using (WorkflowReviewComponent reviewComponent = new WorkflowReviewComponent(dataContext, CreateSharedParameters()))
             {
-                var result = reqCom.Update(dmr.Id, dmr.Description, dmr.IsShowPersonal);
+                var result = reviewComponent.Update(dmr.Id, dmr.Description, dmr.IsShowPersonal);
                 return result;
             }
         }
