@@ -44,8 +44,7 @@ namespace Dalnoro.Service
                     // The next code is derived from the "Branches" table and its "BranchCode"
                     // column. These names must match the database, since they are passed as plain
                     // strings.
-                    var result = component.GetNextId<int>("Branches", "BranchCode");
-                    return result;
+                    return component.GetNextId<int>("Branches", "BranchCode");
                 }
             }
         }
@@ -87,8 +86,7 @@ namespace Dalnoro.Service
             {
                 using (var component = new GradeComponent(context, GetSharedParameters()))
                 {
-                    var result = Mapper.Map<List<Grade>, List<DtoGrade>>(component.SearchGrade(predicate.Cast<Grade>()));
-                    return result;
+                    return Mapper.Map<List<Grade>, List<DtoGrade>>(component.SearchGrade(predicate.Cast<Grade>()));
                 }
             }
         }
@@ -106,8 +104,7 @@ namespace Dalnoro.Service
                 {
                     // The summary list runs the same GradeGetList query as the full list. Only the
                     // mapping target differs, so both return the same rows for the same predicate.
-                    var result = Mapper.Map<List<Grade>, List<DtoGradeSummaryInformation>>(component.SearchGrade(predicate.Cast<Grade>()));
-                    return result;
+                    return Mapper.Map<List<Grade>, List<DtoGradeSummaryInformation>>(component.SearchGrade(predicate.Cast<Grade>()));
                 }
             }
         }
@@ -125,8 +122,7 @@ namespace Dalnoro.Service
                 {
                     // The grade count uses the same cast predicate as GradeGetList, so a shared
                     // filter yields matching totals.
-                    var result = component.SearchGradeCount(predicate.Cast<Grade>());
-                    return result;
+                    return component.SearchGradeCount(predicate.Cast<Grade>());
                 }
             }
         }
@@ -157,8 +153,7 @@ namespace Dalnoro.Service
                     // Grade codes come from the "Grades" table and its "Grade_No" column. Renaming
                     // either in the database requires updating this string and the one in
                     // GradeCheckIdExistent.
-                    var result = component.GetNextId<int>("Grades", "Grade_No");
-                    return result;
+                    return component.GetNextId<int>("Grades", "Grade_No");
                 }
             }
         }

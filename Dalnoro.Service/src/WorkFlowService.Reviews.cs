@@ -21,8 +21,7 @@ namespace Dalnoro.Service
             using (DalnoroEntities dataContext = new DalnoroEntities())
             using (WorkflowReviewComponent reviewComponent = new WorkflowReviewComponent(dataContext, CreateSharedParameters()))
             {
-                var result = reviewComponent.GetManagerReviewsByRequestId(requestId, true);
-                return result;
+                return reviewComponent.GetManagerReviewsByRequestId(requestId, true);
             }
         }
 
@@ -33,8 +32,7 @@ namespace Dalnoro.Service
              using (DalnoroEntities dataContext = new DalnoroEntities())
              using (WorkflowReviewComponent reviewComponent = new WorkflowReviewComponent(dataContext, CreateSharedParameters()))
              {
-                 var result = reviewComponent.Insert(dmr.RequestID, dmr.Description, dmr.IsShowPersonal);
-                 return result;
+                 return reviewComponent.Insert(dmr.RequestID, dmr.Description, dmr.IsShowPersonal);
              }
          }
 
@@ -45,8 +43,7 @@ namespace Dalnoro.Service
             using (DalnoroEntities dataContext = new DalnoroEntities())
             using (WorkflowReviewComponent reviewComponent = new WorkflowReviewComponent(dataContext, CreateSharedParameters()))
             {
-                var result = reviewComponent.Update(dmr.Id, dmr.Description, dmr.IsShowPersonal);
-                return result;
+                return reviewComponent.Update(dmr.Id, dmr.Description, dmr.IsShowPersonal);
             }
         }
     }
