@@ -35,7 +35,7 @@ namespace Dalnoro.Data.Repositories
         }
 
         //-----------------------------------------------------------------------------------------------------
-        internal static string BuildSearchCondition(DeviceFilter filter, string tableName, string tableName1)
+        internal static string BuildSearchCondition(DeviceFilter filter, string tableName, string productTableName)
         {
             StringBuilder strbilder = new StringBuilder();
             if (filter != null)
@@ -70,7 +70,7 @@ namespace Dalnoro.Data.Repositories
                 }
 
                 if (filter.ProducerNumbers.IsCollectionNotNullOrEmpty())
-                    strbilder.Append(" AND " + tableName1 + ".[ProductNumber] IN  @ProducerNumbers");
+                    strbilder.Append(" AND " + productTableName + ".[ProductNumber] IN  @ProducerNumbers");
 
             }
             return strbilder.ToString();

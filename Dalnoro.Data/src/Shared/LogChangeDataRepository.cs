@@ -42,7 +42,7 @@ namespace Dalnoro.Data.Shared
 			{
 				// The XML copy of the record goes into CurrentData, nvarchar(max), so its size is
 				// not capped by the column.
-				var xEntities = OtherUtilityMethods.SerializeAsXml(entity);
+				var entityXml = OtherUtilityMethods.SerializeAsXml(entity);
 				// Arguments map to placeholders {0}..{8} in column order. UserId and ApplicationId
 				// are read with .Value, so a null in either throws InvalidOperationException.
 				// The template leaves {0}, {4} and {5} unquoted: the Guid, the date and the type name go in as literals.
@@ -55,7 +55,7 @@ namespace Dalnoro.Data.Shared
 					 OtherUtilityMethods.Quote(typeof(T).ToString()),
 					 OtherUtilityMethods.Quote(contextDescription),
 					 OtherUtilityMethods.Quote(additionalInformation),
-					 OtherUtilityMethods.Quote(xEntities)));
+					 OtherUtilityMethods.Quote(entityXml)));
 			}
 			return commands.ToString();
 		}
