@@ -697,7 +697,7 @@ namespace SelleZo.Devices.Driver
                     UserId = Convert.ToInt64(attendanceItem.personId),
                     VerifyMode = ConvertDeviceToDalnoroVerifyMode((DeviceVerificationMode)attendanceItem.deviceVerificationMode),
                     IoType = attendanceItem.status == null ? 0 : (int) attendanceItem.status,
-                    DeviceNumber = (int) DeviceInfo.MachineNumber,
+                    DeviceNumber = DeviceInfo.MachineNumber,
                     Date = convertedTime.ConvertToIntPersianDate(),
                     Time = convertedTime.GetDalnoroTime(),
                     StandardDateTime = convertedTime,

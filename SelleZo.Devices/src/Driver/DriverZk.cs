@@ -410,23 +410,23 @@ namespace SelleZo.Devices.Driver
         {
             List<DtoDeviceAttendanceRecord> attendanceRecords = new List<DtoDeviceAttendanceRecord>();
 
-            int dwWorkcode = (int)DefinedNumericConcepts.Zero;
-            int recordIndex = (int)DefinedNumericConcepts.Zero;
+            int dwWorkcode = DefinedNumericConcepts.Zero;
+            int recordIndex = DefinedNumericConcepts.Zero;
             string dwEnrollNumber = string.Empty;
-            int dwVerifyMode = (int)DefinedNumericConcepts.Zero;
-            int dwInOutMode = (int)DefinedNumericConcepts.Zero;
-            int year = (int)DefinedNumericConcepts.Zero;
-            int month = (int)DefinedNumericConcepts.Zero;
-            int day = (int)DefinedNumericConcepts.Zero;
-            int hour = (int)DefinedNumericConcepts.Zero;
-            int minute = (int)DefinedNumericConcepts.Zero;
-            int second = (int)DefinedNumericConcepts.Zero;
+            int dwVerifyMode = DefinedNumericConcepts.Zero;
+            int dwInOutMode = DefinedNumericConcepts.Zero;
+            int year = DefinedNumericConcepts.Zero;
+            int month = DefinedNumericConcepts.Zero;
+            int day = DefinedNumericConcepts.Zero;
+            int hour = DefinedNumericConcepts.Zero;
+            int minute = DefinedNumericConcepts.Zero;
+            int second = DefinedNumericConcepts.Zero;
 
             while (this.zkFpMachine.SSR_GetGeneralLogData(Convert.ToInt32(this.DeviceInfo.MachineNumber), out dwEnrollNumber, out dwVerifyMode, out dwInOutMode, out year, out month, out day, out hour, out minute, out second, ref dwWorkcode))
             {
                 // Id is a 1-based position within this read only. It is not a device identifier,
                 // and it restarts at 1 on every call.
-                recordIndex += (int)DefinedNumericConcepts.One;
+                recordIndex += DefinedNumericConcepts.One;
                 DateTime dateTimeStamp = new DateTime(year, month, day, hour, minute, second);
                 DtoDeviceAttendanceRecord attendanceRecord = new DtoDeviceAttendanceRecord();
                 attendanceRecord.Id = recordIndex;
@@ -458,7 +458,7 @@ namespace SelleZo.Devices.Driver
                 throw new InputParameterValidationException(OperationResultStatus.DeviceNotConnected, string.Empty);
             }
 
-            int deviceRecordCount = (int)DefinedNumericConcepts.Zero;
+            int deviceRecordCount = DefinedNumericConcepts.Zero;
             // This value comes from the device information table through GetDeviceInfo. It is not
             // a count of the records read by GetData.
             if (this.zkFpMachine.GetDeviceInfo(Convert.ToInt32(this.DeviceInfo.MachineNumber), (int)ZkDeviceStringInformationEnum.InformationLogSignaturesCountSupported, ref deviceRecordCount))
@@ -624,7 +624,7 @@ namespace SelleZo.Devices.Driver
             // restored before returning.
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("fa-IR");
             System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("fa-IR");
-            int errorCode = (int)DefinedNumericConcepts.Zero;
+            int errorCode = DefinedNumericConcepts.Zero;
             // An empty name is replaced by the id, so the device never stores a user without a
             // name.
             string fullName = !string.IsNullOrEmpty(userInfo.UserName) ? userInfo.UserName : Convert.ToString(userInfo.UserId);
@@ -642,13 +642,13 @@ namespace SelleZo.Devices.Driver
                 // 1, and the first failed upload throws, which leaves earlier fingers already
                 // stored.
                 foreach (DtoDeviceFingerData item in userInfo.FingerDataList.Where(fingerData =>
-                                                    fingerData.TemplateData.Length > (int)DefinedNumericConcepts.Zero))
+                                                    fingerData.TemplateData.Length > DefinedNumericConcepts.Zero))
                 {
                     if (!this.zkFpMachine.SetUserTmpExStr(
                         Convert.ToInt32(this.DeviceInfo.MachineNumber),
                         Convert.ToString(userInfo.UserId),
                         item.FingerIndex,
-                        (int)DefinedNumericConcepts.One,
+                        DefinedNumericConcepts.One,
                         Convert.ToBase64String(item.TemplateData)))
                     {
                         this.zkFpMachine.GetLastError(ref errorCode);
@@ -661,7 +661,7 @@ namespace SelleZo.Devices.Driver
             {
                 foreach (DtoDeviceFaceData item in userInfo.FaceDataList.Where(
                     faceData =>
-                    faceData.TemplateData.Length > (int)DefinedNumericConcepts.Zero))
+                    faceData.TemplateData.Length > DefinedNumericConcepts.Zero))
                 {
                     // Face data goes over two paths. TCP terminals take the Base64 face template.
                     // Other ports get the bytes as a photo file that the SDK uploads.
@@ -696,7 +696,7 @@ namespace SelleZo.Devices.Driver
                         {
                             using (FileStream photoFile = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Write))
                             {
-                                photoFile.Write(item.TemplateData, (int)DefinedNumericConcepts.Zero, (int)item.TemplateData.Length);
+                                photoFile.Write(item.TemplateData, DefinedNumericConcepts.Zero, item.TemplateData.Length);
                             }
                         }
 
@@ -769,7 +769,7 @@ namespace SelleZo.Devices.Driver
 
                 using (FileStream photoFile = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Write))
                 {
-                    photoFile.Write(sendingPhotoRequest.TemplateData, (int)DefinedNumericConcepts.Zero, (int)sendingPhotoRequest.TemplateData.Length);
+                    photoFile.Write(sendingPhotoRequest.TemplateData, DefinedNumericConcepts.Zero, sendingPhotoRequest.TemplateData.Length);
                 }
 
                 // The terminal is enabled before the photo is pushed. The result of this call is
@@ -834,13 +834,13 @@ namespace SelleZo.Devices.Driver
             }
             else
             {
-                int generalFailedResult = (int)DefinedNumericConcepts.Zero;
+                int generalFailedResult = DefinedNumericConcepts.Zero;
                 this.zkFpMachine.GetLastError(ref generalFailedResult);
             }
 
             if (enrollType.HasFlag(EnrollTypeEnumeration.Face))
             {
-                int femplateLenght = (int)DefinedNumericConcepts.Zero;
+                int femplateLenght = DefinedNumericConcepts.Zero;
 
                 DtoDeviceFaceData faceTemplate = new DtoDeviceFaceData();
                 faceTemplate.FaceIndex = Convert.ToInt32(DefinedNumericConcepts.Zero);
@@ -850,7 +850,7 @@ namespace SelleZo.Devices.Driver
                 if (this.DeviceInfo.ConnectionTypeEnum == ConnectionTypeEnumeration.Ethernet)
                 {
                     string template = string.Empty;
-                    if (this.zkFpMachine.GetUserFaceStr(Convert.ToInt32(this.DeviceInfo.MachineNumber), Convert.ToString(userId), (int)DefinedNumericConcepts.Zero, ref template, ref femplateLenght))
+                    if (this.zkFpMachine.GetUserFaceStr(Convert.ToInt32(this.DeviceInfo.MachineNumber), Convert.ToString(userId), DefinedNumericConcepts.Zero, ref template, ref femplateLenght))
                     {
                         faceTemplate.TemplateData = Convert.FromBase64String(template);
                         faceTemplate.Length = femplateLenght;
@@ -859,7 +859,7 @@ namespace SelleZo.Devices.Driver
 
                 // A face entry is added only when the device reported a length greater than 0. A
                 // successful call with zero length adds nothing.
-                if (femplateLenght > (int)DefinedNumericConcepts.Zero)
+                if (femplateLenght > DefinedNumericConcepts.Zero)
                 {
                     userInfo.FaceDataList.Add(faceTemplate);
                 }
@@ -875,7 +875,7 @@ namespace SelleZo.Devices.Driver
             int thLength, flag;
             // Fingerprint slots 0 through 9 are probed one by one. Slots that fail or return an
             // empty template are skipped, so the list can have gaps in Index.
-            for (int thIndex = (int)DefinedNumericConcepts.Zero; thIndex < (int)DefinedNumericConcepts.Ten; thIndex += (int)DefinedNumericConcepts.One)
+            for (int thIndex = DefinedNumericConcepts.Zero; thIndex < DefinedNumericConcepts.Ten; thIndex += DefinedNumericConcepts.One)
             {
                 if (this.zkFpMachine.GetUserTmpExStr(
                     Convert.ToInt32(this.DeviceInfo.MachineNumber),
@@ -946,7 +946,7 @@ namespace SelleZo.Devices.Driver
                 throw new InputParameterValidationException(OperationResultStatus.DeviceNotConnected, string.Empty);
             }
 
-            int prevResultStatus = (int)DefinedNumericConcepts.Zero;
+            int prevResultStatus = DefinedNumericConcepts.Zero;
             // The user count comes from the device information table, not from counting the
             // buffered list.
             if (this.zkFpMachine.GetDeviceInfo(Convert.ToInt32(this.DeviceInfo.MachineNumber), (int)ZkDeviceStringInformationEnum.InformationUsersCountSupported, ref prevResultStatus))
@@ -954,7 +954,7 @@ namespace SelleZo.Devices.Driver
                 return prevResultStatus;
             }
 
-            int generalFailedResult = (int)DefinedNumericConcepts.Zero;
+            int generalFailedResult = DefinedNumericConcepts.Zero;
             this.zkFpMachine.GetLastError(ref generalFailedResult);
             throw new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException(generalFailedResult, this.DeviceInfo.ProducerEnum, this.DeviceInfo.ProductNumberEnumeration), String.Empty);
         }
@@ -970,13 +970,13 @@ namespace SelleZo.Devices.Driver
                 throw new InputParameterValidationException(OperationResultStatus.DeviceNotConnected, string.Empty);
             }
 
-            int prevResultStatus = (int)DefinedNumericConcepts.Zero;
+            int prevResultStatus = DefinedNumericConcepts.Zero;
             if (this.zkFpMachine.GetDeviceInfo(Convert.ToInt32(this.DeviceInfo.MachineNumber), (int)ZkDeviceStringInformationEnum.InformationFacesCountSupported, ref prevResultStatus))
             {
                 return prevResultStatus;
             }
 
-            int generalFailedResult = (int)DefinedNumericConcepts.Zero;
+            int generalFailedResult = DefinedNumericConcepts.Zero;
             this.zkFpMachine.GetLastError(ref generalFailedResult);
             throw new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException(generalFailedResult, this.DeviceInfo.ProducerEnum, this.DeviceInfo.ProductNumberEnumeration), String.Empty);
         }
@@ -992,13 +992,13 @@ namespace SelleZo.Devices.Driver
                 throw new InputParameterValidationException(OperationResultStatus.DeviceNotConnected, string.Empty);
             }
 
-            int resultStatus = (int)DefinedNumericConcepts.Zero;
+            int resultStatus = DefinedNumericConcepts.Zero;
             if (this.zkFpMachine.GetDeviceInfo(Convert.ToInt32(this.DeviceInfo.MachineNumber), (int)ZkDeviceStringInformationEnum.InformationFingerPrintCountSupported, ref resultStatus))
             {
                 return resultStatus;
             }
 
-            int generalFailedResult = (int)DefinedNumericConcepts.Zero;
+            int generalFailedResult = DefinedNumericConcepts.Zero;
             this.zkFpMachine.GetLastError(ref generalFailedResult);
             throw new InputParameterValidationException(ExceptionUtilities.CreateVeryNormalException(generalFailedResult, this.DeviceInfo.ProducerEnum, this.DeviceInfo.ProductNumberEnumeration), String.Empty);
         }
@@ -1045,7 +1045,7 @@ namespace SelleZo.Devices.Driver
                 // must stay right before that call. Its own result is not checked.
                 bool setCardNumberSucceeded = this.zkFpMachine.SetStrCardNumber(repoorEmployeeId);
                 string fullName = !String.IsNullOrEmpty(poorProfile.UserName) ? poorProfile.UserName : Convert.ToString(poorProfile.UserId);
-                errorCode = (int)DefinedNumericConcepts.Zero;
+                errorCode = DefinedNumericConcepts.Zero;
                 if (this.zkFpMachine.SSR_SetUserInfo(
                     Convert.ToInt32(this.DeviceInfo.MachineNumber),
                     Convert.ToString(poorProfile.UserId),
