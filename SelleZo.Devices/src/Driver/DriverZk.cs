@@ -840,7 +840,7 @@ namespace SelleZo.Devices.Driver
 
             if (enrollType.HasFlag(EnrollTypeEnumeration.Face))
             {
-                int femplateLenght = DefinedNumericConcepts.Zero;
+                int faceTemplateLength = DefinedNumericConcepts.Zero;
 
                 DtoDeviceFaceData faceTemplate = new DtoDeviceFaceData();
                 faceTemplate.FaceIndex = Convert.ToInt32(DefinedNumericConcepts.Zero);
@@ -850,16 +850,16 @@ namespace SelleZo.Devices.Driver
                 if (this.DeviceInfo.ConnectionTypeEnum == ConnectionTypeEnumeration.Ethernet)
                 {
                     string template = string.Empty;
-                    if (this.zkFpMachine.GetUserFaceStr(Convert.ToInt32(this.DeviceInfo.MachineNumber), Convert.ToString(userId), DefinedNumericConcepts.Zero, ref template, ref femplateLenght))
+                    if (this.zkFpMachine.GetUserFaceStr(Convert.ToInt32(this.DeviceInfo.MachineNumber), Convert.ToString(userId), DefinedNumericConcepts.Zero, ref template, ref faceTemplateLength))
                     {
                         faceTemplate.TemplateData = Convert.FromBase64String(template);
-                        faceTemplate.Length = femplateLenght;
+                        faceTemplate.Length = faceTemplateLength;
                     }
                 }
 
                 // A face entry is added only when the device reported a length greater than 0. A
                 // successful call with zero length adds nothing.
-                if (femplateLenght > DefinedNumericConcepts.Zero)
+                if (faceTemplateLength > DefinedNumericConcepts.Zero)
                 {
                     userInfo.FaceDataList.Add(faceTemplate);
                 }
@@ -870,7 +870,7 @@ namespace SelleZo.Devices.Driver
                 return userInfo;
             }
 
-            string template2;
+            string fingerTemplate;
             DtoDeviceFingerData fingerData;
             int thLength, flag;
             // Fingerprint slots 0 through 9 are probed one by one. Slots that fail or return an
@@ -882,10 +882,10 @@ namespace SelleZo.Devices.Driver
                     dwEnrollNumber,
                     thIndex,
                     out flag,
-                    out template2,
+                    out fingerTemplate,
                     out thLength))
                 {
-                    if (string.IsNullOrEmpty(template2))
+                    if (string.IsNullOrEmpty(fingerTemplate))
                     {
                         continue;
                     }
@@ -893,7 +893,7 @@ namespace SelleZo.Devices.Driver
                     fingerData = new DtoDeviceFingerData();
                     fingerData.UserId = Convert.ToUInt32(dwEnrollNumber);
                     fingerData.FingerIndex = thIndex;
-                    fingerData.TemplateData = Convert.FromBase64String(template2);
+                    fingerData.TemplateData = Convert.FromBase64String(fingerTemplate);
                     userInfo.FingerDataList.Add(fingerData);
                 }
             }
@@ -946,12 +946,12 @@ namespace SelleZo.Devices.Driver
                 throw new InputParameterValidationException(OperationResultStatus.DeviceNotConnected, string.Empty);
             }
 
-            int prevResultStatus = DefinedNumericConcepts.Zero;
+            int userCount = DefinedNumericConcepts.Zero;
             // The user count comes from the device information table, not from counting the
             // buffered list.
-            if (this.zkFpMachine.GetDeviceInfo(Convert.ToInt32(this.DeviceInfo.MachineNumber), (int)ZkDeviceStringInformationEnum.InformationUsersCountSupported, ref prevResultStatus))
+            if (this.zkFpMachine.GetDeviceInfo(Convert.ToInt32(this.DeviceInfo.MachineNumber), (int)ZkDeviceStringInformationEnum.InformationUsersCountSupported, ref userCount))
             {
-                return prevResultStatus;
+                return userCount;
             }
 
             int generalFailedResult = DefinedNumericConcepts.Zero;
@@ -970,10 +970,10 @@ namespace SelleZo.Devices.Driver
                 throw new InputParameterValidationException(OperationResultStatus.DeviceNotConnected, string.Empty);
             }
 
-            int prevResultStatus = DefinedNumericConcepts.Zero;
-            if (this.zkFpMachine.GetDeviceInfo(Convert.ToInt32(this.DeviceInfo.MachineNumber), (int)ZkDeviceStringInformationEnum.InformationFacesCountSupported, ref prevResultStatus))
+            int faceCount = DefinedNumericConcepts.Zero;
+            if (this.zkFpMachine.GetDeviceInfo(Convert.ToInt32(this.DeviceInfo.MachineNumber), (int)ZkDeviceStringInformationEnum.InformationFacesCountSupported, ref faceCount))
             {
-                return prevResultStatus;
+                return faceCount;
             }
 
             int generalFailedResult = DefinedNumericConcepts.Zero;
@@ -992,10 +992,10 @@ namespace SelleZo.Devices.Driver
                 throw new InputParameterValidationException(OperationResultStatus.DeviceNotConnected, string.Empty);
             }
 
-            int resultStatus = DefinedNumericConcepts.Zero;
-            if (this.zkFpMachine.GetDeviceInfo(Convert.ToInt32(this.DeviceInfo.MachineNumber), (int)ZkDeviceStringInformationEnum.InformationFingerPrintCountSupported, ref resultStatus))
+            int fingerCount = DefinedNumericConcepts.Zero;
+            if (this.zkFpMachine.GetDeviceInfo(Convert.ToInt32(this.DeviceInfo.MachineNumber), (int)ZkDeviceStringInformationEnum.InformationFingerPrintCountSupported, ref fingerCount))
             {
-                return resultStatus;
+                return fingerCount;
             }
 
             int generalFailedResult = DefinedNumericConcepts.Zero;
