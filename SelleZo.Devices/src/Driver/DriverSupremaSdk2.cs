@@ -250,9 +250,9 @@ namespace SelleZo.Devices.Driver
 
         public override List<DtoDeviceAttendanceRecord> GetData()
         {
-            var use = DeviceInfo.LastReadTime;
-            var useEncription = use.HasValue ? use.Value : DateTime.Now.AddMonths(-1);
-            return GetDataByRangeDates(useEncription, DateTime.Now.AddHours(1), 1);
+            var lastReadTime = DeviceInfo.LastReadTime;
+            var readFrom = lastReadTime.HasValue ? lastReadTime.Value : DateTime.Now.AddMonths(-1);
+            return GetDataByRangeDates(readFrom, DateTime.Now.AddHours(1), 1);
         }
 
         public override List<DtoDeviceAttendanceRecord> GetDataByRangeDates(
@@ -381,9 +381,9 @@ namespace SelleZo.Devices.Driver
             var result = new List<DtoDeviceEmployeeOperationResult>();
             foreach (var info in userInfos)
             {
-                var tmp = SetUser(info, true);
-                if (tmp.Emp_No != info.UserId) continue;
-                result.Add(tmp);
+                var operationResult = SetUser(info, true);
+                if (operationResult.Emp_No != info.UserId) continue;
+                result.Add(operationResult);
             }
             return result;
         }
@@ -495,8 +495,8 @@ namespace SelleZo.Devices.Driver
                 userList[0].user_photo_obj = IntPtr.Zero;
                 userList[0].faceExObjs = IntPtr.Zero;
                 var encoding = Encoding.UTF8;
-                var temp = userInfo.UserId;
-                byte[] userBytes = encoding.GetBytes(temp.ToString());
+                var employeeNumber = userInfo.UserId;
+                byte[] userBytes = encoding.GetBytes(employeeNumber.ToString());
                 Array.Clear(userList[0].user.userID, 0, userList[0].user.userID.Length);
                 Array.Copy(userBytes, userList[0].user.userID, userBytes.Length);
                 Array.Clear(userList[0].name, 0, userList[0].name.Length);
@@ -549,13 +549,13 @@ namespace SelleZo.Devices.Driver
                         IntPtr buffer;
                         using (var stream = new MemoryStream(userInfo.EmployeeImage))
                         using (var img = new Bitmap(stream))
-                        using (var stream1 = new MemoryStream())
+                        using (var pngStream = new MemoryStream())
                         {
-                            img.Save(stream1, ImageFormat.Png);
-                            var ss = stream1.ToArray();
-                            size = (uint) ss.Length;
-                            buffer = Marshal.AllocHGlobal(ss.Length);
-                            Marshal.Copy(ss, 0, buffer, ss.Length);
+                            img.Save(pngStream, ImageFormat.Png);
+                            var pngBytes = pngStream.ToArray();
+                            size = (uint) pngBytes.Length;
+                            buffer = Marshal.AllocHGlobal(pngBytes.Length);
+                            Marshal.Copy(pngBytes, 0, buffer, pngBytes.Length);
                         }
                         userList[0].user_photo_obj = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(BS2UserPhoto)));
                         var user_photo_obj = userList[0].user_photo_obj;
@@ -596,13 +596,13 @@ namespace SelleZo.Devices.Driver
                         IntPtr buffer;
                         using (var stream = new MemoryStream(userInfo.FaceDataList.First().TemplateData))
                         using (var img = new Bitmap(stream))
-                        using (var stream1 = new MemoryStream())
+                        using (var pngStream = new MemoryStream())
                         {
-                            img.Save(stream1, ImageFormat.Png);
-                            var ss = stream1.ToArray();
-                            size = (uint) ss.Length;
-                            buffer = Marshal.AllocHGlobal(ss.Length);
-                            Marshal.Copy(ss, 0, buffer, ss.Length);
+                            img.Save(pngStream, ImageFormat.Png);
+                            var pngBytes = pngStream.ToArray();
+                            size = (uint) pngBytes.Length;
+                            buffer = Marshal.AllocHGlobal(pngBytes.Length);
+                            Marshal.Copy(pngBytes, 0, buffer, pngBytes.Length);
                         }
                         if (size > 0)
                         {
@@ -813,8 +813,8 @@ namespace SelleZo.Devices.Driver
 
             for (uint i = 0; i < userCount; i++)
             {
-                var num = Marshal.PtrToStringAnsi(userBlobs, 32).TrimEnd('\0');
-                ret.Add(Convert.ToUInt32(num));
+                var userIdText = Marshal.PtrToStringAnsi(userBlobs, 32).TrimEnd('\0');
+                ret.Add(Convert.ToUInt32(userIdText));
                 userBlobs = IntPtr.Add(userBlobs, 32);
             }
             return ret;
@@ -827,11 +827,11 @@ namespace SelleZo.Devices.Driver
                 throw (new InputParameterValidationException(OperationResultStatus.DeviceConnectionEstablished));
             }
 
-            if (GetDevice(out var uc, out var ip) != BS2ErrorCode.BS_SDK_SUCCESS)
+            if (GetDevice(out var userCount, out var userBlobs) != BS2ErrorCode.BS_SDK_SUCCESS)
             {
                 return 0;
             }
-            return (int) uc;
+            return (int) userCount;
         }
 
         #endregion
