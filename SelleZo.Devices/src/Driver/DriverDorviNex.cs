@@ -146,9 +146,7 @@ namespace SelleZo.Devices.Driver
             // The count is cast to short. A count above short.MaxValue would wrap to a negative
             // value.
             rv.RecordsCount = (short)GetRecordCount();
-            DtoDeviceInfoTestLink p = rv;
-            int c = DeviceInfo.MachineNumber;
-            p.sysCode = c.ToString();
+            rv.sysCode = DeviceInfo.MachineNumber.ToString();
             rv.ver = _clock.ClockVersion();
 
             return rv;

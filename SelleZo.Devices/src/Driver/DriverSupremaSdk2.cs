@@ -661,12 +661,11 @@ namespace SelleZo.Devices.Driver
             var resultValue = ExceptionUtilities.CreateVeryNormalException(
                 (int) (DeviceInfo.ProductNumberEnumeration != ProductsEnumeration.FaceStationF2 ? ret : res),
                 DeviceInfo.ProducerEnum, DeviceInfo.ProductNumberEnumeration);
-            var result1 = new DtoDeviceEmployeeOperationResult
+            return new DtoDeviceEmployeeOperationResult
             {
                 Emp_No = userInfo.UserId,
                 Result = resultValue
             };
-            return result1;
         }
 
         public static T AllocateStructure<T>()

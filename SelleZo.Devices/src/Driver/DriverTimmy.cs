@@ -125,8 +125,7 @@ namespace SelleZo.Devices.Driver
 
             // The "now" argument is ignored. Only the machine number is passed, so whatever time
             // the device is set to is decided by the control, not by this method.
-            var value = _axFpClock.SetDeviceTime(DeviceInfo.MachineNumber);
-            return value;
+            return _axFpClock.SetDeviceTime(DeviceInfo.MachineNumber);
         }
 
         #endregion

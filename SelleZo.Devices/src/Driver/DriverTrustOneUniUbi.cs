@@ -397,8 +397,7 @@ namespace SelleZo.Devices.Driver
 
                 // Ids are parsed as uint, so a non-numeric or negative id from the device throws
                 // here.
-                var userIds = result.Select(x => Convert.ToUInt32(x.id)).ToList();
-                return userIds;
+                return result.Select(x => Convert.ToUInt32(x.id)).ToList();
             }
         }
 
@@ -820,8 +819,7 @@ namespace SelleZo.Devices.Driver
         private static DateTime ConvertTickToDateTime(double str)
         {
             var ticks = str.ToString(CultureInfo.InvariantCulture);
-            var result = Convert.ToInt64(ticks.Substring(0, ticks.Length - 3)).SecondsToDateTime();
-            return result;
+            return Convert.ToInt64(ticks.Substring(0, ticks.Length - 3)).SecondsToDateTime();
         }
 
         private List<byte[]> ExtractFacesFiles(string userId)
