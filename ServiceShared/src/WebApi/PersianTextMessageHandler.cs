@@ -52,10 +52,10 @@ namespace ServiceShared.WebApi
 
 
                 //============================   Persian UTF8 Encodng Request: Begin   =============================
-                var t = request.Content.ReadAsStringAsync();
-                await t;
-                var s = t.Result;
-                request.Content = new StringContent(s, System.Text.Encoding.UTF8, "text/html");
+                var readRequestTask = request.Content.ReadAsStringAsync();
+                await readRequestTask;
+                var requestText = readRequestTask.Result;
+                request.Content = new StringContent(requestText, System.Text.Encoding.UTF8, "text/html");
                 //============================   Persian UTF8 Encodng Request: End   =============================
 
                 var resp = await base.SendAsync(request, cancellationToken);
@@ -65,20 +65,20 @@ namespace ServiceShared.WebApi
                 if (resp.Content != null)
                 {
                     //==================   Copy Header: Begin   ==================
-                    var ct = new StringContent("");
-                    CopyHeaders(ct.Headers, resp.Content.Headers);
+                    var savedHeaders = new StringContent("");
+                    CopyHeaders(savedHeaders.Headers, resp.Content.Headers);
                     //==================   Copy Header: End   ==================
 
-                    string st = resp.Content.ReadAsStringAsync().Result;
-                    resp.Content = new StringContent(st, System.Text.Encoding.UTF8, "text/html");
+                    string responseText = resp.Content.ReadAsStringAsync().Result;
+                    resp.Content = new StringContent(responseText, System.Text.Encoding.UTF8, "text/html");
 
                     if (!resp.Content.Headers.ContentType.MediaType.Contains("json"))
                     {
-                        CopyHeaders(resp.Content.Headers, ct.Headers);
+                        CopyHeaders(resp.Content.Headers, savedHeaders.Headers);
                     }
                     else
                     {
-                        CopyHeaders(resp.Content.Headers, ct.Headers);
+                        CopyHeaders(resp.Content.Headers, savedHeaders.Headers);
                     }
                 }
                 //============================   Persian UTF8 Encodng Response: End   ===============================
