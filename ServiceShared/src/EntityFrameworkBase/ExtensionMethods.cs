@@ -42,8 +42,7 @@ namespace ServiceShared.EntityFrameworkBase
             var regex = new Regex("FROM (?<table>.*) AS");
             var match = regex.Match(sql);
             // When nothing matches, Value is an empty string, so no exception is thrown.
-            var tableName = match.Groups["table"].Value;
-            return tableName;
+            return match.Groups["table"].Value;
         }
 
         /// <summary>

@@ -93,8 +93,7 @@ namespace ServiceShared.WebApi
             }
             else
             {
-                var resp = await base.SendAsync(request, cancellationToken);
-                return resp;
+                return await base.SendAsync(request, cancellationToken);
             }
         }
         static void CopyHeaders(HttpContentHeaders destination, HttpContentHeaders source)
