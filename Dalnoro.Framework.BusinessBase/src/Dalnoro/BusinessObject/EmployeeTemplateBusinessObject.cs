@@ -126,10 +126,10 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
                 var empls = string.Join(",", employeeNumbers);
                 var iptJoin = string.Join(",", ipt);
 
-                var _q = string.Format(_query, empls, iptJoin);
+                var formattedQuery = string.Format(_query, empls, iptJoin);
                 // Uses the EF context's command timeout so both access paths time out alike.
                 // Buffering is off, so ToList reads every row before the connection is disposed.
-                return connection.Query<DtoTemplateSummery>(_q, null, null, false, Context.Database.CommandTimeout)
+                return connection.Query<DtoTemplateSummery>(formattedQuery, null, null, false, Context.Database.CommandTimeout)
                  .ToList();
             }
         }

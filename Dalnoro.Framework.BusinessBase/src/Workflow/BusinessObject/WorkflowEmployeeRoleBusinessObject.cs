@@ -327,9 +327,9 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
             // The link rows are found through a subquery on WF_EmployeeRole by employee and role.
             // They must be deleted before the role row, or the subquery would no longer find them.
             // Their results do not affect the return value.
-            bool d1 = DeleteEmpRoleEmployee(empNo, roleId);
-            bool d2 = DeleteEmpRoleSection(empNo, roleId);
-            bool d3 = DeleteEmpRoleAction(empNo, roleId);
+            bool employeeLinksDeleted = DeleteEmpRoleEmployee(empNo, roleId);
+            bool sectionLinksDeleted = DeleteEmpRoleSection(empNo, roleId);
+            bool actionLinksDeleted = DeleteEmpRoleAction(empNo, roleId);
 
             var query = new StringBuilder($"DELETE FROM WF_EmployeeRole WHERE Emp_No = {empNo} AND RoleId = {(int)roleId}");
 
@@ -397,8 +397,8 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
             {
                 const string separator = ", ";
                 var values = filter.EmpNos.Select(x => $"{x}");
-                var temp = string.Join(separator, values);
-                queryBuilder.Append($" AND wgev.Emp_No IN ({temp})");
+                var joinedValues = string.Join(separator, values);
+                queryBuilder.Append($" AND wgev.Emp_No IN ({joinedValues})");
             }
 
             if (!string.IsNullOrWhiteSpace(filter.Name))
@@ -423,8 +423,8 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
             {
                 const string separator = ", ";
                 var values = filter.Sec_No.Select(x => $"{x}");
-                var temp = string.Join(separator, values);
-                queryBuilder.Append($" AND wgev.Sec_No IN ({temp})");
+                var joinedValues = string.Join(separator, values);
+                queryBuilder.Append($" AND wgev.Sec_No IN ({joinedValues})");
             }
 
             if (!string.IsNullOrWhiteSpace(filter.Title))
