@@ -167,9 +167,7 @@ WHERE [Id] = @Id";
             query = !searchInfo.IsPaged() ? string.Format(selectIncludedItemQuery, whereString, orderByString)
                 : string.Format(selectIncludedItemWithPagingQuery, whereString, orderByString, pagingQuery);
 
-            var result = Connection.Query<DtoIncludedItem>(query, searchInfo.GetParameters(), commandTimeout: CommandTimeout, commandType: System.Data.CommandType.Text).ToList();
-
-            return result;
+            return Connection.Query<DtoIncludedItem>(query, searchInfo.GetParameters(), commandTimeout: CommandTimeout, commandType: System.Data.CommandType.Text).ToList();
         }
 
         /// <summary>

@@ -112,8 +112,7 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
                                   AND c.SEC_NO = {secNo}";
             // Returns null when no delegation is active. If several are active, no order decides
             // which one is returned.
-            var result = Connection.Query<DtoMobileConferment>(sql).FirstOrDefault();
-            return result;
+            return Connection.Query<DtoMobileConferment>(sql).FirstOrDefault();
         }
 
         #region Search

@@ -35,8 +35,7 @@ namespace Dalnoro.Framework.BusinessBase.Workflow.BusinessObject
         public int MoveUp(double curEmpNo,int curSection,int requestId)
         {
             // Returns the number of rows affected, which is 0 when no request has that id.
-            var result = Connection.Execute("UPDATE WF_Requests SET CurEmp_NO = " + curEmpNo + ", MoveUpCnt =ISNULL(MoveUpCnt,0)+1 , CurSection = " + curSection + " WHERE RequestId=" + requestId);
-            return result;
+            return Connection.Execute("UPDATE WF_Requests SET CurEmp_NO = " + curEmpNo + ", MoveUpCnt =ISNULL(MoveUpCnt,0)+1 , CurSection = " + curSection + " WHERE RequestId=" + requestId);
         }
 
     }

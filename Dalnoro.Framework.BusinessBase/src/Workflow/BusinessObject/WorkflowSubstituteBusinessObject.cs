@@ -334,9 +334,7 @@ WHERE [" + SubstituteIdDtoName + "] = @" + SubstituteIdDtoName;
         public bool Update(DtoSubstitute substitute)
         {
             // True when at least one row changed. False when no row has that SubstituteId.
-            bool result = Connection.Execute(_updateQuery, substitute, commandType: CommandType.Text, commandTimeout: CommandTimeout) > 0;
-
-            return result;
+            return Connection.Execute(_updateQuery, substitute, commandType: CommandType.Text, commandTimeout: CommandTimeout) > 0;
         }
 
         #endregion
@@ -349,9 +347,7 @@ WHERE [" + SubstituteIdDtoName + "] = @" + SubstituteIdDtoName;
         public bool Delete(int id)
         {
             // Same rule as Update: false means no row with this id existed.
-            bool result = Connection.Execute(_deleteQuery, new { SubstituteId = id }, commandType: CommandType.Text, commandTimeout: CommandTimeout) > 0;
-
-            return result;
+            return Connection.Execute(_deleteQuery, new { SubstituteId = id }, commandType: CommandType.Text, commandTimeout: CommandTimeout) > 0;
         }
 
         #endregion
