@@ -206,18 +206,18 @@ namespace SelleZo.Devices.Driver
 
             var isValid2 = _axFpClock.GetDeviceTime(DeviceInfo.MachineNumber, ref vYear, ref vMonth, ref vDay, ref vHour, ref vMinute, ref vSecond);
 
-            var DeviceStatus = new DtoDeviceInfoTestLink { IsConnected = IsDeviceConnected };
+            var testLinkInfo = new DtoDeviceInfoTestLink { IsConnected = IsDeviceConnected };
 
             // The date is built only when year, month and day are all nonzero. Seconds are forced
             // to 0, so a device time of 10:15:42 is reported as 10:15:00.
-            DeviceStatus.dateTime = vYear != 0 && vMonth != 0 && vDay != 0 ? new DateTime(vYear, vMonth, vDay, vHour, vMinute, 0) : (DateTime?)null;
-            DeviceStatus.DayOfWeek = (short)vDayOfWeek;
+            testLinkInfo.dateTime = vYear != 0 && vMonth != 0 && vDay != 0 ? new DateTime(vYear, vMonth, vDay, vHour, vMinute, 0) : (DateTime?)null;
+            testLinkInfo.DayOfWeek = (short)vDayOfWeek;
             // sysCode carries the machine number as text, for example machine 3 gives "3"; there
             // is no firmware version, so ver is empty.
-            DeviceStatus.sysCode = DeviceInfo.MachineNumber.ToString();
-            DeviceStatus.ver = String.Empty;
+            testLinkInfo.sysCode = DeviceInfo.MachineNumber.ToString();
+            testLinkInfo.ver = String.Empty;
 
-            return DeviceStatus;
+            return testLinkInfo;
         }
 
         #endregion

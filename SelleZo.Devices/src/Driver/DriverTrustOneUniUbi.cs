@@ -165,7 +165,7 @@ namespace SelleZo.Devices.Driver
             startDate = startDate.AddDays(-3);
             // The end is stretched to 23:59:59 of its day, so the whole final day is included.
             endDate = new DateTime(endDate.Year, endDate.Month, endDate.Day, 23, 59, 59);
-            var internalAttendances1 = new List<DtoDeviceAttendanceRecord>();
+            var attendances = new List<DtoDeviceAttendanceRecord>();
             using (var webApiConnection = new WebApiConnection(mAddress))
             {
                 var startDateString = string.Empty;
@@ -217,10 +217,10 @@ namespace SelleZo.Devices.Driver
                         $"Readout data from device and get error: {returnInfo.Message} the url is: {safeQuery}");
                 }
                 // A missing Items list is treated as no records rather than as an error.
-                internalAttendances1.AddRange(GetDataAttendances(returnInfo.Return?.Items ?? new List<TrustOneAttendance>())); // Selecting user attendance data
+                attendances.AddRange(GetDataAttendances(returnInfo.Return?.Items ?? new List<TrustOneAttendance>())); // Selecting user attendance data
             }
 
-            return internalAttendances1;
+            return attendances;
         }
 
         /// <summary>

@@ -1025,25 +1025,25 @@ namespace SelleZo.Devices.Driver
                 // map become finger or password or card.
                 ZkVerifyStyleEnum zkVerifyStyle = this.ConvertDalnoroToDeviceVerification((ClockVerifyModeEnumeration)poorProfile.AuthenticationType);
                 int errorCode;
-                uint poorEmployeeId;
-                string repoorEmployeeId;
+                uint cardNumber;
+                string paddedCardNumber;
                 // When card numbers are disabled, the user id is sent as the card number instead.
                 if (!this.DeviceInfo.IsCardNumberEnabled)
                 {
-                    poorEmployeeId = poorProfile.UserId;
-                    repoorEmployeeId = poorEmployeeId.ToString("D10");
+                    cardNumber = poorProfile.UserId;
+                    paddedCardNumber = cardNumber.ToString("D10");
                 }
                 else
                 {
-                    poorEmployeeId = poorProfile.CardId;
+                    cardNumber = poorProfile.CardId;
                     // The card number is padded to ten digits. For example, 1234 becomes
                     // "0000001234".
-                    repoorEmployeeId = poorEmployeeId.ToString("D10");
+                    paddedCardNumber = cardNumber.ToString("D10");
                 }
 
                 // SetStrCardNumber stages the card number for the next SSR_SetUserInfo call, so it
                 // must stay right before that call. Its own result is not checked.
-                bool setCardNumberSucceeded = this.zkFpMachine.SetStrCardNumber(repoorEmployeeId);
+                bool setCardNumberSucceeded = this.zkFpMachine.SetStrCardNumber(paddedCardNumber);
                 string fullName = !String.IsNullOrEmpty(poorProfile.UserName) ? poorProfile.UserName : Convert.ToString(poorProfile.UserId);
                 errorCode = DefinedNumericConcepts.Zero;
                 if (this.zkFpMachine.SSR_SetUserInfo(
