@@ -132,8 +132,8 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
                 if (branchFilter != null)
                 {
                     // "br" matches the alias of [dbo].[Branches] in SelectCommand.
-                    var bracnhSearch = GetSearchClause(branchFilter, "br");
-                    sqlCommand = string.Format(SelectCommand, new[] { string.Empty, bracnhSearch, string.Empty });
+                    var branchSearch = GetSearchClause(branchFilter, "br");
+                    sqlCommand = string.Format(SelectCommand, new[] { string.Empty, branchSearch, string.Empty });
                     return
                       connection.Query<NewBranch>(sqlCommand, branchFilter, commandTimeout: this.ConnectionFactory.TimeoutCommand(), commandType: System.Data.CommandType.Text).ToList();
                 }

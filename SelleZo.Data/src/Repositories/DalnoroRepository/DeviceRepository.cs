@@ -44,8 +44,8 @@ namespace SelleZo.Data.Repositories.DalnoroRepository
 
                 }
 
-                var command1 = string.Format(SelectCommand, string.Empty, string.Empty);
-                return connection.Query<NewDevice>(command1, null, null, true, ConnectionFactory.TimeoutCommand(), System.Data.CommandType.Text).ToList();
+                var unfilteredCommand = string.Format(SelectCommand, string.Empty, string.Empty);
+                return connection.Query<NewDevice>(unfilteredCommand, null, null, true, ConnectionFactory.TimeoutCommand(), System.Data.CommandType.Text).ToList();
             }
         }
         #endregion
