@@ -15,7 +15,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
 
         #region [Commands]
 
-        private const string c32b0f6ff93a417a5e6a003d9b6555aee = @" INSERT INTO LogMorMam						
+        private const string InsertCommandFormat = @" INSERT INTO LogMorMam						
  (								
 	UserId						
 	, ApplicationId				
@@ -63,7 +63,7 @@ VALUES
  )							";
         // ReSharper restore StringLiteralTypo
 
-        private const string ce00b33b6f667a835af97a166ff4c7a42 = @" INSERT INTO LogMorMam						
+        private const string InsertForPreviousInsertCommandFormat = @" INSERT INTO LogMorMam						
  (								
 	UserId						
 	, ApplicationId				
@@ -110,7 +110,7 @@ VALUES
 		, {18}					
  )								";
 
-        private const string c327c9c3a699e91a5d7539791931e1adc = @" INSERT INTO LogMorMam						
+        private const string InsertByMorMamIdCommandFormat = @" INSERT INTO LogMorMam						
  (								
  UserId,						
  ApplicationId,				
@@ -267,7 +267,7 @@ SELECT
 
         public static string GetInsertCommand(LogMorMam logMorMam)
         {
-            return string.Format(c32b0f6ff93a417a5e6a003d9b6555aee,
+            return string.Format(InsertCommandFormat,
                 // ReSharper disable RedundantToStringCall
                 logMorMam.UserId.ToString().ToMsSqlSafeString(),                                                            //0
 
@@ -315,7 +315,7 @@ SELECT
 
         public static string GetInsertForPreviousInsertCommand(LogMorMam logMorMam)
         {
-            return string.Format(ce00b33b6f667a835af97a166ff4c7a42,
+            return string.Format(InsertForPreviousInsertCommandFormat,
                 // ReSharper disable RedundantToStringCall
                 logMorMam.UserId.ToString().ToMsSqlSafeString(),                                                            //0
 
@@ -362,7 +362,7 @@ SELECT
         // ReSharper disable once UnusedMember.Global
         public static string GetInsertByMorMamIdCommand(Guid userSerial, ApplicationEnum application, string username, string additionalInfo, DateTime changeDate, ChangeTypesForLog changeType, List<long> refNumbers)
         {
-            return string.Format(c327c9c3a699e91a5d7539791931e1adc,
+            return string.Format(InsertByMorMamIdCommandFormat,
                 userSerial.ToMsSqlSafeString(),                                                            //0
                 ((short)application).ToMsSqlSafeString(),                                                //1
                 username.ToMsSqlSafeString(),                                                            //2
