@@ -73,18 +73,18 @@ namespace Dalnoro.Framework.BusinessBase.Self.Dto
         {
             get
             {
-                var rSate2 = this.RamezanSDate2;
+                var ramezanStartDate2 = this.RamezanSDate2;
                 // Returns null whenever RamezanSDate2 is null, even if the setter stored a value
                 // earlier, so the second period exists only while its int date is set.
-                if (!rSate2.HasValue)
+                if (!ramezanStartDate2.HasValue)
                 {
                     return default(PersianDateTime?);
                 }
 
                 if (!_RamezanSDateStandardDatePersian2.HasValue)
                 {
-                    rSate2 = this.RamezanSDate2;
-                    _RamezanSDateStandardDatePersian2 = rSate2.Value.ToPersianDateTime();
+                    ramezanStartDate2 = this.RamezanSDate2;
+                    _RamezanSDateStandardDatePersian2 = ramezanStartDate2.Value.ToPersianDateTime();
                 }
 
                 return _RamezanSDateStandardDatePersian2.Value; 
@@ -100,18 +100,18 @@ namespace Dalnoro.Framework.BusinessBase.Self.Dto
         {
             get
             {
-                var rEate2 = this.RamezanEDate2;
+                var ramezanEndDate2 = this.RamezanEDate2;
                 // Returns null whenever RamezanEDate2 is null, even if the setter stored a value
                 // earlier, so the second period exists only while its int date is set.
-                if (!rEate2.HasValue)
+                if (!ramezanEndDate2.HasValue)
                 {
                     return default(PersianDateTime?);
                 }
 
                 if (!_RamezanEDateStandardDatePersian2.HasValue)
                 {
-                    rEate2 = this.RamezanEDate2;
-                    _RamezanEDateStandardDatePersian2 = rEate2.Value.ToPersianDateTime();
+                    ramezanEndDate2 = this.RamezanEDate2;
+                    _RamezanEDateStandardDatePersian2 = ramezanEndDate2.Value.ToPersianDateTime();
                 }
 
                 return _RamezanEDateStandardDatePersian2.Value;
