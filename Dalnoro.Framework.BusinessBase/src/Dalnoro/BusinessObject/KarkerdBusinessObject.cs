@@ -29,9 +29,9 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
         private const string SpName = "dalnoro_pay_NamadPayment";
 
         /// <summary>
-        /// The sp name 1.
+        /// The select-by-key sp name.
         /// </summary>
-        private const string SpName1 = "dalnoro_kk_SelectByKey";
+        private const string SelectByKeySpName = "dalnoro_kk_SelectByKey";
 
         #endregion
 
@@ -67,7 +67,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
             using (var connection = new SqlConnection(Context.Database.Connection.ConnectionString))
             {
                 return connection.Query<KarkerdSelectByKeyResult>(
-                    SpName1, new { condition }, null, true, Context.Database.CommandTimeout, CommandType.StoredProcedure).ToList();
+                    SelectByKeySpName, new { condition }, null, true, Context.Database.CommandTimeout, CommandType.StoredProcedure).ToList();
             }
         }
 
