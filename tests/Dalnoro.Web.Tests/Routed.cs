@@ -12,6 +12,18 @@ namespace Dalnoro.Web.Tests
     internal static class Routed
     {
         /// <summary>
+        /// StaticAssets reads the site's appSettings once, in its type initializer. It runs here, as
+        /// the assembly loads and with this assembly's configuration in front, so it never runs while a
+        /// test has the web configuration in front (which lacks those settings and fails it for good).
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void ReadTheSiteSettingsFirst()
+        {
+            Dalnoro.Tests.TestAppConfig.Use();
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(StaticAssets).TypeHandle);
+        }
+
+        /// <summary>
         /// The controller in the request the site routes ~/{Name}/{action} to, with a session; the
         /// actions asked through it read no service, so the tests build it with none.
         /// </summary>
