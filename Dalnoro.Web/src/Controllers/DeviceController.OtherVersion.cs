@@ -17,7 +17,7 @@ namespace Dalnoro.Web.Controllers
     // work on DeviceDto, KnockoutPageViewModel, ResourceHelper, SecurityException/ServiceException and that
     // version's DeviceService operations (GetAll, Insert, Delete, DeviceTestConnection, DeviceSetDateAndTime,
     // DeviceEnrollUserFromDatabase...). The fields and constructor stay in DeviceController.cs; the
-    // numbered pieces build on them.
+    // other pieces build on them.
     public partial class DeviceController
     {
 

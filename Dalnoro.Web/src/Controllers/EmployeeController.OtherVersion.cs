@@ -25,7 +25,7 @@ namespace Dalnoro.Web.Controllers
     // GuardMDSData, PartMdsDataTriger...), view-model members (EmployeeViewModel.CurSample/EmployeeFace,
     // EmployeeAuthenticationMethodViewModel.Employee) and helpers (SessionHandler, CurrentUserProfile, Periods,
     // ProductDFAP, PenErrorType, WcfCommandSend) that no part holds. The fields and constructor stay in
-    // EmployeeController.cs; the numbered pieces build on them. GetFloatingTypeDefaultItemList, moved
+    // EmployeeController.cs; the other pieces build on them. GetFloatingTypeDefaultItemList, moved
     // unchanged from EmployeeController.FloatingQueries.cs, lists floating types through an EmployeeService member
     // (GetEmployeeFloatingTypeList) over a client operation 003 does not hold.
     public partial class EmployeeController

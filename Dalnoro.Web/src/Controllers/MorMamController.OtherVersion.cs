@@ -18,7 +18,7 @@ namespace Dalnoro.Web.Controllers
     // Stays out of the build: the actions of MorMamController.cs are another version's: each is guarded by
     // AuthorizeUser(Permissions = PermissionItem...), user-function ids of that version's database which no part
     // holds, and they work on that version's models (DailyMorMamManagementModel...). The fields and constructor
-    // stay in MorMamController.cs; the numbered pieces build on them.
+    // stay in MorMamController.cs; the other pieces build on them.
     public partial class MorMamController
     {
         [AuthorizeUser(Permissions = new[] { (int)PermissionItem.DailyMorMamSubmit })]

@@ -6,7 +6,7 @@ using Dalnoro.Web.Properties;
 
 namespace Dalnoro.Web.Controllers
 {
-    // Stays out of the build: the log-statistics members of the numbered pieces, moved unchanged.
+    // Stays out of the build: the log-statistics members of the other pieces, moved unchanged.
     // GetLoggingStatistics (from UserController.SetUsername.cs) reads DtoLoggingStatistics as another version
     // gives it (LoggingTypeL, TypeL, L, BytesL, ClientIP), the LoggingTypeL enumeration and
     // DomainExtension.ConvertTypeL, which no part holds, and resource texts (LoggingTypeLDatabase/

@@ -6,7 +6,7 @@ using Dalnoro.SharedConcepts.Dto;
 
 namespace Dalnoro.Web.Controllers
 {
-    // Stays out of the build: members moved unchanged from the numbered pieces. The user search grid
+    // Stays out of the build: members moved unchanged from the other pieces. The user search grid
     // of UserController.LogLevelAndExpiry.cs calls MdsGridViewHelper.CreateGridViewCriteria with a column name where
     // the page size stands (another version's signature; what it meant cannot be known);
     // GetUserGridDataAsync of UserController.ExpireDateGridData.cs pages BuildAccessLevelsGrid, which stands only in

@@ -18,7 +18,7 @@ namespace Dalnoro.Web.Controllers
     // holds, and work on that version's models and operations (UserViewModel, UserDefineGroupModel,
     // UserActivityService.GetUserActitybyCreteriaAsync/GetLoggingCountAsync, ParamFileService.
     // UpdateLoggingConfigurationAsync, BaseController.GetCurrentUser, EntityType, LoggingActionType); the grid
-    // builders and GetSectionsForManagerSection/GetLoggingStatistics stand again in the numbered pieces. The fields,
+    // builders and GetSectionsForManagerSection/GetLoggingStatistics stand again in the other pieces. The fields,
     // constructor, UserActivityGetDetail and GetLoggingConfiguration stay in UserController.cs.
     public partial class UserController
     {

@@ -21,7 +21,7 @@ namespace Dalnoro.Web.Controllers
     // (TradodViewModel.SelectedYear/EzReasonItems..., CartableViewModel.RequestList, CartableRequestModel.CreateDate...)
     // and helpers (Utils, Culture, CurrentUser, CartableFlowEnum, DefaultResult). GetReviewByRequestId and
     // CancelRevokeRequest stand again in WorkFlowController.ReviewAndRevoke.cs. The fields and constructor stay in
-    // WorkFlowController.cs; the numbered pieces build on them. GetRequestsArchive, from
+    // WorkFlowController.cs; the other pieces build on them. GetRequestsArchive, from
     // WorkFlowController.MobileRequest.cs, pages through LoadRequestsArchive, which no piece holds.
     public partial class WorkFlowController
     {

@@ -100,7 +100,7 @@ namespace WorkFlows.Web.Employee.UC
                         }
                     }
 
-                    // Entry cells start at index 2 after day name and date; cell cellIndex maps to the
+                    // Entry cells start at index 2 after day name and date; the cell at cellIndex maps to the
                     // data fields numbered cellIndex-1, e.g. cell 2 reads DF1, CardType1, CardNo1.
                     for (var cellIndex = 2; cellIndex < e.Row.Cells.Count - 2; cellIndex++)
                     {
