@@ -422,7 +422,7 @@ namespace ZENMEFEN.WebSetup.Utilities
                                 myCommand.CommandTimeout = 900; //15 min
                                 myCommand.CommandType = CommandType.Text;
                                 myCommand.Parameters.Add(
-                                    new SqlParameter("Password", SetupHelper.ToSha512Hash(databaseUserInfo.Username.ToLower())));
+                                    new SqlParameter("Password", SetupHelper.ToSha512Hash(databaseUserInfo.Password)));
                                 myCommand.Parameters.Add(new SqlParameter("UserId", databaseUserInfo.UserId));
                                 myCommand.ExecuteNonQuery();
 
