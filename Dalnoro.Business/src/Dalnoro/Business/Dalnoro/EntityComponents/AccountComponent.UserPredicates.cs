@@ -89,11 +89,11 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// <param name="spb">پیش نیاز</param>
         private void ApplyUserPredicate(ServicePredicateBuilder<User> spb)
         {
-            // With no builder or no criteria, nothing is added and the caller's query stays
-            // unfiltered.
-            if (spb != null && spb.Criteria != null)
+            // With no builder, nothing is added; a builder with no criteria starts from an empty
+            // one, so the domain and active-employee conditions are always applied.
+            if (spb != null)
             {
-                var domainCriteria = spb.Criteria.And(entity => entity.AccessDomain, OperatorEnum.Equal, (short)AccessDomain.Site);
+                var domainCriteria = (spb.Criteria ?? Criteria<User>.True()).And(entity => entity.AccessDomain, OperatorEnum.Equal, (short)AccessDomain.Site);
 
                 // The builder is replaced with the combined criteria, so the caller sees both the
                 // domain and active-employee conditions.

@@ -118,9 +118,9 @@ namespace Dalnoro.Business.Self.EntityComponent
                 var parentUsers = empComp.ToCacheList(x => !x.IsCut && x.Sys_Active)
                     .Select(x => x.Emp_No);
 
-                if (predicate != null && predicate.GetCriteria<SelfUser>() != null)
+                if (predicate != null)
                 {
-                    predicate.SetCriteria(predicate.GetCriteria<SelfUser>()
+                    predicate.SetCriteria((predicate.GetCriteria<SelfUser>() ?? Criteria<SelfUser>.True())
                         .And(entity => entity.AccessDomain, OperatorEnum.Equal, (short)SelfConfigEmployeeAccessDomainEnum.Location)
                         .And(x => x.Emp_No, OperatorEnum.In, parentUsers));
                 }
