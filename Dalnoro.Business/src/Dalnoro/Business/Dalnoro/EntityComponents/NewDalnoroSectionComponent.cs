@@ -267,7 +267,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// <returns></returns>
         public List<NewDalnoroSection> SearchInCurrentUserSection(PagingData<SectionFilter, SectionSortEnumeration> searchInfo)
         {
-            return SearchSections(PreparePagingDataForSearchForCurrentUserSection(searchInfo));
+            var pagingData = PreparePagingDataForSearchForCurrentUserSection(searchInfo);
+            // Nothing is left once narrowed to the user's scope: an empty SectionNumbers filter
+            // would otherwise mean every section.
+            if (pagingData.Filter.SectionNumbers.IsCollectionNullOrEmpty()) return new List<NewDalnoroSection>();
+
+            return SearchSections(pagingData);
         }
 
         /// <summary>
@@ -300,7 +305,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // than one page. The caller's object keeps this change.
             if (searchInfo != null) searchInfo.PageInfo = null;
 
-            return DalnoroRepositoryFactory.SectionRepository.Count(PreparePagingDataForSearchForCurrentUserSection(searchInfo));
+            var pagingData = PreparePagingDataForSearchForCurrentUserSection(searchInfo);
+            if (pagingData.Filter.SectionNumbers.IsCollectionNullOrEmpty()) return 0;
+
+            return DalnoroRepositoryFactory.SectionRepository.Count(pagingData);
         }
 
         /// <summary>
