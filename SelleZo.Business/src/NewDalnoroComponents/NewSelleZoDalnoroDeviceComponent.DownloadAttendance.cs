@@ -65,9 +65,6 @@ namespace SelleZo.Business.NewDalnoroComponents
                         dataFileForSaveList = dataFileComponent.HandleDataFileByDeviceAndInsertOrUpdateRelatiedTableAndFillDataFileOutPutCollection(records, device);
                         List<NewDataFile> dataFileSaveSuccessFulList = new List<NewDataFile>();
 
-                        // The flag is reset on every page, so only failures on the last page can
-                        // stop the records being cleared on the device.
-                        success = true;
                         bool queryForExistRecord = true;
                         bool onlyOneOutput = false;
 
@@ -196,7 +193,7 @@ namespace SelleZo.Business.NewDalnoroComponents
                     // Only reached through a break, so the lists hold the last non-empty page.
                     retVal.SetNumberOfRecordsDownloaded(retVal.GetNumberOfRecordsDownloaded() + dataFileForSaveList.Count);
                     // Records are cleared only on ZkTeco devices with record-permission filtering
-                    // on, and only when the last page had no plain Fail.
+                    // on, and only when no page had a plain Fail.
                     if (producer == ProducerEnumeration.ZkTeco &&
                         driverManager.IsFilterByRecordPermissionEnableOnDevice() &&
                         success)
