@@ -175,9 +175,9 @@ namespace SelleZo.Business.NewDalnoroComponents
                         {
                             try
                             {
-                                // requestId and remainderTimes from the reply are passed to the
+                                // requestId and the log entries from the reply are passed to the
                                 // conversion step, which turns them into the records to save.
-                                var collectDataFiles = dalnoroDataFileC.ConvertWebServiceInputToDataFile(att.requestId, att.remainderTimes);
+                                var collectDataFiles = dalnoroDataFileC.ConvertWebServiceInputToDataFile(att.requestId, att.logData);
                                 pendingIds.AddRange(collectDataFiles.Select(p => (long)p.LogID));
                                 foreach (var dataFile in collectDataFiles)
                                 {
