@@ -99,8 +99,8 @@ namespace SelleZo.Devices.Driver
                         rv.Add(d);
                     }
 
-                    // A record is removed only after it has been read and mapped without throwing.
-                    // If an exception is thrown first, the loop retries the same record.
+                    // A record read and mapped without throwing is removed here; one that throws is
+                    // removed in the catch below, so the loop goes on to the next record.
                     _clock?.DeleteOneRecord();
                 }
                 catch(Exception e)
@@ -122,6 +122,8 @@ namespace SelleZo.Devices.Driver
                     {
                         LoggingSystem.LogError(e);
                     }
+
+                    _clock?.DeleteOneRecord();
                 }
                 
             }

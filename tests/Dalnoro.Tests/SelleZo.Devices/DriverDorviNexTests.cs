@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading.Tasks;
 using Dalnoro.SharedConcepts.DalnoroDefinitions;
 using EosClocks;
 using SelleZo.Devices.Driver;
@@ -44,6 +45,26 @@ namespace Dalnoro.Tests.SelleZoDevices
                 Assert.Equal("DN-0042", records[0].DeviceSerialNumber);
                 Assert.Empty(clock.Records);
                 Assert.Empty(driver.GetData());
+            }
+        }
+
+        [Fact]
+        public void ARecordThatCannotBeReadIsPassedOverAndTheRestAreRead()
+        {
+            DtoDeviceInfo info;
+            var clock = PlaceClock(out info);
+            var punch = new DateTime(2026, 12, 1, 7, 50, 0);
+            clock.Records.Enqueue(new ClockRecord(punch, true));
+            clock.Records.Enqueue(null);
+            clock.Records.Enqueue(new ClockRecord(punch.AddHours(9), false));
+
+            using (IDeviceDriver driver = new DriverDorviNex(info))
+            {
+                Assert.True(driver.Connect());
+                var read = Task.Run(() => driver.GetData());
+                Assert.True(read.Wait(TimeSpan.FromSeconds(10)), "GetData kept reading the same record");
+                Assert.Equal(new[] { punch, punch.AddHours(9) }, read.Result.Select(r => r.StandardDateTime).ToArray());
+                Assert.Empty(clock.Records);
             }
         }
 
