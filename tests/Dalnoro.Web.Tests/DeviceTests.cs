@@ -19,5 +19,19 @@ namespace Dalnoro.Web.Tests
                 Assert.Empty(Assert.IsAssignableFrom<IEnumerable<int>>(result.Data));
             }
         }
+
+        [Fact]
+        public void DeviceStatisticsSendACallerWhoHasNotSignedInToTheLoginPage()
+        {
+            foreach (var action in new[] { "DeviceGetStatisticsByNumber", "DeviceGetStatistics" })
+            {
+                var controller = Device(action);
+                var descriptor = new System.Web.Mvc.Async.ReflectedAsyncControllerDescriptor(typeof(DeviceController)).FindAction(controller.ControllerContext, action);
+                var context = new AuthorizationContext(controller.ControllerContext, descriptor);
+                foreach (var filter in new FilterAttributeFilterProvider().GetFilters(controller.ControllerContext, descriptor))
+                    (filter.Instance as IAuthorizationFilter)?.OnAuthorization(context);
+                Assert.Equal("~/Account/Login", Assert.IsType<RedirectResult>(context.Result).Url);
+            }
+        }
     }
 }

@@ -35,5 +35,6 @@ namespace Dalnoro.Web.Tests
         }
 
         public override HttpRequestBase Request => request;
+        public override System.Collections.IDictionary Items { get; } = new System.Collections.Hashtable();
     }
 }

@@ -87,13 +87,12 @@ namespace Dalnoro.Web.Controllers
             return count > 1;
         }
 
-        [AllowAnonymous]
+        [Filters.AuthorizeUser]
         public async Task<JsonResult> DeviceGetStatisticsByNumberAsync(int DeviceId)
         {
             try
             {
-                // The action takes DeviceId but passes it as the device number, and AllowAnonymous
-                // lets callers reach it without signing in.
+                // The action takes DeviceId but passes it as the device number.
                 var StatisticsDto = await deviceService.DeviceGetStatisticsAsync(DeviceId);
 
                 if (StatisticsDto == null)

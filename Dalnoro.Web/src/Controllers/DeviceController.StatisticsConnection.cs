@@ -21,6 +21,7 @@ namespace Dalnoro.Web.Controllers
         /// <summary>
         /// Returns the device's counts, with null or negative counts turned to zero.
         /// </summary>
+        [Filters.AuthorizeUser]
         public async Task<JsonResult> DeviceGetStatistics(int deviceId)
         {
             try
