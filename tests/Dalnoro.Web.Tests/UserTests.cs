@@ -51,6 +51,45 @@ namespace Dalnoro.Web.Tests
             });
         }
 
+        // The operation the logging settings are saved through, as 022's IResourceInformationService declares it.
+        [ServiceContract(Namespace = "http://www.contracts.example/IResourceInformationService", Name = "IResourceInformationService")]
+        public interface ILoggingConfigurationUpdateService
+        {
+            [OperationContract]
+            void ParamFileUpdateLoggingConfiguration(DtoDalnoroConfig config);
+        }
+
+        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
+        public class LoggingConfigurationUpdateService : ILoggingConfigurationUpdateService
+        {
+            public int Updates;
+
+            public void ParamFileUpdateLoggingConfiguration(DtoDalnoroConfig config) => Updates++;
+        }
+
+        [Fact]
+        public void OnlyAnAdministratorChangesTheLoggingSettings()
+        {
+            var service = new LoggingConfigurationUpdateService();
+            Routed.Hosting<ILoggingConfigurationUpdateService>(service, "http://127.0.0.1:28617/Dalnoro/ResourceInformationService/", address =>
+            {
+                using (var client = new ResourceInformationServiceClient(new BasicHttpBinding(), address))
+                {
+                    var controller = Routed.Controller(() => new UserController(null, null, null, null, null, null, null, null, new ParamFileService(client, null), null, null), "ParamFileUpdateLoggingConfiguration");
+                    System.Web.HttpContext.Current.Session["UserSecurityContextSessionName"] = new UserModel { AccessDomain = (short)AccessDomainEnumeration.OnlySelf };
+                    SecurityContext.IsUserAuthenticated = true;
+
+                    var reply = controller.ParamFileUpdateLoggingConfiguration(new DtoDalnoroConfig { Id = 3 }).Result;
+                    Assert.Equal(0, service.Updates);
+                    Assert.Equal(true, reply.Data.GetType().GetProperty("Error")?.GetValue(reply.Data));
+
+                    System.Web.HttpContext.Current.Session["UserSecurityContextSessionName"] = new UserModel { AccessDomain = (short)AccessDomainEnumeration.Admin };
+                    controller.ParamFileUpdateLoggingConfiguration(new DtoDalnoroConfig { Id = 3 }).Wait();
+                    Assert.Equal(1, service.Updates);
+                }
+            });
+        }
+
         // The operations the bulk user creation reads, as 022's IResourceInformationService declares them.
         [ServiceContract(Namespace = "http://www.contracts.example/IResourceInformationService", Name = "IResourceInformationService")]
         public interface IUserCreationService

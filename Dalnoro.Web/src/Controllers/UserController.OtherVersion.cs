@@ -173,6 +173,7 @@ namespace Dalnoro.Web.Controllers
         [ValidateAntiForgeryToken]
         public async Task<JsonResult> UpdateLoggingConfiguration(DtoDalnoroConfig config)
         {
+            if (!SecurityContext.IsAdmin) return AccessDeniedWFJsonResult();
             var result = await paramFileService.UpdateLoggingConfigurationAsync(config, base.GetCurrentUser().UserName);
             return Json(result);
         }

@@ -41,6 +41,7 @@ namespace Dalnoro.Web.Controllers
         [AjaxOnly]
         public virtual async Task<JsonResult> ParamFileUpdateLoggingConfiguration(DtoDalnoroConfig model)
         {
+            if (!SecurityContext.IsAdmin) return AccessDeniedWFJsonResult();
             // Normalises LoggingControlType to a byte before it is saved.
             model.LoggingControlType = Convert.ToByte(model.LoggingControlType);
             await paramFileService.ParamFileUpdateLoggingConfigurationAsync(model);
