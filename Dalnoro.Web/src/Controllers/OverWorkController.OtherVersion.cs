@@ -70,6 +70,8 @@ namespace Dalnoro.Web.Controllers
         }
 
         [HttpPost]
+        [ValidateAntiForgeryToken]
+        [Filters.AuthorizeUser(Permissions = new[] { (int)Constants.UserPermission.OversManagement }, NeedAjaxWrittenPermission = true)]
         public async Task<JsonResult> DeleteOverWork(int id)
         {
             var oldOver = await oversService.GetOverAsync(id);
