@@ -79,6 +79,8 @@ namespace Dalnoro.Web.Controllers
                         View(includedItems);
         }
         [AuthorizeUser(Permissions = new[] { (int)ControlActionsEnum.IncludedItemsList })]
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public JsonResult ExitIncludedItems(int id)
         {
             var includedItemFilter = new IncludedItemFilter
