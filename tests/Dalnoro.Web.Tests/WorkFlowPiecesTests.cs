@@ -174,5 +174,80 @@ namespace Dalnoro.Web.Tests
                 }
             });
         }
+
+        // The request operations, as 022's IWorkFlowService declares them.
+        [ServiceContract(Name = "IWorkFlowService")]
+        public interface IRequestOwnerService
+        {
+            [OperationContract]
+            DtoRequestInfo GetDataById(int requestId);
+
+            [OperationContract]
+            int DeleteRequest(int requestId);
+        }
+
+        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
+        public class RequestOwnerService : IRequestOwnerService
+        {
+            public System.Collections.Generic.List<string> Done = new System.Collections.Generic.List<string>();
+
+            // Every request is employee 1018's.
+            public DtoRequestInfo GetDataById(int requestId) => new DtoRequestInfo { RequestId = requestId, EmpNo = 1018 };
+
+            public int DeleteRequest(int requestId)
+            {
+                Done.Add("delete " + requestId);
+                return 1;
+            }
+        }
+
+        private static void SignInAs(int empNo)
+        {
+            HttpContext.Current.Session["UserSecurityContextSessionName"] = new UserModel { Emp_No = empNo };
+            SecurityContext.IsUserAuthenticated = true;
+        }
+
+        // The action the site picks for a request of this method, sent by script or not.
+        private static ActionDescriptor Picked(Controller controller, string action, string method, bool script)
+        {
+            var request = new FakeRequest("~/WorkFlow/" + action, method);
+            if (script)
+                request.Headers["X-Requested-With"] = "XMLHttpRequest";
+            var context = new ControllerContext(new FakeHttpContext(request), new System.Web.Routing.RouteData(), controller);
+            return new ReflectedControllerDescriptor(controller.GetType()).FindAction(context, action);
+        }
+
+        [Fact]
+        public void ARequestIsDeletedOnlyByAScriptPostOfTheEmployeeWhoMadeIt()
+        {
+            var service = new RequestOwnerService();
+            Routed.Hosting<IRequestOwnerService>(service, "http://127.0.0.1:28741/Dalnoro/WorkFlowService/", address =>
+            {
+                using (var client = new WorkFlowServiceClient(new BasicHttpBinding(), address))
+                {
+                    WorkFlowController Create() => new WorkFlowController(null, null, null, null, null, null, null, null, null, null, null, new WorkflowWCFService(client), null);
+
+                    // With no signed-in user nothing is deleted.
+                    Routed.OutsideRequest(Create, "DeleteRequestById").DeleteRequestById(5).Wait();
+                    Assert.Empty(service.Done);
+
+                    var controller = Routed.Controller(Create, "DeleteRequestById");
+                    foreach (var action in new[] { "DeleteRequestById", "DeleteFileById", "DeleteGroupRequest" })
+                    {
+                        Assert.Null(Picked(controller, action, "GET", true));
+                        Assert.Null(Picked(controller, action, "POST", false));
+                        Assert.NotNull(Picked(controller, action, "POST", true));
+                    }
+
+                    SignInAs(1017);
+                    Assert.Equal(true, Member(controller.DeleteRequestById(5).Result, "Error"));
+                    Assert.Empty(service.Done);
+
+                    SignInAs(1018);
+                    Assert.Equal(true, Member(controller.DeleteRequestById(5).Result, "success"));
+                    Assert.Equal(new[] { "delete 5" }, service.Done);
+                }
+            });
+        }
     }
 }

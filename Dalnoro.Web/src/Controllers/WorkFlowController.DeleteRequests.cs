@@ -23,7 +23,7 @@ namespace Dalnoro.Web.Controllers
         #region Action دریافت اطلاعات یک درخواست 
         #endregion
         #region Action حذف یک درخواست  
-        [HttpGet]
+        [Filters.AuthorizeUser, Filters.AjaxOnly, HttpPost]
         public async Task<JsonResult> DeleteRequestById(int id)
         {
             try
@@ -32,6 +32,10 @@ namespace Dalnoro.Web.Controllers
                 {
                     return Json(new { success = false, message = Resources.InvalidId }, JsonRequestBehavior.AllowGet);
                 }
+
+                // Only the employee who made the request may delete it.
+                if (workflowWcfService.GetRequestById(id)?.EmpNo != SecurityContext.CurrentUser.Emp_No)
+                    return AccessDeniedWFJsonResult();
 
                 var success = workflowWcfService.DeleteRequestByRequestId(id);
 
@@ -49,7 +53,7 @@ namespace Dalnoro.Web.Controllers
         #endregion
         #region Action حذف پیوست  
 
-        [HttpGet]
+        [Filters.AuthorizeUser, Filters.AjaxOnly, HttpPost]
         public async Task<JsonResult> DeleteFileById(int attachId)
         {
             try

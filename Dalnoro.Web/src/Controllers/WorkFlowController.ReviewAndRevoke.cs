@@ -18,6 +18,9 @@ namespace Dalnoro.Web.Controllers
     /// </summary>
     public partial class WorkFlowController : BaseController
     {
+		[Filters.AjaxOnly]
+		[HttpPost]
+		[Filters.AuthorizeUser]
 		public async Task<JsonResult> DeleteGroupRequest(List<int> ids)
 		{
 			var res = false;
