@@ -184,6 +184,12 @@ namespace Dalnoro.Web.Tests
 
             [OperationContract]
             int DeleteRequest(int requestId);
+
+            [OperationContract]
+            int InsertRevokeRequest(int requestId);
+
+            [OperationContract]
+            int InsertCancelRevokeRequest(int requestId);
         }
 
         [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
@@ -197,6 +203,18 @@ namespace Dalnoro.Web.Tests
             public int DeleteRequest(int requestId)
             {
                 Done.Add("delete " + requestId);
+                return 1;
+            }
+
+            public int InsertRevokeRequest(int requestId)
+            {
+                Done.Add("revoke " + requestId);
+                return 1;
+            }
+
+            public int InsertCancelRevokeRequest(int requestId)
+            {
+                Done.Add("cancel revoke " + requestId);
                 return 1;
             }
         }
@@ -246,6 +264,41 @@ namespace Dalnoro.Web.Tests
                     SignInAs(1018);
                     Assert.Equal(true, Member(controller.DeleteRequestById(5).Result, "success"));
                     Assert.Equal(new[] { "delete 5" }, service.Done);
+                }
+            });
+        }
+
+        [Fact]
+        public void ARevocationIsAskedOrCancelledOnlyByAScriptPostOfTheEmployeeWhoMadeTheRequest()
+        {
+            var service = new RequestOwnerService();
+            Routed.Hosting<IRequestOwnerService>(service, "http://127.0.0.1:28742/Dalnoro/WorkFlowService/", address =>
+            {
+                using (var client = new WorkFlowServiceClient(new BasicHttpBinding(), address))
+                {
+                    WorkFlowController Create() => new WorkFlowController(null, null, null, null, null, null, null, null, null, null, null, new WorkflowWCFService(client), null);
+
+                    // With no signed-in user nothing is recorded.
+                    Routed.OutsideRequest(Create, "SaveRevokeRequest").SaveRevokeRequest(5).Wait();
+                    Assert.Empty(service.Done);
+
+                    var controller = Routed.Controller(Create, "SaveRevokeRequest");
+                    foreach (var action in new[] { "SaveRevokeRequest", "CancelRevokeRequest" })
+                    {
+                        Assert.Null(Picked(controller, action, "GET", true));
+                        Assert.Null(Picked(controller, action, "POST", false));
+                        Assert.NotNull(Picked(controller, action, "POST", true));
+                    }
+
+                    SignInAs(1017);
+                    Assert.Equal(true, Member(controller.SaveRevokeRequest(5).Result, "Error"));
+                    Assert.Equal(true, Member(controller.CancelRevokeRequest(5).Result, "Error"));
+                    Assert.Empty(service.Done);
+
+                    SignInAs(1018);
+                    Assert.Equal(1, Member(controller.SaveRevokeRequest(5).Result, "data"));
+                    Assert.Equal(1, Member(controller.CancelRevokeRequest(5).Result, "data"));
+                    Assert.Equal(new[] { "revoke 5", "cancel revoke 5" }, service.Done);
                 }
             });
         }

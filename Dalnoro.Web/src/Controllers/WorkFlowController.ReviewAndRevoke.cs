@@ -91,12 +91,19 @@ namespace Dalnoro.Web.Controllers
 		/// <summary>
 		/// ثبت ابطال درخواست جاری
 		/// </summary>
+		[Filters.AjaxOnly]
+		[HttpPost]
+		[Filters.AuthorizeUser]
 		public async Task<JsonResult> SaveRevokeRequest(int requestId)
 		{
 			var isNew = false;
 
 			try
 			{
+				// Only the employee who made the request may ask for its revocation.
+				if (workflowWcfService.GetRequestById(requestId)?.EmpNo != SecurityContext.CurrentUser.Emp_No)
+					return AccessDeniedWFJsonResult();
+
 				var response = workflowWcfService.InsertRevokeRequest(requestId);
 
 				return Json(new {res = isNew, data = response}, JsonRequestBehavior.AllowGet);
@@ -113,12 +120,19 @@ namespace Dalnoro.Web.Controllers
 		/// <summary>
 		/// لغو ابطال درخواست جاری
 		/// </summary>
+		[Filters.AjaxOnly]
+		[HttpPost]
+		[Filters.AuthorizeUser]
 		public async Task<JsonResult> CancelRevokeRequest(int requestId)
 		{
 			var isNew = false;
 
 			try
 			{
+				// Only the employee who made the request may cancel the ask for its revocation.
+				if (workflowWcfService.GetRequestById(requestId)?.EmpNo != SecurityContext.CurrentUser.Emp_No)
+					return AccessDeniedWFJsonResult();
+
 				var response = workflowWcfService.CancelRevokeRequest(requestId);
 
 				return Json(new {res = isNew, data = response}, JsonRequestBehavior.AllowGet);
