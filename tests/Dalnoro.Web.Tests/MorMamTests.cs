@@ -137,5 +137,21 @@ namespace Dalnoro.Web.Tests
                 }
             });
         }
+
+        [Fact]
+        public void ABulkSaveOrDeleteIsRefusedToAUserLimitedToHisOwnDataBeforeAnythingIsAsked()
+        {
+            Assert.True(typeof(MorMamController).GetMethod("MorMamBulkSave").IsDefined(typeof(Dalnoro.Web.Filters.AuthorizeUserAttribute), false));
+
+            var controller = Routed.Controller(() => new MorMamController(null, null, null, null, null, null, null), "MorMamBulkSave");
+            System.Web.HttpContext.Current.Session["UserSecurityContextSessionName"] = new UserModel { AccessDomain = (short)AccessDomainEnumeration.OnlySelf };
+            Dalnoro.Web.SecurityContext.IsUserAuthenticated = true;
+            foreach (var operation in new[] { "submit", "delete", "gift" })
+            {
+                var errors = (List<ModelError>)controller.MorMamBulkSave(new ManualIncrementDecrementKardexModel { OperationType = operation }).Result.Data;
+                Assert.Equal(Dalnoro.Web.Properties.Resources.YouDontHaveAccessToThisMenuErrorMessage ?? "", Assert.Single(errors).ErrorMessage);
+                controller.ModelState.Clear();
+            }
+        }
     }
 }

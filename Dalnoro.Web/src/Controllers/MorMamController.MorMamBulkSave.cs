@@ -22,9 +22,17 @@ namespace Dalnoro.Web.Controllers
         /// </summary>
         [HttpPost]
         [ValidateAntiForgeryToken]
+        [Filters.AuthorizeUser]
         public async Task<JsonResult> MorMamBulkSave(
           ManualIncrementDecrementKardexModel morMamBulkSaveViewModel)
         {
+            // A user limited to his own data may not save or delete for other employees.
+            if (SecurityContext.IsOnlySelf)
+            {
+                ModelState.AddModelError("", Properties.Resources.YouDontHaveAccessToThisMenuErrorMessage);
+                return Json(GetModelStateErrors(ModelState));
+            }
+
             // بازیابی پرسنل انتخاب شده
             SelectedEmployeesModel model = new SelectedEmployeesModel()
             {
