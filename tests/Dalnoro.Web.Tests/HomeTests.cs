@@ -49,5 +49,50 @@ namespace Dalnoro.Web.Tests
 
             Assert.Equal(new[] { "/WorkFlow/WFRequests/1", "/WorkFlow/WFRequests/4" }, cards.Select(card => (string)card.GetType().GetProperty("Url").GetValue(card)));
         }
+
+        // The file operations, as 022's IResourceInformationService declares them.
+        [System.ServiceModel.ServiceContract(Namespace = "http://www.contracts.example/IResourceInformationService", Name = "IResourceInformationService")]
+        public interface IEmployeeFileListService
+        {
+            [System.ServiceModel.OperationContract]
+            Dalnoro.SharedConcepts.Dto.DtoEmployeeFileList EmployeeFileGetFilesAndEmailInfo(int employeeNumber);
+
+            [System.ServiceModel.OperationContract]
+            Dalnoro.SharedConcepts.Dto.DtoEmployeeFileInfo EmployeeFileGetEmployeeFile(string fileName);
+        }
+
+        // Each employee lists two files, but only the one named by his number (holding it) is found.
+        [System.ServiceModel.ServiceBehavior(InstanceContextMode = System.ServiceModel.InstanceContextMode.Single)]
+        public class EmployeeFileListService : IEmployeeFileListService
+        {
+            public Dalnoro.SharedConcepts.Dto.DtoEmployeeFileList EmployeeFileGetFilesAndEmailInfo(int employeeNumber)
+                => new Dalnoro.SharedConcepts.Dto.DtoEmployeeFileList { Emp_No = employeeNumber, FilesList = new[] { employeeNumber.ToString(), employeeNumber + ".pdf" } };
+
+            public Dalnoro.SharedConcepts.Dto.DtoEmployeeFileInfo EmployeeFileGetEmployeeFile(string fileName)
+                => fileName.EndsWith(".pdf") ? null : new Dalnoro.SharedConcepts.Dto.DtoEmployeeFileInfo { FileName = fileName, FileContent = System.Text.Encoding.ASCII.GetBytes(fileName) };
+        }
+
+        [Fact]
+        public void AnEmployeeDownloadsOnlyAFileOfHisOwnList()
+        {
+            Routed.Hosting<IEmployeeFileListService>(new EmployeeFileListService(), "http://127.0.0.1:28743/Dalnoro/ResourceInformationService/", address =>
+            {
+                using (var client = new Dalnoro.ServiceProxy.ResourceInformationService.ResourceInformationServiceClient(new System.ServiceModel.BasicHttpBinding(), address))
+                {
+                    var employees = new Dalnoro.Web.Assets.ClientsServices.EmployeeService(null, client, null);
+                    // The service is first asked outside a request: it lists any employee's files to whoever asks.
+                    Assert.Equal(new[] { "1018", "1018.pdf" }, employees.EmployeeFileGetFilesAndEmailInfo(1018).Result.FilesList);
+
+                    var home = Routed.Controller(() => new HomeController(null, null, null, null, employees, null, null, null, null), "DownloadEmployeeFile", "GET");
+                    HttpContext.Current.Session["UserSecurityContextSessionName"] = new UserModel { Emp_No = 1017 };
+                    SecurityContext.IsUserAuthenticated = true;
+
+                    Assert.IsType<EmptyResult>(home.DownloadEmployeeFile("1018").Result);
+                    var own = Assert.IsType<FileContentResult>(home.DownloadEmployeeFile("1017").Result);
+                    Assert.Equal("1017", System.Text.Encoding.ASCII.GetString(own.FileContents));
+                    Assert.IsType<EmptyResult>(home.DownloadEmployeeFile("1017.pdf").Result);
+                }
+            });
+        }
     }
 }

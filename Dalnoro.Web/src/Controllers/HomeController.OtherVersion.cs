@@ -97,6 +97,11 @@ namespace Dalnoro.Web.Controllers
             if (string.IsNullOrWhiteSpace(id))
                 return Json(false);
 
+            // Only a file of the signed-in employee's own list is deleted.
+            DtoEmployeeFileList employeeFile = await employeeService.EmployeeFileGetEmployeeFile(SecurityContext.CurrentUserEmployeeNo);
+            if (employeeFile?.FilesList == null || !employeeFile.FilesList.Contains(id))
+                return Json(false);
+
             await employeeService.EmployeeFileDelete(id);
 
             return Json(true);

@@ -230,7 +230,15 @@ namespace Dalnoro.Web.Controllers
             if (string.IsNullOrWhiteSpace(id))
                 return new EmptyResult();
 
+            // Only a file of the signed-in employee's own list is given out.
+            var ownFiles = await employeeService.EmployeeFileGetFilesAndEmailInfo(SecurityContext.CurrentUser.Emp_No);
+            if (ownFiles?.FilesList == null || !ownFiles.FilesList.Contains(id))
+                return new EmptyResult();
+
             var _dtoEmployeeFileInfo = await employeeService.EmployeeFileGetEmployeeFile(id);
+            // The service answers null for a name it finds no file under.
+            if (_dtoEmployeeFileInfo == null)
+                return new EmptyResult();
 
             return File(_dtoEmployeeFileInfo.FileContent, "application/octet-stream", _dtoEmployeeFileInfo.FileName);
         }
