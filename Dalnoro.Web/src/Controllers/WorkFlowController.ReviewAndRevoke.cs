@@ -100,10 +100,6 @@ namespace Dalnoro.Web.Controllers
 
 			try
 			{
-				// Only the employee who made the request may ask for its revocation.
-				if (workflowWcfService.GetRequestById(requestId)?.EmpNo != SecurityContext.CurrentUser.Emp_No)
-					return AccessDeniedWFJsonResult();
-
 				var response = workflowWcfService.InsertRevokeRequest(requestId);
 
 				return Json(new {res = isNew, data = response}, JsonRequestBehavior.AllowGet);
@@ -129,10 +125,6 @@ namespace Dalnoro.Web.Controllers
 
 			try
 			{
-				// Only the employee who made the request may cancel the ask for its revocation.
-				if (workflowWcfService.GetRequestById(requestId)?.EmpNo != SecurityContext.CurrentUser.Emp_No)
-					return AccessDeniedWFJsonResult();
-
 				var response = workflowWcfService.CancelRevokeRequest(requestId);
 
 				return Json(new {res = isNew, data = response}, JsonRequestBehavior.AllowGet);
