@@ -21,11 +21,11 @@ namespace Dalnoro.Web.Tests
         }
 
         [Fact]
-        public void DeviceStatisticsSendACallerWhoHasNotSignedInToTheLoginPage()
+        public void DeviceStatisticsAndChangesSendACallerWhoHasNotSignedInToTheLoginPage()
         {
-            foreach (var action in new[] { "DeviceGetStatisticsByNumber", "DeviceGetStatistics" })
+            foreach (var action in new[] { "DeviceGetStatisticsByNumber", "DeviceGetStatistics", "DeleteDevice", "DownloadAndSaveUser", "DeleteUser", "ClearAllUsers" })
             {
-                var controller = Device(action);
+                var controller = Routed.Controller(() => new DeviceController(null, null, null, null, null, null), action, "POST");
                 var descriptor = new System.Web.Mvc.Async.ReflectedAsyncControllerDescriptor(typeof(DeviceController)).FindAction(controller.ControllerContext, action);
                 var context = new AuthorizationContext(controller.ControllerContext, descriptor);
                 foreach (var filter in new FilterAttributeFilterProvider().GetFilters(controller.ControllerContext, descriptor))

@@ -16,6 +16,7 @@ namespace Dalnoro.Web.Controllers
     public partial class DeviceController : BaseController
     {
         [HttpPost]
+        [Filters.AuthorizeUser(Permissions = new[] { 1813 })]
         public async Task<JsonResult> DeleteDevice(int deviceId)
         {
             try

@@ -18,6 +18,7 @@ namespace Dalnoro.Web.Controllers
     public partial class DeviceController : BaseController
     {
         [HttpPost]
+        [Filters.AuthorizeUser(Permissions = new[] { 1813 })]
         public async Task<JsonResult> DownloadAndSaveUser(int deviceId, int userId)
         {
             try
@@ -38,6 +39,7 @@ namespace Dalnoro.Web.Controllers
         }
 
         [HttpPost]
+        [Filters.AuthorizeUser(Permissions = new[] { 1813 })]
         public async Task<JsonResult> DeleteUser(int deviceId, int userId)
         {
             try
@@ -52,6 +54,7 @@ namespace Dalnoro.Web.Controllers
         }
 
         [HttpPost]
+        [Filters.AuthorizeUser(Permissions = new[] { 1813 })]
         public async Task<JsonResult> ClearAllUsers(int userId)
         {
             try
