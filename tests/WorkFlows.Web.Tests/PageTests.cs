@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Web;
 using System.Web.UI.WebControls;
 using WorkFlows.Web.UC;
@@ -139,6 +140,46 @@ namespace WorkFlows.Web.Tests
             var error = Field<Label>(form, "lblErr");
             Call(form, "ValidParam", 0, null, 0, (short)0);
             Assert.Equal("تاریخ را درست وارد نمایید.", error.Text);
+        }
+
+        // A file the request form cannot attach is refused before it is saved in the site.
+        [Fact]
+        public void UploadKeepsOnlyTheFileTypesARequestCanAttach()
+        {
+            var site = SiteHost.Start();
+            Assert.Equal("فایل انتخابی غیر مجاز می باشد|", site.RunInSite(typeof(PageTests).FullName, nameof(Upload), "Report.txt"));
+            Assert.EndsWith("@Report.pdf", site.RunInSite(typeof(PageTests).FullName, nameof(Upload), "Report.pdf"));
+        }
+
+        /// <summary>Uploads a small file through the control once it shows; returns its message and the files then in its folder.</summary>
+        public static string Upload(string fileName)
+        {
+            HttpContext.Current = new HttpContext(new System.Web.Hosting.SimpleWorkerRequest("Employee/DailyRequest.aspx", "", new System.IO.StringWriter()));
+            System.Web.SessionState.SessionStateUtility.AddHttpSessionStateToContext(HttpContext.Current, new System.Web.SessionState.HttpSessionStateContainer("t",
+                new System.Web.SessionState.SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies,
+                System.Web.SessionState.SessionStateMode.InProc, false));
+            var page = new System.Web.UI.Page();
+            Bind(page);
+            typeof(System.Web.UI.Page).GetField("isPostBack", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(page, true);
+            var files = (HttpFileCollection)Activator.CreateInstance(typeof(HttpFileCollection), true);
+            var file = typeof(HttpPostedFile).GetConstructors(BindingFlags.Instance | BindingFlags.NonPublic)[0]
+                .Invoke(new object[] { fileName, "application/octet-stream", new System.IO.MemoryStream(new byte[] { 1, 2, 3 }), 0L, 3L });
+            typeof(System.Collections.Specialized.NameObjectCollectionBase).GetMethod("BaseAdd", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(files, new[] { "EditAttachment", file });
+            typeof(HttpRequest).GetField("files", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(HttpContext.Current.Request, files);
+
+            var control = new imageUploadControl { Page = page };
+            var upload = Field<FileUpload>(control, "EditAttachment");
+            upload.ID = "EditAttachment";
+            upload.Page = page;
+            foreach (var name in new[] { "trShowPreview", "trUpload", "trWarning" })
+                Field<System.Web.UI.HtmlControls.HtmlTableRow>(control, name);
+            Field<ListBox>(control, "AttList");
+            Field<Button>(control, "btnUpload");
+            var message = Field<Label>(control, "lblMessage");
+            control.SetVisible(0);
+            Call(control, "btnUpload_Click", control, EventArgs.Empty);
+            var folder = page.Server.MapPath("~/" + control.ImageUploadFolder);
+            return message.Text + "|" + string.Join(",", System.IO.Directory.GetFiles(folder));
         }
     }
 }

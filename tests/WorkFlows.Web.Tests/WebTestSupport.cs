@@ -73,6 +73,12 @@ namespace WorkFlows.Web.Tests
             return (SiteHost)ApplicationHost.CreateApplicationHost(typeof(SiteHost), "/", site);
         }
 
+        /// <summary>Runs a static method of these tests in the site's domain, where paths map into the site.</summary>
+        public string RunInSite(string type, string method, string arg)
+        {
+            return (string)typeof(SiteHost).Assembly.GetType(type).GetMethod(method).Invoke(null, new object[] { arg });
+        }
+
         /// <summary>Requests a page (a post when a form is given) and returns what it answers.</summary>
         public string Run(string page, string form)
         {

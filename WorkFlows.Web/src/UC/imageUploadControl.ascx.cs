@@ -175,7 +175,7 @@ namespace WorkFlows.Web.UC
             if (EditAttachment.HasFile)//در داخل پوشه برام فایل وجود داره
             {
                 fileName = Path.GetFileName(EditAttachment.FileName);
-                uploadIsOk = true;
+                uploadIsOk = IsFileAllowed(Path.GetExtension(fileName)) || AllowDocumentFormat.Contains(Path.GetExtension(fileName).ToLower());
                 //قرار گرفته است False در غیر این صورت uploadOk حالت 
             }
             //اگرuploadIsOk  باشد فرمتtrue
@@ -230,6 +230,8 @@ namespace WorkFlows.Web.UC
                 lblMessage.Text = "فایل انتخابی غیر مجاز می باشد";
             }
         }
+        // Documents a request may carry beside its pictures; they take the template thumbnail.
+        private static readonly string[] AllowDocumentFormat = { ".pdf", ".doc", ".docx", ".xls", ".xlsx" };
         private static bool IsFileAllowed(string fileExtension)
         {
             string[] allowFormat = new string[] { ".jpg", ".gif", ".png", ".jpeg", ".bmp" };
