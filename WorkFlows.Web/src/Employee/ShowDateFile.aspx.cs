@@ -284,19 +284,19 @@ namespace WorkFlows.Web.Employee
                     switch (rc.CardNo)
                     {
                         case CancelRequestCardNo:
-                            if (rc.RequestId > 0 && WorkFlowsDatabase.Instance.Requests.UpdateAcceptCode(rc.RequestId, AcceptCodeEnum.CanceledByRequester, this.CurrentEmpNo) > 0)
+                            if (rc.RequestId > 0 && WorkFlowsDatabase.Instance.Requests.GetDataById(rc.RequestId).EmpNo == this.CurrentEmpNo && WorkFlowsDatabase.Instance.Requests.UpdateAcceptCode(rc.RequestId, AcceptCodeEnum.CanceledByRequester, this.CurrentEmpNo) > 0)
                             {
                                 isOk = -6;
                             }
                             break;
                         case DeleteRequestCardNo:
-                            if (rc.IsEdit && WorkFlowsDatabase.Instance.Requests.Delete(rc.RequestId) > 0)
+                            if (rc.IsEdit && WorkFlowsDatabase.Instance.Requests.GetDataById(rc.RequestId).EmpNo == this.CurrentEmpNo && WorkFlowsDatabase.Instance.Requests.Delete(rc.RequestId) > 0)
                             {
                                 isOk = -7;
                             }
                             break;
                         case ReturnRequestCardNo:
-                            if (rc.RequestId > 0 && WorkFlowsDatabase.Instance.Requests.UpdateAcceptCode(rc.RequestId, AcceptCodeEnum.ReturnedByRequester, this.CurrentEmpNo) > 0)
+                            if (rc.RequestId > 0 && WorkFlowsDatabase.Instance.Requests.GetDataById(rc.RequestId).EmpNo == this.CurrentEmpNo && WorkFlowsDatabase.Instance.Requests.UpdateAcceptCode(rc.RequestId, AcceptCodeEnum.ReturnedByRequester, this.CurrentEmpNo) > 0)
                             {
                                 isOk = -6;
                             }
