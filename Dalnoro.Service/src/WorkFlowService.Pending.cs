@@ -1245,7 +1245,7 @@ namespace Dalnoro.Service
                     }
                     else
                     {
-                        result.message = ex.Message + "   " + ex.StackTrace;
+                        result.message = ex.Message;
                     }
                 }
                 return result;
