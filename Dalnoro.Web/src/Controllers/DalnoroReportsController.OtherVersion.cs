@@ -1636,6 +1636,7 @@ namespace Dalnoro.Web.Controllers
 
         [HttpPost]
         [AuthorizeUserAttribute(Permissions = new int[] { 131615 }, ViewAndEditAreEquals = true)]
+        [ValidateAntiForgeryToken()]
         public async Task<ActionResult> SitInEmployee(SitInEmployeeReportModel model, string command)
         {
             if (ModelState.IsValid)
