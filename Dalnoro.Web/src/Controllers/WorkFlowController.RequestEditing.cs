@@ -431,7 +431,7 @@ namespace Dalnoro.Web.Controllers
             #region Action Values
             Attachment attach = await factory.WorkFlowService.GetAttachmentById(AttachmentId);
 
-            if (attach != null)
+            if (attach != null && (await factory.MobileService.GetRequestDetailde(attach.RequestId))?.EmpNo == SecurityContext.CurrentUser.Emp_No)
             {
                 try
                 {
