@@ -1196,10 +1196,10 @@ namespace Dalnoro.Web.Controllers
             "&begintime=" + LocalSetting.TimeSpanToDescription(trafficDataInfo.WorkDayTimeRange.BeginTime.ToTimeSpan()) +
             "&endtime=" + LocalSetting.TimeSpanToDescription(trafficDataInfo.WorkDayTimeRange.EndTime.ToTimeSpan()) +
             "&neededleave=" + (((Resources.CultureInfo.IsPersian()) ? model.NeededLeave : model.NeededLeave.Translate()) == "1" ? "True" : "False") +
-            "&firstleave=" + (int.Parse(model.FirstMandatoryLeave) - 1).ToString() + "&rowindex=" + model.RowNumber +
-            "&absenthours=" + model.Hour + "&presenceHour=" + model.NubmerOfAllPresenceMinute +
-            "&comingdate=" + (year - 1) + "/" + model.Month + "/" + model.Day +
-            "&createdate=" + (model.CreationDateYear - 1) + "/" + model.CreationDateMonth + "/" + model.CreationDateDay +
+            "&firstleave=" + (int.Parse(model.FirstMandatoryLeave) - 1).ToString() + "&rowindex=" + Uri.EscapeDataString(model.RowNumber + "") +
+            "&absenthours=" + Uri.EscapeDataString(model.Hour ?? "") + "&presenceHour=" + Uri.EscapeDataString(model.NubmerOfAllPresenceMinute ?? "") +
+            "&comingdate=" + Uri.EscapeDataString((year - 1) + "/" + model.Month + "/" + model.Day) +
+            "&createdate=" + Uri.EscapeDataString((model.CreationDateYear - 1) + "/" + model.CreationDateMonth + "/" + model.CreationDateDay) +
             "&holycard=" + ((bool)Session["HolyCard"] ? "1" : "0") +
             "&true_holycard=" + ((bool)Session["OwnHolyCard"] ? "1" : "0") +
             "&foward=" + ((LocalSetting.EmployeePositionGetActiveIdDescription(trafficDataInfo.EmployeeInfo.EmployeeNo) == "?????") ? "1" : "0") +
