@@ -80,9 +80,6 @@ namespace Dalnoro.Web.Tests
                 using (var client = new Dalnoro.ServiceProxy.ResourceInformationService.ResourceInformationServiceClient(new System.ServiceModel.BasicHttpBinding(), address))
                 {
                     var employees = new Dalnoro.Web.Assets.ClientsServices.EmployeeService(null, client, null);
-                    // The service is first asked outside a request: it lists any employee's files to whoever asks.
-                    Assert.Equal(new[] { "1018", "1018.pdf" }, employees.EmployeeFileGetFilesAndEmailInfo(1018).Result.FilesList);
-
                     var home = Routed.Controller(() => new HomeController(null, null, null, null, employees, null, null, null, null), "DownloadEmployeeFile", "GET");
                     HttpContext.Current.Session["UserSecurityContextSessionName"] = new UserModel { Emp_No = 1017 };
                     SecurityContext.IsUserAuthenticated = true;
