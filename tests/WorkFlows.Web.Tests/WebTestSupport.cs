@@ -56,10 +56,19 @@ namespace WorkFlows.Web.Tests
             return Path.Combine(dir, "WorkFlows.Web", "src");
         }
 
-        public static SiteHost Start()
+        // One copy of the site for all the tests, beside the test assembly. The last run's copy is deleted
+        // when the next one starts: deleting it at exit, while the hosted site watches its files, made
+        // the runner hang now and then.
+        private static readonly Lazy<SiteHost> shared = new Lazy<SiteHost>(Create);
+
+        public static SiteHost Start() => shared.Value;
+
+        private static SiteHost Create()
         {
             var root = Root();
-            var site = Path.Combine(Path.GetTempPath(), "workflows-site-" + Guid.NewGuid().ToString("N"));
+            var site = Path.Combine(Path.GetDirectoryName(typeof(SiteHost).Assembly.Location), "site");
+            if (Directory.Exists(site))
+                Directory.Delete(site, true);
             foreach (var file in Directory.GetFiles(root, "*", SearchOption.AllDirectories))
             {
                 var relative = file.Substring(root.Length + 1);
@@ -69,7 +78,6 @@ namespace WorkFlows.Web.Tests
                 File.Copy(file, Path.Combine(site, relative));
             }
             File.Copy(typeof(SiteHost).Assembly.Location, Path.Combine(site, "bin", Path.GetFileName(typeof(SiteHost).Assembly.Location)));
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => Directory.Delete(site, true);
             return (SiteHost)ApplicationHost.CreateApplicationHost(typeof(SiteHost), "/", site);
         }
 
