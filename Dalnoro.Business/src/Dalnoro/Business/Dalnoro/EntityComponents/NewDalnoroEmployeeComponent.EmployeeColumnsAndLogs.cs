@@ -153,10 +153,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     sortFieldName = "Pers_No";
                     break;
                 case EmployeeSortEnumeration.FirstName:
-                    sortFieldName = "FamilyName";
+                    sortFieldName = "NameFamily";
                     break;
                 case EmployeeSortEnumeration.LastName:
-                    sortFieldName = "NameFamily";
+                    sortFieldName = "FamilyName";
                     break;
                 case EmployeeSortEnumeration.GradeTitle:
                     sortFieldName = "GradeTitle";
