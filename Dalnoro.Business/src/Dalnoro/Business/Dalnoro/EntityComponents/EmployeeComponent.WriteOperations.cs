@@ -38,7 +38,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 operationStatus.Add(OperationResultStatus.EmployeeInvalidEmpVersions);
 
             //validation on date
-            int changeDate = new PersianDateTime(updatedEmployeeSnapShotObject.Emp_No).ToInt();
+            int changeDate = new PersianDateTime(updatedEmployeeSnapShotObject.Date).ToInt();
             if ( changeDate > PersianDateTime.Now.ToInt() )
                 operationStatus.Add(OperationResultStatus.EmployeeInvalidDate);
 
