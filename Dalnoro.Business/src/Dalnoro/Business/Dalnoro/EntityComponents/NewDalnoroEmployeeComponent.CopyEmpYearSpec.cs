@@ -34,18 +34,17 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         public void CopyEmpYearSpecToNewMonth(PagingData<NewEmployeeFilter, NewEmployeeSortEnumeration> searchInfo, int specCode,
                                       int oldYear, int oldMonth, int newYear, int newMonth)
         {
-            // Month 1 is rejected along with values outside 1..12. The allowed range is 2 to 12
-            // for both the source and the target month.
-            if (oldMonth < 2 || oldMonth > 12)
+            // Values outside 1..12 are rejected for both the source and the target month.
+            if (oldMonth < 1 || oldMonth > 12)
             {
                 throw new InputParameterValidationException(OperationResultStatus.Failed, 
-                    String.Format("فیلد ماه باید عددی بین 2 تا 12 باشد. مقدار وارد شده {0} است.", oldMonth));
+                    String.Format("فیلد ماه باید عددی بین 1 تا 12 باشد. مقدار وارد شده {0} است.", oldMonth));
             }
 
-            if (newMonth < 2 || newMonth > 12)
+            if (newMonth < 1 || newMonth > 12)
             {
                 throw new InputParameterValidationException(OperationResultStatus.Failed, 
-                    String.Format("فیلد ماه باید عددی بین 2 تا 12 باشد. مقدار وارد شده {0} است.", newMonth));
+                    String.Format("فیلد ماه باید عددی بین 1 تا 12 باشد. مقدار وارد شده {0} است.", newMonth));
             }
 
             // If the filter matches no employees, nothing is queried for them and the transaction
@@ -59,7 +58,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 throw new InputParameterValidationException(OperationResultStatus.Failed_OrganizationLocked);
             }
             // The property is picked by name, "M" plus the month number. The range check above
-            // guarantees that M2..M12 exist, so GetProperty cannot return null here.
+            // guarantees that M1..M12 exist, so GetProperty cannot return null here.
             PropertyInfo fromSpecTitlePropertyInfo = typeof (NewEmpYearSpec).GetProperty("M" + oldMonth);
             
             PropertyInfo toSpecTitlePropertyInfo = typeof(NewEmpYearSpec).GetProperty("M" + newMonth);
