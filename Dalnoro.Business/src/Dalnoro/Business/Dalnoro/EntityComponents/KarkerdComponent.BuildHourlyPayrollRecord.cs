@@ -125,13 +125,20 @@ INSERT INTO @tblOverTimeHourly
   ) 
   VALUES("+employeeWorkData.DocumentEmployeeId+@","+(enterDateTime.HasValue ? "'" + enterDateTime.Value.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture) + "'" : "NULL")+@","+(calculationHourlyDailyWorkParameterFinal.WorkGroupData?.IsHoliday == true ? 1: 0) + ","+ (currentdayId?.ToString() ?? "NULL") + "," + employeeWorkData.CalculationHourlyRuleParameter.EstelamHourId + ",";
 
+            // The twelve interval pairs follow, each start and end read from the even slot where
+            // the loop above stored it; an empty slot is written as NULL.
+            for (int i = 0; i < 24; i += 2)
+            {
+                queryString += (workingIntervalStarts[i]?.ToString() ?? "NULL") + "," + (workingIntervalEnds[i]?.ToString() ?? "NULL") + ",";
+            }
+
             // Thursday and night-holiday are written as 1 or 0, followed by the month's normal
             // work hours.
             queryString += (enterDateTime?.DayOfWeek == DayOfWeek.Thursday ? 1 : 0) + ","+ (short)((OverTimeEnum) ovrType == OverTimeEnum.HourlyNightHolidayOvertime ? 1 : 0) + "," + monthlyWorkParameter.NormalWorkHour + ",";
 
-            // Two fixed '-1' values are written as quoted text, followed by the month's
+            // Three fixed '-1' values are written as quoted text, followed by the month's
             // broadcasting work hours.
-            queryString += "'" + "-1" + @"'," +"'-1'," + monthlyWorkParameter.BroadcastingWorkHour + ",";
+            queryString += "'" + "-1" + @"'," +"'-1'," +"'-1'," + monthlyWorkParameter.BroadcastingWorkHour + ",";
 
             // The three scenario types come from the rule parameters, in the order 1, 2, 3,
             // matching the scenario ratios that follow.
