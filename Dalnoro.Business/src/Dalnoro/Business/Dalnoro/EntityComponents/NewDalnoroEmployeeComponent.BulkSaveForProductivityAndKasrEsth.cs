@@ -110,9 +110,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                         
                                     }
                                 }
-                                // The result is not checked, so an employee is added to the update
-                                // list even when validation reports a problem.
-                                var result = ValidateNewEmployeeFirstSet(empMe,false);
+                                // Validation is told to throw on failure, so values it rejects
+                                // stop the save before the bulk update.
+                                var result = ValidateNewEmployeeFirstSet(empMe,true);
                                 empList.Add(empMe);
                                 
                             }
@@ -180,10 +180,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                                     }
                                 }
-                                var result = ValidateNewEmployeeFirstSet(empMe, false);
-                                // As with the first set, the outcome is not used to filter
-                                // employees.
-                                var secondResult = ValidateNewEmployeeSecondSet(empMe, false);
+                                var result = ValidateNewEmployeeFirstSet(empMe, true);
+                                // As with the first set, a failure throws before the bulk
+                                // update.
+                                var secondResult = ValidateNewEmployeeSecondSet(empMe, true);
                                 empList.Add(empMe);
                             }
                             // Uses a different bulk update from Product, so that the extra
@@ -240,7 +240,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
                                     }
                                 }
-                                var result= ValidateNewEmployeeFirstSet(empMe,false);
+                                var result= ValidateNewEmployeeFirstSet(empMe,true);
                                 empList.Add(empMe);
                             }
                             // Uses the bulk update that also writes the productivity id.
