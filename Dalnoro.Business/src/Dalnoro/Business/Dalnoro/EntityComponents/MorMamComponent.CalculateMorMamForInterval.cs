@@ -137,7 +137,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                         // Shift-work entries count against working standards, and
                                         // the others against non-working ones. For example, three
                                         // IsWork standards with one flagged
-                                        // CalculateInTansationCard add 2 per shift-work entry
+                                        // CalculateInTansationCard add 1 per shift-work entry
                                         // here.
                                         var grpShiftStandardsList = grpShiftStandardsGroupList.Where(t => (morMam.IsShiftWork == false && t.IsWork == false) || (morMam.IsShiftWork == true && t.IsWork == true)).ToList();
                                         if (grpShiftStandardsList.IsCollectionNullOrEmpty())
@@ -145,11 +145,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                             continue;
                                         }
 
-                                        // Group mode counts only standards not flagged
-                                        // CalculateInTansationCard. The personal-shift branch
-                                        // below counts only the flagged ones. In the example
-                                        // above, that branch would add 1.
-                                        morMamValue += grpShiftStandardsList.Count(t => t.CalculateInTansationCard == false);
+                                        // Group mode counts only standards flagged
+                                        // CalculateInTansationCard, as the personal-shift branch
+                                        // below does.
+                                        morMamValue += grpShiftStandardsList.Count(t => t.CalculateInTansationCard);
                                     }
                                     break;
                                 }
