@@ -30,6 +30,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Only reference numbers go on to the workflow check; every matched request is
             // checked, so one request in a blocked state decides the outcome for the whole batch.
             CheckMorMamStateValidIneFlow(morMamRefNumbers);
+            businessObject.MorMamBulkDelete(morMamRefNumbers, string.Empty);
         }
         
         /// <summary>
