@@ -176,8 +176,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var me = this;
             var ids = new List<int>();
             ids.Add(entity.Id);
-            if (me.QueryGatesByIds(ids).FirstOrDefault() == null)
-                throw new InputParameterValidationException(OperationResultStatus.InformationNotFoundInSystem, "Id" + entity.Id);
+            if (me.QueryGatesByIds(ids).FirstOrDefault() != null)
+                throw new InputParameterValidationException(OperationResultStatus.RecordIsDuplicated, "Id" + entity.Id);
         }
 
         private static void Validate_BeforeUpdate(NewGate entity)
