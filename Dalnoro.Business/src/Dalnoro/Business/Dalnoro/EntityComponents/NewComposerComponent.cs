@@ -127,13 +127,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // otherwise the reported number is used as is.
                     if (_currentSharedBranchConfigP.UseMozeForGroupEmployee)
                     {
-                        // The match is on Pers_No equal to the reported number, so a hit returns
-                        // the same value that was passed in.
+                        // The match is on Pers_No equal to the reported number, and a hit returns
+                        // that employee's Emp_No.
                         var _currentEmployee = _sharedEmpComponent
                                                 .FindEmployeeCaches(emp => emp.Pers_No == (personnelNumber)).FirstOrDefault();
 
                         if (_currentEmployee != null)
-                            return _currentEmployee.Pers_No;
+                            return _currentEmployee.Emp_No;
                     }
                 }
             }
