@@ -122,10 +122,10 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                     // employee that reaches this branch.
                     row["Pers_No"] = empWorkData.CardData.PersonalNumber;
                     row["Sec_No"] = empWorkData.CardData.SecNumber;
-                    // Year and Month are both taken from the same PersianDateTime built from
-                    // Result.CalenNormalDaysCount, so they always describe one date.
-                    row["Year"] = new PersianDateTime(empWorkData.Result.CalenNormalDaysCount).Year;
-                    row["Month"] = new PersianDateTime(empWorkData.Result.CalenNormalDaysCount).Month;
+                    // Year and Month are both taken from the Persian form of the period's end
+                    // date, so they always describe one month.
+                    row["Year"] = new PersianDateTime(empWorkData.DtoCalculationBasicData.SpecifiedEndDateMiladi).Year;
+                    row["Month"] = new PersianDateTime(empWorkData.DtoCalculationBasicData.SpecifiedEndDateMiladi).Month;
                     // Most of the following values come from CalculationEmployeeWorkDataDetail, so
                     // that object must be set for every employee without an error result.
                     row["Abs_2_Mor"] = empWorkData.CalculationEmployeeWorkDataDetail.Abs_2_Mor;
