@@ -263,13 +263,13 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         }
         public EmployeeFileInfo GetEmployeeFile(string fileName)
         {
-            var employee = FindEmployeeRow(fileName, false);
+            var employee = FindEmployeeRow(Path.GetFileNameWithoutExtension(fileName), false);
             if (employee == null)
             {
                 return null;
             }
-            // The stored file name itself is used to find the employee, so the folder is chosen
-            // from that employee's Pers_No before the name is confined to it.
+            // The file name without its extension is used to find the employee, so the folder is
+            // chosen from that employee's Pers_No before the name is confined to it.
             var filePath = CombineWithinFolder(GetBranchConfigJson(employee.Pers_No), fileName);
             if(filePath == null || !File.Exists(filePath))
             {
@@ -283,7 +283,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
         public void SendFileByEmail(string fileName, string messageSubject, string messageBody)
         {
-            var employee = FindEmployeeRow(fileName, false);
+            var employee = FindEmployeeRow(Path.GetFileNameWithoutExtension(fileName), false);
             if (employee == null)
             {
                 return;
@@ -303,7 +303,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         }
         public void DeleteFile(string fileName)
         {
-            var employee = FindEmployeeRow(fileName, false);
+            var employee = FindEmployeeRow(Path.GetFileNameWithoutExtension(fileName), false);
             if (employee == null)
             {
                 return;
