@@ -73,12 +73,15 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                                                     copyFilter.SourceLastYearMonthShift.ConvertPersianYearMonthToComresedPersianYearMonth(), out sourceLastYearMonthShift);
 
             var sourceEmpEntries = new List<int> { copyFilter.SourceEmployeeNumber };
+            // The range ends on the last day of the source month, as BuildShifts ends a month.
+            var sourceLastYearMonthShiftEnd = new PersianDateTime(sourceLastYearMonthShift.Year, sourceLastYearMonthShift.Month,
+                new PersianCalendar().GetDaysInMonth(sourceLastYearMonthShift.Year, sourceLastYearMonthShift.Month));
 
             // From and to are the same month, so only the source's shifts for that single month
             // are copied.
             List<EmpShiftStandardFormat> records = GetStandardShiftsInRange(sourceEmpEntries,
                                                                       sourceLastYearMonthShift,
-                                                                      sourceLastYearMonthShift);
+                                                                      sourceLastYearMonthShiftEnd);
 
             if (records.IsCollectionNullOrEmpty() || records.GroupBy(s => s.EmpNumber).ToList().Count < 1)
             {
@@ -112,7 +115,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             List<EmpShiftStandardFormat> allexistingEmpShift = GetStandardShiftsInRange(
                                                                lsResult.Select(x => x.Emp_No).ToList(),
                                                                sourceLastYearMonthShift,
-                                                               sourceLastYearMonthShift);
+                                                               sourceLastYearMonthShiftEnd);
 
 
             foreach (EmployeeSummaryInformation employee in lsResult)
