@@ -34,7 +34,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 Nullable<RoleEnumeration> currentRole =
             Database.CurrentPrincipalComponent.CurrentRoleType(entity.Emp_No);
-                if (currentRole.HasValue)
+                if (!currentRole.HasValue)
                     throw new InputParameterValidationException(OperationResultStatus.FailedSaveForNoBranchRoleDefined);
             }
 
