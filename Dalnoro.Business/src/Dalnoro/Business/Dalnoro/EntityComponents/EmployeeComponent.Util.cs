@@ -43,7 +43,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
 
                 //  بدست آوردن فرم ثبت اطلاعات
-                EmpShift dbEmpShift = empShiftsOfDb.FirstOrDefault(x => x.Id == row.EmpId);
+                EmpShift dbEmpShift = empShiftsOfDb.FirstOrDefault(x => x.EmpId == row.EmpId && x.Year == row.Date.Year);
 
                 //  چنانچه فرم ثبت اطلاعات وجود نداشت نیست
                 if (dbEmpShift == null)
