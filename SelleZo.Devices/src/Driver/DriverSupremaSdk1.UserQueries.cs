@@ -50,14 +50,12 @@ namespace SelleZo.Devices.Driver
             // for are removed.
             DtoDeviceUserInfo result = LoadUserInfoByUserId(userId, true);
 
-            if (enrollType != EnrollTypeEnumeration.Password)
+            if (!enrollType.HasFlag(EnrollTypeEnumeration.FingerPrint))
             {
-                // Fingerprints are cleared for every enroll type except Password, so they survive
-                // only in that case.
                 result.UserFingerPrintList.Clean();
             }
 
-            if (enrollType != EnrollTypeEnumeration.Face)
+            if (!enrollType.HasFlag(EnrollTypeEnumeration.Face))
             {
                 result.UserFaceInfo.Data = null;
             }
