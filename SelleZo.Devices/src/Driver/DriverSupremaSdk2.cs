@@ -27,7 +27,7 @@ namespace SelleZo.Devices.Driver
 
         private const int BsUserHdrSize = 1024;
 
-        private static IntPtr _sdkContext = IntPtr.Zero;
+        private IntPtr _sdkContext = IntPtr.Zero;
         private bool _isDisposed;
 
         #endregion
@@ -58,7 +58,7 @@ namespace SelleZo.Devices.Driver
 
         #region Private Members
 
-        private static IntPtr GetSdkContext() => _sdkContext;
+        private IntPtr GetSdkContext() => _sdkContext;
 
         private static T[] AllocateAndInitializeArray<T>(int count)
         {
