@@ -37,9 +37,8 @@ namespace SelleZo.Devices.Driver
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
 
-            // The one-second sleep is the only wait for CreateAxFpClock to finish. If creation
-            // takes longer, _axFpClock is still null here and the constructor returns early.
-            Thread.Sleep(1000);
+            // Waits for CreateAxFpClock to finish, so _axFpClock is set before it is used.
+            thread.Join();
 
             if (_axFpClock == null)
                 return;
@@ -55,12 +54,12 @@ namespace SelleZo.Devices.Driver
         public DriverTimmy()
         {
             // The parameterless constructor starts the control the same way as the one that takes
-            // device info: on an STA thread, followed by a fixed wait.
+            // device info: on an STA thread, then waits for it to finish.
             var thread = new Thread(CreateAxFpClock);
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
 
-            Thread.Sleep(1000);
+            thread.Join();
 
             if (_axFpClock == null)
                 return;
