@@ -126,10 +126,9 @@ namespace WorkFlows.Model.Helpers
                 }
                 case ActionEnum.InComingGift:
                     {
-                        // The day label is prefixed before parsing, so durationInt comes from the
-                        // labelled text and not the bare number.
-                        duration = "\u00A0روز\u00A0" + duration;
+                        // The day count is parsed before the day label is prefixed.
                         durationInt = StringMethods.ToInt32(duration);
+                        duration = "\u00A0روز\u00A0" + duration;
                         requestedTime = UtilitiesTools.ConvertToTimeFormat(requestedTime);
                         break;
                     }

@@ -21,6 +21,17 @@ namespace Dalnoro.Tests.WorkFlowsModel
         }
 
         [Fact]
+        public void IncomingGiftKeepsItsDayCount()
+        {
+            string startHour = "", duration = "3", requestedTime = "", cardTitle = "";
+            int durationInt = 0;
+            RequestHelper.GetDuration(0, 0, true, null, ref startHour, "", null, ref duration, ref requestedTime,
+                ref cardTitle, ref durationInt, (int)ActionEnum.InComingGift, DateTime.Today, null);
+            Assert.Equal(3, durationInt);
+            Assert.Equal("\u00A0روز\u00A03", duration);
+        }
+
+        [Fact]
         public void ActionFallsBackToDayTypeThenOperation()
         {
             Assert.Equal(ActionEnum.DayMurredKhtrol, ActionHelper.GetAction(0, (int)RequestTypeEnum.DayMurredKontrol, 0, true));
