@@ -113,9 +113,7 @@ namespace WorkFlows.Model
         }
 
         /// <summary>
-        /// Same mapping as the DataTable constructor, with one difference: it scales the
-        /// ReqAdamH_P total. Callers that switch between the two
-        /// constructors get different values for that card type.
+        /// Same mapping as the DataTable constructor.
         /// </summary>
         public LimitedManagerRow(DataRow[] dt)
         {
@@ -163,11 +161,7 @@ namespace WorkFlows.Model
                         LimitSEstehPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
                     case WFCardTypeEnum.RSIncDec:
-                        // The total for ReqAdamH_P is stored as LimitDuration times 100, for
-                        // example 5 becomes 500; a null value stays null because lifted int?
-                        // arithmetic propagates null. The per-month value is not scaled, and the
-                        // DataTable constructor scales neither.
-                        LimitRSIncDec = CastIntNullable(dr["LimitDuration"]) * 100;
+                        LimitRSIncDec = CastIntNullable(dr["LimitDuration"]);
                         LimitRSIncDecPerMonth = CastIntNullable(dr["LimitDurationPerMonth"]);
                         break;
                     case WFCardTypeEnum.SEzOut:

@@ -31,10 +31,9 @@ namespace Dalnoro.Tests.WorkFlowsModel
             Assert.Null(row.LimitRSIncDecPerMonth);
             Assert.Equal(7, row.LimitSEzOut);
 
-            // The rows of one section (the form Requests uses) keep the leave change total in
-            // hundredths.
+            // The rows of one section (the form Requests uses) read the same limits.
             var section = new LimitedManagerRow(table.Select());
-            Assert.Equal(400, section.LimitRSIncDec);
+            Assert.Equal(4, section.LimitRSIncDec);
             Assert.Equal(7, section.LimitSEzOut);
         }
     }
