@@ -45,7 +45,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         private void ApplyCycleProgram(NewGroupCycleProgram Group)
         {
             if (Group == null)
-                throw new InputParameterValidationException(OperationResultStatus.Success); 
+                throw new InputParameterValidationException(OperationResultStatus.GeneralObjectIsNull); 
 
             NewBranchComponent newcomponent = new NewBranchComponent(this.CurrentUser, this.CurrentCompany);
             // The branch is looked up in the cached branch list, not loaded from the database.
@@ -55,24 +55,24 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 throw new InputParameterValidationException(OperationResultStatus.ShiftPlanHasBeenRegistered, Messages.InvalidBranchCode + Group.BranchCode);
 
             if (Group.CycleProgramLength == null || Group.CycleProgramLength <= 0)
-                throw new InputParameterValidationException(OperationResultStatus.Success);
+                throw new InputParameterValidationException(OperationResultStatus.GroupStatusP_DaysIsNotValid);
 
             if (Group.StartDate == null)
-                throw new InputParameterValidationException(OperationResultStatus.Success);
+                throw new InputParameterValidationException(OperationResultStatus.GroupStatusP_SDateIsNotValid);
 
             if (Group.CycleID == null)
-                throw new InputParameterValidationException(OperationResultStatus.Success);
+                throw new InputParameterValidationException(OperationResultStatus.GroupStatusP_TatIsNotValid);
 
             PersianDateTime pdt = PersianDateTime.Parse(Group.StartDate.Value);
             // Dates are compared as short date integers, so a start date of today still passes and
             // only earlier days are rejected.
             if (pdt.ToShortDateInt() < PersianDateTime.Now.ToShortDateInt())
-                throw new InputParameterValidationException(OperationResultStatus.Success);
+                throw new InputParameterValidationException(OperationResultStatus.WrongCycleStartDate);
 
             // The cycle ID must be a defined PTatType value; a number outside that enum is
             // rejected.
             if (!Enum.IsDefined(typeof(PTatType), Group.CycleID.Value))
-                throw new InputParameterValidationException(OperationResultStatus.Success);
+                throw new InputParameterValidationException(OperationResultStatus.GroupStatusP_TatIsNotValid);
 
             List<short?> shifts = new List<short?>();
 
@@ -87,7 +87,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // Any null day, whether unset or beyond the declared Sh properties, rejects the whole
             // program, so every day up to the cycle length must hold a code.
             if (shifts.Any(row => row == null))
-                throw new InputParameterValidationException(OperationResultStatus.Success);
+                throw new InputParameterValidationException(OperationResultStatus.GroupStatusCycleProgramAllDaysInCycleProgramMustHaveValue);
 
             List<short> validShiftIds = new List<short>();
             // The values of HolidayStatusCycleEnum are cast to short, so its underlying type has
