@@ -108,7 +108,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 {
                     var hospitalProductivity = row;
                     _hospitalProductivityRepository.UpdateHospitalProductivity(hospitalProductivity);
-                    var queryOfLogInsert = logChangeDataRepository.GetInsertCommand(hospitalProductivity, ChangeTypesForLog.Update, Parameter);
+                    logChangeDataRepository.InsertNewLog(hospitalProductivity, ChangeTypesForLog.Update, Parameter);
                 }
 
                 transctionOfComponentOperations.Complete();
