@@ -104,12 +104,12 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             {
                 long employeeId = dalnoroEmployee.DalnoroEmployeeId;
 
-                // When this flag is set, employees are skipped if their expiry date is after the
+                // When this flag is set, employees are skipped if their expiry date is before the
                 // register date, or if their last modification is before it. A null last
                 // modification does not cause a skip.
                 if (onlyForNonExpiredEmployees)
                 {
-                    if (dalnoroEmployee.ExpiryDatePersianIntValue > registerDateTimePersianIntValue)
+                    if (dalnoroEmployee.ExpiryDatePersianIntValue < registerDateTimePersianIntValue)
                     {
                         continue;
                     }
