@@ -241,9 +241,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             CheckPropertiesForNullOrEmptyByEmployeeInJsonFormat(dbEzReasonEntity);
             using (var transaction = new TransactionScope(TransactionHelper.DefaultScopeOption))
             {
-                // The merged entity is saved through the same repository call that AddEzReason
-                // uses. It is logged as an Edit.
-                EzReasonRepository.AddNewEzReason(dbEzReasonEntity);
+                // The merged entity is saved through the repository's update and logged as an
+                // Update.
+                EzReasonRepository.Update(dbEzReasonEntity);
                 HistoryLogsRepository.InsertNewLog(dbEzReasonEntity, ChangeTypesForLog.Update, CurrentUserDomainName);
                 transaction.Complete();
             }
