@@ -140,8 +140,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 throw new InputParameterValidationException(OperationResultStatus.ParamFileMonthlyForSelectedTimeRangeAppliedForSelectedBranchesDidNotExist);
             }
 
-            // Copies the incoming fields onto the loaded record. The repository update below still
-            // receives the incoming entity, while the method returns the loaded record.
+            // Copies the incoming fields onto the loaded record, which the repository update below
+            // receives and the method returns.
             CopyMonthlyParamFileFields(existedEntity, entity);
             ValidateMonthlyParamFile2(existedEntity);
             ThrowIfMonthlyParamFileMissing(existedEntity);
@@ -150,7 +150,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             // without the other.
             using (TransactionScope transaction = new TransactionScope(TransactionScopeOption.Required))
             {
-                new ParamFileMonthlyRepository(DalnoroRepoFactory).Update(entity);
+                new ParamFileMonthlyRepository(DalnoroRepoFactory).Update(existedEntity);
                 new ParamFileMonthlyLogRepository(DalnoroRepoFactory).AddChangeLog(entity.BranchCode, entity.Year, entity.Month,
                     SharedParameter,
                     ChangeTypesForLog.Update);
