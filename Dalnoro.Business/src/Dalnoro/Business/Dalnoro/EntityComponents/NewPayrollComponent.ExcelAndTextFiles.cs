@@ -172,7 +172,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             }
 
             var completePayroll = new NewPayrollFile();
-            completePayroll.PayFormat = PayFormatEnumeration.Excel;
+            completePayroll.PayFormat = PayFormatEnumeration.Text;
             completePayroll.File = File.ReadAllBytes(excelFileName);
             completePayroll.FileName = fileName;
             return completePayroll;
