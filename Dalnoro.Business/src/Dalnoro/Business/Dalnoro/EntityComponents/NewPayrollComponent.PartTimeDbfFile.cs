@@ -19,7 +19,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         /// </summary>
         private static NewPayrollFile CreatePayrollDbfFile(List<NewPartTime> dt, string fileName, string tableName, NewDalnoroBranchConfig Branch)
         {
-            string FilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Payroll\\Dbf\\Branch{0}\\".FormatWith(Branch));
+            string FilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Payroll\\Dbf\\Branch{0}\\".FormatWith(Branch.BranchCode));
             // The ACE provider's dBase mode takes the folder as its data source, and each table is
             // one file in that folder.
             string BdfConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Extended Properties=dBase IV".FormatWith(FilePath);

@@ -23,7 +23,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var RootPath = XUtility.GetRootPath(AppDomain.CurrentDomain);
             var targetFilePathfmt = @"Payroll\Dbf\Branch{0}\";
             var targetFilePath = Path.Combine(RootPath,
-                string.Format(targetFilePathfmt, (int)branchConfig));
+                string.Format(targetFilePathfmt, branchConfig.BranchCode));
 
 
             var filePath = targetFilePath + FileName;
