@@ -288,7 +288,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             if (newPayStructure.PayFormat != null)
             {
-                if (CommonFunctions.IsNull(newPayStructure.PayFormat))
+                if (!CommonFunctions.IsNull(newPayStructure.PayFormat))
                 {
                     if ((PayFormatEnumeration)newPayStructure.PayFormat
                          != PayFormatEnumeration.Excel)
