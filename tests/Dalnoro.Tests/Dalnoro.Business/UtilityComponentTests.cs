@@ -52,6 +52,15 @@ namespace Dalnoro.Tests.Dalnoro007
         }
 
         [Fact]
+        public void GuestFilterOnABuilderKeepsOnlyGuestsLikeTheExpressionOverload()
+        {
+            var people = new[] { new SelfEmployee { Emp_No = 1, IsMehman = true }, new SelfEmployee { Emp_No = 2, IsMehman = false } };
+            var builder = new ServicePredicateBuilder<SelfEmployee> { Criteria = Criteria<SelfEmployee>.True() };
+            UtilityComponent.ApplyIsMehman(builder);
+            Assert.Equal(new[] { 1 }, people.Where(builder.Criteria.ToExpression().Compile()).Select(e => e.Emp_No));
+        }
+
+        [Fact]
         public void ProductivityFilterKeepsOnlyNonUniqueEmployeesWithinTheCallersCondition()
         {
             var cached = new[]

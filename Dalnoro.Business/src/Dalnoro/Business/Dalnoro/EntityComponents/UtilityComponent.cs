@@ -66,9 +66,9 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var row = Expression.Parameter(typeof(SelfEmployee), "row");
             var exp = Expression.Property(row, typeof(SelfEmployee).GetProperty("IsMehman"));
 
-            // The NotEqual operator with value true is what is applied here, so the overload name
-            // and this comparison are both relevant when changing callers.
-            predicate.Criteria = whereCriteria.And(Expression.Lambda<Func<SelfEmployee, bool>>(exp, row), OperatorEnum.NotEqual, true);
+            // IsMehman equal to true is applied here, so only guests are kept, as in the
+            // expression overload.
+            predicate.Criteria = whereCriteria.And(Expression.Lambda<Func<SelfEmployee, bool>>(exp, row), OperatorEnum.Equal, true);
         }
         /// <summary>
         /// Same shape as ApplyIsNotMehman but keeps rows where IsMehman is true. Null input again
