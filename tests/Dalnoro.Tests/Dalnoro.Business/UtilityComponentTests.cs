@@ -61,6 +61,15 @@ namespace Dalnoro.Tests.Dalnoro007
         }
 
         [Fact]
+        public void ActiveFilterOnABuilderKeepsOnlyActiveEmployeesLikeTheExpressionOverload()
+        {
+            var people = new[] { new Employee { Emp_No = 1, Sys_Active = true }, new Employee { Emp_No = 2, Sys_Active = false } };
+            var builder = new ServicePredicateBuilder<Employee> { Criteria = Criteria<Employee>.True() };
+            UtilityComponent.ApplySysActive(builder);
+            Assert.Equal(new[] { 1 }, people.Where(builder.Criteria.ToExpression().Compile()).Select(e => e.Emp_No));
+        }
+
+        [Fact]
         public void ProductivityFilterKeepsOnlyNonUniqueEmployeesWithinTheCallersCondition()
         {
             var cached = new[]

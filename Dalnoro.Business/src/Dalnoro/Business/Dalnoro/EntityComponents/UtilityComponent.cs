@@ -103,7 +103,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         
         /// <summary>
         /// Each ApplySysActive overload for a service builder follows the same rule: replaces
-        /// Criteria on the given builder via Sys_Active with NotEqual true, and returns silently
+        /// Criteria on the given builder via Sys_Active with Equal true, and returns silently
         /// when the builder or its predicateBuilder is null.
         /// </summary>
         public static void ApplySysActive(ServicePredicateBuilder<Employee> predicate)
@@ -114,7 +114,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var row = Expression.Parameter(typeof(Employee), "row");
             var exp = Expression.Property(row, typeof(Employee).GetProperty("Sys_Active"));
 
-            predicate.Criteria = whereCriteria.And(Expression.Lambda<Func<Employee, bool>>(exp, row), OperatorEnum.NotEqual, true);
+            predicate.Criteria = whereCriteria.And(Expression.Lambda<Func<Employee, bool>>(exp, row), OperatorEnum.Equal, true);
         }
 
         public static void ApplySysActive(ServicePredicateBuilder<EmployeeSummaryInformation> predicate)
@@ -125,7 +125,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var row = Expression.Parameter(typeof(EmployeeSummaryInformation), "row");
             var exp = Expression.Property(row, typeof(EmployeeSummaryInformation).GetProperty("Sys_Active"));
 
-            predicate.Criteria = whereCriteria.And(Expression.Lambda<Func<EmployeeSummaryInformation, bool>>(exp, row), OperatorEnum.NotEqual, true);
+            predicate.Criteria = whereCriteria.And(Expression.Lambda<Func<EmployeeSummaryInformation, bool>>(exp, row), OperatorEnum.Equal, true);
         }
 
         public static void ApplySysActive(ServicePredicateBuilder<WorkflowEmployeeSummaryInformation> predicate)
@@ -136,7 +136,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var row = Expression.Parameter(typeof(WorkflowEmployeeSummaryInformation), "row");
             var exp = Expression.Property(row, typeof(WorkflowEmployeeSummaryInformation).GetProperty("Sys_Active"));
 
-            predicate.Criteria = whereCriteria.And(Expression.Lambda<Func<WorkflowEmployeeSummaryInformation, bool>>(exp, row), OperatorEnum.NotEqual, true);
+            predicate.Criteria = whereCriteria.And(Expression.Lambda<Func<WorkflowEmployeeSummaryInformation, bool>>(exp, row), OperatorEnum.Equal, true);
         }
 
         public static void ApplySysActive(ServicePredicateBuilder<ViewEmployee> predicate)
@@ -147,7 +147,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             var row = Expression.Parameter(typeof(ViewEmployee), "row");
             var exp = Expression.Property(row, typeof(ViewEmployee).GetProperty("Sys_Active"));
 
-            predicate.Criteria = whereCriteria.And(Expression.Lambda<Func<ViewEmployee, bool>>(exp, row), OperatorEnum.NotEqual, true);
+            predicate.Criteria = whereCriteria.And(Expression.Lambda<Func<ViewEmployee, bool>>(exp, row), OperatorEnum.Equal, true);
         }
 
         /// <summary>
