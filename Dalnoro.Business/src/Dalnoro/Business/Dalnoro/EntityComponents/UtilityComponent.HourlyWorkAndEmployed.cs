@@ -211,7 +211,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
         }
 
         /// <summary>
-        /// Adds two conditions against the same endDate: Emp_Date &lt;= endDate and End_Date &lt;=
+        /// Adds two conditions against the same endDate: Emp_Date &lt;= endDate and End_Date &gt;=
         /// endDate. Each is added only when Resolve returns a value.
         /// </summary>
         public static void ApplyEmployedEmployee(
@@ -245,8 +245,8 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
                 var member = Expression.Property(parameter, typeof(EmployeeReadModelQuery).GetProperty("End_Date").GetGetMethod());
                 var param12 = new[] { parameter };
                 // The nullable member is compared with an int endDate. How rows with a null
-                // End_Date are treated depends on how the builder translates Lte.
-                endDatePredicate.And(Expression.Lambda<Func<EmployeeReadModelQuery, int?>>(member, param12), OperatorEnum.LessThanOrEqual, endDate);
+                // End_Date are treated depends on how the builder translates Gte.
+                endDatePredicate.And(Expression.Lambda<Func<EmployeeReadModelQuery, int?>>(member, param12), OperatorEnum.GreaterThanOrEqual, endDate);
             }
         }
     }
