@@ -30,7 +30,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             int tSh;
             //Clear shift properties beyond the shift count.
-            for (tSh = 1; tSh <= 5; tSh += 4)
+            for (tSh = 1; tSh <= 5; tSh++)
             {
                 // Sample must expose properties with these exact names. Otherwise GetProperty
                 // returns null and the SetValue call below throws.
@@ -96,7 +96,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
             int tSh;
             // Same slot clearing as in AddSample, applied to the loaded record because that is the
             // object passed to the update.
-            for (tSh = 1; tSh <= 5; tSh += 4)
+            for (tSh = 1; tSh <= 5; tSh++)
             {
                 var shProperty = typeof(Sample).GetProperty("Sh" + tSh);
                 if (tSh > entity.ShiftCount)
