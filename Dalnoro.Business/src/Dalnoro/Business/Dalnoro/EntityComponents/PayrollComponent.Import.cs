@@ -156,7 +156,7 @@ namespace Dalnoro.Business.Dalnoro.EntityComponents
 
             var fileDto = new PayrollFile
             {
-                FileFormat = PayFormatEnumeration.Excel,
+                FileFormat = PayFormatEnumeration.Dbf,
                 FileLocation = Path.GetFullPath(filesPath),
                 Caption = fileName
             };
