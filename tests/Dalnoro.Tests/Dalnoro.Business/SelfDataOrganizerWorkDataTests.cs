@@ -37,6 +37,15 @@ namespace Dalnoro.Tests.Dalnoro007
         }
 
         [Fact]
+        public void DateOutsideThePeriodIsNotFoundInThePeriod()
+        {
+            var workData = WorkDataOfThreeDays(new PersianDateTime(1405, 1, 10));
+
+            Assert.Equal(CalculationDayPlaceEnumeration.Nothing, workData.FindInIntervalIndexBaseOnDate(new PersianDateTime(1405, 1, 9)).DayPlaceEnumeration);
+            Assert.Equal(CalculationDayPlaceEnumeration.Nothing, workData.FindInIntervalIndexBaseOnDate(new PersianDateTime(1405, 1, 13)).DayPlaceEnumeration);
+        }
+
+        [Fact]
         public void ProcessedFilesGoToTheDayOfTheirDateAndOnlyDaysWithErrorsAreReported()
         {
             var workData = WorkDataOfThreeDays(new PersianDateTime(1405, 1, 10));

@@ -471,7 +471,7 @@ namespace Dalnoro.Business.Self.Dto
         {
             var position = new CalculationDayPositionInfo()
             {
-                DayPlaceEnumeration = CalculationDayPlaceEnumeration.InInterval
+                DayPlaceEnumeration = CalculationDayPlaceEnumeration.Nothing
             };
             TimeSpan ts = dateTimePersian - _dataInInterval[0].DatePersian;
             int index = (int)ts.TotalDays;
