@@ -123,7 +123,7 @@ namespace Dalnoro.Business.Shared.Components
             {
                 var pagingData = new PagingData<ServiceFilter, ServiceSortEnumeration>();
                 var filter = new ServiceFilter();
-                filter.SetBranchList(serviceNumberList);
+                filter.ServiceNumbers = serviceNumberList;
                 pagingData.SetFilter(filter);
 
                 return FindServices(pagingData);
@@ -152,7 +152,7 @@ namespace Dalnoro.Business.Shared.Components
             {
                 var pagingData = new PagingData<ServiceFilter, ServiceSortEnumeration>();
                 var filter = new ServiceFilter();
-                filter.SetBranchList(serviceNumberList);
+                filter.ServiceNumbers = serviceNumberList;
                 pagingData.SetFilter(filter);
 
                 return FindServices(pagingData);
