@@ -132,9 +132,8 @@ namespace Dalnoro.Business.Shared.Components
 
                 if (CollectionHelper.IsCollectionNotNullOrEmpty(usersNeedToDelete))
                 {
-                    // Rows are deleted by FunctionId alone, so the repository receives no UserId
-                    // or ApplicationId to narrow the delete.
-                    sharedUserFunctionRepo.DeleteUsers(usersNeedToDelete.Select(x => x.FunctionId).ToList());
+                    // Rows are deleted by their Id, which the current rows carry from the store.
+                    sharedUserFunctionRepo.DeleteUsers(usersNeedToDelete.Select(x => x.Id).ToList());
                     sharedLogChangeRepo.InsertNewLog(usersNeedToDelete,
                         ChangeTypesForLog.DeleteAllowedFunctionsToMultiUser, GetCurrentEmployeeId());
                 }
