@@ -70,7 +70,7 @@ namespace WorkFlows.Web.Admin
                     Edit_Rade.SelectedIndex = Edit_Rade.Items.IndexOf(Edit_Rade.Items.FindByValue(draw["RadehId"].ToString()));
 
                     // The budget field is shown only when section budget control is on. Both save
-                    // paths still parse its text.
+                    // paths parse its text, so a hidden field keeps the stored budget.
                     if (WorkFlows.SqlDal.BaseDAL.IsSectionBudgetControl)
                     {
                         lblSectionBoudget1.Visible = true;
@@ -84,7 +84,7 @@ namespace WorkFlows.Web.Admin
                         lblSectionBoudget1.Visible = false;
                         lblSectionBoudget2.Visible = false;
                         Edit_MaxOverTimePerSection.Visible = false;
-
+                        Edit_MaxOverTimePerSection.Text = draw["WF_LimitOverTime"].CastInt().ToString();
                     }
 
                     // These are the defaults shown when there is no manager or no role row; print
