@@ -65,6 +65,14 @@ namespace Dalnoro.Tests.ServiceShared
         }
 
         [Fact]
+        public void TheHourlyDayBeforeTheBeforeIntervalPlaceStaysBeforeTheInterval()
+        {
+            var workData = new CalculationHourlyEmployeeWorkData(2, 0);
+            var before = workData.GetRealPreviousDay(At(CalculationDayPlaceEnumeration.InIntervalData, 0));
+            Assert.Equal(CalculationDayPlaceEnumeration.InBeforeIntervalData, workData.GetRealPreviousDay(before).DayPlaceEnumeration);
+        }
+
+        [Fact]
         public void AnEmployeeHasAnErrorOfItsOwnOrOnAnyInIntervalDayAndItsErrorsAreOperationStatuses()
         {
             var workData = new NewCalculationEmployeeWorkData(0, 2, 0);

@@ -481,7 +481,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             switch (currentPlace)
             {
                 case CalculationDayPlaceEnumeration.InBeforeIntervalData:
-                    previousDayPosition.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InIntervalData;
+                    previousDayPosition.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InBeforeIntervalData;
                     break;
                 case CalculationDayPlaceEnumeration.InIntervalData:
                     if (IsIndexValidForInInterval(currentIndex))
