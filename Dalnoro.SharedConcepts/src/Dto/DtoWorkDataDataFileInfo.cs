@@ -36,7 +36,11 @@ namespace Dalnoro.SharedConcepts.Dto
 
         string _timeFormatted = "";
 
+        int _timeFormattedFor;
+
         string _durationTimeFormatted = "";
+
+        int _durationTimeFormattedFor;
 
         public DtoWorkDataDataFileInfo()
         {
@@ -91,12 +95,13 @@ namespace Dalnoro.SharedConcepts.Dto
                 // shows blank.
                 if (Time == 0) return string.Empty;
 
-                // The first formatted value is cached. If Time changes afterwards, the old text is
-                // still returned.
-                if (_timeFormatted != "")
+                // The formatted value is cached with the Time it was made from, so a changed Time
+                // is formatted again.
+                if (_timeFormatted != "" && _timeFormattedFor == Time)
                     return _timeFormatted;
 
                 // The cache is written only for a nonzero Time, so the zero case is never stored.
+                _timeFormattedFor = Time;
                 _timeFormatted = DalnoroExtenstionAndUtilities.DalnoroDateAndTimeMethods.ConvertMinutesToTime(Time);
 
                 return _timeFormatted;
@@ -108,13 +113,14 @@ namespace Dalnoro.SharedConcepts.Dto
         {
             get
             {
-                // Same rules as TimeFormatted: a zero duration shows empty, and the first result
-                // is cached even if DurationTime changes later.
+                // Same rules as TimeFormatted: a zero duration shows empty, and the result is
+                // cached with the Duration it was made from.
                 if (Duration == 0) return string.Empty;
 
-                if (_durationTimeFormatted != "")
+                if (_durationTimeFormatted != "" && _durationTimeFormattedFor == Duration)
                     return _durationTimeFormatted;
 
+                _durationTimeFormattedFor = Duration;
                 _durationTimeFormatted = DalnoroExtenstionAndUtilities.DalnoroDateAndTimeMethods.ConvertMinutesToTime(Duration);
 
                 return _durationTimeFormatted;

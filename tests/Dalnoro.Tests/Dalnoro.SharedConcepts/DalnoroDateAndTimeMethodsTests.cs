@@ -1,6 +1,7 @@
 using System;
 using Dalnoro.SharedConcepts.DalnoroDefinitions.WF;
 using Dalnoro.SharedConcepts.DalnoroExtenstionAndUtilities;
+using Dalnoro.SharedConcepts.Dto;
 using MD.PersianDateTime;
 using Xunit;
 
@@ -50,6 +51,16 @@ namespace Dalnoro.Tests.SharedConcepts
         {
             Assert.Equal("3 CardexDay 01:00", DalnoroDateAndTimeMethods.ConvertRemainCardexToString(1500, 480));
             Assert.Equal(" 1- CardexDay 01:00", DalnoroDateAndTimeMethods.ConvertRemainCardexToString(-540, 480));
+        }
+
+        [Fact]
+        public void PunchTimeIsShownAgainAfterItIsEdited()
+        {
+            var punch = new DtoWorkDataDataFileInfo { Time = 480 };
+            Assert.Equal("08:00", punch.TimeFormatted);
+
+            punch.Time = 510;
+            Assert.Equal("08:30", punch.TimeFormatted);
         }
 
         [Fact]
