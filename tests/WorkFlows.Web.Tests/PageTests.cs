@@ -114,6 +114,41 @@ namespace WorkFlows.Web.Tests
             Assert.Equal("زمان شروع را صحیح وارد نمایید.", error.Text);
         }
 
+        // The list's add button opens the form as a new request: the heading says so and the
+        // form offers no delete.
+        [Fact]
+        public void OvertimeOutOfCardPageOpensTheAddButtonsRequestAsNew()
+        {
+            HttpContext.Current = null;
+            var page = new Employee.OvertimeOutOfCardRequest();
+            Request("Employee/OvertimeOutOfCardRequest.aspx");
+            System.Web.SessionState.SessionStateUtility.AddHttpSessionStateToContext(HttpContext.Current, new System.Web.SessionState.HttpSessionStateContainer("t",
+                new System.Web.SessionState.SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies,
+                System.Web.SessionState.SessionStateMode.InProc, false));
+            Bind(page);
+            Field<System.Web.UI.HtmlControls.HtmlGenericControl>(page, "PnlprogrammaticPopup");
+            var heading = Field<Label>(page, "LblDesc");
+            var form = Field<Employee.UC.OvertimeOutOfCardRequest>(page, "OvertimeOutOfCardRequest1");
+            var requests = Field<Employee.UC.Requests>(page, "Requests1");
+            form.Page = requests.Page = page;
+            Field<Label>(requests, "LblReqCaption");
+            Field<Tools.Component.GridViewEx>(requests, "GrdRequestArchive");
+            Field<System.Web.UI.HtmlControls.HtmlGenericControl>(requests, "PnlModal");
+            Field<Label>(form, "lblErr");
+            Field<TextBox>(form, "EditOverTime");
+            Field<TextBox>(Field<DatePicker>(form, "EditStartDate"), "AnotherDate2");
+            Field<TextBox>(Field<DatePicker>(form, "EditEndDate"), "AnotherDate2");
+            Field<Label>(form, "lblEmpNo");
+            Field<DropDownList>(form, "EditEmpNo");
+            Field<LinkButton>(form, "showModalPopup");
+            var delete = Field<Button>(form, "BtnDelete");
+            Call(page, "Page_Load", page, EventArgs.Empty);
+            // The form goes on to read the signed-in user, which needs the site's settings.
+            Assert.ThrowsAny<Exception>(() => Call(requests, "BtnAdd_Click", requests, null));
+            Assert.Equal("ثبت درخواست جدید مجوز اضافه کاری خارج از کارت", heading.Text);
+            Assert.False(delete.Visible);
+        }
+
         // The form's own reset leaves 00:00 in the time box; the check that runs before a request
         // is saved refuses that time.
         [Fact]

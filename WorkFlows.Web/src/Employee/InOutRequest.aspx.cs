@@ -44,7 +44,7 @@ namespace WorkFlows.Web.Employee
             InOutRequest1.CurrentRequest = e.RequestInfo;
             InOutRequest1.RequestId = e.IdRequest;
             PnlprogrammaticPopup.Attributes["style"] = "display:inline";
-            LblDesc.Text = e.PgMode == PageModeEnum.New ? "ثبت درخواست جدید مجوز تردد" : "ویرایش و حذف درخواست مجوز تردد";
+            LblDesc.Text = e.PgMode == PageModeEnum.Insert ? "ثبت درخواست جدید مجوز تردد" : "ویرایش و حذف درخواست مجوز تردد";
 
             InOutRequest1.PageMode = e.PgMode;
             InOutRequest1.SettingPage(e.PgMode);

@@ -39,7 +39,7 @@ namespace WorkFlows.Web.Employee
         private void Requests1_ShowRequest(object sender, ActionEventArgs e)
         {
             PnlprogrammaticPopup.Attributes["style"] = "display:inline";
-            if (e.PgMode == PageModeEnum.New)
+            if (e.PgMode == PageModeEnum.Insert)
             {
                 LblDesc.Text = "ثبت درخواست جدید مجوز اضافه کاری خارج از کارت";
             }

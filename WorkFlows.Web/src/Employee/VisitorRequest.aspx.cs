@@ -42,7 +42,7 @@ namespace WorkFlows.Web.Employee
             VisitorRequest1.CurrentRequest = e.RequestInfo;
             VisitorRequest1.RequestId = e.IdRequest;
             PnlprogrammaticPopup.Attributes["style"] = "display:inline";
-            if (e.PgMode == PageModeEnum.New)
+            if (e.PgMode == PageModeEnum.Insert)
             {
                 LblDesc.Text = "ثبت درخواست جدید مجوز ارباب رجوع";
             }

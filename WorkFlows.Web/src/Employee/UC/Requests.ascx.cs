@@ -356,7 +356,7 @@ namespace WorkFlows.Web.Employee.UC
         {
             ((WebControl)GrdRequestArchive).Enabled = false;
             PnlModal.Attributes["style"] = "display:none";
-            On_ShowRequest(sender, new ActionEventArgs(null, 0, PageModeEnum.New));
+            On_ShowRequest(sender, new ActionEventArgs(null, 0, PageModeEnum.Insert));
         }
 
         protected void BtnShowIdea_Click(object sender, EventArgs e)
