@@ -250,7 +250,7 @@ WHERE [Id] = @Id";
             }
 
             if (!string.IsNullOrEmpty(filter.NationalIdEqual))
-                builder.Append("AND " + accName + ".[NId] = @NationalIdEqual");
+                builder.Append("AND " + accName + ".[NId] = @NationalIdEqual ");
 
             // Substring match: the parameter is wrapped in '%' on both sides, so it matches
             // anywhere in NId.
