@@ -127,10 +127,10 @@ namespace WorkFlows.Web.Employee.UC
                 if (dr["StartDate"] is DBNull == false && dr["StartDate"] != null)
                 {
                     EditSDate.DateSelect = ShDate.DateToStr(Convert.ToDateTime(dr["StartDate"]), true);
-                    // Here the end is StartDate plus Duration days, so a stored duration of 3 from
-                    // the 1st shows the 4th. SetDuration would count that same range as 4 days.
+                    // The stored duration counts both ends, as SetDuration does, so a stored
+                    // duration of 3 from the 1st shows the 3rd.
                     if (dr["Duration"] is DBNull == false && dr["Duration"] != null)
-                        EditEDate.DateSelect = ShDate.DateToStr(Convert.ToDateTime(dr["StartDate"]).AddDays(Convert.ToInt32(dr["Duration"])), true);
+                        EditEDate.DateSelect = ShDate.DateToStr(Convert.ToDateTime(dr["StartDate"]).AddDays(Convert.ToInt32(dr["Duration"]) - 1), true);
                 }
             }
             else
