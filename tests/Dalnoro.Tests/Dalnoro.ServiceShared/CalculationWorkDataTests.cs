@@ -73,6 +73,14 @@ namespace Dalnoro.Tests.ServiceShared
         }
 
         [Fact]
+        public void TheHourlyDayAfterTheBeforeIntervalPlaceIsTheFirstInIntervalDay()
+        {
+            var workData = new CalculationHourlyEmployeeWorkData(2, 0);
+            var before = workData.GetRealPreviousDay(At(CalculationDayPlaceEnumeration.InIntervalData, 0));
+            Assert.Equal(At(CalculationDayPlaceEnumeration.InIntervalData, 0), workData.GetRealNextDay(before));
+        }
+
+        [Fact]
         public void AnEmployeeHasAnErrorOfItsOwnOrOnAnyInIntervalDayAndItsErrorsAreOperationStatuses()
         {
             var workData = new NewCalculationEmployeeWorkData(0, 2, 0);

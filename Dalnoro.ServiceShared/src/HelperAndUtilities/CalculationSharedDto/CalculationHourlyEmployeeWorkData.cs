@@ -426,9 +426,9 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
             switch (currentPlace)
             {
                 case CalculationDayPlaceEnumeration.InBeforeIntervalData:
-                    // Only Place is set here. Index keeps whatever value a new
-                    // CalculationDayPositionInfo starts with.
+                    // The day after the before-interval place is in-interval day 0.
                     nextDayPosition.DayPlaceEnumeration = CalculationDayPlaceEnumeration.InIntervalData;
+                    nextDayPosition.DayIndex = 0;
                     break;
                 case CalculationDayPlaceEnumeration.InIntervalData:
                     // For an out-of-range index, the returned position keeps the default Place and
