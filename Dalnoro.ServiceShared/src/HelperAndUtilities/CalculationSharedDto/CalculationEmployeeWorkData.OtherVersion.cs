@@ -411,9 +411,8 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.CalculationSharedDto
 
 
             // ReSharper disable AssignNullToNotNullAttribute
-            if (dayWorkData.PossibleDayData != null)
+            if (dayWorkData.IntervalDayWorkData != null)
             {
-                // This checks PossibleDayData but reads IntervalDayWorkData.
                 result.ExistsOfProjectItemId = HumanResource.WorkProgram.GetProjectItemId(dayWorkData.IntervalDayWorkData);
             }
 
