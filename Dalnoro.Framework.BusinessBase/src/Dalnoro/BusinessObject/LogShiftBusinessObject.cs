@@ -20,7 +20,8 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
         /// one-to-one. {1} to {6} are the audit values in the order UserId, ApplicationId,
         /// Username, AdditionalInformation, ChangeDate, ChangeType. {8} is the shift number. The
         /// INSERT column list and the SELECT list must stay in the same order, because rows are
-        /// matched by position, not by name.
+        /// matched by position, not by name. The last line keeps the new log row's id in
+        /// @LogShiftId for the child inserts of the same batch.
         /// </summary>
         private const string LOG_SHIFT_INSERT_PART_COLUMN_QUERY =
             "INSERT INTO LogShifts\t\t\t\n" +
@@ -144,13 +145,13 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
             "\t\t, [AfterOverTimeType]\t\n" +
             "\t\t {7}\t\t\t\t\t\n" +
             "  FROM [Shifts]\t\t\t\t\n" +
-            "WHERE Shift_No = {8}\t\t\t\n";
+            "WHERE Shift_No = {8}\t\t\t\n" +
+            "DECLARE @LogShiftId INT = SCOPE_IDENTITY()\t\n";
 
         /// <summary>
-        /// IDENT_CURRENT('LogShifts') returns the last identity created in that table by any
-        /// session. For that reason this statement has to run right after the LogShifts insert in
-        /// the same batch, and a concurrent insert in between would link these rows to the wrong
-        /// log entry.
+        /// @LogShiftId is the identity that the LogShifts insert of this batch created, so this
+        /// statement has to run in the same batch after it; an insert by another session in
+        /// between does not change it.
         /// </summary>
         private const string LOG_INSERT_SCIFT_PARTS_SCRIPT =
             "INSERT INTO LogShiftParts\t\n" +
@@ -164,7 +165,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
             "\t\t, HurryTime\t\t\n" +
             ")\t\t\t\t\t\n" +
             " SELECT \t\t\t\t\n" +
-            "\t\tIDENT_CURRENT('LogShifts')\t\n" +
+            "\t\t@LogShiftId\t\n" +
             "\t\t, Shift_No\t\t\n" +
             "\t\t, DayType\t\t\n" +
             "\t\t, Start_Time\t\n" +
@@ -175,8 +176,8 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
             " WHERE Shift_No = {0}\t";
 
         /// <summary>
-        /// Like the parts script, this relies on IDENT_CURRENT('LogShifts') and so has to follow
-        /// the LogShifts insert. Note that DayType comes before Shift_No here.
+        /// Like the parts script, this relies on @LogShiftId and so has to follow the LogShifts
+        /// insert. Note that DayType comes before Shift_No here.
         /// </summary>
         private const string LOG_INSERT_SCIFT_REST_PARTS_SCRIPT =
             "INSERT INTO LogShiftRestParts\t\t\n" +
@@ -188,7 +189,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
             "\t\t, End_Time\t\t\t\t\t\n" +
             " )\t\t\t\t\t\t\t\t\n" +
             " SELECT \t\t\t\t\t\t\t\n" +
-            "\t\tIDENT_CURRENT('LogShifts')\t\n" +
+            "\t\t@LogShiftId\t\n" +
             "\t\t, DayType\t\t\t\t\t\n" +
             "\t\t, Shift_No\t\t\t\t\t\n" +
             "\t\t, Start_Time\t\t\t\t\n" +
@@ -197,7 +198,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
             " WHERE Shift_No = {0}\t";
 
         /// <summary>
-        /// Copies the overtime windows, with their added-day flags, under the same IDENT_CURRENT
+        /// Copies the overtime windows, with their added-day flags, under the same @LogShiftId
         /// link to the LogShifts row.
         /// </summary>
         private const string LOG_INSERT_SHIFT_OVER_TIMES_SCRIPT =
@@ -212,7 +213,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
             "\t\t, Mojaz\t\t\t\t\t\t\n" +
             ")\t\t\t\t\t\t\t\t\n" +
             " SELECT \t\t\t\t\t\t\t\n" +
-            "\t\tIDENT_CURRENT('LogShifts')\t\n" +
+            "\t\t@LogShiftId\t\n" +
             "\t\t, Shift_No\t\t\t\t\t\n" +
             "\t\t, StartTime\t\t\t\t\t\n" +
             "\t\t, AddedDay\t\t\t\t\t\n" +
@@ -262,7 +263,7 @@ namespace Dalnoro.Framework.BusinessBase.Dalnoro.BusinessObject
         /// Returns one batch in a fixed order: the shift header first, then parts, rest parts and
         /// overtimes. The child inserts read the identity the header insert creates, so the order
         /// must not change. The statements are only concatenated, so the caller must run the whole
-        /// string as a single batch.
+        /// string as a single batch, and with one such string per batch, as it declares @LogShiftId.
         /// </summary>
         public string GetInsertCommandForLogShift(Shift shiftForInsert, ChangeTypesForLog changeType)
         {
