@@ -94,7 +94,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
         protected byte CalenRamezanWorkDaysCount
         {
             get => WorkDaysCounterB.Invoke(SingletonHolder1119.Invoke(employeeWorkData));
-            set => Marker1152.Invoke(SingletonHolder1119.Invoke(employeeWorkData), value);
+            set => employeeWorkData.DateInfo.CalenRamezanWorkDaysCount = value;
         }
 
         protected byte CalenRamezanHolidaysCount
