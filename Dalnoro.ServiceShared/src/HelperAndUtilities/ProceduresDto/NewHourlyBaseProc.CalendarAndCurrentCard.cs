@@ -149,7 +149,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
             }
             set
             {
-                Token017.Invoke(AmberHarbor.Invoke(this.employeeWorkData), value);
+                this.employeeWorkData.DateInfo.CalenRamezanWorkDaysCount = value;
             }
         }
 
