@@ -100,7 +100,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
         protected byte CalenRamezanHolidaysCount
         {
             get => SingletonHolder0114.Invoke(SingletonHolder1119.Invoke(employeeWorkData));
-            set => Marker1152.Invoke(SingletonHolder1119.Invoke(employeeWorkData), value);
+            set => employeeWorkData.DateInfo.CalenRamezanHolidaysCount = value;
         }
 
         /// <summary>

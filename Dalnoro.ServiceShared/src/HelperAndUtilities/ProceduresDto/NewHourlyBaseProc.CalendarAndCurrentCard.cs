@@ -161,7 +161,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
             }
             set
             {
-                Token017.Invoke(AmberHarbor.Invoke(this.employeeWorkData), value);
+                this.employeeWorkData.DateInfo.CalenRamezanHolidaysCount = value;
             }
         }
 
