@@ -265,7 +265,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
         {
             get
             {
-                return this.WorkInfo.WorkMonthInfo.Tenth;
+                return this.ThusdaysCount;
             }
         }
 
