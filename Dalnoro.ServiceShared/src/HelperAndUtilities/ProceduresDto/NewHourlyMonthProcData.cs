@@ -83,10 +83,7 @@ namespace Dalnoro.ServiceShared.HelperAndUtilities.ProceduresDto
 
         public int E_Date => employeeWorkData.employeeWorkDayData.MonthLastDay.ToInt();
 
-        /// <summary>
-        /// Despite its name, this returns the Saturday count from the department work dates.
-        /// </summary>
-        public int Nof_5Shanb => employeeWorkData.employeeWorkDayData.DepartmentsWorkDates.Saturday;
+        public int Nof_5Shanb => ThusdaysCount;
         public int Nof_Friday => employeeWorkData.employeeWorkDayData.DepartmentsWorkDates.Friday;
 
         /// <summary>
