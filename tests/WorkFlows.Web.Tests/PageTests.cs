@@ -149,6 +149,39 @@ namespace WorkFlows.Web.Tests
             Assert.False(delete.Visible);
         }
 
+        // A time box holding no number is refused with the form's message instead of throwing.
+        [Fact]
+        public void OvertimeRequestRefusesADurationThatIsNoNumber()
+        {
+            var site = SiteHost.Start();
+            Assert.Equal("مدت درخواست را وارد نمایید.", site.RunInSite(typeof(PageTests).FullName, nameof(OvertimeMessage), "ab:cd"));
+        }
+
+        /// <summary>Runs the overtime form's own checks on the duration text for a signed-in user; returns its message.</summary>
+        public static string OvertimeMessage(string duration)
+        {
+            HttpContext.Current = new HttpContext(new System.Web.Hosting.SimpleWorkerRequest("Employee/OvertimeRequest.aspx", "", new System.IO.StringWriter()));
+            System.Web.SessionState.SessionStateUtility.AddHttpSessionStateToContext(HttpContext.Current, new System.Web.SessionState.HttpSessionStateContainer("t",
+                new System.Web.SessionState.SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies,
+                System.Web.SessionState.SessionStateMode.InProc, false));
+            HttpContext.Current.Session["UserData"] = new Model.UserActiveRow { UserId = Guid.NewGuid() };
+            HttpContext.Current.Session["CurrentParamFile"] = new Dalnoro.SharedConcepts.Dto.DtoParamFile { WF_EzMaxDays = 1 };
+            var page = new System.Web.UI.Page();
+            Bind(page);
+            var form = new Employee.UC.OvertimeRequest { Page = page };
+            foreach (var name in new[] { "EditStartDate", "EditEndDate" })
+            {
+                var picker = Field<DatePicker>(form, name);
+                Field<TextBox>(picker, "AnotherDate2");
+                picker.DateSelect = "1400/01/01";
+            }
+            Field<TextBox>(form, "EditDescription").Text = "کار فوری";
+            Field<TextBox>(form, "EditOverTime").Text = duration;
+            var args = new object[] { 0, 0, 0, "" };
+            typeof(Employee.UC.OvertimeRequest).GetMethod("BaseValidParam", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+            return (string)args[3];
+        }
+
         // The form's own reset leaves 00:00 in the time box; the check that runs before a request
         // is saved refuses that time.
         [Fact]

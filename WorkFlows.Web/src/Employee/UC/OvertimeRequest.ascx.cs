@@ -291,10 +291,10 @@ namespace WorkFlows.Web.Employee.UC
             }
             if (!MC.CurrentParamFile.DailyOverType)
             {
-                // The HH:MM text has its colon stripped and is read as an integer, so "02:30"
-                // becomes 230. The range 1 to 2399 therefore means anything above zero and below
-                // 24:00.
-                duration = Convert.ToInt32(this.EditOverTime.Text.Replace(":", string.Empty));
+                // The HH:MM text has its colon stripped and is read as an integer (0 when it is no
+                // number), so "02:30" becomes 230. The range 1 to 2399 therefore means anything
+                // above zero and below 24:00.
+                duration = this.EditOverTime.Text.Replace(":", string.Empty).CastInt();
                 if (duration < 1 || duration >= 2400)
                 {
                     errMSG = "مدت درخواست را وارد نمایید.";
@@ -309,13 +309,13 @@ namespace WorkFlows.Web.Employee.UC
             else
             {
 
-                afterTime = Convert.ToInt32(this.EditAfterTime.Text.Replace(":", string.Empty));
+                afterTime = this.EditAfterTime.Text.Replace(":", string.Empty).CastInt();
                 if (!UtilitiesTools.ValidateTime(EditAfterTime.Text))
                 {
                     errMSG = "مدت بعدوقت را صحیح وارد نمایید.";
                     return false;
                 }
-                prevTime = Convert.ToInt32(this.EditPrevTime.Text.Replace(":", string.Empty));
+                prevTime = this.EditPrevTime.Text.Replace(":", string.Empty).CastInt();
                 if (!UtilitiesTools.ValidateTime(EditPrevTime.Text))
                 {
                     errMSG = "مدت قبل وقت را صحیح وارد نمایید.";
