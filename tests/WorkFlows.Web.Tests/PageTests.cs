@@ -182,6 +182,35 @@ namespace WorkFlows.Web.Tests
             return (string)args[3];
         }
 
+        // The form opened for a new request offers no delete.
+        [Fact]
+        public void OvertimeRequestOpenedForANewRequestOffersNoDelete()
+        {
+            var site = SiteHost.Start();
+            Assert.Equal("False", site.RunInSite(typeof(PageTests).FullName, nameof(OvertimeDeleteShown), "Insert"));
+        }
+
+        /// <summary>Opens the overtime form in a mode for a signed-in user; returns whether it shows delete.</summary>
+        public static string OvertimeDeleteShown(string mode)
+        {
+            OvertimeMessage("01:00");
+            var form = new Employee.UC.OvertimeRequest { Page = new System.Web.UI.Page() };
+            Bind(form.Page);
+            Field<System.Web.UI.HtmlControls.HtmlTableRow>(form, "trDailyOverType");
+            foreach (var name in new[] { "lblOverTime", "lblWarning", "lblStartDate", "lblEndDate", "lblEmpNo", "lblErr" })
+                Field<Label>(form, name);
+            Field<TextBox>(form, "EditOverTime");
+            Field<TextBox>(Field<DatePicker>(form, "EditStartDate"), "AnotherDate2");
+            Field<TextBox>(Field<DatePicker>(form, "EditEndDate"), "AnotherDate2");
+            Field<DropDownList>(form, "EditEmpNo");
+            Field<LinkButton>(form, "showModalPopup");
+            var delete = Field<Button>(form, "BtnDelete");
+            form.PageMode = (Model.PageModeEnum)Enum.Parse(typeof(Model.PageModeEnum), mode);
+            // The form goes on to read its reason list from the database.
+            try { form.SettingPage(form.PageMode); } catch (Exception) { }
+            return delete.Visible.ToString();
+        }
+
         // The form's own reset leaves 00:00 in the time box; the check that runs before a request
         // is saved refuses that time.
         [Fact]

@@ -196,7 +196,7 @@ namespace WorkFlows.Web.Employee.UC
                     EditDescription.Enabled = false;
                     this.EditEzReason.Enabled = false;
                     break;
-                case PageModeEnum.InsertMove:
+                case PageModeEnum.Insert:
                     this.EditStartDate.Enabled = true;
                     this.EditOverTime.Enabled = true;
                     this.EditEndDate.Enabled = true;
@@ -410,7 +410,7 @@ namespace WorkFlows.Web.Employee.UC
                 this.lblEndDate.Visible = true;
                 this.EditEndDate.Visible = true;
             }
-            if (PageMode == PageModeEnum.InsertMove)
+            if (PageMode == PageModeEnum.Insert)
             {
                 BtnDelete.Visible = false;
                 this.ResetEditors();
@@ -508,7 +508,7 @@ namespace WorkFlows.Web.Employee.UC
                 if (ValidParam(ref duration, ref afterTime, ref  prevTime))
                 {
                     int result = 0;
-                    if (PageMode == PageModeEnum.InsertMove)
+                    if (PageMode == PageModeEnum.Insert)
                     {
                         result = MC.RequestInsert(CurrentEmpNo, (short)Action.OverTime, ActionEnum.OvertimeWarrant, EditStartDate.Date, MC.UserData.EmpNo, 1,
                            duration.ToString(), EditEndDate.Date, this.EditDescription.Text, prevTime, afterTime,
@@ -643,7 +643,7 @@ namespace WorkFlows.Web.Employee.UC
             // The end date is aligned here as well, before the per-employee checks and inserts
             // that read it.
             if (MC.CurrentParamFile.WF_EzMaxDays == 1) EditEndDate.DateSelect = EditStartDate.DateSelect;
-            if (PageMode == PageModeEnum.InsertMove)
+            if (PageMode == PageModeEnum.Insert)
             {
                 string err = string.Empty;
                 // Each selected employee is validated and inserted separately. One employee's
