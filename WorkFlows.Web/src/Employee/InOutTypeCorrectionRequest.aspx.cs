@@ -48,7 +48,7 @@ namespace WorkFlows.Web.Employee
             InOutTypeCorrectionRequest1.RequestId = e.IdRequest;
             PnlprogrammaticPopup.Attributes["style"] = "display:inline";
 
-            if (e.PgMode == PageModeEnum.NewRequest)
+            if (e.PgMode == PageModeEnum.Insert)
                 LblDesc.Text = "ثبت درخواست جدید مجوز اضافه کار تردد";
             else
                 LblDesc.Text = "ویرایش و حذف درخواست مجوز اضافه کار تردد";

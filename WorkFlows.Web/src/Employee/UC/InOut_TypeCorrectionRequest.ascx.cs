@@ -50,7 +50,7 @@ namespace WorkFlows.Web.Employee.UC
                 return;
 
             var result = 0;
-            if (PageMode == PageModeEnum.Add)
+            if (PageMode == PageModeEnum.Insert)
             {
                 // The constant 2 is passed the same way in the Update call below, so Add and Edit
                 // store the same value in that position.
@@ -145,7 +145,7 @@ namespace WorkFlows.Web.Employee.UC
             lblErr.Text = string.Empty;
             // Branches on the PageMode property rather than the pgM argument, so the property must
             // be set before this is called.
-            if (PageMode == PageModeEnum.Add)
+            if (PageMode == PageModeEnum.Insert)
             {
                 BtnDelete.Visible = false;
                 ResetEditors();
@@ -281,7 +281,7 @@ namespace WorkFlows.Web.Employee.UC
                 Edit_Description.Enabled = false;
                 EditDuration.Enabled = false;
             }
-            else if (PageMode == PageModeEnum.Add)
+            else if (PageMode == PageModeEnum.Insert)
             {
                 Edit_Description.Enabled = true;
                 EditStartTime.Enabled = true;

@@ -27,7 +27,7 @@ namespace WorkFlows.Web.Employee.UC
         public void SettingPage(PageModeEnum pgM)
         {
             lblErr.Text = string.Empty;
-            if (PageMode == PageModeEnum.New)
+            if (PageMode == PageModeEnum.Insert)
             {
 
                 BtnDelete.Visible = false;
@@ -214,7 +214,7 @@ namespace WorkFlows.Web.Employee.UC
 
                         break;
                     }
-                case PageModeEnum.New:
+                case PageModeEnum.Insert:
                     {
 
                         showModalPopup.Visible = false;
@@ -284,7 +284,7 @@ namespace WorkFlows.Web.Employee.UC
             if (Convert.ToDouble(duration) > 0)
             {
 
-                if (PageMode == PageModeEnum.New)
+                if (PageMode == PageModeEnum.Insert)
                 {
                     res = MC.RequestInsert(CurrentEmpNo, (int)Dalnoro.SharedConcepts.DalnoroDefinitions.WF.RequestTypeEnum.LeaveAdditionDeduction,
                        Dalnoro.SharedConcepts.DalnoroDefinitions.WF.ActionEnum.F, EditRequestDate.Date, MC.UserData.EmpNo, 5, duration, null,
@@ -445,7 +445,7 @@ namespace WorkFlows.Web.Employee.UC
                     var errCnt = 0;
                     var okCnt = 0;
                     int empNo;
-                    if (PageMode == PageModeEnum.New)
+                    if (PageMode == PageModeEnum.Insert)
                     {
                         foreach (ListItem lic in MC.SelectEmp)
                         {

@@ -76,7 +76,7 @@ namespace WorkFlows.Web.Employee.UC
             if (ValidParam(out newGroup, out endDate, out durationDay) == ValidationResult.Yes)
             {
                 int iRetErr = 0;
-                if (PageMode == PageModeEnum.Create)
+                if (PageMode == PageModeEnum.Insert)
                 {
                     // The literal 2 and the duration string are passed through as they stand. The
                     // duration is "0" when the until-further-notice box is checked, and that "0"
@@ -144,7 +144,7 @@ namespace WorkFlows.Web.Employee.UC
         {
             lblErr.Text = string.Empty;
             // This checks the PageMode property rather than the pgM argument.
-            if (PageMode == PageModeEnum.Create)
+            if (PageMode == PageModeEnum.Insert)
             {
                 BtnDelete.Visible = false;
                 ResetEditors();
@@ -230,7 +230,7 @@ namespace WorkFlows.Web.Employee.UC
                 }
             }
             // The description is read-only by default and is made editable only in the Approve and
-            // Create modes below.
+            // Insert modes below.
             EditDescription.ReadOnly = true;
             switch (PageMode)
             {
@@ -282,7 +282,7 @@ namespace WorkFlows.Web.Employee.UC
                     this.EditEmpNo.Enabled = false;
                     this.showModalPopup.Visible = false;
                     break;
-                case PageModeEnum.Create:
+                case PageModeEnum.Insert:
                     EditDuration.ReadOnly = false;
                     EditRequestDate.Enabled = true;
                     EditCurGroup.Enabled = true;
@@ -419,7 +419,7 @@ namespace WorkFlows.Web.Employee.UC
             {
                 lblErr.Text = errMSG; return;
             }
-            if (PageMode == PageModeEnum.Create)
+            if (PageMode == PageModeEnum.Insert)
             {
                 var strGrpErr = string.Empty;
                 foreach (ListItem item in MC.SelectEmp)

@@ -53,7 +53,7 @@ namespace WorkFlows.Web.Employee.UC
                     ValidationResult.Fail)
                 {
                     var result = 0;
-                    if (PageMode == PageModeEnum.AddNew)
+                    if (PageMode == PageModeEnum.Insert)
                     {
                          result = MC.RequestInsert(CurrentEmpNo, cardNo, WF.ActionEnum.TimeDuty, EditRequestDate.Date, MC.UserData.EmpNo,
                             (int)RequestConfirmType.Agreed, durationTime.ToString(), null, Edit_Description.Text, startTime, endTime,
@@ -176,7 +176,7 @@ namespace WorkFlows.Web.Employee.UC
             lblErr.Text = string.Empty;
             // Editors are reset only for a new request. In the other modes ControlBinde fills them
             // from CurrentRequest.
-            if (PageMode == PageModeEnum.AddNew)
+            if (PageMode == PageModeEnum.Insert)
             {
                 BtnDelete.Visible = false;
                 ResetEditors();
@@ -363,7 +363,7 @@ namespace WorkFlows.Web.Employee.UC
 
                     break;
 
-                case PageModeEnum.AddNew:
+                case PageModeEnum.Insert:
                     EditCards.Enabled = true;
                     EditDuration.Enabled = true;
                     EditRequestDate.Enabled = true;
@@ -675,7 +675,7 @@ namespace WorkFlows.Web.Employee.UC
                 return;
             }
             // Group saving happens only for new requests.
-            if (PageMode == PageModeEnum.AddNew)
+            if (PageMode == PageModeEnum.Insert)
             {
                 short deviceWent = Convert.ToInt16(EditDeviceWent.SelectedValue);
                 short deviceBack = Convert.ToInt16(EditDeviceBack.SelectedValue);

@@ -36,7 +36,7 @@ namespace WorkFlows.Web.Employee.UC
 
             int resultId = 0;
             string sError;
-            if (PageMode == PageModeEnum.Add)
+            if (PageMode == PageModeEnum.Insert)
             {
                 // The visitor's full name, national ID, mobile and guest count are saved in
                 // general request columns. ControlBinde reads them back from the same columns
@@ -112,7 +112,7 @@ namespace WorkFlows.Web.Employee.UC
             // ---- PageMode -----------
             switch (pgm)
             {
-                case PageModeEnum.Add:
+                case PageModeEnum.Insert:
                     BtnDelete.Visible = false;
                     ResetEditors();
                     break;
@@ -299,7 +299,7 @@ namespace WorkFlows.Web.Employee.UC
                     BtnOK.Visible = false;
                     BtnDelete.Visible = true;
                     break;
-                case PageModeEnum.Add:
+                case PageModeEnum.Insert:
                     EditDuration.Enabled = true;
                     EditRequestDate.Enabled = true;
                     EditStartTime.Enabled = true;
@@ -316,7 +316,7 @@ namespace WorkFlows.Web.Employee.UC
 
 
         /// <summary>
-        /// Runs only in Add mode, resetting the date, duration and start time before any binding.
+        /// Runs only in Insert mode, resetting the date, duration and start time before any binding.
         /// </summary>
         private void ResetEditors()
         {
