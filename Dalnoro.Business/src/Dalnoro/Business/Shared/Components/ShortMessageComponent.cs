@@ -140,9 +140,8 @@ namespace Dalnoro.Business.Shared.Components
                                     ResidentPhoneNumber = int32ReceiptId,
                                     MessageType = (byte) EmployeeMessageConstants.InSms
                                 };
-                            // The message is passed to GetEntity for each receiver; no other step
-                            // in this method stores it.
-                            messageComponent.GetEntity(message);
+                            // One inbox message is stored for each receiver.
+                            messageComponent.AddMessage(message);
                         }
                     }
                 }    
