@@ -26,8 +26,8 @@ namespace Dalnoro.Business.Workflow.EntityComponents
             // Validation runs first, so an invalid conferment is rejected before any overlap
             // lookup or insert.
             ConferCanBeDone(conferment);
-            var existingConferment = GetExist(conferment.SecNo, conferment.ActionId.GetValueOrDefault(),
-                conferment.ManagerEmp_No, conferment.StartDate, conferment.EndDate);
+            var existingConferment = GetExist(conferment.ManagerEmp_No, conferment.ActionId.GetValueOrDefault(),
+                conferment.SecNo, conferment.StartDate, conferment.EndDate);
             // Only one conferment may cover a given action for the same period. An overlap is
             // rejected and the other employee is named in the message.
             if (existingConferment != null)
