@@ -32,9 +32,9 @@ namespace Singletons
                 {
                     maxminuteCount = EmbeddedDataReader.ReadInt32(99640);
                 }
-                // The narrowing cast to byte keeps only the low eight bits, so a sum above 255
-                // wraps around instead of saturating. For example, 480 + 60 = 540 is stored as 28.
-                employeeWorkData.MonthlyWorkParameter.MaxMinuteCountInCalcEntireRangeByWorkType = (byte)maxminuteCount;
+                // The sum is stored whole, so a cap above 255 minutes, for example 480 + 60 = 540,
+                // is kept as 540.
+                employeeWorkData.MonthlyWorkParameter.MaxMinuteCountInCalcEntireRangeByWorkType = maxminuteCount;
                 // The limit is derived from the month's total expected minutes including overtime,
                 // so that month value must already be filled in before this runs.
                 employeeWorkData.MonthlyWorkParameter.WorkDayOverDurationCtrlInMinute = employeeWorkData.MonthlyWorkParameter.LastDayHourCountInMinutePlusOverWork * EmbeddedDataReader.ReadInt32(99644);
