@@ -138,9 +138,10 @@ namespace Dalnoro.SharedConcepts.Dto
                 // positive Time still gets formatted.
                 if (Time <= 0) return string.Empty;
 
-                // The formatted text is cached on first read and never cleared, so changing Time
-                // afterwards keeps returning the old string.
-                if (!string.IsNullOrEmpty(_timeFormatted)) return _timeFormatted;
+                // The formatted text is cached with the Time it was made from, so a changed Time
+                // is formatted again.
+                if (!string.IsNullOrEmpty(_timeFormatted) && _timeFormattedFor == Time) return _timeFormatted;
+                  _timeFormattedFor = Time;
                   _timeFormatted = GlobalRoutines.ConvertEmployeeAttendanceTimeToString(Time);
                     return _timeFormatted; 
                 
@@ -148,6 +149,8 @@ namespace Dalnoro.SharedConcepts.Dto
         }
         
         private string _timeFormatted = "";
+
+        private int _timeFormattedFor;
 
         [DataMember]
         public Int16 Status { get; set; }

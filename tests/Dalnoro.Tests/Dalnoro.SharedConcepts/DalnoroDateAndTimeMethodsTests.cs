@@ -64,6 +64,16 @@ namespace Dalnoro.Tests.SharedConcepts
         }
 
         [Fact]
+        public void AttendanceTimeIsShownAgainAfterItIsEdited()
+        {
+            var attendance = new DtoAttendanceInformation { Time = 800 };
+            Assert.Equal("08:00", attendance.TimeFormatted);
+
+            attendance.Time = 830;
+            Assert.Equal("08:30", attendance.TimeFormatted);
+        }
+
+        [Fact]
         public void PartitionsGiveDateRangesEndingWithTheCurrentPeriod()
         {
             var today = PersianDateTime.Today.ToShortDateInt();
